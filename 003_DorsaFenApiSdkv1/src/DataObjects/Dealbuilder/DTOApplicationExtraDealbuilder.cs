@@ -1,0 +1,10 @@
+namespace DorsaFen.Api.Sdk.v1.DataObjects.Dealbuilder
+{
+    /// <summary>
+    /// Extra with a category added for deal-builder grouping.
+    /// </summary>
+    public class DTOApplicationExtraDealbuilder : Application.DTOApplicationBase.DTOApplicationExtra
+    {
+        public string Category { get; set; }
+    }
+}

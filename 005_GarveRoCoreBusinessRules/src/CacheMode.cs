@@ -1,0 +1,20 @@
+namespace GarveRo.Core.BusinessRules
+{
+  /// <summary>
+  /// Enumeration of cache mode types:
+  /// Normal - cache expiry and validation points handled per object dataRead.
+  /// NeverExpires - cacheExpiryPoint not applied ever, and validation check skipped.
+  /// </summary>
+  public enum CacheMode
+  {
+    /// <summary>
+    /// Normal mode, cache expiry and validation points handled per object dataRead.
+    /// </summary>
+    Normal,
+
+    /// <summary>
+    /// NeverExpires mode, cacheExpiryPoint not applied ever, and validation check skipped.
+    /// </summary>
+    NeverExpires
+  }
+}

@@ -1,0 +1,7 @@
+namespace GarveRo.Core.DataObjects
+{
+    /// <summary>
+    /// None is the first value, so it is the default given by InitializePersistenceFields.
+    /// </summary>
+    public enum DisplayOptions { None, Bold };
+}

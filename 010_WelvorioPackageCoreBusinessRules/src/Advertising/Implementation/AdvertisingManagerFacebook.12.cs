@@ -1,0 +1,14 @@
+using System.Dynamic;
+using GarveRo.Core.Common;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+using Facebook;
+using Welvorio.Package.Core.BusinessRules.Exceptions;
+using System.Security.Cryptography;
+
+namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
+{
+    public partial class AdvertisingManagerFacebook : AdvertChannelBudgetBase
+    {
+    }
+}

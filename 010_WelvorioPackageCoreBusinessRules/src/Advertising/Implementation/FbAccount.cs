@@ -1,0 +1,62 @@
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Package.Core.BusinessRules.Exceptions;
+
+namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
+{
+    /// <summary>
+    /// Plain holder for one dealership's Facebook ad account details; it does no validation, so
+    /// every field may be null or zero until a caller sets it.
+    /// </summary>
+    public class FbAccount
+    {
+        private DOCompany _Mc_Dealership;
+        public DOCompany Mc_Dealership
+        {
+            get { return _Mc_Dealership; }
+            set { _Mc_Dealership = value; }
+        }
+
+        /// <summary>
+        /// Ad_AccountId and AccountId are kept as separate strings with no rule tying them
+        /// together; set each on its own.
+        /// </summary>
+        private string _Ad_AccountId;
+        public string Ad_AccountId
+        {
+            get { return _Ad_AccountId; }
+            set { _Ad_AccountId = value; }
+        }
+
+        private string _AccountId;
+        public string AccountId
+        {
+            get { return _AccountId; }
+            set { _AccountId = value; }
+        }
+
+        private string _ConnectionObject_PageId;
+        public string ConnectionObject_PageId
+        {
+            get { return _ConnectionObject_PageId; }
+            set { _ConnectionObject_PageId = value; }
+        }
+
+        private string _InstagramAccountId;
+        public string InstagramAccountId
+        {
+            get { return _InstagramAccountId; }
+            set { _InstagramAccountId = value; }
+        }
+
+        /// <summary>
+        /// Defaults to 0 when never set, which a budget check would read as no minimum.
+        /// </summary>
+        private decimal _TempMinBudget;
+        public decimal TempMinBudget
+        {
+            get { return _TempMinBudget; }
+            set { _TempMinBudget = value; }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Standard is 2000, the same number as FinanceEdition.Standard. Zero is the default and means
+    /// Unknown.
+    /// </summary>
+    public enum ElbelioEdition
+    {
+        Unknown = 0,
+        Solo = 1000,
+        Standard = 2000,
+        /// <summary>
+        /// Standard_100 sits at 2010, a variant within the Standard block.
+        /// </summary>
+        Standard_100 = 2010,
+        Express = 3000
+    }
+}

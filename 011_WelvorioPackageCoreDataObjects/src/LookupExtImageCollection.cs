@@ -1,0 +1,11 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Zero is the default and matches no collection.
+    /// </summary>
+    public enum LookupExtImageCollection
+    {
+        None = 0,
+        ImageOverlay = 1000
+    }
+}

@@ -1,0 +1,14 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Zero is the default and means no content type.
+    /// </summary>
+    public enum NotificationContentType
+    {
+        None = 0,
+        EmbeddedHTML = 10,
+        EmbeddedURL = 20,
+        DirectURL = 30,
+        Pwa = 40
+    }
+}

@@ -1,0 +1,30 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// No member is zero, so default of this enum is not a valid activity type.
+    /// </summary>
+    public enum OpportunityActivityType
+    {
+        /// <summary>
+        /// The values are spread out, such as 1200 and 1600, to leave room for more types.
+        /// </summary>
+        FinanceCalc = 1200,
+        FinanceApp = 1600,
+        Quote = 2000,
+        TestDrive = 4000,
+        Enquiry = 6000,
+        Feedback = 8000,
+        Sale = 10000,
+        FollowUp = 12000,
+        PriceMyTrade = 13000,
+        /// <summary>
+        /// Note starts the 20000 block, which holds messages in and out.
+        /// </summary>
+        Note = 20000,
+        OutgoingEmail = 21000,
+        IncomingEmail = 22000,
+        VehicleWanted = 24000,
+        OutgoingSMS = 25000,
+        IncomingSMS = 26000,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Zero is the default, so assignment goes to one person unless round robin is chosen.
+    /// </summary>
+    public enum OpportunityAssignmentScheme
+    {
+        SpecificPerson = 0,
+        RoundRobin = 100
+    }
+}

@@ -1,0 +1,15 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Each value is the star count times 20, so FiveStars is 100.
+    /// </summary>
+    public enum OpportunityProbabilityEnum
+    {
+        NoStars = 0,
+        OneStar = 20,
+        TwoStars = 40,
+        ThreeStars = 60,
+        FourStars = 80,
+        FiveStars = 100
+    }
+}

@@ -1,0 +1,11 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum OpportunitySearchField
+    {
+        /// <summary>
+        /// Zero is the default, so an unset search looks in all fields.
+        /// </summary>
+        AllFields = 0,
+        OpportunityId = 100
+    }
+}

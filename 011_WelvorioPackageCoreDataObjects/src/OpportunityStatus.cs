@@ -1,0 +1,16 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum OpportunityStatus
+    {
+        /// <summary>
+        /// All is -1 and is meant only as a filter; it is not a status of a stored opportunity.
+        /// </summary>
+        All = -1,
+        /// <summary>
+        /// Zero is Open, so a new opportunity with no status set reads as open.
+        /// </summary>
+        Open = 0,
+        Won = 10,
+        Lost = 20
+    }
+}

@@ -1,0 +1,11 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum OpportunityStatusControl
+    {
+        /// <summary>
+        /// Zero is the default, so the status is controlled by default unless it is set to Manual.
+        /// </summary>
+        Default = 0,
+        Manual = 1
+    }
+}

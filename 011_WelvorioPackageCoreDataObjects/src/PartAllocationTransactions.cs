@@ -1,0 +1,12 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum PartAllocationTransactions
+    {
+        /// <summary>
+        /// Zero is the default, so an unset setting means purchases are made from the supplier.
+        /// </summary>
+        PurchaseFromSupplier = 0,
+        PurchaseFromLocation = 1010,
+        NoTransactions = 2010
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Powers of two, so settings combine: 3 means both.
+    /// </summary>
+    [Flags]
+    public enum PribeLiaConfigSettings
+    {
+        Packages = 1,
+        Vehicles = 2,
+    }
+}

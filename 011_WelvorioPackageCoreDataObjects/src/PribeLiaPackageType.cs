@@ -1,0 +1,14 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Unknown is -1 and stays distinct from None 0.
+    /// </summary>
+    public enum PribeLiaPackageType
+    {
+        Unknown = -1,
+        None = 0,
+        Basic = 10,
+        Torque = 20,
+        Turbo = 30,
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Welvorio.Package.Core.DataObjects
+{
+    [Flags]
+    public enum ProductFlags
+    {
+        /// <summary>
+        /// The members are separate bits and can be combined; zero means no flag.
+        /// </summary>
+        None = 0,
+        RequiresAdditionalQuestions = 0x1,
+        /// <summary>
+        /// With this flag, a claim limit of zero is shown as the market value.
+        /// </summary>
+        DisplayZeroClaimLimitAsMarketValue = 0x2
+    }
+}

@@ -1,0 +1,16 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Zero is the default and means no document type.
+    /// </summary>
+    public enum ProductOrderDocumentType
+    {
+        None = 0,
+        CustomerPolicy = 10,
+        DealerInvoice = 20,
+        /// <summary>
+        /// Other is set far above the other values so new document types fit below it.
+        /// </summary>
+        Other = 10000000
+    }
+}

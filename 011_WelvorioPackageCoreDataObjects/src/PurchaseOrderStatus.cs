@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace Welvorio.Package.Core.DataObjects;
+
+[DataContract(Namespace = DataContractDataConstants.Namespace)]
+public enum PurchaseOrderStatus
+{
+    /// <summary>
+    /// None is 0 and marks a status that was never set. The others are spaced to leave room for
+    /// insertions.
+    /// </summary>
+    [EnumMember]
+    None = 0
+    ,[EnumMember]
+    Pending = 1010
+    ,[EnumMember]
+    Approved = 2010
+    ,[EnumMember]
+    Cancelled = 3010
+}

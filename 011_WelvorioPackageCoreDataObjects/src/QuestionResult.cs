@@ -1,0 +1,17 @@
+using GarveRo.Core.DataObjects;
+using System.Runtime.Serialization;
+
+namespace Welvorio.Package.Core.DataObjects;
+
+[DataContract(Namespace = DataContractDataConstants.Namespace)]
+[SimpleEnum]
+public enum QuestionResult
+{
+    /// <summary>
+    /// Members are implicit, so None is 0, Yes is 1 and No is 2. Reordering them changes these
+    /// numbers.
+    /// </summary>
+    None
+    ,Yes
+    ,No
+}

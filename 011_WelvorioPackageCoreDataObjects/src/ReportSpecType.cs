@@ -1,0 +1,45 @@
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using GarveRo.Core.DataObjects;
+
+namespace Welvorio.Package.Core.DataObjects;
+
+[DataContract(Namespace = DataContractDataConstants.Namespace)]
+[ServiceImplEnum]
+public enum ReportSpecType
+{
+    /// <summary>
+    /// Values below 100 are report groups and kinds. The 10010 and 10020 members are separate "more
+    /// reports" lists, and each Description gives its display text.
+    /// </summary>
+    [EnumMember]
+    None = 0
+    #region Report Group
+
+    ,[EnumMember]
+    StockGroup = 10
+    ,[EnumMember]
+    PurchasesGroup = 20
+    ,[EnumMember]
+    SalesGroup = 30
+    ,[EnumMember]
+    FinancialsGroup = 40
+    ,[EnumMember]
+    AdminGroup = 46
+    ,[EnumMember]
+    CustomGroup = 50
+
+    #endregion
+
+    ,[EnumMember]
+    Letter = 60
+    ,[EnumMember]
+    Email = 70
+
+    ,[EnumMember]
+    [Description("Vehicle")]
+    VehicleMoreReports = 10010
+    ,[EnumMember]
+    [Description("Sale")]
+    SaleMoreReports = 10020
+}

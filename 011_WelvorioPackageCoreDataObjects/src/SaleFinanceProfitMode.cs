@@ -1,0 +1,16 @@
+namespace Welvorio.Package.Core.DataObjects;
+
+public enum SaleFinanceProfitMode
+{
+    /// <summary>
+    /// These are bit flags. All ORs every flag to 127, so a new flag must also be added to All.
+    /// </summary>
+    InterestRate = 1
+    ,EstFee = 2
+    ,SecRegFee = 4
+    ,AdminFee = 8
+    ,PaymentInsurance = 16
+    ,EquityInsurance = 32
+    ,ReferralFee = 64
+    ,All = InterestRate | EstFee | SecRegFee | AdminFee | PaymentInsurance | EquityInsurance | ReferralFee
+}

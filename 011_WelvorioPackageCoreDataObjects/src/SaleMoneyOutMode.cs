@@ -1,0 +1,24 @@
+namespace Welvorio.Package.Core.DataObjects;
+
+public enum SaleMoneyOutMode
+{
+    /// <summary>
+    /// These are bit flags starting at 2. SaleDefault is 16 | 64 = 80. All is 2 | 4 | 8 | 32 | 128
+    /// | 256 = 430, which covers the profit flags only and leaves out the Sell flags.
+    /// </summary>
+    EstFeeProfit = 2
+    ,SecRegFeeProfit = 4
+    ,AdminFeeProfit = 8
+
+    ,PaymentInsuranceSell = 16
+    ,PaymentInsuranceProfit = 32
+    ,EquityInsuranceSell = 64
+    ,EquityInsuranceProfit = 128
+
+    ,ReferralFeeProfit = 256
+
+    ,SaleDefault = PaymentInsuranceSell | EquityInsuranceSell
+    ,All = EstFeeProfit | SecRegFeeProfit | AdminFeeProfit
+           | PaymentInsuranceProfit | EquityInsuranceProfit
+           | ReferralFeeProfit
+}

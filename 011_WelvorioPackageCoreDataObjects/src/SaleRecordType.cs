@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace Welvorio.Package.Core.DataObjects;
+
+[DataContract(Namespace = DataContractDataConstants.Namespace)]
+public enum SaleRecordType
+{
+    /// <summary>
+    /// Sale is 0, so a record with no type set counts as a sale.
+    /// </summary>
+    [EnumMember]
+    Sale = 0
+    ,[EnumMember]
+    Quote = 10
+    ,[EnumMember]
+    FinanceApp = 20
+}

@@ -1,0 +1,10 @@
+namespace Welvorio.Package.Core.DataObjects;
+
+public enum SaleType
+{
+    /// <summary>
+    /// Retail is 0 and therefore the default sale type.
+    /// </summary>
+    Retail = 0,
+    Wholesale = 1
+}

@@ -1,0 +1,10 @@
+namespace Welvorio.Package.Core.DataObjects;
+
+public enum SaleVehicleType
+{
+    /// <summary>
+    /// Sale is 0 and Purchase is 1, so the default is Sale.
+    /// </summary>
+    Sale = 0,
+    Purchase = 1
+}

@@ -1,0 +1,13 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// All is zero and works as a filter, not a logged severity.
+    /// </summary>
+    public enum SystemEventType
+    {
+        All = 0,
+        Information = 10,
+        Warning = 20,
+        Error = 30,
+    }
+}

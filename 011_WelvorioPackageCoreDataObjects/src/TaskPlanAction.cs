@@ -1,0 +1,21 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Actions take their value from TaskType so the two enums cast to each other directly;
+    /// changing a TaskType value changes the matching action.
+    /// </summary>
+    public enum TaskPlanAction
+    {
+        None = 0,
+        CreateGeneralTask = (int)TaskType.GeneralTask,   // 10010 
+        SendEmail = (int)TaskType.SendEmail,             // 20010
+        PrintLetter = (int)TaskType.PrintLetter,         // 30010
+        RunExport = (int)TaskType.RunExport,             // 40010
+        MarketingSendEmail = (int)TaskType.MarketingSendEmail,   // 50010
+        MarketingPrintLetter = (int)TaskType.MarketingPrintLetter,   // 50020
+        MarketingSendSms = (int)TaskType.MarketingSendSms,   // 50030
+        MarketingError = (int)TaskType.MarketingError, // 59000
+
+        ExecuteScript = (int)TaskType.ExecuteScript,     // 1000010
+    }
+}

@@ -1,0 +1,13 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Zero means no relation is set.
+    /// </summary>
+    public enum TaskPlanTimeRelation
+    {
+        None = 0,
+        On = 10,
+        Before = 20,
+        After = 30,
+    }
+}

@@ -1,0 +1,13 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Higher value means higher priority, so values can be compared.
+    /// </summary>
+    public enum TaskPriority
+    {
+        Low = 1000,
+        Medium = 2000,
+        High = 3000,
+        Urgent = 4000,
+    }
+}

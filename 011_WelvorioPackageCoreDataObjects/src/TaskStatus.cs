@@ -1,0 +1,12 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Task lifecycle values, starting at 1000.
+    /// </summary>
+    public enum TaskStatus
+    {
+        Pending = 1000,
+        Completed = 2000,
+        Cancelled = 3000,
+    }
+}

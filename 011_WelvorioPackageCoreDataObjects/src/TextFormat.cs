@@ -1,0 +1,12 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Values rise by 100 for each format.
+    /// </summary>
+    public enum TextFormat
+    {
+        PlainText = 100,
+        RichTextFormat = 200,
+        HtmlFormat = 300
+    }
+}

@@ -1,0 +1,14 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Fortnight 1014 fits between Week 1010 and Month 1020.
+    /// </summary>
+    public enum TimePeriod
+    {
+        Day = 1000,
+        Week = 1010,
+        Fortnight = 1014,
+        Month = 1020,
+        Year = 1030,
+    }
+}

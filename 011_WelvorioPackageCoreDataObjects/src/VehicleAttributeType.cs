@@ -1,0 +1,15 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// The 201 to 203 codes are separate image slots.
+    /// </summary>
+    public enum VehicleAttributeType
+    {
+        None = 0,
+        ExportSetting = 100,
+
+        Total360Image1 = 201,
+        Total360Image2 = 202,
+        Total360Image3 = 203,
+    }
+}

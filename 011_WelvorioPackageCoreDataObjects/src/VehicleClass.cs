@@ -1,0 +1,20 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// All is -1 and works as a filter; None 0 means not set.
+    /// </summary>
+    public enum VehicleClass
+    {
+        All = -1,
+        None = 0,
+        PassengerVehicle = 10,
+        GoodsVehicle = 20,
+        Motorcycle = 30,
+        Boat = 40,
+        Bus = 50,
+
+        Caravan = 1010,
+        Machine = 1020,
+        Motorhome = 1030,
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Each value is its own bit so options combine, e.g. Expenses | ImagePrimary = 5. New members
+    /// must take the next free power of two.
+    /// </summary>
+    [Flags]
+    public enum VehicleData
+    {
+        None = 0,
+        Expenses = 1,
+
+        ImageThumbs = 2,
+        ImagePrimary = 4,
+
+        VehicleSupplier = 8,
+        VehicleSalePrice = 16,
+
+        SaleBasics = 32,
+
+        PurchaseOrders = 64,
+
+        VehicleStatus = 128,
+
+        VehicleHistory = 256,
+
+        Activities = 512,
+
+    }
+}

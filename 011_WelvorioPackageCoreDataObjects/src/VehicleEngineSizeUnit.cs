@@ -1,0 +1,13 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// HorsePower is listed here even though it is not a size.
+    /// </summary>
+    public enum VehicleEngineSizeUnit
+    {
+        CublicCentimeter = 10,
+        Litre = 20,
+        CubicInches = 30,
+        HorsePower = 40,
+    }
+}

@@ -1,0 +1,27 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// 1xxx are import costs, 2xxx local costs; zero is a standard expense. Keep new kinds in their
+    /// band.
+    /// </summary>
+    public enum VehicleExpenseType
+    {
+        StandardExpense = 0,
+        AfterSaleExpense = 10,
+
+        // 1000: import
+        ImportVehicleCost = 1010,
+        ImportAgentFee = 1020,
+        ImportFreight = 1030,
+        ImportOther = 1040,
+        ImportTax = 1050,
+
+        // 2000: local
+        LocalVehicleCost = 2010,
+        LocalAgentFee = 2020,
+        LocalFreight = 2030,
+        LocalOther = 2040,
+        LocalPortServices = 2050,
+        LocalCustomEntry = 2060,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+	public enum VehiclePrevOwnerType
+	{
+		/// <summary>
+		/// Same name as VehicleStandardFeature.NZNew but a different value; the two enums are not
+		/// interchangeable.
+		/// </summary>
+		NZNew		= 10,
+		ExOverseas	= 20
+	}
+}

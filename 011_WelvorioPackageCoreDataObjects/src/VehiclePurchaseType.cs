@@ -1,0 +1,21 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+	/// <summary>
+	/// Indicates purchase type of vehicle
+	/// </summary>
+
+	public enum VehiclePurchaseType
+	{
+		Import				= 10,
+		Trade				= 20,
+		OnBehalf			= 30,
+		Wholesale			= 40,
+		BuyAtGate			= 50,
+		OnConsignment		= 60,
+		Repossession		= 70,
+		/// <summary>
+		/// Catch-all kept far above the real kinds so new kinds can be added below it.
+		/// </summary>
+		Other				= 1000000
+	}
+}

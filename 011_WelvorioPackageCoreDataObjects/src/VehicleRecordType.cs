@@ -1,0 +1,15 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+	/// <summary>
+	/// Indicates record type of vehicle
+	/// </summary>
+
+	public enum VehicleRecordType
+	{
+		/// <summary>
+		/// Zero is the default, so a vehicle is not a template unless set.
+		/// </summary>
+		None				= 0,
+		Template			= 10
+	}
+}

@@ -1,0 +1,30 @@
+using System.Xml.Serialization;
+
+namespace Welvorio.Package.Core.DataObjects
+{
+	#region VehicleTradeDefaultAppraiser
+
+	public enum VehicleTradeDefaultAppraiser
+	{
+		/// <summary>
+		/// None starts at 10, so an unset (0) value matches no member.
+		/// </summary>
+		None				= 10,
+		Salesperson			= 20
+	}
+
+	#endregion
+
+	#region VehicleTradeExportMode
+
+	public enum VehicleTradeExportMode
+	{
+		/// <summary>
+		/// Zero is the default, so an unset export mode exports on the purchase invoice.
+		/// </summary>
+		OnPurchaseInvoice		= 0,
+		OnSaleInvoice			= 100
+	}
+
+	#endregion
+}

@@ -1,0 +1,3 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace Welvorio.Package.Core.DataObjects
+{
+	/// <summary>
+	/// Serializable, so the numeric values may be persisted; keep Database at 0 and Constant at 1.
+	/// </summary>
+	[Serializable]
+	public enum ViewDefinitionSource
+	{
+		/// <summary>
+		/// Source is a view table.
+		/// </summary>
+		Database = 0,
+		
+		/// <summary>
+		/// Source is a view constant.
+		/// </summary>
+		Constant = 1
+	}
+}

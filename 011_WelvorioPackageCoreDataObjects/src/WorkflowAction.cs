@@ -1,0 +1,18 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+	/// <summary>
+	/// Indicates workflow action state of vehicle dotassociate
+	/// </summary>
+
+	public enum WorkflowAction
+	{
+		/// <summary>
+		/// Values step by 10 in order progression; Cancelled is last by number, not a later stage.
+		/// </summary>
+		None			= 0,
+		Quote			= 10,
+		OrderPending	= 20,
+		OrderConfirmed	= 30,
+		OrderCancelled	= 40
+	}
+}

@@ -1,0 +1,14 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+	public enum WorkflowStatus
+	{
+		/// <summary>
+		/// Zero is the default; the status values rise with progress, so a higher value means
+		/// further along.
+		/// </summary>
+		None			= 0,
+		Incomplete		= 200,
+		Pending			= 300,
+		Complete		= 400,
+	}
+}

@@ -1,0 +1,267 @@
+using Welvorio.MVP.AppViewController;
+using BF = Welvorio.Package.Core.BusinessFacade;
+using BR = Welvorio.Package.Core.BusinessRules;
+using DO = Welvorio.Package.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+using GarveRo.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Presenter.Sale;
+using Welvorio.RichClient.MC3Controls.Presenter.Sale.SaleProduct;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.Variables;
+using Welvorio.RichClient.MC3Controls.CommonUi;
+using GarveRo.Core.Common;
+using System.Linq;
+using System.Collections.Generic;
+using Welvorio.Utility;
+using System;
+
+namespace Welvorio.RichClient.MC3Controls.View.Sale
+{
+    public partial class PassengerSaleProductQualify : AppViewBase
+    {
+        private void BindQualificationQuestions(DO.DOSaleProduct settings)
+        {
+           aW.Visible = false;
+           if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsHireRewardOption))
+           {
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.HireRewardOption);
+              if (question != null && this.IsQuestionVisible(question))
+              {
+                ffj.Tag =  FormFieldType.PassengerQualificationsHireRewardOption;
+                 aW.Visible = true;
+                 ffe.Visible = true;
+
+                 if (settings.CustomFieldsMbi.IsVehicleUseHireReward != null)
+                 {
+                    ffj.Value = settings.CustomFieldsMbi.IsVehicleUseHireReward == QuestionResult.Yes;
+                    ffi.Value = settings.CustomFieldsMbi.IsVehicleUseHireReward == QuestionResult.No;
+                 }
+                 else
+                 {
+                    ffj.Value = question.Answer == QuestionResult.Yes;
+                    ffi.Value = question.Answer == QuestionResult.No;
+                 }
+              }
+           }
+
+           aV.Visible = false;
+           if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsRoadSideAssistance))
+           {
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.RoadsideAssistance);
+              if (question != null && this.IsQuestionVisible(question))
+              {
+                 ffg.Tag = FormFieldType.PassengerQualificationsRoadSideAssistance;
+                 aV.Visible = true;
+                 ffe.Visible = true;
+
+                 if (settings.CustomFieldsMbi.HasRoadsideAssist != null)
+                 {
+                    ffg.Value = settings.CustomFieldsMbi.HasRoadsideAssist == QuestionResult.Yes;
+                    fff.Value = settings.CustomFieldsMbi.HasRoadsideAssist == QuestionResult.No;
+                 }
+                 else
+                 {
+                    ffg.Value = question.Answer == QuestionResult.Yes;
+                    fff.Value = question.Answer == QuestionResult.No;
+                 }
+
+                 if (fff.Value)
+                 {
+                    aZ.Enabled = false;
+                 }
+              }
+           }
+
+           aZ.Visible = false;
+           if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsAdditionalTow))
+           {
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.AdditionalTowingCapacity);
+              if (question != null && this.IsQuestionVisible(question))
+              {
+                 ffs.Tag = FormFieldType.PassengerQualificationsAdditionalTow;
+                 aZ.Visible = true;
+                 ffe.Visible = true;
+
+                 if (settings.CustomFieldsMbi.HasAdditionalTowingCapacity != null)
+                 {
+                    ffs.Value = settings.CustomFieldsMbi.HasAdditionalTowingCapacity == QuestionResult.Yes;
+                    ffr.Value = settings.CustomFieldsMbi.HasAdditionalTowingCapacity == QuestionResult.No;
+                 }
+                 else
+                 {
+                    ffs.Value = question.Answer == QuestionResult.Yes;
+                    ffr.Value = question.Answer == QuestionResult.No;
+                 }
+              }
+           }
+
+           aY.Visible = false;
+           if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsConsumblesRemovalAndReplacement))
+           {
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.ConsumableCoverRequired);
+              if (question != null && this.IsQuestionVisible(question))
+              {
+                ffp.Tag = FormFieldType.PassengerQualificationsConsumblesRemovalAndReplacement;
+                 aY.Visible = true;
+                 ffe.Visible = true;
+
+               if (settings.CustomFieldsMbi.IsConsumableCoverRequired != null)
+                  {
+                    ffp.Value = settings.CustomFieldsMbi.IsConsumableCoverRequired == QuestionResult.Yes;
+                    ffo.Value = settings.CustomFieldsMbi.IsConsumableCoverRequired == QuestionResult.No;
+                 }
+                 else
+                 {
+                    ffp.Value = question.Answer == QuestionResult.Yes;
+                    ffo.Value = question.Answer == QuestionResult.No;
+                 }
+              }
+           }
+
+           aX.Visible = false;
+           if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsDiagnosticRequired))
+           {
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.DiagnosticRequired);
+              if (question != null && this.IsQuestionVisible(question))
+              {
+                 ffm.Tag = FormFieldType.PassengerQualificationsDiagnosticRequired;
+                 aX.Visible = true;
+                 ffe.Visible = true;
+
+                 if (settings.CustomFieldsMbi.IsDiagnosticRequired != null)
+                 {
+                    ffm.Value = settings.CustomFieldsMbi.IsDiagnosticRequired == QuestionResult.Yes;
+                   ffl.Value = settings.CustomFieldsMbi.IsDiagnosticRequired == QuestionResult.No;
+                 }
+                 else
+                 {
+                    ffm.Value = question.Answer == QuestionResult.Yes;
+                    ffl.Value = question.Answer == QuestionResult.No;
+                 }
+              }
+           }
+
+           if (CurrentValidationReqs.HasConfigField(FormFieldType.MviMultipleDriverRequired))
+           {
+              BA.Visible = true;
+              ffv.Visible = true;
+              ffe.Visible = true;
+              this.b();
+           }
+           else
+           {
+              BA.Visible = false;
+           }
+        }
+
+        private bool IsQuestionVisible(DO.DODealerzoneQuestion question)
+        {
+           bool visible = true;
+           
+           // These extra properties enable or disable questions based on the vehicle
+           // Such as an EV question should only be visible if the vehicle is an EV   
+           if (question.IsElectricVehicleOnly && ((fcu.SelectedValue as DO.DOLookupExternal).Code != 20.ToString() && (fcu.SelectedValue as DO.DOLookupExternal).Code != 31.ToString() && (fcu.SelectedValue as DO.DOLookupExternal).Code != 30.ToString()))
+           {
+              visible = false;
+           }
+           
+           return visible;
+        }
+
+        private void BindDrivers(DO.DOSaleProduct settings, BF.BFDealerzone dealer, BF.BFEnvironment env, DO.DOVehicle vehicle)
+        {
+           fdl.Visible = true;
+           var allPanels = this.GetDriverPanels();
+            for (int i = 0; i < allPanels.Count; i++)
+            {
+               if (i >= settings.MviFields.Drivers.Count)
+               {
+                  allPanels[i].Visible = false;
+               }
+            }
+
+           fdm.Enabled = settings.MviFields.Drivers.Count < allPanels.Count();
+
+            if (settings.MviFields.Drivers.Count == 0)
+            {
+               settings.MviFields.Drivers.Add(new DO.DOSaleProduct.DOSaleProductMviDriver
+               {
+                  Salutation = settings.Sale.PrimaryCustomer.Salutation,
+                  FirstName = settings.Sale.PrimaryCustomer.FirstName,
+                  LastName = settings.Sale.PrimaryCustomer.Name,
+                  BirthDate = settings.Sale.PrimaryCustomer.BirthDate,
+                  PercentageUse = 100
+               });
+            }
+
+            for (int i = 0; i < settings.MviFields.Drivers.Count; i++)
+            {
+               DO.DOSaleProduct.DOSaleProductMviDriver driver = settings.MviFields.Drivers[i];
+               System.Windows.Forms.Panel panel = allPanels[i];
+               panel.Visible = true;
+
+               PassengerSaleProductQualifyDriver driverBinding = panel.Controls[0] as PassengerSaleProductQualifyDriver;
+                if (driverBinding != null)
+               {
+                    driverBinding.CurrentUserContext = this.CurrentUserContext;
+                  driverBinding.DriverNumber = i + 1;
+                  driverBinding.CurrentValidationReqs = CurrentValidationReqs;
+                  driverBinding.CurrentSaleProduct = settings;
+                  driverBinding.CurrentVehicle = vehicle;
+                  driverBinding.Bind(driver);
+               }
+            }
+        }
+
+        private List<System.Windows.Forms.Panel> GetDriverPanels()
+        {
+           List<System.Windows.Forms.Panel> panels = new List<System.Windows.Forms.Panel>()
+           {
+              af,
+              aN,
+              am,
+              aM,
+              al
+           };
+
+           foreach (System.Windows.Forms.Panel panel in panels)
+           {
+              _ = panel.Handle;
+           }
+
+           return panels;
+        }
+        
+        private List<AppComboBoxMulti> GetDriverComboBoxes()
+        {
+            return new List<AppComboBoxMulti>()
+            {
+                fdw,
+                fdv,
+                fdu,
+                fdt,
+                fds,
+                fdr
+            };
+        }
+
+        private void SetTextBoxValue(System.Windows.Forms.Panel panel, int index, string controlPrefix, string value)
+        {
+            AppTextBox control = this.FindIndexedControl<AppTextBox>(panel, controlPrefix, index);
+            control.Parent.Visible = true;
+            control.Value = value;
+        }
+        
+        private string GetTextBoxValue(System.Windows.Forms.Panel panel, int index, string controlPrefix)
+        {
+            return this.FindIndexedControl<AppTextBox>(panel, controlPrefix, index).Value;
+        }
+        
+        private T FindIndexedControl<T>(System.Windows.Forms.Panel panel, string controlPrefix, int index) where T : class
+        {
+            string prefix = controlPrefix;
+            prefix = prefix.Remove(prefix.Length - 1, 1);
+            return panel.Controls.Find(prefix + index.ToString(), true)[0] as T;
+        }
+   }
+}

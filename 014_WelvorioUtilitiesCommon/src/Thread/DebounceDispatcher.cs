@@ -1,0 +1,96 @@
+using System;
+using System.Windows.Threading;
+
+namespace Welvorio.Utilities.Common.Thread
+{
+    /// <summary>
+    /// Holds one pending timer. Every call cancels whatever action is still pending from an earlier
+    /// call.
+    /// </summary>
+    public class DebounceDispatcher
+    {
+        private DispatcherTimer _timer;
+        /// <summary>
+        /// Starts a year in the past, so the first Throttle call waits the full interval.
+        /// </summary>
+        private DateTime _lastMinuteFetched = DateTime.UtcNow.AddYears(-1);
+
+        public DebounceDispatcher()
+        {
+        }
+
+        /// <summary>
+        /// Runs the action only after the interval passes with no further calls. For example, three
+        /// calls 100 ms apart with a 300 ms interval fire once, 300 ms after the last call.
+        /// </summary>
+        public void Debounce(int interval, Action<object> action, object param = null, DispatcherPriority priority = DispatcherPriority.ApplicationIdle, System.Windows.Threading.Dispatcher disp = null)
+        {
+            _timer?.Stop();
+            _timer = null;
+
+            if (disp == null)
+            {
+                // Falls back to the calling thread's dispatcher, so calls made off the UI thread
+                // need an explicit dispatcher.
+                disp = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+            }
+
+            // Timer code proper
+
+            _timer = new System.Windows.Threading.DispatcherTimer(TimeSpan.FromMilliseconds(interval), priority, delegate
+                {
+                    // Skips a tick that was already queued before the timer was cancelled.
+                    if (_timer == null)
+                    {
+                        return;
+                    }
+
+                    _timer?.Stop();
+                    _timer = null;
+                    action.Invoke(param);
+                }
+                , disp);
+
+            _timer.Start();
+        }
+
+        public void Throttle(int interval, Action<object> action, object param = null, DispatcherPriority priority = DispatcherPriority.ApplicationIdle, System.Windows.Threading.Dispatcher disp = null)
+        {
+            // kill pending timer and pending ticks
+            _timer?.Stop();
+            _timer = null;
+
+            if (disp == null)
+            {
+                disp = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+            }
+
+            var curDateTime = DateTime.UtcNow;
+
+            // Shortens the wait by the time since the previous call. For example, with a 500 ms
+            // interval and a call 200 ms after the last one, the timer fires in 300 ms.
+            if ((curDateTime.Subtract(_lastMinuteFetched)).TotalMilliseconds < interval)
+            {
+                interval -= (int)(curDateTime.Subtract(_lastMinuteFetched)).TotalMilliseconds;
+            }
+
+            _timer = new System.Windows.Threading.DispatcherTimer(TimeSpan.FromMilliseconds(interval), priority, delegate
+                {
+                    if (_timer == null)
+                    {
+                        return;
+                    }
+
+                    _timer?.Stop();
+                    _timer = null;
+                    action.Invoke(param);
+                }
+                , disp);
+
+            _timer.Start();
+
+            // This is the time of the call, not of the last execution.
+            _lastMinuteFetched = curDateTime;
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System.Windows.Forms;
+
+using GarveRo.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.Package.Core.DataObjects;
+
+namespace Welvorio.RichClient.MC3Desktop.Administration.VehiclePoster
+{
+	/// <summary>
+	/// Summary description for WizardContextVehiclePoster.
+	/// </summary>
+	public class WizardContextVehiclePoster : AppWizardContextBase<DOLookupExternal>
+	{
+		/// <summary>
+		/// The numeric values of these members are the step ids passed to CreateStep and
+		/// OnNavigateWizardStep, so reordering them changes which step each id opens.
+		/// </summary>
+		public enum StepId
+		{
+			EntityList,
+			EntityEdit
+		}
+
+		public enum OperationId
+		{
+			Add,
+			Edit
+		}
+
+		public WizardContextVehiclePoster(ApplicationUserContext userContext, VehicleClass vehicleClass)
+			: base(userContext, vehicleClass)
+		{
+		}
+
+		/// <summary>
+		/// Any id other than the two defined steps yields null.
+		/// </summary>
+		protected override AppWizardStepBase<DOLookupExternal> CreateStep(int stepId)
+		{
+			switch(stepId)
+			{
+				case (int)StepId.EntityList:
+					return new WizardStepVehiclePosterList(this.CurrentUserContext, this);
+				case (int)StepId.EntityEdit:
+					return new WizardStepVehiclePosterEdit(this.CurrentUserContext, this);
+				default:
+					return null;
+			}
+		}
+
+		/// <summary>
+		/// The wizard always opens on the poster list.
+		/// </summary>
+		protected override int FirstStepId
+		{
+			get 
+			{ 
+				return (int)StepId.EntityList; 
+			}
+		}
+	}
+}
