@@ -7,7 +7,7 @@ using DorsaFen.Api.Sdk.v1.DataObjects.Application;
 using DorsaFen.Api.Sdk.v1.DataObjects.Dealbuilder;
 using DorsaFen.Api.Sdk.v1.DataObjects.FinApp;
 using DorsaFen.Api.Sdk.v1.DataObjects.General;
-using DorsaFen.Api.Sdk.v1.DataObjects.General.Enums;
+using static DorsaFen.Api.Sdk.v1.DataObjects.General.Enums;
 using DorsaFen.Api.Sdk.v1.DataObjects.Vehicle;
 
 namespace DorsaFen.Api.Sdk.v1

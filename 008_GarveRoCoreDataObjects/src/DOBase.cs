@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Data.Common;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Constants;
@@ -26,6 +27,329 @@ namespace GarveRo.Core.DataObjects
 	}
 
     #endregion
+
+
+	#region class DOBase
+
+	/// <summary>
+	/// Base class of the persisted data objects. Besides the Id, every table carries the columns
+	/// declared here; a subclass that overrides one of them without DatabaseField drops it from
+	/// its table, since property attributes are not inherited by an override.
+	/// </summary>
+	[Serializable()]
+	public abstract class DOBase : DOBaseGeneric
+	{
+		#region Protected Fields
+
+		protected Guid _mId;
+		protected string _name;
+		protected string _reference;
+		protected string _comment;
+		protected string _description;
+		protected DateTime _createdDate;
+		protected Guid _createdBy;
+		protected DateTime _modifiedDate;
+		protected Guid _modifiedBy;
+		protected bool _active;
+		protected bool _deleted;
+		protected int _lock;
+		protected int _version;
+
+		#endregion
+
+
+		#region Constructors
+
+		protected DOBase() : this(true)
+		{
+		}
+
+		/// <summary>
+		/// With init false nothing is set: the loader fills every field from the database.
+		/// </summary>
+		protected DOBase(bool init)
+		{
+			Initialize(init);
+		}
+
+		#endregion
+
+
+		#region Properties
+
+		public virtual Guid Id
+		{
+			get { return _mId; }
+			set { _mId = value; }
+		}
+
+		/// <summary>
+		/// Text that names the object in lists and messages.
+		/// </summary>
+		public virtual string Caption
+		{
+			get { return Name; }
+		}
+
+		/// <summary>
+		/// Title of the form that edits the object.
+		/// </summary>
+		public virtual string FormCaption
+		{
+			get { return Caption; }
+		}
+
+		/// <summary>
+		/// Colour the object is listed in; empty for the default colour.
+		/// </summary>
+		public virtual string DisplayColor
+		{
+			get { return string.Empty; }
+		}
+
+		public virtual DisplayOptions DisplayOptions
+		{
+			get { return DisplayOptions.None; }
+		}
+
+		/// <summary>
+		/// Small picture shown beside the caption; none by default.
+		/// </summary>
+		public virtual System.Drawing.Image Thumbnail
+		{
+			get { return null; }
+		}
+
+		/// <summary>
+		/// When set, an update keeps the stored ModifiedBy and ModifiedDate.
+		/// </summary>
+		public bool DoNotUpdateModifiedByOrDate { get; set; }
+
+		[DatabaseField("Name")]
+		public virtual string Name
+		{
+			get { return _name; }
+			set
+			{
+				if (StopPersistence(_name, value)) return;
+				_name = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("Reference")]
+		public virtual string Reference
+		{
+			get { return _reference; }
+			set
+			{
+				if (StopPersistence(_reference, value)) return;
+				_reference = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("Comment")]
+		public virtual string Comment
+		{
+			get { return _comment; }
+			set
+			{
+				if (StopPersistence(_comment, value)) return;
+				_comment = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("Description")]
+		public virtual string Description
+		{
+			get { return _description; }
+			set
+			{
+				if (StopPersistence(_description, value)) return;
+				_description = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("CreatedDate")]
+		public virtual DateTime CreatedDate
+		{
+			get { return _createdDate; }
+			set
+			{
+				if (StopPersistence(_createdDate, value)) return;
+				_createdDate = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("CreatedBy")]
+		public virtual Guid CreatedBy
+		{
+			get { return _createdBy; }
+			set
+			{
+				if (StopPersistence(_createdBy, value)) return;
+				_createdBy = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("ModifiedDate")]
+		public virtual DateTime ModifiedDate
+		{
+			get { return _modifiedDate; }
+			set
+			{
+				if (StopPersistence(_modifiedDate, value)) return;
+				_modifiedDate = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("ModifiedBy")]
+		public virtual Guid ModifiedBy
+		{
+			get { return _modifiedBy; }
+			set
+			{
+				if (StopPersistence(_modifiedBy, value)) return;
+				_modifiedBy = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("Active")]
+		public virtual bool Active
+		{
+			get { return _active; }
+			set
+			{
+				if (StopPersistence(_active, value)) return;
+				_active = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("Deleted")]
+		public virtual bool Deleted
+		{
+			get { return _deleted; }
+			set
+			{
+				if (StopPersistence(_deleted, value)) return;
+				_deleted = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		/// <summary>
+		/// Seal over the lock keys, recalculated by the data access layer on every save and
+		/// checked on every load.
+		/// </summary>
+		[DatabaseField("Lock")]
+		public virtual int Lock
+		{
+			get { return _lock; }
+			set
+			{
+				if (StopPersistence(_lock, value)) return;
+				_lock = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		[DatabaseField("Version")]
+		public virtual int Version
+		{
+			get { return _version; }
+			set
+			{
+				if (StopPersistence(_version, value)) return;
+				_version = value;
+				SetPersistenceStatusDirty();
+			}
+		}
+
+		#endregion
+
+
+		#region Public Methods
+
+		/// <summary>
+		/// Values sealed by Lock; none by default, which gives lock 0.
+		/// </summary>
+		public virtual object[] GetLockKeys()
+		{
+			return new object[0];
+		}
+
+		/// <summary>
+		/// Copies the object with its Id and persistence status.
+		/// </summary>
+		public DOBase Copy()
+		{
+			return Copy(false);
+		}
+
+		/// <summary>
+		/// Copies the object field by field. Properties marked ReflectionHint(Copy = true) get a
+		/// copy of their object or collection; other references are shared with the original.
+		/// With asNew the copy and its copied children get new Ids and become New, so saving
+		/// them inserts new records.
+		/// </summary>
+		public DOBase Copy(bool asNew)
+		{
+			DOBase copy = (DOBase)MemberwiseClone();
+
+			foreach (PropertyInfo propertyInfo in GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public))
+			{
+				object[] hints = propertyInfo.GetCustomAttributes(typeof(ReflectionHintAttribute), true);
+				if (hints.Length == 0 || !((ReflectionHintAttribute)hints[0]).Copy || !propertyInfo.CanWrite || propertyInfo.GetIndexParameters().Length > 0)
+					continue;
+
+				object value = propertyInfo.GetValue(this, null);
+				if (value is DOBase)
+					propertyInfo.SetValue(copy, ((DOBase)value).Copy(asNew), null);
+				else if (value is DOBaseCollection)
+					propertyInfo.SetValue(copy, ((DOBaseCollection)value).Copy(asNew), null);
+			}
+
+			if (asNew)
+			{
+				copy.Id = Guid.NewGuid();
+				copy.SetPersistenceStatusNew();
+			}
+
+			return copy;
+		}
+
+		#endregion
+
+
+		#region Protected Methods
+
+		/// <summary>
+		/// With init true, gives every database field its default, a new Id, and makes the
+		/// object active. Each constructor in the chain calls it, so the fields of each subclass
+		/// get their defaults too.
+		/// </summary>
+		protected void Initialize(bool init)
+		{
+			if (init)
+			{
+				InitializePersistenceFields();
+				Id = Guid.NewGuid();
+				Active = true;
+			}
+		}
+
+		#endregion
+	}
+
+	#endregion
 
 
 	#region Interfaces

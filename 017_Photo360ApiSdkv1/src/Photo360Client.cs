@@ -7,6 +7,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Reflection;
 using Photo360.Api.Sdk.v1.DataObjects;
+using DTOAuthRequest = TelvaRex.Api.Sdk.v1.DataObjects.DTOAuthRequest;
 
 namespace Photo360.Api.Sdk.v1
 {

@@ -1,5 +1,6 @@
 using System;
 using GarveRo.Core.Common.Exceptions;
+using GarveRo.Core.Common.Extensions;
 
 namespace GarveRo.Core.Common.Text;
 

@@ -17,6 +17,20 @@ namespace Welvorio.Utilities.BusinessUtilities.Session
   {
     #region Constructors
 
+    public ApplicationUserContext()
+      : base()
+    {
+    }
+
+    /// <summary>
+    /// Program.cs checks a connection with this form, as ConnectionStringDialog does with the
+    /// SmartClient interface.
+    /// </summary>
+    public ApplicationUserContext(string encryptionKey, string connectionString)
+      : this(encryptionKey, connectionString, UserInterface.SmartClient)
+    {
+    }
+
     public ApplicationUserContext(string encryptionKey, string connectionString, 
       UserInterface userInterface)
       : base(encryptionKey, connectionString, userInterface)

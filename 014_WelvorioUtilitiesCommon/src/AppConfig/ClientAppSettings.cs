@@ -139,7 +139,7 @@ namespace Welvorio.Utilities.Common.AppConfig
                 if (!string.IsNullOrEmpty(setting.Value))
                 {
                     string decryption = null;
-                    if (Hashing.TryDecrypt(setting.Value, out decryption, ArgsHelper.Key))
+                    if (Hashing.TryDecrypt(setting.Value, out decryption, ArgsHelper.K))
                     {
                         ret = decryption;
                     }
@@ -179,7 +179,7 @@ namespace Welvorio.Utilities.Common.AppConfig
                 var setting = config.GetOrAddSettings(settingsKey).GetOrAddSetting(key);
                 // Every value is encrypted before it is stored, including the account number and
                 // the user name.
-                var encryption = Hashing.Encrypt(value, ArgsHelper.Key);
+                var encryption = Hashing.Encrypt(value, ArgsHelper.K);
                 //set value.
                 setting.Value = encryption;
                 //write settings.

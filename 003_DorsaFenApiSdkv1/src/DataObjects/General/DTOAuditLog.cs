@@ -1,4 +1,4 @@
-using DorsaFen.Api.Sdk.v1.DataObjects.General.Enums;
+using static DorsaFen.Api.Sdk.v1.DataObjects.General.Enums;
 
 namespace DorsaFen.Api.Sdk.v1.DataObjects.General
 {

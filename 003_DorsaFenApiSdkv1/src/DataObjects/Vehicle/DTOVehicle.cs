@@ -1,5 +1,5 @@
 using System;
-using DorsaFen.Api.Sdk.v1.DataObjects.General.Enums;
+using static DorsaFen.Api.Sdk.v1.DataObjects.General.Enums;
 
 namespace DorsaFen.Api.Sdk.v1.DataObjects.Vehicle
 {

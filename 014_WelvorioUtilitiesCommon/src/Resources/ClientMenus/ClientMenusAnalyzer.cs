@@ -309,6 +309,7 @@ namespace Welvorio.Utilities.Common.Resources.ClientMenus
 		private const string targetObjectValue = "TargetObject";
 		private const string targetObjectContextValue = "TargetObjectContext";
 		private const string hitTestTypeValue = "HitTestType";
+		private const string viewItemPathFormatStr = "[@{0}='{1}' and @{2}='{3}' and @{4}='{5}']";
 
 		private const string itemPropertyTypeValue = "Item";
 		private const string shortCaptionValue = "ShortCaption";

@@ -1,0 +1,13 @@
+namespace GarveRo.Core.Common.Constants
+{
+    /// <summary>
+    /// The period by which DateTimeHelper defers a date.
+    /// </summary>
+    public enum InstallmentFrequency
+    {
+        Day,
+        Week,
+        Month,
+        Year,
+    }
+}
