@@ -144,8 +144,8 @@ namespace BrinoTra.Api
         }
 
         /// <summary>
-        /// A value as it is written in a route or query: strings as they are, others as their JSON
-        /// text without quotes (ISO dates, lower-case booleans).
+        /// A value as it is written in a route or query: strings as they are,
+        /// others as their JSON text without quotes (ISO dates, lower-case booleans).
         /// </summary>
         private string ToText(object value)
         {

@@ -278,7 +278,7 @@ namespace GarveRo.Core.DataAccess
                 // Performs any business rule checks first
                 Validate(newObject);
 
-                // New objects are inserted, and ModifiedNotClean objects are updated. Any other
+                // New objects are inserted, and Dirty objects are updated. Any other
                 // status causes no write, but the pre-save and post-save hooks still run.
                 if (newObject.PersistenceStatus == ObjectPersistenceStatus.New)
                 {
@@ -295,7 +295,7 @@ namespace GarveRo.Core.DataAccess
                     CurrentConnectionAdapter.Insert(newObject, batchId);
                     newObject.SetPersistenceStatusClean(false);
                 }
-                else if (newObject.PersistenceStatus == ObjectPersistenceStatus.ModifiedNotClean)
+                else if (newObject.PersistenceStatus == ObjectPersistenceStatus.Dirty)
                 {
                     // InternalUpdate
 

@@ -39,6 +39,11 @@ namespace GarveRo.Core.DataObjects
 	[Serializable()]
 	public abstract class DOBase : DOBaseGeneric
 	{
+		/// <summary>
+		/// Date the standard data was created; a record modified later was changed by a user.
+		/// </summary>
+		public static readonly DateTime DataCreationDate = GeneralConstants.MinimumDate;
+
 		#region Protected Fields
 
 		protected Guid _mId;
@@ -118,6 +123,14 @@ namespace GarveRo.Core.DataObjects
 		public virtual System.Drawing.Image Thumbnail
 		{
 			get { return null; }
+		}
+
+		/// <summary>
+		/// True for an active object that is not marked deleted.
+		/// </summary>
+		public bool IsApplicable
+		{
+			get { return Active && !Deleted; }
 		}
 
 		/// <summary>
@@ -279,6 +292,20 @@ namespace GarveRo.Core.DataObjects
 		#region Public Methods
 
 		/// <summary>
+		/// Two objects of the same type with the same Id are equal, even when loaded apart.
+		/// </summary>
+		public override bool Equals(object obj)
+		{
+			DOBase other = obj as DOBase;
+			return other != null && other.GetType() == GetType() && other.Id == Id;
+		}
+
+		public override int GetHashCode()
+		{
+			return Id.GetHashCode();
+		}
+
+		/// <summary>
 		/// Values sealed by Lock; none by default, which gives lock 0.
 		/// </summary>
 		public virtual object[] GetLockKeys()
@@ -330,6 +357,46 @@ namespace GarveRo.Core.DataObjects
 
 
 		#region Protected Methods
+
+		/// <summary>
+		/// Reads a comma separated list of Guids; null or empty text gives an empty array.
+		/// </summary>
+		protected Guid[] SplitGuidArray(string csv)
+		{
+			string[] items = (csv ?? string.Empty).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			Guid[] values = new Guid[items.Length];
+			for (int i = 0; i < items.Length; i++)
+				values[i] = new Guid(items[i].Trim());
+			return values;
+		}
+
+		/// <summary>
+		/// Writes Guids as a comma separated list; null gives an empty string.
+		/// </summary>
+		protected string MergeGuidArray(Guid[] values)
+		{
+			return values == null ? string.Empty : string.Join(",", values);
+		}
+
+		/// <summary>
+		/// Reads a comma separated list of integers; null or empty text gives an empty array.
+		/// </summary>
+		protected int[] SplitIntArray(string csv)
+		{
+			string[] items = (csv ?? string.Empty).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			int[] values = new int[items.Length];
+			for (int i = 0; i < items.Length; i++)
+				values[i] = int.Parse(items[i].Trim(), System.Globalization.CultureInfo.InvariantCulture);
+			return values;
+		}
+
+		/// <summary>
+		/// Writes integers as a comma separated list; null gives an empty string.
+		/// </summary>
+		protected string MergeIntArray(int[] values)
+		{
+			return values == null ? string.Empty : string.Join(",", values);
+		}
 
 		/// <summary>
 		/// With init true, gives every database field its default, a new Id, and makes the

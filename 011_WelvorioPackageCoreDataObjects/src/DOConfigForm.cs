@@ -73,7 +73,7 @@ namespace Welvorio.Package.Core.DataObjects
         /// </summary>
         public bool IsContactRequired(DOContactBase customer)
         {
-            if (customer.ContactClass == ContactClassEnum.Business)
+            if (customer.ContactClass == ContactClass.Business)
             {
                 return HasConfigField(FormFieldType.Customer_ContactSalutation) || HasConfigField(FormFieldType.Customer_ContactFirstName) ||
                     HasConfigField(FormFieldType.Customer_ContactLastName) || HasConfigField(FormFieldType.Customer_ContactBirthDate) ||

@@ -1839,11 +1839,11 @@ namespace Welvorio.Package.Core.DataObjects
 		{
 			get 
 			{ 
-				return GetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.DealerFinance); 
+				return GetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.Finance); 
 			}
 			set 
 			{ 
-				SalesStatus = (Welvorio.Package.Core.DataObjects.SalesStatus)SetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.DealerFinance, value); 
+				SalesStatus = (Welvorio.Package.Core.DataObjects.SalesStatus)SetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.Finance, value); 
 			}
 		}
 
@@ -1851,11 +1851,11 @@ namespace Welvorio.Package.Core.DataObjects
 		{
 			get 
 			{ 
-				return GetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.DealerInsurance); 
+				return GetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.Insurance); 
 			}
 			set 
 			{ 
-				SalesStatus = (Welvorio.Package.Core.DataObjects.SalesStatus)SetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.DealerInsurance, value); 
+				SalesStatus = (Welvorio.Package.Core.DataObjects.SalesStatus)SetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.Insurance, value); 
 			}
 		}
 
@@ -1863,11 +1863,11 @@ namespace Welvorio.Package.Core.DataObjects
 		{
 			get 
 			{ 
-				return GetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.DealerExtras); 
+				return GetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.SaleExtras); 
 			}
 			set 
 			{ 
-				SalesStatus = (Welvorio.Package.Core.DataObjects.SalesStatus)SetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.DealerExtras, value); 
+				SalesStatus = (Welvorio.Package.Core.DataObjects.SalesStatus)SetFlag((int)SalesStatus, (int)Welvorio.Package.Core.DataObjects.SalesStatus.SaleExtras, value); 
 			}
 		}
 
@@ -2005,14 +2005,14 @@ namespace Welvorio.Package.Core.DataObjects
         {
             get
             {
-                // Inside this property, WebsiteConfigFlags.IncludeOnContactPage resolves to the
+                // Inside this property, WebsiteConfigFlags.IncludeInContactPage resolves to the
                 // enum member, because the property and the type share a name and the member
                 // lookup is valid on the type.
-                return GetFlag((int)WebsiteConfigFlags, (int)WebsiteConfigFlags.IncludeOnContactPage);
+                return GetFlag((int)WebsiteConfigFlags, (int)WebsiteConfigFlags.IncludeInContactPage);
             }
             set
             {
-                WebsiteConfigFlags = (WebsiteConfigFlags)SetFlag((int)WebsiteConfigFlags, (int)WebsiteConfigFlags.IncludeOnContactPage, value);
+                WebsiteConfigFlags = (WebsiteConfigFlags)SetFlag((int)WebsiteConfigFlags, (int)WebsiteConfigFlags.IncludeInContactPage, value);
             }
         }
 
@@ -2020,11 +2020,11 @@ namespace Welvorio.Package.Core.DataObjects
         {
             get
             {
-                return GetFlag((int)WebsiteConfigFlags, (int)WebsiteConfigFlags.IncludeOnVehiclePage);
+                return GetFlag((int)WebsiteConfigFlags, (int)WebsiteConfigFlags.IncludeInVehiclePage);
             }
             set
             {
-                WebsiteConfigFlags = (WebsiteConfigFlags)SetFlag((int)WebsiteConfigFlags, (int)WebsiteConfigFlags.IncludeOnVehiclePage, value);
+                WebsiteConfigFlags = (WebsiteConfigFlags)SetFlag((int)WebsiteConfigFlags, (int)WebsiteConfigFlags.IncludeInVehiclePage, value);
             }
         }
 

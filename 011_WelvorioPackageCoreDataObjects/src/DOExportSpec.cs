@@ -1765,7 +1765,7 @@ namespace Welvorio.Package.Core.DataObjects
 		{
 			get
 			{
-				if (LastExportDate == Constants.GeneralConstants.MinimumDate)
+				if (LastExportDate == GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate)
 				{
 					return "N/A";
 				}

@@ -294,7 +294,7 @@ namespace Welvorio.Package.Core.DataObjects
                 {
                     result = Language.DisplayText_6;
                 }
-                else if (DepositRateMethodEnum == RateMethod.Dollars)
+                else if (DepositRateMethodEnum == RateMethod.Amount)
                 {
                     // Dollars use the DisplayText_7 numeric format; percent uses DisplayText_8
                     // plus a literal '%', for example 10 with format "0" gives "10%".

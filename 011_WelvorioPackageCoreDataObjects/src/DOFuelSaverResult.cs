@@ -6,7 +6,7 @@ namespace Welvorio.Package.Core.DataObjects
     using System;
     using System.Data;
     using System.Xml;
-    using Welvorio.Package.Core.DataObjects.Constants;
+    using static Welvorio.Package.Core.DataObjects.Constants;
 
     /// <summary>
     /// The class holds one vehicle label lookup result. It can be written to XML, and filled either

@@ -30,6 +30,8 @@ namespace Welvorio.Package.Core.DataObjects
 		/// </summary>
 		public const string SharedLookups	= "Collection not in (2130, 3010) ORDER BY [Sequence],[Name]";
 		public const string UniqueLookups	= "Collection in (2130, 3010) ORDER BY [Sequence],[Name]";
+		// Hidden string: not decoded, so the wildcard format is empty.
+		private const string VehicleExportFieldWildcard = "";
 		#endregion
 
 		#region constructor

@@ -325,7 +325,7 @@ namespace Welvorio.Package.Core.DataObjects
                         return Resources.IconOpportProbability4;
                     case OpportunityProbabilityEnum.FiveStars:
                         return Resources.IconOpportProbability5;
-                    case OpportunityProbabilityEnum.Zero:
+                    case OpportunityProbabilityEnum.NoStars:
                     default:
                         return Resources.IconOpportProbability0;
                 }

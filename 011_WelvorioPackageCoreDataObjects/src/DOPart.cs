@@ -49,7 +49,7 @@ namespace Welvorio.Package.Core.DataObjects
 		{
 			get
 			{
-				if (PersistenceStatus == Framework.Core.DataObjects.ObjectPersistenceStatus.New)
+				if (PersistenceStatus == GarveRo.Core.DataObjects.ObjectPersistenceStatus.New)
 					return Constants.Part_BOFEditEntityAddCaption;
 				else
 				{

@@ -42,7 +42,7 @@ namespace Welvorio.Package.Core.DataObjects
 		{
 			get
 			{
-				if (PersistenceStatus == Framework.Core.DataObjects.ObjectPersistenceStatus.New)
+				if (PersistenceStatus == GarveRo.Core.DataObjects.ObjectPersistenceStatus.New)
 					return String.Format(Constants.PartStocktake_BOFEditEntityAddCaption);
 				else
 					return String.Format(Constants.PartStocktake_BOFEditEntityEditCaption);

@@ -170,12 +170,12 @@ namespace Welvorio.Package.Core.DataObjects
 			get
 			{
 				if(TaskPriority == null)
-					return DisplayOptions.Empty;
+					return DisplayOptions.None;
 
 				if (TaskPriority.Member >= 3000)
 					return DisplayOptions.Dark;
 				else
-					return DisplayOptions.Empty;
+					return DisplayOptions.None;
 			}
 		}
 

@@ -18,6 +18,11 @@ namespace Welvorio.Package.Core.DataObjects
 		/// </summary>
 		public const string FilterLastModified = "ModifiedDate = (select max(ModifiedDate) from TaskPlan)";
 
+		// Schedule text layout read by GetSchedule and written by SetSchedule: "1|1|t1,t2|".
+		private const string ListAccessoryRowDivider = "|";
+		private const string ListRowDivider = ",";
+		private const string ScheduleVersion = "1" + ListAccessoryRowDivider;
+
 		private Guid                  _TaskPlanId;
 		private TaskPlanAction        _Action;
 		private TaskPlanTimeRelation  _TimeRelation;
@@ -716,10 +721,10 @@ namespace Welvorio.Package.Core.DataObjects
 				if (TimeRelationLookup != null && TimePeriodLookup != null && ReferenceDateLookup != null)
 				{
 					// Only if there are no time periods
-					if (TimeRelationLookup.Member == (Int32)TaskPlanTimeRelation.OnlyOn)
+					if (TimeRelationLookup.Member == (Int32)TaskPlanTimeRelation.On)
 					{
 						// Specific Date VS Defined Dates
-						if (ReferenceDateLookup.Member == (Int32)TaskPlanReferenceDate.SpecificDate)
+						if (ReferenceDateLookup.Member == (Int32)TaskPlanReferenceDate.ConstSpecificDate)
 						{
 							caption = String.Format(Strings.TaskPlan_TriggerSpecificDate, TimeRelationLookup.Caption, SpecificDate.ToShortDateString());
 						}

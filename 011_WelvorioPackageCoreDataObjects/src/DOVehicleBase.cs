@@ -122,7 +122,7 @@ namespace Welvorio.Package.Core.DataObjects
 		/// </summary>
 		private System.DateTime GetActualStatusDate()
 		{
-			if((VehicleStatus != null) && (VehicleStatus.Member == (int)VehicleStatusEnum.InYardLot))
+			if((VehicleStatus != null) && (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatus.OnYard))
 			{
 				if(YardArrivalDate != GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate)
 				{
@@ -1154,7 +1154,7 @@ namespace Welvorio.Package.Core.DataObjects
 			{
 				// Sold vehicles report the recorded sale price; all others report the effective
 				// retail price, which includes a special price when one is set.
-				if ((VehicleStatus != null) && (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatusEnum.Sold))
+				if ((VehicleStatus != null) && (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold))
 				{
 					return this.SalePriceAmount;
 				}
@@ -1165,7 +1165,7 @@ namespace Welvorio.Package.Core.DataObjects
 		{
 			get
 			{
-				if ((VehicleStatus != null) && (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatusEnum.Sold))
+				if ((VehicleStatus != null) && (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold))
 				{
 					return this.SalePriceDisplay;
 				}
@@ -1176,7 +1176,7 @@ namespace Welvorio.Package.Core.DataObjects
 		{
 			get
 			{
-				if ((VehicleStatus != null) && (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatusEnum.Sold))
+				if ((VehicleStatus != null) && (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold))
 				{
 					return this.SalePriceDisplay;
 				}
@@ -1250,14 +1250,14 @@ namespace Welvorio.Package.Core.DataObjects
 					// The supplementary caption is the sale status for sold vehicles and the
 					// status supplier for repairer or pickup statuses. It is appended only when
 					// that lookup is loaded.
-					if (VehicleStatus.Member == (int)VehicleStatusEnum.Sold)
+					if (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold)
 					{
 						if (SaleStatus != null)
 						{
 							caption += string.Format(Resources.ExtDataObjectsStrings.LBLDOVehicleFormatStatusSup, SaleStatus.Caption);
 						}
 					}
-					else if (VehicleStatus.Member == (int)VehicleStatusEnum.AtRepairer || VehicleStatus.Member == (int)VehicleStatusEnum.ScheduledPickup)
+					else if (VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatus.AtSupplier || VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatus.AtOrigin)
 					{
 						if (VehicleStatusSup != null)
 						{
@@ -1499,7 +1499,7 @@ namespace Welvorio.Package.Core.DataObjects
 				{
 					// A numeric reading is shown only for the Reading status; other statuses show
 					// their own caption.
-					if (this.OdometerStatus.Member == (int)Welvorio.Package.Core.DataObjects.OdometerStatus.Reading)
+					if (this.OdometerStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleOdometerStatus.Accurrate)
 					{
 						if (this.OdometerUnit != null)
 						{

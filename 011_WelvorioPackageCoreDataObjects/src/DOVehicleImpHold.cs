@@ -1451,7 +1451,7 @@ namespace Welvorio.Package.Core.DataObjects
             {
                 if (this.OdometerStatus != null)
                 {
-                    if (this.OdometerStatus.Member == Welvorio.Package.Core.DataObjects.OdoMeterStatus.Actual)
+                    if (this.OdometerStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleOdometerStatus.Accurrate)
                     {
                         // The reading is formatted with the localized number format and the unit
                         // caption. Without a loaded unit, the plain ToString of the reading is

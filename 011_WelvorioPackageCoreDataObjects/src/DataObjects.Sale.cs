@@ -292,7 +292,7 @@ namespace Welvorio.Package.Core.DataObjects
 
 
 
-		private SaleRecordType recordType = SaleRecordType.Default;
+		private SaleRecordType recordType = SaleRecordType.Sale;
         /// <summary>
         /// This required property corresponds to the RecordType database field.
         /// </summary>
@@ -880,7 +880,7 @@ namespace Welvorio.Package.Core.DataObjects
 
 
 
-		private SaleDeliveryStatus delStatusEnum = SaleDeliveryStatus.Default;
+		private SaleDeliveryStatus delStatusEnum = SaleDeliveryStatus.Undelivered;
         /// <summary>
         /// This required property corresponds to the DelStatusEnum database field.
         /// </summary>
@@ -1055,7 +1055,7 @@ namespace Welvorio.Package.Core.DataObjects
 		}
 
 
-		private WorkflowStatus workflowStatusEnum = WorkflowStatus.Default;
+		private WorkflowStatus workflowStatusEnum = WorkflowStatus.None;
 		/// <summary>
 		/// This required property corresponds to the WorkflowStatusEnum database field.
 		/// </summary>
@@ -1075,7 +1075,7 @@ namespace Welvorio.Package.Core.DataObjects
 			}
 		}
 
-		private WorkflowStatus financeWorkflowStatusEnum = WorkflowStatus.Default;
+		private WorkflowStatus financeWorkflowStatusEnum = WorkflowStatus.None;
 		/// <summary>
 		/// This required property corresponds to the FinanceWFStatusEnum database field.
 		/// </summary>
@@ -2010,7 +2010,7 @@ namespace Welvorio.Package.Core.DataObjects
         { 
             // Products with ProductClass.Default skip both checks and are always appended, so they
             // may repeat.
-            if (saleProduct.ProductClass != ProductClass.Default)
+            if (saleProduct.ProductClass != ProductClass.General)
             {
                 // Payment and equity insurance are limited per sale regardless of vehicle, so the
                 // lookup ignores VehicleId.
@@ -3278,14 +3278,14 @@ namespace Welvorio.Package.Core.DataObjects
             get
             {
                 return
-                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.CostEstimate) > 0 ? this.SummaryProfitCostEstAmount : decimal.Zero) +
-                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.SecureRegistration) > 0 ? this.SummaryProfitCostSecRegAmount : decimal.Zero) +
-                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.Administration) > 0 ? this.SummaryProfitAdminAmount : decimal.Zero) +
+                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.EstFeeProfit) > 0 ? this.SummaryProfitCostEstAmount : decimal.Zero) +
+                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.SecRegFeeProfit) > 0 ? this.SummaryProfitCostSecRegAmount : decimal.Zero) +
+                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.AdminFeeProfit) > 0 ? this.SummaryProfitAdminAmount : decimal.Zero) +
                     ((this.MoneyOutMode & (int)SaleMoneyOutMode.PaymentInsuranceProfit) > 0 ? this.SummaryPaymentInsuranceProfitAmount : decimal.Zero) +
-                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.PaymentInsuranceInsurer) > 0 ? this.SummaryPaymentInsuranceAmount : decimal.Zero) +
+                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.PaymentInsuranceSell) > 0 ? this.SummaryPaymentInsuranceAmount : decimal.Zero) +
                     ((this.MoneyOutMode & (int)SaleMoneyOutMode.EquityInsuranceProfit) > 0 ? this.SummaryEquityInsuranceProfitAmount : decimal.Zero) +
-                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.EquityInsuranceInsurer) > 0 ? this.SummaryEquityInsuranceAmount : decimal.Zero) +
-                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.Referral) > 0 ? this.SummaryProfitCostReferralAmount : decimal.Zero);
+                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.EquityInsuranceSell) > 0 ? this.SummaryEquityInsuranceAmount : decimal.Zero) +
+                    ((this.MoneyOutMode & (int)SaleMoneyOutMode.ReferralFeeProfit) > 0 ? this.SummaryProfitCostReferralAmount : decimal.Zero);
             }
         }
 
@@ -3807,7 +3807,7 @@ namespace Welvorio.Package.Core.DataObjects
 
         #endregion
 
-        private OpportunityOrigin originEnum = OpportunityOrigin.Default;
+        private OpportunityOrigin originEnum = OpportunityOrigin.Unspecified;
         /// <summary>
         /// Gets/sets the origin of the opportunity.
         /// </summary>
@@ -3828,7 +3828,7 @@ namespace Welvorio.Package.Core.DataObjects
             }
         }
 
-        private ProductRefEnum productRefEnum = ProductRefEnum.Default;
+        private ProductRefEnum productRefEnum = ProductRefEnum.None;
         /// <summary>
         /// Gets/sets the product reference.
         /// </summary>

@@ -6,7 +6,7 @@ namespace Welvorio.Package.Core.DataObjects
     public enum ProductClass
     {
         /// <summary>
-        /// Classes use steps of 10, from 10 to 90.
+        /// Classes use steps of 10.
         /// </summary>
         General = 0,
         VehicleRegistration = 10,
@@ -17,6 +17,8 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleServicePlan = 60,
         DocumentSignature = 70,
         CleanVehicleFee = 80,
-        VehicleTyreStewardshipFee = 90
+        VehicleTyreStewardshipFee = 90,
+        Part = 100,
+        AccountFee = 110
     }
 }

@@ -22,6 +22,9 @@ namespace Welvorio.Package.Core.DataObjects
         /// </summary>
         public const decimal EffectiveMonthDays = 24m;
 
+        // Hidden resource lookup: no text is decoded, so each key gives an empty string.
+        private static string _Res(string key) => string.Empty;
+
         /// <summary>
         /// These are format templates for filter text. Callers supply the placeholders, and values
         /// are inserted verbatim, so each argument must already be valid in the SQL fragment.
@@ -659,7 +662,7 @@ where va.AdvertChannelType = {0} and (va.CurrentStatus!= {1} or (va.CurrentStatu
                 }
 
                 // A sold vehicle overrides every advert state.
-                if (Vehicle.VehicleStatus == VehicleStatus.Sold)
+                if (Vehicle.VehicleStatus?.Member == (int)VehicleStatus.Sold)
                 {
                     return _Res("DOVehicleAdvert.StatusCaption.NotPublishable");
                 }
@@ -725,7 +728,7 @@ where va.AdvertChannelType = {0} and (va.CurrentStatus!= {1} or (va.CurrentStatu
                     return AdvertActionType.None;
                 }
 
-                if (Vehicle.VehicleStatus == VehicleStatus.Sold)
+                if (Vehicle.VehicleStatus?.Member == (int)VehicleStatus.Sold)
                 {
                     return AdvertActionType.None;
                 }

@@ -23,7 +23,7 @@ fi
 if ! mariadb-admin --no-defaults --socket="$sock" -u root ping >/dev/null 2>&1; then
   mariadbd --no-defaults --user=root --datadir="$run/data" --socket="$sock" --port="$dbport" \
     --bind-address=127.0.0.1 --pid-file="$run/mysqld.pid" --log-error="$run/mysqld.err" \
-    --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci --sql-mode=MSSQL &
+    --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci --sql-mode=MSSQL >/dev/null 2>&1 &
   for i in $(seq 60); do
     mariadb-admin --no-defaults --socket="$sock" -u root ping >/dev/null 2>&1 && break
     sleep 1
@@ -37,8 +37,10 @@ mariadb --no-defaults --socket="$sock" -u root -e "
   grant all on *.* to '$login'@'localhost';
   grant all on *.* to '$login'@'127.0.0.1';"
 
-exe="$here/bin/Debug/TdsServer.exe"
-[ -f "$exe" ] || dotnet build "$here/TdsServer.csproj" -v q -nologo >/dev/null
+# Runs from a copy, so that later builds of the solution can replace bin/ meanwhile.
+[ -f "$here/bin/Debug/TdsServer.exe" ] || dotnet build "$here/TdsServer.csproj" -v q -nologo >/dev/null
+rm -rf "$run/bin" && cp -r "$here/bin/Debug" "$run/bin"
+exe="$run/bin/TdsServer.exe"
 if [ "$new" = 1 ]; then
   mono "$exe" --script "$login" "$password" "$database" "$root/db/schema.sql"
 fi

@@ -14,5 +14,19 @@ namespace GarveRo.Core.Common.Constants
         public static DateTime MaximumDate = new DateTime(2999, 12, 31);
         #endregion
 
+        #region Text
+        public const string SPACE = " ";
+        public const string NON_BREAKING_SPACE = "\u00A0";
+        public const string COMMA_AND_SPACE = ", ";
+        public const string STRING_COMMA_BLANK = ", ";
+        public const string STRING_DASH_AND_SPACE = "- ";
+        public const string UnknownCaption = "Unknown";
+        #endregion
+
+        #region Number formats
+        public const string NumberFormatQuantitiesDecimals0 = "#,##0";
+        public const string FORMAT_CURRENCY_FULL = "C2";
+        #endregion
+
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for SQL Server (stubs/TdsServer): turns the T-SQL that the program sends into what
 // MariaDB takes under sql_mode=MSSQL. Only what MariaDB doesn't take itself is translated: the
-// column types uniqueidentifier, nvarchar(max), varbinary(max) and bit; declare, SET ROWCOUNT and
+// column types uniqueidentifier, nvarchar(max), varbinary(max), bit and float; declare, SET ROWCOUNT and
 // SELECT @v = ... of the paging batch; exec; the sysobjects, sysforeignkeys, syscolumns and
 // sysindexes look-ups; dbo. prefixes, object_name(), GETDATE(), ISNULL(a,b) and TOP n.
 using System;
@@ -184,6 +184,7 @@ namespace TdsServer
 				sql = Regex.Replace(sql, @"(?<![\[\w])n?varchar\s*\(\s*max\s*\)", "longtext", Options);
 				sql = Regex.Replace(sql, @"(?<![\[\w])varbinary\s*\(\s*max\s*\)", "longblob", Options);
 				sql = Regex.Replace(sql, @"(?<![\[\w])bit(?![\]\w])", "tinyint(1)", Options);
+				sql = Regex.Replace(sql, @"(?<![\[\w])float(?![\]\w]|\s*\()", "double", Options);
 				sql = Regex.Replace(sql, @"\s(?:non)?clustered\b", string.Empty, Options);
 				sql = Regex.Replace(sql, @"\bwith\s+(?:no)?check\s+(?=add\b)", string.Empty, Options);
 				sql = Regex.Replace(sql, @"\balter\s+column\b", "modify column", Options);

@@ -151,8 +151,8 @@ namespace Elbelio.Api
         }
 
         /// <summary>
-        /// A value as it is written in a route or query: strings as they are, lists comma-separated, others as their JSON
-        /// text without quotes (ISO dates, lower-case booleans).
+        /// A value as it is written in a route or query: strings as they are, lists comma-separated,
+        /// others as their JSON text without quotes (ISO dates, lower-case booleans).
         /// </summary>
         private string ToText(object value)
         {

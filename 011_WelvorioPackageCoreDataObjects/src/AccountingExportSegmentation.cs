@@ -1,0 +1,7 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum AccountingExportSegmentation
+    {
+        None = 0
+    }
+}

@@ -1,0 +1,8 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum AdvertAgedStockType
+    {
+        None = 0,
+        ThreeMonths = 1
+    }
+}

@@ -1,0 +1,14 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum AdvertChannelType
+    {
+        None = 0,
+        Google,
+        Facebook,
+        PribeLia,
+        Needacar,
+        BestProspect,
+        BestProspecting = BestProspect,
+        TapHaus
+    }
+}

@@ -1,0 +1,10 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum AdvertPublishVehicleMode
+    {
+        None = 0,
+        WelvorioSystem,
+        AutomaticWithAnalytics,
+        Mixed
+    }
+}

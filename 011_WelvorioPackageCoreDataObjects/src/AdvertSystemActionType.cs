@@ -1,0 +1,8 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum AdvertSystemActionType
+    {
+        None = 0,
+        Republish
+    }
+}

@@ -1,0 +1,10 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    [System.Flags]
+    public enum AdvertisingEventFlags
+    {
+        None = 0,
+        Partial = 1,
+        Estimated = 2
+    }
+}

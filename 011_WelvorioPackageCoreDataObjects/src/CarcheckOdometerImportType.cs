@@ -1,0 +1,9 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum CarcheckOdometerImportType
+    {
+        Never = 0,
+        IfIncreased,
+        Always
+    }
+}

@@ -1,0 +1,42 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Stored bit codes: 0 is unset (matches any in the type filters), 1 a staff user, 2 a customer, 4 a supplier; searches may combine them.
+    /// </summary>
+    [System.Flags]
+    public enum ContactType
+    {
+        Undefined = 0,
+        Unknown = Undefined,
+        Employee = 1,
+        User = Employee,
+        Customer = 2,
+        Client = Customer,
+        Consumer = Customer,
+        Debtor = Customer,
+        DEBTOR = Customer,
+        Supplier = 4,
+        Creditor = Supplier,
+        OurSupplier = Supplier,
+        Financier = 8,
+        Dealership = 16,
+        Dealer = Dealership,
+        Referral = 32,
+        PreviousOwner = 64,
+        ReconditioningCenter = 128,
+        ClaimReimbursement = 256,
+        IndividualDealer = 512,
+        SellersOrganization = 1024,
+        BusinessUnitContact = 2048,
+        Passenger = 4096,
+        Contact = 8192,
+        OrphanedContact = 16384,
+        Person = 32768,
+        Individual = Person,
+        Private = Person,
+        Company = 65536,
+        Business = Company,
+        Organisation = Company,
+        Both = Customer | Supplier
+    }
+}

@@ -1,0 +1,16 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    [System.Flags]
+    public enum CorrespondFlag
+    {
+        None = 0,
+        Email = 1,
+        BulkEmail = 2,
+        Tel = 4,
+        Phone = Tel,
+        SMS = 8,
+        Mobile1 = SMS,
+        Mail = 16,
+        Postal = Mail
+    }
+}

@@ -1,0 +1,13 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Row code of a DOConfigCounter.
+    /// </summary>
+    public enum CounterType
+    {
+        Vehicle = 1,
+        VehicleStockNumber = Vehicle,
+        Sale = 2,
+        SaleNumber = Sale
+    }
+}

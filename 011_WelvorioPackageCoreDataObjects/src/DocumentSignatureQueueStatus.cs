@@ -1,0 +1,14 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum DocumentSignatureQueueStatus
+    {
+        NotQueued = 0,
+        Idle,
+        Check,
+        ClientNotified,
+        GenerateDocumentTimeOut,
+        Failed,
+        Fail = Failed,
+        Abandoned
+    }
+}

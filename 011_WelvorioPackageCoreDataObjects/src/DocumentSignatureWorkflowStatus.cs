@@ -1,0 +1,14 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum DocumentSignatureWorkflowStatus
+    {
+        None = 0,
+        Unknown = None,
+        Draft,
+        Incomplete,
+        Complete,
+        Cancelled,
+        Revoked,
+        DocumentSigningRequestRevoked = Revoked
+    }
+}

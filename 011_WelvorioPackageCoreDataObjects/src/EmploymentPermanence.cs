@@ -1,0 +1,8 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum EmploymentPermanence
+    {
+        None = 0,
+        Contract
+    }
+}

@@ -1,0 +1,6 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum ExportColumnNamesTransformMode
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    public enum FieldType
+    {
+        String = 0,
+        TextBoxType = String,
+        TextArea,
+        TextBoxMultiLineType = TextArea,
+        Decimal,
+        DecimalType = Decimal,
+        List,
+        ComboType = List
+    }
+}

@@ -1,0 +1,145 @@
+namespace Welvorio.Package.Core.DataObjects
+{
+    /// <summary>
+    /// Holder of the hidden strings that DOOpportunity.cs, DOOpportunityResult.cs, DOTask.cs, DOVehicleBase.cs, DOVehicleComHis.cs, DOVehicleExp.cs, DOVehicleOdoHis.cs name; none is decoded
+    /// here, each is empty.
+    /// </summary>
+    internal static class Resources
+    {
+        internal static string Actual => string.Empty;
+        internal static string ActualSuffix => string.Empty;
+        internal static string AfterSale => string.Empty;
+        internal static string AfterSaleExpense => string.Empty;
+        internal static string AgentFee => string.Empty;
+        internal static string CaptionExisting => string.Empty;
+        internal static string CaptionNew => string.Empty;
+        internal static string CharS => string.Empty;
+        internal static string ColumnDelimiter => string.Empty;
+        internal static string CustomEntry => string.Empty;
+        internal static string CustomerCaption => string.Empty;
+        internal static string DeliveryFreight => string.Empty;
+        internal static string DeliveryOther => string.Empty;
+        internal static string Estimate => string.Empty;
+        internal static string EstimateSuffix => string.Empty;
+        internal static string Expense => string.Empty;
+        internal static class ExtDataObjectsStrings
+        {
+            internal static string DOVehicleBaseFormatCleanVehicleRange => string.Empty;
+            internal static string DOVehicleBaseFormatEngineSizeCaption => string.Empty;
+            internal static string DOVehicleBaseOdoReadingFormat => string.Empty;
+            internal static string DOVehicleBaseRange => string.Empty;
+            internal static string DOVehicleBaseVINChassisCodeDots => string.Empty;
+            internal static string DOVehicleBaseVehicleStatusInactiveCaption => string.Empty;
+            internal static string DOVehicleCaption => string.Empty;
+            internal static string DOVehicleCaptionCaptionNotDisplayed => string.Empty;
+            internal static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveLI => string.Empty;
+            internal static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTD => string.Empty;
+            internal static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTplLI => string.Empty;
+            internal static string DOVehicleCaptionCleanText => string.Empty;
+            internal static string DOVehicleCaptionNotInclusive => string.Empty;
+            internal static string DOVehicleCaptionRebateIncludes => string.Empty;
+            internal static string DOVehicleCaptionSkipped => string.Empty;
+            internal static string DOVehicleCaptionText => string.Empty;
+            internal static string DOVehicleCaptionTextTo => string.Empty;
+            internal static string DOVehicleNFormat => string.Empty;
+            internal static string DOVehicleShortClean => string.Empty;
+            internal static string DOVehicleShortCostSpace => string.Empty;
+            internal static string DOVehicleShortCreditSpace => string.Empty;
+            internal static string DOVehicleShortNFormat => string.Empty;
+            internal static string DOVehicleTo => string.Empty;
+            internal static string LBLDOVehicleBuildCleanVehicleProductCaptionResult => string.Empty;
+            internal static string LBLDOVehicleCaptionNew => string.Empty;
+            internal static string LBLDOVehicleCaptionNonNewStockNo => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleFeeIndicatorCleanVehicleFeeIndicator => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleProductCaptionExportBlank => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleProductCaptionExportCostTo => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleProductCaptionExportCreditOf => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleProductCaptionExportCurrencyFormat => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleProductCaptionExportFrom => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleProductCaptionExportNoFeeOrRebate => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleProductCaptionExportRangeInclTax => string.Empty;
+            internal static string LBLDOVehicleCleanVehicleProductCaptionExportVariesInclTax => string.Empty;
+            internal static string LBLDOVehicleFee => string.Empty;
+            internal static string LBLDOVehicleFeeInclusive => string.Empty;
+            internal static string LBLDOVehicleFeeNotInclusive => string.Empty;
+            internal static string LBLDOVehicleFormCaptionMissingStockNumber => string.Empty;
+            internal static string LBLDOVehicleFormatStatusSup => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleFee => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRange => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeAdjustmentBasedOnActualPrice => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeCloseBracket => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeOR => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRebatePossible => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleRebate => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleFeeRebatePossible => string.Empty;
+            internal static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleRebageRange => string.Empty;
+            internal static string LBLDOVehicleOnRoadCostsIndicatorOnRoadCostsIndicator => string.Empty;
+            internal static string LBLDOVehicleSuffixSuffix => string.Empty;
+            internal static string LBLDOVehicleSuffixSuffixSingle => string.Empty;
+            internal static string LBLDOVeicleRebate => string.Empty;
+        }
+        internal static string IconOpportProbability0 => string.Empty;
+        internal static string IconOpportProbability1 => string.Empty;
+        internal static string IconOpportProbability2 => string.Empty;
+        internal static string IconOpportProbability3 => string.Empty;
+        internal static string IconOpportProbability4 => string.Empty;
+        internal static string IconOpportProbability5 => string.Empty;
+        internal static string IconOpportStatusLost => string.Empty;
+        internal static string IconOpportStatusOpen => string.Empty;
+        internal static string IconOpportStatusWon => string.Empty;
+        internal static string IconPriorityHigh => string.Empty;
+        internal static string IconPriorityIgnore => string.Empty;
+        internal static string IconPriorityLow => string.Empty;
+        internal static string IconPriorityMedium => string.Empty;
+        internal static string IconStatusCancelled => string.Empty;
+        internal static string IconStatusComplete => string.Empty;
+        internal static string IconStatusPending => string.Empty;
+        internal static string IconTypeAppointment => string.Empty;
+        internal static string IconTypeCallback => string.Empty;
+        internal static string IconTypeFollowup => string.Empty;
+        internal static string IconTypeMarketing => string.Empty;
+        internal static string IconTypeMarketingTask => string.Empty;
+        internal static string IconTypeNote => string.Empty;
+        internal static string IconTypeReminder => string.Empty;
+        internal static string IconTypeStep => string.Empty;
+        internal static string IconTypeToDo => string.Empty;
+        internal static string Import => string.Empty;
+        internal static string Invoiced => string.Empty;
+        internal static string LimeColorOrange => string.Empty;
+        internal static string LimeColorRed => string.Empty;
+        internal static string NewExpense => string.Empty;
+        internal static string NewVehicleOdometerHistory => string.Empty;
+        internal static string NumberFormatID => string.Empty;
+        internal static string OdoReadingOdoUnit => string.Empty;
+        internal static string OpportActivityEnquiry => string.Empty;
+        internal static string OpportActivityFeedback => string.Empty;
+        internal static string OpportActivityFinanceApp => string.Empty;
+        internal static string OpportActivityFinanceCalc => string.Empty;
+        internal static string OpportActivityFollowUp => string.Empty;
+        internal static string OpportActivityIncomingEmail => string.Empty;
+        internal static string OpportActivityIncomingSMS => string.Empty;
+        internal static string OpportActivityNote => string.Empty;
+        internal static string OpportActivityOutgoingEmail => string.Empty;
+        internal static string OpportActivityOutgoingSMS => string.Empty;
+        internal static string OpportActivityPriceMyTrade => string.Empty;
+        internal static string OpportActivityQuote => string.Empty;
+        internal static string OpportActivitySale => string.Empty;
+        internal static string OpportActivityTestDrive => string.Empty;
+        internal static string OpportActivityVehicleWanted => string.Empty;
+        internal static string OpportCaption => string.Empty;
+        internal static string OpportLastVehicleCaritas => string.Empty;
+        internal static string Pending => string.Empty;
+        internal static string PortServices => string.Empty;
+        internal static string PurchaseFreight => string.Empty;
+        internal static string PurchaseOther => string.Empty;
+        internal static string PurchaseTax => string.Empty;
+        internal static string RecurCaption => string.Empty;
+        internal static string SpaceDash => string.Empty;
+        internal static string Standard => string.Empty;
+        internal static string Submitted => string.Empty;
+        internal static string Undefined => string.Empty;
+        internal static string VehicleCommissionHistory => string.Empty;
+        internal static string VehicleCost => string.Empty;
+        internal static string VehicleOdometerHistory => string.Empty;
+    }
+}
