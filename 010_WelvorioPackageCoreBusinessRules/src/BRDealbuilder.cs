@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using DorsaFen.Api.Sdk.v1;
-using DorsaFen.Api.Sdk.v1.DataObjects.General.Enums;
+using static DorsaFen.Api.Sdk.v1.DataObjects.General.Enums;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;

@@ -666,14 +666,14 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
-        /// Built once on first use and then cached in cov. Later changes to the keys or the refresh
+        /// Built once on first use and then cached in _photo360Client. Later changes to the keys or the refresh
         /// token are not picked up by the cached client.
         /// </summary>
-        private Photo360Client Photo360
+        private Photo360Client Photo360Client
         {
             get
             {
-                if (cov == null)
+                if (_photo360Client == null)
                 {
                     // Client id and secret are stored encrypted and decrypted with the current
                     // session's key, so a session is needed before first use.
@@ -681,11 +681,11 @@ namespace Welvorio.Package.Core.BusinessRules
                     string masterClientSecret = Hashing.Decrypt(GetCommonRules().SelectConfigContainer().AccessKeyPhoto360ClientSecret, CurrentUserSession.EncryptionKey);
                     DOExtenSpec extensionSpec = GetExtensionRules().SelectExtensionSpec(ExtenSpecKey.VehTotal360Dealer);
 
-                    cov = new Photo360Client(masterClientId, masterClientSecret, extensionSpec.VehTotal360RefreshToken);
-                    cov.BaseUrl = "https://api.photo360.app";
+                    _photo360Client = new Photo360Client(masterClientId, masterClientSecret, extensionSpec.VehTotal360RefreshToken);
+                    _photo360Client.BaseUrl = "https://api.photo360.app/";
                 }
 
-                return cov;
+                return _photo360Client;
             }
         }
 

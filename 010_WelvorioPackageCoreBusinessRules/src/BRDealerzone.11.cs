@@ -117,7 +117,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     OriginalFilename = string.Format(Resources.v9K.jb(), vehicle.StockNo, DOVehicleAttrib.GetTotal360ImageSequence(attribType)),
                     FileBytes = fileBytes,
-                    FileType = Photo360.Api.Sdk.v1.DataObjects.FileType.VehiclePhoto
+                    FileType = Photo360.Api.Sdk.v1.DataObjects.FileType.Photo360
                 };
                 DTOFileResult result = Photo360Client.Post<DTOFileResult>(Resources.v9K.jf(), file);
                 attrib.Total360FileRef = result.FileClientRef;

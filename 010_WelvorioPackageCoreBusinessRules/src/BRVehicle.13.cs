@@ -233,7 +233,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// The adverts are selected by vehicle.Id, while the stats above use vehicle.VehicleId.
 			// Each channel property below is null when that vehicle has no advert on that channel,
 			// and its transaction list is then left as constructed.
-			vehicleAdvertContainer.VehicleAdverts = DataAccess.SelectWhere(typeof(DOVehicleAdvert), WhereClause.VEHICLEID, vehicle.Id);
+			vehicleAdvertContainer.VehicleAdverts = DAVehicle.SelectWhere(typeof(DOVehicleAdvert), WhereClause.VEHICLEID, vehicle.Id);
 
 			// Set the google advert transactions.
 			if (vehicleAdvertContainer.VehicleAdvertGoogle != null)
@@ -281,7 +281,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOBaseCollection trans;
 			if (websiteLookup != null)
 			{
-				trans = DataAccess.SelectWhere(typeof(DOOpportunityActivity)
+				trans = DAVehicle.SelectWhere(typeof(DOOpportunityActivity)
 					, WhereClause.VEHICLE_ID_AND_OPPORTUNITY_ACTIVITY_TYPE_AND_OPPORTUNITY_SOURCE_ID_IS
 					, vehicleId, OpportunityActivityType.RegistrationWebsiteEnquiry, websiteLookup.Id);
 			}
@@ -324,7 +324,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DateTime expiryDate = GetCarCheckDataExpiryDate(vehicle);
 			
 			// Get current date time.
-			DateTime currentDateTime = DataAccess.CurrentDateTime;
+			DateTime currentDateTime = DAVehicle.CurrentDateTime;
 			
 			// An expiry exactly equal to the current time counts as expired and falls through to
 			// "Expired today.".
@@ -373,7 +373,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				// Expiry is checked before the warning flags, so expired data reports DataExpired
 				// even if it carries stolen or other warnings.
-				if (DataAccess.CurrentDateTime > GetCarCheckDataExpiryDate(vehicle))
+				if (DAVehicle.CurrentDateTime > GetCarCheckDataExpiryDate(vehicle))
 				{
 					return CarCheckDataStatus.DataExpired;
 				}

@@ -104,8 +104,8 @@ namespace Welvorio.Package.Core.BusinessRules
 						}
 						else
 						{
-							DataAccess.Save((DOBase)null, vehicleAttachment);
-							DataAccess.Save((DOBase)null, vehicleAttachment.FullAttachment);
+							DAVehicle.Save((DOBase)null, vehicleAttachment);
+							DAVehicle.Save((DOBase)null, vehicleAttachment.FullAttachment);
 						}
 					}
 					else if (config.ConfigGeneral.StorageResourceEnable)
@@ -134,8 +134,8 @@ namespace Welvorio.Package.Core.BusinessRules
 							}
 						}
 						
-							DataAccess.Save(vehicleAttachmentOld, vehicleAttachment);
-							DataAccess.Save(vehicleAttachmentOld.FullAttachment, vehicleAttachment.FullAttachment);
+							DAVehicle.Save(vehicleAttachmentOld, vehicleAttachment);
+							DAVehicle.Save(vehicleAttachmentOld.FullAttachment, vehicleAttachment.FullAttachment);
 					}
 				}
 
@@ -160,9 +160,9 @@ namespace Welvorio.Package.Core.BusinessRules
 									vehicleAttachmentOld.FullAttachment = this.SelectVehicleImage(oldObject, vehicleAttachmentOld, false, false);
 								}
 
-								DataAccess.Delete(vehicleAttachmentOld);
+								DAVehicle.Delete(vehicleAttachmentOld);
 								if (vehicleAttachmentOld.FullAttachment != null) {
-									DataAccess.Delete(vehicleAttachmentOld.FullAttachment);
+									DAVehicle.Delete(vehicleAttachmentOld.FullAttachment);
 								}
 
 								if (!String.IsNullOrWhiteSpace(vehicleAttachmentOld.AttachmentUrl))
@@ -251,8 +251,8 @@ namespace Welvorio.Package.Core.BusinessRules
 
 				// The full attachment is saved against the old primary image, not an old full
 				// attachment.
-				DataAccess.Save(oldImage, newImage);
-				DataAccess.Save(oldImage, newImage.FullAttachment);
+				DAVehicle.Save(oldImage, newImage);
+				DAVehicle.Save(oldImage, newImage.FullAttachment);
 
 				// Restoring the bytes and marking the objects clean keeps the in-memory images
 				// usable without another save being triggered by the blanked values.
@@ -264,8 +264,8 @@ namespace Welvorio.Package.Core.BusinessRules
 					newImage.FullAttachment.SetPersistenceStatusClean();
 				}
             } else {
-				DataAccess.Save(oldImage, newImage);
-				DataAccess.Save(oldImage, newImage.FullAttachment);
+				DAVehicle.Save(oldImage, newImage);
+				DAVehicle.Save(oldImage, newImage.FullAttachment);
 			}
 		}
 
@@ -291,7 +291,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public void SaveVehicleExpenses(DOBaseCollection oldVehicleExpenses, DOBaseCollection newVehicleExpenses)
 		{
-			Boolean transaction = this.DataAccess.BeginTransaction();
+			Boolean transaction = this.DAVehicle.BeginTransaction();
 
 			try
 			{
@@ -340,11 +340,11 @@ namespace Welvorio.Package.Core.BusinessRules
 					}
 				}
 
-				this.DataAccess.CommitTransaction(transaction);
+				this.DAVehicle.CommitTransaction(transaction);
 			}
 			catch
 			{
-				this.DataAccess.RollbackTransaction(transaction);
+				this.DAVehicle.RollbackTransaction(transaction);
 				throw;
 			}
 		}
@@ -378,17 +378,17 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Both saves share one transaction, so an expense is never stored without its
 			// payments; it nests inside the caller's transaction when there is one.
-			Boolean transaction = this.DataAccess.BeginTransaction();
+			Boolean transaction = this.DAVehicle.BeginTransaction();
 
 			try
 			{
-				this.DataAccess.Save(oldVehicleExpense, newVehicleExpense);
-				this.DataAccess.Save(oldVehicleExpense?.VehicleExpensePayments, newVehicleExpense.VehicleExpensePayments);
-				this.DataAccess.CommitTransaction(transaction);
+				this.DAVehicle.Save(oldVehicleExpense, newVehicleExpense);
+				this.DAVehicle.Save(oldVehicleExpense?.VehicleExpensePayments, newVehicleExpense.VehicleExpensePayments);
+				this.DAVehicle.CommitTransaction(transaction);
 			}
 			catch
 			{
-				this.DataAccess.RollbackTransaction(transaction);
+				this.DAVehicle.RollbackTransaction(transaction);
 				throw;
 			}			
 		}
@@ -396,27 +396,27 @@ namespace Welvorio.Package.Core.BusinessRules
 		// Individual...	
 		public void DeleteVehicleExpense(DOVehicleExp vehicleExpense)
 		{
-			Boolean transaction = this.DataAccess.BeginTransaction();
+			Boolean transaction = this.DAVehicle.BeginTransaction();
 
 			try
 			{
 				// Payments are deleted before their expense so no payment is left pointing at a
 				// removed expense.
-				this.DataAccess.Delete(vehicleExpense.VehicleExpensePayments);
-				this.DataAccess.Delete(vehicleExpense);
+				this.DAVehicle.Delete(vehicleExpense.VehicleExpensePayments);
+				this.DAVehicle.Delete(vehicleExpense);
 
-				this.DataAccess.CommitTransaction(transaction);
+				this.DAVehicle.CommitTransaction(transaction);
 			}
 			catch
 			{
-				this.DataAccess.RollbackTransaction(transaction);
+				this.DAVehicle.RollbackTransaction(transaction);
 				throw;
 			}
 		}
 
 		public void SaveVehicles(DOBaseCollection oldVehicles, DOBaseCollection newVehicles)
 		{
-			Boolean transaction = this.DataAccess.BeginTransaction();
+			Boolean transaction = this.DAVehicle.BeginTransaction();
 
 			try
 			{
@@ -431,11 +431,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         SaveVehicle(vehicleOld, vehicle);
 				}
 
-				this.DataAccess.CommitTransaction(transaction);
+				this.DAVehicle.CommitTransaction(transaction);
 			}
 			catch
 			{
-				this.DataAccess.RollbackTransaction(transaction);
+				this.DAVehicle.RollbackTransaction(transaction);
 				throw;
 			}
 		}
@@ -517,44 +517,44 @@ namespace Welvorio.Package.Core.BusinessRules
 				}
 			}
 
-			Boolean transaction = this.DataAccess.BeginTransaction();
+			Boolean transaction = this.DAVehicle.BeginTransaction();
 
 			try
 			{
 				// Child records are deleted before the vehicle itself, with advert transactions
 				// before their adverts.
-				this.DataAccess.Delete(vehicleAdvertTrans);
+				this.DAVehicle.Delete(vehicleAdvertTrans);
 
-				this.DataAccess.Delete(vehicleAttribs);
+				this.DAVehicle.Delete(vehicleAttribs);
 
-				this.DataAccess.Delete(vehicleAdById.VehicleAdverts);
+				this.DAVehicle.Delete(vehicleAdById.VehicleAdverts);
 
 				foreach (DOVehicleAttachment vehicleAttch in vehicle.VehicleImages)
 				{
-					this.DataAccess.Delete(vehicleAttch);
-					this.DataAccess.Delete(vehicleAttch.FullAttachment);
+					this.DAVehicle.Delete(vehicleAttch);
+					this.DAVehicle.Delete(vehicleAttch.FullAttachment);
 				}
 
 				
 				foreach (DOVehicleExp vehicleExpense in vehicle.VehicleExpenses)
 				{
-					this.DataAccess.Delete(vehicleExpense.VehicleExpensePayments);
+					this.DAVehicle.Delete(vehicleExpense.VehicleExpensePayments);
 				}
-				this.DataAccess.Delete(vehicle.VehicleExpenses);
+				this.DAVehicle.Delete(vehicle.VehicleExpenses);
 
 
-				this.DataAccess.Delete(this.SelectVehicleStatuses(vehicle));
+				this.DAVehicle.Delete(this.SelectVehicleStatuses(vehicle));
 
-				this.DataAccess.Delete(this.SelectVehiclePrices(vehicle));
+				this.DAVehicle.Delete(this.SelectVehiclePrices(vehicle));
 
                 // Vehicle odometers...
-                this.DataAccess.Delete(vehicle.VehicleOdometers);
+                this.DAVehicle.Delete(vehicle.VehicleOdometers);
 
 				// Vehicle companies...
-				this.DataAccess.Delete(vehicle.VehicleCompanies);
+				this.DAVehicle.Delete(vehicle.VehicleCompanies);
 
 				// The vehicle...
-				this.DataAccess.Delete(vehicle);
+				this.DAVehicle.Delete(vehicle);
 
 				// Only stock vehicles leave an audit event; it is written in the same transaction,
 				// so it is rolled back with a failed delete.
@@ -574,7 +574,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						, data: systemEventData);
 				}
 
-				this.DataAccess.CommitTransaction(transaction);
+				this.DAVehicle.CommitTransaction(transaction);
 
                 // Stored copies are removed only after the commit, so a rollback never leaves
                 // database rows pointing at deleted files.
@@ -594,7 +594,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 			catch
 			{
-				this.DataAccess.RollbackTransaction(transaction);
+				this.DAVehicle.RollbackTransaction(transaction);
 				throw;
 			}
 		}

@@ -155,7 +155,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 newObject.VehicleId = newObject.Vehicle.VehicleId;
             }
 
-            var startedTransaction = this.DABase.BeginTransaction();
+            var startedTransaction = this.DAVehicle.BeginTransaction();
 
             try
             {
@@ -190,7 +190,7 @@ namespace Welvorio.Package.Core.BusinessRules
                                     oldVT.IsDefault = false;
                                     // Passing null as the old object saves the whole demoted
                                     // template rather than a change set against a previous copy.
-                                    this.DABase.Save(null, oldVT);
+                                    this.DAVehicle.Save(null, oldVT);
                                 }
                             }
                         }
@@ -200,8 +200,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 // The vehicle is saved before the template row, inside the same transaction, so a
                 // failure in either rolls both back.
                 this.SaveVehicle(oldObject?.Vehicle, newObject.Vehicle);
-                this.DABase.Save(oldObject, newObject);
-                this.DABase.CommitTransaction(startedTransaction);
+                this.DAVehicle.Save(oldObject, newObject);
+                this.DAVehicle.CommitTransaction(startedTransaction);
 
                 // The cache is invalidated only after a successful commit; on failure the old
                 // cached list remains valid because nothing was written.
@@ -211,7 +211,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // Any exception rolls back the transaction started above and is then rethrown
                 // unchanged, so callers see the original error.
-                this.DABase.RollbackTransaction(startedTransaction);
+                this.DAVehicle.RollbackTransaction(startedTransaction);
                 throw;
             }
         }
@@ -222,15 +222,15 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <param name="vehicleTemplate"> The doVehicleTemplate. </param>
         public void DeleteVehicleTemplate(DOVehicleTemplate vehicleTemplate)
         {
-            var startedTransaction = this.DABase.BeginTransaction();
+            var startedTransaction = this.DAVehicle.BeginTransaction();
 
             try
             {
                 // The template row is deleted before its vehicle, so the template never points at
                 // a vehicle that is already gone when both run inside the transaction.
-                this.DABase.Delete(vehicleTemplate);
+                this.DAVehicle.Delete(vehicleTemplate);
                 this.DeleteVehicle(vehicleTemplate.Vehicle, string.Empty);
-                this.DABase.CommitTransaction(startedTransaction);
+                this.DAVehicle.CommitTransaction(startedTransaction);
 
                 // Invalidation is required here because a delete leaves no newer ModifiedDate for
                 // the cache check to detect.
@@ -238,7 +238,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             catch
             {
-                this.DABase.RollbackTransaction(startedTransaction);
+                this.DAVehicle.RollbackTransaction(startedTransaction);
                 throw;
             }
         }
@@ -250,7 +250,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             if (this.CacheMode != CacheMode.Disabled)
             {
-                var currentDateTime = this.DABase.CurrentDateTime;
+                var currentDateTime = this.DAVehicle.CurrentDateTime;
 
                 // The cache is only checked against the database once the last check is older than
                 // CacheSecondsLicence seconds; between checks the cached list is served as it is,
@@ -280,11 +280,11 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // The trailing row GUID makes the order total, so templates with equal make,
                 // model, variant, class and description keep a stable order between loads.
-                coll = this.DABase.SelectOrderBy(
+                coll = this.DAVehicle.SelectOrderBy(
                     typeof(DOVehicleTemplate),
                     "V.Make AscendNullsLast, V.Model AscendNullsLast, V.Variant AscendNullsLast, V.VehicleClassWeb AscendNullsLast, VT.Description AscendNullsLast, V.RowGuid");
                 this.PopulateVTs(coll);
-                BRBase.VehicleCache.SetCollection(cacheKey, coll, this.DABase.CurrentDateTime);
+                BRBase.VehicleCache.SetCollection(cacheKey, coll, this.DAVehicle.CurrentDateTime);
             }
 
             // Callers get a collection from GetAllItems rather than the cached instance, because
@@ -310,7 +310,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private DateTime GetDbLastModificationDate()
         {
-            var doBase = (DOBase)this.DABase.SelectWhereSingleObject(
+            var doBase = (DOBase)this.DAVehicle.SelectWhereSingleObject(
                 typeof(DOVehicleTemplate),
                 " ORDER BY ModifiedDate DESC ");
             // An empty template table yields DateTime.MinValue, so no cached collection ever
@@ -380,11 +380,11 @@ namespace Welvorio.Package.Core.BusinessRules
                                 // sale dated 1 March with the 30 day setting locks the vehicle
                                 // only once the database time is past 31 March at the sale's time
                                 // of day.
-                                return ((vehicle.SaleVehicleSale.Sale.SaleDate.AddDays(30)) < this.DABase.CurrentDateTime);
+                                return ((vehicle.SaleVehicleSale.Sale.SaleDate.AddDays(30)) < this.DAVehicle.CurrentDateTime);
                             }
                             else
                             {
-                                return ((vehicle.SaleVehicleSale.Sale.SaleDate.AddDays(90)) < this.DABase.CurrentDateTime);
+                                return ((vehicle.SaleVehicleSale.Sale.SaleDate.AddDays(90)) < this.DAVehicle.CurrentDateTime);
                             }
                         }
                     }
@@ -894,7 +894,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // The single trimmed value is matched against both RegNo and VIN, so a plate that
                 // equals another vehicle's VIN also counts as a duplicate.
-                var dbColl = this.DABase.SelectWhere(typeof(DOVehicle), "(RegNo = @0 OR VIN = @0)", plateVin.Trim());
+                var dbColl = this.DAVehicle.SelectWhere(typeof(DOVehicle), "(RegNo = @0 OR VIN = @0)", plateVin.Trim());
                 // The vehicle being saved is excluded by id, so re-saving an existing vehicle does
                 // not match itself.
                 var dbDuplicates = dbColl.GetItems<DOVehicle>(v => v.VehicleId != vehicleIn.VehicleId);

@@ -20,6 +20,7 @@ namespace Welvorio.Package.Core.DataObjects
         UpdateBudgetAndCostPerClick = UpdateBudget | UpdateCostPerClick,
         UpdateLocation = 1024,
         UpdateGeoTargeting = UpdateLocation,
-        UpdateDemographics = 2048
+        UpdateDemographics = 2048,
+        Deliver = 4096
     }
 }

@@ -9,6 +9,9 @@ namespace Welvorio.Package.Core.DataObjects
         Needacar,
         BestProspect,
         BestProspecting = BestProspect,
-        TapHaus
+        TapHaus,
+        Autotrader,
+        Motortrader,
+        Pribelia = PribeLia
     }
 }

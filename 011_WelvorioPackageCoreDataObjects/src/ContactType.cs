@@ -37,6 +37,7 @@ namespace Welvorio.Package.Core.DataObjects
         Company = 65536,
         Business = Company,
         Organisation = Company,
+        Department = 131072,
         Both = Customer | Supplier
     }
 }

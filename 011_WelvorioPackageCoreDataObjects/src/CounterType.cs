@@ -8,6 +8,10 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle = 1,
         VehicleStockNumber = Vehicle,
         Sale = 2,
-        SaleNumber = Sale
+        SaleNumber = Sale,
+        Opportunity = 3,
+        Activity = 4,
+        SaleInvoice = 5,
+        PurchaseOrder = 6
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.Language;
 
 namespace Welvorio.Package.Core.DataObjects
 {

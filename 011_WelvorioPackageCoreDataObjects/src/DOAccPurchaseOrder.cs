@@ -1,7 +1,6 @@
 using System;
 using GarveRo.Core;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.ObjectSets;
 
 namespace Welvorio.Package.Core.DataObjects
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using GarveRo.Core;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.ObjectSets;
 
 namespace Welvorio.Package.Core.DataObjects
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Utilities.Common;
 
 namespace Welvorio.Package.Core.DataObjects
 {

@@ -1,8 +1,6 @@
 using System;
 
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataStores;
-using GarveRo.Core.Documents;
 using GarveRo.Core.Common;
 
 namespace Welvorio.Package.Core.DataObjects

@@ -1,7 +1,6 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     using GarveRo.Core.DataObjects;
-    using Welvorio.Utilities.Common.Helpers;
     using GarveRo.Core.Common.Constants;
     using System;
     using System.Data;

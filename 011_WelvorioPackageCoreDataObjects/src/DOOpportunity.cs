@@ -1,8 +1,5 @@
 using System;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Library;
-using Welvorio.Package.Core.Library.Classes;
-using Welvorio.Package.Core.Library.Properties;
 
 namespace Welvorio.Package.Core.DataObjects
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.Common.Text;
-using Welvorio.Package.Core.Library.Properties;
 using System.Collections.Generic;
-using Welvorio.Package.Core.Library.Classes;
 
 namespace Welvorio.Package.Core.DataObjects
 {

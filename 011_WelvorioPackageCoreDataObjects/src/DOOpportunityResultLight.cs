@@ -6,7 +6,6 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Utilities;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Exceptions;
-using Welvorio.Utilities.Common.Logging;
 using Newtonsoft.Json;
 
 namespace Welvorio.Package.Core.DataObjects

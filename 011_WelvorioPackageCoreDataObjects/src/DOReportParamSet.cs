@@ -2,7 +2,6 @@ namespace Welvorio.Package.Core.DataObjects
 {
 	using System;
     using GarveRo.Core.DataObjects;
-    using GarveRo.Core.Common.Converter.Serialize;
 
 	/// <summary>
 	/// Persisted row of the ReportParamSet table; each set belongs to one report spec through

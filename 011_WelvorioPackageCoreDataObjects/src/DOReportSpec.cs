@@ -4,7 +4,6 @@ namespace Welvorio.Package.Core.DataObjects
 	using System.IO;
 	using System.Drawing;
 	using GarveRo.Core.DataObjects;
-	using Welvorio.Package.Core.Common;
     using System.Linq;
 
 	/// <summary>

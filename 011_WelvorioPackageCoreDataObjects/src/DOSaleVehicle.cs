@@ -1,6 +1,5 @@
 using System;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.Resourcing.Language;
 
 namespace Welvorio.Package.Core.DataObjects
 {

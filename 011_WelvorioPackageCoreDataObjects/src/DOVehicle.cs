@@ -2,11 +2,8 @@ namespace Welvorio.Package.Core.DataObjects
 {
     using System;
     using GarveRo.Core.DataObjects;
-    using Welvorio.Package.Core.DataObjects.Import;
-    using GarveRo.Core.SearchExpressions;
     using GarveRo.Core.Common;
     using GarveRo.Core.Common.Constants;
-    using GarveRo.Core.Common.Helpers;
     using System.Drawing;
   
     [DatabaseTable("Vehicle")]

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.Common.Constants;
-using Welvorio.Package.Core.Language;
 
 namespace Welvorio.Package.Core.DataObjects
 {

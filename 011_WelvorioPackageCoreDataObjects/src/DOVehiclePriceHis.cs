@@ -1,6 +1,5 @@
 using System;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Utilities.Common;
 
 namespace Welvorio.Package.Core.DataObjects
 {

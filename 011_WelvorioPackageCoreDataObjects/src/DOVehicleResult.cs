@@ -3,7 +3,6 @@ namespace Welvorio.Package.Core.DataObjects
 	using System;
 	using System.ComponentModel;
 	using GarveRo.Core.DataObjects;
-	using Welvorio.Package.Core.Common;
     using Welvorio.Utilities.Common.Text;
 
 	/// <summary>

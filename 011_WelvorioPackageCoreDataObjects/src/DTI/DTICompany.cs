@@ -1,6 +1,5 @@
 using System;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.DTI;
 using Newtonsoft.Json;
 
 namespace Welvorio.Package.Core.DataObjects.DTI

@@ -1,4 +1,3 @@
-using Welvorio.Package.Core.DTI;
 using Newtonsoft.Json;
 
 namespace Welvorio.Package.Core.DataObjects.DTI

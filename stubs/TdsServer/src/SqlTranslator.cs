@@ -41,7 +41,9 @@ namespace TdsServer
 				int end = SkipProtected(batch, i);
 				if (end > i)
 				{
-					current.Append(batch, i, end - i);
+					// Comments are dropped.
+					bool comment = batch[i] == '-' || batch[i] == '/';
+					current.Append(comment ? " " : batch.Substring(i, end - i));
 					i = end;
 				}
 				else if (batch[i] == ';')

@@ -4,13 +4,9 @@ using System.Windows.Forms;
 
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.BusinessUtilities.Payload;
 using Welvorio.Utilities.Common.Events;
 
 using GarveRo.Core.DataObjects;
-using Welvorio.Utilities.BusinessUtilities;
-using Welvorio.RichClient.MC3Controls.Report;
-using GarveRo.Core.Common.Events;
 
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {
@@ -39,6 +35,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		None,
 		Help,
 		Warning,
+		Information,
 	}
 
 	/// <summary>

@@ -31,6 +31,11 @@ namespace BrinoTra.Api.Client
 			this.Password = password;
 		}
 
+		public BrinoTraAPIClient(string clientId, string clientSecret)
+			: this(clientId, clientSecret, null, null, null)
+		{
+		}
+
 		public void CheckAuthentication()
 		{
 			// A missing refresh token or access token means there is nothing to refresh, so a full

@@ -1,0 +1,50 @@
+using System;
+using GarveRo.Core.BusinessRules;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+
+namespace Welvorio.Package.Core.BusinessRules
+{
+	public partial class BRVehicle : BRBase
+	{
+		/// <summary>
+		/// Saves the vehicle with its history lists, expenses and images in one transaction;
+		/// oldObject is null for a new vehicle.
+		/// </summary>
+		public void SaveVehicle(DOVehicle oldObject, DOVehicle newObject)
+		{
+			Boolean transaction = this.DAVehicle.BeginTransaction();
+
+			try
+			{
+				this.DAVehicle.Save(oldObject, newObject);
+				this.DAVehicle.Save(oldObject?.VehicleCompanies, newObject.VehicleCompanies);
+				this.DAVehicle.Save(oldObject?.VehicleOdometers, newObject.VehicleOdometers);
+				this.DAVehicle.Save(oldObject?.VehiclePrices, newObject.VehiclePrices);
+				this.DAVehicle.Save(oldObject?.VehicleStatuses, newObject.VehicleStatuses);
+				this.SaveVehicleExpenses(oldObject?.VehicleExpenses, newObject.VehicleExpenses);
+				this.SaveVehicleImages(oldObject, newObject);
+
+				this.DAVehicle.CommitTransaction(transaction);
+			}
+			catch
+			{
+				this.DAVehicle.RollbackTransaction(transaction);
+				throw;
+			}
+		}
+
+		public DOVehicleExpInvoice CreateVehicleExpenseInvoice()
+		{
+			return new DOVehicleExpInvoice();
+		}
+
+		/// <summary>
+		/// Saves the invoice lines that have a vehicle; lines without one are not kept.
+		/// </summary>
+		public void SaveVehicleExpenseInvoice(DOVehicleExpInvoice oldObject, DOVehicleExpInvoice newObject)
+		{
+			this.SaveVehicleExpenses(oldObject?.EnteredExpenses, newObject.EnteredExpenses);
+		}
+	}
+}

@@ -1,0 +1,106 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Welvorio.RichClient.MC3Controls.View.Base
+{
+    /// <summary>
+    /// Base of the editable controls: a Key naming the field, a ValueChanged event, and the
+    /// background colour that marks a required or highlighted field while it is empty.
+    /// </summary>
+    public class AppEditibleControlBase : UserControl
+    {
+        private ControlValidationStatus validationStatus = ControlValidationStatus.None;
+
+        public event EventHandler ValueChanged;
+
+        [Browsable(true)]
+        [Category("Application")]
+        [DefaultValue(null)]
+        public string Key { get; set; }
+
+        [Browsable(true)]
+        [Category("Application")]
+        [DefaultValue(ControlValidationStatus.None)]
+        public ControlValidationStatus ValidationStatus
+        {
+            get { return validationStatus; }
+            set
+            {
+                validationStatus = value;
+                UpdateDisplay();
+            }
+        }
+
+        protected virtual void OnValueChanged(object sender, EventArgs e)
+        {
+            UpdateDisplay();
+            ValueChanged?.Invoke(this, e);
+        }
+
+        /// <summary>Refreshes the look of the control after its value or status changed.</summary>
+        protected virtual void UpdateDisplay()
+        {
+        }
+
+        /// <summary>
+        /// An empty field that must be filled shows in a warning colour; a highlighted one in a
+        /// lighter tone; anything else in the normal window colour.
+        /// </summary>
+        protected Color GetColor(bool isEmpty)
+        {
+            if (!Enabled)
+                return SystemColors.Control;
+            if (isEmpty && validationStatus == ControlValidationStatus.Required)
+                return Color.MistyRose;
+            if (isEmpty && validationStatus == ControlValidationStatus.Highlighted)
+                return Color.LightYellow;
+            return SystemColors.Window;
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            UpdateDisplay();
+        }
+    }
+
+    /// <summary>Caption label placed beside an editor.</summary>
+    public class CaptionLabel : Label
+    {
+    }
+
+    /// <summary>Combo box that draws its DOBase items, in italics where their DisplayOptions ask for it.</summary>
+    public class AppComboBoxControl : ComboBox
+    {
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                object item = Items[e.Index];
+                Font font = e.Font;
+                var dataObject = item as GarveRo.Core.DataObjects.DOBase;
+                string option = dataObject != null ? dataObject.DisplayOptions.ToString() : null;
+                if (option == "Bold" || option == "Italic")
+                    font = new Font(e.Font, option == "Bold" ? FontStyle.Bold : FontStyle.Italic);
+                TextRenderer.DrawText(e.Graphics, GetItemText(item), font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                if (!ReferenceEquals(font, e.Font))
+                    font.Dispose();
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+    }
+
+    /// <summary>Small image button shown beside an editor.</summary>
+    public class ControlButton : Button
+    {
+    }
+
+    /// <summary>Inner check box of AppCheckBox.</summary>
+    public class AppCheckBoxControl : CheckBox
+    {
+    }
+}

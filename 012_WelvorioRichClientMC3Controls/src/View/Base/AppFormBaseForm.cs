@@ -1,0 +1,183 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Session;
+
+namespace Welvorio.RichClient.MC3Controls.View.Base
+{
+    /// <summary>
+    /// Base of the application's forms and dialogs. A form edits CurrentDataObject, a copy of the
+    /// record it was opened with (OriginalDataObject): on load BindFormData shows it; Save fills it
+    /// back with FillFormData and hands both to Persist. The accept button runs OnFormAccept
+    /// (save, then close with OK); closing any other way runs OnFormCancel.
+    /// </summary>
+    public class AppFormBase : Form
+    {
+        private AppButton saveButton;
+        private bool accepted;
+
+        public AppFormBase()
+        {
+            StartPosition = FormStartPosition.CenterParent;
+        }
+
+        public AppFormBase(ApplicationUserContext userContext, DOBase dataObject) : this()
+        {
+            CurrentUserContext = userContext;
+            OriginalDataObject = dataObject;
+            CurrentDataObject = dataObject != null ? dataObject.Copy() : null;
+        }
+
+        #region Properties
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ApplicationUserContext CurrentUserContext { get; set; }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public DOBase OriginalDataObject { get; protected set; }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public DOBase CurrentDataObject { get; protected set; }
+
+        /// <summary>True while BindFormData runs, so change handlers can ignore the values it sets.</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public bool IsBinding { get; private set; }
+
+        /// <summary>Button that saves without closing the form.</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public AppButton SaveButton
+        {
+            get { return saveButton; }
+            set
+            {
+                if (saveButton != null)
+                    saveButton.Click -= SaveButton_Click;
+                saveButton = value;
+                if (saveButton != null)
+                    saveButton.Click += SaveButton_Click;
+            }
+        }
+
+        #endregion
+
+        #region Overridables
+
+        protected virtual string GetFormCaption(DOBase dataObject)
+        {
+            return Text;
+        }
+
+        protected virtual Icon GetFormIcon(DOBase dataObject)
+        {
+            return null;
+        }
+
+        protected virtual void BindFormData(DOBase dataObject)
+        {
+        }
+
+        protected virtual void FillFormData(DOBase dataObject)
+        {
+        }
+
+        protected virtual void Persist(DOBase originalDataObject, DOBase currentDataObject)
+        {
+        }
+
+        /// <summary>Hides nothing here; forms that edit records hide their save commands.</summary>
+        protected virtual void SetReadOnly()
+        {
+        }
+
+        /// <summary>Saves, then closes the form with OK.</summary>
+        protected virtual void OnFormAccept()
+        {
+            Save();
+            accepted = true;
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        protected virtual void OnFormCancel()
+        {
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>Shows the record again, with the form caption and icon it asks for.</summary>
+        public void Rebind()
+        {
+            IsBinding = true;
+            try
+            {
+                BindFormData(CurrentDataObject);
+            }
+            finally
+            {
+                IsBinding = false;
+            }
+            Text = GetFormCaption(CurrentDataObject);
+            Icon icon = GetFormIcon(CurrentDataObject);
+            if (icon != null)
+                Icon = icon;
+        }
+
+        /// <summary>Writes the form into the record and persists it; the saved copy becomes the new original.</summary>
+        public void Save()
+        {
+            FillFormData(CurrentDataObject);
+            Persist(OriginalDataObject, CurrentDataObject);
+            if (CurrentDataObject != null)
+            {
+                OriginalDataObject = CurrentDataObject;
+                CurrentDataObject = OriginalDataObject.Copy();
+            }
+        }
+
+        public DialogResult ShowMessage(string title, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(this, text, title, buttons, icon);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!DesignMode)
+                Rebind();
+            Button accept = AcceptButton as Button;
+            if (accept != null)
+            {
+                accept.DialogResult = DialogResult.None;
+                accept.Click += AcceptButton_Click;
+            }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (!e.Cancel && !accepted)
+                OnFormCancel();
+        }
+
+        private void AcceptButton_Click(object sender, EventArgs e)
+        {
+            OnFormAccept();
+        }
+
+        private void SaveButton_Click(object sender, EventArgs e)
+        {
+            Save();
+        }
+
+        #endregion
+    }
+}
