@@ -1,4 +1,5 @@
-using GarveRo.Core.DataObjects;
+using System;
+using System.Collections.Generic;
 using Welvorio.Package.Core.DataObjects;
 using Xunit;
 
@@ -6,24 +7,53 @@ namespace Dealership.Tests
 {
     public class DataObjectsTests
     {
-        // The vehicle, sale and opportunity forms each show the custom fields the configuration
-        // holds for their own entity; a field is found by its exact name.
+        // The contact form's sales-status tick boxes each set or clear one bit of SalesStatus,
+        // which is saved with the contact; clearing one must leave the others set.
         [Fact]
-        public void ConfigContainerGivesEachFormOnlyItsOwnCustomFields()
+        public void ContactSalesStatusTickBoxesSetAndClearTheirOwnBits()
         {
-            var vehicleField = new DOLookupExternal { Name = "Colour", Code = ((int)EntityType.Vehicle).ToString() };
-            var saleField = new DOLookupExternal { Name = "Colour", Code = ((int)EntityType.Sale).ToString() };
-            var fields = new DOBaseCollection();
-            fields.Add(vehicleField);
-            fields.Add(saleField);
-            var container = new DOConfigContainer();
-            container.CustomFields.Set(fields);
+            var contact = new DOContact();
+            contact.SalesStatusFinance = true;
+            contact.SalesStatusInsurance = true;
+            contact.SalesStatusSaleExtras = true;
 
-            var vehicleFields = container.GetCustomFields(EntityType.Vehicle);
+            contact.SalesStatusFinance = false;
 
-            Assert.Same(vehicleField, Assert.Single(vehicleFields));
-            Assert.Same(saleField, container.GetCustomField(EntityType.Sale, "Colour"));
-            Assert.Null(container.GetCustomField(EntityType.Sale, "colour"));
+            Assert.Equal(SalesStatus.Insurance | SalesStatus.SaleExtras, contact.SalesStatus);
+            Assert.False(contact.SalesStatusFinance);
+            Assert.True(contact.SalesStatusInsurance);
+            Assert.Equal(ContactClass.Individual, contact.ContactClass);
+        }
+
+        // A weekly task plan saved from the scheduling wizard must read back the same days and
+        // times when the server queue loads it.
+        [Fact]
+        public void TaskPlanWeeklyScheduleReadsBackWhatWasSaved()
+        {
+            var plan = new DOTaskPlan();
+            var days = new List<DayOfWeek> { DayOfWeek.Monday, DayOfWeek.Friday };
+            var times = new List<TimeSpan> { new TimeSpan(9, 30, 0), new TimeSpan(17, 0, 0) };
+
+            plan.SetSchedule(SchedulePeriod.Weekly, days, times);
+            plan.GetSchedule(out SchedulePeriod period, out List<DayOfWeek> readDays, out List<TimeSpan> readTimes);
+
+            Assert.Equal(SchedulePeriod.Weekly, period);
+            Assert.Equal(days, readDays);
+            Assert.Equal(times, readTimes);
+        }
+
+        // Text that is not a saved schedule reads as no schedule, so the plan never runs.
+        [Fact]
+        public void TaskPlanScheduleOfAnotherVersionReadsAsNone()
+        {
+            var plan = new DOTaskPlan();
+            plan.Schedule = "2|1010|1|0|";
+
+            plan.GetSchedule(out SchedulePeriod period, out List<DayOfWeek> readDays, out List<TimeSpan> readTimes);
+
+            Assert.Equal(SchedulePeriod.None, period);
+            Assert.Empty(readDays);
+            Assert.Empty(readTimes);
         }
     }
 }
