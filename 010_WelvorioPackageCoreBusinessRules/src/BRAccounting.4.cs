@@ -1,15 +1,13 @@
+using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Common.Localization;
-using GarveRo.Core.Common.Resources;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common.Exceptions;
-using Welvorio.Utilities.Common.Helpers;
 using System;
 using System.Collections.Generic;
 

@@ -12,8 +12,6 @@ namespace Welvorio.Package.Core.BusinessRules
 
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.Package.Core.DataAccess;
-	using Welvorio.Package.Core.Common;
-	using Welvorio.Package.Core.Common.Constants;
 
 	public partial class BRAccounting : BRBase
 	{

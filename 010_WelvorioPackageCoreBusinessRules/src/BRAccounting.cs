@@ -15,7 +15,6 @@ namespace Welvorio.Package.Core.BusinessRules
     using GarveRo.Core.Common;
     using Welvorio.Package.Core.DataAccess;
     using Welvorio.Package.Core.DataObjects;
-    using Utilities.Common.Utilities;
 
     public partial class BRAccounting : BRBase
     {

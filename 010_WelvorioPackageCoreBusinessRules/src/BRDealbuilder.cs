@@ -13,6 +13,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Cryptography;
 using DorsaFenSdk = DorsaFen.Api.Sdk.v1;
+using ExtenSpecKey = Welvorio.Package.Core.DataObjects.ExtenSpecKey;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

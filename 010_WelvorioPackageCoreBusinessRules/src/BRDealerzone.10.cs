@@ -11,13 +11,14 @@ using GarveRo.Core.DataAccess;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.Utilities.Common.Extensions;
-using Welvorio.Utilities.Common.Miscellaneous;
-using Welvorio.Package.Core.BusinessRules.PhotoService;
 
 using Photo360.Api.Sdk;
 using Photo360.Api.Sdk.v1;
 using GarveRo.Core.BusinessRules;
 using Welvorio.Utilities.Common.Exceptions;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
+using VehicleTurboType = Welvorio.Package.Core.BusinessRules.DealerzoneService.VehicleTurboType;
 
 #endregion
 

@@ -10,6 +10,8 @@ using Welvorio.Package.Core.DataObjects;
 using Photo360.Api.Sdk.v1;
 using Photo360.Api.Sdk.v1.DataObjects;
 using Welvorio.Utilities.Common.Text;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -9,6 +9,8 @@ using GarveRo.Core.Common.Constants;
 using Welvorio.Utilities.Common.Extensions;
 using Welvorio.Utilities.Common;
 using Newtonsoft.Json;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

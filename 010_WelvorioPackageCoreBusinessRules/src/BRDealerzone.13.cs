@@ -9,6 +9,8 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.DTI;
 using Welvorio.Utilities.Common.Extensions;
 using DOLookupInternal = Welvorio.Package.Core.DataObjects.DOLookupInternal;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 
 #endregion
 

@@ -5,14 +5,12 @@ using System.Collections.Generic;
 using System.Linq;
 
 using GarveRo.Core.BusinessRules;
-using GarveRo.Core.BusinessRules.ExceptionHandling;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using L = Welvorio.Package.Core.BusinessRules.DealerzoneService;
 
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Managers;
 #endregion
 
 namespace Welvorio.Package.Core.BusinessRules

@@ -11,10 +11,12 @@ using Welvorio.Package.Core.BusinessRules.DealerzoneService;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.Utilities.Common.Text;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {
-    public partial class BRDealerzone : Framework.Core.BusinessRules.BRBase
+    public partial class BRDealerzone : GarveRo.Core.BusinessRules.BRBase
     {
         #region "Describe Methods"
 

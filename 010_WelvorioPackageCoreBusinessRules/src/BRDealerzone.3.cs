@@ -13,6 +13,8 @@ using DA = Welvorio.Package.Core.DataAccess;
 using BR = Welvorio.Package.Core.BusinessRules;
 using DlrServices = Welvorio.Package.Core.BusinessRules.DealerzoneService;
 using System.Data;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

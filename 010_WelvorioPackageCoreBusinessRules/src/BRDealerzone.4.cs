@@ -4,13 +4,7 @@ using System.Drawing;
 using System.Net.Http;
 using System.Windows;
 
-using Dealerzone.Api.Rest.Sdk.Api;
-using Dealerzone.Api.Rest.Sdk.Client;
-using Dealerzone.Api.Rest.Sdk.Model;
 
-using Elbelio.Api.Sdk.Api;
-using Elbelio.Api.Sdk.Client;
-using Elbelio.Api.Sdk.Model;
 
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -23,7 +17,6 @@ using GarveRo.Core.DataObjects;
 using GarveRo.Core.BusinessRules;
 
 using Welvorio.Utilities.Common.Text;
-using Welvorio.Utilities.Common.Objects;
 
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;

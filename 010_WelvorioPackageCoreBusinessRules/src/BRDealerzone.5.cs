@@ -11,6 +11,9 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.DTI;
 using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.Utilities.Common.Extensions;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
+using VehicleClass = Welvorio.Package.Core.DataObjects.VehicleClass;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

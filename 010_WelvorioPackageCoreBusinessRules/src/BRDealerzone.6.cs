@@ -46,13 +46,13 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // These product types only create and save an order. No quote is requested and no
                 // document is archived.
-                if (product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.ChequeSales || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.ChequeSalesGst || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.OptionalSales)
+                if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ChequeSales || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ChequeSalesGst || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.OptionalSales)
                 {
                     order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
                     this.PopulateProductOrder(order, sale, vehicle, product, saleProduct, orderStatus);
                     this.GetDealerzoneService().SaveProductOrder(order);
                 }
-                else if (product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGap || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicGap || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumGap || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGapNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditGap)
+                else if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGap || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicGap || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumGap || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGapNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditGap)
                 {
                     order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
                     this.PopulateProductOrder(order, sale, vehicle, product, saleProduct, orderStatus);
@@ -119,13 +119,13 @@ namespace Welvorio.Package.Core.BusinessRules
                     else
                         this.GetDealerzoneService().SaveProductOrder(order);
                 }
-                else if (product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyre || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyre || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyre || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyre || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyre || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyreNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyreNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyreNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyreNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyreNz)
+                else if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyreNz)
                 {
                     // NZ tyre products are archived under a different document category from the
                     // others, and this category is used for both the quote and the policy
                     // documents.
                     DataObjects.DocumentCategory documentCategory = DataObjects.DocumentCategory.InsPolicyGoodwill3;
-                    if (product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyreNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyreNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyreNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyreNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyreNz)
+                    if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyreNz)
                         documentCategory = DataObjects.DocumentCategory.InsPolicyGoodwill5;
                     order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
                     // Tyre, cross cover and their NZ variants always use the sale's primary
@@ -201,7 +201,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     else
                         this.GetDealerzoneService().SaveProductOrder(order);
                 }
-                else if (product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseCrossCover || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicCrossCover || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumCrossCover || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseCrossCoverNz || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditCrossCover)
+                else if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseCrossCover || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicCrossCover || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumCrossCover || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseCrossCoverNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditCrossCover)
                 {
                     order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
                     this.PopulateProductOrder(order, sale, sale.PrimarySaleVehicle, product, saleProduct, orderStatus);
@@ -275,7 +275,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     else
                         this.GetDealerzoneService().SaveProductOrder(order);
                 }
-                else if (product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.WarrantyDrivewise || product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.WarrantyDrivewiseNz)
+                else if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.WarrantyDrivewise || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.WarrantyDrivewiseNz)
                 {
                     order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
                     this.PopulateProductOrder(order, sale, vehicle, product, saleProduct, orderStatus);
@@ -471,7 +471,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <param name="saleProducts">A DOBaseCollection containing DOSaleProduct.</param>
         /// <param name="workflowAction">The workflow action.</param>
         public DataObjects.DTI.DTIProductQuote RegisterSaleProducts(
-          Framework.Core.DataObjects.DOBaseCollection saleProducts,
+          GarveRo.Core.DataObjects.DOBaseCollection saleProducts,
           DataObjects.WorkflowAction workflowAction)
         {
             // The sale is taken from the primary product, so the collection must contain one. With
@@ -480,7 +480,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DataObjects.DOSale sale = primaryProduct.Sale;
             // The vehicle is resolved only through a GAP product's sale vehicle. Without a GAP
             // product, or with no matching sale vehicle, a null vehicle is passed on.
-            DataObjects.DOSaleProduct saleProductGap = saleProducts.GetFirstItem<DataObjects.DOSaleProduct>((Func<DataObjects.DOSaleProduct, bool>)(_ => _.Product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGap || _.Product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicGap || _.Product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumGap || _.Product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGapNz || _.Product.ProductRefEnum == Framework.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditGap));
+            DataObjects.DOSaleProduct saleProductGap = saleProducts.GetFirstItem<DataObjects.DOSaleProduct>((Func<DataObjects.DOSaleProduct, bool>)(_ => _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGap || _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicGap || _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumGap || _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGapNz || _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditGap));
             DataObjects.DOSaleVehicle doSaleVehicle = (DataObjects.DOSaleVehicle)null;
             if (saleProductGap != null)
                 doSaleVehicle = sale.SaleVehicles.GetFirstItem<DataObjects.DOSaleVehicle>((Func<DataObjects.DOSaleVehicle, bool>)(_ => _.SaleVehicleId == saleProductGap.SaleVehicleId));

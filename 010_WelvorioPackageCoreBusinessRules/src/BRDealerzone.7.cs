@@ -7,6 +7,9 @@ using Welvorio.Package.Core.DataObjects.DTI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
+using ProductOrderDocumentType = Welvorio.Package.Core.DataObjects.ProductOrderDocumentType;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

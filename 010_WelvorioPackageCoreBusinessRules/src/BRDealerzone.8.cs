@@ -13,6 +13,9 @@ namespace Welvorio.Package.Core.BusinessRules
     using GarveRo.Core.DataObjects;
     using Welvorio.Package.Core.BusinessRules.DealerzoneService;
     using Welvorio.Package.Core.DataObjects;
+    using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+    using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
+    using ProductOrderDocumentType = Welvorio.Package.Core.DataObjects.ProductOrderDocumentType;
 
     #endregion Namespaces.
 

@@ -7,20 +7,15 @@ using GarveRo.Core.Common;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Extensions;
-using GarveRo.Core.Common.Security;
-using GarveRo.Core.Common.Utilities;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.Common;
-using Welvorio.Package.Core.Common;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Extensions;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessRules.DealerzoneService;
-using GarveRo.Core.DataObjects.Collections;
 using Welvorio.Package.Core.DataAccess;
-using Welvorio.Package.Core.BusinessRules.Email;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

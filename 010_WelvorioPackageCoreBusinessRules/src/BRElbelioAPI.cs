@@ -8,12 +8,9 @@ using Welvorio.Package.Core.DataObjects.DTI;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.LinkedIn;
 
-using Welvorio.Utilities.Common.Configuration;
 using Welvorio.Utilities.Common.Extensions;
 
-using Welvorio.Package.Core.DataObjects.Xero;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Constants;
 
@@ -21,7 +18,6 @@ using Newtonsoft.Json;
 
 
 using GarveRo.Core.Common.DTO;
-using TelvaRex.Api.Sdk.Models;
 using Elbelio.Api;
 using Elbelio.Api.Models;
 using System.Data;
@@ -29,8 +25,9 @@ using System.Runtime.Remoting.Contexts;
 using System.Net.Http;
 using Microsoft.Rest;
 using Microsoft.Rest.TransientFaultHandling;
-using GarveRo.Core.TemporaryObsolete;
 using Welvorio.Package.Core.BusinessRules.DealerzoneService;
+using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -1,5 +1,4 @@
 using System;
-using Welvorio.Api;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Constants;

@@ -7,15 +7,9 @@ using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.Common.Exceptions;
 using Welvorio.Package.Core.DataAccess;
 using GarveRo.Core.Common;
-using GarveRo.Core.BusinessRules.Cached;
-using GarveRo.Core.BusinessRules.Cached.Interfaces;
-using GarveRo.Core.BusinessRules.RoundTrip.Orders;
 using Welvorio.Utilities.Common.Constants;
-using Welvorio.Utilities.General;
-using GarveRo.Core.BusinessRules.License;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Resources;
-using GarveRo.Core.BusinessRules.RoundTrip;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -2,29 +2,20 @@ using System;
 using System.Linq;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common.Session;
-using Welvorio.Utilities.Common.Serialization;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataAccess;
 using System.Data.Common;
 using GarveRo.Core.Common;
 using GarveRo.Core.DataAccess;
-using Welvorio.Utilities.Common.Conversion;
-using GarveRo.Core.Common.Scripting;
-using Welvorio.Utilities.Common.Core;
 using Welvorio.Utilities.Common.Exceptions;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Google.Apis.Http;
-using Welvorio.Utilities.Common.File;
-using Welvorio.Utilities.Common.Net;
-using Welvorio.Utilities.Common.Encryption;
 using Welvorio.Utilities.Common;
 using Google.Apis.Analytics.v3;
 using Welvorio.Utilities.Common.Events;
-using Welvorio.Utilities.Common.Debug;
 using static GarveRo.Core.BusinessRules.BRBase;
-using Dealerzone.Api.Rest.Sdk.Model;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -1,3 +1,4 @@
+using GarveRo.Core.BusinessRules;
 using System;
 using System.IO;
 using System.Net;
@@ -17,12 +18,9 @@ using GarveRo.Core.Common.DTO;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.DTI;
-using Welvorio.Package.Core.DataObjects.LicenseKeys.Keys;
-using Welvorio.Package.Core.DataObjects.Marketing;
 
 using Welvorio.Package.Core.BusinessRules.QueueProcessors;
 using Welvorio.Package.Core.BusinessRules.QueueProcessors.Implementation;
-using Welvorio.Package.Core.BusinessRules.Trade.DataTransfer;
 
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Constants;
@@ -37,7 +35,6 @@ using System.Collections;
 using System.Collections.ObjectModel;
 using System.Windows;
 using Welvorio.Package.Core.BusinessRules.Server;
-using Welvorio.Utilities.Common.CustomExceptionExtensions;
 
 
 namespace Welvorio.Package.Core.BusinessRules

@@ -5,7 +5,6 @@ using GarveRo.Core.DataObjects;
 using GarveRo.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataAccess;
-using Welvorio.Package.Core.BusinessRules.CallOuts;
 using System.ComponentModel;
 
 namespace Welvorio.Package.Core.BusinessRules

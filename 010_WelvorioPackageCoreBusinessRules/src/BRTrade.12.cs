@@ -1,21 +1,16 @@
+using GarveRo.Core.BusinessRules;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using GarveRo.Core.Common;
-using GarveRo.Core.Common.Permissions;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Services;
-using Welvorio.Package.Core.BusinessRules.JetSign.Classes;
-using Welvorio.Package.Core.BusinessRules.MY_Creditswitch.Classes;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Cryptography;
-using Welvorio.Utilities.Core.Common.Background;
-using Welvorio.Utilities.Core.Common.Web;
 using Newtonsoft.Json;
 
 namespace Welvorio.Package.Core.BusinessRules;

@@ -3,11 +3,9 @@ using System.Linq;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Common.Interfaces;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Search;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Constants;
 

@@ -4,19 +4,13 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common;
-using GarveRo.Core.Common.Utilities;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.Common.Extensions;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Configuration;
 using GarveRo.Core.DataObjects;
-using Welvorio.Utilities.Common.Collections;
-using Welvorio.Utilities.Common.Core;
 using Welvorio.Utilities.Common.Extensions;
-using Welvorio.Utilities.Common.General;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataAccess;
-using LDA = GarveRo.Core.Common.Language.Language;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -7,7 +7,6 @@ using GarveRo.Core.Common.Exceptions;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Constants;
-using Welvorio.Package.Core.Common;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

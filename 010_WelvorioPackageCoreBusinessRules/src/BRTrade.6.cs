@@ -5,7 +5,6 @@ using GarveRo.Core.Common;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.BusinessRules;
-using Welvorio.Package.Core.BusinessRules.Reporting;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common;

@@ -6,7 +6,6 @@ using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.BusinessRules;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Properties;
 using System.Linq;
 
 namespace Welvorio.Package.Core.BusinessRules

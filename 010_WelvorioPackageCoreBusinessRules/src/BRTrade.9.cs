@@ -14,7 +14,7 @@ using System;
 
 #endregion
 
-public partial class BRTrade : Framework.Core.BusinessRules.BRBase
+public partial class BRTrade : GarveRo.Core.BusinessRules.BRBase
 {
 	#region CreateOpportunity
 	/// <summary>

@@ -1,15 +1,12 @@
 using System;
 using GarveRo.Core.BusinessRules;
-using GarveRo.Core.Business.SmartQuery;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Exceptions;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Events;
-using Welvorio.Utilities.Common.ID;
 using Welvorio.Utilities.Common.Text;
-using Welvorio.Package.Core.Common.Business;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.Common.Constants;
 using Welvorio.Utilities.Common.Constants;

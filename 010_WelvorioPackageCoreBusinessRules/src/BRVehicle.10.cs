@@ -205,7 +205,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// The name is first matched exactly, ignoring case, against the internal body style
 			// lookups. Only when nothing matches do the substring tests below apply.
-			Framework.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleBodyStyle, Guid.Empty, false);
+			GarveRo.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleBodyStyle, Guid.Empty, false);
 			// GetFirstItem returns the first lookup whose name matches, ignoring case. With
 			// duplicate names, the earlier entry in the collection wins.
 			Package.Core.DataObjects.DOLookupInternal write = col.GetFirstItem<Package.Core.DataObjects.DOLookupInternal>(delegate (Package.Core.DataObjects.DOLookupInternal lookup) { return lookup.Name.Equals(bodyStyleName, StringComparison.InvariantCultureIgnoreCase); });
@@ -306,7 +306,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Engine types have no keyword fallback. Only an exact, case-insensitive name match
 			// against the internal lookups gives a value other than None.
-			Framework.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleEngineType, Guid.Empty, false);
+			GarveRo.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleEngineType, Guid.Empty, false);
 			Package.Core.DataObjects.DOLookupInternal write = col.GetFirstItem<Package.Core.DataObjects.DOLookupInternal>(delegate (Package.Core.DataObjects.DOLookupInternal lookup) { return lookup.Name.Equals(engineTypeName, StringComparison.InvariantCultureIgnoreCase); });
 			if (write != null)
 			{
@@ -380,7 +380,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			Package.Core.DataObjects.VehicleFuelType result = Package.Core.DataObjects.VehicleFuelType.None;
 
-			Framework.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleFuelType, Guid.Empty, false);
+			GarveRo.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleFuelType, Guid.Empty, false);
 			Package.Core.DataObjects.DOLookupInternal write = col.GetFirstItem<Package.Core.DataObjects.DOLookupInternal>(delegate (Package.Core.DataObjects.DOLookupInternal lookup) { return lookup.Name.Equals(fuelTypeName, StringComparison.InvariantCultureIgnoreCase); });
 			if (write != null)
 			{
@@ -460,7 +460,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			Package.Core.DataObjects.VehicleTransmissionType result = Package.Core.DataObjects.VehicleTransmissionType.None;
 
-			Framework.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleTransmission, Guid.Empty, false);
+			GarveRo.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleTransmission, Guid.Empty, false);
 			Package.Core.DataObjects.DOLookupInternal write = col.GetFirstItem<Package.Core.DataObjects.DOLookupInternal>(delegate (Package.Core.DataObjects.DOLookupInternal lookup) { return lookup.Name.Equals(transmissionTypeName, StringComparison.InvariantCultureIgnoreCase); });
 			if (write != null)
 			{
@@ -733,12 +733,12 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// Selects all the advert locations.
 		/// </summary>
 		/// <returns>The collection of locations.</returns>
-		public Framework.Core.DataObjects.DOBaseCollection SelectVehicleAdvertLocations()
+		public GarveRo.Core.DataObjects.DOBaseCollection SelectVehicleAdvertLocations()
 		{
 			// A fixed list in alphabetical order by name. A new instance is built on each call, so
 			// callers can change it without affecting later calls. The Member values are stored
 			// with each name and are not worked out here.
-			Framework.Core.DataObjects.DOBaseCollection locations = new Framework.Core.DataObjects.DOBaseCollection();
+			GarveRo.Core.DataObjects.DOBaseCollection locations = new GarveRo.Core.DataObjects.DOBaseCollection();
 
 			locations.Add(new DataObjects.DOLookupInternal() { Name = "Aberdeenshire", Member = 21308, });
 			locations.Add(new DataObjects.DOLookupInternal() { Name = "Armagh", Member = 20791, });

@@ -10,7 +10,6 @@ using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Common.Logging;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules.FuelSaverSoap;

@@ -6,8 +6,6 @@ namespace Welvorio.Package.Core.BusinessRules
   using System.Threading;
   using System.Threading.Tasks;
 
-  using Dealerzone.Api.Rest.Sdk.V2.ViewModels;
-  using Dealerzone.Api.Rest.Sdk.V2.ViewModels.Enums;
 
   using HtmlAgilityPack;
 
@@ -19,10 +17,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
   using Welvorio.Package.Core.DataObjects;
 
-  using Welvorio.Utilities.Common.Errors;
-  using Welvorio.Utilities.Common.Services;
   using Welvorio.Utilities.Common.Text;
-  using Welvorio.Utilities.Common.Trace;
   using Welvorio.Utilities.Common.Thread;
 
   public partial class BRVehicle : BRBase

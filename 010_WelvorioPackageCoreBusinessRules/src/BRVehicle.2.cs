@@ -5,11 +5,8 @@ using System.Threading.Tasks;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Extensions;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Text;
-using GarveRo.Core.Extensions.Lists;
-using dbo_usp = Welvorio.Package.Core.DataAccess.DBAccess;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

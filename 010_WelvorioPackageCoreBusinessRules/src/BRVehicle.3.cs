@@ -6,13 +6,9 @@ namespace Welvorio.Package.Core.BusinessRules
   using System.Linq;
   using System.Threading.Tasks;
   using GarveRo.Core.BusinessRules;
-  using GarveRo.Core.BusinessRules.AzureStorage;
-  using GarveRo.Core.BusinessRules.Interfaces;
   using GarveRo.Core.Common;
   using GarveRo.Core.DataAccess;
   using GarveRo.Core.DataObjects;
-  using Welvorio.Package.Core.BusinessRules.DataServices;
-  using Welvorio.Package.Core.BusinessRules.Providers;
   using Welvorio.Package.Core.DataAccess;
   using Welvorio.Package.Core.DataObjects;
   using Welvorio.Utilities.Common;

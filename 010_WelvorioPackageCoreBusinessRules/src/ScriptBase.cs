@@ -1,4 +1,3 @@
-using Welvorio.Utility;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -3,9 +3,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.AccPackage
     #region libraries
 
     using Utilities.Common.Events;
-    using Framework.Core.Common.Exceptions;
-    using Framework.Core.Common.Session;
-    using Framework.Core.DataObjects;
+    using GarveRo.Core.Common.Exceptions;
+    using GarveRo.Core.Common.Session;
+    using GarveRo.Core.DataObjects;
     using Package.Core.DataObjects;
     using System;
     using System.IO;

@@ -131,13 +131,13 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                     }
                     else
                     {
-                        throw new Framework.Core.Common.Exceptions.ValidationException("Invalid Xml File");
+                        throw new GarveRo.Core.Common.Exceptions.ValidationException("Invalid Xml File");
                     }
                 }
             }
             else
             {
-                throw new Framework.Core.Common.Exceptions.ValidationException(strContent);
+                throw new GarveRo.Core.Common.Exceptions.ValidationException(strContent);
             }
         }
 

@@ -132,7 +132,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                                 strErrMsg = xmlDiagnostic.InnerText;
                             }
 
-                            throw new Framework.Core.Common.Exceptions.ValidationException(strErrMsg);
+                            throw new GarveRo.Core.Common.Exceptions.ValidationException(strErrMsg);
                         }
 
 
@@ -153,13 +153,13 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                     }
                     else
                     {
-                        throw new Framework.Core.Common.Exceptions.ValidationException("Invalid Xml File");
+                        throw new GarveRo.Core.Common.Exceptions.ValidationException("Invalid Xml File");
                     }
                 }
             }
             else
             {
-                throw new Framework.Core.Common.Exceptions.ValidationException(strContent);
+                throw new GarveRo.Core.Common.Exceptions.ValidationException(strContent);
             }
         }
 

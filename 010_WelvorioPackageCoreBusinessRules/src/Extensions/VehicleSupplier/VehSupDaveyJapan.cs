@@ -107,7 +107,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             string strAccessKey = Utilities.Common.Cryptography.Hashing.Decrypt(CurrentBREnvironment.SelectConfigContainer().AccessKeyDaveyJapan, CurrentUserSession.EncryptionKey);
             // The token is the key hashed with itself. Only the token and the digest go into the
             // URL, never the decrypted key.
-            string strAccessToken = Framework.Core.Common.Cryptography.Hashing.ComputeFastHash(strAccessKey, strAccessKey);
+            string strAccessToken = GarveRo.Core.Common.Cryptography.Hashing.ComputeFastHash(strAccessKey, strAccessKey);
 
             DateTime dtNow = DateTime.Now;
             // Converted to UTC before formatting, so the timestamp does not depend on the server's
@@ -116,7 +116,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             string strTimeStamp = dtNow.ToString(Constants.GeneralConstants.ApiUrlDateFormat);
             // The digest is computed from the same timestamp string that is sent. Format the
             // timestamp only once, or the two will differ.
-            string strDigest = Framework.Core.Common.Cryptography.Hashing.ComputeFastHash(strTimeStamp, strAccessKey);
+            string strDigest = GarveRo.Core.Common.Cryptography.Hashing.ComputeFastHash(strTimeStamp, strAccessKey);
             
 			// Template placeholders in order: {0} token, {1} timestamp, {2} digest, {3} supplier
 			// code.
@@ -153,13 +153,13 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                     }
                     else
                     {
-                        throw new Framework.Core.Common.Exceptions.ValidationException("Invalid Xml File");
+                        throw new GarveRo.Core.Common.Exceptions.ValidationException("Invalid Xml File");
                     }
                 }
             }
             else
             {
-                throw new Framework.Core.Common.Exceptions.ValidationException(strContent);
+                throw new GarveRo.Core.Common.Exceptions.ValidationException(strContent);
             }
         }
 

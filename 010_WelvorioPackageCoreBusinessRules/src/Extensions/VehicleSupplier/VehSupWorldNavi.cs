@@ -35,7 +35,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         /// <param name="extenServiceType">Extension service type</param>
         /// <param name="result">Expected result</param>
         /// <param name="extenParams">Addtional parameters</param>
-        public override void RunService(ExtenServiceType extenServiceType, Framework.Core.DataObjects.DOBaseCollection result, params object[] extenParams)
+        public override void RunService(ExtenServiceType extenServiceType, GarveRo.Core.DataObjects.DOBaseCollection result, params object[] extenParams)
         {
             // Any other service type is ignored, so nothing is fetched or saved.
             if (extenServiceType == ExtenServiceType.IntegrationImportPurchasedVeh)
