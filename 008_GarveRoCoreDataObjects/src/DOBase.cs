@@ -112,9 +112,12 @@ namespace GarveRo.Core.DataObjects
 			get { return string.Empty; }
 		}
 
+		private DisplayOptions displayOptions = DisplayOptions.None;
+
 		public virtual DisplayOptions DisplayOptions
 		{
-			get { return DisplayOptions.None; }
+			get { return displayOptions; }
+			set { displayOptions = value; }
 		}
 
 		/// <summary>

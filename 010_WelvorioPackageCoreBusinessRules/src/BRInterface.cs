@@ -7,6 +7,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Events;
+using Welvorio.Package.Core.BusinessRules.Extensions;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -1,3 +1,4 @@
+using GarveRo.Core.BusinessRules;
 using System;
 using System.Drawing.Imaging;
 using System.IO;

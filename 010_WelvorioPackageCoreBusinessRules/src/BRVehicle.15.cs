@@ -7,7 +7,6 @@ namespace Welvorio.Package.Core.BusinessRules
   using System.Threading.Tasks;
 
 
-  using HtmlAgilityPack;
 
   using GarveRo.Core.BusinessRules;
   using GarveRo.Core.Common;

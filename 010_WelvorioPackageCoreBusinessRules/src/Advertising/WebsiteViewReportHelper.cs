@@ -4,23 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Google.Analytics.Data.V1Beta;
-using Welvorio.Package.Core.BusinessRules.Loadboards;
 using Welvorio.Package.Core.DataAccess;
-using Welvorio.Package.Core.DataAccess.Advertising;
-using Welvorio.Package.Core.DataAccess.Listings;
-using Welvorio.Package.Core.DataAccess.Settings;
-using Welvorio.Package.Core.DataObjects.Advertising;
-using Welvorio.Package.Core.DataObjects.Loadboards;
-using Welvorio.Package.Core.DataObjects.Settings;
-using Welvorio.Package.Core.DataAccess.Users;
-using Welvorio.Package.Core.BusinessRules.Users;
-using Welvorio.Package.DealerSite.BusinessRules.ExternalServices;
 using Polly;
-using Welvorio.Package.DealerSite.BusinessRules.Listings;
-using DataObjects.Advertising;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Exceptions;
-using Welvorio.Package.Core.DataObjects.Listings;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising
 {

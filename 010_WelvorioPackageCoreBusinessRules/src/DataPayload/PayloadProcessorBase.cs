@@ -11,7 +11,6 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules.Marketing;
 using Welvorio.Package.Core.BusinessRules.Marketing.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.DataPayload;
 using Welvorio.Package.Core.DataObjects.DTI;
 using Welvorio.Utilities.Common.Exceptions;
 using Welvorio.Utilities.Common.Extensions;

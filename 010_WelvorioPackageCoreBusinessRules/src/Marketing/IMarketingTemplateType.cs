@@ -4,6 +4,7 @@ using Welvorio.Package.Core.DataObjects;
 using System.Collections.Generic;
 using System.Threading;
 using System.Xml;
+using DOLookupInternal = Welvorio.Package.Core.DataObjects.DOLookupInternal;
 
 namespace Welvorio.Package.Core.BusinessRules.Marketing
 {

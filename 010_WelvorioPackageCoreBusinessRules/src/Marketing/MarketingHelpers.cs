@@ -2,8 +2,6 @@ using System;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Export.Pdf;
 using GrapeCity.ActiveReports.Export.Xml;
-using GarveRo.Core.BusinessRules.Email;
-using GarveRo.Core.Common.Utility;
 using Welvorio.Package.Core.BusinessRules.Marketing.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 

@@ -82,6 +82,12 @@ public class AppWizardStepBase<T> : AppViewBase
 
   public virtual string StepDescription => string.Empty;
 
+  public virtual string BackText => "< Back";
+
+  public virtual string NextText => "Next >";
+
+  public virtual string CancelText => "Cancel";
+
   public virtual int Back() => -1;
 
   public virtual int Next() => -1;

@@ -1,20 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
-using Welvorio.Package.Core.BusinessRules.Photo360;
-using Welvorio.Package.Core.BusinessRules.Website;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Criteria;
-using Welvorio.Package.Core.DataObjects.Websites;
 using GarveRo.Core.Common.Exceptions;
-using Welvorio.Package.Core.DataAccess.Advertising;
 using Welvorio.Utilities.Common;
-using Welvorio.Package.Core.DataObjects.Aggregates;
-using Welvorio.Utilities.Common.Logging;
 using Facebook;
 using Zenvovo.License.Utility.Managers;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Photo360.Implementation;
 using System.Security;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation

@@ -1,13 +1,9 @@
 using Facebook;
-using GarveRo.Core.BaseDataObjects;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Advertising.Interface;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Extensions;
-using Welvorio.Utilities.Common.Site;
 using Welvorio.Utilities.Common.Text;
-using Welvorio.Utilities.Common.Text.Constants;
 using Polly;
 using Polly.Wrap;
 using System;
@@ -16,8 +12,6 @@ using System.Drawing;
 using System.Dynamic;
 using System.IO;
 using System.Linq;
-using static Welvorio.Utilities.Common.Extensions.DateTimeExtensions;
-using static Welvorio.Utilities.Common.Extensions.WebExtensions;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 {

@@ -3,7 +3,6 @@ using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Facebook;
-using Welvorio.Package.Core.BusinessRules.Exceptions;
 using System.Security.Cryptography;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation

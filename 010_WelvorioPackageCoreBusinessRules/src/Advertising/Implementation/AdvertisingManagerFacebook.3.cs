@@ -4,8 +4,6 @@ using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.DataAccess;
 using Welvorio.Utilities.Common.Properties;
-using Welvorio.Utilities.Common.Xml;
-using Welvorio.Utilities.Common.Linq;
 using Welvorio.Utilities.Common.Extensions;
 using Polly;
 using System;

@@ -1,8 +1,6 @@
 using Facebook.Api.Rest.Sdk;
 using Facebook.Api.Rest.Sdk.Enumerator;
-using Welvorio.Package.Core.DataAccess.Export.Exporters;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Utilities.Common.Class.Base;
 using Microsoft.CSharp.RuntimeBinder;
 using Polly;
 using System;
@@ -12,7 +10,6 @@ using System.Net.Http;
 using Win = Elbelio.Api.Sdk.Client.Win;
 using Newtonsoft.Json;
 using Advert = Facebook.Api.Rest.Sdk.Enumerator.Advert;
-using static Welvorio.Package.Core.BusinessRules.Support.Globals;
 using Google.Protobuf.Collections;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation

@@ -5,8 +5,6 @@ using System;
 using System.Dynamic;
 using ExpressionType = System.Linq.Expressions.ExpressionType;
 using Welvorio.Package.Core.DataAccess;
-using Welvorio.Package.Core.DataObjects.ContractSpecific;
-using Welvorio.Package.Core.BusinessRules.Fbmb;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 {

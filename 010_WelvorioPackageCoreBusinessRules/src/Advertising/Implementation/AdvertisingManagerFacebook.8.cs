@@ -1,12 +1,8 @@
 using Facebook;
 using System;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Advertising.SocialMedia;
-using Welvorio.Package.Core.BusinessRules.Advertising.Dealership;
-using Welvorio.Package.Core.BusinessRules.Advertising.InventoryAccess;
 using System.Collections.Generic;
 using System.Dynamic;
-using GarveRo.Core.BusinessRules.Settings;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 {

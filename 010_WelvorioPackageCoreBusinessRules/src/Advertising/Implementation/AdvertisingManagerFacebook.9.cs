@@ -1,17 +1,9 @@
 using Facebook;
-using Welvorio.Package.Core.BusinessRules.Facebook;
-using Welvorio.Package.Core.BusinessRules.Slack;
-using Welvorio.Package.Core.DataAccess.MIS.Implementation;
 using GarveRo.Core.BusinessRules;
-using GarveRo.Core.DataAccess.Notifier;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common;
 using Welvorio.Utilities.Common.Constants;
-using Welvorio.Utilities.Common.Email;
-using Welvorio.Utilities.Common.Utilities;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.MIS;
-using Welvorio.Package.Core.DataObjects.MIS.Advertising;
 using System;
 using System.Net.Http;
 

@@ -1,6 +1,5 @@
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Exceptions;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Exceptions;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 {

@@ -11,8 +11,6 @@ using Welvorio.Utilities.Common.Exceptions;
 using Welvorio.Utilities.Common.Csv;
 
 using System.Reflection;
-using GarveRo.Core.DataObjects.Parents;
-using GarveRo.Core.Common.Utilities;
 using Welvorio.Utilities;
 using GarveRo.Core.Common;
 

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using GarveRo.BusinessRules;
-using GarveRo.Core.CommonTypes;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs;
-using Welvorio.Package.Core.BusinessRules.Extensions.Providers;
 using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent

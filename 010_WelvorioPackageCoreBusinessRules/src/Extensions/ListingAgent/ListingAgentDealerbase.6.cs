@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Classes.AccountingIntegration;
-using Welvorio.Package.Core.BusinessRules.Classes.OpenAPIs;
 using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common;

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.ExportFileTypes;
 using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Events;
-using Welvorio.Utilities.Common.Internationalize;
-using Welvorio.Utilities.Common.Logging;
 using Newtonsoft.Json;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent

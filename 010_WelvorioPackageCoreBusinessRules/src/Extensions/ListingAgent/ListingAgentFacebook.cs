@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.DataObject.Foundation;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common.Exceptions;

@@ -18,7 +18,6 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 	using Welvorio.Utilities.Common.Events;
 	using Welvorio.Utilities.Common.Exceptions;
-	using Welvorio.Utilities.Common.DataConvert;
 	using GarveRo.Core.Common.Session;
 	using GarveRo.Core.Common.Constants;
 	using GarveRo.Core.Common.Exceptions;

@@ -6,17 +6,13 @@ using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Utilities.Common.Debug;
 using Welvorio.Utilities.Common.Events;
 using System.Diagnostics;
 using System.Security.Cryptography.X509Certificates;
 using Welvorio.Package.Core.BusinessRules.FileRetriever;
 using System.Xml;
-using Welvorio.Package.Core.BusinessRules.Quote;
-using Welvorio.Utilities.Common.Conversion;
 using System.Web;
 using System.Windows.Forms;
-using Welvorio.Package.Core.DataObjects.B2BApi.ComySales;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 {

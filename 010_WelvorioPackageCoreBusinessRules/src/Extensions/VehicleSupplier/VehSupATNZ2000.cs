@@ -3,17 +3,11 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Utilities.Common.Debug;
 using Welvorio.Utilities.Common.Events;
-using Welvorio.Package.Core.BusinessRules.Services.VehicleSupplierSearch;
 using Welvorio.Package.Core.BusinessRules.FileRetriever;
-using Welvorio.Utilities.Common.Serialization;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Exceptions;
-using Welvorio.Package.Core.DataObjects.IBCJapan;
 using System.Web.Services.Protocols;
-using Welvorio.Utilities.Common.Encryption;
-using Welvorio.Package.Core.DataObjects.IBCJapan.Windlock;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 {

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using GarveRo.Core.BusinessRules.Logging.Timer;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Common.Helpers;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Extensibility.Common;
-using GarveRo.Core.Extensibility.ExtenCommon;
 using Welvorio.Package.Core.BusinessRules.FileRetriever;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Events;

@@ -1,17 +1,14 @@
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Cryptography;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Common.Logging;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessRules.FileRetriever;
-using Welvorio.Package.Core.BusinessRules.Rates;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Utilities.Common.Collections;
 using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.Utilities.Common.Events;
 using System;
@@ -19,7 +16,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Linq;
 using System.IO;
-using Welvorio.Utilities.Common.Tools;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 {

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using Welvorio.Utilities.Common.Events;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Session;
-using GarveRo.Core.DataAccess.Commands.SPs.SpUtilityDataAccess;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.Criteria;
-using Welvorio.Package.Core.BusinessRules.Extensions.KU;
 using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier

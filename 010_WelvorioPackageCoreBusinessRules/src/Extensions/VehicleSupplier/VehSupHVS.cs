@@ -6,14 +6,11 @@ using System.Collections.Generic;
 using System.Xml;
 
 using Welvorio.Utilities.Common.Events;
-using Welvorio.Utilities.Common.Results;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Common.Enums;
 using GarveRo.Core.Common.Constants;
-using GarveRo.Core.BusinessRules.Searchers;
 
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules.FileRetriever;

@@ -10,12 +10,7 @@ using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.Utilities.Common.Csv;
 using Welvorio.Utilities.Common.Events;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Util;
-using Welvorio.Package.Core.BusinessRules.ExchangeRate;
-using Welvorio.Package.Core.Common.Constants;
-using Welvorio.Package.Core.Common.Session;
 using Welvorio.Package.Core.BusinessRules.FileRetriever;
-using Welvorio.Utilities.Common.Security.Ssl;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 {

@@ -6,14 +6,8 @@ using Welvorio.Utilities.Common.Events;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
-using GarveRo.Core.DataAccess.Commands.SPs.SpUtilityDataAccess;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.Criteria;
-using GarveRo.Core.DataObjects.Criteria.QhStandard;
-using GarveRo.Core.DataObjects.Fields;
-using Welvorio.Package.Core.BusinessRules.Extensions.KU;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Criteria;
 using Welvorio.Package.Core.BusinessRules.FileRetriever;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier

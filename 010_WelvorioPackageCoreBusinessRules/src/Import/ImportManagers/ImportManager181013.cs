@@ -11,10 +11,8 @@ using GarveRo.Core.Common.Constants;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Import.Rows;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Shared.Constants;
 using Welvorio.Utilities.Common.Csv;
 using Welvorio.Utilities.Common.Text;
 

@@ -1,7 +1,6 @@
 using GarveRo.Core.Common.Session;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
-using Welvorio.Utilities.Common.DealerBase;
 using Welvorio.Utilities.Common.DealerBaseService;
 using System;
 using System.Linq;

@@ -8,7 +8,6 @@ using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessRules.Import;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Session;
-using Welvorio.Utilities.Common.General;
 using Welvorio.Utilities.Common.Text;
 using GarveRo.Core.DataObjects;
 

@@ -10,11 +10,9 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using GarveRo.Core.BusinessRules;
-using GarveRo.Core.Common.ErrorHandling;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
 using Welvorio.Package.Core.BusinessRules.Server;
-using Welvorio.Package.Core.DataAccess.Database.StandardStoredProcedures;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Cryptography;
 

@@ -12,8 +12,7 @@ using Welvorio.Package.Core.BusinessRules.Marketing.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Constants;
-using Welvorio.Utilities.Common.Utils;
-using Welvorio.Utilities.Common.Translation;
+using DOLookupInternal = Welvorio.Package.Core.DataObjects.DOLookupInternal;
 
 
 namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation

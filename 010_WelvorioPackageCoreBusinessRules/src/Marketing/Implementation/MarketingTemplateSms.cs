@@ -6,8 +6,6 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using System.Text.RegularExpressions;
-using Dealerzone.Api.Rest.Sdk;
-using GarveRo.Core.Common.Controller.BusinessRules;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
 using Welvorio.Package.Core.BusinessRules.DealerzoneService;
@@ -22,6 +20,7 @@ using TransmitSMS.Standard;
 using TransmitSMS.Standard.Exceptions;
 using System.Net;
 using System.Net.Mail;
+using DOLookupInternal = Welvorio.Package.Core.DataObjects.DOLookupInternal;
 #endregion
 namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
 {

@@ -6,12 +6,7 @@ using GarveRo.Core.Common.DTO;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.Reports;
-using Welvorio.Package.Core.DataAccess.Reports;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.BusinessRules.QueueProcessors.Models;
-using Welvorio.Package.Core.BusinessRules.Resources;
-using Welvorio.Package.Core.BusinessRules.Vehicles;
 using Polly;
 
 namespace Welvorio.Package.Core.BusinessRules.QueueProcessors.Implementation

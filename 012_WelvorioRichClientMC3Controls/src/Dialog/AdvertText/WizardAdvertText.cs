@@ -11,7 +11,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
     /// advert text wizard.
     /// </summary>
     public class WizardContextAdvertText 
-        : AppWizardContextBase<Package.DOLookupExternal>
+        : AppWizardContextBase<Package.Core.DataObjects.DOLookupExternal>
     {
         /// <summary>
         /// These values are cast to int as step ids; CreateStep and FirstStepId depend on this
@@ -34,7 +34,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
 
         public WizardContextAdvertText(
             CoreBusinessUtil.Session.ApplicationUserContext userContext,
-            Package.VehicleClass vehicleClass)
+            Package.Core.DataObjects.VehicleClass vehicleClass)
                 : base(userContext, vehicleClass)
         {
         }
@@ -43,7 +43,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         /// Returns null for any id other than the two StepId values, so navigating to an unknown id
         /// yields no step.
         /// </summary>
-        protected override AppWizardStepBase<Package.DOLookupExternal> CreateStep(int stepId)
+        protected override AppWizardStepBase<Package.Core.DataObjects.DOLookupExternal> CreateStep(int stepId)
         {
             switch (stepId )
             {
@@ -75,7 +75,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
     /// WizardContextAdvertText.
     /// </summary>
     public class WizardAdvertText 
-        : AppWizardBase<Package.DOLookupExternal>
+        : AppWizardBase<Package.Core.DataObjects.DOLookupExternal>
     {
         /// <summary>
         /// Required designer variable.
@@ -105,7 +105,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         /// </summary>
         public WizardAdvertText(
             CoreBusinessUtil.Session.ApplicationUserContext userContext,
-            Package.VehicleClass vehicleClass)
+            Package.Core.DataObjects.VehicleClass vehicleClass)
             : base(userContext,
                 new WizardContextAdvertText(userContext, vehicleClass))
         {

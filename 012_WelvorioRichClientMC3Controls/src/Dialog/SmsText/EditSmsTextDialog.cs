@@ -203,11 +203,11 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.SmsText
     /// <summary>
     /// Persist has an empty body, so pressing OK saves nothing in this form.
     /// </summary>
-    protected override void Persist(Framework.Core.DataObjects.DOBase originalDataObject, Framework.Core.DataObjects.DOBase currentDataObject)
+    protected override void Persist(GarveRo.Core.DataObjects.DOBase originalDataObject, GarveRo.Core.DataObjects.DOBase currentDataObject)
     {       
     }
 
-    protected override string GetFormCaption(Framework.Core.DataObjects.DOBase dataObject)
+    protected override string GetFormCaption(GarveRo.Core.DataObjects.DOBase dataObject)
     {
       return "Sms Texts";
     }

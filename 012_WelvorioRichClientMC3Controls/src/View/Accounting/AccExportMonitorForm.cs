@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.Utilities.BusinessUtilities.Data;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Package.Core.DataObjects;

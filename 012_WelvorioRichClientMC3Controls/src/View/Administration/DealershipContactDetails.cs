@@ -23,7 +23,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             InitializeComponent();
         }
 
-        public override void Bind(Framework.Core.DataObjects.DOBase doBase)
+        public override void Bind(GarveRo.Core.DataObjects.DOBase doBase)
         {
             DOContactBase contact = doBase as DOContactBase;
             if (contact != null)
@@ -49,7 +49,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         }
 
 
-        public override void Fill(Framework.Core.DataObjects.DOBase doBase)
+        public override void Fill(GarveRo.Core.DataObjects.DOBase doBase)
         {
             DOContactBase contact = doBase as DOContactBase;
             if (contact != null)

@@ -1,9 +1,8 @@
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {
 	using System.ComponentModel;
-	using Framework.Core.Common.Exceptions;
-	using Framework.Core.Common.LocalizationManager;
-	using Framework.Core.DataObjects;
+	using GarveRo.Core.Common.Exceptions;
+	using GarveRo.Core.DataObjects;
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.RichClient.MC3Controls.View.Base;
 	using Utilities.Common.Extensions;

@@ -5,22 +5,11 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Application;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Utilities.Common.Collections.Generic;
-using Welvorio.Utilities.Common.Structs.Time;
 using Welvorio.Utilities.Common.Text;
-using Welvorio.Utilities.Common.Collections;
-using Welvorio.Package.Core.BusinessFacade.UserInterface;
-using Welvorio.Utilities.Common.Structs;
-using Welvorio.RichClient.MC3Controls.View.Base.Logic;
-using Welvorio.RichClient.MC3Controls.View.Base.Controls;
-using Welvorio.Utilities.Common.PathMetaLibrary;
-using Welvorio.Package.Core.BusinessRules.Search;
 using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.Package.Core.BusinessRules;
 using System.Drawing;
-using Welvorio.RichClient.MC3Controls.View.Printing;
 
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {

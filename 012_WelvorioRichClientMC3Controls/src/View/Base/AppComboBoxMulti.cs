@@ -7,8 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.DataObjects;
-using Welvorio.RichClient.Common;
-using Welvorio.RichClient.Common.Utilities;
 using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.RichClient.MC3Controls.View.Base
@@ -1020,7 +1018,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			public SearchObject()
 				: base(ItemId, ResourceManager.GetString("AppComboBoxMultiSearch"))
 			{
-				DisplayOptions = Framework.Core.DataObjects.DisplayOptions.Expense;
+				DisplayOptions = GarveRo.Core.DataObjects.DisplayOptions.Expense;
 			}
 
 			public static Guid ItemId = new Guid(ResourceManager.GetString("AppComboBoxMultiGuid1"));

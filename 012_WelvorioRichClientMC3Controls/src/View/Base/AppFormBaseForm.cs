@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.View.Base
@@ -17,6 +18,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     {
         private AppButton saveButton;
         private bool accepted;
+        private bool appInitialized;
+
+        /// <summary>Raised after the form saved or changed its record.</summary>
+        public event DataObjectEventHandler ObjectChanged;
+
+        /// <summary>Commands the form passes up to its host.</summary>
+        public event CommandInvokedEventHandler CommandInvoked;
 
         public AppFormBase()
         {
@@ -113,6 +121,31 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         #region Methods
 
+        /// <summary>
+        /// Application set-up, run after InitializeComponent: shows the record, with its caption
+        /// and icon, on the controls the designer created.
+        /// </summary>
+        protected void InitializeComponentApp()
+        {
+            appInitialized = true;
+            Rebind();
+        }
+
+        protected Font GetFontWizardTitle()
+        {
+            return new Font(Font.FontFamily, Font.Size * 1.4f, FontStyle.Bold);
+        }
+
+        protected void OnObjectChanged()
+        {
+            ObjectChanged?.Invoke(this, new DataObjectEventArgs(CurrentDataObject));
+        }
+
+        protected void OnCommandInvoked(object sender, CommandEventArgs e)
+        {
+            CommandInvoked?.Invoke(sender, e);
+        }
+
         /// <summary>Shows the record again, with the form caption and icon it asks for.</summary>
         public void Rebind()
         {
@@ -151,7 +184,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (!DesignMode)
+            if (!DesignMode && !appInitialized)
                 Rebind();
             Button accept = AcceptButton as Button;
             if (accept != null)

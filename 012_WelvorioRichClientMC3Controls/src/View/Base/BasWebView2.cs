@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Welvorio.RichClient.MC3Controls.View.Portal;
 
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {

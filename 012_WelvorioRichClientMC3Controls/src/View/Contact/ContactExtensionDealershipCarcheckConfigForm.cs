@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Welvorio.RichClient.MC3Controls.ModelView.Base;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Contact
@@ -49,7 +48,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
 		/// <summary>
 		/// The caption is the fixed designer text and does not depend on the record passed in.
 		/// </summary>
-		protected override string GetFormCaption(Framework.Core.DataObjects.DOBase dataObject)
+		protected override string GetFormCaption(GarveRo.Core.DataObjects.DOBase dataObject)
 		{
 			return this.Text;
 		}

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Helpers;
-using Welvorio.RichClient.MC3Controls.Properties;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Package.Core.DataObjects;

@@ -5,8 +5,6 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.RichClient.MC3Controls.Common;
-using Welvorio.RichClient.MC3Controls.View.Lookup;
 using Welvorio.RichClient.MC3Controls.Dialog;
 
 namespace Welvorio.RichClient.MC3Controls.View.Export

@@ -7,7 +7,6 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Common;
 
 using Welvorio.RichClient.MC3Controls.View;
 using Welvorio.RichClient.MC3Controls.View.Base;

@@ -7,7 +7,6 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Resources;
 using Welvorio.Utilities.BusinessUtilities.Events;
 
-using Welvorio.Package.Core.Common;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View;
 using Welvorio.RichClient.MC3Controls.View.Base;

@@ -159,7 +159,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 		/// <summary>
 		/// Shows a note; any object that is not a DOOpportunityActivity is ignored.
 		/// </summary>
-		public override void Bind(Framework.Core.DataObjects.DOBase doBase)
+		public override void Bind(GarveRo.Core.DataObjects.DOBase doBase)
 		{
 			Package.Core.DataObjects.DOOpportunityActivity DOOpportunityActivity = doBase as Package.Core.DataObjects.DOOpportunityActivity;
 			if (DOOpportunityActivity != null)
@@ -188,7 +188,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 		/// <summary>
 		/// Writes title, notes and the recombined start back into the activity passed in.
 		/// </summary>
-		public override void Fill(Framework.Core.DataObjects.DOBase doBase)
+		public override void Fill(GarveRo.Core.DataObjects.DOBase doBase)
 		{
 			Package.Core.DataObjects.DOOpportunityActivity DOOpportunityActivity = doBase as Package.Core.DataObjects.DOOpportunityActivity;
 			if (DOOpportunityActivity != null)

@@ -1,15 +1,10 @@
 using System.Windows.Forms;
 
-using Welvorio.RichClient.MC3Controls.Presenter.Base;
 
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Common.Messages;
 using GarveRo.Core.Common.Constants;
 
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Common.Constants;
-using Welvorio.Package.Core.Common.Messages;
-using Welvorio.Package.Core.BusinessRules.Generation.Messages;
 
 using Welvorio.RichClient.MC3Controls.View.Base;
 

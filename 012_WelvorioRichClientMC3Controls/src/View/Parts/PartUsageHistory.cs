@@ -7,11 +7,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
     using Welvorio.Utilities.BusinessUtilities.Events;
     using Welvorio.RichClient.MC3Controls.View.Base;
     using Welvorio.RichClient.MC3Controls.View.Administration;
-	using Welvorio.Package.Core.Common.StringDefinition.Ex;
-    using Welvorio.Package.Core.Common.StringDefinition.Constant;
-    using Welvorio.Package.Core.Common.StringDefinition.Misc;
-    using Welvorio.Package.Core.Common.StringDefinition.Resource;
-    using Welvorio.Package.Core.Common.StringDefinition.View;
 
     /// <summary>
     /// Shows the usage history of a part in a multi-select list.

@@ -1,4 +1,3 @@
-using Welvorio.Utilities.BusinessUtilities.Payload;
 
 namespace Welvorio.RichClient.MC3Controls.View.Report
 {

@@ -3,7 +3,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
     using System.ComponentModel;
     using System.Windows.Forms;
     using Welvorio.RichClient.MC3Controls.View.Base;
-    using Properties;
     using Welvorio.Package.Core.DataObjects;
     using GarveRo.Core.DataObjects;
     using Welvorio.Utilities.BusinessUtilities.Session;

@@ -1,8 +1,6 @@
 using Welvorio.RichClient.MC3Controls.Wpf.PosterDesigner.ViewModels;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.PosterDesigner;
-using Welvorio.Utilities.Common.PosterDesigner.Helpers;
-using Welvorio.Utilities.Common.PosterDesigner.UserControls;
 using Microsoft.Win32;
 using System;
 using System.IO;

@@ -1,0 +1,153 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+
+namespace Welvorio.Utilities.Common.Text
+{
+	/// <summary>
+	/// Builds, scales, crops and encodes the images that vehicles, sales and templates carry as bytes.
+	/// </summary>
+	public class ImageHelper
+	{
+		public Bitmap BuildImage(byte[] bytes)
+		{
+			using (MemoryStream stream = new MemoryStream(bytes))
+			{
+				return new Bitmap(stream);
+			}
+		}
+
+		public Image ConvertBytesToImage(byte[] bytes)
+		{
+			return BuildImage(bytes);
+		}
+
+		public byte[] ConvertImageToBytes(Bitmap image)
+		{
+			return ConvertImageToBytes(image, ImageFormat.Jpeg);
+		}
+
+		public byte[] ConvertImageToBytes(Bitmap image, ImageFormat format)
+		{
+			using (MemoryStream stream = new MemoryStream())
+			{
+				image.Save(stream, format);
+				return stream.ToArray();
+			}
+		}
+
+		/// <summary>
+		/// Scales the image to fit inside the size, keeping its proportions.
+		/// </summary>
+		public Bitmap CreateThumbnail(Bitmap source, Size size)
+		{
+			Size fit = FitSize(source.Size, size);
+			Bitmap result = new Bitmap(fit.Width, fit.Height);
+			using (Graphics g = Graphics.FromImage(result))
+			{
+				g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+				g.DrawImage(source, 0, 0, fit.Width, fit.Height);
+			}
+			return result;
+		}
+
+		public Bitmap CreateThumbnail(byte[] bytes, Size size)
+		{
+			using (Bitmap source = BuildImage(bytes))
+			{
+				return CreateThumbnail(source, size);
+			}
+		}
+
+		/// <summary>
+		/// Scales the image to fit inside the size and centres it on a canvas of exactly that size filled with the brush.
+		/// </summary>
+		public Bitmap CreateThumbnail(byte[] bytes, Size size, Brush background)
+		{
+			using (Bitmap source = BuildImage(bytes))
+			{
+				Size fit = FitSize(source.Size, size);
+				Bitmap result = new Bitmap(size.Width, size.Height);
+				using (Graphics g = Graphics.FromImage(result))
+				{
+					g.FillRectangle(background, 0, 0, size.Width, size.Height);
+					g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+					g.DrawImage(source, (size.Width - fit.Width) / 2, (size.Height - fit.Height) / 2, fit.Width, fit.Height);
+				}
+				return result;
+			}
+		}
+
+		public Image ResizeMarketingImage(Image source, Size size)
+		{
+			return CreateThumbnail(source as Bitmap ?? new Bitmap(source), size);
+		}
+
+		public Bitmap CropImage(Bitmap source, Size size, int left, int top)
+		{
+			Rectangle area = Rectangle.Intersect(new Rectangle(left, top, size.Width, size.Height), new Rectangle(Point.Empty, source.Size));
+			return source.Clone(area, source.PixelFormat);
+		}
+
+		/// <summary>
+		/// Re-encodes the image as JPEG at the given quality (0-100).
+		/// </summary>
+		public byte[] CompressImage(Bitmap image, long quality)
+		{
+			ImageCodecInfo jpeg = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
+			using (EncoderParameters parameters = new EncoderParameters(1))
+			using (MemoryStream stream = new MemoryStream())
+			{
+				parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
+				image.Save(stream, jpeg, parameters);
+				return stream.ToArray();
+			}
+		}
+
+		public byte[] CompressImage(byte[] bytes, long quality)
+		{
+			using (Bitmap image = BuildImage(bytes))
+			{
+				return CompressImage(image, quality);
+			}
+		}
+
+		/// <summary>
+		/// The image in the stream as an RTF picture group (PNG blip, hex data).
+		/// </summary>
+		public string ConvertImageToRtfString(Stream stream)
+		{
+			using (Bitmap image = new Bitmap(stream))
+			using (MemoryStream png = new MemoryStream())
+			{
+				image.Save(png, ImageFormat.Png);
+				StringBuilder rtf = new StringBuilder();
+				rtf.AppendFormat(@"{{\pict\pngblip\picw{0}\pich{1}\picwgoal{2}\pichgoal{3} ", image.Width, image.Height, image.Width * 15, image.Height * 15);
+				foreach (byte b in png.ToArray())
+				{
+					rtf.Append(b.ToString("x2"));
+				}
+				return rtf.Append("}").ToString();
+			}
+		}
+
+		public static byte[] DownloadRemoteImageFile(Uri uri)
+		{
+			using (WebClient client = new WebClient())
+			{
+				return client.DownloadData(uri);
+			}
+		}
+
+		private static Size FitSize(Size source, Size bounds)
+		{
+			double scale = Math.Min((double)bounds.Width / source.Width, (double)bounds.Height / source.Height);
+			return new Size(Math.Max(1, (int)(source.Width * scale)), Math.Max(1, (int)(source.Height * scale)));
+		}
+	}
+}
