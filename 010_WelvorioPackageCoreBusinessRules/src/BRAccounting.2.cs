@@ -42,12 +42,12 @@ namespace Welvorio.Package.Core.BusinessRules
                     decimal amount;
                     decimal taxAmount;
 
-                    a().CalculateCurrencyTax(item.ItemTaxStatusEnum, item.ItemAmount, item.ItemTaxAmount, targetTaxStatus, out amount, out taxAmount);
+                    this.BREnvironment.CalculateCurrencyTax(item.ItemTaxStatusEnum, item.ItemAmount, item.ItemTaxAmount, targetTaxStatus, out amount, out taxAmount);
 
                     item.ItemAmount = amount;
                     item.ItemTaxAmount = taxAmount;
                     item.ItemTaxStatusEnum = targetTaxStatus;
-                    item.ItemTaxStatus = a().SelectTaxStatus(item.ItemTaxStatusEnum);
+                    item.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(item.ItemTaxStatusEnum);
                 }
             }
         }
@@ -60,7 +60,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             var codeConfig = new SortedList<string, string>();
 
-            var lookups = a().SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.AccExportCategory);
+            var lookups = this.BREnvironment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.AccExportCategory);
 
             foreach (DOLookupExternal lookup in lookups)
             {
@@ -83,7 +83,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // returning null.
                 codeConfig.Add(Guid.Empty.ToString(), string.Empty);
 
-                var internalLookups = a().SelectLookupExternalCollectionAdmin(VehicleClass.Unknown, LookupExternalCollection.AccExportCategoryInternal);
+                var internalLookups = this.BREnvironment.SelectLookupExternalCollectionAdmin(VehicleClass.Unknown, LookupExternalCollection.AccExportCategoryInternal);
 
                 foreach (DOLookupExternal internalLookup in internalLookups)
                 {
@@ -263,7 +263,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             item.ItemDate = vehicleExp.ExpenseDate.Date;
             item.ItemTaxStatusEnum = vehicleExp.ExpenseTaxStatusEnum;
-            item.ItemTaxStatus = a().SelectTaxStatus(item.ItemTaxStatusEnum);
+            item.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(item.ItemTaxStatusEnum);
             item.ItemTaxRate = vehicleExp.ExpenseTaxRate;
             item.ItemAmount = vehicleExp.BaseAmount;
             item.ItemTaxAmount = vehicleExp.BaseTaxAmount;
@@ -277,7 +277,7 @@ namespace Welvorio.Package.Core.BusinessRules
             item.DealershipId = dealership != null ? dealership.Id : Guid.Empty;
             item.Vehicle = vehicle;
             item.VehicleId = vehicleExp.VehicleId;
-            item.Name = a().SelectLookupInternal(LookupInternalCollection.VehicleExpenseType, (int)vehicleExp.ExpenseType).Name;
+            item.Name = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleExpenseType, (int)vehicleExp.ExpenseType).Name;
             item.Reference = vehicleExp.Reference;
             // An empty expense description falls back to the expense type name.
             item.Description = string.Format(rm.StringResource.yC(), vehicleExp.Description.Length > 0 ? vehicleExp.Description : item.Name, vehicle != null ? vehicle.ExportCaption : string.Empty);
@@ -353,7 +353,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var tradeItem = A(AccExportItemType.Trade, AccExportCategory.SellTrade, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 tradeItem.ItemDate = sale.EffectiveAccountingDate.Date;
                 tradeItem.ItemTaxStatusEnum = saleVehicle.SalePriceTaxStatusEnum;
-                tradeItem.ItemTaxStatus = a().SelectTaxStatus(tradeItem.ItemTaxStatusEnum);
+                tradeItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(tradeItem.ItemTaxStatusEnum);
                 tradeItem.ItemTaxRate = saleVehicle.SalePriceTaxRate;
                 tradeItem.ItemAmount = saleVehicle.SalePriceAmount;
                 tradeItem.ItemTaxAmount = saleVehicle.SalePriceTaxAmount;
@@ -366,7 +366,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     decimal fee1Amount, fee1TaxAmount;
 
-                    a().CalculateCurrencyTax(saleVehicle.Fee1TaxStatusEnum, saleVehicle.Fee1Amount, saleVehicle.Fee1TaxAmount, saleVehicle.SalePriceTaxStatusEnum, out fee1Amount, out fee1TaxAmount);
+                    this.BREnvironment.CalculateCurrencyTax(saleVehicle.Fee1TaxStatusEnum, saleVehicle.Fee1Amount, saleVehicle.Fee1TaxAmount, saleVehicle.SalePriceTaxStatusEnum, out fee1Amount, out fee1TaxAmount);
 
                     tradeItem.ItemAmount -= fee1Amount;
                     tradeItem.ItemTaxAmount -= fee1TaxAmount;
@@ -413,7 +413,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var fee1Item = A(AccExportItemType.Trade, AccExportCategory.SellFee1, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 fee1Item.ItemDate = sale.EffectiveAccountingDate.Date;
                 fee1Item.ItemTaxStatusEnum = saleVehicle.Fee1TaxStatusEnum;
-                fee1Item.ItemTaxStatus = a().SelectTaxStatus(fee1Item.ItemTaxStatusEnum);
+                fee1Item.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(fee1Item.ItemTaxStatusEnum);
                 fee1Item.ItemTaxRate = saleVehicle.Fee1TaxRate;
                 fee1Item.ItemAmount = saleVehicle.Fee1Amount;
                 fee1Item.ItemTaxAmount = saleVehicle.Fee1TaxAmount;
@@ -464,7 +464,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var writebackItem = A(AccExportItemType.Trade, AccExportCategory.SellWriteback, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 writebackItem.ItemDate = sale.EffectiveAccountingDate.Date;
                 writebackItem.ItemTaxStatusEnum = saleVehicle.WritebackTaxStatusEnum;
-                writebackItem.ItemTaxStatus = a().SelectTaxStatus(writebackItem.ItemTaxStatusEnum);
+                writebackItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(writebackItem.ItemTaxStatusEnum);
                 writebackItem.ItemTaxRate = saleVehicle.WritebackTaxRate;
                 // Writeback amounts are stored as negatives. In DebitCreditNotes mode they are
                 // negated again below, so they end up positive on a credit line.
@@ -513,7 +513,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var saleItem = A(AccExportItemType.TradeCredits, AccExportCategory.BuySale, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 saleItem.ItemDate = sale.EffectiveAccountingDate.Date;
                 saleItem.ItemTaxStatusEnum = saleVehicle.SalePriceTaxStatusEnum;
-                saleItem.ItemTaxStatus = a().SelectTaxStatus(saleItem.ItemTaxStatusEnum);
+                saleItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(saleItem.ItemTaxStatusEnum);
                 saleItem.ItemTaxRate = saleVehicle.SalePriceTaxRate;
                 saleItem.ItemAmount = saleVehicle.SalePriceAmount;
                 saleItem.ItemTaxAmount = saleVehicle.SalePriceTaxAmount;
@@ -546,7 +546,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var writebackItem = A(AccExportItemType.TradeCredits, AccExportCategory.BuyWriteback, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 writebackItem.ItemDate = sale.EffectiveAccountingDate.Date;
                 writebackItem.ItemTaxStatusEnum = saleVehicle.WritebackTaxStatusEnum;
-                writebackItem.ItemTaxStatus = a().SelectTaxStatus(writebackItem.ItemTaxStatusEnum);
+                writebackItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(writebackItem.ItemTaxStatusEnum);
                 writebackItem.ItemTaxRate = saleVehicle.WritebackTaxRate;
                 // The matched writeback is negated once and is not affected by the export mode.
                 writebackItem.ItemAmount = -saleVehicle.WritebackAmount;

@@ -153,7 +153,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             string description = string.Format(LibText.CommissionPurchaseOn_p0_p1, accItemDescriptionPur, accItemDescription);
 
-            DOAccExportItem accExport = _CreateAccExportItem(dictAccCategory, altContact, dealership, saleVehicle, sale, accItemType, saleProduct.Id, DataObjectType.SaleProduct, saleProduct.PurTaxStatusEnum, saleProduct.PurTaxRate, itemAmount, itemTaxAmount, accCategoryPurchase, accItemDescriptionPur, description);
+            DOAccExportItem accExport = CreateAccExportItem(dictAccCategory, altContact, dealership, saleVehicle, sale, accItemType, saleProduct.Id, DataObjectType.SaleProduct, saleProduct.PurTaxStatusEnum, saleProduct.PurTaxRate, itemAmount, itemTaxAmount, accCategoryPurchase, accItemDescriptionPur, description);
 
             // Comment is read without a null check, so it must be non-null; an empty comment adds
             // nothing to the reference.
@@ -173,13 +173,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
             description = string.Format(LibText.SaleOf_p0_p1_p2, accItemDescriptionSal, accItemDescription, purchaseContactSupplier != null ? purchaseContactSupplier.Caption : string.Empty);
 
-            dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleProduct.Id, DataObjectType.SaleProduct, saleProduct.SaleTaxStatusEnum, saleProduct.SaleTaxRate, saleProduct.SaleAmount, saleProduct.SaleTaxAmount, accCategorySale, accItemDescriptionSal, description));
+            dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleProduct.Id, DataObjectType.SaleProduct, saleProduct.SaleTaxStatusEnum, saleProduct.SaleTaxRate, saleProduct.SaleAmount, saleProduct.SaleTaxAmount, accCategorySale, accItemDescriptionSal, description));
 
             description = string.Format(LibText.CommissionOn_p0_p1, accItemDescriptionSal, accItemDescription);
 
             // The commission line names the supplier as its party, not the customer, because the
             // supplier pays the commission.
-            dicExport.Add(_CreateAccExportItem(dictAccCategory, purchaseContactSupplier, dealership, saleVehicle, sale, AccExportItemType.Sale, saleProduct.Id, DataObjectType.SaleProduct, saleProduct.SaleComTaxStatusEnum, saleProduct.SaleComTaxRate, saleProduct.SaleComAmount, saleProduct.SaleComTaxAmount, accCategorySaleCom == null ? accCategorySale : accCategorySaleCom.Value, accItemDescriptionSal, description));
+            dicExport.Add(CreateAccExportItem(dictAccCategory, purchaseContactSupplier, dealership, saleVehicle, sale, AccExportItemType.Sale, saleProduct.Id, DataObjectType.SaleProduct, saleProduct.SaleComTaxStatusEnum, saleProduct.SaleComTaxRate, saleProduct.SaleComAmount, saleProduct.SaleComTaxAmount, accCategorySaleCom == null ? accCategorySale : accCategorySaleCom.Value, accItemDescriptionSal, description));
 
             if (saleProduct != null)
             {
@@ -241,46 +241,46 @@ namespace Welvorio.Package.Core.BusinessRules
                 // Gross mode passes Exclusive as the tax status because the amounts were already
                 // converted to exclusive. For example, a customer fee of 10 ex tax against a
                 // lender cost of 8 exports as 2.
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, TaxStatusEnum.Exclusive, saleFinance.BuyCostSecRegTaxRate, saleSecFeeEx - buySecFeeEx, saleSecFeeTax - buySecFeeTax, AccExportCategory.CostSecurityReg, LibText.SecurityRegistrationFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, TaxStatusEnum.Exclusive, saleFinance.BuyCostSecRegTaxRate, saleSecFeeEx - buySecFeeEx, saleSecFeeTax - buySecFeeTax, AccExportCategory.CostSecurityReg, LibText.SecurityRegistrationFee, null));
             }
             else
             {
                 // In split mode the lender side is negated, so that with the customer line it nets
                 // to the same margin as the gross line.
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostSecRegTaxStatusEnum, saleFinance.BuyCostSecRegTaxRate, -saleFinance.BuyCostSecRegFee, -saleFinance.BuyCostSecRegTaxAmount, AccExportCategory.CostSecurityReg, LibText.LenderSecurityRegistrationFee, null));
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.CostSecRegTaxStatusEnum, saleFinance.CostSecRegTaxRate, saleFinance.CostSecRegFee, saleFinance.CostSecRegTaxAmount, AccExportCategory.CostSecurityReg, LibText.CustomerSecurityRegistrationFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostSecRegTaxStatusEnum, saleFinance.BuyCostSecRegTaxRate, -saleFinance.BuyCostSecRegFee, -saleFinance.BuyCostSecRegTaxAmount, AccExportCategory.CostSecurityReg, LibText.LenderSecurityRegistrationFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.CostSecRegTaxStatusEnum, saleFinance.CostSecRegTaxRate, saleFinance.CostSecRegFee, saleFinance.CostSecRegTaxAmount, AccExportCategory.CostSecurityReg, LibText.CustomerSecurityRegistrationFee, null));
             }
 
             if (configContainer.AccFinanceFeeExportMode == FinanceFeeExportMode.Gross)
             {
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostEstTaxStatusEnum, saleFinance.BuyCostEstTaxRate, saleEstFeeEx - buyEstFeeEx, saleEstFeeTax - buyEstFeeTax, AccExportCategory.CostEstablishmentFee, LibText.CostOfEsablishmentFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostEstTaxStatusEnum, saleFinance.BuyCostEstTaxRate, saleEstFeeEx - buyEstFeeEx, saleEstFeeTax - buyEstFeeTax, AccExportCategory.CostEstablishmentFee, LibText.CostOfEsablishmentFee, null));
             }
             else
             {
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostEstTaxStatusEnum, saleFinance.BuyCostEstTaxRate, -saleFinance.BuyCostEstFee, -saleFinance.BuyCostEstTaxAmount, AccExportCategory.CostEstablishmentFee, LibText.LenderEsablishmentFee, null));
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.CostEstTaxStatusEnum, saleFinance.CostEstTaxRate, saleFinance.CostEstFee, saleFinance.CostEstTaxAmount, AccExportCategory.CostEstablishmentFee, LibText.CustomerEsablishmentFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostEstTaxStatusEnum, saleFinance.BuyCostEstTaxRate, -saleFinance.BuyCostEstFee, -saleFinance.BuyCostEstTaxAmount, AccExportCategory.CostEstablishmentFee, LibText.LenderEsablishmentFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.CostEstTaxStatusEnum, saleFinance.CostEstTaxRate, saleFinance.CostEstFee, saleFinance.CostEstTaxAmount, AccExportCategory.CostEstablishmentFee, LibText.CustomerEsablishmentFee, null));
             }
 
             if (configContainer.AccFinanceFeeExportMode == FinanceFeeExportMode.Gross)
             {
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostReferralTaxStatusEnum, saleFinance.BuyCostReferralTaxRate, saleRefFeeEx - buyRefFeeEx, saleRefFeeTax - buyRefFeeTax, AccExportCategory.CostReferralFee, LibText.CostOfReferralFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostReferralTaxStatusEnum, saleFinance.BuyCostReferralTaxRate, saleRefFeeEx - buyRefFeeEx, saleRefFeeTax - buyRefFeeTax, AccExportCategory.CostReferralFee, LibText.CostOfReferralFee, null));
             }
             else
             {
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostReferralTaxStatusEnum, saleFinance.BuyCostReferralTaxRate, -saleFinance.BuyCostReferralFee, -saleFinance.BuyCostReferralTaxAmount, AccExportCategory.CostReferralFee, LibText.LenderReferralFee, null));
-                dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.CostReferralTaxStatusEnum, saleFinance.CostReferralTaxRate, saleFinance.CostReferralFee, saleFinance.CostReferralTaxAmount, AccExportCategory.CostReferralFee, LibText.CustomerReferralFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostReferralTaxStatusEnum, saleFinance.BuyCostReferralTaxRate, -saleFinance.BuyCostReferralFee, -saleFinance.BuyCostReferralTaxAmount, AccExportCategory.CostReferralFee, LibText.LenderReferralFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.CostReferralTaxStatusEnum, saleFinance.CostReferralTaxRate, saleFinance.CostReferralFee, saleFinance.CostReferralTaxAmount, AccExportCategory.CostReferralFee, LibText.CustomerReferralFee, null));
             }
 
-            dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.ProfitAdminTaxStatusEnum, saleFinance.ProfitAdminTaxRate, saleFinance.ProfitAdminFee, saleFinance.ProfitAdminTaxAmount, AccExportCategory.ProfitAdminFee, LibText.ProfitAdminFee, null));
-            dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.ProfitFinTermTaxStatusEnum, saleFinance.ProfitFinTermTaxRate, saleFinance.ProfitFinTermAmount, saleFinance.ProfitFinTermTaxAmount, AccExportCategory.ProfitFinanceTerms, LibText.ProfitFinanceTermsMarkup, null));
+            dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.ProfitAdminTaxStatusEnum, saleFinance.ProfitAdminTaxRate, saleFinance.ProfitAdminFee, saleFinance.ProfitAdminTaxAmount, AccExportCategory.ProfitAdminFee, LibText.ProfitAdminFee, null));
+            dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.ProfitFinTermTaxStatusEnum, saleFinance.ProfitFinTermTaxRate, saleFinance.ProfitFinTermAmount, saleFinance.ProfitFinTermTaxAmount, AccExportCategory.ProfitFinanceTerms, LibText.ProfitFinanceTermsMarkup, null));
 
             string description = string.Format(LibText.Sale_p0_p1, saleContactCustomer != null ? saleContactCustomer.Caption : string.Empty, sale != null ? sale.SaleNo : 0);
             // These two invoice lines carry equal and opposite amounts with no tax, so together
             // they move the financed total from the customer to the lender and net to zero.
-            dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, TaxStatusEnum.None, 0, otherFee, 0, AccExportCategory.Invoice, description, null));
+            dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, TaxStatusEnum.None, 0, otherFee, 0, AccExportCategory.Invoice, description, null));
 
             string reverseDescription = string.Format(LibText.Sale_p0_p1, saleContactLender != null ? saleContactLender.Caption : string.Empty, sale != null ? sale.SaleNo : 0);
-            dicExport.Add(_CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, TaxStatusEnum.None, 0, -otherFee, 0, AccExportCategory.Invoice, reverseDescription, null));
+            dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactCustomer, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, TaxStatusEnum.None, 0, -otherFee, 0, AccExportCategory.Invoice, reverseDescription, null));
 
             if (saleFinance != null)
             {
@@ -309,7 +309,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOVehicle vehicle = (DOVehicle)dicVehicle.Get(accPurchaseInvoiceItem.VehicleId);
             DOPart part = (DOPart)dicPart.Get(accPurchaseInvoiceItem.PartId);
 
-            DOAccExportItem accExport = _CreateAccExportItem(AccExportItemType.Purchase, AccExportItemDirection.Debit, AccExportCategory.ExpenseGeneric, DataObjectType.AccPurchaseInvoiceItem, accPurchaseInvoiceItem.Id);
+            DOAccExportItem accExport = CreateAccExportItem(AccExportItemType.Purchase, AccExportItemDirection.Debit, AccExportCategory.ExpenseGeneric, DataObjectType.AccPurchaseInvoiceItem, accPurchaseInvoiceItem.Id);
 
             accExport.ItemDate = accPurchaseInvoice.InvoiceDate;
             accExport.ItemTaxStatusEnum = accPurchaseInvoiceItem.UnitTaxStatusEnum;
@@ -379,7 +379,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOVehicle vehicle = (DOVehicle)dicVehicle.Get(accSaleInvoiceItem.VehicleId);
             DOPart part = (DOPart)dicPart.Get(accSaleInvoiceItem.PartId);
 
-            DOAccExportItem accExport = _CreateAccExportItem(AccExportItemType.Sale, AccExportItemDirection.Credit, AccExportCategory.RevenueGeneric, DataObjectType.AccSaleInvoiceItem, accSaleInvoiceItem.Id);
+            DOAccExportItem accExport = CreateAccExportItem(AccExportItemType.Sale, AccExportItemDirection.Credit, AccExportCategory.RevenueGeneric, DataObjectType.AccSaleInvoiceItem, accSaleInvoiceItem.Id);
 
             accExport.ItemDate = accSaleInvoice.InvoiceDate;
             accExport.ItemTaxStatusEnum = accSaleInvoiceItem.UnitTaxStatusEnum;

@@ -32,7 +32,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 AccExportCategory.Revenue, DataObjectType.AccSaleInvoice, saleInvoice.Id);
             accExportItem.ItemDate = saleInvoice.InvoiceDate;
             accExportItem.ItemTaxStatusEnum = saleInvoice.DiscountTaxStatusEnum;
-            accExportItem.ItemTaxStatus = BRGlobal.SelectTaxStatus(saleInvoice.DiscountTaxStatusEnum);
+            accExportItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(saleInvoice.DiscountTaxStatusEnum);
             accExportItem.ItemTaxRate = saleInvoice.DiscountTaxRate;
             // The discount is stored negated so it reduces revenue; a discount of 50.00 with 7.50
             // tax becomes -50.00 and -7.50.
@@ -89,7 +89,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 customAcc.Category, DataObjectType.AccCustomItem, customAcc.Id);
             accExportItem.ItemDate = customAcc.ItemDate;
             accExportItem.ItemTaxStatusEnum = customAcc.ItemTaxStatusEnum;
-            accExportItem.ItemTaxStatus = BRGlobal.SelectTaxStatus(customAcc.ItemTaxStatusEnum);
+            accExportItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(customAcc.ItemTaxStatusEnum);
             accExportItem.ItemTaxRate = customAcc.ItemTaxRate;
             accExportItem.ItemAmount = customAcc.ItemAmount;
             accExportItem.ItemTaxAmount = customAcc.ItemTaxAmount;
@@ -128,7 +128,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // though later lines test it for null.
             accExportItem.ItemDate = sale.EffectiveAccountingDate.Date;
             accExportItem.ItemTaxStatusEnum = tstat;
-            accExportItem.ItemTaxStatus = BRGlobal.SelectTaxStatus(accExportItem.ItemTaxStatusEnum);
+            accExportItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(accExportItem.ItemTaxStatusEnum);
             accExportItem.ItemTaxRate = rate;
             accExportItem.ItemAmount = item;
             accExportItem.ItemTaxAmount = tax;
@@ -172,7 +172,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Only bills are moved; invoices and any other setting keep the passed date unchanged.
             if (accExportItem.ItemType == AccExportItemType.Bill)
             {
-                DOConfigContainer configContainer = BRGlobal.SelectConfigContainer();
+                DOConfigContainer configContainer = this.BREnvironment.SelectConfigContainer();
 
                 if (configContainer.AccPurchaseInvoicesDueDate == PurchaseInvoicesDueDate.TwentiethOfNextMonth)
                 {
@@ -508,7 +508,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public string ValidateAccountngDate(DateTime dateTime)
         {
-            DOConfigContainer configContainer = BRGlobal.SelectConfigContainer();
+            DOConfigContainer configContainer = this.BREnvironment.SelectConfigContainer();
 
             // Both bounds are inclusive; a date equal to the period start or end is accepted.
             if (dateTime < configContainer.AccPeriodOpenStart || 
@@ -522,7 +522,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public string GetValidAccountingRangeMessage()
         {
-            DOConfigContainer configContainer = BRGlobal.SelectConfigContainer();
+            DOConfigContainer configContainer = this.BREnvironment.SelectConfigContainer();
 
             // A bound equal to the minimum or maximum date counts as open, so the message names
             // only the bounds that are set, and is empty when neither is.
@@ -548,7 +548,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public bool DateOutsideAccountingRange(DateTime dateTime)
         {
-            DOConfigContainer configContainer = BRGlobal.SelectConfigContainer();
+            DOConfigContainer configContainer = this.BREnvironment.SelectConfigContainer();
 
             // Unlike the range check above, a bound left at the minimum or maximum date is skipped
             // rather than compared.
@@ -606,8 +606,8 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // Status captions are looked up per row after the query, so each result costs
                 // extra lookups.
-                accSaleOrder.VehicleStatus = BRGlobal.SelectLookupInternal(accSaleOrder.VehicleStatusId);
-                accSaleOrder.SaleStatus = BRGlobal.SelectLookupInternal(LookupInternalCollection.SaleStatus, (int)accSaleOrder.SaleStatusEnum);
+                accSaleOrder.VehicleStatus = this.BREnvironment.SelectLookupInternal(accSaleOrder.VehicleStatusId);
+                accSaleOrder.SaleStatus = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.SaleStatus, (int)accSaleOrder.SaleStatusEnum);
 
                 // The status supplier is loaded only when an id is set.
                 if (accSaleOrder.VehicleStatusSupId != Guid.Empty)
@@ -621,7 +621,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public DOAccSaleInvoice CreateSaleInvoice(DOContactBase customer)
         {
-            DOConfigGeneral configGeneral = BRGlobal.SelectConfigGeneral();
+            DOConfigGeneral configGeneral = this.BREnvironment.SelectConfigGeneral();
 
             DOAccSaleInvoice saleInvoice = new DOAccSaleInvoice();
             // The invoice date drops the time part, and the due date starts equal to it.
@@ -693,7 +693,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // counter values.
                 if (invoice.InvoiceNo == 0)
                 {
-                    invoice.InvoiceNo = BRGlobal.GetCounterNextSaleInvoiceNo();
+                    invoice.InvoiceNo = this.BREnvironment.GetCounterNextSaleInvoiceNo();
                 }
 
                 invoice.CustomerId = customer.Id;

@@ -26,11 +26,11 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				Guid[] vehicleIds = saleItems.GetIds<DOAccSaleInvoiceItem>(
 					item => item.VehicleId);
-				DOBaseCollection vehicles = _daBase.SelectWhere(typeof(DOVehicle),
+				DOBaseCollection vehicles = this.DAAccounting.SelectWhere(typeof(DOVehicle),
 					DOVehicle.SELECT_WhereIds, vehicleIds);
 				foreach (DOVehicle vehicle in vehicles)
 				{
-					frmwkPackageBusiness.PopulateVehicle(vehicle, false);
+					this.BRVehicle.PopulateVehicle(vehicle, false);
 					// Each vehicle goes on its own line; no separator comes before the first one,
 					// and any existing text is kept.
 					if (invoice.Description.Length > 0)
@@ -52,7 +52,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOAccSaleInvoiceItem invoiceItem = new DOAccSaleInvoiceItem();
 
 			// Set up the defaults.
-			DOConfigGeneral generalConfig = frmwkPackageBusiness.SelectConfigGeneral();
+			DOConfigGeneral generalConfig = this.BREnvironment.SelectConfigGeneral();
 			invoiceItem.AccSaleInvoiceId = invoice.Id;
 			invoiceItem.UnitQty = 1;
 			invoiceItem.UnitTaxStatusEnum = generalConfig.BaseTaxStatus.TaxStatusEnum;
@@ -74,7 +74,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				if (selectedResultOrder != null && selectedResultOrder.OriginType == DataObjectType.VehicleExpense)
 				{
 					// Get the original expense object.
-					origin = _daBase.SelectById(typeof(DOVehicleExp), 
+					origin = this.DAAccounting.SelectById(typeof(DOVehicleExp), 
 						selectedResultOrder.OriginId) as DOVehicleExp;
 				}
 
@@ -92,7 +92,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					// Get category selected.
 					if (selectedExp.Category == null)
 					{
-						selectedExp.Category = frmwkPackageBusiness.SelectLookupExternal(
+						selectedExp.Category = this.BREnvironment.SelectLookupExternal(
 							selectedExp.CategoryId);
 					}
 					invoiceItem.Name = selectedExp.CategoryCaption;
@@ -115,19 +115,19 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOAccSaleInvoice SelectSaleInvoice(Guid id, bool recursive)
 		{
-			DOAccSaleInvoice invoice = _daBase.SelectById(typeof(DOAccSaleInvoice), id) as DOAccSaleInvoice;
+			DOAccSaleInvoice invoice = this.DAAccounting.SelectById(typeof(DOAccSaleInvoice), id) as DOAccSaleInvoice;
 			if (invoice != null)
 			{
 				invoice.PhysicalCountry = 
-					frmwkPackageBusiness.SelectCountry(invoice.PhysicalCountryId);
+					this.BREnvironment.SelectCountry(invoice.PhysicalCountryId);
 				invoice.PostalCountry =
-					frmwkPackageBusiness.SelectCountry(invoice.PostalCountryId);
+					this.BREnvironment.SelectCountry(invoice.PostalCountryId);
 				invoice.PhysicalCity =
-					frmwkPackageBusiness.SelectLookupExternal(invoice.PhysicalCityId);
+					this.BREnvironment.SelectLookupExternal(invoice.PhysicalCityId);
 				invoice.PostalCity =
-					frmwkPackageBusiness.SelectLookupExternal(invoice.PostalCityId);
+					this.BREnvironment.SelectLookupExternal(invoice.PostalCityId);
 
-				invoice.InvoiceItems.Add(_daBase.SelectWhere(typeof(DOAccSaleInvoiceItem), 
+				invoice.InvoiceItems.Add(this.DAAccounting.SelectWhere(typeof(DOAccSaleInvoiceItem), 
 					DOAccSaleInvoiceItem.SELECT_WhereAccSaleInvoiceId, 
 					invoice.Id));
 
@@ -137,7 +137,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// Load payments.
 				if (recursive)
 				{
-					invoice.Payments.Add(_daBase.SelectWhere(typeof(DOAccSalePayment),
+					invoice.Payments.Add(this.DAAccounting.SelectWhere(typeof(DOAccSalePayment),
 						DOAccSalePayment.SELECT_WhereAccSaleInvoiceId,
 						invoice.Id));
 				}
@@ -148,7 +148,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOBaseCollection SearchSaleInvoices(SaleInvoiceStatus saleInvoiceStatus,
 			string query, Guid customerId, TaskDueDate saleDueDateEnum)
 		{
-			DateTime dueDate = _daBase.CurrentDateTime.Date;
+			DateTime dueDate = this.DAAccounting.CurrentDateTime.Date;
 			if (SaleInvoiceStatus.ToDo == saleInvoiceStatus)
 			{
 				switch (saleDueDateEnum)
@@ -204,7 +204,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// included; with an end of 10 March, the upper bound becomes 11 March 00:00.
 			endInvoiceDate = endInvoiceDate.Date.AddDays(1);
 
-			DOBaseCollection list = _daBase.ExecuteProcedureCollection(typeof(DOAccSaleInvoiceResult),
+			DOBaseCollection list = this.DAAccounting.ExecuteProcedureCollection(typeof(DOAccSaleInvoiceResult),
 				DOAccSaleInvoiceResult.PROCEDURE_SearchSaleInvoices,
 				CurrentUserSession.OwnerId,
 				saleInvoiceStatus,
@@ -217,7 +217,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			foreach (DOAccSaleInvoiceResult item in list)
 			{
-				item.SalesPerson = frmwkPackageBusiness.SelectUser(item.SalesPersonId);
+				item.SalesPerson = this.BRCompany.SelectUser(item.SalesPersonId);
 			}
 
 			return list;
@@ -226,7 +226,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		public void SaveSaleInvoices(DOBaseCollection oldInvoices, DOBaseCollection newInvoices)
 		{
 			// All invoices share one transaction; if any fails, none are kept.
-			bool trans = _daBase.BeginTransaction();
+			bool trans = this.DAAccounting.BeginTransaction();
 			try
 			{
 				foreach (DOAccSaleInvoice newInvoice in newInvoices)
@@ -235,11 +235,11 @@ namespace Welvorio.Package.Core.BusinessRules
 					DOAccSaleInvoice oldInvoice = oldInvoices != null ? oldInvoices.Get(newInvoice.Id) as DOAccSaleInvoice : null;
 					this.SaveSaleInvoice(oldInvoice, newInvoice);
 				}
-				_daBase.CommitTransaction(trans);
+				this.DAAccounting.CommitTransaction(trans);
 			}
 			catch
 			{
-				_daBase.RollbackTransaction(trans);
+				this.DAAccounting.RollbackTransaction(trans);
 				throw;
 			}
 		}
@@ -267,18 +267,18 @@ namespace Welvorio.Package.Core.BusinessRules
 					if (item.OriginType == DataObjectType.VehicleExpense)
 					{
 						// Recurring vehicle expense.
-						DOVehicleExp expense = _daBase.SelectById(typeof(DOVehicleExp), item.OriginId) as DOVehicleExp;
+						DOVehicleExp expense = this.DAAccounting.SelectById(typeof(DOVehicleExp), item.OriginId) as DOVehicleExp;
 						if (expense != null && expense.RecurPeriodCount > 0)
 						{
 							// Validate vehicle status.
-							DOVehicle vehicle = frmwkPackageBusiness.SelectVehicle(expense.VehicleId, false);
+							DOVehicle vehicle = this.BRVehicle.SelectVehicle(expense.VehicleId, false);
 							// A successor expense is only created while the vehicle still applies
 							// and has not been sold retailed; either way, the original loses its
 							// recurrence below so it is never rolled forward again.
 							if (vehicle.IsApplicable && vehicle.VehicleStatus != VehicleStatus.SoldRetailed)
 							{
 								// Make sure recurring expense is created only once.
-								DOVehicleExp availableExp = _daBase.SelectWhereSingleObject(typeof(DOVehicleExp),
+								DOVehicleExp availableExp = this.DAAccounting.SelectWhereSingleObject(typeof(DOVehicleExp),
 									DOVehicleExp.SELECT_WhereRecurParentExpId, expense.Id) as DOVehicleExp;
 								if (availableExp == null)
 								{
@@ -304,31 +304,31 @@ namespace Welvorio.Package.Core.BusinessRules
 			// Save data to database.
 			newObject.RemoveEmptyItems();
 			newObject.ResetItemSsequence();
-			bool trans = _daBase.BeginTransaction();
+			bool trans = this.DAAccounting.BeginTransaction();
 			try
 			{
 				// The invoice header is saved before its items and payments, all in one
 				// transaction, so a failure leaves none of them written.
-				_daBase.Save(oldObject, newObject);
+				this.DAAccounting.Save(oldObject, newObject);
 				// With no old object every item and payment is saved as new.
-				_daBase.Save(oldObject != null ? oldObject.InvoiceItems : null, newObject.InvoiceItems);
-				_daBase.Save(oldObject != null ? oldObject.Payments : null, newObject.Payments);
+				this.DAAccounting.Save(oldObject != null ? oldObject.InvoiceItems : null, newObject.InvoiceItems);
+				this.DAAccounting.Save(oldObject != null ? oldObject.Payments : null, newObject.Payments);
 				if (recurringExpenses != null && recurringExpenses.Count > 0)
 				{
-					_daBase.Save(null, recurringExpenses);
+					this.DAAccounting.Save(null, recurringExpenses);
 				}
-				_daBase.CommitTransaction(trans);
+				this.DAAccounting.CommitTransaction(trans);
 			}
 			catch
 			{
-				_daBase.RollbackTransaction(trans);
+				this.DAAccounting.RollbackTransaction(trans);
 				throw;
 			}
 		}
 
 		public void CalculateSaleInvoiceTotal(DOAccSaleInvoice invoice)
 		{
-			DOConfigGeneral generalConfig = frmwkPackageBusiness.SelectConfigGeneral();
+			DOConfigGeneral generalConfig = this.BREnvironment.SelectConfigGeneral();
 
 			// Item total.
 			invoice.ItemTotalExclAmount = 0.0M;
@@ -339,7 +339,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// Each unit amount is turned into tax-exclusive and tax parts and then multiplied
 				// by the quantity; a unit of 115 inclusive at 15% gives 100 and 15, so a quantity
 				// of 2 adds 200 and 30.
-				frmwkPackageBusiness.CalculateCurrencyTax(generalConfig.BaseCurrency, invoiceItem.UnitTaxStatusEnum,
+				this.BREnvironment.CalculateCurrencyTax(generalConfig.BaseCurrency, invoiceItem.UnitTaxStatusEnum,
 					invoiceItem.UnitAmount, invoiceItem.UnitTaxAmount,
 					generalConfig.BaseCurrency, TaxStatusEnum.Exclusive,
 					out exclAmount, out taxAmount);
@@ -349,7 +349,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Discount.
 			decimal discountExclAmount, discountTaxAmount;
-			frmwkPackageBusiness.CalculateCurrencyTax(generalConfig.BaseCurrency, invoice.DiscountTaxStatusEnum,
+			this.BREnvironment.CalculateCurrencyTax(generalConfig.BaseCurrency, invoice.DiscountTaxStatusEnum,
 				invoice.DiscountAmount, invoice.DiscountTaxAmount,
 				generalConfig.BaseCurrency, TaxStatusEnum.Exclusive,
 				out discountExclAmount, out discountTaxAmount);
@@ -365,20 +365,20 @@ namespace Welvorio.Package.Core.BusinessRules
 			// user directly clicks the cancel button without refresh
 			invoice = this.SelectSaleInvoice(invoice.Id, true);
 
-			bool trans = _daBase.BeginTransaction();
+			bool trans = this.DAAccounting.BeginTransaction();
 			try
 			{
 				// Not deleted even though 'selected', just flag it as deleted.
-				_daBase.SetActive(invoice, false, false);
+				this.DAAccounting.SetActive(invoice, false, false);
 
 				// Delete invoice payments
-				_daBase.Delete(invoice.Payments);
+				this.DAAccounting.Delete(invoice.Payments);
 
-				_daBase.CommitTransaction(trans);
+				this.DAAccounting.CommitTransaction(trans);
 			}
 			catch
 			{
-				_daBase.RollbackTransaction(trans);
+				this.DAAccounting.RollbackTransaction(trans);
 				throw;
 			}
 		}
@@ -392,7 +392,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOAccSalePayment payment = new DOAccSalePayment();
 			// The payment amount starts at the full outstanding balance.
 			payment.AccSaleInvoiceId = invoice.AccSaleInvoiceId;
-			payment.PaymentDate = _daBase.CurrentDateTime;
+			payment.PaymentDate = this.DAAccounting.CurrentDateTime;
 			payment.PaymentAmount = invoice.PaymentOutstanding;
 			payment.Invoice = invoice;
 			return payment;
@@ -429,7 +429,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// on that day are included; an end of 10 March searches up to 11 March 00:00.
 			endPaymentDate = endPaymentDate.Date.AddDays(1);
 
-			DOBaseCollection infos = _daBase.SelectWhere(typeof(DOAccSalePayment),
+			DOBaseCollection infos = this.DAAccounting.SelectWhere(typeof(DOAccSalePayment),
 				DOAccSalePayment.SELECT_WhereCustomerIdPaymentDate,
 				customerId,
 				startPaymentDate,
@@ -440,7 +440,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public void DeleteSalePayments(DOBaseCollection payments)
 		{
-			_daBase.Delete(payments);
+			this.DAAccounting.Delete(payments);
 		}
 
 		#endregion
@@ -464,22 +464,22 @@ namespace Welvorio.Package.Core.BusinessRules
 			order.VehicleId = vehicle != null ? vehicle.Id : Guid.Empty;
 			order.Supplier = supplier;
 			order.SupplierId = supplier != null ? supplier.Id : Guid.Empty;
-			order.OrderDate = _daBase.CurrentDateTime.Date;
+			order.OrderDate = this.DAAccounting.CurrentDateTime.Date;
 			order.ExpenseType = VehicleExpenseType.Others;
 			// With no vehicle, the dealership falls back to the current user's company.
 			order.DealershipId = vehicle != null ? vehicle.CompanyId : CurrentUserSession.OwnerCompanyId;
 
 			// Default tax to generic.
-			DOConfigGeneral generalConfig = frmwkPackageBusiness.SelectConfigGeneral();
+			DOConfigGeneral generalConfig = this.BREnvironment.SelectConfigGeneral();
 			order.OrderTaxStatusEnum = generalConfig.BaseTaxStatus.TaxStatusEnum;
 			order.OrderTaxRate = generalConfig.BaseTaxRate;
 
 			// Order was created by ...
 			order.CreatedBy = CurrentUserSession.OwnerId;
-			order.CreatedDate = _daBase.CurrentDateTime;
+			order.CreatedDate = this.DAAccounting.CurrentDateTime;
 
 			// Default status.
-			DOConfigContainer configContainer = frmwkPackageBusiness.SelectConfigContainer(false);
+			DOConfigContainer configContainer = this.BREnvironment.SelectConfigContainer(false);
 			if (configContainer.AccPurchaseOrderDefaultStatus == PurchaseOrderStatus.ToDo)
 			{
 				order.OrderStatus = PurchaseOrderStatus.ToDo;
@@ -489,7 +489,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				order.OrderStatus = PurchaseOrderStatus.Done;
 				order.ActionedBy = order.CreatedBy;
 				order.ActionedDate = order.CreatedDate.Date;
-				order.ActionedByContact = frmwkPackageBusiness.SelectUser(order.ActionedBy);
+				order.ActionedByContact = this.BRCompany.SelectUser(order.ActionedBy);
 			}
 
 			// Done.
@@ -498,7 +498,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOAccPurchaseOrder CreatePurchaseOrder(DOVehicleExp vehExpense)
 		{
-			DOConfigGeneral generalConfig = frmwkPackageBusiness.SelectConfigGeneral();
+			DOConfigGeneral generalConfig = this.BREnvironment.SelectConfigGeneral();
 
 			// Validation checking.
 			if (vehExpense.VehicleId == Guid.Empty)
@@ -527,7 +527,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOVehicle vehicle = vehExpense.Vehicle;
 			if (vehicle == null)
 			{
-				vehicle = frmwkPackageBusiness.SelectVehicle(vehExpense.VehicleId, false);
+				vehicle = this.BRVehicle.SelectVehicle(vehExpense.VehicleId, false);
 			}
 
 			// Set up purchase order.
@@ -552,17 +552,17 @@ namespace Welvorio.Package.Core.BusinessRules
 			purchaseOrder.OrderTaxAmount = vehExpense.ExpenseTaxAmount;
 
 			// Done.
-			bool trans = _daBase.BeginTransaction();
+			bool trans = this.DAAccounting.BeginTransaction();
 			try
 			{
 				// The vehicle is saved so the changed expense is stored with it.
-				frmwkPackageBusiness.SaveVehicle(null, vehicle);
+				this.BRVehicle.SaveVehicle(null, vehicle);
 				this.SavePurchaseOrder(null, purchaseOrder);
-				_daBase.CommitTransaction(trans);
+				this.DAAccounting.CommitTransaction(trans);
 			}
 			catch
 			{
-				_daBase.RollbackTransaction(trans);
+				this.DAAccounting.RollbackTransaction(trans);
 				throw;
 			}
 			return purchaseOrder;
@@ -571,7 +571,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOAccPurchaseOrder SelectPurchaseOrder(Guid id, bool recursive)
 		{
 			// Select info.
-			DOAccPurchaseOrder order = _daBase.SelectById(typeof(DOAccPurchaseOrder), id) as DOAccPurchaseOrder;
+			DOAccPurchaseOrder order = this.DAAccounting.SelectById(typeof(DOAccPurchaseOrder), id) as DOAccPurchaseOrder;
 			if (order != null)
 			{
 				this.PopulatePurchaseOrder(order);
@@ -582,7 +582,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOBaseCollection SelectPurchaseOrders(Guid[] ids, bool recursive)
 		{
 			// Select info.
-			DOBaseCollection orders = _daBase.SelectWhere(typeof(DOAccPurchaseOrder),
+			DOBaseCollection orders = this.DAAccounting.SelectWhere(typeof(DOAccPurchaseOrder),
 				DOAccPurchaseOrder.SELECT_WhereIds, ids);
 			foreach (DOAccPurchaseOrder order in orders)
 			{
@@ -594,9 +594,9 @@ namespace Welvorio.Package.Core.BusinessRules
 		public void PopulatePurchaseOrder(DOAccPurchaseOrder order)
 		{
 			// Lookups.
-			order.Category = frmwkPackageBusiness.SelectLookupExternal(order.CategoryId);
-			order.Dealership = frmwkPackageBusiness.SelectDealership(order.DealershipId);
-			order.ActionedByContact = frmwkPackageBusiness.SelectUser(order.ActionedBy);
+			order.Category = this.BREnvironment.SelectLookupExternal(order.CategoryId);
+			order.Dealership = this.BRCompany.SelectDealership(order.DealershipId);
+			order.ActionedByContact = this.BRCompany.SelectUser(order.ActionedBy);
 
 			// Totals.
 			decimal excluding, includingTax;
@@ -617,7 +617,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOBaseCollection SearchPurchaseOrders(PurchaseOrderStatus purchaseOrderStatus, PurchaseOrderInvoicedStatus purchaseOrderInvoicedStatus,
 			string query, PurchaseOrderSearchField searchField, Guid vehicleId, Guid supplierId, Guid dealershipId, TaskDueDate dueDateEnum)
 		{
-			DateTime dueDate = _daBase.CurrentDateTime.Date;
+			DateTime dueDate = this.DAAccounting.CurrentDateTime.Date;
 			if (PurchaseOrderStatus.Done == purchaseOrderStatus ||
 				PurchaseOrderStatus.Archived == purchaseOrderStatus)
 			{

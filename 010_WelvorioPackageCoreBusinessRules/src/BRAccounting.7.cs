@@ -170,7 +170,7 @@ public partial class BRAccounting : BRBase
 
     public DOAccCustomItem SelectAccCustomItem(Guid id)
     {
-        return (DOAccCustomItem)A().SelectById(typeof(DOAccCustomItem), id);
+        return (DOAccCustomItem)this.DAAccounting.SelectById(typeof(DOAccCustomItem), id);
     }
 
     public DOBaseCollection SelectAccCustomItems(Guid[] ids)
@@ -180,14 +180,14 @@ public partial class BRAccounting : BRBase
         // An empty id array skips the query, so an IN clause with no values is never built, and an
         // empty collection is returned.
         if (ids.Length > 0)
-            objects.Add(A().SelectWhere(typeof(DOAccCustomItem), "cid IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccCustomItem), "cid IN (<_p1>)", ids));
 
         return objects;
     }
 
     public DOBaseCollection SelectAccCustomItemsByOrigin(Guid originId)
     {
-        return A().SelectWhere(typeof(DOAccCustomItem), "accCustomItemOriginId = <_p1>", originId);
+        return this.DAAccounting.SelectWhere(typeof(DOAccCustomItem), "accCustomItemOriginId = <_p1>", originId);
     }
 
     public DOBaseCollection SelectAccCustomItemsByOrigins(Guid[] originIds)
@@ -195,24 +195,24 @@ public partial class BRAccounting : BRBase
         var objects = new DOBaseCollection();
 
         if (originIds.Length > 0)
-            objects.Add(A().SelectWhere(typeof(DOAccCustomItem), "accCustomItemOriginId IN (<_p1>)", originIds));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccCustomItem), "accCustomItemOriginId IN (<_p1>)", originIds));
 
         return objects;
     }
 
     public DOBaseCollection SelectAccCustomItemsByParty(Guid partyId)
     {
-        return A().SelectWhere(typeof(DOAccCustomItem), "accCustomItemPartyId = <_p1>", partyId);
+        return this.DAAccounting.SelectWhere(typeof(DOAccCustomItem), "accCustomItemPartyId = <_p1>", partyId);
     }
 
     public DOBaseCollection SelectAccCustomItemsByVehicle(Guid vehicleId)
     {
-        return A().SelectWhere(typeof(DOAccCustomItem), "accCustomItemVehicleId = <_p1>", vehicleId);
+        return this.DAAccounting.SelectWhere(typeof(DOAccCustomItem), "accCustomItemVehicleId = <_p1>", vehicleId);
     }
 
     public DOBaseCollection SelectAccCustomItemsBySale(Guid saleId)
     {
-        return A().SelectWhere(typeof(DOAccCustomItem), "accCustomItemSaleId = <_p1>", saleId);
+        return this.DAAccounting.SelectWhere(typeof(DOAccCustomItem), "accCustomItemSaleId = <_p1>", saleId);
     }
 
     /// <summary>
@@ -222,64 +222,64 @@ public partial class BRAccounting : BRBase
     /// </summary>
     public void SaveAccCustomItem(DOAccCustomItem oldObject, DOAccCustomItem newObject)
     {
-        var transStarted = A().BeginTransaction();
+        var transStarted = this.DAAccounting.BeginTransaction();
 
         try
         {
-            A().Save(oldObject, newObject);
-            A().CommitTransaction(transStarted);
+            this.DAAccounting.Save(oldObject, newObject);
+            this.DAAccounting.CommitTransaction(transStarted);
         }
         catch
         {
-            A().RollbackTransaction(transStarted);
+            this.DAAccounting.RollbackTransaction(transStarted);
             throw;
         }
     }
 
     public void SaveAccCustomItems(DOBaseCollection oldObjects, DOBaseCollection newObjects)
     {
-        var transStarted = A().BeginTransaction();
+        var transStarted = this.DAAccounting.BeginTransaction();
 
         try
         {
-            A().Save(oldObjects, newObjects);
-            A().CommitTransaction(transStarted);
+            this.DAAccounting.Save(oldObjects, newObjects);
+            this.DAAccounting.CommitTransaction(transStarted);
         }
         catch
         {
-            A().RollbackTransaction(transStarted);
+            this.DAAccounting.RollbackTransaction(transStarted);
             throw;
         }
     }
 
     public void DeleteAccCustomItem(DOAccCustomItem item)
     {
-        var transStarted = A().BeginTransaction();
+        var transStarted = this.DAAccounting.BeginTransaction();
 
         try
         {
-            A().Delete(item);
-            A().CommitTransaction(transStarted);
+            this.DAAccounting.Delete(item);
+            this.DAAccounting.CommitTransaction(transStarted);
         }
         catch
         {
-            A().RollbackTransaction(transStarted);
+            this.DAAccounting.RollbackTransaction(transStarted);
             throw;
         }
     }
 
     public void DeleteAccCustomItems(DOBaseCollection items)
     {
-        var transStarted = A().BeginTransaction();
+        var transStarted = this.DAAccounting.BeginTransaction();
 
         try
         {
-            A().Delete(items);
-            A().CommitTransaction(transStarted);
+            this.DAAccounting.Delete(items);
+            this.DAAccounting.CommitTransaction(transStarted);
         }
         catch
         {
-            A().RollbackTransaction(transStarted);
+            this.DAAccounting.RollbackTransaction(transStarted);
             throw;
         }
     }
@@ -370,42 +370,42 @@ public partial class BRAccounting : BRBase
             // The ArrayList holds boxed Guids; ToArray(typeof(Guid)) gives the Guid[] that the IN
             // parameter is bound from.
             var ids = (Guid[])purchaseIds.ToArray(typeof(Guid));
-            objects.Add(A().SelectWhere(typeof(DOAccPurchaseOrder), "_id IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseOrder), "_id IN (<_p1>)", ids));
         }
         if (purchaseInvoiceItemIds.Count > 0)
         {
             var ids = (Guid[])purchaseInvoiceItemIds.ToArray(typeof(Guid));
-            objects.Add(A().SelectWhere(typeof(DOAccPurchaseInvoiceItem), "accPurchaseInvoiceItemId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseInvoiceItem), "accPurchaseInvoiceItemId IN (<_p1>)", ids));
         }
         if (saleInvoiceItemIds.Count > 0)
         {
             var ids = (Guid[])saleInvoiceItemIds.ToArray(typeof(Guid));
-            objects.Add(A().SelectWhere(typeof(DOAccSaleInvoiceItem), "accSaleInvoiceItemId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccSaleInvoiceItem), "accSaleInvoiceItemId IN (<_p1>)", ids));
         }
         if (saleInvoiceIds.Count > 0)
         {
             var ids = (Guid[])saleInvoiceIds.ToArray(typeof(Guid));
-            objects.Add(A().SelectWhere(typeof(DOAccSaleInvoice), "accSaleInvoiceId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccSaleInvoice), "accSaleInvoiceId IN (<_p1>)", ids));
         }
         if (financeIds.Count > 0)
         {
             var ids = (Guid[])financeIds.ToArray(typeof(Guid));
-            objects.Add(A().SelectWhere(typeof(DOSaleFinance), "saleFinanceId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleFinance), "saleFinanceId IN (<_p1>)", ids));
         }
         if (productIds.Count > 0)
         {
             var ids = (Guid[])productIds.ToArray(typeof(Guid));
-            objects.Add(A().SelectWhere(typeof(DOSaleProduct), "saleProductId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleProduct), "saleProductId IN (<_p1>)", ids));
         }
         if (vehicleIds.Count > 0)
         {
             var ids = (Guid[])vehicleIds.ToArray(typeof(Guid));
-            objects.Add(A().SelectWhere(typeof(DOSaleVehicle), "saleVehicleId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleVehicle), "saleVehicleId IN (<_p1>)", ids));
         }
         if (vehicleExpenseIds.Count > 0)
         {
             var ids = (Guid[])vehicleExpenseIds.ToArray(typeof(Guid));
-            objects.Add(A().SelectWhere(typeof(DOVehicleExp), "vehicleExpenseId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOVehicleExp), "vehicleExpenseId IN (<_p1>)", ids));
         }
 
         return objects;

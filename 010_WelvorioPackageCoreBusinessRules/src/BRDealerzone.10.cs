@@ -49,7 +49,7 @@ namespace Welvorio.Package.Core.BusinessRules
             string turboString = string.Empty;
             if (vehicle.TurboId != Guid.Empty)
             {
-                turboString = GetCommonRules().SelectLookupExternalCaption(vehicle.TurboId);
+                turboString = this.BREObject.SelectLookupExternalCaption(vehicle.TurboId);
             }
             else
             {
@@ -100,8 +100,8 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private POVehicleOriginType ConvertUnitedPrevOwnerType(DOVehicle vehicle)
         {
-            VehiclePrevOwnerType vehicleTypes = (VehiclePrevOwnerType)GetCommonRules().SelectLookupInternalEnum(vehicle.PrevOwnerTypeId);
-            DOCountry prevCountry = GetCommonRules().SelectCountry(vehicle.PrevCountryId);
+            VehiclePrevOwnerType vehicleTypes = (VehiclePrevOwnerType)this.BREObject.SelectLookupInternalEnum(vehicle.PrevOwnerTypeId);
+            DOCountry prevCountry = this.BREObject.SelectCountry(vehicle.PrevCountryId);
 
             // BrandNew wins over any previous-country value. Without a country the result is None,
             // not Other.
@@ -678,8 +678,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // Client id and secret are stored encrypted and decrypted with the current
                     // session's key, so a session is needed before first use.
-                    string masterClientId = Hashing.Decrypt(GetCommonRules().SelectConfigContainer().AccessKeyPhoto360ClientId, CurrentUserSession.EncryptionKey);
-                    string masterClientSecret = Hashing.Decrypt(GetCommonRules().SelectConfigContainer().AccessKeyPhoto360ClientSecret, CurrentUserSession.EncryptionKey);
+                    string masterClientId = Hashing.Decrypt(this.BREObject.SelectConfigContainer().AccessKeyPhoto360ClientId, CurrentUserSession.EncryptionKey);
+                    string masterClientSecret = Hashing.Decrypt(this.BREObject.SelectConfigContainer().AccessKeyPhoto360ClientSecret, CurrentUserSession.EncryptionKey);
                     DOExtenSpec extensionSpec = GetExtensionRules().SelectExtensionSpec(ExtenSpecKey.VehTotal360Dealer);
 
                     _photo360Client = new Photo360Client(masterClientId, masterClientSecret, extensionSpec.VehTotal360RefreshToken);

@@ -192,7 +192,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // Keeps images for vehicles sold within the last 30 days from the current database
             // time.
-            DateTime maxSaleDate = DA.CurrentDateTime.AddDays(-30);
+            DateTime maxSaleDate = this.DAObject.CurrentDateTime.AddDays(-30);
             DeleteTotal360HistoricalFiles(maxSaleDate);
         }
 
@@ -205,7 +205,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (CurrentTotalEnabled())
             {
                 VehicleAttributeType[] attribTypes = DOVehicleAttrib.GetTotal360ImageAttributeTypes();
-                DOBaseCollection attribs = DA.SelectWhere(typeof(DOVehicleAttrib), Resources.v9K.bi(), attribTypes, maxSaleDate);
+                DOBaseCollection attribs = this.DAObject.SelectWhere(typeof(DOVehicleAttrib), Resources.v9K.bi(), attribTypes, maxSaleDate);
 
                 foreach (DOVehicleAttrib attrib in attribs)
                 {

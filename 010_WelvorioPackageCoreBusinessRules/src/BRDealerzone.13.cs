@@ -31,7 +31,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookupWrapper(productRef, sale, product, saleProduct, vehicle);
             dLookups = ConvertLookups(productOrderLookup.Genders, true);
 
-            DealerzoneCache.SetCollection(cacheKey, dLookups, DA.CurrentDateTime);
+            DealerzoneCache.SetCollection(cacheKey, dLookups, this.DAObject.CurrentDateTime);
 
             return dLookups;
         }
@@ -53,7 +53,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 //Because single payment option doesn't require user input set the select item to true to ensure it is selected
                 dLookups = ConvertLookups(productOrderLookup.PaymentMethods, productOrderLookup.PaymentMethods.Count() > 1);
 
-                DealerzoneCache.SetCollection(cacheKey, dLookups, DA.CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, dLookups, this.DAObject.CurrentDateTime);
             }
 
             return dLookups;
@@ -71,7 +71,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             dLookups = ConvertLookups(productOrderLookup.PaymentPeriods, true);
 
-            DealerzoneCache.SetCollection(cacheKey, dLookups, DA.CurrentDateTime);
+            DealerzoneCache.SetCollection(cacheKey, dLookups, this.DAObject.CurrentDateTime);
 
             return dLookups;
         }
@@ -197,7 +197,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     dLookups.Add(doLookupInternal);
                 }
 
-                DealerzoneCache.SetCollection(cacheKey, dLookups, DA.CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, dLookups, this.DAObject.CurrentDateTime);
             }
             return dLookups;
         }
@@ -229,7 +229,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     dLookups.Add(doLookupInternal);
                 }
 
-                DealerzoneCache.SetCollection(cacheKey, dLookups, DA.CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, dLookups, this.DAObject.CurrentDateTime);
             }
             return dLookups;
         }
@@ -263,7 +263,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     dLookups.Add(doLookupInternal);
                 }
 
-                DealerzoneCache.SetCollection(cacheKey, dLookups, DA.CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, dLookups, this.DAObject.CurrentDateTime);
             }
             return dLookups;
         }

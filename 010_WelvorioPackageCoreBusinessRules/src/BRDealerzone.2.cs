@@ -27,8 +27,8 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             #region "Primary Data"
 
-            DOCompany dealership = this.ContactRules().SelectDealership(this.CurrentUserSession.OwnerCompanyId);
-            DOContact user = this.ContactRules().SelectUser(this.CurrentUserSession.OwnerId);
+            DOCompany dealership = this.BRCObject.SelectDealership(this.CurrentUserSession.OwnerCompanyId);
+            DOContact user = this.BRCObject.SelectUser(this.CurrentUserSession.OwnerId);
             // The country is matched by its display name; no match gives country id 0.
             DODealerzoneCountry country = this.GetCountries().GetFirstItem<DODealerzoneCountry>(c => c.Name == dealership.PostalCountryCaption);
             #endregion //"Primary Data"
@@ -109,12 +109,12 @@ namespace Welvorio.Package.Core.BusinessRules
             // saves and updates pass it back to the service.
             Guid accountKey = this.Service.RegisterDealerzoneAccount(account);
             //save
-            DOContactBase user = this.ContactRules().SelectUser(this.CurrentUserSession.OwnerId);
+            DOContactBase user = this.BRCObject.SelectUser(this.CurrentUserSession.OwnerId);
             // Credentials are stored encrypted with the session key, and UpdateUser decrypts them
             // with the same key.
             user.DZUsername = Hashing.Encrypt(dzAccount.PrimaryUser.EmailAddress, this.CurrentUserSession.EncryptionKey);
             user.DZPassword = Hashing.Encrypt(dzAccount.PrimaryUser.Password, this.CurrentUserSession.EncryptionKey);
-            this.ContactRules().SaveContactBase(null, user);
+            this.BRCObject.SaveContactBase(null, user);
             // The contact is saved before the extension spec, so a failure between the two saves
             // leaves credentials stored without the account key.
             DOExtenSpec extenSpec = this.ExtenSpecRules().SelectExtensionSpec(ExtenSpecKey.Elbelio);
@@ -138,7 +138,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             else
             {
-                DOContact user = this.ContactRules().SelectUser(this.CurrentUserSession.OwnerId);
+                DOContact user = this.BRCObject.SelectUser(this.CurrentUserSession.OwnerId);
                 dzUser.IsNewUser = false;
                 dzUser.FirstName = user.FirstName;
                 dzUser.LastName = user.Name;
@@ -193,7 +193,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public DOContactBase SaveUser(DODealerzoneUser dzUser)
         {
-            DOContactBase user = this.ContactRules().SelectUser(this.CurrentUserSession.OwnerId);
+            DOContactBase user = this.BRCObject.SelectUser(this.CurrentUserSession.OwnerId);
             return this.SaveUser(dzUser, user);
         }
 
@@ -220,14 +220,14 @@ namespace Welvorio.Package.Core.BusinessRules
                 //save
                 user.DZUsername = Hashing.Encrypt(dzUser.EmailAddress, this.CurrentUserSession.EncryptionKey);
                 user.DZPassword = Hashing.Encrypt(dzUser.Password, this.CurrentUserSession.EncryptionKey);
-                this.ContactRules().SaveContactBase(null, user);
+                this.BRCObject.SaveContactBase(null, user);
             }
             else
             {
                 //save
                 user.DZUsername = Hashing.Encrypt(dzUser.EmailAddress, this.CurrentUserSession.EncryptionKey);
                 user.DZPassword = Hashing.Encrypt(dzUser.Password, this.CurrentUserSession.EncryptionKey);
-                this.ContactRules().SaveContactBase(null, user);
+                this.BRCObject.SaveContactBase(null, user);
             }
             return user;
         }
@@ -376,7 +376,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // endpoint error.
                 string privateToken = Hashing.Decrypt(Resources.Companies.BrinoTraAddress, ArgsHelper.K);
                 // Is this an internal request?
-                if (this.ContactRules().IsInternalIPAddress())
+                if (this.BRCObject.IsInternalIPAddress())
                 {
                     // An exception will be hit from the above call if service does not work, return error to user
                     throw;

@@ -38,7 +38,7 @@ namespace Welvorio.Package.Core.BusinessRules
             string tTemp = null;
             DateTime dTemp;
             
-            DateTime currentDateTime = DA.CurrentDateTime;
+            DateTime currentDateTime = this.DAObject.CurrentDateTime;
             DOCompany company = BRC.SelectCompany(CurrentUserSession.OwnerCompanyId, false);
 
             // The document must have a root element, or DocumentElement is null and this line
@@ -60,7 +60,7 @@ namespace Welvorio.Package.Core.BusinessRules
             string xmlMake = GetTextFromXmlElement(xmlVehicleData, "V_Make");
             string xmlModel = StringHelper.ToTitleCase(GetTextFromXmlElement(xmlVehicleData, "V_Model"));
             string xmlVariant = GetTextFromXmlElement(xmlVehicleData, "V_Derivative");
-            DOLookupExternal ccLookupItemMake = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Level1, xmlMake);
+            DOLookupExternal ccLookupItemMake = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Level1, xmlMake);
             // When the make is unknown, model and variant are not looked up at all. The raw texts
             // are kept in the temporary fields instead.
             if (ccLookupItemMake == null)
@@ -85,7 +85,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 else
                 {
                     // Saves the lookupexternal model if not there
-                    DOLookupExternal ccLookupItemModel = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Level2, xmlModel, true, true, ccLookupItemMake);
+                    DOLookupExternal ccLookupItemModel = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Level2, xmlModel, true, true, ccLookupItemMake);
                     // Id is read straight from the result, which relies on the create-if-missing
                     // call always returning an item.
                     dVehicle.ModelId = ccLookupItemModel.Id;
@@ -97,7 +97,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     else
                     {
                         // Saves the variant if not there
-                        DOLookupExternal ccLookupItemVariant = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Level3, xmlVariant, true, true, ccLookupItemModel);
+                        DOLookupExternal ccLookupItemVariant = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Level3, xmlVariant, true, true, ccLookupItemModel);
                         dVehicle.VariantId = ccLookupItemVariant.Id;
                         dVehicle.VehicleVariant = ccLookupItemVariant;
                     }
@@ -111,7 +111,7 @@ namespace Welvorio.Package.Core.BusinessRules
             string bodyStyle = GetTextFromXmlElement(xmlVehicleData, "V_Body_Type"); 
             if (!string.IsNullOrEmpty(bodyStyle))
             {
-                DOLookupExternal ccLookupBodyStyle = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.BodyStyle, bodyStyle);
+                DOLookupExternal ccLookupBodyStyle = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.BodyStyle, bodyStyle);
                 if (ccLookupBodyStyle == null)  // not in our DB
                 {
                     // A body type not found is mapped to a stored name and looked up once more.
@@ -119,7 +119,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     if (bodyStyle.Equals("Van <2000kg (van based door arrangement)", StringComparison.InvariantCultureIgnoreCase)) bodyStyle = "Van (< 2000kg) with solid partition and no side or rear windows";
                     else if (bodyStyle.Equals("Van <2000kg with windows (van based door arrangement)", StringComparison.InvariantCultureIgnoreCase)) bodyStyle = "Van <2000kg (van based door arrangement)";
                     else if (bodyStyle.Equals("Van > 2000kg", StringComparison.InvariantCultureIgnoreCase)) bodyStyle = "VAN";
-                    ccLookupBodyStyle = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.BodyStyle, bodyStyle);
+                    ccLookupBodyStyle = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.BodyStyle, bodyStyle);
 
                     if (ccLookupBodyStyle != null)
                     {
@@ -165,7 +165,7 @@ namespace Welvorio.Package.Core.BusinessRules
             dVehicle.SetFuelSaverResult(dosResult);
             // Set on every import, even when the fuel section is absent and the result holds only
             // defaults.
-            dVehicle.FuelSaverDate = BLK.GetCurrentDateTime();
+            dVehicle.FuelSaverDate = this.BREObject.GetCurrentDateTime();
 
             // Other details
             dVehicle.Wheelbase = GetChildNodeInt(xmlVehicleData, "V_Wheelbase", dVehicle.Wheelbase);
@@ -179,12 +179,12 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // An unknown country name is saved as a new country, so each new spelling adds a
                 // row.
-                DOCountry ccCountry = BLK.SelectCountry(tTemp);
+                DOCountry ccCountry = this.BREObject.SelectCountry(tTemp);
                 if (ccCountry == null)
                 {
-                    ccCountry = BLK.CreateCountry();
+                    ccCountry = this.BREObject.CreateCountry();
                     ccCountry.Name = tTemp;
-                    BLK.SaveCountry(null, ccCountry);
+                    this.BREObject.SaveCountry(null, ccCountry);
                 }
 
                 if (ccCountry != null)
@@ -199,11 +199,11 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 if (tTemp.IndexOf("Yes", StringComparison.InvariantCultureIgnoreCase) >= 0)
                 {
-                    dVehicle.PrevOwnerTypeId = BLK.SelectLookupInternal(LookupInternalCollection.CarcheckVehicleOwnerType, PreviousOwnerTypes.FinanceCo).Id;
+                    dVehicle.PrevOwnerTypeId = this.BREObject.SelectLookupInternal(LookupInternalCollection.CarcheckVehicleOwnerType, PreviousOwnerTypes.FinanceCo).Id;
                 }
                 else if (tTemp.IndexOf("No", StringComparison.InvariantCultureIgnoreCase) >= 0)
                 {
-                    dVehicle.PrevOwnerTypeId = BLK.SelectLookupInternal(LookupInternalCollection.CarcheckVehicleOwnerType, PreviousOwnerTypes.PrivateOwner).Id;
+                    dVehicle.PrevOwnerTypeId = this.BREObject.SelectLookupInternal(LookupInternalCollection.CarcheckVehicleOwnerType, PreviousOwnerTypes.PrivateOwner).Id;
                 }
             }
 
@@ -240,7 +240,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // Colours not yet in the lookup are created, so any non-empty value sets the
                 // colour.
-                DOLookupExternal lkeColour = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Colour, tTemp, true, true, null);
+                DOLookupExternal lkeColour = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Colour, tTemp, true, true, null);
                 dVehicle.ExtColor1 = lkeColour;
                 dVehicle.ExtColor1Id = lkeColour.Id;
             }
@@ -249,7 +249,7 @@ namespace Welvorio.Package.Core.BusinessRules
             tTemp = GetTextFromXmlElement(xmlVehicleData, "V_Interior_Colour");
             if (tTemp.Length > 0)
             {
-                DOLookupExternal lkeColour = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Colour, tTemp, true, true, null);
+                DOLookupExternal lkeColour = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.Colour, tTemp, true, true, null);
                 dVehicle.ExtColor2 = lkeColour;
                 dVehicle.ExtColor2Id = lkeColour.Id;
             }
@@ -259,7 +259,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Engine Cc and Unit
             dVehicle.EngineSize = GetChildNodeInt(xmlVehicleData, "V_Swept_Volume_Of_Cyls", dVehicle.EngineSize);
             // The unit is always set to cubic centimetres, even when no engine size was read.
-            dVehicle.EngineSizeUnitId = BLK.SelectLookupInternal(LookupInternalCollection.CarcheckEngineUnit, Units.Cubic_Centimetre).Id;
+            dVehicle.EngineSizeUnitId = this.BREObject.SelectLookupInternal(LookupInternalCollection.CarcheckEngineUnit, Units.Cubic_Centimetre).Id;
 
             // Fuel Type
             tTemp = GetTextFromXmlElement(xmlVehicleData, "V_Fuel_Type");  
@@ -302,7 +302,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 string vehicleTransmissionType2 = vehicleTransmissionType.Replace("Dual Clutch", " ");
 
                 // Try to find a match in our DB
-                DOBaseCollection lkTransmissionTypes = BLK.SelectLookupExternalCollection(dVehicle.VehicleClass, LookupExternalCollection.DriveTransmission_Level1, Guid.Empty, false);
+                DOBaseCollection lkTransmissionTypes = this.BREObject.SelectLookupExternalCollection(dVehicle.VehicleClass, LookupExternalCollection.DriveTransmission_Level1, Guid.Empty, false);
                 DOLookupExternal lkTransmissionType = null;
                 foreach (DOLookupExternal item in lkTransmissionTypes)
                 {
@@ -398,15 +398,15 @@ namespace Welvorio.Package.Core.BusinessRules
             // whenever it contains "No".
             if (odoStatus.IndexOf("No", StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                dVehicle.OdoStatusId = BLK.SelectLookupInternal(LookupInternalCollection.CarcheckOdoStatus, OdoStatus.High).Id;
+                dVehicle.OdoStatusId = this.BREObject.SelectLookupInternal(LookupInternalCollection.CarcheckOdoStatus, OdoStatus.High).Id;
             }
             else if (odoFlag.IndexOf("Yes", StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                dVehicle.OdoStatusId = BLK.SelectLookupInternal(LookupInternalCollection.CarcheckOdoStatus, OdoStatus.Low).Id;
+                dVehicle.OdoStatusId = this.BREObject.SelectLookupInternal(LookupInternalCollection.CarcheckOdoStatus, OdoStatus.Low).Id;
             }
             else
             {
-                dVehicle.OdoStatusId = BLK.SelectLookupInternal(LookupInternalCollection.CarcheckOdoStatus, OdoStatus.Unknown).Id;
+                dVehicle.OdoStatusId = this.BREObject.SelectLookupInternal(LookupInternalCollection.CarcheckOdoStatus, OdoStatus.Unknown).Id;
             }
             
             // Odometer History
@@ -430,11 +430,11 @@ namespace Welvorio.Package.Core.BusinessRules
                             Guid odoUnitId = Guid.Empty;
                             if (odoReference.Equals("M", StringComparison.InvariantCultureIgnoreCase))
                             {
-                                odoUnitId = BLK.SelectLookupInternal(LookupInternalCollection.CarcheckOdoUnit, Units.Kilometre).Id;
+                                odoUnitId = this.BREObject.SelectLookupInternal(LookupInternalCollection.CarcheckOdoUnit, Units.Kilometre).Id;
                             }
                             else
                             {
-                                odoUnitId = BLK.SelectLookupInternal(LookupInternalCollection.CarcheckOdoUnit, Units.Miles).Id;
+                                odoUnitId = this.BREObject.SelectLookupInternal(LookupInternalCollection.CarcheckOdoUnit, Units.Miles).Id;
                             }
 
                             // Create the odometer
@@ -671,7 +671,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             {
                                 // The city lookup uses no vehicle class and creates the city if
                                 // missing.
-                                DOLookupExternal lkeCity = BLK.SelectLookupExternal(VehicleClass.None, LookupExternalCollection.City, strPostCity, true, true, null);
+                                DOLookupExternal lkeCity = this.BREObject.SelectLookupExternal(VehicleClass.None, LookupExternalCollection.City, strPostCity, true, true, null);
                                 if (lkeCity != null)
                                 {
                                     ccContactSource.PostalCityId = lkeCity.Id;
@@ -700,7 +700,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             Guid idPhysCity = Guid.Empty;
                             if (!string.IsNullOrEmpty(strPhysCity))
                             {
-                                DOLookupExternal lkeCity = BLK.SelectLookupExternal(VehicleClass.None, LookupExternalCollection.City, strPhysCity, true, true, null);
+                                DOLookupExternal lkeCity = this.BREObject.SelectLookupExternal(VehicleClass.None, LookupExternalCollection.City, strPhysCity, true, true, null);
                                 if (lkeCity != null)
                                 {
                                     ccContactSource.PhysicalCityId = lkeCity.Id;
@@ -760,7 +760,7 @@ namespace Welvorio.Package.Core.BusinessRules
             tTemp = GetTextFromXmlElement(xmlVehicleData, "V_Drive_Axle");
             if (!string.IsNullOrEmpty(tTemp))
             {
-                DOLookupExternal lkeDriveSystem = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.VehicleTrakDriveSystem, tTemp);
+                DOLookupExternal lkeDriveSystem = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.VehicleTrakDriveSystem, tTemp);
                 if (lkeDriveSystem == null)
                 {
                     // These matches are exact and case-sensitive, unlike most comparisons in this
@@ -779,7 +779,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                     // The lookup is retried once with the mapped name. An unmapped value is passed
                     // through unchanged.
-                    lkeDriveSystem = BLK.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.VehicleTrakDriveSystem, tTemp);
+                    lkeDriveSystem = this.BREObject.SelectLookupExternal(dVehicle.VehicleClass, LookupExternalCollection.VehicleTrakDriveSystem, tTemp);
                 }
                 if (lkeDriveSystem != null)
                 {
@@ -800,6 +800,15 @@ namespace Welvorio.Package.Core.BusinessRules
             // TCS
             tTemp = GetTextFromXmlElement(xmlSafetyFeatures, "TCS");  
             dVehicle.MechanicalFlagsTractionControl = tTemp != null && tTemp.IndexOf("Yes", StringComparison.InvariantCultureIgnoreCase) >= 0;
+        }
+
+        /// <summary>
+        /// Text of the child element of that name, or defaultValue when the node or the child is absent.
+        /// </summary>
+        private static string GetTextFromXmlElement(XmlNode node, string elementName, string defaultValue = null)
+        {
+            XmlNode child = node?.SelectSingleNode(elementName);
+            return child != null ? child.InnerText : defaultValue;
         }
     }
 }

@@ -84,12 +84,12 @@ namespace Welvorio.Package.Core.BusinessRules
                                 if (saleProduct.PurAmount == Decimal.Zero && quoteRequestResult.QuoteProductMbi.Pricing.Wholesale > Decimal.Zero)
                                 {
                                     saleProduct.PurAmount = quoteRequestResult.QuoteProductMbi.Pricing.Wholesale;
-                                    saleProduct.PurTaxAmount = this.GetCommonRules().CalculateTax(saleProduct.PurTaxStatusEnum, saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount);
+                                    saleProduct.PurTaxAmount = this.BREObject.CalculateTax(saleProduct.PurTaxStatusEnum, saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount);
                                 }
                                 if (saleProduct.SaleAmount == Decimal.Zero && quoteRequestResult.QuoteProductMbi.Pricing.Retail > Decimal.Zero)
                                 {
                                     saleProduct.SaleAmount = quoteRequestResult.QuoteProductMbi.Pricing.Retail;
-                                    saleProduct.SaleTaxAmount = this.GetCommonRules().CalculateTax(saleProduct.SaleTaxStatusEnum, saleProduct.SaleAmount, saleProduct.SaleTaxRate, saleProduct.SaleTaxAmount);
+                                    saleProduct.SaleTaxAmount = this.BREObject.CalculateTax(saleProduct.SaleTaxStatusEnum, saleProduct.SaleAmount, saleProduct.SaleTaxRate, saleProduct.SaleTaxAmount);
                                 }
                             }
                             this.SaveResultDocument(saleProduct, DataObjects.DocumentCategory.InsSubmittedQuoteGap, quoteRequestResult);
@@ -113,7 +113,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     else if (workflowAction == DataObjects.WorkflowAction.DealCancelProducts)
                     {
                         order.CancellationReason = saleProduct.CancellationReason;
-                        order.CancelledDate = this.GetCommonRules().GetCurrentDateTime();
+                        order.CancelledDate = this.BREObject.GetCurrentDateTime();
                         this.GetDealerzoneService().SaveProductOrder(order);
                     }
                     else
@@ -195,7 +195,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     else if (workflowAction == DataObjects.WorkflowAction.DealCancelProducts)
                     {
                         order.CancellationReason = saleProduct.CancellationReason;
-                        order.CancelledDate = this.GetCommonRules().GetCurrentDateTime();
+                        order.CancelledDate = this.BREObject.GetCurrentDateTime();
                         this.GetDealerzoneService().SaveProductOrder(order);
                     }
                     else
@@ -233,7 +233,7 @@ namespace Welvorio.Package.Core.BusinessRules
                                         // The tax amount is calculated before the quoted tax rate
                                         // and status are copied in, so it uses the values held
                                         // before this update.
-                                        saleProduct.PurTaxAmount = this.GetCommonRules().CalculateTax(saleProduct.PurTaxStatusEnum, saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount);
+                                        saleProduct.PurTaxAmount = this.BREObject.CalculateTax(saleProduct.PurTaxStatusEnum, saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount);
                                         if (quoteRequestResult.QuoteProductGap.Pricing.WholesaleTaxAmount > Decimal.Zero)
                                         {
                                             saleProduct.PurTaxRate = quoteRequestResult.QuoteProductGap.Pricing.WholesaleTaxAmount;
@@ -244,7 +244,7 @@ namespace Welvorio.Package.Core.BusinessRules
                                 if (saleProduct.SaleAmount == Decimal.Zero && quoteRequestResult.QuoteProductGap.Pricing.Retail > Decimal.Zero)
                                 {
                                     saleProduct.SaleAmount = quoteRequestResult.QuoteProductGap.Pricing.Retail;
-                                    saleProduct.SaleTaxAmount = this.GetCommonRules().CalculateTax(saleProduct.SaleTaxStatusEnum, saleProduct.SaleAmount, saleProduct.SaleTaxRate, saleProduct.SaleTaxAmount);
+                                    saleProduct.SaleTaxAmount = this.BREObject.CalculateTax(saleProduct.SaleTaxStatusEnum, saleProduct.SaleAmount, saleProduct.SaleTaxRate, saleProduct.SaleTaxAmount);
                                     if (quoteRequestResult.QuoteProductGap.Pricing.RetailTaxAmount > Decimal.Zero)
                                     {
                                         saleProduct.SaleTaxRate = quoteRequestResult.QuoteProductGap.Pricing.RetailTaxAmount;
@@ -269,7 +269,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     else if (workflowAction == DataObjects.WorkflowAction.DealCancelProducts)
                     {
                         order.CancellationReason = saleProduct.CancellationReason;
-                        order.CancelledDate = this.GetCommonRules().GetCurrentDateTime();
+                        order.CancelledDate = this.BREObject.GetCurrentDateTime();
                         this.GetDealerzoneService().SaveProductOrder(order);
                     }
                     else
@@ -387,7 +387,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             if (mviPricing != null && mviPricing.Wholesale > Decimal.Zero)
                             {
                                 saleProduct.PurAmount = quoteConfirmationResult.MviPricing.Wholesale;
-                                saleProduct.PurTaxAmount = this.GetCommonRules().CalculateTax(saleProduct.PurTaxStatusEnum, saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount);
+                                saleProduct.PurTaxAmount = this.BREObject.CalculateTax(saleProduct.PurTaxStatusEnum, saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount);
                             }
                             // The sale price follows the confirmed retail price whenever the two
                             // differ. Its tax is taken straight from the provider's GST figure
@@ -421,7 +421,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     else if (workflowAction == DataObjects.WorkflowAction.DealCancelProducts)
                     {
                         order.CancellationReason = saleProduct.CancellationReason;
-                        order.CancelledDate = this.GetCommonRules().GetCurrentDateTime();
+                        order.CancelledDate = this.BREObject.GetCurrentDateTime();
                         this.GetDealerzoneService().SaveProductOrder(order);
                     }
                     else
@@ -432,7 +432,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 string productOrderStatus = this.DescribeProductOrder(order);
                 // The cancellation reason is appended to the event text only when the order status
                 // is cancelled.
-                this.GetCommonRules().SaveSystemEvent(DataObjects.SystemEventType.InterfaceCompleted, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGA(), (object)sale.SaleNo), string.Format(baa.bjd.aGa(), (object)product.Caption, (object)this.DescribeOrderStatus(orderStatus), orderStatus == DealerzoneService.ProductOrderStatus.OrderCancelled ? (object)(baa.bjd.aGB() + saleProduct.CancellationReason) : (object)string.Empty, (object)productOrderStatus));
+                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceCompleted, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGA(), (object)sale.SaleNo), string.Format(baa.bjd.aGa(), (object)product.Caption, (object)this.DescribeOrderStatus(orderStatus), orderStatus == DealerzoneService.ProductOrderStatus.OrderCancelled ? (object)(baa.bjd.aGB() + saleProduct.CancellationReason) : (object)string.Empty, (object)productOrderStatus));
                 // On cancellation, any stored document for this product is archived. It is
                 // re-uploaded under a name built from the current time and the original name, and
                 // the original is deleted.
@@ -443,7 +443,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     DataObjects.DOCloudDocument cloudDocument = this.GetDocumentRules().DownloadDocument(directoryReference, documentName);
                     if (cloudDocument != null)
                     {
-                        string archivedDocumentName = string.Format(baa.bjd.aGb(), (object)this.GetCommonRules().GetCurrentDateTime(), (object)documentName);
+                        string archivedDocumentName = string.Format(baa.bjd.aGb(), (object)this.BREObject.GetCurrentDateTime(), (object)documentName);
                         string newDocDesc = cloudDocument.FileDesc;
                         // The description is prefixed only when it does not already start with the
                         // prefix, so repeated cancellations do not stack prefixes.
@@ -461,7 +461,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // A failure event is saved with the error message and the order state, then the
                 // exception is rethrown with its original stack.
                 string productOrderStatus = this.DescribeProductOrder(order);
-                this.GetCommonRules().SaveSystemEvent(DataObjects.SystemEventType.InterfaceFailed, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGD(), (object)sale.SaleNo), string.Format(baa.bjd.aGd(), (object)ex.Message, (object)product.Caption, (object)this.DescribeOrderStatus(orderStatus), (object)productOrderStatus));
+                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceFailed, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGD(), (object)sale.SaleNo), string.Format(baa.bjd.aGd(), (object)ex.Message, (object)product.Caption, (object)this.DescribeOrderStatus(orderStatus), (object)productOrderStatus));
                 throw;
             }
             return dtiProductQuote;

@@ -117,7 +117,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             else if (!string.IsNullOrEmpty(documentUrl))
             {
-                var doGeneral = this.BRGlobal.SelectConfigGeneral();
+                var doGeneral = this.BREObject.SelectConfigGeneral();
                 var fileRetriever = new FileRetriever.GenericFileRetriever(doGeneral);
                 result = fileRetriever.RetrieveBytes(documentUrl);
             }

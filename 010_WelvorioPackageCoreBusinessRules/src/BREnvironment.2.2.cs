@@ -106,7 +106,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The cache is cleared right away so the new status is visible without waiting for the
             // timed check.
-            _dataAccess.SetActive(lookupExtImage, active, false);
+            Dbe.SetActive(lookupExtImage, active, false);
             InvalidateLookupExtImageCache();
         }
         
@@ -117,17 +117,17 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <param name="newObject">DOLookupExtImage object</param>
         public void SaveLookupExtImage(DOLookupExtImage oldObject, DOLookupExtImage newObject)
         {
-            Boolean beginTransaction = _dataAccess.BeginTransaction();
+            Boolean beginTransaction = Dbe.BeginTransaction();
 
             try
             {
-                _dataAccess.Save(oldObject, newObject);
-                _dataAccess.CommitTransaction(beginTransaction);
+                Dbe.Save(oldObject, newObject);
+                Dbe.CommitTransaction(beginTransaction);
                 InvalidateLookupExtImageCache();
             }
             catch
             {
-                _dataAccess.RollbackTransaction(beginTransaction);
+                Dbe.RollbackTransaction(beginTransaction);
                 throw;
             }
         }
@@ -138,17 +138,17 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <param name="lookupExtImage">DOLookupExtImage object</param>
         public void DeleteLookupExtImage(DOLookupExtImage lookupExtImage)
         {
-            Boolean beginTransaction = _dataAccess.BeginTransaction();
+            Boolean beginTransaction = Dbe.BeginTransaction();
 
             try
             {
-                _dataAccess.Delete(lookupExtImage);
-                _dataAccess.CommitTransaction(beginTransaction);
+                Dbe.Delete(lookupExtImage);
+                Dbe.CommitTransaction(beginTransaction);
                 InvalidateLookupExtImageCache();
             }
             catch
             {
-                _dataAccess.RollbackTransaction(beginTransaction);
+                Dbe.RollbackTransaction(beginTransaction);
                 throw;
             }
         }
@@ -188,7 +188,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (base.CacheMode != CacheMode.Disabled)
             {
                 // Check modified date, is it the lastest?
-                DateTime cacheHit = ((DABase)_dataAccess).CurrentDateTime;
+                DateTime cacheHit = ((DABase)Dbe).CurrentDateTime;
 
                 // This uses CacheSecondsUser instead of the licence interval that report specs
                 // use, so image changes made outside this class show up on a different schedule.
@@ -213,9 +213,9 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // The ordering by collection and then sequence decides the order of every list
                 // filtered from this cache.
-                lookupExtImageCollection = _dataAccess.SelectOrderBy(typeof(DOLookupExtImage), "Collection, Sequence");
+                lookupExtImageCollection = Dbe.SelectOrderBy(typeof(DOLookupExtImage), "Collection, Sequence");
 
-                BRBase.EnvironmentCache.SetCollection(key, lookupExtImageCollection, ((DABase)_dataAccess).CurrentDateTime);
+                BRBase.EnvironmentCache.SetCollection(key, lookupExtImageCollection, ((DABase)Dbe).CurrentDateTime);
             }
 
             // A copy is returned so that Remove and GetActiveItems on the result do not change the
@@ -229,7 +229,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>The latest date</returns>
         private DateTime GetLookupExtImageLatestDate()
         {
-            DOLookupExtImage dataObject = (DOLookupExtImage)_dataAccess.SelectWhereSingleObject(typeof(DOLookupExtImage), "Active = 1");
+            DOLookupExtImage dataObject = (DOLookupExtImage)Dbe.SelectWhereSingleObject(typeof(DOLookupExtImage), "Active = 1");
 
             if (dataObject != null)
             {

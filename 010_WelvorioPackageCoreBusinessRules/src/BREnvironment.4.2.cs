@@ -47,7 +47,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>The current date and time</returns>
         public DateTime GetCurrentDateTime()
         {
-            return _dataAccess.CurrentDateTime;
+            return Dbe.CurrentDateTime;
         }
 
         /// <summary>

@@ -202,7 +202,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <returns></returns>
 		public DONavigationView SelectNavigationView(Guid id)
 		{
-			DONavigationView navigationView = (DONavigationView)this.DBA.SelectById(typeof(DONavigationView),id);
+			DONavigationView navigationView = (DONavigationView)this.Dbe.SelectById(typeof(DONavigationView),id);
 
 			return navigationView;
 		}
@@ -213,7 +213,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <returns></returns>
 		public DOBaseCollection SelectNavigationViews()
 		{
-			DOBaseCollection navigationViews = this.DBA.SelectWhere(typeof(DONavigationView),"ClassCode != 'CT'");
+			DOBaseCollection navigationViews = this.Dbe.SelectWhere(typeof(DONavigationView),"ClassCode != 'CT'");
 			return navigationViews;
 		}
 
@@ -226,7 +226,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DataSet BuildNavigationView(Guid id, string parameters)
 		{
 			//--get the view definition
-			DONavigationView navigationView = (DONavigationView)this.DBA.SelectById(typeof(DONavigationView),id);
+			DONavigationView navigationView = (DONavigationView)this.Dbe.SelectById(typeof(DONavigationView),id);
 			
 			if(navigationView == null)
 			{
@@ -237,7 +237,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				navigationView.Query = String.Format(navigationView.Query,parameters.Split(','));
 			}
-			DataSet data = this.DBA.ExecuteDataSet(navigationView.Query);
+			DataSet data = this.Dbe.ExecuteDataSet(navigationView.Query);
 
 			return data;
 		}
@@ -761,7 +761,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <param name="active"></param>
 		public void SetActiveLookupExternal(DOLookupExternal lookupExternal, bool active)
 		{
-			this.DBA.SetActive(lookupExternal, active, false);
+			this.Dbe.SetActive(lookupExternal, active, false);
 			
 			this.ClearCache();
 		}
@@ -778,17 +778,17 @@ namespace Welvorio.Package.Core.BusinessRules
 				this.AuditSaveDataObject(newObject);
 			}
 			
-			bool isTransaction = this.DBA.BeginTransaction();
+			bool isTransaction = this.Dbe.BeginTransaction();
 			try
 			{
-				this.DBA.Save(oldCollection, newCollection);
-				this.DBA.CommitTransaction(isTransaction);
+				this.Dbe.Save(oldCollection, newCollection);
+				this.Dbe.CommitTransaction(isTransaction);
 				
 				this.ClearCache();
 			}
 			catch
 			{
-				this.DBA.RollbackTransaction(isTransaction);
+				this.Dbe.RollbackTransaction(isTransaction);
 				throw;
 			}
 		}
@@ -806,17 +806,17 @@ namespace Welvorio.Package.Core.BusinessRules
 			}			
 			this.AuditSaveDataObject(newObject);
 
-			bool isTransaction = this.DBA.BeginTransaction();
+			bool isTransaction = this.Dbe.BeginTransaction();
 			try
 			{
-				this.DBA.Save(oldObject, newObject);
-				this.DBA.CommitTransaction(isTransaction);
+				this.Dbe.Save(oldObject, newObject);
+				this.Dbe.CommitTransaction(isTransaction);
 				
 				this.ClearCache();
 			}
 			catch
 			{
-				this.DBA.RollbackTransaction(isTransaction);
+				this.Dbe.RollbackTransaction(isTransaction);
 				throw;
 			}
 		}

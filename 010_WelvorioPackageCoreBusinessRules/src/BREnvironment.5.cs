@@ -78,18 +78,18 @@ namespace Welvorio.Package.Core.BusinessRules
 		public void DeleteLookupExternal(DOLookupExternal lookupExternal)
 		{
 			bool transaction;
-			transaction = SA().BeginTransaction();
+			transaction = Dbe.BeginTransaction();
 			try
 			{
-				SA().Delete(lookupExternal);
-				SA().CommitTransaction(transaction);
+				Dbe.Delete(lookupExternal);
+				Dbe.CommitTransaction(transaction);
 				// The cache is cleared only after the commit succeeds, so a rolled-back delete
 				// leaves the cached list unchanged.
 				InvalidateLookupExternalCache();
 			}
 			catch
 			{
-				SA().RollbackTransaction(transaction);
+				Dbe.RollbackTransaction(transaction);
 				throw;
 			}
 		}
@@ -119,7 +119,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			if ((base.CacheMode != CacheMode.DataCacheNoExpiration))
 			{
 				DateTime now;
-				now = SA().CurrentDateTime;
+				now = Dbe.CurrentDateTime;
 				// Re-checks the store at most once per CacheSecondsTransaction since the last hit,
 				// and reloads only when a row was modified after the cache was built. With a 60
 				// second window, a read at 10:00:30 after a hit at 10:00:00 reuses the cache
@@ -137,7 +137,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			lookupExternalCollection = BRBase.EnvironmentCache.GetCollection(key);
 			if (((lookupExternalCollection == null) || expired))
 			{
-				lookupExternalCollection = SA().SelectOrderBy(typeof(DOLookupExternal), DOLookupExternal.FieldNameWhereModifiedDate);
+				lookupExternalCollection = Dbe.SelectOrderBy(typeof(DOLookupExternal), DOLookupExternal.FieldNameWhereModifiedDate);
 				DOLookupExternal firstModified;
 				// The first item modified after DOBase.DataCreationDate decides whether the
 				// LookupExternal lookup mode is active, and supplies its name.
@@ -159,7 +159,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// The tree is built before the collection is cached, so later reads get the nested
 				// structure without rebuilding it.
 				lookupExternalCollection.BuildTree(true);
-				BRBase.EnvironmentCache.SetCollection(key, lookupExternalCollection, SA().CurrentDateTime);
+				BRBase.EnvironmentCache.SetCollection(key, lookupExternalCollection, Dbe.CurrentDateTime);
 			}
 			// With allItems the tree is flattened into every node; without it only the top-level
 			// items come back.
@@ -172,7 +172,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		private DateTime GetLookupExternalLastModified()
 		{
 			DOLookupExternal lookupExternal;
-			lookupExternal = (DOLookupExternal)SA().SelectWhereSingleObject(typeof(DOLookupExternal), "ModifiedDate > ?");
+			lookupExternal = (DOLookupExternal)Dbe.SelectWhereSingleObject(typeof(DOLookupExternal), "ModifiedDate > ?");
 			if ((lookupExternal != null)) {
 				return lookupExternal.ModifiedDate;
 			}
@@ -353,16 +353,16 @@ namespace Welvorio.Package.Core.BusinessRules
 		public void SaveLookupInternal(DOLookupInternal oldObject, DOLookupInternal newObject)
 		{
 			bool transaction;
-			transaction = SA().BeginTransaction();
+			transaction = Dbe.BeginTransaction();
 			try
 			{
-				SA().Save(oldObject, newObject);
-				SA().CommitTransaction(transaction);
+				Dbe.Save(oldObject, newObject);
+				Dbe.CommitTransaction(transaction);
 				InvalidateLookupInternalCache();
 			}
 			catch
 			{
-				SA().RollbackTransaction(transaction);
+				Dbe.RollbackTransaction(transaction);
 				throw;
 			}
 		}
@@ -370,16 +370,16 @@ namespace Welvorio.Package.Core.BusinessRules
 		public void DeleteLookupInternal(DOLookupExternal lookupInternal)
 		{
 			bool transaction;
-			transaction = SA().BeginTransaction();
+			transaction = Dbe.BeginTransaction();
 			try
 			{
-				SA().Delete(lookupInternal);
-				SA().CommitTransaction(transaction);
+				Dbe.Delete(lookupInternal);
+				Dbe.CommitTransaction(transaction);
 				InvalidateLookupInternalCache();
 			}
 			catch
 			{
-				SA().RollbackTransaction(transaction);
+				Dbe.RollbackTransaction(transaction);
 				throw;
 			}
 		}
@@ -427,9 +427,9 @@ namespace Welvorio.Package.Core.BusinessRules
 			// only when a save or delete invalidates it.
 			if ((lookupInternalCollection == null))
 			{
-				lookupInternalCollection = SA().SelectWhere(typeof(DOLookupInternal), whereClause);
+				lookupInternalCollection = Dbe.SelectWhere(typeof(DOLookupInternal), whereClause);
 				lookupInternalCollection.BuildTree(false);
-				BRBase.EnvironmentCache.SetCollection(key, lookupInternalCollection, SA().CurrentDateTime);
+				BRBase.EnvironmentCache.SetCollection(key, lookupInternalCollection, Dbe.CurrentDateTime);
 			}
 			if (allItems) {
 				return lookupInternalCollection.GetAllItems();
@@ -518,23 +518,23 @@ namespace Welvorio.Package.Core.BusinessRules
 				userVariable.SubCategory = subCategory;
 				userVariable.Name = name;
 				userVariable.Variable = variable;
-				SA().Save(null, userVariable);
+				Dbe.Save(null, userVariable);
 				InvalidateUserVariableCache();
 			}
 			else if ((existing.Variable != variable))
 			{
 				existing.Variable = variable;
-				SA().Save(null, existing);
+				Dbe.Save(null, existing);
 				InvalidateUserVariableCache();
 			}
 		}
 
 		public void DeleteUserVariables(Guid userId)
 		{
-			DOBaseCollection userVariables = SA().SelectWhere(typeof(DOUserVariable), DOUserVariable.FieldNameUserId, userId);
+			DOBaseCollection userVariables = Dbe.SelectWhere(typeof(DOUserVariable), DOUserVariable.FieldNameUserId, userId);
 			if (userVariables != null)
 			{
-				SA().Delete(userVariables);
+				Dbe.Delete(userVariables);
 				InvalidateUserVariableCache();
 			}
 		}
@@ -559,7 +559,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				if (userVariables.Count > 0)
 				{
-					SA().Delete(userVariables);
+					Dbe.Delete(userVariables);
 					InvalidateUserVariableCache();
 				}
 			}
@@ -582,7 +582,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 			if ((userVariables != null) && userVariables.Count > 0)
 			{
-				SA().Delete(userVariables);
+				Dbe.Delete(userVariables);
 				InvalidateUserVariableCache();
 			}
 		}
@@ -597,7 +597,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			if ((base.CacheMode != CacheMode.DataCacheNoExpiration))
 			{
 				DateTime now;
-				now = SA().CurrentDateTime;
+				now = Dbe.CurrentDateTime;
 				// Same expiry rule as the external lookups, but the window is CacheSecondsUser.
 				if ((BRBase.EnvironmentCache.GetCacheHit(key).AddSeconds(base.CacheSecondsUser) < now))
 				{
@@ -612,8 +612,8 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				// The cache holds only the current user's variables, even though the key has no
 				// user in it.
-				userVariables = SA().SelectWhere(typeof(DOUserVariable), DOUserVariable.FieldNameUserId, base.CurrentUserSession.OwnerId);
-				BRBase.EnvironmentCache.SetCollection(key, userVariables, SA().CurrentDateTime);
+				userVariables = Dbe.SelectWhere(typeof(DOUserVariable), DOUserVariable.FieldNameUserId, base.CurrentUserSession.OwnerId);
+				BRBase.EnvironmentCache.SetCollection(key, userVariables, Dbe.CurrentDateTime);
 			}
 			return userVariables.GetAllItems();
 		}
@@ -621,7 +621,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		private DateTime GetUserVariableLastModified()
 		{
 			DOUserVariable userVariable;
-			userVariable = (DOUserVariable)SA().SelectWhereSingleObject(typeof(DOUserVariable), DOUserVariable.FieldNameWhereModifiedDate, base.CurrentUserSession.OwnerId);
+			userVariable = (DOUserVariable)Dbe.SelectWhereSingleObject(typeof(DOUserVariable), DOUserVariable.FieldNameWhereModifiedDate, base.CurrentUserSession.OwnerId);
 			if ((userVariable != null))
 			{
 				return userVariable.ModifiedDate;
@@ -676,15 +676,15 @@ namespace Welvorio.Package.Core.BusinessRules
 		public void SaveSystemEvent(DOSystemEvent oldObject, DOSystemEvent newObject)
 		{
 			bool transaction;
-			transaction = SA().BeginTransaction();
+			transaction = Dbe.BeginTransaction();
 			try
 			{
-				SA().Save(oldObject, newObject);
-				SA().CommitTransaction(transaction);
+				Dbe.Save(oldObject, newObject);
+				Dbe.CommitTransaction(transaction);
 			}
 			catch
 			{
-				SA().RollbackTransaction(transaction);
+				Dbe.RollbackTransaction(transaction);
 				throw;
 			}
 		}
@@ -708,7 +708,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOBaseCollection DOSystemEventCollection;
 			// One day is added to the end date, so events on the end date itself are included, for
 			// example an end of 5 March gives a cut-off of 6 March.
-			DOSystemEventCollection = SA().ExecuteProcedureCollection(typeof(DOSystemEventResult), "spSystemEventsSelect", base.CurrentUserSession.OwnerId, eventType, eventCategory, query, startDate, endDate.AddDays(1));
+			DOSystemEventCollection = Dbe.ExecuteProcedureCollection(typeof(DOSystemEventResult), "spSystemEventsSelect", base.CurrentUserSession.OwnerId, eventType, eventCategory, query, startDate, endDate.AddDays(1));
 			PopulateSystemEvents(DOSystemEventCollection);
 			return DOSystemEventCollection;
 		}

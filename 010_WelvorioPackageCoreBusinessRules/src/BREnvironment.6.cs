@@ -127,7 +127,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             //Get report param sets (and assign to report spec)
-            DOBaseCollection reportParamSetCollection = _dataAccess.SelectWhere(typeof(DOReportParamSet), "IsActive = 1");
+            DOBaseCollection reportParamSetCollection = Dbe.SelectWhere(typeof(DOReportParamSet), "IsActive = 1");
 
             // Only active parameter sets are attached; a set whose spec was filtered out by the
             // licence, or no longer exists, is skipped instead of raising an error.
@@ -199,21 +199,21 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // The flag returned here shows whether this call opened the transaction, and is passed
             // to Commit and Rollback so that an outer transaction is left alone.
-            Boolean beginTransaction = _dataAccess.BeginTransaction();
+            Boolean beginTransaction = Dbe.BeginTransaction();
 
             try
             {
                 if (reportSpecDataObjectsToDeactivate.Count > 0)
                 {
-                    _dataAccess.Save(null, reportSpecDataObjectsToDeactivate);
+                    Dbe.Save(null, reportSpecDataObjectsToDeactivate);
                 }
 
                 // oldObject can be null
-                _dataAccess.Save(oldObject, newObject);
+                Dbe.Save(oldObject, newObject);
                 // oldObject.ReportParamSets can be null
                 // newObject.ReportParamSets won't be null
-                _dataAccess.Save(oldObject?.ReportParamSets, newObject.ReportParamSets);
-                _dataAccess.CommitTransaction(beginTransaction);
+                Dbe.Save(oldObject?.ReportParamSets, newObject.ReportParamSets);
+                Dbe.CommitTransaction(beginTransaction);
 
                 // The cache is cleared only after a successful commit, so a rolled-back save never
                 // forces a reload.
@@ -221,7 +221,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             catch
             {
-                _dataAccess.RollbackTransaction(beginTransaction);
+                Dbe.RollbackTransaction(beginTransaction);
                 throw;
             }
         }
@@ -239,22 +239,22 @@ namespace Welvorio.Package.Core.BusinessRules
                 throw new ValidationException("Deleting report spec failed because only custom report specs can be deleted.");
             }
 
-            Boolean beginTransaction = _dataAccess.BeginTransaction();
+            Boolean beginTransaction = Dbe.BeginTransaction();
 
             try
             {
                 // Parameter sets are deleted before their spec so that no row is left pointing at
                 // a deleted spec.
-                _dataAccess.Delete(reportSpec.ReportParamSets);
-                _dataAccess.Delete(reportSpec);
+                Dbe.Delete(reportSpec.ReportParamSets);
+                Dbe.Delete(reportSpec);
 
-                _dataAccess.CommitTransaction(beginTransaction);
+                Dbe.CommitTransaction(beginTransaction);
 
                 InvalidateReportSpecCache();
             }
             catch
             {
-                _dataAccess.RollbackTransaction(beginTransaction);
+                Dbe.RollbackTransaction(beginTransaction);
                 throw;
             }
         }
@@ -272,7 +272,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (base.CacheMode != CacheMode.Disabled)
             {
                 // Check modified date, is it the lastest?
-                DateTime cacheHit = ((DABase)_dataAccess).CurrentDateTime;
+                DateTime cacheHit = ((DABase)Dbe).CurrentDateTime;
 
                 // The database is checked for changes at most once every CacheSecondsLicence
                 // seconds per key. In between, the cached collection is returned even if it is out
@@ -297,7 +297,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 
             if (reportSpecCollection == null || forceReload)
             {
-                reportSpecCollection = _dataAccess.SelectOrderBy(typeof(DOReportSpec), "Reference");
+                reportSpecCollection = Dbe.SelectOrderBy(typeof(DOReportSpec), "Reference");
 
                 // This filtering runs before the collection is cached, so client-edition users
                 // never receive these specs from any SelectReportSpecs overload, and includeId
@@ -357,7 +357,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // fully populated specs.
                 UpdateReportSpecLookups(reportSpecCollection);
 
-                BRBase.EnvironmentCache.SetCollection(key, reportSpecCollection, ((DABase)_dataAccess).CurrentDateTime);
+                BRBase.EnvironmentCache.SetCollection(key, reportSpecCollection, ((DABase)Dbe).CurrentDateTime);
             }
 
 
@@ -374,7 +374,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The result depends on whatever single active row the data layer returns for this
             // filter. The value is only compared with the cache creation time.
-            DOReportSpec dataObject = (DOReportSpec)_dataAccess.SelectWhereSingleObject(typeof(DOReportSpec), "Active = 1");
+            DOReportSpec dataObject = (DOReportSpec)Dbe.SelectWhereSingleObject(typeof(DOReportSpec), "Active = 1");
 
             if (dataObject != null)
             {

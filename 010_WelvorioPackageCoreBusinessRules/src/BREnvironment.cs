@@ -73,6 +73,8 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 		}
 
+		private DAEnvironment DataAccess => this.Dbe;
+
 		#endregion
 
 		#region bizComponent Properties
@@ -380,101 +382,101 @@ namespace Welvorio.Package.Core.BusinessRules
 					container = new DOConfigContainer();
 					container.ConfigGeneral = this.SelectConfigGeneral();
 
-					// The dropdown lookup is fetched once and passed to every GetSystemSetting
+					// The dropdown lookup is fetched once and passed to every SelectSystemSetting
 					// call below, instead of being read again for each setting.
 					DOBaseCollection ddls = SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettingsDropdowns);
 
-					container.VehicleDefaultIncludeExport = this.GetSystemSetting(SystemSettings.VehicleDefaultIncludeExport, ddls).GetSystemSettingBooleanValue();
-					container.VehicleDefaultAutoCalcImportTax = this.GetSystemSetting(SystemSettings.VehicleDefaultAutoCalcImportTax, ddls).GetSystemSettingBooleanValue();
-					container.VehicleProfitIncludeORC = this.GetSystemSetting(SystemSettings.VehicleProfitIncludeORC, ddls).GetSystemSettingBooleanValue();
+					container.VehicleDefaultIncludeExport = this.SelectSystemSetting(SystemSettings.VehicleDefaultIncludeExport, ddls).GetSystemSettingBooleanValue();
+					container.VehicleDefaultAutoCalcImportTax = this.SelectSystemSetting(SystemSettings.VehicleDefaultAutoCalcImportTax, ddls).GetSystemSettingBooleanValue();
+					container.VehicleProfitIncludeORC = this.SelectSystemSetting(SystemSettings.VehicleProfitIncludeORC, ddls).GetSystemSettingBooleanValue();
 					// A cast from int to an enum does not validate, so a stored number with no
 					// matching member is kept as that raw value.
-					container.VehicleExpenseDuplicateDetectionMethod = (VehicleExpenseDuplicateDetectionMethod)this.GetSystemSetting(SystemSettings.VehicleExpenseDuplicateDetectionMethod, ddls).GetSystemSettingIntValue();
-					container.VehicleAgeingMethod = (VehicleAgeingMethod)this.GetSystemSetting(SystemSettings.VehicleAgeingMethod, ddls).GetSystemSettingIntValue();
-					container.VehicleTradeDefaultAppraiser = (VehicleTradeDefaultAppraiser)this.GetSystemSetting(SystemSettings.VehicleTradeDefaultAppraiser, ddls).GetSystemSettingIntValue();
-					container.VehicleLockdownCondition = (VehicleLockdownCondition)this.GetSystemSetting(SystemSettings.VehicleLockdownCondition, ddls).GetSystemSettingIntValue();
-					container.VehicleDuplicateDetectionMethod = (VehicleDuplicateDetectionMethod)this.GetSystemSetting(SystemSettings.VehicleDuplicateDetectionMethod, ddls).GetSystemSettingIntValue();
-					container.ContactEmailValidationMode = (ContactEmailValidationMode)this.GetSystemSetting(SystemSettings.ContactEmailValidationMode, ddls).GetSystemSettingIntValue();
+					container.VehicleExpenseDuplicateDetectionMethod = (VehicleExpenseDuplicateDetectionMethod)this.SelectSystemSetting(SystemSettings.VehicleExpenseDuplicateDetectionMethod, ddls).GetSystemSettingIntValue();
+					container.VehicleAgeingMethod = (VehicleAgeingMethod)this.SelectSystemSetting(SystemSettings.VehicleAgeingMethod, ddls).GetSystemSettingIntValue();
+					container.VehicleTradeDefaultAppraiser = (VehicleTradeDefaultAppraiser)this.SelectSystemSetting(SystemSettings.VehicleTradeDefaultAppraiser, ddls).GetSystemSettingIntValue();
+					container.VehicleLockdownCondition = (VehicleLockdownCondition)this.SelectSystemSetting(SystemSettings.VehicleLockdownCondition, ddls).GetSystemSettingIntValue();
+					container.VehicleDuplicateDetectionMethod = (VehicleDuplicateDetectionMethod)this.SelectSystemSetting(SystemSettings.VehicleDuplicateDetectionMethod, ddls).GetSystemSettingIntValue();
+					container.ContactEmailValidationMode = (ContactEmailValidationMode)this.SelectSystemSetting(SystemSettings.ContactEmailValidationMode, ddls).GetSystemSettingIntValue();
 
-					container.ConfigSaleSettlementGraceDays = this.GetSystemSetting(SystemSettings.ConfigSaleSettlementGraceDays, ddls).GetSystemSettingIntValue();
-					container.ConfigSaleFinanceProfitMode = this.GetSystemSetting(SystemSettings.ConfigSaleFinanceProfitMode, ddls).GetSystemSettingIntValue();
-					container.SaleLockdownCondition = (SaleLockdownCondition)this.GetSystemSetting(SystemSettings.SaleLockdownCondition, ddls).GetSystemSettingIntValue();
+					container.ConfigSaleSettlementGraceDays = this.SelectSystemSetting(SystemSettings.ConfigSaleSettlementGraceDays, ddls).GetSystemSettingIntValue();
+					container.ConfigSaleFinanceProfitMode = this.SelectSystemSetting(SystemSettings.ConfigSaleFinanceProfitMode, ddls).GetSystemSettingIntValue();
+					container.SaleLockdownCondition = (SaleLockdownCondition)this.SelectSystemSetting(SystemSettings.SaleLockdownCondition, ddls).GetSystemSettingIntValue();
 
-					container.OpportAutoLostOnInactiveDays = this.GetSystemSetting(SystemSettings.OpportAutoLostOnInactiveDays, ddls).GetSystemSettingIntValue();
-					container.OpportAutoLostClosedReasonId = this.GetSystemSetting(SystemSettings.OpportAutoLostClosedReasonId, ddls).GetSystemSettingGuidValue();
-					container.OpportAutoWonOnSaleCreated = this.GetSystemSetting(SystemSettings.OpportAutoWonOnSaleCreated, ddls).GetSystemSettingBooleanValue();
-					container.OpportWebAssignmentScheme = (OpportunityAssignmentScheme)this.GetSystemSetting(SystemSettings.OpportWebAssignmentScheme, ddls).GetSystemSettingIntValue();
-					container.OpportWebDefaultSalespersonId = this.GetSystemSetting(SystemSettings.OpportWebDefaultSalespersonId, ddls).GetSystemSettingGuidValue();
-					container.OpportTestDriveInsExcess = this.GetSystemSetting(SystemSettings.OpportTestDriveInsExcess, ddls).GetSystemSettingDecimalValue();
-					container.OpportTestDriveDurationMins = this.GetSystemSetting(SystemSettings.OpportTestDriveDurationMins, ddls).GetSystemSettingIntValue();
+					container.OpportAutoLostOnInactiveDays = this.SelectSystemSetting(SystemSettings.OpportAutoLostOnInactiveDays, ddls).GetSystemSettingIntValue();
+					container.OpportAutoLostClosedReasonId = this.SelectSystemSetting(SystemSettings.OpportAutoLostClosedReasonId, ddls).GetSystemSettingGuidValue();
+					container.OpportAutoWonOnSaleCreated = this.SelectSystemSetting(SystemSettings.OpportAutoWonOnSaleCreated, ddls).GetSystemSettingBooleanValue();
+					container.OpportWebAssignmentScheme = (OpportunityAssignmentScheme)this.SelectSystemSetting(SystemSettings.OpportWebAssignmentScheme, ddls).GetSystemSettingIntValue();
+					container.OpportWebDefaultSalespersonId = this.SelectSystemSetting(SystemSettings.OpportWebDefaultSalespersonId, ddls).GetSystemSettingGuidValue();
+					container.OpportTestDriveInsExcess = this.SelectSystemSetting(SystemSettings.OpportTestDriveInsExcess, ddls).GetSystemSettingDecimalValue();
+					container.OpportTestDriveDurationMins = this.SelectSystemSetting(SystemSettings.OpportTestDriveDurationMins, ddls).GetSystemSettingIntValue();
 
-					container.AccPurchaseOrderDefaultStatus = (PurchaseOrderStatus)this.GetSystemSetting(SystemSettings.AccPurchaseOrderDefaultStatus, ddls).GetSystemSettingIntValue();
-					container.AccVehicleTradeExportMode = (VehicleTradeExportMode)this.GetSystemSetting(SystemSettings.AccVehicleTradeExportMode, ddls).GetSystemSettingIntValue();
-					container.AccFinanceFeeExportMode = (FinanceFeeExportMode)this.GetSystemSetting(SystemSettings.AccFinanceFeeExportMode, ddls).GetSystemSettingIntValue();
-					container.AccPurchaseInvoicesDueDate = (PurchaseInvoicesDueDate)this.GetSystemSetting(SystemSettings.AccPurchaseInvoicesDueDate, ddls).GetSystemSettingIntValue();
-					container.AccPurchaseInvoicesSplitMode = (PurchaseInvoicesSplitMode)this.GetSystemSetting(SystemSettings.AccPurchaseInvoicesSplitMode, ddls).GetSystemSettingIntValue();
-					container.AccPeriodOpenStart = this.GetSystemSetting(SystemSettings.AccPeriodOpenStart, ddls).GetSystemSettingDateTimeValue();
-					container.AccPeriodOpenEnd = this.GetSystemSetting(SystemSettings.AccPeriodOpenEnd, ddls).GetSystemSettingDateTimeValue();
-					container.AccScriptPostSelectItemsPendingExport = this.GetSystemSetting(SystemSettings.AccScriptPostSelectItemsPendingExport, ddls).GetSystemSettingStringValue();
-					container.AccPartAllocationTransactions = (PartAllocationTransactions)this.GetSystemSetting(SystemSettings.AccPartAllocationTransactions, ddls).GetSystemSettingIntValue();
-					container.AccPurchaseOrderReplyToEmailOverride = this.GetSystemSetting(SystemSettings.AccPurchaseOrderReplyToEmailOverride, ddls).GetSystemSettingStringValue();
+					container.AccPurchaseOrderDefaultStatus = (PurchaseOrderStatus)this.SelectSystemSetting(SystemSettings.AccPurchaseOrderDefaultStatus, ddls).GetSystemSettingIntValue();
+					container.AccVehicleTradeExportMode = (VehicleTradeExportMode)this.SelectSystemSetting(SystemSettings.AccVehicleTradeExportMode, ddls).GetSystemSettingIntValue();
+					container.AccFinanceFeeExportMode = (FinanceFeeExportMode)this.SelectSystemSetting(SystemSettings.AccFinanceFeeExportMode, ddls).GetSystemSettingIntValue();
+					container.AccPurchaseInvoicesDueDate = (PurchaseInvoicesDueDate)this.SelectSystemSetting(SystemSettings.AccPurchaseInvoicesDueDate, ddls).GetSystemSettingIntValue();
+					container.AccPurchaseInvoicesSplitMode = (PurchaseInvoicesSplitMode)this.SelectSystemSetting(SystemSettings.AccPurchaseInvoicesSplitMode, ddls).GetSystemSettingIntValue();
+					container.AccPeriodOpenStart = this.SelectSystemSetting(SystemSettings.AccPeriodOpenStart, ddls).GetSystemSettingDateTimeValue();
+					container.AccPeriodOpenEnd = this.SelectSystemSetting(SystemSettings.AccPeriodOpenEnd, ddls).GetSystemSettingDateTimeValue();
+					container.AccScriptPostSelectItemsPendingExport = this.SelectSystemSetting(SystemSettings.AccScriptPostSelectItemsPendingExport, ddls).GetSystemSettingStringValue();
+					container.AccPartAllocationTransactions = (PartAllocationTransactions)this.SelectSystemSetting(SystemSettings.AccPartAllocationTransactions, ddls).GetSystemSettingIntValue();
+					container.AccPurchaseOrderReplyToEmailOverride = this.SelectSystemSetting(SystemSettings.AccPurchaseOrderReplyToEmailOverride, ddls).GetSystemSettingStringValue();
 
-					container.DefaultVehicleInsuranceId = this.GetSystemSetting(SystemSettings.DefaultVehicleInsuranceId, ddls).GetSystemSettingGuidValue();
-					container.DefaultBreakdownInsuranceId = this.GetSystemSetting(SystemSettings.DefaultBreakdownInsuranceId, ddls).GetSystemSettingGuidValue();
-					container.DefaultVehicleServicePlanId = this.GetSystemSetting(SystemSettings.DefaultVehicleServicePlanId, ddls).GetSystemSettingGuidValue();
-					container.DefaultEquityInsuranceId = this.GetSystemSetting(SystemSettings.DefaultEquityInsuranceId, ddls).GetSystemSettingGuidValue();
-					container.DefaultPaymentInsuranceId = this.GetSystemSetting(SystemSettings.DefaultPaymentInsuranceId, ddls).GetSystemSettingGuidValue();
-					container.DefaultPaymentInsuranceBenefitValue = this.GetSystemSetting(SystemSettings.DefaultPaymentInsuranceBenefitValue, ddls).GetSystemSettingIntValue();
-					container.DefaultPaymentInsuranceIsJoint = this.GetSystemSetting(SystemSettings.DefaultPaymentInsuranceIsJoint, ddls).GetSystemSettingBooleanValue();
-					container.DefaultTyreStewardshipFeeId = this.GetSystemSetting(SystemSettings.DefaultTyreStewardshipFeeId, ddls).GetSystemSettingGuidValue();
+					container.DefaultVehicleInsuranceId = this.SelectSystemSetting(SystemSettings.DefaultVehicleInsuranceId, ddls).GetSystemSettingGuidValue();
+					container.DefaultBreakdownInsuranceId = this.SelectSystemSetting(SystemSettings.DefaultBreakdownInsuranceId, ddls).GetSystemSettingGuidValue();
+					container.DefaultVehicleServicePlanId = this.SelectSystemSetting(SystemSettings.DefaultVehicleServicePlanId, ddls).GetSystemSettingGuidValue();
+					container.DefaultEquityInsuranceId = this.SelectSystemSetting(SystemSettings.DefaultEquityInsuranceId, ddls).GetSystemSettingGuidValue();
+					container.DefaultPaymentInsuranceId = this.SelectSystemSetting(SystemSettings.DefaultPaymentInsuranceId, ddls).GetSystemSettingGuidValue();
+					container.DefaultPaymentInsuranceBenefitValue = this.SelectSystemSetting(SystemSettings.DefaultPaymentInsuranceBenefitValue, ddls).GetSystemSettingIntValue();
+					container.DefaultPaymentInsuranceIsJoint = this.SelectSystemSetting(SystemSettings.DefaultPaymentInsuranceIsJoint, ddls).GetSystemSettingBooleanValue();
+					container.DefaultTyreStewardshipFeeId = this.SelectSystemSetting(SystemSettings.DefaultTyreStewardshipFeeId, ddls).GetSystemSettingGuidValue();
 
-					container.AccessKeyAutoPortal = this.GetSystemSetting(SystemSettings.AccessKeyAutoPortal, ddls).GetSystemSettingStringValue();
-					container.AccessKeyEnhanceAuto = this.GetSystemSetting(SystemSettings.AccessKeyEnhanceAuto, ddls).GetSystemSettingStringValue();
-					container.AccessKeyHeiwaAuto = this.GetSystemSetting(SystemSettings.AccessKeyHeiwaAuto, ddls).GetSystemSettingStringValue();
-					container.AccessKeyNihonCars = this.GetSystemSetting(SystemSettings.AccessKeyNihonCars, ddls).GetSystemSettingStringValue();
-					container.AccessKeyObriRio = this.GetSystemSetting(SystemSettings.AccessKeyObriRio, ddls).GetSystemSettingStringValue();
-					container.AccessKeyNichiboJapan = this.GetSystemSetting(SystemSettings.AccessKeyNichiboJapan, ddls).GetSystemSettingStringValue();
-					container.AccessUsernameWorldNavi = this.GetSystemSetting(SystemSettings.AccessUsernameWorldNavi, ddls).GetSystemSettingStringValue();
-					container.AccessPasswordWorldNavi = this.GetSystemSetting(SystemSettings.AccessPasswordWorldNavi, ddls).GetSystemSettingStringValue();
-					container.AccessKeyDaveyJapan = this.GetSystemSetting(SystemSettings.AccessKeyDaveyJapan, ddls).GetSystemSettingStringValue();
-					container.AccessKeyPhoto360ClientId = this.GetSystemSetting(SystemSettings.AccessKeyPhoto360ClientId, ddls).GetSystemSettingStringValue();
-					container.AccessKeyPhoto360ClientSecret = this.GetSystemSetting(SystemSettings.AccessKeyPhoto360ClientSecret, ddls).GetSystemSettingStringValue();
-					container.AccessKeyAddressClientId = this.GetSystemSetting(SystemSettings.AccessKeyAddressClientId, ddls).GetSystemSettingStringValue();
-					container.AccessKeyAddressUrl = this.GetSystemSetting(SystemSettings.AccessKeyAddressUrl, ddls).GetSystemSettingStringValue();
-					container.AccessKeyCompanyClientId = this.GetSystemSetting(SystemSettings.AccessKeyCompanyClientId, ddls).GetSystemSettingStringValue();
-					container.AccessKeyDZXeroIntegrationId = this.GetSystemSetting(SystemSettings.AccessKeyDZXeroIntegrationId, ddls).GetSystemSettingStringValue();
-					container.AccessKeyDZXeroEncryptionKey = this.GetSystemSetting(SystemSettings.AccessKeyDZXeroEncryptionKey, ddls).GetSystemSettingStringValue();
+					container.AccessKeyAutoPortal = this.SelectSystemSetting(SystemSettings.AccessKeyAutoPortal, ddls).GetSystemSettingStringValue();
+					container.AccessKeyEnhanceAuto = this.SelectSystemSetting(SystemSettings.AccessKeyEnhanceAuto, ddls).GetSystemSettingStringValue();
+					container.AccessKeyHeiwaAuto = this.SelectSystemSetting(SystemSettings.AccessKeyHeiwaAuto, ddls).GetSystemSettingStringValue();
+					container.AccessKeyNihonCars = this.SelectSystemSetting(SystemSettings.AccessKeyNihonCars, ddls).GetSystemSettingStringValue();
+					container.AccessKeyObriRio = this.SelectSystemSetting(SystemSettings.AccessKeyObriRio, ddls).GetSystemSettingStringValue();
+					container.AccessKeyNichiboJapan = this.SelectSystemSetting(SystemSettings.AccessKeyNichiboJapan, ddls).GetSystemSettingStringValue();
+					container.AccessUsernameWorldNavi = this.SelectSystemSetting(SystemSettings.AccessUsernameWorldNavi, ddls).GetSystemSettingStringValue();
+					container.AccessPasswordWorldNavi = this.SelectSystemSetting(SystemSettings.AccessPasswordWorldNavi, ddls).GetSystemSettingStringValue();
+					container.AccessKeyDaveyJapan = this.SelectSystemSetting(SystemSettings.AccessKeyDaveyJapan, ddls).GetSystemSettingStringValue();
+					container.AccessKeyPhoto360ClientId = this.SelectSystemSetting(SystemSettings.AccessKeyPhoto360ClientId, ddls).GetSystemSettingStringValue();
+					container.AccessKeyPhoto360ClientSecret = this.SelectSystemSetting(SystemSettings.AccessKeyPhoto360ClientSecret, ddls).GetSystemSettingStringValue();
+					container.AccessKeyAddressClientId = this.SelectSystemSetting(SystemSettings.AccessKeyAddressClientId, ddls).GetSystemSettingStringValue();
+					container.AccessKeyAddressUrl = this.SelectSystemSetting(SystemSettings.AccessKeyAddressUrl, ddls).GetSystemSettingStringValue();
+					container.AccessKeyCompanyClientId = this.SelectSystemSetting(SystemSettings.AccessKeyCompanyClientId, ddls).GetSystemSettingStringValue();
+					container.AccessKeyDZXeroIntegrationId = this.SelectSystemSetting(SystemSettings.AccessKeyDZXeroIntegrationId, ddls).GetSystemSettingStringValue();
+					container.AccessKeyDZXeroEncryptionKey = this.SelectSystemSetting(SystemSettings.AccessKeyDZXeroEncryptionKey, ddls).GetSystemSettingStringValue();
 
-					container.AccessKeyComputerVisionSubscriptionKey = this.GetSystemSetting(SystemSettings.AccessKeyComputerVisionSubscriptionKey, ddls).GetSystemSettingStringValue();
-					container.AccessKeyComputerVisionEndpoint = this.GetSystemSetting(SystemSettings.AccessKeyComputerVisionEndpoint, ddls).GetSystemSettingStringValue();
-					container.AccessKeyTelvaRexClientId = this.GetSystemSetting(SystemSettings.AccessKeyTelvaRexClientId, ddls).GetSystemSettingStringValue();
-					container.AccessKeyTelvaRexClientSecret = this.GetSystemSetting(SystemSettings.AccessKeyTelvaRexClientSecret, ddls).GetSystemSettingStringValue();
-					container.AccessKeyTelvaRexClientToken = this.GetSystemSetting(SystemSettings.AccessKeyTelvaRexClientToken, ddls).GetSystemSettingStringValue();
-					container.AccessKeyPribeLiaClientId = this.GetSystemSetting(SystemSettings.AccessKeyPribeLiaClientId, ddls).GetSystemSettingStringValue();
-					container.AccessKeyPribeLiaClientSecret = this.GetSystemSetting(SystemSettings.AccessKeyPribeLiaClientSecret, ddls).GetSystemSettingStringValue();
+					container.AccessKeyComputerVisionSubscriptionKey = this.SelectSystemSetting(SystemSettings.AccessKeyComputerVisionSubscriptionKey, ddls).GetSystemSettingStringValue();
+					container.AccessKeyComputerVisionEndpoint = this.SelectSystemSetting(SystemSettings.AccessKeyComputerVisionEndpoint, ddls).GetSystemSettingStringValue();
+					container.AccessKeyTelvaRexClientId = this.SelectSystemSetting(SystemSettings.AccessKeyTelvaRexClientId, ddls).GetSystemSettingStringValue();
+					container.AccessKeyTelvaRexClientSecret = this.SelectSystemSetting(SystemSettings.AccessKeyTelvaRexClientSecret, ddls).GetSystemSettingStringValue();
+					container.AccessKeyTelvaRexClientToken = this.SelectSystemSetting(SystemSettings.AccessKeyTelvaRexClientToken, ddls).GetSystemSettingStringValue();
+					container.AccessKeyPribeLiaClientId = this.SelectSystemSetting(SystemSettings.AccessKeyPribeLiaClientId, ddls).GetSystemSettingStringValue();
+					container.AccessKeyPribeLiaClientSecret = this.SelectSystemSetting(SystemSettings.AccessKeyPribeLiaClientSecret, ddls).GetSystemSettingStringValue();
 
-					container.AccessKeyDorsaFenClientId = this.GetSystemSetting(SystemSettings.AccessKeyDorsaFenClientId, ddls).GetSystemSettingStringValue();
-					container.AccessKeyDorsaFenClientSecret = this.GetSystemSetting(SystemSettings.AccessKeyDorsaFenClientSecret, ddls).GetSystemSettingStringValue();
+					container.AccessKeyDorsaFenClientId = this.SelectSystemSetting(SystemSettings.AccessKeyDorsaFenClientId, ddls).GetSystemSettingStringValue();
+					container.AccessKeyDorsaFenClientSecret = this.SelectSystemSetting(SystemSettings.AccessKeyDorsaFenClientSecret, ddls).GetSystemSettingStringValue();
 
-					container.DisableAddressAutocomplete = this.GetSystemSetting(SystemSettings.DisableAddressAutocomplete, ddls).GetSystemSettingBooleanValue();
-					container.DisableCompanyAutocomplete = this.GetSystemSetting(SystemSettings.DisableCompanyAutocomplete, ddls).GetSystemSettingBooleanValue();
+					container.DisableAddressAutocomplete = this.SelectSystemSetting(SystemSettings.DisableAddressAutocomplete, ddls).GetSystemSettingBooleanValue();
+					container.DisableCompanyAutocomplete = this.SelectSystemSetting(SystemSettings.DisableCompanyAutocomplete, ddls).GetSystemSettingBooleanValue();
 
-					container.EventScriptOnContactCreated = this.GetSystemSetting(SystemSettings.EventScriptOnContactCreated, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnContactSaving = this.GetSystemSetting(SystemSettings.EventScriptOnContactSaving, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnContactSaved = this.GetSystemSetting(SystemSettings.EventScriptOnContactSaved, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnVehicleCreated = this.GetSystemSetting(SystemSettings.EventScriptOnVehicleCreated, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnVehicleSaving = this.GetSystemSetting(SystemSettings.EventScriptOnVehicleSaving, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnVehicleSaved = this.GetSystemSetting(SystemSettings.EventScriptOnVehicleSaved, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnSaleCreated = this.GetSystemSetting(SystemSettings.EventScriptOnSaleCreated, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnSaleSaving = this.GetSystemSetting(SystemSettings.EventScriptOnSaleSaving, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnSaleSaved = this.GetSystemSetting(SystemSettings.EventScriptOnSaleSaved, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnOpportunityCreated = this.GetSystemSetting(SystemSettings.EventScriptOnOpportunityCreated, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnOpportunitySaving = this.GetSystemSetting(SystemSettings.EventScriptOnOpportunitySaving, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnOpportunitySaved = this.GetSystemSetting(SystemSettings.EventScriptOnOpportunitySaved, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnActivityCreated = this.GetSystemSetting(SystemSettings.EventScriptOnActivityCreated, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnActivitySaving = this.GetSystemSetting(SystemSettings.EventScriptOnActivitySaving, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnActivitySaved = this.GetSystemSetting(SystemSettings.EventScriptOnActivitySaved, ddls).GetSystemSettingStringValue();
-					container.EventScriptOnSaleVehicleCreated = this.GetSystemSetting(SystemSettings.EventScriptOnSaleVehicleCreated, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnContactCreated = this.SelectSystemSetting(SystemSettings.EventScriptOnContactCreated, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnContactSaving = this.SelectSystemSetting(SystemSettings.EventScriptOnContactSaving, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnContactSaved = this.SelectSystemSetting(SystemSettings.EventScriptOnContactSaved, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnVehicleCreated = this.SelectSystemSetting(SystemSettings.EventScriptOnVehicleCreated, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnVehicleSaving = this.SelectSystemSetting(SystemSettings.EventScriptOnVehicleSaving, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnVehicleSaved = this.SelectSystemSetting(SystemSettings.EventScriptOnVehicleSaved, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnSaleCreated = this.SelectSystemSetting(SystemSettings.EventScriptOnSaleCreated, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnSaleSaving = this.SelectSystemSetting(SystemSettings.EventScriptOnSaleSaving, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnSaleSaved = this.SelectSystemSetting(SystemSettings.EventScriptOnSaleSaved, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnOpportunityCreated = this.SelectSystemSetting(SystemSettings.EventScriptOnOpportunityCreated, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnOpportunitySaving = this.SelectSystemSetting(SystemSettings.EventScriptOnOpportunitySaving, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnOpportunitySaved = this.SelectSystemSetting(SystemSettings.EventScriptOnOpportunitySaved, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnActivityCreated = this.SelectSystemSetting(SystemSettings.EventScriptOnActivityCreated, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnActivitySaving = this.SelectSystemSetting(SystemSettings.EventScriptOnActivitySaving, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnActivitySaved = this.SelectSystemSetting(SystemSettings.EventScriptOnActivitySaved, ddls).GetSystemSettingStringValue();
+					container.EventScriptOnSaleVehicleCreated = this.SelectSystemSetting(SystemSettings.EventScriptOnSaleVehicleCreated, ddls).GetSystemSettingStringValue();
 
 					// Storing with the current time restarts the CacheSecondsConfig window checked
 					// above.

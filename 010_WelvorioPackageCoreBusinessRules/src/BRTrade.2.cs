@@ -132,7 +132,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// The back reference is set before PopulateSaleProduct below so that work on a
 				// child can reach its parent sale.
 				saleVehicle.Sale = sale;
-				saleVehicle.Vehicle = BRSearch.SelectVehicle(saleVehicle.VehicleId, false);
+				saleVehicle.Vehicle = VehicleRules().SelectVehicle(saleVehicle.VehicleId, false);
 			}
 			
 			sale.SaleProducts.Set(DA.SelectWhere(typeof(DOSaleProduct), nameof(DOSaleProduct.SelectSaleId), sale.SaleId));
@@ -217,7 +217,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					if (vehicleIds.Length > 0)
 					{
 						var vehicles = DA.SelectWhere(typeof(DOVehicle), nameof(DOBase.Ids), (object)vehicleIds);
-						BRSearch.PopulateVehicles(vehicles, false);
+						VehicleRules().PopulateVehicles(vehicles, false);
 					
 						foreach (DOSaleVehicle saleVehicle in saleVehicles)
 						{
@@ -238,7 +238,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 						if ((saleData & SaleData.DealStructureDetails) > SaleData.None)
 						{
-							BRSearch.PopulateVehicles(vehicles, VehicleData.DealStructure);
+							VehicleRules().PopulateVehicles(vehicles, VehicleData.DealStructure);
 						}
 					}
 				}
@@ -305,7 +305,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					// arguments are set to the minimum and maximum dates so that no date filter
 					// applies.
 					var saleIds = string.Join(Constants.TermConstants.Comma, sales.GetIds<DOSale>(o => o.SaleId));
-					var opportunities = SearchOpportunities(OpportunityView.Unspecified, saleIds, OpportunitySearchField.SaleId, Constants.GeneralConstants.MinimumDate, Constants.GeneralConstants.MaximumDate, Constants.GeneralConstants.MinimumDate, Constants.GeneralConstants.MaximumDate, OpportunityStatus.Unspecified, Guid.Empty, Guid.Empty, Guid.Empty, Constants.GeneralConstants.MinimumDate, Constants.GeneralConstants.MaximumDate);
+					var opportunities = SearchOpportunities(OpportunityView.Unspecified, saleIds, OpportunitySearchField.SaleId, GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate, GarveRo.Core.Common.Constants.GeneralConstants.MaximumDate, GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate, GarveRo.Core.Common.Constants.GeneralConstants.MaximumDate, OpportunityStatus.Unspecified, Guid.Empty, Guid.Empty, Guid.Empty, GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate, GarveRo.Core.Common.Constants.GeneralConstants.MaximumDate);
 					foreach (DOSale sale in sales)
 					{
 						var opportunity = (DOOpportunity)opportunities.Get(sale.OpportId);

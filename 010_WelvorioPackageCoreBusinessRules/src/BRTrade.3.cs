@@ -261,7 +261,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     newObject.RecordType == SaleRecordType.Normal)
                 {
                     opport.StatusEnum = OpportunityStatus.WonAutoClosed;
-                    opport.AutoClosedDate = GetDataAccess().CurrentDateTime;
+                    opport.AutoClosedDate = DataAccess.CurrentDateTime;
                 }
             }
 
@@ -292,11 +292,11 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // Everything from here to the commit is saved in one transaction. Any exception rolls
             // it all back and is rethrown to the caller.
-            var txnBegan = GetDataAccess().BeginTransaction();
+            var txnBegan = DataAccess.BeginTransaction();
             try
             {
                 // The sale row is saved first, ahead of its child collections.
-                GetDataAccess().Save(oldObject, newObject);
+                DataAccess.Save(oldObject, newObject);
 
                 for (var i = 0; i < ((DOSale) newObject).SaleCustomers.Count; i++)
                 {
@@ -317,7 +317,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                 }
 
-                GetDataAccess().Save(oldObject?.SaleCustomers, ((DOSale) newObject).SaleCustomers);
+                DataAccess.Save(oldObject?.SaleCustomers, ((DOSale) newObject).SaleCustomers);
 
                 // Each new or changed sale vehicle is saved, paired with its old version by Id
                 // when one exists.
@@ -345,9 +345,9 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                 }
 
-                GetDataAccess().Save(oldObject?.SaleProducts, ((DOSale) newObject).SaleProducts);
-                GetDataAccess().Save(oldObject?.SalePayments, ((DOSale) newObject).SalePayments);
-                GetDataAccess().Save(oldObject?.SaleFinance, ((DOSale) newObject).SaleFinance);
+                DataAccess.Save(oldObject?.SaleProducts, ((DOSale) newObject).SaleProducts);
+                DataAccess.Save(oldObject?.SalePayments, ((DOSale) newObject).SalePayments);
+                DataAccess.Save(oldObject?.SaleFinance, ((DOSale) newObject).SaleFinance);
 
                 if (opport != null)
                 {
@@ -356,18 +356,18 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if (auditExport != null && auditExport.Count > 0)
                 {
-                    GetDataAccess().Save(null, auditExport);
+                    DataAccess.Save(null, auditExport);
                 }
 
                 // Tasks are generated inside the transaction, so they roll back together with the
                 // sale.
                 BusinessRuleFactory.TaskBase.GenerateTasks(oldObject, newObject);
 
-                GetDataAccess().CommitTransaction(txnBegan);
+                DataAccess.CommitTransaction(txnBegan);
             }
             catch
             {
-                GetDataAccess().RollbackTransaction(txnBegan);
+                DataAccess.RollbackTransaction(txnBegan);
                 throw;
             }
 
@@ -449,17 +449,17 @@ namespace Welvorio.Package.Core.BusinessRules
                     var txt = sv.Vehicle.StockNo.ToString();
 
                     if (sv.Vehicle.RegNo.Length > 0)
-                        txt = txt + Constants.GeneralConstants.Comma + sv.Vehicle.RegNo;
+                        txt = txt + Constants.Comma + sv.Vehicle.RegNo;
 
-                    txt = txt + Constants.GeneralConstants.Comma + sv.Vehicle.ManuYear +
-                          Constants.GeneralConstants.Space + sv.Vehicle.ManuModelCaption;
+                    txt = txt + Constants.Comma + sv.Vehicle.ManuYear +
+                          Constants.Space + sv.Vehicle.ManuModelCaption;
 
                     if (sv.SaleVehicleType == SaleVehicleType.Purchase)
                     {
                         // Entries are joined with semicolons, so two purchase vehicles read "A;B".
                         if (purchaseVehicles.Length > 0)
                         {
-                            purchaseVehicles += Constants.GeneralConstants.SemiColon;
+                            purchaseVehicles += Constants.SemiColon;
                         }
 
                         purchaseVehicles = purchaseVehicles + txt;
@@ -468,7 +468,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         if (saleVehicles.Length > 0)
                         {
-                            saleVehicles += Constants.GeneralConstants.SemiColon;
+                            saleVehicles += Constants.SemiColon;
                         }
 
                         saleVehicles = saleVehicles + txt;
@@ -495,9 +495,9 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if (sc.Customer != null)
                 {
-                    if (customersCaption != Constants.GeneralConstants.EmptyString)
+                    if (customersCaption != Constants.EmptyString)
                     {
-                        customersCaption += Constants.GeneralConstants.SemiColon;
+                        customersCaption += Constants.SemiColon;
                     }
 
                     customersCaption += sc.Customer.Caption;

@@ -568,7 +568,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelInsurance), (sale.InsDealer ? LanguageUtilities.GetMessage(MessageProperty.LabelDealer) : LanguageUtilities.GetMessage(MessageProperty.LabelInsuranceCustomer)));
 
-      DOContactBase insCompContact = m_DataAccess.SelectContactBase(sale.InsCompanyId);
+      DOContactBase insCompContact = ContactRules.SelectContactBase(sale.InsCompanyId);
       string insCompanyCaption = insCompContact != null ? insCompContact.Caption : string.Empty;
 
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelInsuranceCompany), insCompanyCaption);
@@ -592,7 +592,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
       desc += Environment.NewLine;
 
-      DOContactBase finCompContact = m_DataAccess.SelectContactBase(sale.SaleFinance.FinCompanyId);
+      DOContactBase finCompContact = ContactRules.SelectContactBase(sale.SaleFinance.FinCompanyId);
       string finCompanyCaption = finCompContact != null ? finCompContact.Caption : string.Empty;
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelFinanceCompany), finCompanyCaption);
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelAmount), sale.SaleFinance.FinAmount);

@@ -45,7 +45,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					{
 						// The supplier comparer reads the primary sale vehicle, so it is loaded
 						// before sorting.
-						SaleRules().PopulateSales(sales, SaleData.PrimarySaleVehicle);
+						this.PopulateSales(sales, SaleData.PrimarySaleVehicle);
 						additionalData |= SaleData.PrimarySaleVehicle;
 					}
 					groupByComparer = new SaleResultVehicleSupplierNameOrTradeComparer();
@@ -58,7 +58,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					if(!additionalData.HasFlag(SaleData.PrimarySalePartiesVehicle))
 					{
-						SaleRules().PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
+						this.PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
 						additionalData |= SaleData.PrimarySalePartiesVehicle;
 					}
 					groupByComparer = new SaleResultMakeModelComparer();
@@ -67,7 +67,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     if (!additionalData.HasFlag(SaleData.PrimarySalePartiesVehicle))
                     {
-                        SaleRules().PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
+                        this.PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
                         additionalData |= SaleData.PrimarySalePartiesVehicle;
                     }
                     groupByComparer = new SaleResultMakeModelVariantComparer();
@@ -88,7 +88,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					if (!additionalData.HasFlag(SaleData.PrimarySalePartiesVehicle))
 					{
-						SaleRules().PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
+						this.PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
 						additionalData |= SaleData.PrimarySalePartiesVehicle;
 					}
 					groupByComparer = new SaleResultPurchaseTypeComparer();
@@ -97,7 +97,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					if (!additionalData.HasFlag(SaleData.PrimarySalePartiesVehicle))
 					{
-						SaleRules().PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
+						this.PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
 						additionalData |= SaleData.PrimarySalePartiesVehicle;
 					}
 					// Appraisers are looked up from the admin user list only where none is
@@ -127,7 +127,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					if (!additionalData.HasFlag(SaleData.SaleFinance))
 					{
-						SaleRules().PopulateSales(sales, SaleData.SaleFinance);
+						this.PopulateSales(sales, SaleData.SaleFinance);
 						additionalData |= SaleData.SaleFinance;
 					}
                     groupByComparer = new SaleFinancierComparer();
@@ -136,7 +136,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					if (!additionalData.HasFlag(SaleData.PrimarySalePartiesVehicle))
 					{
-						SaleRules().PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
+						this.PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
 						additionalData |= SaleData.PrimarySalePartiesVehicle;
 					}
 
@@ -168,7 +168,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					if (!additionalData.HasFlag(SaleData.PrimarySalePartiesVehicle))
 					{
-						SaleRules().PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
+						this.PopulateSales(sales, SaleData.PrimarySalePartiesVehicle);
 						additionalData |= SaleData.PrimarySalePartiesVehicle;
 					}
 					// A sale with no vehicle counts as zero days in stock, so it sorts with the

@@ -25,7 +25,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             financeCalc.CompanyId = this.CurrentUserSession.OwnerCompanyId;
             financeCalc.SalesPersonId = this.CurrentUserSession.OwnerId;
-            financeCalc.StartDate = this.NewDataAccessor().CurrentDateTime;
+            financeCalc.StartDate = this.DataAccess.CurrentDateTime;
 
             DOConfigContainer sourceConfigContainer = this.NewTradeAccessor().SelectConfigContainer(true);
 
@@ -205,7 +205,7 @@ namespace Welvorio.Package.Core.BusinessRules
             financeCalc.ActivityNo = this.NewTradeAccessor().GetCounterNextActivityNo();
             financeCalc.CompanyId = this.CurrentUserSession.OwnerCompanyId;
             financeCalc.SalesPersonId = this.CurrentUserSession.OwnerId;
-            financeCalc.StartDate = this.NewDataAccessor().CurrentDateTime;
+            financeCalc.StartDate = this.DataAccess.CurrentDateTime;
 
             DOConfigContainer sourceConfigContainer = this.NewTradeAccessor().SelectConfigContainer(true);
 
@@ -339,7 +339,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if (customer1 == null && opportunity.CustomerId != Guid.Empty)
                 {
-                    customer1 = this.NewContactRules().SelectContactBase(opportunity.CustomerId, false);
+                    customer1 = this.ContactRules.SelectContactBase(opportunity.CustomerId, false);
                 }
 
                 DOOpportunityActivityResult activityResult = this.SelectLastPendingActivityResult(opportunity.OpportId);
@@ -350,7 +350,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     vehicle1 = activityResult.Vehicle;
                     if (vehicle1 == null && activityResult.VehicleId != Guid.Empty)
                     {
-                        vehicle1 = this.NewVehicleRules().SelectVehicle(activityResult.VehicleId, false);
+                        vehicle1 = this.VehicleRules().SelectVehicle(activityResult.VehicleId, false);
                     }
                 }
 
@@ -366,7 +366,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOOpportunityActivityFinanceCalc SelectFinanceCalc(Guid id, bool recursive)
         {
             DOOpportunityActivityFinanceCalc financeCalc =
-                (DOOpportunityActivityFinanceCalc)this.NewDataAccessor().SelectById(typeof (DOOpportunityActivityFinanceCalc),
+                (DOOpportunityActivityFinanceCalc)this.DataAccess.SelectById(typeof (DOOpportunityActivityFinanceCalc),
                                                                                            id);
             if (recursive)
             {
@@ -388,22 +388,22 @@ namespace Welvorio.Package.Core.BusinessRules
 
             if (financeCalc.App1CustomerId != Guid.Empty)
             {
-                financeCalc.App1Customer = this.NewContactRules().SelectContactBase(financeCalc.App1CustomerId, false);
+                financeCalc.App1Customer = this.ContactRules.SelectContactBase(financeCalc.App1CustomerId, false);
             }
 
             if (financeCalc.App2CustomerId != Guid.Empty)
             {
-                financeCalc.App2Customer = this.NewContactRules().SelectContactBase(financeCalc.App2CustomerId, false);
+                financeCalc.App2Customer = this.ContactRules.SelectContactBase(financeCalc.App2CustomerId, false);
             }
 
             if (financeCalc.Vehicle1Id != Guid.Empty)
             {
-                financeCalc.Vehicle1 = this.NewVehicleRules().SelectVehicle(financeCalc.Vehicle1Id, false);
+                financeCalc.Vehicle1 = this.VehicleRules().SelectVehicle(financeCalc.Vehicle1Id, false);
             }
 
             if (financeCalc.Vehicle2Id != Guid.Empty)
             {
-                financeCalc.Vehicle2 = this.NewVehicleRules().SelectVehicle(financeCalc.Vehicle2Id, false);
+                financeCalc.Vehicle2 = this.VehicleRules().SelectVehicle(financeCalc.Vehicle2Id, false);
             }
         }
 
@@ -435,23 +435,23 @@ namespace Welvorio.Package.Core.BusinessRules
                 newObject.OpportId = newOpportunity.OpportId;
             }
 
-            bool tranaction = this.NewDataAccessor().BeginTransaction();
+            bool tranaction = this.DataAccess.BeginTransaction();
             try
             {
                 // The quote and its new lead are saved in one transaction, so if either save
                 // fails, both are rolled back.
-                this.NewDataAccessor().Save(oldObject, newObject);
+                this.DataAccess.Save(oldObject, newObject);
 
                 if (newOpportunity != null)
                 {
                     this.SaveOpportunity(null, newOpportunity);
                 }
 
-                this.NewDataAccessor().CommitTransaction(tranaction);
+                this.DataAccess.CommitTransaction(tranaction);
             }
             catch
             {
-                this.NewDataAccessor().RollbackTransaction(tranaction);
+                this.DataAccess.RollbackTransaction(tranaction);
                 throw;
             }
         }
@@ -462,15 +462,15 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public void DeleteFinanceCalc(DOOpportunityActivityFinanceCalc financeCalc)
         {
-            bool transaction = this.NewDataAccessor().BeginTransaction();
+            bool transaction = this.DataAccess.BeginTransaction();
             try
             {
-                this.NewDataAccessor().Delete(financeCalc);
-                this.NewDataAccessor().CommitTransaction(transaction);
+                this.DataAccess.Delete(financeCalc);
+                this.DataAccess.CommitTransaction(transaction);
             }
             catch
             {
-                this.NewDataAccessor().RollbackTransaction(transaction);
+                this.DataAccess.RollbackTransaction(transaction);
                 throw;
             }
         }
@@ -637,7 +637,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (sale.RecordType == SaleRecordType.Invoice)
             {
                 opportunity.StatusEnum = OpportunityStatus.SaleInvoiced;
-                opportunity.ClosedDate = this.NewDataAccessor().CurrentDateTime.Date;
+                opportunity.ClosedDate = this.DataAccess.CurrentDateTime.Date;
             }
             else if (sale.RecordType == SaleRecordType.Order
                 || sale.RecordType == SaleRecordType.Quote)
@@ -662,12 +662,12 @@ namespace Welvorio.Package.Core.BusinessRules
             //if the vehicle was deleted
             if (activity.Vehicle == null || activity.Vehicle.Id != activity.VehicleId)
             {
-                activity.Vehicle = this.NewVehicleRules().SelectVehicle(activity.VehicleId, false);
+                activity.Vehicle = this.VehicleRules().SelectVehicle(activity.VehicleId, false);
             }
             //if the customer was deleted
             if (activity.Customer == null || activity.Customer.Id != activity.CustomerId)
             {
-                activity.Customer = this.NewContactRules().SelectContactBase(activity.CustomerId, false);
+                activity.Customer = this.ContactRules.SelectContactBase(activity.CustomerId, false);
             }
 
             opportunity.EstValue = activity.Vehicle != null ? activity.Vehicle.RetailPriceAmount : 0;
@@ -711,22 +711,22 @@ namespace Welvorio.Package.Core.BusinessRules
             //if the vehicle was deleted
             if (financeCalc.Vehicle1 == null || financeCalc.Vehicle1.Id != financeCalc.Vehicle1Id)
             {
-                financeCalc.Vehicle1 = this.NewVehicleRules().SelectVehicle(financeCalc.Vehicle1Id, false);
+                financeCalc.Vehicle1 = this.VehicleRules().SelectVehicle(financeCalc.Vehicle1Id, false);
             }
             //if the vehicle was deleted
             if (financeCalc.Vehicle2 == null || financeCalc.Vehicle2.Id != financeCalc.Vehicle2Id)
             {
-                financeCalc.Vehicle2 = this.NewVehicleRules().SelectVehicle(financeCalc.Vehicle2Id, false);
+                financeCalc.Vehicle2 = this.VehicleRules().SelectVehicle(financeCalc.Vehicle2Id, false);
             }
             //if the customer was deleted
             if (financeCalc.App1Customer == null || financeCalc.App1Customer.Id != financeCalc.App1CustomerId)
             {
-                financeCalc.App1Customer = this.NewContactRules().SelectContactBase(financeCalc.App1CustomerId, false);
+                financeCalc.App1Customer = this.ContactRules.SelectContactBase(financeCalc.App1CustomerId, false);
             }
             //if the customer was deleted
             if (financeCalc.App2Customer == null || financeCalc.App2Customer.Id != financeCalc.App2CustomerId)
             {
-                financeCalc.App2Customer = this.NewContactRules().SelectContactBase(financeCalc.App2CustomerId, false);
+                financeCalc.App2Customer = this.ContactRules.SelectContactBase(financeCalc.App2CustomerId, false);
             }
 
             opportunity.EstValue = (financeCalc.Vehicle1 != null ? financeCalc.Vehicle1.RetailPriceAmount : 0) +

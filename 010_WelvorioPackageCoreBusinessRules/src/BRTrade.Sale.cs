@@ -24,7 +24,7 @@ namespace Welvorio.Package.Core.BusinessRules
       DOSaleProduct result = new DOSaleProduct();
 
       // Get config
-      DOConfigGeneral configGeneral = this.DataAccess.SelectConfigGeneral();
+      DOConfigGeneral configGeneral = this.GeneralRules().SelectConfigGeneral();
 
       result.SaleId = sale.SaleId;
       result.Part = product.Part;
@@ -85,7 +85,7 @@ namespace Welvorio.Package.Core.BusinessRules
       result.PurAmount = product.PurAmount;
       // The tax is calculated only after status, rate, amount and any preset tax amount are all
       // set, because all four are passed in.
-      result.PurTaxAmount = DataAccess.CalculateTax(result.PurTaxStatusEnum, result.PurAmount, result.PurTaxRate, result.PurTaxAmount);
+      result.PurTaxAmount = GeneralRules().CalculateTax(result.PurTaxStatusEnum, result.PurAmount, result.PurTaxRate, result.PurTaxAmount);
 
       if (product.Id != Guid.Empty)
       {
@@ -118,7 +118,7 @@ namespace Welvorio.Package.Core.BusinessRules
       result.SaleRate = product.SaleAmount;
       result.SaleAmount = product.SaleAmount;
 
-      result.SaleTaxAmount = DataAccess.CalculateTax(result.SaleTaxStatusEnum, result.SaleAmount, result.SaleTaxRate, result.SaleTaxAmount);
+      result.SaleTaxAmount = GeneralRules().CalculateTax(result.SaleTaxStatusEnum, result.SaleAmount, result.SaleTaxRate, result.SaleTaxAmount);
 
       if (product.Id != Guid.Empty)
       {
@@ -152,7 +152,7 @@ namespace Welvorio.Package.Core.BusinessRules
       }
       result.SaleComRate = product.SaleComAmount;
       result.SaleComAmount = product.SaleComAmount;
-      result.SaleComTaxAmount = DataAccess.CalculateTax(result.SaleComTaxStatusEnum, result.SaleComAmount, result.SaleComTaxRate, result.SaleComTaxAmount);
+      result.SaleComTaxAmount = GeneralRules().CalculateTax(result.SaleComTaxStatusEnum, result.SaleComAmount, result.SaleComTaxRate, result.SaleComTaxAmount);
 
       result.Reference = product.Reference;
       result.Description = product.Description;

@@ -19,13 +19,13 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     public DOSaleCustomer CreateSaleCustomer(DOSale sale, Guid customerId)
     {
-      DOContactBase customer = this.Money.SelectContactBase(customerId, true);
+      DOContactBase customer = this.ContactRules.SelectContactBase(customerId, true);
       return this.CreateSaleCustomer(sale, customer);
     }
 
     public DOSaleCustomer CreateSaleCustomer(DOSale sale, DOContactBase customer)
     {
-      DOConfigGeneral configGeneral = this.DataAccess.SelectConfigGeneral();
+      DOConfigGeneral configGeneral = this.GeneralRules().SelectConfigGeneral();
 
       DOSaleCustomer saleCustomer = new DOSaleCustomer();
       saleCustomer.SaleId = sale.SaleId;

@@ -25,7 +25,7 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     public DOSale CreateSale(SaleRecordType recordType, DOContactBase customer, DOVehicle vehicle)
     {
-      var configContainer = DataAccess.SelectConfigContainer();
+      var configContainer = GeneralRules().SelectConfigContainer();
 
       var result = new DOSale();
       result.RecordType = recordType;
@@ -35,11 +35,11 @@ namespace Welvorio.Package.Core.BusinessRules
       // type draws from the sale counter, so the two number sequences stay separate.
       if (recordType == SaleRecordType.Activity || recordType == SaleRecordType.Lead)
       {
-        result.SaleNo = DataAccess.GetCounterNextActivityNo();
+        result.SaleNo = GeneralRules().GetCounterNextActivityNo();
       }
       else
       {
-        result.SaleNo = DataAccess.GetCounterNextSaleNo();
+        result.SaleNo = GeneralRules().GetCounterNextSaleNo();
       }
       result.CompanyId = CurrentUserSession.OwnerCompanyId;
       result.SalesPersonId = CurrentUserSession.OwnerId;
@@ -104,7 +104,7 @@ namespace Welvorio.Package.Core.BusinessRules
       // The customer is loaded by id only when the opportunity does not already carry it.
       if (customer == null && opportunity.CustomerId != Guid.Empty)
       {
-        customer = Money.SelectContactBase(opportunity.CustomerId);
+        customer = ContactRules.SelectContactBase(opportunity.CustomerId);
       }
 
       var vehicles = new DOBaseCollection();
@@ -120,7 +120,7 @@ namespace Welvorio.Package.Core.BusinessRules
           var saleVehicles = DataAccess.SelectWhere(typeof(DOSaleVehicle), "SaleVehicleId IN(SELECT ao.OrderId FROM XK$ActivityOrder ao WHERE ao.OwnerId = @p0)", opportunityActivity.Id);
           foreach (DOSaleVehicle saleVehicle in saleVehicles)
           {
-            var vehicle = TradeAccess.SelectVehicle(saleVehicle.VehicleId);
+            var vehicle = VehicleRules().SelectVehicle(saleVehicle.VehicleId);
             if (vehicle != null)
             {
               vehicles.Add(vehicle);
@@ -136,7 +136,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // slot is unused.
             if (saleFinanceCalc.Vehicle1Id != Guid.Empty)
             {
-              var vehicle = TradeAccess.SelectVehicle(saleFinanceCalc.Vehicle1Id);
+              var vehicle = VehicleRules().SelectVehicle(saleFinanceCalc.Vehicle1Id);
               if (vehicle != null)
               {
                 vehicles.Add(vehicle);
@@ -144,7 +144,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             if (saleFinanceCalc.Vehicle2Id != Guid.Empty)
             {
-              var vehicle = TradeAccess.SelectVehicle(saleFinanceCalc.Vehicle2Id);
+              var vehicle = VehicleRules().SelectVehicle(saleFinanceCalc.Vehicle2Id);
               if (vehicle != null)
               {
                 vehicles.Add(vehicle);
@@ -164,7 +164,7 @@ namespace Welvorio.Package.Core.BusinessRules
           var vehicle = (DOVehicle)opportunityActivity.Vehicle;
           if (vehicle == null && opportunityActivity.VehicleId != Guid.Empty)
           {
-            vehicle = TradeAccess.SelectVehicle(opportunityActivity.VehicleId);
+            vehicle = VehicleRules().SelectVehicle(opportunityActivity.VehicleId);
           }
           if (vehicle != null)
           {
@@ -205,7 +205,7 @@ namespace Welvorio.Package.Core.BusinessRules
       // Check for existing vehicles
       if (saleVehicleType == SaleVehicleType.Sell)
       {
-        if (TradeAccess.IsImportedVehicle(vehicle))
+        if (VehicleRules().IsImportedVehicle(vehicle))
         {
           throw new ValidationException(Resources.GetPackageString("TradeModule.Error.ErrorCreateTradein"));
         }
@@ -219,7 +219,7 @@ namespace Welvorio.Package.Core.BusinessRules
         }
       }
 
-      var configContainer = DataAccess.SelectConfigContainer();
+      var configContainer = GeneralRules().SelectConfigContainer();
       var result = new DOSaleVehicle();
       result.SaleId = sale.SaleId;
       result.VehicleId = vehicle.VehicleId;
@@ -232,7 +232,7 @@ namespace Welvorio.Package.Core.BusinessRules
         // For example, a retail price of 20,000 plus an Other2 price of 500 gives a sale price of
         // 20,500 before tax.
         result.SalePriceAmount = (vehicle.RetailPriceAmount + vehicle.Other2PriceAmount);
-        result.SalePriceTaxAmount = DataAccess.CalculateTax(result.SalePriceTaxStatusEnum,
+        result.SalePriceTaxAmount = GeneralRules().CalculateTax(result.SalePriceTaxStatusEnum,
           result.SalePriceAmount, result.SalePriceTaxRate, result.SalePriceTaxAmount);
       }
       else
@@ -243,7 +243,7 @@ namespace Welvorio.Package.Core.BusinessRules
         if (sale.ExternalSystemProviderType == ExternalSystemProviderType.FiscallyScoreCard && sale.Payment3Amount != 0)
         {
           result.SalePriceAmount = sale.Payment3Amount;
-          result.SalePriceTaxAmount = DataAccess.CalculateTax(result.SalePriceTaxStatusEnum,
+          result.SalePriceTaxAmount = GeneralRules().CalculateTax(result.SalePriceTaxStatusEnum,
             result.SalePriceAmount, result.SalePriceTaxRate, result.SalePriceTaxAmount);
         }
         else
@@ -255,7 +255,7 @@ namespace Welvorio.Package.Core.BusinessRules
           if (expense != null)
           {
             result.SalePriceAmount = expense.BaseAmount;
-            result.SalePriceTaxAmount = DataAccess.CalculateTax(result.SalePriceTaxStatusEnum,
+            result.SalePriceTaxAmount = GeneralRules().CalculateTax(result.SalePriceTaxStatusEnum,
               result.SalePriceAmount, result.SalePriceTaxRate, result.SalePriceTaxAmount);
           }
         }
@@ -270,7 +270,7 @@ namespace Welvorio.Package.Core.BusinessRules
       result.Vehicle = vehicle;
 
       // Populate vehicle
-      TradeAccess.PopulateVehicle(vehicle);
+      VehicleRules().PopulateVehicle(vehicle);
 
       // Execute event script
       if (configContainer.EventScriptOnSaleVehicleCreated.Trim().Length > 0)
@@ -283,7 +283,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
     public DOSaleProduct CreateCleanVehicleSaleProduct(DOSale sale, DOVehicle vehicle, decimal amount, bool isFeeSalePriceIncluded)
     {
-      var configContainer = DataAccess.SelectConfigContainer();
+      var configContainer = GeneralRules().SelectConfigContainer();
 
       return this.CreateCleanVehicleSaleProduct(sale, vehicle, configContainer, amount, isFeeSalePriceIncluded);
 
@@ -313,7 +313,7 @@ namespace Welvorio.Package.Core.BusinessRules
       if (!isFeeSalePriceIncluded)
       {
         saleProduct.SaleAmount = amount;
-        saleProduct.SaleTaxAmount = DataAccess.CalculateTax(saleProduct.SaleTaxStatusEnum,
+        saleProduct.SaleTaxAmount = GeneralRules().CalculateTax(saleProduct.SaleTaxStatusEnum,
           saleProduct.SaleAmount, saleProduct.SaleTaxRate, saleProduct.SaleTaxAmount);
       }
       else
@@ -324,7 +324,7 @@ namespace Welvorio.Package.Core.BusinessRules
       saleProduct.PurTaxStatusEnum = TaxStatusEnum.NonTaxable;
       saleProduct.PurAmount = amount;
       saleProduct.PurTaxRate = configContainer.ConfigGeneral.BaseTaxRate;
-      saleProduct.PurTaxAmount = DataAccess.CalculateTax(saleProduct.PurTaxStatusEnum,
+      saleProduct.PurTaxAmount = GeneralRules().CalculateTax(saleProduct.PurTaxStatusEnum,
         saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount); 
       saleProduct.VehicleId = vehicle.VehicleId;
       saleProduct.Description = vehicle.BuildCleanVehicleProductCaption(amount, isFeeSalePriceIncluded);
@@ -333,7 +333,7 @@ namespace Welvorio.Package.Core.BusinessRules
       DOContactBase company = vehicle.Company;
       if (company == null)
       {
-        company = Money.SelectCompany(vehicle.CompanyId);
+        company = ContactRules.SelectCompany(vehicle.CompanyId);
       }
       Guid prefSupplierId = Guid.Empty;
       // The supplier is set only when the dealership extension names a preferred clean-car
@@ -345,7 +345,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
       if (prefSupplierId != Guid.Empty)
       {
-        saleProduct.Supplier = Money.SelectCompany(prefSupplierId);
+        saleProduct.Supplier = ContactRules.SelectCompany(prefSupplierId);
         saleProduct.SupplierId = prefSupplierId;
       }
 

@@ -67,7 +67,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var bestProspect = vehicleAdvertContainer.VehicleAdvertBestProspect;
                 if (bestProspect != null)
                 {
-                    var miscLookups = a().SelectLookupInternalCollection(LookupInternalCollection.AdvertDemographicMisc, Guid.Empty, false);
+                    var miscLookups = this.BREnvironment.SelectLookupInternalCollection(LookupInternalCollection.AdvertDemographicMisc, Guid.Empty, false);
                     // The CSV is split on commas and compared against each member ID as text, so
                     // spaces around the values would stop them from matching. A null CSV is
                     // treated as empty, which gives no locations and not an exception.
@@ -287,8 +287,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 img = new ImageHelper();
                 // Builds a 160 by 120 gray thumbnail and draws the second client image over its
                 // middle as a watermark. The result is compressed at quality 100.
-                bmpThumb = img.CreateThumbnail(a().GetCommonClientImage(baa.bjd.Pj()), new Size { Height = 160, Width = 120 }, Brushes.Gray);
-                bmpImage = img.BuildImage(a().GetCommonClientImage(baa.bjd.PK()));
+                bmpThumb = img.CreateThumbnail(this.BREnvironment.GetCommonClientImage(baa.bjd.Pj()), new Size { Height = 160, Width = 120 }, Brushes.Gray);
+                bmpImage = img.BuildImage(this.BREnvironment.GetCommonClientImage(baa.bjd.PK()));
                 bmpThumb = img.DrawWatermark(bmpThumb, bmpImage, ImageAnchor.Middle, 136, 96, 1, ImageResize.SetAmount, 240, ImageResize.SetAmount, 320, true);
 
                 return img.CompressImage(bmpThumb, 100);
@@ -485,7 +485,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <param name="vehicle">Specifies the vehicle.</param>
         private void UpdateVehicleAdvertContainer(DOContactExtDealership contactExtDealership, DOVehicleAdvertContainer vehicleAdvertContainer, DOVehicle vehicle)
         {
-            var now = a().GetCurrentDateTime();
+            var now = this.BREnvironment.GetCurrentDateTime();
             var vehicleAdvert = vehicleAdvertContainer.VehicleAdvertBestProspect;
             // Each setting is copied only when its flag is set in AdConnectConfigSettings. Fields
             // whose flag is not set keep the advert's current value.
@@ -535,7 +535,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // request status or published status changed
             if ((contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.GoogleAdvertStatus)) || (contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.GoogleAdvertPublishVehicleMode)))
             {
-                vehicleAdvertGoogle.RequestedStatus = A(vehicle, contactExtDealership.GoogAdvertPublishVehicleMode, contactExtDealership.GoogAdvertAgedStockType, contactExtDealership.GoogUserRequestStatus, vehicleAdvertGoogle, a().GetCurrentDateTime(), force);
+                vehicleAdvertGoogle.RequestedStatus = A(vehicle, contactExtDealership.GoogAdvertPublishVehicleMode, contactExtDealership.GoogAdvertAgedStockType, contactExtDealership.GoogUserRequestStatus, vehicleAdvertGoogle, this.BREnvironment.GetCurrentDateTime(), force);
             }
 
             if (contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.GoogleMonthBudget))
@@ -553,7 +553,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // request status or published status changed
             if ((contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.FacebookAdvertStatus)) || (contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.FacebookAdvertPublishVehicleMode)))
             {
-                vehicleAdvertFacebook.RequestedStatus = A(vehicle, contactExtDealership.FBAdvertPublishVehicleMode, contactExtDealership.FBAdvertAgedStockType, contactExtDealership.FBUserRequestStatus, vehicleAdvertFacebook, a().GetCurrentDateTime(), force);
+                vehicleAdvertFacebook.RequestedStatus = A(vehicle, contactExtDealership.FBAdvertPublishVehicleMode, contactExtDealership.FBAdvertAgedStockType, contactExtDealership.FBUserRequestStatus, vehicleAdvertFacebook, this.BREnvironment.GetCurrentDateTime(), force);
             }
 
             if (contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.FacebookMonthBudget))

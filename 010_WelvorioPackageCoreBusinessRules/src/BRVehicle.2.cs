@@ -51,7 +51,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOVehicle SelectVehicleLatestStockNo(bool recursive)
         {
             // Returns null when no vehicle exists, and population is then skipped.
-            var vehicle = dboDAVehicle.SelectWhereSingleObject<DOVehicle>(dbo_usp.SelectLatestStockNo);
+            var vehicle = this.DAVehicle.SelectWhereSingleObject<DOVehicle>(dbo_usp.SelectLatestStockNo);
             if (vehicle != null)
                 PopulateVehicle(vehicle, recursive);
 
@@ -62,13 +62,13 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // Resolves the internal Sold status lookup so its id can be used in the query.
             var soldStates = dboBRLookupInternal.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold);
-            var vehicles = dboDAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectUnsold(), soldStates.Id);
+            var vehicles = this.DAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectUnsold(), soldStates.Id);
             return vehicles;
         }
 
         public DOBaseCollection SelectVehiclesForBlobImageMigration()
         {
-            var vehicles = dboDAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectForBlobImageMigration());
+            var vehicles = this.DAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectForBlobImageMigration());
             return vehicles;
         }
 
@@ -134,7 +134,7 @@ namespace Welvorio.Package.Core.BusinessRules
             StringHelper.SplitQuery(query, out findByQuery, out chassisAndVins);
             // Dates are truncated to midnight, so asAt includes only the start of that day if the
             // procedure compares full datetimes.
-            var vehicles = dboDAVehicle.ExecuteProcedureCollection<DOVehicleResult>(dbo_usp.SearchVehicles(),CurrentUserSession.OwnerId, view, findByQuery, findByChassisAndVin, partyId, dealershipId, soldState, asFrom.Date, asAt.Date, orderBy, pageIndex, pageSize);
+            var vehicles = this.DAVehicle.ExecuteProcedureCollection<DOVehicleResult>(dbo_usp.SearchVehicles(),CurrentUserSession.OwnerId, view, findByQuery, findByChassisAndVin, partyId, dealershipId, soldState, asFrom.Date, asAt.Date, orderBy, pageIndex, pageSize);
             PopulateVehicles(vehicles, configContainer, true);
 
             foreach (DOVehicleResult vehicleResult in vehicles)
@@ -162,7 +162,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOBaseCollection SearchVehiclesLight(string query, VehicleSearchField searchField, Guid dealershipId, VehicleSoldState soldState, DateTime asFrom, DateTime asAt, VehicleOrderBy orderBy, bool orderByDesc, int pageIndex, int pageSize, VehicleClass vehicleClass)
         {
             var configContainer = dboBRConfig.SelectConfigContainer(false);
-            var vehicles = dboDAVehicle.ExecuteProcedureCollection<DOVehicleResultLight>(dbo_usp.VehicleFindLight(), query, searchField, dealershipId, soldState, asFrom.Date, asAt.Date, orderBy, orderByDesc, pageIndex, pageSize, vehicleClass);
+            var vehicles = this.DAVehicle.ExecuteProcedureCollection<DOVehicleResultLight>(dbo_usp.VehicleFindLight(), query, searchField, dealershipId, soldState, asFrom.Date, asAt.Date, orderBy, orderByDesc, pageIndex, pageSize, vehicleClass);
             PopulateVehiclesLight(vehicles, configContainer);
 
             return vehicles;
@@ -172,7 +172,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             var configContainer = dboBRConfig.SelectConfigContainer(false);
             // The config container loaded above is not used by this query.
-            var vehicles = dboDAVehicle.ExecuteProcedureCollection<DOVehicleMakeModelResult>(dbo_usp.VehicleMakeModelGet(), dealershipId, soldState, vehicleClass);
+            var vehicles = this.DAVehicle.ExecuteProcedureCollection<DOVehicleMakeModelResult>(dbo_usp.VehicleMakeModelGet(), dealershipId, soldState, vehicleClass);
 
             return vehicles;
         }
@@ -187,7 +187,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // Loaded whenever Supplier is requested, even without Expenses, because the
                     // supplier of a non-stock vehicle comes from its vehicle cost expense.
-                    var vehicleExps = dboDAVehicle.SelectWhere<DOVehicleExp>(dbo_usp.SelectForVehicles(), vehicles.Ids);
+                    var vehicleExps = this.DAVehicle.SelectWhere<DOVehicleExp>(dbo_usp.SelectForVehicles(), vehicles.Ids);
                     foreach (DOVehicleExp vehicleExp in vehicleExps)
                     {
                         var vehicle = (DOVehicle)vehicles.Get(vehicleExp.VehicleId);
@@ -205,7 +205,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if ((vehicleData & VehicleData.VehicleImages) > 0 || (vehicleData & VehicleData.VehiclePrimaryImage) > 0)
                 {
-                    var attachments = dboDAVehicle.SelectWhere<DOVehicleAttachment>(dbo_usp.SelectVehicleImages(), vehicles.Ids);
+                    var attachments = this.DAVehicle.SelectWhere<DOVehicleAttachment>(dbo_usp.SelectVehicleImages(), vehicles.Ids);
                     var primaryAttachments = new DOBaseCollection();
                     var tasks = new List<Task>();
                     foreach (DOVehicleAttachment attachment in attachments)
@@ -249,7 +249,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                     if ((vehicleData & VehicleData.VehiclePrimaryImage) > 0 && primaryAttachments.Count > 0)
                     {
-                        var fullAttachments = dboDAVehicle.SelectWhere<DOVehicleAttachment>(dbo_usp.SelectVehicleImagesFull(), primaryAttachments.Ids);
+                        var fullAttachments = this.DAVehicle.SelectWhere<DOVehicleAttachment>(dbo_usp.SelectVehicleImagesFull(), primaryAttachments.Ids);
                         var fullTasks = new List<Task>();
                         foreach (DOVehicleAttachment fullAttachment in fullAttachments)
                         {
@@ -309,8 +309,8 @@ namespace Welvorio.Package.Core.BusinessRules
                         // Suppliers may be people or companies, so both tables are queried with
                         // the same ids and merged into one collection. Lookup by SupplierId then
                         // finds either kind.
-                        suppliers.Add(dboDAVehicle.SelectWhere<DOContact>(SuppliersData.SupplierSelect, vehicleExps.Ids));
-                        suppliers.Add(dboDAVehicle.SelectWhere<DOCompany>(SuppliersData.SupplierSelect, vehicleExps.Ids));
+                        suppliers.Add(this.DAVehicle.SelectWhere<DOContact>(SuppliersData.SupplierSelect, vehicleExps.Ids));
+                        suppliers.Add(this.DAVehicle.SelectWhere<DOCompany>(SuppliersData.SupplierSelect, vehicleExps.Ids));
                         foreach (DOVehicleExp vehicleExp in vehicleExps)
                         {
                             var supplier = (DOContactBase)suppliers.Get(vehicleExp.SupplierId);
@@ -322,7 +322,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if ((vehicleData & VehicleData.SaleInformation) > 0 || (vehicleData & VehicleData.SaleCustomerPrimary) > 0)
                 {
-                    var saleVehicles = dboDAVehicle.SelectWhere<DOSaleVehicle>
+                    var saleVehicles = this.DAVehicle.SelectWhere<DOSaleVehicle>
                     (
                         VehicleSaleData.SelectForVehicle,
                         vehicles.Ids,
@@ -344,7 +344,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // block above that loads it. A vehicle with no sale row still reaches this
                     // selector with a null SaleVehicleSale.
                     var saleIds = vehicles.GetIds<DOVehicle>(delegate(DOVehicle vehicle) { return vehicle.SaleVehicleSale.SaleId; });
-                    var sales = dboDAVehicle.SelectWhere<DOSale>(SaleData.SelectForVehicle, saleIds);
+                    var sales = this.DAVehicle.SelectWhere<DOSale>(SaleData.SelectForVehicle, saleIds);
                     foreach (DOVehicle vehicle in vehicles)
                     {
                         if (vehicle.SaleVehicleSale != null)
@@ -358,7 +358,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if ((vehicleData & VehicleData.VehiclePurchaseOrder) > 0)
                 {
-                    var purchaseOrders = dboDAVehicle.SelectWhere<DOAccPurchaseOrder>(VehiclePurchaseOrderData.SelectForVehicles, vehicles.Ids);
+                    var purchaseOrders = this.DAVehicle.SelectWhere<DOAccPurchaseOrder>(VehiclePurchaseOrderData.SelectForVehicles, vehicles.Ids);
                     foreach (DOAccPurchaseOrder purchaseOrder in purchaseOrders)
                     {
                         var vehicle = (DOVehicle)vehicles.Get(purchaseOrder.VehicleId);
@@ -378,8 +378,8 @@ namespace Welvorio.Package.Core.BusinessRules
                     // VehicleStatusSupId are skipped below, so they keep VehicleStatusSup unset.
                     var salespeopleIds = vehicles.GetElements<DOVehicle, Guid>(delegate (DOVehicle vehicle) { return vehicle.VehicleStatusSupId; }, true);
                     var salespeople = new DOBaseCollection();
-                    salespeople.Add(dboDAVehicle.SelectWhere<DOContact>("VehicleSelectSalespeople", salespeopleIds));
-                    salespeople.Add(dboDAVehicle.SelectWhere<DOCompany>("VehicleSelectSalespeople", salespeopleIds));
+                    salespeople.Add(this.DAVehicle.SelectWhere<DOContact>("VehicleSelectSalespeople", salespeopleIds));
+                    salespeople.Add(this.DAVehicle.SelectWhere<DOCompany>("VehicleSelectSalespeople", salespeopleIds));
                     foreach (DOVehicle vehicle in vehicles)
                     {
                         if (vehicle.VehicleStatusSupId != Guid.Empty)
@@ -389,10 +389,10 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if ((vehicleData & VehicleData.FullHistory) > 0)
                 {
-                    var vehicleComHis = dboDAVehicle.SelectWhere<DOVehicleComHis>(dbo_usp.SelectForVehicles(), vehicles.Ids);
-                    var vehicleOdoHis = dboDAVehicle.SelectWhere<DOVehicleOdoHis>(dbo_usp.SelectForVehicles(), vehicles.Ids);
-                    var vehiclePriceHis = dboDAVehicle.SelectWhere<DOVehiclePriceHis>(dbo_usp.SelectForVehicles(), vehicles.Ids);
-                    var vehicleStatusHis = dboDAVehicle.SelectWhere<DOVehicleStatusHis>(dbo_usp.SelectForVehicles(), vehicles.Ids);
+                    var vehicleComHis = this.DAVehicle.SelectWhere<DOVehicleComHis>(dbo_usp.SelectForVehicles(), vehicles.Ids);
+                    var vehicleOdoHis = this.DAVehicle.SelectWhere<DOVehicleOdoHis>(dbo_usp.SelectForVehicles(), vehicles.Ids);
+                    var vehiclePriceHis = this.DAVehicle.SelectWhere<DOVehiclePriceHis>(dbo_usp.SelectForVehicles(), vehicles.Ids);
+                    var vehicleStatusHis = this.DAVehicle.SelectWhere<DOVehicleStatusHis>(dbo_usp.SelectForVehicles(), vehicles.Ids);
 
                     foreach (DOVehicle vehicle in vehicles)
                     {
@@ -417,7 +417,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if ((vehicleData & VehicleData.FleetActivities) > 0)
                 {
-                    var activities = dboDAVehicle.SelectWhere<DOOpportunityActivity>(dbo_usp.SelectForVehicles(), vehicles.Ids);
+                    var activities = this.DAVehicle.SelectWhere<DOOpportunityActivity>(dbo_usp.SelectForVehicles(), vehicles.Ids);
                     foreach (DOOpportunityActivity activity in activities)
                     {
                         var vehicle = (DOVehicle)vehicles.Get(activity.VehicleId);
@@ -428,7 +428,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                     }
 
-                    var activitiesFC = dboDAVehicle.SelectWhere<DOOpportunityActivityFinanceCalc>(VehicleActivityFinanceCalcData.SelectForVehicles1and2, vehicles.Ids);
+                    var activitiesFC = this.DAVehicle.SelectWhere<DOOpportunityActivityFinanceCalc>(VehicleActivityFinanceCalcData.SelectForVehicles1and2, vehicles.Ids);
                     foreach (DOOpportunityActivityFinanceCalc activity in activitiesFC)
                     {
                         var vehicle1 = (DOVehicle)vehicles.Get(activity.Vehicle1Id);
@@ -449,11 +449,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                     }
 
-                    var saleVehicles = dboDAVehicle.SelectWhere<DOSaleVehicle>(VehicleActivitySaleData.SelectForVehicles, vehicles.Ids, SaleVehicleType.Sale);
+                    var saleVehicles = this.DAVehicle.SelectWhere<DOSaleVehicle>(VehicleActivitySaleData.SelectForVehicles, vehicles.Ids, SaleVehicleType.Sale);
                     if (saleVehicles.Count > 0)
                     {
                         var saleHandles = saleVehicles.GetIds<DOSaleVehicle>(delegate(DOSaleVehicle saleVehicle) {return saleVehicle.SaleId; });
-                        var sales = dboDAVehicle.SelectWhere<DOSale>(SaleData.SelectForVehicle, saleHandles);
+                        var sales = this.DAVehicle.SelectWhere<DOSale>(SaleData.SelectForVehicle, saleHandles);
                         foreach (DOSaleVehicle saleVehicle in saleVehicles)
                         {
                             var vehicle = (DOVehicle)vehicles.Get(saleVehicle.VehicleId);

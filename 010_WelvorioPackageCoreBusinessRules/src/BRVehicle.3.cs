@@ -20,29 +20,29 @@ namespace Welvorio.Package.Core.BusinessRules
     public void PopulateVehicle(DOVehicle vehicle, DOConfigContainer configContainer, bool recursive)
     {
       vehicle.Company = this.DATABASE_CONTACTS.SelectDealership(vehicle.CompanyId);
-      vehicle.VehicleStatus = this.DATABASE_SELECT.SelectLookupInternal(vehicle.VehicleStatusId);
-      vehicle.VehicleManufacturer = this.DATABASE_SELECT.SelectLookupExternal(vehicle.ManuId);
-      vehicle.VehicleModel = this.DATABASE_SELECT.SelectLookupExternal(vehicle.ModelId);
-      vehicle.VehicleVariant = this.DATABASE_SELECT.SelectLookupExternal(vehicle.VariantId);
-      vehicle.BodyStyle = this.DATABASE_SELECT.SelectLookupExternal(vehicle.BodyStyleId);
-      vehicle.PurchaseType = this.DATABASE_SELECT.SelectLookupInternal(vehicle.PurchaseTypeId);
-      vehicle.ExtColor1 = this.DATABASE_SELECT.SelectLookupExternal(vehicle.ExtColor1Id);
-      vehicle.ExtColor2 = this.DATABASE_SELECT.SelectLookupExternal(vehicle.ExtColor2Id);
-      vehicle.IntColor1 = this.DATABASE_SELECT.SelectLookupExternal(vehicle.IntColor1Id);
-      vehicle.EngineSizeUnit = this.DATABASE_SELECT.SelectLookupInternal(vehicle.EngineSizeUnitId);
-      vehicle.EngineType1 = this.DATABASE_SELECT.SelectLookupExternal(vehicle.EngineType1Id);
-      vehicle.FuelType1 = this.DATABASE_SELECT.SelectLookupExternal(vehicle.FuelType1Id);
-      vehicle.FuelType2 = this.DATABASE_SELECT.SelectLookupExternal(vehicle.FuelType2Id);
-      vehicle.Transmission = this.DATABASE_SELECT.SelectLookupExternal(vehicle.TransmissionId);
-      vehicle.DriveSystem = this.DATABASE_SELECT.SelectLookupExternal(vehicle.DriveSystemId);
-      vehicle.OdometerUnit = this.DATABASE_SELECT.SelectLookupInternal(vehicle.OdoUnitId);
-      vehicle.OdometerStatus = this.DATABASE_SELECT.SelectLookupInternal(vehicle.OdoStatusId);
-      vehicle.PrevOwnerType = this.DATABASE_SELECT.SelectLookupInternal(vehicle.PrevOwnerTypeId);
-      vehicle.SeatMaterial = this.DATABASE_SELECT.SelectLookupExternal(vehicle.SeatMaterialId);
-      vehicle.IntTrim = this.DATABASE_SELECT.SelectLookupExternal(vehicle.IntTrimId);
-      vehicle.WheelComp = this.DATABASE_SELECT.SelectLookupExternal(vehicle.WheelCompId);
+      vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(vehicle.VehicleStatusId);
+      vehicle.VehicleManufacturer = this.BREnvironment.SelectLookupExternal(vehicle.ManuId);
+      vehicle.VehicleModel = this.BREnvironment.SelectLookupExternal(vehicle.ModelId);
+      vehicle.VehicleVariant = this.BREnvironment.SelectLookupExternal(vehicle.VariantId);
+      vehicle.BodyStyle = this.BREnvironment.SelectLookupExternal(vehicle.BodyStyleId);
+      vehicle.PurchaseType = this.BREnvironment.SelectLookupInternal(vehicle.PurchaseTypeId);
+      vehicle.ExtColor1 = this.BREnvironment.SelectLookupExternal(vehicle.ExtColor1Id);
+      vehicle.ExtColor2 = this.BREnvironment.SelectLookupExternal(vehicle.ExtColor2Id);
+      vehicle.IntColor1 = this.BREnvironment.SelectLookupExternal(vehicle.IntColor1Id);
+      vehicle.EngineSizeUnit = this.BREnvironment.SelectLookupInternal(vehicle.EngineSizeUnitId);
+      vehicle.EngineType1 = this.BREnvironment.SelectLookupExternal(vehicle.EngineType1Id);
+      vehicle.FuelType1 = this.BREnvironment.SelectLookupExternal(vehicle.FuelType1Id);
+      vehicle.FuelType2 = this.BREnvironment.SelectLookupExternal(vehicle.FuelType2Id);
+      vehicle.Transmission = this.BREnvironment.SelectLookupExternal(vehicle.TransmissionId);
+      vehicle.DriveSystem = this.BREnvironment.SelectLookupExternal(vehicle.DriveSystemId);
+      vehicle.OdometerUnit = this.BREnvironment.SelectLookupInternal(vehicle.OdoUnitId);
+      vehicle.OdometerStatus = this.BREnvironment.SelectLookupInternal(vehicle.OdoStatusId);
+      vehicle.PrevOwnerType = this.BREnvironment.SelectLookupInternal(vehicle.PrevOwnerTypeId);
+      vehicle.SeatMaterial = this.BREnvironment.SelectLookupExternal(vehicle.SeatMaterialId);
+      vehicle.IntTrim = this.BREnvironment.SelectLookupExternal(vehicle.IntTrimId);
+      vehicle.WheelComp = this.BREnvironment.SelectLookupExternal(vehicle.WheelCompId);
 
-      vehicle.EffectiveRetailPriceDisplay = String.Format(ConfigIndicators.CONST_DISPLAY_FORMAT, vehicle.SpecialPriceIndicator, vehicle.OnRoadCostsIndicator, vehicle.CleanVehicleFeeIndicator, this.DATABASE_SELECT.GetCurrencyTaxDisplay(configContainer.ConfigGeneral.BaseCurrency, vehicle.EffectiveRetailPriceTaxStatusEnum, vehicle.EffectiveRetailPriceAmount, CurrencyTaxDisplayOptions.DrillIn));
+      vehicle.EffectiveRetailPriceDisplay = String.Format(ConfigIndicators.CONST_DISPLAY_FORMAT, vehicle.SpecialPriceIndicator, vehicle.OnRoadCostsIndicator, vehicle.CleanVehicleFeeIndicator, this.BREnvironment.GetCurrencyTaxDisplay(configContainer.ConfigGeneral.BaseCurrency, vehicle.EffectiveRetailPriceTaxStatusEnum, vehicle.EffectiveRetailPriceAmount, CurrencyTaxDisplayOptions.DrillIn));
 
       List<string> effectivePriceDetails = new List<string>();
 
@@ -52,7 +52,7 @@ namespace Welvorio.Package.Core.BusinessRules
       }
       // The amount line always follows the special price title when there is one, so the lines
       // read title, amount, then any cost notes, joined by newlines.
-      effectivePriceDetails.Add(this.DATABASE_SELECT.GetCurrencyTaxDisplay(configContainer.ConfigGeneral.BaseCurrency, vehicle.EffectiveRetailPriceTaxStatusEnum, vehicle.EffectiveRetailPriceAmount, CurrencyTaxDisplayOptions.DrillIn));
+      effectivePriceDetails.Add(this.BREnvironment.GetCurrencyTaxDisplay(configContainer.ConfigGeneral.BaseCurrency, vehicle.EffectiveRetailPriceTaxStatusEnum, vehicle.EffectiveRetailPriceAmount, CurrencyTaxDisplayOptions.DrillIn));
       if (vehicle.HasOnRoadCosts)
       {
         effectivePriceDetails.Add(ApplicationText.GetText(ApplicationTextEnum.VehicleOnRoadCostsTitle));
@@ -83,7 +83,7 @@ namespace Welvorio.Package.Core.BusinessRules
       vehicle.ExteriorFeatureLookups.Clear();
       foreach (var lookupId in vehicle.ExteriorFeatureIds)
       {
-        DOLookupExternal lookup = this.DATABASE_SELECT.SelectLookupExternal(lookupId);
+        DOLookupExternal lookup = this.BREnvironment.SelectLookupExternal(lookupId);
         if (lookup != null)
         {
           vehicle.ExteriorFeatureLookups.Add(lookup);
@@ -93,7 +93,7 @@ namespace Welvorio.Package.Core.BusinessRules
       vehicle.InteriorFeatureLookups.Clear();
       foreach (var lookupId in vehicle.InteriorFeatureIds)
       {
-        DOLookupExternal lookup = this.DATABASE_SELECT.SelectLookupExternal(lookupId);
+        DOLookupExternal lookup = this.BREnvironment.SelectLookupExternal(lookupId);
         if (lookup != null)
         {
           vehicle.InteriorFeatureLookups.Add(lookup);
@@ -103,7 +103,7 @@ namespace Welvorio.Package.Core.BusinessRules
       vehicle.MechanicalFeatureLookups.Clear();
       foreach (var lookupId in vehicle.MechanicalFeatureIds)
       {
-        DOLookupExternal lookup = this.DATABASE_SELECT.SelectLookupExternal(lookupId);
+        DOLookupExternal lookup = this.BREnvironment.SelectLookupExternal(lookupId);
         if (lookup != null)
         {
           vehicle.MechanicalFeatureLookups.Add(lookup);
@@ -155,13 +155,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
     private void PopulateVehicle(DOVehicleResultLight vehicle, DOConfigContainer configContainer)
     {
-      vehicle.VehicleStatus = this.DATABASE_SELECT.SelectLookupInternal(vehicle.VehicleStatusId);
-      vehicle.ExtColor1 = this.DATABASE_SELECT.SelectLookupExternal(vehicle.ExtColor1Id);
-      vehicle.EngineSizeUnit = this.DATABASE_SELECT.SelectLookupInternal(vehicle.EngineSizeUnitId);
-      vehicle.FuelType1 = this.DATABASE_SELECT.SelectLookupExternal(vehicle.FuelType1Id);
-      vehicle.Transmission = this.DATABASE_SELECT.SelectLookupExternal(vehicle.TransmissionId);
-      vehicle.OdometerUnit = this.DATABASE_SELECT.SelectLookupInternal(vehicle.OdoUnitId);
-      vehicle.OdometerStatus = this.DATABASE_SELECT.SelectLookupInternal(vehicle.OdoStatusId);
+      vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(vehicle.VehicleStatusId);
+      vehicle.ExtColor1 = this.BREnvironment.SelectLookupExternal(vehicle.ExtColor1Id);
+      vehicle.EngineSizeUnit = this.BREnvironment.SelectLookupInternal(vehicle.EngineSizeUnitId);
+      vehicle.FuelType1 = this.BREnvironment.SelectLookupExternal(vehicle.FuelType1Id);
+      vehicle.Transmission = this.BREnvironment.SelectLookupExternal(vehicle.TransmissionId);
+      vehicle.OdometerUnit = this.BREnvironment.SelectLookupInternal(vehicle.OdoUnitId);
+      vehicle.OdometerStatus = this.BREnvironment.SelectLookupInternal(vehicle.OdoStatusId);
       if (DOTaxStatus.CanSupportNumericAmount(vehicle.RetailPriceTaxStatusEnum))
       {
         if (vehicle.EffectiveRetailPriceAmount > 0)
@@ -181,7 +181,7 @@ namespace Welvorio.Package.Core.BusinessRules
         vehicle.VehicleStatusSup = this.DATABASE_CONTACTS.SelectContactBase(vehicle.VehicleStatusSupId, recursive: false);
       }
 
-      var taxStatusOption = this.DATABASE_SELECT.SelectTaxStatus(vehicle.EffectiveRetailPriceTaxStatusEnum);
+      var taxStatusOption = this.BREnvironment.SelectTaxStatus(vehicle.EffectiveRetailPriceTaxStatusEnum);
       vehicle.EffectivePriceTaxStatusDisplay = taxStatusOption != null ? taxStatusOption.DisplayString : String.Empty;
     }
 
@@ -189,13 +189,13 @@ namespace Welvorio.Package.Core.BusinessRules
     {
       // Both public overloads read the config container once and share it across the whole
       // collection instead of once per vehicle.
-      var configContainer = this.DATABASE_SELECT.SelectConfigContainer(false);
+      var configContainer = this.BREnvironment.SelectConfigContainer(false);
       PopulateVehicles(vehicles, configContainer, recursive: true);
     }
 
     public void PopulateVehicles(DOBaseCollection vehicles, bool recursive)
     {
-      var configContainer = this.DATABASE_SELECT.SelectConfigContainer(false);
+      var configContainer = this.BREnvironment.SelectConfigContainer(false);
       PopulateVehicles(vehicles, configContainer, recursive);
     }
 
@@ -243,7 +243,7 @@ namespace Welvorio.Package.Core.BusinessRules
       if (vehicle != null)
       {
         // By default we always load the thumbnail images
-        vehicle.VehicleImages.Set(this.DATABASE_ACCESS.SelectWhere(typeof(DOVehicleAttachment), BRVehicle.WHERE_VEHICLE_ATTACHMENT_CONDITION, vehicle.VehicleId));
+        vehicle.VehicleImages.Set(this.DAVehicle.SelectWhere(typeof(DOVehicleAttachment), BRVehicle.WHERE_VEHICLE_ATTACHMENT_CONDITION, vehicle.VehicleId));
 
         // A poster id takes precedence over a blob URL; an image with neither keeps only the bytes
         // read from the database.
@@ -270,7 +270,7 @@ namespace Welvorio.Package.Core.BusinessRules
         // the loaded thumbnails are ignored.
         if ((includeFullImages) && (vehicle.VehicleImages.Count > 0))
         {
-          DOBaseCollection fullImagesCollection = this.DATABASE_ACCESS.SelectWhere(
+          DOBaseCollection fullImagesCollection = this.DAVehicle.SelectWhere(
               typeof(DOVehicleAttachment),
               BRVehicle.WHERE_VEHICLE_FULL_IMAGE_CONDITION,
               vehicle.VehicleImages.Ids
@@ -310,7 +310,7 @@ namespace Welvorio.Package.Core.BusinessRules
         if (vehicle != null)
         {
           // By default we always load the thumbnail images
-          vehicle.VehicleImages.Set(this.DATABASE_ACCESS.SelectWhere(typeof(DOVehicleAttachment), BRVehicle.WHERE_VEHICLE_ATTACHMENT_CONDITION, vehicle.VehicleId));
+          vehicle.VehicleImages.Set(this.DAVehicle.SelectWhere(typeof(DOVehicleAttachment), BRVehicle.WHERE_VEHICLE_ATTACHMENT_CONDITION, vehicle.VehicleId));
 
           if (generateDynamicImages)
           {
@@ -333,7 +333,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
           if ((includeFullImages) && (vehicle.VehicleImages.Count > 0))
           {
-            var fullImagesCollection = this.DATABASE_ACCESS.SelectWhere(
+            var fullImagesCollection = this.DAVehicle.SelectWhere(
               typeof(DOVehicleAttachment),
               BRVehicle.WHERE_VEHICLE_FULL_IMAGE_CONDITION,
               vehicle.VehicleImages.Ids
@@ -398,7 +398,7 @@ namespace Welvorio.Package.Core.BusinessRules
       }
       else
       {
-        vehicle.VehiclePrimaryImage = (DOVehicleAttachment)this.DATABASE_ACCESS.SelectWhereSingleObject(typeof(DOVehicleAttachment),
+        vehicle.VehiclePrimaryImage = (DOVehicleAttachment)this.DAVehicle.SelectWhereSingleObject(typeof(DOVehicleAttachment),
           BRVehicle.WHERE_VEHICLE_PRIMARY_IMAGE_CONDITION,
           vehicle.VehicleId);
       }
@@ -448,7 +448,7 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     private DOVehicleAttachment SelectVehicleImage(DOVehicle vehicle, DOVehicleAttachment thumbImage, bool generateDynamicImages, bool downloadBlob)
     {
-      var fullImage = (DOVehicleAttachment) this.DATABASE_ACCESS.SelectWhereSingleObject(typeof(DOVehicleAttachment),
+      var fullImage = (DOVehicleAttachment) this.DAVehicle.SelectWhereSingleObject(typeof(DOVehicleAttachment),
         BRVehicle.WHERE_VEHICLE_FULL_IMAGE_CONDITION,
         thumbImage.VehicleAttachmentId);
       if ((generateDynamicImages) && (fullImage != null))
@@ -511,7 +511,7 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     public DOBaseCollection SearchVehicleAttachmentSummaries(string vehicleCSVIds)
     {
-      return this.DATABASE_ACCESS.ExecuteProcedureCollection(typeof(DOVehicleAttachmentSummary),
+      return this.DAVehicle.ExecuteProcedureCollection(typeof(DOVehicleAttachmentSummary),
         BRVehicle.PROCEDURE_VEHICLE_ATTACHMENT_SUMMARY_SEARCH,
         vehicleCSVIds);
     }
@@ -526,7 +526,7 @@ namespace Welvorio.Package.Core.BusinessRules
         || ((vehicleExpenseData & VehicleExpenseData.Expired) > 0))
         {
           var vehicleIds = vehicleExpenses.GetIds<DOVehicleExp>(vehicleExpense => vehicleExpense.VehicleId);
-          vehicles = this.DATABASE_ACCESS.SelectWhere(typeof(DOVehicle),
+          vehicles = this.DAVehicle.SelectWhere(typeof(DOVehicle),
             BRVehicle.WHERE_VEHICLE_ID_CONDITION,
             vehicleIds);
 
@@ -552,7 +552,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         if ((vehicleExpenseData & VehicleExpenseData.Payment) > 0)
         {
-          var vehicleExpensePayments = this.DATABASE_ACCESS.SelectWhere(typeof(DOVehicleExpPayment),
+          var vehicleExpensePayments = this.DAVehicle.SelectWhere(typeof(DOVehicleExpPayment),
             BRVehicleExpense.WHERE_VEHICLE_EXPENSE_PAYMENT_CONDITION,
             vehicleExpenses.Ids);
 

@@ -25,25 +25,25 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					// Writing the warning event and deactivating the vehicle share one
 					// transaction, so if either fails, neither is kept.
-					bool hasBrokenTransaction = DA.BeginTransaction();
+					bool hasBrokenTransaction = this.DAVehicle.BeginTransaction();
 					try
 					{
 						// Principal is named only for OnBehalfPrincipal; the outer check means
 						// every other case here is OnBehalfConsignor.
 						string principalOrConsignor = newObject.PurchaseType.Member == (int) VehiclePurchaseType.OnBehalfPrincipal ? Frwk.PrincipalDisplay : Frwk.ConsignorDisplay;
-						DA.SaveSystemEvent(SystemEventType.Warning, SystemEventCategory.OnBehalfStatus, 
+						this.BREnvironment.SaveSystemEvent(SystemEventType.Warning, SystemEventCategory.OnBehalfStatus, 
 						                   newObject.StockNo.ToString(), string.Format(Frwk.VehicleOnBehalfStatusConfirmCaption, newObject.StockNo), 
 						                   string.Format(Frwk.VehicleOnBehalfReturnedMessageCaption, principalOrConsignor));
 						// The vehicle is marked inactive after the event is logged and before the
 						// commit, inside the same transaction.
 						SetActiveVehicle(newObject, false);
-						DA.CommitTransaction(hasBrokenTransaction);
+						this.DAVehicle.CommitTransaction(hasBrokenTransaction);
 					}
 					catch
 					{
 						// The exception is rethrown after rollback, so callers still see the
 						// failure.
-						DA.RollbackTransaction(hasBrokenTransaction);
+						this.DAVehicle.RollbackTransaction(hasBrokenTransaction);
 						throw;
 					}
 				}
@@ -284,8 +284,8 @@ namespace Welvorio.Package.Core.BusinessRules
 			// Loads every status together with the current one. The lookup below reads
 			// currentStatus.Member without a null check, so currentStatusId must name an existing
 			// internal lookup.
-			DOBaseCollection statuses = DA.SelectLookupInternalCollection(LookupInternalCollection.VehicleStatus, currentStatusId, false);
-			DOLookupInternal currentStatus = DA.SelectLookupInternal(currentStatusId);
+			DOBaseCollection statuses = this.BREnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleStatus, currentStatusId, false);
+			DOLookupInternal currentStatus = this.BREnvironment.SelectLookupInternal(currentStatusId);
 			DOBaseCollection filteredStatuses = new DOBaseCollection();
 
 			// Once a vehicle is stock-taken, the only choices left are the current status and
@@ -320,8 +320,8 @@ namespace Welvorio.Package.Core.BusinessRules
 			// The lookup is loaded with the current id passed in, so the current value can be
 			// offered even when it would otherwise be left out; the loop below then keeps it by
 			// id.
-			DOBaseCollection purchaseTypes = DA.SelectLookupInternalCollection(LookupInternalCollection.VehiclePurchaseType, currentPurchaseTypeId, false);
-			DOLookupInternal currentPurchaseType = DA.SelectLookupInternal(currentPurchaseTypeId);
+			DOBaseCollection purchaseTypes = this.BREnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehiclePurchaseType, currentPurchaseTypeId, false);
+			DOLookupInternal currentPurchaseType = this.BREnvironment.SelectLookupInternal(currentPurchaseTypeId);
 			DOBaseCollection filteredPurchaseTypes = new DOBaseCollection();
 
 			// Mirrors SelectVehicleStatus: a vehicle already bought as Import may only stay
@@ -357,7 +357,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOVehicleExp vehicleExpense = new DOVehicleExp();
 			vehicleExpense.Vehicle = vehicle;
 
-			DOConfigGeneral generalConfig = DA.SelectConfigGeneral();
+			DOConfigGeneral generalConfig = this.BREnvironment.SelectConfigGeneral();
 
 			vehicleExpense.VehicleId = vehicle != null ? vehicle.Id : Guid.Empty;
 			vehicleExpense.ExpenseType = expenseType;
@@ -366,7 +366,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// null.
 			if (vehicleExpense.ExpenseType == VehicleExpenseType.Miscellaneous  || vehicleExpense.ExpenseType == VehicleExpenseType.MiscExpense)
 			{
-				vehicleExpense.ExpenseDate = DA.CurrentDateTime;
+				vehicleExpense.ExpenseDate = this.DAVehicle.CurrentDateTime;
 			}
 			else
 			{
@@ -403,12 +403,12 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOVehicleExpPayment CreateVehicleExpensePayment(DOVehicleExp vehicleExpense)
 		{
-			DOCurrency currency = DA.SelectCurrency(vehicleExpense.ExpenseCurrencyId);
+			DOCurrency currency = this.BREnvironment.SelectCurrency(vehicleExpense.ExpenseCurrencyId);
 			DOVehicleExpPayment vehicleExpensePayment = new DOVehicleExpPayment();
 			vehicleExpensePayment.VehicleExpense = vehicleExpense;
 			vehicleExpensePayment.VehicleExpId = vehicleExpense.VehicleExpId;
 			vehicleExpensePayment.VehicleId = vehicleExpense.VehicleId;
-			vehicleExpensePayment.PaymentDate = DA.CurrentDateTime;
+			vehicleExpensePayment.PaymentDate = this.DAVehicle.CurrentDateTime;
 			// The payment copies the rate of the expense's currency as it stands now, not the rate
 			// held on the expense.
 			vehicleExpensePayment.ExchangeRate = currency.ExchangeRate;
@@ -478,7 +478,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOBaseCollection SelectVehicleExpenses(DOContactBase contactBase)
 		{
-			return DA.SelectWhere(typeof(DOVehicleExp), Queries.SelectVehicleExpensesByContact, contactBase.Id);
+			return this.DAVehicle.SelectWhere(typeof(DOVehicleExp), Queries.SelectVehicleExpensesByContact, contactBase.Id);
 		}
 
 		public DOBaseCollection SearchVehicleExpenses(VehicleExpenseTypeCategory typeCategory, Guid supplierId, Guid dealershipId, 
@@ -487,7 +487,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// Only the date part of the bounds is passed, so any time of day is ignored in the
 			// search.
-			DOBaseCollection expenses = DA.ExecuteProcedureCollection(typeof(DOVehicleExpResult), Procedures.VehicleExpenseSearch,
+			DOBaseCollection expenses = this.DAVehicle.ExecuteProcedureCollection(typeof(DOVehicleExpResult), Procedures.VehicleExpenseSearch,
 													CurrentUserSession.OwnerId, typeCategory, supplierId, dealershipId, startDate.Date, endDate.Date, vehicleSoldState, priceMode);
 
 			foreach (DOVehicleExpResult expense in expenses)
@@ -499,24 +499,24 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public void PopulateVehicleExpense(DOVehicleExp vehicleExpense)
 		{
-			DOConfigGeneral configGeneral = DA.SelectConfigGeneral();
+			DOConfigGeneral configGeneral = this.BREnvironment.SelectConfigGeneral();
 
-			DOCurrency currency = DA.SelectCurrency(vehicleExpense.ExpenseCurrencyId);
+			DOCurrency currency = this.BREnvironment.SelectCurrency(vehicleExpense.ExpenseCurrencyId);
 			vehicleExpense.Dealership = (DOContactBase)BrContact.SelectDealershipsAdmin().Get(vehicleExpense.DealershipId);
 			vehicleExpense.Part = BrPart.SelectPart(vehicleExpense.PartId);
 			vehicleExpense.Supplier = BrContact.SelectSupplier(vehicleExpense.SupplierId);
-			vehicleExpense.Category = DA.SelectLookupExternal(vehicleExpense.CategoryId);
+			vehicleExpense.Category = this.BREnvironment.SelectLookupExternal(vehicleExpense.CategoryId);
 
 			// SaveDecimals is always set; estimates add the Estimate flag to change how they
 			// display.
 			CurrencyTaxDisplayOptions options = CurrencyTaxDisplayOptions.SaveDecimals | 
 												(vehicleExpense.IsEstimate ? CurrencyTaxDisplayOptions.Estimate : CurrencyTaxDisplayOptions.Default);
 
-			vehicleExpense.ExpenseCurrencyDisplay = DA.GetCurrencyTaxDisplay(currency, vehicleExpense.ExpenseTaxStatusEnum, 
+			vehicleExpense.ExpenseCurrencyDisplay = this.BREnvironment.GetCurrencyTaxDisplay(currency, vehicleExpense.ExpenseTaxStatusEnum, 
 																								vehicleExpense.ExpenseAmount, options);
 			// Both displays use the expense's own tax status, even though the base amount is in
 			// the base currency.
-			vehicleExpense.BaseCurrencyDisplay = DA.GetCurrencyTaxDisplay(configGeneral.BaseCurrency, vehicleExpense.ExpenseTaxStatusEnum, 
+			vehicleExpense.BaseCurrencyDisplay = this.BREnvironment.GetCurrencyTaxDisplay(configGeneral.BaseCurrency, vehicleExpense.ExpenseTaxStatusEnum, 
 																								vehicleExpense.BaseAmount, options);
 		}
 
@@ -525,10 +525,10 @@ namespace Welvorio.Package.Core.BusinessRules
 			// Fills the shared expense fields first, then the vehicle lookups that only the search
 			// result carries.
 			PopulateVehicleExpense((DOVehicleExp)vehicleExpense);
-			vehicleExpense.VehicleManufacturer = DA.SelectLookupExternal(vehicleExpense.ManuId);
-			vehicleExpense.VehicleModel = DA.SelectLookupExternal(vehicleExpense.ModelId);
-			vehicleExpense.VehicleVariant = DA.SelectLookupExternal(vehicleExpense.VariantId);
-			vehicleExpense.PurchaseType = DA.SelectLookupInternal(vehicleExpense.PurchaseTypeId);
+			vehicleExpense.VehicleManufacturer = this.BREnvironment.SelectLookupExternal(vehicleExpense.ManuId);
+			vehicleExpense.VehicleModel = this.BREnvironment.SelectLookupExternal(vehicleExpense.ModelId);
+			vehicleExpense.VehicleVariant = this.BREnvironment.SelectLookupExternal(vehicleExpense.VariantId);
+			vehicleExpense.PurchaseType = this.BREnvironment.SelectLookupInternal(vehicleExpense.PurchaseTypeId);
 		}
 
 		public void CalculateVehicleExpense(DOVehicleExp vehicleExpense)
@@ -538,7 +538,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// The amount is converted to tax-exempt, so the balance is compared ex tax. For
 			// example, an amount of 115 with tax of 15, less payments of 40 and 30, leaves a
 			// balance of 30 once the converted amount is 100.
-			DA.CalculateCurrencyTax(vehicleExpense.ExpenseTaxStatusEnum, vehicleExpense.ExpenseAmount, vehicleExpense.ExpenseTaxAmount,
+			this.BREnvironment.CalculateCurrencyTax(vehicleExpense.ExpenseTaxStatusEnum, vehicleExpense.ExpenseAmount, vehicleExpense.ExpenseTaxAmount,
 													   TaxStatusEnum.TaxExempt, out convertedAmount, out convertedTaxAmount);
 			vehicleExpense.PaymentBalance = convertedAmount;
 			foreach (DOVehicleExpPayment payment in vehicleExpense.VehicleExpensePayments)
@@ -562,7 +562,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					if (vehicleExpense.ExpenseTaxStatusEnum == TaxStatusEnum.TaxExclusive)
 					{
-						total += DA.CalculateTax(TaxStatusEnum.TaxExemptable, vehicleExpense.BaseAmount, vehicleExpense.ExpenseTaxRate, 0);
+						total += this.BREnvironment.CalculateTax(TaxStatusEnum.TaxExemptable, vehicleExpense.BaseAmount, vehicleExpense.ExpenseTaxRate, 0);
 					}
 				}
 			}
@@ -572,7 +572,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOVehicleExp importTaxExpense = vehicle.GetVehicleExpense(VehicleExpenseType.Duty);
 			if (importTaxExpense != null)
 			{
-				DOConfigGeneral generalConfig = DA.SelectConfigGeneral();
+				DOConfigGeneral generalConfig = this.BREnvironment.SelectConfigGeneral();
 				importTaxExpense.ExpenseCurrencyId = generalConfig.BaseCurrencyId;
 				importTaxExpense.ExpenseTaxStatusEnum = TaxStatusEnum.TaxInclusive;
 				importTaxExpense.ExpenseTaxRate = generalConfig.BaseTaxRate;

@@ -143,9 +143,9 @@ namespace Welvorio.Package.Core.BusinessRules
       DOBaseCollection impHolds = new DOBaseCollection();
 
       if (includeProcessed)
-        impHolds.Add(DA.Select(typeof(DOVehicleImpHold)));
+        impHolds.Add(this.DAVehicle.Select(typeof(DOVehicleImpHold)));
       else
-        impHolds.Add(DA.SelectWhere(typeof(DOVehicleImpHold), DOAttachmentBase.ReturnNoRecords));
+        impHolds.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleImpHold), DOAttachmentBase.ReturnNoRecords));
 
       foreach (DOVehicleImpHold vehicleImpHold in impHolds)
       {
@@ -181,15 +181,15 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     public void SaveVehicleImpHold(DOVehicleImpHold oldObject, DOVehicleImpHold newObject)
     {
-      bool bOwningTransaction = DA.BeginTransaction();
+      bool bOwningTransaction = this.DAVehicle.BeginTransaction();
       try
       {
-        DA.Save(oldObject, newObject);
-        DA.CommitTransaction(bOwningTransaction);
+        this.DAVehicle.Save(oldObject, newObject);
+        this.DAVehicle.CommitTransaction(bOwningTransaction);
       }
       catch
       {
-        DA.RollbackTransaction(bOwningTransaction);
+        this.DAVehicle.RollbackTransaction(bOwningTransaction);
         throw;
       }
     }
@@ -200,15 +200,15 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     public void SaveVehicleImpHolds(DOBaseCollection oldObjects, DOBaseCollection newObjects)
     {
-      bool bOwningTransaction = DA.BeginTransaction();
+      bool bOwningTransaction = this.DAVehicle.BeginTransaction();
       try
       {
-        DA.Save(oldObjects, newObjects);
-        DA.CommitTransaction(bOwningTransaction);
+        this.DAVehicle.Save(oldObjects, newObjects);
+        this.DAVehicle.CommitTransaction(bOwningTransaction);
       }
       catch
       {
-        DA.RollbackTransaction(bOwningTransaction);
+        this.DAVehicle.RollbackTransaction(bOwningTransaction);
         throw;
       }
     }
@@ -228,9 +228,9 @@ namespace Welvorio.Package.Core.BusinessRules
       DOBaseCollection impHolds = new DOBaseCollection();
 
       if (includeProcessed)
-        impHolds.Add(DA.Select(typeof(DOVehicleImpHold)));
+        impHolds.Add(this.DAVehicle.Select(typeof(DOVehicleImpHold)));
       else
-        impHolds.Add(DA.SelectWhere(typeof(DOVehicleImpHold), DOAttachmentBase.ReturnNoRecords));
+        impHolds.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleImpHold), DOAttachmentBase.ReturnNoRecords));
 
       // filter by stock number, model, brand
       if (match != null && match.Length > 0)

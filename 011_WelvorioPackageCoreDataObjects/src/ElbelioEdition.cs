@@ -13,6 +13,11 @@ namespace Welvorio.Package.Core.DataObjects
         /// Standard_100 sits at 2010, a variant within the Standard block.
         /// </summary>
         Standard_100 = 2010,
-        Express = 3000
+        Express = 3000,
+        // Members that the business rules (010) name.
+        AdvancedDMS,
+        AdvancedDMSPlus,
+        ElbelioOnly,
+        Online
     }
 }

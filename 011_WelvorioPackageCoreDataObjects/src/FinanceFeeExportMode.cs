@@ -11,6 +11,8 @@ namespace Welvorio.Package.Core.DataObjects
         /// lines.
         /// </summary>
         IncomeExpenseLines = 0,
-        CommissionOnly = 100
+        CommissionOnly = 100,
+        // Members that the business rules (010) name.
+        Gross
     }
 }

@@ -10,6 +10,9 @@ namespace Welvorio.Package.Core.DataObjects
         /// </summary>
         Always = 0,
         WithNewData = 100,
-        Never = 1000
+        Never = 1000,
+        // Members that the business rules (010) name.
+        ProcessBoth,
+        ProcessElectedSupplier
     }
 }

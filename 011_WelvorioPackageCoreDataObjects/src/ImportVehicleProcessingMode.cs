@@ -7,6 +7,10 @@ namespace Welvorio.Package.Core.DataObjects
     {
         All = 0,
         NewVehiclesOnly = 100,
-        Shipping = 1000
+        Shipping = 1000,
+        // Members that the business rules (010) name.
+        OfflinePriceGuide,
+        OfflineWorkflow,
+        PartnerPortal
     }
 }

@@ -6,6 +6,8 @@ namespace Welvorio.Package.Core.DataObjects
     public enum LookupExtImageCollection
     {
         None = 0,
-        ImageOverlay = 1000
+        ImageOverlay = 1000,
+        // Members that the business rules (010) name.
+        Common
     }
 }

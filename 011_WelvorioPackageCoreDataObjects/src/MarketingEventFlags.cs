@@ -22,6 +22,11 @@ namespace Welvorio.Package.Core.DataObjects
         /// The bits do not overlap, so adding them equals combining them: 1+2+4+8+16 = 31 (0x1F).
         /// InvoiceProcessing (0x20) is left out of All.
         /// </summary>
-        All = OpenEmail + Unsubscribe + LinkClickThrough + Bounced + Invoiced
+        All = OpenEmail + Unsubscribe + LinkClickThrough + Bounced + Invoiced,
+        // Members that the business rules (010) name.
+        Bounce = 64,
+        Click = 128,
+        Open = 256,
+        Unsub = 512
     }
 }

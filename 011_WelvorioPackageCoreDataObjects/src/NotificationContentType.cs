@@ -9,6 +9,9 @@ namespace Welvorio.Package.Core.DataObjects
         EmbeddedHTML = 10,
         EmbeddedURL = 20,
         DirectURL = 30,
-        Pwa = 40
+        Pwa = 40,
+        // Members that the business rules (010) name.
+        Html,
+        Text
     }
 }

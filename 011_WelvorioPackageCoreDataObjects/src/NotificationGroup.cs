@@ -34,6 +34,10 @@ namespace Welvorio.Package.Core.DataObjects
         /// <summary>
         /// VehicleXchange uses bit 16, the highest bit in use.
         /// </summary>
-        VehicleXchange = 0x10000
+        VehicleXchange = 0x10000,
+        // Members that the business rules (010) name.
+        Opportunity,
+        StockFeed,
+        Unknown
     }
 }

@@ -10,6 +10,10 @@ namespace Welvorio.Package.Core.DataObjects
         Dismiss = 0x8,
         DismissCategory = 0x10,
         Help = 0x20,
-        Action = 0x40
+        Action = 0x40,
+        // Members that the business rules (010) name.
+        ActionInvokeAction,
+        ActionMarkAsClosed,
+        ActionMarkAsRead
     }
 }

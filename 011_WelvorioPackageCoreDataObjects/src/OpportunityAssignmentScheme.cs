@@ -6,6 +6,8 @@ namespace Welvorio.Package.Core.DataObjects
     public enum OpportunityAssignmentScheme
     {
         SpecificPerson = 0,
-        RoundRobin = 100
+        RoundRobin = 100,
+        // Members that the business rules (010) name.
+        DefaultOnly
     }
 }

@@ -7,6 +7,8 @@ namespace Welvorio.Package.Core.DataObjects
     {
         None = 0,
         Customer = 1,
-        LastActivity = 2
+        LastActivity = 2,
+        // Members that the business rules (010) name.
+        Activity
     }
 }

@@ -10,6 +10,8 @@ namespace Welvorio.Package.Core.DataObjects
         TwoStars = 40,
         ThreeStars = 60,
         FourStars = 80,
-        FiveStars = 100
+        FiveStars = 100,
+        // Members that the business rules (010) name.
+        Wow
     }
 }

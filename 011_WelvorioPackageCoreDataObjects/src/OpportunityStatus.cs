@@ -11,6 +11,15 @@ namespace Welvorio.Package.Core.DataObjects
         /// </summary>
         Open = 0,
         Won = 10,
-        Lost = 20
+        Lost = 20,
+        // Members that the business rules (010) name.
+        Active,
+        AnyOpen,
+        Bought,
+        Contact,
+        NoType,
+        SaleInvoiced,
+        Unspecified,
+        WonAutoClosed
     }
 }

@@ -6,6 +6,8 @@ namespace Welvorio.Package.Core.DataObjects
         /// Zero is the default, so the status is controlled by default unless it is set to Manual.
         /// </summary>
         Default = 0,
-        Manual = 1
+        Manual = 1,
+        // Members that the business rules (010) name.
+        Lost
     }
 }

@@ -10,6 +10,10 @@ namespace Welvorio.Package.Core.DataObjects
         MyDealershipRecentOpenOpportunities = 210,
         MyOpenOpportunities = 220,
         MyDealershipOpenOpportunities = 230,
-        AllOpenOpportunities = 240
+        AllOpenOpportunities = 240,
+        // Members that the business rules (010) name.
+        IncCompleted,
+        Unspecified,
+        VehiclesWanted
     }
 }

@@ -7,6 +7,13 @@ namespace Welvorio.Package.Core.DataObjects
         /// </summary>
         PurchaseFromSupplier = 0,
         PurchaseFromLocation = 1010,
-        NoTransactions = 2010
+        NoTransactions = 2010,
+        // Members that the business rules (010) name.
+        Allocated,
+        Disposal,
+        ExpensesSplit,
+        None,
+        NotSet,
+        Transfers
     }
 }

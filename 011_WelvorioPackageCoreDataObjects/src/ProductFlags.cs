@@ -13,6 +13,10 @@ namespace Welvorio.Package.Core.DataObjects
         /// <summary>
         /// With this flag, a claim limit of zero is shown as the market value.
         /// </summary>
-        DisplayZeroClaimLimitAsMarketValue = 0x2
+        DisplayZeroClaimLimitAsMarketValue = 0x2,
+        // Members that the business rules (010) name.
+        HasSaleQuestion = 4,
+        ShowAdditionalQuestions = 8,
+        ShowMetersAsMarketValue = 16
     }
 }

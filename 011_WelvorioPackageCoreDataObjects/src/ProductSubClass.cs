@@ -6,5 +6,11 @@ public enum ProductSubClass
     /// Zero stays as None so an unset field reads as no subclass.
     /// </summary>
     None = 0,
-    PaymentProtectionInsurance = 4010
+    PaymentProtectionInsurance = 4010,
+    // Members that the business rules (010) name.
+    AddOnPacks,
+    AddOns,
+    PaymentProtectionHealthAndCredit,
+    PaymentRepayment,
+    Service_WarrantySCH_Admin
 }

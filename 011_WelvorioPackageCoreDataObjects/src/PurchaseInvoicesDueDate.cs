@@ -13,5 +13,7 @@ public enum PurchaseInvoicesDueDate
     [EnumMember]
     SystemDefault = 0,
     [EnumMember]
-    FollowingMonth20th = 100
+    FollowingMonth20th = 100,
+    // Members that the business rules (010) name.
+    TwentiethOfNextMonth
 }

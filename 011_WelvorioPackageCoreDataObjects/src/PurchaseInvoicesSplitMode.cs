@@ -13,5 +13,7 @@ public enum PurchaseInvoicesSplitMode
     [EnumMember]
     SystemDefault = 0,
     [EnumMember]
-    Vehicle = 100
+    Vehicle = 100,
+    // Members that the business rules (010) name.
+    Units
 }

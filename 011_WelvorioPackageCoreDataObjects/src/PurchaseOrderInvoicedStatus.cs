@@ -7,5 +7,7 @@ public enum PurchaseOrderInvoicedStatus
     /// </summary>
     None = 0,
     Uninvoiced = 1010,
-    Invoiced = 2010
+    Invoiced = 2010,
+    // Members that the business rules (010) name.
+    ToDo
 }

@@ -6,5 +6,7 @@ public enum PurchaseOrderSearchField
     /// AllFields is 0, so an unset search field searches everything.
     /// </summary>
     AllFields = 0,
-    OrderNoList = 100_000
+    OrderNoList = 100_000,
+    // Members that the business rules (010) name.
+    All
 }

@@ -7,5 +7,7 @@ public enum PurchaseOrderSortBy
     /// </summary>
     OrderNo = 0,
     OrderDate = 100,
-    ActionDate = 200
+    ActionDate = 200,
+    // Members that the business rules (010) name.
+    None
 }

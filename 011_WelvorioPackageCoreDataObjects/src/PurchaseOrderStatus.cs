@@ -16,5 +16,9 @@ public enum PurchaseOrderStatus
     ,[EnumMember]
     Approved = 2010
     ,[EnumMember]
-    Cancelled = 3010
+    Cancelled = 3010,
+    // Members that the business rules (010) name.
+    Archived,
+    Done,
+    ToDo
 }

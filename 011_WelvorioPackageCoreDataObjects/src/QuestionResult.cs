@@ -13,5 +13,8 @@ public enum QuestionResult
     /// </summary>
     None
     ,Yes
-    ,No
+    ,No,
+    // Members that the business rules (010) name.
+    NotDefined,
+    NotSet
 }

@@ -14,5 +14,7 @@ public enum RemovedVehicleAction
     [EnumMember]
     DeleteVehicle = 0
     ,[EnumMember]
-    RetainVehicle = 1
+    RetainVehicle = 1,
+    // Members that the business rules (010) name.
+    Void
 }

@@ -56,4 +56,8 @@ public enum ReportSpecFunction
     OpportunityFinanceApplication = 40130
 
     #endregion
+
+    // Members that the business rules (010) name.
+    ,NotSet
+    ,Unknown
 }

@@ -41,5 +41,20 @@ public enum ReportSpecType
     VehicleMoreReports = 10010
     ,[EnumMember]
     [Description("Sale")]
-    SaleMoreReports = 10020
+    SaleMoreReports = 10020,
+    // Members that the business rules (010) name.
+    EmailContact,
+    NotSet,
+    OpportunityActivity,
+    PList,
+    PListCards,
+    PListColumns,
+    PROAListDetailPrint,
+    PROAListDetailRoad,
+    PROAListLinePrint,
+    PROAListLineRoad,
+    PROAListLocationPrint,
+    PROAListLocationRoad,
+    TestHarness,
+    WebService
 }

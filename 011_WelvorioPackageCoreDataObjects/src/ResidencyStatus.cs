@@ -16,5 +16,9 @@ public enum ResidencyStatus
     ,[EnumMember]
     NZResident = 10
     ,[EnumMember]
-    NotNZResident = 20
+    NotNZResident = 20,
+    // Members that the business rules (010) name.
+    No,
+    NotSet,
+    Yes
 }

@@ -24,5 +24,14 @@ public enum SaleData
     ,[EnumMember]
     Payments = 32
     ,[EnumMember]
-    Opportunity = 64
+    Opportunity = 64,
+    // Members that the business rules (010) name.
+    Customers,
+    DealStructureDetails,
+    OpportunityDetails,
+    PrimarySalePartiesVehicle,
+    PrimarySaleVehicle,
+    SaleFinance,
+    SelectForVehicle,
+    VehicleProduct
 }

@@ -12,5 +12,11 @@ public enum SaleFinanceProfitMode
     ,PaymentInsurance = 16
     ,EquityInsurance = 32
     ,ReferralFee = 64
-    ,All = InterestRate | EstFee | SecRegFee | AdminFee | PaymentInsurance | EquityInsurance | ReferralFee
+    ,All = InterestRate | EstFee | SecRegFee | AdminFee | PaymentInsurance | EquityInsurance | ReferralFee,
+    // Members that the business rules (010) name.
+    Admin,
+    CostEstimate,
+    CostReferralFee,
+    CostRegistration,
+    Finance
 }

@@ -42,5 +42,15 @@ public enum SaleGroupBy
     ,[EnumMember]
     VehicleBodyStyle = 1_100
     ,[EnumMember]
-    SaleType = 1200
+    SaleType = 1200,
+    // Members that the business rules (010) name.
+    Appraiser,
+    BodyStyle,
+    Company,
+    Delivery,
+    Model,
+    ModelVariant,
+    SalesPerson,
+    Status,
+    UserGroup
 }

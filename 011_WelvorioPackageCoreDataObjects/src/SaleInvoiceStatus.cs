@@ -17,5 +17,9 @@ public enum SaleInvoiceStatus
     ,[EnumMember]
     Cancelled = 3010
     ,[EnumMember]
-    Active = 4010
+    Active = 4010,
+    // Members that the business rules (010) name.
+    Done,
+    Outstanding,
+    ToDo
 }

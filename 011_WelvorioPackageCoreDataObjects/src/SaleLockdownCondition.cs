@@ -20,5 +20,14 @@ public enum SaleLockdownCondition
     ,[EnumMember]
     WhenCreatedPlus30Days = 300
     ,[EnumMember]
-    WhenCreatedPlus90Days = 400
+    WhenCreatedPlus90Days = 400,
+    // Members that the business rules (010) name.
+    Approved,
+    COMPLETED,
+    Completed,
+    MonthPassed,
+    PAYOUTAPPROVED,
+    TwoMonthsPassed,
+    _30DAYS,
+    _90DAYS
 }

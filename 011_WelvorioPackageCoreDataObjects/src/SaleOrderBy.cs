@@ -15,5 +15,9 @@ public enum SaleOrderBy
     ,[EnumMember]
     EffectiveAccountingDate = 1_200
     ,[EnumMember]
-    VehicleStockNo = 1_300
+    VehicleStockNo = 1_300,
+    // Members that the business rules (010) name.
+    AccountingDate,
+    DaysInStock,
+    StockId
 }

@@ -6,5 +6,7 @@ public enum SalePaymentData
     /// SaleBasics is 1, leaving room for more flag-style parts.
     /// </summary>
     None = 0
-    ,SaleBasics = 1
+    ,SaleBasics = 1,
+    // Members that the business rules (010) name.
+    Sale
 }

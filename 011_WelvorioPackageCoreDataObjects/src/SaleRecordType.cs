@@ -13,5 +13,21 @@ public enum SaleRecordType
     ,[EnumMember]
     Quote = 10
     ,[EnumMember]
-    FinanceApp = 20
+    FinanceApp = 20,
+    // Members that the business rules (010) name.
+    Activity,
+    Agreement,
+    ExchangeOrder,
+    Invoice,
+    Lead,
+    Load,
+    Normal,
+    Order,
+    ReadyForLocalBnS,
+    Reservation,
+    Rollover,
+    STK,
+    SaleOrder,
+    Trade,
+    Unknown
 }

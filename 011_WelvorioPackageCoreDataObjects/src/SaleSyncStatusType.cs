@@ -21,5 +21,8 @@ public enum SaleSyncStatusType
     ,[EnumMember]
     InProgress = 2
     ,[EnumMember]
-    AcceptedOrFinalized = 3
+    AcceptedOrFinalized = 3,
+    // Members that the business rules (010) name.
+    AfterClientCreatedRecord,
+    AfterClientSolidCreatedRecord
 }

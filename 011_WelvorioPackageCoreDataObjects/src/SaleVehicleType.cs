@@ -6,5 +6,14 @@ public enum SaleVehicleType
     /// Sale is 0 and Purchase is 1, so the default is Sale.
     /// </summary>
     Sale = 0,
-    Purchase = 1
+    Purchase = 1,
+    // Members that the business rules (010) name.
+    Buy,
+    Incoming,
+    Matched,
+    Normal,
+    Sell,
+    SpecialPurchase,
+    Trade,
+    Vehicle
 }

@@ -33,5 +33,8 @@ public enum SaleView
 
     ,[EnumMember]
     [Description("NoSales")]
-    NoSales = 1_000_000
+    NoSales = 1_000_000,
+    // Members that the business rules (010) name.
+    TradeSale,
+    TradeSaleByDeliveryStart
 }

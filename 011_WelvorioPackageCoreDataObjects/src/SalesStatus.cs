@@ -17,5 +17,8 @@ public enum SalesStatus
     ,IncludeGroups = 64
     ,AcceptWebOpport = 128
     ,HasServiceDepartment = 256
-    ,CleanVehicleFee = 512
+    ,CleanVehicleFee = 512,
+    // Members that the business rules (010) name.
+    SupplierChoice,
+    Undefined
 }

@@ -17,5 +17,8 @@ public enum SandboxMode
     ,[EnumMember]
     Shared = 200
     ,[EnumMember]
-    ReadOnly = 300
+    ReadOnly = 300,
+    // Members that the business rules (010) name.
+    Disabled,
+    Enabled
 }

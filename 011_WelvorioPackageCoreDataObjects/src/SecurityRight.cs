@@ -308,6 +308,20 @@ namespace Welvorio.Package.Core.DataObjects
         ToolsDocumentsFunctionsView = 932020,
         ToolsDocumentsFunctionsEdit = 932030,
         ToolsDocumentsFunctionsDelete = 932040,
+        // Members that the business rules (010) name.
+        EnvironmentLookupWrite = 90304021,
+        FuncExtensionsDatafeedInstorockservice,
+        MarketMakeInventorySaleClassificationEquipmentWrite,
+        MarketMakeInventorySaleClassificationWrite,
+        ReportROAListDetailPrint,
+        ReportROAListDetailRoad,
+        ReportROAListLinePrint,
+        ReportROAListLineRoad,
+        ReportROAListLocationPrint,
+        ReportROAListLocationRoad,
+        ReportTradeIn,
+        VXDealerSeller,
+        VXDealerWholesaleBuyer
 
 }
 }

@@ -9,5 +9,8 @@ namespace Welvorio.Package.Core.DataObjects
         Sale = 10,
         Activity = 20,
         Vehicle = 30,
+        // Members that the business rules (010) name.
+        OpportunityActivity,
+        VehiclePurchase
     }
 }

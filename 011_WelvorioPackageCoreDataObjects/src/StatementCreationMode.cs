@@ -7,5 +7,9 @@ namespace Welvorio.Package.Core.DataObjects
     {
         OpenTransactions = 0,
         StatementPeriod = 1000,
+        // Members that the business rules (010) name.
+        None,
+        OutstandingBalance,
+        TransactionsBetweenDates
     }
 }

@@ -31,5 +31,19 @@ namespace Welvorio.Package.Core.DataObjects
         GeneralChangeAudit = 2000,
         // 2500s - CRM
         Advertising = 2500,
+        // Members that the business rules (010) name.
+        Admin,
+        DataAccessService,
+        DealerzoneGetQuotes,
+        DorsaFenApplication,
+        Export,
+        OnBehalfStatus,
+        Server,
+        Service,
+        System,
+        SystemSetting,
+        V_Sale,
+        Vehicle,
+        VehicleProcessing
     }
 }

@@ -9,5 +9,20 @@ namespace Welvorio.Package.Core.DataObjects
         Information = 10,
         Warning = 20,
         Error = 30,
+        // Members that the business rules (010) name.
+        AdvertisingWebsiteMarketError,
+        Create,
+        DeleteData,
+        EventError,
+        EventStatus,
+        ExceptionIgnored,
+        Info,
+        InterfaceCompleted,
+        InterfaceFailed,
+        Modified,
+        SyncCompleted,
+        SyncError,
+        Updated,
+        VehicleDeleted
     }
 }

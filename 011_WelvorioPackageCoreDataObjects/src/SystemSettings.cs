@@ -118,5 +118,25 @@ namespace Welvorio.Package.Core.DataObjects
         /// Sale vehicles have only a Created script so far.
         /// </summary>
         EventScriptOnSaleVehicleCreated = 20660,
+        // Members that the business rules (010) name.
+        AccessKeyComputerVisionEndpoint,
+        AccessKeyComputerVisionSubscriptionKey,
+        AccessKeyDZXeroEncryptionKey,
+        AccessKeyDZXeroIntegrationId,
+        ConfigSaleFinanceProfitMode,
+        ConfigSaleSettlementGraceDays,
+        ContactNoteCategories,
+        ContactStockCategories,
+        ContactTradeCategories,
+        DefaultTyreStewardshipFeeId,
+        ElbeLioUser,
+        OpportAutoLostClosedReason,
+        OpportTestDriveInsurance,
+        OpportWebAssignment,
+        OpportWebDefaultSalesperson,
+        ShowroomGoogleDriveMode,
+        VehicleStockAgeingMethod,
+        VehicleStockIncludeExport,
+        VehicleTradeDefaultAutoCalcImportTax
     }
 }

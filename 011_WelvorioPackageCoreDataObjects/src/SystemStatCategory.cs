@@ -15,6 +15,9 @@ namespace Welvorio.Package.Core.DataObjects
         PribeLiaViews = 20010,
         // Other
         Other = 1000000,
+        // Members that the business rules (010) name.
+        CCADGoogleAnalytics,
+        VehicleActivity
     }
 
     /// <summary>
@@ -71,5 +74,38 @@ namespace Welvorio.Package.Core.DataObjects
         ChannelGroupingStock = 110030,
         // Other
         Other = 1000000,
+        // Members that the business rules (010) name.
+        AgeViews,
+        AgeViewsWeekly,
+        ChannelGroupingViews,
+        ChannelGroupingViewsWeekly,
+        CityViews,
+        CityViewsWeekly,
+        DetailViewsDay,
+        GenderViews,
+        GenderViewsWeekly,
+        InterestInMarketViews,
+        InterestInMarketViewsWeekly,
+        InventoryGroup,
+        KeywordsSearchResultPage,
+        KeywordsSearchResultPageWeekly,
+        NonStockDetails,
+        ReferralViews,
+        ReferralViewsWeekly,
+        ReferralsDay,
+        RollingMake,
+        RollingMakeDaily,
+        RollingTransmission,
+        RollingVehicleCategory,
+        RollingVehicleCategoryDaily,
+        SalesPromotion,
+        SearchFilter,
+        SearchResultPage,
+        SearchResultPageWeekly,
+        SearchedCar,
+        SearchedCarWeekly,
+        TotalAllLocalPages,
+        TotalNonStockPages,
+        TotalStockPages
     }
 }

@@ -10,6 +10,11 @@ namespace Welvorio.Package.Core.DataObjects
         TelvaRex = 2000,
 
         Other = 100000,
+        // Members that the business rules (010) name.
+        All,
+        Auto,
+        ClientOnly,
+        ServerOnly
     }
 
 }

@@ -9,5 +9,10 @@ namespace Welvorio.Package.Core.DataObjects
         ActionedLastDays7 = 2000,
         ActionedLastDays30 = 3000,
         ActionedAnyDate = 4000,
+        // Members that the business rules (010) name.
+        AllDates,
+        Last30Days,
+        Last7Days,
+        Today
     }
 }

@@ -7,5 +7,7 @@ namespace Welvorio.Package.Core.DataObjects
     {
         SkipPastTasks = 0,
         CreatePastTasks = 1000,
+        // Members that the business rules (010) name.
+        NoGenerate
     }
 }

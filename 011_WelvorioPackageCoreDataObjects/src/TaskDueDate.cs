@@ -9,5 +9,10 @@ namespace Welvorio.Package.Core.DataObjects
         DueNextDays7 = 2000,
         DueNextDays30 = 3000,
         DueAnyDate = 4000,
+        // Members that the business rules (010) name.
+        AllDates,
+        Month,
+        Today,
+        Week
     }
 }

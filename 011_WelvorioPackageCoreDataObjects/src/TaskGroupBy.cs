@@ -8,5 +8,7 @@ namespace Welvorio.Package.Core.DataObjects
         None = 0,
         TaskType = 100,
         TaskName = 200,
+        // Members that the business rules (010) name.
+        Name
     }
 }

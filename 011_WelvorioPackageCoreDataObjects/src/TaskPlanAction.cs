@@ -17,5 +17,22 @@ namespace Welvorio.Package.Core.DataObjects
         MarketingError = (int)TaskType.MarketingError, // 59000
 
         ExecuteScript = (int)TaskType.ExecuteScript,     // 1000010
+        // Members that the business rules (010) name.
+        CustomTask1,
+        Email,
+        ImportVehicleArrival,
+        ImportVehicleCOFExpiry,
+        ImportVehiclePurchase,
+        ImportVehicleRegExpiry,
+        Notification,
+        Null,
+        RemoteNotification,
+        Report,
+        ServerEmail,
+        ServerExportSpec,
+        ServerNotification,
+        ServerPrint,
+        ServerSms,
+        WorkflowPath
     }
 }

@@ -18,5 +18,15 @@ namespace Welvorio.Package.Core.DataObjects
         VehiclePortArrivalDate = 200600,
         // Const: 800xx
         ConstSpecificDate = 800100,
+        // Members that the business rules (010) name.
+        One,
+        SaleConfirmedDelStartDate,
+        SaleTradeSaleDate,
+        VehicleImportCOFExpiryDate,
+        VehicleImportPurchaseDateCODDate,
+        VehicleImportRegExpiryDate,
+        VehicleImportVesselArrivalDate,
+        VehicleImportVesselDepartDate,
+        VehicleImportYardArrivalDate
     }
 }

@@ -9,5 +9,7 @@ namespace Welvorio.Package.Core.DataObjects
         On = 10,
         Before = 20,
         After = 30,
+        // Members that the business rules (010) name.
+        Due
     }
 }

@@ -22,5 +22,8 @@ namespace Welvorio.Package.Core.DataObjects
         Day4 = 4 * 86400,
         Week1 = 1 * 604800,
         Week2 = 2 * 604800,
+        // Members that the business rules (010) name.
+        SearchAll,
+        ThirtyMinutes
     }
 }

@@ -8,5 +8,14 @@ namespace Welvorio.Package.Core.DataObjects
         Pending = 1000,
         Completed = 2000,
         Cancelled = 3000,
+        // Members that the business rules (010) name.
+        Abandon,
+        Abstract,
+        Complete,
+        Due,
+        Executing,
+        NotDue,
+        Ready,
+        Scheduled
     }
 }

@@ -21,6 +21,24 @@ namespace Welvorio.Package.Core.DataObjects
         TelvaRexSendEmail = 70010,
 
         ExecuteScript = 1000010,
+        // Members that the business rules (010) name.
+        ClientTask,
+        Communal,
+        CreateSaleDealerAftercare,
+        CustomTask1,
+        Email,
+        ImportVehicleArrivalNotification,
+        ImportVehicleCOFExpiry,
+        ImportVehiclePurchaseNotification,
+        ImportVehicleRegExpiryReminder,
+        MarketingCreditCodeEmail,
+        MarketingCreditCodePrint,
+        MarketingCreditCodeSms,
+        PrintJob,
+        SaleTelvaRexSurvey,
+        ServerTaskPlan,
+        SynchronizeWorkshop,
+        VehicleWanted
     }
 
 }

@@ -7,6 +7,10 @@ namespace Welvorio.Package.Core.DataObjects
     {
         PlainText = 100,
         RichTextFormat = 200,
-        HtmlFormat = 300
+        HtmlFormat = 300,
+        // Members that the business rules (010) name.
+        HTML,
+        RTF,
+        Text
     }
 }

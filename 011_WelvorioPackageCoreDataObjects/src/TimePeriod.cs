@@ -10,5 +10,11 @@ namespace Welvorio.Package.Core.DataObjects
         Fortnight = 1014,
         Month = 1020,
         Year = 1030,
+        // Members that the business rules (010) name.
+        BiWeekly,
+        Hour,
+        Months,
+        None,
+        Yearly
     }
 }

@@ -11,5 +11,7 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle = 200,
         Sale = 300,
         Opportunity = Sale,
+        // Members that the business rules (010) name.
+        Application
     }
 }

@@ -9,6 +9,11 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicles = 1,
         VehicleAdvertSpend = 2,
         VehicleSales = 4,
+        // Members that the business rules (010) name.
+        CurrentSaleTuple,
+        CurrentStats,
+        Spend,
+        Vehicle
 
     }
 

@@ -7,6 +7,8 @@ namespace Welvorio.Package.Core.DataObjects
     {
         None = 0,
         VehicleAdverts = 1,
+        // Members that the business rules (010) name.
+        VehicleAdvert
 
     }
 

@@ -8,5 +8,7 @@ namespace Welvorio.Package.Core.DataObjects
         None = 0,
         Vehicle = 1000,
         Channel = 1100,
+        // Members that the business rules (010) name.
+        Service
     }
 }

@@ -12,6 +12,8 @@ namespace Welvorio.Package.Core.DataObjects
         Impressions = 1200,
         Clicks = 1300,
         Spend = 1400,
+        // Members that the business rules (010) name.
+        PostedOn
     }
 
 

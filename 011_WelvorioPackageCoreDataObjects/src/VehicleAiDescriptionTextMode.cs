@@ -10,5 +10,10 @@ namespace Welvorio.Package.Core.DataObjects
         ReplaceExisting = 20,
         InsertAtTop = 30,
         AppendToEnd = 40,
+        // Members that the business rules (010) name.
+        ConnectTextOnlyAndIgnoreExisting,
+        LeaveAsIsTextPresent,
+        LeaveAsIsTextPresentAddCompanyEssentialTextToEnd,
+        LeaveAsIsTextPresentAddCompanyEssentialTextToStart
     }
 }

@@ -27,6 +27,19 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleHistory = 256,
 
         Activities = 512,
+        // Members that the business rules (010) name.
+        CurrentUserSubscription = 1024,
+        DealStructure = 2048,
+        Expired = 4096,
+        FleetActivities = 8192,
+        FullHistory = 16384,
+        SaleCustomerPrimary = 32768,
+        SaleInformation = 65536,
+        Supplier = 131072,
+        VehicleImages = 262144,
+        VehiclePrimaryImage = 524288,
+        VehiclePurchaseOrder = 1048576,
+        VehicleSalesperson = 2097152
 
     }
 }

@@ -7,6 +7,10 @@ namespace Welvorio.Package.Core.DataObjects
     {
         Never = 0,
         WhenVehicleFirstAdded = 100,
-        Always = 200
+        Always = 200,
+        // Members that the business rules (010) name.
+        None,
+        OnInsert,
+        OnInsertAndUpdate
     }
 }

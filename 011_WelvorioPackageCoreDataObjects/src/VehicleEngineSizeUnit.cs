@@ -9,5 +9,7 @@ namespace Welvorio.Package.Core.DataObjects
         Litre = 20,
         CubicInches = 30,
         HorsePower = 40,
+        // Members that the business rules (010) name.
+        NotSpecified
     }
 }

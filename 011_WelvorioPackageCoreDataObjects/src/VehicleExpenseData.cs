@@ -9,5 +9,9 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicles = 1,
         SaleBasics = 2,
         Payments = 4,
+        // Members that the business rules (010) name.
+        Expired,
+        Payment,
+        Vehicle
     }
 }

@@ -8,5 +8,7 @@ namespace Welvorio.Package.Core.DataObjects
         None = 0,
         VehicleSupplier = 1010,
         SpecificParty = 2010,
+        // Members that the business rules (010) name.
+        Amount
     }
 }

@@ -27,7 +27,17 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleMakeModel = 470,
         VehicleMakeModelVariant = 480,
         VehicleEngineType = 490,
-        VehicleFuelType = 500
+        VehicleFuelType = 500,
+        // Members that the business rules (010) name.
+        Company,
+        EngineType,
+        FuelType,
+        Make,
+        MakeModel,
+        MakeModelVariant,
+        Status,
+        SupplierNameOrTrade,
+        VehicleAgeingCategory
     }
 
 }

@@ -11,5 +11,7 @@ namespace Welvorio.Package.Core.DataObjects
         Changed = 200,
         Processed = 300,
         Ignored = 400,
+        // Members that the business rules (010) name.
+        Electronically_Registered
     }
 }

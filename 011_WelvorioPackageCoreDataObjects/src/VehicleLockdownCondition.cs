@@ -9,5 +9,9 @@ namespace Welvorio.Package.Core.DataObjects
         WhenSold = 100,
         WhenSoldPlus30Days = 200,
         WhenSoldPlus90Days = 300,
+        // Members that the business rules (010) name.
+        Sold,
+        Sold30Days,
+        Sold90Days
     }
 }

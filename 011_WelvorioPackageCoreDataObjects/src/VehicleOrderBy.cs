@@ -21,6 +21,14 @@ namespace Welvorio.Package.Core.DataObjects
 		ModifiedDate	= 900,
 		OpportCount		= 1000,
 		EngineType		= 1100,
-		FuelType		= 1200
+		FuelType		= 1200,
+		// Members that the business rules (010) name.
+		AmendedDate,
+		Hotspot,
+		ListingVariant,
+		Make,
+		MakeModelVariant,
+		ManuModelVariant,
+		Model
 	}
 }

@@ -7,6 +7,8 @@ namespace Welvorio.Package.Core.DataObjects
 		/// interchangeable.
 		/// </summary>
 		NZNew		= 10,
-		ExOverseas	= 20
+		ExOverseas	= 20,
+		// Members that the business rules (010) name.
+		BrandNew
 	}
 }

@@ -16,6 +16,18 @@ namespace Welvorio.Package.Core.DataObjects
 		/// <summary>
 		/// Catch-all kept far above the real kinds so new kinds can be added below it.
 		/// </summary>
-		Other				= 1000000
+		Other				= 1000000,
+		// Members that the business rules (010) name.
+		ConsignmentIn,
+		Finance,
+		ImportCarDownloaded,
+		Normal,
+		OnBehalfConsignor,
+		OnBehalfPrincipal,
+		OnBehalfWithFee,
+		OnBehalfWithoutFee,
+		SpecialPurchase,
+		Standard,
+		Stock
 	}
 }

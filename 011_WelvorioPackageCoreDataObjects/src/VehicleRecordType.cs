@@ -10,6 +10,10 @@ namespace Welvorio.Package.Core.DataObjects
 		/// Zero is the default, so a vehicle is not a template unless set.
 		/// </summary>
 		None				= 0,
-		Template			= 10
+		Template			= 10,
+		// Members that the business rules (010) name.
+		Stock,
+		VehicleNormal,
+		VehicleTemplate
 	}
 }

@@ -13,6 +13,10 @@ namespace Welvorio.Package.Core.DataObjects
 		VehicleId		= 100,
 		StockNo			= 1000,
 		RegNo			= 2000,
-		VINChassis		= 3000
+		VINChassis		= 3000,
+		// Members that the business rules (010) name.
+		All,
+		Caption,
+		None
 	}
 }

@@ -8,6 +8,11 @@ namespace Welvorio.Package.Core.DataObjects
 		/// <summary>
 		/// Catch-all value shared with the other vehicle enums.
 		/// </summary>
-		Other		= 1000000
+		Other		= 1000000,
+		// Members that the business rules (010) name.
+		OTHER,
+		SEATMATERIAL_10,
+		SEATMATERIAL_20,
+		SEATMATERIAL_30
 	}
 }

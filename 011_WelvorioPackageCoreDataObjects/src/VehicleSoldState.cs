@@ -76,6 +76,10 @@ namespace Welvorio.Package.Core.DataObjects
 		/// no offset counterpart; Sold here is the filter value 30.
 		/// </summary>
 		Other           = 11000000,
+		// Members that the business rules (010) name.
+		InStock,
+		InStockOnly,
+		IncludeOnlyAvailableVehicles
 
 	}
 }

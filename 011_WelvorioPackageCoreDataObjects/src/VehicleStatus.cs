@@ -37,6 +37,12 @@ namespace Welvorio.Package.Core.DataObjects
 		Custom18        = 900018,
 		Custom19        = 900019,
 		Custom20        = 900020,
-		Other			= 1000000
+		Other			= 1000000,
+		// Members that the business rules (010) name.
+		Development,
+		HiddenStatus,
+		InStock,
+		PreSale,
+		SoldRetailed
 	}
 }

@@ -23,7 +23,9 @@ namespace Welvorio.Package.Core.DataObjects
 		/// Zero is the default, so an unset export mode exports on the purchase invoice.
 		/// </summary>
 		OnPurchaseInvoice		= 0,
-		OnSaleInvoice			= 100
+		OnSaleInvoice			= 100,
+		// Members that the business rules (010) name.
+		DebitCreditNotes
 	}
 
 	#endregion

@@ -14,7 +14,15 @@ namespace Welvorio.Package.Core.DataObjects
 		StockSales			= 840,
 		PartyVehicleSales	= 1410,
 		PartyVehiclePurchases = 1420,
-		NoVehicles			= 1000000
+		NoVehicles			= 1000000,
+		// Members that the business rules (010) name.
+		BuyingGroup,
+		Detailed,
+		LargeSpecialDescription,
+		Main,
+		Stock,
+		Suspended,
+		VehiclesAdded
 	}
 
 	#endregion

@@ -16,6 +16,9 @@ namespace Welvorio.Package.Core.DataObjects
 		/// <summary>
 		/// Source is a view constant.
 		/// </summary>
-		Constant = 1
+		Constant = 1,
+		// Members that the business rules (010) name.
+		ClassCode,
+		NavigationViewRecord
 	}
 }

@@ -13,6 +13,17 @@ namespace Welvorio.Package.Core.DataObjects
 		Quote			= 10,
 		OrderPending	= 20,
 		OrderConfirmed	= 30,
-		OrderCancelled	= 40
+		OrderCancelled	= 40,
+		// Members that the business rules (010) name.
+		Authorize,
+		Bind,
+		Cancel,
+		ConfigureProduct,
+		DealCancelProducts,
+		DealContractProducts,
+		DealCreateProducts,
+		DealQuoteProducts,
+		RequestAQuote,
+		Submit
 	}
 }

@@ -10,5 +10,13 @@ namespace Welvorio.Package.Core.DataObjects
 		Incomplete		= 200,
 		Pending			= 300,
 		Complete		= 400,
+		// Members that the business rules (010) name.
+		Added,
+		Changed,
+		Existing,
+		NotSet,
+		Open,
+		ProdQuote,
+		UnderReview
 	}
 }

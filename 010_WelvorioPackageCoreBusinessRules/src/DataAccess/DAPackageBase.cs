@@ -35,6 +35,7 @@ namespace Welvorio.Package.Core.DataAccess
 	public class DATelvaRex : DAPackageBase { public DATelvaRex(UserSessionContextBase u, IConnectionAdapter c, TimeZoneInfo t) : base(u, c, t) { } }
 	public class DAUpgrade : DAPackageBase { public DAUpgrade(UserSessionContextBase u, IConnectionAdapter c, TimeZoneInfo t) : base(u, c, t) { } }
 	public class DAWorkflow : DAPackageBase { public DAWorkflow(UserSessionContextBase u, IConnectionAdapter c, TimeZoneInfo t) : base(u, c, t) { } }
+	public class DATrade : DAPackageBase { public DATrade(UserSessionContextBase u, IConnectionAdapter c, TimeZoneInfo t) : base(u, c, t) { } }
 	public class DACompany : DAPackageBase { public DACompany(UserSessionContextBase u, IConnectionAdapter c, TimeZoneInfo t) : base(u, c, t) { } }
 	public class DAInterface : DAPackageBase { public DAInterface(UserSessionContextBase u, IConnectionAdapter c, TimeZoneInfo t) : base(u, c, t) { } }
 }

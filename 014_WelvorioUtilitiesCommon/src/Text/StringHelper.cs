@@ -42,5 +42,14 @@ namespace Welvorio.Utilities.Common.Text
 		{
 			return count.ToString(CultureInfo.CurrentCulture) + " " + unit + (count == 1 ? string.Empty : "s");
 		}
+
+		/// <summary>
+		/// The value in title case under the current culture; null stays null. Words that are all
+		/// upper case are left as they are.
+		/// </summary>
+		public static string ToTitleCase(string value)
+		{
+			return value == null ? null : CultureInfo.CurrentCulture.TextInfo.ToTitleCase(value);
+		}
 	}
 }

@@ -156,7 +156,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             Rectangle rTop = new Rectangle(x, y, w, h*4/10);
             // The brush rectangle is one pixel larger than the fill, so the filled area never
             // reaches the brush edge, where the tiled gradient starts again.
-            LinearGradientBrush bgTopBrush = new LinearGradientBrush (new Rectangle (rTop.X, rTop.Y, rTop.Width + 1, rTop.Height + 1), topBackColor1, topBackColor2, LinearGradientMode.Vertical);
+            LinearGradientBrush bgTopBrush = new LinearGradientBrush (new Rectangle (rTop.X, rTop.Y, rTop.Width + 1, rTop.Height + 1), topBackColor1, topBackColor2, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             pevent.Graphics.FillRectangle (bgTopBrush, rTop);
             bgTopBrush.Dispose();
 
@@ -165,7 +165,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // The bottom band starts one row above the top band's bottom, overlapping it by one
             // row, and takes the rest of the height. With y 1, top height 22 and h 57, it runs
             // from y 22 with height 35.
-            LinearGradientBrush bgBottomBrush = new LinearGradientBrush (new Rectangle (rBottom.X, rBottom.Y, rBottom.Width + 1, rBottom.Height + 1), bottomBackColor1, bottomBackColor2, LinearGradientMode.Vertical);
+            LinearGradientBrush bgBottomBrush = new LinearGradientBrush (new Rectangle (rBottom.X, rBottom.Y, rBottom.Width + 1, rBottom.Height + 1), bottomBackColor1, bottomBackColor2, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             pevent.Graphics.FillRectangle (bgBottomBrush, rBottom);
             bgBottomBrush.Dispose();
 

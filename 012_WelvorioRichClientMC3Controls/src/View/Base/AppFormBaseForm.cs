@@ -181,6 +181,94 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             return MessageBox.Show(this, text, title, buttons, icon);
         }
 
+        /// <summary>Hidden UI text number id; none is decoded, each is empty.</summary>
+        protected string GetUiText(int id)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>Asks the user to confirm deleting item (a record or a list of them).</summary>
+        public DialogResult ShowMessageDeleteConfirm(object item)
+        {
+            return ShowMessage(Text, "Delete " + DescribeItem(item) + "?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+
+        /// <summary>Asks the user to confirm removing item (a record or a list of them).</summary>
+        public DialogResult ShowMessageRemoveConfirm(object item)
+        {
+            return ShowMessage(Text, "Remove " + DescribeItem(item) + "?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+
+        private static string DescribeItem(object item)
+        {
+            var items = item as System.Collections.ICollection;
+            if (items != null)
+                return items.Count == 1 ? "the selected item" : items.Count + " selected items";
+            return item != null && !string.IsNullOrEmpty(item.ToString()) ? "'" + item + "'" : "the selected item";
+        }
+
+        /// <summary>Adds a menu heading with no command of its own.</summary>
+        protected ToolStripMenuItem AddMenuItem(ToolStripItemCollection items, string text)
+        {
+            var item = new ToolStripMenuItem(text);
+            items.Add(item);
+            return item;
+        }
+
+        /// <summary>Adds a menu item that raises CommandInvoked with command when clicked.</summary>
+        protected ToolStripMenuItem AddMenuItem(ToolStripItemCollection items, Image image, string text, Keys shortcutKeys, string command)
+        {
+            var item = new ToolStripMenuItem(text, image) { Name = command, ShortcutKeys = shortcutKeys };
+            item.Click += (sender, e) => OnCommandInvoked(this, new CommandEventArgs(command));
+            items.Add(item);
+            return item;
+        }
+
+        /// <summary>Adds a tool button (image, with text when given) that raises CommandInvoked with command.</summary>
+        protected ToolStripButton AddToolItem(ToolStripItemCollection items, Image image, string text, string toolTip, string command)
+        {
+            var item = new ToolStripButton(text, image) { Name = command, ToolTipText = toolTip };
+            item.DisplayStyle = string.IsNullOrEmpty(text) ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
+            item.Click += (sender, e) => OnCommandInvoked(this, new CommandEventArgs(command));
+            items.Add(item);
+            return item;
+        }
+
+        protected void SetMenuItemVisible(ToolStripItem item, bool visible)
+        {
+            if (item != null)
+                item.Available = visible;
+        }
+
+        protected void SetMenuItemVisible(ToolStripItemCollection items, string command, bool visible)
+        {
+            SetMenuItemVisible(MenuItems.Find(items, command), visible);
+        }
+
+        /// <summary>Enables or disables the item added for command; does nothing when there is none.</summary>
+        protected void SetMenuItemEnabled(ToolStripItemCollection items, string command, bool enabled)
+        {
+            ToolStripItem item = MenuItems.Find(items, command);
+            if (item != null)
+                item.Enabled = enabled;
+        }
+
+        protected ToolStripItem FindMenuItem(ToolStripItemCollection items, string command)
+        {
+            return MenuItems.Find(items, command);
+        }
+
+        protected ToolStripDropDownItem FindMenuItemByText(ToolStripItemCollection items, string text)
+        {
+            return MenuItems.FindByText(items, text);
+        }
+
+        /// <summary>Run after the items' visibility is set: shows separators only between shown items.</summary>
+        protected void ReviewToolStrip(ToolStrip toolStrip)
+        {
+            MenuItems.Review(toolStrip.Items);
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);

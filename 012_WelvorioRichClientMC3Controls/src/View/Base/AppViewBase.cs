@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Events;
@@ -159,6 +160,85 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             }
             RenderLoadingResults(this, new ObjectEventArgs(e.Result));
             SetNavigationMessage(this, new BooleanEventArgs(true));
+        }
+
+        /// <summary>Hidden UI text number id; none is decoded, each is empty.</summary>
+        protected string GetUiText(int id)
+        {
+            return string.Empty;
+        }
+
+        public DialogResult ShowMessage(string title, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(this, text, title, buttons, icon);
+        }
+
+        protected void SetMenuItemVisible(ToolStripItem item, bool visible)
+        {
+            if (item != null)
+                item.Available = visible;
+        }
+
+        /// <summary>Shows or hides the item added for command; does nothing when there is none.</summary>
+        protected void SetMenuItemVisible(ToolStripItemCollection items, string command, bool visible)
+        {
+            SetMenuItemVisible(MenuItems.Find(items, command), visible);
+        }
+
+        protected ToolStripItem FindMenuItem(ToolStripItemCollection items, string command)
+        {
+            return MenuItems.Find(items, command);
+        }
+
+        protected ToolStripDropDownItem FindMenuItemByText(ToolStripItemCollection items, string text)
+        {
+            return MenuItems.FindByText(items, text);
+        }
+
+        /// <summary>Run after the items' visibility is set: shows separators only between shown items.</summary>
+        protected void ReviewToolStrip(ToolStrip toolStrip)
+        {
+            MenuItems.Review(toolStrip.Items);
+        }
+
+        /// <summary>Stops the view repainting until ResumeDraw, while many rows change.</summary>
+        protected void SuspendDraw()
+        {
+            SendMessage(Handle, WM_SETREDRAW, IntPtr.Zero, IntPtr.Zero);
+        }
+
+        protected void ResumeDraw()
+        {
+            SendMessage(Handle, WM_SETREDRAW, new IntPtr(1), IntPtr.Zero);
+            Refresh();
+        }
+
+        private const int WM_SETREDRAW = 0x000B;
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+
+        /// <summary>
+        /// Restores saved inputs: each control under control (itself included) whose Name is a key
+        /// of fieldDictionary gets that value.
+        /// </summary>
+        protected void ApplyUserVariableField(DODictionary fieldDictionary, Control control)
+        {
+            if (fieldDictionary == null || control == null)
+                return;
+            string value = fieldDictionary.GetString(control.Name, null);
+            if (value != null)
+            {
+                if (control is AppTextBox)
+                    ((AppTextBox)control).Value = value;
+                else if (control is AppCheckBox)
+                    ((AppCheckBox)control).Value = bool.Parse(value);
+                else if (control is AppComboBox)
+                    ((AppComboBox)control).SelectedGuid = new Guid(value);
+                return;
+            }
+            foreach (Control child in control.Controls)
+                ApplyUserVariableField(fieldDictionary, child);
         }
 
         protected override void Dispose(bool disposing)

@@ -8,7 +8,6 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Resources;
-using Logger = Welvorio.Utilities.Common.Logger;
 using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.RichClient.MC3Controls.View.Tools

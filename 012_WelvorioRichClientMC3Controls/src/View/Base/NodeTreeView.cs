@@ -1,0 +1,7 @@
+namespace ImageResources
+{
+    /// <summary>Inner tree of AppTreeView.</summary>
+    internal class NodeTreeView : System.Windows.Forms.TreeView
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.Utilities.BusinessUtilities.Session;
+
+namespace Welvorio.RichClient.MC3Controls.View.Report
+{
+    /// <summary>
+    /// Base of the report parameter panels. The reports tab creates one per param set, fills it
+    /// with SetValues, applies the user's saved values with ApplyUserVariableField, and on search
+    /// collects GetValues into the report's arguments.
+    /// </summary>
+    public class ReportParamViewBase : AppViewBase
+    {
+        public ReportParamViewBase(ApplicationUserContext userContext, DOReportParamSet reportParamSet)
+        {
+            CurrentUserContext = userContext;
+        }
+
+        /// <summary>The report parameters the panel's inputs give; none by default.</summary>
+        public virtual DOBaseCollection GetValues()
+        {
+            return new DOBaseCollection();
+        }
+
+        public virtual void SetValues(DOReportParamSet reportParamSet)
+        {
+        }
+
+        /// <summary>Panels with saved inputs restore them from fieldDictionary; the rest keep their defaults.</summary>
+        public virtual void ApplyUserVariableField(DODictionary fieldDictionary)
+        {
+        }
+    }
+}
