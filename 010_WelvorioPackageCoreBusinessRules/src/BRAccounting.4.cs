@@ -233,7 +233,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // One id and one timestamp are taken per call so that every new item saved together
             // shares the same batch stamp.
             Guid batchId = Guid.NewGuid();
-            DateTime batchDateTime = DALibrary.GetCurrentDateTime();
+            DateTime batchDateTime = this.BREnvironment.GetCurrentDateTime();
 
             SaveAccExportItems(oldObjects, newObjects, batchId, batchDateTime);
         }
@@ -258,17 +258,17 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
             }
 
-            bool beganTransaction = DALibrary.BeginTransaction();
+            bool beganTransaction = this.DAAccounting.BeginTransaction();
             try
             {
                 // Old and new collections are saved in one transaction, so a failure in either
                 // rolls back both and the caught exception is rethrown unchanged.
-                DALibrary.Save(oldObjects, newObjects);
-                DALibrary.CommitTransaction(beganTransaction);
+                this.DAAccounting.Save(oldObjects, newObjects);
+                this.DAAccounting.CommitTransaction(beganTransaction);
             }
             catch
             {
-                DALibrary.RollbackTransaction(beganTransaction);
+                this.DAAccounting.RollbackTransaction(beganTransaction);
                 throw;
             }
         }
@@ -591,13 +591,13 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The default due date is tomorrow, so orders due up to and including today's end are
             // found.
-            DateTime dueDate = DALibrary.CurrentDateTime.Date.AddDays(1);
+            DateTime dueDate = this.DAAccounting.CurrentDateTime.Date.AddDays(1);
             return SearchSaleOrders(string.Empty, customerId, dueDate);
         }
 
         public DOBaseCollection SearchSaleOrders(string query, Guid customerId, DateTime dueDate)
         {
-            DOBaseCollection accSaleOrders =  DALibrary.ExecuteProcedureCollection(typeof(DOAccSaleOrderResult),
+            DOBaseCollection accSaleOrders =  this.DAAccounting.ExecuteProcedureCollection(typeof(DOAccSaleOrderResult),
                 DomainProcedure.AccSaleOrderSearch, new object[] {
                     CurrentUserSession.OwnerId,
                     query, customerId, dueDate });
@@ -625,7 +625,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             DOAccSaleInvoice saleInvoice = new DOAccSaleInvoice();
             // The invoice date drops the time part, and the due date starts equal to it.
-            saleInvoice.InvoiceDate = DALibrary.CurrentDateTime.Date;
+            saleInvoice.InvoiceDate = this.DAAccounting.CurrentDateTime.Date;
             saleInvoice.DueDate = saleInvoice.InvoiceDate;
 
             saleInvoice.CompanyId = CurrentUserSession.OwnerCompanyId;

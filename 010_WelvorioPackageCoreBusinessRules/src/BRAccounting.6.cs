@@ -25,7 +25,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			endOrderDate = endOrderDate.Date.AddDays(1);
 			actionedDate = actionedDate.Date;
 
-            DOBaseCollection col = DataAccess.ExecuteProcedureCollection(typeof(DOAccPurchaseOrderResult), StoredProcedureCalls.sp_SelectPurchaseOrders,
+            DOBaseCollection col = this.DAAccounting.ExecuteProcedureCollection(typeof(DOAccPurchaseOrderResult), StoredProcedureCalls.sp_SelectPurchaseOrders,
                 CurrentUserSession.OwnerId, purchaseOrderStatus, purchaseOrderInvoicedStatus, query, searchField,
 				vehicleId, supplierId, dealershipId, startOrderDate, endOrderDate, actionedDate, orderBy, orderByDesc, pageIdx, pageSize);
 
@@ -89,7 +89,7 @@ namespace Welvorio.Package.Core.BusinessRules
 							if (newObject.ActionedBy == Guid.Empty)
 							{
 								newObject.ActionedBy = CurrentUserSession.OwnerId;
-								newObject.ActionedDate = DataAccess.CurrentDateTime.Date;
+								newObject.ActionedDate = this.DAAccounting.CurrentDateTime.Date;
 							}
 
 							expense = this.BRVehicle.CreateVehicleExpense(newObject.Vehicle, newObject.ExpenseType);
@@ -144,7 +144,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// The expense, the vehicle status and the order are written in one transaction. Any
 			// failure rolls back all three.
-			bool started = DataAccess.BeginTransaction();
+			bool started = this.DAAccounting.BeginTransaction();
 			try
 			{
 				if (expense != null)
@@ -157,13 +157,13 @@ namespace Welvorio.Package.Core.BusinessRules
 					this.BRVehicle.SaveVehicle(null, vehicle);
 				}
 
-				DataAccess.Save(oldObject, newObject);
+				this.DAAccounting.Save(oldObject, newObject);
 
-				DataAccess.CommitTransaction(started);
+				this.DAAccounting.CommitTransaction(started);
 			}
 			catch
 			{
-				DataAccess.RollbackTransaction(started);
+				this.DAAccounting.RollbackTransaction(started);
 				throw;
 			}
 		}
@@ -210,7 +210,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			newOrder.OrderStatus = PurchaseOrderStatus.Approved;
 			newOrder.ActionedBy = CurrentUserSession.OwnerId;
-			newOrder.ActionedDate = DataAccess.CurrentDateTime.Date;
+			newOrder.ActionedDate = this.DAAccounting.CurrentDateTime.Date;
 			this.PopulatePurchaseOrder(newOrder);
 
 			this.SavePurchaseOrder(oldOrder, newOrder);
@@ -229,7 +229,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			newOrder.OrderStatus = PurchaseOrderStatus.Cancelled;
 			newOrder.ActionedBy = CurrentUserSession.OwnerId;
-			newOrder.ActionedDate = DataAccess.CurrentDateTime.Date;
+			newOrder.ActionedDate = this.DAAccounting.CurrentDateTime.Date;
 			this.PopulatePurchaseOrder(newOrder);
 
 			this.SavePurchaseOrder(oldOrder, newOrder);
@@ -257,7 +257,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOAccPurchaseInvoice CreatePurchaseInvoice(DOContactBase supplier)
 		{
 			DOAccPurchaseInvoice invoice = new DOAccPurchaseInvoice();
-			invoice.InvoiceDate = DataAccess.CurrentDateTime.Date;
+			invoice.InvoiceDate = this.DAAccounting.CurrentDateTime.Date;
 
 			this.PopulatePurchaseInvoiceSupplier(invoice, supplier);
 
@@ -346,12 +346,12 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOAccPurchaseInvoice SelectPurchaseInvoice(Guid id, bool recursive)
 		{
-			DOAccPurchaseInvoice invoice = (DOAccPurchaseInvoice)DataAccess.SelectById(typeof(DOAccPurchaseInvoice), id);
+			DOAccPurchaseInvoice invoice = (DOAccPurchaseInvoice)this.DAAccounting.SelectById(typeof(DOAccPurchaseInvoice), id);
 			if (invoice != null)
 			{
 				invoice.Supplier = this.BRDealership.SelectContactBase(invoice.SupplierId, false);
 
-				invoice.InvoiceItems.Add(DataAccess.SelectWhere(typeof(DOAccPurchaseInvoiceItem), $"{DOAccPurchaseInvoiceItem.FN_AccPurchaseInvoiceId} = {{0}}", invoice.Id));
+				invoice.InvoiceItems.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseInvoiceItem), $"{DOAccPurchaseInvoiceItem.FN_AccPurchaseInvoiceId} = {{0}}", invoice.Id));
 				this.PopulatePurchaseInvoiceItems(invoice.InvoiceItems);
 				this.CalculatePurchaseInvoiceTotal(invoice);
 			}
@@ -378,7 +378,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				Guid[] vehicleIds = invoiceItems.GetIds<DOAccPurchaseInvoiceItem>(p => p.VehicleId);
 				// All vehicles are loaded in a single query rather than one per line, and each
 				// line is then matched by id.
-				DOBaseCollection vehicles = DataAccess.SelectWhere(typeof(DOVehicle), $"{DOVehicleBase.FN_Id} {{0}}", vehicleIds);
+				DOBaseCollection vehicles = this.DAAccounting.SelectWhere(typeof(DOVehicle), $"{DOVehicleBase.FN_Id} {{0}}", vehicleIds);
 
 				foreach (DOAccPurchaseInvoiceItem invoiceItem in invoiceItems)
 				{
@@ -424,15 +424,15 @@ namespace Welvorio.Package.Core.BusinessRules
 			switch (purchaseCompletedDateEnum)
 			{
 				case TaskCompletedDate.Today:
-					startDate = DataAccess.CurrentDateTime.Date;
+					startDate = this.DAAccounting.CurrentDateTime.Date;
 					endDate = DateTime.Today.AddDays(1);
 					break;
 				case TaskCompletedDate.Last7Days:
-					startDate = DataAccess.CurrentDateTime.Date.AddDays(-7);
+					startDate = this.DAAccounting.CurrentDateTime.Date.AddDays(-7);
 					endDate = DateTime.Today.AddDays(1);
 					break;
 				case TaskCompletedDate.Last30Days:
-					startDate = DataAccess.CurrentDateTime.Date.AddDays(-30);
+					startDate = this.DAAccounting.CurrentDateTime.Date.AddDays(-30);
 					endDate = DateTime.Today.AddDays(1);
 					break;
 				case TaskCompletedDate.AllDates:
@@ -447,7 +447,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			startInvoiceDate = startInvoiceDate.Date;
 			endInvoiceDate = endInvoiceDate.Date.AddDays(1);
 
-            DOBaseCollection col = DataAccess.ExecuteProcedureCollection(typeof(DOAccPurchaseInvoiceResult), StoredProcedureCalls.sp_SelectPurchaseInvoices, 
+            DOBaseCollection col = this.DAAccounting.ExecuteProcedureCollection(typeof(DOAccPurchaseInvoiceResult), StoredProcedureCalls.sp_SelectPurchaseInvoices, 
 				CurrentUserSession.OwnerId, query, supplierId, startInvoiceDate, endInvoiceDate);
 			return col;
 		}
@@ -569,24 +569,24 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
             }
 
-			bool started = DataAccess.BeginTransaction();
+			bool started = this.DAAccounting.BeginTransaction();
 			try
 			{
-				DataAccess.Save(oldObject, newObject);
+				this.DAAccounting.Save(oldObject, newObject);
 				// The header is saved before its items, which reference it by
 				// AccPurchaseInvoiceId.
-				DataAccess.Save(oldObject?.InvoiceItems, newObject.InvoiceItems);
+				this.DAAccounting.Save(oldObject?.InvoiceItems, newObject.InvoiceItems);
 
 				if (vehicleExps != null && vehicleExps.Count > 0)
 				{
 					this.BRVehicle.SaveVehicleExpenses(null, vehicleExps);
 				}
 
-				DataAccess.CommitTransaction(started);
+				this.DAAccounting.CommitTransaction(started);
 			}
 			catch
 			{
-				DataAccess.RollbackTransaction(started);
+				this.DAAccounting.RollbackTransaction(started);
 				throw;
 			}
 		}
@@ -628,18 +628,18 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public void DeletePurchaseInvoice(DOAccPurchaseInvoice invoice)
 		{
-			bool started = DataAccess.BeginTransaction();
+			bool started = this.DAAccounting.BeginTransaction();
 			try
 			{
 				// The items are deleted before the header that they reference.
-				DataAccess.Delete(invoice.InvoiceItems);
-				DataAccess.Delete(invoice);
+				this.DAAccounting.Delete(invoice.InvoiceItems);
+				this.DAAccounting.Delete(invoice);
 
-				DataAccess.CommitTransaction(started);
+				this.DAAccounting.CommitTransaction(started);
 			}
 			catch
 			{
-				DataAccess.RollbackTransaction(started);
+				this.DAAccounting.RollbackTransaction(started);
 				throw;
 			}
 		}
@@ -649,7 +649,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOStatementParam CreateStatementParam()
 		{
-			DateTime today = DataAccess.CurrentDateTime;
+			DateTime today = this.DAAccounting.CurrentDateTime;
 
 			DOStatementParam statementParam = new DOStatementParam();
 			statementParam.StatementDate = today;

@@ -516,7 +516,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 dealerzoneLookup.Name = Newtonsoft.Json.JsonConvert.SerializeObject(result);
 
                 //Cache it
-                DealerzoneCache.SetObject(cacheKey, dealerzoneLookup, GetDataAccess().CurrentDateTime);
+                DealerzoneCache.SetObject(cacheKey, dealerzoneLookup, this.DAObject.CurrentDateTime);
             }
 
             // Each call deserialises a fresh copy, so callers can change the result without
@@ -565,7 +565,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
 
                 //Cache it
-                DealerzoneCache.SetCollection(cacheKey, result, GetDataAccess().CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
             }
 
             return result;
@@ -606,7 +606,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
 
                 //Cache it
-                DealerzoneCache.SetCollection(cacheKey, result, GetDataAccess().CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
             }
 
             return result;
@@ -649,7 +649,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
 
                 //Cache it
-                DealerzoneCache.SetCollection(cacheKey, result, GetDataAccess().CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
             }
 
             return result;
@@ -671,7 +671,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 result = GetLookups(productOrderLookups.ParkingTypes, true);
 
                 //Cache it
-                DealerzoneCache.SetCollection(cacheKey, result, GetDataAccess().CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
             }
 
             return result;
@@ -693,7 +693,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 result = GetLookups(productOrderLookups.VehicleIntendedUseTypes, true);
 
                 //Cache it
-                DealerzoneCache.SetCollection(cacheKey, result, GetDataAccess().CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
             }
 
             return result;
@@ -715,7 +715,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 result = GetLookups(productOrderLookups.IncidentNumberLast12Months, true);
 
                 //Cache it
-                DealerzoneCache.SetCollection(cacheKey, result, GetDataAccess().CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
             }
 
             return result;
@@ -737,7 +737,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 result = GetLookups(productOrderLookups.IncidentNumberLast5Years, true);
 
                 //Cache it
-                DealerzoneCache.SetCollection(cacheKey, result, GetDataAccess().CurrentDateTime);
+                DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
             }
 
             return result;

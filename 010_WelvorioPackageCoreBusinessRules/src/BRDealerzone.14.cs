@@ -144,7 +144,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			, string ProductCode, string ProductName, string ProductVariant, bool isDorsaFen, bool RequiresUnderwriting, bool SupportsInsPolicyBatch, decimal ClaimLimit, ProductFlags productFlags)
 		{
 
-			DOConfigGeneral configGeneral = Data.SelectConfigGeneral();
+			DOConfigGeneral configGeneral = this.BREObject.SelectConfigGeneral();
 
 			// A tax figure of 0 here means "not given" and becomes the base rate, so a true zero
 			// rate cannot get through this overload.
@@ -206,17 +206,17 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Matches the supplier by exact, case-sensitive name, so a name that differs only in
 			// case or spacing creates a second supplier.
-			DOContactBase defaultSupplier = Data.SelectSuppliers(SalesStatus.SupplierChoice, Guid.Empty, false).GetFirstItem<DOContactBase>((DOContactBase s2) =>
+			DOContactBase defaultSupplier = this.BRCObject.SelectSuppliers(SalesStatus.SupplierChoice, Guid.Empty, false).GetFirstItem<DOContactBase>((DOContactBase s2) =>
 			 {
 				 string name = s2.Name;
 				 return name == supplierName;
 			 });
 			if (defaultSupplier == null)
 			{
-				defaultSupplier = Data.CreateCompany(ContactType.Supplier);
+				defaultSupplier = this.BRCObject.CreateCompany(ContactType.Supplier);
 				defaultSupplier.SalesStatus = SalesStatus.SupplierChoice;
 				defaultSupplier.Name = supplierName;
-				Data.SaveContactBase(null, defaultSupplier);
+				this.BRCObject.SaveContactBase(null, defaultSupplier);
 			}
 
 			ProductRefEnum productRef = ProductRefEnum.None;
@@ -325,7 +325,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 			else
 			{
-				product.PurTaxAmount = Data.CalculateTax(product.PurTaxStatusEnum, product.PurAmount, PurTaxRate, product.PurTaxAmount);
+				product.PurTaxAmount = this.BREObject.CalculateTax(product.PurTaxStatusEnum, product.PurAmount, PurTaxRate, product.PurTaxAmount);
 			}
 
 			decimal SaleTaxRate = SaleTaxAmount;
@@ -346,7 +346,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				// Sale tax uses the base rate, not the blended SaleTaxRate, while purchase tax
 				// above uses PurTaxRate.
-				product.SaleTaxAmount = Data.CalculateTax(product.SaleTaxStatusEnum, product.SaleAmount, configGeneral.BaseTaxRate, product.SaleTaxAmount);
+				product.SaleTaxAmount = this.BREObject.CalculateTax(product.SaleTaxStatusEnum, product.SaleAmount, configGeneral.BaseTaxRate, product.SaleTaxAmount);
 			}
 
 			product.SaleComTaxStatusEnum = SaleComTaxStatus;
@@ -360,7 +360,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 			else
 			{
-				product.SaleComTaxAmount = Data.CalculateTax(product.SaleComTaxStatusEnum, product.SaleComAmount, configGeneral.BaseTaxRate, product.SaleComTaxAmount);
+				product.SaleComTaxAmount = this.BREObject.CalculateTax(product.SaleComTaxStatusEnum, product.SaleComAmount, configGeneral.BaseTaxRate, product.SaleComTaxAmount);
 			}
 
 			product.PeriodCount = PeriodCount;
@@ -418,11 +418,11 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					if (newPurTaxStatus != TaxStatusEnum.Inclusive)
 					{
-						decimal newPurTaxAmount = Data.CalculateTax(newPurTaxStatus, newPurAmount, newPurTaxRate, 0m, 4);
+						decimal newPurTaxAmount = this.BREObject.CalculateTax(newPurTaxStatus, newPurAmount, newPurTaxRate, 0m, 4);
 						decimal newAmount;
 						decimal newTax;
 
-						Data.CalculateCurrencyTax(newPurTaxStatus, newPurAmount, newPurTaxAmount, TaxStatusEnum.Inclusive, out newAmount, out newTax);
+						this.BREObject.CalculateCurrencyTax(newPurTaxStatus, newPurAmount, newPurTaxAmount, TaxStatusEnum.Inclusive, out newAmount, out newTax);
 
 						newPurTaxStatus = TaxStatusEnum.Inclusive;
 						newPurAmount = newAmount;
@@ -484,12 +484,12 @@ namespace Welvorio.Package.Core.BusinessRules
 			decimal amount1b;
 			decimal tax1b;
 
-			Data.CalculateCurrencyTax(priceTaxStatus, priceAmount, amount, TaxStatusEnum.Exclusive, out amount1b, out tax1b);
+			this.BREObject.CalculateCurrencyTax(priceTaxStatus, priceAmount, amount, TaxStatusEnum.Exclusive, out amount1b, out tax1b);
 
 			decimal amount2b;
 			decimal tax2b;
 
-			Data.CalculateCurrencyTax(priceTaxStatus2, priceAmount2, amount2, TaxStatusEnum.Exclusive, out amount2b, out tax2b);
+			this.BREObject.CalculateCurrencyTax(priceTaxStatus2, priceAmount2, amount2, TaxStatusEnum.Exclusive, out amount2b, out tax2b);
 
 			// Returns total tax divided by the total ex-tax amount, for example (15 + 15) / (100 +
 			// 100) = 0.15. A zero sum of the two price amounts returns 0 instead of dividing.

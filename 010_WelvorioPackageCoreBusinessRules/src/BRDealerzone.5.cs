@@ -34,7 +34,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOLookupExternal vehicleModel = null;
             DOLookupExternal vehicleFuelType = null;
 
-            var vehicleModels = DAApp().SelectLookupExternalCollection(vehicleClass, LookupExternalCollection.VehicleModelCentracs, Guid.Empty, false)
+            var vehicleModels = this.BREObject.SelectLookupExternalCollection(vehicleClass, LookupExternalCollection.VehicleModelCentracs, Guid.Empty, false)
                 .GetItems<DOLookupExternal>(lookupExternal => lookupExternal.ParentId == Guid.Empty);
             // Descriptions that contain the placeholder brand token or a door count (2D, 3D, 4D,
             // 5D) go through word-by-word matching first. All others are matched as a whole string
@@ -76,11 +76,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         // after the make is the first one tried as the model.
                         if (vehicleMake != null && vehicleModel == null)
                         {
-                            vehicleModel = DAApp().SelectLookupExternal(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, hint);
+                            vehicleModel = this.BREObject.SelectLookupExternal(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, hint);
                         }
                         if (vehicleMake == null)
                         {
-                            vehicleMake = DAApp().SelectLookupExternal(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, hint);
+                            vehicleMake = this.BREObject.SelectLookupExternal(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, hint);
                         }
                     }
                 }
@@ -91,7 +91,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // excluded.
                     if (vehicleMake.Code != 30.ToString() && vehicleModel == null)
                     {
-                        var unknownFordVehicleModels = DAApp().SelectLookupExternalCollection(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, Guid.Empty, false)
+                        var unknownFordVehicleModels = this.BREObject.SelectLookupExternalCollection(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, Guid.Empty, false)
                             .GetItems<DOLookupExternal>(lookupExternal => lookupExternal.DisplayIndex == Convert.ToInt32(VehicleMake.Ford).ToString());
                         vehicleModel = unknownFordVehicleModels.GetFirstItem<DOLookupExternal>(s => s.Description.Contains("RWDSP Pick-up 2WD")); //Ranger
                     }
@@ -102,7 +102,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // VehicleFuelType.
             if (vehicleMake == null)
             {
-                vehicleMake = DAApp().SelectLookupExternal(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, vehicleBody);
+                vehicleMake = this.BREObject.SelectLookupExternal(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, vehicleBody);
                 if (vehicleMake != null)
                 {
                     // Convert.ToInt32 throws if the matched Code is not numeric. Codes with no
@@ -357,7 +357,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public string GetStorageContainerToken()
         {
-            var configContainer = DAApp().SelectConfigContainer();
+            var configContainer = this.BREObject.SelectConfigContainer();
             // Only the main storage token is gated on StorageEnable. The marketing, signature and
             // public tokens are created regardless.
             if (!configContainer.ConfigGeneral.StorageEnable) throw new ValidationException("Storage Account is not enabled");
@@ -367,37 +367,37 @@ namespace Welvorio.Package.Core.BusinessRules
             if (string.IsNullOrEmpty(configContainer.ConfigGeneral.StorageToken))
             {
                 configContainer.ConfigGeneral.StorageToken = DealerzoneClient().CreateStorageAccount();
-                DAApp().SaveConfigContainer(null, configContainer, false);
+                this.BREObject.SaveConfigContainer(null, configContainer, false);
             }
             return configContainer.ConfigGeneral.StorageToken;
         }
         public string GetStorageContainerTokenMarketing()
         {
-            var configContainer = DAApp().SelectConfigContainer();
+            var configContainer = this.BREObject.SelectConfigContainer();
             if (string.IsNullOrEmpty(configContainer.ConfigGeneral.StorageTokenMarketing))
             {
                 configContainer.ConfigGeneral.StorageTokenMarketing = DealerzoneClient().CreateStorageAccountMarketing();
-                DAApp().SaveConfigContainer(null, configContainer, false);
+                this.BREObject.SaveConfigContainer(null, configContainer, false);
             }
             return configContainer.ConfigGeneral.StorageTokenMarketing;
         }
         public string GetStorageContainerTokenSignature()
         {
-            var configContainer = DAApp().SelectConfigContainer();
+            var configContainer = this.BREObject.SelectConfigContainer();
             if (string.IsNullOrEmpty(configContainer.ConfigGeneral.StorageTokenSignature))
             {
                 configContainer.ConfigGeneral.StorageTokenSignature = DealerzoneClient().CreateStorageAccountSignature();
-                DAApp().SaveConfigContainer(null, configContainer, false);
+                this.BREObject.SaveConfigContainer(null, configContainer, false);
             }
             return configContainer.ConfigGeneral.StorageTokenSignature;
         }
         public string GetStorageContainerTokenPublic()
         {
-            var configContainer = DAApp().SelectConfigContainer();
+            var configContainer = this.BREObject.SelectConfigContainer();
             if (string.IsNullOrEmpty(configContainer.ConfigGeneral.StorageTokenPublic))
             {
                 configContainer.ConfigGeneral.StorageTokenPublic = DealerzoneClient().CreateStorageAccountPublic();
-                DAApp().SaveConfigContainer(null, configContainer, false);
+                this.BREObject.SaveConfigContainer(null, configContainer, false);
             }
             return configContainer.ConfigGeneral.StorageTokenPublic;
         }

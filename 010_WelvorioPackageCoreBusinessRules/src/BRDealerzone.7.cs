@@ -90,7 +90,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         else if (workflowAction == WorkflowAction.Cancel)
                         {
                             productOrder.CancellationReason = saleProduct.CancellationReason;
-                            productOrder.CancelledDate = BusinessRuleService.GetCurrentDateTime();
+                            productOrder.CancelledDate = this.BREObject.GetCurrentDateTime();
                             productOrders.Add(productOrder);
                         }
                         else
@@ -121,7 +121,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         else if (workflowAction == WorkflowAction.Cancel)
                         {
                             productOrder.CancellationReason = saleProduct.CancellationReason;
-                            productOrder.CancelledDate = BusinessRuleService.GetCurrentDateTime();
+                            productOrder.CancelledDate = this.BREObject.GetCurrentDateTime();
                             productOrders.Add(productOrder);
                         }
                         else
@@ -155,7 +155,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         else if (workflowAction == WorkflowAction.Cancel)
                         {
                             productOrder.CancellationReason = saleProduct.CancellationReason;
-                            productOrder.CancelledDate = BusinessRuleService.GetCurrentDateTime();
+                            productOrder.CancelledDate = this.BREObject.GetCurrentDateTime();
                             productOrders.Add(productOrder);
                         }
                         else
@@ -188,7 +188,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         else if (workflowAction == WorkflowAction.Cancel)
                         {
                             productOrder.CancellationReason = saleProduct.CancellationReason;
-                            productOrder.CancelledDate = BusinessRuleService.GetCurrentDateTime();
+                            productOrder.CancelledDate = this.BREObject.GetCurrentDateTime();
                             productOrders.Add(productOrder);
                         }
                         else
@@ -201,7 +201,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // productOrder may still be null if CreateProductOrder failed.
                     // GetProductOrderDescription then returns an empty string.
-                    BusinessRuleService.SaveSystemEvent(SystemEventType.EventError,
+                    this.BREObject.SaveSystemEvent(SystemEventType.EventError,
                                                         SystemEventCategory.DataAccessService,
                                                         sale.SaleNo.ToString(),
                                                         string.Format(Strings.SystemEventError, sale.SaleNo),
@@ -227,7 +227,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // This status event is saved before the provider batch call, so it records the
                 // attempt even when the call later fails.
-                BusinessRuleService.SaveSystemEvent(SystemEventType.EventStatus,
+                this.BREObject.SaveSystemEvent(SystemEventType.EventStatus,
                                                     SystemEventCategory.DataAccessService,
                                                     sale.SaleNo.ToString(),
                                                     string.Format(Strings.SystemEventStatus, sale.SaleNo),
@@ -292,7 +292,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             catch (Exception ex)
             {
-                BusinessRuleService.SaveSystemEvent(SystemEventType.EventError,
+                this.BREObject.SaveSystemEvent(SystemEventType.EventError,
                                                     SystemEventCategory.DataAccessService,
                                                     sale.SaleNo.ToString(),
                                                     string.Format(Strings.SystemEventError, sale.SaleNo),
@@ -316,7 +316,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOCloudDocument document = DocumentService.DownloadDocument(sharePointDirectory, documentName);
             if (document != null)
             {
-                string removeDocumentName = string.Format(Strings.SaleInsuranceSpecification, BusinessRuleService.GetCurrentDateTime(), documentName);
+                string removeDocumentName = string.Format(Strings.SaleInsuranceSpecification, this.BREObject.GetCurrentDateTime(), documentName);
                 string removeDocumentDescription = document.FileDesc;
                 // FileDesc is used without a null check, so a document with no description throws
                 // here.
@@ -358,7 +358,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                             mviSaleProduct.SaleComAmount = productOrderPolicyConfirmResult.MviPricing.Retail - productOrderPolicyConfirmResult.MviPricing.Wholesale;
                             mviSaleProduct.SaleComTaxStatusEnum = TaxStatusEnum.IncExcl;
-                            mviSaleProduct.SaleComTaxAmount = BusinessRuleService.CalculateTax(mviSaleProduct.SaleComTaxStatusEnum, mviSaleProduct.SaleComAmount, mviSaleProduct.SaleComTaxRate, mviSaleProduct.SaleComTaxAmount);
+                            mviSaleProduct.SaleComTaxAmount = this.BREObject.CalculateTax(mviSaleProduct.SaleComTaxStatusEnum, mviSaleProduct.SaleComAmount, mviSaleProduct.SaleComTaxRate, mviSaleProduct.SaleComTaxAmount);
                         }
                         else
                         {
@@ -369,7 +369,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             {
                                 mviSaleProduct.PurAmount = productOrderPolicyConfirmResult.MviPricing.Wholesale;
                                 mviSaleProduct.PurTaxStatusEnum = TaxStatusEnum.IncExcl;
-                                mviSaleProduct.PurTaxAmount = BusinessRuleService.CalculateTax(mviSaleProduct.PurTaxStatusEnum, mviSaleProduct.PurAmount, mviSaleProduct.PurTaxRate, mviSaleProduct.PurTaxAmount);
+                                mviSaleProduct.PurTaxAmount = this.BREObject.CalculateTax(mviSaleProduct.PurTaxStatusEnum, mviSaleProduct.PurAmount, mviSaleProduct.PurTaxRate, mviSaleProduct.PurTaxAmount);
                             }
                         }
                     }

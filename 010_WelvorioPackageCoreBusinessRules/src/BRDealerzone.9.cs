@@ -244,7 +244,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
             }
 
-            var doConfigGeneral = GetCommonService().SelectConfigGeneral();
+            var doConfigGeneral = this.BREObject.SelectConfigGeneral();
 
             BRSale serviceSale = GetSaleService();
             // The summary must be calculated before SummaryRepaymentMonth is read in the
@@ -259,7 +259,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             if (doSale.SaleFinance.FinTermPeriod == null)
             {
-                doSale.SaleFinance.FinTermPeriod = GetCommonService().SelectLookupInternal(doSale.SaleFinance.FinTermPeriodId);
+                doSale.SaleFinance.FinTermPeriod = this.BREObject.SelectLookupInternal(doSale.SaleFinance.FinTermPeriodId);
             }
             if (doSale.SaleFinance.FinCompany != null)
             {
@@ -283,7 +283,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // The term is converted to months because the balance is the monthly instalment
                 // times the month count. For example, 3 years becomes 36 months; at 250.00 a month
                 // that gives 9000.00.
-                decimal countMonth = GetCommonService().ConvertTimePeriod(doProductOrder.FinanceTermCount, unit, TimePeriod.Month);
+                decimal countMonth = this.BREObject.ConvertTimePeriod(doProductOrder.FinanceTermCount, unit, TimePeriod.Month);
                 // A positive instalment on the quote takes precedence over the sale summary. The
                 // summary value is rounded to cents, away from zero: 123.455 becomes 123.46.
                 if (doSpQuote != null && doSpQuote.FinInstallment > 0)
@@ -322,19 +322,19 @@ namespace Welvorio.Package.Core.BusinessRules
                 doProductOrder.VehicleChassisNo = doLeadVehicle.ChassisNo;
                 doProductOrder.VehicleBodyStyle = doLeadVehicle.BodyStyleCaption;
                 doProductOrder.VehicleOdometerReading = doLeadVehicle.OdoReading;
-                doProductOrder.VehicleOdometerReadingUnit = ConvertAbpVehicleOdometerUnitToDZReflectionProcess((VehicleOdometerUnit)GetCommonService().SelectLookupInternalEnum(doLeadVehicle.OdoUnitId));
-                doProductOrder.VehicleEngineType = ConvertAbpVehicleEngineTypeToDZReflectionProcess((VehicleEngineType)GetCommonService().SelectLookupExternalEnum(doLeadVehicle.EngineType1Id));
-                doProductOrder.VehicleFuelType1 = ConvertAbpVehicleFuelTypeToDZReflectionProcess((VehicleFuelType)GetCommonService().SelectLookupExternalEnum(doLeadVehicle.FuelType1Id));
-                doProductOrder.VehicleFuelType2 = ConvertAbpVehicleFuelTypeToDZReflectionProcess((VehicleFuelType)GetCommonService().SelectLookupExternalEnum(doLeadVehicle.FuelType2Id));
-                doProductOrder.VehicleTransmissionType = ConvertAbpVehicleTransmissionTypeToDZReflectionProcess((VehicleTransmissionType)GetCommonService().SelectLookupExternalEnum(doLeadVehicle.TransmissionId));
+                doProductOrder.VehicleOdometerReadingUnit = ConvertAbpVehicleOdometerUnitToDZReflectionProcess((VehicleOdometerUnit)this.BREObject.SelectLookupInternalEnum(doLeadVehicle.OdoUnitId));
+                doProductOrder.VehicleEngineType = ConvertAbpVehicleEngineTypeToDZReflectionProcess((VehicleEngineType)this.BREObject.SelectLookupExternalEnum(doLeadVehicle.EngineType1Id));
+                doProductOrder.VehicleFuelType1 = ConvertAbpVehicleFuelTypeToDZReflectionProcess((VehicleFuelType)this.BREObject.SelectLookupExternalEnum(doLeadVehicle.FuelType1Id));
+                doProductOrder.VehicleFuelType2 = ConvertAbpVehicleFuelTypeToDZReflectionProcess((VehicleFuelType)this.BREObject.SelectLookupExternalEnum(doLeadVehicle.FuelType2Id));
+                doProductOrder.VehicleTransmissionType = ConvertAbpVehicleTransmissionTypeToDZReflectionProcess((VehicleTransmissionType)this.BREObject.SelectLookupExternalEnum(doLeadVehicle.TransmissionId));
                 doProductOrder.VehicleEngineSize = doLeadVehicle.EngineSize;
-                doProductOrder.VehicleEngineSizeUnit = ConvertAbpVehicleEngineSizeUnitToDZReflectionProcess((VehicleEngineSizeUnit)GetCommonService().SelectLookupInternalEnum(doLeadVehicle.EngineSizeUnitId));
+                doProductOrder.VehicleEngineSizeUnit = ConvertAbpVehicleEngineSizeUnitToDZReflectionProcess((VehicleEngineSizeUnit)this.BREObject.SelectLookupInternalEnum(doLeadVehicle.EngineSizeUnitId));
                 doProductOrder.VehicleEngineConfiguration = ConvertNativeVehicleEngineConfigurationToDZReflectionProcess(doLeadVehicle);
-                doProductOrder.VehicleDriveSystem = ConvertAbpVehicleDriveSystemToDZReflectionProcess((VehicleDriveSystem)GetCommonService().SelectLookupExternalEnum(doLeadVehicle.DriveSystemId));
+                doProductOrder.VehicleDriveSystem = ConvertAbpVehicleDriveSystemToDZReflectionProcess((VehicleDriveSystem)this.BREObject.SelectLookupExternalEnum(doLeadVehicle.DriveSystemId));
                 doProductOrder.VehicleTurbo = ConvertLookupToVehicleTurboReflectionProcess(doLeadVehicle);
                 doProductOrder.VehicleOriginType = ConvertLookupToVehicleOriginTypeReflectionProcess(doLeadVehicle);
                 doProductOrder.VehicleClass = ConvertAbpVehicleClassToDZReflectionProcess(doLeadVehicle.VehicleClass);
-                doProductOrder.VehicleColorExterior1 = GetCommonService().SelectLookupExternalCaption(doLeadVehicle.ExtColor1Id);
+                doProductOrder.VehicleColorExterior1 = this.BREObject.SelectLookupExternalCaption(doLeadVehicle.ExtColor1Id);
 
                 doProductOrder.VehicleHasModifications = ConvertBoolToNullableBoolReflectionProcess(doLeadVehicle.InsuranceFlagsHasModifications);
                 doProductOrder.ModificationsValue = doLeadVehicle.ModifiedValue;
@@ -354,7 +354,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     decimal taxAmount = 0;
                     // The sale price is converted to its tax-exclusive net amount. The casts to
                     // int drop the cents, so 19999.99 is sent as 19999.
-                    GetCommonService().CalculateCurrencyTax(doSaleVehicle.SalePriceTaxStatusEnum, doSaleVehicle.SalePriceAmount
+                    this.BREObject.CalculateCurrencyTax(doSaleVehicle.SalePriceTaxStatusEnum, doSaleVehicle.SalePriceAmount
                             , doSaleVehicle.SalePriceTaxAmount, TaxStatusEnum.Exclusive
                             , out netAmount, out taxAmount);
                     doProductOrder.SumInsured = (int)netAmount;
@@ -395,7 +395,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 decimal taxAmount = 0;
                 // The premium is always sent tax-exclusive, whatever the tax status stored on the
                 // quote, and PremiumTaxStatus is set to match.
-                GetCommonService().CalculateCurrencyTax(doSpQuote.SaleTaxStatusEnum, doSpQuote.SaleAmount
+                this.BREObject.CalculateCurrencyTax(doSpQuote.SaleTaxStatusEnum, doSpQuote.SaleAmount
                         , doSpQuote.SaleTaxAmount, TaxStatusEnum.Exclusive
                         , out netAmount, out taxAmount);
                 doProductOrder.Premium = netAmount;
@@ -559,7 +559,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             doProductOrder.DirectDebit.CustomerPhysicalAddressLine1 = doSpQuote.MviFields.PaymentCustomerPostalAddressLine1;
                             doProductOrder.DirectDebit.CustomerPhysicalAddressSuburb = doSpQuote.MviFields.PaymentCustomerPostalAddressSuburb;
                             doProductOrder.DirectDebit.CustomerPhysicalAddressPostCode = doSpQuote.MviFields.PaymentCustomerPostalAddressPostCode;
-                            var doCity = GetCommonService().SelectLookupExternal(doSpQuote.MviFields.PaymentCustomerPostalAddressCityId);
+                            var doCity = this.BREObject.SelectLookupExternal(doSpQuote.MviFields.PaymentCustomerPostalAddressCityId);
                             if (doCity != null)
                             {
                                 doProductOrder.DirectDebit.CustomerPhysicalAddressCity = doCity.Name;
@@ -601,7 +601,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             else if (productOrderStatus == ProductOrderStatus.Quote)
             {
-                doProductOrder.ProductStartDate = GetCommonService().GetCurrentDateTime();
+                doProductOrder.ProductStartDate = this.BREObject.GetCurrentDateTime();
             }
             else
             {

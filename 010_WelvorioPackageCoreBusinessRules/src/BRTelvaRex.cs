@@ -1292,7 +1292,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 case VehicleDriveSystem.RWD: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexVehicleDriveSystem.RWD;
                 case VehicleDriveSystem.AWD:  return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexVehicleDriveSystem.AWD;
                 case VehicleDriveSystem.FourWD:  return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexVehicleDriveSystem.FourWD;
-                case VehicleDriveSystem.OTHER: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexVehicleDriveSystem.Other;
+                case VehicleDriveSystem.Other: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexVehicleDriveSystem.Other;
                 default: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexVehicleDriveSystem.Other;
             }
         }

@@ -616,12 +616,12 @@ public partial class BRTrade : BRBase
 
             // Expenses are populated and the summary recalculated before the list is built, so the
             // purchase cost amounts reflect current expenses without tax.
-            VehicleService.PopulateVehicleExpenses(vehicle, false);
-            var vehicleSupplier = VehicleService.SelectVehicleSupplier(vehicle);
+            this.VehicleRules().PopulateVehicleExpenses(vehicle, false);
+            var vehicleSupplier = this.VehicleRules().SelectVehicleSupplier(vehicle);
             var company = ContactRules.SelectContactBase(vehicle.CompanyId, false);
             var config = BaseRules.SelectConfigGeneral();
 
-            VehicleService.CalculateSummary(vehicle, config.BaseCurrency, TaxStatusEnum.BaseNoTax);
+            this.VehicleRules().CalculateSummary(vehicle, config.BaseCurrency, TaxStatusEnum.BaseNoTax);
 
             // This check runs after the summary is calculated, so the service calls above still
             // run on a vehicle with empty ids.

@@ -18,7 +18,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public void SaveSale(DOSale oldObject, DOSale newObject)
         {
             // The read-only check and both event scripts depend on this configuration.
-            var config = ConfigDABroker.SelectConfigContainer();
+            var config = this.GeneralRules().SelectConfigContainer();
             ConfigDABroker.IsSystemReadOnly();
 
             // The before-save script runs ahead of validation, so it can still change the

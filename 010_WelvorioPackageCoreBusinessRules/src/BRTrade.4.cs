@@ -114,7 +114,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 // The sale vehicle row is saved after the vehicle. This also happens for
                 // non-special-purchase types.
-                DataAccess().Save(oldObject, newObject);
+                DataAccess.Save(oldObject, newObject);
             }
             else if (oldObject != null && oldObject.PersistenceStatus != ObjectPersistenceStatus.New && newObject == null)
             {
@@ -137,7 +137,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 // The row is deleted before the vehicle is changed. Any exception afterwards
                 // relies on the caller's transaction to undo the delete.
-                DataAccess().Delete(oldObject);
+                DataAccess.Delete(oldObject);
 
                 if (newSale.RecordType == SaleRecordType.Normal)
                 {
@@ -231,7 +231,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // directly, so rows that are already saved on other sales are counted.
                     if (newObject.SaleVehicleType == SaleVehicleType.Purchase)
                     {
-                        DOSaleVehicle checkSaleVehicle = (DOSaleVehicle)DataAccess().SelectWhereSingleObject(typeof(DOSaleVehicle), "VehicleId = {0} AND SaleVehicleType = {1}", newObject.VehicleId, SaleVehicleType.Purchase);
+                        DOSaleVehicle checkSaleVehicle = (DOSaleVehicle)DataAccess.SelectWhereSingleObject(typeof(DOSaleVehicle), "VehicleId = {0} AND SaleVehicleType = {1}", newObject.VehicleId, SaleVehicleType.Purchase);
 
                         if (checkSaleVehicle != null)
                         {
@@ -344,7 +344,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                 }
 
-                DataAccess().Save(null, newObject);
+                DataAccess.Save(null, newObject);
             }
         }
 
@@ -359,17 +359,17 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 // BeginTransaction reports whether a new transaction was started. Commit and
                 // rollback are given that flag, so that an outer transaction keeps control.
-                bool newTranscation = DataAccess().BeginTransaction();
+                bool newTranscation = DataAccess.BeginTransaction();
 
                 try
                 {
-                    DataAccess().Save(oldObjects, newObjects);
+                    DataAccess.Save(oldObjects, newObjects);
 
-                    DataAccess().CommitTransaction(newTranscation);
+                    DataAccess.CommitTransaction(newTranscation);
                 }
                 catch
                 {
-                    DataAccess().RollbackTransaction(newTranscation);
+                    DataAccess.RollbackTransaction(newTranscation);
                     // Rethrow keeps the original exception after the rollback.
                     throw;
                 }

@@ -23,10 +23,10 @@ public partial class BRTrade : GarveRo.Core.BusinessRules.BRBase
 	/// </summary>
 	private DOOpportunity CreateOpportunity(Guid customerId)
 	{
-		var config = Config.SelectConfigContainer();
+		var config = this.GeneralRules().SelectConfigContainer();
 
 		var opport = new DOOpportunity();
-		opport.OpportNo = Config.GetCounterNextOpportunityNo();
+		opport.OpportNo = this.GeneralRules().GetCounterNextOpportunityNo();
 		opport.CustomerId = customerId;
 		opport.OpenDate = DA.CurrentDateTime.Date;
 		opport.Probability = OpportunityProbabilityEnum.Wow;
@@ -109,7 +109,7 @@ public partial class BRTrade : GarveRo.Core.BusinessRules.BRBase
 		{
 			if (oppActivityResult.VehicleId != Guid.Empty)
 			{ 
-				oppActivityResult.Vehicle = Vehicle.SelectVehicle(oppActivityResult.VehicleId, false);
+				oppActivityResult.Vehicle = this.VehicleRules().SelectVehicle(oppActivityResult.VehicleId, false);
 				if (oppActivityResult.Vehicle != null)
 				{
 					// A stock number is appended only if the name does not already contain its
@@ -133,7 +133,7 @@ public partial class BRTrade : GarveRo.Core.BusinessRules.BRBase
 		// loaded only for a found opportunity when recursive is set.
 		if (opport != null & recursive)
 		{
-			opport.Customer = Contact.SelectContactBase(opport.CustomerId, false);
+			opport.Customer = this.ContactRules.SelectContactBase(opport.CustomerId, false);
 		}
 
 		return opport;
@@ -306,19 +306,19 @@ ORDER BY OPPORT.OPENED DESC";
 	#region SetRelatedObjects
 	private void SetRelatedObjects(DOOpportunity o)
 	{
-		o.OpportOrigin = Config.SelectLookupInternal(LookupInternalCollection.OpportOrigin, (int)o.OriginEnum);
-		o.ReferralMethod = Config.SelectLookupExternal(o.ReferralMethodId);
-		o.ClosedReason = Config.SelectLookupExternal(o.ClosedReasonId);
-		o.SalesPerson = Contact.SelectUser(o.SalesPersonId);
-		o.NextAct = Config.SelectLookupExternal(o.NextActId);
+		o.OpportOrigin = this.GeneralRules().SelectLookupInternal(LookupInternalCollection.OpportOrigin, (int)o.OriginEnum);
+		o.ReferralMethod = this.GeneralRules().SelectLookupExternal(o.ReferralMethodId);
+		o.ClosedReason = this.GeneralRules().SelectLookupExternal(o.ClosedReasonId);
+		o.SalesPerson = this.ContactRules.SelectUser(o.SalesPersonId);
+		o.NextAct = this.GeneralRules().SelectLookupExternal(o.NextActId);
 
 		// Last-vehicle lookups exist only on search results, not on plain opportunities.
 		var r = o as DOOpportunityResult;
 		if (r != null)
 		{
-			r.LastVehicleManufacturer = Config.SelectLookupExternal(r.LastVehicleManuId);
-			r.LastVehicleModel = Config.SelectLookupExternal(r.LastVehicleModelId);
-			r.LastVehicleVariant = Config.SelectLookupExternal(r.LastVehicleVariantId);
+			r.LastVehicleManufacturer = this.GeneralRules().SelectLookupExternal(r.LastVehicleManuId);
+			r.LastVehicleModel = this.GeneralRules().SelectLookupExternal(r.LastVehicleModelId);
+			r.LastVehicleVariant = this.GeneralRules().SelectLookupExternal(r.LastVehicleVariantId);
 		}
 	}
 	#endregion
@@ -353,7 +353,7 @@ ORDER BY OPPORT.OPENED DESC";
 	#region SaveOpportunity
 	public void SaveOpportunity(DOOpportunity oldObject, DOOpportunity newObject)
 	{
-		var config = Config.SelectConfigContainer();
+		var config = this.GeneralRules().SelectConfigContainer();
 
 		// Called before any change is made.
 		Config.IsSystemReadOnly();
@@ -377,7 +377,7 @@ ORDER BY OPPORT.OPENED DESC";
 			newObject.OrigSalesPersonId = newObject.SalesPersonId;
 		}
 
-		var closedReasonLookup = Config.SelectLookupExternal(newObject.ClosedReasonId);
+		var closedReasonLookup = this.GeneralRules().SelectLookupExternal(newObject.ClosedReasonId);
 		// ClosedReasonId is kept only when its lookup belongs to the collection that matches the
 		// new status. A reason id that resolves to no lookup is left unchanged.
 		if (newObject.StatusEnum == OpportunityStatus.Open)
@@ -531,11 +531,11 @@ ORDER BY OPPORT.OPENED DESC";
 						vehicleIds[i] = ((DOOpportunityActivity)oppActivityColl[i]).VehicleId;
 					}
 					var vehicleColl = DA.SelectWhere(typeof(DOVehicle), "ID IN ?", vehicleIds);
-					Vehicle.PopulateVehicles(vehicleColl, false);
+					this.VehicleRules().PopulateVehicles(vehicleColl, false);
 					//
 					foreach (DOOpportunityActivity o in oppActivityColl)
 					{
-						o.SalesPerson = (DOContactBase)Contact.SelectUser(o.SalesPersonId);
+						o.SalesPerson = (DOContactBase)this.ContactRules.SelectUser(o.SalesPersonId);
 						o.Vehicle = (DOVehicle)vehicleColl.Get(o.VehicleId);
 					}
 				}
@@ -552,11 +552,11 @@ ORDER BY OPPORT.OPENED DESC";
 						vehicleIds.Add(((DOOpportunityActivityFinanceCalc)oppActivityCalcColl[i]).Vehicle2Id);
 					}
 					var vehicleColl = DA.SelectWhere(typeof(DOVehicle), "ID IN ?", vehicleIds.ToArray());
-					Vehicle.PopulateVehicles(vehicleColl, false);
+					this.VehicleRules().PopulateVehicles(vehicleColl, false);
 					//
 					foreach (DOOpportunityActivityFinanceCalc o in oppActivityCalcColl)
 					{
-						o.SalesPerson = Contact.SelectUser(o.SalesPersonId);
+						o.SalesPerson = this.ContactRules.SelectUser(o.SalesPersonId);
 						o.Vehicle1 = (DOVehicle)vehicleColl.Get(o.Vehicle1Id);
 						o.Vehicle2 = (DOVehicle)vehicleColl.Get(o.Vehicle2Id);
 					}
@@ -572,7 +572,7 @@ ORDER BY OPPORT.OPENED DESC";
 					//
 					foreach (DOSale o in saleColl)
 					{
-						o.SalesPerson = Contact.SelectUser(o.SalesPersonId);
+						o.SalesPerson = this.ContactRules.SelectUser(o.SalesPersonId);
 					}
 				}
 			}
@@ -585,11 +585,11 @@ ORDER BY OPPORT.OPENED DESC";
 	{
 		// Builds an unsaved activity for the current user and company, numbered from the activity
 		// counter.
-		var config = Config.SelectConfigContainer();
+		var config = this.GeneralRules().SelectConfigContainer();
 
 		var opportActivity = new DOOpportunityActivity();
 		opportActivity.ActivityType = opportActivityType;
-		opportActivity.ActivityNo = Config.GetCounterNextActivityNo();
+		opportActivity.ActivityNo = this.GeneralRules().GetCounterNextActivityNo();
 		opportActivity.CompanyId = CurrentUserSession.OwnerCompanyId;
 		opportActivity.SalesPersonId = CurrentUserSession.OwnerId;
 		opportActivity.StartDate = DA.CurrentDateTime;
@@ -611,7 +611,7 @@ ORDER BY OPPORT.OPENED DESC";
 			// passed.
 			if (vehicle is DOVehicleResult)
 			{
-				opportActivity.Vehicle = Vehicle.SelectVehicle(vehicle.VehicleId, true);
+				opportActivity.Vehicle = this.VehicleRules().SelectVehicle(vehicle.VehicleId, true);
 			}
 			else
 			{
@@ -649,7 +649,7 @@ ORDER BY OPPORT.OPENED DESC";
 		var customer = opportunity.Customer;
 		if (customer == null && opportunity.CustomerId != Guid.Empty)
 		{
-			customer = Contact.SelectContactBase(opportunity.CustomerId, false);
+			customer = this.ContactRules.SelectContactBase(opportunity.CustomerId, false);
 		}
 
 		var lastOppActivity = SelectOpportunityActivityLastSetting(opportunity.OpportId);
@@ -659,7 +659,7 @@ ORDER BY OPPORT.OPENED DESC";
 			vehicle = lastOppActivity.Vehicle;
 			if (vehicle == null && lastOppActivity.VehicleId != Guid.Empty)
 			{
-				vehicle = Vehicle.SelectVehicle(lastOppActivity.VehicleId, false);
+				vehicle = this.VehicleRules().SelectVehicle(lastOppActivity.VehicleId, false);
 			}
 		}
 

@@ -3,6 +3,7 @@ using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
 using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.Package.Core.BusinessRules
 {
@@ -111,6 +112,48 @@ namespace Welvorio.Package.Core.BusinessRules
 				this.vehicleRules.OperatingMode = this.OperatingMode;
 			}
 			return this.vehicleRules;
+		}
+
+		#endregion
+	
+
+		#region Sales and products
+
+		public DOSale SelectSale(Guid id, bool recursive)
+		{
+			return this.SelectSale(id, recursive, false);
+		}
+
+		/// <summary>
+		/// Null when no sale has this id; with recursive, its related records are loaded by PopulateSale.
+		/// </summary>
+		public DOSale SelectSale(Guid id, bool recursive, bool bypassProductCache)
+		{
+			DOSale sale = (DOSale)this.DataAccess.SelectById(typeof(DOSale), id);
+			if (sale != null && recursive)
+				this.PopulateSale(sale, bypassProductCache);
+			return sale;
+		}
+
+		public DOSale SelectSale(int saleNo, bool recursive)
+		{
+			DOSale sale = (DOSale)this.DataAccess.SelectWhereSingleObject(typeof(DOSale), DOSale.FilterSaleNo, saleNo);
+			if (sale != null && recursive)
+				this.PopulateSale(sale);
+			return sale;
+		}
+
+		/// <summary>
+		/// The vehicle's line of that type on a sale record (not a quote or other record type); null when none.
+		/// </summary>
+		public DOSaleVehicle SelectSaleVehicle(DOVehicle vehicle, SaleVehicleType saleVehicleType)
+		{
+			return (DOSaleVehicle)this.DataAccess.SelectWhereSingleObject(typeof(DOSaleVehicle), DOSaleVehicle.FilterVehicleSaleType, vehicle.Id, (int)saleVehicleType);
+		}
+
+		public DOProduct SelectProduct(Guid id)
+		{
+			return (DOProduct)this.DataAccess.SelectById(typeof(DOProduct), id);
 		}
 
 		#endregion

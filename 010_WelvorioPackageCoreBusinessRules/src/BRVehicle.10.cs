@@ -104,7 +104,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// external caption.
 				if (int.TryParse(manu.Code, out memberId))
 				{
-					var manuInt = this.GetPackageDataAccessor().SelectLookupInternal(Package.Core.DataObjects.LookupInternalCollection.Manufacturer, memberId);
+					var manuInt = this.BREnvironment.SelectLookupInternal(Package.Core.DataObjects.LookupInternalCollection.Manufacturer, memberId);
 					if (manuInt != null)
 					{
 						manuText = manuInt.Caption;
@@ -205,7 +205,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// The name is first matched exactly, ignoring case, against the internal body style
 			// lookups. Only when nothing matches do the substring tests below apply.
-			GarveRo.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleBodyStyle, Guid.Empty, false);
+			GarveRo.Core.DataObjects.DOBaseCollection col = this.BREnvironment.SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleBodyStyle, Guid.Empty, false);
 			// GetFirstItem returns the first lookup whose name matches, ignoring case. With
 			// duplicate names, the earlier entry in the collection wins.
 			Package.Core.DataObjects.DOLookupInternal write = col.GetFirstItem<Package.Core.DataObjects.DOLookupInternal>(delegate (Package.Core.DataObjects.DOLookupInternal lookup) { return lookup.Name.Equals(bodyStyleName, StringComparison.InvariantCultureIgnoreCase); });
@@ -306,7 +306,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Engine types have no keyword fallback. Only an exact, case-insensitive name match
 			// against the internal lookups gives a value other than None.
-			GarveRo.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleEngineType, Guid.Empty, false);
+			GarveRo.Core.DataObjects.DOBaseCollection col = this.BREnvironment.SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleEngineType, Guid.Empty, false);
 			Package.Core.DataObjects.DOLookupInternal write = col.GetFirstItem<Package.Core.DataObjects.DOLookupInternal>(delegate (Package.Core.DataObjects.DOLookupInternal lookup) { return lookup.Name.Equals(engineTypeName, StringComparison.InvariantCultureIgnoreCase); });
 			if (write != null)
 			{
@@ -380,7 +380,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			Package.Core.DataObjects.VehicleFuelType result = Package.Core.DataObjects.VehicleFuelType.None;
 
-			GarveRo.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleFuelType, Guid.Empty, false);
+			GarveRo.Core.DataObjects.DOBaseCollection col = this.BREnvironment.SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleFuelType, Guid.Empty, false);
 			Package.Core.DataObjects.DOLookupInternal write = col.GetFirstItem<Package.Core.DataObjects.DOLookupInternal>(delegate (Package.Core.DataObjects.DOLookupInternal lookup) { return lookup.Name.Equals(fuelTypeName, StringComparison.InvariantCultureIgnoreCase); });
 			if (write != null)
 			{
@@ -460,7 +460,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			Package.Core.DataObjects.VehicleTransmissionType result = Package.Core.DataObjects.VehicleTransmissionType.None;
 
-			GarveRo.Core.DataObjects.DOBaseCollection col = this.GetPackageDataAccessor().SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleTransmission, Guid.Empty, false);
+			GarveRo.Core.DataObjects.DOBaseCollection col = this.BREnvironment.SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleTransmission, Guid.Empty, false);
 			Package.Core.DataObjects.DOLookupInternal write = col.GetFirstItem<Package.Core.DataObjects.DOLookupInternal>(delegate (Package.Core.DataObjects.DOLookupInternal lookup) { return lookup.Name.Equals(transmissionTypeName, StringComparison.InvariantCultureIgnoreCase); });
 			if (write != null)
 			{
@@ -501,7 +501,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			vehicleAdvertContainer.Vehicle = vehicle;
 
 			// Load all the exiting Adverts for the vehicle.
-			vehicleAdvertContainer.VehicleAdverts = this.GetDataAccessor().SelectWhere(typeof(DataObjects.DOVehicleAdvert), "[VehicleAdverts].[Vehicle] = @Vehicle", vehicle.Id);
+			vehicleAdvertContainer.VehicleAdverts = this.DAVehicle.SelectWhere(typeof(DataObjects.DOVehicleAdvert), "[VehicleAdverts].[Vehicle] = @Vehicle", vehicle.Id);
 
 			// Check we need to create any vehicle adverts?
 			if (create == true)
@@ -523,7 +523,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				}
 
 				// Populate the current performance stats for the vehicle adverts.
-				DateTime currentDateTime = this.GetDataAccessor().CurrentDateTime;
+				DateTime currentDateTime = this.DAVehicle.CurrentDateTime;
 				// The stats window covers the whole current calendar month, from the 1st to the
 				// last day. DaysInMonth handles short months and leap years: in February 2024 the
 				// window ends on the 29th, and in April it ends on the 30th. Both ends fall at
@@ -546,7 +546,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// The dealership is found through the vehicle's company. Every channel depends on it,
 			// so a vehicle without one fails before any advert is built.
-			DataObjects.DOContactExtDealership dealerShip = (DataObjects.DOContactExtDealership)this.GetDataAccessor().SelectWhereSingleObject(typeof(DataObjects.DOContactExtDealership), "[Dealerships].[Company] = @Company", vehicle.CompanyId);
+			DataObjects.DOContactExtDealership dealerShip = (DataObjects.DOContactExtDealership)this.DAVehicle.SelectWhereSingleObject(typeof(DataObjects.DOContactExtDealership), "[Dealerships].[Company] = @Company", vehicle.CompanyId);
 			if (dealerShip == null)
 			{
 				// The vehicle caption is included in the message to identify which vehicle failed.
@@ -618,7 +618,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			vehicleAdvert.AdvertChannelType = DataObjects.AdvertChannelType.Google;
 			// The dealership's Google settings set the requested status. The advert is new, so its
 			// CurrentStatus is whatever a new DOVehicleAdvert starts with.
-			vehicleAdvert.RequestedStatus = CalculateAdvertRequestedStatus(vehicle, dealership.GoogAdvertPublishVehicleMode, dealership.GoogAdvertAgedStockType, dealership.GoogUserRequestStatus, vehicleAdvert, this.GetPackageDataAccessor().GetCurrentDateTime(), true);
+			vehicleAdvert.RequestedStatus = CalculateAdvertRequestedStatus(vehicle, dealership.GoogAdvertPublishVehicleMode, dealership.GoogAdvertAgedStockType, dealership.GoogUserRequestStatus, vehicleAdvert, this.BREnvironment.GetCurrentDateTime(), true);
 			vehicleAdvert.MonthlyBudget = dealership.GoogMonthBudget;
 			vehicleAdvert.CostPerClickAmount = dealership.GoogCPCAmount;
 
@@ -679,7 +679,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			vehicleAdvert.AdvertChannelType = DataObjects.AdvertChannelType.Facebook;
 			// Same calculation as the Google advert, using the dealership's Facebook publish mode,
 			// aged stock threshold and request status.
-			vehicleAdvert.RequestedStatus = CalculateAdvertRequestedStatus(vehicle, dealership.FBAdvertPublishVehicleMode, dealership.FBAdvertAgedStockType, dealership.FBUserRequestStatus, vehicleAdvert, this.GetPackageDataAccessor().GetCurrentDateTime(), true);
+			vehicleAdvert.RequestedStatus = CalculateAdvertRequestedStatus(vehicle, dealership.FBAdvertPublishVehicleMode, dealership.FBAdvertAgedStockType, dealership.FBUserRequestStatus, vehicleAdvert, this.BREnvironment.GetCurrentDateTime(), true);
 			vehicleAdvert.MonthlyBudget = dealership.FBMonthBudget;
 			vehicleAdvert.CostPerClickAmount = dealership.FBCPCAmount;
 

@@ -111,7 +111,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public void SaveVehicleAdvertContainer(DOVehicleAdvertContainer oldObject, DOVehicleAdvertContainer newObject)
         {
-            DateTime dbdatetime = (DateTime)this.Database.CurrentDateTime;            
+            DateTime dbdatetime = (DateTime)this.DAVehicle.CurrentDateTime;            
 
             // With no old container supplied for an existing record, the stored one is reloaded so
             // the change flags below compare against persisted values. New containers keep a null
@@ -252,7 +252,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // Every advert and the audit event are written in one transaction. Any exception rolls
             // all of them back and is rethrown to the caller unchanged.
-            var transactionId = this.Database.BeginTransaction();
+            var transactionId = this.DAVehicle.BeginTransaction();
 
             try
             {
@@ -277,11 +277,11 @@ namespace Welvorio.Package.Core.BusinessRules
                     this.SystemEvent.SaveSystemEvent(null, systemEvent);
                 }
 
-                this.Database.CommitTransaction(transactionId);
+                this.DAVehicle.CommitTransaction(transactionId);
             }
             catch
             {
-                this.Database.RollbackTransaction(transactionId);
+                this.DAVehicle.RollbackTransaction(transactionId);
                 throw;
             }
         }
@@ -293,7 +293,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public void SaveVehicleAdvert(DOVehicleAdvert oldObject, DOVehicleAdvert newObject)
         {
-            DateTime dbdatetime = (DateTime)this.Database.CurrentDateTime;
+            DateTime dbdatetime = (DateTime)this.DAVehicle.CurrentDateTime;
 
             if (newObject.PersistenceStatus == ObjectPersistenceStatus.NewObject)
             {
@@ -314,7 +314,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // Arguments are positional and must stay in the procedure's parameter order. The
                 // same procedure serves both insert and update.
-                this.Database.ExecuteProcedure("dbo.spVehicleAdvertUpd",
+                this.DAVehicle.ExecuteProcedure("dbo.spVehicleAdvertUpd",
                 new object[] {
                     newObject.VehicleAdvertId,
                     newObject.VehicleId,

@@ -157,7 +157,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>Returns the vehicle attachment.</returns>
         public DOVehicleAttachment SelectVehicleAttachment(Guid vehicleAttachmentId)
         {
-            DOVehicleAttachment vehicleAttachment = (DOVehicleAttachment)Persistence.SelectById(typeof(DOVehicleAttachment), vehicleAttachmentId);
+            DOVehicleAttachment vehicleAttachment = (DOVehicleAttachment)this.DAVehicle.SelectById(typeof(DOVehicleAttachment), vehicleAttachmentId);
             return vehicleAttachment;
         }
 
@@ -168,7 +168,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>Returns a data object collection of vehicle attachments.</returns>
         public DOBaseCollection SelectVehicleAttachments(Guid vehicleId)
         {
-            return Persistence.SelectWhere(typeof(DOVehicleAttachment), "VehicleId = @VehicleId order by AddedDateTime DESC", vehicleId);
+            return this.DAVehicle.SelectWhere(typeof(DOVehicleAttachment), "VehicleId = @VehicleId order by AddedDateTime DESC", vehicleId);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The record is looked up again here by its ID before the image is loaded, so an
             // unknown ID returns null instead of raising the ValidationException.
-            DOVehicleAttachment vehicleAttachment = (DOVehicleAttachment)Persistence.SelectWhereSingleObject(typeof(DOVehicleAttachment), "VehicleAttachmentId = @VehicleAttachmentId", vehicleAttachmentId);
+            DOVehicleAttachment vehicleAttachment = (DOVehicleAttachment)this.DAVehicle.SelectWhereSingleObject(typeof(DOVehicleAttachment), "VehicleAttachmentId = @VehicleAttachmentId", vehicleAttachmentId);
             if (vehicleAttachment != null)
             {
                 return SelectVehicleImage(vehicleAttachment.Id);
@@ -390,7 +390,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // All adverts are loaded in a single query and then split up per vehicle in
                 // memory, so there is no query for each vehicle.
-                var vehicleAdverts = Persistence.SelectWhere(typeof(DOVehicleAdvert), "VehicleId IN (@VehicleId)", vehicles.Ids);
+                var vehicleAdverts = this.DAVehicle.SelectWhere(typeof(DOVehicleAdvert), "VehicleId IN (@VehicleId)", vehicles.Ids);
 
                 foreach (DOVehicle vehicle in vehicles)
                 {
@@ -422,7 +422,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 // Every container is saved in one transaction. If any save fails, all of them are
                 // rolled back and the exception is rethrown.
-                var transaction = Persistence.BeginTransaction();
+                var transaction = this.DAVehicle.BeginTransaction();
 
                 try
                 {
@@ -431,11 +431,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         SaveVehicleAdvertContainer(null, item);
                     }
 
-                    Persistence.CommitTransaction(transaction);
+                    this.DAVehicle.CommitTransaction(transaction);
                 }
                 catch
                 {
-                    Persistence.RollbackTransaction(transaction);
+                    this.DAVehicle.RollbackTransaction(transaction);
                     throw;
                 }
             }
@@ -583,7 +583,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // An empty ID array returns an empty collection and runs no query.
             if (vehicleIds.Length != 0)
             {
-                result.Add(Persistence.SelectWhere(typeof(DOVehicleAdvert), "AdvertChannelType = @AdvertChannelType AND VehicleId IN (@VehicleId)", advertChannelType, vehicleIds));
+                result.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleAdvert), "AdvertChannelType = @AdvertChannelType AND VehicleId IN (@VehicleId)", advertChannelType, vehicleIds));
             }
 
             return result;
@@ -597,7 +597,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOBaseCollection SelectVehicleAdvertTrans(DOVehicleAdvert vehicleAdvert)
         {
             // Newest changes come first.
-            return Persistence.SelectWhere(typeof(DOVehicleAdvertTran), "VehicleAdvertId = @VehicleAdvertId ORDER BY ModifiedDateTime DESC", vehicleAdvert.VehicleAdvertId);
+            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), "VehicleAdvertId = @VehicleAdvertId ORDER BY ModifiedDateTime DESC", vehicleAdvert.VehicleAdvertId);
         }
 
         /// <summary>
@@ -611,7 +611,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // The end date is made exclusive by moving it to the start of the following day, so a
             // whole calendar day is covered whatever its time part. For example, 3 to 5 March
             // queries from 3 March 00:00 up to but not including 6 March 00:00.
-            return Persistence.SelectWhere(typeof(DOVehicleAdvertTran), "EntryDateTime >= @EntryDateTimeFrom AND EntryDateTime < @EntryDateTimeTo ORDER BY EntryDateTime DESC", startDate.Date, endDate.Date.AddDays(1));
+            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), "EntryDateTime >= @EntryDateTimeFrom AND EntryDateTime < @EntryDateTimeTo ORDER BY EntryDateTime DESC", startDate.Date, endDate.Date.AddDays(1));
         }
 
         /// <summary>
@@ -626,7 +626,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Same day window as the overload above: the start is cut to midnight and the end
             // becomes midnight of the day after endDate, so transactions late on the last day are
             // still included.
-            return Persistence.SelectWhere(typeof(DOVehicleAdvertTran), "EntryDateTime >= @EntryDateTimeFrom AND EntryDateTime < @EntryDateTimeTo AND AdvertChannelType IN (@AdvertChannelType) ORDER BY EntryDateTime DESC", startDate.Date, endDate.Date.AddDays(1), advertChannelTypes);
+            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), "EntryDateTime >= @EntryDateTimeFrom AND EntryDateTime < @EntryDateTimeTo AND AdvertChannelType IN (@AdvertChannelType) ORDER BY EntryDateTime DESC", startDate.Date, endDate.Date.AddDays(1), advertChannelTypes);
         }
 
         /// <summary>
@@ -641,7 +641,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (vehicleAdvertTrans.Count > 0 && (vehicleAdvertTranData & VehicleAdvertTranData.VehicleAdvert) > 0)
             {
                 Guid[] vehicleAdvertIds = vehicleAdvertTrans.GetIds<DOVehicleAdvertTran>(vdt => vdt.VehicleAdvertId);
-                DOBaseCollection vehicleAdverts = Persistence.SelectWhere(typeof(DOVehicleAdvert), "VehicleAdvertId IN (@VehicleAdvertId)", vehicleAdvertIds);
+                DOBaseCollection vehicleAdverts = this.DAVehicle.SelectWhere(typeof(DOVehicleAdvert), "VehicleAdvertId IN (@VehicleAdvertId)", vehicleAdvertIds);
                 foreach (DOVehicleAdvertTran vehicleAdvertTran in vehicleAdvertTrans)
                 {
                     var vehicleAdvert = (DOVehicleAdvert)vehicleAdverts.Get(vehicleAdvertTran.VehicleAdvertId);

@@ -275,7 +275,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// Only the first lookup flagged as a website source is used. Enquiries from any other
 			// source are not counted.
-			DOBaseCollection allLookups = BusinessRules.SelectLookupExternalCollection(VehicleClass.AllClasses, LookupExternalCollection.WebsiteEnquirySource, Guid.Empty, false);
+			DOBaseCollection allLookups = this.BREnvironment.SelectLookupExternalCollection(VehicleClass.AllClasses, LookupExternalCollection.WebsiteEnquirySource, Guid.Empty, false);
 			DOLookupExternal websiteLookup = allLookups.GetFirstItem(x => ((DOLookupExternal)x).IsWebsite) as DOLookupExternal;
 			DOBaseCollection trans;
 			if (websiteLookup != null)
@@ -549,7 +549,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			StringBuilder processed = new StringBuilder();
 
 			// The lookup that describes bad vehicle descriptions.
-			DOBaseCollection badVehicleDescriptionReasonColl = BusinessRules.SelectLookupInternalCollection(LookupInternalCollection.VehicleDescriptionParserFailure, Guid.Empty, false);
+			DOBaseCollection badVehicleDescriptionReasonColl = this.BREnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleDescriptionParserFailure, Guid.Empty, false);
 			DOLookupInternal badVehicleDescriptionReason = badVehicleDescriptionReasonColl.GetFirstItem<DOLookupInternal>(delegate (DOLookupInternal inItem) { return inItem.IsBad; });
 
 			// The vehicles to save.
@@ -692,10 +692,10 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 
 			// Track a system event with the processing results.
-			DOSystemEvent systemEvent = BusinessRules.CreateSystemEvent(SystemEventType.Info, SystemEventCategory.VehicleProcessing
+			DOSystemEvent systemEvent = this.BREnvironment.CreateSystemEvent(SystemEventType.Info, SystemEventCategory.VehicleProcessing
 				, String.Empty, $"Vehicle SEO Connector Results", description);
 			// The summary is saved as an info system event as well as returned.
-			BusinessRules.SaveSystemEvent(null, systemEvent);
+			this.BREnvironment.SaveSystemEvent(null, systemEvent);
 
 			// Return the processing description.
 			return description;
@@ -779,7 +779,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					DOFuelSaverResult fuelSaverResult = new DOFuelSaverResult();
 					// Only the first table and its rows are required to exist. Parsing is left to
 					// FromDataSet, stamped with the current time.
-					fuelSaverResult.FromDataSet(results, this.BusinessRules.GetCurrentDateTime());
+					fuelSaverResult.FromDataSet(results, this.BREnvironment.GetCurrentDateTime());
 
 					// Hunt down errors.
 					if (fuelSaverResult.ErrorCode > 30)
@@ -899,16 +899,16 @@ namespace Welvorio.Package.Core.BusinessRules
 			Guid imageOverlayId = attachmentType == AttachmentType.Main ? vehicle.Overlay1Id : vehicle.Overlay2Id;
 			if (imageOverlayId != Guid.Empty)
 			{
-				DOLookupExtImage imageOverlay = this.BusinessRules.SelectLookupExtImage(imageOverlayId);
+				DOLookupExtImage imageOverlay = this.BREnvironment.SelectLookupExtImage(imageOverlayId);
 				// Overlays that are not applicable or have no image bytes are skipped, and the
 				// method falls through to return null.
 				if (imageOverlay != null && imageOverlay.IsApplicable && imageOverlay.Image != null && imageOverlay.Image.Length > 0)
 				{
 					// Get the watermark image sizing setting.
-					DOLookupInternal horSizingType = this.BusinessRules.SelectLookupInternal(imageOverlay.HorResizeId);
+					DOLookupInternal horSizingType = this.BREnvironment.SelectLookupInternal(imageOverlay.HorResizeId);
 					// These lookups are cast to ImageResize below without a null check, so both
 					// resize ids must resolve.
-					DOLookupInternal verSizingType = this.BusinessRules.SelectLookupInternal(imageOverlay.VerResizeId);
+					DOLookupInternal verSizingType = this.BREnvironment.SelectLookupInternal(imageOverlay.VerResizeId);
 
 					ImageHelper imageHelper = null;
 					Bitmap image = null;
@@ -1000,7 +1000,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <returns>Byte array (assumes JPEG).</returns>
 		public byte[] ApplyVehiclePoster(DOVehicle vehicle, Guid vehiclePosterId, ImageSizeType sizeType, int size)
 		{
-			DOLookupExternal vehiclePoster = this.BusinessRules.SelectLookupExternal(vehiclePosterId);
+			DOLookupExternal vehiclePoster = this.BREnvironment.SelectLookupExternal(vehiclePosterId);
 			if (vehiclePoster == null)
 			{
 				// An unknown poster id is a validation error, not a null result.
@@ -1020,7 +1020,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <returns>Byte array (assumes JPEG).</returns>
 		public async Task<byte[]> ApplyVehiclePosterAsync(DOVehicle vehicle, Guid vehiclePosterId, ImageSizeType sizeType, int size)
 		{
-			DOLookupExternal vehiclePoster = this.BusinessRules.SelectLookupExternal(vehiclePosterId);
+			DOLookupExternal vehiclePoster = this.BREnvironment.SelectLookupExternal(vehiclePosterId);
 			if (vehiclePoster == null)
 			{
 				throw new ValidationException("Vehicle poster not found, refresh the application and try again.");
@@ -1049,7 +1049,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		private byte[] ApplyVehiclePoster(DOVehicle vehicle, DOLookupExternal vehiclePoster, ImageSizeType sizeType, int size)
 		{
 			// Get the configuration for the images.
-			DOConfigImage configImage = this.BusinessRules.SelectConfigImage();
+			DOConfigImage configImage = this.BREnvironment.SelectConfigImage();
 
 			byte[] bitmapBytes = null;
 			// Rendering must run on a single-threaded apartment. Off an STA thread the work is

@@ -125,7 +125,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (view == VehicleView.Suspended)
                 return new DOBaseCollection();
 
-            var configContainer = dboBRConfig.SelectConfigContainer(false);
+            var configContainer = this.BREnvironment.SelectConfigContainer(false);
             var findByChassisAndVin = searchField;
             string[] chassisAndVins=null;
             var findByQuery = query;
@@ -139,7 +139,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             foreach (DOVehicleResult vehicleResult in vehicles)
             {
-                vehicleResult.SalePriceDisplay = dboBRCommon.GetCurrencyTaxDisplay(configContainer.ConfigGeneral.BaseCurrency, vehicleResult.SalePriceTaxStatusEnum, vehicleResult.SalePriceAmount, CurrencyTaxDisplayOptions.Full);
+                vehicleResult.SalePriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(configContainer.ConfigGeneral.BaseCurrency, vehicleResult.SalePriceTaxStatusEnum, vehicleResult.SalePriceAmount, CurrencyTaxDisplayOptions.Full);
                 vehicleResult.SaleStatus = dboBRLookupInternal.SelectLookupInternal(LookupInternalCollection.VehicleSaleStatus, (int)vehicleResult.SaleStatusEnum);
                 // SelectUsersAdmin is called twice per result, and a missing id gives a null
                 // salesperson or appraiser.
@@ -161,7 +161,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public DOBaseCollection SearchVehiclesLight(string query, VehicleSearchField searchField, Guid dealershipId, VehicleSoldState soldState, DateTime asFrom, DateTime asAt, VehicleOrderBy orderBy, bool orderByDesc, int pageIndex, int pageSize, VehicleClass vehicleClass)
         {
-            var configContainer = dboBRConfig.SelectConfigContainer(false);
+            var configContainer = this.BREnvironment.SelectConfigContainer(false);
             var vehicles = this.DAVehicle.ExecuteProcedureCollection<DOVehicleResultLight>(dbo_usp.VehicleFindLight(), query, searchField, dealershipId, soldState, asFrom.Date, asAt.Date, orderBy, orderByDesc, pageIndex, pageSize, vehicleClass);
             PopulateVehiclesLight(vehicles, configContainer);
 
@@ -170,7 +170,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public DOBaseCollection GetVehiclesMakeManuIndex(Guid dealershipId, VehicleSoldState soldState, VehicleClass vehicleClass)
         {
-            var configContainer = dboBRConfig.SelectConfigContainer(false);
+            var configContainer = this.BREnvironment.SelectConfigContainer(false);
             // The config container loaded above is not used by this query.
             var vehicles = this.DAVehicle.ExecuteProcedureCollection<DOVehicleMakeModelResult>(dbo_usp.VehicleMakeModelGet(), dealershipId, soldState, vehicleClass);
 
@@ -404,7 +404,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         vehicle.VehicleStatuses.Add(vehicleStatusHis.GetItems<DOVehicleStatusHis>(delegate(DOVehicleStatusHis historyEntry) { return historyEntry.VehicleId == vehicle.Id; }));
                     }
 
-                    var configGeneral = dboBRConfig.SelectConfigGeneral();
+                    var configGeneral = this.BREnvironment.SelectConfigGeneral();
                     foreach (DOVehicleComHis vehicleComHisEntry in vehicleComHis)
                         PopulateVehicleCompany(vehicleComHisEntry);
 
@@ -474,13 +474,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public void PopulateVehicle(DOVehicle vehicle)
         {
-            var configContainer = dboBRConfig.SelectConfigContainer(false);
+            var configContainer = this.BREnvironment.SelectConfigContainer(false);
             PopulateVehicle(vehicle, configContainer, true);
         }
 
         public void PopulateVehicle(DOVehicle vehicle, bool recursive)
         {
-            var configContainer = dboBRConfig.SelectConfigContainer(false);
+            var configContainer = this.BREnvironment.SelectConfigContainer(false);
             PopulateVehicle(vehicle, configContainer, recursive);
         }
         #endregion

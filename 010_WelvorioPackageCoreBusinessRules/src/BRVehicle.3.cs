@@ -19,7 +19,7 @@ namespace Welvorio.Package.Core.BusinessRules
   {
     public void PopulateVehicle(DOVehicle vehicle, DOConfigContainer configContainer, bool recursive)
     {
-      vehicle.Company = this.DATABASE_CONTACTS.SelectDealership(vehicle.CompanyId);
+      vehicle.Company = this.BRCompany.SelectDealership(vehicle.CompanyId);
       vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(vehicle.VehicleStatusId);
       vehicle.VehicleManufacturer = this.BREnvironment.SelectLookupExternal(vehicle.ManuId);
       vehicle.VehicleModel = this.BREnvironment.SelectLookupExternal(vehicle.ModelId);
@@ -116,7 +116,7 @@ namespace Welvorio.Package.Core.BusinessRules
       // non-recursively, which stops contact and vehicle loading from chaining further.
       if ((recursive) && (vehicle.VehicleStatusSupId != Guid.Empty))
       {
-        vehicle.VehicleStatusSup = this.DATABASE_CONTACTS.SelectContactBase(vehicle.VehicleStatusSupId, recursive: false);
+        vehicle.VehicleStatusSup = this.BRCompany.SelectContactBase(vehicle.VehicleStatusSupId, recursive: false);
       }
     }
 
@@ -178,7 +178,7 @@ namespace Welvorio.Package.Core.BusinessRules
       // with no recursive switch.
       if (vehicle.VehicleStatusSupId != Guid.Empty)
       {
-        vehicle.VehicleStatusSup = this.DATABASE_CONTACTS.SelectContactBase(vehicle.VehicleStatusSupId, recursive: false);
+        vehicle.VehicleStatusSup = this.BRCompany.SelectContactBase(vehicle.VehicleStatusSupId, recursive: false);
       }
 
       var taxStatusOption = this.BREnvironment.SelectTaxStatus(vehicle.EffectiveRetailPriceTaxStatusEnum);

@@ -63,19 +63,19 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// exists, otherwise back to Available.
 		/// </summary>
 		private void SaleVehicleControl(DOVehicle vehicle) {
-			DOSaleVehicle saleVehicle = this.BRSale.SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
+			DOSaleVehicle saleVehicle = this.BRTrade.SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
 
 			// Auto maintain the VehicleStatus as 'Sold' if this vehicle is a SaleVehicle with
 			// an actual sale (i.e. not a quote)...
 
 			if (saleVehicle != null && vehicle.VehicleStatus.Member != (Int32)VehicleStatusType.Sold) {
-				vehicle.VehicleStatus = this.BRSystem.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (Int32)VehicleStatusType.Sold);
+				vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (Int32)VehicleStatusType.Sold);
 				vehicle.VehicleStatusId = vehicle.VehicleStatus.Id;
 				vehicle.VehicleStatusDesc = vehicle.VehicleStatus.Description;
 			}
 
 			if (saleVehicle == null && vehicle.VehicleStatus.Member == (Int32)VehicleStatusType.Sold) {
-				vehicle.VehicleStatus = this.BRSystem.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (Int32)VehicleStatusType.Available);
+				vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (Int32)VehicleStatusType.Available);
 				vehicle.VehicleStatusId = vehicle.VehicleStatus.Id;
 				vehicle.VehicleStatusDesc = vehicle.VehicleStatus.Description;
 
@@ -86,7 +86,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			if (newObject.VehicleImagesLoaded)
 			{
-				DOConfigContainer config = this.BRSystem.SelectConfigContainer();
+				DOConfigContainer config = this.BREnvironment.SelectConfigContainer();
 
 				// Record saves...
 
@@ -564,7 +564,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						$"{Strings.BRVehicle_DeleteVehicleReasonLabel}{ reason }{Environment.NewLine }{Environment.NewLine }{ Strings.BRVehicle_DeleteVehicleStockNoLabel}{vehicle.StockNo}{Environment.NewLine}{ Strings.BRVehicle_DeleteVehicleManufacturerLabel}{ vehicle.ManuCaption }{Environment.NewLine}{ Strings.BRVehicle_DeleteVehicleModelLabel}{ vehicle.ModelCaption }{Environment.NewLine}{ Strings.BRVehicle_DeleteVehicleVariantLabel}{ vehicle.VariantCaption }{Environment.NewLine}{ Strings.BRVehicle_DeleteVehicleBodyStyleLabel}{ vehicle.BodyStyleCaption }{Environment.NewLine}{ Strings.BRVehicle_DeleteVehicleVinLabel}{ vehicle.VIN }{Environment.NewLine}{ Strings.BRVehicle_DeleteVehicleChassisLabel}{ vehicle.ChassisNo }{Environment.NewLine}{ Strings.BRVehicle_DeleteVehicleRegoLabel}{ vehicle.RegNo }{Environment.NewLine}"
 						;
 
-					this.BRSystem.SaveSystemEvent(
+					this.BREnvironment.SaveSystemEvent(
 						eventType: SystemEventType.VehicleDeleted,
 						category: SystemEventCategory.Admin,
 						reference: vehicle.StockNo.ToString(),
@@ -653,7 +653,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						? VehiclePurchaseType.Standard
 						: VehiclePurchaseType.Finance;
 
-					newObject.PurchaseType = this.BRSystem.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseTypes, (Int32)purchaseType);
+					newObject.PurchaseType = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseTypes, (Int32)purchaseType);
 					newObject.PurchaseTypeId = newObject.PurchaseType.LookupInternalId;
 
 					this.SaveVehicle(oldObject, newObject);

@@ -27,7 +27,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
       //Special Case - The Url or Path passed in may be to a unc Path that requires credentials to access it. We get the file with background impersonation of the generic 
       // account here.
-      FileRetriever.GenericFileRetriever generFile = new FileRetriever.GenericFileRetriever(Broker.SelectConfigGeneral());
+      FileRetriever.GenericFileRetriever generFile = new FileRetriever.GenericFileRetriever(this.BREnvironment.SelectConfigGeneral());
       // The bytes are fetched here so the overload below works the same for a local path, a UNC
       // path or a URL.
       byte[] imageBytes = generFile.RetrieveBytes(imagePath);
@@ -42,7 +42,7 @@ namespace Welvorio.Package.Core.BusinessRules
     public DOVehicleAttachment CreateVehicleImage(DOVehicle vehicle, byte[] imageBytes, string imageName)
     {
       ImageHelper imageHelp = new ImageHelper();
-      DOConfigImage imageConfig = Broker.SelectConfigImage();
+      DOConfigImage imageConfig = this.BREnvironment.SelectConfigImage();
 
       DOVehicleAttachment thumbImage = CreateVehicleImage(vehicle);
 
@@ -163,16 +163,16 @@ namespace Welvorio.Package.Core.BusinessRules
       vehicleImpHold.ExtenSpec = this.BRExtenSpec.SelectExtensionSpec(vehicleImpHold.ExtenSpecId);
 
       // Additional Infos:
-      vehicleImpHold.EngineSizeUnit = Broker.SelectLookupInternal(vehicleImpHold.EngineSizeUnitId);
-      vehicleImpHold.OdometerUnit = Broker.SelectLookupInternal(vehicleImpHold.OdoUnitId);
-      vehicleImpHold.OdometerStatus = Broker.SelectLookupInternal(vehicleImpHold.OdoStatusId);
+      vehicleImpHold.EngineSizeUnit = this.BREnvironment.SelectLookupInternal(vehicleImpHold.EngineSizeUnitId);
+      vehicleImpHold.OdometerUnit = this.BREnvironment.SelectLookupInternal(vehicleImpHold.OdoUnitId);
+      vehicleImpHold.OdometerStatus = this.BREnvironment.SelectLookupInternal(vehicleImpHold.OdoStatusId);
 
       // Purchase info
-      vehicleImpHold.PurchasePriceDisplay = Broker.GetCurrencyTaxDisplay(Broker.SelectCurrency(vehicleImpHold.PurchaseCurrencyId), vehicleImpHold.PurchaseTaxStatusEnum, vehicleImpHold.PurchaseAmount);
+      vehicleImpHold.PurchasePriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(this.BREnvironment.SelectCurrency(vehicleImpHold.PurchaseCurrencyId), vehicleImpHold.PurchaseTaxStatusEnum, vehicleImpHold.PurchaseAmount);
       // A record without a supplier keeps an empty Guid, and in that case no company lookup is
       // made.
       if (vehicleImpHold.SupplierContactId != Guid.Empty)
-        vehicleImpHold.SupplierContact = this.BRContact.SelectCompany(vehicleImpHold.SupplierContactId);
+        vehicleImpHold.SupplierContact = this.BRCompany.SelectCompany(vehicleImpHold.SupplierContactId);
     }
 
     /// <summary>
@@ -291,7 +291,7 @@ namespace Welvorio.Package.Core.BusinessRules
         if (sanitizedAttribute.Length > 0)
         {
           bool isMatched = false;
-          DOLookupExternal lookupExt = Broker.SelectLookupExternal(vehicle.VehicleClass, vehicleAttributeType, sanitizedAttribute, false, false, null);
+          DOLookupExternal lookupExt = this.BREnvironment.SelectLookupExternal(vehicle.VehicleClass, vehicleAttributeType, sanitizedAttribute, false, false, null);
           if (lookupExt != null)
           {
             matchedAttributeIds.Add(lookupExt.Id);

@@ -364,11 +364,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         {
                             // The sale link and its sale are loaded on demand and stored on the
                             // vehicle, so later calls reuse them without another query.
-                            vehicle.SaleVehicleSale = this.BRSale().SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
+                            vehicle.SaleVehicleSale = this.BRTrade.SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
 
                             if (vehicle.SaleVehicleSale != null)
                             {
-                                vehicle.SaleVehicleSale.Sale = this.BRSale().SelectSale(vehicle.SaleVehicleSale.SaleId, false);
+                                vehicle.SaleVehicleSale.Sale = this.BRTrade.SelectSale(vehicle.SaleVehicleSale.SaleId, false);
                             }
                         }
 
@@ -504,7 +504,7 @@ namespace Welvorio.Package.Core.BusinessRules
             vehicle.SaleVehiclePurchaseWritebackAmount = 0;
             if (vehicle.SaleVehiclePurchase != null)
             {
-                this.BRCurrency().CalculateCurrencyTax(
+                this.BREnvironment.CalculateCurrencyTax(
                     config.ConfigGeneral.BaseCurrency,
                     vehicle.SaleVehiclePurchase.WritebackTaxStatusEnum,
                     vehicle.SaleVehiclePurchase.WritebackAmount,
@@ -554,7 +554,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var expense = (DOVehicleExp)vehicle.VehicleExpenses[curVE];
 
                 // Set the current amount in the correct currency (final target values)
-                this.BRCurrency().CalculateCurrencyTax(
+                this.BREnvironment.CalculateCurrencyTax(
                     config.ConfigGeneral.BaseCurrency,
                     expense.ExpenseTaxStatusEnum,
                     expense.BaseAmount,
@@ -565,7 +565,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     out var taxTaxAmount);
 
                 // Calculate the Gross in the correct currency (final target values, but Gross_TaxFull)
-                this.BRCurrency().CalculateCurrencyTax(
+                this.BREnvironment.CalculateCurrencyTax(
                     config.ConfigGeneral.BaseCurrency,
                     expense.ExpenseTaxStatusEnum,
                     expense.BaseAmount,
@@ -576,7 +576,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     out var grossTaxAmount);
 
                 // Calculate the Net in the correct currency (final target values, but Net_TaxFull)
-                this.BRCurrency().CalculateCurrencyTax(
+                this.BREnvironment.CalculateCurrencyTax(
                     config.ConfigGeneral.BaseCurrency,
                     expense.ExpenseTaxStatusEnum,
                     expense.BaseAmount,
@@ -684,12 +684,12 @@ namespace Welvorio.Package.Core.BusinessRules
                 // not needed for pricing.
                 if (vehicle.SaleVehicleSale == null)
                 {
-                    vehicle.SaleVehicleSale = this.BRSale().SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
+                    vehicle.SaleVehicleSale = this.BRTrade.SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
                 }
 
                 if (vehicle.SaleVehicleSale != null)
                 {
-                    this.BRCurrency().CalculateCurrencyTax(
+                    this.BREnvironment.CalculateCurrencyTax(
                         config.ConfigGeneral.BaseCurrency,
                         vehicle.SaleVehicleSale.SalePriceTaxStatusEnum,
                         vehicle.SaleVehicleSale.SalePriceAmount,
@@ -699,7 +699,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         out var grossTaxAmount,
                         out var grossTaxTaxAmount);
 
-                    this.BRCurrency().CalculateCurrencyTax(
+                    this.BREnvironment.CalculateCurrencyTax(
                         config.ConfigGeneral.BaseCurrency,
                         vehicle.SaleVehicleSale.SalePriceTaxStatusEnum,
                         vehicle.SaleVehicleSale.SalePriceAmount,
@@ -709,7 +709,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         out var netTaxAmount,
                         out var netTaxTaxAmount);
 
-                    this.BRCurrency().CalculateCurrencyTax(
+                    this.BREnvironment.CalculateCurrencyTax(
                         config.ConfigGeneral.BaseCurrency,
                         vehicle.SaleVehicleSale.WritebackTaxStatusEnum,
                         vehicle.SaleVehicleSale.WritebackAmount,
@@ -719,7 +719,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         out var grossNoTaxTaxAmount,
                         out var grossNoTaxTaxTaxAmount);
 
-                    this.BRCurrency().CalculateCurrencyTax(
+                    this.BREnvironment.CalculateCurrencyTax(
                         config.ConfigGeneral.BaseCurrency,
                         vehicle.SaleVehicleSale.WritebackTaxStatusEnum,
                         vehicle.SaleVehicleSale.WritebackAmount,
@@ -746,7 +746,7 @@ namespace Welvorio.Package.Core.BusinessRules
                                              : CurrencyTaxDisplayOptions.None);
                     // The display string is formatted in base currency with the gross figure,
                     // whatever target currency or tax basis was requested.
-                    vehicle.GrossPriceDisplay = this.BRCurrency().GetCurrencyTaxDisplay(
+                    vehicle.GrossPriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(
                         config.ConfigGeneral.BaseCurrency,
                         TaxStatusEnum.Gross_TaxFull,
                         vehicle.SummaryGrossPriceAmount,
@@ -755,7 +755,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             else
             {
-                this.BRCurrency().CalculateCurrencyTax(
+                this.BREnvironment.CalculateCurrencyTax(
                     config.ConfigGeneral.BaseCurrency,
                     vehicle.EffectiveRetailPriceTaxStatusEnum,
                     vehicle.EffectiveRetailPriceAmount,
@@ -764,7 +764,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     TaxStatusEnum.Gross_TaxFull,
                     out var grossRetailAmount,
                     out var grossRetailTaxAmount);
-                this.BRCurrency().CalculateCurrencyTax(
+                this.BREnvironment.CalculateCurrencyTax(
                     config.ConfigGeneral.BaseCurrency,
                     vehicle.EffectiveRetailPriceTaxStatusEnum,
                     vehicle.EffectiveRetailPriceAmount,
@@ -781,7 +781,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // otherwise its gross and net parts stay zero and the price is retail only.
                 if (config.VehicleProfitIncludeORC)
                 {
-                    this.BRCurrency().CalculateCurrencyTax(
+                    this.BREnvironment.CalculateCurrencyTax(
                         config.ConfigGeneral.BaseCurrency,
                         vehicle.Other2PriceTaxStatusEnum,
                         vehicle.Other2PriceAmount,
@@ -796,7 +796,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 decimal netTaxTaxAmount = 0;
                 if (config.VehicleProfitIncludeORC)
                 {
-                    this.BRCurrency().CalculateCurrencyTax(
+                    this.BREnvironment.CalculateCurrencyTax(
                         config.ConfigGeneral.BaseCurrency,
                         vehicle.Other2PriceTaxStatusEnum,
                         vehicle.Other2PriceAmount,
@@ -813,7 +813,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 vehicle.SummaryNetPriceAmount = netRetailAmount + netTaxAmount;
                 vehicle.SummaryNetPriceTaxAmount = netRetailTaxAmount + netTaxTaxAmount;
 
-                vehicle.GrossPriceDisplay = this.BRCurrency().GetCurrencyTaxDisplay(
+                vehicle.GrossPriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(
                     config.ConfigGeneral.BaseCurrency,
                     TaxStatusEnum.Gross_TaxFull,
                     vehicle.SummaryGrossPriceAmount,

@@ -8,6 +8,8 @@ namespace Welvorio.Package.Core.DataObjects
         None = 0,
         Female = 1,
         Male = 2,
-        Other = 3
+        Other = 3,
+        // Members that the business rules (010) name.
+        PreferNotToSay
     }
 }

@@ -11,6 +11,8 @@ namespace Welvorio.Package.Core.DataObjects
         DeFacto = 3,
         Separated = 4,
         Divorced = 5,
-        Widowed = 6
+        Widowed = 6,
+        // Members that the business rules (010) name.
+        PreferNotToSay
     }
 }

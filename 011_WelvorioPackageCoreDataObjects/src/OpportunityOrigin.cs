@@ -17,6 +17,9 @@ namespace Welvorio.Package.Core.DataObjects
         /// <summary>
         /// Other is set far above the other values so new channels fit below it.
         /// </summary>
-        Other = 1000000
+        Other = 1000000,
+        // Members that the business rules (010) name.
+        ExtApiSystem,
+        None
     }
 }

@@ -11,6 +11,12 @@ namespace Welvorio.Package.Core.DataObjects
         /// <summary>
         /// Other is set far above the other values so new document types fit below it.
         /// </summary>
-        Other = 10000000
+        Other = 10000000,
+        // Members that the business rules (010) name.
+        ConfirmationDocument,
+        Policy,
+        Quote,
+        TaxInvoice,
+        Undefined
     }
 }

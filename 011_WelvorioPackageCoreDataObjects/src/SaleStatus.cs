@@ -19,5 +19,13 @@ public enum SaleStatus
     ,[EnumMember]
     Finalized = 1
     ,[EnumMember]
-    InProgress = 2
+    InProgress = 2,
+    // Members that the business rules (010) name.
+    Approved,
+    Complete,
+    Completed,
+    Live,
+    OnLoan,
+    Orderpad,
+    Pending
 }

@@ -6,5 +6,7 @@ public enum SaleType
     /// Retail is 0 and therefore the default sale type.
     /// </summary>
     Retail = 0,
-    Wholesale = 1
+    Wholesale = 1,
+    // Members that the business rules (010) name.
+    Trade
 }

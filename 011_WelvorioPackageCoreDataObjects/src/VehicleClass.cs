@@ -16,5 +16,14 @@ namespace Welvorio.Package.Core.DataObjects
         Caravan = 1010,
         Machine = 1020,
         Motorhome = 1030,
+        // Members that the business rules (010) name.
+        AllClasses,
+        Any,
+        GoodsOld,
+        New,
+        PassVeh,
+        Trailer,
+        Unknown,
+        Unspecified
     }
 }

@@ -11,6 +11,16 @@ namespace Welvorio.Package.Core.DataObjects
         FourWheelDrive = 30,
         AllWheelDrive = 40,
         Other = 1000000,
+        // Members that the business rules (010) name.
+        AWD,
+        Allwheel,
+        FWD,
+        FourWD,
+        FourWheel,
+        RWD,
+        SixWheel,
+        Twowheel,
+        Unknown
     }
 
 

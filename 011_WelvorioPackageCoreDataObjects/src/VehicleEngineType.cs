@@ -11,5 +11,12 @@ namespace Welvorio.Package.Core.DataObjects
         Hybrid = 30,
         PlugInHybrid = 31,
         Alternative = 1000000,
+        // Members that the business rules (010) name.
+        Di10,
+        Ic20,
+        OTHER,
+        ROTARY31,
+        Ty30,
+        Unknown
     }
 }

@@ -11,5 +11,17 @@ namespace Welvorio.Package.Core.DataObjects
         Electricity = 30,
         Hydrogen = 40,
         Alternative = 1000000,
+        // Members that the business rules (010) name.
+        Diesel20,
+        Electric40,
+        ElectricEngine,
+        Ethanol,
+        Ethanol30,
+        LPG,
+        NotApplicable,
+        OTHER,
+        Petrol10,
+        Unknown,
+        Unleaded
     }
 }

@@ -9,6 +9,18 @@ namespace Welvorio.Package.Core.DataObjects
 		Automatic		= 10,
 		Manual			= 20,
 		Tiptronic       = 30,
-		Other			= 1000000
+		Other			= 1000000,
+		// Members that the business rules (010) name.
+		Automatic20,
+		Constantly_Variable,
+		Direct_Shift,
+		Dual_Clutch,
+		Manual10,
+		MultipleGear,
+		NotSet,
+		OTHER,
+		Sports_Automatic,
+		Tiptronic30,
+		Unknown
 	}
 }

@@ -373,4 +373,55 @@ namespace Welvorio.Package.Core.BusinessRules
         internal static string Triptronic => string.Empty;
         internal static string Vinyl => string.Empty;
     }
+
+    /// <summary>
+    /// Holder of the hidden strings that the business rules name as Common; none is decoded
+    /// here, each is empty.
+    /// </summary>
+    internal static class Common
+    {
+        internal static class Resources
+        {
+            internal static class GeneralPublic
+            {
+                internal static string AuctionSheetDocumentDescription => string.Empty;
+                internal static string CustomFieldNameVehicleDeliveryNote => string.Empty;
+                internal static string ImportQueueFeatureCommentStart => string.Empty;
+                internal static string ImportQueueFeatureDescriptionStart => string.Empty;
+                internal static string ImportQueueFeatureEnd => string.Empty;
+                internal static string ImportQueueFeatureRefStart => string.Empty;
+                internal static string ImportQueueFeaturesStart => string.Empty;
+                internal static string ImportQueueFeaturesStartItem => string.Empty;
+                internal static string ImportQueueFeaturesStartTable => string.Empty;
+                internal static string ImportQueuePurchaseDesc => string.Empty;
+                internal static string InitialRegImageDocumentDescription => string.Empty;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Holder of the hidden strings that the business rules name as rm; none is decoded
+    /// here, each is empty.
+    /// </summary>
+    internal static class rm
+    {
+        internal static class StringResource
+        {
+            internal static string adE(params object[] args) => string.Empty;
+            internal static string adF(params object[] args) => string.Empty;
+            internal static string adG(params object[] args) => string.Empty;
+            internal static string ade(params object[] args) => string.Empty;
+            internal static string adf(params object[] args) => string.Empty;
+            internal static string yC(params object[] args) => string.Empty;
+        }
+    }
+
+    /// <summary>
+    /// Holder of the hidden strings that the business rules name as LDA; none is decoded
+    /// here, each is empty.
+    /// </summary>
+    internal static class LDA
+    {
+        internal static string Localize(params object[] args) => string.Empty;
+    }
 }
