@@ -15,6 +15,21 @@ namespace GarveRo.Core.BusinessRules
     /// <summary>
     /// NeverExpires mode, cacheExpiryPoint not applied ever, and validation check skipped.
     /// </summary>
-    NeverExpires
+    NeverExpires,
+
+    /// <summary>
+    /// Disabled mode, the cache is neither read nor filled; every read goes to the data source.
+    /// </summary>
+    Disabled,
+
+    /// <summary>
+    /// CacheOnly mode, reads are answered from the cache and are not re-validated.
+    /// </summary>
+    CacheOnly,
+
+    /// <summary>
+    /// DebugCacheHit mode, cache hits are traced.
+    /// </summary>
+    DebugCacheHit
   }
 }

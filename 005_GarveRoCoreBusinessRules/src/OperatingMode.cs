@@ -16,6 +16,18 @@ namespace GarveRo.Core.BusinessRules
     /// <summary>
     /// Web import mode - writes to the appropriate table/view/web_import tables.
     /// </summary>
-    WebImport
+    WebImport,
+    /// <summary>
+    /// Service mode - run unattended by a background service (no user interface).
+    /// </summary>
+    Service,
+    /// <summary>
+    /// Anonymous mode - called by an external system without a signed-in user.
+    /// </summary>
+    Anonymous,
+    /// <summary>
+    /// Synchronization mode - data is being synchronised from another site.
+    /// </summary>
+    Synchronization
   }
 }

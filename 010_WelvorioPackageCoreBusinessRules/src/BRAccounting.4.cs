@@ -10,6 +10,7 @@ using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common.Exceptions;
 using System;
 using System.Collections.Generic;
+using BusinessRulesException = Welvorio.Utilities.Common.Exceptions.BusinessRulesException;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -347,7 +347,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Only the first AccExport extension spec is used. The spec is needed later to set
             // each item's account category, so having none is an error rather than an empty
             // result.
-            DOExtenSpec spec = (DOExtenSpec)specs.First;
+            DOExtenSpec spec = (DOExtenSpec)specs.FirstOrDefault();
             if (spec == null)
             {
                 throw new Exception(baa.bjd.aDX());

@@ -14,6 +14,8 @@ using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Cryptography;
 using DorsaFenSdk = DorsaFen.Api.Sdk.v1;
 using ExtenSpecKey = Welvorio.Package.Core.DataObjects.ExtenSpecKey;
+using Salutation = Welvorio.Package.Core.DataObjects.Salutation;
+using Gender = Welvorio.Package.Core.DataObjects.Gender;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -19,6 +19,7 @@ using Welvorio.Utilities.Common.Exceptions;
 using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
 using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 using VehicleTurboType = Welvorio.Package.Core.BusinessRules.DealerzoneService.VehicleTurboType;
+using DOCountry = Welvorio.Package.Core.DataObjects.DOCountry;
 
 #endregion
 
@@ -290,7 +291,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public List<DOCampaign> GetCampaigns()
         {
             List<DOCampaign> result = new List<DOCampaign>();
-            result.AddRange(CreateWebServiceProxy().GetCampaigns());
+            result.AddRange(Service.GetCampaigns());
             return result;
         }
 
@@ -302,19 +303,19 @@ namespace Welvorio.Package.Core.BusinessRules
         public List<DealerzoneService.DOAzureBlobResource> GetMarketingResources()
         {
             List<DealerzoneService.DOAzureBlobResource> result = new List<DealerzoneService.DOAzureBlobResource>();
-            result.AddRange(CreateWebServiceProxy().GetMarketingResources());
+            result.AddRange(Service.GetMarketingResources());
             return result;
         }
 
         public DTOAccountSettings GetAccountSettings()
         {
-            return CreateWebServiceProxy().GetAccountSettings();
+            return Service.GetAccountSettings();
         }
 
         public List<DTOMarketingPrice> GetMarketingPrices()
         {
             List<DTOMarketingPrice> result = new List<DTOMarketingPrice>();
-            result.AddRange(CreateWebServiceProxy().GetMarketingPrices());
+            result.AddRange(Service.GetMarketingPrices());
             return result;
         }
 
@@ -322,7 +323,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The empty list made here is replaced by the converted result right away.
             List<DOAzureBlobResource> result = new List<DOAzureBlobResource>();
-            result = ConvertStorageAccountToBlobResource(CreateWebServiceProxy().GetAdvertisingResources());
+            result = ConvertStorageAccountToBlobResource(Service.GetAdvertisingResources());
             return result;
         }
 
@@ -332,8 +333,8 @@ namespace Welvorio.Package.Core.BusinessRules
             // Each call below makes its own proxy, so one GetAdvertisingSettings call makes two
             // service calls up front, plus one advertising-resources call per dealership setting
             // inside the loop.
-            DODealershipAdvertSetting[] dealershipSettings = CreateWebServiceProxy().GetAdvertisingSettings();
-            DTOAccountSettings accountSettings = CreateWebServiceProxy().GetAccountSettings();
+            DODealershipAdvertSetting[] dealershipSettings = Service.GetAdvertisingSettings();
+            DTOAccountSettings accountSettings = Service.GetAccountSettings();
 
             foreach (DODealershipAdvertSetting dealershipSetting in dealershipSettings)
             {
@@ -554,7 +555,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 metaData.Add(new DTOMetaData() { Name = "_ContactCustomerId".TT(), Value = toContactId.ToString() });
             }
 
-            CreateWebServiceProxy().SendSms(SmsMessageType.Elbelio, toMobile, replyToEmail, body, emailSmsAutomationTriggerId, metaData.ToArray());
+            Service.SendSms(SmsMessageType.Elbelio, toMobile, replyToEmail, body, emailSmsAutomationTriggerId, metaData.ToArray());
         }
         
         public decimal GetSMSPrice()
@@ -663,7 +664,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
             }
 
-            CreateWebServiceProxy().SendEmail(to, cc, bcc, replyTo, subject, body, isHtmlBody, fromFriendlyName, tempAttachments.ToArray()); 
+            Service.SendEmail(to, cc, bcc, replyTo, subject, body, isHtmlBody, fromFriendlyName, tempAttachments.ToArray()); 
         }
 
         /// <summary>

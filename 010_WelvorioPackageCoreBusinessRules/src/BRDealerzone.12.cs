@@ -11,6 +11,7 @@ using Welvorio.Utilities.Common;
 using Newtonsoft.Json;
 using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
 using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
+using DOLookupInternal = Welvorio.Package.Core.DataObjects.DOLookupInternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {
@@ -90,7 +91,7 @@ namespace Welvorio.Package.Core.BusinessRules
                                 // the check for the remaining products. When the call returns
                                 // false without an exception, the generic "not supported or
                                 // offline" message is used instead.
-                                validationDone = GetDealerzoneClient().ProductOrderValidateMakeModelVariant(productOrder);
+                                validationDone = Service.ProductOrderValidateMakeModelVariant(productOrder);
                             }
                             catch (Exception ex)
                             {
@@ -276,13 +277,13 @@ namespace Welvorio.Package.Core.BusinessRules
                             try
                             {
                                 ProviderProductOrderTypes productOrderProviderTypes = GetProductOrderProviderTypeEnum(product.ProductRefEnum);
-                                var productOrder = GetDealerzoneClient().CreateProductOrder(productOrderProviderTypes);
+                                var productOrder = Service.CreateProductOrder(productOrderProviderTypes);
                                 PopulateProductOrderFromEntity(productOrder, sale, vehicle, null, null, ProductOrderStatus.Quote);
 
                                 try
                                 {
                                     // 1. If that finds anything, set it.
-                                    DOProductOrderAuthorizedProduct[] orderAP = GetDealerzoneClient().ProductOrderGetAuthorizedProductsByVehicle(productOrder);
+                                    DOProductOrderAuthorizedProduct[] orderAP = Service.ProductOrderGetAuthorizedProductsByVehicle(productOrder);
 
                                     // Add is reached once per key because of the ContainsKey check
                                     // above.
@@ -301,7 +302,7 @@ namespace Welvorio.Package.Core.BusinessRules
                                             // If this retry also fails, the first error is
                                             // rethrown, so the reported message is still the one
                                             // about the variant.
-                                            DOProductOrderAuthorizedProduct[] orderAP = GetDealerzoneClient().ProductOrderGetAuthorizedProductsByVehicle(productOrder);
+                                            DOProductOrderAuthorizedProduct[] orderAP = Service.ProductOrderGetAuthorizedProductsByVehicle(productOrder);
 
                                             productOrderAPs.Add(product.ProductRefEnum, orderAP);
                                         }
@@ -504,11 +505,11 @@ namespace Welvorio.Package.Core.BusinessRules
             if (dealerzoneLookup == null)
             {
                 ProviderProductOrderTypes productOrderProviderTypes = GetProductOrderProviderTypeEnum(productRefEnum);
-                var productOrder = GetDealerzoneClient().CreateProductOrder(productOrderProviderTypes);
+                var productOrder = Service.CreateProductOrder(productOrderProviderTypes);
                 PopulateProductOrderFromEntity(productOrder, sale, vehicle, product, saleProduct, ProductOrderStatus.None);
 
                 // Makes api call
-                var result = GetDealerzoneClient().ProductOrderGetProductLookups(productOrder);
+                var result = Service.ProductOrderGetProductLookups(productOrder);
 
                 dealerzoneLookup = new DOLookupInternal();
                 // The service result is stored as JSON in Name so that it fits the cached lookup

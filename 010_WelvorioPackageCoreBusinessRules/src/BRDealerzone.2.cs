@@ -169,7 +169,7 @@ namespace Welvorio.Package.Core.BusinessRules
             var extenSpec = this.ExtenSpecRules().SelectExtensionSpec(ExtenSpecKey.Elbelio);
             // The update is scoped to the account key saved on the extension spec at registration;
             // before registration that key is not set.
-            DOUser dtoUpdatedUser = this.ServiceClient().UpdateUser(dzUser, extenSpec.VehListParamAccountKey);
+            DOUser dtoUpdatedUser = this.Service.UpdateUser(dzUser, extenSpec.VehListParamAccountKey);
             // A blank email back from the service leaves the stored username as it is, and the
             // method returns null.
             if (!string.IsNullOrWhiteSpace(dtoUpdatedUser.EmailAddress))
@@ -273,7 +273,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             // Service call
-            DTOVehicle[] dzVehicleArray = this.ServiceClient().GetVehicles(out totalCount,
+            DTOVehicle[] dzVehicleArray = this.Service.GetVehicles(out totalCount,
                     false, pageSize, pageIndex, sortType,
                     query, regionId, bodyStyleId, makeId,
                     priceFrom, priceTo, yearFrom, yearTo, regionType,
@@ -385,7 +385,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // External request, connect to internal address
                     // Create the client call to the service
-                    DealerzoneServiceClient client = this.ServiceClient(false, false);
+                    DealerzoneServiceClient client = this.BuildDealerzoneServiceClient(false, false);
                     // The decrypted token travels as a message header on this client only, which
                     // is what lets an external caller reach the service through the alternative
                     // address.
@@ -416,7 +416,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             // An empty plate or VIN is rejected before calling the service; a null report means no
             // check exists yet.
-            DTOVehicleCheckReport dtoReport = this.ServiceClient().CheckExistingVehicleCheckReport(plateOrVin);
+            DTOVehicleCheckReport dtoReport = this.Service.CheckExistingVehicleCheckReport(plateOrVin);
             if (dtoReport == null)
             {
                 throw new ValidationException("No existing report was found for this plate or VIN.");
@@ -467,7 +467,7 @@ namespace Welvorio.Package.Core.BusinessRules
             //Locals
             DOBaseCollection gridDataSource = new DOBaseCollection();
 
-            DTOVehicleCheckPrice[] prices = this.ServiceClient().GetVehicleCheckPrices(this.serviceProvider);
+            DTOVehicleCheckPrice[] prices = this.Service.GetVehicleCheckPrices(this.serviceProvider);
 
             // Filter prices
             List<DTOVehicleCheckPrice> filteredPrices = new List<DTOVehicleCheckPrice>();
@@ -564,7 +564,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // edit row keeps its value; only a null response returns null.
             try
             {
-                data = this.ServiceClient().GetBasicVehicleData(plateOrVin);
+                data = this.Service.GetBasicVehicleData(plateOrVin);
                 // set values
                 if (data == null)
                 {
@@ -617,7 +617,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 throw new ValidationException(Resources.ResourcesDealerzone.GetMsgBdmInvalidPlateOrVin());
             }
 
-            DTOVehicleCheckReport report = this.ServiceClient().CheckExistingVehicleCheckReport(plateOrVin);
+            DTOVehicleCheckReport report = this.Service.CheckExistingVehicleCheckReport(plateOrVin);
             if (report == null)
             {
                 return null;
@@ -655,7 +655,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             // Same shape as FindExistingCheck, but queries MR13C reports and leaves Comment unset.
-            DTOVehicleCheckReport report = this.ServiceClient().CheckExistingVehicleCheckReportMr13C(plateOrVin);
+            DTOVehicleCheckReport report = this.Service.CheckExistingVehicleCheckReportMr13C(plateOrVin);
             if (report == null)
             {
                 return null;
@@ -685,7 +685,7 @@ namespace Welvorio.Package.Core.BusinessRules
             try
             {
                 // Service call
-                DTOMr13cTransaction[] dzVehicleArray = this.ServiceClient().GetMr13CTransactions(this.serviceProvider, transactionDate, dealership.Reference);
+                DTOMr13cTransaction[] dzVehicleArray = this.Service.GetMr13CTransactions(this.serviceProvider, transactionDate, dealership.Reference);
 
                 foreach (DTOMr13cTransaction current in dzVehicleArray)
                 {

@@ -15,6 +15,7 @@ using DlrServices = Welvorio.Package.Core.BusinessRules.DealerzoneService;
 using System.Data;
 using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
 using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
+using UserInterfaceException = Welvorio.Utilities.Common.Exceptions.UserInterfaceException;
 
 namespace Welvorio.Package.Core.BusinessRules
 {
@@ -80,7 +81,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				// The marketing check asks for XML rather than RDF, so its report data can be
 				// loaded and mapped onto a new vehicle.
-				var report = this.GetServicePort().GenerateMarketingVehicleCheck(plateOrVin, ServiceResultFormat.Xml);
+				var report = this.Service.GenerateMarketingVehicleCheck(plateOrVin, ServiceResultFormat.Xml);
 
 				if (report == null)
 					throw new ValidationException(Strings.ExceptionDealerzoneCallFailed);
@@ -135,7 +136,7 @@ namespace Welvorio.Package.Core.BusinessRules
 							companyCode = company.Reference;
 					}
 
-					DlrServices.DTOReport report = this.GetServicePort().GenerateVehicleCheckReport3(plate, this.cof, serviceType, ServiceResultFormat.Rdf, companyCode);
+					DlrServices.DTOReport report = this.Service.GenerateVehicleCheckReport3(plate, this.cof, serviceType, ServiceResultFormat.Rdf, companyCode);
 
 					if (report == null)
 						throw new ValidationException(Strings.ExceptionDealerzoneCallFailed);
@@ -203,7 +204,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// Each service lookup is copied into the package's own DOLookupInternal, keeping only
 			// DisplayName (as Name) and Member.
-			DlrServices.DOLookupInternal[] reversalTypes = GetServicePort().GetMr13cReversalTypes();
+			DlrServices.DOLookupInternal[] reversalTypes = Service.GetMr13cReversalTypes();
 
 			DOBaseCollection collection = new DOBaseCollection();
 			foreach (DlrServices.DOLookupInternal rt in reversalTypes)
@@ -228,7 +229,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// The int is cast straight to the service's reversal enum with no range check. A
 			// number outside the enum is passed to the service as it stands.
-			DTOReport report = GetServicePort().PerformMr13cReversal(traderAcquisitionReference, (CarCheckMr13cReversalTypes)reversalType, reversalDescription);
+			DTOReport report = Service.PerformMr13cReversal(traderAcquisitionReference, (CarCheckMr13cReversalTypes)reversalType, reversalDescription);
 
 			if (report == null)
 				throw new ValidationException(Strings.ExceptionDealerzoneMr13cReversalFailed);
@@ -273,7 +274,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				if (String.IsNullOrEmpty(reportReference)) 
 					throw new ValidationException(Strings.ExceptionMr13cDownloadParameterReportNameException);
 
-				DlrServices.DTOReport report = this.GetServicePort().DownloadVehicleCheckReport3(reportReference, ServiceResultFormat.Rdf);
+				DlrServices.DTOReport report = this.Service.DownloadVehicleCheckReport3(reportReference, ServiceResultFormat.Rdf);
 				if (report == null)
 					throw new ValidationException(Strings.ExceptionMr13cDownloadCallFailedException);
 
@@ -314,7 +315,7 @@ namespace Welvorio.Package.Core.BusinessRules
             try
             {
                 // XML format is requested here because the vehicle is populated from the report.
-                var report = this.GetServicePort().DownloadVehicleCheckReport3(reportReference, ServiceResultFormat.Xml);
+                var report = this.Service.DownloadVehicleCheckReport3(reportReference, ServiceResultFormat.Xml);
             
                 if (report == null) 
 					throw new ValidationException(Strings.ExceptionMr13cDownloadCallFailedException);
@@ -358,7 +359,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // A null reference is rejected above, but a report that is not found is handled by the
             // service, not by this method.
-            var report = GetServicePort().DownloadVehicleCheckReport3(reportReference, ServiceResultFormat.Xml);
+            var report = Service.DownloadVehicleCheckReport3(reportReference, ServiceResultFormat.Xml);
             if (report == null) 
 				throw new ValidationException(Strings.ExceptionMr13cDownloadCallFailedException);
                 

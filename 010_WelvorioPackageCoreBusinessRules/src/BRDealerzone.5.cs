@@ -14,6 +14,7 @@ using Welvorio.Utilities.Common.Extensions;
 using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
 using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 using VehicleClass = Welvorio.Package.Core.DataObjects.VehicleClass;
+using VehicleFuelType = Welvorio.Package.Core.DataObjects.VehicleFuelType;
 
 namespace Welvorio.Package.Core.BusinessRules
 {
@@ -212,7 +213,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public void LodgeVehicleBackgroundCheck(DOVehicle vehicle)
         {
             var vehicleToCheck = LodgeVehicleBackgroundCheckValue(vehicle);
-            DealerzoneClient().LodgeVehicleBackgroundCheck(vehicleToCheck);
+            Service.LodgeVehicleBackgroundCheck(vehicleToCheck);
         }
         public void CarcheckTrainingComplete()
         {
@@ -220,7 +221,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // The stored dealer-service username is decrypted with the current session's key
             // before it is sent.
             var username = Hashing.Decrypt(dbagentUser.DZUsername, CurrentUserSession.EncryptionKey);
-            DealerzoneClient().CarcheckTrainingComplete(username);
+            Service.CarcheckTrainingComplete(username);
         }
         public void ValidateVehicle(DOVehicle vehicle)
         {
@@ -366,7 +367,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // the last save wins.
             if (string.IsNullOrEmpty(configContainer.ConfigGeneral.StorageToken))
             {
-                configContainer.ConfigGeneral.StorageToken = DealerzoneClient().CreateStorageAccount();
+                configContainer.ConfigGeneral.StorageToken = Service.CreateStorageAccount();
                 this.BREObject.SaveConfigContainer(null, configContainer, false);
             }
             return configContainer.ConfigGeneral.StorageToken;
@@ -376,7 +377,7 @@ namespace Welvorio.Package.Core.BusinessRules
             var configContainer = this.BREObject.SelectConfigContainer();
             if (string.IsNullOrEmpty(configContainer.ConfigGeneral.StorageTokenMarketing))
             {
-                configContainer.ConfigGeneral.StorageTokenMarketing = DealerzoneClient().CreateStorageAccountMarketing();
+                configContainer.ConfigGeneral.StorageTokenMarketing = Service.CreateStorageAccountMarketing();
                 this.BREObject.SaveConfigContainer(null, configContainer, false);
             }
             return configContainer.ConfigGeneral.StorageTokenMarketing;
@@ -386,7 +387,7 @@ namespace Welvorio.Package.Core.BusinessRules
             var configContainer = this.BREObject.SelectConfigContainer();
             if (string.IsNullOrEmpty(configContainer.ConfigGeneral.StorageTokenSignature))
             {
-                configContainer.ConfigGeneral.StorageTokenSignature = DealerzoneClient().CreateStorageAccountSignature();
+                configContainer.ConfigGeneral.StorageTokenSignature = Service.CreateStorageAccountSignature();
                 this.BREObject.SaveConfigContainer(null, configContainer, false);
             }
             return configContainer.ConfigGeneral.StorageTokenSignature;
@@ -396,22 +397,22 @@ namespace Welvorio.Package.Core.BusinessRules
             var configContainer = this.BREObject.SelectConfigContainer();
             if (string.IsNullOrEmpty(configContainer.ConfigGeneral.StorageTokenPublic))
             {
-                configContainer.ConfigGeneral.StorageTokenPublic = DealerzoneClient().CreateStorageAccountPublic();
+                configContainer.ConfigGeneral.StorageTokenPublic = Service.CreateStorageAccountPublic();
                 this.BREObject.SaveConfigContainer(null, configContainer, false);
             }
             return configContainer.ConfigGeneral.StorageTokenPublic;
         }
         public string CreateStorageAccount()
         {
-            return DealerzoneClient().CreateStorageAccount();
+            return Service.CreateStorageAccount();
         }
         public string CreateStorageAccountBlobSharedAccessSignature(string blobReference, int minutesExpiry)
         {
-            return DealerzoneClient().CreateStorageAccountBlobSharedAccessSignature(blobReference, minutesExpiry);
+            return Service.CreateStorageAccountBlobSharedAccessSignature(blobReference, minutesExpiry);
         }
         public string CreateStorageAccountPublicBlobSharedAccessSignature(string blobReference, int minutesExpiry)
         {
-            return DealerzoneClient().CreateStorageAccountPublicBlobSharedAccessSignature(blobReference, minutesExpiry);
+            return Service.CreateStorageAccountPublicBlobSharedAccessSignature(blobReference, minutesExpiry);
         }
         #endregion
 
@@ -432,28 +433,28 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // Only these early-termination products have a lending disclosure statement. Every
             // other product returns null.
-            if (product.ProductRefEnum == ProductRef.EarlyTermination405001 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405002 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405003 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405004 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405005 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405061 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405062 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405063 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405064 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405065 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405101 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405102 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405103 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405104 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405105 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405201 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405202 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405203 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405204 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405205 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405302 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405303)
+            if (product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Mainstream_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_AutosureV2_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Mainstream_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_AutosureV2_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Mainstream_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_AutosureV2_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Mainstream_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_AutosureV2_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_VehicleInsurance ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_VehicleInsurance)
             {
                 // Loads the dealership on demand because its Reference identifies the dealer to
                 // the service. This also caches it on the sale.
@@ -461,7 +462,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     sale.Company = DAContact().SelectDealership(sale.CompanyId);
                 }
-                return DealerzoneClient().ProductOrderGetResponsibleLendingDisclosureStatement(productOrderType, sale.Company.Reference);
+                return Service.ProductOrderGetResponsibleLendingDisclosureStatement(productOrderType, sale.Company.Reference);
             }
             return null;
         }
@@ -480,28 +481,28 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             var productOrderType = GetProviderProductOrderTypes(product.ProductRefEnum);
 
-            if (product.ProductRefEnum == ProductRef.EarlyTermination405001 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405002 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405003 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405004 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405005 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405061 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405062 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405063 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405064 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405065 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405101 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405102 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405103 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405104 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405105 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405201 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405202 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405203 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405204 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405205 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405302 ||
-                product.ProductRefEnum == ProductRef.EarlyTermination405303)
+            if (product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Mainstream_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_AutosureV2_Breakdown ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Mainstream_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_AutosureV2_Lifestyle ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Mainstream_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_AutosureV2_Payment ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Mainstream_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_AutosureV2_Equity ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_VehicleInsurance ||
+                product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Quest_VehicleInsurance)
             {
                 if (sale.Company == null)
                 {
@@ -509,9 +510,9 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
                 // The order is built as a quote only so that the exclusions can be read from it.
                 // Products outside the early-termination set get null, not an empty list.
-                var productOrder = DealerzoneClient().CreateProductOrder(productOrderType);
+                var productOrder = Service.CreateProductOrder(productOrderType);
                 SetupSaleProductOrder(productOrder, sale, vehicle, product, saleProduct, ProductOrderStatus.Quote);
-                return DealerzoneClient().ProductOrderGetProductExclusions(productOrder).ToList();
+                return Service.ProductOrderGetProductExclusions(productOrder).ToList();
             }
             return null;
         }

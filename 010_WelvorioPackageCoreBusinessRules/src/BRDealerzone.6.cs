@@ -46,15 +46,15 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // These product types only create and save an order. No quote is requested and no
                 // document is archived.
-                if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ChequeSales || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ChequeSalesGst || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.OptionalSales)
+                if (product.ProductRefEnum == DataObjects.ProductRefEnum.ChequeSales || product.ProductRefEnum == DataObjects.ProductRefEnum.ChequeSalesGst || product.ProductRefEnum == DataObjects.ProductRefEnum.OptionalSales)
                 {
-                    order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
+                    order = this.Service.CreateProductOrder(productOrderType);
                     this.PopulateProductOrder(order, sale, vehicle, product, saleProduct, orderStatus);
-                    this.GetDealerzoneService().SaveProductOrder(order);
+                    this.Service.SaveProductOrder(order);
                 }
-                else if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGap || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicGap || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumGap || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGapNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditGap)
+                else if (product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseGap || product.ProductRefEnum == DataObjects.ProductRefEnum.ClassicGap || product.ProductRefEnum == DataObjects.ProductRefEnum.PlatinumGap || product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseGapNz || product.ProductRefEnum == DataObjects.ProductRefEnum.PortfolioCreditGap)
                 {
-                    order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
+                    order = this.Service.CreateProductOrder(productOrderType);
                     this.PopulateProductOrder(order, sale, vehicle, product, saleProduct, orderStatus);
                     // Only create and contract actions talk to the quote and policy endpoints.
                     // Cancel marks the order, and every other action only saves it.
@@ -69,8 +69,8 @@ namespace Welvorio.Package.Core.BusinessRules
                         // contract.
                         if (string.IsNullOrWhiteSpace(order.UniqueId))
                         {
-                            DealerzoneService.DOProductOrderQuoteRequestResult quoteRequestResult = this.GetDealerzoneService().ProductOrderQuoteGet(order);
-                            this.EnsureSuccess(quoteRequestResult);
+                            DealerzoneService.DOProductOrderQuoteRequestResult quoteRequestResult = this.Service.ProductOrderQuoteGet(order);
+                            this.ValidateProductOrderQuoteRequestResult(quoteRequestResult);
                             order.UniqueId = quoteRequestResult.UniqueId;
                             // The provider id is kept on the sale product as its contract
                             // reference, linking later calls and documents to this quote.
@@ -97,15 +97,15 @@ namespace Welvorio.Package.Core.BusinessRules
                         if (workflowAction == DataObjects.WorkflowAction.DealContractProducts)
                         {
                             // The quote must be confirmed before the policy is confirmed, and
-                            // EnsureSuccess throws on a failed confirmation so no policy is
+                            // ValidateProductOrderQuoteConfirmationResult throws on a failed confirmation so no policy is
                             // attempted.
-                            this.EnsureSuccess(this.GetDealerzoneService().ProductOrderQuoteConfirm(order));
-                            DealerzoneService.DOProductOrderPolicyResult dataObject = this.GetDealerzoneService().ProductOrderPolicyConfirm(order);
+                            this.ValidateProductOrderQuoteConfirmationResult(this.Service.ProductOrderQuoteConfirm(order));
+                            DealerzoneService.DOProductOrderPolicyResult dataObject = this.Service.ProductOrderPolicyConfirm(order);
                             // The policy result is applied to the sale product before
-                            // EnsureSuccess runs, so whatever the provider returned is recorded
+                            // ValidatePolicyResult runs, so whatever the provider returned is recorded
                             // even when the call then throws.
                             this.ApplyPolicyResult(saleProduct, dataObject);
-                            this.EnsureSuccess(dataObject);
+                            this.ValidatePolicyResult(dataObject);
                             dtiProductQuote = this.CreateProductQuote(dataObject, dtiProductQuote);
                             this.SaveResultDocument(saleProduct, DataObjects.DocumentCategory.InsPolicyGap, dataObject);
                         }
@@ -114,20 +114,20 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         order.CancellationReason = saleProduct.CancellationReason;
                         order.CancelledDate = this.BREObject.GetCurrentDateTime();
-                        this.GetDealerzoneService().SaveProductOrder(order);
+                        this.Service.SaveProductOrder(order);
                     }
                     else
-                        this.GetDealerzoneService().SaveProductOrder(order);
+                        this.Service.SaveProductOrder(order);
                 }
-                else if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyre || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyreNz)
+                else if (product.ProductRefEnum == DataObjects.ProductRefEnum.AdvantageTyre || product.ProductRefEnum == DataObjects.ProductRefEnum.BronzeTyre || product.ProductRefEnum == DataObjects.ProductRefEnum.ExecutiveTyre || product.ProductRefEnum == DataObjects.ProductRefEnum.GoldTyre || product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseTyre || product.ProductRefEnum == DataObjects.ProductRefEnum.AdvantageTyreNz || product.ProductRefEnum == DataObjects.ProductRefEnum.BronzeTyreNz || product.ProductRefEnum == DataObjects.ProductRefEnum.ExecutiveTyreNz || product.ProductRefEnum == DataObjects.ProductRefEnum.GoldTyreNz || product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseTyreNz)
                 {
                     // NZ tyre products are archived under a different document category from the
                     // others, and this category is used for both the quote and the policy
                     // documents.
                     DataObjects.DocumentCategory documentCategory = DataObjects.DocumentCategory.InsPolicyGoodwill3;
-                    if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.AdvantageTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.BronzeTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ExecutiveTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.GoldTyreNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseTyreNz)
+                    if (product.ProductRefEnum == DataObjects.ProductRefEnum.AdvantageTyreNz || product.ProductRefEnum == DataObjects.ProductRefEnum.BronzeTyreNz || product.ProductRefEnum == DataObjects.ProductRefEnum.ExecutiveTyreNz || product.ProductRefEnum == DataObjects.ProductRefEnum.GoldTyreNz || product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseTyreNz)
                         documentCategory = DataObjects.DocumentCategory.InsPolicyGoodwill5;
-                    order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
+                    order = this.Service.CreateProductOrder(productOrderType);
                     // Tyre, cross cover and their NZ variants always use the sale's primary
                     // vehicle, not the vehicle passed in.
                     this.PopulateProductOrder(order, sale, sale.PrimarySaleVehicle, product, saleProduct, orderStatus);
@@ -135,8 +135,8 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         if (string.IsNullOrWhiteSpace(order.UniqueId))
                         {
-                            DealerzoneService.DOProductOrderQuoteRequestResult quoteRequestResult = this.GetDealerzoneService().ProductOrderQuoteGet(order);
-                            this.EnsureSuccess(quoteRequestResult);
+                            DealerzoneService.DOProductOrderQuoteRequestResult quoteRequestResult = this.Service.ProductOrderQuoteGet(order);
+                            this.ValidateProductOrderQuoteRequestResult(quoteRequestResult);
                             order.UniqueId = quoteRequestResult.UniqueId;
                             saleProduct.InsContractRef = quoteRequestResult.UniqueId;
                             if (workflowAction == DataObjects.WorkflowAction.DealCreateProducts)
@@ -184,10 +184,10 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                         if (workflowAction == DataObjects.WorkflowAction.DealContractProducts)
                         {
-                            this.EnsureSuccess(this.GetDealerzoneService().ProductOrderQuoteConfirm(order));
-                            DealerzoneService.DOProductOrderPolicyResult dataObject = this.GetDealerzoneService().ProductOrderPolicyConfirm(order);
+                            this.ValidateProductOrderQuoteConfirmationResult(this.Service.ProductOrderQuoteConfirm(order));
+                            DealerzoneService.DOProductOrderPolicyResult dataObject = this.Service.ProductOrderPolicyConfirm(order);
                             this.ApplyPolicyResult(saleProduct, dataObject);
-                            this.EnsureSuccess(dataObject);
+                            this.ValidatePolicyResult(dataObject);
                             dtiProductQuote = this.CreateProductQuote(dataObject, dtiProductQuote);
                             this.SaveResultDocument(saleProduct, documentCategory, dataObject);
                         }
@@ -196,14 +196,14 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         order.CancellationReason = saleProduct.CancellationReason;
                         order.CancelledDate = this.BREObject.GetCurrentDateTime();
-                        this.GetDealerzoneService().SaveProductOrder(order);
+                        this.Service.SaveProductOrder(order);
                     }
                     else
-                        this.GetDealerzoneService().SaveProductOrder(order);
+                        this.Service.SaveProductOrder(order);
                 }
-                else if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseCrossCover || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicCrossCover || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumCrossCover || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseCrossCoverNz || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditCrossCover)
+                else if (product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseCrossCover || product.ProductRefEnum == DataObjects.ProductRefEnum.ClassicCrossCover || product.ProductRefEnum == DataObjects.ProductRefEnum.PlatinumCrossCover || product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseCrossCoverNz || product.ProductRefEnum == DataObjects.ProductRefEnum.PortfolioCreditCrossCover)
                 {
-                    order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
+                    order = this.Service.CreateProductOrder(productOrderType);
                     this.PopulateProductOrder(order, sale, sale.PrimarySaleVehicle, product, saleProduct, orderStatus);
                     if (workflowAction == DataObjects.WorkflowAction.DealCreateProducts || workflowAction == DataObjects.WorkflowAction.DealContractProducts)
                     {
@@ -216,8 +216,8 @@ namespace Welvorio.Package.Core.BusinessRules
                             order.PaymentType = DealerzoneService.ProductOrderPaymentTypes.Financed;
                         if (string.IsNullOrWhiteSpace(order.UniqueId))
                         {
-                            DealerzoneService.DOProductOrderQuoteRequestResult quoteRequestResult = this.GetDealerzoneService().ProductOrderQuoteGet(order);
-                            this.EnsureSuccess(quoteRequestResult);
+                            DealerzoneService.DOProductOrderQuoteRequestResult quoteRequestResult = this.Service.ProductOrderQuoteGet(order);
+                            this.ValidateProductOrderQuoteRequestResult(quoteRequestResult);
                             order.UniqueId = quoteRequestResult.UniqueId;
                             saleProduct.InsContractRef = quoteRequestResult.UniqueId;
                             if (workflowAction == DataObjects.WorkflowAction.DealCreateProducts)
@@ -258,10 +258,10 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                         if (workflowAction == DataObjects.WorkflowAction.DealContractProducts)
                         {
-                            this.EnsureSuccess(this.GetDealerzoneService().ProductOrderQuoteConfirm(order));
-                            DealerzoneService.DOProductOrderPolicyResult dataObject = this.GetDealerzoneService().ProductOrderPolicyConfirm(order);
+                            this.ValidateProductOrderQuoteConfirmationResult(this.Service.ProductOrderQuoteConfirm(order));
+                            DealerzoneService.DOProductOrderPolicyResult dataObject = this.Service.ProductOrderPolicyConfirm(order);
                             this.ApplyPolicyResult(saleProduct, dataObject);
-                            this.EnsureSuccess(dataObject);
+                            this.ValidatePolicyResult(dataObject);
                             dtiProductQuote = this.CreateProductQuote(dataObject, dtiProductQuote);
                             this.SaveResultDocument(saleProduct, DataObjects.DocumentCategory.InsSubmittedQuoteCrossCover, dataObject);
                         }
@@ -270,14 +270,14 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         order.CancellationReason = saleProduct.CancellationReason;
                         order.CancelledDate = this.BREObject.GetCurrentDateTime();
-                        this.GetDealerzoneService().SaveProductOrder(order);
+                        this.Service.SaveProductOrder(order);
                     }
                     else
-                        this.GetDealerzoneService().SaveProductOrder(order);
+                        this.Service.SaveProductOrder(order);
                 }
-                else if (product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.WarrantyDrivewise || product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.WarrantyDrivewiseNz)
+                else if (product.ProductRefEnum == DataObjects.ProductRefEnum.WarrantyDrivewise || product.ProductRefEnum == DataObjects.ProductRefEnum.WarrantyDrivewiseNz)
                 {
-                    order = this.GetDealerzoneService().CreateProductOrder(productOrderType);
+                    order = this.Service.CreateProductOrder(productOrderType);
                     this.PopulateProductOrder(order, sale, vehicle, product, saleProduct, orderStatus);
                     if (workflowAction == DataObjects.WorkflowAction.DealCreateProducts || workflowAction == DataObjects.WorkflowAction.DealContractProducts)
                     {
@@ -286,9 +286,9 @@ namespace Welvorio.Package.Core.BusinessRules
                         // action reuses that id.
                         if (workflowAction == DataObjects.WorkflowAction.DealCreateProducts || string.IsNullOrWhiteSpace(order.UniqueId))
                         {
-                            // This quote result is not passed through EnsureSuccess, and every
+                            // This quote result is not passed through ValidateProductOrderQuoteRequestResult, and every
                             // read of it below is null-guarded instead.
-                            DealerzoneService.DOProductOrderQuoteRequestResult quoteRequestResult = this.GetDealerzoneService().ProductOrderQuoteGet(order);
+                            DealerzoneService.DOProductOrderQuoteRequestResult quoteRequestResult = this.Service.ProductOrderQuoteGet(order);
                             order.UniqueId = quoteRequestResult.UniqueId;
                             saleProduct.InsContractRef = quoteRequestResult.UniqueId;
                             // A new quote object is built for each request, so products from any
@@ -379,8 +379,8 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                         if (workflowAction == DataObjects.WorkflowAction.DealContractProducts)
                         {
-                            DealerzoneService.DOProductOrderQuoteConfirmationResult quoteConfirmationResult = this.GetDealerzoneService().ProductOrderQuoteConfirm(order);
-                            this.EnsureSuccess(quoteConfirmationResult);
+                            DealerzoneService.DOProductOrderQuoteConfirmationResult quoteConfirmationResult = this.Service.ProductOrderQuoteConfirm(order);
+                            this.ValidateProductOrderQuoteConfirmationResult(quoteConfirmationResult);
                             DealerzoneService.DOProductOrderQuoteConfirmationResultMvi mviPricing = quoteConfirmationResult.MviPricing;
                             // The buy price is replaced only by a positive wholesale price, and
                             // its tax is recalculated locally.
@@ -397,9 +397,9 @@ namespace Welvorio.Package.Core.BusinessRules
                                 saleProduct.SaleAmount = quoteConfirmationResult.MviPricing.Retail;
                                 saleProduct.SaleTaxAmount = quoteConfirmationResult.MviPricing.GST;
                             }
-                            DealerzoneService.DOProductOrderPolicyResult dataObject = this.GetDealerzoneService().ProductOrderPolicyConfirm(order);
+                            DealerzoneService.DOProductOrderPolicyResult dataObject = this.Service.ProductOrderPolicyConfirm(order);
                             this.ApplyPolicyResult(saleProduct, dataObject);
-                            this.EnsureSuccess(dataObject);
+                            this.ValidatePolicyResult(dataObject);
                             dtiProductQuote = this.CreateProductQuote(dataObject, dtiProductQuote);
                             this.SaveResultDocument(saleProduct, DataObjects.DocumentCategory.InsPolicyMvi, dataObject);
                         }
@@ -409,7 +409,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // The quote-products action confirms the quote to obtain referral details.
                         // The referral policy id becomes the contract reference, and the product
                         // moves to the quote workflow status.
-                        DealerzoneService.DOProductOrderQuoteConfirmationResult quoteConfirmationResult = this.GetDealerzoneService().ProductOrderQuoteConfirm(order);
+                        DealerzoneService.DOProductOrderQuoteConfirmationResult quoteConfirmationResult = this.Service.ProductOrderQuoteConfirm(order);
                         dtiProductQuote = new DataObjects.DTI.DTIProductQuote()
                         {
                             MviQuote = new DataObjects.DTI.DTIProductQuoteMvi()
@@ -422,10 +422,10 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         order.CancellationReason = saleProduct.CancellationReason;
                         order.CancelledDate = this.BREObject.GetCurrentDateTime();
-                        this.GetDealerzoneService().SaveProductOrder(order);
+                        this.Service.SaveProductOrder(order);
                     }
                     else
-                        this.GetDealerzoneService().SaveProductOrder(order);
+                        this.Service.SaveProductOrder(order);
                 }
                 // The order is described before the event is written so that the event text
                 // reflects the order's final state.
@@ -480,7 +480,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DataObjects.DOSale sale = primaryProduct.Sale;
             // The vehicle is resolved only through a GAP product's sale vehicle. Without a GAP
             // product, or with no matching sale vehicle, a null vehicle is passed on.
-            DataObjects.DOSaleProduct saleProductGap = saleProducts.GetFirstItem<DataObjects.DOSaleProduct>((Func<DataObjects.DOSaleProduct, bool>)(_ => _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGap || _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.ClassicGap || _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PlatinumGap || _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.DrivewiseGapNz || _.Product.ProductRefEnum == GarveRo.Core.DataObjects.ReferenceDataItems.ProductTypes.PortfolioCreditGap));
+            DataObjects.DOSaleProduct saleProductGap = saleProducts.GetFirstItem<DataObjects.DOSaleProduct>((Func<DataObjects.DOSaleProduct, bool>)(_ => _.Product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseGap || _.Product.ProductRefEnum == DataObjects.ProductRefEnum.ClassicGap || _.Product.ProductRefEnum == DataObjects.ProductRefEnum.PlatinumGap || _.Product.ProductRefEnum == DataObjects.ProductRefEnum.DrivewiseGapNz || _.Product.ProductRefEnum == DataObjects.ProductRefEnum.PortfolioCreditGap));
             DataObjects.DOSaleVehicle doSaleVehicle = (DataObjects.DOSaleVehicle)null;
             if (saleProductGap != null)
                 doSaleVehicle = sale.SaleVehicles.GetFirstItem<DataObjects.DOSaleVehicle>((Func<DataObjects.DOSaleVehicle, bool>)(_ => _.SaleVehicleId == saleProductGap.SaleVehicleId));

@@ -66,13 +66,13 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // Insurance products are priced on the vehicle passed in. Options, extended
                     // warranty and finance use the sale's primary vehicle instead.
-                    if (product.ProductRefEnum == CoreDataObjectStatus.InsurancePACC
-                        || product.ProductRefEnum == CoreDataObjectStatus.InsuranceHire
-                        || product.ProductRefEnum == CoreDataObjectStatus.InsuranceConsumer
-                        || product.ProductRefEnum == CoreDataObjectStatus.InsuranceCommercial
-                        || product.ProductRefEnum == CoreDataObjectStatus.InsuranceSA)
+                    if (product.ProductRefEnum == ProductRefEnum.InsurancePACC
+                        || product.ProductRefEnum == ProductRefEnum.InsuranceHire
+                        || product.ProductRefEnum == ProductRefEnum.InsuranceConsumer
+                        || product.ProductRefEnum == ProductRefEnum.InsuranceCommercial
+                        || product.ProductRefEnum == ProductRefEnum.InsuranceSA)
                     {
-                        productOrder = DataAccessService.CreateProductOrder(productOrderTypeEnum);
+                        productOrder = Service.CreateProductOrder(productOrderTypeEnum);
                         GetProductOrder(productOrder, sale, vehicle, product, saleProduct, productOrderStatus);
 
                         // An insurance order is validated before it is queued, and only on Submit
@@ -98,18 +98,18 @@ namespace Welvorio.Package.Core.BusinessRules
                             productOrders.Add(productOrder);
                         }
                     }
-                    else if (product.ProductRefEnum == CoreDataObjectStatus.OptionsMultimediaSeat
-                             || product.ProductRefEnum == CoreDataObjectStatus.OptionsPaintSealant
-                             || product.ProductRefEnum == CoreDataObjectStatus.OptionsPaymentProtNCB
-                             || product.ProductRefEnum == CoreDataObjectStatus.OptionsTyre
-                             || product.ProductRefEnum == CoreDataObjectStatus.OptionsWinscreenWindscreen
-                             || product.ProductRefEnum == CoreDataObjectStatus.ExtWarrLong
-                             || product.ProductRefEnum == CoreDataObjectStatus.ExtWarrMedium
-                             || product.ProductRefEnum == CoreDataObjectStatus.ExtWarrPremium
-                             || product.ProductRefEnum == CoreDataObjectStatus.ExtWarrShort
-                             || product.ProductRefEnum == CoreDataObjectStatus.ExtWarrStandard)
+                    else if (product.ProductRefEnum == ProductRefEnum.OptionsMultimediaSeat
+                             || product.ProductRefEnum == ProductRefEnum.OptionsPaintSealant
+                             || product.ProductRefEnum == ProductRefEnum.OptionsPaymentProtNCB
+                             || product.ProductRefEnum == ProductRefEnum.OptionsTyre
+                             || product.ProductRefEnum == ProductRefEnum.OptionsWinscreenWindscreen
+                             || product.ProductRefEnum == ProductRefEnum.ExtWarrLong
+                             || product.ProductRefEnum == ProductRefEnum.ExtWarrMedium
+                             || product.ProductRefEnum == ProductRefEnum.ExtWarrPremium
+                             || product.ProductRefEnum == ProductRefEnum.ExtWarrShort
+                             || product.ProductRefEnum == ProductRefEnum.ExtWarrStandard)
                     {
-                        productOrder = DataAccessService.CreateProductOrder(productOrderTypeEnum);
+                        productOrder = Service.CreateProductOrder(productOrderTypeEnum);
                         // The primary sale vehicle is checked for null above, so this call always
                         // receives a vehicle.
                         GetProductOrder(productOrder, sale, sale.PrimarySaleVehicle, product, saleProduct, productOrderStatus);
@@ -129,13 +129,13 @@ namespace Welvorio.Package.Core.BusinessRules
                             productOrders.Add(productOrder);
                         }
                     }
-                    else if (product.ProductRefEnum == CoreDataObjectStatus.FinLoanStandard
-                             || product.ProductRefEnum == CoreDataObjectStatus.FinLoanClean
-                             || product.ProductRefEnum == CoreDataObjectStatus.FinLoanBalloon
-                             || product.ProductRefEnum == CoreDataObjectStatus.FinLoanBalloonSpecial
-                             || product.ProductRefEnum == CoreDataObjectStatus.FinLoanBalloonHarley)
+                    else if (product.ProductRefEnum == ProductRefEnum.FinLoanStandard
+                             || product.ProductRefEnum == ProductRefEnum.FinLoanClean
+                             || product.ProductRefEnum == ProductRefEnum.FinLoanBalloon
+                             || product.ProductRefEnum == ProductRefEnum.FinLoanBalloonSpecial
+                             || product.ProductRefEnum == ProductRefEnum.FinLoanBalloonHarley)
                     {
-                        productOrder = DataAccessService.CreateProductOrder(productOrderTypeEnum);
+                        productOrder = Service.CreateProductOrder(productOrderTypeEnum);
                         GetProductOrder(productOrder, sale, sale.PrimarySaleVehicle, product, saleProduct, productOrderStatus);
 
                         if (workflowAction == WorkflowAction.Submit || workflowAction == WorkflowAction.Bind)
@@ -163,10 +163,10 @@ namespace Welvorio.Package.Core.BusinessRules
                             productOrders.Add(productOrder);
                         }
                     }
-                    else if (product.ProductRefEnum == CoreDataObjectStatus.WarrantyBumper
-                             || product.ProductRefEnum == CoreDataObjectStatus.WarrantyEngine)
+                    else if (product.ProductRefEnum == ProductRefEnum.WarrantyBumper
+                             || product.ProductRefEnum == ProductRefEnum.WarrantyEngine)
                     {
-                        productOrder = DataAccessService.CreateProductOrder(productOrderTypeEnum);
+                        productOrder = Service.CreateProductOrder(productOrderTypeEnum);
                         GetProductOrder(productOrder, sale, vehicle, product, saleProduct, productOrderStatus);
 
                         if (workflowAction == WorkflowAction.Submit || workflowAction == WorkflowAction.Bind)
@@ -175,7 +175,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                         else if (workflowAction == WorkflowAction.Authorize)
                         {
-                            DOProductOrderQuoteConfirmationResult result = DataAccessService.ProductOrderQuoteConfirm(productOrder);
+                            DOProductOrderQuoteConfirmationResult result = Service.ProductOrderQuoteConfirm(productOrder);
                             productQuote = new DTIProductQuote {MviQuote = new DTIProductQuoteMvi()};
                             SetProductQuoteReferral(productQuote, result.Referral);
 
@@ -240,7 +240,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (workflowAction == WorkflowAction.Bind)
                 {
                     DOProductOrder[] productOrderArray = productOrders.ToArray();
-                    DOProductOrderQuoteConfirmationResult productQuoteConfirmResult = DataAccessService.ProductOrderQuoteConfirmBatch(productOrderArray);
+                    DOProductOrderQuoteConfirmationResult productQuoteConfirmResult = Service.ProductOrderQuoteConfirmBatch(productOrderArray);
                     // For Bind, any quote built earlier in the loop is passed through and only
                     // gets the referral message added.
                     productQuote = GetProductQuote(productQuoteConfirmResult, productQuote);
@@ -250,7 +250,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // SetInsurerPolicyNumber runs before ValidatePolicyResult, so the returned
                         // policy number is written to the sale products and saved even when the
                         // policy comes back declined and a ValidationException follows.
-                        DOProductOrderPolicyResult productOrderPolicyConfirmResult = DataAccessService.ProductOrderPolicyConfirmBatch(productOrderArray);
+                        DOProductOrderPolicyResult productOrderPolicyConfirmResult = Service.ProductOrderPolicyConfirmBatch(productOrderArray);
                         SetInsurerPolicyNumber(saleProducts, productOrderPolicyConfirmResult);
                         ValidatePolicyResult(productOrderPolicyConfirmResult);
                         // A result that is not declined but still carries a DeclinedReason is
@@ -276,7 +276,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // Cancellation goes through the same batch policy-confirm call as binding. The
                     // orders carry the cancellation reason, the cancelled date and the cancelled
                     // status that GetProductOrder sets.
-                    DOProductOrderPolicyResult productOrderCancelResult = DataAccessService.ProductOrderPolicyConfirmBatch(productOrders.ToArray());
+                    DOProductOrderPolicyResult productOrderCancelResult = Service.ProductOrderPolicyConfirmBatch(productOrders.ToArray());
 
                     string sharePointDirectory = DocumentService.GetDirectoryReference(sale);
                     // The Undefined document type is handled on its own, then every other
@@ -339,7 +339,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             if (!productOrderPolicyConfirmResult.IsDeclined && productOrderPolicyConfirmResult.MviPricing != null)
             {
-                DOSaleProduct mviSaleProduct = saleProducts.GetFirstItem<DOSaleProduct>(i => i.Product.ProductRefEnum == CoreDataObjectStatus.PORS && i.MviFields != null);
+                DOSaleProduct mviSaleProduct = saleProducts.GetFirstItem<DOSaleProduct>(i => i.Product.ProductRefEnum == ProductRefEnum.PORS && i.MviFields != null);
                 if (mviSaleProduct != null && mviSaleProduct.MviFields != null)
                 {
                     // FirstOrDefault returns null when no order carries Mvi. The next line then

@@ -16,6 +16,10 @@ using Welvorio.Package.Core.BusinessRules.DealerzoneService;
 using Welvorio.Package.Core.DataAccess;
 using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
 using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
+using VehicleEngineType = Welvorio.Package.Core.DataObjects.VehicleEngineType;
+using VehicleFuelType = Welvorio.Package.Core.DataObjects.VehicleFuelType;
+using VehicleTransmissionType = Welvorio.Package.Core.DataObjects.VehicleTransmissionType;
+using VehicleDriveSystem = Welvorio.Package.Core.DataObjects.VehicleDriveSystem;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

@@ -35,8 +35,8 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				// These two products share one field set for both actions and never add extra
 				// questions or payment fields.
-				case DOProduct.ProductRef.dzServiceContract5:
-				case DOProduct.ProductRef.dzGap1:
+				case ProductRefEnum.dzServiceContract5:
+				case ProductRefEnum.dzGap1:
 					// Configuring collects only sale and vehicle details. Client details are not
 					// requested in this branch.
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
@@ -96,7 +96,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// This is the only product here that also checks for product-specific extra
 				// questions.
-				case DOProduct.ProductRef.dzServiceContract10:
+				case ProductRefEnum.dzServiceContract10:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						// Unlike the shared case above, this set asks for year, VIN and any
@@ -193,7 +193,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// The maintenance products add body type, seats and engine size to the vehicle
 				// details.
-				case DOProduct.ProductRef.dzMaintenance:
+				case ProductRefEnum.dzMaintenance:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -254,7 +254,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					}
 					break;
 				// This variant drops fuel type and yearly kilometres and adds the VIN.
-				case DOProduct.ProductRef.dzMaintenance2:
+				case ProductRefEnum.dzMaintenance2:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -314,7 +314,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// This product collects full client identity details, including date of birth and
 				// occupation, even when configuring.
-				case DOProduct.ProductRef.dzBumperToBumper02:
+				case ProductRefEnum.dzBumperToBumper02:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -378,10 +378,10 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// These four products share the finance-based field set. They ask for interest
 				// rate rather than vehicle details.
-				case DOProduct.ProductRef.dzBumperToBumper04:
-				case DOProduct.ProductRef.dzPreferred01:
-				case DOProduct.ProductRef.dzBumperToBumper01:
-				case DOProduct.ProductRef.dzPreferred04:
+				case ProductRefEnum.dzBumperToBumper04:
+				case ProductRefEnum.dzPreferred01:
+				case ProductRefEnum.dzBumperToBumper01:
+				case ProductRefEnum.dzPreferred04:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -438,7 +438,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// This product combines full client details, vehicle details and finance terms
 				// with a balloon payment.
-				case DOProduct.ProductRef.dzPreferred02:
+				case ProductRefEnum.dzPreferred02:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -518,10 +518,10 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// These four products share a minimal client and finance set. Deposit and comments
 				// are already present when configuring.
-				case DOProduct.ProductRef.dzPreferred03:
-				case DOProduct.ProductRef.dzBumperToBumper03:
-				case DOProduct.ProductRef.dzPreferred05:
-				case DOProduct.ProductRef.dzBumperToBumper05:
+				case ProductRefEnum.dzPreferred03:
+				case ProductRefEnum.dzBumperToBumper03:
+				case ProductRefEnum.dzPreferred05:
+				case ProductRefEnum.dzBumperToBumper05:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -575,8 +575,8 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// These two products ask only for sale, vehicle value and finance details when
 				// configuring. They collect no client fields in that case.
-				case DOProduct.ProductRef.LifeProtection:
-				case DOProduct.ProductRef.FinancialLoss:
+				case ProductRefEnum.LifeProtection:
+				case ProductRefEnum.FinancialLoss:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -624,7 +624,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// The configure set asks for vehicle and finance details but not the finance
 				// company.
-				case DOProduct.ProductRef.dzGap2:
+				case ProductRefEnum.dzGap2:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -689,7 +689,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// This product asks for the finance company along with body, seats and engine
 				// size.
-				case DOProduct.ProductRef.dzRTIGap3:
+				case ProductRefEnum.dzRTIGap3:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -755,7 +755,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// When configuring, this product asks for no finance fields. Its quote set adds
 				// finance, fuel type and seats.
-				case DOProduct.ProductRef.dzTyreAndRim1:
+				case ProductRefEnum.dzTyreAndRim1:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -812,7 +812,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					break;
 				// This inspection product collects seller and inspection details when configuring.
 				// Payment fields appear only in the quote set.
-				case DOProduct.ProductRef.dzMvi2:
+				case ProductRefEnum.dzMvi2:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums
@@ -942,7 +942,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// This inspection product uses a shorter seller and inspection set than the one
 				// above. Its quote fields are passed inline and include payment method, reference
 				// and amount, but this branch never adds card fields.
-				case DOProduct.ProductRef.dzMvi3:
+				case ProductRefEnum.dzMvi3:
 					if (pWorkflowAction == WorkflowAction.ConfigureProduct)
 					{
 						pConfigForm.ConfigFields.Add(LoadFieldsForRefEnums

@@ -20,6 +20,8 @@ using System.Net.Http.Headers;
 using SendGrid.Helpers.Mail;
 using System.ServiceModel.Description;
 using Photo360.Api.Sdk.v1;
+using DOCountry = Welvorio.Package.Core.BusinessRules.DealerzoneService.DOCountry;
+using DOLookupInternal = Welvorio.Package.Core.BusinessRules.DealerzoneService.DOLookupInternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

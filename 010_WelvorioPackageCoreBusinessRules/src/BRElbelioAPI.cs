@@ -28,6 +28,7 @@ using Microsoft.Rest.TransientFaultHandling;
 using Welvorio.Package.Core.BusinessRules.DealerzoneService;
 using DOVehicle = Welvorio.Package.Core.DataObjects.DOVehicle;
 using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
+using DOLookupInternal = Welvorio.Package.Core.DataObjects.DOLookupInternal;
 
 namespace Welvorio.Package.Core.BusinessRules
 {

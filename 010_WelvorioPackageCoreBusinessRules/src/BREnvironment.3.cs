@@ -259,7 +259,7 @@ namespace Welvorio.Package.Core.BusinessRules
             String key = GetKey(BRCountry.KeyCountry);
 
             Boolean invalidateCache = false;
-            if (this.CacheMode != CacheMode.NoCache)
+            if (this.CacheMode != CacheMode.Disabled)
             {
                 DateTime databaseTime = DataAccess.CurrentDateTime;
                 // Times come from the database clock, not the local one, so cache ages agree
@@ -392,7 +392,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             String key = GetKey(BRCurrency.KeyCurrency);
             Boolean invalidateCache = false;
-            if (this.CacheMode != CacheMode.NoCache)
+            if (this.CacheMode != CacheMode.Disabled)
             {
                 DateTime databaseTime = DataAccess.CurrentDateTime;
                 if (BRBase.EnvironmentCache.GetCacheHit(key).AddSeconds(this.CacheSecondsLicence) < databaseTime)

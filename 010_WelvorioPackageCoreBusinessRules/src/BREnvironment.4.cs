@@ -573,7 +573,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <param name="create"></param>
 		/// <param name="save"></param>
 		/// <param name="parent"></param>
-		public DOLookupExternal SelectLookupExternal(VehicleClass vehicleClass, LookupExternalCollection collection, String value, bool create, bool save, DOLookupExternal parent)
+		public DOLookupExternal SelectLookupExternal(VehicleClass vehicleClass, LookupExternalCollection collection, String value, bool create, bool save, DOLookupExternal parent = null)
 		{
 			//--formatted lookup external
 			DOBaseCollection lookupExternalCollection = this.SelectLookupExternalCollection(vehicleClass,collection,Guid.Empty,true);

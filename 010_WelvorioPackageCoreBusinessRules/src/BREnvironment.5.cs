@@ -116,7 +116,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOBaseCollection lookupExternalCollection;
 			key = GetKey(EnvironmentCacheName.Lookups);
 			expired = false;
-			if ((base.CacheMode != CacheMode.DataCacheNoExpiration))
+			if ((base.CacheMode != CacheMode.NeverExpires))
 			{
 				DateTime now;
 				now = Dbe.CurrentDateTime;
@@ -594,7 +594,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOBaseCollection userVariables;
 			key = GetKey(EnvironmentCacheName.UserVariables);
 			expired = false;
-			if ((base.CacheMode != CacheMode.DataCacheNoExpiration))
+			if ((base.CacheMode != CacheMode.NeverExpires))
 			{
 				DateTime now;
 				now = Dbe.CurrentDateTime;

@@ -273,7 +273,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			var cacheKey = GetKey("Parts");
 			var refresh = false;
 
-			if (CacheMode != CacheMode.NoCaching)
+			if (CacheMode != CacheMode.Disabled)
 			{
 				// Check cache hit date against user timeout
 				var currentDateTime = DAPart.CurrentDateTime;

@@ -271,7 +271,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (newObject.PersistenceStatus != ObjectPersistenceStatus.New
                 && newObject.SaleStatusEnum == SaleStatus.OnLoan)
             {
-                var loanAgreementFieldsExtenSpec = (DOExtenSpec)BusinessRuleFactory.ExtenSpecChecksBase.SelectExtensionSpecs(ExtenSpecType.LoanAgreementFields, false).First;
+                var loanAgreementFieldsExtenSpec = (DOExtenSpec)BusinessRuleFactory.ExtenSpecChecksBase.SelectExtensionSpecs(ExtenSpecType.LoanAgreementFields, false).FirstOrDefault();
                 if (loanAgreementFieldsExtenSpec != null)
                 {
                     var oldObject2 = new DOBaseCollection();
@@ -388,7 +388,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (repsoLoginExtendedSpec.Count > 0)
                 {
                     var repsoLoginConfig =
-                        (DOExtenSpec)repsoLoginExtendedSpec.First as DOExtenSpec;
+                        (DOExtenSpec)repsoLoginExtendedSpec.FirstOrDefault() as DOExtenSpec;
 
                     var createTask = false;
 

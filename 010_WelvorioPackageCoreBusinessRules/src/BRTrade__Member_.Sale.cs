@@ -197,7 +197,7 @@ namespace Welvorio.Package.Core.BusinessRules
     public DOSaleVehicle CreateSaleVehicle(DOSale sale, DOVehicle vehicle, SaleVehicleType saleVehicleType)
     {
       // Stock vehicles cannot be added to a sale record
-      if (OperatingMode == OperatingMode.Default && sale.RecordType == SaleRecordType.Sale && vehicle.VehicleStatus.Member == 50)
+      if (OperatingMode == OperatingMode.Normal && sale.RecordType == SaleRecordType.Sale && vehicle.VehicleStatus.Member == 50)
       {
         throw new ValidationException(Resources.GetPackageString("TradeModule.Error.ErrorCreateSaleVehicle"));
       }

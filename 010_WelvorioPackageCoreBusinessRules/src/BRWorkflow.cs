@@ -1073,7 +1073,7 @@ ORDER BY StartDate, TaskName ASC;
                 "workflowtaskplans"
             });
             bool flag = false;
-            if (this.CacheMode != CacheMode.Bypass)
+            if (this.CacheMode != CacheMode.Disabled)
             {
                 DateTime currentDateTime = this.CurrentDAWorkflow.CurrentDateTime;
                 // The database is asked for the newest ModifiedDate at most once per

@@ -997,7 +997,7 @@ namespace Welvorio.Package.Core.BusinessRules.DataPayload
             // tax status and the lockdown rule. With no spec, the payload must name a supplier and
             // the base tax status applies.
             DOBaseCollection extenSpecs = this.CurrentBRInterface.SelectExtensionSpecs(ExtenSpecType.Configuration, false);
-            DOExtenSpec extenSpec = (DOExtenSpec)extenSpecs.First;
+            DOExtenSpec extenSpec = (DOExtenSpec)extenSpecs.FirstOrDefault();
 
             DOVehicle vehicleBase = (DOVehicle)this.ProcessItem(parent, dataObjectNode.SelectSingleNode(SCHEMA_XPATH_VEHICLE));
             if (vehicleBase == null)
@@ -1059,7 +1059,7 @@ namespace Welvorio.Package.Core.BusinessRules.DataPayload
 
             // For sold vehicles, the incoming sale is loaded on demand so that the lockdown rule
             // can be checked against that sale's status and date.
-            if (vehicleBase.VehicleStatus != null && vehicleBase.VehicleStatus.Member == VehicleStatus.Sold)
+            if (vehicleBase.VehicleStatus != null && vehicleBase.VehicleStatus.Member == (int)VehicleStatus.Sold)
             {
                 // This is a sold vehicle - we need to be more careful about processing this
                 if (vehicleBase.SaleVehicleSale == null || vehicleBase.SaleVehicleSale.Sale == null)
@@ -1663,7 +1663,7 @@ namespace Welvorio.Package.Core.BusinessRules.DataPayload
                 // and no match, the dealership stays empty.
                 if (useDealershipId == Guid.Empty && dealerships.Count == 1)
                 {
-                    useDealershipId = dealerships.First.Id;
+                    useDealershipId = dealerships.FirstOrDefault().Id;
                 }
             }
 

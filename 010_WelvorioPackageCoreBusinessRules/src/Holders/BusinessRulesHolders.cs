@@ -265,37 +265,6 @@ namespace Welvorio.Package.Core.BusinessRules
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as CoreDataObjectStatus; none is decoded
-    /// here, each is empty.
-    /// </summary>
-    internal static class CoreDataObjectStatus
-    {
-        internal static string ExtWarrLong => string.Empty;
-        internal static string ExtWarrMedium => string.Empty;
-        internal static string ExtWarrPremium => string.Empty;
-        internal static string ExtWarrShort => string.Empty;
-        internal static string ExtWarrStandard => string.Empty;
-        internal static string FinLoanBalloon => string.Empty;
-        internal static string FinLoanBalloonHarley => string.Empty;
-        internal static string FinLoanBalloonSpecial => string.Empty;
-        internal static string FinLoanClean => string.Empty;
-        internal static string FinLoanStandard => string.Empty;
-        internal static string InsuranceCommercial => string.Empty;
-        internal static string InsuranceConsumer => string.Empty;
-        internal static string InsuranceHire => string.Empty;
-        internal static string InsurancePACC => string.Empty;
-        internal static string InsuranceSA => string.Empty;
-        internal static string OptionsMultimediaSeat => string.Empty;
-        internal static string OptionsPaintSealant => string.Empty;
-        internal static string OptionsPaymentProtNCB => string.Empty;
-        internal static string OptionsTyre => string.Empty;
-        internal static string OptionsWinscreenWindscreen => string.Empty;
-        internal static string PORS => string.Empty;
-        internal static string WarrantyBumper => string.Empty;
-        internal static string WarrantyEngine => string.Empty;
-    }
-
-    /// <summary>
     /// Holder of the hidden strings that the business rules name as BRGlobal; none is decoded
     /// here, each is empty.
     /// </summary>

@@ -36,7 +36,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.SmsText
       this.InitializeComponent();
       this.InitializeComponentApp();
 
-      this.labelTitle.Font = AppFormBase.GetFontWizardTitle();
+      this.labelTitle.Font = GetFontWizardTitle();
       this.labelTitle.ForeColor = AppControlBase.AppForeColorTitle;
     }
 

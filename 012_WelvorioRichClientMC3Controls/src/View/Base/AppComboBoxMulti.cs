@@ -14,7 +14,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 	/// <summary>
 	/// This component is an editable check list combo box that can be filled at runtime. It allows the user to select multiple items.
 	/// </summary>
-	public class AppComboBoxMulti : AppEditibleControlBase
+	public partial class AppComboBoxMulti : AppEditibleControlBase
 	{
 		#region Members
 		private AppCheckBoxList _checkList;
@@ -110,7 +110,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		{
 			this.components = new System.ComponentModel.Container();
 			this._checkList = new AppCheckBoxList();
-			this._dropHandle = new AppCheckBox();
+			this._dropHandle = new CheckBox();
 			this.imageList1 = new ImageList(this.components);
 			this._appSplitContainer = new AppSplitContainer();
 			this._appLabelCaption = new AppLabel();
@@ -543,7 +543,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 					StringBuilder message = null;
 					// Clearing first means the ids passed in become the whole selection, not an
 					// addition to it.
-					foreach (var dOBase in Items)
+					foreach (DOBase dOBase in Items)
 					{
 						if (!value.Any(g => g == dOBase.Id))
 						{
@@ -607,7 +607,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 					// Items are matched with Equals, so what counts as the same object is decided
 					// by the data object type, not by its id.
 					StringBuilder message = null;
-					foreach (var dOBase in Items)
+					foreach (DOBase dOBase in Items)
 					{
 						if (!value.Any(c => c == dOBase))
 						{
@@ -615,7 +615,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 						}
 					}
 
-					foreach (var dataObject in value)
+					foreach (DOBase dataObject in value)
 					{
 						var wasFound = false;
 						for (var i = 0; i < _checkList.Items.Count && !wasFound; i++)
@@ -681,7 +681,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 					// member 0, not an empty array.
 					return new int[1];
 				}
-				var firstDoBase = Items?.First;
+				var firstDoBase = Items?.FirstOrDefault();
 				if (firstDoBase != null)
 				{
 					// Only the first item's type is checked. The cast in the Select assumes every
@@ -701,7 +701,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 				if (value != null)
 				{
 					StringBuilder message = null;
-					foreach (var dOBase in Items)
+					foreach (DOBase dOBase in Items)
 					{
 						// Every item is cast to DOLookupInternal, so this setter only suits lists
 						// made entirely of lookup items.

@@ -17,6 +17,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
             CurrentUserContext = userContext;
         }
 
+        /// <summary>Captions of the panels' inputs.</summary>
+        protected ReportParamCaptions Captions { get; } = new ReportParamCaptions();
+
         /// <summary>The report parameters the panel's inputs give; none by default.</summary>
         public virtual DOBaseCollection GetValues()
         {
@@ -31,5 +34,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
         public virtual void ApplyUserVariableField(DODictionary fieldDictionary)
         {
         }
+    }
+
+    /// <summary>
+    /// Holder for the report parameter captions, whose resource file is not in the source.
+    /// Nothing is supplied: every caption is empty.
+    /// </summary>
+    public class ReportParamCaptions
+    {
+        public string Any => string.Empty;
+        public string Dealership => string.Empty;
+        public string Dealerships => string.Empty;
+        public string LabelBusinessManager => string.Empty;
+        public string LabelDealership => string.Empty;
+        public string LabelFinancier => string.Empty;
+        public string LabelPrefix => string.Empty;
+        public string LabelSortBy => string.Empty;
+        public string LabelValue => string.Empty;
+        public string Multiple => string.Empty;
     }
 }

@@ -1,0 +1,17 @@
+using System.Drawing;
+
+namespace Welvorio.RichClient.MC3Controls.Properties
+{
+    /// <summary>
+    /// Holder for the control library's image resources, whose resource file is not in the source.
+    /// Nothing is supplied: images are null, except GreenCircle, which its caller draws on, so it
+    /// is a blank 20-pixel bitmap.
+    /// </summary>
+    internal partial class Resources
+    {
+        internal static Bitmap FacebookSetting => null;
+        internal static Bitmap GoogleSetting => null;
+        internal static Bitmap GreenCircle => new Bitmap(20, 20);
+        internal static Bitmap QuickActionsArrow => null;
+    }
+}
