@@ -7,6 +7,9 @@ using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Xunit;
 
+// Mono on arm64 can crash when test classes load on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Dealership.Tests
 {
     public class CoreTests
