@@ -24,6 +24,7 @@ namespace GarveRo.Core.DataObjects
 		New		= 0,
 		Clean	= 1,
 		Dirty	= 2,
+		NewObject = New,
 	}
 
     #endregion
@@ -306,6 +307,27 @@ namespace GarveRo.Core.DataObjects
 		public override int GetHashCode()
 		{
 			return Id.GetHashCode();
+		}
+
+		/// <summary>
+		/// True when the other object is null or of another type, or when any of its stored
+		/// (DatabaseField) values differs from this one's.
+		/// </summary>
+		public bool IsDifferent(DOBase other)
+		{
+			if (other == null || other.GetType() != GetType())
+				return true;
+
+			foreach (PropertyInfo propertyInfo in GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public))
+			{
+				if (propertyInfo.GetIndexParameters().Length > 0 || !propertyInfo.IsDefined(typeof(DatabaseFieldAttribute), true))
+					continue;
+
+				if (!object.Equals(propertyInfo.GetValue(this, null), propertyInfo.GetValue(other, null)))
+					return true;
+			}
+
+			return false;
 		}
 
 		/// <summary>

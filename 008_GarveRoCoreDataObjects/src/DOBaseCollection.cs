@@ -11,6 +11,11 @@ namespace GarveRo.Core.DataObjects
 	{
 		private readonly DOBase _owner;
 
+		/// <summary>
+		/// Errors gathered while the collection was built (for example, from several providers).
+		/// </summary>
+		public string ErrorMessages { get; set; }
+
 		public DOBaseCollection()
 		{
 		}
@@ -68,6 +73,23 @@ namespace GarveRo.Core.DataObjects
 		}
 
 		/// <summary>
+		/// The captions of the objects separated by commas.
+		/// </summary>
+		public string Caption
+		{
+			get { return string.Join(", ", GetElements<DOBase, string>(dataObject => dataObject.Caption)); }
+		}
+
+		/// <summary>
+		/// Puts the object in place of every object with its Id; it is added at the end.
+		/// </summary>
+		public void Replace(DOBase dataObject)
+		{
+			Remove(dataObject.Id);
+			Add(dataObject);
+		}
+
+		/// <summary>
 		/// Removes every object with the given Id.
 		/// </summary>
 		public void Remove(Guid id)
@@ -97,6 +119,14 @@ namespace GarveRo.Core.DataObjects
 		public DOBaseCollection GetItems(Func<DOBase, bool> match)
 		{
 			return GetItems<DOBase>(match);
+		}
+
+		/// <summary>
+		/// The objects whose Id is one of ids, in collection order; none for a null ids.
+		/// </summary>
+		public DOBaseCollection Get(Guid[] ids)
+		{
+			return GetItems(dataObject => ids != null && Array.IndexOf(ids, dataObject.Id) >= 0);
 		}
 
 		/// <summary>

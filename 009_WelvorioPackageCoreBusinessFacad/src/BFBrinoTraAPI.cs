@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using System;
 using System.Collections.Generic;
 using Welvorio.Package.Core.BusinessRules;

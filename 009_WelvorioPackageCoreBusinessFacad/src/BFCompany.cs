@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using System;
 using System.Collections.Generic;
 using Welvorio.Package.Core.BusinessRules;
@@ -5,6 +6,7 @@ using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using GoogleAuthenticator = Google.Authenticator;
+using DTI = Welvorio.Package.Core.DataObjects.DTI;
 
 namespace Welvorio.Package.Core.BusinessFacade
 {

@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using System;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;

@@ -1,3 +1,5 @@
+using DTI = Welvorio.Package.Core.DataObjects.DTI;
+using Framework = GarveRo;
 using System;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;

@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using GarveRo.Core.BusinessFacade;
 using GarveRo.Core.Common.Session;
 using Welvorio.Package.Core.BusinessRules;

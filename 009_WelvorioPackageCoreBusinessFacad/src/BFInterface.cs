@@ -2,23 +2,16 @@ using System;
 using System.Security.Principal;
 
 using GarveRo.Core.BusinessFacade;
-using GarveRo.Core.Common.Events;
 using GarveRo.Core.Common.Session;
-using GarveRo.Core.Common.Authentication;
 using GarveRo.Core.DataObjects;
 
 using Welvorio.Utilities.Common.Events;
 
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Security;
 using Welvorio.Package.Core.BusinessRules;
-using Welvorio.Package.Core.BusinessRules.Security;
 using Welvorio.Package.Core.DataObjects.PribeLia;
 using GarveRo.Core.Common.Exceptions;
-using Welvorio.Package.Core.BusinessRules.Extensions.Data;
 using Welvorio.Package.Core.BusinessRules.Extensions;
-using Welvorio.Package.Core.DataObjects.Advert;
-using Welvorio.Package.Core.BusinessRules.Extensions.AccPackage;
 
 namespace Welvorio.Package.Core.BusinessFacade
 {
@@ -360,7 +353,7 @@ namespace Welvorio.Package.Core.BusinessFacade
 		#endregion
 
 		#region Accounting Integration
-		public AccPackageXeroAPI2 GetXeroApp()
+		public ExtensionBase GetXeroApp()
         {
             return _BRInterface.GetXeroApp();
         }

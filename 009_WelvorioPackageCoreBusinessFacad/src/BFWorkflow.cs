@@ -3,13 +3,10 @@ using System.Security.Principal;
 
 using GarveRo.Core.BusinessFacade;
 using GarveRo.Core.Common.Session;
-using GarveRo.Core.Common.Authentication;
 using GarveRo.Core.DataObjects;
 
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Security;
 using Welvorio.Package.Core.BusinessRules;
-using Welvorio.Package.Core.BusinessRules.Security;
 
 namespace Welvorio.Package.Core.BusinessFacade
 {

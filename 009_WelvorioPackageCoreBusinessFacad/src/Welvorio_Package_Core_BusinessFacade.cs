@@ -749,7 +749,7 @@ namespace Welvorio.Package.Core.BusinessFacade
 
 		public int GetSMSCharLimit()
 		{
-			return this.BREnvironment.GetSMSCharLimit();
+			return new Welvorio.Package.Core.BusinessRules.BRDealerzone(this.CurrentUserSession).GetSMSCharLimit();
 		}
 
 		/// <summary>
@@ -757,7 +757,7 @@ namespace Welvorio.Package.Core.BusinessFacade
 		/// </summary>
 		public int GetSMSCharLimit(string smsMessage)
         {
-            return this.BREnvironment.GetSMSCharLimit(smsMessage);
+            return new Welvorio.Package.Core.BusinessRules.BRDealerzone(this.CurrentUserSession).GetSMSCharLimit(smsMessage);
         }
 
         /// <summary>
@@ -765,7 +765,7 @@ namespace Welvorio.Package.Core.BusinessFacade
         /// </summary>
         public int GetSMSCharLimit(int maxSmsTotal)
 		{
-            return this.BREnvironment.GetSMSCharLimit(maxSmsTotal);
+            return new Welvorio.Package.Core.BusinessRules.BRDealerzone(this.CurrentUserSession).GetSMSCharLimit(maxSmsTotal);
 		}
 
 		/// <summary>
@@ -774,7 +774,7 @@ namespace Welvorio.Package.Core.BusinessFacade
 		/// </summary>
 		public int GetSMSEffectiveCharCount(string smsMessage)
 		{
-			return this.BREnvironment.GetSMSEffectiveCharCount(smsMessage);
+			return new Welvorio.Package.Core.BusinessRules.BRDealerzone(this.CurrentUserSession).GetSMSEffectiveCharCount(smsMessage);
 		}
 
 		/// <summary>
@@ -782,7 +782,7 @@ namespace Welvorio.Package.Core.BusinessFacade
 		/// </summary>
 		public int GetTotalSMSMessagesUsed(string smsMessage)
 		{
-			return this.BREnvironment.GetTotalSMSMessagesUsed(smsMessage);
+			return new Welvorio.Package.Core.BusinessRules.BRDealerzone(this.CurrentUserSession).GetTotalSMSMessagesUsed(smsMessage);
 		}
 
 		public string QualifyFileLocation(string fileLocation)

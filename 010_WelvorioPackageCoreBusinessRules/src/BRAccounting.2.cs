@@ -232,9 +232,9 @@ namespace Welvorio.Package.Core.BusinessRules
 
             var vehicle = (DOVehicle)vehicles.Get(vehicleExp.VehicleId);
             var supplier = (DOContactBase)contacts.Get(vehicleExp.SupplierId);
-            var dealership = c().SelectDealership(vehicleExp.DealershipId);
+            var dealership = this.BRCompany.SelectDealership(vehicleExp.DealershipId);
 
-            var item = A(AccExportItemType.Trade, AccExportCategory.BuyOthers, DataObjectType.OwnerVehicleExp, vehicleExp.Id);
+            var item = CreateAccExportItem(AccExportItemType.Trade, AccExportCategory.BuyOthers, DataObjectType.OwnerVehicleExp, vehicleExp.Id);
 
             // Under ExpensesSplit, a part owned by another dealership makes that dealership the
             // party, so the cost is charged between dealerships. A part owned by the same
@@ -244,11 +244,11 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 if (config.AccPartAllocationTransactions == PartAllocationTransactions.ExpensesSplit)
                 {
-                    var part = d().SelectPart(vehicleExp.PartId);
+                    var part = this.BRPart.SelectPart(vehicleExp.PartId);
 
                     if (part != null && part.DealershipId != vehicleExp.DealershipId)
                     {
-                        supplier = c().SelectDealership(part.DealershipId);
+                        supplier = this.BRCompany.SelectDealership(part.DealershipId);
                     }
                     else
                     {
@@ -281,7 +281,7 @@ namespace Welvorio.Package.Core.BusinessRules
             item.Reference = vehicleExp.Reference;
             // An empty expense description falls back to the expense type name.
             item.Description = string.Format(rm.StringResource.yC(), vehicleExp.Description.Length > 0 ? vehicleExp.Description : item.Name, vehicle != null ? vehicle.ExportCaption : string.Empty);
-            item.DueDate = A(item, vehicleExp.ExpenseDate.Date);
+            item.DueDate = AdjustDueDate(item, vehicleExp.ExpenseDate.Date);
 
             // The item is still returned when it is inactive, so it stays visible but carries no
             // AccountName.
@@ -300,11 +300,11 @@ namespace Welvorio.Package.Core.BusinessRules
             // invoice item with the same origin, so its line joins that invoice.
             if (vehicleExp.OriginType == DataObjectType.OwnerNewPurchaseInvoice)
             {
-                invoiceItem = purchaseInvoiceItems.GetFirstItem<DOAccPurchaseInvoiceItem>(candidate => (candidate.ExportGenerateAccItem && candidate.OriginId == vehicleExp.NewInvoiceId));
+                invoiceItem = purchaseInvoiceItems.GetFirstItem<DOAccPurchaseInvoiceItem>(candidate => (!candidate.IsEmpty && candidate.OriginId == vehicleExp.OriginId));
             }
             else if (vehicleExp.OriginType == DataObjectType.OwnerTradePurchaseInvoice)
             {
-                invoiceItem = purchaseInvoiceItems.GetFirstItem<DOAccPurchaseInvoiceItem>(candidate => (candidate.ExportGenerateAccItem && candidate.OriginId == vehicleExp.TradeInvoiceId));
+                invoiceItem = purchaseInvoiceItems.GetFirstItem<DOAccPurchaseInvoiceItem>(candidate => (!candidate.IsEmpty && candidate.OriginId == vehicleExp.OriginId));
             }
 
             if (invoiceItem != null)
@@ -340,7 +340,7 @@ namespace Welvorio.Package.Core.BusinessRules
             var primaryVehicle = sale.PrimarySaleVehicle;
             var customer = sale.PrimaryCustomer;
             var vehicle = (DOVehicle)vehicles.Get(saleVehicle.VehicleId);
-            var dealership = c().SelectDealership(sale.CompanyId);
+            var dealership = this.BRCompany.SelectDealership(sale.CompanyId);
 
             var items = new DOBaseCollection();
 
@@ -350,7 +350,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var fee1Account = GetCategoryAccountCode(codeConfig, AccExportCategory.SellFee1);
                 var writebackAccount = GetCategoryAccountCode(codeConfig, AccExportCategory.SellWriteback);
 
-                var tradeItem = A(AccExportItemType.Trade, AccExportCategory.SellTrade, DataObjectType.DealSaleVehicle, saleVehicle.Id);
+                var tradeItem = CreateAccExportItem(AccExportItemType.Trade, AccExportCategory.SellTrade, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 tradeItem.ItemDate = sale.EffectiveAccountingDate.Date;
                 tradeItem.ItemTaxStatusEnum = saleVehicle.SalePriceTaxStatusEnum;
                 tradeItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(tradeItem.ItemTaxStatusEnum);
@@ -385,7 +385,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 tradeItem.Name = rm.StringResource.adE();
                 tradeItem.Reference = sale != null ? sale.ExportCaption : string.Empty;
                 tradeItem.Description = string.Format(rm.StringResource.yC(), tradeItem.Name, vehicle != null ? vehicle.ExportCaption : string.Empty);
-                tradeItem.DueDate = A(tradeItem, sale.SettleDate.Date);
+                tradeItem.DueDate = AdjustDueDate(tradeItem, sale.SettleDate.Date);
 
                 // Activity is tested on the gross sale price and not on the net of fee 1 amount. A
                 // trade whose price equals the fee is still exported, with a zero amount.
@@ -410,7 +410,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 items.Add(tradeItem);
 
-                var fee1Item = A(AccExportItemType.Trade, AccExportCategory.SellFee1, DataObjectType.DealSaleVehicle, saleVehicle.Id);
+                var fee1Item = CreateAccExportItem(AccExportItemType.Trade, AccExportCategory.SellFee1, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 fee1Item.ItemDate = sale.EffectiveAccountingDate.Date;
                 fee1Item.ItemTaxStatusEnum = saleVehicle.Fee1TaxStatusEnum;
                 fee1Item.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(fee1Item.ItemTaxStatusEnum);
@@ -446,7 +446,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 fee1Item.Name = rm.StringResource.ade();
                 fee1Item.Reference = sale != null ? sale.ExportCaption : string.Empty;
                 fee1Item.Description = string.Format(rm.StringResource.yC(), fee1Item.Name, vehicle != null ? vehicle.ExportCaption : string.Empty);
-                fee1Item.DueDate = A(fee1Item, sale.SettleDate.Date);
+                fee1Item.DueDate = AdjustDueDate(fee1Item, sale.SettleDate.Date);
 
                 // The fee 1 line stays in the collection even when inactive. This mirrors the
                 // deduction above, which also depends on fee1Account.
@@ -461,7 +461,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 items.Add(fee1Item);
 
-                var writebackItem = A(AccExportItemType.Trade, AccExportCategory.SellWriteback, DataObjectType.DealSaleVehicle, saleVehicle.Id);
+                var writebackItem = CreateAccExportItem(AccExportItemType.Trade, AccExportCategory.SellWriteback, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 writebackItem.ItemDate = sale.EffectiveAccountingDate.Date;
                 writebackItem.ItemTaxStatusEnum = saleVehicle.WritebackTaxStatusEnum;
                 writebackItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(writebackItem.ItemTaxStatusEnum);
@@ -483,7 +483,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 writebackItem.Name = rm.StringResource.adF();
                 writebackItem.Reference = sale != null ? sale.ExportCaption : string.Empty;
                 writebackItem.Description = string.Format(rm.StringResource.yC(), writebackItem.Name, vehicle != null ? vehicle.ExportCaption : string.Empty);
-                writebackItem.DueDate = A(writebackItem, sale.SettleDate.Date);
+                writebackItem.DueDate = AdjustDueDate(writebackItem, sale.SettleDate.Date);
 
                 if (writebackAccount == null || (saleVehicle.WritebackAmount == decimal.Zero && saleVehicle.WritebackTaxAmount == decimal.Zero))
                 {
@@ -510,7 +510,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 // Matched sale lines are always created as TradeCredits, whatever the trade export
                 // mode.
-                var saleItem = A(AccExportItemType.TradeCredits, AccExportCategory.BuySale, DataObjectType.DealSaleVehicle, saleVehicle.Id);
+                var saleItem = CreateAccExportItem(AccExportItemType.TradeCredits, AccExportCategory.BuySale, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 saleItem.ItemDate = sale.EffectiveAccountingDate.Date;
                 saleItem.ItemTaxStatusEnum = saleVehicle.SalePriceTaxStatusEnum;
                 saleItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(saleItem.ItemTaxStatusEnum);
@@ -530,7 +530,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 saleItem.Name = rm.StringResource.adf();
                 saleItem.Reference = sale != null ? sale.ExportCaption : string.Empty;
                 saleItem.Description = string.Format(rm.StringResource.yC(), saleItem.Name, vehicle != null ? vehicle.ExportCaption : string.Empty);
-                saleItem.DueDate = A(saleItem, sale.SettleDate.Date);
+                saleItem.DueDate = AdjustDueDate(saleItem, sale.SettleDate.Date);
 
                 if (saleAccount == null || (saleVehicle.SalePriceAmount == decimal.Zero && saleVehicle.SalePriceTaxAmount == decimal.Zero))
                 {
@@ -543,7 +543,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 items.Add(saleItem);
 
-                var writebackItem = A(AccExportItemType.TradeCredits, AccExportCategory.BuyWriteback, DataObjectType.DealSaleVehicle, saleVehicle.Id);
+                var writebackItem = CreateAccExportItem(AccExportItemType.TradeCredits, AccExportCategory.BuyWriteback, DataObjectType.DealSaleVehicle, saleVehicle.Id);
                 writebackItem.ItemDate = sale.EffectiveAccountingDate.Date;
                 writebackItem.ItemTaxStatusEnum = saleVehicle.WritebackTaxStatusEnum;
                 writebackItem.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(writebackItem.ItemTaxStatusEnum);
@@ -564,7 +564,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 writebackItem.Name = rm.StringResource.adG();
                 writebackItem.Reference = sale != null ? sale.ExportCaption : string.Empty;
                 writebackItem.Description = string.Format(rm.StringResource.yC(), writebackItem.Name, vehicle != null ? vehicle.ExportCaption : string.Empty);
-                writebackItem.DueDate = A(writebackItem, sale.SettleDate.Date);
+                writebackItem.DueDate = AdjustDueDate(writebackItem, sale.SettleDate.Date);
 
                 if (writebackAccount == null || (saleVehicle.WritebackAmount == decimal.Zero && saleVehicle.WritebackTaxAmount == decimal.Zero))
                 {

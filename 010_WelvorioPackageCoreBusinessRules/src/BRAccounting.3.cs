@@ -22,7 +22,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOVehicle saleVehicle = sale.PrimarySaleVehicle;
             DOContactBase saleContactLender = (DOContactBase)dicContact.Get(sale.SaleFinance.FinCompanyId);
             DOContactBase purchaseContactSupplier = (DOContactBase)dicContact.Get(saleProduct.SupplierId);
-            DOContactBase dealership = _GetBizContact().SelectDealership(sale.CompanyId);
+            DOContactBase dealership = this.BRCompany.SelectDealership(sale.CompanyId);
             AccExportCategory accCategoryPurchase = AccExportCategory.ProductPurchase;
             AccExportCategory accCategorySale = AccExportCategory.ProductSale;
             // Only Extra products have a separate commission category; for every other class the
@@ -122,10 +122,10 @@ namespace Welvorio.Package.Core.BusinessRules
                     // to transfer, so the purchase line is exported inactive.
                     case PartAllocationTransactions.Allocated:
                         {
-                            DOPart part = _GetBizPart().SelectPart(saleProduct.PartId);
+                            DOPart part = this.BRPart.SelectPart(saleProduct.PartId);
                             if (part != null && part.DealershipId != sale.CompanyId)
                             {
-                                altContact = _GetBizContact().SelectDealership(part.DealershipId);
+                                altContact = this.BRCompany.SelectDealership(part.DealershipId);
                             }
                             else
                             {
@@ -204,30 +204,30 @@ namespace Welvorio.Package.Core.BusinessRules
             DOVehicle saleVehicle = sale.PrimarySaleVehicle;
             DOContactBase saleContactLender = (DOContactBase)dicContact.Get(saleFinance.FinCompanyId);
             DOContactBase saleContactCustomer = sale.PrimaryCustomer;
-            DOContactBase dealership = _GetBizContact().SelectDealership(sale.CompanyId);
+            DOContactBase dealership = this.BRCompany.SelectDealership(sale.CompanyId);
 
             // Every fee is normalised to tax-exclusive amounts, so buy and sale sides can be
             // subtracted or summed whatever tax status each was entered with.
             decimal buySecFeeEx = 0;
             decimal buySecFeeTax = 0;
-            _GetBizTax().CalculateCurrencyTax(saleFinance.BuyCostSecRegTaxStatusEnum, saleFinance.BuyCostSecRegFee, saleFinance.BuyCostSecRegTaxAmount, TaxStatusEnum.Exclusive, out buySecFeeEx, out buySecFeeTax);
+            this.BREnvironment.CalculateCurrencyTax(saleFinance.BuyCostSecRegTaxStatusEnum, saleFinance.BuyCostSecRegFee, saleFinance.BuyCostSecRegTaxAmount, TaxStatusEnum.Exclusive, out buySecFeeEx, out buySecFeeTax);
             decimal saleSecFeeEx = 0;
             decimal saleSecFeeTax = 0;
-            _GetBizTax().CalculateCurrencyTax(saleFinance.CostSecRegTaxStatusEnum, saleFinance.CostSecRegFee, saleFinance.CostSecRegTaxAmount, TaxStatusEnum.Exclusive, out saleSecFeeEx, out saleSecFeeTax);
+            this.BREnvironment.CalculateCurrencyTax(saleFinance.CostSecRegTaxStatusEnum, saleFinance.CostSecRegFee, saleFinance.CostSecRegTaxAmount, TaxStatusEnum.Exclusive, out saleSecFeeEx, out saleSecFeeTax);
 
             decimal buyEstFeeEx = 0;
             decimal buyEstFeeTax = 0;
-            _GetBizTax().CalculateCurrencyTax(saleFinance.BuyCostEstTaxStatusEnum, saleFinance.BuyCostEstFee, saleFinance.BuyCostEstTaxAmount, TaxStatusEnum.Exclusive, out buyEstFeeEx, out buyEstFeeTax);
+            this.BREnvironment.CalculateCurrencyTax(saleFinance.BuyCostEstTaxStatusEnum, saleFinance.BuyCostEstFee, saleFinance.BuyCostEstTaxAmount, TaxStatusEnum.Exclusive, out buyEstFeeEx, out buyEstFeeTax);
             decimal saleEstFeeEx = 0;
             decimal saleEstFeeTax = 0;
-            _GetBizTax().CalculateCurrencyTax(saleFinance.CostEstTaxStatusEnum, saleFinance.CostEstFee, saleFinance.CostEstTaxAmount, TaxStatusEnum.Exclusive, out saleEstFeeEx, out saleEstFeeTax);
+            this.BREnvironment.CalculateCurrencyTax(saleFinance.CostEstTaxStatusEnum, saleFinance.CostEstFee, saleFinance.CostEstTaxAmount, TaxStatusEnum.Exclusive, out saleEstFeeEx, out saleEstFeeTax);
 
             decimal buyRefFeeEx = 0;
             decimal buyRefFeeTax = 0;
-            _GetBizTax().CalculateCurrencyTax(saleFinance.BuyCostReferralTaxStatusEnum, saleFinance.BuyCostReferralFee, saleFinance.BuyCostReferralTaxAmount, TaxStatusEnum.Exclusive, out buyRefFeeEx, out buyRefFeeTax);
+            this.BREnvironment.CalculateCurrencyTax(saleFinance.BuyCostReferralTaxStatusEnum, saleFinance.BuyCostReferralFee, saleFinance.BuyCostReferralTaxAmount, TaxStatusEnum.Exclusive, out buyRefFeeEx, out buyRefFeeTax);
             decimal saleRefFeeEx = 0;
             decimal saleRefFeeTax = 0;
-            _GetBizTax().CalculateCurrencyTax(saleFinance.CostReferralTaxStatusEnum, saleFinance.CostReferralFee, saleFinance.CostReferralTaxAmount, TaxStatusEnum.Exclusive, out saleRefFeeEx, out saleRefFeeTax);
+            this.BREnvironment.CalculateCurrencyTax(saleFinance.CostReferralTaxStatusEnum, saleFinance.CostReferralFee, saleFinance.CostReferralTaxAmount, TaxStatusEnum.Exclusive, out saleRefFeeEx, out saleRefFeeTax);
 
             // This is the finance amount plus the customer-side fees ex tax. For example, 20000
             // financed with fees of 10, 300 and 50 ex tax gives 20360.
@@ -300,12 +300,12 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         DOAccExportItem _CreateExportItemFrom(DOAccPurchaseInvoiceItem accPurchaseInvoiceItem, DOConfigContainer configContainer, SortedList<string, string> dictAccCategory, DOBaseCollection dicContact, DOBaseCollection dicVehicle, DOBaseCollection dicAccPurchaseInvoice, DOBaseCollection dicPart)
         {
-            string accountName = _ExtractAccountCode(dictAccCategory, AccExportCategory.ExpenseGeneric);
+            string accountName = GetCategoryAccountCode(dictAccCategory, AccExportCategory.ExpenseGeneric);
 
             DOAccPurchaseInvoice accPurchaseInvoice = (DOAccPurchaseInvoice)dicAccPurchaseInvoice.Get(accPurchaseInvoiceItem.AccPurchaseInvoiceId);
 
             DOContactBase contact = (DOContactBase)dicContact.Get(accPurchaseInvoice.SupplierId);
-            DOContactBase dealership = _GetBizContact().SelectDealership(accPurchaseInvoiceItem.DealershipId);
+            DOContactBase dealership = this.BRCompany.SelectDealership(accPurchaseInvoiceItem.DealershipId);
             DOVehicle vehicle = (DOVehicle)dicVehicle.Get(accPurchaseInvoiceItem.VehicleId);
             DOPart part = (DOPart)dicPart.Get(accPurchaseInvoiceItem.PartId);
 
@@ -313,7 +313,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             accExport.ItemDate = accPurchaseInvoice.InvoiceDate;
             accExport.ItemTaxStatusEnum = accPurchaseInvoiceItem.UnitTaxStatusEnum;
-            accExport.ItemTaxStatus = _GetBizTax().SelectTaxStatus(accPurchaseInvoiceItem.UnitTaxStatusEnum);
+            accExport.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(accPurchaseInvoiceItem.UnitTaxStatusEnum);
             accExport.ItemTaxRate = accPurchaseInvoiceItem.UnitTaxRate;
             // Unit amounts are stored per unit, so totals scale with quantity. For example, 3
             // units at 12.50 with 1.25 tax give 37.50 and 3.75.
@@ -346,7 +346,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // Due terms are computed after Party is set, because the item is passed in whole to
             // the calculation.
-            accExport.DueDate = _CalculateDueTerms(accExport, accPurchaseInvoice.InvoiceDate);
+            accExport.DueDate = AdjustDueDate(accExport, accPurchaseInvoice.InvoiceDate);
 
             // A line with no mapped expense account, or with both amounts zero, is still returned
             // but marked inactive and left without an AccountName.
@@ -371,11 +371,11 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         DOAccExportItem _CreateExportItemFrom(DOAccSaleInvoiceItem accSaleInvoiceItem, DOConfigContainer configContainer, SortedList<string, string> dictAccCategory, DOBaseCollection dicContact, DOBaseCollection dicVehicle, DOBaseCollection dicAccSaleInvoice, DOBaseCollection dicPart)
         {
-            string accountName = _ExtractAccountCode(dictAccCategory, AccExportCategory.RevenueGeneric);
+            string accountName = GetCategoryAccountCode(dictAccCategory, AccExportCategory.RevenueGeneric);
 
             DOAccSaleInvoice accSaleInvoice = (DOAccSaleInvoice)dicAccSaleInvoice.Get(accSaleInvoiceItem.AccSaleInvoiceId);
             DOContactBase contact = (DOContactBase)dicContact.Get(accSaleInvoice.CustomerId);
-            DOContactBase dealership = _GetBizContact().SelectDealership(accSaleInvoice.CompanyId);
+            DOContactBase dealership = this.BRCompany.SelectDealership(accSaleInvoice.CompanyId);
             DOVehicle vehicle = (DOVehicle)dicVehicle.Get(accSaleInvoiceItem.VehicleId);
             DOPart part = (DOPart)dicPart.Get(accSaleInvoiceItem.PartId);
 
@@ -383,7 +383,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             accExport.ItemDate = accSaleInvoice.InvoiceDate;
             accExport.ItemTaxStatusEnum = accSaleInvoiceItem.UnitTaxStatusEnum;
-            accExport.ItemTaxStatus = _GetBizTax().SelectTaxStatus(accSaleInvoiceItem.UnitTaxStatusEnum);
+            accExport.ItemTaxStatus = this.BREnvironment.SelectTaxStatus(accSaleInvoiceItem.UnitTaxStatusEnum);
             accExport.ItemTaxRate = accSaleInvoiceItem.UnitTaxRate;
             accExport.ItemAmount = accSaleInvoiceItem.UnitAmount * accSaleInvoiceItem.UnitQty;
             accExport.ItemTaxAmount = accSaleInvoiceItem.UnitTaxAmount * accSaleInvoiceItem.UnitQty;
@@ -410,7 +410,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 accExport.Description += string.Format(LibText.QTYMultiplier_p0, accSaleInvoiceItem.UnitQty);
             }
 
-            accExport.DueDate = _CalculateDueTerms(accExport, accSaleInvoice.InvoiceDate);
+            accExport.DueDate = AdjustDueDate(accExport, accSaleInvoice.InvoiceDate);
 
             // A missing revenue account mapping, or a zero amount together with zero tax, marks
             // the line inactive rather than dropping it.

@@ -10,7 +10,7 @@ using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common.Exceptions;
 using System;
 using System.Collections.Generic;
-using BusinessRulesException = Welvorio.Utilities.Common.Exceptions.BusinessRulesException;
+using BusinessRulesException = GarveRo.Core.Common.Exceptions.BusinessRulesException;
 
 namespace Welvorio.Package.Core.BusinessRules
 {
@@ -22,10 +22,10 @@ namespace Welvorio.Package.Core.BusinessRules
         private DOAccExportItem CreateAccExportItem(DOAccSaleInvoice saleInvoice,
             DOConfigContainer configContainer, SortedList<string, string> partyAccountMap, DOBaseCollection contacts)
         {
-            string partyAccountName = GetPartyAccountName(partyAccountMap, AccExportCategory.Revenue);
+            string partyAccountName = GetCategoryAccountCode(partyAccountMap, AccExportCategory.Revenue);
 
             DOContactBase partyExport = (DOContactBase)contacts.Get(saleInvoice.CustomerId);
-            DOContactBase dealershipExport = BRDealer.SelectDealership(saleInvoice.CompanyId);
+            DOContactBase dealershipExport = this.BRCompany.SelectDealership(saleInvoice.CompanyId);
             DOVehicle vehicle = null;
 
             DOAccExportItem accExportItem = CreateAccExportItem(
@@ -81,7 +81,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             DOContactBase partyExport = (DOContactBase)contacts.Get(customAcc.PartyId);
-            DOContactBase dealershipExport = BRDealer.SelectDealership(customAcc.DealershipId);
+            DOContactBase dealershipExport = this.BRCompany.SelectDealership(customAcc.DealershipId);
             DOVehicle vehicle = (DOVehicle)vehicles.Get(customAcc.VehicleId);
             DOSale sale = (DOSale)sales.Get(customAcc.SaleId);
 
@@ -122,7 +122,7 @@ namespace Welvorio.Package.Core.BusinessRules
             AccExportItemType itemType, Guid originId, DataObjectType originType, TaxStatusEnum tstat,
             decimal rate, decimal item, decimal tax, AccExportCategory category, string name, string description)
         {
-            string partyAccountName = GetPartyAccountName(partyAccountMap, category);
+            string partyAccountName = GetCategoryAccountCode(partyAccountMap, category);
 
             DOAccExportItem accExportItem = CreateAccExportItem(itemType, category, originType, originId);
             // The sale is dereferenced here without a null check, so a sale is required even
@@ -308,7 +308,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // are audited; others are dropped from both old and new sets.
             if (auditExportedEntitiesOnly)
             {
-                DOBaseCollection exportItems = SelectAccExportItemsInternal(sourceEntities.Ids);
+                DOBaseCollection exportItems = SelectAccExportItems(sourceEntities.Ids);
 
                 foreach (DOAccExportItem exportItem in exportItems)
                 {
@@ -372,10 +372,10 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // Export items are built only for changed sources, so unchanged entities never produce
             // audit events.
-            DOBaseCollection newSourceEntitiesExportItems = CreateAccExportItems(
+            DOBaseCollection newSourceEntitiesExportItems = BuildAccExportItems(
                 changedNewSourceEntities, extenSpec);
 
-            DOBaseCollection oldSourceEntitiesExportItems = CreateAccExportItems(
+            DOBaseCollection oldSourceEntitiesExportItems = BuildAccExportItems(
                 changedOldSourceEntities, extenSpec);
 
             // Now compare the items.
@@ -410,7 +410,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (fExExportItem == null)
                 {
                     // It is new.
-                    systemEvents.Add(SystemEventsHelper.CreateSystemEvent(
+                    systemEvents.Add(this.BREnvironment.CreateSystemEvent(
                                          SystemEventType.Information, SystemEventCategory.Export,
                                          newSourceEntityExportItem.VehicleId.ToString(),
                                          string.Format(CommonResources.AccAuditMismatch,
@@ -422,7 +422,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     string eventDescription = string.Format(CommonResources.AccAuditMismatchChanged,
                                                        fExExportItem.AccAudit, newSourceEntityExportItem.AccAudit);
 
-                    systemEvents.Add(SystemEventsHelper.CreateSystemEvent(
+                    systemEvents.Add(this.BREnvironment.CreateSystemEvent(
                                          SystemEventType.Information, SystemEventCategory.Export,
                                          newSourceEntityExportItem.VehicleId.ToString(),
                                          string.Format(CommonResources.AccAuditMismatchChangeV2,
@@ -447,7 +447,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (fExExportItem == null)
                 {
                     // It was deleted.
-                    systemEvents.Add(SystemEventsHelper.CreateSystemEvent(
+                    systemEvents.Add(this.BREnvironment.CreateSystemEvent(
                                          SystemEventType.Information, SystemEventCategory.Export,
                                          fExSaleExportItem.VehicleId.ToString(),
                                          string.Format(CommonResources.AccAuditMismatchDeleted,
@@ -613,7 +613,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // The status supplier is loaded only when an id is set.
                 if (accSaleOrder.VehicleStatusSupId != Guid.Empty)
                 {
-                    accSaleOrder.VehicleStatusSup = BRContact.SelectContactBase(accSaleOrder.VehicleStatusSupId, false);
+                    accSaleOrder.VehicleStatusSup = this.BRCompany.SelectContactBase(accSaleOrder.VehicleStatusSupId, false);
                 }
             }
 
@@ -667,7 +667,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                     if (accSaleInvoice == null)
                     {
-                        DOContactBase customer = BRContact.SelectContactBase(accSaleOrder.CustomerId, false);
+                        DOContactBase customer = this.BRCompany.SelectContactBase(accSaleOrder.CustomerId, false);
                         accSaleInvoice = CreateSaleInvoice(customer);
                         accSaleInvoices.Add(accSaleInvoice);
                     }
@@ -680,7 +680,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Now populate the items
             foreach (DOAccSaleInvoice accSaleInvoice in accSaleInvoices)
             {
-                PopulateSaleInvoiceItemsAmount(accSaleInvoice, accSaleInvoice.InvoiceItems);
+                UpdateSaleInvoiceDescription(accSaleInvoice, accSaleInvoice.InvoiceItems);
             }
 
             return accSaleInvoices;
@@ -728,8 +728,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 accSaleInvoiceItems.Add(accSaleInvoiceItem);
             }
 
-            // Amounts are computed over the whole new item set, not per item.
-            PopulateSaleInvoiceItemsAmount(invoice, accSaleInvoiceItems);
+            // The description is built over the whole new item set, not per item.
+            UpdateSaleInvoiceDescription(invoice, accSaleInvoiceItems);
 
             return accSaleInvoiceItems;
         }

@@ -27,7 +27,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				Guid[] vehicleIds = saleItems.GetIds<DOAccSaleInvoiceItem>(
 					item => item.VehicleId);
 				DOBaseCollection vehicles = this.DAAccounting.SelectWhere(typeof(DOVehicle),
-					DOVehicle.SELECT_WhereIds, vehicleIds);
+					DOVehicle.FilterIds, vehicleIds);
 				foreach (DOVehicle vehicle in vehicles)
 				{
 					this.BRVehicle.PopulateVehicle(vehicle, false);
@@ -38,7 +38,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						invoice.Description += Environment.NewLine;
 					}
 					invoice.Description += StringHelper.Join(DOVehicleBase.STR_BRVehicleCaptionSeparator,
-						vehicle.StockNo, 
+						vehicle.StockNo.ToString(),
 						vehicle.YearManuModelCaption, 
 						vehicle.RegNo, 
 						vehicle.OdometerCaption,
@@ -128,7 +128,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					this.BREnvironment.SelectLookupExternal(invoice.PostalCityId);
 
 				invoice.InvoiceItems.Add(this.DAAccounting.SelectWhere(typeof(DOAccSaleInvoiceItem), 
-					DOAccSaleInvoiceItem.SELECT_WhereAccSaleInvoiceId, 
+					DOAccSaleInvoiceItem.FilterSaleInvoice, 
 					invoice.Id));
 
 				// Totals are worked out when loaded and are not read from the stored record.
@@ -138,7 +138,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				if (recursive)
 				{
 					invoice.Payments.Add(this.DAAccounting.SelectWhere(typeof(DOAccSalePayment),
-						DOAccSalePayment.SELECT_WhereAccSaleInvoiceId,
+						DOAccSalePayment.FilterSaleInvoice,
 						invoice.Id));
 				}
 			}
@@ -249,7 +249,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Validation.
             if (newObject.CustomerId == Guid.Empty)
             {
-                throw new ValidationException(_configManager.GetRulesManager().SaleInvoiceCustomerIdEmptyException);
+                throw new ValidationException(RulesMessages.SaleInvoiceCustomerIdEmptyException);
             }
             foreach (DOAccSalePayment payment in newObject.Payments)
 			{
@@ -275,17 +275,17 @@ namespace Welvorio.Package.Core.BusinessRules
 							// A successor expense is only created while the vehicle still applies
 							// and has not been sold retailed; either way, the original loses its
 							// recurrence below so it is never rolled forward again.
-							if (vehicle.IsApplicable && vehicle.VehicleStatus != VehicleStatus.SoldRetailed)
+							if (vehicle.IsApplicable && vehicle.VehicleStatus.Member != (int)VehicleStatus.SoldRetailed)
 							{
 								// Make sure recurring expense is created only once.
 								DOVehicleExp availableExp = this.DAAccounting.SelectWhereSingleObject(typeof(DOVehicleExp),
-									DOVehicleExp.SELECT_WhereRecurParentExpId, expense.Id) as DOVehicleExp;
+									DOVehicleExp.FilterRecurParentExp, expense.Id) as DOVehicleExp;
 								if (availableExp == null)
 								{
 									// The copy keeps the recurrence settings, so the new expense
 									// will itself roll forward when it is next invoiced.
 									availableExp = expense.Copy(true) as DOVehicleExp;
-									availableExp.ExpenseDate = _frameworkManager.AddTimePeriod(
+									availableExp.ExpenseDate = this.BREnvironment.AddTimePeriod(
 										availableExp.ExpenseDate, availableExp.RecurPeriod, availableExp.RecurPeriodCount);
 									availableExp.RecurParentExpId = expense.Id;
 									recurringExpenses.Add(availableExp);
@@ -403,7 +403,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// Zero and negative amounts are rejected before the outstanding check.
 			if (payment.PaymentAmount <= 0)
 			{
-				throw new ValidationException(_configManager.GetRulesManager().SalePaymentAmountNotPositiveException);
+				throw new ValidationException(RulesMessages.SalePaymentAmountNotPositiveException);
 			}
 
 			// Get maximum amount allowed (outstanding + current payment if exists)
@@ -417,7 +417,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 			if (payment.PaymentAmount > maxPaymentAmount)
 			{
-				throw new ValidationException(String.Format(_configManager.GetRulesManager().SalePaymentAmountNotEnoughException, maxPaymentAmount));
+				throw new ValidationException(String.Format(RulesMessages.SalePaymentAmountNotEnoughException, maxPaymentAmount));
 			}
 		}
 
@@ -430,7 +430,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			endPaymentDate = endPaymentDate.Date.AddDays(1);
 
 			DOBaseCollection infos = this.DAAccounting.SelectWhere(typeof(DOAccSalePayment),
-				DOAccSalePayment.SELECT_WhereCustomerIdPaymentDate,
+				DOAccSalePayment.FilterCustomerPaymentDate,
 				customerId,
 				startPaymentDate,
 				endPaymentDate);
@@ -458,7 +458,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// callers that pass true keep zero.
 			if (!doNotGenerateOrderNo && order.OrderNo == 0)
 			{
-				order.OrderNo = _counterManager.GetCounterNextPurchaseOrderNo();
+				order.OrderNo = this.BREnvironment.GetCounterNextPurchaseOrderNo();
 			}
 			order.Vehicle = vehicle;
 			order.VehicleId = vehicle != null ? vehicle.Id : Guid.Empty;
@@ -503,15 +503,15 @@ namespace Welvorio.Package.Core.BusinessRules
 			// Validation checking.
 			if (vehExpense.VehicleId == Guid.Empty)
 			{
-				throw new Exception(_configManager.GetRulesManager().VehicleExpAccPurchaseOrderVehicleIdEmptyException);
+				throw new Exception(RulesMessages.VehicleExpAccPurchaseOrderVehicleIdEmptyException);
 			}
 			// An expense that already has a source cannot get a second purchase order; the message
 			// names the existing source when it can be loaded.
 			if (vehExpense.SourceType != DataObjectType.Unknown)
 			{
 				this.SetOriginEntity(vehExpense, false);
-				throw new Exception(String.Format(_configManager.GetRulesManager().VehicleExpAccPurchaseOrderSourceTypeExistsException, 
-					vehExpense.OriginEntity != null ? vehExpense.OriginEntity.Caption : _configManager.GetRulesManager().VehicleExpAccPurchaseOrderSourceTypeExistsExceptionOrigin));
+				throw new Exception(String.Format(RulesMessages.VehicleExpAccPurchaseOrderSourceTypeExistsException, 
+					vehExpense.OriginEntity != null ? vehExpense.OriginEntity.Caption : RulesMessages.VehicleExpAccPurchaseOrderSourceTypeExistsExceptionOrigin));
 			}
 			// Only expenses in the base currency at an exchange rate of 1 can become purchase
 			// orders, because the order copies the amounts unchanged.
@@ -520,7 +520,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				vehExpense.BaseAmount != vehExpense.ExpenseAmount ||
 				vehExpense.BaseTaxAmount != vehExpense.BaseTaxAmount)
 			{
-				throw new Exception(_configManager.GetRulesManager().VehicleExpAccPurchaseOrderCurrencyNotBaseCurrencyException);
+				throw new Exception(RulesMessages.VehicleExpAccPurchaseOrderCurrencyNotBaseCurrencyException);
 			}
 
 			// Make sure the vehicle is loaded.
@@ -583,7 +583,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// Select info.
 			DOBaseCollection orders = this.DAAccounting.SelectWhere(typeof(DOAccPurchaseOrder),
-				DOAccPurchaseOrder.SELECT_WhereIds, ids);
+				DOAccPurchaseOrder.FilterIds, ids);
 			foreach (DOAccPurchaseOrder order in orders)
 			{
 				this.PopulatePurchaseOrder(order);
@@ -601,7 +601,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// Totals.
 			decimal excluding, includingTax;
 			// Only the tax-exclusive amount is kept from this split.
-			_frameworkManager.CalculateCurrencyTax(order.OrderTaxStatusEnum, order.OrderAmount, order.OrderTaxAmount,
+			this.BREnvironment.CalculateCurrencyTax(order.OrderTaxStatusEnum, order.OrderAmount, order.OrderTaxAmount,
 				TaxStatusEnum.Exclusive, out excluding, out includingTax);
 			order.OrderExclAmount = excluding; 
 		}

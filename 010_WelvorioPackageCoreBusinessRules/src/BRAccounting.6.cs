@@ -56,7 +56,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Without the stored copy, oldObject stays null for an update. The status comparison
 			// below also reads oldObject.
-			if (oldObject == null && newObject.PersistenceStatus != ObjectPersistenceStatus.Inserted)
+			if (oldObject == null && newObject.PersistenceStatus != ObjectPersistenceStatus.New)
 			{
 				oldObject = SelectPurchaseOrder(newObject.Id, true);
 
@@ -75,7 +75,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				// Status side effects run only on insert or on a status change. Resaving an order
 				// with the same status keeps its actioned user and date.
-				if (newObject.PersistenceStatus == ObjectPersistenceStatus.Inserted || newObject.OrderStatus != oldObject.OrderStatus)
+				if (newObject.PersistenceStatus == ObjectPersistenceStatus.New || newObject.OrderStatus != oldObject.OrderStatus)
 				{
 					if (newObject.OrderStatus == PurchaseOrderStatus.Approved)
 					{
@@ -102,7 +102,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						// A cancelled order records who cancelled it and when. Any other
 						// non-approved status clears both fields.
 						newObject.ActionedBy = CurrentUserSession.OwnerId;
-						newObject.ActionedDate = this.BRConfigGeneral.GetCurrentDateTime();
+						newObject.ActionedDate = this.BREnvironment.GetCurrentDateTime();
 					}
 					else
 					{
@@ -114,7 +114,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// For an approved order that is already stored, an existing estimate is refreshed
 				// from the order's current values. Once the expense is no longer an estimate, it
 				// is left untouched.
-				if (newObject.PersistenceStatus != ObjectPersistenceStatus.Inserted && newObject.OrderStatus == PurchaseOrderStatus.Approved)
+				if (newObject.PersistenceStatus != ObjectPersistenceStatus.New && newObject.OrderStatus == PurchaseOrderStatus.Approved)
 				{
 					DOVehicleExp testExp = this.BRVehicle.SelectVehicleExpense(DataObjectType.PurchaseOrder, newObject.Id);
 
@@ -138,7 +138,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				vehicle = newObject.Vehicle;
 
-				((DOVehicleBase)vehicle).VehicleStatusId = this.BRConfigLookups.SelectLookupInternal(LookupInternalCollection.Vehicle, (int)StatusInternalType.LocationVehicleAtSupplier).Id;
+				((DOVehicleBase)vehicle).VehicleStatusId = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.AtSupplier).Id;
 				((DOVehicleBase)vehicle).VehicleStatusSupId = newObject.SupplierId;
 			}
 
@@ -184,7 +184,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			destObject.SourceType = DataObjectType.PurchaseOrder;
 			destObject.SourceId = sourceObject.Id;
 
-			DOConfigGeneral configGeneral = this.BRConfigGeneral.SelectConfigGeneral();
+			DOConfigGeneral configGeneral = this.BREnvironment.SelectConfigGeneral();
 			destObject.ExpenseCurrencyId = configGeneral.BaseCurrencyId;
 			destObject.ExpenseTaxStatusEnum = sourceObject.OrderTaxStatusEnum;
 			destObject.ExpenseTaxRate = sourceObject.OrderTaxRate;
@@ -237,13 +237,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public String SelectPurchaseOrderReplyToEmailOverride(DOAccPurchaseOrder purchaseOrder)
 		{
-			DOCompany dealership = this.BRDealership.SelectDealership(purchaseOrder.DealershipId, true);
+			DOCompany dealership = this.BRCompany.SelectDealership(purchaseOrder.DealershipId);
 			String replyToEmailOverride = dealership.ContactExtDealership.AccPacParamReplyToEmailOverride;
 			// A blank or whitespace-only value on the dealership falls back to the value in the
 			// configuration container.
 			if (String.IsNullOrWhiteSpace(replyToEmailOverride))
 			{
-				DOConfigContainer configContainer = this.BRConfigGeneral.SelectConfigContainer(false);
+				DOConfigContainer configContainer = this.BREnvironment.SelectConfigContainer(false);
 				replyToEmailOverride = configContainer.AccPurchaseOrderReplyToEmailOverride;
 			}
 
@@ -290,7 +290,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOAccPurchaseInvoiceItem CreatePurchaseInvoiceItem(DOAccPurchaseInvoice invoice, DOBase origin)
 		{
 			DOAccPurchaseInvoiceItem invoiceItem = new DOAccPurchaseInvoiceItem();
-			DOConfigGeneral configGeneral = this.BRConfigGeneral.SelectConfigGeneral();
+			DOConfigGeneral configGeneral = this.BREnvironment.SelectConfigGeneral();
 
 			// The invoice must already have its Id set, or the item is linked to whatever Id the
 			// invoice holds at this point.
@@ -349,9 +349,9 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOAccPurchaseInvoice invoice = (DOAccPurchaseInvoice)this.DAAccounting.SelectById(typeof(DOAccPurchaseInvoice), id);
 			if (invoice != null)
 			{
-				invoice.Supplier = this.BRDealership.SelectContactBase(invoice.SupplierId, false);
+				invoice.Supplier = this.BRCompany.SelectContactBase(invoice.SupplierId, false);
 
-				invoice.InvoiceItems.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseInvoiceItem), $"{DOAccPurchaseInvoiceItem.FN_AccPurchaseInvoiceId} = {{0}}", invoice.Id));
+				invoice.InvoiceItems.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseInvoiceItem), DOAccPurchaseInvoiceItem.FilterPurchaseInvoice, invoice.Id));
 				this.PopulatePurchaseInvoiceItems(invoice.InvoiceItems);
 				this.CalculatePurchaseInvoiceTotal(invoice);
 			}
@@ -378,7 +378,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				Guid[] vehicleIds = invoiceItems.GetIds<DOAccPurchaseInvoiceItem>(p => p.VehicleId);
 				// All vehicles are loaded in a single query rather than one per line, and each
 				// line is then matched by id.
-				DOBaseCollection vehicles = this.DAAccounting.SelectWhere(typeof(DOVehicle), $"{DOVehicleBase.FN_Id} {{0}}", vehicleIds);
+				DOBaseCollection vehicles = this.DAAccounting.SelectWhere(typeof(DOVehicle), DOVehicle.FilterIds, vehicleIds);
 
 				foreach (DOAccPurchaseInvoiceItem invoiceItem in invoiceItems)
 				{
@@ -395,7 +395,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public void CalculatePurchaseInvoiceTotal(DOAccPurchaseInvoice invoice)
 		{
-			DOConfigGeneral configGeneral = this.BRConfigGeneral.SelectConfigGeneral();
+			DOConfigGeneral configGeneral = this.BREnvironment.SelectConfigGeneral();
 			// The totals are reset before summing, so calling this again does not double them.
 			invoice.ItemTotalExclAmount = 0;
 			invoice.ItemTotalTaxAmount = 0;
@@ -407,7 +407,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// Each unit amount is split into its tax-exclusive and tax parts according to its
 				// own tax status, and then multiplied by the quantity. For example, a unit of 100
 				// excl plus 15 tax with a quantity of 2 adds 200 and 30 to the totals.
-				this.BRCurrency.CalculateCurrencyTax(configGeneral.BaseCurrency, invoiceItem.UnitTaxStatusEnum, invoiceItem.UnitAmount, invoiceItem.UnitTaxAmount, configGeneral.BaseCurrency, TaxStatusEnum.TaxInclusive, out amountExcl, out amountTax);
+				this.BREnvironment.CalculateCurrencyTax(configGeneral.BaseCurrency, invoiceItem.UnitTaxStatusEnum, invoiceItem.UnitAmount, invoiceItem.UnitTaxAmount, configGeneral.BaseCurrency, TaxStatusEnum.TaxInclusive, out amountExcl, out amountTax);
 
 
 				invoice.ItemTotalExclAmount += amountExcl * invoiceItem.UnitQty;
@@ -520,7 +520,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 							if (vehicleExp == null)
 							{
-								vehicleExp = this.BRVehicle.CreateVehicleExpense(invoiceItem.Vehicle);
+								vehicleExp = this.BRVehicle.CreateVehicleExpense(invoiceItem.Vehicle, VehicleExpenseType.StandardExpense);
 								vehicleExp.SourceType = DataObjectType.PurchaseInvoiceItem;
 								vehicleExp.SourceId = invoiceItem.Id;
 							}
@@ -593,7 +593,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		private void CopyPurchaseInvoiceItemToVehicleExpense(DOVehicleExp destObject, DOAccPurchaseInvoice sourceHeader, DOAccPurchaseInvoiceItem sourceObject)
 		{
-			DOConfigGeneral configGeneral = this.BRConfigGeneral.SelectConfigGeneral();
+			DOConfigGeneral configGeneral = this.BREnvironment.SelectConfigGeneral();
 
 			destObject.Reference = sourceHeader.Reference;
 			destObject.Comment = sourceHeader.Comment;

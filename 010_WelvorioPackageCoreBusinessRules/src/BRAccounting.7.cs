@@ -335,29 +335,29 @@ public partial class BRAccounting : BRBase
             {
                 switch (item.OriginType)
                 {
-                    case AccCustomItemType.Purchase:
+                    case DataObjectType.PurchaseOrder:
                         purchaseIds.Add(item.OriginId);
                         break;
-                    case AccCustomItemType.PurchaseInvoice:
+                    case DataObjectType.PurchaseInvoiceItem:
                         purchaseInvoiceItemIds.Add(item.OriginId);
                         break;
-                    case AccCustomItemType.SaleInvoice:
+                    case DataObjectType.AccSaleInvoiceItem:
                         saleInvoiceItemIds.Add(item.OriginId);
                         break;
                     // Sale origins resolve to DOAccSaleInvoice rows, matched on accSaleInvoiceId.
-                    case AccCustomItemType.Sale:
+                    case DataObjectType.AccSaleInvoice:
                         saleInvoiceIds.Add(item.OriginId);
                         break;
-                    case AccCustomItemType.Finance:
+                    case DataObjectType.SaleFinance:
                         financeIds.Add(item.OriginId);
                         break;
-                    case AccCustomItemType.Product:
+                    case DataObjectType.SaleProduct:
                         productIds.Add(item.OriginId);
                         break;
-                    case AccCustomItemType.Vehicle:
+                    case DataObjectType.DealSaleVehicle:
                         vehicleIds.Add(item.OriginId);
                         break;
-                    case AccCustomItemType.VehicleExpense:
+                    case DataObjectType.VehicleExpense:
                         vehicleExpenseIds.Add(item.OriginId);
                         break;
                 }

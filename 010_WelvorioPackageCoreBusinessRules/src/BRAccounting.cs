@@ -668,43 +668,43 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if (vehicleExp != null)
                 {
-                    accExportItems.Add(this.BuildAccExportItem(vehicleExp, configContainer, categoryAccountCodeConfig, parties, vehicles, extenExtras));
+                    accExportItems.Add(this.CreateVehicleExpExportItem(vehicleExp, configContainer, categoryAccountCodeConfig, parties, vehicles, extenExtras));
                 }
                 else if (saleVehicle != null)
                 {
-                    accExportItems.Add(this.BuildAccExportItem(saleVehicle, configContainer, categoryAccountCodeConfig, parties, vehicles, sales));
+                    accExportItems.Add(this.CreateSaleVehicleExportItems(saleVehicle, configContainer, categoryAccountCodeConfig, parties, vehicles, sales));
                 }
                 else if (saleProduct != null)
                 {
-                    accExportItems.Add(this.BuildAccExportItem(saleProduct, configContainer, categoryAccountCodeConfig, parties, vehicles, sales));
+                    accExportItems.Add(this._ConvertToExportItems(saleProduct, configContainer, categoryAccountCodeConfig, parties, vehicles, sales));
                 }
                 else if (saleFinance != null)
                 {
-                    accExportItems.Add(this.BuildAccExportItem(saleFinance, configContainer, categoryAccountCodeConfig, parties, vehicles, sales));
+                    accExportItems.Add(this._ConvertToExportItems(saleFinance, configContainer, categoryAccountCodeConfig, parties, vehicles, sales));
                 }
                 else if (purchaseInvoiceItem != null)
                 {
-                    accExportItems.Add(this.BuildAccExportItem(purchaseInvoiceItem, configContainer, categoryAccountCodeConfig, parties, vehicles, purchaseInvoices, parts));
+                    accExportItems.Add(this._CreateExportItemFrom(purchaseInvoiceItem, configContainer, categoryAccountCodeConfig, parties, vehicles, purchaseInvoices, parts));
                 }
                 else if (saleInvoiceItem != null)
                 {
-                    accExportItems.Add(this.BuildAccExportItem(saleInvoiceItem, configContainer, categoryAccountCodeConfig, parties, vehicles, saleInvoices, parts));
+                    accExportItems.Add(this._CreateExportItemFrom(saleInvoiceItem, configContainer, categoryAccountCodeConfig, parties, vehicles, saleInvoices, parts));
                 }
                 else if (saleInvoice != null)
                 {
-                    accExportItems.Add(this.BuildAccExportItem(saleInvoice, configContainer, categoryAccountCodeConfig, parties));
+                    accExportItems.Add(this.CreateAccExportItem(saleInvoice, configContainer, categoryAccountCodeConfig, parties));
                 }
                 else if (accountExportCustom != null)
                 {
-                    accExportItems.Add(this.BuildAccExportItem(accountExportCustom, configContainer, categoryAccountCodeConfig, parties, vehicles, sales));
+                    accExportItems.Add(this.CreateAccExportItem(accountExportCustom, configContainer, categoryAccountCodeConfig, parties, vehicles, sales));
                 }
             }
 
-            // The account category is set only after every item has been built, using the spec
-            // chosen at the start.
+            // The spec's tax adjustments are applied only after every item has been built, using
+            // the spec chosen at the start.
             foreach (DOAccExportItem accExportItem in accExportItems)
             {
-                this.PopulateAccountCategory(accExportItem, spec);
+                this.ApplyAuctionTaxStatus(accExportItem, spec);
             }
 
             // BR Script

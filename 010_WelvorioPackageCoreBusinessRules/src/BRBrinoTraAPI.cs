@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using GarveRo.Core.DataAccess;
 using Welvorio.Package.Core.DataAccess;
@@ -414,7 +415,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			try
 			{
 				var result = CurrentBrinoTraApiClient.GetVehicleCheckPrices();
-				return result.EntityData;
+				return result.EntityData?.ToList();
 			}
 			catch (Exception ex)
 			{
@@ -591,7 +592,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// There is no try block here, so Bad Request errors reach the caller unwrapped.
 			var commandResult = CurrentBrinoTraApiClient.GetPurchasedVehicles();
-			return commandResult.EntityData;
+			return commandResult.EntityData?.ToList();
 		}
 
 		/// <summary>

@@ -64,7 +64,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // construction does not create duplicates once both are stored.
                         if (dOContactBase2.DZUsername.Length == 0 || dOContactBase2.DZPassword.Length == 0)
                         {
-                            var dODealerzoneUser = SelectBRDealerzone().CreateUser(isBaseSaved: true);
+                            var dODealerzoneUser = SelectBRDealerzone().CreateUser(isNewUser: true);
                             dODealerzoneUser.FirstName = "Dealbuilder";
                             dODealerzoneUser.LastName = "User";
                             // The first 8 characters of a new GUID make the address unique per
@@ -276,7 +276,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // A dealership with no stored row gets an unsaved default holding only its id. Saving
             // it later creates the row.
-            DOConfigDealbuilder config = (DOConfigDealbuilder)daDealbuilder.SelectWhereSingleObject(typeof(DOConfigDealbuilder), daDealbuilder.putDOConfigDealbuilderDealershipIdWhere, dealershipId);
+            DOConfigDealbuilder config = (DOConfigDealbuilder)daDealbuilder.SelectWhereSingleObject(typeof(DOConfigDealbuilder), DOConfigDealbuilder.FilterDealership, dealershipId);
             if (config == null)
             {
                 config = getDefault(dealershipId);
@@ -402,7 +402,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public DOBaseCollection SelectSales(Guid[] externalSystemIds, bool recursive)
         {
-            var sales = daDealbuilder.SelectWhere(typeof(DOSale), daDealbuilder.putDOSaleIdIn, externalSystemIds);
+            var sales = daDealbuilder.SelectWhere(typeof(DOSale), DOSale.FilterExternalIds, externalSystemIds);
 
             if (recursive)
             {
@@ -414,6 +414,71 @@ namespace Welvorio.Package.Core.BusinessRules
         public void SubmitToFinanceProvider(DOSale sale, ExtenSpecKey finProvider)
         {
             SubmitToFinanceProvider(sale, finProvider, true);
+        }
+
+        /// <summary>
+        /// Sends the sale to DorsaFen as a new pre-filled application: the customer, the primary
+        /// sale vehicle, the active protection products (insurance as MVI, payment as PPI, equity as
+        /// GAP, loan protection as LPI, incl. tax) and the finance amount and term. The sale is then
+        /// linked to the application; with saveSale that link is saved.
+        /// </summary>
+        public void SubmitToFinanceProvider(DOSale sale, ExtenSpecKey finProvider, bool saveSale)
+        {
+            if (finProvider != ExtenSpecKey.DorsaFen)
+            {
+                throw new NotImplementedException("External system is not DorsaFen");
+            }
+
+            if (sale == null)
+            {
+                throw new ArgumentNullException("Sale object is null");
+            }
+
+            var finCentralClient = createDorsaFenClient(SelectBRInterface().SelectExtensionSpec(finProvider));
+
+            var primaryVehicle = sale.PrimarySaleVehicle;
+            var saleVehicle = primaryVehicle == null ? null : sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(sv => sv.VehicleId == primaryVehicle.Id);
+            var application = new DorsaFenSdk.DataObjects.Application.DTOApplicationPrePop
+            {
+                ExternalUniqueId = sale.Id.ToString(),
+                IsVehicleSelected = saleVehicle != null,
+                Vehicle = saleVehicle != null ? getFinanceVehicle(primaryVehicle, saleVehicle) : null,
+                CustomerDetail = getFinanceCustomer(sale),
+                TotalAmountRequested = sale.SaleFinance.FinAmount > 0 ? sale.SaleFinance.FinAmount : (decimal?)null,
+                LoanTerm = sale.SaleFinance.FinTermCount > 0 ? sale.SaleFinance.FinTermCount : (int?)null,
+                IsDealerApplication = true
+            };
+
+            foreach (DOSaleProduct saleProduct in sale.SaleProducts)
+            {
+                var cost = saleProduct.SaleAmount + saleProduct.SaleTaxAmount;
+                switch (saleProduct.ProductClass)
+                {
+                    case ProductClass.ProtectionInsurance:
+                        application.MviProduct = (DorsaFenSdk.DataObjects.Application.DTOApplicationBase.DTOInsuranceDetailMvi)getInsuranceDetail(saleProduct, new DorsaFenSdk.DataObjects.Application.DTOApplicationBase.DTOInsuranceDetailMvi(), cost);
+                        break;
+                    case ProductClass.ProtectionPayment:
+                        application.PpiProduct = (DorsaFenSdk.DataObjects.Application.DTOApplicationBase.DTOInsuranceDetailPpi)getInsuranceDetail(saleProduct, new DorsaFenSdk.DataObjects.Application.DTOApplicationBase.DTOInsuranceDetailPpi(), cost);
+                        break;
+                    case ProductClass.ProtectionEquity:
+                        application.GapProduct = (DorsaFenSdk.DataObjects.Application.DTOApplicationBase.DTOInsuranceDetailGap)getInsuranceDetail(saleProduct, new DorsaFenSdk.DataObjects.Application.DTOApplicationBase.DTOInsuranceDetailGap(), cost);
+                        break;
+                    case ProductClass.LoanProtection:
+                        application.LpiProduct = (DorsaFenSdk.DataObjects.Application.DTOApplicationBase.DTOInsuranceDetailLpi)getInsuranceDetail(saleProduct, new DorsaFenSdk.DataObjects.Application.DTOApplicationBase.DTOInsuranceDetailLpi(), cost);
+                        break;
+                }
+            }
+
+            var result = finCentralClient.SaveNewApplication(application);
+
+            DOSale saleCopy = (DOSale)sale.Copy();
+            sale.ExternalSystemId = result.ApplicationId;
+            sale.FriendlyExternalSystemId = result.ApplicationId.ToString();
+            sale.ExternalSystemProviderType = finProvider;
+            if (saveSale)
+            {
+                SelectBRTrade().SaveSale(saleCopy, sale);
+            }
         }
 
         /// <summary>
@@ -479,7 +544,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     Variant = vehicle.VariantCaption,
                     Vin = vehicle.VIN,
                     Year = translateToNullableSingleInt(vehicle.ManuYear),
-                    VehicleClass = vehicle.VehicleClass
+                    VehicleClass = (DorsaFen.Api.Sdk.v1.DataObjects.General.Enums.VehicleClass)vehicle.VehicleClass
                 };
 
                 if (vehicle.EngineType1Id != Guid.Empty)
@@ -780,7 +845,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOExtenSpec dorsaFenExtensionSpec = SelectBRInterface().SelectExtensionSpec(ExtenSpecKey.DorsaFen);
             if (dorsaFenExtensionSpec.Active)
             {
-                var saleOutCollection = daDealbuilder.SelectWhere(typeof(DOSale), daDealbuilder.putDOSaleSaleVehicleVehicleIdWhereFinanceIdWhere, vehicle.Id, (int)dorsaFenExtensionSpec.ExtenKey);
+                var saleOutCollection = daDealbuilder.SelectWhere(typeof(DOSale), DOSale.FilterFinanceProviderVehicleIds, vehicle.Id, (int)dorsaFenExtensionSpec.ExtenKey);
                 SelectBRTrade().PopulateSales(saleOutCollection);
 
                 DorsaFenClient finCentralClient = null;
@@ -852,7 +917,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var currentSigningRequest = SelectBRTrade().GetCurrentActiveSigningRequest(sale, true);
                 // A completed, active signing request means the contracts already exist in
                 // storage. Otherwise the two reports are generated fresh below.
-                if (currentSigningRequest != null && currentSigningRequest.Active && currentSigningRequest.WorkflowStatus == SigningWorkflowStatus.Complete)
+                if (currentSigningRequest != null && currentSigningRequest.Active && currentSigningRequest.WorkflowStatus == DocumentSignatureWorkflowStatus.Complete)
                 {
                     // all contracts of sale are in one storage directory
                     var directoryReference = SelectBRAzure().GetDirectoryReference(currentSigningRequest);

@@ -224,8 +224,8 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             return taxStatus switch
             {
-                TaxStatusEnum.InclusiveStatutory or TaxStatusEnum.InclusiveComparative => DealerzoneService.TaxStatus.Inclusive,
-                TaxStatusEnum.ExclusiveStatutory or TaxStatusEnum.ExclusiveComparative => DealerzoneService.TaxStatus.Exclusive,
+                TaxStatusEnum.Inclusive or TaxStatusEnum.InclusiveStatutory or TaxStatusEnum.InclusiveComparative => DealerzoneService.TaxStatus.Inclusive,
+                TaxStatusEnum.Exclusive or TaxStatusEnum.ExclusiveStatutory or TaxStatusEnum.ExclusiveComparative => DealerzoneService.TaxStatus.Exclusive,
                 TaxStatusEnum.Exempt => DealerzoneService.TaxStatus.Exempt,
                 TaxStatusEnum.Zero => DealerzoneService.TaxStatus.Zero,
                 _ => DealerzoneService.TaxStatus.Zero,
@@ -297,7 +297,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public string GetDealerzoneBaseAddressBrowse()
         {
-            return coc;
+            return _dealerzoneRootUrl;
         }
 
         public List<DealerzoneService.DOAzureBlobResource> GetMarketingResources()
@@ -353,7 +353,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // The Google logo is the first ImageTheme blob whose resource reference is 1.
                     // Without such a blob LogoUrl keeps what the settings conversion gave it.
-                    DOAzureBlobResource adwordsBlob = doAdvertConfig.AdvertisingResources.FirstOrDefault(blob => blob.Meta_ResourceType == BlobMetaType.ImageTheme && blob.Meta_ResourceReference == 1);
+                    DOAzureBlobResource adwordsBlob = doAdvertConfig.AdvertisingResources.FirstOrDefault(blob => blob.Meta_ResourceType == BlobMetaType.ImageTheme && blob.Meta_ResourceReference == "1");
                     if (adwordsBlob != null)
                     {
                         doAdvertConfig.GoogleConfig.LogoUrl = adwordsBlob.Uri.ToString();
@@ -681,7 +681,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // session's key, so a session is needed before first use.
                     string masterClientId = Hashing.Decrypt(this.BREObject.SelectConfigContainer().AccessKeyPhoto360ClientId, CurrentUserSession.EncryptionKey);
                     string masterClientSecret = Hashing.Decrypt(this.BREObject.SelectConfigContainer().AccessKeyPhoto360ClientSecret, CurrentUserSession.EncryptionKey);
-                    DOExtenSpec extensionSpec = GetExtensionRules().SelectExtensionSpec(ExtenSpecKey.VehTotal360Dealer);
+                    DOExtenSpec extensionSpec = BRIObject.SelectExtensionSpec(ExtenSpecKey.VehTotal360Dealer);
 
                     _photo360Client = new Photo360Client(masterClientId, masterClientSecret, extensionSpec.VehTotal360RefreshToken);
                     _photo360Client.BaseUrl = "https://api.photo360.app/";
@@ -693,7 +693,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private bool IsVehTotalConnected()
         {
-            DOExtenSpec extensionSpec = GetExtensionRules().SelectExtensionSpec(ExtenSpecKey.VehTotal360Dealer);
+            DOExtenSpec extensionSpec = BRIObject.SelectExtensionSpec(ExtenSpecKey.VehTotal360Dealer);
             return extensionSpec.Active;
         }
 

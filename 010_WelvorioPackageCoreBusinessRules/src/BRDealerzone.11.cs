@@ -31,13 +31,13 @@ namespace Welvorio.Package.Core.BusinessRules
             if (!dealerzoneAccount.HasTotal360)
                 throw new ValidationException(Resources.v9K.bw());
 
-            DOExtenSpec extenSpec = DR_Admin.SelectExtensionSpec(ExtenSpecKey.BdcTotal360SettingGroup);
+            DOExtenSpec extenSpec = BRIObject.SelectExtensionSpec(ExtenSpecKey.BdcTotal360SettingGroup);
             if (!extenSpec.Active)
                 throw new ValidationException(Resources.v9K.kK());
             else if (extenSpec.VehTotal360RefreshToken.Length == 0)
             {
-                extenSpec.VehTotal360RefreshToken = DealerzoneService.RegisterTotal360ElbelioAccount();
-                DR_Admin.SaveExtensionSpec(null, extenSpec);
+                extenSpec.VehTotal360RefreshToken = Service.RegisterTotal360ElbelioAccount();
+                BRIObject.SaveExtensionSpec(null, extenSpec);
             }
         }
 
@@ -51,10 +51,10 @@ namespace Welvorio.Package.Core.BusinessRules
             if (!HasDealerzoneCredentials())
                 throw new ValidationException(Resources.v9K.kN());
 
-            DOExtenSpec extenSpec = DR_Admin.SelectExtensionSpec(ExtenSpecKey.BdcFinanceSupportSettingGroup);
+            DOExtenSpec extenSpec = BRIObject.SelectExtensionSpec(ExtenSpecKey.BdcFinanceSupportSettingGroup);
             if (extenSpec.FinSupFinCentralRefreshToken.Length == 0)
             {
-                dorsaFenUserRef = DealerzoneService.RegisterDorsaFenElbelioContact();
+                dorsaFenUserRef = Service.RegisterDorsaFenElbelioContact();
             }
             return dorsaFenUserRef;
         }
@@ -68,7 +68,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (CurrentTotalEnabledWithoutException())
             {
                 VehicleAttributeType[] attribTypes = DOVehicleAttrib.GetTotal360ImageAttributeTypes();
-                DR_Vehicle.PopulateVehicleAtributes(vehicle, attribTypes, Guid.Empty);
+                BRVObject.PopulateVehicleAtributes(vehicle, attribTypes, Guid.Empty);
             }
             vehicle.Total360Loaded = true;
         }
@@ -79,10 +79,10 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public void PopulateVehicleTotal360(DOBaseCollection vehicles)
         {
-            if (CurrentTotalEnabled())
+            if (CheckPhoto360())
             {
                 VehicleAttributeType[] attribTypes = DOVehicleAttrib.GetTotal360ImageAttributeTypes();
-                DR_Vehicle.PopulateVehicleAtributes(vehicles, attribTypes, Guid.Empty);
+                BRVObject.PopulateVehicleAtributes(vehicles, attribTypes, Guid.Empty);
             }
 
             foreach (DOVehicle vehicle in vehicles)
@@ -102,13 +102,13 @@ namespace Welvorio.Package.Core.BusinessRules
                 throw new ValidationException(Resources.v9K.bB());
             }
 
-            if (CurrentTotalEnabled())
+            if (CheckPhoto360())
             {
                 // Any image already stored for this attribute type is removed first, both on the
                 // Photo360 side and locally, so each type holds at most one image.
                 DeleteTotal360File(vehicle, attribType);
 
-                DOVehicleAttrib attrib = DR_Vehicle.CreateVehicleAtribute(vehicle, attribType, Guid.Empty);
+                DOVehicleAttrib attrib = BRVObject.CreateVehicleAtribute(vehicle, attribType, Guid.Empty);
                 vehicle.SetTotal360Image(attrib);
 
                 var imageHelper = new ImageHelper();
@@ -137,7 +137,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (attrib.Total360FileRef == Guid.Empty)
                     throw new ValidationException(Resources.v9K.be());
 
-                DR_Vehicle.SaveVehicleAttribute(null, attrib);
+                BRVObject.SaveVehicleAttribute(null, attrib);
             }
         }
 
@@ -164,7 +164,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (!vehicle.Total360Loaded)
                 PopulateVehicleTotal360(vehicle);
 
-            if (CurrentTotalEnabled())
+            if (CheckPhoto360())
             {
                 DOVehicleAttrib attrib = vehicle.GetTotal360Image(attribType);
                 if (attrib != null)
@@ -181,7 +181,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // The remote file is removed before the local attribute, so a failed remote
                     // delete leaves the record in place for a retry.
                     Photo360Client.Delete(Resources.v9K.jf(), attrib.Total360FileRef);
-                    DR_Vehicle.DeleteVehicleAttribute(attrib);
+                    this.DAObject.Delete(attrib);
 
                     vehicle.ClearTotal360Image(attrib.AttribType);
                 }
@@ -202,7 +202,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public void DeleteTotal360HistoricalFiles(DateTime maxSaleDate)
         {
-            if (CurrentTotalEnabled())
+            if (CheckPhoto360())
             {
                 VehicleAttributeType[] attribTypes = DOVehicleAttrib.GetTotal360ImageAttributeTypes();
                 DOBaseCollection attribs = this.DAObject.SelectWhere(typeof(DOVehicleAttrib), Resources.v9K.bi(), attribTypes, maxSaleDate);
@@ -218,7 +218,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
 
                     Photo360Client.Delete(Resources.v9K.jf(), attrib.Total360FileRef);
-                    DR_Vehicle.DeleteVehicleAttribute(attrib);
+                    this.DAObject.Delete(attrib);
                 }
             }
         }
@@ -230,12 +230,12 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public void RefreshInsuranceProducts(DOContactBase salesPerson)
         {
-            DOExtenSpec insuranceSetting = DR_Admin.SelectExtensionSpec(ExtenSpecKey.BdcInsuranceSupportSettingGroup);
+            DOExtenSpec insuranceSetting = BRIObject.SelectExtensionSpec(ExtenSpecKey.BdcInsuranceSupportSettingGroup);
             if (insuranceSetting.Active)
             {
                 // Get the current dms id
 
-                DOContactBase dealership = DR_Contact.SelectDealership(CurrentUserSession.OwnerCompanyId);
+                DOContactBase dealership = BRCObject.SelectDealership(CurrentUserSession.OwnerCompanyId);
                 // The dealership's Reference is the identifier sent to each provider, so a missing
                 // dealership or an empty reference stops the sync before anything changes.
                 if (dealership == null)
@@ -330,7 +330,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
                 // Now store the changes
 
-                DR_Product.SaveProducts(null, changedProducts);
+                foreach (DOProduct changedProduct in changedProducts)
+                    BRTObject.SaveProduct(null, changedProduct);
 
                 // Handle errors
 
@@ -345,10 +346,10 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // Get the existing products and mark them as inactive
 
-                DOBaseCollection existingProducts = DR_Product.SelectProductsAdmin(GetInsurancePrefix());
+                DOBaseCollection existingProducts = SelectProductsAdmin(GetInsurancePrefix());
                 foreach (DOProduct product in existingProducts)
                 {
-                    DR_Product.SetActiveProduct(product, false);
+                    BRTObject.SetActiveProduct(product, false);
                 }
             }
         }
@@ -361,9 +362,32 @@ namespace Welvorio.Package.Core.BusinessRules
             return GetExistingProducts(true);
         }
 
+        /// <summary>
+        /// Every product, inactive ones included, whose ProductRefEnum name starts with the prefix.
+        /// </summary>
+        private DOBaseCollection SelectProductsAdmin(string productRefPrefix)
+        {
+            return this.DAObject.Select(typeof(DOProduct)).GetItems<DOProduct>(p => p.ProductRefEnum.ToString().StartsWith(productRefPrefix));
+        }
+
+        /// <summary>
+        /// As CheckPhoto360, but a failure while checking counts as not enabled.
+        /// </summary>
+        private bool CurrentTotalEnabledWithoutException()
+        {
+            try
+            {
+                return CheckPhoto360();
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
         public DOBaseCollection GetExistingProducts(bool includeInactive)
         {
-            DOBaseCollection products = DR_Product.SelectProductsAdmin(GetInsurancePrefix());
+            DOBaseCollection products = SelectProductsAdmin(GetInsurancePrefix());
             if (!includeInactive)
             {
                 products = products.GetItems<DOProduct>(pr => pr.Active);
@@ -374,7 +398,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <summary>
         /// Calls each provider on its own and collects failures in ErrorMessages, so one provider
         /// being down does not stop the others. A provider that failed still goes to
-        /// ConvertProductOrderAuthorizedProducts with a null array.
+        /// GetAuthorisedProducts with a null array.
         /// </summary>
         private DOBaseCollection DealerzoneAuthorizedProducts(DOContactBase salesPerson)
         {
@@ -382,7 +406,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Get back the products that are authorised
 
             products.ErrorMessages = string.Empty;
-            DOContactBase dealership = DR_Contact.SelectDealership(CurrentUserSession.OwnerCompanyId);
+            DOContactBase dealership = BRCObject.SelectDealership(CurrentUserSession.OwnerCompanyId);
             DOProductOrderAuthorizedProduct[] autosureProds = null;
             DOProductOrderAuthorizedProduct[] protectaProds = null;
             DOProductOrderAuthorizedProduct[] mainstreamProds = null;
@@ -391,7 +415,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             try
             {
-                autosureProds = DealerzoneService.ProductOrderGetAuthorizedProducts_V2(ProductOrderProvider.Autosure, dealership.Reference);
+                autosureProds = Service.ProductOrderGetAuthorizedProducts_V2(ProductOrderProvider.Autosure, dealership.Reference);
             }
             catch (Exception ex)
             {
@@ -399,7 +423,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             try
             {
-                protectaProds = DealerzoneService.ProductOrderGetAuthorizedProducts(ProductOrderProvider.Protecta, dealership.Reference);
+                protectaProds = Service.ProductOrderGetAuthorizedProducts(ProductOrderProvider.Protecta, dealership.Reference);
             }
             catch (Exception ex)
             {
@@ -407,7 +431,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             try
             {
-                mainstreamProds = DealerzoneService.ProductOrderGetAuthorizedProducts_V2(ProductOrderProvider.Mainstream, dealership.Reference);
+                mainstreamProds = Service.ProductOrderGetAuthorizedProducts_V2(ProductOrderProvider.Mainstream, dealership.Reference);
             }
             catch (Exception ex)
             {
@@ -415,7 +439,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             try
             {
-                questProds = DealerzoneService.ProductOrderGetAuthorizedProducts(ProductOrderProvider.Quest, dealership.Reference);
+                questProds = Service.ProductOrderGetAuthorizedProducts(ProductOrderProvider.Quest, dealership.Reference);
             }
             catch (Exception ex)
             {
@@ -428,18 +452,18 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                 try
                 {
-                    autosureNewProds = DealerzoneService.ProductOrderGetAuthorizedProducts_V3(ProductOrderProvider.AutosureV2, dealership.Reference, salesPerson?.FirstName, salesPerson?.Name);
+                    autosureNewProds = Service.ProductOrderGetAuthorizedProducts_V3(ProductOrderProvider.AutosureV2, dealership.Reference, salesPerson?.FirstName, salesPerson?.Name);
                 }
                 catch (Exception ex)
                 {
                     products.ErrorMessages += string.Format(Resources.v9K.b_(), ex.Message);
                 }
-                products.Add(ConvertProductOrderAuthorizedProducts(ProductOrderProvider.AutosureV2, autosureNewProds));
+                products.Add(GetAuthorisedProducts(ProductOrderProvider.AutosureV2, autosureNewProds));
             }
-            products.Add(ConvertProductOrderAuthorizedProducts(ProductOrderProvider.Autosure, autosureProds));
-            products.Add(ConvertProductOrderAuthorizedProducts(ProductOrderProvider.Protecta, protectaProds));
-            products.Add(ConvertProductOrderAuthorizedProducts(ProductOrderProvider.Mainstream, mainstreamProds));
-            products.Add(ConvertProductOrderAuthorizedProducts(ProductOrderProvider.Quest, questProds));
+            products.Add(GetAuthorisedProducts(ProductOrderProvider.Autosure, autosureProds));
+            products.Add(GetAuthorisedProducts(ProductOrderProvider.Protecta, protectaProds));
+            products.Add(GetAuthorisedProducts(ProductOrderProvider.Mainstream, mainstreamProds));
+            products.Add(GetAuthorisedProducts(ProductOrderProvider.Quest, questProds));
             return products;
         }
 
@@ -663,7 +687,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             foreach (DOConfigField field in validationReqs.ConfigFields)
             {
-                errors += ValidateVehicle(vehicle, sale, validationReqs, field);
+                errors += GetCustomValidationMessage(vehicle, sale, validationReqs, field);
             }
 
             return errors;

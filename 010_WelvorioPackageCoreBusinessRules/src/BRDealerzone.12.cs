@@ -47,7 +47,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // One product order is reused for every related product. Each pass only
                         // overwrites the provider and type, so a product ref not matched below
                         // keeps the values from the previous pass.
-                        PopulateProductOrderFromEntity(productOrder, sale, vehicle, null, null, ProductOrderStatus.Quote);
+                        PopulateProductOrder(productOrder, sale, vehicle, null, null, ProductOrderStatus.Quote);
 
                         foreach (var productRef in configForm.RelatedProductRefEnums)
                         {
@@ -102,12 +102,12 @@ namespace Welvorio.Package.Core.BusinessRules
                             {
                                 if (!string.IsNullOrWhiteSpace(validationError))
                                 {
-                                    result += "Quote for '" + GetInsuranceSupplierCaption(productOrder.ProductOrderProvider) + "' failed due to: " + validationError;
+                                    result += "Quote for '" + GetProviderName(productOrder.ProductOrderProvider) + "' failed due to: " + validationError;
                                 }
                                 else
                                 {
                                     // The supplier caption fills both {0} placeholders.
-                                    result += string.Format("Quote for '{0}' can't be finished because your make and model is not supported by {0} or because they are offline.", GetInsuranceSupplierCaption(productOrder.ProductOrderProvider));
+                                    result += string.Format("Quote for '{0}' can't be finished because your make and model is not supported by {0} or because they are offline.", GetProviderName(productOrder.ProductOrderProvider));
                                 }
                                 // Each failing product ends with a newline, so several failures
                                 // show as separate lines.
@@ -203,7 +203,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // without another data access call.
             if (product.PrefSupplier == null)
             {
-                product.PrefSupplier = GetSupplierDataAccess().SelectSupplier(product.PrefSupplierId);
+                product.PrefSupplier = BRCObject.SelectSupplier(product.PrefSupplierId);
             }
 
             return product.PrefSupplier;
@@ -220,7 +220,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The Mvi extension spec setting decides whether the vehicle-based filtering runs at
             // all.
-            var mviExtSpec = GetExtensionSpecDataAccess().SelectExtensionSpec(ExtenSpecKey.Mvi);
+            var mviExtSpec = BRIObject.SelectExtensionSpec(ExtenSpecKey.Mvi);
 
             return GetInsuranceProductsByVehicle(existingProducts, sale, vehicle, mviExtSpec.VehInsSupParamDoNotFilterProducts);
         }
@@ -276,9 +276,9 @@ namespace Welvorio.Package.Core.BusinessRules
                         {
                             try
                             {
-                                ProviderProductOrderTypes productOrderProviderTypes = GetProductOrderProviderTypeEnum(product.ProductRefEnum);
+                                ProviderProductOrderTypes productOrderProviderTypes = GetProviderProductOrderType(product.ProductRefEnum);
                                 var productOrder = Service.CreateProductOrder(productOrderProviderTypes);
-                                PopulateProductOrderFromEntity(productOrder, sale, vehicle, null, null, ProductOrderStatus.Quote);
+                                PopulateProductOrder(productOrder, sale, vehicle, null, null, ProductOrderStatus.Quote);
 
                                 try
                                 {
@@ -324,7 +324,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             {
                                 if (product.PrefSupplier == null)
                                 {
-                                    product.PrefSupplier = GetSupplierDataAccess().SelectSupplier(product.PrefSupplierId);
+                                    product.PrefSupplier = BRCObject.SelectSupplier(product.PrefSupplierId);
                                 }
 
                                 // Several supplier errors are concatenated without a separator.
@@ -375,7 +375,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         ProductOrderProvider = ProductOrderProvider.AutosureV2;
                     }
 
-                    var productsWithQuotes = GetOptionsInfoFromQuotes(ProductOrderProvider, productOrderAP.Value);
+                    var productsWithQuotes = GetAuthorisedProducts(ProductOrderProvider, productOrderAP.Value);
 
                     // When quotes come back as products, only those matching an existing product
                     // are added to the result, with their prices filled in.
@@ -384,7 +384,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         foreach (DOProduct product in productsWithQuotes)
                         {
                             // If we have a match, pick it and add it.
-                            var existingProduct = GetExistingProductByProductTypeEnumAndAuthorizedProductId(product, existingProducts);
+                            var existingProduct = FindEquivalentProduct(product, existingProducts);
                             if (existingProduct != null)
                             {
                                 // A zero amount is taken as unset. Amounts already present are
@@ -445,14 +445,12 @@ namespace Welvorio.Package.Core.BusinessRules
                             {
                                 foreach (DTOProductOrderOption_MBI mbi_option in singleproductOrderAuthorizedProductOption.MBI_Options)
                                 {
+                                    // An option is matched on the fields GetDOProduct fills from it: code, name and option name.
                                     DOBaseCollection productsTemp = existingProducts.GetItems<DOProduct>(p => 
                                         p.ProductRefEnum == productOrderAP.Key &&
-                                        p.Index == (int)singleProductOrderAuthorizedProduct.Id &&
-                                        p.SubIndex == (int)mbi_option.Option &&
-                                        p.SubSubIndex == (int)mbi_option.Class &&
-                                        p.SubSubSubIndex == (int)singleproductOrderAuthorizedProductOption.VehicleUsage &&
-                                        p.SubSubSubSubIndex == (int)singleproductOrderAuthorizedProductOption.VAPs &&
-                                        p.SubSubSubSubSubIndex == (int)mbi_option.Year);
+                                        p.Name == mbi_option.ProductCode &&
+                                        p.Reference == mbi_option.ProductName &&
+                                        p.ProductVariant == mbi_option.ProductOptionName);
 
                                     // The whole match set is added; an empty match adds nothing.
                                     result.Add(productsTemp);
@@ -487,7 +485,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 if (item.PrefSupplier == null)
                 {
-                    item.PrefSupplier = GetSupplierDataAccess().SelectSupplier(item.PrefSupplierId);
+                    item.PrefSupplier = BRCObject.SelectSupplier(item.PrefSupplierId);
                 }
 
                 item.ValidationText = item.ValidationText + "The selected supplier, " + item.PrefSupplierCaption + ", requires that we ask them for a premium/quote and insurance is not yet taken out";
@@ -504,9 +502,9 @@ namespace Welvorio.Package.Core.BusinessRules
 
             if (dealerzoneLookup == null)
             {
-                ProviderProductOrderTypes productOrderProviderTypes = GetProductOrderProviderTypeEnum(productRefEnum);
+                ProviderProductOrderTypes productOrderProviderTypes = GetProviderProductOrderType(productRefEnum);
                 var productOrder = Service.CreateProductOrder(productOrderProviderTypes);
-                PopulateProductOrderFromEntity(productOrder, sale, vehicle, product, saleProduct, ProductOrderStatus.None);
+                PopulateProductOrder(productOrder, sale, vehicle, product, saleProduct, ProductOrderStatus.None);
 
                 // Makes api call
                 var result = Service.ProductOrderGetProductLookups(productOrder);
@@ -559,7 +557,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     doDealerzoneLookup.Member = i + 1;
                     // The Id comes from the Member number, so the same position always yields the
                     // same Id between cache refreshes.
-                    doDealerzoneLookup.Id = GetObjectGuidFromKey(doDealerzoneLookup.Member);
+                    doDealerzoneLookup.Id = GetGuidFromDealerzoneIndex(doDealerzoneLookup.Member);
                     doDealerzoneLookup.Name = productOrderLookups.MviLookups.LicenceClasses[i];
 
                     result.Add(doDealerzoneLookup);
@@ -600,7 +598,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     var doDealerzoneLookup = new DODealerzoneLookupInternal();
                     doDealerzoneLookup.Member = i + 1;
-                    doDealerzoneLookup.Id = GetObjectGuidFromKey(doDealerzoneLookup.Member);
+                    doDealerzoneLookup.Id = GetGuidFromDealerzoneIndex(doDealerzoneLookup.Member);
                     doDealerzoneLookup.Name = productOrderLookups.MviLookups.LicenceYears[i];
 
                     result.Add(doDealerzoneLookup);
@@ -642,7 +640,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         var doDealerzoneLookup = new DODealerzoneLookupInternal();
                         doDealerzoneLookup.Member = i + 1;
-                        doDealerzoneLookup.Id = GetObjectGuidFromKey(doDealerzoneLookup.Member);
+                        doDealerzoneLookup.Id = GetGuidFromDealerzoneIndex(doDealerzoneLookup.Member);
                         doDealerzoneLookup.Name = productOrderLookups.MviLookups.GaragingAreas[i];
 
                         result.Add(doDealerzoneLookup);
@@ -657,7 +655,7 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
-        /// Parking types are built through GetLookups and cached per product ref.
+        /// Parking types are built through ConvertLookups and cached per product ref.
         /// </summary>
         public DOBaseCollection GetInsuranceProductParkingTypes(ProductRefEnum productRef, DOSale sale, DOProduct product, DOSaleProduct saleProduct, DOVehicle vehicle)
         {
@@ -669,7 +667,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 var productOrderLookups = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
-                result = GetLookups(productOrderLookups.ParkingTypes, true);
+                result = ConvertLookups(productOrderLookups.ParkingTypes, true);
 
                 //Cache it
                 DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
@@ -679,7 +677,7 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
-        /// Intended use types are built through GetLookups and cached per product ref.
+        /// Intended use types are built through ConvertLookups and cached per product ref.
         /// </summary>
         public DOBaseCollection GetInsuranceProductVehicleIntendedUseTypes(ProductRefEnum productRef, DOSale sale, DOProduct product, DOSaleProduct saleProduct, DOVehicle vehicle)
         {
@@ -691,7 +689,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 var productOrderLookups = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
-                result = GetLookups(productOrderLookups.VehicleIntendedUseTypes, true);
+                result = ConvertLookups(productOrderLookups.VehicleIntendedUseTypes, true);
 
                 //Cache it
                 DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
@@ -713,7 +711,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 var productOrderLookups = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
-                result = GetLookups(productOrderLookups.IncidentNumberLast12Months, true);
+                result = ConvertLookups(productOrderLookups.IncidentNumberLast12Months, true);
 
                 //Cache it
                 DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);
@@ -735,7 +733,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 var productOrderLookups = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
-                result = GetLookups(productOrderLookups.IncidentNumberLast5Years, true);
+                result = ConvertLookups(productOrderLookups.IncidentNumberLast5Years, true);
 
                 //Cache it
                 DealerzoneCache.SetCollection(cacheKey, result, this.DAObject.CurrentDateTime);

@@ -28,7 +28,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (dLookups is not null)
                 return dLookups;
 
-            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookupWrapper(productRef, sale, product, saleProduct, vehicle);
+            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
             dLookups = ConvertLookups(productOrderLookup.Genders, true);
 
             DealerzoneCache.SetCollection(cacheKey, dLookups, this.DAObject.CurrentDateTime);
@@ -44,7 +44,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (dLookups is not null)
                 return dLookups;
 
-            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookupWrapper(productRef, sale, product, saleProduct, vehicle);
+            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
             // When the provider sends no payment methods, nothing is cached and null is returned,
             // so the next call asks the provider again.
@@ -67,7 +67,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (dLookups != null)
                 return dLookups;
 
-            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookupWrapper(productRef, sale, product, saleProduct, vehicle);
+            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
             dLookups = ConvertLookups(productOrderLookup.PaymentPeriods, true);
 
@@ -78,16 +78,16 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public DTIProductOrderDirectDebitOptions GetInsuranceProductDirectDebitOptions(ProductRefEnum productRef, DOSale sale, DOProduct product, DOSaleProduct saleProduct, DOVehicle vehicle)
         {
-            ProviderProductOrderTypes productOrderType = GetProductOrderType(productRef);
+            ProviderProductOrderTypes productOrderType = GetProviderProductOrderType(productRef);
             // A new order is built on every call, and direct-debit options are never cached.
-            DOProductOrder productOrder = GetProductOrderProvider().CreateProductOrder(productOrderType);
+            DOProductOrder productOrder = Service.CreateProductOrder(productOrderType);
 
             //Set the product order
-            SetProductOrder(productOrder, sale, vehicle, product, saleProduct, ProductOrderStatus.None);
+            PopulateProductOrder(productOrder, sale, vehicle, product, saleProduct, ProductOrderStatus.None);
 
-            // The provider works out available dates from the order, so SetProductOrder must fill
+            // The provider works out available dates from the order, so PopulateProductOrder must fill
             // it in before this call.
-            DTOProductOrderDirectDebitOptions productOrderDDOptions = GetProductOrderProvider().ProductOrderGetAvailableDirectDebitOptions(productOrder);
+            DTOProductOrderDirectDebitOptions productOrderDDOptions = Service.ProductOrderGetAvailableDirectDebitOptions(productOrder);
 
             DTIProductOrderDirectDebitOptions internalDDOptions = new DTIProductOrderDirectDebitOptions();
 
@@ -177,7 +177,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (dLookups is not null)
                 return dLookups;
 
-            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookupWrapper(productRef, sale, product, saleProduct, vehicle);
+            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
             dLookups = new DOBaseCollection();
 
@@ -210,7 +210,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (dLookups is not null)
                 return dLookups;
 
-            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookupWrapper(productRef, sale, product, saleProduct, vehicle);
+            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
             dLookups = new DOBaseCollection();
 
@@ -244,7 +244,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (dLookups is not null)
                 return dLookups;
 
-            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookupWrapper(productRef, sale, product, saleProduct, vehicle);
+            DOProductOrderLookupWrapper productOrderLookup = GetProductOrderLookups(productRef, sale, product, saleProduct, vehicle);
 
             dLookups = new DOBaseCollection();
 
@@ -326,11 +326,11 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // GAP and MVI each carry a single option rather than an array, so each adds
                 // exactly one entry.
-                dInsuranceOptions.Add(GetInsuranceOptions(productOrderProvider, dAuthorisedProduct, dOptionDetail, dOptionDetail.GAP_Option));
+                dInsuranceOptions.Add(GetDOProductGAP(productOrderProvider, dAuthorisedProduct, dOptionDetail, dOptionDetail.GAP_Option));
             }
             else if (dAuthorisedProduct.ProductOrderType == ProductOrderTypes.MVI)
             {
-                dInsuranceOptions.Add(GetInsuranceOptions(productOrderProvider, dAuthorisedProduct, dOptionDetail, dOptionDetail.MVI_Option));
+                dInsuranceOptions.Add(GetDOProductSimple(productOrderProvider, dAuthorisedProduct, dOptionDetail, dOptionDetail.MVI_Option));
             }
 
             return dInsuranceOptions;
@@ -366,7 +366,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // MBI pricing is passed as amounts with the excess taken from the option. The benefit
             // amount and joint factor are zero, and the claim limit and flags are set only for
             // this type.
-            return GetInsuranceOptions(productOrderProvider, dAuthorisedProduct, dOptionDetail, term, dMbiOption.Excess, 0, decimal.Zero,
+            return GetDOProduct(productOrderProvider, dAuthorisedProduct, dOptionDetail, term, dMbiOption.Excess, 0, decimal.Zero,
                                             GetTaxStatus(dExcessPricing.WholesaleTaxStatus), dExcessPricing.Wholesale,
                                             GetTaxStatus(dExcessPricing.RecommendedRetailTaxStatus), dExcessPricing.RecommendedRetail,
                                             TaxStatusEnum.Taxable, decimal.Zero, dMbiOption.ProductCode, dMbiOption.ProductName,
@@ -420,7 +420,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // LPI passes no excess and no claim limit, and it never requires underwriter approval.
             // The benefit amount and joint factor come from the benefit itself.
-            return GetInsuranceOptions(productOrderProvider, dAuthorisedProduct, dOptionDetail, term, decimal.Zero, dBenefit.BenefitAmount, dBenefit.JointFactor,
+            return GetDOProduct(productOrderProvider, dAuthorisedProduct, dOptionDetail, term, decimal.Zero, dBenefit.BenefitAmount, dBenefit.JointFactor,
                                             GetTaxStatus(dBenefit.WholesaleTaxStatus), wholesalePercentage,
                                             GetTaxStatus(dBenefit.Wholesale2TaxStatus), wholesale2Percentage,
                                             GetTaxStatus(dBenefit.RecommendedRetailTaxStatus), recommendedRetailPercentage,
@@ -434,7 +434,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOBaseCollection dInsuranceOptions = new();
 
             foreach (DTOProductOrderOption_PPI_Pricing dPricing in dPpiOption.Pricing)
-                dInsuranceOptions.Add(GetInsuranceOptions(productOrderProvider, dAuthorisedProduct, dOptionDetail, dPpiOption, dPricing));
+                dInsuranceOptions.Add(GetDOProductPPI(productOrderProvider, dAuthorisedProduct, dOptionDetail, dPpiOption, dPricing));
 
             return dInsuranceOptions;
         }
@@ -489,7 +489,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // CCI passes each percentage with its own tax status and tax amount, with no excess
             // and no benefit amount.
-            return GetInsuranceOptions(productOrderProvider, dAuthorisedProduct, dOptionDetail, term, decimal.Zero, 0, dPricing.JointFactor,
+            return GetDOProduct(productOrderProvider, dAuthorisedProduct, dOptionDetail, term, decimal.Zero, 0, dPricing.JointFactor,
                                             GetTaxStatus(dPricing.WholesalePercentageTaxStatus), wholesalePercentage, wholesalePercentageTaxAmount,
                                             GetTaxStatus(dPricing.WholesalePercentage2TaxStatus), wholesale2Percentage, wholesale2PercentageTaxAmount,
                                             GetTaxStatus(dPricing.RetailPercentageTaxStatus), recommendedRetailPercentage, recommendedRetailPercentageTaxAmount,

@@ -288,7 +288,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 
 
-			DOProduct product = Data.CreateProduct(productClass, productSubClass);
+			DOProduct product = BRTObject.CreateProduct(productClass, productSubClass);
 			product.PrefSupplierId = defaultSupplier.ContactId;
 			product.PrefSupplier = defaultSupplier;
 			product.Name = ProductCode;
@@ -303,7 +303,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			product.QuoteReference = authorizedProduct.QuoteReference;
 
 			product.RequiresUnderwriting = RequiresUnderwriting;
-			ApplyUnderwritingQuestionnaire(product);
+			SetPropertyValues(product);
 
 			decimal PurTaxRate = PurTaxAmount;
 			TaxStatusEnum newPurTaxStatus;
@@ -506,9 +506,9 @@ namespace Welvorio.Package.Core.BusinessRules
 		private List<DODealerzoneQuestion> GetAdditionalQuestionsInternal(ProductRefEnum productRef, DOSale sale, DOProduct product, DOSaleProduct saleProduct, DOVehicle saleVehicle)
 		{
 			L.ProviderProductOrderTypes providerProductOrderType = this.GetProviderProductOrderType(productRef);
-			L.DOProductOrder productOrder = m_FCData.CreateProductOrder(providerProductOrderType);
-			this.ApplyProductOrderBasicDetails(productOrder, sale, saleVehicle, product, saleProduct, L.ProductOrderStatus.None);
-			L.DOProductOrderAddOnQuestion[] source = this.m_FCData.ProductOrderGetProductAddOnQuestions(productOrder);
+			L.DOProductOrder productOrder = Service.CreateProductOrder(providerProductOrderType);
+			this.PopulateProductOrder(productOrder, sale, saleVehicle, product, saleProduct, L.ProductOrderStatus.None);
+			L.DOProductOrderAddOnQuestion[] source = this.Service.ProductOrderGetProductAddOnQuestions(productOrder);
 			List<DODealerzoneQuestion> questions = new List<DODealerzoneQuestion>();
 			foreach (L.DOProductOrderAddOnQuestion current in source)
 			{
@@ -544,6 +544,80 @@ namespace Welvorio.Package.Core.BusinessRules
 				questions.Add(question);
 			}
 			return questions;
+		}
+
+		/// <summary>
+		/// The provider order type for a Dealerzone product ref: the quote refs and the products
+		/// built from the authorised options (see GetDOProduct). Any other ref gives None.
+		/// </summary>
+		private L.ProviderProductOrderTypes GetProviderProductOrderType(ProductRefEnum productRef)
+		{
+			switch (productRef)
+			{
+				case ProductRefEnum.InsuranceQuote_Autosure:
+				case ProductRefEnum.InterAutosureCSC:
+					return L.ProviderProductOrderTypes.Autosure_MBI;
+				case ProductRefEnum.InterAutosureGAP:
+					return L.ProviderProductOrderTypes.Autosure_GAP;
+				case ProductRefEnum.InterAutosurePPI:
+					return L.ProviderProductOrderTypes.Autosure_PPI;
+				case ProductRefEnum.InterAutosureInsurance:
+					return L.ProviderProductOrderTypes.Autosure_CCI;
+				case ProductRefEnum.InsuranceQuote_AutosureV2:
+				case ProductRefEnum.InterAutosureV2CSC:
+					return L.ProviderProductOrderTypes.AutosureV2_MBI;
+				case ProductRefEnum.InterAutosureV2GAP:
+					return L.ProviderProductOrderTypes.AutosureV2_GAP;
+				case ProductRefEnum.InterAutosureV2PPI:
+					return L.ProviderProductOrderTypes.AutosureV2_PPI;
+				case ProductRefEnum.InterAutosureV2Insurance:
+					return L.ProviderProductOrderTypes.AutosureV2_CCI;
+				case ProductRefEnum.InsuranceQuote_Protecta:
+				case ProductRefEnum.InterProtectaCSC:
+					return L.ProviderProductOrderTypes.Protecta_MBI;
+				case ProductRefEnum.InterProtectaGAP:
+					return L.ProviderProductOrderTypes.Protecta_GAP;
+				case ProductRefEnum.InterProtectaPPI:
+					return L.ProviderProductOrderTypes.Protecta_PPI;
+				case ProductRefEnum.InterProtectaInsurance:
+					return L.ProviderProductOrderTypes.Protecta_LPI;
+				case ProductRefEnum.InterProtectaMSI:
+					return L.ProviderProductOrderTypes.Protecta_MVI;
+				case ProductRefEnum.InsuranceQuote_Mainstream:
+				case ProductRefEnum.InterMainstreamCSC:
+					return L.ProviderProductOrderTypes.Mainstream_MBI;
+				case ProductRefEnum.InterMainstreamGAP:
+					return L.ProviderProductOrderTypes.Mainstream_GAP;
+				case ProductRefEnum.InterMainstreamPPI:
+					return L.ProviderProductOrderTypes.Mainstream_PPI;
+				case ProductRefEnum.InterMainstreamInsurance:
+					return L.ProviderProductOrderTypes.Mainstream_CCI;
+				case ProductRefEnum.InsuranceQuote_Quest:
+				case ProductRefEnum.InterQuestCSC:
+					return L.ProviderProductOrderTypes.Quest_MBI;
+				case ProductRefEnum.InterQuestGAP:
+					return L.ProviderProductOrderTypes.Quest_GAP;
+				case ProductRefEnum.InterQuestPPI:
+					return L.ProviderProductOrderTypes.Quest_PPI;
+				case ProductRefEnum.InsuranceQuote_QuestInsuranceMVI:
+				case ProductRefEnum.InterQuestMSI:
+					return L.ProviderProductOrderTypes.Quest_MVI;
+				default:
+					return L.ProviderProductOrderTypes.None;
+			}
+		}
+
+		private QuestionResult MapProductOrderAdditionalQuestionAnswer(L.PopulatedValueType answer)
+		{
+			switch (answer)
+			{
+				case L.PopulatedValueType.Yes:
+					return QuestionResult.Yes;
+				case L.PopulatedValueType.No:
+					return QuestionResult.No;
+				default:
+					return QuestionResult.None;
+			}
 		}
 
 		public string GetInsurancePrefix()

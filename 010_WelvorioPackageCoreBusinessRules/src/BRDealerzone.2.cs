@@ -117,9 +117,9 @@ namespace Welvorio.Package.Core.BusinessRules
             this.BRCObject.SaveContactBase(null, user);
             // The contact is saved before the extension spec, so a failure between the two saves
             // leaves credentials stored without the account key.
-            DOExtenSpec extenSpec = this.ExtenSpecRules().SelectExtensionSpec(ExtenSpecKey.Elbelio);
+            DOExtenSpec extenSpec = this.BRIObject.SelectExtensionSpec(ExtenSpecKey.Elbelio);
             extenSpec.VehListParamAccountKey = accountKey;
-            this.ExtenSpecRules().SaveExtensionSpec(null, extenSpec);
+            this.BRIObject.SaveExtensionSpec(null, extenSpec);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace Welvorio.Package.Core.BusinessRules
             dzUser.LastName = user.Name;
             dzUser.EmailAddress = user.PrimaryEmail;
             dzUser.IsActive = user.Active;
-            var extenSpec = this.ExtenSpecRules().SelectExtensionSpec(ExtenSpecKey.Elbelio);
+            var extenSpec = this.BRIObject.SelectExtensionSpec(ExtenSpecKey.Elbelio);
             // The update is scoped to the account key saved on the extension spec at registration;
             // before registration that key is not set.
             DOUser dtoUpdatedUser = this.Service.UpdateUser(dzUser, extenSpec.VehListParamAccountKey);
@@ -213,7 +213,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 newDZUser.LastName = dzUser.LastName;
                 newDZUser.EmailAddress = dzUser.EmailAddress;
                 newDZUser.Password = dzUser.Password;
-                var extenSpec = this.ExtenSpecRules().SelectExtensionSpec(ExtenSpecKey.Elbelio);
+                var extenSpec = this.BRIObject.SelectExtensionSpec(ExtenSpecKey.Elbelio);
                 // The service call comes before the local save, so a service failure stores
                 // nothing locally.
                 this.Service.SaveUser(newDZUser, extenSpec.VehListParamAccountKey);
@@ -273,7 +273,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             // Service call
-            DTOVehicle[] dzVehicleArray = this.Service.GetVehicles(out totalCount,
+            DealerzoneService.DOVehicle[] dzVehicleArray = this.Service.GetVehicles(out totalCount,
                     false, pageSize, pageIndex, sortType,
                     query, regionId, bodyStyleId, makeId,
                     priceFrom, priceTo, yearFrom, yearTo, regionType,
@@ -298,9 +298,9 @@ namespace Welvorio.Package.Core.BusinessRules
                 // description would throw on Length.
                 if (dzVehicle.ManufacturerDesc.Length == 0)
                 {
-                    // VehicleExtended is read without a null check, so each result must carry it.
+                    // Make lookups carry the brand id as their Member.
                     DODealerzoneLookupInternal dzMake =
-                        dzMakes.GetFirstItem<DODealerzoneLookupInternal>(m => m.BrandId == dzVehicleArray[i].VehicleExtended.BrandID);
+                        dzMakes.GetFirstItem<DODealerzoneLookupInternal>(m => m.Member == dzVehicleArray[i].ManufacturerID);
                     if (dzMake != null)
                     {
                         dzVehicle.ManufacturerDesc = dzMake.Name;
@@ -310,7 +310,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 dzVehicle.VariantDesc = dzVehicleArray[i].VariantDescription;
                 dzVehicle.VehicleYear = dzVehicleArray[i].VehicleYear;
                 DODealerzoneLookupInternal bodystyle =
-                    dzBodystyles.GetFirstItem<DODealerzoneLookupInternal>(b => b.BodyStyleId == dzVehicleArray[i].VehicleExtended.BodyStyleID);
+                    dzBodystyles.GetFirstItem<DODealerzoneLookupInternal>(b => b.Member == dzVehicleArray[i].BodyStyleID);
                 if (bodystyle != null)
                 {
                     dzVehicle.BodyStyleDesc = bodystyle.Name;
@@ -346,7 +346,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // The format string takes the client url as {0} and the vehicle id as {1}; a null
                 // vehicle opens nothing.
-                string url = string.Format(Resources.Global.ElbelioBaseUrl, this.clientUrl, dzVehicle.VehicleId);
+                string url = string.Format(Resources.Global.ElbelioBaseUrl, this._dealerzoneRootUrl, dzVehicle.VehicleId);
                 Process.Start(url);
             }
         }
@@ -389,7 +389,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // The decrypted token travels as a message header on this client only, which
                     // is what lets an external caller reach the service through the alternative
                     // address.
-                    client.Endpoint.Behaviors.Add(new HeaderMessageBehavior(privateToken, string.Empty, string.Empty));
+                    client.Endpoint.Behaviors.Add(new DealerzoneApiRequestBehavior(privateToken, string.Empty, string.Empty));
                     DTOMc3AccountData accountData = client.GetMc3AccountData(customerNo, username, password);
                     encryptionKey = accountData.EncryptionKey;
                     string privateToken2 = accountData.EncryptedConnectionString;
@@ -409,7 +409,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public void BrowseCheck(DOVehicle vehicle)
         {
             // Find the string
-            string plateOrVin = this.GetPlateOrVin(vehicle);
+            string plateOrVin = this.LodgeVehicleBackgroundCheckValue(vehicle);
             if (string.IsNullOrEmpty(plateOrVin))
             {
                 throw new ValidationException(Resources.ResourcesDealerzone.GetMsgBdmInvalidPlateOrVin());
@@ -424,7 +424,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // Construct url
             string url = string.Format(Resources.Global.ElbelioViewReportUrl,
-                this.clientUrl, plateOrVin, (int)dtoReport.ReportType, dtoReport.ReportReference, dtoReport.ArchivedReference);
+                this._dealerzoneRootUrl, plateOrVin, (int)dtoReport.ReportType, dtoReport.ReportReference, dtoReport.ArchivedReference);
             //Open the report
             Process.Start(url);
 
@@ -467,7 +467,7 @@ namespace Welvorio.Package.Core.BusinessRules
             //Locals
             DOBaseCollection gridDataSource = new DOBaseCollection();
 
-            DTOVehicleCheckPrice[] prices = this.Service.GetVehicleCheckPrices(this.serviceProvider);
+            DTOVehicleCheckPrice[] prices = this.Service.GetVehicleCheckPrices(this._carCheckServiceProvider);
 
             // Filter prices
             List<DTOVehicleCheckPrice> filteredPrices = new List<DTOVehicleCheckPrice>();
@@ -545,7 +545,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOLookupExternal GetBasicVehicleData(DOVehicle vehicle)
         {
             // Find the string
-            string plateOrVin = this.GetPlateOrVin(vehicle);
+            string plateOrVin = this.LodgeVehicleBackgroundCheckValue(vehicle);
             return this.GetBasicVehicleData(plateOrVin);
         }
 
@@ -606,7 +606,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOLookupExternal FindExistingCheck(DOVehicle vehicle)
         {
             // Find the string
-            string plateOrVin = this.GetPlateOrVin(vehicle);
+            string plateOrVin = this.LodgeVehicleBackgroundCheckValue(vehicle);
             return this.FindExistingCheck(plateOrVin);
         }
 
@@ -624,7 +624,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             // The age is measured against the database's current time, not the local clock, so it
             // matches stored dates.
-            string timeSpanDesc = StringHelper.GetTimeSpanDescription(this.SelectDBManager().CurrentDateTime, report.CreatedDate);
+            string timeSpanDesc = StringHelper.GetTimeSpanDescription(this.DAObject.CurrentDateTime, report.CreatedDate);
             string description = string.Format("{0} for {1} on {2} ({3} ago)",
                 report.ReportTypeName, report.CreatedByFullName,
                 report.CreatedDate,
@@ -643,7 +643,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOLookupExternal FindExistingTraderAcquisition(DOVehicle vehicle)
         {
             // Find the string
-            string plateOrVin = this.GetPlateOrVin(vehicle);
+            string plateOrVin = this.LodgeVehicleBackgroundCheckValue(vehicle);
             return this.FindExistingTraderAcquisition(plateOrVin);
         }
 
@@ -660,7 +660,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 return null;
             }
-            string timeSpanDesc = StringHelper.GetTimeSpanDescription(this.SelectDBManager().CurrentDateTime, report.CreatedDate);
+            string timeSpanDesc = StringHelper.GetTimeSpanDescription(this.DAObject.CurrentDateTime, report.CreatedDate);
             string description = string.Format("{0} for {1} on {2} ({3} ago)",
                 report.ReportTypeName, report.CreatedByFullName,
                 report.CreatedDate,
@@ -685,7 +685,7 @@ namespace Welvorio.Package.Core.BusinessRules
             try
             {
                 // Service call
-                DTOMr13cTransaction[] dzVehicleArray = this.Service.GetMr13CTransactions(this.serviceProvider, transactionDate, dealership.Reference);
+                DTOMr13cTransaction[] dzVehicleArray = this.Service.GetMr13CTransactions(this._carCheckServiceProvider, transactionDate, dealership.Reference);
 
                 foreach (DTOMr13cTransaction current in dzVehicleArray)
                 {

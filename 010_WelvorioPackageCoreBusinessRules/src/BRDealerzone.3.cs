@@ -54,7 +54,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// null or non-numeric reference before any service call is made.
 			var vehicleCheckBasicOrFull = (ServiceType)int.Parse(vehicleCheckFullMeta.Reference);
 
-			string plate = GetPlateOrVin(vehicle);
+			string plate = LodgeVehicleBackgroundCheckValue(vehicle);
 			
             return GenerateVehicleCheckReport(plate, vehicleCheckBasicOrFull, vehicle.CompanyCode);
 		}
@@ -87,13 +87,13 @@ namespace Welvorio.Package.Core.BusinessRules
 					throw new ValidationException(Strings.ExceptionDealerzoneCallFailed);
 
 				XmlDocument reportXml = new XmlDocument();
-				// ReportData is cast to string; LoadXml throws if the text is not well-formed XML.
-				reportXml.LoadXml((string)report.ReportData);
+				// ReportData is read as UTF-8 text; LoadXml throws if the text is not well-formed XML.
+				reportXml.LoadXml(System.Text.Encoding.UTF8.GetString(report.ReportData));
 
                 var collection = new DOBaseCollection();
                 var vehicle = new DOVehicle();
 				// The collection filled here is discarded; only the populated vehicle is returned.
-				this.PopulateVehicle(collection, vehicle, reportXml);
+				this.UpdateVehicle(collection, vehicle, reportXml);
 
 				return vehicle;
 			}
@@ -131,12 +131,12 @@ namespace Welvorio.Package.Core.BusinessRules
 					// the service.
 					if (String.IsNullOrEmpty(companyCode))
 					{
-						var company = CompanyBusinessRule().SelectCompany(this.CurrentUserSession.OwnerCompanyId, false);
+						var company = BRCObject.SelectCompany(this.CurrentUserSession.OwnerCompanyId, false);
 						if (company != null)
 							companyCode = company.Reference;
 					}
 
-					DlrServices.DTOReport report = this.Service.GenerateVehicleCheckReport3(plate, this.cof, serviceType, ServiceResultFormat.Rdf, companyCode);
+					DlrServices.DTOReport report = this.Service.GenerateVehicleCheckReport3(plate, this._carCheckServiceProvider, serviceType, ServiceResultFormat.Rdf, companyCode);
 
 					if (report == null)
 						throw new ValidationException(Strings.ExceptionDealerzoneCallFailed);
@@ -321,15 +321,15 @@ namespace Welvorio.Package.Core.BusinessRules
 					throw new ValidationException(Strings.ExceptionMr13cDownloadCallFailedException);
 
                 XmlDocument reportXml = new XmlDocument();
-                reportXml.LoadXml((string)report.ReportData);
+                reportXml.LoadXml(System.Text.Encoding.UTF8.GetString(report.ReportData));
 
                 DOBaseCollection collection = new DOBaseCollection();
                 // The vehicle passed in is modified in place. The collection gathers the
                 // background entries that make up the returned Description.
-                PopulateVehicle(collection, vehicle, reportXml);
+                UpdateVehicle(collection, vehicle, reportXml);
                 
                 if (populateBackgroundCheck) 
-                    PopulateVehicleBackgroundCheck(vehicle, reportReference, reportXml, true, true);
+                    LoadCarRego(vehicle, reportReference, reportXml, true, true);
                 
                 string backgroundInfo = String.Empty;
                 foreach (DOLookupExternal info in collection)
@@ -374,11 +374,11 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             XmlDocument reportXml = new XmlDocument();
-            reportXml.LoadXml((string)report.ReportData);
+            reportXml.LoadXml(System.Text.Encoding.UTF8.GetString(report.ReportData));
 
             // The suppress flag is passed on so the population step can also skip its own
             // background errors.
-            PopulateVehicleBackgroundCheck(vehicle, reportReference, reportXml, suppressBackgroundInfoException);
+            LoadCarRego(vehicle, reportReference, reportXml, suppressBackgroundInfoException);
         }
         #endregion
     }

@@ -39,7 +39,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DateTime dTemp;
             
             DateTime currentDateTime = this.DAObject.CurrentDateTime;
-            DOCompany company = BRC.SelectCompany(CurrentUserSession.OwnerCompanyId, false);
+            DOCompany company = BRCObject.SelectCompany(CurrentUserSession.OwnerCompanyId, false);
 
             // The document must have a root element, or DocumentElement is null and this line
             // throws. Each section node below is null when Vehicle_Data or that section is absent,
@@ -413,7 +413,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (xmlOdometerReadings != null)
             {
                 // May be null. A null dealership is treated as permitting every import below.
-                DOCompany dealership = BRC.SelectDealership(dVehicle.CompanyId, true);
+                DOCompany dealership = BRCObject.SelectCompany(dVehicle.CompanyId, true);
                 XmlNodeList xmlOdos = xmlOdometerReadings.SelectNodes("Vehicle_Odometer");
                 foreach (XmlNode xmlOdo in xmlOdos)
                 {
@@ -438,12 +438,12 @@ namespace Welvorio.Package.Core.BusinessRules
                             }
 
                             // Create the odometer
-                            DOVehicleOdoHis ccOdometer = BRV.CreateVehicleOdoHis(dVehicle);
+                            DOVehicleOdoHis ccOdometer = BRVObject.CreateVehicleOdoHis(dVehicle);
                             ccOdometer.Name = odoCheckMendName;
                             ccOdometer.OdoReading = odoReading;
                             ccOdometer.OdoUnitId = odoUnitId;
                             ccOdometer.OdoDate = odoDate;
-                            ccOdometer.CreatedByContact = BRC.SelectUser(CurrentUserSession.OwnerId);
+                            ccOdometer.CreatedByContact = BRCObject.SelectUser(CurrentUserSession.OwnerId);
 
                             // Check for duplication
                             DOVehicleOdoHis lkeOdometer = dVehicle.GetVehicleOdoHis(ccOdometer.OdoDate);
@@ -589,7 +589,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         string strEmployer = StringHelper.ToTitleCase(GetTextFromXmlElement(xmlPreviousOwner, "Employer_Name"));
                         if (!string.IsNullOrWhiteSpace(strEmployer))
                         {
-                            ccContactSource = BRC.CreateContact(ContactType.Employee);
+                            ccContactSource = BRCObject.CreateContact(ContactType.Employee);
                             ccContactSource.FirstName = strEmployer;
                             ccContactSource.MiddleName = StringHelper.ToTitleCase(GetTextFromXmlElement(xmlPreviousOwner, "Employer_Company_Name"));
                             ccContactSource.Name = StringHelper.ToTitleCase(GetTextFromXmlElement(xmlPreviousOwner, "Job_Title"));
@@ -600,7 +600,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             var strCompany = StringHelper.ToTitleCase(GetTextFromXmlElement(xmlPreviousOwner, "Source_Company_Name"));
                             if (!string.IsNullOrEmpty(strCompany))
                             {
-                                ccContactSource = BRC.CreateContact(ContactType.Employee);
+                                ccContactSource = BRCObject.CreateContact(ContactType.Employee);
                                 // Splits the company variable on whitespace to get the beginning name and remainging words
                                 string[] arrayCompanyNames = strCompany.Replace("_", " ").Trim().Split(new string[] { " " }, StringSplitOptions.RemoveEmptyEntries);
                                 if (arrayCompanyNames.Length == 1)  // No Middle Name and no First Name
@@ -713,7 +713,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         // The contact is saved before it is linked, so that the expense takes its
                         // stored Id.
-                        BRC.SaveContactBase(null, ccContactSource);
+                        BRCObject.SaveContactBase(null, ccContactSource);
                         ccVehicleExpenseVehicleCost.Supplier = ccContactSource;
                         ccVehicleExpenseVehicleCost.SupplierId = ccContactSource.Id;
                     }

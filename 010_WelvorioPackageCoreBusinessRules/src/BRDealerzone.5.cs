@@ -93,7 +93,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     if (vehicleMake.Code != 30.ToString() && vehicleModel == null)
                     {
                         var unknownFordVehicleModels = this.BREObject.SelectLookupExternalCollection(vehicleClass, LookupExternalCollection.VehicleMakesCentracs, Guid.Empty, false)
-                            .GetItems<DOLookupExternal>(lookupExternal => lookupExternal.DisplayIndex == Convert.ToInt32(VehicleMake.Ford).ToString());
+                            .GetItems<DOLookupExternal>(lookupExternal => lookupExternal.Code == Convert.ToInt32(VehicleManufacturer.Ford).ToString());
                         vehicleModel = unknownFordVehicleModels.GetFirstItem<DOLookupExternal>(s => s.Description.Contains("RWDSP Pick-up 2WD")); //Ranger
                     }
                 }
@@ -136,7 +136,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // missing, the helpers return their defaults.
             var carRego = xmlData.DocumentElement.SelectSingleNode("CarRego");
 
-            var utcNow = DataAccess().CurrentDateTime;
+            var utcNow = DAObject.CurrentDateTime;
 
             var currentDateTime = GetChildNodeDateTime(carRego, "CreatedDate", GeneralConstants.MinimumDate);
             // A report whose CreatedDate is more than 60 days before the data-layer clock is
@@ -217,7 +217,7 @@ namespace Welvorio.Package.Core.BusinessRules
         }
         public void CarcheckTrainingComplete()
         {
-            var dbagentUser = DAContact().SelectUser(CurrentUserSession.OwnerId);
+            var dbagentUser = BRCObject.SelectUser(CurrentUserSession.OwnerId);
             // The stored dealer-service username is decrypted with the current session's key
             // before it is sent.
             var username = Hashing.Decrypt(dbagentUser.DZUsername, CurrentUserSession.EncryptionKey);
@@ -429,7 +429,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The order type is worked out before the product check, so it is evaluated even for
             // products that get no statement.
-            var productOrderType = GetProviderProductOrderTypes(product.ProductRefEnum);
+            var productOrderType = GetProviderProductOrderType(product.ProductRefEnum);
 
             // Only these early-termination products have a lending disclosure statement. Every
             // other product returns null.
@@ -460,7 +460,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // the service. This also caches it on the sale.
                 if (sale.Company == null)
                 {
-                    sale.Company = DAContact().SelectDealership(sale.CompanyId);
+                    sale.Company = BRCObject.SelectDealership(sale.CompanyId);
                 }
                 return Service.ProductOrderGetResponsibleLendingDisclosureStatement(productOrderType, sale.Company.Reference);
             }
@@ -471,15 +471,15 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             var sale = saleProduct.Sale;
             var product = saleProduct.Product;
-            // Prefers the sale vehicle marked Primary and falls back to the sale's
+            // Prefers the first sale-type vehicle and falls back to the sale's
             // PrimarySaleVehicle.
-            var vehicleSale = saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(svw => svw.VehicleTypeEnum == VehicleType.Primary);
+            var vehicleSale = saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(svw => svw.SaleVehicleType == SaleVehicleType.Sale);
             var vehicle = (vehicleSale != null) ? vehicleSale.Vehicle : saleProduct.Sale.PrimarySaleVehicle;
             return GetSaleProductExclusions(sale, product, saleProduct, vehicle);
         }
         private List<string> GetSaleProductExclusions(DOSale sale, DOProduct product, DOSaleProduct saleProduct, DOVehicle vehicle)
         {
-            var productOrderType = GetProviderProductOrderTypes(product.ProductRefEnum);
+            var productOrderType = GetProviderProductOrderType(product.ProductRefEnum);
 
             if (product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Autosure_Breakdown ||
                 product.ProductRefEnum == ProductRefEnum.InsSupElbelio_Protecta_Breakdown ||
@@ -506,12 +506,12 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 if (sale.Company == null)
                 {
-                    sale.Company = DAContact().SelectDealership(sale.CompanyId);
+                    sale.Company = BRCObject.SelectDealership(sale.CompanyId);
                 }
                 // The order is built as a quote only so that the exclusions can be read from it.
                 // Products outside the early-termination set get null, not an empty list.
                 var productOrder = Service.CreateProductOrder(productOrderType);
-                SetupSaleProductOrder(productOrder, sale, vehicle, product, saleProduct, ProductOrderStatus.Quote);
+                PopulateProductOrder(productOrder, sale, vehicle, product, saleProduct, ProductOrderStatus.Quote);
                 return Service.ProductOrderGetProductExclusions(productOrder).ToList();
             }
             return null;
@@ -522,7 +522,7 @@ namespace Welvorio.Package.Core.BusinessRules
             var sale = saleProduct.Sale;
             var product = saleProduct.Product;
 
-            var vehicleSale = sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(svw => svw.VehicleTypeEnum == VehicleType.Primary);
+            var vehicleSale = sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(svw => svw.SaleVehicleType == SaleVehicleType.Sale);
             // Unlike the exclusions path, there is no fallback to PrimarySaleVehicle here, so the
             // vehicle can be null.
             var vehicle = (vehicleSale != null) ? vehicleSale.Vehicle : null;

@@ -28,9 +28,9 @@ namespace Welvorio.Package.Core.BusinessRules
             // a single call reports every missing precondition. Nothing is sent to the provider
             // unless all of them pass.
             string empty = string.Empty;
-            if (productOrderType == DealerzoneService.ProviderProductOrderTypes.Unknown)
+            if (productOrderType == DealerzoneService.ProviderProductOrderTypes.None)
                 empty += baa.bjd.afY();
-            if (orderStatus == DealerzoneService.ProductOrderStatus.Unknown)
+            if (orderStatus == DealerzoneService.ProductOrderStatus.None)
                 empty += baa.bjd.afy();
             if (sale.PrimaryCustomer == null)
                 empty += baa.bjd.afZ();
@@ -63,7 +63,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // Cover is always sent as individual for GAP; joint cover is never
                         // requested here.
                         order.JointCoverType = DealerzoneService.ProductOrderJointCoverType.Individual;
-                        PrepareGapProductOrder(order);
+                        ValidateGapMakeModelVariantExcess(order);
                         // A quote is requested only when the order has no provider id yet. An
                         // order that already carries one skips straight to confirmation on
                         // contract.
@@ -104,9 +104,9 @@ namespace Welvorio.Package.Core.BusinessRules
                             // The policy result is applied to the sale product before
                             // ValidatePolicyResult runs, so whatever the provider returned is recorded
                             // even when the call then throws.
-                            this.ApplyPolicyResult(saleProduct, dataObject);
+                            this.SetInsurerPolicyNumber(saleProduct, dataObject);
                             this.ValidatePolicyResult(dataObject);
-                            dtiProductQuote = this.CreateProductQuote(dataObject, dtiProductQuote);
+                            dtiProductQuote = this.GetBindProductQuote(dataObject, dtiProductQuote);
                             this.SaveResultDocument(saleProduct, DataObjects.DocumentCategory.InsPolicyGap, dataObject);
                         }
                     }
@@ -186,9 +186,9 @@ namespace Welvorio.Package.Core.BusinessRules
                         {
                             this.ValidateProductOrderQuoteConfirmationResult(this.Service.ProductOrderQuoteConfirm(order));
                             DealerzoneService.DOProductOrderPolicyResult dataObject = this.Service.ProductOrderPolicyConfirm(order);
-                            this.ApplyPolicyResult(saleProduct, dataObject);
+                            this.SetInsurerPolicyNumber(saleProduct, dataObject);
                             this.ValidatePolicyResult(dataObject);
-                            dtiProductQuote = this.CreateProductQuote(dataObject, dtiProductQuote);
+                            dtiProductQuote = this.GetBindProductQuote(dataObject, dtiProductQuote);
                             this.SaveResultDocument(saleProduct, documentCategory, dataObject);
                         }
                     }
@@ -212,7 +212,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // the order has no payment type.
                         order.PolicyTermCount = sale.SaleFinance.FinTermCount;
                         order.JointCoverType = DealerzoneService.ProductOrderJointCoverType.Individual;
-                        if (order.PaymentType == DealerzoneService.ProductOrderPaymentTypes.Unknown)
+                        if (order.PaymentType == DealerzoneService.ProductOrderPaymentTypes.None)
                             order.PaymentType = DealerzoneService.ProductOrderPaymentTypes.Financed;
                         if (string.IsNullOrWhiteSpace(order.UniqueId))
                         {
@@ -260,9 +260,9 @@ namespace Welvorio.Package.Core.BusinessRules
                         {
                             this.ValidateProductOrderQuoteConfirmationResult(this.Service.ProductOrderQuoteConfirm(order));
                             DealerzoneService.DOProductOrderPolicyResult dataObject = this.Service.ProductOrderPolicyConfirm(order);
-                            this.ApplyPolicyResult(saleProduct, dataObject);
+                            this.SetInsurerPolicyNumber(saleProduct, dataObject);
                             this.ValidatePolicyResult(dataObject);
-                            dtiProductQuote = this.CreateProductQuote(dataObject, dtiProductQuote);
+                            dtiProductQuote = this.GetBindProductQuote(dataObject, dtiProductQuote);
                             this.SaveResultDocument(saleProduct, DataObjects.DocumentCategory.InsSubmittedQuoteCrossCover, dataObject);
                         }
                     }
@@ -374,7 +374,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             }
                             // Referral details from the quote are copied even when no products
                             // came back, so a referred quote still carries its referral.
-                            ApplyPolicyReferral(dtiProductQuote, quoteRequestResult?.QuotePolicyReferral);
+                            SetProductQuoteReferral(dtiProductQuote, quoteRequestResult?.QuotePolicyReferral);
                             this.SaveResultDocument(saleProduct, DataObjects.DocumentCategory.InsSubmittedQuoteGap, quoteRequestResult);
                         }
                         if (workflowAction == DataObjects.WorkflowAction.DealContractProducts)
@@ -398,9 +398,9 @@ namespace Welvorio.Package.Core.BusinessRules
                                 saleProduct.SaleTaxAmount = quoteConfirmationResult.MviPricing.GST;
                             }
                             DealerzoneService.DOProductOrderPolicyResult dataObject = this.Service.ProductOrderPolicyConfirm(order);
-                            this.ApplyPolicyResult(saleProduct, dataObject);
+                            this.SetInsurerPolicyNumber(saleProduct, dataObject);
                             this.ValidatePolicyResult(dataObject);
-                            dtiProductQuote = this.CreateProductQuote(dataObject, dtiProductQuote);
+                            dtiProductQuote = this.GetBindProductQuote(dataObject, dtiProductQuote);
                             this.SaveResultDocument(saleProduct, DataObjects.DocumentCategory.InsPolicyMvi, dataObject);
                         }
                     }
@@ -414,7 +414,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         {
                             MviQuote = new DataObjects.DTI.DTIProductQuoteMvi()
                         };
-                        ApplyPolicyReferral(dtiProductQuote, quoteConfirmationResult.Referral);
+                        SetProductQuoteReferral(dtiProductQuote, quoteConfirmationResult.Referral);
                         saleProduct.InsContractRef = quoteConfirmationResult.Referral.PolicyId.ToString();
                         saleProduct.WorkflowStatusEnum = DataObjects.WorkflowStatus.ProdQuote;
                     }
@@ -429,18 +429,18 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
                 // The order is described before the event is written so that the event text
                 // reflects the order's final state.
-                string productOrderStatus = this.DescribeProductOrder(order);
+                string productOrderStatus = this.GetProductOrderDescription(order);
                 // The cancellation reason is appended to the event text only when the order status
                 // is cancelled.
-                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceCompleted, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGA(), (object)sale.SaleNo), string.Format(baa.bjd.aGa(), (object)product.Caption, (object)this.DescribeOrderStatus(orderStatus), orderStatus == DealerzoneService.ProductOrderStatus.OrderCancelled ? (object)(baa.bjd.aGB() + saleProduct.CancellationReason) : (object)string.Empty, (object)productOrderStatus));
+                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceCompleted, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGA(), (object)sale.SaleNo), string.Format(baa.bjd.aGa(), (object)product.Caption, (object)this.GetProductOrderStatusDescription(orderStatus), orderStatus == DealerzoneService.ProductOrderStatus.OrderCancelled ? (object)(baa.bjd.aGB() + saleProduct.CancellationReason) : (object)string.Empty, (object)productOrderStatus));
                 // On cancellation, any stored document for this product is archived. It is
                 // re-uploaded under a name built from the current time and the original name, and
                 // the original is deleted.
                 if (workflowAction == DataObjects.WorkflowAction.DealCancelProducts)
                 {
-                    string directoryReference = this.GetDocumentRules().GetDirectoryReference(saleProduct.Sale);
+                    string directoryReference = this.BRAObject.GetDirectoryReference(saleProduct.Sale);
                     string documentName = this.GetSaleProductDocumentName(saleProduct);
-                    DataObjects.DOCloudDocument cloudDocument = this.GetDocumentRules().DownloadDocument(directoryReference, documentName);
+                    DataObjects.DOCloudDocument cloudDocument = this.BRAObject.DownloadDocument(directoryReference, documentName);
                     if (cloudDocument != null)
                     {
                         string archivedDocumentName = string.Format(baa.bjd.aGb(), (object)this.BREObject.GetCurrentDateTime(), (object)documentName);
@@ -451,8 +451,8 @@ namespace Welvorio.Package.Core.BusinessRules
                             newDocDesc = string.Format(baa.bjd.aGc(), (object)cloudDocument.FileDesc);
                         // The original is deleted before the archived copy is uploaded, so the two
                         // names never exist at the same time.
-                        this.GetDocumentRules().DeleteDocument(directoryReference, documentName);
-                        this.GetDocumentRules().UploadDocument(directoryReference, archivedDocumentName, cloudDocument.FileContent, cloudDocument.FileCategory, newDocDesc);
+                        this.BRAObject.DeleteDocument(directoryReference, documentName);
+                        this.BRAObject.UploadDocument(directoryReference, archivedDocumentName, cloudDocument.FileContent, cloudDocument.FileCategory, newDocDesc);
                     }
                 }
             }
@@ -460,8 +460,8 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // A failure event is saved with the error message and the order state, then the
                 // exception is rethrown with its original stack.
-                string productOrderStatus = this.DescribeProductOrder(order);
-                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceFailed, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGD(), (object)sale.SaleNo), string.Format(baa.bjd.aGd(), (object)ex.Message, (object)product.Caption, (object)this.DescribeOrderStatus(orderStatus), (object)productOrderStatus));
+                string productOrderStatus = this.GetProductOrderDescription(order);
+                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceFailed, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGD(), (object)sale.SaleNo), string.Format(baa.bjd.aGd(), (object)ex.Message, (object)product.Caption, (object)this.GetProductOrderStatusDescription(orderStatus), (object)productOrderStatus));
                 throw;
             }
             return dtiProductQuote;
@@ -474,9 +474,9 @@ namespace Welvorio.Package.Core.BusinessRules
           GarveRo.Core.DataObjects.DOBaseCollection saleProducts,
           DataObjects.WorkflowAction workflowAction)
         {
-            // The sale is taken from the primary product, so the collection must contain one. With
-            // none, primaryProduct is null and the next line throws.
-            DataObjects.DOSaleProduct primaryProduct = saleProducts.GetFirstItem<DataObjects.DOSaleProduct>((Func<DataObjects.DOSaleProduct, bool>)(_ => _.PrimaryProduct));
+            // The sale is taken from the first product that carries one, so the collection must
+            // contain one. With none, primaryProduct is null and the next line throws.
+            DataObjects.DOSaleProduct primaryProduct = saleProducts.GetFirstItem<DataObjects.DOSaleProduct>((Func<DataObjects.DOSaleProduct, bool>)(_ => _.Sale != null));
             DataObjects.DOSale sale = primaryProduct.Sale;
             // The vehicle is resolved only through a GAP product's sale vehicle. Without a GAP
             // product, or with no matching sale vehicle, a null vehicle is passed on.
@@ -485,7 +485,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (saleProductGap != null)
                 doSaleVehicle = sale.SaleVehicles.GetFirstItem<DataObjects.DOSaleVehicle>((Func<DataObjects.DOSaleVehicle, bool>)(_ => _.SaleVehicleId == saleProductGap.SaleVehicleId));
             DataObjects.DOVehicle doVehicle = doSaleVehicle == null ? (DataObjects.DOVehicle)null : doSaleVehicle.Vehicle;
-            return this.RegisterSaleProducts(saleProducts, sale, doVehicle, workflowAction);
+            return this.IssueProductOrder(saleProducts, sale, doVehicle, workflowAction);
         }
     }
 }

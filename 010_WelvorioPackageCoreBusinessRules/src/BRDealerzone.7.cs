@@ -39,11 +39,11 @@ namespace Welvorio.Package.Core.BusinessRules
                 // The messages are joined with no separator, so every problem found for this
                 // product is reported in one exception.
                 string validationMessage = string.Empty;
-                if (productOrderTypeEnum == ProviderProductOrderTypes.Undefined)
+                if (productOrderTypeEnum == ProviderProductOrderTypes.None)
                 {
                     validationMessage += Strings.UnsupportedProduct;
                 }
-                if (productOrderStatus == ProductOrderStatus.Undefined)
+                if (productOrderStatus == ProductOrderStatus.None)
                 {
                     validationMessage += Strings.UnsupportedWorkflowAction;
                 }
@@ -73,7 +73,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         || product.ProductRefEnum == ProductRefEnum.InsuranceSA)
                     {
                         productOrder = Service.CreateProductOrder(productOrderTypeEnum);
-                        GetProductOrder(productOrder, sale, vehicle, product, saleProduct, productOrderStatus);
+                        PopulateProductOrder(productOrder, sale, vehicle, product, saleProduct, productOrderStatus);
 
                         // An insurance order is validated before it is queued, and only on Submit
                         // or Bind. Cancel and other actions queue it without validation.
@@ -84,7 +84,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                             // A validation failure here is caught below, logged with this
                             // product's order description, and rethrown.
-                            ValidateProductOrder(productOrder);
+                            ValidateGapMakeModelVariantExcess(productOrder);
                             productOrders.Add(productOrder);
                         }
                         else if (workflowAction == WorkflowAction.Cancel)
@@ -112,7 +112,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         productOrder = Service.CreateProductOrder(productOrderTypeEnum);
                         // The primary sale vehicle is checked for null above, so this call always
                         // receives a vehicle.
-                        GetProductOrder(productOrder, sale, sale.PrimarySaleVehicle, product, saleProduct, productOrderStatus);
+                        PopulateProductOrder(productOrder, sale, sale.PrimarySaleVehicle, product, saleProduct, productOrderStatus);
 
                         if (workflowAction == WorkflowAction.Submit || workflowAction == WorkflowAction.Bind)
                         {
@@ -136,7 +136,7 @@ namespace Welvorio.Package.Core.BusinessRules
                              || product.ProductRefEnum == ProductRefEnum.FinLoanBalloonHarley)
                     {
                         productOrder = Service.CreateProductOrder(productOrderTypeEnum);
-                        GetProductOrder(productOrder, sale, sale.PrimarySaleVehicle, product, saleProduct, productOrderStatus);
+                        PopulateProductOrder(productOrder, sale, sale.PrimarySaleVehicle, product, saleProduct, productOrderStatus);
 
                         if (workflowAction == WorkflowAction.Submit || workflowAction == WorkflowAction.Bind)
                         {
@@ -144,9 +144,9 @@ namespace Welvorio.Package.Core.BusinessRules
                             // SaleFinance must be set for finance products on Submit or Bind.
                             productOrder.PolicyTermCount = sale.SaleFinance.FinTermCount;
                             productOrder.JointCoverType = ProductOrderJointCoverType.Individual;
-                            // A payment type already filled in by GetProductOrder is kept.
+                            // A payment type already filled in by PopulateProductOrder is kept.
                             // Financed is only the default when none was set.
-                            if (productOrder.PaymentType == ProductOrderPaymentTypes.Undefined)
+                            if (productOrder.PaymentType == ProductOrderPaymentTypes.None)
                             {
                                 productOrder.PaymentType = ProductOrderPaymentTypes.Financed;
                             }
@@ -167,7 +167,7 @@ namespace Welvorio.Package.Core.BusinessRules
                              || product.ProductRefEnum == ProductRefEnum.WarrantyEngine)
                     {
                         productOrder = Service.CreateProductOrder(productOrderTypeEnum);
-                        GetProductOrder(productOrder, sale, vehicle, product, saleProduct, productOrderStatus);
+                        PopulateProductOrder(productOrder, sale, vehicle, product, saleProduct, productOrderStatus);
 
                         if (workflowAction == WorkflowAction.Submit || workflowAction == WorkflowAction.Bind)
                         {
@@ -257,7 +257,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // passed back as a general message instead of failing the bind.
                         productQuote = GetBindProductQuote(productOrderPolicyConfirmResult, productQuote);
                         SaveInsurerSoldPremium(productOrderPolicyConfirmResult, saleProducts, productOrderArray);
-                        AddPolicyDocumentToSale(saleProducts, DocumentCategory.SaleConsumerOther, productOrderPolicyConfirmResult);
+                        AddDocuments(saleProducts, DocumentCategory.SaleConsumerOther, productOrderPolicyConfirmResult);
                     }
                     else
                     {
@@ -275,10 +275,10 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // Cancellation goes through the same batch policy-confirm call as binding. The
                     // orders carry the cancellation reason, the cancelled date and the cancelled
-                    // status that GetProductOrder sets.
+                    // status that PopulateProductOrder sets.
                     DOProductOrderPolicyResult productOrderCancelResult = Service.ProductOrderPolicyConfirmBatch(productOrders.ToArray());
 
-                    string sharePointDirectory = DocumentService.GetDirectoryReference(sale);
+                    string sharePointDirectory = BRAObject.GetDirectoryReference(sale);
                     // The Undefined document type is handled on its own, then every other
                     // ProductOrderDocumentType is handled in turn, so each policy document a sale
                     // may hold gets renamed.
@@ -313,7 +313,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             string documentName = GetSaleProductsDocumentName(saleProducts, productOrderDocumentType);
 
-            DOCloudDocument document = DocumentService.DownloadDocument(sharePointDirectory, documentName);
+            DOCloudDocument document = BRAObject.DownloadDocument(sharePointDirectory, documentName);
             if (document != null)
             {
                 string removeDocumentName = string.Format(Strings.SaleInsuranceSpecification, this.BREObject.GetCurrentDateTime(), documentName);
@@ -326,8 +326,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
                 // The delete happens before the upload. If the upload fails, the document is left
                 // only in the downloaded copy.
-                DocumentService.DeleteDocument(sharePointDirectory, documentName);
-                document = DocumentService.UploadDocument(sharePointDirectory, removeDocumentName, document.FileContent, document.FileCategory, removeDocumentDescription);
+                BRAObject.DeleteDocument(sharePointDirectory, documentName);
+                document = BRAObject.UploadDocument(sharePointDirectory, removeDocumentName, document.FileContent, document.FileCategory, removeDocumentDescription);
             }
         }
 
@@ -385,7 +385,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (saleProduct.InsContractRef != productOrderPolicyConfirmResult.PolicyNumber)
             {
                 saleProduct.InsContractRef = productOrderPolicyConfirmResult.PolicyNumber;
-                DataAccess.SaveSaleProduct(null, saleProduct);
+                BRTObject.SaveSaleProduct(null, saleProduct);
             }
         }
 
@@ -398,7 +398,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (!string.IsNullOrWhiteSpace(productOrderPolicyConfirmResult.PolicyNumber) && saleProduct.InsContractRef != productOrderPolicyConfirmResult.PolicyNumber)
                 {
                     saleProduct.InsContractRef = productOrderPolicyConfirmResult.PolicyNumber;
-                    DataAccess.SaveSaleProduct(null, saleProduct);
+                    BRTObject.SaveSaleProduct(null, saleProduct);
                 }
             }
         }
@@ -413,7 +413,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     if (saleProduct.InsContractRef != productOrderPolicyConfirmResult.Referral.PolicyId.ToString())
                     {
                         saleProduct.InsContractRef = productOrderPolicyConfirmResult.Referral.PolicyId.ToString();
-                        DataAccess.SaveSaleProduct(null, saleProduct);
+                        BRTObject.SaveSaleProduct(null, saleProduct);
                     }
                 }
             }
@@ -657,7 +657,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOConfigForm GetValidationRequirements(DOSaleProduct saleProduct, WorkflowAction workflowAction)
         {
             DOConfigForm configform = new DOConfigForm();
-            GetValidationRequirements(saleProduct, workflowAction, configform);
+            ValidateProduct(saleProduct, workflowAction, configform);
 
             return configform;
         }

@@ -50,12 +50,12 @@ namespace Welvorio.Package.Core.BusinessRules
             return result;
         }
 
-        private void AddDocument(DOSaleProduct saleProduct, DocumentCategory documentCategory, DealerzoneService.DOProductOrderQuoteRequestResult quoteResult)
+        private void SaveResultDocument(DOSaleProduct saleProduct, DocumentCategory documentCategory, DealerzoneService.DOProductOrderQuoteRequestResult quoteResult)
         {
             this.AddDocument(saleProduct, documentCategory, quoteResult.QuoteDocumentBytes, quoteResult.QuoteDocumentUrl);
         }
 
-        private void AddDocument(DOSaleProduct saleProduct, DocumentCategory documentCategory, DealerzoneService.DOProductOrderPolicyResult policyResult)
+        private void SaveResultDocument(DOSaleProduct saleProduct, DocumentCategory documentCategory, DealerzoneService.DOProductOrderPolicyResult policyResult)
         {
             this.AddDocument(saleProduct, documentCategory, policyResult.PolicyDocumentBytes, policyResult.PolicyDocumentUrl);
         }
@@ -67,7 +67,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (documentBytes != null)
             {
                 var documentName = this.GetSaleProductDocumentName(saleProduct);
-                this.BRDocument.UploadDocument(saleProduct.Sale, documentName, documentBytes, documentCategory, saleProduct.Caption);
+                this.BRAObject.UploadDocument(this.BRAObject.GetDirectoryReference(saleProduct.Sale), documentName, documentBytes, documentCategory, saleProduct.Caption);
             }
         }
         
@@ -96,8 +96,8 @@ namespace Welvorio.Package.Core.BusinessRules
                             caption += $"{BRGlobal.PolicySchedulePart3}{firstSaleProduct.InsContractRef}";
                         }
 
-                        var documentName = this.GetSaleProductsDocumentName(saleProducts, policyDocument.DocumentType);
-                        this.BRDocument.UploadDocument(firstSaleProduct.Sale, documentName, documentBytes, documentCategory, caption);
+                        var documentName = this.GetSaleProductsDocumentName(saleProducts, (ProductOrderDocumentType)policyDocument.DocumentType);
+                        this.BRAObject.UploadDocument(this.BRAObject.GetDirectoryReference(firstSaleProduct.Sale), documentName, documentBytes, documentCategory, caption);
                     }
                 }
             }
@@ -127,7 +127,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public string GetSaleProductDocumentName(DOSaleProduct saleProduct)
         {
-            var vehicle = saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(sv => sv.IsPrimary)?.Vehicle;
+            var vehicle = saleProduct.Sale.PrimarySaleVehicle;
             // The default document type falls through to the empty suffix in GetDocumentSuffix
             // unless that default matches one of its cases.
             return this.GetSaleProductDocumentName(saleProduct.Product, vehicle, default(ProductOrderDocumentType));
@@ -135,7 +135,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public string GetSaleProductDocumentName(DOSaleProduct saleProduct, ProductOrderDocumentType docType)
         {
-            var vehicle = saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(sv => sv.IsPrimary)?.Vehicle;
+            var vehicle = saleProduct.Sale.PrimarySaleVehicle;
             return this.GetSaleProductDocumentName(saleProduct.Product, vehicle, docType);
         }
 
@@ -149,7 +149,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // Product refs are sorted numerically so the same set of products always yields the
             // same name, whatever order the collection holds them in.
-            var productIds = saleProducts.OrderBy(sp => (int)((DOSaleProduct)sp).ProductRefEnum).Select(sp => (int)((DOSaleProduct)sp).ProductRefEnum);
+            var productIds = saleProducts.OrderBy(sp => (int)((DOSaleProduct)sp).Product.ProductRefEnum).Select(sp => (int)((DOSaleProduct)sp).Product.ProductRefEnum);
             string documentName = this.GetSaleProductsDocumentName(vehicle, docType, string.Join(BRGlobal.DefaultFieldSeperator, productIds));
 
             return documentName;
@@ -212,7 +212,7 @@ namespace Welvorio.Package.Core.BusinessRules
         private void ValidateGapMakeModelVariantExcess(DOProductOrder productOrder)
         {
             // Make, model and variant must pass before the option lookups run.
-            if (!this.APIDealerzone.ProductOrderValidateMakeModelVariant(productOrder))
+            if (!this.Service.ProductOrderValidateMakeModelVariant(productOrder))
             {
                 throw new ValidationException(BRGlobal.QuoteValidationDescColumnsRequired);
             }
@@ -220,12 +220,12 @@ namespace Welvorio.Package.Core.BusinessRules
             var productOrderOptionsRequest = new DOProductOrderOptionsRequest();
             productOrderOptionsRequest.MbiOptions = new DOProductOrderOptionsRequest_Mbi();
             productOrderOptionsRequest.MbiOptions.FieldOptions = ProductOrderMbiValidationPopulationLevel.YearsAndOdometer;
-            var productOrderOptionsResult = this.APIDealerzone.ProductOrderGetProductOrderSelections(productOrder, productOrderOptionsRequest);
+            var productOrderOptionsResult = this.Service.ProductOrderGetProductOrderSelections(productOrder, productOrderOptionsRequest);
 
             if (productOrderOptionsResult != null)
             {
                 // The model year must appear exactly in the returned list of valid years.
-                var modelYearIndex = Array.FindIndex(productOrderOptionsResult.MbiOptions.ValidYears, year => year == productOrder.ModelYear);
+                var modelYearIndex = Array.FindIndex(productOrderOptionsResult.MbiOptions.ValidYears, year => year == productOrder.VehicleYear);
                 if (modelYearIndex < 0)
                 {
                     throw new ValidationException(BRGlobal.MBIValidationModelYear);
@@ -241,11 +241,11 @@ namespace Welvorio.Package.Core.BusinessRules
             // The same request object is reused, and only the population level is changed between
             // calls.
             productOrderOptionsRequest.MbiOptions.FieldOptions = ProductOrderMbiValidationPopulationLevel.ExcessAndClaimLimit;
-            var dpEptLimitResult = this.APIDealerzone.ProductOrderGetProductOrderSelections(productOrder, productOrderOptionsRequest);
+            var dpEptLimitResult = this.Service.ProductOrderGetProductOrderSelections(productOrder, productOrderOptionsRequest);
 
             if (dpEptLimitResult != null)
             {
-                var excessIndex = Array.FindIndex(dpEptLimitResult.MbiOptions.ValidExcesses, exc => exc == productOrder.ExcessCost);
+                var excessIndex = Array.FindIndex(dpEptLimitResult.MbiOptions.ValidExcesses, exc => exc == productOrder.Excess);
                 if (excessIndex < 0)
                 {
                     throw new ValidationException(BRGlobal.MBIValidationExcess);
@@ -261,11 +261,11 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             productOrderOptionsRequest.MbiOptions.FieldOptions = ProductOrderMbiValidationPopulationLevel.PolicyPeriods;
-            var mbiPolicyPeriodsResult = this.APIDealerzone.ProductOrderGetProductOrderSelections(productOrder, productOrderOptionsRequest);
+            var mbiPolicyPeriodsResult = this.Service.ProductOrderGetProductOrderSelections(productOrder, productOrderOptionsRequest);
 
             if (mbiPolicyPeriodsResult != null)
             {
-                var validPolicyPeriodIndex = Array.FindIndex(mbiPolicyPeriodsResult.MbiOptions.ValidPolicyPeriods, pp => pp == productOrder.PolicyPeriod);
+                var validPolicyPeriodIndex = Array.FindIndex(mbiPolicyPeriodsResult.MbiOptions.ValidPolicyPeriods, pp => pp == productOrder.PolicyTermCount);
 
                 if (validPolicyPeriodIndex < 0)
                 {

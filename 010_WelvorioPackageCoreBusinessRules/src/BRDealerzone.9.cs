@@ -31,7 +31,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// It also writes looked-up Company, BusManager, SalesPerson, FinCompany and FinTermPeriod
         /// back onto doSale, so the caller's sale object is changed as well as the order.
         /// </summary>
-        void StampNumOfUnallocatedItems(DealerzoneService.DOProductOrder doProductOrder, DOSale doSale
+        void PopulateProductOrder(DealerzoneService.DOProductOrder doProductOrder, DOSale doSale
                                 , DOVehicle doLeadVehicle, DOProduct doProduct, DOSaleProduct doSpQuote
                                 , ProductOrderStatus productOrderStatus)
         {
@@ -56,7 +56,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // DealershipShortCode is left as it was.
             if (doSale.Company == null)
             {
-                doSale.Company = GetContactService().SelectDealership(doSale.CompanyId);
+                doSale.Company = BRCObject.SelectDealership(doSale.CompanyId);
             }
             if (doSale.Company != null)
             {
@@ -66,7 +66,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // when an id is set.
             if (doSale.BusManager == null && doSale.BusManagerId != Guid.Empty)
             {
-                doSale.BusManager = GetContactService().SelectUser(doSale.BusManagerId);
+                doSale.BusManager = BRCObject.SelectUser(doSale.BusManagerId);
             }
             bool isBusManagerFound = false;
             // The id check is repeated here because a BusManager object may already be attached
@@ -85,7 +85,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // so a stale cached contact is never sent.
                 if (doSale.SalesPerson == null || doSale.SalesPerson.Id != doSale.SalesPersonId)
                 {
-                    doSale.SalesPerson = GetContactService().SelectUser(doSale.SalesPersonId);
+                    doSale.SalesPerson = BRCObject.SelectUser(doSale.SalesPersonId);
                 }
                 if (doSale.SalesPerson != null)
                 {
@@ -250,7 +250,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             var doConfigGeneral = this.BREObject.SelectConfigGeneral();
 
-            BRSale serviceSale = GetSaleService();
+            BRTrade serviceSale = BRTObject;
             // The summary must be calculated before SummaryRepaymentMonth is read in the
             // instalment fallback below.
             serviceSale.CalculateSummary(doSale, doConfigGeneral.BaseCurrency
@@ -258,7 +258,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             if (doSale.SaleFinance.FinCompany == null)
             {
-                doSale.SaleFinance.FinCompany = GetContactService().SelectContactBase(doSale.SaleFinance.FinCompanyId
+                doSale.SaleFinance.FinCompany = BRCObject.SelectContactBase(doSale.SaleFinance.FinCompanyId
                         , false);
             }
             if (doSale.SaleFinance.FinTermPeriod == null)
@@ -302,7 +302,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
             }
 
-            var insCompany = GetContactService().SelectSupplier(doSale.InsCompanyId);
+            var insCompany = BRCObject.SelectSupplier(doSale.InsCompanyId);
             if (insCompany != null)
             {
                 doProductOrder.VehicleInsurer = insCompany.Caption;
@@ -312,7 +312,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // PopulateVehicle is called before reading captions and lookup ids from the
                 // vehicle.
-                GetVehicleService().PopulateVehicle(doLeadVehicle);
+                BRVObject.PopulateVehicle(doLeadVehicle);
                 doProductOrder.VehicleId = doLeadVehicle.VehicleId;
                 doProductOrder.VehicleYear = doLeadVehicle.ManuYear;
                 doProductOrder.VehicleMake = doLeadVehicle.ManuCaption;
@@ -333,11 +333,11 @@ namespace Welvorio.Package.Core.BusinessRules
                 doProductOrder.VehicleTransmissionType = ConvertAbpVehicleTransmissionTypeToDZReflectionProcess((VehicleTransmissionType)this.BREObject.SelectLookupExternalEnum(doLeadVehicle.TransmissionId));
                 doProductOrder.VehicleEngineSize = doLeadVehicle.EngineSize;
                 doProductOrder.VehicleEngineSizeUnit = ConvertAbpVehicleEngineSizeUnitToDZReflectionProcess((VehicleEngineSizeUnit)this.BREObject.SelectLookupInternalEnum(doLeadVehicle.EngineSizeUnitId));
-                doProductOrder.VehicleEngineConfiguration = ConvertNativeVehicleEngineConfigurationToDZReflectionProcess(doLeadVehicle);
-                doProductOrder.VehicleDriveSystem = ConvertAbpVehicleDriveSystemToDZReflectionProcess((VehicleDriveSystem)this.BREObject.SelectLookupExternalEnum(doLeadVehicle.DriveSystemId));
-                doProductOrder.VehicleTurbo = ConvertLookupToVehicleTurboReflectionProcess(doLeadVehicle);
-                doProductOrder.VehicleOriginType = ConvertLookupToVehicleOriginTypeReflectionProcess(doLeadVehicle);
-                doProductOrder.VehicleClass = ConvertAbpVehicleClassToDZReflectionProcess(doLeadVehicle.VehicleClass);
+                doProductOrder.VehicleEngineConfiguration = ConvertUnitedEngineConfiguration(doLeadVehicle);
+                doProductOrder.VehicleDriveSystem = ConvertUnitedDriveType((VehicleDriveSystem)this.BREObject.SelectLookupExternalEnum(doLeadVehicle.DriveSystemId));
+                doProductOrder.VehicleTurbo = ConvertUnitedTurboType(doLeadVehicle);
+                doProductOrder.VehicleOriginType = ConvertUnitedPrevOwnerType(doLeadVehicle);
+                doProductOrder.VehicleClass = ConvertUnitedClass(doLeadVehicle.VehicleClass);
                 doProductOrder.VehicleColorExterior1 = this.BREObject.SelectLookupExternalCaption(doLeadVehicle.ExtColor1Id);
 
                 doProductOrder.VehicleHasModifications = ConvertBoolToNullableBoolReflectionProcess(doLeadVehicle.InsuranceFlagsHasModifications);
@@ -404,10 +404,10 @@ namespace Welvorio.Package.Core.BusinessRules
                         , out netAmount, out taxAmount);
                 doProductOrder.Premium = netAmount;
                 doProductOrder.PremiumTaxAmount = taxAmount;
-                doProductOrder.PremiumTaxStatus = ConvertAbpTaxStatusToStringReflectionProcess(TaxStatusEnum.Exclusive);
+                doProductOrder.PremiumTaxStatus = ConvertUnitedTaxStatus(TaxStatusEnum.Exclusive);
                 doProductOrder.IsResponsibleLendingCodeComplied = doSpQuote.IsDislaimerAcknowledged;
                 doProductOrder.PaymentType = ConvertAbpPaymentTypeToDZReflectionProcess(doSpQuote.InsPaymentType);
-                doProductOrder.JointCoverType = doSpQuote.IsJoint ? ProductOrderJointCoverType.Yes : ProductOrderJointCoverType.No;
+                doProductOrder.JointCoverType = doSpQuote.IsJoint ? ProductOrderJointCoverType.Joint : ProductOrderJointCoverType.Individual;
                 // The agreed benefit comes from the quote when it is positive. Otherwise it falls
                 // back to the product's BenefitFrom, or 0 when there is no product.
                 doProductOrder.AgreedMonthlyBenefit = (doSpQuote.BenefitAmount > 0) ? doSpQuote.BenefitAmount : (doProduct != null ? doProduct.BenefitFrom : 0);
@@ -440,19 +440,19 @@ namespace Welvorio.Package.Core.BusinessRules
                             // GetFirstItem returns the first matching lookup. The chained .Name
                             // and .Member calls assume a match exists whenever the list is
                             // non-empty.
-                            doProductOrder.VehicleGaragingArea = doGaragingAreas.GetFirstItem<DODealerzoneLookupInternal>(l => l.Member == doSpQuote.MviFields.VehicleGaragingAreaMember).Name;
+                            doProductOrder.VehicleGaragingArea = doGaragingAreas.GetFirstItem<DODealerzoneLookupInternal>(l => l.Id == doSpQuote.MviFields.VehicleGaragingAreaId).Name;
                         }
 
                         var doParkingTypes = GetInsuranceProductParkingTypes(doProduct.ProductRefEnum, doSale, doProduct, doSpQuote, doLeadVehicle);
                         if (doParkingTypes.Count > 0)
                         {
-                            doProductOrder.VehicleOvernightParkingType = (ProductOrderVehicleOvernightParkingType)doParkingTypes.GetFirstItem<DODealerzoneLookupInternal>(l => l.Member == doSpQuote.MviFields.VehicleOvernightParkingTypeMember).Member;
+                            doProductOrder.VehicleOvernightParkingType = (ProductOrderVehicleOvernightParkingType)doParkingTypes.GetFirstItem<DODealerzoneLookupInternal>(l => l.Id == doSpQuote.MviFields.VehicleParkingTypeId).Member;
                         }
 
                         var doVehicleIntendedUseTypes = GetInsuranceProductVehicleIntendedUseTypes(doProduct.ProductRefEnum, doSale, doProduct, doSpQuote, doLeadVehicle);
                         if (doVehicleIntendedUseTypes.Count > 0)
                         {
-                            doProductOrder.VehiclePurpose = (ProductOrderVehiclePurpose)doVehicleIntendedUseTypes.GetFirstItem<DODealerzoneLookupInternal>(l => l.Member == doSpQuote.MviFields.VehicleIntendedUseMember).Member;
+                            doProductOrder.VehiclePurpose = (ProductOrderVehiclePurpose)doVehicleIntendedUseTypes.GetFirstItem<DODealerzoneLookupInternal>(l => l.Id == doSpQuote.MviFields.VehicleIntendedUseId).Member;
                         }
 
                         doProductOrder.VehicleAnnualDrivenDistance = doSpQuote.MviFields.VehicleAnnualDistanceDriven;
@@ -472,9 +472,9 @@ namespace Welvorio.Package.Core.BusinessRules
                             // A licence type and licence-years member with no matching lookup
                             // would fail at .Name. The country and gender lookups are skipped when
                             // their ids are empty.
-                            customer.LicenceClass = doLicenceTypes.GetFirstItem<DODealerzoneLookupInternal>(item => item.Member == doSpDriver.LicenceTypeMember).Name;
+                            customer.LicenceClass = doLicenceTypes.GetFirstItem<DODealerzoneLookupInternal>(item => item.Id == doSpDriver.LicenceTypeId).Name;
                             var doLicenceYears = GetInsuranceProductLicenceYears(doProduct.ProductRefEnum, doSale, doProduct, doSpQuote, doLeadVehicle);
-                            customer.LicenceYears = doLicenceYears.GetFirstItem<DODealerzoneLookupInternal>(item => item.Member == doSpDriver.LicenceyearsMember).Name;
+                            customer.LicenceYears = doLicenceYears.GetFirstItem<DODealerzoneLookupInternal>(item => item.Id == doSpDriver.LicenceYearsId).Name;
                             var doLicenceCountries = GetInsuranceProductLicenceCountries(doProduct.ProductRefEnum, doSale, doProduct, doSpQuote, doLeadVehicle);
                             if (doSpDriver.LicenceCountryId != Guid.Empty)
                             {
@@ -490,7 +490,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             }
 
                             var doIncidentNumberLast12Months = GetInsuranceProductIncidentNumberLast12Months(doProduct.ProductRefEnum, doSale, doProduct, doSpQuote, doLeadVehicle);
-                            var doNumber12 = doIncidentNumberLast12Months.GetFirstItem<DODealerzoneLookupInternal>(item => item.Member == doSpDriver.IncidentNumberLast12MonthsMember);
+                            var doNumber12 = doIncidentNumberLast12Months.GetFirstItem<DODealerzoneLookupInternal>(item => item.Id == doSpDriver.IncidentsIn12Months);
                             if (doNumber12 != null)
                             {
                                 // The last-12-months count is written to IncidentsIn5Years, and
@@ -499,7 +499,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             }
 
                             var doIncidentNumberLast5Years = GetInsuranceProductIncidentNumberLast5Years(doProduct.ProductRefEnum, doSale, doProduct, doSpQuote, doLeadVehicle);
-                            var doNumber5 = doIncidentNumberLast5Years.GetFirstItem<DODealerzoneLookupInternal>(item => item.Member == doSpDriver.IncidentNumberLast5YearsMember);
+                            var doNumber5 = doIncidentNumberLast5Years.GetFirstItem<DODealerzoneLookupInternal>(item => item.Id == doSpDriver.IncidentsIn5Years);
                             if (doNumber5 != null)
                             {
                                 customer.IncidentsIn12Months = doNumber5.Member;
@@ -538,7 +538,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         var doPaymentPeriods = GetInsuranceProductPaymentPeriods(doProduct.ProductRefEnum, doSale, doProduct, doSpQuote, doLeadVehicle);
                         if (doPaymentPeriods != null)
                         {
-                            var doPaymentPeriod = doPaymentPeriods.GetFirstItem<DODealerzoneLookupInternal>(item => item.Id == doSpQuote.MviFields.PaymentFrequencyId);
+                            var doPaymentPeriod = doPaymentPeriods.GetFirstItem<DODealerzoneLookupInternal>(item => item.Id == doSpQuote.MviFields.PaymentPeriodId);
                             if (doPaymentPeriod != null)
                             {
                                 doProductOrder.Mvi.PaymentType = (ProductOrderMviPaymentType)doPaymentPeriod.Member;
@@ -614,6 +614,56 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // The status is assigned last, after all fields have been filled.
             doProductOrder.ProductOrderStatus = productOrderStatus;
+        }
+
+        /// <summary>
+        /// Maps a value onto the service enum member of the same name (case-insensitive). A value
+        /// with no member of that name gives the service enum's default (None/Unspecified).
+        /// </summary>
+        private static TTarget ConvertEnumByNameReflectionProcess<TTarget>(Enum value) where TTarget : struct
+        {
+            return Enum.TryParse(value.ToString(), true, out TTarget result) && Enum.IsDefined(typeof(TTarget), result) ? result : default(TTarget);
+        }
+
+        private ProductOrderCustomerType ConvertAbpCustomerTypeToDZReflectionProcess(ContactClass contactClass) => ConvertEnumByNameReflectionProcess<ProductOrderCustomerType>(contactClass);
+
+        private DealerzoneService.Salutation ConvertAbpSalutationToStringReflectionProcess(DataObjects.Salutation salutation) => ConvertEnumByNameReflectionProcess<DealerzoneService.Salutation>(salutation);
+
+        private DealerzoneService.Gender ConvertAbpGenderToStringReflectionProcess(DataObjects.Gender gender) => ConvertEnumByNameReflectionProcess<DealerzoneService.Gender>(gender);
+
+        private FinanceTermPeriodType ConvertAbpTimePeriodToDZReflectionProcess(TimePeriod timePeriod) => ConvertEnumByNameReflectionProcess<FinanceTermPeriodType>(timePeriod);
+
+        private FinanceTermPeriodType ConvertAbpDayOfWeekToProductOrderDayOfWeekReflectionProcess(TimePeriod paymentFrequency) => ConvertAbpTimePeriodToDZReflectionProcess(paymentFrequency);
+
+        private OdometerReadingUnit ConvertAbpVehicleOdometerUnitToDZReflectionProcess(VehicleOdometerUnit odometerUnit) => ConvertEnumByNameReflectionProcess<OdometerReadingUnit>(odometerUnit);
+
+        private DealerzoneService.VehicleEngineType ConvertAbpVehicleEngineTypeToDZReflectionProcess(VehicleEngineType engineType) => ConvertEnumByNameReflectionProcess<DealerzoneService.VehicleEngineType>(engineType);
+
+        private DealerzoneService.VehicleFuelType ConvertAbpVehicleFuelTypeToDZReflectionProcess(VehicleFuelType fuelType) => ConvertEnumByNameReflectionProcess<DealerzoneService.VehicleFuelType>(fuelType);
+
+        private DealerzoneService.VehicleTransmissionType ConvertAbpVehicleTransmissionTypeToDZReflectionProcess(VehicleTransmissionType transmissionType) => ConvertEnumByNameReflectionProcess<DealerzoneService.VehicleTransmissionType>(transmissionType);
+
+        private VehicleEngineUnitSize ConvertAbpVehicleEngineSizeUnitToDZReflectionProcess(VehicleEngineSizeUnit engineSizeUnit)
+        {
+            return engineSizeUnit switch
+            {
+                VehicleEngineSizeUnit.CublicCentimeter => VehicleEngineUnitSize.Cc,
+                VehicleEngineSizeUnit.Litre => VehicleEngineUnitSize.Litre,
+                VehicleEngineSizeUnit.CubicInches => VehicleEngineUnitSize.CID,
+                VehicleEngineSizeUnit.HorsePower => VehicleEngineUnitSize.Hp,
+                _ => VehicleEngineUnitSize.None,
+            };
+        }
+
+        private ProductOrderPaymentTypes ConvertAbpPaymentTypeToDZReflectionProcess(ProductPaymentType paymentType)
+        {
+            return paymentType switch
+            {
+                ProductPaymentType.Financed => ProductOrderPaymentTypes.Financed,
+                ProductPaymentType.Cash => ProductOrderPaymentTypes.Cash_Sales_Agent,
+                ProductPaymentType.Giveaway => ProductOrderPaymentTypes.Giveaway,
+                _ => ProductOrderPaymentTypes.None,
+            };
         }
     }
 }

@@ -168,7 +168,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						// The questions are looked up from the product reference, sale, product,
 						// sale product and the sale's primary vehicle. The sale and its primary
 						// vehicle are dereferenced here, so both must be loaded before this point.
-						var additionalQuestion = BRDealerzone.GetDealerzoneQuestions(localStorage.SaleProduct.Product.ProductRefEnum, localStorage.SaleProduct.Sale, localStorage.SaleProduct.Product, localStorage.SaleProduct, localStorage.SaleProduct.Sale.PrimarySaleVehicle);
+						var additionalQuestion = GetAdditionalQuestionsInternal(localStorage.SaleProduct.Product.ProductRefEnum, localStorage.SaleProduct.Sale, localStorage.SaleProduct.Product, localStorage.SaleProduct, localStorage.SaleProduct.Sale.PrimarySaleVehicle);
 						var questionFormType = new List<FormFieldType>();
 						// Each question contributes its own field type in the order the lookup
 						// returns them. Duplicate question types are kept as they come.
@@ -1019,6 +1019,14 @@ namespace Welvorio.Package.Core.BusinessRules
 				default:
 					break;
 			}
+		}
+
+		/// <summary>
+		/// True when the lookup is the payment method chosen in the sale product's MVI fields.
+		/// </summary>
+		private bool IsSaleProductPaymentMethod(DODealerzoneLookupInternal lookup, DOSaleProduct saleProduct)
+		{
+			return lookup.Id == saleProduct.MviFields.PaymentMethodId;
 		}
 	}
 }

@@ -198,7 +198,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 DOConfigGeneral generalConfig = this.BREObject.SelectConfigGeneral();
 
-                if (generalConfig.SandboxMode == FlagDataStatus.On)
+                if (generalConfig.SandboxMode != DataObjects.SandboxMode.Normal)
                 {
                     throw new SecurityException("Dealerzone cannot be used while in Sandbox Mode");
                 }
@@ -729,10 +729,10 @@ namespace Welvorio.Package.Core.BusinessRules
                                 AllowTelvaRexBadges = dtoDealershipSettings.AllowTelvaRexBadges,
                                 DealbuilderApplicationUrl = dtoDealershipSettings.DealbuilderApplicationUrl,
 
-                                DealbuilderIsPribeLiaDisabled = (dtoDealershipSettings.DealbuilderExportConfig & ApplicationExportConfig.PribeLia) > 0,
-                                DealbuilderIsAutotraderDisabled = (dtoDealershipSettings.DealbuilderExportConfig & ApplicationExportConfig.Autotrader) > 0,
-                                DealbuilderIsNeedACarDisabled = (dtoDealershipSettings.DealbuilderExportConfig & ApplicationExportConfig.NeedACar) > 0,
-                                DealbuilderIsDealerWebsiteDisabled = (dtoDealershipSettings.DealbuilderExportConfig & ApplicationExportConfig.DealerWebsite) > 0,
+                                DealbuilderIsPribeLiaDisabled = (dtoDealershipSettings.DealbuilderExportConfig & DealbuilderExportConfig.IsPribeLiaDisabled) > 0,
+                                DealbuilderIsAutotraderDisabled = (dtoDealershipSettings.DealbuilderExportConfig & DealbuilderExportConfig.IsAutotraderDisabled) > 0,
+                                DealbuilderIsNeedACarDisabled = (dtoDealershipSettings.DealbuilderExportConfig & DealbuilderExportConfig.IsNeedACarDisabled) > 0,
+                                DealbuilderIsDealerWebsiteDisabled = (dtoDealershipSettings.DealbuilderExportConfig & DealbuilderExportConfig.IsDealerWebsiteDisabled) > 0,
                             };
 
                             // When the service sends no telvarex block, TelvaRexInfo is left

@@ -201,7 +201,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 this.us = new Elbelio.Api.Client.ElbelioAPIClient(
                     clientId: GeneralConstants.ClientId_ElbelioDesktop,
                     baseUri: ApiLocation,
-                    result: cachedObject
+                    refreshToken: cachedObject
                     );
             }
             else
@@ -296,7 +296,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// Created on first use with the base time zone from the general configuration, then reused
         /// for the life of this instance.
         /// </summary>
-        DAElbelio DABrinoTra
+        DAElbelio DABase
         {
             get
             {
@@ -356,7 +356,7 @@ namespace Welvorio.Package.Core.BusinessRules
             get
             {
                 // Read from app settings on every access; nothing is cached here.
-                return AppConfig.ClientAppSettings.GetAccountNo();
+                return Utilities.Common.AppConfig.ClientAppSettings.GetAccountNo();
             }
 
         }
@@ -473,7 +473,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 var fullVehiclePrice = this.CurrentElbelioApiClient.GetVehicleCheckPricing();
 
-                List<DTOVehicleCheckPrice> results = new List<DTOVehicleCheckPrice>();
+                List<Elbelio.Api.Models.DTOVehicleCheckPrice> results = new List<Elbelio.Api.Models.DTOVehicleCheckPrice>();
 
                 // The output follows the API's order, not the order of serviceTypes. A repeated
                 // service type adds the same price entry once per repeat. An empty serviceTypes
@@ -558,11 +558,11 @@ namespace Welvorio.Package.Core.BusinessRules
                 // together.
                 var authChallenge = publicUsMc.CreateAuthChallenge();
 
-                var result = publicUsMc.PasswordResetRequest(
+                publicUsMc.PasswordResetRequest(
                     new DTOPasswordResetRequest
                     {
-                        AuthenticationCode = authChallenge.AuthenticationResult.AuthenticationCode,
-                        CodeVerifier = authChallenge.codeVerifier,
+                        AuthenticationCode = authChallenge.Auth.AuthenticationCode,
+                        CodeVerifier = authChallenge.Verifier,
 
                         ClientId = GeneralConstants.ClientId_ElbelioDesktop,
                         CustomerNumber = customerNumber,

@@ -33,8 +33,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 SaveConfigGeneral(oldObject?.ConfigGeneral, newObject.ConfigGeneral, applyBaseTaxRateChange);
                 // The counters are saved before the export categories and settings. Each takes the
                 // matching old counter, or null when no old container is given.
-                SaveCounter(oldObject?.CounterVehicleStockNo, newObject.CounterVehicleStockNo);
-                SaveCounter(oldObject?.CounterVehicleSaleNo, newObject.CounterVehicleSaleNo);
+                SaveConfigCounter(oldObject?.CounterVehicleStockNo, newObject.CounterVehicleStockNo);
+                SaveConfigCounter(oldObject?.CounterVehicleSaleNo, newObject.CounterVehicleSaleNo);
 
                 // The category collection is saved before its children, so each category row is
                 // written before its TempCollection is saved against it.
@@ -118,11 +118,11 @@ namespace Welvorio.Package.Core.BusinessRules
                 // calls rollback after the commit.
                 DataAccess.CommitTransaction(Started);
 
-                this.RefreshConfigContainer();
+                this.SelectConfigContainer(true);
 
                 // Only this environment's key is cleared here. ReloadConfigContainer clears the
                 // whole cache instead.
-                EnvironmentCache.Invalidate(this.GetEnvironmentKey());
+                EnvironmentCache.Invalidate(this.GetConfigContainerKey());
             }
             catch
             {
@@ -228,7 +228,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 case SystemSettings.SaleSettlementGraceDays:
                     // Some defaults come from ConfigContainer.Default rather than literals, so the
                     // fallback here stays the same as the container's own default.
-                    m_NewLookupItem.SetSystemSettingValue(ConfigContainer.Default.ConfigSaleSettlementGraceDays.ToString());
+                    m_NewLookupItem.SetSystemSettingValue(new DOConfigContainer().ConfigSaleSettlementGraceDays.ToString());
                     break;
                 case SystemSettings.SaleFinanceProfitMode:
                     m_NewLookupItem.SetSystemSettingValue(127.ToString());
@@ -237,10 +237,10 @@ namespace Welvorio.Package.Core.BusinessRules
                     m_NewLookupItem.SetSystemSettingValue(0.ToString());
                     break;
                 case SystemSettings.OpportAutoLostOnInactiveDays:
-                    m_NewLookupItem.SetSystemSettingValue(ConfigContainer.Default.OpportAutoLostOnInactiveDays.ToString());
+                    m_NewLookupItem.SetSystemSettingValue(new DOConfigContainer().OpportAutoLostOnInactiveDays.ToString());
                     break;
                 case SystemSettings.OpportAutoLostClosedReason:
-                    m_NewLookupItem.SetSystemSettingValue(ConfigContainer.Default.OpportAutoLostClosedReasonId.ToString());
+                    m_NewLookupItem.SetSystemSettingValue(new DOConfigContainer().OpportAutoLostClosedReasonId.ToString());
                     break;
                 case SystemSettings.OpportWebAssignment:
                     m_NewLookupItem.SetSystemSettingValue(0.ToString());
@@ -254,10 +254,10 @@ namespace Welvorio.Package.Core.BusinessRules
                     m_NewLookupItem.SetSystemSettingValue(Guid.Empty.ToString());
                     break;
                 case SystemSettings.OpportTestDriveInsurance:
-                    m_NewLookupItem.SetSystemSettingValue(ConfigContainer.Default.OpportTestDriveInsExcess.ToString());
+                    m_NewLookupItem.SetSystemSettingValue(new DOConfigContainer().OpportTestDriveInsExcess.ToString());
                     break;
                 case SystemSettings.OpportTestDriveDurationMins:
-                    m_NewLookupItem.SetSystemSettingValue(ConfigContainer.Default.OpportTestDriveDurationMins.ToString());
+                    m_NewLookupItem.SetSystemSettingValue(new DOConfigContainer().OpportTestDriveDurationMins.ToString());
                     break;
                 case SystemSettings.AccPurchaseOrderDefaultStatus:
                     m_NewLookupItem.SetSystemSettingValue(2010.ToString());
@@ -304,7 +304,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     m_NewLookupItem.SetSystemSettingValue(Guid.Empty.ToString());
                     break;
                 case SystemSettings.DefaultPaymentInsuranceBenefitValue:
-                    m_NewLookupItem.SetSystemSettingValue(ConfigContainer.Default.DefaultPaymentInsuranceBenefitValue.ToString());
+                    m_NewLookupItem.SetSystemSettingValue(new DOConfigContainer().DefaultPaymentInsuranceBenefitValue.ToString());
                     break;
                 case SystemSettings.DefaultPaymentInsuranceIsJoint:
                     m_NewLookupItem.SetSystemSettingValue(false.ToString());
@@ -556,7 +556,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // Vehicles are updated in memory before the transaction begins. All price tax
                     // amounts are recomputed at the new rate.
-                    var m_DOVehicleUnsold = this.BRVehicle.SelectUnsoldVehicles();
+                    var m_DOVehicleUnsold = this.Vehicle.SelectUnsoldVehicles();
                     foreach (DOVehicle m_DOVehicle in m_DOVehicleUnsold)
                     {
                         // The rate is set first, because each CalculateTax call below reads

@@ -51,7 +51,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DataObjects.DOConfigImage config = BRBase.EnvironmentCache.GetObject(key) as DataObjects.DOConfigImage;
             if (config == null)
             {
-                config = (DataObjects.DOConfigImage)DataAccess.SelectWhereSingleObject(typeof(DataObjects.DOConfigImage), BRConfigImage.WhereQuery);
+                config = (DataObjects.DOConfigImage)DataAccess.SelectWhereSingleObject(typeof(DataObjects.DOConfigImage), DataObjects.DOConfigImage.FilterActive);
                 BRBase.EnvironmentCache.SetObject(key, config, DataAccess.CurrentDateTime);
             }
             return config;
@@ -63,7 +63,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private DataObjects.DOConfigCounter SelectConfigCounter(DataObjects.CounterType counterType)
         {
-            return (DataObjects.DOConfigCounter)DataAccess.SelectWhereSingleObject(typeof(DataObjects.DOConfigCounter), BRConfigCounter.WhereQueryCounterType, counterType);
+            return (DataObjects.DOConfigCounter)DataAccess.SelectWhereSingleObject(typeof(DataObjects.DOConfigCounter), DataObjects.DOConfigCounter.FilterCounterType, counterType);
         }
 
         private void SaveConfigCounter(DataObjects.DOConfigCounter oldObject, DataObjects.DOConfigCounter newObject)
@@ -118,7 +118,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Numbers already taken by an existing vehicle are skipped by drawing again, so the
             // stock number returned is never one that SelectVehicle finds. Each skipped number is
             // consumed, so the counter can advance by more than one per call.
-            while (VehicleRules.SelectVehicle(counterNext, false) != null)
+            while (Vehicle.SelectVehicle(counterNext.ToString(), false) != null)
             {
                 counterNext = GetCounterNext(DataObjects.CounterType.Vehicle);
             }
@@ -132,7 +132,7 @@ namespace Welvorio.Package.Core.BusinessRules
             Int32 counterNext = GetCounterNext(DataObjects.CounterType.Sale);
             // Sale numbers already in use are skipped the same way as vehicle stock numbers, but
             // no system event is written here.
-            while (SaleRules.SelectSale(counterNext, false) != null)
+            while (Trade.SelectSale(counterNext, false) != null)
             {
                 counterNext = GetCounterNext(DataObjects.CounterType.Sale);
             }
@@ -278,7 +278,7 @@ namespace Welvorio.Package.Core.BusinessRules
             DOBaseCollection data = BRBase.EnvironmentCache.GetCollection(key);
             if (data == null || invalidateCache)
             {
-                data = DataAccess.SelectOrderBy(typeof(DataObjects.DOCountry), BRCountry.OrderByCountry);
+                data = DataAccess.SelectOrderBy(typeof(DataObjects.DOCountry), DataObjects.DOCountry.OrderBySequenceName);
                 BRBase.EnvironmentCache.SetCollection(key, data, DataAccess.CurrentDateTime);
             }
             // The caller gets a collection from GetAllItems rather than the cached collection.
@@ -288,7 +288,7 @@ namespace Welvorio.Package.Core.BusinessRules
         }
         private DateTime GetCountryTableTime()
         {
-            DataObjects.DOCountry country = (DataObjects.DOCountry)DataAccess.SelectWhereSingleObject(typeof(DataObjects.DOCountry), BRCountry.GetLastIdQuery);
+            DataObjects.DOCountry country = (DataObjects.DOCountry)DataAccess.SelectWhereSingleObject(typeof(DataObjects.DOCountry), DataObjects.DOCountry.FilterLastModified);
             if (country != null)
             {
                 // An empty table gives DateTime.MinValue, which is never newer than the cache
@@ -414,7 +414,7 @@ namespace Welvorio.Package.Core.BusinessRules
         }
         private DateTime GetCurrencyTableTime()
         {
-            DataObjects.DOCurrency currency = (DataObjects.DOCurrency)DataAccess.SelectWhereSingleObject(typeof(DataObjects.DOCurrency), BRCurrency.GetLastIdQuery);
+            DataObjects.DOCurrency currency = (DataObjects.DOCurrency)DataAccess.SelectWhereSingleObject(typeof(DataObjects.DOCurrency), DataObjects.DOCurrency.FilterLastModified);
             if (currency != null)
             {
                 return currency.ModifiedDate; // Ordered by modified date so last item is the latest date.

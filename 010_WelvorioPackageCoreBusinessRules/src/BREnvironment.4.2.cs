@@ -177,6 +177,44 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
+        /// Returns the first scheduled time after startDateTime: any day for Daily, only the listed
+        /// days for Weekly, at one of the listed times of day. No times means midnight and a weekly
+        /// schedule with no days means every day, so the result is always later than the start.
+        /// </summary>
+        public DateTime CalculateNextDate(DateTime startDateTime, SchedulePeriod schedulePeriod, System.Collections.Generic.List<DayOfWeek> dayOfWeekList, System.Collections.Generic.List<TimeSpan> timeList)
+        {
+            var times = (timeList != null && timeList.Count > 0) ? timeList : new System.Collections.Generic.List<TimeSpan> { TimeSpan.Zero };
+            bool everyDay = schedulePeriod != SchedulePeriod.Weekly || dayOfWeekList == null || dayOfWeekList.Count == 0;
+
+            // Eight days cover the rest of the start day and a whole week after it.
+            for (int day = 0; day <= 7; day++)
+            {
+                DateTime date = startDateTime.Date.AddDays(day);
+                if (!everyDay && !dayOfWeekList.Contains(date.DayOfWeek))
+                {
+                    continue;
+                }
+
+                DateTime? next = null;
+                foreach (TimeSpan time in times)
+                {
+                    DateTime candidate = date.Add(time);
+                    if (candidate > startDateTime && (next == null || candidate < next.Value))
+                    {
+                        next = candidate;
+                    }
+                }
+
+                if (next != null)
+                {
+                    return next.Value;
+                }
+            }
+
+            return startDateTime.AddDays(1);
+        }
+
+        /// <summary>
         /// Converts amount from one time period to another
         /// </summary>
         /// <param name="amount">The amount</param>
@@ -395,6 +433,15 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
+        /// Converts the domain part of a matched address to its ASCII (punycode) form.
+        /// </summary>
+        private static string DomainMapper(System.Text.RegularExpressions.Match match)
+        {
+            var idn = new System.Globalization.IdnMapping();
+            return match.Groups[1].Value + idn.GetAscii(match.Groups[2].Value);
+        }
+
+        /// <summary>
         /// Send an email
         /// </summary>
         /// <param name="from">Sender address</param>
@@ -406,6 +453,98 @@ namespace Welvorio.Package.Core.BusinessRules
         public void SendEmail(String from, String to, String cc, String bcc, String subject, String body)
         {
             SendEmail(from, to, cc, bcc, subject, body, null);
+        }
+
+        /// <summary>
+        /// Each key of the dictionary found in the subject or body is replaced by its value.
+        /// </summary>
+        public void SendEmail(String from, String to, String cc, String bcc, String subject, String body, System.Collections.SortedList dictionary)
+        {
+            SendEmail(from, to, cc, bcc, subject, body, dictionary, (System.Collections.Generic.List<System.Net.Mail.Attachment>)null);
+        }
+
+        public void SendEmail(String from, String to, String cc, String bcc, String subject, String body, System.Collections.SortedList dictionary, System.Net.Mail.Attachment attachment)
+        {
+            SendEmail(from, to, cc, bcc, subject, body, dictionary, attachment == null ? null : new System.Collections.Generic.List<System.Net.Mail.Attachment> { attachment });
+        }
+
+        public void SendEmail(String from, String to, String cc, String bcc, String subject, String body, System.Collections.SortedList dictionary, System.Collections.Generic.List<System.Net.Mail.Attachment> attachments)
+        {
+            SendEmail(SelectConfigGeneral(), from, to, cc, bcc, subject, body, dictionary, attachments);
+        }
+
+        public void SendEmail(DOConfigGeneral configGeneral, String replyTo, String to, String cc, String bcc, String subject, String body, System.Collections.SortedList dictionary, System.Collections.Generic.List<System.Net.Mail.Attachment> attachments)
+        {
+            SendEmail(configGeneral, replyTo, to, cc, bcc, subject, body, dictionary, attachments, false, null);
+        }
+
+        public void SendEmail(DOConfigGeneral configGeneral, String replyTo, String to, String cc, String bcc, String subject, String body, System.Collections.SortedList dictionary, System.Collections.Generic.List<System.Net.Mail.Attachment> attachments, bool internalEmail, String fromFriendlyName)
+        {
+            SendEmail(configGeneral, replyTo, to, cc, bcc, subject, body, dictionary, attachments, internalEmail, fromFriendlyName, false);
+        }
+
+        /// <summary>
+        /// Merges the dictionary into the subject and body, and with replaceNewLines sends the body as
+        /// HTML with its line breaks turned into breaks. An internal email, or a configuration that
+        /// uses the internal settings, goes through the Dealerzone mail service; any other through the
+        /// configured mail server, from its from address and with its BCC added. The reply-to is the
+        /// address given, or the from address when none is.
+        /// </summary>
+        public void SendEmail(DOConfigGeneral configGeneral, String replyTo, String to, String cc, String bcc, String subject, String body, System.Collections.SortedList dictionary, System.Collections.Generic.List<System.Net.Mail.Attachment> attachments, bool internalEmail, String fromFriendlyName, bool replaceNewLines)
+        {
+            subject = subject ?? String.Empty;
+            body = body ?? String.Empty;
+            if (dictionary != null)
+            {
+                foreach (System.Collections.DictionaryEntry entry in dictionary)
+                {
+                    String key = Convert.ToString(entry.Key);
+                    if (key.Length > 0)
+                    {
+                        subject = subject.Replace(key, Convert.ToString(entry.Value));
+                        body = body.Replace(key, Convert.ToString(entry.Value));
+                    }
+                }
+            }
+            if (replaceNewLines)
+            {
+                body = body.Replace("\r\n", "\n").Replace("\n", "<br/>");
+            }
+            String replyToAddress = String.IsNullOrWhiteSpace(replyTo) ? configGeneral.OutgoingMailFrom : replyTo;
+
+            if (internalEmail || configGeneral.OutgoingMailFlagsUseInternalSettings)
+            {
+                this.Dzone.SendEmail(fromFriendlyName, to, cc, bcc, replyToAddress, subject, body, replaceNewLines, attachments);
+                return;
+            }
+
+            using (var message = new System.Net.Mail.MailMessage())
+            using (var client = new System.Net.Mail.SmtpClient(configGeneral.OutgoingMailServer))
+            {
+                message.From = new System.Net.Mail.MailAddress(configGeneral.OutgoingMailFrom, fromFriendlyName ?? String.Empty);
+                // Address lists may be separated by semicolons, as BuildAddressField writes them.
+                message.To.Add(to.Replace(';', ','));
+                if (!String.IsNullOrWhiteSpace(cc)) message.CC.Add(cc.Replace(';', ','));
+                if (!String.IsNullOrWhiteSpace(bcc)) message.Bcc.Add(bcc.Replace(';', ','));
+                if (!String.IsNullOrWhiteSpace(configGeneral.OutgoingMailBCC)) message.Bcc.Add(configGeneral.OutgoingMailBCC.Replace(';', ','));
+                if (!String.IsNullOrWhiteSpace(replyToAddress)) message.ReplyToList.Add(replyToAddress);
+                message.Subject = subject;
+                message.Body = body;
+                message.IsBodyHtml = replaceNewLines;
+                if (attachments != null)
+                {
+                    foreach (System.Net.Mail.Attachment attachment in attachments)
+                    {
+                        message.Attachments.Add(attachment);
+                    }
+                }
+                client.EnableSsl = configGeneral.OutgoingMailFlagsEnableSSL;
+                if (!String.IsNullOrWhiteSpace(configGeneral.OutgoingMailServerUsername))
+                {
+                    client.Credentials = new System.Net.NetworkCredential(configGeneral.OutgoingMailServerUsername, configGeneral.OutgoingMailServerPassword);
+                }
+                client.Send(message);
+            }
         }
 
 

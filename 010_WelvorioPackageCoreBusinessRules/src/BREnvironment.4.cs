@@ -316,7 +316,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				case LookupExternalCollection.BrandingAttribute:
 				case LookupExternalCollection.BrandingPrice:
 				{
-					return this.DataObjectCurrent.HasSecurityRight(SecurityRight.MarketMakeInventorySaleClassificationWrite);	
+					return this.Company.HasSecurityRight(SecurityRight.MarketMakeInventorySaleClassificationWrite);	
 				}
 				case LookupExternalCollection.ColourMatt:
 				case LookupExternalCollection.ColourMetallic:
@@ -339,7 +339,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				case LookupExternalCollection.ClassificationSeriesTransmission:
 				case LookupExternalCollection.ClassificationSeriesTransmissionType:
 					{
-							return this.DataObjectCurrent.HasSecurityRight(SecurityRight.MarketMakeInventorySaleClassificationEquipmentWrite);	
+							return this.Company.HasSecurityRight(SecurityRight.MarketMakeInventorySaleClassificationEquipmentWrite);	
 					}
 				case LookupExternalCollection.AccountGroup:
 				case LookupExternalCollection.AccountAll:
@@ -355,7 +355,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				case LookupExternalCollection.OrganisationIndustry:
 				case LookupExternalCollection.OrganisationCompliance:
 				{
-					return this.DataObjectCurrent.HasSecurityRight(SecurityRight.EnvironmentLookupWrite);
+					return this.Company.HasSecurityRight(SecurityRight.EnvironmentLookupWrite);
 				}
 				case LookupExternalCollection.EnvironmentDesktopIcon:
 				case LookupExternalCollection.PlatformAccountReportFooter:
@@ -371,7 +371,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				}
 				case LookupExternalCollection.Classification:
 				{
-					return this.DataObjectCurrent.IsInternalSupportLogin();
+					return this.Company.IsInternalSupportLogin();
 				}
                 case LookupExternalCollection.EnvironmentCountry:
 				case LookupExternalCollection.EnvironmentState:
@@ -463,7 +463,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				}
 			}					
 
-			DOBaseCollection lookupExternalCollection = this.SelectLookupExternalCollection(vehicleClass,collection);
+			DOBaseCollection lookupExternalCollection = this.FilterLookupExternalCache(vehicleClass,collection);
 			if(!includeNone)
 			{
 				//--remove this no selection item
@@ -483,7 +483,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <param name="id"></param>
 		public DOLookupExternal SelectLookupExternal(Guid id)
 		{
-			return (DOLookupExternal)this.CacheApp(false).Get(id);
+			return (DOLookupExternal)this.GetLookupExternalCache(false).Get(id);
 		}
 
 		/// <summary>
@@ -495,7 +495,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOBaseCollection lookupExternals = new DOBaseCollection();
 			foreach(Guid id in ids)
 			{
-				lookupExternals.Add(this.CacheApp(false).Get(id));
+				lookupExternals.Add(this.GetLookupExternalCache(false).Get(id));
 			}
 
 			return lookupExternals;
@@ -763,7 +763,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			this.Dbe.SetActive(lookupExternal, active, false);
 			
-			this.ClearCache();
+			this.InvalidateLookupExternalCache();
 		}
 
 		/// <summary>
@@ -775,7 +775,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			foreach(DOLookupExternal newObject in newCollection)
 			{
-				this.AuditSaveDataObject(newObject);
+				this.ValidateLookupExternal(newObject);
 			}
 			
 			bool isTransaction = this.Dbe.BeginTransaction();
@@ -784,7 +784,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				this.Dbe.Save(oldCollection, newCollection);
 				this.Dbe.CommitTransaction(isTransaction);
 				
-				this.ClearCache();
+				this.InvalidateLookupExternalCache();
 			}
 			catch
 			{
@@ -804,7 +804,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				newObject.Name = newObject.Name.Trim();	
 			}			
-			this.AuditSaveDataObject(newObject);
+			this.ValidateLookupExternal(newObject);
 
 			bool isTransaction = this.Dbe.BeginTransaction();
 			try
@@ -812,7 +812,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				this.Dbe.Save(oldObject, newObject);
 				this.Dbe.CommitTransaction(isTransaction);
 				
-				this.ClearCache();
+				this.InvalidateLookupExternalCache();
 			}
 			catch
 			{

@@ -12,6 +12,11 @@ namespace Welvorio.Package.Core.BusinessRules
 	{
 		#region Lookup External
 
+		// Locks for the security rights and the internal lookup caches.
+		private static readonly object bsl = new object();
+		private static readonly object bsm = new object();
+
+
 		private void ValidateLookupExternal(DOLookupExternal lookupExternal)
 		{
 			// Collections listed in LookupExternalCollectionClassGeneric do not depend on vehicle
@@ -137,7 +142,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			lookupExternalCollection = BRBase.EnvironmentCache.GetCollection(key);
 			if (((lookupExternalCollection == null) || expired))
 			{
-				lookupExternalCollection = Dbe.SelectOrderBy(typeof(DOLookupExternal), DOLookupExternal.FieldNameWhereModifiedDate);
+				lookupExternalCollection = Dbe.SelectOrderBy(typeof(DOLookupExternal), DOLookupExternal.OrderBySequence);
 				DOLookupExternal firstModified;
 				// The first item modified after DOBase.DataCreationDate decides whether the
 				// LookupExternal lookup mode is active, and supplies its name.
@@ -282,21 +287,21 @@ namespace Welvorio.Package.Core.BusinessRules
 			lock (bsl)
 			{
 				DOBaseCollection securityRights = GetLookupInternalCollection(LookupInternalCollection.SecurityRights, Guid.Empty, false, false);
-				DOBaseCollection reportSpecs = GetReportSpecCache();
-				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListDetailRoad, GetReportSpecsByType(reportSpecs, ReportSpecType.PROAListDetailRoad));
-				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListLineRoad, GetReportSpecsByType(reportSpecs, ReportSpecType.PROAListLineRoad));
-				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListDetailPrint, GetReportSpecsByType(reportSpecs, ReportSpecType.PROAListDetailPrint));
-				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListLinePrint, GetReportSpecsByType(reportSpecs, ReportSpecType.PROAListLinePrint));
-				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListLocationRoad, GetReportSpecsByType(reportSpecs, ReportSpecType.PROAListLocationRoad));
-				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListLocationPrint, GetReportSpecsByType(reportSpecs, ReportSpecType.PROAListLocationPrint));
+				DOBaseCollection reportSpecs = GetLatestReportSpecCollection();
+				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListDetailRoad, SelectReportSpecs(reportSpecs, ReportSpecType.PROAListDetailRoad));
+				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListLineRoad, SelectReportSpecs(reportSpecs, ReportSpecType.PROAListLineRoad));
+				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListDetailPrint, SelectReportSpecs(reportSpecs, ReportSpecType.PROAListDetailPrint));
+				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListLinePrint, SelectReportSpecs(reportSpecs, ReportSpecType.PROAListLinePrint));
+				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListLocationRoad, SelectReportSpecs(reportSpecs, ReportSpecType.PROAListLocationRoad));
+				AddReportSecurityRights(securityRights, SecurityRight.ReportROAListLocationPrint, SelectReportSpecs(reportSpecs, ReportSpecType.PROAListLocationPrint));
 				// Trade-in rights cover three report types, which are merged into one branch list.
 				DOBaseCollection tradeInReports = new DOBaseCollection();
-				tradeInReports.Add(GetReportSpecsByType(reportSpecs, ReportSpecType.PList));
-				tradeInReports.Add(GetReportSpecsByType(reportSpecs, ReportSpecType.PListColumns));
-				tradeInReports.Add(GetReportSpecsByType(reportSpecs, ReportSpecType.PListCards));
+				tradeInReports.Add(SelectReportSpecs(reportSpecs, ReportSpecType.PList));
+				tradeInReports.Add(SelectReportSpecs(reportSpecs, ReportSpecType.PListColumns));
+				tradeInReports.Add(SelectReportSpecs(reportSpecs, ReportSpecType.PListCards));
 				AddReportSecurityRights(securityRights, SecurityRight.ReportTradeIn, tradeInReports);
 				// Export branches come from every export spec, with no filtering on custom specs.
-				SetSecurityRightBranches(securityRights, SecurityRight.Export, GetReportRules().SelectExportSpecs(Guid.Empty));
+				SetSecurityRightBranches(securityRights, SecurityRight.Export, Interface.SelectExportSpecs(Guid.Empty));
 				return securityRights;
 			}
 		}
@@ -413,8 +418,8 @@ namespace Welvorio.Package.Core.BusinessRules
 				lookupInternalCollection = new DOBaseCollection();
 				// The result holds the all-items rows followed by the modified rows, so an Id can
 				// appear in both parts.
-				lookupInternalCollection.Add(GetLookupInternalCacheCollection(allItems, GetLookupInternalAllKey(), DOLookupInternal.FieldNameAll));
-				lookupInternalCollection.Add(GetLookupInternalCacheCollection(allItems, GetLookupInternalModifiedKey(), DOLookupInternal.FieldNameWhereModifiedDate));
+				lookupInternalCollection.Add(GetLookupInternalCacheCollection(allItems, GetLookupInternalAllKey(), DOLookupInternal.SharedLookups));
+				lookupInternalCollection.Add(GetLookupInternalCacheCollection(allItems, GetLookupInternalModifiedKey(), DOLookupInternal.UniqueLookups));
 				return lookupInternalCollection;
 			}
 		}
@@ -439,12 +444,12 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		private string GetLookupInternalAllKey()
 		{
-			return GetKey(EnvironmentCacheName.Lookups, DOLookupInternal.FieldNameAll);
+			return GetKey(EnvironmentCacheName.Lookups, DOLookupInternal.SharedLookups);
 		}
 
 		private string GetLookupInternalModifiedKey()
 		{
-			return GetKey(EnvironmentCacheName.Lookups, DOLookupInternal.FieldNameWhereModifiedDate);
+			return GetKey(EnvironmentCacheName.Lookups, DOLookupInternal.UniqueLookups);
 		}
 
 		private void InvalidateLookupInternalCache()
@@ -612,7 +617,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				// The cache holds only the current user's variables, even though the key has no
 				// user in it.
-				userVariables = Dbe.SelectWhere(typeof(DOUserVariable), DOUserVariable.FieldNameUserId, base.CurrentUserSession.OwnerId);
+				userVariables = Dbe.SelectWhere(typeof(DOUserVariable), DOUserVariable.FilterUser, base.CurrentUserSession.OwnerId);
 				BRBase.EnvironmentCache.SetCollection(key, userVariables, Dbe.CurrentDateTime);
 			}
 			return userVariables.GetAllItems();
@@ -621,7 +626,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		private DateTime GetUserVariableLastModified()
 		{
 			DOUserVariable userVariable;
-			userVariable = (DOUserVariable)Dbe.SelectWhereSingleObject(typeof(DOUserVariable), DOUserVariable.FieldNameWhereModifiedDate, base.CurrentUserSession.OwnerId);
+			userVariable = (DOUserVariable)Dbe.SelectWhereSingleObject(typeof(DOUserVariable), DOUserVariable.FilterLastModified, base.CurrentUserSession.OwnerId);
 			if ((userVariable != null))
 			{
 				return userVariable.ModifiedDate;
@@ -668,7 +673,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		private void PopulateSystemEvent(DOSystemEvent systemEvent)
 		{
-			systemEvent.User = (DOContact)GetContactRules().SelectUsersAdmin().Get(systemEvent.UserId);
+			systemEvent.User = (DOContact)Company.SelectUsersAdmin().Get(systemEvent.UserId);
 			systemEvent.EventCategoryLookup = SelectLookupInternal(LookupInternalCollection.SystemEventCategories, (int)systemEvent.EventCategory);
 			return;
 		}
@@ -733,13 +738,13 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOReportSpec SelectReportSpec(Guid id)
 		{
 			DOReportSpec reportSpec;
-			reportSpec = (DOReportSpec)GetReportSpecCache().Get(id);
+			reportSpec = (DOReportSpec)GetLatestReportSpecCollection().Get(id);
 			// A standard spec with a function that does not apply here is swapped for the first
 			// spec with the same function. If there is none, null is returned.
 			if ((reportSpec != null && reportSpec.SpecFunc != ReportSpecFunction.Unknown && !reportSpec.IsCustom && (reportSpec.IsApplicable == false)))
 			{
 				DOBaseCollection reportSpecs;
-				reportSpecs = GetReportSpecsByFunction(reportSpec.SpecFunc, Guid.Empty, false);
+				reportSpecs = SelectReportSpecs(reportSpec.SpecFunc, Guid.Empty, false);
 				reportSpec = ((reportSpecs.Count > 0) ? (DOReportSpec)reportSpecs[0] : null);
 			}
 			return reportSpec;

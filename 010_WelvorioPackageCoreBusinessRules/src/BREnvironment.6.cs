@@ -302,9 +302,9 @@ namespace Welvorio.Package.Core.BusinessRules
                 // This filtering runs before the collection is cached, so client-edition users
                 // never receive these specs from any SelectReportSpecs overload, and includeId
                 // cannot bring them back.
-                DOLicense license = this.License.SelectLicence();
+                DOLicense license = this.Licensing.SelectLicence();
 
-                if (license.ElbelioEdition == LicenceRestrictedCategory.Client)
+                if (license.ElbelioEdition == ElbelioEdition.Client)
                 {
                     reportSpecCollection.Remove(ExternalConstants.ReportSpecId_AccountantsStockList); //Accountant's Stock List
                     reportSpecCollection.Remove(ExternalConstants.ReportSpecId_AccPurchaseOrder); //Accounts Purchase Order

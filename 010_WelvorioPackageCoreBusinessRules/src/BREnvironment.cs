@@ -488,8 +488,8 @@ namespace Welvorio.Package.Core.BusinessRules
 				// a cache hit, so they reflect this call rather than the cache's age.
 				if (recursive)
 				{
-					container.CounterVehicleStockNo = this.GetCounterValue(CounterType.VehicleStockNumber);
-					container.CounterVehicleSaleNo = this.GetCounterValue(CounterType.SaleNumber);
+					container.CounterVehicleStockNo = this.SelectConfigCounter(CounterType.VehicleStockNumber);
+					container.CounterVehicleSaleNo = this.SelectConfigCounter(CounterType.SaleNumber);
 
 					container.AccExportCategories.Set(SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.AccountingExportCategories));
 					foreach (DOLookupExternal accExportPeriodComponent in container.AccExportCategories)
@@ -497,7 +497,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						// Categories are matched by their Code text against the integer value of
 						// FinancePeriodComponent. Only that category receives the arrears reason
 						// lookups, which are read with VehicleClass.All rather than None.
-						if (accExportPeriodComponent.Code == ((int)ConfigAccountingExportType.FinancePeriodComponent).ToString())
+						if (accExportPeriodComponent.Code == ((int)AccExportCategory.ProfitFinanceTerms).ToString())
 						{
 							accExportPeriodComponent.TempCollection.Set(SelectLookupExternalCollectionAdmin(VehicleClass.All, LookupExternalCollection.SaleVehicleArrearsReasonLookups));
 						}

@@ -14,7 +14,7 @@ namespace Welvorio.Package.Core.BusinessRules
 	/// <summary>
 	/// Export specifications and extension specifications, and the running of extensions.
 	/// </summary>
-	public class BRInterface : BRBase
+	public partial class BRInterface : BRBase
 	{
 		#region Constants
 

@@ -171,7 +171,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (license.ElbelioEdition == ElbelioEdition.AdvancedDMS || license.ElbelioEdition == ElbelioEdition.AdvancedDMSPlus)
             {
                 int vehicleCount = 0;
-                DOLookupInternal lookupVehicleStatus = SELECTEnvironment().SelectLookupInternal(DefaultsDALookup.c_lookupInternalLookupVehicleStatus,(int)Welvorio.Package.Core.DataObjects.VehicleStatus.HiddenStatus);
+                DOLookupInternal lookupVehicleStatus = SELECTEnvironment().SelectLookupInternal(LookupInternalCollection.VehicleStatus,(int)Welvorio.Package.Core.DataObjects.VehicleStatus.HiddenStatus);
                 foreach (DOVehicle vehicle in vehicles)
                 {
                     if (vehicle.IsApplicable && vehicle.VehicleStatusId != lookupVehicleStatus.LookupInternalId )
@@ -214,7 +214,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (!this.SELECTCompany().IsInternalIPAddress())
                 {
                     int vehicleCount = 0;
-                    DOLookupInternal lookupVehicleStatus = SELECTEnvironment().SelectLookupInternal(DefaultsDALookup.c_lookupInternalLookupVehicleStatus,(int)Welvorio.Package.Core.DataObjects.VehicleStatus.HiddenStatus);
+                    DOLookupInternal lookupVehicleStatus = SELECTEnvironment().SelectLookupInternal(LookupInternalCollection.VehicleStatus,(int)Welvorio.Package.Core.DataObjects.VehicleStatus.HiddenStatus);
                     foreach (DOVehicle vehicle in vehicles)
                     {
                         if (vehicle.IsApplicable && vehicle.VehicleStatusId != lookupVehicleStatus.LookupInternalId)

@@ -299,7 +299,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			if (parts == null || refresh)
 			{
 				// Get live collection
-				parts = DAPart.SelectOrderBy(typeof(DOPart), BRSQLServerRoutines.SortName);
+				parts = DAPart.SelectOrderBy(typeof(DOPart), DOPart.OrderByName);
 				var dealerships = BRCompany.SelectDealerships(Guid.Empty, true);
 				var suppliers = populateSearchPartsResultList(parts);
 				foreach (DOPart part in parts)
@@ -362,7 +362,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		private DateTime findModifiedDateTime()
 		{
-			var part = (DOPart)DAPart.SelectWhereSingleObject(typeof(DOPart), BRSQLServerRoutines.OnAllRecords);
+			var part = (DOPart)DAPart.SelectWhereSingleObject(typeof(DOPart), DOPart.FilterLastModified);
 			if (part != null)
 			{
 				return part.ModifiedDate;

@@ -1666,7 +1666,7 @@ DateTime: {2}",
                                     // priority for document processing, under the current owner
                                     // id.
                                     DTOGeneralQueueItem dtoGeneralQueueItem = CurrentBrAzure.CreateQueueItem(
-                                        (GeneralQueueItemType) DTOGeneralQueueItem.QueueItemType.ProcessDocumentSigning,
+                                        GeneralQueueItemType.ProcessDocumentSigning,
                                         base.CurrentUserSession.OwnerId, payload);
                                     this.CurrentBrAzure.QueueGeneralItem(dtoGeneralQueueItem, QueuePriorityType.Normal,
                                         false, TimeSpan.FromHours(12));
@@ -1841,7 +1841,7 @@ DateTime: {2}",
                     }
                     var emailSubjectAdmin = GeneralMessages.NotificationMatningVehiclesToWantedSubjectBarry;
                     var notificationAdminActions = new List<DONotification.Action>();
-                    var action1 = CurrentBRWorkflow.CreateNotificationAction("Open Opportunity", string.Format("Activity number: \"{0}\" contains a dynamic vehicle list of stock matching their needs", vehicleWantedActivity.ActivityNo), null, NotificationSpecialCommand.None, GeneralConstants.ViewOppCommand, vehicleWantedActivity.OpportId);
+                    var action1 = CurrentBRWorkflow.CreateNotificationAction("Open Opportunity", string.Format("Activity number: \"{0}\" contains a dynamic vehicle list of stock matching their needs", vehicleWantedActivity.ActivityNo), null, NotificationSpecialCommand.None, GeneralConstants.ViewOppCommand, new[] { vehicleWantedActivity.OpportId });
                     notificationAdminActions.Add(action1);
 
                     var listCustomerRecipients = new List<string>();
@@ -1983,7 +1983,7 @@ DateTime: {2}",
                         // A vehicle whose company is not among the admin dealerships gets an empty
                         // dealer caption.
                         var dealerOwner = emailAllStockMatched.Get(vehicle.CompanyId) as DOCompany;
-                        var vehicle1 = CurrentBRWorkflow.CreateNotificationAction("Autorun Report", string.Format("Stock #{0}", vehicle.StockNo.ToString()), null, NotificationSpecialCommand.None, GeneralConstants.ViewVehicleCommand, vehicle.VehicleId);
+                        var vehicle1 = CurrentBRWorkflow.CreateNotificationAction("Autorun Report", string.Format("Stock #{0}", vehicle.StockNo.ToString()), null, NotificationSpecialCommand.None, GeneralConstants.ViewVehicleCommand, new[] { vehicle.VehicleId });
                         notificationAdminActions.Add(vehicle1);
 
                         emailBodyAdmin.AppendLine(vehicle.Caption + GeneralMessages.From + (dealerOwner?.Caption ?? string.Empty) + GeneralMessages.Break);
@@ -2015,7 +2015,7 @@ DateTime: {2}",
                                 "Autorun Report",
                                 $"Stock #{vehicle.StockNo.ToString()}", null, NotificationSpecialCommand.None,
                                 GeneralConstants.ViewVehicleCommand,
-                                vehicle.VehicleId);
+                                new[] { vehicle.VehicleId });
                             notificationAdminActions.Add(action);
 
                             emailBodyAdmin.AppendLine(
@@ -2392,7 +2392,7 @@ DateTime: {2}",
                 };
                 Guid dealershipId = Guid.Empty;
                 // The item is built and processed here in-process rather than queued.
-                var queueItem = this.CurrentBrAzure.CreateQueueItem((GeneralQueueItemType) DTOGeneralQueueItem.QueueItemType.ScheduleNotificationEmails, dealershipId, payload);
+                var queueItem = this.CurrentBrAzure.CreateQueueItem(GeneralQueueItemType.ScheduleNotificationEmails, dealershipId, payload);
                 var processor = QueueProcessorFactory.Singleton.GetProvider(queueItem.ItemType, this);
                 // The token comes from a new source that is never cancelled, so this step runs to
                 // its end whatever the daily job's token says.

@@ -217,7 +217,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             // This assigns through sale.SaleFinance, so it relies on CreateSale
                             // having already created the finance object.
                             sale.SaleFinance.FinCompanyId = financeCalc.FinCompanyId;
-                            var finCompany = ContactRules().SelectContactBase(sale.SaleFinance.FinCompanyId, true);
+                            var finCompany = ContactRules.SelectContactBase(sale.SaleFinance.FinCompanyId, true);
 
                             // This loads the finance company's externalized products for the sale.
                             // It must run after FinCompanyId is set, because the company is read
@@ -439,9 +439,9 @@ namespace Welvorio.Package.Core.BusinessRules
                         {
                             var saleVehicle = CreateSaleVehicle(sale, sourceActivity.Vehicle, SaleVehicleType.Sale);
                             sale.SaleVehicles.Add(saleVehicle);
-                            // Only Item2 of the returned pair is used, as the vehicle text for the
-                            // sale.
-                            string subject = SalePromptForVehicleSubject(sale).Item2;
+                            // Only the sale vehicles text of the returned pair is used, as the
+                            // vehicle text for the sale.
+                            string subject = GetSaleVehicleNames(sale).SaleVehicles;
                             sale.VehicleSale = subject;
                         }
                     }
@@ -462,7 +462,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     if (rawSale != null)
                     {
-                        var newFinanceCalc = CreateFinanceCalc(opp: null);
+                        var newFinanceCalc = CreateFinanceCalc(opportunity: null);
                         newFinanceCalc.OpportId = rawSale.OpportId;
 
                         // Only the first two sale vehicles and the first two customers fit the
@@ -579,7 +579,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         newFinanceCalc.AdminFeePeriodId = rawSale.SaleFinance.AdminFeePeriodId;
 
                         // Update.
-                        RecalculateFinanceCalc(newFinanceCalc);
+                        CalculateFinanceCalc(newFinanceCalc);
 
                         opportActivityResult.SourceEntity = newFinanceCalc;
                     }
@@ -587,7 +587,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         // A finance calc copied to a new one is a field-by-field copy that keeps
                         // the opportunity id, followed by a recalculation.
-                        var newFinanceCalc = CreateFinanceCalc(opp: null);
+                        var newFinanceCalc = CreateFinanceCalc(opportunity: null);
                         newFinanceCalc.OpportId = financeCalc.OpportId;
 
                         // customer-vehicles.
@@ -643,7 +643,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         newFinanceCalc.AdminFeePeriodId = financeCalc.AdminFeePeriodId;
 
                         // Update.
-                        RecalculateFinanceCalc(newFinanceCalc);
+                        CalculateFinanceCalc(newFinanceCalc);
 
                         // Result.
                         opportActivityResult.SourceEntity = newFinanceCalc;

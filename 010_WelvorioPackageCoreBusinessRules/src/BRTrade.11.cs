@@ -166,7 +166,7 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
             DOConfigContainer config = BRSite.SelectConfigContainer();
             // Called before any work is done, so a read-only system is stopped before scripts run
             // or data is written.
-            BRSite.IsSystemReadOnly();
+            this.IsSystemReadOnly();
 
             // Runs before validation, so the saving script can alter newObject, such as its
             // customer or dates, before the checks below see it.
@@ -187,7 +187,7 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
 			// opportunity's origin and next action are left untouched.
 			if (newObject.PersistenceStatus == ObjectPersistenceStatus.New && newObject.OpportId == Guid.Empty) {
 				//New disembodied opportunity if passed creating a new activity only
-				opportunity = GetOpportunityForActivity(newObject.CustomerId, newObject);
+				opportunity = SelectLatestOpportunityInternal(newObject.CustomerId, newObject);
 				newObject.OpportId = opportunity.OpportId;
 
                 if (opportunityDefaults != null && opportunity.PersistenceStatus == ObjectPersistenceStatus.New)
@@ -350,7 +350,7 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
                     // The position of the last assigned salesperson within the caption-sorted
                     // list. It is -1 when that person is no longer eligible or none has been
                     // recorded yet, and then assignment restarts at the first user.
-                    int currentIndex = users.IndexOf(lastSalespersonId);
+                    int currentIndex = users.IndexOf(users.Get(lastSalespersonId));
                     if (currentIndex < 0)
                     {
                         //use the first available
@@ -521,7 +521,7 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
             // zero odometer leaves the vehicle's existing reading alone.
             if (odo > 0)
             {
-                vehicle.OdometerUnit = BRSite.SelectLookupInternal(LookupInternalCollection.MileageUnit, (int)MileageUnitEnum.km);
+                vehicle.OdometerUnit = BRSite.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer);
                 vehicle.OdoUnitId = vehicle.OdometerUnit.Id;
                 vehicle.OdoReading = odo;
                 vehicle.OdoDate = activity.CreatedDate;
@@ -591,7 +591,7 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
             notes.Add("Last serviced: " + (activity.PriceMyTradeLastService != GeneralConstants.MinimumDate ? activity.PriceMyTradeLastService.ToString("d MMM yyyy") : "unknown"));
             notes.Add("Known issues: " + ((activity.PriceMyTradeIssueLookups.Count == 0) ? "none" : "as outlined below"));
             
-            foreach(var lookup in activity.PriceMyTradeIssueLookups)
+            foreach(DOBase lookup in activity.PriceMyTradeIssueLookups)
             {
                 notes.Add("- " + lookup.Caption);
             }

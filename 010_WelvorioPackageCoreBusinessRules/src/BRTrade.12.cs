@@ -207,7 +207,7 @@ public partial class BRTrade : BRBase
 
         // A changed sale counts only when a vehicle or product line is not Clean. Edits limited to
         // the sale's own fields return false.
-        if (sale.PersistenceStatus == ObjectPersistenceStatus.Changed)
+        if (sale.PersistenceStatus == ObjectPersistenceStatus.Dirty)
         {
             // vehicle change
             var vehicleChange = sale.SaleVehicles

@@ -21,7 +21,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// is passed on, and the terms are not used here.
 			Utilities.Common.Text.StringHelper.SplitQuery(query, out searchQuery, out searchTerms);
 
-			var result = DA.ExecuteProcedureCollection(typeof(DOSaleResultLight), nameof(DOSaleResultLight.Search), CurrentUserSession.OwnerId, searchQuery, customerId, salespersonId, dealershipId, saleStatusEnum, startDate, endDate, taxStatusEnum, orderBy, orderDescending, pageNumber, pageSize);
+			var result = DA.ExecuteProcedureCollection(typeof(DOSaleResultLight), "TradeSaleSearchLight", CurrentUserSession.OwnerId, searchQuery, customerId, salespersonId, dealershipId, saleStatusEnum, startDate, endDate, taxStatusEnum, orderBy, orderDescending, pageNumber, pageSize);
 			foreach (DOSaleResultLight sale in result)
 			{
 				// The lookup object and its caption are both set, so callers that bind to the
@@ -45,7 +45,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			string[] searchTerms;
 			Utilities.Common.Text.StringHelper.SplitQuery(query, out searchQuery, out searchTerms);
 
-			var result = DA.ExecuteProcedureCollection(typeof(DOIndexNameResult), nameof(DOIndexNameResult.GetSalesIndex), CurrentUserSession.OwnerId, searchQuery, customerId, salespersonId, dealershipId, saleStatusEnum, startDate, endDate, taxStatusEnum, orderBy, orderDescending, pageNumber, pageSize);
+			var result = DA.ExecuteProcedureCollection(typeof(DOIndexNameResult), "TradeSaleIndexGet", CurrentUserSession.OwnerId, searchQuery, customerId, salespersonId, dealershipId, saleStatusEnum, startDate, endDate, taxStatusEnum, orderBy, orderDescending, pageNumber, pageSize);
 			return result;
 		}
 
@@ -53,7 +53,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// The product class is passed to the stored query; when recursive is false, sales come
 			// back without buyers, vehicles, products, payments or finance.
-			var sales = DA.SelectWhere(typeof(DOSale), nameof(DOSale.SelectSalesWithIncompleteSaleProducts), productClass);
+			var sales = DA.SelectWhere(typeof(DOSale), "SaleId in (select sp.SaleId from SaleProduct sp inner join Product p on p.ProductId = sp.ProductId where p.ProductClass = {0} and sp.WFStatusEnum = {1})", productClass, WorkflowStatus.Incomplete);
 
 			if (recursive)
 			{
@@ -72,7 +72,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// </summary>
 		public DOBaseCollection SelectIncompleteSigningRequests(bool recursive, ProductClass productClass)
 		{
-			var signingRequests = DA.SelectWhere(typeof(DOSigningRequest), nameof(DOSigningRequest.SelectRequestNotCompleted));
+			var signingRequests = DA.SelectWhere(typeof(DOSigningRequest), DOSigningRequest.FilterIncompleteSigningRequests);
 
 			if (recursive)
 			{
@@ -120,13 +120,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Set replaces the collection contents, so calling this twice on the same sale does
 			// not duplicate customers, vehicles, products or payments.
-			sale.SaleCustomers.Set(DA.SelectWhere(typeof(DOSaleCustomer), nameof(DOSaleCustomer.SelectSaleId), sale.SaleId));
+			sale.SaleCustomers.Set(DA.SelectWhere(typeof(DOSaleCustomer), DOSaleCustomer.FilterSale, sale.SaleId));
 			foreach (DOSaleCustomer saleCustomer in sale.SaleCustomers)
 			{
 				saleCustomer.Customer = BRContact.SelectContactBase(saleCustomer.CustomerId, false);
 			}
 
-			sale.SaleVehicles.Set(DA.SelectWhere(typeof(DOSaleVehicle), nameof(DOSaleVehicle.SelectSaleId), sale.SaleId));
+			sale.SaleVehicles.Set(DA.SelectWhere(typeof(DOSaleVehicle), DOSaleVehicle.FilterSale, sale.SaleId));
 			foreach (DOSaleVehicle saleVehicle in sale.SaleVehicles)
 			{
 				// The back reference is set before PopulateSaleProduct below so that work on a
@@ -135,28 +135,28 @@ namespace Welvorio.Package.Core.BusinessRules
 				saleVehicle.Vehicle = VehicleRules().SelectVehicle(saleVehicle.VehicleId, false);
 			}
 			
-			sale.SaleProducts.Set(DA.SelectWhere(typeof(DOSaleProduct), nameof(DOSaleProduct.SelectSaleId), sale.SaleId));
+			sale.SaleProducts.Set(DA.SelectWhere(typeof(DOSaleProduct), DOSaleProduct.FilterSale, sale.SaleId));
 			foreach (DOSaleProduct saleProduct in sale.SaleProducts)
 			{
 				saleProduct.Sale = sale;
 				PopulateSaleProduct(saleProduct, bypassProductCache);
 			}
 			
-			sale.SalePayments.Set(DA.SelectWhere(typeof(DOSalePayment), nameof(DOSalePayment.SelectSaleId), sale.SaleId));
+			sale.SalePayments.Set(DA.SelectWhere(typeof(DOSalePayment), DOSalePayment.FilterSale, sale.SaleId));
 			foreach (DOSalePayment salePayment in sale.SalePayments)
 			{
 				salePayment.Sale = sale;
 				PopulateSalePayment(salePayment);
 			}
 			
-			sale.SaleFinance = (DOSaleFinance)DA.SelectWhereSingleObject(typeof(DOSaleFinance), nameof(DOSaleFinance.SelectSaleId), sale.SaleId);
+			sale.SaleFinance = (DOSaleFinance)DA.SelectWhereSingleObject(typeof(DOSaleFinance), DOSaleFinance.FilterSale, sale.SaleId);
 			// A sale with no finance row gets an empty finance object, so callers can always read
 			// SaleFinance without a null check.
 			if (sale.SaleFinance == null)
 				sale.SaleFinance = EmptySaleFinance(sale);
 			sale.SaleFinance.Sale = sale;
 				
-			sale.DeliveryItems = BR.SelectLookupExternalCollectionAdmin(VehicleClass.Unspecified, LookupExternalCollection.SaleDeliveryItems).Get(sale.DeliveryItemIds);
+			sale.DeliveryItems = BR.SelectLookupExternalCollectionAdmin(VehicleClass.Unspecified, LookupExternalCollection.SaleDeliveryItems).GetItems(o => Array.IndexOf(sale.DeliveryItemIds, o.Id) >= 0);
 		}
 
 		/// <summary>
@@ -172,7 +172,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				if ((saleData & SaleData.Customers) > SaleData.None)
 				{
 					// populate sales.SaleCustomers and saleCustomers.Customer
-					var saleCustomers = DA.SelectWhere(typeof(DOSaleCustomer), "SelectSaleIds", (object)sales.Ids);
+					var saleCustomers = DA.SelectWhere(typeof(DOSaleCustomer), DOSaleCustomer.FilterSaleIds, (object)sales.Ids);
 					var customerIds = new Guid[saleCustomers.Count];
 					for (int i = 0; i < saleCustomers.Count; i++)
 						customerIds[i] = ((DOSaleCustomer)saleCustomers[i]).CustomerId;
@@ -183,8 +183,8 @@ namespace Welvorio.Package.Core.BusinessRules
 					// ends up with a null Customer.
 					if (customerIds.Length > 0)
 					{
-						customers.Add(DA.SelectWhere(typeof(DOContact), nameof(DOBase.Ids), (object)customerIds));
-						customers.Add(DA.SelectWhere(typeof(DOCompany), nameof(DOBase.Ids), (object)customerIds));
+						customers.Add(DA.SelectWhere(typeof(DOContact), DOContact.FilterIds, (object)customerIds));
+						customers.Add(DA.SelectWhere(typeof(DOCompany), DOCompany.FilterIds, (object)customerIds));
 					}
 					
 					foreach (DOContactBase customer in customers)
@@ -209,14 +209,14 @@ namespace Welvorio.Package.Core.BusinessRules
 				// populate sales.SaleVehicles and saleVehicles.Vehicle
 				if ((saleData & SaleData.Vehicles) > SaleData.None || (saleData & SaleData.DealStructureDetails) > SaleData.None)
 				{
-					var saleVehicles = DA.SelectWhere(typeof(DOSaleVehicle), "SelectSaleIds", (object)sales.Ids);
+					var saleVehicles = DA.SelectWhere(typeof(DOSaleVehicle), DOSaleVehicle.FilterSaleIds, (object)sales.Ids);
 					var vehicleIds = saleVehicles.GetIds<DOSaleVehicle>(o => o.VehicleId);
 					
 					// With no vehicle ids the whole block is skipped, so deal structure data is
 					// not loaded either.
 					if (vehicleIds.Length > 0)
 					{
-						var vehicles = DA.SelectWhere(typeof(DOVehicle), nameof(DOBase.Ids), (object)vehicleIds);
+						var vehicles = DA.SelectWhere(typeof(DOVehicle), DOVehicle.FilterIds, (object)vehicleIds);
 						VehicleRules().PopulateVehicles(vehicles, false);
 					
 						foreach (DOSaleVehicle saleVehicle in saleVehicles)
@@ -246,7 +246,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// populate sales.SaleFinance
 				if ((saleData & SaleData.Finance) > SaleData.None)
 				{
-					var saleFinances = DA.SelectWhere(typeof(DOSaleFinance), "SelectSaleIds", (object)sales.Ids);
+					var saleFinances = DA.SelectWhere(typeof(DOSaleFinance), DOSaleFinance.FilterSaleIds, (object)sales.Ids);
 
 					foreach (DOSaleFinance saleFinance in saleFinances)
 					{
@@ -268,7 +268,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// populate sales.SaleProducts, also populates saleProducts.PartCategory, saleProducts.Part, saleProducts.Supplier
 				if ((saleData & SaleData.Products) > SaleData.None)
 				{
-					var saleProducts = DA.SelectWhere(typeof(DOSaleProduct), "SelectSaleIds", (object)sales.Ids);
+					var saleProducts = DA.SelectWhere(typeof(DOSaleProduct), DOSaleProduct.FilterSaleIds, (object)sales.Ids);
 					foreach (DOSaleProduct saleProduct in saleProducts)
 					{
 						var sale = (DOSale)sales.Get(saleProduct.SaleId);
@@ -284,7 +284,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// populate sales.SalePayments
 				if ((saleData & SaleData.Payments) > SaleData.None)
 				{
-					var salePayments = DA.SelectWhere(typeof(DOSalePayment), "SelectSaleIds", (object)sales.Ids);
+					var salePayments = DA.SelectWhere(typeof(DOSalePayment), DOSalePayment.FilterSaleIds, (object)sales.Ids);
 					foreach (DOSalePayment salePayment in salePayments)
 					{
 						var sale = (DOSale)sales.Get(salePayment.SaleId);
@@ -340,7 +340,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					}
 					else
 					{
-						saleProduct.Product = (DOProduct)DA.SelectWhereSingleObject(typeof(DOProduct), nameof(DOBase.Ids), (object)new[] { saleProduct.ProductId });
+						saleProduct.Product = (DOProduct)DA.SelectWhereSingleObject(typeof(DOProduct), DOProduct.FilterIds, (object)new[] { saleProduct.ProductId });
 					}
 				}
 			}

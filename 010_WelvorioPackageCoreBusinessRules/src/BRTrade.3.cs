@@ -19,7 +19,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The read-only check and both event scripts depend on this configuration.
             var config = this.GeneralRules().SelectConfigContainer();
-            ConfigDABroker.IsSystemReadOnly();
+            this.IsSystemReadOnly();
 
             // The before-save script runs ahead of validation, so it can still change the
             // customers or products that the rest of this method checks.
@@ -51,7 +51,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 return;
             }
 
-            (string vehiclePurchaseCaption, string vehicleSaleCaption) = GetSaleVehicleNames(newObject);
+            (string vehicleSaleCaption, string vehiclePurchaseCaption) = GetSaleVehicleNames(newObject);
 
             newObject.VehicleCustomer = GetCustomersCaption(newObject);
             newObject.VehicleSale = vehicleSaleCaption;
@@ -225,7 +225,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // state is read back from the database.
                 if (oldObject != null &&
                     prod.ProductClass == ProductClass.VehicleAction &&
-                    prod.WorkflowStatusEnum == VehicleActionWorkflowStatus.InProgress)
+                    prod.WorkflowStatusEnum == WorkflowStatus.Incomplete)
                 {
                     //Ensures if already completed on server then cannot uncomplete vehicle action
                     var saleFromServer = SelectSale(oldObject.Id, true);
@@ -233,7 +233,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     foreach (DOSaleProduct sp in saleFromServer.SaleProducts)
                     {
                         if (sp.SaleProductId == prod.SaleProductId &&
-                            sp.WorkflowStatusEnum == VehicleActionWorkflowStatus.Completed)
+                            sp.WorkflowStatusEnum == WorkflowStatus.Complete)
                             prod = sp;
                     }
                 }
@@ -251,7 +251,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 }
                 else
                 {
-                    opport = GetOurOpportunity(newObject.PrimarySaleCustomer.CustomerId, newObject);
+                    opport = SelectLatestOpportunityInternal(newObject.PrimarySaleCustomer.CustomerId, newObject);
                     newObject.OpportId = opport.OpportId;
                 }
 
@@ -328,7 +328,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     if (oldObject != null)
                         saleVehOld = oldObject.SaleVehicles.Get(((DOBase) saleVehNew).Id) as DOSaleVehicle;
 
-                    SaveSaleVehicle(saleVehOld, oldObject, saleVehNew, newObject);
+                    SaveSaleVehicleInternalCheckSpecialPurchase(saleVehOld, oldObject, saleVehNew, newObject);
                 }
 
                 // Vehicles that are in the old sale but not in the new one are passed with a null
@@ -340,7 +340,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         var saleVehNew = ((DOSale) newObject).SaleVehicles.Get(((DOBase) saleVehOld).Id) as DOSaleVehicle;
                         if (saleVehNew == null)
                         {
-                            SaveSaleVehicle(saleVehOld, oldObject, saleVehNew, newObject);
+                            SaveSaleVehicleInternalCheckSpecialPurchase(saleVehOld, oldObject, saleVehNew, newObject);
                         }
                     }
                 }
@@ -380,7 +380,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 
             // Apply automated sale hooks
-            if (persistenceStatus != ObjectPersistenceStatus.Existing) // Only applicable for new sales
+            if (persistenceStatus == ObjectPersistenceStatus.New) // Only applicable for new sales
             {
                 var repsoLoginExtendedSpec = BusinessRuleFactory.ExtenSpecChecksBase
                     .SelectExtensionSpecs(ExtenSpecType.DealerAftercareRepso, false);

@@ -320,7 +320,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
       // Tasks are found before the transaction starts but deleted inside it, so a failure later on
       // also restores them.
-      DOBaseCollection tasksToReassign = TaskService.SearchTasks(sale);
+      DOBaseCollection tasksToReassign = WorkflowRules.SearchTasks(sale);
 
       opposite = this.SelectOpportunity(sale.OpportId, false);
       DOBaseCollection saleList = null;
@@ -350,24 +350,24 @@ namespace Welvorio.Package.Core.BusinessRules
             // saleList starts as the opportunity's own activity rows. The sales and finance calcs
             // that its activities point to are then added, so every row is repointed and saved
             // together.
-            saleList = this.SelectWhere(typeof(DOOpportunityActivity), "OpportId = @OpportId", opposite.Id);
+            saleList = this.DataAccess.SelectWhere(typeof(DOOpportunityActivity), DOOpportunityActivity.FilterOpportId, opposite.Id);
             DOBaseCollection oppActivities = SearchOpportunityActivities(opposite.Id, Guid.Empty).GetItems<DOOpportunityActivityResult>(result =>
             {
-              return (result.ActivityType == ActivityType.SaleCompleted || result.ActivityType == ActivityType.SaleOpen || result.ActivityType == ActivityType.FinanceOpen ||
-                      result.ActivityType == ActivityType.ApplicationLinked);
+              return (result.ActivityType == OpportunityActivityType.Sale || result.ActivityType == OpportunityActivityType.Quote || result.ActivityType == OpportunityActivityType.FinanceCalc ||
+                      result.ActivityType == OpportunityActivityType.FinanceApp);
             });
 
             foreach (DOOpportunityActivityResult oppActivity in oppActivities)
             {
               // FinanceOpen activities point to a finance calc, not a sale, so they are loaded
               // with SelectFinanceCalc.
-              if (oppActivity.ActivityType == ActivityType.SaleCompleted ||
-                  oppActivity.ActivityType == ActivityType.SaleOpen ||
-                  oppActivity.ActivityType == ActivityType.ApplicationLinked)
+              if (oppActivity.ActivityType == OpportunityActivityType.Sale ||
+                  oppActivity.ActivityType == OpportunityActivityType.Quote ||
+                  oppActivity.ActivityType == OpportunityActivityType.FinanceApp)
               {
                 saleList.Add(SelectSale(oppActivity.Id, true));
               }
-              else if (oppActivity.ActivityType == ActivityType.FinanceOpen)
+              else if (oppActivity.ActivityType == OpportunityActivityType.FinanceCalc)
               {
                 saleList.Add(SelectFinanceCalc(oppActivity.Id, true));
               }
@@ -423,7 +423,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
               // Passing null as the old object saves each moved record in full with its new
               // OpportId.
-              m_DataAccess.Save(null, sequence);
+              DataAccess.Save(null, sequence);
             }
           }
 
@@ -434,7 +434,7 @@ namespace Welvorio.Package.Core.BusinessRules
         // collections are then deleted from the caller's sale, and the header last.
         foreach (DOSaleVehicle saleVehicle in saleToDelete.SaleVehicles)
         {
-          DeleteSaleVehicleInternal(saleVehicle, saleToDelete, null, sale);
+          SaveSaleVehicleInternalCheckSpecialPurchase(saleVehicle, saleToDelete, null, sale);
         }
 
         DataAccess.Delete(sale.SaleFinance);
@@ -568,7 +568,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelInsurance), (sale.InsDealer ? LanguageUtilities.GetMessage(MessageProperty.LabelDealer) : LanguageUtilities.GetMessage(MessageProperty.LabelInsuranceCustomer)));
 
-      DOContactBase insCompContact = ContactRules.SelectContactBase(sale.InsCompanyId);
+      DOContactBase insCompContact = ContactRules.SelectContactBase(sale.InsCompanyId, false);
       string insCompanyCaption = insCompContact != null ? insCompContact.Caption : string.Empty;
 
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelInsuranceCompany), insCompanyCaption);
@@ -592,7 +592,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
       desc += Environment.NewLine;
 
-      DOContactBase finCompContact = ContactRules.SelectContactBase(sale.SaleFinance.FinCompanyId);
+      DOContactBase finCompContact = ContactRules.SelectContactBase(sale.SaleFinance.FinCompanyId, false);
       string finCompanyCaption = finCompContact != null ? finCompContact.Caption : string.Empty;
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelFinanceCompany), finCompanyCaption);
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelAmount), sale.SaleFinance.FinAmount);

@@ -110,7 +110,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // Under the Completed condition, any sale that was already persisted when
                     // loaded is locked, and only a sale that is still new stays editable.
-                    return sale.OriginalPersistenceStatus != PersistenceStatus.New;
+                    return sale.OriginalPersistenceStatus != ObjectPersistenceStatus.New;
                 }
                 if (configContainer.SaleLockdownCondition == SaleLockdownCondition.Approved)
                 {
@@ -475,8 +475,8 @@ namespace Welvorio.Package.Core.BusinessRules
             sale.SummaryProfitCostReferralAmount = costReferralFeeSubtotal;
             sale.SummaryProfitCostReferralTaxAmount = costReferralFeeTaxAmount;
 
-            sale.SummaryFinanceTotal = CalculateSaleFtotalAmount(sale);
-            var financeSchedule = CalculateSaleFscheduleAmount(sale.SaleFinance.FinTermPeriodId,
+            sale.SummaryFinanceTotal = CalculateAmountFinTerm(sale);
+            var financeSchedule = CalculatePaymentTotal(sale.SaleFinance.FinTermPeriodId,
                 sale.SaleFinance.FinTermCount, sale.SaleFinance.FinTermRate, sale.SummaryFinanceTotal);
             // Interest is the full scheduled repayment total minus the amount financed.
             sale.SummaryFinanceInterest = financeSchedule - sale.SummaryFinanceTotal;

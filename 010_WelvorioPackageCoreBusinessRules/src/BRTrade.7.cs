@@ -119,8 +119,8 @@ namespace Welvorio.Package.Core.BusinessRules
 					// those sales sort together.
 					groupByComparer = new GenericPropertyComparer<DOSale, string>(x =>
 					{
-						if(x.PrimarySalePartiesVehicle == null) return null;
-						return x.PrimarySalePartiesVehicle.AppraiserCaption;
+						if(x.PrimarySaleVehicle == null) return null;
+						return x.PrimarySaleVehicle.AppraiserCaption;
 					}, false);
 				}
 				else if(groupBy == SaleGroupBy.Financier)
@@ -142,8 +142,8 @@ namespace Welvorio.Package.Core.BusinessRules
 
 					groupByComparer = new GenericPropertyComparer<DOSale, string>(x =>
 					{
-						if(x.PrimarySalePartiesVehicle == null) return null;
-						return x.PrimarySalePartiesVehicle.BodyStyleCaption;
+						if(x.PrimarySaleVehicle == null) return null;
+						return x.PrimarySaleVehicle.BodyStyleCaption;
 					}, false);
 				}
 				else if(groupBy == SaleGroupBy.SaleType)
@@ -175,8 +175,8 @@ namespace Welvorio.Package.Core.BusinessRules
 					// newest stock.
 					orderByComparer = new GenericPropertyComparer<DOSale, int>(x =>
 					{
-						if(x.PrimarySalePartiesVehicle == null) return 0;
-						return x.PrimarySalePartiesVehicle.CalcDaysSinceStockDate();
+						if(x.PrimarySaleVehicle == null) return 0;
+						return x.PrimarySaleVehicle.VehicleAgeingElapsedDays;
 					}, false);
 				}
 
@@ -329,7 +329,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			var calculateProduceWorkflowStatus = true;
 
 			// DorsaFen Settlement affects the sale workflow status and each product workflow status individually
-			if(newSale.ExternalSystemProviderType == ExternalSystemProviderTypes.DorsaFen)
+			if(newSale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 			{
 				// The external status lookup is reloaded only when it is missing or points at a
 				// different id than ExternalSystemStatusId.

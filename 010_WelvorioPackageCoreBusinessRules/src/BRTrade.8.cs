@@ -56,13 +56,12 @@ namespace Welvorio.Package.Core.BusinessRules
 
             if (sale.PrimarySaleVehicle != null)
             {
-                // The price comes from the sale line numbered 1, not from PrimarySaleVehicle
-                // itself. It is taken for granted that such a line exists whenever there is a
-                // primary vehicle.
+                // The price comes from the first sale-type line, the one that holds
+                // PrimarySaleVehicle.
                 DOSaleVehicle saleVehicle1 =
                     sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(
                         delegate(DOSaleVehicle il)
-                            { return (il.LineNo == 1); });
+                            { return (il == sale.SaleVehicleSaleCol[0]); });
 
                 financeCalc.Vehicle1 = saleVehicle1.Vehicle;
                 financeCalc.Vehicle1Amount = saleVehicle1.SalePriceAmount;
@@ -161,12 +160,12 @@ namespace Welvorio.Package.Core.BusinessRules
             financeCalc.CostOther3Name = Resources.SaleFinanceOtherAllowOther1Label;
             
             financeCalc.CashPaymentAmount = sale.Payment1Amount;
-            // An invoice takes its trade-in values from the purchased vehicle lines. Orders and
-            // quotes take them from payment slots 3 and 4.
+            // An invoice takes its trade-in amount from the purchased vehicle lines and its
+            // encumbrance from payment slot 4. Orders and quotes take both from slots 3 and 4.
             if (sale.RecordType == SaleRecordType.Invoice)
             {
                 financeCalc.TradeInAmount = sale.SaleVehiclePurchaseCol.Sum(o => ((DOSaleVehicle)o).SalePriceAmount);
-                financeCalc.TradeInEncumbrance = sale.SaleVehiclePurchaseCol.Sum(o => ((DOSaleVehicle)o).Encumbrance);
+                financeCalc.TradeInEncumbrance = sale.Payment4Amount;
             }
             else
             {
@@ -342,7 +341,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     customer1 = this.ContactRules.SelectContactBase(opportunity.CustomerId, false);
                 }
 
-                DOOpportunityActivityResult activityResult = this.SelectLastPendingActivityResult(opportunity.OpportId);
+                DOOpportunityActivityResult activityResult = this.GetActivityResultMostRelevant(opportunity.OpportId);
                 DOVehicle vehicle1 = null;
 
                 if (activityResult != null)
@@ -428,10 +427,10 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             DOOpportunity newOpportunity = null;            
-            if (newObject.PersistenceStatus == ObjectPersistenceStatus.NewDirty
+            if (newObject.PersistenceStatus == ObjectPersistenceStatus.New
                 && newObject.OpportId == Guid.Empty)
             {
-                newOpportunity = this.NewOpportunity(customerId, newObject);
+                newOpportunity = this.SelectLatestOpportunityInternal(customerId, newObject);
                 newObject.OpportId = newOpportunity.OpportId;
             }
 

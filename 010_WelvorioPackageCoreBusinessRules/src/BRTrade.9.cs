@@ -146,7 +146,7 @@ public partial class BRTrade : GarveRo.Core.BusinessRules.BRBase
 		var opport = SelectLatestOpportunity(customerId, OpportunityStatus.Open, sale.CompanyId);
 		if (opport == null)
 		{
-			opport = CreateOpportunity(customerId, sale);			
+			opport = CreateOpportunity(customerId);			
 		}
 		// The name is rebuilt from the triggering record even when an existing opportunity is
 		// reused, which overwrites any earlier name.
@@ -161,7 +161,7 @@ public partial class BRTrade : GarveRo.Core.BusinessRules.BRBase
 		var opport = SelectLatestOpportunity(customerId, OpportunityStatus.Open, opportActivity.CompanyId);
 		if (opport == null)
 		{
-			opport = CreateOpportunity(customerId, opportActivity);			
+			opport = CreateOpportunity(customerId);			
 		}
 		this.CreateOpportunity(opportActivity, opport);
 		return opport;
@@ -174,7 +174,7 @@ public partial class BRTrade : GarveRo.Core.BusinessRules.BRBase
 		var opport = SelectLatestOpportunity(customerId, OpportunityStatus.Open, opportActivityCalc.CompanyId);
 		if (opport == null)
 		{
-			opport = CreateOpportunity(customerId, opportActivityCalc);			
+			opport = CreateOpportunity(customerId);			
 		}
 		this.CreateOpportunity(opportActivityCalc, opport);
 		return opport;
@@ -268,7 +268,7 @@ ORDER BY OPPORT.OPENED DESC";
 		// Refine search results
 		if (queryWords != null && queryWords.Length > 0)
 		{
-			objs = objs.GetItems<DOOpportunityResult>(o => o.MatchesQuery(queryWords));
+			objs = objs.GetItems<DOOpportunityResult>(o => o.ContainsString(queryWords));
 		}
 
 		return objs;
@@ -356,7 +356,7 @@ ORDER BY OPPORT.OPENED DESC";
 		var config = this.GeneralRules().SelectConfigContainer();
 
 		// Called before any change is made.
-		Config.IsSystemReadOnly();
+		this.IsSystemReadOnly();
 		// The saving script runs before the status rules, so any status or date it sets is still
 		// normalised below.
 		if (config.EventScriptOnOpportunitySaving.Trim().Length > 0)

@@ -83,6 +83,11 @@ namespace Welvorio.Package.Core.BusinessRules
 		private BREnvironment BRSite => this.GeneralRules();
 		private BREnvironment m_DataAccess => this.GeneralRules();
 
+		/// <summary>
+		/// Backing field of the ImageHelper property (BRTrade.11).
+		/// </summary>
+		private Welvorio.Utilities.Common.Text.ImageHelper byr;
+
 		private BRCompany contactRules;
 
 		private BRCompany ContactRules
@@ -100,6 +105,25 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		private BRCompany BRContact => this.ContactRules;
+		private BRCompany SecurityBR => this.ContactRules;
+
+		private BRPart partRules;
+
+		private BRPart BRProducts
+		{
+			get
+			{
+				if (this.partRules == null)
+				{
+					this.partRules = new BRPart(this.CurrentUserSession, this.CurrentConnectionAdapter);
+					this.partRules.CacheMode = this.CacheMode;
+					this.partRules.OperatingMode = this.OperatingMode;
+				}
+				return this.partRules;
+			}
+		}
+
+		private BRVehicle BRVehicle => this.VehicleRules();
 
 		private BRVehicle vehicleRules;
 
@@ -112,6 +136,72 @@ namespace Welvorio.Package.Core.BusinessRules
 				this.vehicleRules.OperatingMode = this.OperatingMode;
 			}
 			return this.vehicleRules;
+		}
+
+		/// <summary>
+		/// Creates a business rule helper on first use with this instance's session, connection
+		/// adapter and modes, and keeps it in the given field.
+		/// </summary>
+		private T Rules<T>(ref T rules, Func<UserSessionContextBase, IConnectionAdapter, T> create) where T : BRBase
+		{
+			if (rules == null)
+			{
+				rules = create(this.CurrentUserSession, this.CurrentConnectionAdapter);
+				rules.CacheMode = this.CacheMode;
+				rules.OperatingMode = this.OperatingMode;
+			}
+			return rules;
+		}
+
+		private BRScriptContext scriptRules;
+		private BRWorkflow workflowRules;
+		private BRInterface interfaceRules;
+		private BRAccounting accountingRules;
+
+		/// <summary>
+		/// Runs the event scripts of the configuration.
+		/// </summary>
+		private BRScriptContext ScriptRules => this.Rules(ref this.scriptRules, (u, c) => new BRScriptContext(u, c));
+		private BRScriptContext BRScripting => this.ScriptRules;
+		private BRScriptContext EventScriptAccess => this.ScriptRules;
+		private BRScriptContext BREventScript => this.ScriptRules;
+		private BRScriptContext Event => this.ScriptRules;
+
+		private BRWorkflow WorkflowRules => this.Rules(ref this.workflowRules, (u, c) => new BRWorkflow(u, c));
+		private BRInterface InterfaceRules => this.Rules(ref this.interfaceRules, (u, c) => new BRInterface(u, c));
+		private BRAccounting AccountingRules() => this.Rules(ref this.accountingRules, (u, c) => new BRAccounting(u, c));
+		private BRAccounting ExporterDABroker => this.AccountingRules();
+		private BRCompany UserRules() => this.ContactRules;
+		private DATrade TradeData() => this.DataAccess;
+
+		/// <summary>
+		/// The rules of the other areas that a sale save works with, by area.
+		/// </summary>
+		private RuleFactory BusinessRuleFactory => new RuleFactory(this);
+
+		private sealed class RuleFactory
+		{
+			private readonly BRTrade trade;
+
+			public RuleFactory(BRTrade trade)
+			{
+				this.trade = trade;
+			}
+
+			public BRCompany ContactBase => this.trade.ContactRules;
+			public BRVehicle Vehicle => this.trade.VehicleRules();
+			public BRWorkflow TaskBase => this.trade.WorkflowRules;
+			public BRInterface ExtenSpecChecksBase => this.trade.InterfaceRules;
+		}
+
+		/// <summary>
+		/// Stops a change while the system is read-only, i.e. while the licence does not validate
+		/// (expired maintenance agreement, or a sandbox licence on a live database).
+		/// </summary>
+		private void IsSystemReadOnly()
+		{
+			BRLicensing licensing = new BRLicensing(this.CurrentUserSession, this.CurrentConnectionAdapter);
+			licensing.ValidateLicence();
 		}
 
 		#endregion
@@ -144,6 +234,17 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
+		/// The sale with the highest sale number; null when there are no sales.
+		/// </summary>
+		public DOSale SelectSaleLatestSaleNo(bool recursive)
+		{
+			DOSale sale = (DOSale)this.DataAccess.SelectWhereSingleObject(typeof(DOSale), DOSale.FilterLatestSaleNumber);
+			if (sale != null && recursive)
+				this.PopulateSale(sale);
+			return sale;
+		}
+
+		/// <summary>
 		/// The vehicle's line of that type on a sale record (not a quote or other record type); null when none.
 		/// </summary>
 		public DOSaleVehicle SelectSaleVehicle(DOVehicle vehicle, SaleVehicleType saleVehicleType)
@@ -151,10 +252,8 @@ namespace Welvorio.Package.Core.BusinessRules
 			return (DOSaleVehicle)this.DataAccess.SelectWhereSingleObject(typeof(DOSaleVehicle), DOSaleVehicle.FilterVehicleSaleType, vehicle.Id, (int)saleVehicleType);
 		}
 
-		public DOProduct SelectProduct(Guid id)
-		{
-			return (DOProduct)this.DataAccess.SelectById(typeof(DOProduct), id);
-		}
+		/// <summary>The first customer of the sale by sequence; null when none.</summary>
+		public DOSaleCustomer SelectSaleCustomerPrimary(Guid saleId) { return (DOSaleCustomer)this.DataAccess.SelectWhereSingleObject(typeof(DOSaleCustomer), DOSaleCustomer.FilterSale, saleId); }
 
 		#endregion
 	}

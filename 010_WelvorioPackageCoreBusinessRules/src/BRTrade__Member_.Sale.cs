@@ -104,7 +104,7 @@ namespace Welvorio.Package.Core.BusinessRules
       // The customer is loaded by id only when the opportunity does not already carry it.
       if (customer == null && opportunity.CustomerId != Guid.Empty)
       {
-        customer = ContactRules.SelectContactBase(opportunity.CustomerId);
+        customer = ContactRules.SelectContactBase(opportunity.CustomerId, false);
       }
 
       var vehicles = new DOBaseCollection();
@@ -120,7 +120,7 @@ namespace Welvorio.Package.Core.BusinessRules
           var saleVehicles = DataAccess.SelectWhere(typeof(DOSaleVehicle), "SaleVehicleId IN(SELECT ao.OrderId FROM XK$ActivityOrder ao WHERE ao.OwnerId = @p0)", opportunityActivity.Id);
           foreach (DOSaleVehicle saleVehicle in saleVehicles)
           {
-            var vehicle = VehicleRules().SelectVehicle(saleVehicle.VehicleId);
+            var vehicle = VehicleRules().SelectVehicle(saleVehicle.VehicleId, false);
             if (vehicle != null)
             {
               vehicles.Add(vehicle);
@@ -129,14 +129,14 @@ namespace Welvorio.Package.Core.BusinessRules
         }
         else if (opportunityActivity.ActivityType == OpportunityActivityType.FinanceCalc)
         {
-          var saleFinanceCalc = SelectFinanceCalc(opportunityActivity.OpportActivityId);
+          var saleFinanceCalc = SelectFinanceCalc(opportunityActivity.OpportActivityId, false);
           if (saleFinanceCalc != null)
           {
             // Each of the two finance-calculation vehicle slots is optional; an empty id means the
             // slot is unused.
             if (saleFinanceCalc.Vehicle1Id != Guid.Empty)
             {
-              var vehicle = VehicleRules().SelectVehicle(saleFinanceCalc.Vehicle1Id);
+              var vehicle = VehicleRules().SelectVehicle(saleFinanceCalc.Vehicle1Id, false);
               if (vehicle != null)
               {
                 vehicles.Add(vehicle);
@@ -144,7 +144,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             if (saleFinanceCalc.Vehicle2Id != Guid.Empty)
             {
-              var vehicle = VehicleRules().SelectVehicle(saleFinanceCalc.Vehicle2Id);
+              var vehicle = VehicleRules().SelectVehicle(saleFinanceCalc.Vehicle2Id, false);
               if (vehicle != null)
               {
                 vehicles.Add(vehicle);
@@ -164,7 +164,7 @@ namespace Welvorio.Package.Core.BusinessRules
           var vehicle = (DOVehicle)opportunityActivity.Vehicle;
           if (vehicle == null && opportunityActivity.VehicleId != Guid.Empty)
           {
-            vehicle = VehicleRules().SelectVehicle(opportunityActivity.VehicleId);
+            vehicle = VehicleRules().SelectVehicle(opportunityActivity.VehicleId, false);
           }
           if (vehicle != null)
           {
@@ -214,7 +214,7 @@ namespace Welvorio.Package.Core.BusinessRules
         // count, so a line can be rebuilt there.
         if (existingSaleVehicle != null && existingSaleVehicle.SaleId != sale.SaleId)
         {
-          existingSaleVehicle.Sale = SelectSale(existingSaleVehicle.SaleId);
+          existingSaleVehicle.Sale = SelectSale(existingSaleVehicle.SaleId, false);
           throw new ValidationException(String.Format(Resources.GetPackageString("TradeModule.Error.ErrorCreateTradein2"), existingSaleVehicle.Sale.SaleNo));
         }
       }
@@ -240,7 +240,7 @@ namespace Welvorio.Package.Core.BusinessRules
         result.SalePriceTaxStatusEnum = configContainer.ConfigGeneral.BaseTaxStatus.TaxStatusEnum;
         result.SalePriceTaxRate = configContainer.ConfigGeneral.BaseTaxRate;
         // Leverage trade in from F&I score card
-        if (sale.ExternalSystemProviderType == ExternalSystemProviderType.FiscallyScoreCard && sale.Payment3Amount != 0)
+        if (sale.ExternalSystemProviderType == ExtenSpecKey.FiscallyScoreCard && sale.Payment3Amount != 0)
         {
           result.SalePriceAmount = sale.Payment3Amount;
           result.SalePriceTaxAmount = GeneralRules().CalculateTax(result.SalePriceTaxStatusEnum,

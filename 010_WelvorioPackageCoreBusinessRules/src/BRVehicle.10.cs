@@ -501,14 +501,14 @@ namespace Welvorio.Package.Core.BusinessRules
 			vehicleAdvertContainer.Vehicle = vehicle;
 
 			// Load all the exiting Adverts for the vehicle.
-			vehicleAdvertContainer.VehicleAdverts = this.DAVehicle.SelectWhere(typeof(DataObjects.DOVehicleAdvert), "[VehicleAdverts].[Vehicle] = @Vehicle", vehicle.Id);
+			vehicleAdvertContainer.VehicleAdverts = this.DAVehicle.SelectWhere(typeof(DataObjects.DOVehicleAdvert), DataObjects.DOVehicleAdvert.FilterVehicle, vehicle.Id);
 
 			// Check we need to create any vehicle adverts?
 			if (create == true)
 			{
 				// Runs before the advert loop below, so any adverts it adds also get the vehicle
 				// reference and this month's stats.
-				this.CreateMissingVehicleAdverts(vehicleAdvertContainer);
+				this.AddMissingVehicleAdverts(vehicleAdvertContainer);
 			}
 
 			// Check we have any vehicle adverts.
@@ -530,7 +530,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// midnight, so the last day counts from its start only.
 				DateTime fromDateTime = new DateTime(currentDateTime.Year, currentDateTime.Month, 1);
 				DateTime toDateTime = new DateTime(currentDateTime.Year, currentDateTime.Month, DateTime.DaysInMonth(currentDateTime.Year, currentDateTime.Month));
-				this.GetAdsFacade().PopulateVehicleAdverts(vehicleAdvertContainer.VehicleAdverts, DataObjects.VehicleAdvertData.CurrentStats, fromDateTime, toDateTime);
+				this.BRAdvertising.PopulateVehicleAdverts(vehicleAdvertContainer.VehicleAdverts, DataObjects.VehicleAdvertData.CurrentStats, fromDateTime, toDateTime);
 			}
 
 			return vehicleAdvertContainer;
@@ -546,7 +546,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// The dealership is found through the vehicle's company. Every channel depends on it,
 			// so a vehicle without one fails before any advert is built.
-			DataObjects.DOContactExtDealership dealerShip = (DataObjects.DOContactExtDealership)this.DAVehicle.SelectWhereSingleObject(typeof(DataObjects.DOContactExtDealership), "[Dealerships].[Company] = @Company", vehicle.CompanyId);
+			DataObjects.DOContactExtDealership dealerShip = (DataObjects.DOContactExtDealership)this.DAVehicle.SelectWhereSingleObject(typeof(DataObjects.DOContactExtDealership), DataObjects.DOContactExtDealership.FilterId, vehicle.CompanyId);
 			if (dealerShip == null)
 			{
 				// The vehicle caption is included in the message to identify which vehicle failed.

@@ -203,7 +203,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // e.g. [12, 34] becomes "12,34". It can therefore differ in text from the Google CSV
             // even for the same locations, and only this text is compared against the old Facebook
             // value.
-            newFacebook.DemographicCsvLocation = String.Join(",", this.ConvertIntegerArrayToStringArray(newBestProspect.DemographicCsvLocationArray));
+            newFacebook.DemographicCsvLocation = String.Join(",", newBestProspect.DemographicCsvLocationArray);
             newFacebook.DemographicAgeGroup = newBestProspect.DemographicAgeGroup;
             newFacebook.DemographicGender = newBestProspect.DemographicGender;
             // Facebook interests are always cleared. The interests comparison below only raises a
@@ -242,7 +242,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 // The event is only built here. It is saved inside the transaction below, so it is
                 // rolled back together with the adverts if any save fails.
-                systemEvent = this.SystemEvent.CreateSystemEvent(
+                systemEvent = this.BREnvironment.CreateSystemEvent(
                     SystemEventType.Modified,
                     SystemEventCategory.Vehicle,
                     newObject.Vehicle.VehicleId.ToString(),
@@ -256,7 +256,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             try
             {
-                foreach (var vehicleAdvert in newObject.VehicleAdverts)
+                foreach (DOVehicleAdvert vehicleAdvert in newObject.VehicleAdverts)
                 {
                     // Best prospecting and TapHaus adverts are saved by their own business rule
                     if (vehicleAdvert.AdvertChannelType != AdvertChannelType.BestProspecting && vehicleAdvert.AdvertChannelType != AdvertChannelType.TapHaus)
@@ -267,14 +267,14 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                     else
                     {                         
-                        this.BestProspecting.SaveVehicleAdvert(null, vehicleAdvert);
+                        this.BRAdvertising.SaveVehicleAdvert(null, vehicleAdvert);
                     }
                 }
 
                 // Save the system event
                 if (systemEvent != null)
                 {
-                    this.SystemEvent.SaveSystemEvent(null, systemEvent);
+                    this.BREnvironment.SaveSystemEvent(null, systemEvent);
                 }
 
                 this.DAVehicle.CommitTransaction(transactionId);
@@ -352,5 +352,27 @@ namespace Welvorio.Package.Core.BusinessRules
             }
         }
 
+        /// <summary>
+        /// The container's adverts as XML, each with its stored fields, for the audit text; a null
+        /// container gives an empty list.
+        /// </summary>
+        private string CreateVehicleAdvertContainerXmlString(DOVehicleAdvertContainer vehicleAdvertContainer)
+        {
+            var root = new System.Xml.Linq.XElement("VehicleAdverts");
+            if (vehicleAdvertContainer != null)
+            {
+                foreach (DOVehicleAdvert vehicleAdvert in vehicleAdvertContainer.VehicleAdverts)
+                {
+                    var element = new System.Xml.Linq.XElement("VehicleAdvert");
+                    foreach (var property in vehicleAdvert.GetType().GetProperties())
+                    {
+                        if (property.IsDefined(typeof(DatabaseFieldAttribute), true))
+                            element.Add(new System.Xml.Linq.XElement(property.Name, property.GetValue(vehicleAdvert)));
+                    }
+                    root.Add(element);
+                }
+            }
+            return root.ToString();
+        }
     }
 }

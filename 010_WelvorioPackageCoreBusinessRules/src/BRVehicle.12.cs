@@ -10,6 +10,7 @@ using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Text;
+using ImageResize = Welvorio.Utilities.Common.Text.ImageResize;
 
 #endregion
 
@@ -76,22 +77,20 @@ namespace Welvorio.Package.Core.BusinessRules
                     // then Facebook. Any change to that order changes every cache entry built from
                     // the same settings.
                     cacheEntry += string.Format(baa.bjd.bg(), locations.Caption);
-                    // When no location mode is stored, a default caption is used for the lookup.
-                    // The other mode lookups below have no such default, and they compare captions
-                    // exactly rather than ignoring case.
-                    var locationMode = miscLookups.GetFirstItem<DOLookupInternal>(lookup => string.Compare(lookup.Caption, string.IsNullOrEmpty(bestProspect.DemographicLocationMode) ? baa.bjd.bs() : bestProspect.DemographicLocationMode, StringComparison.OrdinalIgnoreCase) == 0);
+                    // Each stored mode, gender and age group is matched to its lookup by member.
+                    var locationMode = miscLookups.GetFirstItem<DOLookupInternal>(lookup => lookup.Member == (int)bestProspect.DemographicLocationMode);
                     cacheEntry += string.Format(baa.bjd.bH(), locationMode.Caption);
-                    var gender = SelectVehicleAdvertGenders().GetFirstItem<DOLookupInternal>(lookup => lookup.Member == bestProspect.DemographicGender);
+                    var gender = SelectVehicleAdvertGenders().GetFirstItem<DOLookupInternal>(lookup => lookup.Member == (int)bestProspect.DemographicGender);
                     cacheEntry += string.Format(baa.bjd.bh(), gender.Caption);
-                    var genderMode = miscLookups.GetFirstItem<DOLookupInternal>(lookup => lookup.Caption == bestProspect.DemographicGenderMode);
+                    var genderMode = miscLookups.GetFirstItem<DOLookupInternal>(lookup => lookup.Member == (int)bestProspect.DemographicGenderMode);
                     cacheEntry += string.Format(baa.bjd.bI(), genderMode.Caption);
-                    var ageGroup = SelectVehicleAdvertAgeGroups().GetFirstItem<DOLookupInternal>(lookup => lookup.Member == bestProspect.DemographicAgeGroup);
+                    var ageGroup = SelectVehicleAdvertAgeGroups().GetFirstItem<DOLookupInternal>(lookup => lookup.Member == (int)bestProspect.DemographicAgeGroup);
                     cacheEntry += string.Format(baa.bjd.bi(), ageGroup.Caption);
-                    var ageGroupMode = miscLookups.GetFirstItem<DOLookupInternal>(lookup => lookup.Caption == bestProspect.DemographicAgeGroupMode);
+                    var ageGroupMode = miscLookups.GetFirstItem<DOLookupInternal>(lookup => lookup.Member == (int)bestProspect.DemographicAgeGroupMode);
                     cacheEntry += string.Format(baa.bjd.bJ(), ageGroupMode.Caption);
                     var interests = SelectVehicleAdvertInterests().GetItems<DOLookupInternal>(lookup => (bestProspect.DemographicCsvInterests ?? string.Empty).Split(',').Contains(lookup.Member.ToString()));
                     cacheEntry += string.Format(baa.bjd.bj(), interests.Caption);
-                    var interestsMode = miscLookups.GetFirstItem<DOLookupInternal>(lookup => lookup.Caption == bestProspect.DemographicInterestsMode);
+                    var interestsMode = miscLookups.GetFirstItem<DOLookupInternal>(lookup => lookup.Member == (int)bestProspect.DemographicInterestsMode);
                     cacheEntry += string.Format(baa.bjd.bK(), interestsMode.Caption);
                 }
 
@@ -168,7 +167,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>Returns a data object collection of vehicle attachments.</returns>
         public DOBaseCollection SelectVehicleAttachments(Guid vehicleId)
         {
-            return this.DAVehicle.SelectWhere(typeof(DOVehicleAttachment), "VehicleId = @VehicleId order by AddedDateTime DESC", vehicleId);
+            return this.DAVehicle.SelectWhere(typeof(DOVehicleAttachment), DOVehicleAttachment.FilterVehicleId, vehicleId);
         }
 
         /// <summary>
@@ -289,7 +288,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // middle as a watermark. The result is compressed at quality 100.
                 bmpThumb = img.CreateThumbnail(this.BREnvironment.GetCommonClientImage(baa.bjd.Pj()), new Size { Height = 160, Width = 120 }, Brushes.Gray);
                 bmpImage = img.BuildImage(this.BREnvironment.GetCommonClientImage(baa.bjd.PK()));
-                bmpThumb = img.DrawWatermark(bmpThumb, bmpImage, ImageAnchor.Middle, 136, 96, 1, ImageResize.SetAmount, 240, ImageResize.SetAmount, 320, true);
+                bmpThumb = img.DrawWatermark(bmpThumb, bmpImage, ImageAnchor.Center, 136, 96, 1, ImageResize.SetAmount, 240, ImageResize.SetAmount, 320, true);
 
                 return img.CompressImage(bmpThumb, 100);
             }
@@ -329,7 +328,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // The record is looked up again here by its ID before the image is loaded, so an
             // unknown ID returns null instead of raising the ValidationException.
-            DOVehicleAttachment vehicleAttachment = (DOVehicleAttachment)this.DAVehicle.SelectWhereSingleObject(typeof(DOVehicleAttachment), "VehicleAttachmentId = @VehicleAttachmentId", vehicleAttachmentId);
+            DOVehicleAttachment vehicleAttachment = (DOVehicleAttachment)this.DAVehicle.SelectWhereSingleObject(typeof(DOVehicleAttachment), DOVehicleAttachment.FilterIdIn, vehicleAttachmentId);
             if (vehicleAttachment != null)
             {
                 return SelectVehicleImage(vehicleAttachment.Id);
@@ -453,27 +452,27 @@ namespace Welvorio.Package.Core.BusinessRules
             // all five channels: best prospect, Google, Facebook, Needacar and PribeLia.
             if (vehicleAdvertContainer.VehicleAdvertBestProspect == null)
             {
-                vehicleAdvertContainer.VehicleAdverts.Add(A(vehicleAdvertContainer.Vehicle, AdvertChannelType.BestProspect));
+                vehicleAdvertContainer.VehicleAdverts.Add(CreateVehicleAdvert(vehicleAdvertContainer.Vehicle, AdvertChannelType.BestProspect));
             }
 
             if (vehicleAdvertContainer.VehicleAdvertGoogle == null)
             {
-                vehicleAdvertContainer.VehicleAdverts.Add(A(vehicleAdvertContainer.Vehicle, AdvertChannelType.Google));
+                vehicleAdvertContainer.VehicleAdverts.Add(CreateVehicleAdvert(vehicleAdvertContainer.Vehicle, AdvertChannelType.Google));
             }
 
             if (vehicleAdvertContainer.VehicleAdvertFacebook == null)
             {
-                vehicleAdvertContainer.VehicleAdverts.Add(A(vehicleAdvertContainer.Vehicle, AdvertChannelType.Facebook));
+                vehicleAdvertContainer.VehicleAdverts.Add(CreateVehicleAdvert(vehicleAdvertContainer.Vehicle, AdvertChannelType.Facebook));
             }
 
             if (vehicleAdvertContainer.VehicleAdvertNeedacar == null)
             {
-                vehicleAdvertContainer.VehicleAdverts.Add(A(vehicleAdvertContainer.Vehicle, AdvertChannelType.Needacar));
+                vehicleAdvertContainer.VehicleAdverts.Add(CreateVehicleAdvert(vehicleAdvertContainer.Vehicle, AdvertChannelType.Needacar));
             }
 
             if (vehicleAdvertContainer.VehicleAdvertPribeLia == null)
             {
-                vehicleAdvertContainer.VehicleAdverts.Add(A(vehicleAdvertContainer.Vehicle, AdvertChannelType.PribeLia));
+                vehicleAdvertContainer.VehicleAdverts.Add(CreateVehicleAdvert(vehicleAdvertContainer.Vehicle, AdvertChannelType.PribeLia));
             }
         }
 
@@ -535,7 +534,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // request status or published status changed
             if ((contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.GoogleAdvertStatus)) || (contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.GoogleAdvertPublishVehicleMode)))
             {
-                vehicleAdvertGoogle.RequestedStatus = A(vehicle, contactExtDealership.GoogAdvertPublishVehicleMode, contactExtDealership.GoogAdvertAgedStockType, contactExtDealership.GoogUserRequestStatus, vehicleAdvertGoogle, this.BREnvironment.GetCurrentDateTime(), force);
+                vehicleAdvertGoogle.RequestedStatus = CalculateAdvertRequestedStatus(vehicle, contactExtDealership.GoogAdvertPublishVehicleMode, contactExtDealership.GoogAdvertAgedStockType, contactExtDealership.GoogUserRequestStatus, vehicleAdvertGoogle, this.BREnvironment.GetCurrentDateTime(), force);
             }
 
             if (contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.GoogleMonthBudget))
@@ -553,7 +552,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // request status or published status changed
             if ((contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.FacebookAdvertStatus)) || (contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.FacebookAdvertPublishVehicleMode)))
             {
-                vehicleAdvertFacebook.RequestedStatus = A(vehicle, contactExtDealership.FBAdvertPublishVehicleMode, contactExtDealership.FBAdvertAgedStockType, contactExtDealership.FBUserRequestStatus, vehicleAdvertFacebook, this.BREnvironment.GetCurrentDateTime(), force);
+                vehicleAdvertFacebook.RequestedStatus = CalculateAdvertRequestedStatus(vehicle, contactExtDealership.FBAdvertPublishVehicleMode, contactExtDealership.FBAdvertAgedStockType, contactExtDealership.FBUserRequestStatus, vehicleAdvertFacebook, this.BREnvironment.GetCurrentDateTime(), force);
             }
 
             if (contactExtDealership.AdConnectConfigSettings.HasFlag(AdvertConfigSettings.FacebookMonthBudget))
@@ -583,7 +582,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // An empty ID array returns an empty collection and runs no query.
             if (vehicleIds.Length != 0)
             {
-                result.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleAdvert), "AdvertChannelType = @AdvertChannelType AND VehicleId IN (@VehicleId)", advertChannelType, vehicleIds));
+                result.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleAdvert), "AdvertChannelType = {0} and VehicleId in ({1})", advertChannelType, vehicleIds));
             }
 
             return result;
@@ -597,7 +596,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOBaseCollection SelectVehicleAdvertTrans(DOVehicleAdvert vehicleAdvert)
         {
             // Newest changes come first.
-            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), "VehicleAdvertId = @VehicleAdvertId ORDER BY ModifiedDateTime DESC", vehicleAdvert.VehicleAdvertId);
+            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), DOVehicleAdvertTran.FilterVehicleAdvert, vehicleAdvert.VehicleAdvertId);
         }
 
         /// <summary>
@@ -608,10 +607,10 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>Returns the vehicle advert.</returns>
         public DOBaseCollection SelectVehicleAdvertTrans(DateTime startDate, DateTime endDate)
         {
-            // The end date is made exclusive by moving it to the start of the following day, so a
-            // whole calendar day is covered whatever its time part. For example, 3 to 5 March
-            // queries from 3 March 00:00 up to but not including 6 March 00:00.
-            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), "EntryDateTime >= @EntryDateTimeFrom AND EntryDateTime < @EntryDateTimeTo ORDER BY EntryDateTime DESC", startDate.Date, endDate.Date.AddDays(1));
+            // The end date is moved to the start of the following day, so a whole calendar day is
+            // covered whatever its time part. For example, 3 to 5 March queries from 3 March 00:00
+            // up to 6 March 00:00.
+            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), DOVehicleAdvertTran.FilterDateRange, startDate.Date, endDate.Date.AddDays(1));
         }
 
         /// <summary>
@@ -626,7 +625,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Same day window as the overload above: the start is cut to midnight and the end
             // becomes midnight of the day after endDate, so transactions late on the last day are
             // still included.
-            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), "EntryDateTime >= @EntryDateTimeFrom AND EntryDateTime < @EntryDateTimeTo AND AdvertChannelType IN (@AdvertChannelType) ORDER BY EntryDateTime DESC", startDate.Date, endDate.Date.AddDays(1), advertChannelTypes);
+            return this.DAVehicle.SelectWhere(typeof(DOVehicleAdvertTran), DOVehicleAdvertTran.FilterDateRangeChannelType, startDate.Date, endDate.Date.AddDays(1), advertChannelTypes);
         }
 
         /// <summary>

@@ -16,6 +16,7 @@ using Welvorio.Package.Core.BusinessRules.FuelSaverSoap;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common.Text;
+using ImageResize = Welvorio.Utilities.Common.Text.ImageResize;
 using Welvorio.Utilities.Common.Thread;
 using System.Drawing;
 
@@ -223,8 +224,8 @@ namespace Welvorio.Package.Core.BusinessRules
 			vehicleStatsContainer.Vehicle = vehicle;
 			// Referral and detail-view stats are fetched by vehicle id under the VehicleActivity
 			// category, one per-day sub-category each.
-			vehicleStatsContainer.VehicleReferralStats.Set(SystemStatRules.SelectSystemStats(vehicle.VehicleId, SystemStatCategory.VehicleActivity, SystemStatSubCategory.ReferralsDay));
-			vehicleStatsContainer.VehicleViewStats.Set(SystemStatRules.SelectSystemStats(vehicle.VehicleId, SystemStatCategory.VehicleActivity, SystemStatSubCategory.DetailViewsDay));
+			vehicleStatsContainer.VehicleReferralStats.Set(this.BRStats.SelectSystemStats(vehicle.VehicleId, SystemStatCategory.VehicleActivity, SystemStatSubCategory.ReferralsDay));
+			vehicleStatsContainer.VehicleViewStats.Set(this.BRStats.SelectSystemStats(vehicle.VehicleId, SystemStatCategory.VehicleActivity, SystemStatSubCategory.DetailViewsDay));
 			vehicleStatsContainer.VehicleWebsiteEnquiries.Set(SelectVehicleWebsiteEnquiries(vehicle.VehicleId));
 
 			// Build the adverts container.
@@ -232,7 +233,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// The adverts are selected by vehicle.Id, while the stats above use vehicle.VehicleId.
 			// Each channel property below is null when that vehicle has no advert on that channel,
 			// and its transaction list is then left as constructed.
-			vehicleAdvertContainer.VehicleAdverts = DAVehicle.SelectWhere(typeof(DOVehicleAdvert), WhereClause.VEHICLEID, vehicle.Id);
+			vehicleAdvertContainer.VehicleAdverts = DAVehicle.SelectWhere(typeof(DOVehicleAdvert), DOVehicleAdvert.FilterVehicle, vehicle.Id);
 
 			// Set the google advert transactions.
 			if (vehicleAdvertContainer.VehicleAdvertGoogle != null)
@@ -281,7 +282,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			if (websiteLookup != null)
 			{
 				trans = DAVehicle.SelectWhere(typeof(DOOpportunityActivity)
-					, WhereClause.VEHICLE_ID_AND_OPPORTUNITY_ACTIVITY_TYPE_AND_OPPORTUNITY_SOURCE_ID_IS
+					, DOOpportunityActivity.FilterVehicleEnquiries
 					, vehicleId, OpportunityActivityType.RegistrationWebsiteEnquiry, websiteLookup.Id);
 			}
 			else
@@ -559,7 +560,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			foreach (DOVehicleResult vehicleResult in vehicleResults)
 			{
 				// Does it qualify.
-				bool vehicleQualifies = VehicleAiQualifier.VehicleQualifiesForAi(vehicleResult, providerOverride);
+				bool vehicleQualifies = this.BRIntelligence.VehicleQualifiesForAi(vehicleResult);
 				// Each qualifying vehicle runs in its own try block, so one failure is logged to
 				// the not-processed list and the loop goes on with the rest.
 				if (vehicleQualifies == true)
@@ -594,7 +595,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						DOVehicle vehicle = SelectVehicle(vehicleResult.Id, false);
 						// Text is generated from the search result row, while the edit is applied
 						// to the freshly selected vehicle.
-						string generatedText = VehicleAiQualifier.GenerateVehicleDescription(vehicleResult, providerOverride);
+						string generatedText = this.BRIntelligence.GenerateVehicleDescription(vehicleResult, providerOverride);
 						if (!String.IsNullOrWhiteSpace(generatedText))
 						{
 							switch (contactExtDealership.VehicleAiDescriptionTextMode)
@@ -1075,14 +1076,8 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <returns>Byte array (assumes JPEG).</returns>
 		private async Task<byte[]> ApplyVehiclePosterAsync(DOVehicle vehicle, DOLookupExternal vehiclePoster, ImageSizeType sizeType, int size)
 		{
-			// Setup the HTML.
-			string html = BuildPosterHtml(vehicle, vehiclePoster, sizeType);
-
-			// Empty or null HTML yields null bytes. The non-empty path is called with size 0, not
-			// the size passed in.
-			byte[] bitmapBytes = html == null || html.Length == 0 ? null : await this.ApplyVehiclePosterAsync(vehicle, vehiclePoster, sizeType, 0, false);
-
-			return bitmapBytes;
+			// Rendered off the caller's thread by the synchronous path, which moves it to an STA task.
+			return await Task.Run(() => this.ApplyVehiclePoster(vehicle, vehiclePoster, sizeType, size));
 		}
 		#endregion
 	}

@@ -7,6 +7,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common.Text;
+using Welvorio.Utilities.Common.PosterDesigner;
 using TelvaRex.Api.Sdk;
 using Photo360.Api.Sdk;
 using DorsaFen.Api.Sdk;
@@ -19,7 +20,13 @@ namespace Welvorio.Package.Core.BusinessRules
 {
     public partial class BRVehicle : BRBase
     {
-        private byte[] GenerateOverlayedText(DOVehicle vehicle, DOLookupExternal doPoster, ImageSizeType imageSizeType, int imageQuality, bool shutdown)
+        // Export uploads go to "<prefix><export spec id>/<vehicle id>"; a photo's blob is named
+        // "<attachment id><image extension>" and a thumbnail's "<attachment id>-<thumbnail name><image extension>".
+        private const string ExportSpecUploadPath = "{0}{1}/{2}";
+        private const string BlobFilename = "{0}{1}";
+        private const string BlobThumbnailFilename = "{0}-{1}{2}";
+
+        private byte[] ApplyVehiclePoster(DOVehicle vehicle, DOLookupExternal doPoster, ImageSizeType imageSizeType, int imageQuality, bool shutdown)
         {
             byte[] doPosterImageAsByteArray = null;
             // CurrentDispatcher belongs to the calling thread; when none exists one is created,
@@ -75,8 +82,8 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         private void WildcardValue(object vehicleControl, PosterVehicleEventArgs e)
         {
-            var result = BRBnsWildcard.ReplaceWildCards(null, e.Vehicle as DOVehicle, e.WildcardValue, ExportVehicleField.VehicleStatus);
-            var textBlock = vehicleControl as TextBlock;
+            var result = this.BRInterface.ReplaceWildCards(null, e.Vehicle as DOVehicle, e.WildcardValue, ExportVehicleField.VehicleStatus);
+            var textBlock = vehicleControl as System.Windows.Controls.TextBlock;
             textBlock.Text = result;
         }
 
@@ -86,7 +93,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public string GenerateExportSpecUploadPath(DOExportSpec exportSpec, DOVehicle vehicle)
         {
-            return string.Format(BRProvider.AppSettings.ExportSpecUploadPath, BRProvider.AppSettings.ExportSpecUploadDirectoryNameFormat, exportSpec.ExportSpecId, vehicle.VehicleId);
+            return string.Format(ExportSpecUploadPath, ExportSpecUploadPathPrefix, exportSpec.ExportSpecId, vehicle.VehicleId);
         }
 
         /// <summary>
@@ -108,7 +115,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     byte[] dynamicAttachmentBytes = null;
 
-                    var vehicleAttachment = DABase.SelectWhereSingleObject<DOVehicleAttachment>("VehicleAttachmentId = @VehicleAttachmentId", vehicleAttachmentMeta.VehicleAttachmentId);
+                    var vehicleAttachment = this.DAVehicle.SelectWhereSingleObject<DOVehicleAttachment>(DOVehicleAttachment.FilterIdIn, vehicleAttachmentMeta.VehicleAttachmentId);
 
                     if (vehicleAttachment != null)
                     {
@@ -126,7 +133,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                             if (overlayDocumentId != Guid.Empty)
                             {
-                                var attachmentBytes = BRProviderFinder.Documents.DownloadVehicleAttachment(vehicleAttachment);
+                                var attachmentBytes = this.BRAzure.DownloadVehicleAttachment(vehicleAttachment);
                                 dynamicAttachmentBytes = ApplyImageOverlay(vehicle, vehicleAttachmentMeta.AttachmentType, attachmentBytes, vehicleAttachmentMeta.PosterId);
                             }
                         }
@@ -148,9 +155,9 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public string GenerateVehicleAttachmentUrl(DOVehicle vehicle, DOVehicleAttachmentMeta vehicleAttachmentMeta, byte[] outputAttachmentBytes, DOExportSpec exportSpec)
         {
-            DOVehicleAttachment vehicleAttachment = DABase.SelectWhereSingleObject<DOVehicleAttachment>("VehicleAttachmentId = @VehicleAttachmentId", vehicleAttachmentMeta.VehicleAttachmentId);
+            DOVehicleAttachment vehicleAttachment = this.DAVehicle.SelectWhereSingleObject<DOVehicleAttachment>(DOVehicleAttachment.FilterIdIn, vehicleAttachmentMeta.VehicleAttachmentId);
 
-            DOConfigImage configImage = BRProvider.SelectConfigImage();
+            DOConfigImage configImage = this.BREnvironment.SelectConfigImage();
 
             if (vehicleAttachment != null)
             {
@@ -159,7 +166,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // The blob name comes from the attachment id and the configured default image
                     // extension, so a re-export of the same attachment targets the same name
                     // within the export spec's folder.
-                    var doDocument = UploadVehicleGeneratedAttachments(GenerateExportSpecUploadPath(exportSpec, vehicle), string.Format(BRProvider.AppSettings.BlobFilename, vehicleAttachment.VehicleAttachmentId, configImage.DefImageExt), outputAttachmentBytes);
+                    var doDocument = UploadVehicleGeneratedAttachments(GenerateExportSpecUploadPath(exportSpec, vehicle), string.Format(BlobFilename, vehicleAttachment.VehicleAttachmentId, configImage.DefImageExt), outputAttachmentBytes);
 
                     return doDocument.Url;
                 }
@@ -181,8 +188,8 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             if (imageBytes?.Length > 0 && !string.IsNullOrWhiteSpace(thumbnailName) && imageBytes?.Length > 0)
             {
-                var configImage = BRProvider.SelectConfigImage();
-                var doDocument = UploadVehicleGeneratedAttachments(GenerateExportSpecUploadPath(exportSpec, vehicle), string.Format(BRProvider.AppSettings.BlobThumbnailFilename, vehicleAttachmentId, thumbnailName, configImage.DefImageExt), imageBytes);
+                var configImage = this.BREnvironment.SelectConfigImage();
+                var doDocument = UploadVehicleGeneratedAttachments(GenerateExportSpecUploadPath(exportSpec, vehicle), string.Format(BlobThumbnailFilename, vehicleAttachmentId, thumbnailName, configImage.DefImageExt), imageBytes);
                 return doDocument.Url;
             }
 
@@ -209,7 +216,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // Every generated file is uploaded as public so the returned URL can be given out in
             // export feeds.
-            return BRProviderFinder.Documents.UploadDocumentPublic(directoryName, blobFileName, sourceFileBytes, DocumentCategory.None, string.Empty, true);
+            return this.BRAzure.UploadDocumentPublic(directoryName, blobFileName, sourceFileBytes, DocumentCategory.None, string.Empty, true);
         }
     }
 }

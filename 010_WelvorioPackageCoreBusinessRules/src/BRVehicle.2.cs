@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Text;
 
@@ -18,15 +19,15 @@ namespace Welvorio.Package.Core.BusinessRules
             DOContactBase supplier = null;
             // A stock purchase takes its supplier from the primary customer of the purchase sale.
             // Any other purchase type, including a null one, uses the vehicle cost expense.
-            if (vehicle.PurchaseType != null && vehicle.PurchaseType.Member == VehiclePurchaseType.Stock)
+            if (vehicle.PurchaseType != null && vehicle.PurchaseType.Member == (int)VehiclePurchaseType.Stock)
             {
                 // The sale is queried only when not already cached on the vehicle, and the result
                 // is stored back on the vehicle for later calls.
                 if (vehicle.SaleCustomerPurchasePrimary == null)
                 {
-                    vehicle.SaleVehiclePurchase = dboBRSaleCRM.SelectSaleVehicle(vehicle, SaleVehicleType.Purchase);
+                    vehicle.SaleVehiclePurchase = this.BRTrade.SelectSaleVehicle(vehicle, SaleVehicleType.Purchase);
                     if (vehicle.SaleVehiclePurchase != null)
-                        vehicle.SaleCustomerPurchasePrimary = dboBRSaleCRM.SelectSaleCustomerPrimary(vehicle.SaleVehiclePurchase.SaleId);
+                        vehicle.SaleCustomerPurchasePrimary = this.BRTrade.SelectSaleCustomerPrimary(vehicle.SaleVehiclePurchase.SaleId);
                 }
                 if (vehicle.SaleCustomerPurchasePrimary != null)
                     supplier = vehicle.SaleCustomerPurchasePrimary.Customer;
@@ -61,7 +62,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOBaseCollection SelectUnsoldVehicles()
         {
             // Resolves the internal Sold status lookup so its id can be used in the query.
-            var soldStates = dboBRLookupInternal.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold);
+            var soldStates = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold);
             var vehicles = this.DAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectUnsold(), soldStates.Id);
             return vehicles;
         }
@@ -140,17 +141,17 @@ namespace Welvorio.Package.Core.BusinessRules
             foreach (DOVehicleResult vehicleResult in vehicles)
             {
                 vehicleResult.SalePriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(configContainer.ConfigGeneral.BaseCurrency, vehicleResult.SalePriceTaxStatusEnum, vehicleResult.SalePriceAmount, CurrencyTaxDisplayOptions.Full);
-                vehicleResult.SaleStatus = dboBRLookupInternal.SelectLookupInternal(LookupInternalCollection.VehicleSaleStatus, (int)vehicleResult.SaleStatusEnum);
+                vehicleResult.SaleStatus = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleSaleStatus, (int)vehicleResult.SaleStatusEnum);
                 // SelectUsersAdmin is called twice per result, and a missing id gives a null
                 // salesperson or appraiser.
-                vehicleResult.SalesPerson = (DOContactBase)dboBRUserAdmin.SelectUsersAdmin().Get(vehicleResult.SalesPersonId);
-                vehicleResult.Appraiser = (DOContactBase)dboBRUserAdmin.SelectUsersAdmin().Get(vehicleResult.AppraisedBy);
+                vehicleResult.SalesPerson = (DOContactBase)this.BRCompany.SelectUsersAdmin().Get(vehicleResult.SalesPersonId);
+                vehicleResult.Appraiser = (DOContactBase)this.BRCompany.SelectUsersAdmin().Get(vehicleResult.AppraisedBy);
             }
 
             // When the query contained chassis or VIN terms, only results whose Chassis is null
             // are kept.
             if (!(chassisAndVins == null || chassisAndVins.Length == 0))
-                vehicles=vehicles.GetItems<DOVehicleResult>(delegate(DOVehicleResult vehicle) { return vehicle.Chassis==null;});
+                vehicles=vehicles.GetItems<DOVehicleResult>(delegate(DOVehicleResult vehicle) { return vehicle.ChassisNo==null;});
 
             // Sorts in memory by make, model and variant after filtering, whatever orderBy was
             // passed to the procedure.
@@ -163,7 +164,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             var configContainer = this.BREnvironment.SelectConfigContainer(false);
             var vehicles = this.DAVehicle.ExecuteProcedureCollection<DOVehicleResultLight>(dbo_usp.VehicleFindLight(), query, searchField, dealershipId, soldState, asFrom.Date, asAt.Date, orderBy, orderByDesc, pageIndex, pageSize, vehicleClass);
-            PopulateVehiclesLight(vehicles, configContainer);
+            PopulateVehicles(vehicles, configContainer);
 
             return vehicles;
         }
@@ -228,7 +229,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             }
 
                             if (attachment.PosterId != Guid.Empty)
-                                tasks.Add(Task.Run(() => { attachment.DynamicAttachment = SelectAttachments(attachment.PosterId); }));
+                                tasks.Add(Task.Run(() => { attachment.DynamicAttachment = ApplyVehiclePoster(vehicle2, attachment.PosterId); }));
 
                             else if (!string.IsNullOrWhiteSpace(attachment.AttachmentUrl))
                             {
@@ -236,7 +237,7 @@ namespace Welvorio.Package.Core.BusinessRules
                                 // were requested. When only the primary image was asked for, the
                                 // other attachments keep their URL but get no DynamicAttachment.
                                 if ((vehicleData & VehicleData.VehicleImages) > 0 || attachment.AttachmentType == AttachmentType.Primary)
-                                    tasks.Add(Task.Run(() => { attachment.DynamicAttachment = SelectAttachments(attachment.AttachmentUrl); }));
+                                    tasks.Add(Task.Run(() => { attachment.DynamicAttachment = this.BRAzure.DownloadVehicleAttachment(attachment); }));
                             }
                         }
                     }
@@ -265,7 +266,7 @@ namespace Welvorio.Package.Core.BusinessRules
                                 if (attachment.PosterId != Guid.Empty)
                                     attachment.FullAttachment.DynamicAttachment = attachment.DynamicAttachment;
                                 else if (!string.IsNullOrWhiteSpace(attachment.FullAttachment.AttachmentUrl))
-                                    fullTasks.Add(Task.Run(() => { attachment.DynamicAttachment = SelectAttachments(attachment.FullAttachment.AttachmentUrl); }));
+                                    fullTasks.Add(Task.Run(() => { attachment.DynamicAttachment = this.BRAzure.DownloadVehicleAttachment(attachment.FullAttachment); }));
                             }
                         }
 
@@ -284,11 +285,11 @@ namespace Welvorio.Package.Core.BusinessRules
                     {
                         if (vehicle.PurchaseType != null)
                         {
-                            if (vehicle.PurchaseType.Member == VehiclePurchaseType.Stock)
+                            if (vehicle.PurchaseType.Member == (int)VehiclePurchaseType.Stock)
                             {
-                                vehicle.SaleVehiclePurchase = dboBRSaleCRM.SelectSaleVehicle(vehicle, SaleVehicleType.Purchase);
+                                vehicle.SaleVehiclePurchase = this.BRTrade.SelectSaleVehicle(vehicle, SaleVehicleType.Purchase);
                                 if(vehicle.SaleVehiclePurchase!=null)
-                                    vehicle.SaleCustomerPurchasePrimary = dboBRSaleCRM.SelectSaleCustomerPrimary(vehicle.SaleVehiclePurchase.SaleId);
+                                    vehicle.SaleCustomerPurchasePrimary = this.BRTrade.SelectSaleCustomerPrimary(vehicle.SaleVehiclePurchase.SaleId);
                             }
                             else
                             {
@@ -309,8 +310,8 @@ namespace Welvorio.Package.Core.BusinessRules
                         // Suppliers may be people or companies, so both tables are queried with
                         // the same ids and merged into one collection. Lookup by SupplierId then
                         // finds either kind.
-                        suppliers.Add(this.DAVehicle.SelectWhere<DOContact>(SuppliersData.SupplierSelect, vehicleExps.Ids));
-                        suppliers.Add(this.DAVehicle.SelectWhere<DOCompany>(SuppliersData.SupplierSelect, vehicleExps.Ids));
+                        suppliers.Add(this.DAVehicle.SelectWhere<DOContact>(DOContactBase.FilterExpenseSuppliers, vehicleExps.Ids));
+                        suppliers.Add(this.DAVehicle.SelectWhere<DOCompany>(DOContactBase.FilterExpenseSuppliers, vehicleExps.Ids));
                         foreach (DOVehicleExp vehicleExp in vehicleExps)
                         {
                             var supplier = (DOContactBase)suppliers.Get(vehicleExp.SupplierId);
@@ -324,7 +325,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     var saleVehicles = this.DAVehicle.SelectWhere<DOSaleVehicle>
                     (
-                        VehicleSaleData.SelectForVehicle,
+                        DOSaleVehicle.FilterMultipleVehicleSaleType,
                         vehicles.Ids,
                         SaleVehicleType.Sale
                     );
@@ -344,7 +345,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // block above that loads it. A vehicle with no sale row still reaches this
                     // selector with a null SaleVehicleSale.
                     var saleIds = vehicles.GetIds<DOVehicle>(delegate(DOVehicle vehicle) { return vehicle.SaleVehicleSale.SaleId; });
-                    var sales = this.DAVehicle.SelectWhere<DOSale>(SaleData.SelectForVehicle, saleIds);
+                    var sales = this.DAVehicle.SelectWhere<DOSale>(DOSale.FilterIds, saleIds);
                     foreach (DOVehicle vehicle in vehicles)
                     {
                         if (vehicle.SaleVehicleSale != null)
@@ -358,7 +359,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 if ((vehicleData & VehicleData.VehiclePurchaseOrder) > 0)
                 {
-                    var purchaseOrders = this.DAVehicle.SelectWhere<DOAccPurchaseOrder>(VehiclePurchaseOrderData.SelectForVehicles, vehicles.Ids);
+                    var purchaseOrders = this.DAVehicle.SelectWhere<DOAccPurchaseOrder>(DOAccPurchaseOrder.FilterVehicles, vehicles.Ids);
                     foreach (DOAccPurchaseOrder purchaseOrder in purchaseOrders)
                     {
                         var vehicle = (DOVehicle)vehicles.Get(purchaseOrder.VehicleId);
@@ -368,7 +369,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             purchaseOrder.Vehicle = vehicle;
                         }
 
-                        dboBRAccPurchaseOrder.PopulatePurchaseOrder(purchaseOrder);
+                        this.BRAccounting.PopulatePurchaseOrder(purchaseOrder);
                     }
                 }
 
@@ -378,8 +379,8 @@ namespace Welvorio.Package.Core.BusinessRules
                     // VehicleStatusSupId are skipped below, so they keep VehicleStatusSup unset.
                     var salespeopleIds = vehicles.GetElements<DOVehicle, Guid>(delegate (DOVehicle vehicle) { return vehicle.VehicleStatusSupId; }, true);
                     var salespeople = new DOBaseCollection();
-                    salespeople.Add(this.DAVehicle.SelectWhere<DOContact>("VehicleSelectSalespeople", salespeopleIds));
-                    salespeople.Add(this.DAVehicle.SelectWhere<DOCompany>("VehicleSelectSalespeople", salespeopleIds));
+                    salespeople.Add(this.DAVehicle.SelectWhere<DOContact>(DOContactBase.FilterIds, salespeopleIds));
+                    salespeople.Add(this.DAVehicle.SelectWhere<DOCompany>(DOContactBase.FilterIds, salespeopleIds));
                     foreach (DOVehicle vehicle in vehicles)
                     {
                         if (vehicle.VehicleStatusSupId != Guid.Empty)
@@ -428,7 +429,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                     }
 
-                    var activitiesFC = this.DAVehicle.SelectWhere<DOOpportunityActivityFinanceCalc>(VehicleActivityFinanceCalcData.SelectForVehicles1and2, vehicles.Ids);
+                    var activitiesFC = this.DAVehicle.SelectWhere<DOOpportunityActivityFinanceCalc>(DOOpportunityActivityFinanceCalc.FilterVehicles, vehicles.Ids);
                     foreach (DOOpportunityActivityFinanceCalc activity in activitiesFC)
                     {
                         var vehicle1 = (DOVehicle)vehicles.Get(activity.Vehicle1Id);
@@ -449,11 +450,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                     }
 
-                    var saleVehicles = this.DAVehicle.SelectWhere<DOSaleVehicle>(VehicleActivitySaleData.SelectForVehicles, vehicles.Ids, SaleVehicleType.Sale);
+                    var saleVehicles = this.DAVehicle.SelectWhere<DOSaleVehicle>(DOSaleVehicle.FilterMultipleVehicleActivityType, vehicles.Ids, SaleVehicleType.Sale);
                     if (saleVehicles.Count > 0)
                     {
                         var saleHandles = saleVehicles.GetIds<DOSaleVehicle>(delegate(DOSaleVehicle saleVehicle) {return saleVehicle.SaleId; });
-                        var sales = this.DAVehicle.SelectWhere<DOSale>(SaleData.SelectForVehicle, saleHandles);
+                        var sales = this.DAVehicle.SelectWhere<DOSale>(DOSale.FilterIds, saleHandles);
                         foreach (DOSaleVehicle saleVehicle in saleVehicles)
                         {
                             var vehicle = (DOVehicle)vehicles.Get(saleVehicle.VehicleId);
@@ -482,6 +483,31 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             var configContainer = this.BREnvironment.SelectConfigContainer(false);
             PopulateVehicle(vehicle, configContainer, recursive);
+        }
+
+        private DOBaseCollection SelectVehicleCompany(DOVehicle vehicle)
+        {
+            return this.DAVehicle.SelectWhere<DOVehicleComHis>(DOVehicleComHis.FilterVehicle, vehicle.VehicleId);
+        }
+
+        private DOBaseCollection SelectVehicleOdometer(DOVehicle vehicle)
+        {
+            return this.DAVehicle.SelectWhere<DOVehicleOdoHis>(DOVehicleOdoHis.FilterVehicle, vehicle.VehicleId);
+        }
+
+        private void PopulateVehicleOdometer(DOVehicleOdoHis vehicleOdometer)
+        {
+            vehicleOdometer.OdometerUnit = this.BREnvironment.SelectLookupInternal(vehicleOdometer.OdoUnitId);
+            vehicleOdometer.CreatedByContact = this.BRCompany.SelectContactBase(vehicleOdometer.CreatedBy, false);
+        }
+
+        private void PopulateVehiclePriceHistory(DOVehiclePriceHis vehiclePrice, DOConfigGeneral configGeneral)
+        {
+            vehiclePrice.RetailPriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(configGeneral.BaseCurrency, vehiclePrice.RetailPriceTaxStatusEnum, vehiclePrice.RetailPriceAmount);
+            vehiclePrice.WholesalePriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(configGeneral.BaseCurrency, vehiclePrice.WholesalePriceTaxStatusEnum, vehiclePrice.WholesalePriceAmount);
+            vehiclePrice.Other1PriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(configGeneral.BaseCurrency, vehiclePrice.Other1PriceTaxStatusEnum, vehiclePrice.Other1PriceAmount);
+            vehiclePrice.Other2PriceDisplay = this.BREnvironment.GetCurrencyTaxDisplay(configGeneral.BaseCurrency, vehiclePrice.Other2PriceTaxStatusEnum, vehiclePrice.Other2PriceAmount);
+            vehiclePrice.CreatedByContact = this.BRCompany.SelectContact(vehiclePrice.CreatedBy, false);
         }
         #endregion
     }

@@ -17,6 +17,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
   public partial class BRVehicle : BRBase
   {
+    private const string WHERE_VEHICLE_ATTACHMENT_CONDITION = DOVehicleAttachment.FilterVehicleImageThumbs;
+    private const string WHERE_VEHICLE_PRIMARY_IMAGE_CONDITION = DOVehicleAttachment.FilterVehicleImageThumbsPrimary;
+    private const string WHERE_VEHICLE_FULL_IMAGE_CONDITION = DOVehicleAttachment.FilterVehicleChildImages;
+    private const string WHERE_VEHICLE_ID_CONDITION = DOVehicle.FilterIds;
+    private const string PROCEDURE_VEHICLE_ATTACHMENT_SUMMARY_SEARCH = "VehicleAttachmentSummarySearch";
+    private const string NO_IMAGE_RESOURCE_NAME = nameof(ClientImages.VehicleNoImage);
+
     public void PopulateVehicle(DOVehicle vehicle, DOConfigContainer configContainer, bool recursive)
     {
       vehicle.Company = this.BRCompany.SelectDealership(vehicle.CompanyId);
@@ -470,7 +477,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
     public void PopulateVehicleImageAzureBlob(DOVehicleAttachment vehicleImage)
     {
-      var vehicleImageBytes = this.AZURE_STORAGE.DownloadVehicleAttachment(vehicleImage);
+      var vehicleImageBytes = this.BRAzure.DownloadVehicleAttachment(vehicleImage);
       PopulateVehicleAttachment(vehicleImage, vehicleImageBytes);
     }
 
@@ -482,7 +489,7 @@ namespace Welvorio.Package.Core.BusinessRules
     {
       await Task.Run(async () => {
         await Task.Yield();
-        byte[] vehicleImageBytes = await this.AZURE_STORAGE.DownloadVehicleAttachmentAsync(vehicleImage);
+        byte[] vehicleImageBytes = await this.BRAzure.DownloadVehicleAttachmentAsync(vehicleImage);
         PopulateVehicleAttachment(vehicleImage, vehicleImageBytes);
       });
     }
@@ -553,7 +560,7 @@ namespace Welvorio.Package.Core.BusinessRules
         if ((vehicleExpenseData & VehicleExpenseData.Payment) > 0)
         {
           var vehicleExpensePayments = this.DAVehicle.SelectWhere(typeof(DOVehicleExpPayment),
-            BRVehicleExpense.WHERE_VEHICLE_EXPENSE_PAYMENT_CONDITION,
+            DOVehicleExpPayment.FilterVehicleExpenses,
             vehicleExpenses.Ids);
 
           // Links go both ways, from expense to payment and payment to expense; payments whose
@@ -573,7 +580,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
     public void PopulateVehicleExpenses(DOVehicle vehicle, bool recreate)
     {
-      this.PopulateVehicleExpenses(vehicle, recreate, populateVehiclePrimaryImage: false);
+      this.PopulateVehicleExpenses(vehicle, recreate, validate: false);
     }
   }
 }

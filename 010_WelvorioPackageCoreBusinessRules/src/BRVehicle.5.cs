@@ -60,7 +60,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		/// <summary>
 		/// Keeps VehicleStatus in step with the sale: Sold only while a sale-type sale vehicle
-		/// exists, otherwise back to Available.
+		/// exists, otherwise back to On Yard.
 		/// </summary>
 		private void SaleVehicleControl(DOVehicle vehicle) {
 			DOSaleVehicle saleVehicle = this.BRTrade.SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
@@ -68,14 +68,14 @@ namespace Welvorio.Package.Core.BusinessRules
 			// Auto maintain the VehicleStatus as 'Sold' if this vehicle is a SaleVehicle with
 			// an actual sale (i.e. not a quote)...
 
-			if (saleVehicle != null && vehicle.VehicleStatus.Member != (Int32)VehicleStatusType.Sold) {
-				vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (Int32)VehicleStatusType.Sold);
+			if (saleVehicle != null && vehicle.VehicleStatus.Member != (Int32)VehicleStatus.Sold) {
+				vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (Int32)VehicleStatus.Sold);
 				vehicle.VehicleStatusId = vehicle.VehicleStatus.Id;
 				vehicle.VehicleStatusDesc = vehicle.VehicleStatus.Description;
 			}
 
-			if (saleVehicle == null && vehicle.VehicleStatus.Member == (Int32)VehicleStatusType.Sold) {
-				vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (Int32)VehicleStatusType.Available);
+			if (saleVehicle == null && vehicle.VehicleStatus.Member == (Int32)VehicleStatus.Sold) {
+				vehicle.VehicleStatus = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (Int32)VehicleStatus.OnYard);
 				vehicle.VehicleStatusId = vehicle.VehicleStatus.Id;
 				vehicle.VehicleStatusDesc = vehicle.VehicleStatus.Description;
 
@@ -201,7 +201,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					// The upload key is the file name cut at its first dot, so "front.view.jpg"
 					// becomes "front" and the same trimmed name is stored back on the image before
 					// uploading.
-					DOCloudDocument document = SelectCloudStorageService().UploadVehicleAttachment(newImage, newImage.FileName);
+					DOCloudDocument document = this.BRAzure.UploadVehicleAttachment(newImage, newImage.FileName);
 
 					newImage.AttachmentUrl = document.Url;
 
@@ -224,7 +224,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				newImage.Attachment = new Byte[] { };
 
 				if (primaryPersistenceStatus == ObjectPersistenceStatus.Clean) {
-					newImage.SetPersistenceStatusClean();
+					newImage.SetPersistenceStatusClean(false);
 				}
 
 				if (newImage.FullAttachment != null) {
@@ -233,7 +233,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 						newImage.FileName = TrimAttachmentFileName(newImage.FileName);
 
-						DOCloudDocument document = SelectCloudStorageService().UploadVehicleAttachment(newImage.FullAttachment, newImage.FileName);
+						DOCloudDocument document = this.BRAzure.UploadVehicleAttachment(newImage.FullAttachment, newImage.FileName);
 
 						newImage.FullAttachment.AttachmentUrl = document.Url;
 
@@ -245,7 +245,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					newImage.FullAttachment.Attachment = new Byte[] { };
 
 					if (fullPersistenceStatus == ObjectPersistenceStatus.Clean) {
-						newImage.FullAttachment.SetPersistenceStatusClean();
+						newImage.FullAttachment.SetPersistenceStatusClean(false);
 					}
 				}
 
@@ -257,11 +257,11 @@ namespace Welvorio.Package.Core.BusinessRules
 				// Restoring the bytes and marking the objects clean keeps the in-memory images
 				// usable without another save being triggered by the blanked values.
 				newImage.Attachment = primaryImageBytes;
-				newImage.SetPersistenceStatusClean();
+				newImage.SetPersistenceStatusClean(false);
 
 				if (fullImageBytes != null) {
 					newImage.FullAttachment.Attachment = fullImageBytes;
-					newImage.FullAttachment.SetPersistenceStatusClean();
+					newImage.FullAttachment.SetPersistenceStatusClean(false);
 				}
             } else {
 				DAVehicle.Save(oldImage, newImage);
@@ -286,7 +286,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		private void DeleteVehicleAttachmentFromStorage(DOVehicleAttachment vehicleAttachment) {
 			// Throws if AttachmentUrl is not an absolute URI, so callers check for blank URLs
 			// first.
-			SelectCloudStorageService().DeleteDocumentPublic(new Uri(vehicleAttachment.AttachmentUrl));
+			this.BRAzure.DeleteDocumentPublic(new Uri(vehicleAttachment.AttachmentUrl));
 		}
 
 		public void SaveVehicleExpenses(DOBaseCollection oldVehicleExpenses, DOBaseCollection newVehicleExpenses)
@@ -367,7 +367,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				if (!newVehicleExpense.DisableEffectiveAccountValidation)
 				{
-					String errorMessage = this.BRConfig.ValidateAccountngDate(newVehicleExpense.ExpenseDate);
+					String errorMessage = this.BRAccounting.ValidateAccountngDate(newVehicleExpense.ExpenseDate);
 
 					if (!String.IsNullOrEmpty(errorMessage))
 					{
@@ -464,7 +464,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				return;
 			}
 
-			DOBaseCollection vehicleAttribs = SelectVehicleAttribsThumbnails(vehicle);
+			DOBaseCollection vehicleAttribs = this.DAVehicle.SelectWhere(typeof(DOVehicleAttrib), DOVehicleAttrib.FilterVehicle, vehicle.VehicleId);
 
 			foreach (DOVehicleAttrib vehicleAttrib in vehicleAttribs)
 			{
@@ -472,7 +472,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					// Total360 files are removed before the transaction, so they are not restored
 					// if the delete later rolls back.
-					this.BRTotal360.DeleteTotal360File(vehicle, vehicleAttrib.AttribType);
+					this.BRDealerzone.DeleteTotal360File(vehicle, vehicleAttrib.AttribType);
 				}
 			}
 
@@ -566,12 +566,12 @@ namespace Welvorio.Package.Core.BusinessRules
 
 					this.BREnvironment.SaveSystemEvent(
 						eventType: SystemEventType.VehicleDeleted,
-						category: SystemEventCategory.Admin,
-						reference: vehicle.StockNo.ToString(),
-						title: String.Format(
+						eventCategory: SystemEventCategory.Admin,
+						eventReference: vehicle.StockNo.ToString(),
+						eventName: String.Format(
 							Strings.BRVehicle_DeleteVehicleTitle,
 							vehicle.StockNo)
-						, data: systemEventData);
+						, eventDescription: systemEventData);
 				}
 
 				this.DAVehicle.CommitTransaction(transaction);
@@ -599,6 +599,14 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 		}
 
+		/// <summary>
+		/// Selects the price history of a vehicle.
+		/// </summary>
+		public DOBaseCollection SelectVehiclePrices(DOVehicle vehicle)
+		{
+			return this.DAVehicle.SelectWhere(typeof(DOVehiclePriceHis), DOVehiclePriceHis.FilterVehicle, vehicle.VehicleId);
+		}
+
         /// <summary>
         /// Removes the specified export from the exports the given vehicle is included in.
         /// </summary>
@@ -612,7 +620,7 @@ namespace Welvorio.Package.Core.BusinessRules
 	        // export ids so that only the given export can be taken out.
 	        if (vehicle.AdminFlagsIncludeExport)
 	        {
-		        exportSpecIds = this.BRExport.SelectExportSpecs(Guid.Empty).Ids;
+		        exportSpecIds = this.BRInterface.SelectExportSpecs(Guid.Empty).Ids;
 	        }
 	        else
 	        {

@@ -162,7 +162,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				}
 				else if (orderBy == VehicleOrderBy.Hotspot)
 				{
-					orderComparer = new GenericPropertyComparer<DOVehicle, int>(v => v.Hotspot, false);
+					orderComparer = new GenericPropertyComparer<DOVehicle, decimal>(v => v.IsHotFactor, false);
 				}
 				else if (orderBy == VehicleOrderBy.CreatedDate)
 				{
@@ -170,7 +170,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				}
 				else if (orderBy == VehicleOrderBy.AmendedDate)
 				{
-					orderComparer = new GenericPropertyComparer<DOVehicle, DateTime>(v => v.AmendedDate, false);
+					orderComparer = new GenericPropertyComparer<DOVehicle, DateTime>(v => v.ModifiedDate, false);
 				}
 
 
@@ -290,11 +290,11 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Once a vehicle is stock-taken, the only choices left are the current status and
 			// other stock-taken entries, so it cannot be moved back to an ordinary status here.
-			if (currentStatus.Member == (int)VehicleStatusInternal.StockTaken)
+			if (currentStatus.Member == (int)VehicleStatus.StockTaken)
 			{
 				foreach (DOLookupInternal status in statuses)
 				{
-					if (status.Id == currentStatusId || status.Member == (int)VehicleStatusInternal.StockTaken)
+					if (status.Id == currentStatusId || status.Member == (int)VehicleStatus.StockTaken)
 					{
 						filteredStatuses.Add(status);
 					}
@@ -305,7 +305,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// Stock-taking status can only be selected if it is the current status
 				foreach (DOLookupInternal status in statuses)
 				{
-					if (status.Id == currentStatusId || status.Member != (int)VehicleStatusInternal.StockTaken)
+					if (status.Id == currentStatusId || status.Member != (int)VehicleStatus.StockTaken)
 					{
 						filteredStatuses.Add(status);
 					}
@@ -417,12 +417,12 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOVehicleExp SelectVehicleExpense(DataObjectType originType, Guid originId)
 		{
-			return (DOVehicleExp)base.DA.SelectWhereSingleObject(typeof(DOVehicleExp), Queries.SelectVehicleExpenseByOrigin, originId, originType);
+			return (DOVehicleExp)this.DAVehicle.SelectWhereSingleObject(typeof(DOVehicleExp), DOVehicleExp.FilterSource, originId, originType);
 		}
 
 		public DOVehicleExp SelectVehicleExpense(Guid vehicleExpenseId, bool recursive)
 		{
-			DOVehicleExp vehicleExpense =(DOVehicleExp)base.DA.SelectWhereSingleObject(typeof(DOVehicleExp), Queries.SelectVehicleExpense, vehicleExpenseId);
+			DOVehicleExp vehicleExpense =(DOVehicleExp)this.DAVehicle.SelectWhereSingleObject(typeof(DOVehicleExp), DOVehicleExp.FilterVehicleExpId, vehicleExpenseId);
 			if (vehicleExpense != null && recursive)
 			{
 				PopulateVehicleExpense(vehicleExpense);
@@ -433,13 +433,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOBaseCollection SelectVehicleExpenses(DOVehicle vehicle, bool recursive)
 		{
-			DOBaseCollection expenses = base.DA.SelectWhere(typeof(DOVehicleExp), Queries.SelectVehicleExpenses, vehicle.VehicleId);
+			DOBaseCollection expenses = this.DAVehicle.SelectWhere(typeof(DOVehicleExp), DOVehicleExp.FilterVehicle, vehicle.VehicleId);
 
 			// Fetch related sales invoices
 			DOBaseCollection relatedExpenses = expenses.GetItems<DOVehicleExp>(e => !e.IsEstimate);
 			if (relatedExpenses != null && relatedExpenses.Count > 0)
 			{
-				DOBaseCollection salesInvoiceItems = base.DA.SelectWhere(typeof(DOAccSaleInvoiceItem), Queries.SelectAccountsSaleInvoiceItemsByOrigins, relatedExpenses.Ids);
+				DOBaseCollection salesInvoiceItems = this.DAVehicle.SelectWhere(typeof(DOAccSaleInvoiceItem), DOAccSaleInvoiceItem.FilterOriginIds, relatedExpenses.Ids);
 				foreach (DOAccSaleInvoiceItem salesInvoiceItem in salesInvoiceItems)
 				{
 					DOVehicleExp vehicleExpense = relatedExpenses.Get(salesInvoiceItem.OriginId) as DOVehicleExp;
@@ -461,7 +461,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				// Payments are read with the expense query keyed by vehicle id; each one is
 				// attached only if its VehicleExpId matches an expense loaded above, so unmatched
 				// payments are dropped.
-				DOBaseCollection payments = base.DA.SelectWhere(typeof(DOVehicleExpPayment), Queries.SelectVehicleExpenses, vehicle.VehicleId);
+				DOBaseCollection payments = this.DAVehicle.SelectWhere(typeof(DOVehicleExpPayment), DOVehicleExpPayment.FilterVehicle, vehicle.VehicleId);
 				foreach (DOVehicleExpPayment payment in payments)
 				{
 					DOVehicleExp vehicleExpense = (DOVehicleExp)expenses.Get(payment.VehicleExpId);
@@ -478,7 +478,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOBaseCollection SelectVehicleExpenses(DOContactBase contactBase)
 		{
-			return this.DAVehicle.SelectWhere(typeof(DOVehicleExp), Queries.SelectVehicleExpensesByContact, contactBase.Id);
+			return this.DAVehicle.SelectWhere(typeof(DOVehicleExp), DOVehicleExp.FilterSupplier, contactBase.Id);
 		}
 
 		public DOBaseCollection SearchVehicleExpenses(VehicleExpenseTypeCategory typeCategory, Guid supplierId, Guid dealershipId, 
@@ -487,7 +487,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			// Only the date part of the bounds is passed, so any time of day is ignored in the
 			// search.
-			DOBaseCollection expenses = this.DAVehicle.ExecuteProcedureCollection(typeof(DOVehicleExpResult), Procedures.VehicleExpenseSearch,
+			DOBaseCollection expenses = this.DAVehicle.ExecuteProcedureCollection(typeof(DOVehicleExpResult), "VehicleExpenseSearch",
 													CurrentUserSession.OwnerId, typeCategory, supplierId, dealershipId, startDate.Date, endDate.Date, vehicleSoldState, priceMode);
 
 			foreach (DOVehicleExpResult expense in expenses)
@@ -502,9 +502,9 @@ namespace Welvorio.Package.Core.BusinessRules
 			DOConfigGeneral configGeneral = this.BREnvironment.SelectConfigGeneral();
 
 			DOCurrency currency = this.BREnvironment.SelectCurrency(vehicleExpense.ExpenseCurrencyId);
-			vehicleExpense.Dealership = (DOContactBase)BrContact.SelectDealershipsAdmin().Get(vehicleExpense.DealershipId);
-			vehicleExpense.Part = BrPart.SelectPart(vehicleExpense.PartId);
-			vehicleExpense.Supplier = BrContact.SelectSupplier(vehicleExpense.SupplierId);
+			vehicleExpense.Dealership = (DOContactBase)this.BRCompany.SelectDealershipsAdmin().Get(vehicleExpense.DealershipId);
+			vehicleExpense.Part = this.BRPart.SelectPart(vehicleExpense.PartId);
+			vehicleExpense.Supplier = this.BRCompany.SelectSupplier(vehicleExpense.SupplierId);
 			vehicleExpense.Category = this.BREnvironment.SelectLookupExternal(vehicleExpense.CategoryId);
 
 			// SaveDecimals is always set; estimates add the Estimate flag to change how they

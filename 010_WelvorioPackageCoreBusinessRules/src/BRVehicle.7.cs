@@ -145,7 +145,7 @@ namespace Welvorio.Package.Core.BusinessRules
       if (includeProcessed)
         impHolds.Add(this.DAVehicle.Select(typeof(DOVehicleImpHold)));
       else
-        impHolds.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleImpHold), DOAttachmentBase.ReturnNoRecords));
+        impHolds.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleImpHold), DOVehicleImpHold.FilterUnprocessed));
 
       foreach (DOVehicleImpHold vehicleImpHold in impHolds)
       {
@@ -160,7 +160,7 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     private void SelectInclude(DOVehicleImpHold vehicleImpHold)
     {
-      vehicleImpHold.ExtenSpec = this.BRExtenSpec.SelectExtensionSpec(vehicleImpHold.ExtenSpecId);
+      vehicleImpHold.ExtenSpec = this.BRInterface.SelectExtensionSpec(vehicleImpHold.ExtenSpecId);
 
       // Additional Infos:
       vehicleImpHold.EngineSizeUnit = this.BREnvironment.SelectLookupInternal(vehicleImpHold.EngineSizeUnitId);
@@ -230,13 +230,13 @@ namespace Welvorio.Package.Core.BusinessRules
       if (includeProcessed)
         impHolds.Add(this.DAVehicle.Select(typeof(DOVehicleImpHold)));
       else
-        impHolds.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleImpHold), DOAttachmentBase.ReturnNoRecords));
+        impHolds.Add(this.DAVehicle.SelectWhere(typeof(DOVehicleImpHold), DOVehicleImpHold.FilterUnprocessed));
 
       // filter by stock number, model, brand
       if (match != null && match.Length > 0)
         impHolds = impHolds.GetItems<DOVehicleImpHold>(delegate (DOVehicleImpHold ih)
         {
-          return StringHelper.Match(match, new string[] { ih.ExtenSpec.StockNo, ih.ExtenSpec.ModelName, ih.ExtenSpec.BrandName }, StringHelper.MatchType.AllWords, StringHelper.MatchMode.StartsWith);
+          return StringHelper.Match(match, new string[] { ih.Reference, ih.Model, ih.Manu }, StringHelper.MatchType.AllWords, StringHelper.MatchMode.StartsWith);
         });
 
       // filter by chassis
@@ -262,7 +262,7 @@ namespace Welvorio.Package.Core.BusinessRules
       List<string> remainingAttributes = new List<string>();
       foreach (string customAttribute in customAttributesAvailable)
       {
-        if (this.BRApplication.MapFeatureToStandardLookup(customAttribute, vehicle) == false)
+        if (this.BRIntelligence.MapFeatureToStandardLookup(customAttribute, vehicle) == false)
           remainingAttributes.Add(customAttribute);
       }
 

@@ -17,9 +17,9 @@ namespace Welvorio.Package.Core.BusinessRules
         public void PopulateVehicle(DOVehicle vehicle, DOVehicleImpHold vehicleImpHold)
         {
             #region InitComponents
-            var _dac = DAC;
+            var _dac = this.BREnvironment;
             var _configGeneral = _dac.SelectConfigGeneral();
-            var _currentDateTime = _dac.GetCurrentDateTime();
+            var _currentDateTime = this.DAVehicle.CurrentDateTime;
 
             var modeCreate = false;
             // Create mode is on for a new vehicle or when ExtenKey is 101000. In create mode the
@@ -100,7 +100,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             {
                                 if (_configGeneral.StorageEnable)
                                 {
-                                    CloudDocumentBR.UploadDocument(vehicle, imageName, DocumentCategory.VehicleImage, Common.Resources.GeneralPublic.InitialRegImageDocumentDescription);
+                                    this.BRAzure.UploadDocument(vehicle, imageName, DocumentCategory.VehicleImage, Common.Resources.GeneralPublic.InitialRegImageDocumentDescription);
                                 }
                             }
                         }
@@ -127,7 +127,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // This defaults to now when the hold has no purchase date. The expense dates
                     // further down copy vehicle.PurchaseDate, so this must run before them.
-                    vehicle.PurchaseDate = DAC.CurrentDateTime;
+                    vehicle.PurchaseDate = this.DAVehicle.CurrentDateTime;
                 }
                 // The description is rebuilt on every run from the supplier name and the current
                 // time. Any earlier purchase description is replaced.
@@ -153,7 +153,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         .ToList();
                     // ImportList may drop lines, so the features block is added only if lines
                     // remain afterwards.
-                    featureStrList = ImportList(featureStrList, vehicle);
+                    featureStrList = MapStandardLookups(featureStrList, vehicle);
                     if (featureStrList.Count > 0)
                     {
                         var features = string.Join(Const.eCRLF_common, featureStrList);
@@ -389,7 +389,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // copied odometer data.
                 if (vehicle.OdoDate == GeneralConstants.MinimumDate)
                 {
-                    vehicle.OdoDate = DAC.CurrentDateTime;
+                    vehicle.OdoDate = this.DAVehicle.CurrentDateTime;
                 }
 
                 var lieDeliveryPort = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Ports, vehicleImpHold.DeliveryPort, true, true);
@@ -458,17 +458,17 @@ namespace Welvorio.Package.Core.BusinessRules
                                     // never call the storage service.
                                     if (existingDocList == null)
                                     {
-                                        existingDocList = CloudDocumentBR.ListDocuments(vehicle);
+                                        existingDocList = this.BRAzure.ListDocuments(vehicle);
                                         // Uploads stop one short of the storage maximum. For
                                         // example, a maximum of 20 gives a cap of 19, so with 17
                                         // documents already stored only 2 more images upload.
-                                        maxFileCountLessOne = CloudDocumentBR.GetMaxFileCount(vehicle) - 1;
+                                        maxFileCountLessOne = this.BRAzure.GetMaxFileCount(vehicle) - 1;
                                     }
                                     if (existingDocList.Count < maxFileCountLessOne)
                                     {
                                         // Each upload is added to the list, so the count check
                                         // sees images uploaded earlier in this same loop.
-                                        existingDocList.Add(CloudDocumentBR.UploadDocument(vehicle, imageName, DocumentCategory.VehicleImage, body));
+                                        existingDocList.Add(this.BRAzure.UploadDocument(vehicle, imageName, DocumentCategory.VehicleImage, body));
                                     }
                                 }
                             }
@@ -490,7 +490,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     try
                     {
-                        CloudDocumentBR.UploadDocument(vehicle, vehicleImpHold.AuctionSheet, DocumentCategory.VehicleDocument, Common.Resources.GeneralPublic.AuctionSheetDocumentDescription);
+                        this.BRAzure.UploadDocument(vehicle, vehicleImpHold.AuctionSheet, DocumentCategory.VehicleDocument, Common.Resources.GeneralPublic.AuctionSheetDocumentDescription);
                     }
                     catch
                     {
@@ -640,8 +640,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 // the previous CompanyId and are not updated here.
                 if (!string.IsNullOrWhiteSpace(vehicleImpHold.Dealership))
                 {
-                    var bc = _dac.SelectDealershipsAdmin();
-                    var di = bc.GetFirstItem<DOContactBase>(x => x.Person == vehicleImpHold.Dealership);
+                    var bc = this.BRCompany.SelectDealershipsAdmin();
+                    var di = bc.GetFirstItem<DOContactBase>(x => x.Caption == vehicleImpHold.Dealership);
 
                     if (di != null)
                     {

@@ -55,12 +55,12 @@ namespace Welvorio.Package.Core.BusinessRules
                     // The two conditions are mutually exclusive, so a template is added at most
                     // once even when both flags are set; with both flags false the result is
                     // empty.
-                    if (includeTrade && obj.Vehicle.PurchaseType.Member == DataObjects.PurchaseType.Trade.Member)
+                    if (includeTrade && obj.Vehicle.PurchaseType.Member == (int)VehiclePurchaseType.Trade)
                     {
                         collVTs1.Add(obj);
                     }
 
-                    if (includeNonTrade && obj.Vehicle.PurchaseType.Member != DataObjects.PurchaseType.Trade.Member)
+                    if (includeNonTrade && obj.Vehicle.PurchaseType.Member != (int)VehiclePurchaseType.Trade)
                     {
                         collVTs1.Add(obj);
                     }
@@ -174,10 +174,10 @@ namespace Welvorio.Package.Core.BusinessRules
                             // Trade and non-trade templates each keep their own default, so a new
                             // trade default only clears other trade defaults and the same for
                             // non-trade.
-                            if ((newObject.Vehicle.PurchaseType.Member == DataObjects.PurchaseType.Trade.Member &&
-                                 oldVT.Vehicle.PurchaseType.Member == DataObjects.PurchaseType.Trade.Member) ||
-                                (newObject.Vehicle.PurchaseType.Member != DataObjects.PurchaseType.Trade.Member &&
-                                 oldVT.Vehicle.PurchaseType.Member != DataObjects.PurchaseType.Trade.Member))
+                            if ((newObject.Vehicle.PurchaseType.Member == (int)VehiclePurchaseType.Trade &&
+                                 oldVT.Vehicle.PurchaseType.Member == (int)VehiclePurchaseType.Trade) ||
+                                (newObject.Vehicle.PurchaseType.Member != (int)VehiclePurchaseType.Trade &&
+                                 oldVT.Vehicle.PurchaseType.Member != (int)VehiclePurchaseType.Trade))
                             {
                                 // A template with no dealership (Guid.Empty) clashes with every
                                 // dealership, so saving a dealership-wide default clears
@@ -243,6 +243,16 @@ namespace Welvorio.Package.Core.BusinessRules
             }
         }
 
+        private const string StaticKeyCacheType_All = "VehicleTemplatesAll";
+
+        /// <summary>
+        ///     The price as the fuel saver service takes it: whole currency units, invariant culture.
+        /// </summary>
+        private string GetPriceTypeString(decimal priceAmount)
+        {
+            return decimal.Round(priceAmount).ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         private DOBaseCollection RetrieveVehicleTemplatesFromCache()
         { 
             var cacheKey = this.GetKey(StaticKeyCacheType_All);
@@ -302,7 +312,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private void PopulateVT(DOVehicleTemplate vehicleTemplate)
         {
-            vehicleTemplate.Dealership = (DOContactBase)this.BRCommon()
+            vehicleTemplate.Dealership = (DOContactBase)this.BRCompany
                 .SelectDealerships(vehicleTemplate.DealershipId, true)
                 .Get(vehicleTemplate.DealershipId);
             vehicleTemplate.Vehicle = this.SelectVehicle(vehicleTemplate.VehicleId, true);
@@ -337,20 +347,20 @@ namespace Welvorio.Package.Core.BusinessRules
             if (vehicle != null &&
                 (vehicle.RecordType == VehicleRecordType.Stock))
             {
-                var securityScopeVehicle = this.BRCommon().FindSecurityScope(LookupInternalCollection.SecurityScopeVehicle);
+                var securityScopeVehicle = this.BRCompany.FindSecurityScope(LookupInternalCollection.SecurityScopeVehicle);
                 // A user whose vehicle security scope is AllowAll is never locked out, whatever
                 // the lockdown setting.
-                if (securityScopeVehicle.Member == DataObjects.SecurityScopeVehicle.AllowAll.Member)
+                if (securityScopeVehicle.Member == (int)SecurityScopeLockAccess.AllowAll)
                 {
                     return false;
                 }
 
-                var configContainer = this.AdministrationService().SelectConfigContainer();
+                var configContainer = this.BREnvironment.SelectConfigContainer();
                 if (configContainer.VehicleLockdownCondition == VehicleLockdownCondition.Sold)
                 {
                     // With the plain Sold setting any sold stock vehicle is locked immediately,
                     // with no grace period.
-                    return vehicle.VehicleStatus.Member == VehicleStatus.Sold.Member;
+                    return vehicle.VehicleStatus.Member == (int)VehicleStatus.Sold;
                 }
 
                 if (configContainer.VehicleLockdownCondition == VehicleLockdownCondition.Sold30Days ||
@@ -358,7 +368,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // Under the 30 and 90 day settings an unsold vehicle stays editable, and so
                     // does a sold one whose sale cannot be found.
-                    if (vehicle.VehicleStatus.Member == VehicleStatus.Sold.Member)
+                    if (vehicle.VehicleStatus.Member == (int)VehicleStatus.Sold)
                     {
                         if (vehicle.SaleVehicleSale == null)
                         {
@@ -431,10 +441,10 @@ namespace Welvorio.Package.Core.BusinessRules
             var priceAmount = vehicle.EffectiveRetailPriceAmount + vehicle.Other2PriceAmount;
             var priceType = this.GetPriceTypeString(priceAmount);
 
-            var sResourcePath = Glass.bjd.Om();
+            var sResourcePath = baa.bjd.Om();
 
             var sWebService = string.Format(
-                Glass.bjd.ON(),
+                baa.bjd.ON(),
                 vehicle.RegNo,
                 vehicle.VIN,
                 vehicle.ChassisNo,
@@ -442,8 +452,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 priceType);
 
             var request = (HttpWebRequest)WebRequest.Create(sWebService);
-            request.ContentType = Glass.bjd.On();
-            request.Method = Glass.bjd.OO();
+            request.ContentType = baa.bjd.On();
+            request.Method = baa.bjd.OO();
             // GetResponse throws a WebException for an error status, so a failed request surfaces
             // here rather than as a deserialisation error.
             var response = (HttpWebResponse)request.GetResponse();
@@ -469,7 +479,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         + "An error occurred during the serialization of the response back from fuelsaver."
                         + Environment.NewLine
                         + Environment.NewLine
-                        + json.Replace(sResourcePath, Glass.bjd.OP()));
+                        + json.Replace(sResourcePath, baa.bjd.OP()));
                 }
             }
         }
@@ -498,7 +508,7 @@ namespace Welvorio.Package.Core.BusinessRules
             TaxStatusEnum targetTaxStatusEnum,
             bool recursive)
         {
-            var config = this.AdministrationService().SelectConfigContainer(false);
+            var config = this.BREnvironment.SelectConfigContainer(false);
 
             // This is the WB but in not BC currency. If seeing it in BC currency is needed a formatted display field must be provided
             vehicle.SaleVehiclePurchaseWritebackAmount = 0;
@@ -678,7 +688,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             // A sold vehicle is priced from its sale record; any other status, including a null
             // status, uses the retail and Other2 prices.
-            if (vehicle.VehicleStatus != null && vehicle.VehicleStatus.Member == VehicleStatus.Sold.Member)
+            if (vehicle.VehicleStatus != null && vehicle.VehicleStatus.Member == (int)VehicleStatus.Sold)
             {
                 // Unlike the lockdown check, only the sale link is loaded here; the sale itself is
                 // not needed for pricing.
@@ -841,13 +851,13 @@ namespace Welvorio.Package.Core.BusinessRules
             // 17-character values. A null vin throws here.
             if (vin.Length != 17)
             {
-                result += Glass.bjd.Op();
+                result += baa.bjd.Op();
             }
             else if (               
-                vin.IndexOf(Glass.bjd.OQ(), StringComparison.InvariantCultureIgnoreCase) >= 0 ||
-                vin.IndexOf(Glass.bjd.Oq(), StringComparison.InvariantCultureIgnoreCase) >= 0)
+                vin.IndexOf(baa.bjd.OQ(), StringComparison.InvariantCultureIgnoreCase) >= 0 ||
+                vin.IndexOf(baa.bjd.Oq(), StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                result += Glass.bjd.OR();
+                result += baa.bjd.OR();
             }
 
             // An empty string means the VIN passed both checks; a failure returns one message,
@@ -866,7 +876,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </exception>
         public void PerformDuplicateVehicleDetection(DOVehicle vehicleIn, string plateVin, string fieldName)
         {
-            var configContainer = this.AdministrationService().SelectConfigContainer(false);
+            var configContainer = this.BREnvironment.SelectConfigContainer(false);
 
             var checkDuplicates = false;
             switch (configContainer.VehicleDuplicateDetectionMethod)
@@ -929,8 +939,10 @@ namespace Welvorio.Package.Core.BusinessRules
                     // Any match blocks the save with a ValidationException whose message lists
                     // every matching vehicle's caption, with singular or plural wording based on
                     // the count.
-                    throw new ValidationException(duplicateDescriptions,
-                                                  "A Vehicle Deduplication Exception Occurred" + (dbDuplicates.Count > 1 ? "s" : String.Empty) + ".");
+                    throw new ValidationException(duplicateDescriptions)
+                    {
+                        ExceptionTitle = "A Vehicle Deduplication Exception Occurred" + (dbDuplicates.Count > 1 ? "s" : String.Empty) + "."
+                    };
                 }
             }
         }

@@ -1126,7 +1126,7 @@ ORDER BY StartDate, TaskName ASC;
 
         public void CreateServerTaskByExportSpecs(Guid[] exportSpecIds, int toleranceSeconds)
         {
-            DOBaseCollection exportSpecs = this.CurrentBRInterface.SelectExportSpecs(Guid.Empty).Get(exportSpecIds);
+            DOBaseCollection exportSpecs = this.CurrentBRInterface.SelectExportSpecs(Guid.Empty).GetItems<DOBase>(x => exportSpecIds.Contains(x.Id));
             this.CreateServerTaskByExportSpecs(exportSpecs, toleranceSeconds);
         }
 
@@ -3180,7 +3180,7 @@ ORDER BY   StartDate, TaskName ASC
                             {
                                 using (Bitmap bitmap2 = imageHelper.BuildImage(doVehicle.VehiclePrimaryImageFullBytes))
                                 {
-                                    using (Bitmap bitmap3 = imageHelper.DrawWatermark(bitmap2, bitmap, ImageAnchor.BottomRight, 0, 0, 1f, ImageResize.NoResize, 80, ImageResize.NoResize, 80, true))
+                                    using (Bitmap bitmap3 = imageHelper.DrawWatermark(bitmap2, bitmap, ImageAnchor.BottomRight, 0, 0, 1f, Welvorio.Utilities.Common.Text.ImageResize.NoResize, 80, Welvorio.Utilities.Common.Text.ImageResize.NoResize, 80, true))
                                     {
                                         using (MemoryStream memoryStream = new MemoryStream())
                                         {

@@ -13,6 +13,10 @@ using GarveRo.Core.DataObjects;
 [DatabaseTable("")]
 public class DOAccSaleInvoiceResult : DOAccSaleInvoice
 {
+	/// <summary>
+	/// Name of the sale invoice search procedure; a hidden string, kept empty here.
+	/// </summary>
+	public static string PROCEDURE_SearchSaleInvoices => string.Empty;
 
 #region Public Constructors
 

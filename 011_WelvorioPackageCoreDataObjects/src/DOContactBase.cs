@@ -20,7 +20,7 @@ namespace Welvorio.Package.Core.DataObjects
 	/// marks the object dirty.
 	/// </summary>
 	[Serializable()]
-	public abstract class DOContactBase: DOBaseAddress
+	public abstract partial class DOContactBase: DOBaseAddress
 	{
 		#region Constants
 

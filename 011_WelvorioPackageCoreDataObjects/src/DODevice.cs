@@ -12,7 +12,7 @@ namespace Welvorio.Package.Core.DataObjects
 		/// The numbers 1 and 2 appear literally in the DeviceType filters below, so changing them
 		/// breaks those queries.
 		/// </summary>
-		public enum DeviceTypeEnum { Notification = 1, Mfa = 2 }
+		public enum DeviceTypeEnum { Notification = 1, Mfa = 2, Android = Notification }
 		private enum PlatformEnum { Apple = 1, Android = 2 }
 
 		Guid _deviceId;

@@ -43,6 +43,11 @@ namespace Welvorio.Package.Core.DataObjects
         /// Selects the row or rows holding the newest ModifiedDate. Ties return more than one row.
         /// </summary>
         public const string FilterLastModified = @"ModifiedDate = (select max(ModifiedDate) from ExtenSpec)";
+        /// <summary>
+        /// Prefix of an old Universal Analytics id ("UA-..."), which the GA4 reports cannot use as a
+        /// profile id.
+        /// </summary>
+        public const string InValidGoogleProfileID = "UA-";
 		
 		#endregion // Public Constants and Statics
 

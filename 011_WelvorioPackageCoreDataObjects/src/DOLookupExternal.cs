@@ -381,6 +381,15 @@ namespace Welvorio.Package.Core.DataObjects
 			}
 		}
 		#endregion
+		#region IsWebsite
+		/// <summary>
+		/// Only website enquiry sources can be flagged as the website; the flag is kept in CustomField1.
+		/// </summary>
+		public bool IsWebsite
+		{
+			get { return Collection == LookupExternalCollection.WebsiteEnquirySource && CustomField1 == true.ToString(); }
+		}
+		#endregion
 		#region SmsTextIsSystem
 		public bool SmsTextIsSystem
 		{

@@ -218,6 +218,16 @@ namespace Welvorio.Package.Core.DataObjects
 		}
 		#endregion
 
+		#region IsBad
+		/// <summary>
+		/// Only description parser failure reasons can be flagged as bad; the flag is kept in CustomField1.
+		/// </summary>
+		public bool IsBad
+		{
+			get { return Collection == LookupInternalCollection.VehicleDescriptionParserFailure && CustomField1 == true.ToString(); }
+		}
+		#endregion
+
 		#region FieldReference
 		public string FieldReference
 		{

@@ -27,6 +27,10 @@ namespace Welvorio.Package.Core.DataObjects
 		/// </summary>
 		public const string FilterLastModified			= "ModifiedDate = (select max(ModifiedDate) from UserVariable where UserId in ({0}, '00000000-0000-0000-0000-000000000000'))";
 		public const string FilterSystemVariable		= "UserId = '00000000-0000-0000-0000-000000000000' and Category = {0} and SubCategory = {1} and Name = {2}";
+		/// <summary>
+		/// Only the given user's own rows, without the shared all-zero UserId rows.
+		/// </summary>
+		public const string FieldNameUserId				= "UserId = {0}";
 		#endregion
 		
 		#region constructor

@@ -9,6 +9,11 @@ namespace Welvorio.Package.Core.DataObjects
 	[DatabaseTable("")]
 	public abstract class DOVehicleBase : DOBase
 	{
+		/// <summary>
+		/// Separator between the parts of a vehicle caption line.
+		/// </summary>
+		public const string STR_BRVehicleCaptionSeparator = ", ";
+
 		#region Private Fields
 		#region persisted fields
 		private System.Guid _vehicleId;

@@ -34,6 +34,14 @@ namespace Welvorio.Package.Core.DataObjects
 		}
 
 		#region Properties
+		/// <summary>
+		/// A vehicle can be advertised when it has images and is not excluded from exports.
+		/// </summary>
+		public bool Advertisable
+		{
+			get { return this.AttachmentCount > 0 && !this.AdminFlagsExcludeExport; }
+		}
+
 		[DatabaseField("SaleDate")]
 		public DateTime SaleDate
 		{

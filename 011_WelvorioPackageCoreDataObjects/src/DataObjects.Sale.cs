@@ -3686,6 +3686,18 @@ namespace Welvorio.Package.Core.DataObjects
         }
 
         /// <summary>
+        /// Messages the business rules collect for the user while building or changing the sale
+        /// (empty when none); not persisted.
+        /// </summary>
+        public string Prompt { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The number of the opportunity that a stock transfer (STK) sale was taken from, whose
+        /// activities the sale's deletion hands back; not persisted.
+        /// </summary>
+        public int RefOpportNo { get; set; }
+
+        /// <summary>
         /// Not persisted, and assigning it does not mark the sale dirty.
         /// </summary>
         private decimal tradeInAmountTemp = decimal.Zero;

@@ -18,6 +18,7 @@ namespace Welvorio.Package.Core.DataObjects
         AdvancedDMS,
         AdvancedDMSPlus,
         ElbelioOnly,
-        Online
+        Online,
+        Client
     }
 }

@@ -138,6 +138,7 @@ namespace Welvorio.Package.Core.DataObjects
         WarrantySupplier,
         Workshiplink,
         YearlyLimitSupplier,
+        FiscallyScoreCard,
         AccPackageXeroAPI = AccPackXeroAPI,
         XeroAPI = AccPackXeroAPI,
         XeroAPI2 = AccPackXeroAPI2

@@ -10,6 +10,7 @@ namespace Welvorio.Package.Core.DataObjects
         Male = 2,
         Other = 3,
         // Members that the business rules (010) name.
-        PreferNotToSay
+        PreferNotToSay,
+        NotSet = None
     }
 }

@@ -23,4 +23,6 @@ public enum Salutation
     Dr
     ,[EnumMember]
     Other = 1_000_000
+    // Member that the business rules (010) name.
+    ,NotSet = None
 }

@@ -44,6 +44,7 @@ namespace Welvorio.Package.Core.DataObjects
         SystemSetting,
         V_Sale,
         Vehicle,
-        VehicleProcessing
+        VehicleProcessing,
+        Integration,
     }
 }

@@ -102,6 +102,10 @@ namespace Welvorio.Package.Core.DataObjects
         OTHER,
         Sports_Utility,
         Station_Wagon,
-        Unspecified
+        Unspecified,
+        Bus,
+        Motorbike,
+        Truck,
+        Wagon,
     }
 }

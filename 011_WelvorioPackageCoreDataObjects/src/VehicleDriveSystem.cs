@@ -20,7 +20,8 @@ namespace Welvorio.Package.Core.DataObjects
         RWD,
         SixWheel,
         Twowheel,
-        Unknown
+        Unknown,
+        AllWheel,
     }
 
 

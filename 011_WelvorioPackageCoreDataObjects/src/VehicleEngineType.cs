@@ -17,6 +17,7 @@ namespace Welvorio.Package.Core.DataObjects
         OTHER,
         ROTARY31,
         Ty30,
-        Unknown
+        Unknown,
+        FuelCell,
     }
 }

@@ -22,6 +22,12 @@ namespace Welvorio.Package.Core.DataObjects
         OTHER,
         Petrol10,
         Unknown,
-        Unleaded
+        Unleaded,
+        ULP91,
+        ULP95,
+        ULP98,
+        Hybrid,
+        DieselOil,
+        Electric,
     }
 }

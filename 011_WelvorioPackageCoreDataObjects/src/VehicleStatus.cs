@@ -14,6 +14,7 @@ namespace Welvorio.Package.Core.DataObjects
 		OnTestDrive		= 40,
 		AtAuction		= 42,
 		Sold			= 50,
+		StockTaken		= 60,
 		/// <summary>
 		/// Custom statuses start at 900001 and count up to 900020, staying below Other.
 		/// </summary>

@@ -21,6 +21,7 @@ namespace Welvorio.Package.Core.DataObjects
 		OTHER,
 		Sports_Automatic,
 		Tiptronic30,
-		Unknown
+		Unknown,
+		SemiAutomatic,
 	}
 }

@@ -6,6 +6,9 @@ namespace TelvaRex.Api.Sdk.v1.DataObjects.Survey
     public enum TelvaRexContactType
     {
         Business = 0,
-        Individual = 1
+        Individual = 1,
+        // Members that the business rules (010) name.
+        Company = Business,
+        Person = Individual
     }
 }

@@ -8,6 +8,8 @@ namespace TelvaRex.Api.Sdk.v1.DataObjects.Survey
         Unspecified = 0,
         Female = 1,
         Male = 2,
-        Other = 3
+        Other = 3,
+        // Members that the business rules (010) name.
+        PreferNoToAnswer = 4
     }
 }

@@ -13,6 +13,8 @@ namespace TelvaRex.Api.Sdk.v1.DataObjects.Survey
         DeFacto = 3,
         Separated = 4,
         Divorced = 5,
-        Widowed = 6
+        Widowed = 6,
+        // Members that the business rules (010) name.
+        PreferNoToAnswer = 7
     }
 }

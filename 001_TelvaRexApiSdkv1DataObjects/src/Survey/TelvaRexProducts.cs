@@ -9,5 +9,8 @@ namespace TelvaRex.Api.Sdk.v1.DataObjects.Survey
     public enum TelvaRexProducts
     {
         DNPSurvey = 0x1,
+        // Members that the business rules (010) name.
+        None = 0,
+        DidNotPurchaseSurvey = DNPSurvey,
     }
 }

@@ -10,6 +10,11 @@ namespace TelvaRex.Api.Sdk.v1.DataObjects.Survey
         RearWheel = 20,
         FourWheelDrive = 30,
         AllWheelDrive = 40,
-        Other = 1000000
+        Other = 1000000,
+        // Members that the business rules (010) name.
+        FWD = FrontWheel,
+        RWD = RearWheel,
+        AWD = AllWheelDrive,
+        FourWD = FourWheelDrive
     }
 }

@@ -9,6 +9,11 @@ namespace TelvaRex.Api.Sdk.v1.DataObjects.Survey
         InternalCombustion = 10,
         Electric = 20,
         Hybrid = 30,
-        Alternative = 1000000
+        Alternative = 1000000,
+        // Members that the business rules (010) name.
+        Di,
+        Ic = InternalCombustion,
+        Ropeller,
+        Other = Alternative
     }
 }

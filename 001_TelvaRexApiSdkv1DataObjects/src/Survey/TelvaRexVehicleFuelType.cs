@@ -10,6 +10,10 @@ namespace TelvaRex.Api.Sdk.v1.DataObjects.Survey
         Diesel = 20,
         Electricity = 30,
         Hydrogen = 40,
-        Alternative = 1000000
+        Alternative = 1000000,
+        // Members that the business rules (010) name.
+        Ethanol,
+        Electric = Electricity,
+        Other = Alternative
     }
 }

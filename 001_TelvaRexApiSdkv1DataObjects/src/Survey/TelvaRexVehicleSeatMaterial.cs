@@ -9,6 +9,10 @@ namespace TelvaRex.Api.Sdk.v1.DataObjects.Survey
         Leather = 10,
         Fabric = 20,
         Suede = 30,
-        Other = 1000000
+        Other = 1000000,
+        // Members that the business rules (010) name.
+        SEATMATERIAL_10 = Leather,
+        SEATMATERIAL_20 = Fabric,
+        SEATMATERIAL_30 = Suede
     }
 }

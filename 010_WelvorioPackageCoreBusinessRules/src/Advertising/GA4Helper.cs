@@ -32,6 +32,10 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising
         }
 
         public string Context { get; set; }
+        /// <summary>
+        /// The second dimension's value when a report asks for two.
+        /// </summary>
+        public string Context2 { get; set; }
         public string PagePath { get; set; }
         public int Total { get; set; }
         public int Unique { get; set; }

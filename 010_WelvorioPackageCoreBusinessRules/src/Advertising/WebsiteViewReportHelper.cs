@@ -29,6 +29,13 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising
         public const string Dimension_ChannelGrouping = "sessionDefaultChannelGroup";
         public const string Dimension_Country = "country";
         public const string Filter_CountryEqualsNewZealand = "New Zealand";
+        // Custom audience dimensions of the dealer website's property that BRStats reports on; their
+        // names are not known here, so they are empty.
+        public static readonly string txtVehicleCategory = string.Empty;
+        public static readonly string txtMake = string.Empty;
+        public static readonly string txtTransmission = string.Empty;
+        public static readonly string txtRollingVehicleCategory = string.Empty;
+        public static readonly string txtRollingMake = string.Empty;
 
         private const string DateFormat = "yyyy-MM-dd";
         #endregion

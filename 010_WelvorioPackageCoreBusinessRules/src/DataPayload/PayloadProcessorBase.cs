@@ -1112,7 +1112,7 @@ namespace Welvorio.Package.Core.BusinessRules.DataPayload
             string categoryType = this.ParseString(dataObjectNode, SCHEMA_XPATH_VEHICLE_EXP_CATEGORY);
             if (categoryType.Length > 0)
             {
-                DOLookupExternal category = this.CurrentBREnvironment.SelectLookupExternalCollection(vehicleBase.VehicleClass, LookupExternalCollection.VehicleExpenseCategory).GetFirstItem<DOLookupExternal>(e => e.Name == categoryType);
+                DOLookupExternal category = this.CurrentBREnvironment.SelectLookupExternalCollection(vehicleBase.VehicleClass, LookupExternalCollection.VehicleExpenseCategory, Guid.Empty, false).GetFirstItem<DOLookupExternal>(e => e.Name == categoryType);
                 if (category != null)
                 {
                     vehicleExp.Category = category;
@@ -1379,7 +1379,7 @@ namespace Welvorio.Package.Core.BusinessRules.DataPayload
             // City names are matched case-insensitively against the master city lookup. An unknown
             // or blank name keeps existingId unless updateWhenEmpty is set, in which case it
             // clears to Guid.Empty.
-            DOLookupExternal city = this.CurrentBREnvironment.SelectLookupExternalCollection(VehicleClass.New, LookupExternalCollection.MasterCity).GetFirstItem<DOLookupExternal>(e => e.Name.Equals(SchemaPath, StringComparison.InvariantCultureIgnoreCase));
+            DOLookupExternal city = this.CurrentBREnvironment.SelectLookupExternalCollection(VehicleClass.New, LookupExternalCollection.MasterCity, Guid.Empty, false).GetFirstItem<DOLookupExternal>(e => e.Name.Equals(SchemaPath, StringComparison.InvariantCultureIgnoreCase));
             if (city != null)
             {
                 results = city.Id;

@@ -55,6 +55,24 @@ namespace Welvorio.Package.Core.BusinessRules.DealerzoneService {
     public class DOProductOrderAddOnQuestion : object, System.Runtime.Serialization.IExtensibleDataObject {
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Welvorio.Package.Core.BusinessRules.DealerzoneService.PopulatedValueType Answer { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsElectricVehicleOnly { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal PremiumAddOnAmountRetail { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal PremiumAddOnAmountWholesale { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string QuestionText { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Welvorio.Package.Core.BusinessRules.DealerzoneService.ProductOrderAdditionalQuestionType QuestionType { get; set; }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="DOProductOrderAuthorizedProduct", Namespace="http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.Dtos")]
@@ -102,12 +120,42 @@ namespace Welvorio.Package.Core.BusinessRules.DealerzoneService {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Welvorio.Package.Core.BusinessRules.DealerzoneService.DOLookupInternal[] PaymentPeriods { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Welvorio.Package.Core.BusinessRules.DealerzoneService.DOLookupInternal[] ParkingTypes { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Welvorio.Package.Core.BusinessRules.DealerzoneService.DOLookupInternal[] VehicleIntendedUseTypes { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Welvorio.Package.Core.BusinessRules.DealerzoneService.DOLookupInternal[] IncidentNumberLast12Months { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Welvorio.Package.Core.BusinessRules.DealerzoneService.DOLookupInternal[] IncidentNumberLast5Years { get; set; }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="DOProductOrderNominee", Namespace="http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.Dtos")]
     public class DOProductOrderNominee : object, System.Runtime.Serialization.IExtensibleDataObject {
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AddressLine1 { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Phone1 { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FirstName { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LastName { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Suburb { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string City { get; set; }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="DOProductOrderPolicyResult", Namespace="http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.Dtos")]
@@ -136,10 +184,28 @@ namespace Welvorio.Package.Core.BusinessRules.DealerzoneService {
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Welvorio.Package.Core.BusinessRules.DealerzoneService.DOProductOrderQuotePolicyReferral Referral { get; set; }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public byte[] PolicyDocumentBytes { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PolicyDocumentUrl { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public DOProductOrderPolicyDocument[] PolicyDocuments { get; set; }
+        
         [System.Runtime.Serialization.DataContractAttribute(Name="DOProductOrderPolicyResult.DOProductOrderPolicyDocument", Namespace="http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.Dtos")]
         public class DOProductOrderPolicyDocument : object, System.Runtime.Serialization.IExtensibleDataObject {
             
             public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public byte[] DocumentBytes { get; set; }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public string DocumentUrl { get; set; }
+            
+            [System.Runtime.Serialization.DataMemberAttribute()]
+            public Welvorio.Package.Core.BusinessRules.DealerzoneService.ProductOrderDocumentType DocumentType { get; set; }
         }
     }
     
@@ -212,6 +278,18 @@ namespace Welvorio.Package.Core.BusinessRules.DealerzoneService {
         public string FtpUsername { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FtpPassword { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal CurrentAccountCredit { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal AccountCreditLimit { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int MarketingMaxDailyCorrespondence { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool HasAdvertising { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
@@ -249,6 +327,9 @@ namespace Welvorio.Package.Core.BusinessRules.DealerzoneService {
     public class DTOCampaignConfiguration : object, System.Runtime.Serialization.IExtensibleDataObject {
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MarketingBccAddresses { get; set; }
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="DTOContact", Namespace="http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.Dtos")]
@@ -326,7 +407,7 @@ namespace Welvorio.Package.Core.BusinessRules.DealerzoneService {
         public Welvorio.Package.Core.BusinessRules.DealerzoneService.DTOProductOrderOption_MBI[] MBI_Options { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Welvorio.Package.Core.BusinessRules.DealerzoneService.DOProductOrderMVI MVI_Option { get; set; }
+        public Welvorio.Package.Core.BusinessRules.DealerzoneService.DTOProductOrderOption_Simple MVI_Option { get; set; }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Welvorio.Package.Core.BusinessRules.DealerzoneService.DTOProductOrderOption_PPI[] PPI_Options { get; set; }
@@ -535,6 +616,9 @@ namespace Welvorio.Package.Core.BusinessRules.DealerzoneService {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         No = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Yes = 2,
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="PribeLiaProductBillingType", Namespace="http://schemas.datacontract.org/2004/07/DealerNetwork.CommonUtilities")]

@@ -24,7 +24,7 @@ namespace Welvorio.Package.Core.BusinessRules.FileRetriever
         {
             // Only local development mode redirects to cached copies; every other mode returns the
             // location unchanged.
-            if (_configGeneral.SandboxMode == SandboxMode.LocalDev)
+            if (_configGeneral.SandboxMode == SandboxMode.Local)
             {
                 string localFilepath = PathHelper.LocalFilePath;
                 string localFilename = Path.GetFileName(fileLocation);

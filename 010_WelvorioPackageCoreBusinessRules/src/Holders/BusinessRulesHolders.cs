@@ -316,8 +316,8 @@ namespace Welvorio.Package.Core.BusinessRules
         internal static string eCR_common => string.Empty;
         internal static string eFM_common => string.Empty;
         internal static string eLF_common => string.Empty;
-        internal static string eZeroLength_common => string.Empty;
-        internal static string eZero_common => string.Empty;
+        internal static int eZeroLength_common => 0;
+        internal static int eZero_common => 0;
     }
 
     /// <summary>

@@ -67,7 +67,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing
 						// Every implementing class must have a public static TaskType property, or
 						// GetProperty returns null and the scan throws. If two classes report the
 						// same TaskType, the one found last replaces the earlier one.
-						var taskType = (TaskType)assemblyType.GetProperty(nameof(IMarketingTemplateType.TaskType), BindingFlags.Static | BindingFlags.Public).GetValue(null, null);
+						var taskType = (TaskType)assemblyType.GetProperty(nameof(TaskType), BindingFlags.Static | BindingFlags.Public).GetValue(null, null);
 						_Templates[taskType] = assemblyType;
 					}
 				}

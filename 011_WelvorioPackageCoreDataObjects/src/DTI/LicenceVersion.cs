@@ -11,6 +11,9 @@ namespace Welvorio.Package.Core.DataObjects.DTI
 		/// Takes the implicit value 1, following Pre2014; inserting a member before it would shift
 		/// this number.
 		/// </summary>
-		Post2014		
+		Post2014,
+		// Members that the business rules (010) name.
+		DriverLicence,
+		MotorVehicleDriverLicence
 	}
 }

@@ -143,6 +143,13 @@ namespace Welvorio.Utilities.Common.Constants
 
         public static string ExternalSystem_DorsaFen_Username = "dev@elbelio";
 
+        /// <summary>
+        /// The reason stored on a signing request that a newer request for the same document
+        /// cancelled, and the format of the time stamps added to signing request descriptions.
+        /// </summary>
+        public static string DigitalSigning_CancelledByNewRequest = "Cancelled by a new signing request.";
+        public static string DateTimeServerDateFormat = "yyyy-MM-dd HH:mm:ss";
+
 
         /// <summary>
         /// The {0} placeholder is filled with an identifier by string.Format. Callers must supply
@@ -163,5 +170,8 @@ namespace Welvorio.Utilities.Common.Constants
         public static Guid WebsiteExport_Slot1 = System.Guid.Parse("7B41F140-59BE-41BC-94BC-30EED2229680");
         public static Guid WebsiteExport_Slot2 = System.Guid.Parse("62C28CA8-FBB6-42C8-B2C7-68AB27E67410");
         public static Guid WebsiteExport_Slot3 = System.Guid.Parse("C65AF49E-5924-4F64-932B-4736E8661DFB");
+        // Members that the business rules (010) name; their values are not in the sources.
+        public const string TransferLocationAddress_IntegrationFtp = "";
+        public const string TransferLocationAddress_IntegrationFtp2 = "";
     }
 }

@@ -116,5 +116,10 @@ namespace Welvorio.Utilities.Common.Constants
         public const Int32 MFA_SetupRequired = 424;
         public const Int32 MFA_SetupConfirmationFailed = 406;
         public const Int32 MFA_MultiFactorCodeFailed = 403;
+        // Members that the business rules (010) name; their values are not in the sources.
+        public const string ViewOppCommand = "";
+        public const string ViewVehicleCommand = "";
+        public const string Inventory = "";
+        public const string GroupIdVehicleActivityWarning = "00000000-0000-0000-0000-000000000000";
     }
 }

@@ -97,6 +97,14 @@ namespace Welvorio.Utilities.Common.Text
 		/// <summary>
 		/// Re-encodes the image as JPEG at the given quality (0-100).
 		/// </summary>
+		/// <summary>
+		/// Returns the installed encoder for the format, or null when there is none.
+		/// </summary>
+		public ImageCodecInfo GetEncoderInfo(ImageFormat format)
+		{
+			return ImageCodecInfo.GetImageEncoders().FirstOrDefault(c => c.FormatID == format.Guid);
+		}
+
 		public byte[] CompressImage(Bitmap image, long quality)
 		{
 			ImageCodecInfo jpeg = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
@@ -142,6 +150,56 @@ namespace Welvorio.Utilities.Common.Text
 			{
 				return client.DownloadData(uri);
 			}
+		}
+
+		/// <summary>
+		/// Returns a copy of the image with the watermark drawn over it at the anchor, moved in from
+		/// that side by the offsets, sized by the resize rules and drawn at the opacity (0-1).
+		/// </summary>
+		public Bitmap DrawWatermark(Bitmap image, Bitmap watermark, ImageAnchor anchor, int horOffset, int verOffset, float opacity = 1f,
+			ImageResize horResize = ImageResize.None, int horDim = 0, ImageResize verResize = ImageResize.None, int verDim = 0, bool keepAspectRatio = true)
+		{
+			int width = ResizeDim(watermark.Width, horResize, horDim);
+			int height = ResizeDim(watermark.Height, verResize, verDim);
+			if (keepAspectRatio && (width != watermark.Width || height != watermark.Height))
+			{
+				// Only the changed side(s) set the scale; with both changed the watermark fits inside both.
+				double scaleW = (double)width / watermark.Width, scaleH = (double)height / watermark.Height;
+				double scale = width == watermark.Width ? scaleH : height == watermark.Height ? scaleW : Math.Min(scaleW, scaleH);
+				width = Math.Max(1, (int)(watermark.Width * scale));
+				height = Math.Max(1, (int)(watermark.Height * scale));
+			}
+
+			int x = horOffset, y = verOffset;
+			if (anchor == ImageAnchor.Top || anchor == ImageAnchor.Bottom || anchor == ImageAnchor.Center)
+				x = (image.Width - width) / 2 + horOffset;
+			else if (anchor == ImageAnchor.TopRight || anchor == ImageAnchor.Right || anchor == ImageAnchor.BottomRight)
+				x = image.Width - width - horOffset;
+			if (anchor == ImageAnchor.Left || anchor == ImageAnchor.Right || anchor == ImageAnchor.Center)
+				y = (image.Height - height) / 2 + verOffset;
+			else if (anchor == ImageAnchor.BottomLeft || anchor == ImageAnchor.Bottom || anchor == ImageAnchor.BottomRight)
+				y = image.Height - height - verOffset;
+
+			Bitmap result = new Bitmap(image);
+			using (Graphics g = Graphics.FromImage(result))
+			using (ImageAttributes attributes = new ImageAttributes())
+			{
+				attributes.SetColorMatrix(new ColorMatrix { Matrix33 = opacity });
+				g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+				g.DrawImage(watermark, new Rectangle(x, y, width, height), 0, 0, watermark.Width, watermark.Height, GraphicsUnit.Pixel, attributes);
+			}
+			return result;
+		}
+
+		private static int ResizeDim(int size, ImageResize resize, int dim)
+		{
+			if (dim <= 0 || resize == ImageResize.None)
+				return size;
+			if (resize == ImageResize.WhenLessThan)
+				return size < dim ? dim : size;
+			if (resize == ImageResize.WhenMoreThan)
+				return size > dim ? dim : size;
+			return dim;
 		}
 
 		private static Size FitSize(Size source, Size bounds)

@@ -21,5 +21,13 @@ namespace Welvorio.Utilities.Common.Text {
     /// or height is greater than the text field width or height
     /// </summary>
     WhenMoreThan  = WhenLessThan + 100,
+    /// <summary>
+    /// Same as None: the watermark keeps its own size
+    /// </summary>
+    NoResize      = None,
+    /// <summary>
+    /// Same as Always: the watermark is set to the given amount
+    /// </summary>
+    SetAmount     = Always,
   }
 }

@@ -17,5 +17,13 @@ namespace Welvorio.Utilities.Common.Text {
     /// text field
     /// </summary>
     Width   = Height + 100,
+    /// <summary>
+    /// The image keeps its original size
+    /// </summary>
+    Original = Width + 100,
+    /// <summary>
+    /// The size applies to the longer side and the image keeps its aspect ratio
+    /// </summary>
+    NaturalAspectBased = Original + 100,
   }
 }

@@ -44,12 +44,113 @@ namespace Welvorio.Utilities.Common.Text
 		}
 
 		/// <summary>
+		/// Joins the values that are not null or empty with the separator, so blank parts leave no
+		/// doubled separator, e.g. Join(" ", "", "Ford", "Focus") gives "Ford Focus".
+		/// </summary>
+		public static string Join(string separator, params string[] values)
+		{
+			return string.Join(separator, Array.FindAll(values, value => !string.IsNullOrEmpty(value)));
+		}
+
+		/// <summary>
 		/// The value in title case under the current culture; null stays null. Words that are all
 		/// upper case are left as they are.
 		/// </summary>
 		public static string ToTitleCase(string value)
 		{
 			return value == null ? null : CultureInfo.CurrentCulture.TextInfo.ToTitleCase(value);
+		}
+
+		/// <summary>
+		/// Splits a search query into its text words and its chassis/VIN terms: a word of at least
+		/// 10 letters and digits that holds a digit is a term. The text keeps the other words, in
+		/// order, joined by single spaces; a null query gives empty text and no terms.
+		/// </summary>
+		public static void SplitQuery(string query, out string text, out string[] terms)
+		{
+			var words = new System.Collections.Generic.List<string>();
+			var found = new System.Collections.Generic.List<string>();
+			foreach (var word in (query ?? string.Empty).Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				bool term = word.Length >= 10 && Array.TrueForAll(word.ToCharArray(), char.IsLetterOrDigit) && Array.Exists(word.ToCharArray(), char.IsDigit);
+				(term ? found : words).Add(word);
+			}
+			text = string.Join(" ", words);
+			terms = found.ToArray();
+		}
+
+		/// <summary>
+		/// As SplitQuery above, with the terms joined by single spaces (empty when there are none).
+		/// </summary>
+		public static void SplitQuery(string query, out string text, out string terms)
+		{
+			string[] found;
+			SplitQuery(query, out text, out found);
+			terms = string.Join(" ", found);
+		}
+
+		public enum MatchType { AllWords, AnyWord }
+
+		public enum MatchMode { StartsWith }
+
+		/// <summary>
+		/// True when the words of the query (split on white space) match the values, ignoring case:
+		/// with AllWords every word must match some value, with AnyWord one word is enough. A word
+		/// matches a value that starts with it.
+		/// </summary>
+		public static bool Match(string query, string[] values, MatchType matchType, MatchMode matchMode)
+		{
+			string[] words = (query ?? string.Empty).Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			Predicate<string> wordMatches = word => Array.Exists(values, value => value != null && value.StartsWith(word, StringComparison.CurrentCultureIgnoreCase));
+			return matchType == MatchType.AllWords ? Array.TrueForAll(words, wordMatches) : Array.Exists(words, wordMatches);
+		}
+
+		/// <summary>
+		/// True when every character is in the 7-bit ASCII range.
+		/// </summary>
+		public static bool IsASCII(string value)
+		{
+			foreach (char c in value)
+				if (c > 127) return false;
+			return true;
+		}
+
+		/// <summary>
+		/// The value without its non-ASCII characters.
+		/// </summary>
+		public static string StripUnicodeCharactersFromString(string value)
+		{
+			var result = new System.Text.StringBuilder(value.Length);
+			foreach (char c in value)
+				if (c <= 127) result.Append(c);
+			return result.ToString();
+		}
+
+		/// <summary>
+		/// The Levenshtein distance of the two strings: the fewest single-character insertions,
+		/// deletions or substitutions that turn one into the other.
+		/// </summary>
+		public static int ComputeLevenshteinDistance(string source, string target)
+		{
+			source = source ?? string.Empty;
+			target = target ?? string.Empty;
+			int[] previous = new int[target.Length + 1];
+			int[] current = new int[target.Length + 1];
+			for (int j = 0; j <= target.Length; j++)
+				previous[j] = j;
+			for (int i = 1; i <= source.Length; i++)
+			{
+				current[0] = i;
+				for (int j = 1; j <= target.Length; j++)
+				{
+					int cost = source[i - 1] == target[j - 1] ? 0 : 1;
+					current[j] = Math.Min(Math.Min(current[j - 1] + 1, previous[j] + 1), previous[j - 1] + cost);
+				}
+				int[] swap = previous;
+				previous = current;
+				current = swap;
+			}
+			return previous[target.Length];
 		}
 	}
 }

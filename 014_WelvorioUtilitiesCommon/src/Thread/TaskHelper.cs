@@ -40,6 +40,37 @@ namespace Welvorio.Utilities.Common.Thread
         /// <typeparam name="T">The type of the result returned by the task.</typeparam>
         /// <param name="result">The function whose result is stored into the task.</param>
         /// <returns>The task that receives the result.</returns>
+        /// <summary>
+        /// Runs the specified function on a new STA thread, waits for it and returns its result; an
+        /// exception thrown by the function is rethrown to the caller.
+        /// </summary>
+        public static T StartSTATask<T>(Func<T> func)
+        {
+            T result = default(T);
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    result = func();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+
+            if (error != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            }
+
+            return result;
+        }
+
         public static Task<T> Run<T>(Func<T> result)
         {
             TaskCompletionSource<T> myTaskCompletionSource = new TaskCompletionSource<T>();

@@ -107,7 +107,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                 str += Translation.ValidationMissingTransmission + Environment.NewLine;
             else
             {
-                var transmissionCaption = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicleResult.TransmissionId, LookupInternalCollection.Transmission);
+                var transmissionCaption = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicleResult.TransmissionId, LookupInternalCollection.VehTrans);
                 var validTransmission = GetTransmissionList().Find(t => transmissionCaption.Equals(t.Description, StringComparison.InvariantCultureIgnoreCase));
                 if (validTransmission == null)
                     str = str + string.Format(Translation.ValidationTransmissionNotSpecified, transmissionCaption) + Environment.NewLine;
@@ -116,9 +116,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             int year = CurrentBREnvironment.GetCurrentDateTime().Year + 1;
             if (vehicleResult.ManuYear < 1886 || vehicleResult.ManuYear > year)
                 str = str + string.Format(Translation.ValidationManuYearInvalid, year) + Environment.NewLine;
-            // Only SED vehicles built after 2000 need one of registration, VIN or chassis number;
+            // Only passenger vehicles built after 2000 need one of registration, VIN or chassis number;
             // any single non-empty one passes.
-            if (vehicleResult.VehicleClass == VehicleClass.SED && vehicleResult.ManuYear > 2000 && (vehicleResult.RegNo.Length == 0 && vehicleResult.VIN.Length == 0) && vehicleResult.ChassisNo.Length == 0)
+            if (vehicleResult.VehicleClass == VehicleClass.PassengerVehicle && vehicleResult.ManuYear > 2000 && (vehicleResult.RegNo.Length == 0 && vehicleResult.VIN.Length == 0) && vehicleResult.ChassisNo.Length == 0)
                 str += Translation.ValidationMissingCompliance + Environment.NewLine;
             // Line breaks are replaced before counting, so each counts as Translation.Space. 2499
             // characters pass; 2500 fail.
@@ -195,7 +195,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
         /// </summary>
         string GetEmbeddedFileString(string fileName ) {
             // Get the current assembly
-            Assembly asm = Assembly.GetAssembly( typeof( ListingAgentPribeLia ) );
+            Assembly asm = Assembly.GetAssembly( typeof( ListingAgentAutoBase ) );
 
             // Name of embedded file to read
             string text = Translation.UsingBusinessRulesEmbeddedFiles + fileName;

@@ -9,6 +9,8 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 using Microsoft.Rest;
+using Microsoft.Azure.CognitiveServices.Vision.ComputerVision;
+using Microsoft.Azure.CognitiveServices.Vision.ComputerVision.Models;
 
 using Welvorio.Package.Core.DataObjects.DTI;
 using Welvorio.Utilities.Common.Text;
@@ -55,7 +57,7 @@ namespace Welvorio.Package.Core.BusinessRules.Helpers.ComputerVision
             using (Stream imageStream = new MemoryStream(image))
             {
                 // Start the async process to recognize the text
-                var headers = await computerVisionClient.BatchReadFileInStreamAsync(imageStream);
+                var headers = await computerVisionClient.ReadInStreamAsync(imageStream);
 
                 return await ExtractImageTextAsync(computerVisionClient, headers.OperationLocation);
             }
@@ -71,17 +73,17 @@ namespace Welvorio.Package.Core.BusinessRules.Helpers.ComputerVision
             string operationId = textHeaders.Substring(textHeaders.Length - OPERATION_ID_LENGTH);
             Console.WriteLine("Extracting text from image...");
 
-            ReadOperationResult results = await client.GetReadOperationResultAsync(operationId);
+            ReadOperationResult results = await client.GetReadResultAsync(Guid.Parse(operationId));
             int retryCount = 0;
             int maxRetries = 10;
             // Polls at most 10 times, about one second apart. A result that is still Running or
             // NotStarted after that is returned as it is, with no error, and then yields few or no
             // lines.
-            while ((results.Status == TextOperationStatusCodes.Running || results.Status == TextOperationStatusCodes.NotStarted) && retryCount++ < maxRetries)
+            while ((results.Status == OperationStatusCodes.Running || results.Status == OperationStatusCodes.NotStarted) && retryCount++ < maxRetries)
             {
                 Console.WriteLine("READ STATUS_[{0}]_RETRY_[{1}]", results.Status, retryCount);
                 await Task.Delay(1000);
-                results = await client.GetReadOperationResultAsync(operationId);
+                results = await client.GetReadResultAsync(Guid.Parse(operationId));
             }
 
             Console.WriteLine($"READ STATUS_[{results.Status}]_WHILE EXTRACTING");
@@ -102,7 +104,7 @@ namespace Welvorio.Package.Core.BusinessRules.Helpers.ComputerVision
 
             // Creating a list that defines the features to be extracted from the image. 
 
-            List<VisualFeatureTypes> features = new List<VisualFeatureTypes>() { VisualFeatureTypes.Objects };
+            List<VisualFeatureTypes?> features = new List<VisualFeatureTypes?>() { VisualFeatureTypes.Objects };
 
             using (Stream imageStream = new MemoryStream(image))
             {
@@ -163,13 +165,13 @@ namespace Welvorio.Package.Core.BusinessRules.Helpers.ComputerVision
         /// </summary>
         private static DTIDriverLicence GetLicenceData(ReadOperationResult computerVisionResults)
         {
-            IList<TextRecognitionResult> recognitionResults = computerVisionResults.RecognitionResults;
+            IList<ReadResult> recognitionResults = computerVisionResults.AnalyzeResult.ReadResults;
             List<string> lstLines = new List<string>();
             bool bFoundHeader = false;
             LicenceVersion ldLicenceVersion = LicenceVersion.Unknown;
             List<string> lstFailedLines = new List<string>();
             DTIDriverLicence ret;
-            foreach (TextRecognitionResult textRecognitionResult in recognitionResults)
+            foreach (ReadResult textRecognitionResult in recognitionResults)
             {
                 foreach (Line line in textRecognitionResult.Lines)
                 {

@@ -297,6 +297,28 @@ public abstract class MarketingTemplateBase : BRBase
     }
 
     /// <summary>
+    /// The merge fields that a template's content names.
+    /// </summary>
+    protected List<DOLookupInternal> GetContainedTemplateFields(string templateContent)
+    {
+        return GetLookups(templateContent);
+    }
+
+    protected string GetDealerzoneBaseAddressBrowse()
+    {
+        return CurrentBRDealerzone.GetDealerzoneBaseAddressBrowse();
+    }
+
+    // The XSL templates that the letter and SMS merges fill in are resources that are not in the
+    // sources; each is empty here.
+    protected static readonly string _baseTemplateBodyTop = string.Empty;
+
+    protected string GetXsltTemplate()
+    {
+        return string.Empty;
+    }
+
+    /// <summary>
     /// The Guid is encrypted in its default hyphenated form, so whatever decrypts it must parse
     /// that format.
     /// </summary>

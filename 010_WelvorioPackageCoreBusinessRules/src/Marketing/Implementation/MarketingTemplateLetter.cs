@@ -31,7 +31,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
 
     public static TaskType TaskType
     {
-      get { return TaskType.LetterMarketingSend; }
+      get { return TaskType.MarketingPrintLetter; }
     }
 
     public List<DOLookupInternal> GetContainedTemplateFields(DOCampaign campaign)
@@ -88,7 +88,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
 
       var filename = GetFilename();
       // Each task gets its own folder, named after its Id.
-      var upload = CurrentBRAzure.UploadDocument(filename, string.Format("CampaignMarketing/{0}", task.Id.ToString()), data.LetterBytesOutput
+      var upload = CurrentBRAzure.UploadDocument(string.Format("CampaignMarketing/{0}", task.Id.ToString()), filename, data.LetterBytesOutput
           , DocumentCategory.DealerDocumentToElbelio, campaign.Name);
 
       if (!string.IsNullOrWhiteSpace(upload.Url))
@@ -102,7 +102,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
         // All three checks must pass before the upload URL is recorded. The task must still be
         // Scheduled, its ModifiedDate must equal the one it was loaded with, and cancellation must
         // not have been requested. The document is already uploaded either way.
-        if (currentTask.TaskStatus.Member == TaskStatus.Scheduled
+        if (currentTask.TaskStatus.Member == (int)TaskStatus.Scheduled
           && currentTask.ModifiedDate == task.ModifiedDate
           && !cancelled)
         {

@@ -45,7 +45,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
         public MarketingTemplateSms(UserSessionContextBase userSession, IConnectionAdapter connectionAdapter)
             : base(userSession, connectionAdapter) {}
 
-        public static TaskType TaskType => TaskType.ScheduledCampaignSmsGenerate;
+        public static TaskType TaskType => TaskType.MarketingSendSms;
 
         /// <summary>
         /// GetContainedTemplateFields returns the Template Merge Fields for the specific Workflow Task Execution
@@ -241,7 +241,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
                 // the stored task is still Executing, its ModifiedDate equals the copy this run
                 // started with, and cancellation has not been requested. Otherwise no SMS is sent
                 // for a task that changed since it was loaded.
-                if (CurrentUserSession.IsTestModeSession || (newData.TaskStatus == TaskStatus.Executing && newData.ModifiedDate == task.ModifiedDate && !cancellationToken.IsCancellationRequested))
+                if (CurrentUserSession.IsTestModeSession || (newData.TaskStatus.Member == (int)TaskStatus.Executing && newData.ModifiedDate == task.ModifiedDate && !cancellationToken.IsCancellationRequested))
                 {
                     dynamic originalScriptSmsSendResult = PerformOriginalScriptSmsSend(finalSmsMessage, smsRecipient, smsCallbackLink);
                     dynamic smsMessage;

@@ -227,7 +227,7 @@ namespace Welvorio.Package.Core.BusinessRules.QueueProcessors.Implementation
 
             return (!lockedFromNotification && !personalizedNotification &&
                     (
-                        (notification.NotificationGroups == DONotificationGroups.All)
+                        (notification.NotificationGroups == NotificationGroup.All)
                             || contact.SalesStatusIncludeGroups
                             || CurrentBRCompany.HasNotificationGroupRole(notification.NotificationGroups, contact)
                     )

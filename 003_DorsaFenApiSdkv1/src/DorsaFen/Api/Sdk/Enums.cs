@@ -77,6 +77,10 @@ namespace DorsaFen.Api.Sdk.v1.DataObjects.General
             Vosa = 10,
             Cin = 20,
             Insurance = 30,
+            // Members that the business rules (010) name.
+            CreditApplication = 40,
+            VehicleFinanceAssessmentReport = 50,
+            ProtectionProductWarrantyInformation = 60,
         }
 
         public enum ApplicationMessageType
@@ -563,7 +567,10 @@ namespace DorsaFen.Api.Sdk.v1.DataObjects.General
 
             ThornV2 = 1 << 0,        // 1
             FinanceNow = 1 << 1,     // 2
-            Avanti = 1 << 2          // 4
+            Avanti = 1 << 2,         // 4
+            // Members that the business rules (010) name.
+            MaracLife = 1 << 3,      // 8
+            Unity = 1 << 4           // 16
         }
 
         public enum VehicleOriginType

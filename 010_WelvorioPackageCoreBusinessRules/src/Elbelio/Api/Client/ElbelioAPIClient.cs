@@ -186,7 +186,7 @@ namespace Elbelio.Api.Client
                 // catch below turns it into a RestException.
                 if (!dtoTokenLoginResult.IsAuthenticated.Value)
                 {
-                    throw new Exception(Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_FAILED);
+                    throw new Exception(StringConstants.STR_AUTHENTICATION_FAILED);
                 }
             }
             catch (HttpOperationException ex)
@@ -195,7 +195,7 @@ namespace Elbelio.Api.Client
             }
             catch (HttpRequestException ex)
             {
-                throw new HttpRequestException(Welvorio.Utilities.Common.Constants.STR_SERVICE_UNAVAILABLE, ex);
+                throw new HttpRequestException(StringConstants.STR_SERVICE_UNAVAILABLE, ex);
             }
             catch (Exception ex)
             {
@@ -204,12 +204,12 @@ namespace Elbelio.Api.Client
                 // error becomes a RestException.
                 String exMessage = ex.Message;
 
-                if (exMessage == Welvorio.Utilities.Common.Constants.STR_THE_OPERATION_WAS_CANCELED)
+                if (exMessage == StringConstants.STR_THE_OPERATION_WAS_CANCELED)
                 {
-                    throw new TimeoutException(Welvorio.Utilities.Common.Constants.STR_TIMEOUT_EXCEPTION, ex);
+                    throw new TimeoutException(StringConstants.STR_TIMEOUT_EXCEPTION, ex);
                 }
 
-                throw new RestException(Welvorio.Utilities.Common.Constants.STR_FAILED, ex);
+                throw new RestException(StringConstants.STR_FAILED, ex);
             }
         }
 
@@ -224,7 +224,7 @@ namespace Elbelio.Api.Client
 
             if (dtoResult == null)
             {
-                throw new HttpOperationException(Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_OPERATION_NOT_FOUND, ex);
+                throw new HttpOperationException(StringConstants.STR_AUTHENTICATION_OPERATION_NOT_FOUND, ex);
             }
 
             var dtoError = JsonConvert.DeserializeObject<DTOError>(dtoResult.EntityDataJson);
@@ -236,7 +236,7 @@ namespace Elbelio.Api.Client
 
             if (dtoError == null)
             {
-                throw new HttpOperationException(Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_OPERATION_NOT_FOUND, ex);
+                throw new HttpOperationException(StringConstants.STR_AUTHENTICATION_OPERATION_NOT_FOUND, ex);
             }
 
             // For the MFA cases, CustomField1 and CustomField2 carry the extra data the UI needs.
@@ -253,10 +253,10 @@ namespace Elbelio.Api.Client
                         customField2 = dtiMfaSetupResult.QrCodeSetupImageUrl;
                     }
 
-                    exMessage = Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_MFA_CAPTCHA;
+                    exMessage = StringConstants.STR_AUTHENTICATION_MFA_CAPTCHA;
                     break;
                 case 406: //MFA OTP verification error
-                    exMessage = Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_MFA_VERIFY;
+                    exMessage = StringConstants.STR_AUTHENTICATION_MFA_VERIFY;
                     break;
                 case 428: //Mfa required
                     var dtiMfaInformation = JsonConvert.DeserializeObject<DTIMfaInformation>(dtoError.Payload);
@@ -267,7 +267,7 @@ namespace Elbelio.Api.Client
                         customField2 = dtiMfaInformation.Email;
                     }
 
-                    exMessage = Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_MFA_DEVICE_CHALLENGE;
+                    exMessage = StringConstants.STR_AUTHENTICATION_MFA_DEVICE_CHALLENGE;
                     break;
                 case 207: //Mfa code sent - have user enter OTP
                     dtiMfaInformation = JsonConvert.DeserializeObject<DTIMfaInformation>(dtoError.Payload);
@@ -277,13 +277,13 @@ namespace Elbelio.Api.Client
                         customField2 = dtiMfaInformation.Email;
                     }
 
-                    exMessage = Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_MFA_CHALLENGE;
+                    exMessage = StringConstants.STR_AUTHENTICATION_MFA_CHALLENGE;
                     break;
                 // A bad password and a locked account share one message, so the caller cannot tell
                 // them apart.
                 case 403: //CredentialsFailed
                 case 412: //AccountLocked
-                    exMessage = Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_OPERATION_FORBIDDEN;
+                    exMessage = StringConstants.STR_AUTHENTICATION_OPERATION_FORBIDDEN;
                     break;
                 default:
                     // Status codes not listed here are returned as the original
@@ -337,7 +337,7 @@ namespace Elbelio.Api.Client
             // is false, and only the null-or-empty token check applies.
             if (String.IsNullOrWhiteSpace(this.RefreshToken) || this.RefreshTokenExpiry <= DateTime.UtcNow.AddMinutes(5))
             {
-                throw new AuthenticationException(Welvorio.Utilities.Common.Constants.STR_ACCESS_TOKEN_INVALID);
+                throw new AuthenticationException(StringConstants.STR_ACCESS_TOKEN_INVALID);
             }
 
             // The refresh token was checked just above, so refreshing here can only fail on the
@@ -367,7 +367,7 @@ namespace Elbelio.Api.Client
                 }
                 else
                 {
-                    throw new AuthenticationException(Welvorio.Utilities.Common.Constants.STR_ACCESS_TOKEN_REFRESH_TOKEN_EXCPETION);
+                    throw new AuthenticationException(StringConstants.STR_ACCESS_TOKEN_REFRESH_TOKEN_EXCPETION);
                 }
             }
             catch (HttpOperationException ex)
@@ -375,13 +375,13 @@ namespace Elbelio.Api.Client
                 // When the server reports invalid_grant, the refresh token can no longer be used.
                 // This is reported as AuthenticationException so callers can tell a required
                 // re-login apart from a transient failure.
-                if (ex.Response != null && ex.Response.Content.Contains(Welvorio.Utilities.Common.Constants.STR_INVALID_GRANT_EXCEPTION))
+                if (ex.Response != null && ex.Response.Content.Contains(StringConstants.STR_INVALID_GRANT_EXCEPTION))
                 {
                     //The refresh token has been invalidated. The caller must prompt the user to login.
-                    throw new AuthenticationException(Welvorio.Utilities.Common.Constants.STR_AUTHENTICATION_INVALID_GRANT_EXCEPTION);
+                    throw new AuthenticationException(StringConstants.STR_AUTHENTICATION_INVALID_GRANT_EXCEPTION);
                 }
 
-                throw new HttpOperationException(Welvorio.Utilities.Common.Constants.STR_ACCESS_TOKEN_REFRESH_EXCEPTION, ex);
+                throw new HttpOperationException(StringConstants.STR_ACCESS_TOKEN_REFRESH_EXCEPTION, ex);
             }
         }
         #endregion
@@ -393,12 +393,12 @@ namespace Elbelio.Api.Client
         private void ResetClient()
         {
             //It appears PostAsync, etc. does not replace existing headers, hence we want to ensure the old, expired access token is removed.
-            HttpClient.DefaultRequestHeaders.Remove(Welvorio.Utilities.Common.Constants.STR_AUTHORIZATION);
+            HttpClient.DefaultRequestHeaders.Remove(StringConstants.STR_AUTHORIZATION);
         }
 
         private void SetAuthHeaders()
         {
-            HttpClient.DefaultRequestHeaders.Add(Welvorio.Utilities.Common.Constants.STR_AUTHORIZATION, Welvorio.Utilities.Common.Constants.STR_THE_BEARER_TOKEN + AccessToken);
+            HttpClient.DefaultRequestHeaders.Add(StringConstants.STR_AUTHORIZATION, StringConstants.STR_THE_BEARER_TOKEN + AccessToken);
         }
         #endregion
         #region Dto Objects

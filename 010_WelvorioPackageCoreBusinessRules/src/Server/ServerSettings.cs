@@ -1,0 +1,24 @@
+using System.Configuration;
+
+namespace Welvorio.Package.Core.BusinessRules.Server
+{
+    /// <summary>
+    /// The server's own settings, read from the application settings of the running server on each
+    /// call; a missing setting reads as null.
+    /// </summary>
+    public static class ServerSettings
+    {
+        public static string GetServerEncryptionKey() => ConfigurationManager.AppSettings["ServerEncryptionKey"];
+        public static string GetSmsApiKey() => ConfigurationManager.AppSettings["SmsApiKey"];
+        public static string GetSmsApiSecret() => ConfigurationManager.AppSettings["SmsApiSecret"];
+        public static string GetEmailHost() => ConfigurationManager.AppSettings["EmailHost"];
+        public static string GetEmailUsername() => ConfigurationManager.AppSettings["EmailUsername"];
+        public static string GetEmailPassword() => ConfigurationManager.AppSettings["EmailPassword"];
+        public static string GetDZRestApiConsumerKey() => ConfigurationManager.AppSettings["DZRestApiConsumerKey"];
+        public static string GetDZRestApiConsumerSecret() => ConfigurationManager.AppSettings["DZRestApiConsumerSecret"];
+        /// <summary>
+        /// Storage account connection string of the general work queues.
+        /// </summary>
+        public static string GetQueueConnectionString() => ConfigurationManager.AppSettings["QueueConnectionString"];
+    }
+}
