@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules.Extensions;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.PribeLia;
+using Xero.NetStandard.OAuth2.Api;
 
 namespace Welvorio.Package.Core.BusinessRules
 {
@@ -208,6 +211,135 @@ namespace Welvorio.Package.Core.BusinessRules
 			return CreateExtension(ExtenSpecKey.XeroAPI2);
 		}
 
+		/// <summary>
+		/// The accounts of the Xero (API 2) organisation as lookups (Code, Name), kept in the interface
+		/// cache until refreshCachedValues; with includeEmpty a no-account entry comes first.
+		/// </summary>
+		public DOBaseCollection GetXeroAccounts(bool includeEmpty, bool refreshCachedValues)
+		{
+			string cacheKey = GetKey(KeyXeroAccounts);
+			DOBaseCollection accounts = refreshCachedValues ? null : InterfaceCache.GetCollection(cacheKey);
+			if (accounts == null)
+			{
+				accounts = new DOBaseCollection();
+				DOExtenSpec extenSpec = SelectExtensionSpec(ExtenSpecKey.XeroAPI2);
+				if (extenSpec != null)
+				{
+					Xero.NetStandard.OAuth2.Model.Accounting.Accounts xeroAccounts = new AccountingApi().GetAccountsAsync(extenSpec.AccPacParamXeroAPI2AccessToken, extenSpec.AccPacParamXeroTenantId.ToString()).GetAwaiter().GetResult();
+					foreach (Xero.NetStandard.OAuth2.Model.Accounting.Account xeroAccount in xeroAccounts._Accounts)
+					{
+						DOLookupExternal account = new DOLookupExternal();
+						account.Code = xeroAccount.Code;
+						account.Name = xeroAccount.Name;
+						accounts.Add(account);
+					}
+				}
+				InterfaceCache.SetCollection(cacheKey, accounts, DAInterface.CurrentDateTime);
+			}
+			DOBaseCollection result = new DOBaseCollection();
+			if (includeEmpty)
+			{
+				DOLookupExternal noAccount = new DOLookupExternal();
+				noAccount.Code = string.Empty;
+				noAccount.Name = "<No Account>";
+				result.Add(noAccount);
+			}
+			result.Add(accounts.GetAllItems());
+			return result;
+		}
+
+		private const string KeyXeroAccounts = "BRInterface.XeroAccounts";
+
+		#endregion
+
+		#region Workshop
+
+		/// <summary>
+		/// Runs the active vehicle workshop extension for the task (nothing without one).
+		/// </summary>
+		public void SyncWorkshop(DOTask task, ProgressEventHandler progressEventHandler)
+		{
+			RunExtensionSpec(ExtenSpecType.VehicleWorkshop, ExtenServiceType.GenericPurpose, task, progressEventHandler);
+		}
+
+		#endregion
+
+		#region Export Vehicles
+
+		public DOBaseCollection SelectExportVehicles(DOExportSpec exportSpec)
+		{
+			string exportDesc;
+			DOBaseCollection limitExcludedVehicles;
+			return SelectExportVehicles(exportSpec, out exportDesc, out limitExcludedVehicles);
+		}
+
+		/// <summary>
+		/// The vehicles flagged for all exports or for this spec: the unsold ones, those sold in the
+		/// spec's last ExportVehSold days and, with the flag, those on sales in progress. Over the
+		/// spec's vehicle limit, the vehicles that sort last (VehicleExportLimitComparer: with media
+		/// and a price first, oldest first) go to limitExcludedVehicles.
+		/// </summary>
+		public DOBaseCollection SelectExportVehicles(DOExportSpec exportSpec, out string exportDesc, out DOBaseCollection limitExcludedVehicles)
+		{
+			string specId = exportSpec.ExportSpecId.ToString();
+			Guid soldStatusId = BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold).Id;
+			DOBaseCollection vehicles = DAInterface.SelectWhere(typeof(DOVehicle), DOVehicle.FilterExportVehiclesUnsold, specId, soldStatusId);
+			int unsold = vehicles.Count;
+			int sold = 0;
+			if (exportSpec.ExportVehSold > 0)
+			{
+				sold = AddNewVehicles(vehicles, DAInterface.SelectWhere(typeof(DOVehicle), DOVehicle.FilterExportVehiclesSold, specId, soldStatusId, DAInterface.CurrentDateTime.Date.AddDays(-exportSpec.ExportVehSold)));
+			}
+			int inProgress = 0;
+			if (exportSpec.ExportFlagsIncludeInProgressSales)
+			{
+				inProgress = AddNewVehicles(vehicles, DAInterface.SelectWhere(typeof(DOVehicle), DOVehicle.FilterExportVehiclesInProgress, specId, soldStatusId, (int)SaleStatus.InProgress));
+			}
+
+			limitExcludedVehicles = new DOBaseCollection();
+			if (exportSpec.ExportVehLimit > 0 && vehicles.Count > exportSpec.ExportVehLimit)
+			{
+				foreach (DOVehicleAttachmentSummary summary in new BRVehicle(CurrentUserSession, CurrentConnectionAdapter).SearchVehicleAttachmentSummaries(vehicles.CsvIds))
+				{
+					DOVehicle vehicle = (DOVehicle)vehicles.Get(summary.VehicleId);
+					if (vehicle != null)
+					{
+						vehicle.VehicleAttachmentSummaries.Add(summary);
+					}
+				}
+				vehicles.Sort(new VehicleExportLimitComparer());
+				foreach (DOBase vehicle in vehicles.Skip(exportSpec.ExportVehLimit).ToList())
+				{
+					vehicles.Remove(vehicle);
+					limitExcludedVehicles.Add(vehicle);
+				}
+			}
+
+			exportDesc = string.Format("{0} vehicles: {1} unsold, {2} sold in the last {3} days, {4} on sales in progress", vehicles.Count + limitExcludedVehicles.Count, unsold, sold, exportSpec.ExportVehSold, inProgress);
+			if (limitExcludedVehicles.Count > 0)
+			{
+				exportDesc += string.Format("; {0} left out over the limit of {1}", limitExcludedVehicles.Count, exportSpec.ExportVehLimit);
+			}
+			return vehicles;
+		}
+
+		/// <summary>
+		/// Adds the vehicles not yet in the list; returns how many were added.
+		/// </summary>
+		private static int AddNewVehicles(DOBaseCollection vehicles, DOBaseCollection candidates)
+		{
+			int added = 0;
+			foreach (DOBase vehicle in candidates)
+			{
+				if (!vehicles.Contains(vehicle.Id))
+				{
+					vehicles.Add(vehicle);
+					added++;
+				}
+			}
+			return added;
+		}
+
 		#endregion
 
 		#region Import
@@ -218,6 +350,31 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOImportSpec SelectImportSpec()
 		{
 			return new DOImportSpec();
+		}
+
+		/// <summary>
+		/// The import managers (src/Import) are left out of the build: ImportManagerCSV, the one the
+		/// factory makes, needs its named strings and lookup members that no file declares.
+		/// </summary>
+		public void RunImport(DOImportSpec importSpec, ProgressEventHandler progressEventHandler, ProgressEventHandler messageEventHandler)
+		{
+			throw new NotSupportedException("The import managers (ImportManagerBase, ImportManagerCSV) are not in this build.");
+		}
+
+		/// <summary>
+		/// The local data export has no file format in this source.
+		/// </summary>
+		public byte[] RunLocalExport(EntityType entityType, int entityFilter, ProgressEventHandler progressEventHandler)
+		{
+			throw new NotSupportedException("The local export of " + entityType + " has no file format in this source.");
+		}
+
+		/// <summary>
+		/// The local data import (spreadsheet or json) has no file format in this source.
+		/// </summary>
+		public string RunLocalImport(EntityType entityType, byte[] fileBytes, ProgressEventHandler progressEventHandler)
+		{
+			throw new NotSupportedException("The local import of " + entityType + " has no file format in this source.");
 		}
 
 		#endregion

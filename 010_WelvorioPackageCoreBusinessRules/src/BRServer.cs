@@ -746,7 +746,7 @@ DateTime: {2}",
                 // This block runs even when a pass threw. Only print-type results are summarised.
                 // A success lists its URL when it has one, and otherwise its task id and caption.
                 // A failure lists only its task id.
-                var correspondenceMarketing = retValue.Where(t => t.TaskType == TaskType.MarketingCreditCodePrint).ToList();
+                var correspondenceMarketing = retValue.Where(t => t.TaskType == TaskType.MarketingPrintLetter).ToList();
                 if (correspondenceMarketing.Count > 0)
                 {
                     var sendMarketingHistory = new StringBuilder(@"Campaign History" + Environment.NewLine);
@@ -865,7 +865,7 @@ DateTime: {2}",
                         if (campaign != null)
                         {
                             // check send window
-                            if (reTask.TaskType.Member == (int) TaskType.MarketingCreditCodeSms)
+                            if (reTask.TaskType.Member == (int) TaskType.MarketingSendSms)
                             {
                                 // Only SMS tasks are checked against a send window here. The base
                                 // window is 11:00 to 17:30. A campaign SMS start later than 11:00
@@ -968,15 +968,15 @@ DateTime: {2}",
 
                 switch ((TaskType)doTask.TaskType.Member)
                 {
-                    case TaskType.MarketingCreditCodeEmail:
+                    case TaskType.MarketingSendEmail:
                         action = TaskPlanAction.ServerEmail;
                         break;
 
-                    case TaskType.MarketingCreditCodePrint:
+                    case TaskType.MarketingPrintLetter:
                         action = TaskPlanAction.ServerPrint;
                         break;
 
-                    case TaskType.MarketingCreditCodeSms:
+                    case TaskType.MarketingSendSms:
                         action = TaskPlanAction.ServerSms;
                         break;
                 }

@@ -166,6 +166,16 @@ namespace Welvorio.Package.Core.BusinessRules
 			return DAVehicle.SelectWhere(typeof(DOVehicleAttrib), DOVehicleAttrib.FilterVehiclesTypeSource, new[] { vehicle.Id }, (int)exportSetting, exportSpecId);
 		}
 
+		/// <summary>
+		/// The first attribute of the type (or of no type) from the source (or from none) whose
+		/// comment holds the text; null when none does.
+		/// </summary>
+		public DOVehicleAttrib SelectVehicleAtribute(string commentText, VehicleAttributeType attribType, Guid sourceId)
+		{
+			DOBaseCollection attribs = DAVehicle.SelectWhere(typeof(DOVehicleAttrib), DOVehicleAttrib.FilterCommentTypeSource, commentText, (int)attribType, sourceId);
+			return attribs.Count > 0 ? (DOVehicleAttrib)attribs[0] : null;
+		}
+
 		public void PopulateVehicleAtributes(DOVehicle vehicle, VehicleAttributeType attribType, Guid sourceId)
 		{
 			PopulateVehicleAtributes(vehicle, new[] { attribType }, sourceId);

@@ -1638,6 +1638,19 @@ ORDER BY   StartDate, TaskName ASC
             return ((int)notificationGroups & num) > 0;
         }
 
+        /// <summary>
+        /// No display flags, no help link, and a failed save throws.
+        /// </summary>
+        public void SaveNotification(string title, string creatorSignature, string uniqueReference, string text, byte[] image,
+            NotificationContentType contentType, string content, NotificationGroup notificationGroups, Guid[] notificationUserIds, Guid notificationCategoryId, DateTime startDate, DateTime endDate,
+            DONotification.Action[] actions)
+        {
+            this.SaveNotification(title, creatorSignature, uniqueReference, text, image, contentType,
+                content,
+                notificationGroups, notificationUserIds, notificationCategoryId, startDate, endDate,
+                actions, NotificationDisplayFlag.None, string.Empty, false);
+        }
+
         public void SaveNotification(string title, string creatorSignature, string uniqueReference, string text, byte[] image,
             NotificationContentType contentType, string content, NotificationGroup notificationGroups, Guid[] notificationUserIds, Guid notificationCategoryId, DateTime startDate, DateTime endDate,
             DONotification.Action[] actions, NotificationDisplayFlag notificationDisplayFlags, string helpUrl, bool suppressExceptions)

@@ -18,6 +18,7 @@ namespace Welvorio.Package.Core.DataObjects
 		#region filters and sorts
 		public const string FilterId			= "CurrencyId = {0}";
 		public const string FilterLastModified	= "ModifiedDate = (select max(ModifiedDate) from Currency)";
+		public const string CODE_NZD = "NZD";
 		#endregion
 
 		#region constructor

@@ -1293,6 +1293,86 @@ namespace Welvorio.Package.Core.DataObjects
         }
         
         /// <summary>
+        /// Slots 9 to 12 are for the Xero CSV export: the invoice item code template, the unit
+        /// amount column, the tracking name and the second tracking option.
+        /// </summary>
+        public string AccPacParamItemTemplateXero
+        {
+            get
+            {
+                if (ExtenKey == ExtenSpecKey.AccPackXero)
+                {
+                    return Param9Val;
+                }
+                return string.Empty;
+            }
+            set
+            {
+                if (ExtenKey == ExtenSpecKey.AccPackXero)
+                {
+                    Param9Val = value;
+                }
+            }
+        }
+        
+        public string AccPacParamUnitAmountXero
+        {
+            get
+            {
+                if (ExtenKey == ExtenSpecKey.AccPackXero)
+                {
+                    return Param10Val;
+                }
+                return string.Empty;
+            }
+            set
+            {
+                if (ExtenKey == ExtenSpecKey.AccPackXero)
+                {
+                    Param10Val = value;
+                }
+            }
+        }
+        
+        public string AccPacParamTrackingNameXero
+        {
+            get
+            {
+                if (ExtenKey == ExtenSpecKey.AccPackXero)
+                {
+                    return Param11Val;
+                }
+                return string.Empty;
+            }
+            set
+            {
+                if (ExtenKey == ExtenSpecKey.AccPackXero)
+                {
+                    Param11Val = value;
+                }
+            }
+        }
+        
+        public string AccPacParamTrackingOption2Xero
+        {
+            get
+            {
+                if (ExtenKey == ExtenSpecKey.AccPackXero)
+                {
+                    return Param12Val;
+                }
+                return string.Empty;
+            }
+            set
+            {
+                if (ExtenKey == ExtenSpecKey.AccPackXero)
+                {
+                    Param12Val = value;
+                }
+            }
+        }
+        
+        /// <summary>
         /// XeroAPI2 keeps its refresh token in slot 1 and its access token in slot 10.
         /// </summary>
         public string AccPacParamXeroAPI2RefreshToken

@@ -11,6 +11,8 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the business rules (010) name.
         OfflinePriceGuide,
         OfflineWorkflow,
-        PartnerPortal
+        PartnerPortal,
+        Update,
+        UpdateAll
     }
 }

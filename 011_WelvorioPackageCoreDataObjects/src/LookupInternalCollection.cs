@@ -255,6 +255,7 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleSaleStatus,
         VehicleTransmission,
         vehicleFuelTypeWeight,
-        vehicleTransmissionType
+        vehicleTransmissionType,
+        Tag
     }
 }

@@ -10,5 +10,6 @@ namespace Welvorio.Package.Core.DataObjects
     {
         Packages = 1,
         Vehicles = 2,
+        SyncAccount = 4,
     }
 }

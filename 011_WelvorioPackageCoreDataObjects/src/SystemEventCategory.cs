@@ -21,6 +21,7 @@ namespace Welvorio.Package.Core.DataObjects
         SaleWorkflow = 310,
         // 400s - Accounting
         AccountingAudit = 400,
+        AccountingPackage = 410,
         // 500s - Document 
         DocumentAudit = 500,
         // 1000s - Data

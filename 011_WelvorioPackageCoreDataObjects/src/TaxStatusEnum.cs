@@ -55,7 +55,22 @@ namespace Welvorio.Package.Core.DataObjects
         TaxIncl,
         TaxInclusive,
         TaxOnly,
-        Taxable
+        Taxable,
+        NoTax_NETT,
+        Ex_VAT,
+        VAT,
+        Empty,
+        TaxPaid,
+        RetailSale,
+        Applicable,
+        TaxFree,
+        ConsumptionTaxExemptionCalculate,
+        ConsumptionTaxWithdrawnConsumptionPortion,
+        ConsumptionTaxPaidConsumptionPortion,
+        WithholdingTax,
+        NonCreditable,
+        FullExclusive,
+        DutyInclusive
     }
 
 }

@@ -9,5 +9,6 @@ namespace Welvorio.Package.Core.DataObjects
         Inclusive = 10,
         Exclusive = 20,
         Other = 30,
+        DutyExclusive,
     }
 }

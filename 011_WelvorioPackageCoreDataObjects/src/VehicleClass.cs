@@ -24,6 +24,13 @@ namespace Welvorio.Package.Core.DataObjects
         PassVeh,
         Trailer,
         Unknown,
-        Unspecified
+        Unspecified,
+        OpCons,
+        // Other names of the classes above.
+        Car = PassengerVehicle,
+        Trucks = GoodsVehicle,
+        Boats = Boat,
+        TowableCaravan = Caravan,
+        UNDEFINED = None
     }
 }

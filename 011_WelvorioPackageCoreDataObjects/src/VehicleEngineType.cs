@@ -19,5 +19,8 @@ namespace Welvorio.Package.Core.DataObjects
         Ty30,
         Unknown,
         FuelCell,
+        Turbo,
+        TurboDiesel,
+        LPG,
     }
 }

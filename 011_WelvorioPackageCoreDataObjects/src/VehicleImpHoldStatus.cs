@@ -12,6 +12,9 @@ namespace Welvorio.Package.Core.DataObjects
         Processed = 300,
         Ignored = 400,
         // Members that the business rules (010) name.
-        Electronically_Registered
+        Electronically_Registered,
+        ReadyToImport,
+        Imported,
+        Failed
     }
 }

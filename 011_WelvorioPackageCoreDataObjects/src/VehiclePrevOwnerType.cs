@@ -9,6 +9,7 @@ namespace Welvorio.Package.Core.DataObjects
 		NZNew		= 10,
 		ExOverseas	= 20,
 		// Members that the business rules (010) name.
-		BrandNew
+		BrandNew,
+		NotAvailable
 	}
 }

@@ -28,6 +28,7 @@ namespace Welvorio.Package.Core.DataObjects
 		OnBehalfWithoutFee,
 		SpecialPurchase,
 		Standard,
-		Stock
+		Stock,
+		LimePurchaseWOGST
 	}
 }

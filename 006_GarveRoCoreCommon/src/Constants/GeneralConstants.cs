@@ -12,6 +12,10 @@ namespace GarveRo.Core.Common.Constants
         /// </summary>
         public static DateTime MinimumDate = new DateTime(1900, 1, 1);
         public static DateTime MaximumDate = new DateTime(2999, 12, 31);
+        /// <summary>
+        /// ISO 8601 date and time with the UTC offset, e.g. 2024-03-01T17:30:00+13:00.
+        /// </summary>
+        public const string UNIVERSAL_DATE_FORMAT = "yyyy-MM-ddTHH:mm:sszzz";
         #endregion
 
         #region Text

@@ -1,13 +1,12 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden messages that the business rules name as AppMessages; none is decoded
-    /// here, each is empty.
+    /// The messages that the business rules name as AppMessages.
     /// </summary>
     internal static class AppMessages
     {
-        internal static string AP507VALIDATEQUOTEPRIMARYCUSTOMERNOTFILLED => string.Empty;
-        internal static string APDEALERZONEPRODUCTORDERNOMINEEADDRESSLINE2MASK => string.Empty;
+        internal static string AP507VALIDATEQUOTEPRIMARYCUSTOMERNOTFILLED => "The sale has no primary customer.";
+        internal static string APDEALERZONEPRODUCTORDERNOMINEEADDRESSLINE2MASK => ", {0}";
 
         internal static string ToMessage(this string message) => message;
     }

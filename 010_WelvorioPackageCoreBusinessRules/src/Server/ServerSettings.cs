@@ -20,5 +20,11 @@ namespace Welvorio.Package.Core.BusinessRules.Server
         /// Storage account connection string of the general work queues.
         /// </summary>
         public static string GetQueueConnectionString() => ConfigurationManager.AppSettings["QueueConnectionString"];
+        /// <summary>
+        /// Facebook app settings "FacebookAppId", "FacebookAppSecret" and one "Facebook" + token type setting per stored token.
+        /// </summary>
+        public static FacebookAdServerSettings GetFacebookAdServerSettings(FacebookAccessTokenType tokenType) =>
+            new FacebookAdServerSettings(ConfigurationManager.AppSettings["FacebookAppId"], ConfigurationManager.AppSettings["FacebookAppSecret"], tokenType,
+                System.Linq.Enumerable.ToDictionary((FacebookAccessTokenType[])System.Enum.GetValues(typeof(FacebookAccessTokenType)), t => t, t => ConfigurationManager.AppSettings["Facebook" + t]));
     }
 }

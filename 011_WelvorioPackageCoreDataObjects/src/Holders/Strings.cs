@@ -7,6 +7,13 @@ namespace Welvorio.Package.Core.DataObjects
     public static class Strings
     {
         public static string ConstAmpersand => string.Empty;
+        public static string ExtensionSpecError2 => string.Empty;
+        public static string ValidationAgentErrorBodyStyle => string.Empty;
+        public static string ValidationAgentErrorIncorrectManuYear => string.Empty;
+        public static string ValidationAgentErrorManufacturer => string.Empty;
+        public static string ValidationAgentErrorModels => string.Empty;
+        public static string ValidationAgentErrorTransmission => string.Empty;
+        public static string ValidationAgentErrorWSPrice => string.Empty;
         public static string ConstEmptyString => string.Empty;
         public static string ConstGuidSeparatorGuid => string.Empty;
         public static string ConstIntSpaceModelCaption => string.Empty;

@@ -15,6 +15,7 @@ namespace Welvorio.Utilities.Common.Csv
     private readonly bool hasHeaders;
     private bool headersRead;
     private List<string> fields = new List<string>();
+    private string[] headers = new string[0];
 
     public CachedCsvReader(TextReader reader, bool hasHeaders)
     {
@@ -40,8 +41,32 @@ namespace Welvorio.Utilities.Common.Csv
         headersRead = true;
         if (!ReadRecord())
           return false;
+        headers = fields.ToArray();
       }
       return ReadRecord();
+    }
+
+    /// <summary>
+    /// The number of fields: the headers' count once read (reading them if not yet), else the
+    /// current record's.
+    /// </summary>
+    public int FieldCount
+    {
+      get { return GetFieldHeaders().Length > 0 ? headers.Length : fields.Count; }
+    }
+
+    /// <summary>
+    /// The header names, read from the first record on first use; empty without hasHeaders.
+    /// </summary>
+    public string[] GetFieldHeaders()
+    {
+      if (hasHeaders && !headersRead)
+      {
+        headersRead = true;
+        if (ReadRecord())
+          headers = fields.ToArray();
+      }
+      return headers;
     }
 
     private bool ReadRecord()

@@ -22,5 +22,13 @@ namespace Welvorio.Utilities.Common.Extensions
         {
             return new DateTime(value.Year, value.Month, DateTime.DaysInMonth(value.Year, value.Month), 23, 59, 59, value.Kind);
         }
+
+        /// <summary>
+        /// Whole seconds since 1970-01-01 UTC; a date that is not UTC is read as local time.
+        /// </summary>
+        public static long ToUnixTimestamp(this DateTime value)
+        {
+            return new DateTimeOffset(value).ToUnixTimeSeconds();
+        }
     }
 }

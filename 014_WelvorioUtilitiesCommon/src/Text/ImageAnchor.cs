@@ -38,6 +38,10 @@ namespace Welvorio.Utilities.Common.Text {
     /// <summary>
     /// Sets the image in the middle and the middle of the text field
     /// </summary>
-    Center      = (TopLeft      + 80)
+    Center      = (TopLeft      + 80),
+    /// <summary>
+    /// Compass name for BottomRight
+    /// </summary>
+    SouthEast   = BottomRight
   }
 }

@@ -95,6 +95,14 @@ namespace Welvorio.Utilities.Common.Text
 		}
 
 		/// <summary>
+		/// The area of the given size at the centre of the image.
+		/// </summary>
+		public Bitmap CropImageToCenter(Bitmap source, Size size)
+		{
+			return CropImage(source, size, (source.Width - size.Width) / 2, (source.Height - size.Height) / 2);
+		}
+
+		/// <summary>
 		/// Re-encodes the image as JPEG at the given quality (0-100).
 		/// </summary>
 		/// <summary>

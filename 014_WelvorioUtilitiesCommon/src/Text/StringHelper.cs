@@ -53,6 +53,20 @@ namespace Welvorio.Utilities.Common.Text
 		}
 
 		/// <summary>
+		/// The text from the first startText at or after startIndex up to, not including, the
+		/// next endText, e.g. Capture("is 12.50 USD", 0, "1", "USD") gives "12.50 ". Empty when
+		/// either marker is not found.
+		/// </summary>
+		public static string Capture(string value, int startIndex, string startText, string endText)
+		{
+			int start = value.IndexOf(startText, Math.Max(startIndex, 0), StringComparison.Ordinal);
+			if (start < 0)
+				return string.Empty;
+			int end = value.IndexOf(endText, start + startText.Length, StringComparison.Ordinal);
+			return end < 0 ? string.Empty : value.Substring(start, end - start);
+		}
+
+		/// <summary>
 		/// The value in title case under the current culture; null stays null. Words that are all
 		/// upper case are left as they are.
 		/// </summary>

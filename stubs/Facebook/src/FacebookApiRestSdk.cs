@@ -22,3 +22,16 @@ namespace Facebook.Api.Rest.Sdk.Enumerator
     /// <summary>Named by a caller's using alias only.</summary>
     public enum Advert { }
 }
+
+namespace Facebook.Api.Rest.Sdk
+{
+    /// <summary>Campaign edges of an ad account, posted through the Graph client.</summary>
+    public class CampaignService
+    {
+        /// <summary>Creates an ad set under the ad account (its "act_" id); the result holds the new "id".</summary>
+        public dynamic AddAdSet(string accountId, object adSet, string accessToken)
+        {
+            return new FacebookClient { AccessToken = accessToken }.Post(accountId + "/adsets", adSet);
+        }
+    }
+}

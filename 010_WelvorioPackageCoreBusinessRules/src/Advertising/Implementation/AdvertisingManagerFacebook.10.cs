@@ -19,7 +19,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         /// </summary>
         public void BuildAndUploadCarouselAd(FbAdSet adSet, DOAdvertisingConfig dealershipConfig, DOVehicleAdvert vehicleAdvert)
         {
-            var curFbAccount = base.CurrentFbAccount;
+            var curFbAccount = this.CurrentFbAccount;
 
             // Loads the account details when the photo-sharing id is blank, so that line 46 can
             // read it.
@@ -57,11 +57,11 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             singleAdProperties.creative.object_story_spec.link_data.child_attachments = new List<ExpandoObject>();
 
             // Slides are passed in configured order, 1 to 5, with the same ad set id each time.
-            CreateCarouselChildAttachment(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide1, singleAdProperties);
-            CreateCarouselChildAttachment(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide2, singleAdProperties);
-            CreateCarouselChildAttachment(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide3, singleAdProperties);
-            CreateCarouselChildAttachment(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide4, singleAdProperties);
-            CreateCarouselChildAttachment(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide5, singleAdProperties);
+            ProcessVehicleAdvertSlide(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide1, singleAdProperties);
+            ProcessVehicleAdvertSlide(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide2, singleAdProperties);
+            ProcessVehicleAdvertSlide(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide3, singleAdProperties);
+            ProcessVehicleAdvertSlide(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide4, singleAdProperties);
+            ProcessVehicleAdvertSlide(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide5, singleAdProperties);
 
             singleAdProperties.creative.call_to_action = new ExpandoObject();
             singleAdProperties.creative.call_to_action.value = new ExpandoObject();

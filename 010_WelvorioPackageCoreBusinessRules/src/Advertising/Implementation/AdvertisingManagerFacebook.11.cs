@@ -21,7 +21,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
         private void ProcessVehicleAdvertSlide(FbAccount account, string vehicleStockNo, DOAdvertisingConfig dealershipConfig, DOVehicleAdvert vehicleAdvert, DOFacebookSlideConfig facebookSlideConfig, dynamic adParameters)
         {
-            if (facebookSlideConfig.SlideType != AdvertFacebookSlideType.NoAction)
+            if (facebookSlideConfig.SlideType != AdvertFacebookSlideType.None)
             {
                 byte[] imageBytes = null;
                 // Build slide image.
@@ -65,7 +65,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                             //Add Watermark
                             if (facebookSlideConfig.HasOverlayUrl)
                             {
-                                byte[] watermarkBytes = GetSlideOverlayBytes(facebookSlideConfig);
+                                byte[] watermarkBytes = GetOverlayBytes(facebookSlideConfig);
                                 // If the overlay cannot be fetched, imageBytes stays null. The
                                 // slide is then skipped, or it throws when it is slide 1; it does
                                 // not fall back to the bare photo.
@@ -97,7 +97,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 else if (facebookSlideConfig.SlideType == AdvertFacebookSlideType.Blank)
                 {
                     // A Blank slide is the overlay image on its own, with no vehicle photo.
-                    imageBytes = GetSlideOverlayBytes(facebookSlideConfig);
+                    imageBytes = GetOverlayBytes(facebookSlideConfig);
                 }
 
                 string slideImageHash = string.Empty;
@@ -109,7 +109,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                     // plus the slide number, so each slide of one vehicle gets its own name.
                     string imageName = string.Format(TextConstantsRegion.DehumanizedString, vehicleStockNo, vehicleAdvert.Vehicle.StockNo, CommonConstantsRegion.UnderscoreSeparator + facebookSlideConfig.SlideNumber);
 
-                    var adImage = Upload_LocalizedImage_AdAccount_AdImages(account, imageBytes, imageName);
+                    var adImage = _UploadAdImage(account, imageBytes, imageName);
                         
                     // The carousel card refers to the uploaded image by the hash returned from the
                     // upload, not by its bytes.
@@ -120,8 +120,8 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                     adParameters.creative.object_story_spec.link_data.child_attachments.Add(
                         BuildCarouselChildAttachment(
                             slideUrl,
-                            BuildSlideHeadline(facebookSlideConfig, vehicleAdvert.Vehicle),
-                            BuildSlideDescription(facebookSlideConfig, vehicleAdvert.Vehicle),
+                            GetSlideCaptionLine1(facebookSlideConfig, vehicleAdvert.Vehicle),
+                            GetSlideCaptionLine2(facebookSlideConfig, vehicleAdvert.Vehicle),
                             slideImageHash,
                             FacebookConstants.ApplyUtm,
                             CommonConstantsRegion.HyphenSeparator
@@ -157,7 +157,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 var batchParameters = new List<FacebookBatchParameter>();
                 foreach (var vehicleAdvert in batchVehicleAdverts)
                     batchParameters.Add(new FacebookBatchParameter(HttpMethod.Get,
-                                        GetFacebookAttachmentName(string.Format(FacebookConstants.CriteriaBatchRequestUrl,
+                                        MakeFaceBookAccountURI(string.Format(FacebookConstants.CriteriaBatchRequestUrl,
                                             vehicleAdvert.CampaignId,
                                             dateFrom.ToString(DateTimeConstantsRegion.DateFormatBelgium),
                                             dateTo.ToString(DateTimeConstantsRegion.DateFormatBelgium))))
@@ -176,7 +176,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             string url = string.Empty;
             try
             {
-                JsonArray results = ExecuteFacebookBatchRequests(batchParameters);
+                JsonArray results = CreateBatchRequest(batchParameters);
                 // Each batch result is read in request order. An advert with an empty data array
                 // adds no report, so the result list can be shorter than the advert list.
                 foreach (JsonObject batchResult in results)
@@ -217,11 +217,11 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             string url = string.Empty;
             try
             {
-                url = GetFacebookAttachmentName(string.Format(FacebookConstants.CriteriaRequestUrl,
+                url = MakeFaceBookAccountURI(string.Format(FacebookConstants.CriteriaRequestUrl,
                                                                 advert.CampaignId,
                                                                 dateFrom.ToString(DateTimeConstantsRegion.DateFormatBelgium),
                                                                 dateTo.ToString(DateTimeConstantsRegion.DateFormatBelgium)));
-                JsonObject results = ExecuteFacebookGetRequest(url, CommonConstantsRegion.HyphenSeparator);
+                JsonObject results = CreateGETRequest(url, CommonConstantsRegion.HyphenSeparator);
                 if (results.ContainsKey(FacebookConstants.GraphFacebookResultsDataName))
                 {
                     var data = results[FacebookConstants.GraphFacebookResultsDataName] as JsonArray;
@@ -255,8 +255,8 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 report.ImpressionCount = Convert.ToInt32(resultData[FacebookConstants.GraphFacebookResultImpressionsName]);
             if (resultData.ContainsKey(FacebookConstants.GraphFacebookResultCampaignIdName))
                 report.CampaignId = Convert.ToInt64(resultData[FacebookConstants.GraphFacebookResultCampaignIdName]);
-            report.ReportDateFrom = ParseCriteriaResultDate(resultData, FacebookConstants.GraphFacebookResultCriteriaDateFromName);
-            report.ReportDateTo = ParseCriteriaResultDate(resultData, FacebookConstants.GraphFacebookResultCriteriaDateToName);
+            report.ReportDateFrom = _GetFacebookDateTimeValue(resultData, FacebookConstants.GraphFacebookResultCriteriaDateFromName);
+            report.ReportDateTo = _GetFacebookDateTimeValue(resultData, FacebookConstants.GraphFacebookResultCriteriaDateToName);
             return report;
         }
 
@@ -324,7 +324,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             {
                 dynamic budgetParms = new ExpandoObject();
 
-                AddDailyBudgetParameters(vehicleAdvert, budgetParms);
+                UpdateCampaignDailyBudget(vehicleAdvert, budgetParms);
 
                 // One retry after 1 ms. An update that reports false throws, so it is retried as
                 // well.

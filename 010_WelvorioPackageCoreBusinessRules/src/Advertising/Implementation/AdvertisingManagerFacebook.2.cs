@@ -62,7 +62,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 case AdvertFacebookCaptionType.Features:
 
                     // Load Collection
-                    DOBaseCollection vehicleFeaturesFromChrome = GetPackageInterface().GetVehicleStandardFeatures(vehicle, 4);
+                    DOBaseCollection vehicleFeaturesFromChrome = _BRIntelligence.GetVehicleStandardFeatures(vehicle, 4);
                     // The first four standard features are fetched and cut down to those that fit
                     // the caption length.
                     List<DOLookupInternal> collectionTemp = LimitToMaxCaptionLength(vehicleFeaturesFromChrome);
@@ -107,17 +107,17 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         private string GetSecondaryFeaturesCaption(DOVehicle vehicle)
         {
             // Load Vehicle Features
-            DOBaseCollection vehicleFeaturesFromChrome = GetPackageInterface().GetVehicleStandardFeatures(vehicle, 4);
+            DOBaseCollection vehicleFeaturesFromChrome = _BRIntelligence.GetVehicleStandardFeatures(vehicle, 4);
 
             // Create Collection / Remove Overlap
             List<DOLookupInternal> collectionTemp = LimitToMaxCaptionLength(vehicleFeaturesFromChrome);
             DOBaseCollection vehicleFeatures = new DOBaseCollection();
-            // Features already used by the first caption line are dropped by CommonCode, so the
+            // Features already used by the first caption line are dropped by Member, so the
             // second line continues the list instead of repeating it.
             foreach (DOLookupInternal item in vehicleFeaturesFromChrome)
             {
                 // Check 
-                if (!collectionTemp.Any(existing => existing.CommonCode == item.CommonCode))
+                if (!collectionTemp.Any(existing => existing.Member == item.Member))
                 {
                     // Add To Collection
                     vehicleFeatures.Add(item);
@@ -217,7 +217,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             {
                 availableNowOptions.Add(ApplyTextOverride(string.Format(MethodConstants.FacebookTextNowOnSale, dealership.LegalReference), dealershipConfig.Text_OnSaleOverride, vehicle));
             }
-            else if (vehicle.VehicleStatus.Member != DMS_COMMONCODE.VEHICLE_STATUS_TYPE_INCOMING)
+            else if (vehicle.VehicleStatus.Member != (int)VehicleStatus.InTransit)
             {
                 bool isRecentlyArrived = false;
                 if (vehicle.VehicleAgeingDate > GeneralConstants.MinimumDate)
@@ -311,8 +311,8 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 string fields = GetRequestFields(account.ConnectionObject_PageId);
 
                 // Get Response Result
-                string requestPath = GetRequestPath(string.Format(MethodConstants.FacebookRequestGetPages, account.ConnectionObject_PageId));
-                JsonObject responseResult = GetResponse(requestPath, fields);
+                string requestPath = MakeFaceBookAccountURI(string.Format(MethodConstants.FacebookRequestGetPages, account.ConnectionObject_PageId));
+                JsonObject responseResult = CreateGETRequest(requestPath, fields);
 
                 // Validate Response
                 JsonArray dataCollection = responseResult[MethodConstants.FacebookResponseData] as JsonArray;
@@ -320,7 +320,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 // Update Response
                 if (dataCollection.Count == 1)
                 {
-                    returnResult = GetResponseValue((JsonObject)dataCollection[0], MethodConstants.FacebookResponseId);
+                    returnResult = _GetFacebookValue((JsonObject)dataCollection[0], MethodConstants.FacebookResponseId);
                 }
             }
 
@@ -345,13 +345,13 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 string fields = GetRequestFields(account.ConnectionObject_PageId);
 
                 // Get Response Result
-                string requestPath = GetRequestPath(string.Format(MethodConstants.FacebookRequestGetPages, account.ConnectionObject_PageId));
-                JsonObject responseResult = GetResponse(requestPath, null, fields, 1);
+                string requestPath = MakeFaceBookAccountURI(string.Format(MethodConstants.FacebookRequestGetPages, account.ConnectionObject_PageId));
+                JsonObject responseResult = CreateGETRequest(requestPath, null, fields, 1);
 
                 // Update Response
                 if (responseResult.Count == 1)
                 {
-                    returnResult = GetResponseValue(responseResult, MethodConstants.FacebookResponseId);
+                    returnResult = _GetFacebookValue(responseResult, MethodConstants.FacebookResponseId);
                 }
             }
 

@@ -48,9 +48,9 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         {
             // The act_ prefix addresses the ad account object. Only its account_id field is
             // requested.
-            JsonObject response = CreateGETRequest(GetApiUrl(string.Format("v11.0/act_{0}?fields=account_id", accountId)), "name");
+            JsonObject response = CreateGETRequest(MakeFaceBookAccountURI(string.Format("act_{0}?fields=account_id", accountId)), "name");
 
-            string id = Convert(response, "account_id");
+            string id = _GetFacebookValue(response, "account_id");
 
             return id;
         }
@@ -248,10 +248,10 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             if (CurrentFbAccount == null)
                 throw new Exception("CurrentFbAccount is NULL");
 
-            List<FbCampaign> fbCampaigns = GetFacebookCampaigns(CurrentFbAccount, filterParams, GetApiUrl(string.Format(FacebookConstants.URL_ACCOUNT_CAMPAIGNS, CurrentFbAccount.Ad_AccountId, FbCampaignFields, filterParams)));
+            List<FbCampaign> fbCampaigns = GetFacebookCampaigns(CurrentFbAccount, filterParams, MakeFaceBookAccountURI(string.Format(FacebookConstants.URL_ACCOUNT_CAMPAIGNS, CurrentFbAccount.Ad_AccountId, _objectFields, filterParams)));
             // Campaigns whose names are in TEST_CAMPAIGN_NAMES are dropped before mapping, so they
             // never reach budget or status logic.
-            fbCampaigns = fbCampaigns.Where(x => !FacebookConstants.TEST_CAMPAIGN_NAMES.Contains(x.CampaignName)).ToList();
+            fbCampaigns = fbCampaigns.Where(x => !FacebookConstants.TEST_CAMPAIGN_NAMES.Contains(x.Name)).ToList();
 
             List<DOCampaignBase> campaigns = new List<DOCampaignBase>();
             foreach (FbCampaign campaign in fbCampaigns)
@@ -337,13 +337,13 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         private List<FbCampaign> GetFacebookCampaigns(FbAccount fbAccount, string filterParams, string url)
         {
             // Get raw response
-            JsonArray response = CreateGETListRequest(url);
+            JsonArray response = _GetFacebookArrayData(url);
 
             List<FbCampaign> campaigns = new List<FbCampaign>();
 
             foreach (JsonObject campaignJson in response)
             {
-                campaigns.Add(Convert(campaignJson));
+                campaigns.Add(_GetFacebookCampaign(campaignJson));
             }
 
             return campaigns;
@@ -351,9 +351,9 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
         public override DOCampaignBase GetCampaign(long campaignId)
         {
-            JsonObject response = CreateGETRequest(GetApiUrl(string.Format(FacebookConstants.URL_CAMPAIGN_BY_ID, campaignId, FbCampaignFields)), "name");
+            JsonObject response = CreateGETRequest(MakeFaceBookAccountURI(string.Format(FacebookConstants.URL_CAMPAIGN_BY_ID, campaignId, _objectFields)), "name");
 
-            FbCampaign campaign = Convert(response);
+            FbCampaign campaign = _GetFacebookCampaign(response);
 
             return GetFacebookCampaign(campaign);
         }
@@ -371,7 +371,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
             // Only adverts whose campaign is ENABLED count. For example, enabled adverts at 10 and
             // 15 and a paused one at 20 give 25.
-            decimal dailyBudget = vehicleAdverts.Cast<DOVehicleAdvert>().Where(x => x.CampaignStatus == CampaignStatus.ENABLED).Sum(y => y.FacebookSettings.DailyBudget);
+            decimal dailyBudget = vehicleAdverts.Cast<DOVehicleAdvert>().Where(x => campaigns.Any(c => c.CampaignId == x.CampaignId && c.ActualStatus == CampaignStatus.ENABLED)).Sum(y => y.ApplicableDailyBudget);
 
             return dailyBudget;
         }
@@ -383,7 +383,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
             try
             {
-                JsonObject response = CreatePOSTRequest(GetApiUrl(campaignId.ToString()), parametersExpandoObject);
+                JsonObject response = _PostFacebookData(MakeFaceBookAccountURI(campaignId.ToString()), parametersExpandoObject);
 
                 // The response must contain "success" set to true. The exception thrown here is
                 // caught just below, so callers always see the outer message with any cause nested
@@ -422,7 +422,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 // and the read-back, not just the read.
                 Policy.Handle<Exception>().WaitAndRetry(1, (i) => new TimeSpan(0, 0, 0, 0, 500), onRetry: (ex, span) => { }).Execute(() =>
                 {
-                    JsonObject response = CreatePOSTRequest(GetApiUrl(string.Format(FacebookConstants.URL_ACCOUNT_CAMPAIGNS, account.Ad_AccountId, string.Empty, string.Empty)), parametersExpandoObject);
+                    JsonObject response = _PostFacebookData(MakeFaceBookAccountURI(string.Format(FacebookConstants.URL_ACCOUNT_CAMPAIGNS, account.Ad_AccountId, string.Empty, string.Empty)), parametersExpandoObject);
                     // The new campaign is read back by the id the POST returned. This way the
                     // caller gets the stored fields, such as the effective status, rather than the
                     // values that were sent.

@@ -7,7 +7,7 @@ using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common.Constants;
-using Welvorio.Package.Core.DataObjects.Constants;
+using static Welvorio.Package.Core.DataObjects.Constants;
 using SendGrid.Helpers.Mail;
 using GarveRo.Core.Common;
 using System.Web.Services;
@@ -36,7 +36,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             try
             {
                 // The ExpandoObject members become the posted fields. Only status is sent here.
-                JsonObject response = (JsonObject)FbPostObject(this.ConvertCampaignIdToFbObjectId(campaignId.ToString()), parameters);
+                JsonObject response = (JsonObject)_PostFacebookData(this.ConvertCampaignIdToFbObjectId(campaignId.ToString()), parameters);
                 if (!response.ContainsKey("success") || !((bool)response["success"]))
                 {
                     throw new Exception(string.Format("Facebook campaign {0} could not be enabled.", campaignId));
@@ -87,7 +87,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             // made. The response is not checked for a success flag here.
             policy.Execute(() =>
             {
-                FbPostObject(this.ConvertCampaignIdToFbObjectId(campaign.CampaignId), parameters);
+                _PostFacebookData(this.ConvertCampaignIdToFbObjectId(campaign.CampaignId), parameters);
             });
 
             // Get all the Ad Sets for this campaign
@@ -117,7 +117,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             parameters.status = FbConfiguredStatus.PAUSED.ToString();
             try
             {
-                JsonObject response = (JsonObject)FbPostObject(this.ConvertCampaignIdToFbObjectId(campaignId), parameters);
+                JsonObject response = (JsonObject)_PostFacebookData(this.ConvertCampaignIdToFbObjectId(campaignId), parameters);
                 // A response without a "success" key counts as a failure, the same as success =
                 // false.
                 if (!response.ContainsKey("success") || !((bool)response["success"]))
@@ -160,7 +160,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                         parameters.status = FbConfiguredStatus.PAUSED.ToString();
                         batchRequests.Add(new FacebookBatchParameter(Facebook.HttpMethod.Post, ConvertCampaignIdToFbObjectId(advert.CampaignId), parameters));
                     }
-                    this.ExecuteBatchRequests(batchRequests);
+                    this.CreateBatchRequest(batchRequests);
                 }
             }
         }
@@ -200,7 +200,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 // end date.
                 try
                 {
-                    JsonObject response = (JsonObject)FbPostObject(this.ConvertCampaignIdToFbObjectId(adSet.AdSetId.ToString()), parameters);
+                    JsonObject response = (JsonObject)_PostFacebookData(this.ConvertCampaignIdToFbObjectId(adSet.AdSetId.ToString()), parameters);
                     if (!response.ContainsKey("success") || !((bool)response["success"]))
                     {
                         throw new Exception(string.Format("Facebook ad set {0} could not be updated.", campaignId));
@@ -278,23 +278,23 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
         public List<FbAdSet> GetAdSets(long campaignId, bool populateAdCreatives)
         {
-            JsonArray adSetList = this.FbGetObject(this.ConvertCampaignIdToFbObjectId(string.Format("fields=id&limit=0", campaignId)));
+            JsonArray adSetList = this._GetFacebookArrayData(this.ConvertCampaignIdToFbObjectId(string.Format("{0}/adsets?fields=id,bid_amount,daily_budget", campaignId)));
             List<FbAdSet> results = new List<FbAdSet>();
             foreach (JsonObject entry in adSetList)
             {
                 // populateAdCreatives is passed through to the conversion of each entry.
-                results.Add(this.JsonObjectToFbAdSet(entry, populateAdCreatives));
+                results.Add(this._GetFacebookAdSet(entry, populateAdCreatives));
             }
             return results;
         }
 
         public List<FbAdCreative> GetAdCreatives(long adSetId)
         {
-            var adCreativesList = this.FbGetObject(this.ConvertCampaignIdToFbObjectId(string.Format("fields=id&limit=0", adSetId)));
+            var adCreativesList = this._GetFacebookArrayData(this.ConvertCampaignIdToFbObjectId(string.Format("{0}/adcreatives?fields=id,effective_object_story_id", adSetId)));
             List<FbAdCreative> results = new List<FbAdCreative>();
             foreach (JsonObject entry in adCreativesList)
             {
-                results.Add(this.JsonObjectToFbAdCreative(entry));
+                results.Add(this._GetFacebookAdCreative(entry));
             }
             return results;
         }

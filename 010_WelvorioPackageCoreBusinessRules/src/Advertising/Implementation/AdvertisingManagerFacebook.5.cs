@@ -1,6 +1,7 @@
 using Welvorio.Package.Core.DataObjects;
 using System;
 using System.Dynamic;
+using Polly;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 {

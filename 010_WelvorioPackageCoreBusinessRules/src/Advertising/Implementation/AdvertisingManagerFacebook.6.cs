@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Dynamic;
 using System.Net.Http;
-using Win = Elbelio.Api.Sdk.Client.Win;
 using Newtonsoft.Json;
 using Advert = Facebook.Api.Rest.Sdk.Enumerator.Advert;
 using Google.Protobuf.Collections;
@@ -33,7 +32,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             dOFbAdSet.billing_event = FbObjectives.LINK_CLICKS.ToString();
             dOFbAdSet.status = FbConfiguredStatus.ACTIVE.ToString();
             dOFbAdSet.campaign_id = Convert.ToInt64(campaign.CampaignId);
-            dOFbAdSet.end_time = endTime.ToString(HELPER_DATE_FORMAT);
+            dOFbAdSet.end_time = endTime.ToString(GarveRo.Core.Common.Constants.GeneralConstants.UNIVERSAL_DATE_FORMAT);
             dOFbAdSet.destination_type = FbAdSetDestinationTypes.WEBSITE.ToString();
 
             // A positive temporary minimum on the account replaces the advert's daily minimum

@@ -4,6 +4,7 @@ using Welvorio.Utilities.Common;
 using System;
 using System.Dynamic;
 using ExpressionType = System.Linq.Expressions.ExpressionType;
+using Fbmb = Welvorio.Package.Core.BusinessRules.Advertising.Implementation;
 using Welvorio.Package.Core.DataAccess;
 
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
@@ -15,8 +16,8 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             var client = CurrentFbAccount;
             dynamic adSetDetails = new ExpandoObject();
             // Fills adSetDetails with the advert's demographic fields, which become the PUT body.
-            SetFacebookAdSetDemographics(vehicleAdvert, adSetDetails);
-            JsonObject result = FbPut(GetFbBaseUrl(adSet.AdSetId.ToString()), adSetDetails);
+            AddAdSetTargeting(vehicleAdvert, adSetDetails);
+            JsonObject result = _PostFacebookData(ConvertCampaignIdToFbObjectId(adSet.AdSetId.ToString()), adSetDetails);
 
             // Passes false so a failed update always throws, naming the campaign and ad set.
             TryThrowFacebookException(result, string.Format("Campaign: {0} AdSet: {1} Update Demographic Targeting FAILED", vehicleAdvert.CampaignId, adSet.AdSetId), false);

@@ -52,10 +52,10 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             if (!advert.DemographicAgeGroup.HasFlag(AdvertGoogleAgeGroup.AllAges))
             {
                 // Get min age
-                minAge = GetMinAge(advert, minAge);
+                minAge = GetAdSetMinAgeByVehicleAdvert(advert, minAge);
 
                 // Get max age
-                maxAge = GetMaxAge(advert);
+                maxAge = GetAdSetMaxAgeByVehicleAdvert(advert);
             }
 
             // Set the age range

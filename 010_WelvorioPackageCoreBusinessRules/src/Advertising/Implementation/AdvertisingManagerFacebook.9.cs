@@ -21,7 +21,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             foreach (var adSet in adSets)
             {
                 try {
-                    var response = FbAdSetPost().Delete(BuildApiUrl(adSet.AdSetId.ToString())) as JsonObject;
+                    var response = FbAdSetPost().Delete(ConvertCampaignIdToFbObjectId(adSet.AdSetId.ToString())) as JsonObject;
                     // A missing "success" key is treated the same as false, so only an explicit
                     // true counts as deleted.
                     if (!response.ContainsKey("success") || !(bool)response["success"]) {

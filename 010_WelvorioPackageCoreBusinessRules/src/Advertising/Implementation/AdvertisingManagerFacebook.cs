@@ -6,7 +6,7 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
 using Welvorio.Package.Core.BusinessRules.Server;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Constants;
+using static Welvorio.Package.Core.DataObjects.Constants;
 using Welvorio.Utilities.Common;
 using System;
 using System.Collections.Generic;
@@ -373,7 +373,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         {
             FbCampaign result = new FbCampaign()
             {
-                CampaignId = ParseLong(_GetFacebookValue(data, "account_id"))
+                CampaignId = ParseLong(_GetFacebookValue(data, "id"))
                 , Name = _GetFacebookValue(data, "name")
                 , Objective = _GetFacebookEnumValue(data, "objective", FbObjectives.OUTCOME_TRAFFIC)
                 , Status = _GetFacebookValue(data, "status")
@@ -399,7 +399,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
         FbAdSet _GetFacebookAdSet(JsonObject data, bool getAdSetCreative)
         {
-            FbAdSet result = new FbAdSet() { AdSetId = _GetFacebookLongValue(data, "account_id") };
+            FbAdSet result = new FbAdSet() { AdSetId = _GetFacebookLongValue(data, "id") };
             long bidAmount = _GetFacebookLongValue(data, "bid_amount");
             if (bidAmount > 0)
             {
@@ -428,7 +428,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         {
             FbAdCreative result = new FbAdCreative()
             {
-                AdCreativeId = Convert.ToInt64(_GetFacebookValue(data, "account_id"))
+                AdCreativeId = Convert.ToInt64(_GetFacebookValue(data, "id"))
                 , EffectiveObjectStoryId = _GetFacebookValue(data, "effective_object_story_id")
             };
             return result;
@@ -477,6 +477,85 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         {
             string result = string.Empty;
 
+            return result;
+        }
+        #endregion
+
+
+
+
+        #region "Requests"
+
+        /// <summary>
+        /// The root node name of the request in progress (a hidden name); set for the length of one
+        /// request only.
+        /// </summary>
+        string gdh = string.Empty;
+
+        /// <summary>
+        /// Sends requests with the token now in use (a rotating token is read again on each call),
+        /// followed by the other stored tokens.
+        /// </summary>
+        FacebookIntegrationHelper GetIntegrationHelper()
+        {
+            List<string> accessTokens = new List<string> { _FacebookClient.AccessToken };
+            foreach (string accessToken in _FacebookAdServerSettings.AccessTokens.Values)
+            {
+                if (!string.IsNullOrWhiteSpace(accessToken) && !accessTokens.Contains(accessToken))
+                {
+                    accessTokens.Add(accessToken);
+                }
+            }
+            return new FacebookIntegrationHelper(accessTokens);
+        }
+
+        JsonObject _GetFacebookData(string path)
+        {
+            FacebookIntegrationHelper integrationHelper = GetIntegrationHelper();
+            return integrationHelper.Get<JsonObject>(path, FacebookHelper.GetPrimaryToken(integrationHelper.AccessTokens));
+        }
+
+        /// <summary>
+        /// Creates or updates the object at the path with the parameters' fields; the answer holds
+        /// "id" for a new object and "success" for an update.
+        /// </summary>
+        JsonObject _PostFacebookData(string path, object parameters)
+        {
+            FacebookIntegrationHelper integrationHelper = GetIntegrationHelper();
+            return integrationHelper.Post(path, parameters, FacebookHelper.GetPrimaryToken(integrationHelper.AccessTokens));
+        }
+
+        /// <summary>
+        /// After a refused token the server settings are read again, so a token renewed there is
+        /// used by the next attempt.
+        /// </summary>
+        void HandleFacebookOAuthEx(Exception ex)
+        {
+            if (ex is FacebookOAuthException)
+            {
+                _FacebookAdServerSettings = ServerSettings.GetFacebookAdServerSettings(_FacebookAdServerSettings.AccessTokenType);
+                if (_facebookClient != null)
+                {
+                    _facebookClient.AccessToken = _FacebookAdServerSettings.GetAccessToken().Value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The root node name for a request on the object (a hidden name): empty.
+        /// </summary>
+        string GetRequestFields(string objectId)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// A Graph id or amount as a number; 0 when blank or not a number.
+        /// </summary>
+        long ParseLong(string value)
+        {
+            long result;
+            long.TryParse(value, out result);
             return result;
         }
         #endregion

@@ -1,3 +1,5 @@
+using System.Linq;
+using Facebook.Api.Rest.Sdk;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 
@@ -27,6 +29,18 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             set { _Ad_AccountId = value; }
         }
 
+        /// <summary>
+        /// The digits of Ad_AccountId (without an act_ prefix); 0 when it has none.
+        /// </summary>
+        public long Ad_AccountId_Digit
+        {
+            get
+            {
+                long.TryParse(new string((_Ad_AccountId ?? string.Empty).Where(char.IsDigit).ToArray()), out long digits);
+                return digits;
+            }
+        }
+
         private string _AccountId;
         public string AccountId
         {
@@ -46,6 +60,16 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         {
             get { return _InstagramAccountId; }
             set { _InstagramAccountId = value; }
+        }
+
+        /// <summary>
+        /// Token the account's requests are made with.
+        /// </summary>
+        public string AccessToken { get; set; }
+
+        public CampaignService CampaignService()
+        {
+            return new CampaignService();
         }
 
         /// <summary>

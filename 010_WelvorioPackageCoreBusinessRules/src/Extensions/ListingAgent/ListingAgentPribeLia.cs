@@ -173,7 +173,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 			// Any member other than the live one selects the sandbox name. The returned value is
 			// also what CreateListing passes when signing photos.
-			if (lookupInternal.Member == (int)Persistence.Pribelia)
+			if (lookupInternal.Member == (int)ExportPersistType.PribeLiaListing)
 			{
 				return "PRIBELIA_CONSUMER_KEY";
 			}
@@ -192,7 +192,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 		{
 			DOLookupInternal lookupInternal = this.CurrentBREnvironment.SelectLookupInternal(extenSpec.VehListParamPersistTypeId);
 
-			if (lookupInternal.Member == (int)Persistence.Pribelia)
+			if (lookupInternal.Member == (int)ExportPersistType.PribeLiaListing)
 			{
 				return "PRIBELIA_CONSUMER_SECRET";
 			}
@@ -218,7 +218,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				string consumerSecret = this.GetPasswordParam(extenSpec);
 
 				// The sandbox flag routes every URL to the sandbox hosts.
-				if (lookupInternal.Member == (int)Persistence.PribeliaSandbox)
+				if (lookupInternal.Member == (int)ExportPersistType.PribeLiaSandbox)
 				{
 					return new PribeLiaApi(
 						consumerKey,
@@ -227,7 +227,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 						extenSpec.VehListParamAccessToken,
 						extenSpec.VehListParamAccessTokenSecret);
 				}
-				else if (lookupInternal.Member == (int)Persistence.Pribelia)
+				else if (lookupInternal.Member == (int)ExportPersistType.PribeLiaListing)
 				{
 					return new PribeLiaApi(
 						consumerKey,
@@ -334,7 +334,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				{
 					vehicle.ExportAttribute = this.CurrentBRVehicle.CreateVehicleAtribute(
 						vehicle,
-						VehicleAttributeType.Export,
+						VehicleAttributeType.ExportSetting,
 						exportSpec.ExportSpecId);
 				}
 
@@ -364,7 +364,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 							int memberId = 0;
 							if (int.TryParse(manufacturer.Code, out memberId))
 							{
-								makeInternal = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.Make, memberId);
+								makeInternal = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleManufacturer, memberId);
 							}
 						}
 
@@ -696,7 +696,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 			bool refreshRecords = false;
 			DOBaseCollection records;
 
-			if (this.CurrentBREnvironment.CacheMode != GarveRo.Core.BusinessRules.CacheMode.Manual)
+			if (this.CurrentBREnvironment.CacheMode != GarveRo.Core.BusinessRules.CacheMode.NeverExpires)
 			{
 				DateTime currentDateTime = this.CurrentBREnvironment.GetCurrentDateTime();
 
@@ -847,7 +847,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 			UnsoldItems recentlyUnsoldItems = pribeLiaApi.GetUnsoldItemsCanRelist();
 
 			DOBaseCollection vehicles = this.CurrentBRInterface.SelectExportVehicles(exportSpec);
-			this.CurrentBRVehicle.PopulateVehicleAtributes(vehicles, VehicleAttributeType.Export, exportSpec.ExportSpecId);
+			this.CurrentBRVehicle.PopulateVehicleAtributes(vehicles, VehicleAttributeType.ExportSetting, exportSpec.ExportSpecId);
 
 			// Reload in export, non-relist exports
 			foreach (Item onlineProduct in onlineItems.List)
@@ -861,7 +861,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				{
 					DOVehicleAttrib vehicleAttrib = this.CurrentBRVehicle.SelectVehicleAtribute(
 						onlineProduct.ListingId.ToString(),
-						VehicleAttributeType.Export,
+						VehicleAttributeType.ExportSetting,
 						exportSpec.ExportSpecId);
 
 					if (vehicleAttrib != null)
@@ -1047,7 +1047,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 			// One search over all inventory, held stock included, supplies the attachment counts.
 			// A vehicle missing from the search counts 0.
 			DOBaseCollection filterVehicleResults = this.CurrentBRVehicle.SearchVehicles(
-				VehicleView.InventoryAll, string.Empty, VehicleSearchField.None, Guid.Empty, Guid.Empty, VehicleSoldState.IncludeHold);
+				VehicleView.AllCurrentStock, string.Empty, VehicleSearchField.None, Guid.Empty, Guid.Empty, VehicleSoldState.Unsold);
 
 			// Loads applicable offsite attachments
 			exportSpec.IncludedVehicles.Set(vehicles);
@@ -1065,7 +1065,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				// With a partial data filter every vehicle counts as changed. Otherwise only
 				// vehicles with attachment metas, or reintroduced since the last export, do. The
 				// flag only matters for listings still online with the same type.
-				if (exportSpecDataFilter.Member == (int)DataFilter.Partial)
+				if (exportSpecDataFilter.Member == (int)ExportDataFilter.Partial)
 				{
 					vehicleChanged = true;
 				}
@@ -1351,7 +1351,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				{
 					// Auctions are sent as zero-rated with no tax amount, set on the vehicle
 					// before its listing is built.
-					exportVehicle.Vehicle.RetailPriceTaxStatusEnum = TaxStatusEnum.ZeroRateGST;
+					exportVehicle.Vehicle.RetailPriceTaxStatusEnum = TaxStatusEnum.Zero;
 					exportVehicle.Vehicle.RetailPriceTaxAmount = 0;
 				}
 
@@ -1489,7 +1489,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 			// stores nothing.
 			if (vehicle.ExportAttribute == null)
 			{
-				vehicle.ExportAttribute = this.CurrentBRVehicle.CreateVehicleAtribute(vehicle, VehicleAttributeType.Export, exportSpec.ExportSpecId);
+				vehicle.ExportAttribute = this.CurrentBRVehicle.CreateVehicleAtribute(vehicle, VehicleAttributeType.ExportSetting, exportSpec.ExportSpecId);
 			}
 
 			vehicle.ExportAttribute.PribeLiaListingId = listingResponse.ListingId;
@@ -1558,7 +1558,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 			if (vehicle.ExportAttribute == null)
 			{
-				vehicle.ExportAttribute = this.CurrentBRVehicle.CreateVehicleAtribute(vehicle, VehicleAttributeType.Export, exportSpec.ExportSpecId);
+				vehicle.ExportAttribute = this.CurrentBRVehicle.CreateVehicleAtribute(vehicle, VehicleAttributeType.ExportSetting, exportSpec.ExportSpecId);
 			}
 
 			// The relisted item gets a new id, which replaces the old one.
@@ -2263,7 +2263,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 							vehicle.RetailPriceTaxStatusEnum,
 							vehicle.RetailPriceAmount,
 							vehicle.RetailPriceTaxAmount,
-							TaxStatusEnum.IncludesTax,
+							TaxStatusEnum.Inclusive,
 							out minimumPriceAmount,
 							out minimumPriceTaxAmount);
 
@@ -2388,7 +2388,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 					if (int.TryParse(vehicle.BodyStyle.Code, out memberId))
 					{
-						bodyInternal = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.BodyStyle, memberId);
+						bodyInternal = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleBodyStyle, memberId);
 					}
 
 					if ((bodyInternal != null && bodyInternal.Member == 4000) ||
@@ -2440,7 +2440,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 			if (vehicle.SupportsOdometer && (vehicle.OdoReading > 0))
 			{
 				int kilometerValue = vehicle.OdoReading;
-				if (vehicle.OdometerUnit.Member == (int)OdometerUnit.Miles)
+				if (vehicle.OdometerUnit.Member == (int)VehicleOdometerUnit.Mile)
 				{
 					// Miles are converted and truncated, so 10000 miles gives 16093 km.
 					kilometerValue = (int)(vehicle.OdoReading * 1.609347m);
@@ -2612,7 +2612,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 					vehicle.RetailPriceTaxStatusEnum,
 					vehicle.RetailPriceAmount,
 					vehicle.RetailPriceTaxAmount,
-					TaxStatusEnum.IncludesTax,
+					TaxStatusEnum.Inclusive,
 					out retailPriceAmount,
 					out retailPriceTaxAmount);
 
@@ -2763,7 +2763,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				// the value. A fuel type that matches nothing is sent under its own name.
 				if (int.TryParse(vehicle.FuelType1.Code, out memberId))
 				{
-					fuelTypeLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.FuelType, memberId);
+					fuelTypeLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleFuelType, memberId);
 				}
 
 				int memberId2 = 0;
@@ -2771,46 +2771,46 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 				if (int.TryParse(vehicle.EngineType1.Code, out memberId2))
 				{
-					engineTypeLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.EngineType, memberId2);
+					engineTypeLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineType, memberId2);
 				}
 
-				if ((engineTypeLookup != null && engineTypeLookup.Member == (int)EngineType.Turbo) ||
+				if ((engineTypeLookup != null && engineTypeLookup.Member == (int)VehicleEngineType.Turbo) ||
 					(vehicle.EngineType1.Name.IndexOf("Turbo", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "Petrol" });
 				}
-				else if ((engineTypeLookup != null && engineTypeLookup.Member == (int)EngineType.TurboDiesel) ||
+				else if ((engineTypeLookup != null && engineTypeLookup.Member == (int)VehicleEngineType.TurboDiesel) ||
 					(vehicle.EngineType1.Name.IndexOf("Turbodiesel", StringComparison.InvariantCultureIgnoreCase) >= 0) &&
 					(vehicle.EngineType1.Name.IndexOf("Common Rail", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "Diesel" });
 				}
-				else if ((engineTypeLookup != null && engineTypeLookup.Member == (int)EngineType.LPG) ||
+				else if ((engineTypeLookup != null && engineTypeLookup.Member == (int)VehicleEngineType.LPG) ||
 					(vehicle.EngineType1.Name.IndexOf("LPG", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "LPG" });
 				}
-				else if ((engineTypeLookup != null && engineTypeLookup.Member == (int)FuelType.Electric) ||
+				else if ((engineTypeLookup != null && engineTypeLookup.Member == (int)VehicleFuelType.Electric) ||
 					(vehicle.FuelType1.Name.IndexOf("EV", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "EV" });
 				}
-				else if ((fuelTypeLookup != null && fuelTypeLookup.Member == (int)FuelType.Petrol) ||
+				else if ((fuelTypeLookup != null && fuelTypeLookup.Member == (int)VehicleFuelType.Petrol) ||
 					(vehicle.FuelType1.Name.IndexOf("Petrol", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "Petrol" });
 				}
-				else if ((fuelTypeLookup != null && fuelTypeLookup.Member == (int)FuelType.Diesel) ||
+				else if ((fuelTypeLookup != null && fuelTypeLookup.Member == (int)VehicleFuelType.Diesel) ||
 					(vehicle.FuelType1.Name.IndexOf("Diesel", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "Diesel" });
 				}
-				else if ((fuelTypeLookup != null && fuelTypeLookup.Member == (int)FuelType.EV) ||
+				else if ((fuelTypeLookup != null && fuelTypeLookup.Member == (int)VehicleFuelType.Electricity) ||
 					(vehicle.FuelType1.Name.IndexOf("EV", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "EV" });
 				}
-				else if ((fuelTypeLookup != null && fuelTypeLookup.Member == (int)FuelType.Electric) ||
+				else if ((fuelTypeLookup != null && fuelTypeLookup.Member == (int)VehicleFuelType.Electric) ||
 					(vehicle.FuelType1.Name.IndexOf("EV", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "EV" });
@@ -2909,15 +2909,15 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 				if (int.TryParse(vehicle.Transmission.Code, out memberId))
 				{
-					transmissionLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.Transmission, memberId);
+					transmissionLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, memberId);
 				}
 
-				if ((transmissionLookup != null && transmissionLookup.Member == (int)Transmission.Automatic) ||
+				if ((transmissionLookup != null && transmissionLookup.Member == (int)VehicleTransmissionType.Automatic) ||
 					(vehicle.Transmission.Name.IndexOf("Automatic", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Transmission", Value = "M" });
 				}
-				else if ((transmissionLookup != null && transmissionLookup.Member == (int)Transmission.Manual) ||
+				else if ((transmissionLookup != null && transmissionLookup.Member == (int)VehicleTransmissionType.Manual) ||
 					(vehicle.Transmission.Name.IndexOf("Manual", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Transmission", Value = "A" });
@@ -2936,10 +2936,10 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 				if (int.TryParse(vehicle.DriveSystem.Code, out memberId))
 				{
-					driveSystemLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.DriveSystem, memberId);
+					driveSystemLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleDriveSystem, memberId);
 				}
 
-				if ((driveSystemLookup != null && driveSystemLookup.Member == (int)StandardDriveSystem.AllFourWheelDrive) ||
+				if ((driveSystemLookup != null && driveSystemLookup.Member == (int)VehicleDriveSystem.AllWheelDrive) ||
 					(vehicle.DriveSystem.Name.IndexOf("All Wheel Drive", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					// Only all-wheel drive sends an attribute; other drive systems send nothing.
@@ -2962,9 +2962,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 			}
 
 			// Import History
-			if (vehicle.SupportsImportHistory && (vehicle.PrevOwnerType != null) && (vehicle.PrevOwnerType.Member != (int)OwnContrib.NotAvailable))
+			if (vehicle.SupportsImportHistory && (vehicle.PrevOwnerType != null) && (vehicle.PrevOwnerType.Member != (int)VehiclePrevOwnerType.NotAvailable))
 			{
-				if (vehicle.PrevOwnerType.Member == (int)OwnContrib.OwnerDriven)
+				if (vehicle.PrevOwnerType.Member == (int)VehiclePrevOwnerType.ExOverseas)
 				{
 					attributes.Add(new Attribute { Name = "Imported", Value = "CONST_yes" });
 				}
@@ -3054,10 +3054,10 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 				if (int.TryParse(vehicle.WheelComp.Code, out memberId))
 				{
-					alloyWheelLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.WheelComp, memberId);
+					alloyWheelLookup = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleWheelComposition, memberId);
 				}
 
-				if ((alloyWheelLookup != null && alloyWheelLookup.Member == (int)WheelComp.Alloy) ||
+				if ((alloyWheelLookup != null && alloyWheelLookup.Member == (int)VehicleWheelComposition.Alloy) ||
 					(vehicle.WheelComp.Name.IndexOf("Aloy", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
 					attributes.Add(new Attribute { Name = "Alloy Wheels", Value = "CONST_yes" });

@@ -149,7 +149,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 					string modelName = GetChildNodeText(vehicleInformation, "ModelName");
 
 					//Handle manu / model / variant
-					DOLookupExternal manufacturer = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VhManufacturers, modelNumber);
+					DOLookupExternal manufacturer = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer, modelNumber);
 					// When no manufacturer matches, the existing make, model and variant ids are
 					// left unchanged.
 					if (manufacturer == null)
@@ -181,7 +181,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 									modelAndVariant += " ";
 								modelAndVariant += values[index].Trim();
 
-								DOLookupExternal tempModel = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VhManuModels, modelAndVariant, false, false, manufacturer);
+								DOLookupExternal tempModel = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleModel, modelAndVariant, false, false, manufacturer);
 								if ((tempModel != null) && (tempModel.Id != Guid.Empty))
 								{
 									model = tempModel;
@@ -208,7 +208,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 								}
 								else
 								{
-									DOLookupExternal variant = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VhManuModelVariants, variantName, true, true, model);
+									DOLookupExternal variant = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleVariant, variantName, true, true, model);
 									vehicle.VariantId = variant.Id;
 								}
 							}
@@ -221,7 +221,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 					string bodyStyle = GetChildNodeText(vehicleInformation, "BodyStyle");
 					if (!string.IsNullOrEmpty(bodyStyle))
 					{
-						DOLookupExternal bodyStyleLookup = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VhBodyStyles, bodyStyle);
+						DOLookupExternal bodyStyleLookup = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleBodyStyle, bodyStyle);
 						if (bodyStyleLookup != null)
 							vehicle.BodyStyleId = bodyStyleLookup.Id;
 						else
@@ -284,11 +284,11 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 							// country, otherwise a foreign individual.
 							if (registeredInCountry.Id == localCountry.Id)
 							{
-								vehicle.PrevOwnerTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VhOwnerType, (int)VehicleOwnerType.Individual).Id;
+								vehicle.PrevOwnerTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePrevOwnerType, (int)VehiclePrevOwnerType.NZNew).Id;
 							}
 							else
 							{
-								vehicle.PrevOwnerTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VhOwnerType, (int)VehicleOwnerType.ForeignIndividual).Id;
+								vehicle.PrevOwnerTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePrevOwnerType, (int)VehiclePrevOwnerType.ExOverseas).Id;
 							}
 						}
 					}
@@ -302,14 +302,14 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 					string exteriorColour = GetChildNodeText(vehicleInformation, "ExteriorColour");
 					if (exteriorColour.Length > 0)
 					{
-						DOLookupExternal exteriorColourLookup = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VhColours, exteriorColour, true, true);
+						DOLookupExternal exteriorColourLookup = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, exteriorColour, true, true);
 						vehicle.ExtColor1Id = exteriorColourLookup.Id;
 					}
 
 					string interiorColour = GetChildNodeText(vehicleInformation, "InteriorColour");
 					if (interiorColour.Length > 0)
 					{
-						DOLookupExternal interiorColourLookup = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VhColours, interiorColour, true, true);
+						DOLookupExternal interiorColourLookup = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, interiorColour, true, true);
 						vehicle.ExtColor2Id = interiorColourLookup.Id;
 					}
 
@@ -318,12 +318,12 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 
 					vehicle.EngineSize = GetChildNodeInt(vehicleInformation, "EngineSize", vehicle.EngineSize);
 					// The unit is always set to cc, even when the response has no engine size.
-					vehicle.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VhEngineSizeUnitType, (int)EngineSizeUnitType.cc).Id;
+					vehicle.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.CublicCentimeter).Id;
 
 					string fuelType = GetChildNodeText(vehicleInformation, "FuelType");
 					if (!string.IsNullOrEmpty(fuelType))
 					{
-						DOLookupExternal lkpFuel = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VhFuels, fuelType);
+						DOLookupExternal lkpFuel = CurrentBREnvironment.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleFuelType, fuelType);
 						if (lkpFuel != null)
 							vehicle.FuelType1Id = lkpFuel.Id;
 						else
@@ -335,7 +335,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 					string transmissionValue = GetChildNodeText(transmissionDetailsNode, "TransmissionType");
 					transmissionValue += (transmissionAttribute != null) ? transmissionAttribute.Value : string.Empty;
 
-					DOBaseCollection list = CurrentBREnvironment.SelectLookupExternalCollectionAdmin(vehicle.VehicleClass, LookupExternalCollection.VhTransmissions);
+					DOBaseCollection list = CurrentBREnvironment.SelectLookupExternalCollectionAdmin(vehicle.VehicleClass, LookupExternalCollection.VehicleTransmission);
 					DOLookupExternal transmission = null;
 					// Matching is by name or reference, ignoring case. A later match replaces an
 					// earlier one only while the held match is not applicable, so the first
@@ -358,11 +358,11 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 
 					//Odometer status
 					if (text.Contains("ODOMETERNOTCHECKED"))
-						vehicle.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VhOdometerStatus, (int)VehicleOdometerStatus.NotChecked).Id;
+						vehicle.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.NotAccuratelyDetermined).Id;
 					else if (text.Contains("ODOMETERSOMECHECKED"))
-						vehicle.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VhOdometerStatus, (int)VehicleOdometerStatus.PartiallyChecked).Id;
+						vehicle.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Inaccurate).Id;
 					else
-						vehicle.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VhOdometerStatus, (int)VehicleOdometerStatus.FullyChecked).Id;
+						vehicle.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Accurrate).Id;
 
 					//Handle odometer readings
 					if (vehicleInformation != null)
@@ -381,11 +381,11 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 								// Any reading type other than KMS is recorded as miles.
 								if (reason.Equals("KMS", StringComparison.InvariantCultureIgnoreCase))
 								{
-									odoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VhOdometerUnit, (int)VehicleOdometerUnit.Kilometres).Id;
+									odoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
 								}
 								else
 								{
-									odoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VhOdometerUnit, (int)VehicleOdometerUnit.Miles).Id;
+									odoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Mile).Id;
 								}
 
 								DOVehicleOdoHis vehodoh = CurrentBRVehicle.CreateVehicleOdoHis(vehicle);
@@ -468,7 +468,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 						// A supplier is filled in only for purchases other than trade-ins whose
 						// vehicle cost expense has no supplier yet, so an existing supplier is
 						// never replaced.
-						if (((VehiclePurchaseType)vehicle.PurchaseType.Member != VehiclePurchaseType.TradeIn) && (expense != null) && (expense.SupplierId == Guid.Empty))
+						if (((VehiclePurchaseType)vehicle.PurchaseType.Member != VehiclePurchaseType.Trade) && (expense != null) && (expense.SupplierId == Guid.Empty))
 						{
 							DOContact supplier = null;
 							XmlNode originalOwnerNode = vehicleInformation.SelectSingleNode("OriginalOwner");
@@ -528,7 +528,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 											Guid defaultCityId = Guid.Empty;
 											if (!string.IsNullOrEmpty(city))
 											{
-												DOLookupExternal cityLookup = CurrentBREnvironment.SelectLookupExternal(VehicleClass.None, LookupExternalCollection.GenCities, city, true, true);
+												DOLookupExternal cityLookup = CurrentBREnvironment.SelectLookupExternal(VehicleClass.None, LookupExternalCollection.LocationCity, city, true, true);
 												if (cityLookup != null)
 													defaultCityId = cityLookup.Id;
 											}

@@ -133,7 +133,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // Create revised vehicle.
             DOConfigGeneral configGeneral = this.CurrentBREnvironment.SelectConfigGeneral();
             DOVehicleImpHold vehImpHold = this.CurrentBRVehicle.CreateVehicleImpHold(this.ExtenSpec);
-            vehImpHold.VehicleClass = VehicleClass.Stock;
+            vehImpHold.VehicleClass = VehicleClass.PassengerVehicle;
             // ImportData keeps the full XML of the supplier node, and Name holds the customer the
             // feed was downloaded for.
             vehImpHold.ImportData = xmlNode.OuterXml;
@@ -175,9 +175,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // With its default styles int.TryParse accepts no group separators or decimals, so a
             // reading such as "12,345" is recorded as 0.
             int.TryParse(odo, out odoInt);
-            vehImpHold.OdoStatusId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatusEnum, (int)OdoStatusEnum.Recorded).Id;
+            vehImpHold.OdoStatusId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Accurrate).Id;
             vehImpHold.OdoReading = odoInt;
-            vehImpHold.OdoUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)OdoUnitEnum.Kilometres).Id;
+            vehImpHold.OdoUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
             // This uses the departure date, so it is MinimumDate when the feed has no departure
             // date. It must stay after the line that reads that date.
             vehImpHold.OdoDate = vehImpHold.VesselDepartDate;
@@ -205,20 +205,20 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 || vehImpHold.Transmission.IndexOf(StringConstants.VehSupAfcExportDataSpeedAut, StringComparison.InvariantCultureIgnoreCase) >= 0
                 || vehImpHold.Transmission.IndexOf(StringConstants.VehSupAfcExportDataAutoTriptronik, StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                vehImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionTypeEnum, (int)TransTypeEnum.Automatic).Id;
+                vehImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Automatic).Id;
             }
             else if (vehImpHold.Transmission.IndexOf(StringConstants.VehSupAfcExportDataMnualManual, StringComparison.InvariantCultureIgnoreCase) >= 0
                 || vehImpHold.Transmission.IndexOf(StringConstants.VehSupAfcExportDataMannual, StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                vehImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionTypeEnum, (int)TransTypeEnum.Manual).Id;
+                vehImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Manual).Id;
             }
             else
             {
-                vehImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionTypeEnum, (int)TransTypeEnum.Other).Id;
+                vehImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Other).Id;
             }
 
             vehImpHold.EngineSize = this.GetChildNodeInt(xmlNode, StringConstants.VehSupAfcExportElementEngineSize, 0);
-            vehImpHold.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)EngineUnitEnum.Litres).Id;
+            vehImpHold.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.Litre).Id;
             vehImpHold.ExtColor1 = this.GetChildNodeText(xmlNode, StringConstants.VehSupAfcExportElementColourExt).Trim();
             vehImpHold.FuelType1 = this.GetChildNodeText(xmlNode, StringConstants.VehSupAfcExportElementFuel).Trim();
             vehImpHold.ChassisNo = this.GetChildNodeText(xmlNode, StringConstants.VehSupAfcExportElementVin).Trim();

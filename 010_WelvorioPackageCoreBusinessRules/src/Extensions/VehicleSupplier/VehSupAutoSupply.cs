@@ -146,7 +146,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             DOVehicleImpHold objVehicleImpHold = CurrentBRVehicle.CreateVehicleImpHold(ExtenSpec);
 
             //#8 Very important to determine
-            objVehicleImpHold.VehicleClass = VehicleClass.Vehicle;
+            objVehicleImpHold.VehicleClass = VehicleClass.PassengerVehicle;
             //#9 Store the Import Data
             objVehicleImpHold.ImportData = xmlVehicle.OuterXml;
 
@@ -172,7 +172,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             objVehicleImpHold.EngineSize = GetChildNodeInt(xmlVehicle, "EngineCCClass", objVehicleImpHold.EngineSize);
             // This feed has no unit field, so engine size is always taken as cc. The cc lookup
             // must exist.
-            objVehicleImpHold.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.cc).Id;
+            objVehicleImpHold.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.CublicCentimeter).Id;
             objVehicleImpHold.FuelType1 = GetChildNodeText(xmlVehicle, "EngineTypeDesc").Trim();
 
             //#8 Transmission Details
@@ -193,17 +193,17 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 (objVehicleImpHold.Transmission.IndexOf("Tiptronic", StringComparison.InvariantCultureIgnoreCase) >= 0) ||
                 (objVehicleImpHold.Transmission.IndexOf("Part-Type", StringComparison.InvariantCultureIgnoreCase) >= 0))
             {
-                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransType, (int)VehicleTransType.Automatic).Id;
+                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Automatic).Id;
             }
             else if ((objVehicleImpHold.Transmission.IndexOf("CVT", StringComparison.InvariantCultureIgnoreCase) >= 0) ||
                      (objVehicleImpHold.Transmission.IndexOf("Variable", StringComparison.InvariantCultureIgnoreCase) >= 0))
             {
-                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransType, (int)VehicleTransType.Other).Id;
+                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Other).Id;
             }
             else
             {
                 // Manual. Mechanical. Robot
-                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransType, (int)VehicleTransType.Mechanical).Id;
+                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Manual).Id;
             }
 
             // DoorOrSeatCount goes into DoorNo. When the node is missing, GetChildNodeInt is
@@ -219,9 +219,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             strOdo = strOdo.Replace("km", string.Empty);
             int iOdo = 0;
             int.TryParse(strOdo, out iOdo);
-            objVehicleImpHold.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.TRUE).Id;
+            objVehicleImpHold.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Accurrate).Id;
             objVehicleImpHold.OdoReading = iOdo;
-            // The unit is always Kilometer and the status always TRUE. The reading date is the
+            // The unit is always Kilometer and the status always Accurrate. The reading date is the
             // depart date.
             objVehicleImpHold.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
             objVehicleImpHold.OdoDate = objVehicleImpHold.VesselDepartDate;

@@ -168,7 +168,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             DOVehicleImpHold objVehicleImpHold = CurrentBRVehicle.CreateVehicleImpHold(ExtenSpec);
 
             //#8 Very important to determine
-            objVehicleImpHold.VehicleClass = VehicleClass.Vehicle;
+            objVehicleImpHold.VehicleClass = VehicleClass.PassengerVehicle;
             //#9 Store the Import Data
             objVehicleImpHold.ImportData = xmlVehicle.OuterXml;
 
@@ -196,7 +196,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 
             //#7 Engine Details
             objVehicleImpHold.EngineSize = GetChildNodeInt(xmlVehicle, "volume", objVehicleImpHold.EngineSize);
-            objVehicleImpHold.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.cc).Id;
+            objVehicleImpHold.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.CublicCentimeter).Id;
             
             objVehicleImpHold.FuelType1 = GetChildNodeText(xmlVehicle, "vehicle_fuel").Trim();
             // "Hybrid" in any case is stored as "2 Fuel Types". Other fuel values pass through
@@ -216,7 +216,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             int iOdo = 0;
             int.TryParse(strOdo, out iOdo);
 
-            objVehicleImpHold.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.TRUE).Id;
+            objVehicleImpHold.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Accurrate).Id;
             objVehicleImpHold.OdoReading = iOdo;
             objVehicleImpHold.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
             objVehicleImpHold.OdoDate = objVehicleImpHold.VesselDepartDate;
@@ -251,7 +251,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             strPurchaseAmount = strPurchaseAmount.Replace("$", string.Empty);
             strPurchaseAmount = strPurchaseAmount.Replace("USD", string.Empty);
 
-            decimal numPurchaseAmount = Numeric.DecimalZero;
+            decimal numPurchaseAmount = decimal.Zero;
             decimal.TryParse(strPurchaseAmount, out numPurchaseAmount);
 
             objVehicleImpHold.PurchaseDate = objVehicleImpHold.VesselDepartDate;
@@ -260,7 +260,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // This feed gives no tax status, so exempt-calculate is always used. The exchange rate
             // is set to zero.
             objVehicleImpHold.PurchaseTaxStatusEnum = TaxStatusEnum.ConsumptionTaxExemptionCalculate;
-            objVehicleImpHold.ExchangeRate = Numeric.DecimalZero;
+            objVehicleImpHold.ExchangeRate = decimal.Zero;
             #endregion
 
             return objVehicleImpHold;

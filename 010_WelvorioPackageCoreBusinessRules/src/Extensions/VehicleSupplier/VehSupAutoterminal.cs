@@ -109,7 +109,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         {
             DOConfigGeneral configGeneral = this.CurrentBREnvironment.SelectConfigGeneral();
             DOVehicleImpHold vehicleImpHold = this.CurrentBRVehicle.CreateVehicleImpHold(this.ExtenSpec);
-            vehicleImpHold.VehicleClass = VehicleClass.Purchase;
+            vehicleImpHold.VehicleClass = VehicleClass.PassengerVehicle;
             // Keeps the source XML of the node on the hold.
             vehicleImpHold.ImportData = xmlNode.OuterXml;
 
@@ -152,9 +152,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             int odo = 0;
             Int32.TryParse(odoStr, out odo);
 
-            vehicleImpHold.OdoStatusId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.OdoStatus, LookupInternal.OdoStatus.Actual).Id;
+            vehicleImpHold.OdoStatusId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Accurrate).Id;
             vehicleImpHold.OdoReading = odo;
-            vehicleImpHold.OdoUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.OdoUnit, LookupInternal.OdoUnit.Kilometers).Id;
+            vehicleImpHold.OdoUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
             // Depends on the departure date read above, so these two assignments must stay in this
             // order.
             vehicleImpHold.OdoDate = vehicleImpHold.VesselDepartDate;
@@ -178,21 +178,21 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 vehicleImpHold.Transmission.IndexOf(Resources.VehSupAutoterminalManualKeyword4, StringComparison.InvariantCultureIgnoreCase) >= 0 ||
                 vehicleImpHold.Transmission.IndexOf(Resources.VehSupAutoterminalManualKeyword5, StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                vehicleImpHold.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.TransmissionType, LookupInternal.TransmissionType.Manual).Id;
+                vehicleImpHold.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Manual).Id;
             }
             else if (vehicleImpHold.Transmission.IndexOf(Resources.VehSupAutoterminalManual7Keyword1, StringComparison.InvariantCultureIgnoreCase) >= 0 ||
                      vehicleImpHold.Transmission.IndexOf(Resources.VehSupAutoterminalManual7Keyword2, StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                vehicleImpHold.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.TransmissionType, LookupInternal.TransmissionType.Manual7).Id;
+                vehicleImpHold.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Manual).Id;
             }
             else
             {
                 // The default for unmatched or empty transmission text is automatic.
-                vehicleImpHold.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.TransmissionType, LookupInternal.TransmissionType.Auto).Id;
+                vehicleImpHold.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Automatic).Id;
             }
             
             vehicleImpHold.EngineSize = base.GetChildNodeInt(xmlNode, Resources.VehSupAutoterminalEngineSizeNode, 0);
-            vehicleImpHold.EngineSizeUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.EngineSizeUnit, LookupInternal.EngineSizeUnit.CC).Id;
+            vehicleImpHold.EngineSizeUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.CublicCentimeter).Id;
             vehicleImpHold.ExtColor1 = this.GetChildNodeText(xmlNode, Resources.VehSupAutoterminalColorNode).Trim();
             vehicleImpHold.FuelType1 = this.GetChildNodeText(xmlNode, Resources.VehSupAutoterminalFuelTypeNode).Trim();
             vehicleImpHold.ChassisNo = this.GetChildNodeText(xmlNode, Resources.VehSupAutoterminalFrameNode).Trim();

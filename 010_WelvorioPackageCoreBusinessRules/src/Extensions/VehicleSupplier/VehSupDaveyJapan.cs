@@ -169,7 +169,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             DOVehicleImpHold objVehicleImpHold = CurrentBRVehicle.CreateVehicleImpHold(ExtenSpec);
 
             //#8 Very important to determine
-            objVehicleImpHold.VehicleClass = VehicleClass.Vehicle;
+            objVehicleImpHold.VehicleClass = VehicleClass.PassengerVehicle;
             //#9 Store the Import Data
             objVehicleImpHold.ImportData = xmlVehicle.OuterXml;
 
@@ -199,10 +199,10 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // EngineSize above is read as a decimal and truncated by the int cast, so 1998.9
             // becomes 1998. "CC" in any case is rewritten to the enum name because enum parsing is
             // case-sensitive.
-            VehicleEngineSizeUnit enmEngineSizeUnit = VehicleEngineSizeUnit.cc;
+            VehicleEngineSizeUnit enmEngineSizeUnit = VehicleEngineSizeUnit.CublicCentimeter;
             string strEngineSizeUnit = GetChildNodeText(xmlVehicle, "EngineSizeUnit").Trim();
             if (strEngineSizeUnit.Equals("CC", StringComparison.InvariantCultureIgnoreCase))
-            { strEngineSizeUnit = VehicleEngineSizeUnit.cc.ToString(); }
+            { strEngineSizeUnit = VehicleEngineSizeUnit.CublicCentimeter.ToString(); }
             VehicleEngineSizeUnit.TryParse(strEngineSizeUnit, out enmEngineSizeUnit);
             DOLookupInternal objEngineSizeUnit = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)enmEngineSizeUnit);
             // If no lookup exists for the unit, EngineSizeUnitId keeps the value set by
@@ -232,17 +232,17 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 (objVehicleImpHold.Transmission.IndexOf("Tiptronic", StringComparison.InvariantCultureIgnoreCase) >= 0) ||
                 (objVehicleImpHold.Transmission.IndexOf("Part-Type", StringComparison.InvariantCultureIgnoreCase) >= 0))
             {
-                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransType, (int)VehicleTransType.Automatic).Id;
+                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Automatic).Id;
             }
             else if ((objVehicleImpHold.Transmission.IndexOf("CVT", StringComparison.InvariantCultureIgnoreCase) >= 0) ||
                      (objVehicleImpHold.Transmission.IndexOf("Variable", StringComparison.InvariantCultureIgnoreCase) >= 0))
             {
-                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransType, (int)VehicleTransType.Other).Id;
+                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Other).Id;
             }
             else
             {
                 // Manual. Mechanical. Robot
-                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransType, (int)VehicleTransType.Mechanical).Id;
+                objVehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Manual).Id;
             }
 
             #region Parse Odo
@@ -263,7 +263,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             { enmOdoUnit = VehicleOdometerUnit.Kilometer; }
 
             // The odometer status is always TRUE, whatever the feed says.
-            objVehicleImpHold.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.TRUE).Id;
+            objVehicleImpHold.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Accurrate).Id;
             objVehicleImpHold.OdoReading = iOdo;
             objVehicleImpHold.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)enmOdoUnit).Id;
             // The reading date is the vessel depart date, or MinimumDate when the feed has none.

@@ -117,7 +117,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier {
 		private DOVehicleImpHold ProcessHVSVehicle(XmlNode document) {
 			var configGeneral = base.CurrentBREnvironment.SelectConfigGeneral();
 			var vehicle = base.CurrentBRVehicle.CreateVehicleImpHold(base.ExtenSpec);
-            vehicle.VehicleClass = VehicleClass.VehicleExchangeHvs;
+            vehicle.VehicleClass = VehicleClass.PassengerVehicle;
 			vehicle.ImportData = document.OuterXml;
 
 			var features = new List<string>();
@@ -273,7 +273,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier {
             var engineInfo = document.SelectSingleNode("EngineInfo");
             if (engineInfo != null) {
 
-                var odoStatuses = base.CurrentBREnvironment.SelectLookupInternalCollection(LookupInternalCollection.OdometerStatus, Guid.Empty, false);
+                var odoStatuses = base.CurrentBREnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleOdometerStatus, Guid.Empty, false);
 
                 string odoStatus = this.GetChildNodeText(engineInfo, "OdometerStatus");
                 // Unlike the purchase type, the odometer status matches case-insensitively. An
@@ -293,7 +293,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier {
 
                 vehicle.OdoReading = this.GetChildNodeInt(engineInfo, "OdometerReading", 0);
                 // The unit is always kilometres; the feed supplies no unit.
-                vehicle.OdoUnitId = base.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.OdometerUnit, (int)OdometerUnitEnum.Kilometres).Id;
+                vehicle.OdoUnitId = base.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
                 vehicle.OdoDate = this.GetChildNodeDateTime(engineInfo, "OdometerDateStamp", GeneralConstants.MinimumDate);
                 vehicle.OdoCertified = this.GetChildNodeBool(engineInfo, "OdometerCertified");
                 if (this.GetChildNodeBool(engineInfo, "MechanicallyShackled")) {

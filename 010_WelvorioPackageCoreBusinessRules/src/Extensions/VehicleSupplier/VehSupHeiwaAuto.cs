@@ -97,7 +97,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 
             target.ImportData = string.Empty;
 
-            target.VehicleClass = VehicleClass.PreOwned;
+            target.VehicleClass = VehicleClass.PassengerVehicle;
             target.Reference = dataRow[RawConstants.VEHSUP_HEIWAAUTO_STOCKCODE].ToString().Trim();
             target.Comment = dataRow[RawConstants.VEHSUP_HEIWAAUTO_CHASSISNO].ToString().Trim();
             target.Manu = dataRow[RawConstants.VEHSUP_HEIWAAUTO_MAKENM].ToString().Trim();
@@ -109,7 +109,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // Only a positive door count replaces the default.
             int doorCount = 0; if (int.TryParse(dataRow[RawConstants.VEHSUP_HEIWAAUTO_NOOFDOOR].ToString().Trim(), out doorCount) && doorCount > 0) { target.DoorNo = doorCount; }
             int engineSize = 0; if (int.TryParse(dataRow[RawConstants.VEHSUP_HEIWAAUTO_DISPLACEMENT].ToString().Trim(), out engineSize)) { target.EngineSize = engineSize; }
-            target.EngineSizeUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.ENGINE_SIZE_UNIT, LookupInternal.ENGINE_SIZE_UNIT_CC).Id;
+            target.EngineSizeUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.CublicCentimeter).Id;
             string fuelType = dataRow[RawConstants.VEHSUP_HEIWAAUTO_FUEL].ToString().Trim();
             // Only these two fuel codes are mapped. Any other value leaves FuelType1 as created.
             if (fuelType.Equals(RawConstants.VEHSUP_HEIWAAUTO_FUEL_P, StringComparison.InvariantCultureIgnoreCase)) { target.FuelType1 = LookupInternal.VEHICLE_FUEL_1_PETROL; }
@@ -127,17 +127,17 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_CVT, StringComparison.InvariantCultureIgnoreCase) >= 0
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_DCT, StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEHICLE_TRANSMISSION_TYPE, LookupInternal.VEHICLE_TRANSMISSION_TYPE_AUTOMATIC).Id;
+                target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Automatic).Id;
             }
             else if (target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_MANUAL, StringComparison.InvariantCultureIgnoreCase) >= 0
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_MT, StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEHICLE_TRANSMISSION_TYPE, LookupInternal.VEHICLE_TRANSMISSION_TYPE_MANUAL).Id;
+                target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Manual).Id;
             }
-            else { target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEHICLE_TRANSMISSION_TYPE, LookupInternal.VEHICLE_TRANSMISSION_TYPE_UNKNOWN).Id; }
+            else { target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Unknown).Id; }
             int odometerInteger = 0; if (int.TryParse(dataRow[RawConstants.VEHSUP_HEIWAAUTO_MILEAGE].ToString().Trim(), out odometerInteger)) { target.OdoReading = odometerInteger; }
-            target.OdoStatusId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.ODOMETER_READING_STATUS, LookupInternal.ODOMETER_READING_STATUS_UNKNOWN).Id;
-            target.OdoUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.ODOMETER_READING_UNIT, LookupInternal.ODOMETER_READING_UNIT_KM).Id;
+            target.OdoStatusId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.NotAccuratelyDetermined).Id;
+            target.OdoUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
             // For this feed the odometer is dated by the import date, not by the vessel date.
             target.OdoDate = importDate;
             int regYear = 0; if (int.TryParse(dataRow[RawConstants.VEHSUP_HEIWAAUTO_YEARMODEL].ToString().Trim(), out regYear)) { target.RegYear = regYear; }

@@ -238,9 +238,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 
             // The odometer status is always Unspecified and the unit always miles, whatever the
             // feed holds.
-            vehicleImpHold.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.OdoStatus, (int)Welvorio.Package.Core.DataObjects.OdoStatus.Unspecified).Id;
+            vehicleImpHold.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.VehicleOdometerStatus, (int)Welvorio.Package.Core.DataObjects.VehicleOdometerStatus.NotAccuratelyDetermined).Id;
             vehicleImpHold.OdoReading = GetChildNodeInt(vehicleNode, "mileage", 0);
-            vehicleImpHold.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.Odometer, (int)Welvorio.Package.Core.DataObjects.OdometerUnit.Miles).Id;
+            vehicleImpHold.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.VehicleOdometerUnit, (int)Welvorio.Package.Core.DataObjects.VehicleOdometerUnit.Mile).Id;
             vehicleImpHold.OdoDate = GetChildNodeDateTime(vehicleNode, "mileageDate", GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate);
 
             // A missing mileageDate falls back to the departure date, which can itself still be
@@ -274,20 +274,20 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 vehicleImpHold.Transmission.IndexOf("ATM", System.StringComparison.InvariantCultureIgnoreCase) >= 0 || vehicleImpHold.Transmission.IndexOf("AUTOMATIC", System.StringComparison.InvariantCultureIgnoreCase) >= 0 ||
                 vehicleImpHold.Transmission.IndexOf("AUTOM", System.StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                vehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.TransType, (int)Welvorio.Package.Core.DataObjects.TransType.Automatic).Id;
+                vehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.VehicleTransmissionType, (int)Welvorio.Package.Core.DataObjects.VehicleTransmissionType.Automatic).Id;
             }
             else if (vehicleImpHold.Transmission.IndexOf("Manual", System.StringComparison.InvariantCultureIgnoreCase) >= 0 || vehicleImpHold.Transmission.IndexOf("CVT", System.StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                vehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.TransType, (int)Welvorio.Package.Core.DataObjects.TransType.Manual).Id;
+                vehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.VehicleTransmissionType, (int)Welvorio.Package.Core.DataObjects.VehicleTransmissionType.Manual).Id;
             }
             else
             {
-                vehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.TransType, (int)Welvorio.Package.Core.DataObjects.TransType.SemiAuto).Id;
+                vehicleImpHold.TransTypeId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.VehicleTransmissionType, (int)Welvorio.Package.Core.DataObjects.VehicleTransmissionType.SemiAutomatic).Id;
             }
 
             vehicleImpHold.EngineSize = GetChildNodeInt(vehicleNode, "displacement", 0);
             // Displacement is taken to be in cubic centimetres.
-            vehicleImpHold.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.EngineSizeUnit, (int)Welvorio.Package.Core.DataObjects.EngineSizeUnit.CubicCentimeters).Id;
+            vehicleImpHold.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(Welvorio.Package.Core.DataObjects.LookupInternalCollection.VehicleEngineSizeUnit, (int)Welvorio.Package.Core.DataObjects.VehicleEngineSizeUnit.CublicCentimeter).Id;
 
             vehicleImpHold.ExtColor1 = GetChildNodeText(vehicleNode, "bodyColor");
             vehicleImpHold.FuelType1 = GetChildNodeText(vehicleNode, "fuelType");

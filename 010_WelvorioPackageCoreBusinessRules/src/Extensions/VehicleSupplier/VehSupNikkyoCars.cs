@@ -89,7 +89,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         {
             DOVehicleImpHold target = this.CurrentBRVehicle.CreateVehicleImpHold(this.ExtenSpec);
 
-            target.VehicleClass = VehicleClass.PreOwned;
+            target.VehicleClass = VehicleClass.PassengerVehicle;
             // The raw XML of the vehicle node is kept with the record.
             target.ImportData = vehicle.OuterXml;
 
@@ -120,7 +120,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             target.ExtColor1 = this.GetChildNodeText(vehicle, RawConstants.VEHSUP_NIKKYOCARS_FIELD_EXTERIORCOLOR).Trim();
             target.EngineSize = this.GetChildNodeInt(vehicle, RawConstants.VEHSUP_NIKKYOCARS_FIELD_SWEPTVOLUME, target.EngineSize);
             // Engine size is always recorded in cc.
-            target.EngineSizeUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.ENGINE_SIZE_UNIT, LookupInternal.ENGINE_SIZE_UNIT_CC).Id;
+            target.EngineSizeUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.CublicCentimeter).Id;
             target.FuelType1 = this.GetChildNodeText(vehicle, RawConstants.VEHSUP_NIKKYOCARS_FIELD_FUEL).Trim();
             target.Transmission = this.GetChildNodeText(vehicle, RawConstants.VEHSUP_NIKKYOCARS_FIELD_TM).Trim();
             // The gear checks run from 6 down to 4, and the first match wins. When none match,
@@ -137,14 +137,14 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_CVT, StringComparison.InvariantCultureIgnoreCase) >= 0
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_DCT, StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEHICLE_TRANSMISSION_TYPE, LookupInternal.VEHICLE_TRANSMISSION_TYPE_AUTOMATIC).Id;
+                target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Automatic).Id;
             }
             else if (target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_MANUAL, StringComparison.InvariantCultureIgnoreCase) >= 0
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_MT, StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEHICLE_TRANSMISSION_TYPE, LookupInternal.VEHICLE_TRANSMISSION_TYPE_MANUAL).Id;
+                target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Manual).Id;
             }
-            else { target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEHICLE_TRANSMISSION_TYPE, LookupInternal.VEHICLE_TRANSMISSION_TYPE_UNKNOWN).Id; }
+            else { target.TransTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Unknown).Id; }
 
             target.DoorNo = this.GetChildNodeInt(vehicle, RawConstants.VEHSUP_NIKKYOCARS_FIELD_DOORNO, target.DoorNo);
             
@@ -155,9 +155,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             odometerText = odometerText.Replace(RawConstants.COMMA, string.Empty);
             odometerText = odometerText.Replace(RawConstants.VEHSUP_NIKKYOCARS_FIELD_KM, string.Empty);
             int odometerValue = 0; int.TryParse(odometerText, out odometerValue);
-            target.OdoStatusId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.ODOMETER_READING_STATUS, LookupInternal.ODOMETER_READING_STATUS_UNKNOWN).Id;
+            target.OdoStatusId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.NotAccuratelyDetermined).Id;
             target.OdoReading = odometerValue;
-            target.OdoUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.ODOMETER_READING_UNIT, LookupInternal.ODOMETER_READING_UNIT_KM).Id;
+            target.OdoUnitId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
             target.OdoDate = target.VesselDepartDate;
             
             target.Features = this.GetChildNodeText(vehicle, RawConstants.VEHSUP_NIKKYOCARS_FIELD_FEATURE).Trim();

@@ -12,6 +12,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using DTODealershipResultMci = BrinoTra.Api.Models.DTODealershipResult;
+using DTOImageFilePath = BrinoTra.Api.Models.DTOImageFilePath;
+using DTOVehicleComment = BrinoTra.Api.Models.DTOVehicleComment;
+using ValidationException = GarveRo.Core.Common.Exceptions.ValidationException;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 {
@@ -30,6 +33,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         /// Purchases sold by this account are skipped while the DZ extension spec is active.
         /// </summary>
         private const int PAK_JCLE_ACCOUNT_ID = 901;
+        private const string CHAR_COMMA = ",";
+        private static string SECURITY_AUTH_EXCEPTION => string.Empty;
+        private static string OPERATION_FAILED_EXCEPTION => string.Empty;
 
         public VehSupVX(UserSessionContextBase userSession, DOExtenSpec extenSpec, ProgressEventHandler progressEventHandler) :
             base(userSession, extenSpec, progressEventHandler)
@@ -142,7 +148,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             DTOWholesaleVehicle vehicle = purchasedVehicle.Vehicle;
 
             DOVehicleImpHold importVehicle = CurrentBRVehicle.CreateVehicleImpHold(ExtenSpec);
-            importVehicle.VehicleClass = VehicleClass.SellVehicle;
+            importVehicle.VehicleClass = VehicleClass.PassengerVehicle;
             importVehicle.ImportData = JsonConvert.SerializeObject(purchasedVehicle);
             // The platform's vehicle ID becomes the row reference.
             importVehicle.Reference = vehicle.VehicleID.ToString();
@@ -163,7 +169,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             importVehicle.IntColor1 = !string.IsNullOrWhiteSpace(vehicle.InteriorColourDescription) ? vehicle.InteriorColourDescription : vehicle.IntColourDisplay;
             importVehicle.BodyStyle = vehicle.BodyStyleDisplay;
             importVehicle.EngineSize = (int)vehicle.EngineSize.Value;
-            importVehicle.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEH_ENGSIZEUNIT, (int)vehicle.EngineSizeUnitID.Value).Id;
+            importVehicle.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)vehicle.EngineSizeUnitID.Value).Id;
             importVehicle.FuelType1 = vehicle.FuelTypeDisplay;
 
             importVehicle.Transmission = !string.IsNullOrWhiteSpace(vehicle.TransmissionDescription) ? vehicle.TransmissionDescription : vehicle.TransmissionDisplay;
@@ -172,19 +178,19 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // null, gets the lookup with code 1000000.
             if (importVehicle.Transmission == "Automatic (8sp)")
             {
-                importVehicle.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEH_TRANSTYPE, 10).Id;
+                importVehicle.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, 10).Id;
             }
             else if (importVehicle.Transmission == "Double Clutch")
             {
-                importVehicle.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEH_TRANSTYPE, 30).Id;
+                importVehicle.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, 30).Id;
             }
             else if (importVehicle.Transmission == "Automatic")
             {
-                importVehicle.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEH_TRANSTYPE, 20).Id;
+                importVehicle.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, 20).Id;
             }
             else
             {
-                importVehicle.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEH_TRANSTYPE, 1000000).Id;
+                importVehicle.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, 1000000).Id;
             }
 
             // Zero or negative counts leave DoorNo and SeatNo at whatever CreateVehicleImpHold
@@ -199,9 +205,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 importVehicle.SeatNo = vehicle.SeatsNum.Value;
             }
 
-            importVehicle.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEH_ODOSTATUS, 10).Id;
+            importVehicle.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, 10).Id;
             importVehicle.OdoReading = vehicle.OdometerReading.Value;
-            importVehicle.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VEH_ODOUNIT, 10).Id;
+            importVehicle.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, 10).Id;
             // On the MCI path OnYardArrivalDate is copied from the vehicle's UpdatedDate, so the
             // odometer date is the listing's last update.
             importVehicle.OdoDate = vehicle.OnYardArrivalDate.Value;
@@ -270,11 +276,11 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 // Blank keys and keys of five characters or fewer are not searched.
                 if (!string.IsNullOrWhiteSpace(key) && key.Length > 5)
                 {
-                    DOBaseCollection collection = CurrentBRCompany.FindContactLight(key);
+                    DOBaseCollection collection = CurrentBRCompany.SearchContacts(ContactView.Search, key, ContactType.Supplier, ContactType.Supplier);
                     if (collection.Count > 0)
                     {
                         // With several matches, the first item of the collection is used.
-                        return collection.First.Id;
+                        return collection[0].Id;
                     }
                 }
             }
@@ -292,7 +298,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             {
                 // The city is matched case-insensitively on Name against the environment's city
                 // lookup.
-                DOLookupExternal city = CurrentBREnvironment.SelectLookupExternalCollection(VehicleClass.Environment, LookupExternalCollection.LOC_CITIES)
+                DOLookupExternal city = CurrentBREnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.LocationCity, Guid.Empty, false)
                     .GetFirstItem<DOLookupExternal>(c => c.Name.Equals(vehicle.Dealership.City, System.StringComparison.InvariantCultureIgnoreCase));
 
                 if (city == null)
@@ -300,7 +306,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                     // An unknown city is added with Code, Name and Reference all set to the
                     // dealer's text. It is saved before the company so its Id is available for
                     // PhysicalCityId.
-                    city = CurrentBREnvironment.CreateLookupExternal(VehicleClass.Environment, LookupExternalCollection.LOC_CITIES);
+                    city = CurrentBREnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.LocationCity);
                     city.Code = vehicle.Dealership.City;
                     city.Name = vehicle.Dealership.City;
                     city.Reference = vehicle.Dealership.City;

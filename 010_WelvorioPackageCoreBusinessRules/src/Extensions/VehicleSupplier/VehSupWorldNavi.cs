@@ -140,7 +140,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // created with.
             var vehicleData = CurrentBRVehicle.CreateVehicleImpHold(base.ExtenSpec);
 
-            vehicleData.VehicleClass = VehicleClass.Other;
+            vehicleData.VehicleClass = VehicleClass.PassengerVehicle;
             vehicleData.ImportData = node.OuterXml;
             vehicleData.Reference = GetChildNodeText(node, "StockReference").Trim();
             vehicleData.VesselName = GetChildNodeText(node, "VesselName").Trim();
@@ -159,7 +159,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             vehicleData.ExtColor1 = GetChildNodeText(node, "Colour").Trim();
             vehicleData.EngineSize = GetChildNodeInt(node, "CC", vehicleData.EngineSize);
             // The engine size unit is always lookup 10, whatever the feed holds.
-            vehicleData.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.LUI_VehicleEngineSizeUnit, 10).Id;
+            vehicleData.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, 10).Id;
             vehicleData.FuelType1 = GetChildNodeText(node, "Fuel").Trim();
             vehicleData.Transmission = GetChildNodeText(node, "Transmission").Trim();
 
@@ -186,16 +186,16 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 vehicleData.Transmission.IndexOf("auto", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
                 vehicleData.Transmission.IndexOf("shift", StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                vehicleData.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.LUI_VehicleTransType, 10).Id;
+                vehicleData.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, 10).Id;
             }
             else if (vehicleData.Transmission.IndexOf("4x4", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
                 vehicleData.Transmission.IndexOf("4WD", StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
-                vehicleData.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.LUI_VehicleTransType, 30).Id;
+                vehicleData.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, 30).Id;
             }
             else
             {
-                vehicleData.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.LUI_VehicleTransType, 20).Id;
+                vehicleData.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, 20).Id;
             }
 
             vehicleData.DoorNo = GetChildNodeInt(node, "Doors", vehicleData.DoorNo);
@@ -208,9 +208,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             int vehicleOdometr = 0;
             int.TryParse(odometerReading, out vehicleOdometr);
 
-            vehicleData.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.LUI_VehicleOdometerStatus, 10).Id;
+            vehicleData.OdoStatusId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, 10).Id;
             vehicleData.OdoReading = vehicleOdometr;
-            vehicleData.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.LUI_VehicleOdometerUnit, 10).Id;
+            vehicleData.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, 10).Id;
             // This relies on VesselDepartDate being set above. It is MinimumDate when the feed has
             // no departure date.
             vehicleData.OdoDate = vehicleData.VesselDepartDate;

@@ -1,6 +1,5 @@
 using System.Net.Http;
 using System;
-using baa = Welvorio.Package.Core.BusinessRules.bal.dnk4;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
