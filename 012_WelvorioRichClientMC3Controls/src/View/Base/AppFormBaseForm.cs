@@ -14,7 +14,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// back with FillFormData and hands both to Persist. The accept button runs OnFormAccept
     /// (save, then close with OK); closing any other way runs OnFormCancel.
     /// </summary>
-    public class AppFormBase : Form
+    public partial class AppFormBase : Form
     {
         private AppButton saveButton;
         private bool accepted;

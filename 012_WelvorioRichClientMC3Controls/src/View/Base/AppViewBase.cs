@@ -18,7 +18,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// off the UI thread: BuildLoadingParams (UI thread), BuildLoadingResults (worker), then
     /// RenderLoadingResults (UI thread).
     /// </summary>
-    public class AppViewBase : UserControl
+    public partial class AppViewBase : UserControl
     {
         private BackgroundWorker loadingWorker;
         private bool loadingPending;
