@@ -19,6 +19,8 @@ namespace Welvorio.Package.Core.DataObjects
         AdvancedDMSPlus,
         ElbelioOnly,
         Online,
-        Client
+        Client,
+        // The edition that the tab strip (012 TabHeaderStrip) hides the opportunities tab for.
+        UsedCarCow
     }
 }

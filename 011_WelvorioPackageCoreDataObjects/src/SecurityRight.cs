@@ -321,7 +321,16 @@ namespace Welvorio.Package.Core.DataObjects
         ReportROAListLocationRoad,
         ReportTradeIn,
         VXDealerSeller,
-        VXDealerWholesaleBuyer
+        VXDealerWholesaleBuyer,
+        // Members that the tab strip (012 TabHeaderStrip) names.
+        RvListVehicleTemplates,
+        OppCreate,
+        OppLeadQueue,
+        OppEdit,
+        OppCreateLead,
+        OppSalesDashboard,
+        CrmEditImportContacts,
+        SalSaleViewAndXferManager
 
 }
 }

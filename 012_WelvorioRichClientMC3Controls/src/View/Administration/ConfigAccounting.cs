@@ -6,7 +6,6 @@ using Welvorio.Package.Core.BusinessFacade;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using GW;
 using Welvorio.Utilities.BusinessUtilities.Events;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration

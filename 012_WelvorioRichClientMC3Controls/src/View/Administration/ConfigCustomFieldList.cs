@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using GarveRo.Core.UIHelper;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using GW;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common;
 

@@ -6,13 +6,8 @@ using System.Resources;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common;
-using Welvorio.Utilities.Common.Controls.Win;
-using Welvorio.Utilities.Common.Controls.Win.Events;
-using Welvorio.Utilities.Common.Controls.Win.UltraControls;
-using Welvorio.Utilities.Common.Reporting;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Reports;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.DataObjects;
@@ -21,10 +16,6 @@ using Welvorio.RichClient.MC3Controls;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.Properties;
-using Welvorio.RichClient.MC3Controls.View.MC3;
-using Welvorio.RichClient.MC3Controls.View.MC3.Task;
-using Welvorio.RichClient.MC3Controls.View.MC3.SaleFinance;
-using GarveRo.Core.DataObjects.Integration;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Linq;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.Utilities.BusinessUtilities.Extensions;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;

@@ -7,7 +7,6 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Interfaces;
 using Welvorio.Utilities.BusinessUtilities.Events;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration

@@ -2,10 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
-using GarveRo.RichClient.Text;
 using GarveRo.Core.Common;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.MC3.MC3Controls.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {

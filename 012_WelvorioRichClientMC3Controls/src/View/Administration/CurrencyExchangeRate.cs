@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
-using GarveRo.RichClient.Text;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.MC3.MC3Controls.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {

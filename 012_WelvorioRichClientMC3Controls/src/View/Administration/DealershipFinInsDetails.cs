@@ -9,11 +9,9 @@ using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
-using Welvorio.RichClient.MC3Controls.View.CustomControls;
 using System.Data.SqlClient;
 using GarveRo.Core.Common;
 using Welvorio.Utilities.BusinessUtilities;
-using Welvorio.RichClient.MC3Controls.Common;
 
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Controller;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
 

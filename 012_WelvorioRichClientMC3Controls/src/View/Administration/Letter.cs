@@ -1,10 +1,8 @@
 using System;
 using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Parameters;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Security;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 

@@ -1,7 +1,6 @@
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog.Country;
-using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Thread;

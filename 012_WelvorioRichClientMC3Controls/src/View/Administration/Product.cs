@@ -8,7 +8,6 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Interfaces;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Thread;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using GarveRo.Core.DataObjects;
-using Welvorio.Utilities.BusinessUtilities.Collections;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;

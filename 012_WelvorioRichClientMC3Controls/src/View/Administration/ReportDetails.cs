@@ -4,7 +4,6 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using GarveRo.Core.DataObjects;
-using Welvorio.Utilities.BusinessUtilities.Collections;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using System.IO;

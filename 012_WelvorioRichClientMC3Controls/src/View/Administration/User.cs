@@ -4,10 +4,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 	using System.ComponentModel;
 	using System.Net.Mail;
 	using System.Windows.Forms;
-	using Framework.Core.Common.Exceptions;
-	using Framework.Core.Common.LocalizationManager;
-	using Framework.Core.DataObjects;
-	using Framework.Core.PortableLocalizationManager;
+	using GarveRo.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.RichClient.MC3Controls.Dialog;

@@ -2,9 +2,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 {
 	using System;
 	using System.ComponentModel;
-	using Framework.Core.Common.Exceptions;
-	using Framework.Core.Common.LocalizationManager;
-	using Framework.Core.DataObjects;
+	using GarveRo.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.RichClient.MC3Controls.View.Base;

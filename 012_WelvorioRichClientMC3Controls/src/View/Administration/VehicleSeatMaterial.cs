@@ -1,12 +1,9 @@
 using System;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
-using GarveRo.RichClient.Text;
 using GarveRo.Core.Common;
-using Welvorio.MC3.MC3Controls.Common.Constants;
 using System.Text;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.MC3.MC3Controls.Common;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {

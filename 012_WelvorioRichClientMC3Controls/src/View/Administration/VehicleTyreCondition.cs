@@ -2,9 +2,7 @@ using System;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using GarveRo.RichClient.Text;
 using GarveRo.Core.Common;
-using Welvorio.MC3.MC3Controls.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {

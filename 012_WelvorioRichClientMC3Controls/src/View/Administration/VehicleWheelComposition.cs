@@ -1,9 +1,7 @@
 using System;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
-using GarveRo.RichClient.Text;
 using GarveRo.Core.Common;
-using Welvorio.MC3.MC3Controls.Common.Constants;
 using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration

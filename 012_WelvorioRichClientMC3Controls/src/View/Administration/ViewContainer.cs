@@ -6,18 +6,13 @@ using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
 using System.IO;
 using System.Data;
-using Welvorio.Package.Core.DataObjects.App;
 using System.Collections.Generic;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Resources;
 using Welvorio.Utilities.Common.Text;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Package.Core.DataObjects.Core;
 using System.Reflection;
-using Welvorio.Utilities.Common.Enums;
-using Welvorio.Utilities.Common.Logging;
-using Welvorio.Utilities.Common.Configuration;
 using GarveRo.Core.Common.Text;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using Welvorio.Utilities.BusinessUtilities.Session;
-using GarveRo.Core.Common.DataObjects;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules;

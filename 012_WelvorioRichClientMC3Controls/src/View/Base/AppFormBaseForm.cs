@@ -55,7 +55,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         /// <summary>True while BindFormData runs, so change handlers can ignore the values it sets.</summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public bool IsBinding { get; private set; }
+        public bool IsBinding { get; protected set; }
 
         /// <summary>Button that saves without closing the form.</summary>
         [Browsable(false)]

@@ -235,7 +235,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
       // This edition hides the opportunities tab and its divider together, so no gap or double
       // divider is left. The tab can still be made active through SetActiveTabHeader.
-      if (CachedLicense.ElbelioEdition == ElbelioEditionEnum.UsedCarCow)
+      if (CachedLicense.ElbelioEdition == ElbelioEdition.UsedCarCow)
       {
         this.miOpportunities.Visible = false;
         this.pnlOpportunityDivider.Visible = false;

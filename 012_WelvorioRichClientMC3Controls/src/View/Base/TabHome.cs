@@ -337,9 +337,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
       {
         // These three commands are passed on with this tab as the sender, and the notification
         // stays listed.
-        if (e.Command == CommandNames.ConsumeContainer ||
-          e.Command == CommandNames.RecordAdHocIVInfusion ||          
-          e.Command == CommandNames.RecordAdHocOralAdmin)
+        if (e.Command == Commands.ConsumeContainer ||
+          e.Command == Commands.RecordAdHocIVInfusion ||          
+          e.Command == Commands.RecordAdHocOralAdmin)
         {
           Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs args = new Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs(e.Command, notification);
           OnCommandInvoked(this, args);
@@ -349,7 +349,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
           //remove notification from this tab
           Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs eventArgs1 = 
             new Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs(
-            CommandNames.DeleteUnconsumedNotification,
+            Commands.DeleteUnconsumedNotification,
             notification);
           // Every other command first asks for the notification to be deleted, and then the
           // original event is passed on unchanged with its original sender.

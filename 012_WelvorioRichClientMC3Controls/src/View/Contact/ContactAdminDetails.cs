@@ -3,7 +3,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
   using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using GarveRo.Core.Events;
     using UtilitiesBusinessUtilities = Welvorio.Utilities.BusinessUtilities;
     using CommonBusinessUtilities = Welvorio.Utilities.BusinessUtilities;
     using PackageBusinessFacade = Welvorio.Package.Core.BusinessFacade;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Welvorio.Utilities.Common.Classes;
 using GarveRo.Core.Common;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Events;

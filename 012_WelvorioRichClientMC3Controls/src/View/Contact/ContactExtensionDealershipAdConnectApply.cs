@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Application;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Contact

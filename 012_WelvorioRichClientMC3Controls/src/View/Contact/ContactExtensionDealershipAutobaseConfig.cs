@@ -1,11 +1,9 @@
-using Welvorio.RichClient.MC3Controls.Presenter.Contact;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.PribeLia;
-using Welvorio.Utilities.BusinessUtilities.DAO.Common;
 using Welvorio.Utilities.Common.Cryptography;
 using System;
 using System.ComponentModel;

@@ -7,7 +7,6 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.PribeLia;
-using Welvorio.RichClient.MC3Controls.SystemLanguage;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Contact

@@ -1,9 +1,8 @@
+using Framework = GarveRo;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvorio.RichClient.MC3Controls.ModelView.Base;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Utility.LookupProvider;
 
 namespace Welvorio.RichClient.MC3Controls.View.Contact
 {

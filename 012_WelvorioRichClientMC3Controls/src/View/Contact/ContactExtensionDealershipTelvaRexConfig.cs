@@ -1,8 +1,7 @@
+using Framework = GarveRo;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvorio.RichClient.MC3Controls.ModelView.Base;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Utility.LookupProvider;
 
 namespace Welvorio.RichClient.MC3Controls.View.Contact
 {

@@ -1,7 +1,6 @@
+using Framework = GarveRo;
 using System;
-using Welvorio.RichClient.MC3Controls.ModelView.Base;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Utility.LookupProvider;
 
 namespace Welvorio.RichClient.MC3Controls.View.Contact
 {

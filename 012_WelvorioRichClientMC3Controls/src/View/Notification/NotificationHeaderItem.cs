@@ -182,13 +182,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
 
     void NotificationItem_Click(Object sender, EventArgs e)
     {
-      CommandEventArgs eventArgs = new CommandEventArgs(Command.OPEN_NOTIFICATION, this.CurrentNotification);
+      CommandEventArgs eventArgs = new CommandEventArgs(Commands.OPEN_NOTIFICATION, this.CurrentNotification);
       OnCommandInvoked(this, eventArgs);
     }
 
     void btnCloseNotification_Click(Object sender, EventArgs e)
     {
-      CommandEventArgs eventArgs = new CommandEventArgs(Command.CLOSE_NOTIFICATION, this.CurrentNotification);
+      CommandEventArgs eventArgs = new CommandEventArgs(Commands.CLOSE_NOTIFICATION, this.CurrentNotification);
       OnCommandInvoked(this, eventArgs);
     }
 

@@ -2,7 +2,6 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-using Welvorio.AppText;
 using GarveRo.Core.DataObjects ;
 using Welvorio.RichClient.MC3Controls.View ;
 using Welvorio.RichClient.MC3Controls.View.Base;

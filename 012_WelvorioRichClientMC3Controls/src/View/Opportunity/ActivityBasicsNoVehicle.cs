@@ -9,9 +9,6 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.Support;
-using Welvorio.RichClient.MC3Controls.View.Inventory.Viewer;
-using Welvorio.RichClient.MC3Controls.View.Inventory.MarketValue;
 
 namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 {

@@ -6,7 +6,6 @@ using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.Utilities.BusinessUtilities.QearySearch;
 
 namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 {

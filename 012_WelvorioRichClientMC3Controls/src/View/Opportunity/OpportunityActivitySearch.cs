@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,8 +9,6 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Crm;
-using Welvorio.Utilities.BusinessUtilities.AppSettings;
 namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 {
 	/// <summary>

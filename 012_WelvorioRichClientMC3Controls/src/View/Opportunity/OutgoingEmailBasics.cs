@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -7,11 +7,6 @@ using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Package.Core.BusinessFacade;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Utility;
-using Welvorio.RichClient.MC3Controls.Process.BothLibs;
-using Welvorio.RichClient.MC3Controls.View.PageObject;
-using Welvorio.RichClient.MC3Controls.View.PageObject.Columns;
-using Welvorio.RichClient.MC3Controls.View.PageObject.Columns.LongPropertyElement;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale

@@ -6,7 +6,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.RichClient.MC3Controls.View.Base;
-	using Welvorio.Utilities.BusinessUtilities.Commands;
 	using Welvorio.Utilities.BusinessUtilities.Events;
 	using Welvorio.Utilities.BusinessUtilities.Session;
 

@@ -9,8 +9,6 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Resources;
-using Welvorio.RichClient.MC3Controls.Themes;
-using Welvorio.RichClient.MC3Controls.View.Common;
 using Welvorio.Utilities.BusinessUtilities;
 using GarveRo.Core.Common;
 

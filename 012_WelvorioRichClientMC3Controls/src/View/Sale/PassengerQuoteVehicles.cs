@@ -408,7 +408,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             {
                 DOSaleVehicle doVehicleSale = (DOSaleVehicle) doVehicleSaleCollection[i];
                 // The argument is true only for the last vehicle in the collection.
-                PassengerSaleVehicleSale uiVehicleSale = new PassengerSaleVehicleSale(i == doVehicleSaleCollection.Count - 1);
+                PassengerSaleAdminVehicleSale uiVehicleSale = new PassengerSaleAdminVehicleSale(i == doVehicleSaleCollection.Count - 1);
 
                 uiVehicleSale.CurrentUserContext = CurrentUserContext;
                 // IsBinding stays set while each row binds, so its own change events do not reach
@@ -481,7 +481,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         {
             if (saleProduct != null)
             {
-                PassengerSaleVehicleSale saleVehicle = GetSaleVehicleById(saleProduct.VehicleId);
+                PassengerSaleAdminVehicleSale saleVehicle = GetSaleVehicleById(saleProduct.VehicleId);
                 if (saleVehicle != null)
                 {
                     try
@@ -502,7 +502,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
         public void BindSaleProduct(Guid vehicleId, ProductClass productClass)
         {
-            PassengerSaleVehicleSale saleVehicle = GetSaleVehicleById(vehicleId);
+            PassengerSaleAdminVehicleSale saleVehicle = GetSaleVehicleById(vehicleId);
             if (saleVehicle != null)
             {
                 try
@@ -521,11 +521,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         /// This returns the first row whose vehicle id matches, or null when no row matches. Rows
         /// that have no SaleVehicle are skipped.
         /// </summary>
-        private PassengerSaleVehicleSale GetSaleVehicleById(Guid vehicleId)
+        private PassengerSaleAdminVehicleSale GetSaleVehicleById(Guid vehicleId)
         {
             foreach (object o in this.panPassengerQuoteVehicles.Controls)
             {
-                PassengerSaleVehicleSale saleVehicle = o as PassengerSaleVehicleSale;
+                PassengerSaleAdminVehicleSale saleVehicle = o as PassengerSaleAdminVehicleSale;
                 if (saleVehicle != null && saleVehicle.SaleVehicle != null && saleVehicle.SaleVehicle.VehicleId == vehicleId)
                 {
                     return saleVehicle;
@@ -548,7 +548,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                 foreach (object o in this.panPassengerQuoteVehicles.Controls)
                 {
-                    PassengerSaleVehicleSale saleVehicle = o as PassengerSaleVehicleSale;
+                    PassengerSaleAdminVehicleSale saleVehicle = o as PassengerSaleAdminVehicleSale;
                     if (saleVehicle != null)
                     {
                         saleVehicle.Fill(saleVehicle.SaleVehicle);
@@ -591,7 +591,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             DOBaseCollection selectedVehicleSales = new DOBaseCollection();
             foreach (object o in this.panPassengerQuoteVehicles.Controls)
             {
-                PassengerSaleVehicleSale saleVehicle = o as PassengerSaleVehicleSale;
+                PassengerSaleAdminVehicleSale saleVehicle = o as PassengerSaleAdminVehicleSale;
                 if (saleVehicle != null && saleVehicle.Selected)
                 {
                     selectedVehicleSales.Add(saleVehicle.SaleVehicle);

@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale

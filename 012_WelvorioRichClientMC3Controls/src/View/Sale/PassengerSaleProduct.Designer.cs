@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using System;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;

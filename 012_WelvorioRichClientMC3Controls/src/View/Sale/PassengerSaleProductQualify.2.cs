@@ -13,9 +13,9 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules.DealerzoneService;
+using DOBase = GarveRo.Core.DataObjects.DOBase;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Administration;
-using Welvorio.RichClient.MC3Controls.Controller.Base;
 
 #endregion
 

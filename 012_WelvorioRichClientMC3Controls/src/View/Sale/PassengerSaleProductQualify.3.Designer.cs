@@ -1,18 +1,12 @@
-using Welvorio.MVP.AppViewController;
 using BF = Welvorio.Package.Core.BusinessFacade;
 using BR = Welvorio.Package.Core.BusinessRules;
 using DO = Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Presenter.Sale;
-using Welvorio.RichClient.MC3Controls.Presenter.Sale.SaleProduct;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.Variables;
-using Welvorio.RichClient.MC3Controls.CommonUi;
 using GarveRo.Core.Common;
 using System.Linq;
 using System.Collections.Generic;
-using Welvorio.Utility;
 using System;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale

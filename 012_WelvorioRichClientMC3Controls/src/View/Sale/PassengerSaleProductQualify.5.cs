@@ -5,12 +5,9 @@ using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
-using Welvorio.Package.Core.BusinessRules.Core;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.DTI;
-using Welvorio.Package.Core.Language;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Nonvisual;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Constants;
 

@@ -8,9 +8,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using GarveRo.Core.Common;
 
-using StringResources = Welvorio.Package.BusinessUtilities.Resources.StringResources;
 using System.Linq;
-using Welvorio.RichClient.MC3Controls.Utilities.Extensions;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {

@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
 	#region Using Directives
@@ -25,6 +26,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 	using Package.Core.BusinessRules.DealerzoneService;
 	using Package.Core.DataObjects;
+	using DOBase = GarveRo.Core.DataObjects.DOBase;
+	using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 	using Package.Core.DataObjects.DTI;
 	using Package.Core.BusinessFacade;
 

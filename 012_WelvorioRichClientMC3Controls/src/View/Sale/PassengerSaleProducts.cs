@@ -6,7 +6,6 @@ using Welvorio.Utilities;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Exceptions;
 using Welvorio.Utilities.Common;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;

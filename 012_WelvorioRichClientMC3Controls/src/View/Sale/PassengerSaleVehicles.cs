@@ -6,8 +6,6 @@ using GarveRo.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using GarveRo.Core.BusinessFacade.Data;
-using Welvorio.Package.Core.Types.External;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
@@ -197,7 +195,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			{
 				DOSaleVehicle doSaleVehicle = (DOSaleVehicle)saleVehicles[i];
 				// The flag is true only for the last row. An empty collection creates no rows.
-				PassengerSaleVehicleSale passengerSaleVehicle = new PassengerSaleVehicleSale(i == saleVehicles.Count - 1);
+				PassengerSaleAdminVehicleSale passengerSaleVehicle = new PassengerSaleAdminVehicleSale(i == saleVehicles.Count - 1);
 				passengerSaleVehicle.CurrentUserContext = this.CurrentUserContext;
 				// IsBinding stays set while the row binds. The ValueChanged and CommandInvoked
 				// handlers are attached only after binding, so binding does not trigger a price
@@ -254,7 +252,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			{
 				// Only sale rows are searched, never purchase rows. A null product, or no row with
 				// a matching vehicle id, leaves everything unchanged.
-				PassengerSaleVehicleSale psv = FindPassengerVehicle(saleProduct.VehicleId);
+				PassengerSaleAdminVehicleSale psv = FindPassengerVehicle(saleProduct.VehicleId);
 				if (psv != null)
 				{
 					// Toggle this so the Command don't get invoked due to the bind 
@@ -274,7 +272,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		}
 		public void BindSaleProduct(Guid vehicleId, ProductClass productClass)
 		{
-			PassengerSaleVehicleSale psv = FindPassengerVehicle(vehicleId);
+			PassengerSaleAdminVehicleSale psv = FindPassengerVehicle(vehicleId);
 			if (psv != null)
 			{
 				// Toggle this so the Command don't get invoked due to the bind 
@@ -296,11 +294,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		/// This returns the first sale row whose vehicle id matches, or null. Rows without a bound
 		/// SaleVehicle are skipped.
 		/// </summary>
-		private PassengerSaleVehicleSale FindPassengerVehicle(Guid vehicleId)
+		private PassengerSaleAdminVehicleSale FindPassengerVehicle(Guid vehicleId)
 		{
 			foreach (Control c in gbSaleVehicleSaleCol.Controls)
 			{
-				PassengerSaleVehicleSale pv = c as PassengerSaleVehicleSale;
+				PassengerSaleAdminVehicleSale pv = c as PassengerSaleAdminVehicleSale;
 				if (pv != null && pv.SaleVehicle != null && pv.SaleVehicle.VehicleId == vehicleId)
 				{
 					return pv;
@@ -317,7 +315,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		{
 			foreach (Control c in gbSaleVehicleSaleCol.Controls)
 			{
-				PassengerSaleVehicleSale psv = c as PassengerSaleVehicleSale;
+				PassengerSaleAdminVehicleSale psv = c as PassengerSaleAdminVehicleSale;
 				if (psv != null)
 				{
 					psv.Fill(psv.SaleVehicle);
@@ -344,7 +342,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 			foreach (Control c in gbSaleVehicleSaleCol.Controls)
 			{
-				PassengerSaleVehicleSale svPass = c as PassengerSaleVehicleSale;
+				PassengerSaleAdminVehicleSale svPass = c as PassengerSaleAdminVehicleSale;
 				if (svPass != null && svPass.Selected)
 					selectedDetails.Add(svPass.SaleVehicle);
 			}

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Model;
-using Welvorio.RichClient.MC3Controls.View.Support;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common;
 using Welvorio.Utilities.Common;

@@ -1,17 +1,9 @@
 using GarveRo.Core.Common.Extensions;
-using GarveRo.Core.Common.Logging;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Enumerations;
-using GarveRo.Core.Web.Client.BaseTasks;
-using GarveRo.Core.Web.Client.Configurations;
-using GarveRo.Core.Web.Client.DirectoryResources;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Enumerations;
-using Welvorio.RichClient.MC3Controls.Interfaces;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.Common.Configurations;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Resources;
 using System;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Exceptions;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;

@@ -3,14 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.Collections;
-using GarveRo.Core.DataObjects.Custom;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Collections;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.BusinessUtilities.Queries;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.View.Tools
@@ -356,9 +352,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     BFEnvironment bfenv = GetBFEnvironment(CurrentUserContext);
                     // The reminder list is kept in this local because it is also searched further
                     // down to select the entry that matches task.ReminderSecs.
-                    DOBaseCollection remainderTimes = bfenv.SelectLookupInternalCollection(LookupInternalCollection.TaskReminder, Guid.Empty, false);
+                    DOBaseCollection remainderTimes = bfenv.SelectLookupInternalCollection(LookupInternalCollection.TaskReminderPeriod, Guid.Empty, false);
                     _combo0.SetItems(bfenv.SelectLookupInternalCollection(LookupInternalCollection.TaskStatus, task.TaskStatusId, false));
-                    _combo3.SetItems(bfenv.SelectLookupExternalCollection(VehicleClass.INTERNAL, LookupExternalCollection.ColorStatus, task.TaskColorId, true));
+                    _combo3.SetItems(bfenv.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.TaskColor, task.TaskColorId, true));
                     _combo4.SetItems(bfenv.SelectLookupInternalCollection(LookupInternalCollection.TaskPriority, task.TaskPriorityId, false));
                     _label6.SetItems(bfcompany.SelectUsers(task.AssigneeId, baa.bij.aNb()));
                     _comboReminder.SetItems(remainderTimes);
@@ -379,7 +375,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     if (task.TaskStatus != null)
                     {
                         // Statuses other than New and Completed leave this caption unchanged.
-                        if (task.TaskStatus.Member == (int)TaskStatus.New)
+                        if (task.TaskStatus.Member == (int)TaskStatus.Pending)
                         {
                             _labelStatic4.Caption = baa.bij.amT();
                         }
@@ -510,13 +506,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     // the reassign right, and the due right for the date and time fields.
                     if (task.PersistenceStatus == ObjectPersistenceStatus.New)
                     {
-                        _label6.Enabled = HasSecurityRight(SecurityRight.TaskCreate);
+                        _label6.Enabled = HasSecurityRight(SecurityRight.ToolsTasksFunctionsCreate);
                     }
                     else
                     {
-                        _label6.Enabled = HasSecurityRight(SecurityRight.TaskReassign);
-                        _combo2.Enabled = HasSecurityRight(SecurityRight.TaskDue);
-                        _textBox4.Enabled = HasSecurityRight(SecurityRight.TaskDue);
+                        _label6.Enabled = HasSecurityRight(SecurityRight.ToolsTasksFunctionsEditDelegate);
+                        _combo2.Enabled = HasSecurityRight(SecurityRight.ToolsTasksFunctionsEditPostpone);
+                        _textBox4.Enabled = HasSecurityRight(SecurityRight.ToolsTasksFunctionsEditPostpone);
                     }
 
                     // Runs after the right checks, so a task the user cannot edit stays locked

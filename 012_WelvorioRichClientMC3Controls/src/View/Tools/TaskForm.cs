@@ -2,16 +2,11 @@ using System;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.Collections;
-using GarveRo.Core.DataObjects.Custom;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.BusinessUtilities.Facade;
-using Welvorio.Utilities.BusinessUtilities.Queries;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.Logging;
 
 namespace Welvorio.RichClient.MC3Controls.View.Tools
 {
@@ -88,8 +83,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
                 // _btnOk carries the "Delete" caption but is governed by the workflow task rights.
                 // The "Self" right counts only when the current user is the assignee.
-                if (HasSecurityRight(SecurityRight.WorkflowTaskLevelOne) ||
-                    (HasSecurityRight(SecurityRight.WorkflowTaskLevelOneSelf) &&
+                if (HasSecurityRight(SecurityRight.ToolsTasksFunctionsEdit) ||
+                    (HasSecurityRight(SecurityRight.ToolsTasksFunctionsEditOwn) &&
                         CurrentUserContext.OwnerId == task.AssigneeId))
                 {
                     _btnOk.Enabled = true;
@@ -102,8 +97,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
                 // _btnFinished ("Complete") is governed by the delete rights. The same rights also
                 // enable the task panel for saved tasks; new tasks keep the panel's current state.
-                if (HasSecurityRight(SecurityRight.TaskDelete) ||
-                    (HasSecurityRight(SecurityRight.TaskDeleteSelf) && CurrentUserContext.OwnerId == task.AssigneeId))
+                if (HasSecurityRight(SecurityRight.ToolsTasksFunctionsDelete) ||
+                    (HasSecurityRight(SecurityRight.ToolsTasksFunctionsDeleteOwn) && CurrentUserContext.OwnerId == task.AssigneeId))
                 {
                     if (CurrentDataObject.PersistenceStatus != ObjectPersistenceStatus.New)
                     {

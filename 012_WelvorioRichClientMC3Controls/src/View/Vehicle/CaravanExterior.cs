@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Factory;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;

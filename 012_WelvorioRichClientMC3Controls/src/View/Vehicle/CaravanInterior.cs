@@ -2,12 +2,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 {
   using System;
   using Welvorio.RichClient.MC3Controls.View.Base;
-  using Framework.Core.Common;
-  using Framework.Core.DataObjects;
+  using GarveRo.Core.Common;
+  using GarveRo.Core.DataObjects;
   using Package.Core.BusinessFacade;
   using Package.Core.DataObjects;
   using Utilities.BusinessUtilities.Events;
-  using Utilities.BusinessUtilities.ExceptionHandler;
   using Utilities.Common;
 
   public partial class CaravanInterior: AppViewBase

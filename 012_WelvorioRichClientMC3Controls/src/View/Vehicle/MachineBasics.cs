@@ -5,9 +5,6 @@ using System.Linq;
 using System.ComponentModel;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Utils;
-using GarveRo.Core.Common.Interfaces.DataObjects;
-using GarveRo.Core.Common.Interfaces.Server;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
@@ -15,7 +12,6 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Resources;
-using Welvorio.Utilities.BusinessUtilities.Mobile;
 
 namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 {

@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Package.Core.BusinessRules.Lib;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.BusinessUtilities.Utilities;
 
 namespace Welvorio.RichClient.MC3Controls.View.Vehicle {
 

@@ -48,7 +48,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         /// Fills every caption, colour swatch, the photo and the sale link from a DOVehicle. Any
         /// other type, or null, is ignored and leaves the previous contents on screen.
         /// </summary>
-        public override void Bind(Framework.Core.DataObjects.DOBase doBase)
+        public override void Bind(GarveRo.Core.DataObjects.DOBase doBase)
         {
             DOVehicle vehicle = doBase as DOVehicle;
 

@@ -5,7 +5,6 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Crud.BusinessOwner;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Resources;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Welvorio.Utilities.Common.Resources;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Common.DIContainer;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.RichClient.MC3Controls.View.Base;

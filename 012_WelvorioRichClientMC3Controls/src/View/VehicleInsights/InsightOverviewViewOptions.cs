@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarveRo.Core.Common.DIContainer;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;

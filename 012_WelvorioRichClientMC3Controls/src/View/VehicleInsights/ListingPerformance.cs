@@ -1,7 +1,6 @@
 namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 {
     using GarveRo.Core.DataObjects;
-    using Welvorio.Package.Core.BusinessFacade.Interface;
     using Welvorio.Package.Core.BusinessRules;
     using Welvorio.Package.Core.DataObjects;
     using Welvorio.RichClient.MC3Controls.View.Base;
