@@ -1,5 +1,11 @@
 using System;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Exceptions;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -19,6 +25,58 @@ namespace Dealership.Tests
 		private static BFEnvironment Environment_()
 		{
 			return new BFEnvironment(new ApplicationUserContext("key", ConnectionString));
+		}
+
+		// The program's data access to the stand-in, as the rules make it; the empty zone gives the
+		// database clock of DABase (Eastern Standard Time, linked on Linux by .ci/run).
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+		}
+
+		// Stores row as the single row that the rules read with "itemid = 1" (the column's default).
+		private static void SaveSingleRow(DAEnvironment database, DOBase row)
+		{
+			foreach (DOBase old in database.SelectWhere(row.GetType(), "itemid = 1"))
+			{
+				database.Delete(old);
+			}
+			database.Save(null, row);
+		}
+
+		// Start: the version row of the database, read with the given "itemid = 1".
+		[Fact]
+		public void SelectConfigVersionReturnsTheStoredVersionRow()
+		{
+			DOConfigVersion stored = new DOConfigVersion { ConfigVersionId = Guid.NewGuid(), Major = 4, Minor = 2, Active = true };
+			SaveSingleRow(Database(), stored);
+
+			DOConfigVersion version = Environment_().SelectConfigVersion(false);
+			Assert.Equal(stored.Id, version.Id);
+			Assert.Equal(4, version.Major);
+			Assert.Equal(2, version.Minor);
+		}
+
+		// Login against the database's users: the right password opens a session owned by the user;
+		// a wrong one is refused with SecurityException and logged as a login error event.
+		[Fact]
+		public void LoginChecksTheHashedPasswordOfTheUser()
+		{
+			DAEnvironment database = Database();
+			DOCurrency currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+			DOTaxStatus taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+			database.Save(null, currency);
+			database.Save(null, taxStatus);
+			SaveSingleRow(database, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id });
+			string username = "user" + Guid.NewGuid().ToString("N");
+			DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = username, Password = Hashing.ComputeHash("S3cret"), Active = true };
+			database.Save(null, user);
+
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			Assert.Equal(user.Id, session.OwnerId);
+
+			Assert.Throws<SecurityException>(() => new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(username, "S3cre", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()));
+			Assert.Single(database.SelectWhere(typeof(DOSystemEvent), "Reference = {0} and EventCategory = {1}", username, (int)SystemEventCategory.SecurityLoginError));
 		}
 
 		// Taxes and fees calculator: the tax inside an inclusive price, on top of an exclusive one,
@@ -46,12 +104,15 @@ namespace Dealership.Tests
 			Assert.Equal(15m, taxAmount);
 		}
 
-		// Start: Program.cs tests a new connection by reading the database's version.
+		// Forced password change: the dialog stores this hash, which Login later compares with the
+		// hash of the entered password; a confirmation that differs is refused.
 		[Fact]
-		public void SelectConfigVersionReadsTheDatabaseVersion()
+		public void HashPasswordGivesTheLoginHashOnlyWhenBothEntriesMatch()
 		{
-			DOConfigVersion version = Environment_().SelectConfigVersion(false);
-			Assert.NotNull(version);
+			BFCompany company = new BFCompany(new ApplicationUserContext("key", ConnectionString));
+			DOContact contact = new DOContact();
+			Assert.Equal(Hashing.ComputeHash("N3w pass"), company.HashPassword(contact, "N3w pass", "N3w pass"));
+			Assert.Throws<ValidationException>(() => company.HashPassword(contact, "N3w pass", "N3w pas"));
 		}
 	}
 }

@@ -312,6 +312,15 @@ namespace GarveRo.Core.DataObjects
 			return copy;
 		}
 
+		/// <summary>
+		/// Adds each object of a list (the sale workflow view passes LINQ results), skipping nulls as Add does.
+		/// </summary>
+		public void Add(IEnumerable<DOBase> dataObjects)
+		{
+			foreach (DOBase dataObject in dataObjects)
+				this.Add((DOBaseGeneric)dataObject);
+		}
+
 		IEnumerator<DOBase> IEnumerable<DOBase>.GetEnumerator()
 		{
 			foreach (DOBase dataObject in this.List)

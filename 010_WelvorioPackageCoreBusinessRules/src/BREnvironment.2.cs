@@ -502,8 +502,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 // The related currency and tax status are loaded through their ids read from this
                 // row, so this row must be read first.
                 m_DOConfigGeneral = (DOConfigGeneral)m_DAEnvironment.SelectWhereSingleObject(typeof(DOConfigGeneral), "itemid = 1");
-                m_DOConfigGeneral.BaseCurrency = (DOCurrency)m_DAEnvironment.SelectWhereSingleObject(typeof(DOCurrency), "currencyid = ?", m_DOConfigGeneral.BaseCurrencyId);
-                m_DOConfigGeneral.BaseTaxStatus = (DOTaxStatus)m_DAEnvironment.SelectWhereSingleObject(typeof(DOTaxStatus), "taxstatusid = ?", m_DOConfigGeneral.BaseTaxStatusId);
+                m_DOConfigGeneral.BaseCurrency = (DOCurrency)m_DAEnvironment.SelectWhereSingleObject(typeof(DOCurrency), "currencyid = {0}", m_DOConfigGeneral.BaseCurrencyId);
+                m_DOConfigGeneral.BaseTaxStatus = (DOTaxStatus)m_DAEnvironment.SelectWhereSingleObject(typeof(DOTaxStatus), "taxstatusid = {0}", m_DOConfigGeneral.BaseTaxStatusId);
 
                 // An empty BaseTimeZone leaves BaseTimeZoneInfo null. An id that is not known to
                 // the machine makes FindSystemTimeZoneById throw.

@@ -9,6 +9,9 @@ namespace Welvorio.Package.Core.DataObjects
         GenerateDocumentTimeOut,
         Failed,
         Fail = Failed,
-        Abandoned
+        Abandoned,
+        // Members that the sale views (012) name.
+        ReactCommunicationError,
+        ReactSignatureError
     }
 }

@@ -21,6 +21,10 @@ namespace Welvorio.Package.Core.DataObjects
         Online,
         Client,
         // The edition that the tab strip (012 TabHeaderStrip) hides the opportunities tab for.
-        UsedCarCow
+        UsedCarCow,
+        // Members that the administration views (012) name.
+        Front,
+        OrangeCounty,
+        Trial
     }
 }

@@ -11,6 +11,7 @@ namespace Welvorio.Package.Core.DataObjects
         Other = 3,
         // Members that the business rules (010) name.
         PreferNotToSay,
-        NotSet = None
+        NotSet = None,
+        Unknown = None
     }
 }

@@ -195,7 +195,26 @@ namespace Welvorio.Package.Core.DataObjects
         manufacturer,
         model,
         transmissionType,
-        variant
+        variant,
+        ContactEmailNotification,
+        FollowupVehicleStatusEnumeration,
+        OpportunityClosedReason,
+        PribeLiaPackageType,
+        PribeLiaPremiumType,
+        VehicleSpec,
+        ContactGroup = ContactGroups,
+        OpportunityClosedReasonLost = OpportunityReasonsLost,
+        OpportunityClosedReasonWon = OpportunityReasonsWon,
+        Opportunity_NextAct = OpportunityNextAction,
+        OpportunityReferralMethodEnumeration = OpportunityReferralMethod,
+        TMVehicleLimits = AutobaseExportVehicleLimits,
+        PriceMyTradeIssue = VehicleIssues,
+        VehicleReferralMethod = ReferralMethod,
+        // Members that the administration views (012) name.
+        CalendarColor = 10001001,
+        Category = 10001002,
+        DepartmentsFunctions = 10001003,
+        OppLostReason = 10001004
     }
 
 

@@ -8,6 +8,13 @@ namespace Welvorio.Package.Core.DataObjects
         None = 0,
         AuthenticatorOtp = 10,
         EmailOtp = 20,
-        SetupOtp = 30
+        SetupOtp = 30,
+        // Names the login and MFA set-up dialogs (012) use.
+        Undefined = None,
+        Email = EmailOtp,
+        SmsText = 40,
+        Registration = 50,
+        AlternateMethod = 60,
+        UseRegistered = 70
     }
 }

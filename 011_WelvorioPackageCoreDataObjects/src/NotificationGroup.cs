@@ -38,6 +38,8 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the business rules (010) name.
         Opportunity,
         StockFeed,
-        Unknown
+        Unknown,
+        // Members that the administration views (012) name.
+        AllGroups
     }
 }

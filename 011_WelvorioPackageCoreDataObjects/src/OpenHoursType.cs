@@ -8,6 +8,8 @@ namespace Welvorio.Package.Core.DataObjects
         None = 0,
         Open = 10,
         Closed = 20,
-        Custom = 30
+        Custom = 30,
+        Time = 40,
+        Text = 50
     }
 }

@@ -9,6 +9,7 @@ namespace Welvorio.Package.Core.DataObjects
     public enum OpportunityEmailFlags
     {
         None = 0x0,
-        EmailSent = 0x1
+        EmailSent = 0x1,
+        RequestAppointment = 0x2
     }
 }

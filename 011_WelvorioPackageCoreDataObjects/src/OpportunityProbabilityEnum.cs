@@ -12,6 +12,12 @@ namespace Welvorio.Package.Core.DataObjects
         FourStars = 80,
         FiveStars = 100,
         // Members that the business rules (010) name.
-        Wow
+        Wow,
+        NONE = NoStars,
+        VERY_LOW = OneStar,
+        LOW = TwoStars,
+        MEDIUM = ThreeStars,
+        HIGH = FourStars,
+        VERY_HIGH = FiveStars
     }
 }

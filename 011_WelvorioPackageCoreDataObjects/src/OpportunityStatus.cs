@@ -20,6 +20,9 @@ namespace Welvorio.Package.Core.DataObjects
         NoType,
         SaleInvoiced,
         Unspecified,
-        WonAutoClosed
+        WonAutoClosed,
+        OPEN = Open,
+        WON = Won,
+        LOST = Lost
     }
 }

@@ -14,6 +14,10 @@ namespace Welvorio.Package.Core.DataObjects
         ExpensesSplit,
         None,
         NotSet,
-        Transfers
+        Transfers,
+        // Members that the administration views (012) name.
+        DecrementStockAdjustment,
+        IncrementStockAdjustment,
+        NotAllocated
     }
 }

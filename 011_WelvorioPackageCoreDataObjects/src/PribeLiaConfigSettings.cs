@@ -11,5 +11,10 @@ namespace Welvorio.Package.Core.DataObjects
         Packages = 1,
         Vehicles = 2,
         SyncAccount = 4,
+        None = 0,
+        OverwriteLimitIndication = 8,
+        OverwritePrice = 16,
+        Account = SyncAccount,
+        Product = Packages
     }
 }

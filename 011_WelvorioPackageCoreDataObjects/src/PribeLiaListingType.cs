@@ -18,5 +18,6 @@ namespace Welvorio.Package.Core.DataObjects
 
         LowestViews = 80,
         RecentlyDiscounted = 90,
+        Dealership = 100
     }
 }

@@ -10,5 +10,8 @@ namespace Welvorio.Package.Core.DataObjects
         Basic = 10,
         Torque = 20,
         Turbo = 30,
+        AutoConnect = 40,
+        Dealer = 50,
+        PremiumDealer = 60
     }
 }

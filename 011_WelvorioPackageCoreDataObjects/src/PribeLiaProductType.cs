@@ -16,5 +16,13 @@ namespace Welvorio.Package.Core.DataObjects
         Torque_Package = 70,
         Turbo_Package = 80,
         ShowroomTopPicks = 90,
+        AutotraderHomepageFeature = 100,
+        FeaturedListing = 110,
+        SuperListing = 120,
+        TMGold = 130,
+        TMPlatinum = 140,
+        TMPremium = 150,
+        TMSuperFeatured = 160,
+        TMTopPicks = 170
     }
 }

@@ -82,6 +82,13 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleSetAside,
         VehicleStatus,
         VehicleToDoList,
-        Warranty
+        Warranty,
+        // Members that the administration views (012) name.
+        Add_On2,
+        Extended_Warranty,
+        PPI,
+        SmsEssentials,
+        // Members that the sale views (012) name.
+        Incentive
     }
 }

@@ -12,5 +12,7 @@ public enum ProductSubClass
     AddOns,
     PaymentProtectionHealthAndCredit,
     PaymentRepayment,
-    Service_WarrantySCH_Admin
+    Service_WarrantySCH_Admin,
+    // Members that the administration views (012) name.
+    CycleInsurance
 }

@@ -20,5 +20,10 @@ public enum PurchaseOrderStatus
     // Members that the business rules (010) name.
     Archived,
     Done,
-    ToDo
+    ToDo,
+    // Members that the administration views (012) name.
+    [EnumMember]
+    Issued,
+    [EnumMember]
+    New
 }

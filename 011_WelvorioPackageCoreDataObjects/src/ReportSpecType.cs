@@ -56,5 +56,8 @@ public enum ReportSpecType
     PROAListLocationPrint,
     PROAListLocationRoad,
     TestHarness,
-    WebService
+    WebService,
+    // Members that the administration views (012) name.
+    [EnumMember]
+    EmailDesign
 }

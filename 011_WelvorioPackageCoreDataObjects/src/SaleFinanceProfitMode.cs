@@ -18,5 +18,13 @@ public enum SaleFinanceProfitMode
     CostEstimate,
     CostReferralFee,
     CostRegistration,
-    Finance
+    Finance,
+    // Members that the administration views (012) name.
+    BiweeklyLease,
+    Expense,
+    RetailDiscount,
+    RetailDiscountMargin,
+    TotalLeaseAsSalesDeduction,
+    Volume,
+    WeeklyLease
 }

@@ -20,5 +20,13 @@ public enum SaleMoneyOutMode
     ,SaleDefault = PaymentInsuranceSell | EquityInsuranceSell
     ,All = EstFeeProfit | SecRegFeeProfit | AdminFeeProfit
            | PaymentInsuranceProfit | EquityInsuranceProfit
-           | ReferralFeeProfit
+           | ReferralFeeProfit,
+    CardRequired = 512,
+    CashRequired = 1024,
+    ChargeRequired = 2048,
+    CheckRequired = 4096,
+    EPaymentBank = 8192,
+    EPaymentCard = 16384,
+    EPaymentWallet = 32768,
+    EPaymentWalletRequired = 65536
 }

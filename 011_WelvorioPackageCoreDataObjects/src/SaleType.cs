@@ -8,5 +8,7 @@ public enum SaleType
     Retail = 0,
     Wholesale = 1,
     // Members that the business rules (010) name.
-    Trade
+    Trade,
+    // Members that the sale views (012) name.
+    Counter
 }

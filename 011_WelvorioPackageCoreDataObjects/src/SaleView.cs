@@ -36,5 +36,6 @@ public enum SaleView
     NoSales = 1_000_000,
     // Members that the business rules (010) name.
     TradeSale,
-    TradeSaleByDeliveryStart
+    TradeSaleByDeliveryStart,
+    Basic = 1000001
 }

@@ -20,5 +20,6 @@ public enum SalesStatus
     ,CleanVehicleFee = 512,
     // Members that the business rules (010) name.
     SupplierChoice,
-    Undefined
+    Undefined,
+    CleanVehicleWarehouse = 1024
 }

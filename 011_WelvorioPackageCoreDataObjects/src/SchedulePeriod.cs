@@ -13,5 +13,8 @@ public enum SchedulePeriod
     ,[EnumMember]
     Daily = 1_000
     ,[EnumMember]
-    Weekly = 1_010
+    Weekly = 1_010,
+    // Members that the administration views (012) name.
+    [EnumMember]
+    Undefined = 1_020
 }

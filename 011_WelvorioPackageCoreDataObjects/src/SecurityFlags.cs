@@ -19,4 +19,6 @@ public enum SecurityFlags
     MfaRequired = 2
     ,[EnumMember]
     MfaAlwaysOff = 4
+    ,[EnumMember]
+    WelvorioSystem = 8
 }

@@ -146,6 +146,7 @@ namespace Welvorio.Package.Core.DataObjects
         Contact = 30,
         ContactFunctions = 3010,
         ContactFunctionsCreate = 301010,
+        MC3_CONTACTBASICSVIEW_NEW = ContactFunctionsCreate,
         ContactFunctionsDelete = 301020,
         ContactTabs = 3020,
         ContactTabsGeneral = 302010,
@@ -330,7 +331,9 @@ namespace Welvorio.Package.Core.DataObjects
         OppCreateLead,
         OppSalesDashboard,
         CrmEditImportContacts,
-        SalSaleViewAndXferManager
+        SalSaleViewAndXferManager,
+        // Members that the administration views (012) name.
+        ManageMfaSecurity
 
 }
 }

@@ -7,5 +7,7 @@ namespace Welvorio.Package.Core.DataObjects
     {
         DefaultConfig = 0,
         CustomConfig = 1,
+        XeroAPI = 2,
+        None = 0
     }
 }

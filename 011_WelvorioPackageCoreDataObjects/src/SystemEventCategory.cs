@@ -47,5 +47,6 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle,
         VehicleProcessing,
         Integration,
+        CustomerProfilePribeLiaAccount = 1000000
     }
 }

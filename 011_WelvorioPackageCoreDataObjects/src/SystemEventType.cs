@@ -23,6 +23,7 @@ namespace Welvorio.Package.Core.DataObjects
         SyncCompleted,
         SyncError,
         Updated,
-        VehicleDeleted
+        VehicleDeleted,
+        Customer = 1000
     }
 }

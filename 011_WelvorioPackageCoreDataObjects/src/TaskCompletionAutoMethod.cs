@@ -7,5 +7,8 @@ namespace Welvorio.Package.Core.DataObjects
     {
         Manual = 0,
         ManualAuto = 1000,
+        // Members that the administration views (012) name.
+        ChecklistItemCompletion = 1001,
+        None = 1002
     }
 }

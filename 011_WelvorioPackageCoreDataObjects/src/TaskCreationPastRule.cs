@@ -8,6 +8,9 @@ namespace Welvorio.Package.Core.DataObjects
         SkipPastTasks = 0,
         CreatePastTasks = 1000,
         // Members that the business rules (010) name.
-        NoGenerate
+        NoGenerate,
+        // Members that the administration views (012) name.
+        DoNotPublish,
+        PublishIfLookBackMinuteLimit
     }
 }

@@ -33,6 +33,12 @@ namespace Welvorio.Package.Core.DataObjects
         ServerNotification,
         ServerPrint,
         ServerSms,
-        WorkflowPath
+        WorkflowPath,
+        // Members that the administration views (012) name.
+        ApplyForFinancing,
+        CreateNote,
+        CreateWorkOrder,
+        NoAction,
+        OpenMarketingTab
     }
 }

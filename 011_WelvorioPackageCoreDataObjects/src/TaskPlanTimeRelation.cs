@@ -10,6 +10,8 @@ namespace Welvorio.Package.Core.DataObjects
         Before = 20,
         After = 30,
         // Members that the business rules (010) name.
-        Due
+        Due,
+        // Members that the administration views (012) name.
+        SpecificDate
     }
 }

@@ -70,7 +70,14 @@ namespace Welvorio.Package.Core.DataObjects
         WithholdingTax,
         NonCreditable,
         FullExclusive,
-        DutyInclusive
+        DutyInclusive,
+        // Members that the sale views (012) name.
+        SpecialSpecific,
+        UnitExempt,
+        Manual,
+        ManualRate,
+        // Member that the buy-at-gate dialog (012) names.
+        FMSTGST10
     }
 
 }

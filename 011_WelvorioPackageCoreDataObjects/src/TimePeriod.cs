@@ -15,6 +15,8 @@ namespace Welvorio.Package.Core.DataObjects
         Hour,
         Months,
         None,
-        Yearly
+        Yearly,
+        // Members that the administration views (012) name.
+        Quarter
     }
 }

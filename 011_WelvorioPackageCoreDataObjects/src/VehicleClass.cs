@@ -31,6 +31,8 @@ namespace Welvorio.Package.Core.DataObjects
         Trucks = GoodsVehicle,
         Boats = Boat,
         TowableCaravan = Caravan,
-        UNDEFINED = None
+        UNDEFINED = None,
+        EntireVehicle = 1000001,
+        Undefined = None
     }
 }

@@ -29,6 +29,9 @@ namespace Welvorio.Package.Core.DataObjects
 		SpecialPurchase,
 		Standard,
 		Stock,
-		LimePurchaseWOGST
+		LimePurchaseWOGST,
+		// Members that the administration views (012) name.
+		Demo,
+		New
 	}
 }

@@ -14,6 +14,8 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the business rules (010) name.
 		Stock,
 		VehicleNormal,
-		VehicleTemplate
+		VehicleTemplate,
+		// Member that the client's expense payment view (012) names.
+		AssetAcceptanceRecord
 	}
 }

@@ -44,6 +44,12 @@ namespace Welvorio.Package.Core.DataObjects
 		HiddenStatus,
 		InStock,
 		PreSale,
-		SoldRetailed
+		SoldRetailed,
+		WorkListVehicle,
+		// Members that the client's vehicle summary (012) names.
+		Available,
+		Reconditioned,
+		Preview,
+		FOB
 	}
 }

@@ -22,7 +22,8 @@ namespace Welvorio.Package.Core.DataObjects
 		Main,
 		Stock,
 		Suspended,
-		VehiclesAdded
+		VehiclesAdded,
+		LookupItem = 1000001
 	}
 
 	#endregion

@@ -19,6 +19,10 @@ namespace Welvorio.Package.Core.DataObjects
 		Constant = 1,
 		// Members that the business rules (010) name.
 		ClassCode,
-		NavigationViewRecord
+		NavigationViewRecord,
+		DatabaseInput = 100,
+		// Members that the administration views (012) name.
+		Display = 101,
+		Platform = 102
 	}
 }

@@ -17,6 +17,14 @@ namespace Welvorio.Package.Core.DataObjects
 		NotSet,
 		Open,
 		ProdQuote,
-		UnderReview
+		UnderReview,
+		// Members that the sale views (012) name.
+		Issued,
+		RequestVoid,
+		PullForRefund,
+		Lost,
+		Unknown,
+		FinancingWorkflowStepApplicationsValidated,
+		FinancingWorkflowStepApplicationsCleared
 	}
 }

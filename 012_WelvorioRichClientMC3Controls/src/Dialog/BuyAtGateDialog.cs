@@ -6,9 +6,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Resources;
-using Welvorio.RichClient.MC3Controls.Stock;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using GarveRo.Common.ExceptionHandling;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog

@@ -11,11 +11,11 @@ using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.AppConfig;
 using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.Utilities.Common.Text;
-using Resources = MC3Controls.Resources;
 using BFEnvironment = Welvorio.Package.Core.BusinessFacade.BFEnvironment;
 using CFHashing = GarveRo.Core.Common.Cryptography.Hashing;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog {
+	using Resources = Welvorio.RichClient.MC3Controls.Properties.Resources;
 	public class ConnectionStringDialog:AppFormBase {
 
 		#region [ Constructors ]
@@ -487,13 +487,13 @@ namespace Welvorio.RichClient.MC3Controls.Dialog {
 
 						if (args.Length == 1) {
 
-							encryptionKey = ArgsHelper.AppConfigDefaultKey;
+							encryptionKey = ArgsHelper.K;
 							connectionString = args[0];
 						} else if (args.Length == 2) {
 
 							connectionString = args[0];
 							encryptionKey = args[1];
-							Hashing.TryDecrypt(encryptionKey, out encryptionKey, ArgsHelper.AppConfigDefaultKey);
+							Hashing.TryDecrypt(encryptionKey, out encryptionKey, ArgsHelper.K);
 						}
 
 						if (!string.IsNullOrEmpty(connectionString)) {

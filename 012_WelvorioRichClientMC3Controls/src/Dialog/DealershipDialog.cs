@@ -8,7 +8,6 @@ using Welvorio.Utilities.Common;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Utilities.Common.XML;
 using System.Drawing;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog

@@ -1,5 +1,4 @@
 using System;
-using GarveRo.Common.ExceptionHandling;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

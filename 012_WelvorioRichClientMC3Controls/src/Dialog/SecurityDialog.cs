@@ -17,6 +17,7 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Exceptions;
+using AppConfig = Welvorio.Utilities.Common.AppConfig;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog;
 

@@ -2,7 +2,7 @@ namespace Welvorio.Utilities.Common.Resources {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class ClientImages {
+    public partial class ClientImages {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -166,5 +166,13 @@ namespace Welvorio.Utilities.Common.Text
 			}
 			return previous[target.Length];
 		}
+
+		/// <summary>
+		/// The copyright line shown on the splash and about dialogs, up to the year of date.
+		/// </summary>
+		public static string GetCopyrightLabel(DateTime date)
+		{
+			return string.Format(CultureInfo.CurrentCulture, "Copyright \u00A9 {0}", date.Year);
+		}
 	}
 }

@@ -157,6 +157,8 @@ namespace TdsServer
 			sql = Regex.Replace(sql, @"(?:\[dbo\]|\bdbo)\s*\.\s*(?=[\[\w])", string.Empty, Options);
 			sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "now(3)", Options);
 			sql = Regex.Replace(sql, @"\bisnull\s*\(", "ifnull(", Options);
+			// SQL Server's empty binary literal 0x; MariaDB reads a bare 0x as a column name.
+			sql = Regex.Replace(sql, @"(?<![\w.])0x(?![0-9a-f\w])", "X''", Options);
 
 			int limit = rowCount;
 			match = Regex.Match(sql, @"^select\s+(distinct\s+)?top\s*\(?\s*(\d+)\s*\)?\s+", Options);

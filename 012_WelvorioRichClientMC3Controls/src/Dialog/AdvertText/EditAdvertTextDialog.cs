@@ -6,10 +6,10 @@ using FrameworkUtil = Welvorio.Utilities.BusinessUtilities;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using PackageFacade = Welvorio.Package.Core.BusinessFacade;
-using Package = Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
 {
+    using Package = Welvorio.Package.Core.DataObjects;
     /// <summary>
     /// Summary description for EditAdvertTextDialog.
     /// </summary>

@@ -4,10 +4,10 @@ using CoreBusinessUtil = Welvorio.Utilities.BusinessUtilities;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using PackageFacade = Welvorio.Package.Core.BusinessFacade;
-using Package = Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
 {
+    using Package = Welvorio.Package.Core.DataObjects;
     /// <summary>
     /// Edit step: shows one advert text from the shared context and saves it when the user presses
     /// OK.

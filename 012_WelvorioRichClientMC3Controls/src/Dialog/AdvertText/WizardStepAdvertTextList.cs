@@ -6,12 +6,11 @@ using CoreBusinessUtil = Welvorio.Utilities.BusinessUtilities;
 using Framework_Events = Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using PackageFacade = Welvorio.Package.Core.BusinessFacade;
-using Package = Welvorio.Package.Core.DataObjects;
-using PackEnum = Welvorio.Package.Core.DataObjects.Enumeration;
 using System.Drawing;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
 {
+    using Package = Welvorio.Package.Core.DataObjects;
     /// <summary>
     /// List step: shows every advert text of the current vehicle class and sends add, edit, delete
     /// and activate actions to the business facade.

@@ -4,8 +4,6 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.BusinessUtilities.Tools;
-using Welvorio.Utilities.BusinessUtilities.Common;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using System;

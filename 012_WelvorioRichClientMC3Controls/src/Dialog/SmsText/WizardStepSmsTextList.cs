@@ -7,13 +7,11 @@ using System.Windows.Forms;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
-using GarveRo.Core.Management;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common;
 
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Management;
 
 using Welvorio.RichClient.MC3Controls.Wizard;
 #endregion

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.Utilities.BusinessUtilities.Data;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Package.Core.BusinessFacade;

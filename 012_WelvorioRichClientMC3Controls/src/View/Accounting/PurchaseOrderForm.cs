@@ -9,7 +9,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
     using Welvorio.Package.Core.BusinessFacade;
     using Welvorio.Package.Core.DataObjects;
     using Welvorio.RichClient.MC3Controls.Dialog;
-    using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
     using Welvorio.RichClient.MC3Controls.View.Base;
     using Welvorio.Utilities.BusinessUtilities;
     using Welvorio.Utilities.BusinessUtilities.Events;

@@ -13,7 +13,6 @@ using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Resources;
-using Welvorio.Utilities.Context.Localization;
 
 #endregion
 

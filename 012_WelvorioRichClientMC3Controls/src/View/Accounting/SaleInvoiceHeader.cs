@@ -8,7 +8,6 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog.Country;
-using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 #endregion
@@ -455,7 +454,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 
           // The city and country lists for this group are built from the Physical ids, which match
           // the values selected into these combos below.
-          this.comboBoxPostalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.Cities2016, doAccSaleInvoice.PhysicalCityId, true)); ;
+          this.comboBoxPostalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.LocationCity, doAccSaleInvoice.PhysicalCityId, true)); ;
           this.comboBoxPostalCountry.SetItems(bfEnvironment.SelectCountries(doAccSaleInvoice.PhysicalCountryId, true));
 
           // The Physical properties go to the controls in the postal group box and the Postal
@@ -470,7 +469,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 
           // The lists for this group are built from the Postal ids, which match the values
           // selected just below.
-          this.comboBoxPhysicalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.Cities2016, doAccSaleInvoice.PostalCityId, true)); ;
+          this.comboBoxPhysicalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.LocationCity, doAccSaleInvoice.PostalCityId, true)); ;
           this.comboBoxPhysicalCountry.SetItems(bfEnvironment.SelectCountries(doAccSaleInvoice.PostalCountryId, true));
 
           this.textBoxPhysicalAddress2.Value = doAccSaleInvoice.PostalAddress1;
@@ -525,12 +524,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         private void ComboBoxPostalCity_AddNewSelected(object sender, EventArgs e)
         {
             var bfEnvironment = GetBFEnvironment(CurrentUserContext);
-            var doLookupExternal = bfEnvironment.CreateLookupExternal(VehicleClass.All, LookupExternalCollection.Cities2016);
+            var doLookupExternal = bfEnvironment.CreateLookupExternal(VehicleClass.All, LookupExternalCollection.LocationCity);
             var dialog = new EditLookupExternalDialog(CurrentUserContext, doLookupExternal);
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 bfEnvironment.SaveLookupExternal(null, doLookupExternal);
-                this.comboBoxPostalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.Cities2016, doLookupExternal.Id, true));
+                this.comboBoxPostalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.LocationCity, doLookupExternal.Id, true));
                 this.comboBoxPostalCity.SelectedGuid = doLookupExternal.Id;
             }
         }
@@ -542,12 +541,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         private void ComboBoxPhysicalCity_AddNewSelected(object sender, EventArgs e)
         {
             var bfEnvironment = GetBFEnvironment(CurrentUserContext);
-            var doLookupExternal = bfEnvironment.CreateLookupExternal(VehicleClass.All, LookupExternalCollection.Cities2016);
+            var doLookupExternal = bfEnvironment.CreateLookupExternal(VehicleClass.All, LookupExternalCollection.LocationCity);
             var dialog = new EditLookupExternalDialog(CurrentUserContext, doLookupExternal);
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 bfEnvironment.SaveLookupExternal(null, doLookupExternal);
-                this.comboBoxPhysicalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.Cities2016, doLookupExternal.Id, true));
+                this.comboBoxPhysicalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.LocationCity, doLookupExternal.Id, true));
                 this.comboBoxPhysicalCity.SelectedGuid = doLookupExternal.Id;
             }
         }

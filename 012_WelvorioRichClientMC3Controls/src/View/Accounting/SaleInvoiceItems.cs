@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvorio.RichClient.MC3Controls.Helper;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;

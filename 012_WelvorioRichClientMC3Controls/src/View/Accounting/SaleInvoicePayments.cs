@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvorio.Utilities.BusinessUtilities.Commands;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Resources;
@@ -12,7 +11,6 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.Utilities.BusinessUtilities.Messages;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.View.Accounting

@@ -212,7 +212,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 			{
 				// The current method id is passed with the lookup so the payment's own method is
 				// in the list even if the lookup would otherwise leave it out.
-				DOBaseCollection bocItems = this.GetBFEnvironment(CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.TransactionMethods, salPayment.TransMethodId, true);
+				DOBaseCollection bocItems = this.GetBFEnvironment(CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.TransactionMethod, salPayment.TransMethodId, true);
 				// Sorted by caption so the combo shows methods alphabetically, not in stored
 				// order.
 				bocItems.Sort(new CaptionComparer());

@@ -5,13 +5,11 @@ using System.Windows.Forms;
 
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Resources;
-using Welvorio.Utilities.BusinessUtilities.Commands;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Reports;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.Common;
 
@@ -121,7 +119,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 		{
 			// Copies the current control values into the payment first, so the receipt shows
 			// unsaved edits, not only what was last stored.
-			Fill(CurrentDataObject);
+			FillFormData(CurrentDataObject);
 			// The receipt layout comes from a fixed report spec id looked up through the
 			// environment facade.
 			DOReportSpec currReportSpec = GetBFEnvironment(CurrentUserContext).SelectReportSpec(ExternalConstants.ReportSpecId_AccSalePaymentReceipt);

@@ -165,14 +165,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting {
         }
 
         /// <summary>
-        /// Any mode other than PerDate selects the range button. The range dates are loaded
+        /// Any mode other than OutstandingBalance selects the range button. The range dates are loaded
         /// whatever the mode is.
         /// </summary>
         protected override void BindFormData(DOBase doBase) {
             DOStatementParam oDOParam = doBase as DOStatementParam;
             if (oDOParam != null) {
                 datStatement.Value = oDOParam.StatementDate;
-                if (oDOParam.CreationMode == StatementCreationMode.PerDate) {
+                if (oDOParam.CreationMode == StatementCreationMode.OutstandingBalance) {
                     btnParamByDate.Value = true;
                 } else {
                     btnParamByRange.Value = true;
@@ -194,9 +194,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting {
             if (oDOParam != null) {
                 oDOParam.StatementDate = datStatement.Value;
                 if (btnParamByDate.Value) {
-                    oDOParam.CreationMode = StatementCreationMode.PerDate;
+                    oDOParam.CreationMode = StatementCreationMode.OutstandingBalance;
                 } else {
-                    oDOParam.CreationMode = StatementCreationMode.PerRange;
+                    oDOParam.CreationMode = StatementCreationMode.TransactionsBetweenDates;
                 }
                 oDOParam.StatementFrom = m_oDatParamRangeFrom.Value;
                 oDOParam.StatementTo = m_oDatParamRangeTo.Value;

@@ -32,12 +32,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
 		public event DataGridViewContextMenuCreatedHandler DataGridViewContextMenuCreated;
 
+		public event CommandMenuCreatedEventHandler CommandMenuCreated;
+
 		public NavigationContainerBase()
 		{
 		}
 
-		public NavigationContainerBase(ApplicationUserContext userContext) : base(userContext)
+		public NavigationContainerBase(ApplicationUserContext userContext)
 		{
+			CurrentUserContext = userContext;
 		}
 
 		public virtual string Title
@@ -298,6 +301,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 			if (DataGridViewContextMenuCreated != null)
 			{
 				DataGridViewContextMenuCreated(menuStrip);
+			}
+		}
+
+		/// <summary>
+		/// Lets the host add its own entries to a row context menu before the grid's own entries.
+		/// </summary>
+		protected void OnCommandMenuCreated(ContextMenuStrip menuStrip, Guid[] ids, Guid id)
+		{
+			if (CommandMenuCreated != null)
+			{
+				CommandMenuCreated(menuStrip, ids, id);
 			}
 		}
 	}

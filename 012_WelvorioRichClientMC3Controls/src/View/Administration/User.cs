@@ -350,7 +350,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				this.originalEmail = doContactBase.PrimaryEmail;
 				// Remembers the stored flag so that unticking later only asks for confirmation
 				// when the flag was really set.
-				this.currentForceMfa = doContactBase.SecurityFlags.HasFlag(SecurityFlags.UserForcedMfa);
+				this.currentForceMfa = doContactBase.SecurityFlags.HasFlag(SecurityFlags.MfaRequired);
 				this.forceMfa.Value = this.currentForceMfa;
 				// The disable button is enabled only when the edited user already has a second
 				// factor set up.
@@ -368,11 +368,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				}
 
 				// With a global requirement the box is locked and shows ticked unless the user is
-				// exempt through UserPreventMfa.
+				// exempt through MfaAlwaysOff.
 				this.forceMfaEnabled = environment.IsMfaRequiredGlobally();
 				if (this.forceMfaEnabled)
 				{
-					this.forceMfa.Value = !doContactBase.SecurityFlags.HasFlag(SecurityFlags.UserPreventMfa);
+					this.forceMfa.Value = !doContactBase.SecurityFlags.HasFlag(SecurityFlags.MfaAlwaysOff);
 
 					this.forceMfa.Enabled = false;
 				}
@@ -382,7 +382,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				if (this.isInternalUser)
 				{
 					this.internalSupportLogin.Show();
-					this.internalSupportLogin.Value = doContactBase.SecurityFlags.HasFlag(SecurityFlags.UserPreventMfa);
+					this.internalSupportLogin.Value = doContactBase.SecurityFlags.HasFlag(SecurityFlags.MfaAlwaysOff);
 					this.disableMfaNotice.Show();
 					this.button2.Show();
 				}
@@ -394,7 +394,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
 					// An exempt user viewed by a non-internal login cannot have the requirement
 					// switched on here.
-					if (doContactBase.SecurityFlags.HasFlag(SecurityFlags.UserPreventMfa))
+					if (doContactBase.SecurityFlags.HasFlag(SecurityFlags.MfaAlwaysOff))
 					{
 						this.forceMfa.Visible = true;
 						this.forceMfa.Enabled = false;
@@ -462,11 +462,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 							throw new ValidationException(AdministrationLocalizationConstants.EmailRequired);
 						}
 
-						contact.SecurityFlags = contact.SecurityFlags.Add(SecurityFlags.UserForcedMfa);
+						contact.SecurityFlags = contact.SecurityFlags.Add(SecurityFlags.MfaRequired);
 					}
-					else if (contact.SecurityFlags.HasFlag(SecurityFlags.UserForcedMfa))
+					else if (contact.SecurityFlags.HasFlag(SecurityFlags.MfaRequired))
 					{
-						contact.SecurityFlags = contact.SecurityFlags.Remove(SecurityFlags.UserForcedMfa);
+						contact.SecurityFlags = contact.SecurityFlags.Remove(SecurityFlags.MfaRequired);
 					}
 				}
 				else if (this.forceMfaEnabled && string.IsNullOrWhiteSpace(this.email.Value) && !this.internalSupportLogin.Value && !this.resetPass)
@@ -479,11 +479,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				{
 						if (this.internalSupportLogin.Value)
 						{
-							contact.SecurityFlags = contact.SecurityFlags.Add(SecurityFlags.UserPreventMfa);
+							contact.SecurityFlags = contact.SecurityFlags.Add(SecurityFlags.MfaAlwaysOff);
 						}
 						else
 						{
-							contact.SecurityFlags = contact.SecurityFlags.Remove(SecurityFlags.UserPreventMfa);
+							contact.SecurityFlags = contact.SecurityFlags.Remove(SecurityFlags.MfaAlwaysOff);
 						}
 				}
 			}

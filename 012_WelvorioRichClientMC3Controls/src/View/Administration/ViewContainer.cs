@@ -296,7 +296,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             this.LoadViewData( parameters );
             this.ApplyViewData();
          }
-         else if( this.ViewSource == ViewDefinitionSource.Program )
+         else if( this.ViewSource == ViewDefinitionSource.ClassCode )
          {
             this.Objects = list;
             // Persistence is null whenever the persistence list is not a DOBaseCollection, and
@@ -753,7 +753,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             string fontStateInfo = WinViewStateHelper.Encode( dialog.Font );
 
             BFEnvironment bf = new BFEnvironment( CurrentUserContext );
-            bf.SaveUserVariable( UserVariableCategory.View_General, UserVariableSubCategory.View_General_Font_Setting, "Font", fontStateInfo );
+            bf.SaveUserVariable( UserVariableCategory.UserInterface, UserVariableSubCategory.Font, "Font", fontStateInfo );
 
             this.grdView.Font = dialog.Font;
          }

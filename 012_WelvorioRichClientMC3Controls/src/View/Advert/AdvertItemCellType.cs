@@ -7,12 +7,10 @@ using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Searching;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Resources;
-using Welvorio.Utilities.Common.Security;
 using Welvorio.Utilities.Common.Text;
 
 namespace Welvorio.RichClient.MC3Controls.View.Advert

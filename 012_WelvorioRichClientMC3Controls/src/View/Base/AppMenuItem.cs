@@ -12,6 +12,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// </summary>
     public class AppMenuItem : ToolStripMenuItem, IAppMenuItem
     {
+        /// <summary>Commands of the list menu that a ViewContainer handles itself.</summary>
+        public const string ListMenuCommand_ConfigureFont = "ListMenuCommand_ConfigureFont";
+        public const string ListMenuCommand_ExportCSVAll = "ListMenuCommand_ExportCSVAll";
+        public const string ListMenuCommand_ExportCSVView = "ListMenuCommand_ExportCSVView";
+        public const string ListMenuCommand_PrintListAll = "ListMenuCommand_PrintListAll";
+
         private string mstrCommand;
         private bool mbolDefaultItem = false;
         private bool mbolDeleteItem = false;

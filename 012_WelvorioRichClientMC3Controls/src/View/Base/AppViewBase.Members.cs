@@ -12,6 +12,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     // The members the views share with the forms: security and licence checks, status text, images.
     public partial class AppViewBase
     {
+        /// <summary>Command a view raises when the user changed its values.</summary>
+        public const string CommandChanged = "CommandChanged";
+        public const string CommandFindSupplier = "CommandFindSupplier";
+        public const string CommandQuickCategory = "CommandQuickCategory";
+
         private DOLicense cachedLicense;
 
         /// <summary>The licence, read once per view through the licensing facade.</summary>

@@ -12,7 +12,6 @@ using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Events;
-using MC3.Welvorio.RichClient.Controls.Properties;
 
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
-using Welvorio.Utilities.Common.Enums;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common.Resources;
 using Welvorio.Package.Core.BusinessFacade;

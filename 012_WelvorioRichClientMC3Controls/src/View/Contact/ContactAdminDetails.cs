@@ -693,7 +693,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
     {
       // The command is raised to the host through OnCommandInvoked, and this control does no
       // further work.
-      UtilitiesBusinessUtilities.Events.CommandEventArgs args = new UtilitiesBusinessUtilities.Events.CommandEventArgs(AppCommand.AddSubordinate);
+      UtilitiesBusinessUtilities.Events.CommandEventArgs args = new UtilitiesBusinessUtilities.Events.CommandEventArgs(ViewBase.AppCommand.AddSubordinate);
       this.OnCommandInvoked(sender, args);
     }
 

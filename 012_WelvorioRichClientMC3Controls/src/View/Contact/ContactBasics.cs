@@ -251,16 +251,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // btnSpouse
             // 
-            this.btnSpouse.ClickedImage = "DropDownArrowClicked";
+            this.btnSpouse.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrowClicked;
             this.btnSpouse.ContextMenuStrip = this.cmsSpouse;
-            this.btnSpouse.DisabledImage = "DropDownArrowDisabled";
-            this.btnSpouse.FocusedImage = "DropDownArrowFocused";
-            this.btnSpouse.HoverImage = "DropDownArrowHover";
+            this.btnSpouse.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrowDisabled;
+            this.btnSpouse.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrowFocused;
+            this.btnSpouse.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrowHover;
             this.btnSpouse.ImageAlign = ContentAlignment.MiddleRight;
             this.btnSpouse.ImageKey = "DropDownArrow";
             this.btnSpouse.Location = new Point(308, 168);
             this.btnSpouse.Name = "btnSpouse";
-            this.btnSpouse.NormalImage = "DropDownArrow";
+            this.btnSpouse.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrow;
             this.btnSpouse.Size = new Size(54, 24);
             this.btnSpouse.TabIndex = 8;
             this.btnSpouse.Text = Strings.Edit_1;
@@ -421,16 +421,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // btnEmployer
             // 
-            this.btnEmployer.ClickedImage = "DropDownArrowClicked";
+            this.btnEmployer.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrowClicked;
             this.btnEmployer.ContextMenuStrip = this.cmsEmployer;
-            this.btnEmployer.DisabledImage = "DropDownArrowDisabled";
-            this.btnEmployer.FocusedImage = "DropDownArrowFocused";
-            this.btnEmployer.HoverImage = "DropDownArrowHover";
+            this.btnEmployer.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrowDisabled;
+            this.btnEmployer.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrowFocused;
+            this.btnEmployer.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrowHover;
             this.btnEmployer.ImageAlign = ContentAlignment.MiddleRight;
             this.btnEmployer.ImageKey = "DropDownArrow";
             this.btnEmployer.Location = new Point(306, 28);
             this.btnEmployer.Name = "btnEmployer";
-            this.btnEmployer.NormalImage = "DropDownArrow";
+            this.btnEmployer.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.DropDownArrow;
             this.btnEmployer.Size = new Size(54, 24);
             this.btnEmployer.TabIndex = 2;
             this.btnEmployer.Text = Strings.Edit_1;

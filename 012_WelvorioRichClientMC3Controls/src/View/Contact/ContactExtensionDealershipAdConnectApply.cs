@@ -392,7 +392,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // pictureBoxHeader
             // 
-            this.pictureBoxHeader.Image = global::Welvorio.RichClient.MC3Controls.Images.ContactExtensionDealershipAdConnectApply_48x;
+            this.pictureBoxHeader.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ContactExtensionDealershipAdConnectApply_48x;
             this.pictureBoxHeader.Location = new System.Drawing.Point(12, 22);
             this.pictureBoxHeader.Name = "pictureBoxHeader";
             this.pictureBoxHeader.Size = new System.Drawing.Size(48, 48);
@@ -569,7 +569,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // pictureBoxGoog
             // 
-            this.pictureBoxGoog.Image = global::Welvorio.RichClient.MC3Controls.Images.AdvertGoogle_48x;
+            this.pictureBoxGoog.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.AdvertGoogle_48x;
             this.pictureBoxGoog.Location = new System.Drawing.Point(12, 22);
             this.pictureBoxGoog.Name = "pictureBoxGoog";
             this.pictureBoxGoog.Size = new System.Drawing.Size(48, 48);
@@ -755,7 +755,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // pictureBoxFB
             // 
-            this.pictureBoxFB.Image = global::Welvorio.RichClient.MC3Controls.Images.AdvertFacebook_48x;
+            this.pictureBoxFB.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.AdvertFacebook_48x;
             this.pictureBoxFB.Location = new System.Drawing.Point(12, 22);
             this.pictureBoxFB.Name = "pictureBoxFB";
             this.pictureBoxFB.Size = new System.Drawing.Size(48, 48);

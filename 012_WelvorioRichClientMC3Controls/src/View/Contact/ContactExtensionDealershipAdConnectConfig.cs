@@ -302,7 +302,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // _DealershipGoogleAdConnect
             // 
-            _DealershipGoogleAdConnect.Image = global::Welvorio.RichClient.MC3Controls.Resources.TargetDemographics_48x48;
+            _DealershipGoogleAdConnect.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.TargetDemographics_48x48;
             _DealershipGoogleAdConnect.Location = new System.Drawing.Point(12, 22);
             _DealershipGoogleAdConnect.Name = "_DealershipGoogleAdConnect";
             _DealershipGoogleAdConnect.Size = new System.Drawing.Size(48, 48);
@@ -401,7 +401,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // icoDealershipTargetDemographics
             // 
-            icoDealershipTargetDemographics.Image = global::Welvorio.RichClient.MC3Controls.Resources.GoogleAdConnect_48x48;
+            icoDealershipTargetDemographics.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.GoogleAdConnect_48x48;
             icoDealershipTargetDemographics.Location = new System.Drawing.Point(12, 24);
             icoDealershipTargetDemographics.Name = "icoDealershipTargetDemographics";
             icoDealershipTargetDemographics.Size = new System.Drawing.Size(48, 48);
@@ -628,7 +628,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // icoFaceBookConnect
             // 
-            icoFaceBookConnect.Image = global::Welvorio.RichClient.MC3Controls.Resources.FaceBookAdConnect_48x48;
+            icoFaceBookConnect.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.FaceBookAdConnect_48x48;
             icoFaceBookConnect.Location = new System.Drawing.Point(12, 24);
             icoFaceBookConnect.Name = "icoFaceBookConnect";
             icoFaceBookConnect.Size = new System.Drawing.Size(48, 48);

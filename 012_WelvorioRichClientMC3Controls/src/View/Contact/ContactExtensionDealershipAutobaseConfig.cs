@@ -338,7 +338,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // pbLogo
             // 
-            this.pbLogo.Image = global::Welvorio.RichClient.MC3Controls.View.Properties.Resources.Autobase;
+            this.pbLogo.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.Autobase;
             this.pbLogo.Location = new System.Drawing.Point(5, 8);
             this.pbLogo.Name = "pbLogo";
             this.pbLogo.Size = new System.Drawing.Size(57, 53);

@@ -7,6 +7,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.NorlaRio.View.Extensions;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Exceptions;
 

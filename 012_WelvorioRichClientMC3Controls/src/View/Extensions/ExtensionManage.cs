@@ -7,7 +7,6 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Resources;
 using Welvorio.Utilities.BusinessUtilities.Events;
 
-using Welvorio.Package.Core.Common;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View;
@@ -104,7 +103,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
 			BFInterface bfInterface = this.GetBFInterface(this.CurrentUserContext);
 			this.CurrentExtenSpecs = bfInterface.SelectExtensionSpecs(true, true);
 
-			DOLookupInternalCollection loadCollection = this.GetBFEnvironment(this.CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.ExtenPanelsAndCount, Guid.Empty, false);
+			DOBaseCollection loadCollection = this.GetBFEnvironment(this.CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.ExtensionType, Guid.Empty, false);
 			foreach (DOLookupInternal lookupInternal in loadCollection)
 			{
 				TabPage tabPage = new TabPage();

@@ -6,21 +6,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.Facade;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
-using GarveRo.Core.Utility.Configuration;
-using GarveRo.Core.Utility.Input;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Criterias;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessRules.Extensions.AccPackage;
-using Welvorio.Utilities.BusinessUtilities.Extensions;
-using Welvorio.Utilities.BusinessUtilities.Reporting;
-using Welvorio.Utilities.BusinessUtilities.Common;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.BusinessUtilities.ExtensionMethods;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
 

@@ -12,19 +12,13 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities;
-using Welvorio.Utilities.BusinessRules;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.BusinessUtilities.Loggers;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Resources;
-using Welvorio.WinClient.Welvorio_RichClient.Properties;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using Resources = Welvorio.Utilities.Common.Resources.ClientImages;
-using static Welvorio.RichClient.MC3Controls.Language.Language;
-using Welvorio.RichClient.MC3Controls.Language;
-using static Welvorio.RichClient.MC3Controls.Language.Language.NotificationForm;
 
 namespace Welvorio.RichClient.MC3Controls.View.Notification
 {

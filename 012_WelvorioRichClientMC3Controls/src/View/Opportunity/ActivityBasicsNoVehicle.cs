@@ -178,17 +178,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
             //  detailsSplitMenu
             //
             this.detailsSplitMenu.AlwaysDropDown = true;
-            this.detailsSplitMenu.ClickedImage = Threading.Resources.Language.GetNotLocalizedMessage("SelectorClickedArrow");
+            this.detailsSplitMenu.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SelectorClickedArrow;
             this.detailsSplitMenu.ContextMenuStrip = this.detailsContextMenuStrip;
-            this.detailsSplitMenu.DisabledImage = Threading.Resources.Language.GetNotLocalizedMessage("SelectorDisabledArrow");
-            this.detailsSplitMenu.FocusedImage = Threading.Resources.Language.GetNotLocalizedMessage("SelectorFocusedArrow");
-            this.detailsSplitMenu.HoverImage = Threading.Resources.Language.GetNotLocalizedMessage("SelectorHoverArrow");
+            this.detailsSplitMenu.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SelectorDisabledArrow;
+            this.detailsSplitMenu.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SelectorFocusedArrow;
+            this.detailsSplitMenu.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SelectorHoverArrow;
             this.detailsSplitMenu.ImageAlign = ContentAlignment.MiddleRight;
             this.detailsSplitMenu.ImageKey = Threading.Resources.Language.GetNotLocalizedMessage("SelectorAddArrow");
             this.detailsSplitMenu.Location = new Point(332, 28);
             this.detailsSplitMenu.Name = Threading.Resources.Language.GetNotLocalizedMessage("DetailsSplitMenu");
-            this.detailsSplitMenu.NormalImage = Threading.Resources.Language.GetNotLocalizedMessage(
-                    "SelectorAddArrow");
+            this.detailsSplitMenu.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SelectorAddArrow;
             this.detailsSplitMenu.Size = new Size(120, 22);
             this.detailsSplitMenu.TabIndex = 2;
             this.detailsSplitMenu.Text = this.detailsSplitMenu.Text;

@@ -1,5 +1,6 @@
 using Framework = GarveRo;
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Welvorio.Package.Core.BusinessFacade;
@@ -274,7 +275,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 						// the first entry is preselected.
 						var AvailableReplyTo = Environment.GetAvailableReplyToAddresses(Config);
 						cmbEmailAddress.SetItems(AvailableReplyTo);
-						cmbEmailAddress.SelectedGuid = AvailableReplyTo.First.Id;
+						cmbEmailAddress.SelectedGuid = AvailableReplyTo.First().Id;
 
 						// Enabled here whatever the checkbox says, unlike the SMS panel. The
 						// appointment check below can still turn it off.

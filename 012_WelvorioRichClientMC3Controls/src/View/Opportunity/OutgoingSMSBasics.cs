@@ -1,5 +1,6 @@
 using Framework = GarveRo;
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Welvorio.Package.Core.BusinessFacade;
@@ -250,7 +251,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 						// entry is chosen by default.
 						var AvailableReplyTo = Environment.GetAvailableReplyToAddresses(Config);
 						cmbPhoneNumber.SetItems(AvailableReplyTo);
-						cmbPhoneNumber.SelectedGuid = AvailableReplyTo.First.Id;
+						cmbPhoneNumber.SelectedGuid = AvailableReplyTo.First().Id;
 					}
 					else
 					{

@@ -1,16 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Common.Constants;
-using Welvorio.Package.Core.Common.Messages;
 
-using Welvorio.RichClient.MC3Controls.Presenter.Base;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Constants;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using GarveRo.Core.Common.Messages;
 using Welvorio.Utilities.BusinessUtilities;
 
 namespace Welvorio.RichClient.MC3Controls.View.Parts

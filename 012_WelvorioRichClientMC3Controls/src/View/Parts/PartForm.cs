@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;

@@ -10,13 +10,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
     using System.Drawing;
     using Welvorio.RichClient.MC3Controls.View.Base;
     using Welvorio.RichClient.MC3Controls.View.Administration;
-    using GarveRo.Core.Common.Event.Ex;
-	using Welvorio.Package.Core.Common.StringDefinition.Ex;
-    using Welvorio.Package.Core.Common.StringDefinition.Constant;
-    using Welvorio.Package.Core.Common.StringDefinition.Event;
-    using Welvorio.Package.Core.Common.StringDefinition.Misc;
-    using Welvorio.Package.Core.Common.StringDefinition.Resource;
-    using Welvorio.Package.Core.Common.StringDefinition.View;
 	using System.ComponentModel;
 
     /// <summary>

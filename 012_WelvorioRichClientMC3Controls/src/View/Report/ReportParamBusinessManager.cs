@@ -3,23 +3,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarveRo.Core.Common.UtilityClasses;
 using GarveRo.Core.Common.Exceptions;
-using Welvorio.Utilities.BusinessUtilities.LookupDO;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.BusinessFacade;
 using GarveRo.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.UtilityClasses;
 using Welvorio.Package.Core.DataAccess;
-using Welvorio.Utilities.Common.ExtensionMethods;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
-using GarveRo.Core.DataAccess.Provider;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Drateza.Obfuscate;
 
 namespace Welvorio.RichClient.MC3Controls.View.Report
 {

@@ -3,23 +3,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarveRo.Core.Common.UtilityClasses;
 using GarveRo.Core.Common.Exceptions;
-using Welvorio.Utilities.BusinessUtilities.LookupDO;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.BusinessFacade;
 using GarveRo.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.UtilityClasses;
 using Welvorio.Package.Core.DataAccess;
-using Welvorio.Utilities.Common.ExtensionMethods;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
-using GarveRo.Core.DataAccess.Provider;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Drateza.Obfuscate;
 
 namespace Welvorio.RichClient.MC3Controls.View.Report
 {
@@ -188,13 +182,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
       {
         // The scope check runs after the checkbox list is built, so the list reflects the original
         // query even when the combo items are replaced below.
-        DOLookupInternal scope = bfCompany.FindSecurityScope(LookupInternalCollection._270FinanceBank_Dealerships);
-        if (scope.Member == (int)SecurityScopeFinanceBank.Finance_All)
+        DOLookupInternal scope = bfCompany.FindSecurityScope(LookupInternalCollection.SecurityScopeFinance);
+        if (scope.Member == (int)SecurityScopeFinance.AllowAll)
         {
           //can see all dealerships
           doDealerships.Set(bfCompany.SelectDealershipsAdmin().Get(CurrentUserContext.OwnerCompanyId));
         }
-        else if (scope.Member == (int)SecurityScopeFinanceBank.Finance_Dealer)
+        else if (scope.Member == (int)SecurityScopeFinance.AllowMyDealership)
         {
           //can see only their dealership
           throw new SecurityException(Al.b(17500));

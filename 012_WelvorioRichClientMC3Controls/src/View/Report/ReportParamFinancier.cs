@@ -3,22 +3,16 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarveRo.Core.Common.UtilityClasses;
 using GarveRo.Core.Common.Exceptions;
-using Welvorio.Utilities.BusinessUtilities.LookupDO;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.BusinessFacade;
 using GarveRo.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.UtilityClasses;
 using Welvorio.Package.Core.DataAccess;
-using Welvorio.Utilities.Common.ExtensionMethods;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
-using GarveRo.Core.DataAccess.Provider;
-using Drateza.Obfuscate;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Report
@@ -121,8 +115,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
       doFinanciers.Add(doContact);
 
       //flatten out the financiers against web data (bug 14399)
-      DOContactBaseCollection doContactsWeb = bfCompany.SelectSuppliers(
-        SalesStatus.WebFinancier, Guid.Empty, false);
+      DOBaseCollection doContactsWeb = bfCompany.SelectSuppliers(
+        SalesStatus.Finance, Guid.Empty, false);
 
       //add all non-duplicates
       foreach (DOContactBase doLKWeb in doContactsWeb)

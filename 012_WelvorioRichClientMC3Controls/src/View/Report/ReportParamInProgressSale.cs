@@ -70,7 +70,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                     _inProgressSales.Key = "ReportParamInProgressSale" + reportParamSet.Sequence.ToString() + ".InProgressSale";
                     BFEnvironment bfEnvironment = GetBFEnvironment(this.CurrentUserContext);
                     // Only the lookup rows are loaded, with no blank or "All" entry added.
-                    DOBaseCollection inProgressSales = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.SaleInProgressStatusType, Guid.Empty, false);
+                    DOBaseCollection inProgressSales = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.InProgressSale, Guid.Empty, false);
                     _inProgressSales.SetItems(inProgressSales);
                 }
             }

@@ -3,22 +3,16 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarveRo.Core.Common.UtilityClasses;
 using GarveRo.Core.Common.Exceptions;
-using Welvorio.Utilities.BusinessUtilities.LookupDO;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.BusinessFacade;
 using GarveRo.Core.BusinessRules;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.UtilityClasses;
 using Welvorio.Package.Core.DataAccess;
-using Welvorio.Utilities.Common.ExtensionMethods;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess;
-using GarveRo.Core.DataAccess.Provider;
-using Drateza.Obfuscate;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Report
@@ -114,7 +108,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
 
       // Load OrderBy SyStates
       BFEnvironment bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
-      DOBaseCollection doSyStates = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection._6202_Sales_SaleOrderBy,
+      DOBaseCollection doSyStates = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.SaleOrderBy,
                                                                                 Guid.Empty, false);
       // Sort Collection by Caption
       doSyStates.Sort(new CaptionComparer());

@@ -75,7 +75,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                     BFEnvironment bfEnvironment = GetBFEnvironment(this.CurrentUserContext);
                     // Sale types are shown in the order the lookup returns them; this panel does
                     // no sorting, unlike the transaction-method panel.
-                    DOBaseCollection doSaleType = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.SaleTypeCode, Guid.Empty, false);
+                    DOBaseCollection doSaleType = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.SaleType, Guid.Empty, false);
                     // The "All" entry uses an empty Guid and Member -1. It is inserted at index 0
                     // so it comes before every loaded sale type.
                     DOLookupInternal doAll = new DOLookupInternal();

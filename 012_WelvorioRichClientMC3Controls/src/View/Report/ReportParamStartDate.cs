@@ -4,26 +4,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using Welvorio.Utilities.BusinessUtilities.Logging;
 	using Welvorio.Utilities.BusinessUtilities;
 	using Welvorio.Utilities.BusinessUtilities.Session;
 	using Welvorio.Utilities.BusinessUtilities.Events;
 	using GarveRo.Core.DataObjects;
-	using GarveRo.Core.DataObjects.Primary;
 	using GarveRo.Core.BusinessFacade;
 	using GarveRo.Core.Common.Constants;
-	using Welvorio.Permissions.Core.DataObjects;
-	using Welvorio.Permissions.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessRules;
-	using Welvorio.Package.Core.Common.StringDefinition.Ex;
-	using Welvorio.Package.Core.Common.StringDefinition.Event;
-	using Welvorio.Package.Core.Common.StringDefinition.Misc;
-	using Welvorio.Package.Core.Common.StringDefinition.Resource;
-	using Welvorio.Package.Core.Common.StringDefinition.View;
 	using Welvorio.RichClient.MC3Controls.View.Base;
 	using Welvorio.RichClient.MC3Controls.View.Report;
-	using Welvorio.Utilities.BusinessUtilities.DataSourceService;
 
     /// <summary>
     /// Report parameter view for a date range: a preset combo fills and locks the start and end
@@ -117,9 +107,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
 			{
 				// Keys combine the parameter type, the set's sequence and a field suffix so
 				// several date parameters on one report keep distinct keys.
-				pDateRange.Key = ReportParamTypeEx.StartDate.ToString() + reportParamSet.Sequence + ParameterName.INTERNAL_LOOKUP_ID;
-				pStartDate.Key = ReportParamTypeEx.StartDate.ToString() + reportParamSet.Sequence + PartShortInfo.START_DATE;
-				pEndDate.Key = ReportParamTypeEx.StartDate.ToString() + reportParamSet.Sequence + PartShortInfo.END_DATE;
+				pDateRange.Key = ReportParamSetType.StartDate.ToString() + reportParamSet.Sequence + ParameterName.INTERNAL_LOOKUP_ID;
+				pStartDate.Key = ReportParamSetType.StartDate.ToString() + reportParamSet.Sequence + PartShortInfo.START_DATE;
+				pEndDate.Key = ReportParamSetType.StartDate.ToString() + reportParamSet.Sequence + PartShortInfo.END_DATE;
 
 				// Items must be set before SelectedGuid below, or there is nothing to select.
 				pDateRange.SetItems(BuildDateRange());

@@ -76,7 +76,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                     // GetValues rather than the class name.
                     _transactionMethod.Key = "ReportParamTransactionMethod" + reportParamSet.Sequence.ToString() + ".TransactionType";
                     BFEnvironment bfEnvironment = GetBFEnvironment(this.CurrentUserContext);
-                    DOBaseCollection TransactionMethods = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.TransactionMethodCode, Guid.Empty, false);
+                    DOBaseCollection TransactionMethods = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.TransactionMethod, Guid.Empty, false);
                     // Sorting happens before the "All" entry is inserted, so "All" stays first and
                     // is not moved by the CaptionComparer.
                     TransactionMethods.Sort(new CaptionComparer());

@@ -75,7 +75,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                     BFEnvironment bfEnvironment = GetBFEnvironment(this.CurrentUserContext);
                     // Unlike the expense-category panel, this call passes true as the last
                     // argument and inserts no blank entry of its own.
-                    _bodyStyle.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.Empty, LookupExternalCollection.VehicleBodyStyle, Guid.Empty, true));
+                    _bodyStyle.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleBodyStyle, Guid.Empty, true));
                 }
             }
         }

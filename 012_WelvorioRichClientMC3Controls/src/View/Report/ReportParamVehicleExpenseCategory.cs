@@ -77,9 +77,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                     DOLookupExternal doCap = new DOLookupExternal();
                     doCap.LookupExternalId = Guid.Empty;
                     doCap.Name = "";
-                    // Passing VehicleClass.Empty and Guid.Empty to the lookup loads categories
+                    // Passing VehicleClass.None and Guid.Empty to the lookup loads categories
                     // without limiting them to one vehicle class.
-                    DOBaseCollection dtVehicleExpenseCategory = bfEnvironment.SelectLookupExternalCollection(VehicleClass.Empty, LookupExternalCollection.VehicleExpenseCategory, Guid.Empty, false);
+                    DOBaseCollection dtVehicleExpenseCategory = bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleExpenseCategory, Guid.Empty, false);
                     // The blank entry goes in at index 0 after loading, so it always comes first.
                     dtVehicleExpenseCategory.Insert(0, doCap);
                     _vehicleExpenseCategory.SetItems(dtVehicleExpenseCategory);

@@ -279,7 +279,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale {
                     this.BindSaleFinance(component.SaleFinance);
                     // For a DorsaFen sale, editing stays locked unless the application
                     // status is withdrawn or declined.
-                    if (this.CurrentSale.ExternalSystemProviderType == ExternalSystemProviderTypes.DorsaFen) {
+                    if (this.CurrentSale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen) {
                         // The status object is loaded on demand and cached on the sale, so later
                         // binds skip the lookup.
                         if (component.ExternalSystemStatus == null) {
@@ -343,7 +343,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale {
                 }
                 // Period types are filtered to the listed ids, with the sale's current period
                 // passed in so it can be shown.
-                this.cmbFinTermPeriodType.SetItems(bFEnvironment.FilterLookupInternalCollection(bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.FinanceTermPeriodTypes, saleFinance.FinTermPeriodId, false), new int[] {
+                this.cmbFinTermPeriodType.SetItems(bFEnvironment.FilterLookupInternalCollection(bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.SaleFinTermPeriod, saleFinance.FinTermPeriodId, false), new int[] {
                     0,
                     1010,
                     1014,

@@ -309,13 +309,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		private void ApplyTaxStatusRules(AppComboBox taxStatusList, AppDecimalBox tax)
 		{
 			DOTaxStatus theTaxStatus = (DOTaxStatus)taxStatusList.SelectedValue;
-			if (theTaxStatus.TaxStatusEnum == TaxStatusEnum.NoTax || theTaxStatus.TaxStatusEnum == TaxStatusEnum.FreeTax || theTaxStatus.TaxStatusEnum == TaxStatusEnum.ZeroRated)
+			if (theTaxStatus.TaxStatusEnum == TaxStatusEnum.NoTax || theTaxStatus.TaxStatusEnum == TaxStatusEnum.TaxFree || theTaxStatus.TaxStatusEnum == TaxStatusEnum.Zero)
 			{
 				tax.Visible = false;
 				return;
 			}
 			tax.Visible = true;
-			if (theTaxStatus.TaxStatusEnum == TaxStatusEnum.SpecificRate || theTaxStatus.TaxStatusEnum == TaxStatusEnum.SpecialSpecific)
+			if (theTaxStatus.TaxStatusEnum == TaxStatusEnum.TaxAmount || theTaxStatus.TaxStatusEnum == TaxStatusEnum.SpecialSpecific)
 			{
 				tax.Enabled = true;
 			}

@@ -119,16 +119,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                                 , Base.AppDecimalBox appDecimalBoxTaxRate)
         {
             var doTaxStatusEnum = (DOTaxStatus)appComboBoxTaxStatus.SelectedValue;
-            if (doTaxStatusEnum.TaxStatusEnum == Package.Core.TaxStatusEnum.Exempt ||
-                doTaxStatusEnum.TaxStatusEnum == Package.Core.TaxStatusEnum.UnitExempt ||
-                doTaxStatusEnum.TaxStatusEnum == Package.Core.TaxStatusEnum.Nontaxable)
+            if (doTaxStatusEnum.TaxStatusEnum == Package.Core.DataObjects.TaxStatusEnum.Exempt ||
+                doTaxStatusEnum.TaxStatusEnum == Package.Core.DataObjects.TaxStatusEnum.UnitExempt ||
+                doTaxStatusEnum.TaxStatusEnum == Package.Core.DataObjects.TaxStatusEnum.NonTaxable)
             {
                 appDecimalBoxTaxRate.Visible = false;
                 return;
             }
             appDecimalBoxTaxRate.Visible = true;
-            if (doTaxStatusEnum.TaxStatusEnum == Package.Core.TaxStatusEnum.Manual ||
-                doTaxStatusEnum.TaxStatusEnum == Package.Core.TaxStatusEnum.ManualRate)
+            if (doTaxStatusEnum.TaxStatusEnum == Package.Core.DataObjects.TaxStatusEnum.Manual ||
+                doTaxStatusEnum.TaxStatusEnum == Package.Core.DataObjects.TaxStatusEnum.ManualRate)
             {
                 appDecimalBoxTaxRate.Enabled = true;
                 return;

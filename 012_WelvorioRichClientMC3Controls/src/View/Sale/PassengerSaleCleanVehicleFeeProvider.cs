@@ -138,7 +138,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 // supplier id can be matched against an item.
                 m_appComboBoxSupplier.SetItems(
                     bfCompany.SelectSuppliers(
-                        SalesStatus.ProductAvailable,
+                        SalesStatus.CleanVehicleFee,
                         doSaleProduct.SupplierId,
                         true));
 

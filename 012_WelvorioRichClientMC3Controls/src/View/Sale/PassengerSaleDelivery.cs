@@ -215,7 +215,7 @@ public class PassengerSaleDelivery : AppViewBase
             // before the Contains check below can find that user.
             comboStartBy.SetItems(company.SelectUsers(sale.DelStartBy, true));
             comboEndBy.SetItems(company.SelectUsers(sale.DelEndBy, true));
-            DOBaseCollection items = environment.SelectLookupExternalCollection(VehicleClass.Passenger, LookupExternalCollection.DeliveryItem, Guid.Empty, false);
+            DOBaseCollection items = environment.SelectLookupExternalCollection(VehicleClass.PassengerVehicle, LookupExternalCollection.SaleDeliveryItems, Guid.Empty, false);
             DOBaseCollection saleItems = sale.DeliveryItems;
             // Merging the sale's own items into the lookup lets items already on the sale appear
             // in the list, so the checked ids set below can match them.

@@ -226,7 +226,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 Package.Core.BusinessFacade.BFCompany bfCompany = GetBFCompany(CurrentUserContext);
 
                 Framework.Core.DataObjects.DOBaseCollection doTransMethodCollection = bfEnvironment.SelectLookupInternalCollection
-                    (Package.Core.DataObjects.LookupInternalCollection.TransMethodCollection, doPayment.TransMethodId, true);
+                    (Package.Core.DataObjects.LookupInternalCollection.TransactionMethod, doPayment.TransMethodId, true);
 
                 doTransMethodCollection.Sort(new Framework.Core.DataObjects.CaptionComparer());
 

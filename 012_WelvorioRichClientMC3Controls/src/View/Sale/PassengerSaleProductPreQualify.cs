@@ -127,9 +127,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             var collection = new System.Collections.Generic.List<DOLookupInternal>();
             // Base is listed with no Name only when it is already the product's value. Any other
             // product can only choose among the provider types.
-            if (saleProduct.Product.ProductRefEnum == ProductRefEnum.Base)
+            if (saleProduct.Product.ProductRefEnum == ProductRefEnum.None)
             {
-                collection.Add(new DOLookupInternal { Member = (int)ProductRefEnum.Base });
+                collection.Add(new DOLookupInternal { Member = (int)ProductRefEnum.None });
             }
 
             var bFDealerzone = new BFDealerzone(CurrentUserContext);

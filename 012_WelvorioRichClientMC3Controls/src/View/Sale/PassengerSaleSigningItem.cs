@@ -161,16 +161,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             // btn_assinar
             // 
             this.btn_assinar.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.btn_assinar.ClickedImage = "simple_signing_clicked";
+            this.btn_assinar.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.simple_signing_clicked;
             this.btn_assinar.ContextMenuStrip = this.cms_OptionsPA;
-            this.btn_assinar.DisabledImage = "simple_signing_disbaled";
-            this.btn_assinar.FocusedImage = "simple_signing_focused";
-            this.btn_assinar.HoverImage = "simple_signing_hover";
+            this.btn_assinar.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.simple_signing_disbaled;
+            this.btn_assinar.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.simple_signing_focused;
+            this.btn_assinar.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.simple_signing_hover;
             this.btn_assinar.ImageAlign = ContentAlignment.MiddleRight;
             this.btn_assinar.ImageKey = "simple_btn_signing";
             this.btn_assinar.Location = new System.Drawing.Point(6, 3);
             this.btn_assinar.Name = "btn_assinar";
-            this.btn_assinar.NormalImage = "simple_btn_signing";
+            this.btn_assinar.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.simple_btn_signing;
             this.btn_assinar.Size = new System.Drawing.Size(77, 23);
             this.btn_assinar.TabIndex = 0;
             this.btn_assinar.Text = "Reassinar";
@@ -263,7 +263,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         /// </summary>
         private void OnCancelThisRequestClicked(object sender, EventArgs e)
         {
-            if(this.saleProduct.WorkflowStatusEnum == WorkflowStatusEnum.Aguardando)
+            if(this.saleProduct.WorkflowStatusEnum == WorkflowStatus.Pending)
             {
                 CommandEventArgs workflowUpdateArgs = new CommandEventArgs(AppCommandConstants.PassengerCancelSignSale, this.SaleProduct);
                 OnCommandInvoked(this, workflowUpdateArgs);
@@ -354,7 +354,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
             //Caso o pedido de assinatura esteja completo e seja o primeiro item da lista
             //Todas as opções para assinatura deverão ser exibidas	
-            if (this.isFirstItem && this.SaleProduct.Active == true && this.saleProduct.WorkflowStatusEnum == WorkflowStatusEnum.Completed)
+            if (this.isFirstItem && this.SaleProduct.Active == true && this.saleProduct.WorkflowStatusEnum == WorkflowStatus.Complete)
             {
                 this.lbl_check.Caption = "Assinado digitalmente por signer@mail.example";
                 this.lbl_check.ForeColor = System.Drawing.Color.Green;
@@ -370,7 +370,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             }
             //Caso o pedido de assinatura esteja aguardando e seja o primeiro item da lista
             //Todas as opções para assinatura deverão ser exibidas		
-            else if (this.isFirstItem && this.SaleProduct.WorkflowStatusEnum == WorkflowStatusEnum.Aguardando)
+            else if (this.isFirstItem && this.SaleProduct.WorkflowStatusEnum == WorkflowStatus.Pending)
             {
                 this.lbl_check.Caption = "Aguardando a assinatura do cliente...";
                 this.lbl_check.ForeColor = System.Drawing.Color.Orange;
@@ -405,8 +405,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                 // On a queue error the markers in Comment choose revoked, expired or pending
                 // cancellation. Comment must be non-null here, or Contains throws.
-                if (this.SaleProduct.DocumentSignatureQueueStatus == QueueStatus.ReactCommunicationError
-                    || this.SaleProduct.DocumentSignatureQueueStatus == QueueStatus.ReactSignatureError)
+                if (this.SaleProduct.DocumentSignatureQueueStatus == DocumentSignatureQueueStatus.ReactCommunicationError
+                    || this.SaleProduct.DocumentSignatureQueueStatus == DocumentSignatureQueueStatus.ReactSignatureError)
                 {
                     // Revoked and re-issued both show as revoked. The revoked check runs first, so
                     // it wins over expired when both markers are present.
@@ -430,7 +430,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                             ? ClientImages.IconDigSignExpiredLarge
                             : ClientImages.IconDigSignExpiredGreyLarge;
                     }
-                    else if (this.SaleProduct.WorkflowStatusEnum == WorkflowStatusEnum.Completed 
+                    else if (this.SaleProduct.WorkflowStatusEnum == WorkflowStatus.Complete 
                         && this.SaleProduct.Comment.Contains("[pending cancellation]"))
                     {
                         this.btnTryAgain.Visible = true;

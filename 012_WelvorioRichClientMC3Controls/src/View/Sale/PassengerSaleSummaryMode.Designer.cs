@@ -4,6 +4,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
+    using Resources = Welvorio.RichClient.MC3Controls.Properties.Resources;
     public class PassengerSaleSummaryMode : AppViewBase
     {
         private System.ComponentModel.IContainer components = null;

@@ -10,6 +10,7 @@ using Welvorio.Utilities.BusinessUtilities;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
+    using Resources = Welvorio.RichClient.MC3Controls.Properties.Resources;
 	/// <summary>
 	/// Summary description for PassengerSaleVehicleWriteback.
 	/// </summary>

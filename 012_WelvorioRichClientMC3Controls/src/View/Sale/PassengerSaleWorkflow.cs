@@ -134,7 +134,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                     BindForms(saleProducts);
 
-                    if (this.dOSale.ExternalSystemProviderType == ExternalSystemProviderType.Finance)
+                    if (this.dOSale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
                     {
                         paxWorkflowItemFinance.SaleProducts = saleProducts;
                         paxWorkflowItemFinance.Bind(this.dOSale);
@@ -195,7 +195,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                         IsBinding = true
                     };
                     var multiSales = new DOBaseCollection() { contractSale.ToList() };
-                    child.Bind(multiSales);
+                    child.Bind(multiSales, null);
                     child.IsBinding = false;
                     child.CommandInvoked += CommandInvokedHandler;
 
@@ -255,7 +255,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                             IsBinding = true
                         };
                         var multiSales = new DOBaseCollection() { sales.ToList() };
-                        child.Bind(multiSales);
+                        child.Bind(multiSales, null);
                         child.IsBinding = false;
                         child.CommandInvoked += CommandInvokedHandler;
 
@@ -285,7 +285,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                             IsBinding = true
                         };
                         var multiSales = new DOBaseCollection() { sales.ToList() };
-                        child.Bind(multiSales);
+                        child.Bind(multiSales, null);
                         child.IsBinding = false;
                         child.CommandInvoked += CommandInvokedHandler;
 

@@ -18,6 +18,7 @@ using Welvorio.Utilities.BusinessUtilities.Events;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
+    using Resources = Welvorio.RichClient.MC3Controls.Properties.Resources;
 	public class PassengerSaleWorkflowFinance : AppViewBase
 	{
 		/// <summary> 
@@ -153,7 +154,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.btnSelect.ImageKey = "Button_Blue_Auto_Select_Off.PNG";
             this.btnSelect.Location = new System.Drawing.Point(6, 3);
             this.btnSelect.Name = "btnSelect";
-            this.btnSelect.NormalImage = "Button_Blue_Auto_Select_Off.PNG";
+            this.btnSelect.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.Button_Blue_Auto_Select_Off;
             this.btnSelect.Size = new System.Drawing.Size(100, 23);
             this.btnSelect.TabIndex = 0;
             this.btnSelect.Text = "";
@@ -323,7 +324,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
         public void RefreshForm()
         {
-            if (CurrentSale.ExternalSystemProviderType == eExternalSystemProvider.DorsaFen)
+            if (CurrentSale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
             {
                 switch ((DorsaFenApplicationStatusType)Convert.ToInt32(CurrentSale.ExternalSystemStatus.Code))
                 {
@@ -383,7 +384,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         private void WriteSaveEventMessage(DOSale sale, string changeType, WorkflowStatus commentsTranslated)
         {
             string description = GetBFTrade(CurrentUserContext).GetSaleFullDescription(sale);
-            GetBFEnvironment(CurrentUserContext).SaveSystemEvent(SystemEventType.Information, SystemEventCategory.Sales, sale.SaleNo.ToString(), string.Format(Resources.AppCommonSaleWorkflowMessage, sale.SaleNo), string.Format(Resources.AppCommonSaleStatusChangeSaveMessage, changeType, commentsTranslated.ToString(), description));
+            GetBFEnvironment(CurrentUserContext).SaveSystemEvent(SystemEventType.Information, SystemEventCategory.SaleWorkflow, sale.SaleNo.ToString(), string.Format(Resources.AppCommonSaleWorkflowMessage, sale.SaleNo), string.Format(Resources.AppCommonSaleStatusChangeSaveMessage, changeType, commentsTranslated.ToString(), description));
         }
     }
 }

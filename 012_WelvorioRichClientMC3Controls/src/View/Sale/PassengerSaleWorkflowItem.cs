@@ -192,7 +192,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.m_btnSaleProductAction.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SaleProductBtn_Focused;
             this.m_btnSaleProductAction.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SaleProductBtn_Hover;
             this.m_btnSaleProductAction.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.m_btnSaleProductAction.ImageKey = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SaleProductBtn_Normal;
+            this.m_btnSaleProductAction.ImageKey = nameof(global::Welvorio.RichClient.MC3Controls.Properties.Resources.SaleProductBtn_Normal);
             this.m_btnSaleProductAction.Location = new System.Drawing.Point(6, 3);
             this.m_btnSaleProductAction.Name = "saleProductActionBtn";
             this.m_btnSaleProductAction.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.SaleProductBtn_Normal;
@@ -317,7 +317,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 // The status is set before SaveSystemEvent because the logged text reads
                 // WorkflowStatusEnum. RefreshForm then redraws with the new status before
                 // listeners receive the command.
-                SaleProduct.WorkflowStatusEnum = WorkflowStatus.Completed; //[#2604]                
+                SaleProduct.WorkflowStatusEnum = WorkflowStatus.Complete; //[#2604]                
                 SaveSystemEvent();
                 #region Expanded Menus
 
@@ -363,7 +363,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             {
                 menuItemApprove_Click(sender, e);
             }
-            else if (this.SaleProduct.WorkflowStatusEnum == WorkflowStatus.Completed)
+            else if (this.SaleProduct.WorkflowStatusEnum == WorkflowStatus.Complete)
             {
                 menuItemSubmitForApproval_Click(sender, e);
             }
@@ -441,7 +441,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     case WorkflowStatus.Lost:
                         this.menuItemLost.Enabled = false;
                         break;
-                    case WorkflowStatus.Completed:
+                    case WorkflowStatus.Complete:
                         this.menuItemSubmitForApproval.Visible = true;
                         this.m_btnSaleProductAction.Text = "Unapprove"; //[#4337]
                         this.m_btnSaleProductAction.Enabled = true;
@@ -490,7 +490,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                             this.menuItemLost.Enabled = false;
                         }
                         break;
-                    case WorkflowStatus.Completed:
+                    case WorkflowStatus.Complete:
                     {
                         this.labelProductImageBorder.BackgroundImage = (Image)ClientImages.ImageCheck;  
                         this.menuItemApprove.Visible = false;
@@ -580,7 +580,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             string anySaleDescription = base.GetBFTrade(base.CurrentUserContext).GetSaleFullDescription(sale);
             // The sale number is used as the event key, and the detail text includes the product
             // caption, its status name and the sale's full description.
-            base.GetBFEnvironment(base.CurrentUserContext).SaveSystemEvent(SystemEventType.F_I___Entered, SystemEventCategory.Structure___Sale_Product, this.SaleProduct.Sale.SaleNo.ToString(), string.Format("Sale {0} Deleted", sale.SaleNo), string.Format("{0} ({1}) was an option for {2}.", product, status.ToString(), anySaleDescription));
+            base.GetBFEnvironment(base.CurrentUserContext).SaveSystemEvent(SystemEventType.Information, SystemEventCategory.SaleWorkflow, this.SaleProduct.Sale.SaleNo.ToString(), string.Format("Sale {0} Deleted", sale.SaleNo), string.Format("{0} ({1}) was an option for {2}.", product, status.ToString(), anySaleDescription));
         }
 
         /// <summary>

@@ -317,7 +317,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
       BFEnvironment bfe = base.GetBFEnvironment(CurrentUserContext);
       // The sale number is the key of the system event, and the detail joins the product line, the
       // new status and the full sale description.
-      bfe.SaveSystemEvent(SystemEventType.Operational, SystemEventCategory.SaleProductPickUpCommit, sale.SaleNo.ToString(),
+      bfe.SaveSystemEvent(SystemEventType.Information, SystemEventCategory.SaleWorkflow, sale.SaleNo.ToString(),
                           string.Format("Sale No. : #{0}", sale.SaleNo),
                           string.Format("{0}; New Status = {1}; {2}", productLine, status.ToString(), saleFullDesc));
     }

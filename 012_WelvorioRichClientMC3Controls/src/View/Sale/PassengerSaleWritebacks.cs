@@ -12,6 +12,7 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
+    using Resources = Welvorio.RichClient.MC3Controls.Properties.Resources;
 	/// <summary>
 	/// Summary description for PassengerSaleWritebacks.
 	/// </summary>

@@ -1,14 +1,8 @@
 using Welvorio.RichClient.MC3Controls.Base;
-using Welvorio.RichClient.MC3Controls.Helpers;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.StaticHelpers;
 
 using GarveRo.Core.DataObjects;
-using Welvorio.Utilities.BusinessUtilities.BusinessFacade;
-using Welvorio.Utilities.BusinessUtilities.Data;
-using Welvorio.Utilities.BusinessUtilities.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.BusinessUtilities.Payload;
 using Welvorio.Utilities.BusinessUtilities;
 
 namespace Welvorio.RichClient.MC3Controls.View.Tools

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-using Welvorio.RichClient.MC3Controls.Commands;
-using Welvorio.RichClient.MC3Controls.Helpers;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 

@@ -6,11 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.Resources;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.Presentation.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities;

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Presentation.Tools;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.RichClient.MC3Controls.Controller.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 #endregion
 

@@ -6,26 +6,15 @@ using System.Windows.Forms;
 using GarveRo.Core;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.PersistenceController;
-using GarveRo.Core.PersistenceService;
-using Welvorio.RichClient.MC3Controls.Common;
-using Welvorio.RichClient.MC3Controls.Common.Lookup;
-using Welvorio.RichClient.MC3Controls.Common.ReportForm;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.BusinessUtilities.ExpressionEvaluator;
-using Welvorio.Utilities.BusinessUtilities.MessageManager;
-using Welvorio.Utilities.BusinessUtilities.ReportUtilities;
-using Welvorio.Utilities.BusinessUtilities.Security;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Exceptions;
-using Welvorio.Utilities.Common.XmlDataSets;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.User;
 
 namespace Welvorio.RichClient.MC3Controls.View.Tools
 {

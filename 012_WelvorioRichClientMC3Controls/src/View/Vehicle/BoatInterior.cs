@@ -221,7 +221,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 				// Without the interior right the combo loses its add-new entry and the
 				// descriptions button is disabled. Nothing here turns them back on for a later
 				// vehicle.
-				if (!(HasSecurityRight(SecurityRight.VehicleInteriorSet)))
+				if (!(HasSecurityRight(SecurityRight.VehiclesTabsInteriorEdit)))
 				{
 					this._cbInteriorColor.IncludeAddNew = false;
 					this._btnViewFeatureDescriptions.Enabled = false;
@@ -231,10 +231,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 				// stored, so existing selections can be found in the items. Items must be set
 				// before the selections that follow.
 				this._cbInteriorColor.SetItems(bfEnvironment.SelectLookupExternalCollection(
-					((DOVehicleBase)dataObject).VehicleClass, LookupExternalCollection.VehicleIntColor1Collection,
+					((DOVehicleBase)dataObject).VehicleClass, LookupExternalCollection.VehicleColorInterior,
 					dataObject.IntColor1Id, true));
 				this._clbInteriorFeatures.SetItems(bfEnvironment.SelectLookupExternalCollection(
-					((DOVehicleBase)dataObject).VehicleClass, LookupExternalCollection.VehicleInteriorFeaturesCollection,
+					((DOVehicleBase)dataObject).VehicleClass, LookupExternalCollection.VehicleInteriorFeatures,
 					dataObject.InteriorFeatureIds, false));
 
 				// Set only after SetItems has filled the lists, so the stored ids can be matched

@@ -168,7 +168,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
                 // Without the exterior right, users can still pick existing colours and equipment
                 // but cannot add new colours or clear the list.
-                if (!HasSecurityRight(SecurityRight.VehicleCaravanExterior))
+                if (!HasSecurityRight(SecurityRight.VehiclesTabsExteriorEdit))
                 {
                     cboMainColor.IncludeAddNew = false;
                     cboTrim.IncludeAddNew = false;
@@ -177,9 +177,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 // The trailing true and false flags differ between the colour combos and the
                 // equipment list; the vehicle's current ids are passed so those entries stay in
                 // the lists.
-                cboMainColor.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.Colour, vehicle.ExtColor1Id, true));
-                cboTrim.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.Colour, vehicle.ExtColor2Id, true));
-                chlExteriorCarEquipment.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehicleExteriorFeature, vehicle.ExteriorFeatureIds, false));
+                cboMainColor.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, vehicle.ExtColor1Id, true));
+                cboTrim.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, vehicle.ExtColor2Id, true));
+                chlExteriorCarEquipment.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehicleExteriorFeatures, vehicle.ExteriorFeatureIds, false));
                 // Selection is set after SetItems so the chosen ids exist among the items.
                 cboMainColor.SelectedGuid = vehicle.ExtColor1Id;
                 cboTrim.SelectedGuid = vehicle.ExtColor2Id;

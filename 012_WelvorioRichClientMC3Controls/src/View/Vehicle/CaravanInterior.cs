@@ -25,14 +25,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         BFVehicle bfVehicle = GetBFVehicle(CurrentUserContext);
 
         // Without this right, the add-new colour option and the update button stay unavailable.
-        if (!HasSecurityRight(SecurityRight.NewAddCaravanInterior))
+        if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
         {
           this.acb1.IncludeAddNew = false;
           this.ab1.Enabled = false;
         }
-        this.acb1.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.InteriorColors,
+        this.acb1.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorInterior,
           doVehicle.IntColor1Id, true));
-        this.aclb1.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.InteriorFeatures,
+        this.aclb1.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleInteriorFeatures,
           doVehicle.InteriorFeatureIds, false));
         // Selection is set only after the item lists are loaded, so the stored ids have entries to
         // match.

@@ -302,7 +302,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 // Without the add right, the add-new entries are removed and copying from the
                 // chassis is blocked. This happens before the lists are loaded, and the flags are
                 // never set back to true in this view.
-                if (!this.HasSecurityRight(SecurityRight.VehicleExteriorAdd))
+                if (!this.HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
                 {
                     // Disallow user operations on these lookups.
                     this.cbColor.IncludeAddNew = false;
@@ -317,42 +317,42 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                 this.cbColor.SetItems(bfEnvt.SelectLookupExternalCollection(
                                           this.DoVehicle.VehicleClass,
-                                          LookupExternalCollection.VehicleExtColor,
+                                          LookupExternalCollection.VehicleColorExterior,
                                           this.DoVehicle.ExtColor1Id,
-                                          allowNull: true));
+                                          includeNone: true));
 
                 this.cbColor2.SetItems(bfEnvt.SelectLookupExternalCollection(
                                            this.DoVehicle.VehicleClass,
-                                           LookupExternalCollection.VehicleExtColor,
+                                           LookupExternalCollection.VehicleColorExterior,
                                            this.DoVehicle.ExtColor2Id,
-                                           allowNull: true));
+                                           includeNone: true));
 
                 this.cbSunroof.SetItems(bfEnvt.SelectLookupExternalCollection(
                                             this.DoVehicle.VehicleClass,
-                                            LookupExternalCollection.VehicSunroof,
+                                            LookupExternalCollection.VehicleSunroof,
                                             this.DoVehicle.SunroofId,
-                                            allowNull: true));
+                                            includeNone: true));
 
                 this.cbWheel.SetItems(bfEnvt.SelectLookupExternalCollection(
                                           this.DoVehicle.VehicleClass,
-                                          LookupExternalCollection.VehicleWheel,
+                                          LookupExternalCollection.VehicleWheelComposition,
                                           this.DoVehicle.WheelCompId,
-                                          allowNull: true));
+                                          includeNone: true));
 
                 this.cbTyreCondition.SetItems(bfEnvt.SelectLookupExternalCollection(
                                                   this.DoVehicle.VehicleClass,
-                                                  LookupExternalCollection.VehicTyreCondition,
+                                                  LookupExternalCollection.VehicleTyreCondition,
                                                   this.DoVehicle.TyreConditionId,
-                                                  allowNull: true));
+                                                  includeNone: true));
 
                 // The feature list is multi-select, so it is loaded with allowNull false: no empty
                 // entry is offered. The single-choice lookups above use allowNull true so a value
                 // can be left blank.
                 this.cbLightFeatures.SetItems(bfEnvt.SelectLookupExternalCollection(
                                                   this.DoVehicle.VehicleClass,
-                                                  LookupExternalCollection.VehicDoorSideFeatures,
+                                                  LookupExternalCollection.VehicleExteriorFeatures,
                                                   this.DoVehicle.ExteriorFeatureIds,
-                                                  allowNull: false));
+                                                  includeNone: false));
 
                 // Selections are applied after every SetItems call, so each stored id has its list
                 // item present when it is selected.

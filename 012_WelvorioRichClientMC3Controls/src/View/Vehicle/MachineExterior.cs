@@ -180,7 +180,7 @@ public class MachineExterior : AppViewBase
             // Without the unstock right the colour lists lose their add-new entry and Update is
             // disabled. Other controls stay editable, and Fill still copies them when an add-new
             // command runs.
-            if (!HasSecurityRight(SecurityRight.UnstockVeh))
+            if (!HasSecurityRight(SecurityRight.VehiclesTabsExteriorEdit))
             {
                 cbxExtiorColor1.IncludeAddNew = false;
                 cbxExtiorColor2.IncludeAddNew = false;
@@ -190,7 +190,7 @@ public class MachineExterior : AppViewBase
             //Bind Exterior Color
             cbxExtiorColor1.SetItems(bfEnvironment.SelectLookupExternalCollection(
                     vehicle.VehicleClass,
-                    LookupExternalCollection.EXTCOLOR,
+                    LookupExternalCollection.VehicleColorExterior,
                     vehicle.ExtColor1Id,
                     true)
                                     );
@@ -198,7 +198,7 @@ public class MachineExterior : AppViewBase
             // one list between both combos would lose the second vehicle's own colour choice.
             cbxExtiorColor2.SetItems(bfEnvironment.SelectLookupExternalCollection(
                     vehicle.VehicleClass,
-                    LookupExternalCollection.EXTCOLOR,
+                    LookupExternalCollection.VehicleColorExterior,
                     vehicle.ExtColor2Id,
                     true)
                                     );
@@ -206,7 +206,7 @@ public class MachineExterior : AppViewBase
             //Exteriors
             this.clbxExteriorFeature.SetItems(bfEnvironment.SelectLookupExternalCollection(
                     vehicle.VehicleClass,
-                    LookupExternalCollection.EXTFEATURE,
+                    LookupExternalCollection.VehicleExteriorFeatures,
                     vehicle.ExteriorFeatureIds,
                     false));
 

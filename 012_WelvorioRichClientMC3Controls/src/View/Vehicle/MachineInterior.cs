@@ -164,7 +164,7 @@ public class MachineInterior : AppViewBase
 
             // Without the unstock right the add-new entry is removed and Update is disabled. The
             // lists stay editable and are still copied by Fill when a command runs.
-            if (!HasSecurityRight(SecurityRight.UnstockVeh))
+            if (!HasSecurityRight(SecurityRight.VehiclesTabsInteriorEdit))
             {
                 cbxInteriorColor.IncludeAddNew = false;
                 btnUpdate.Enabled = false;
@@ -173,14 +173,14 @@ public class MachineInterior : AppViewBase
             //Colors
             cbxInteriorColor.SetItems(bfEnvironment.SelectLookupExternalCollection(
                         vehicle.VehicleClass,
-                        LookupExternalCollection.INTCOLOR,
+                        LookupExternalCollection.VehicleColorInterior,
                         vehicle.IntColor1Id,
                         true));
 
             //Interiors
             this.clbxInteriorFeature.SetItems(bfEnvironment.SelectLookupExternalCollection(
                     vehicle.VehicleClass,
-                    LookupExternalCollection.INTFEATURE,
+                    LookupExternalCollection.VehicleInteriorFeatures,
                     vehicle.InteriorFeatureIds,
                     false));
 

@@ -225,7 +225,7 @@ public class MotorcycleExterior : AppViewBase
             BFVehicle bFVehicle = GetBFVehicle(CurrentUserContext);
             // Without this right, only the add-new options and the Add button are removed. The
             // existing fields stay editable.
-            if (!HasSecurityRight(SecurityRight.VehicleInventoryExterior))
+            if (!HasSecurityRight(SecurityRight.VehiclesTabsExteriorEdit))
             {
                 cmbColor1.IncludeAddNew = false;
                 cmbColor2.IncludeAddNew = false;
@@ -234,10 +234,10 @@ public class MotorcycleExterior : AppViewBase
             }
             // Each list is filled before its SelectedGuid is set further down, so the selection
             // has items to match against.
-            cmbColor1.SetItems(bFEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleExteriorColourUsedIn, doVehicle.ExtColor1Id, isActive: true));
-            cmbColor2.SetItems(bFEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleExteriorColourUsedIn, doVehicle.ExtColor2Id, isActive: true));
-            cmbTyreCondition.SetItems(bFEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleTyreCondition, doVehicle.TyreConditionId, isActive: true));
-            lstFeatures.SetItems(bFEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleModelExteriorFeature, doVehicle.ExteriorFeatureIds, set: false));
+            cmbColor1.SetItems(bFEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, doVehicle.ExtColor1Id, includeNone: true));
+            cmbColor2.SetItems(bFEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, doVehicle.ExtColor2Id, includeNone: true));
+            cmbTyreCondition.SetItems(bFEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleTyreCondition, doVehicle.TyreConditionId, includeNone: true));
+            lstFeatures.SetItems(bFEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleExteriorFeatures, doVehicle.ExteriorFeatureIds, includeNone: false));
             cmbColor1.SelectedGuid = doVehicle.ExtColor1Id;
             cmbColor2.SelectedGuid = doVehicle.ExtColor2Id;
             txtWheelSize.Value = doVehicle.WheelSize;

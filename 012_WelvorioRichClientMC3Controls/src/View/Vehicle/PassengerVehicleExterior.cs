@@ -34,7 +34,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
 				// Without the edit right, all five lookups lose their add-new entry and the Add
 				// button is disabled. The lists themselves still load.
-				if (!HasSecurityRight(SecurityRight.VehicleCanEditVehicleInfo))
+				if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
 				{
                     appCBColour.IncludeAddNew = false;
 					appCBColourVariant.IncludeAddNew = false;
@@ -47,12 +47,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 				// Items are loaded before any SelectedGuid is assigned, so each selection can find
 				// its entry. Both colour boxes are loaded from the same collection, each with its
 				// own current id.
-				appCBColour.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleExtColor1, doVehicle.ExtColor1Id, true));
-				appCBColourVariant.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleExtColor1, doVehicle.ExtColor2Id, true));
+				appCBColour.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, doVehicle.ExtColor1Id, true));
+				appCBColourVariant.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, doVehicle.ExtColor2Id, true));
 				appCBSunroof.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleSunroof, doVehicle.SunroofId, true));
-				appCBWheelComposition.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleWheelComp, doVehicle.WheelCompId, true));
+				appCBWheelComposition.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleWheelComposition, doVehicle.WheelCompId, true));
 				appCBTyreCondition.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleTyreCondition, doVehicle.TyreConditionId, true));
-				appCkExteriorFeatures.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleExtFeature, doVehicle.ExteriorFeatureIds, false));
+				appCkExteriorFeatures.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleExteriorFeatures, doVehicle.ExteriorFeatureIds, false));
 
 				appCBColour.SelectedGuid = doVehicle.ExtColor1Id;
 				appCBColourVariant.SelectedGuid = doVehicle.ExtColor2Id;

@@ -34,7 +34,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                 // Without the edit right, the lookups still load but users cannot request new
                 // values. The add-new entry is hidden and the Add button is disabled.
-                if (!HasSecurityRight(SecurityRight.VehicleCanEditVehicleInfo))
+                if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
                 {
                     appCBInterior.IncludeAddNew = false;
                     appCBInteriorFeatures.IncludeAddNew = false;
@@ -44,10 +44,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
 				// Items are loaded before any SelectedGuid is assigned, so the selection can find
 				// its entry. Each call passes the vehicle's current id along with its class.
-				appCBInterior.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleIntColor1, doVehicle.IntColor1Id, true));
-				appCBInteriorFeatures.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleIntTrim, doVehicle.IntTrimId, true));
+				appCBInterior.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorInterior, doVehicle.IntColor1Id, true));
+				appCBInteriorFeatures.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleInteriorTrim, doVehicle.IntTrimId, true));
 				appCBSeatMaterial.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleSeatMaterial, doVehicle.SeatMaterialId, true));
-				appCkInteriorFeatures.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleIntFeature, doVehicle.InteriorFeatureIds, false));
+				appCkInteriorFeatures.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleInteriorFeatures, doVehicle.InteriorFeatureIds, false));
 
 				appCBInterior.SelectedGuid = doVehicle.IntColor1Id;
 				appCBInteriorFeatures.SelectedGuid = doVehicle.IntTrimId;

@@ -108,7 +108,7 @@ public class PassengerVehicleOdometerDetail : AppViewBase
 			BFEnvironment bFEnvironment = GetBFEnvironment(CurrentUserContext);
 			// The record's own unit id is passed in so the list can include it before it is
 			// selected below.
-			_odometerUnitComboBox.SetItems(bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleOdoUnit, DOVehicleOdoHis.OdoUnitId, false));
+			_odometerUnitComboBox.SetItems(bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleOdometerUnit, DOVehicleOdoHis.OdoUnitId, false));
 			_odometerReadingTextBox.Value = DOVehicleOdoHis.OdoReading;
 			_odometerUnitComboBox.SelectedGuid = DOVehicleOdoHis.OdoUnitId;
 			_odometerDateDateTimeBox.Value = DOVehicleOdoHis.OdoDate;

@@ -976,7 +976,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // 
             // panelHeader
             // 
-            this.panelHeader.BackgroundImage = global::MC3Controls.Properties.Resources.dmis_top_watermark;
+            this.panelHeader.BackgroundImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.dmis_top_watermark;
             this.panelHeader.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.panelHeader.Controls.Add(this.pnlStatus);
             this.panelHeader.Controls.Add(this.lblStockNo);

@@ -176,11 +176,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     else if (!string.IsNullOrWhiteSpace(vehicle.VehiclePrimaryImage?.FullAttachment?.AttachmentUrl))
                         pictureImage.LoadAsync(vehicle.VehiclePrimaryImage.FullAttachment.AttachmentUrl);
                     else
-                        pictureImage.Image = global::MC3Controls.Properties.Resources.no_image;
+                        pictureImage.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.no_image;
                 }
                 else
                 {
-                    pictureImage.Image = global::MC3Controls.Properties.Resources.no_image;
+                    pictureImage.Image = global::Welvorio.RichClient.MC3Controls.Properties.Resources.no_image;
                 }
 
                 lblVehicleDescription.Caption = mfrYearModel;

@@ -116,7 +116,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                         // This lookup runs on every bind and returns the internal lookup row for
                         // the Imported owner type, whose id is compared with the previous owner
                         // type below.
-                        var imported = GetBFEnvironment(CurrentUserContext).SelectLookupInternal(LookupInternalCollection.OwnerType, (int) OwnerTypeValue.Imported);
+                        var imported = GetBFEnvironment(CurrentUserContext).SelectLookupInternal(LookupInternalCollection.VehiclePrevOwnerType, (int) VehiclePrevOwnerType.ExOverseas);
                         // A vehicle with no damaged-import warning still shows "No (Imported)"
                         // when its previous owner type is Imported, so an import that was not
                         // flagged as damaged stays visible.

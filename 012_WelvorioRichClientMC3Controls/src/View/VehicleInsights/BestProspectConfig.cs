@@ -276,7 +276,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 
                 // This one mode lookup list is shared by all four mode combos, so all four always
                 // offer the same choices.
-                DOBaseCollection lookupInternalModeCollection = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.DemographicsModeOptions, Guid.Empty, false);
+                DOBaseCollection lookupInternalModeCollection = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AdvertSettingMode, Guid.Empty, false);
 
                 // This has to run after VehicleAdvert is assigned, because it reads that advert's
                 // location array.

@@ -84,7 +84,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
       // same checks. A failed check throws from here.
       if (this.DialogResult != DialogResult.OK)
       {
-        Fill(CurrentDataObject);
+        FillFormData(CurrentDataObject);
         Persist(OriginalDataObject, CurrentDataObject);
       }
     }

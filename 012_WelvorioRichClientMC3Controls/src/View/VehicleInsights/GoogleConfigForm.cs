@@ -66,14 +66,14 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
                     // 100 is accepted and 99.99 is rejected.
                     if (advertGoogle.MonthlyBudget < advertGoogle.MinimumMonthlyBudget)
                     {
-                        throw new Exceptions.ValidationException(string.Format(Resources.MinimumBudgetError, advertGoogle.MinimumMonthlyBudget));
+                        throw new Exceptions.ValidationException(string.Format(Welvorio.Utilities.Common.Resources.ClientStrings.MinimumBudgetError, advertGoogle.MinimumMonthlyBudget));
                     }
 
                     // Zero and negative bids are rejected. A blank box fills in as 0 and so fails
                     // here.
                     if (advertGoogle.CostPerClickAmount <= 0)
                     {
-                        throw new Exceptions.ValidationException(Resources.BidAmountError);
+                        throw new Exceptions.ValidationException(Welvorio.Utilities.Common.Resources.ClientStrings.BidAmountError);
                     }
                 }
             }
@@ -101,7 +101,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
             // closing. A failed check throws out of this handler.
             if (this.DialogResult != DialogResult.OK)
             {
-                Fill(CurrentDataObject);
+                FillFormData(CurrentDataObject);
                 Persist(OriginalDataObject, CurrentDataObject);
             }
         }

@@ -118,7 +118,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 
                     BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
                     DOBaseCollection lookupInternalAnalysisPeriodCollection
-                        = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.DemographicsAnalysisPeriodOptions, Guid.Empty, false);
+                        = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AdvertAnalysisPeriod, Guid.Empty, false);
 
                     foreach( DOLookupInternal doLookupInternal in lookupInternalAnalysisPeriodCollection)
                     {

@@ -80,7 +80,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools.MarketingListCondition
                 base.CurrentMarketingListCondition = marketingListCondition;
                 this.activityTypeComboBox.Key = baa.bij.BQo() + marketingListCondition.Sequence + baa.bij.BSZ();
                 BFEnvironment bFEnvironment = base.GetBFEnvironment(base.CurrentUserContext);
-                this.activityTypeComboBox.SetItems(bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ActivityCode, Guid.Empty, false));
+                this.activityTypeComboBox.SetItems(bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.OpportunityActivityType, Guid.Empty, false));
                 DOLookupInternal item = new DOLookupInternal();
                 item.LookupInternalId = Guid.Empty;
                 item.Name = baa.bij.BSz();

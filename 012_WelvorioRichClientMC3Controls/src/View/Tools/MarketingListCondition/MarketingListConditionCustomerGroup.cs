@@ -132,7 +132,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools.MarketingListCondition
                 this.allGroupsCheckBox.Key = baa.bij.BQo() + marketingListCondition.Sequence + baa.bij.BsC();
                 this.customerGroupListBox.Key = baa.bij.BQo() + marketingListCondition.Sequence + baa.bij.Bsc();
                 BFEnvironment bFEnvironment = base.GetBFEnvironment(base.CurrentUserContext);
-                this.customerGroupListBox.SetItems(bFEnvironment.SelectLookupExternalCollection(VehicleClass.Stocked, LookupExternalCollection.CustomerGroup, Guid.Empty, false));
+                this.customerGroupListBox.SetItems(bFEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.ContactGroups, Guid.Empty, false));
             }
         }
 

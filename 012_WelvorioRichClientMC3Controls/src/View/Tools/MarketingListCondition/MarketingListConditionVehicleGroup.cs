@@ -132,7 +132,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools.MarketingListCondition
                 this.allGroupsCheckBox.Key = baa.bij.BQo() + marketingListCondition.Sequence + baa.bij.BsC();
                 this.vehicleGroupListBox.Key = baa.bij.BQo() + marketingListCondition.Sequence + baa.bij.Bsc();
                 BFEnvironment bFEnvironment = base.GetBFEnvironment(base.CurrentUserContext);
-                this.vehicleGroupListBox.SetItems(bFEnvironment.SelectLookupExternalCollection(VehicleClass.Stocked, LookupExternalCollection.VehicleGroup, Guid.Empty, false));
+                this.vehicleGroupListBox.SetItems(bFEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleGroups, Guid.Empty, false));
             }
         }
 

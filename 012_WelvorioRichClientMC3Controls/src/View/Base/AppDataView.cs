@@ -1,0 +1,325 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Session;
+
+namespace Welvorio.RichClient.MC3Controls.View.Base
+{
+    /// <summary>
+    /// Grid of a list view (ViewContainer): one row per data object of SourceList and one column
+    /// per name of the navigation view, each read from the object's property of that name. The
+    /// row's object id is kept in a hidden last column, so a grid column index is the index of
+    /// its name in NavigationView.ColumnNamesArray.
+    /// </summary>
+    public class AppDataView : UserControl
+    {
+        private const string IdColumn = "__Id";
+
+        private readonly DataGridView grid;
+        private DataTable table;
+        private CollectionBase sourceList;
+        private DataGridViewColumnSortMode sortMode = DataGridViewColumnSortMode.Automatic;
+
+        public event RowsHighlightedEventHandler RowsHighlighted;
+        public event RowsSelectedEventHandler RowsSelected;
+        public event RowsSelectedEventHandler RowsDeleted;
+        public event MenuItemSelectedEventHandler MenuItemSelected;
+        public event DataGridMenuCreatedEventHandler DataGridMenuCreated;
+        public event DataGridCellValueChangedHandler DataGridCellValueChanged;
+        public event DataGridViewSortedHandler DataGridViewSorted;
+
+        public AppDataView()
+        {
+            grid = new DataGridView();
+            grid.Dock = DockStyle.Fill;
+            grid.AllowUserToAddRows = false;
+            grid.AllowUserToDeleteRows = false;
+            grid.RowHeadersVisible = false;
+            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            grid.MultiSelect = false;
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            grid.SelectionChanged += (s, e) => RowsHighlighted?.Invoke(GetHighlightedRows());
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) RowsSelected?.Invoke(GetHighlightedRows()); };
+            grid.KeyDown += OnGridKeyDown;
+            grid.MouseUp += OnGridMouseUp;
+            grid.CellValueChanged += OnGridCellValueChanged;
+            grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            grid.Sorted += (s, e) => DataGridViewSorted?.Invoke();
+            grid.DataError += (s, e) => e.ThrowException = false;
+            Controls.Add(grid);
+        }
+
+        public bool ContextMenuDisabled { get; set; }
+
+        public bool MultiSelect
+        {
+            get { return grid.MultiSelect; }
+            set { grid.MultiSelect = value; }
+        }
+
+        public DataGridViewColumnSortMode SortMode
+        {
+            get { return sortMode; }
+            set
+            {
+                sortMode = value;
+                foreach (DataGridViewColumn column in grid.Columns)
+                    column.SortMode = value;
+            }
+        }
+
+        public DONavigationView NavigationView { get; set; }
+
+        public ApplicationUserContext CurrentUserContext { get; set; }
+
+        /// <summary>The objects shown; setting it rebuilds the rows from their properties.</summary>
+        public CollectionBase SourceList
+        {
+            get { return sourceList; }
+            set
+            {
+                sourceList = value;
+                Rebuild();
+            }
+        }
+
+        private string[] ColumnNames
+        {
+            get { return NavigationView != null && NavigationView.ColumnNamesArray != null ? NavigationView.ColumnNamesArray : new string[0]; }
+        }
+
+        private void Rebuild()
+        {
+            string[] names = ColumnNames;
+            string[] captions = NavigationView != null ? NavigationView.ColumnCaptionsArray : null;
+            List<object> items = new List<object>();
+            if (sourceList != null)
+                foreach (object item in sourceList)
+                    if (item != null)
+                        items.Add(item);
+
+            DataTable newTable = new DataTable();
+            PropertyInfo[] properties = new PropertyInfo[names.Length];
+            for (int i = 0; i < names.Length; i++)
+            {
+                PropertyInfo property = null;
+                foreach (object item in items)
+                {
+                    property = item.GetType().GetProperty(names[i]);
+                    if (property != null)
+                        break;
+                }
+                properties[i] = property;
+                Type type = property != null ? (Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType) : typeof(string);
+                DataColumn column = newTable.Columns.Add(names[i], type);
+                column.Caption = captions != null && i < captions.Length ? captions[i] : names[i];
+            }
+            newTable.Columns.Add(IdColumn, typeof(Guid));
+
+            foreach (object item in items)
+            {
+                DataRow row = newTable.NewRow();
+                for (int i = 0; i < names.Length; i++)
+                {
+                    PropertyInfo property = item.GetType().GetProperty(names[i]);
+                    object value = property != null ? property.GetValue(item, null) : null;
+                    row[i] = value != null && newTable.Columns[i].DataType.IsInstanceOfType(value) ? value : (object)DBNull.Value;
+                }
+                DOBase dataObject = item as DOBase;
+                row[IdColumn] = dataObject != null ? dataObject.Id : Guid.Empty;
+                newTable.Rows.Add(row);
+            }
+
+            table = newTable;
+            grid.DataSource = table;
+
+            string[] editable = NavigationView != null ? NavigationView.ColumnNamesArrayEditable : null;
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                column.SortMode = sortMode;
+                column.HeaderText = table.Columns[column.DataPropertyName].Caption;
+                column.ReadOnly = editable == null || Array.IndexOf(editable, column.DataPropertyName) < 0;
+            }
+            grid.Columns[IdColumn].Visible = false;
+        }
+
+        private Guid RowId(DataGridViewRow row)
+        {
+            object value = row.Cells[IdColumn].Value;
+            return value is Guid ? (Guid)value : Guid.Empty;
+        }
+
+        public Guid[] GetHighlightedRows()
+        {
+            if (table == null)
+                return new Guid[0];
+            List<Guid> ids = new List<Guid>();
+            foreach (DataGridViewRow row in grid.SelectedRows)
+                ids.Insert(0, RowId(row));
+            return ids.ToArray();
+        }
+
+        public void SetHighlightedRows(int[] indexes)
+        {
+            if (indexes == null)
+                return;
+            foreach (int index in indexes)
+                if (index >= 0 && index < grid.Rows.Count)
+                    grid.Rows[index].Selected = true;
+        }
+
+        public void SetHighlightedRows(Guid[] ids)
+        {
+            if (ids == null || table == null)
+                return;
+            foreach (DataGridViewRow row in grid.Rows)
+                if (Array.IndexOf(ids, RowId(row)) >= 0)
+                    row.Selected = true;
+        }
+
+        public new void ClearSelection()
+        {
+            grid.ClearSelection();
+        }
+
+        public Guid[] GetRows()
+        {
+            List<Guid> ids = new List<Guid>();
+            if (table != null)
+                foreach (DataGridViewRow row in grid.Rows)
+                    ids.Add(RowId(row));
+            return ids.ToArray();
+        }
+
+        /// <summary>Ids of the rows with a shown cell whose text contains the query (any case).</summary>
+        public Guid[] SearchRows(string query)
+        {
+            List<Guid> ids = new List<Guid>();
+            if (table == null || string.IsNullOrEmpty(query))
+                return ids.ToArray();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    if (cell.Visible && cell.FormattedValue != null && cell.FormattedValue.ToString().IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0)
+                    {
+                        ids.Add(RowId(row));
+                        break;
+                    }
+                }
+            }
+            return ids.ToArray();
+        }
+
+        public string GetColumnNameByIndex(int columnIndex)
+        {
+            string[] names = ColumnNames;
+            return columnIndex >= 0 && columnIndex < names.Length ? names[columnIndex] : null;
+        }
+
+        /// <summary>Makes the column editable for the first maxEnabledRows rows only.</summary>
+        public void SetDisabledCheckboxColumnRows(string columnName, int maxEnabledRows)
+        {
+            if (table == null || !grid.Columns.Contains(columnName))
+                return;
+            DataGridViewColumn column = grid.Columns[columnName];
+            column.ReadOnly = false;
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Cells[column.Index].ReadOnly = row.Index >= maxEnabledRows;
+        }
+
+        public void TakeFocus()
+        {
+            grid.Focus();
+        }
+
+        /// <summary>The rows in their shown order with the shown columns, captions as column names.</summary>
+        public DataTable GetDataTable()
+        {
+            if (table == null)
+                return null;
+            DataTable result = new DataTable();
+            List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in grid.Columns)
+                if (column.Visible)
+                    columns.Add(column);
+            columns.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            foreach (DataGridViewColumn column in columns)
+                result.Columns.Add(column.HeaderText, typeof(string));
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                DataRow dataRow = result.NewRow();
+                for (int i = 0; i < columns.Count; i++)
+                {
+                    object value = row.Cells[columns[i].Index].FormattedValue;
+                    dataRow[i] = value != null ? value.ToString() : string.Empty;
+                }
+                result.Rows.Add(dataRow);
+            }
+            return result;
+        }
+
+        public DataGridView GetViewState()
+        {
+            return grid;
+        }
+
+        private void OnGridKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && RowsSelected != null)
+            {
+                RowsSelected(GetHighlightedRows());
+                e.Handled = true;
+            }
+            else if (e.KeyCode == Keys.Delete && !grid.IsCurrentCellInEditMode && RowsDeleted != null)
+            {
+                RowsDeleted(GetHighlightedRows());
+                e.Handled = true;
+            }
+        }
+
+        private void OnGridMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || ContextMenuDisabled)
+                return;
+            DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+            if (hit.RowIndex >= 0 && !grid.Rows[hit.RowIndex].Selected)
+            {
+                grid.ClearSelection();
+                grid.Rows[hit.RowIndex].Selected = true;
+            }
+            Guid[] ids = GetHighlightedRows();
+            ContextMenuStrip menu = new ContextMenuStrip();
+            DataGridMenuCreated?.Invoke(ids, menu);
+            HookMenuItems(menu.Items, ids);
+            if (menu.Items.Count > 0)
+                menu.Show(grid, e.Location);
+        }
+
+        private void HookMenuItems(ToolStripItemCollection items, Guid[] ids)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                AppMenuItem menuItem = item as AppMenuItem;
+                if (menuItem == null)
+                    continue;
+                if (!string.IsNullOrEmpty(menuItem.Command))
+                    menuItem.Click += (s, e) => MenuItemSelected?.Invoke(ids, menuItem.Command);
+                HookMenuItems(menuItem.DropDownItems, ids);
+            }
+        }
+
+        private void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || grid.Columns[e.ColumnIndex].Name == IdColumn)
+                return;
+            object value = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            DataGridCellValueChanged?.Invoke(new int[] { e.ColumnIndex }, e.RowIndex, new object[] { value is DBNull ? null : value });
+        }
+    }
+}

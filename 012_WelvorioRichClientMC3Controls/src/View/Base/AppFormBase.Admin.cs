@@ -1,0 +1,34 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+
+namespace Welvorio.RichClient.MC3Controls.View.Base
+{
+    public partial class AppFormBase
+    {
+        /// <summary>Runs a list report (the list print of a ViewContainer) on the grid's rows and opens it as a PDF.</summary>
+        public void CommandReportLaunch(DOReportSpec reportSpec, DataTable dataTable, DataGridView dataView)
+        {
+            var reportParams = new DOBaseCollection();
+            reportParams.Add(new DOReportParam { Name = "DOReportSpec", ParamValue = reportSpec });
+            reportParams.Add(new DOReportParam { Name = "DataTable", ParamValue = dataTable });
+            reportParams.Add(new DOReportParam { Name = "DataGridView", ParamValue = dataView });
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                byte[] pdf = GetBFReportContext(CurrentUserContext).RunReportPdf(reportSpec, reportParams);
+                string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+                File.WriteAllBytes(path, pdf);
+                Process.Start(path);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+        }
+    }
+}
