@@ -25,6 +25,7 @@ namespace GarveRo.Core.DataObjects
 		Clean	= 1,
 		Dirty	= 2,
 		NewObject = New,
+		Unpersisted = New,
 	}
 
     #endregion

@@ -31,6 +31,14 @@ namespace Welvorio.Package.Core.BusinessFacade {
 		/// Null until GetBRTrade first runs; only GetBRTrade assigns it.
 		/// </summary>
 		private BRTrade brTrade;
+		/// <summary>
+		/// The prefix that buyer numbers are entered with; the opportunities tab (012) strips it
+		/// before searching. Its configured value is not in the sources: "B" is the example that
+		/// caller gives (it must not be empty, string.Replace rejects that).
+		/// </summary>
+		public string BuyerNumberPrefix {
+			get { return "B"; }
+		}
 
 		#region  Product Operations 
 		public DOProduct CreateProduct(ProductClass productClass, ProductSubClass productSubClass) {

@@ -2,5 +2,7 @@ namespace Welvorio.Package.Core.DataObjects
 {
     public enum AdvertPrintTemplate
     {
+        // No member is named anywhere; a data object's field of this type starts at this value.
+        None = 0
     }
 }

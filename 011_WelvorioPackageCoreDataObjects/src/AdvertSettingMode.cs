@@ -2,5 +2,6 @@ namespace Welvorio.Package.Core.DataObjects
 {
     public enum AdvertSettingMode
     {
+        None = 0
     }
 }

@@ -25,6 +25,13 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the administration views (012) name.
         Front,
         OrangeCounty,
-        Trial
+        Trial,
+        DL,
+        MC3,
+        MotorDealer,
+        // Members that the vehicle tab (012 TabVehicles) names.
+        Elbelio,
+        // Member that the sales tab (012 TabSales) names.
+        Shield
     }
 }

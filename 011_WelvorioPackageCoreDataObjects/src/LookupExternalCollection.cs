@@ -214,7 +214,30 @@ namespace Welvorio.Package.Core.DataObjects
         CalendarColor = 10001001,
         Category = 10001002,
         DepartmentsFunctions = 10001003,
-        OppLostReason = 10001004
+        OppLostReason = 10001004,
+        // Member that the purchase invoice item view (012) names.
+        VehiclePartsCategory = 10003001,
+        // Members that the dialogs (012) name.
+        AdvertText = VehicleAdvertText,
+        SmsText = VehicleSmsTextLibrary,
+        AutoCity = 10002001,
+        Cmac = 10002002,
+        Chard = 10002003,
+        ProLogic = 10002004,
+        SiegelGale = 10002005,
+        OhioDoT = 10002006,
+        Ewing = 10002007,
+        Actron = 10002008,
+        AsianWhiteBookNhtsa = 10002009,
+        UdRecycle = 10002010,
+        Rdk = 10002011,
+        Anr = 10002012,
+        OmgBookEurope = 10002013,
+        Xenon = 10002014,
+        Tsi = 10002015,
+        Q2 = 10002016,
+        Itu = 10002017,
+        GongAnInstance = 10002018
     }
 
 

@@ -303,6 +303,12 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleAdvertUserInputTypes = 9935,
         VehicleDuplicateDetectionMethod = 9936,
         VehicleType = 9937,
-        Wildcard = 9938
+        Wildcard = 9938,
+        // Members that the vehicle tab (012 TabVehicles) names.
+        Vehicle_SearchSaleState,
+        Vehicle_SearchField,
+        TabVehicles_ViewMode,
+        // Member that the contacts tab (012 TabContacts) names.
+        SearchCriteria
     }
 }

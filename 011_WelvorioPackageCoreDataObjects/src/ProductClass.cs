@@ -89,6 +89,8 @@ namespace Welvorio.Package.Core.DataObjects
         PPI,
         SmsEssentials,
         // Members that the sale views (012) name.
-        Incentive
+        Incentive,
+        // Members that the contact views (012) name.
+        EWarranty
     }
 }

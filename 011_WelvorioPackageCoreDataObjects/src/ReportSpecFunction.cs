@@ -21,6 +21,11 @@ public enum ReportSpecFunction
     VehicleSummarySheet = 10110
     ,[EnumMember]
     VehicleFuelSaver = 10120
+    // Report functions that the report settings view (012) names.
+    ,[EnumMember]
+    VehicleBuyersGuide = 10130
+    ,[EnumMember]
+    VehicleMonroneyLabel = 10140
 
     #endregion
 
@@ -32,6 +37,12 @@ public enum ReportSpecFunction
     SaleAgreement = 20110
     ,[EnumMember]
     SaleDeliveryChecklist = 20120
+    ,[EnumMember]
+    SaleInvoice = 20130
+    ,[EnumMember]
+    SaleSale = 20140
+    ,[EnumMember]
+    SalePaymentReceipt = 20150
 
     #endregion
 

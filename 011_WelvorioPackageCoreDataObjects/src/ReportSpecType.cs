@@ -59,5 +59,10 @@ public enum ReportSpecType
     WebService,
     // Members that the administration views (012) name.
     [EnumMember]
-    EmailDesign
+    EmailDesign,
+    // Member that the vehicle tab (012 TabVehicles) names: the vehicle reports above.
+    Vehicle = VehicleMoreReports,
+    // Member that the sales tab (012 TabSales) names.
+    [EnumMember]
+    UIInbox = 10030
 }

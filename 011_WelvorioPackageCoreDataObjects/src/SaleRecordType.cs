@@ -29,5 +29,7 @@ public enum SaleRecordType
     STK,
     SaleOrder,
     Trade,
-    Unknown
+    Unknown,
+    // Members that the sale views (012) name.
+    Prospect
 }

@@ -15,5 +15,6 @@ public enum SaleVehicleType
     Sell,
     SpecialPurchase,
     Trade,
-    Vehicle
+    Vehicle,
+    Sold = Sale
 }

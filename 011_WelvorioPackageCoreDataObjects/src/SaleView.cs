@@ -37,5 +37,5 @@ public enum SaleView
     // Members that the business rules (010) name.
     TradeSale,
     TradeSaleByDeliveryStart,
-    Basic = 1000001
+    Basic = 1000001, EntitySale = 1000002
 }

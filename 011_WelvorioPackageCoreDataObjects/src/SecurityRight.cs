@@ -113,6 +113,11 @@ namespace Welvorio.Package.Core.DataObjects
         OpportFunctionsDeleteTestDrive = 251022,
         OpportFunctionsDeletePriceMyTrade = 251024,
         OpportFunctionsDeleteOther = 251029,
+        CrmOpenCrmOpenActivityItem = OpportTabsOpportunityGeneralView,
+        CrmCreateCrmOpenActivityItem = OpportFunctionsCreateOther,
+        CrmDeleteCrmOpenActivityItem = OpportFunctionsDeleteOther,
+        CrmEmailCrmOpenActivityItem = 251030,
+        CrmPrintCrmOpenActivityItem = 251031,
         OpportTabs = 2520,
         OpportTabsOpportunityGeneral = 252010,
         OpportTabsOpportunityGeneralView = 25201020,
@@ -172,6 +177,8 @@ namespace Welvorio.Package.Core.DataObjects
         SaleFunctionsSettings = 401004,
         SaleFunctionsWorkflow = 401006,
         SaleFunctionsCreate = 401010,
+        SaleHistoryCreate = SaleFunctionsCreate,
+        SaleHistoryAlter = ContactTabsSalesEdit,
         SaleFunctionsDelete = 401020,
         SaleFunctionsEditSaleNo = 401030,
         SaleFunctionsSearch = 401060,
@@ -333,7 +340,43 @@ namespace Welvorio.Package.Core.DataObjects
         CrmEditImportContacts,
         SalSaleViewAndXferManager,
         // Members that the administration views (012) name.
-        ManageMfaSecurity
+        ManageMfaSecurity,
+        // Members that the sale views (012) name.
+        iCallLog_R_Base,
+        // Members that the vehicle tab (012 TabVehicles) names; the first four are other names
+        // of the vehicle rights above.
+        TabVehicles_ViewVehicles = VehiclesTabsGeneralView,
+        TabVehicles_Edit = VehiclesTabsGeneralEdit,
+        TabVehicles_RetailVehicle_Add = VehiclesFunctionsCreate,
+        TabVehicles_ITC_ViewFinance = VehiclesTabsPurchaseView,
+        TabVehicles_ITC_EditFinance = VehiclesTabsPurchaseEdit,
+        TabVehicles_FTC_Add = 90400001,
+        TabVehicles_PullWholesaleVehicle_Edit,
+        PackageAds,
+        EnhanceMerchandising,
+        // Members that the sales tab (012 TabSales) names; the first two are other names of the
+        // sale rights above.
+        Sale_Wholesale_Quick_Add = SaleFunctionsCreate,
+        Sale_Wholesale_List_Edit_WriteAccess = SaleTabsGeneralEdit,
+        Sale_Wholesale_List_Edit_Own_WriteAccess = 90400101,
+        // Members that the opportunities tab (012 TabOpportunities) names; the first two are other
+        // names of the opportunity rights above.
+        InventoryOpportunityView = OpportTabsOpportunityGeneralView,
+        InventoryOpportunityAdd = OppCreate,
+        InventoryOpportunityPrint = 90400201,
+        MarketOpportunityView,
+        MarketOpportunityAdd,
+        MarketAppraisalMaintenance,
+        BusinessToolStrips,
+        // Members that the contacts tab (012 TabContacts) names; the first three are other names
+        // of the contact rights above.
+        ContactAdd = ContactFunctionsCreate,
+        ContactDelete = ContactFunctionsDelete,
+        ContactChange = ContactTabsGeneralEdit,
+        ContactPhone = 90400301,
+        ContactPhoneEdit,
+        ContactMessage,
+        ContactMessageEdit
 
 }
 }

@@ -10,6 +10,8 @@ namespace Welvorio.Package.Core.DataObjects
         SecurityLoginSuccess = 10,
         SecurityLoginError = 11,
         SecurityAccessTokenSuccess = 12,
+        // Changes to the security configuration (012 ConfigSecurity).
+        Security = 13,
         // 100s - Exports
         VehicleExport = 100,
         /// <summary>

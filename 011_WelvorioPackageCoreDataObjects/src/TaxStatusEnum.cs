@@ -77,7 +77,12 @@ namespace Welvorio.Package.Core.DataObjects
         Manual,
         ManualRate,
         // Member that the buy-at-gate dialog (012) names.
-        FMSTGST10
+        FMSTGST10,
+        // Members that the currency tax box (012) names.
+        RECORDING,
+        CANADIAN_GST_17,
+        CANADIAN_HST_15,
+        CANADIAN_PST_7
     }
 
 }

@@ -12,6 +12,14 @@ namespace Welvorio.Package.Core.DataObjects
         Sale = 300,
         Opportunity = Sale,
         // Members that the business rules (010) name.
-        Application
+        Application,
+        // Members that the vehicle tab (012 TabVehicles) names.
+        Configuration,
+        // Members that the sales tab (012 TabSales) names.
+        FilterVariable,
+        MyVariable,
+        // Members that the contacts tab (012 TabContacts) names.
+        Search,
+        ContactSearch
     }
 }

@@ -10,5 +10,17 @@ namespace Welvorio.Package.Core.DataObjects
         ViewState = 1000,
         ViewState_SearchPersist = 1001,
         LastView = 10000,
+        // Members that the vehicle tab (012 TabVehicles) names.
+        Vehicle_Option,
+        InboxPage_VehiclesTabRefresh,
+        // Members that the sales tab (012 TabSales) names.
+        SalesListFilter,
+        ResetSearchWhenExitingTab,
+        // Members that the opportunities tab (012 TabOpportunities) names.
+        OpportunityDefaultViewId,
+        CloseSearchesUponLogOff,
+        // Members that the contacts tab (012 TabContacts) names.
+        Contacts,
+        LeaveCriteriaOnTabSwitch,
     }
 }

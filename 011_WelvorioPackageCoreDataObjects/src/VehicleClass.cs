@@ -33,6 +33,15 @@ namespace Welvorio.Package.Core.DataObjects
         TowableCaravan = Caravan,
         UNDEFINED = None,
         EntireVehicle = 1000001,
-        Undefined = None
+        Undefined = None,
+        Class1 = None,
+        // Members that the vehicle tab (012 TabVehicles) names.
+        Retail = 1000101,
+        Wholesale,
+        Used_WorkingFurther,
+        ServeOutLease,
+        RentalLease,
+        BackDeck,
+        Auction
     }
 }

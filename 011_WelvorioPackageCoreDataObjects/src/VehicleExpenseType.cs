@@ -15,6 +15,16 @@ namespace Welvorio.Package.Core.DataObjects
         ImportFreight = 1030,
         ImportOther = 1040,
         ImportTax = 1050,
+        // Purchase costs that the import costs view (012) names.
+        PurchaseCostsDuty = 1060,
+        PurchaseCostsCarriage = 1070,
+        PurchaseCostsCommission = 1080,
+        PurchaseCostsOffice = 1090,
+        PurchaseCostsImportTax = 1100,
+        PurchaseCostsVat = 1110,
+        PurchaseCostsOfficeOther = 1120,
+        PurchaseCostsCommissionOut = 1130,
+        PurchaseCostsOfficeOut = 1140,
 
         // 2000: local
         LocalVehicleCost = 2010,

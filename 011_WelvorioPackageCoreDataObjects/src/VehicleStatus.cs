@@ -50,6 +50,8 @@ namespace Welvorio.Package.Core.DataObjects
 		Available,
 		Reconditioned,
 		Preview,
-		FOB
+		FOB,
+		// Members that the vehicle tab (012 TabVehicles) names.
+		Deactivated
 	}
 }

@@ -14,6 +14,8 @@ namespace Welvorio.Package.Core.DataObjects
 		StockSales			= 840,
 		PartyVehicleSales	= 1410,
 		PartyVehiclePurchases = 1420,
+		ContactSold = PartyVehicleSales,
+		ContactConsignment = PartyVehiclePurchases,
 		NoVehicles			= 1000000,
 		// Members that the business rules (010) name.
 		BuyingGroup,

@@ -23,6 +23,24 @@ namespace Welvorio.Package.Core.DataObjects
 		DatabaseInput = 100,
 		// Members that the administration views (012) name.
 		Display = 101,
-		Platform = 102
+		Platform = 102,
+		File = 103,
+		Program = 104,
+		Setup = 105,
+		Code = 106,
+		// Members that the sale views (012) name.
+		Custom = 107,
+		BIN = 110,
+		EmbeddedResource = 111,
+		SalePassengerProductExtras = 112,
+		// Members that the dialogs (012) name.
+		Standard = 108,
+		ApplicationView = 109,
+		// Members that the vehicle tab (012 TabVehicles) names.
+		TabVehiclesResult = 113,
+		// Member that the sales tab (012 TabSales) names.
+		View = 114,
+		// Member that the contacts tab (012 TabContacts) names.
+		ContactList = 115
 	}
 }

@@ -7,6 +7,10 @@ namespace Welvorio.Package.Core.DataObjects
     public static class Strings
     {
         public static string ConstAmpersand => string.Empty;
+        public static string EditPreApproveVehicle_Bind_gears_ => string.Empty;
+        public static string EditPreApproveVehicle_Bind__0_ => string.Empty;
+        public static string ReplaceVehicleData => string.Empty;
+        public static string ReplaceAdData => string.Empty;
         public static string ExtensionSpecError2 => string.Empty;
         public static string ValidationAgentErrorBodyStyle => string.Empty;
         public static string ValidationAgentErrorIncorrectManuYear => string.Empty;

@@ -22,5 +22,12 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             picture.Image = image;
             Controls.Add(picture);
         }
+
+        /// <summary>The image shown.</summary>
+        protected Image Image
+        {
+            get { return picture.Image; }
+            set { picture.Image = value; }
+        }
     }
 }

@@ -7,6 +7,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Exceptions;
+using ControlsStrings = Welvorio.Package.Core.ControlsStrings;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog
 {

@@ -8,5 +8,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     {
         internal static Bitmap dmis_top_watermark => null;
         internal static Bitmap no_image => null;
+        internal static Bitmap info_16 => null;
+        internal static Bitmap WarningIcon => null;
     }
 }

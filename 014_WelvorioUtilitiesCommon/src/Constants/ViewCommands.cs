@@ -3,7 +3,7 @@ namespace Welvorio.Utilities.Common.Constants
     /// <summary>
     /// Constants for commands that can be invoked by the view.
     /// </summary>
-    public class ViewCommands
+    public partial class ViewCommands
     {
         /// <summary>
         /// Every value here is a const, so the C# compiler copies it into each calling assembly at

@@ -3,7 +3,7 @@ using System.Drawing;
 namespace Welvorio.Utilities.Common.Resources
 {
     /// <summary>
-    /// Images of the notification items (012 NotificationHeaderItem), whose resource file is not in
+    /// Images of the notification items (012 NotificationHeaderItem, NotificationForm), whose resource file is not in
     /// the source. Learning_Close is a blank 16-pixel bitmap because its caller sizes the close
     /// button by it; the others are null.
     /// </summary>

@@ -302,7 +302,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         public override void Initialize(ApplicationUserContext userContext)
         {
             base.Initialize(userContext);
-            this.vctInvoices.InitializeView(userContext, ViewDefinitionSource.XmlFile,
+            this.vctInvoices.InitializeView(userContext, ViewDefinitionSource.File,
                 ResourcesMC3.ExportView,
                 null);
         }

@@ -127,7 +127,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting {
             base.Initialize(userContext);
 
             // The view definition is loaded once here. Bind only refreshes the rows.
-            viewContainerMT.InitializeView(userContext, ViewDefinitionSource.ReportViewDefinition, StringTokenConstants.ACCOUNTING_EXPORTED_ITEMS, null);
+            viewContainerMT.InitializeView(userContext, ViewDefinitionSource.File, StringTokenConstants.ACCOUNTING_EXPORTED_ITEMS, null);
 
         }
 

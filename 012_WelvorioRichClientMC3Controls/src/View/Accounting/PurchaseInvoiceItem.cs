@@ -555,7 +555,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                     {
                         bOk = true;
                     }
-                    else if (this.ShowMessage(Resources.frmInvoiceItemOverridePart, Resources.frmInvoiceItemOverridePartTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    else if (this.ShowMessage(Properties.Resources.frmInvoiceItemOverridePart, Properties.Resources.frmInvoiceItemOverridePartTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         bOk = true;
                     }
@@ -638,7 +638,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                         // line.
                         if (vehicle.IsVehicleReadOnly(this.CurrentInvoiceItem.Vehicle))
                         {
-                            this.ShowMessage(Resources.VehicleBaseErrorReadOnly, Resources.VehicleBaseErrorReadOnlyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.ShowMessage(Properties.Resources.VehicleBaseErrorReadOnly, Properties.Resources.VehicleBaseErrorReadOnlyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                             this.CurrentInvoiceItem.Vehicle = null;
                             this.CurrentInvoiceItem.VehicleId = Guid.Empty;

@@ -6,5 +6,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         internal static string PERFORMING_EXTRACT => string.Empty;
         internal static string PERFORM_EXTRACT => string.Empty;
         internal static string Q_ARE_YOU_SURE => string.Empty;
+        internal static string ACCOUNTING_EXPORTED_ITEMS => string.Empty;
     }
 }

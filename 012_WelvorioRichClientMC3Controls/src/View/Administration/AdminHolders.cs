@@ -1,5 +1,7 @@
 // Holders of the administration views' hidden strings: none is decoded, each text is empty.
-// Command identifiers and report function names are not hidden text: each is its own name.
+// Command identifiers are not hidden text: each is its own name.
+
+using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.RichClient.MC3Controls
 {
@@ -200,15 +202,15 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string GetString(string id) => string.Empty;
     }
 
-    /// <summary>Holder of the report function names that the report settings view compares.</summary>
+    /// <summary>The report functions that the report settings view compares a report's SpecFunc with.</summary>
     internal static partial class DecodedValue
     {
-        internal const string Proc_AccessReportingSpecs_Run_Sale_Invoice = "Proc_AccessReportingSpecs_Run_Sale_Invoice";
-        internal const string Proc_AccessReportingSpecs_Run_Sale_PaymentReceipt = "Proc_AccessReportingSpecs_Run_Sale_PaymentReceipt";
-        internal const string Proc_AccessReportingSpecs_Run_Sale_Sale = "Proc_AccessReportingSpecs_Run_Sale_Sale";
-        internal const string Proc_AccessReportingSpecs_Run_Vehicle_BuyersGuide = "Proc_AccessReportingSpecs_Run_Vehicle_BuyersGuide";
-        internal const string Proc_AccessReportingSpecs_Run_Vehicle_MonroneyLabel = "Proc_AccessReportingSpecs_Run_Vehicle_MonroneyLabel";
-        internal const string Proc_AccessReportingSpecs_Run_Wholesale_WholesaleInvoice = "Proc_AccessReportingSpecs_Run_Wholesale_WholesaleInvoice";
+        internal const ReportSpecFunction Proc_AccessReportingSpecs_Run_Sale_Invoice = ReportSpecFunction.SaleInvoice;
+        internal const ReportSpecFunction Proc_AccessReportingSpecs_Run_Sale_PaymentReceipt = ReportSpecFunction.SalePaymentReceipt;
+        internal const ReportSpecFunction Proc_AccessReportingSpecs_Run_Sale_Sale = ReportSpecFunction.SaleSale;
+        internal const ReportSpecFunction Proc_AccessReportingSpecs_Run_Vehicle_BuyersGuide = ReportSpecFunction.VehicleBuyersGuide;
+        internal const ReportSpecFunction Proc_AccessReportingSpecs_Run_Vehicle_MonroneyLabel = ReportSpecFunction.VehicleMonroneyLabel;
+        internal const ReportSpecFunction Proc_AccessReportingSpecs_Run_Wholesale_WholesaleInvoice = ReportSpecFunction.SaleWholesaleInvoice;
     }
 
     /// <summary>Command identifiers that the sale product configuration view raises and handles.</summary>
@@ -232,5 +234,33 @@ namespace Welvorio.RichClient.MC3Controls
     internal static partial class LimeBridge
     {
         internal static string Bridge(string text) => text;
+    }
+
+    /// <summary>Holder of the currency views' hidden format texts; none is decoded, each is empty.</summary>
+    internal static partial class EnterpriseConstants
+    {
+        internal static string SERIALID_BaseCurrency => string.Empty;
+        internal static string SERIALID_RateDescription => string.Empty;
+    }
+
+    /// <summary>Command identifiers that the configuration and product views send to their host.</summary>
+    internal static partial class EditMode
+    {
+        internal const string Edit1 = "EditMode_Edit1";
+        internal const string Edit2 = "EditMode_Edit2";
+        internal const string Edit3 = "EditMode_Edit3";
+    }
+
+    internal static partial class CommandInterface
+    {
+        internal const string ConfigOpportunitySave = "ConfigOpportunitySave";
+    }
+}
+
+namespace Welvorio.RichClient.MC3Controls.View.Administration
+{
+    internal static partial class Command
+    {
+        internal const string OpenScriptOverrideEditor = "OpenScriptOverrideEditor";
     }
 }

@@ -139,7 +139,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     this.valueShowNull.Value = true;
                 }
                 //Purchase orders cannot be sent via email in MC3
-                if (CachedLicense.ElbelioEdition == DOLicense.ElbelioEditionEnum.MC3)
+                if (CachedLicense.ElbelioEdition == ElbelioEdition.MC3)
                 {
                     // The whole panel, including the email field, is disabled for the MC3 edition,
                     // yet the values are still bound and written back by Fill.

@@ -303,7 +303,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
         // The MotorDealer edition cannot change the expense duplicate method or the ageing method.
         // Both combos are still loaded and selected above, so Fill writes back whatever they show.
-        if (CachedLicense.ElbelioEdition == ElbeLioEdition.MotorDealer)
+        if (CachedLicense.ElbelioEdition == ElbelioEdition.MotorDealer)
         {
           cboExpenseDuplicateMethod.Enabled = false;
           cboVehicleAgeingMethod.Enabled = false;

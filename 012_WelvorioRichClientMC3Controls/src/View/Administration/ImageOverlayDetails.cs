@@ -622,32 +622,32 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 		private void UpdateControls()
 		{
 			this.topLeftButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.TopLeft);
-			this.topMiddleButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.TopMiddle);
+			this.topMiddleButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.Top);
 			this.topRightButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.TopRight);
-			this.middleRightButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.MiddleRight);
+			this.middleRightButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.Right);
 			this.bottomRightButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.BottomRight);
-			this.bottomMiddleButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.BottomMiddle);
+			this.bottomMiddleButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.Bottom);
 			this.bottomLeftButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.BottomLeft);
-			this.middleLeftButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.MiddleLeft);
-			this.middleMiddleButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.MiddleMiddle);
+			this.middleLeftButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.Left);
+			this.middleMiddleButton.Enabled = (this.ExtImage.Anchor != ImageAnchor.Center);
 			this.horizontalOffsetPanel.Visible = false;
 			this.verticalOffsetPanel.Visible = false;
-			if (this.ExtImage.Anchor == ImageAnchor.TopLeft || this.ExtImage.Anchor == ImageAnchor.TopMiddle || this.ExtImage.Anchor == ImageAnchor.TopRight)
+			if (this.ExtImage.Anchor == ImageAnchor.TopLeft || this.ExtImage.Anchor == ImageAnchor.Top || this.ExtImage.Anchor == ImageAnchor.TopRight)
 			{
 				this.verticalOffsetPanel.Visible = true;
 				this.verticalOffsetBox.Caption = bij.BHh();
 			}
-			else if (this.ExtImage.Anchor == ImageAnchor.BottomLeft || this.ExtImage.Anchor == ImageAnchor.BottomMiddle || this.ExtImage.Anchor == ImageAnchor.BottomRight)
+			else if (this.ExtImage.Anchor == ImageAnchor.BottomLeft || this.ExtImage.Anchor == ImageAnchor.Bottom || this.ExtImage.Anchor == ImageAnchor.BottomRight)
 			{
 				this.verticalOffsetPanel.Visible = true;
 				this.verticalOffsetBox.Caption = bij.BHI();
 			}
-			if (this.ExtImage.Anchor == ImageAnchor.TopLeft || this.ExtImage.Anchor == ImageAnchor.MiddleLeft || this.ExtImage.Anchor == ImageAnchor.BottomLeft)
+			if (this.ExtImage.Anchor == ImageAnchor.TopLeft || this.ExtImage.Anchor == ImageAnchor.Left || this.ExtImage.Anchor == ImageAnchor.BottomLeft)
 			{
 				this.horizontalOffsetPanel.Visible = true;
 				this.horizontalOffsetBox.Caption = bij.BHi();
 			}
-			else if (this.ExtImage.Anchor == ImageAnchor.TopRight || this.ExtImage.Anchor == ImageAnchor.MiddleRight || this.ExtImage.Anchor == ImageAnchor.BottomRight)
+			else if (this.ExtImage.Anchor == ImageAnchor.TopRight || this.ExtImage.Anchor == ImageAnchor.Right || this.ExtImage.Anchor == ImageAnchor.BottomRight)
 			{
 				this.horizontalOffsetPanel.Visible = true;
 				this.horizontalOffsetBox.Caption = bij.BHJ();

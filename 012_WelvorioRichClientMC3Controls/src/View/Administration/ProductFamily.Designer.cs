@@ -89,7 +89,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             // 
             // _btnActivate
             // 
-            this._btnActivate.Caption = Resources.app_DeactivateText;
+            this._btnActivate.Caption = Properties.Resources.app_DeactivateText;
             this._btnActivate.Location = new System.Drawing.Point(255, 3);
             this._btnActivate.Name = "_btnActivate";
             this._btnActivate.Size = new System.Drawing.Size(120, 24);

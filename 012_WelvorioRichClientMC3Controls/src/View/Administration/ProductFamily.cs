@@ -163,7 +163,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     {
                         int index = sender.Items.IndexOf(item);
                         sender.Items.RemoveAt(index);
-                        AppMenuItem menuItem = new AppMenuItem(Resources.app_activateFileMenuText, AppCommand.Activate);
+                        AppMenuItem menuItem = new AppMenuItem(Properties.Resources.app_activateFileMenuText, AppCommand.Activate);
                         sender.Items.Insert(index, menuItem);
                     }
                 }
@@ -179,7 +179,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 {
                     // The caption follows the first selected product, matching the command that
                     // _btnActivate_Click will raise.
-                    _btnActivate.Caption = prod.Active ? Resources.app_DeactivateText : Resources.app_activateFileMenuText;
+                    _btnActivate.Caption = prod.Active ? Properties.Resources.app_DeactivateText : Properties.Resources.app_activateFileMenuText;
                 }
             }
         }

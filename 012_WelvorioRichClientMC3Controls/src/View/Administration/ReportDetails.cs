@@ -127,7 +127,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         private void _UpdateFilenameLabel()
         {
             _lblFilename.Caption = string.Format(
-                Resources.inventory_ReportDetailsFilenameLabel,
+                Properties.Resources.inventory_ReportDetailsFilenameLabel,
                 this.CurrentDOReportSpec.Reference,
                 this.CurrentDOReportSpec.FileSize);
         }

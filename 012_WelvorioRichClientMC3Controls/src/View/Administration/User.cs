@@ -5,6 +5,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 	using System.Net.Mail;
 	using System.Windows.Forms;
 	using GarveRo.Core.DataObjects;
+	using GarveRo.Core.Common.Exceptions;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.RichClient.MC3Controls.Dialog;
@@ -334,7 +335,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				var company = this.GetBFCompany(this.CurrentUserContext);
 				this.department.SetItems(company.SelectDealerships(doContactBase.ParentId, false));
 				var environment = this.GetBFEnvironment(this.CurrentUserContext);
-				this.label6.SetItems(environment.SelectLookupExternalCollection(VehicleClass.NotSpecified, LookupExternalCollection.DepartmentsFunctions, doContactBase.JobDepartmentId, true));
+				this.label6.SetItems(environment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.DepartmentsFunctions, doContactBase.JobDepartmentId, true));
 				this.firstName.Value = doContactBase.FirstName;
 				this.middleName.Value = doContactBase.MiddleName;
 				this.dealership.Value = doContactBase.Name;

@@ -51,7 +51,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 // above did not raise the event.
                 pnlTree.Visible = !ckbAll.Value;
 
-                if (this.CachedLicense.ElbelioEdition == DOLicense.Edition.DL)
+                if (this.CachedLicense.ElbelioEdition == ElbelioEdition.DL)
                     this.Enabled = false;
 
                 // A non-sysadmin may still edit the tree and dealer scope, but cannot grant

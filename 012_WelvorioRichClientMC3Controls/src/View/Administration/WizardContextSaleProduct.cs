@@ -54,8 +54,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration {
 
                     // Products with no product reference have no supplier lookup and keep the
                     // default title.
-                    if (saleProduct.Product.ProductRefEnum != ProductRef.None) {
-                        DOContactBase lender = new BFDealerzone((Framework.Core.Common.Session.UserSessionContextBase)CurrentUserContext).GetInsuranceProductSupplier(saleProduct.Product.ProductRefEnum);
+                    if (saleProduct.Product.ProductRefEnum != ProductRefEnum.None) {
+                        DOContactBase lender = new BFDealerzone((GarveRo.Core.Common.Session.UserSessionContextBase)CurrentUserContext).GetInsuranceProductSupplier(saleProduct.Product.ProductRefEnum);
                         string serviceType = string.Empty;
                         // Classes not listed leave the service type empty, so the title then
                         // starts with the separator text.

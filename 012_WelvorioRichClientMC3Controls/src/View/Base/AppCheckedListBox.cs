@@ -17,6 +17,35 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             CheckOnClick = true;
         }
 
+        /// <summary>Raised when the highlighted item changes or an item is checked or unchecked.</summary>
+        public event EventHandler ValueChanged;
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            ValueChanged?.Invoke(this, e);
+        }
+
+        protected override void OnItemCheck(ItemCheckEventArgs ice)
+        {
+            base.OnItemCheck(ice);
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The highlighted (selected, not checked) items.</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public DOBaseCollection HighlightedValues
+        {
+            get
+            {
+                var values = new DOBaseCollection();
+                foreach (object item in SelectedItems)
+                    values.Add((DOBase)item);
+                return values;
+            }
+        }
+
         [Browsable(true)]
         [Category("Application")]
         [DefaultValue(null)]

@@ -423,7 +423,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 {
                     // Exempt and recording statuses leave the tax amount untouched rather than
                     // recalculating it.
-                    if ((parsedTaxStatusEnum != TaxStatusEnum.EXCEMPT) && (parsedTaxStatusEnum != TaxStatusEnum.RECORDING))
+                    if ((parsedTaxStatusEnum != TaxStatusEnum.Exempt) && (parsedTaxStatusEnum != TaxStatusEnum.RECORDING))
                     {
                         this.TaxAmount = this.CurrentBFEnvironment.CalculateTax(parsedTaxStatusEnum, parsedValue, this.TaxRate, this.TaxAmount);
                     }

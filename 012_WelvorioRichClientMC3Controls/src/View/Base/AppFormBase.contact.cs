@@ -1,4 +1,5 @@
 using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {
@@ -10,6 +11,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         protected AppFormBase OnCreateFormCommandInvoked(object sender, CommandEventArgs e)
         {
             return CreateFormCommandInvoked?.Invoke(sender, e);
+        }
+
+        /// <summary>Set-up that needs the user context (a hosted grid's view definition); nothing by default.</summary>
+        protected virtual void Initialize(ApplicationUserContext userContext)
+        {
         }
     }
 }

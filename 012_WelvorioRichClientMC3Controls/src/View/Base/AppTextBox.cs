@@ -15,7 +15,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// does not match RegularExpression, or one that a DisplayUpdated handler flags, is shown in a
     /// warning colour.
     /// </summary>
-    public class AppTextBox : AppEditibleControlBase
+    public partial class AppTextBox : AppEditibleControlBase
     {
         private readonly CaptionLabel captionLabel;
         private readonly Panel controlPanel;

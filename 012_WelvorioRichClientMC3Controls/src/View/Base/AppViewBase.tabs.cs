@@ -16,5 +16,59 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         {
             SetMenuItemEnabled(item, HasSecurityRight(securityRight));
         }
+
+        /// <summary>The application's active form (Form.ActiveForm).</summary>
+        protected static Form ActiveForm => Form.ActiveForm;
+
+        /// <summary>Enables the item only when the user holds the right (or report access) with that id.</summary>
+        protected void SetMenuItemEnabled(ToolStripItem item, System.Guid securityRightId)
+        {
+            SetMenuItemEnabled(item, HasSecurityRight(securityRightId));
+        }
+
+        /// <summary>
+        /// The inputs saved under key by SaveUserVariableFields (one user variable of the user per
+        /// key), for ApplyUserVariableField; empty when none were saved.
+        /// </summary>
+        protected DODictionary SelectUserVariableFields(string key)
+        {
+            DODictionary fields = new DODictionary();
+            DOUserVariable variable = GetBFEnvironment(CurrentUserContext).SelectUserVariable(UserVariableCategory.UserInterface, UserVariableSubCategory.ViewState_SearchPersist, key);
+            if (variable != null && !string.IsNullOrEmpty(variable.Variable))
+                fields.Deserialize(variable.Variable, false);
+            return fields;
+        }
+
+        /// <summary>Saves under key the value of each named text box, check box and combo box under control.</summary>
+        protected void SaveUserVariableFields(Control control, string key)
+        {
+            DODictionary fields = new DODictionary();
+            CollectUserVariableFields(fields, control);
+            GetBFEnvironment(CurrentUserContext).SaveUserVariable(UserVariableCategory.UserInterface, UserVariableSubCategory.ViewState_SearchPersist, key, fields.Serialize());
+        }
+
+        private static void CollectUserVariableFields(DODictionary fields, Control control)
+        {
+            if (!string.IsNullOrEmpty(control.Name))
+            {
+                if (control is AppTextBox)
+                {
+                    fields.SetItem(control.Name, ((AppTextBox)control).Value);
+                    return;
+                }
+                if (control is AppCheckBox)
+                {
+                    fields.SetItem(control.Name, ((AppCheckBox)control).Value.ToString());
+                    return;
+                }
+                if (control is AppComboBox)
+                {
+                    fields.SetItem(control.Name, ((AppComboBox)control).SelectedGuid.ToString());
+                    return;
+                }
+            }
+            foreach (Control child in control.Controls)
+                CollectUserVariableFields(fields, child);
+        }
     }
 }

@@ -39,7 +39,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         private void ApplyWatermark()
         {
-            if (TextBox.IsHandleCreated)
+            // The cue banner is a message of the Windows text box; elsewhere (Mono) no watermark shows.
+            if (TextBox.IsHandleCreated && Environment.OSVersion.Platform == PlatformID.Win32NT)
                 SendMessage(TextBox.Handle, EM_SETCUEBANNER, IntPtr.Zero, watermarkText);
         }
 

@@ -36,8 +36,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
             // Load COMBO controls
             var env = GetBFEnvironment(CurrentUserContext);
-            _cboType.SetItems(env.SelectLookupInternalCollection(LookupInternalCollection.ContactType));
-            _cboActiveStatus.SetItems(env.SelectLookupInternalCollection(LookupInternalCollection.ActiveStatus));
+            _cboType.SetItems(env.SelectLookupInternalCollection(LookupInternalCollection.ContactType, Guid.Empty, false));
+            _cboActiveStatus.SetItems(env.SelectLookupInternalCollection(LookupInternalCollection.ActiveStatus, Guid.Empty, false));
             _viewContainer.InitializeView(userContext, ViewDefinitionSource.ContactList, Resources.Url_Contacts, null);
             // Unsubscribing before subscribing keeps Initialize safe to call more than once
             // without the handler firing twice.
@@ -99,7 +99,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             {
                 // Populate saved filters (i.e., saved searches)
                 var bfEnv = GetBFEnvironment(CurrentUserContext);
-                var lookups = bfEnv.SelectLookupInternalCollection(LookupInternalCollection.SearchCriteria);
+                var lookups = bfEnv.SelectLookupInternalCollection(LookupInternalCollection.SearchCriteria, Guid.Empty, false);
                 _cboViewBy.SetItems(lookups);
 
                 // Overwrite with lastly used combination
@@ -596,10 +596,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // 
             _lblFunctionality.AutoSize = true;
             _lblFunctionality.BackColor = System.Drawing.Color.Transparent;
-            _lblFunctionality.Caption = MC3.Welvorio.RichClient.Controls.Properties.Resources.Tab_Functionality_Contacts;
+            _lblFunctionality.Caption = Resources.Tab_Functionality_Contacts;
             _lblFunctionality.ForeColor = System.Drawing.Color.White;
             _lblFunctionality.Location = new System.Drawing.Point(4, 6);
-            _lblFunctionality.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__lblFunctionality;
+            _lblFunctionality.Name = Resources.Control__lblFunctionality;
             _lblFunctionality.Size = new System.Drawing.Size(136, 24);
             _lblFunctionality.TabIndex = 0;
             _lblFunctionality.TabStop = false;
@@ -612,7 +612,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _pnlHeader.Controls.Add(_lblFunctionality);
             _pnlHeader.Dock = System.Windows.Forms.DockStyle.Top;
             _pnlHeader.Location = new System.Drawing.Point(0, 0);
-            _pnlHeader.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__pnlHeader;
+            _pnlHeader.Name = Resources.Control__pnlHeader;
             _pnlHeader.Size = new System.Drawing.Size(800, 32);
             _pnlHeader.TabIndex = 0;
             // 
@@ -629,7 +629,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _pnlGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             _pnlGrid.Location = new System.Drawing.Point(0, 35);
             _pnlGrid.Margin = new System.Windows.Forms.Padding(3, 300, 3, 3);
-            _pnlGrid.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__pnlGrid;
+            _pnlGrid.Name = Resources.Control__pnlGrid;
             _pnlGrid.Padding = new System.Windows.Forms.Padding(6, 3, 6, 6);
             _pnlGrid.Size = new System.Drawing.Size(800, 365);
             _pnlGrid.TabIndex = 2;
@@ -640,7 +640,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _pnlGridChild.Controls.Add(_viewContainer);
             _pnlGridChild.Dock = System.Windows.Forms.DockStyle.Fill;
             _pnlGridChild.Location = new System.Drawing.Point(6, 65);
-            _pnlGridChild.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__pnlGridChild;
+            _pnlGridChild.Name = Resources.Control__pnlGridChild;
             _pnlGridChild.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);
             _pnlGridChild.Size = new System.Drawing.Size(788, 294);
             _pnlGridChild.TabIndex = 2;
@@ -649,7 +649,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // 
             _viewContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             _viewContainer.Location = new System.Drawing.Point(0, 3);
-            _viewContainer.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__viewContainer;
+            _viewContainer.Name = Resources.Control__viewContainer;
             _viewContainer.Size = new System.Drawing.Size(788, 291);
             _viewContainer.TabIndex = 0;
             _viewContainer.CommandInvoked += viewContainer_CommandInvoked;
@@ -660,7 +660,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _pnlGridFooter.Dock = System.Windows.Forms.DockStyle.Top;
             _pnlGridFooter.ForeColor = System.Drawing.Color.Black;
             _pnlGridFooter.Location = new System.Drawing.Point(6, 64);
-            _pnlGridFooter.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__pnlGridFooter;
+            _pnlGridFooter.Name = Resources.Control__pnlGridFooter;
             _pnlGridFooter.Size = new System.Drawing.Size(788, 1);
             _pnlGridFooter.TabIndex = 3;
             // 
@@ -670,7 +670,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _pnlToolStrip.Controls.Add(_toolStrip);
             _pnlToolStrip.Dock = System.Windows.Forms.DockStyle.Top;
             _pnlToolStrip.Location = new System.Drawing.Point(6, 34);
-            _pnlToolStrip.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__pnlToolStrip;
+            _pnlToolStrip.Name = Resources.Control__pnlToolStrip;
             _pnlToolStrip.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);
             _pnlToolStrip.Size = new System.Drawing.Size(788, 30);
             _pnlToolStrip.TabIndex = 1;
@@ -680,7 +680,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _toolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             _toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { _btnData, _mnuAction });
             _toolStrip.Location = new System.Drawing.Point(0, 3);
-            _toolStrip.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__toolStrip;
+            _toolStrip.Name = Resources.Control__toolStrip;
             _toolStrip.Size = new System.Drawing.Size(788, 25);
             _toolStrip.TabIndex = 0;
             // 
@@ -689,16 +689,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _btnData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { _mnuNew, _mnuEdit, _mnuDelete, _mnuPrint });
             _btnData.Image = Resources.Add_16px;
             _btnData.ImageTransparentColor = System.Drawing.Color.Magenta;
-            _btnData.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__btnData;
+            _btnData.Name = Resources.Control__btnData;
             _btnData.Size = new System.Drawing.Size(63, 22);
-            _btnData.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action_Add;
+            _btnData.Text = Resources.Menu_Action_Add;
             _btnData.ButtonClick += btnData_ButtonClick;
             // 
             // _mnuNew
             // 
             _mnuNew.Name = Resources.Control__mnuNew;
             _mnuNew.Size = new System.Drawing.Size(189, 22);
-            _mnuNew.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action_Add;
+            _mnuNew.Text = Resources.Menu_Action_Add;
             _mnuNew.Click += mnuNew_Click;
             // 
             // _mnuEdit
@@ -726,16 +726,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // 
             _mnuAction.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { _mnuCreateOppLead, _mnuPhoneAdd, _mnuPhoneEdit, _mnuCreateOppQuote, _mnuMessageRemove, _mnuMessageAdd, _mnuMessageEdit, _mnuCreateOppProspect, _mnuCreateOppSold, _mnuCreateOppDelivery, _mnuCreateOppFollowUp, _mnuCreateOppLost, _mnuCreateOppService, _mnuCreateOppCustom });
             _mnuAction.Image = Resources.Action_16px;
-            _mnuAction.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__mnuAction;
+            _mnuAction.Name = Resources.Control__mnuAction;
             _mnuAction.Size = new System.Drawing.Size(103, 22);
-            _mnuAction.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action;
+            _mnuAction.Text = Resources.Menu_Action;
             // 
             // _mnuPhoneAdd
             // 
             _mnuPhoneAdd.Image = Resources.AddPhone_16px;
             _mnuPhoneAdd.Name = Resources.Control__mnuPhoneAdd;
             _mnuPhoneAdd.Size = new System.Drawing.Size(188, 22);
-            _mnuPhoneAdd.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action_AddPhone;
+            _mnuPhoneAdd.Text = Resources.Menu_Action_AddPhone;
             _mnuPhoneAdd.Click += mnuPhoneAdd_Click;
             // 
             // _mnuMessageAdd
@@ -743,7 +743,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuMessageAdd.Image = Resources.AddMessage_16px;
             _mnuMessageAdd.Name = Resources.Control__mnuMessageAdd;
             _mnuMessageAdd.Size = new System.Drawing.Size(188, 22);
-            _mnuMessageAdd.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action_AddMessage;
+            _mnuMessageAdd.Text = Resources.Menu_Action_AddMessage;
             _mnuMessageAdd.Click += mnuMessageAdd_Click;
             // 
             // _mnuPhoneEdit
@@ -751,7 +751,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuPhoneEdit.Image = Resources.EditPhone_16px;
             _mnuPhoneEdit.Name = Resources.Control__mnuPhoneEdit;
             _mnuPhoneEdit.Size = new System.Drawing.Size(188, 22);
-            _mnuPhoneEdit.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action_EditPhone;
+            _mnuPhoneEdit.Text = Resources.Menu_Action_EditPhone;
             _mnuPhoneEdit.Click += mnuPhoneEdit_Click;
             // 
             // _mnuMessageEdit
@@ -759,7 +759,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuMessageEdit.Image = Resources.EditMessage_16px;
             _mnuMessageEdit.Name = Resources.Control__mnuMessageEdit;
             _mnuMessageEdit.Size = new System.Drawing.Size(188, 22);
-            _mnuMessageEdit.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action_EditMessage;
+            _mnuMessageEdit.Text = Resources.Menu_Action_EditMessage;
             _mnuMessageEdit.Click += mnuMessageEdit_Click;
             // 
             // _mnuMessageRemove
@@ -767,7 +767,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuMessageRemove.Image = Resources.RemoveMessage_16px;
             _mnuMessageRemove.Name = Resources.Control__mnuMessageRemove;
             _mnuMessageRemove.Size = new System.Drawing.Size(188, 22);
-            _mnuMessageRemove.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action_RemoveMessage;
+            _mnuMessageRemove.Text = Resources.Menu_Action_RemoveMessage;
             _mnuMessageRemove.Click += mnuMessageRemove_Click;
             // 
             // _mnuCreateOppLead
@@ -775,7 +775,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppLead.Image = Resources.CreateOppLead_16px;
             _mnuCreateOppLead.Name = Resources.Control__mnuCreateOppLead;
             _mnuCreateOppLead.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppLead.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppLead;
+            _mnuCreateOppLead.Text = Resources.Menu_Action__CreateOppLead;
             _mnuCreateOppLead.Click += mnuDataCreateOppLead_Click;
             // 
             // _mnuCreateOppQuote
@@ -783,7 +783,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppQuote.Image = Resources.CreateOppQuote_16px;
             _mnuCreateOppQuote.Name = Resources.Control__mnuCreateOppQuote;
             _mnuCreateOppQuote.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppQuote.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppQuote;
+            _mnuCreateOppQuote.Text = Resources.Menu_Action__CreateOppQuote;
             _mnuCreateOppQuote.Click += mnuCreateOppQuote_Click;
             // 
             // _mnuCreateOppProspect
@@ -791,7 +791,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppProspect.Image = Resources.CreateOppProspect_16px;
             _mnuCreateOppProspect.Name = Resources.Control__mnuCreateOppProspect;
             _mnuCreateOppProspect.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppProspect.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppProspect;
+            _mnuCreateOppProspect.Text = Resources.Menu_Action__CreateOppProspect;
             _mnuCreateOppProspect.Click += mnuCreateOppProspect_Click;
             // 
             // _mnuCreateOppSold
@@ -799,7 +799,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppSold.Image = Resources.CreateOppSold_16px;
             _mnuCreateOppSold.Name = Resources.Control__mnuCreateOppSold;
             _mnuCreateOppSold.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppSold.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppSold;
+            _mnuCreateOppSold.Text = Resources.Menu_Action__CreateOppSold;
             _mnuCreateOppSold.Click += mnuOppCreateOppSold_Click;
             // 
             // _mnuCreateOppDelivery
@@ -807,7 +807,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppDelivery.Image = Resources.CreateOppDelivery_16px;
             _mnuCreateOppDelivery.Name = Resources.Control__mnuCreateOppDelivery;
             _mnuCreateOppDelivery.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppDelivery.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppDelivery;
+            _mnuCreateOppDelivery.Text = Resources.Menu_Action__CreateOppDelivery;
             _mnuCreateOppDelivery.Click += mnuCreateOppDeliveryToday_Click;
             // 
             // _mnuCreateOppFollowUp
@@ -815,7 +815,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppFollowUp.Image = Resources.CreateOppFollowUp_16px;
             _mnuCreateOppFollowUp.Name = Resources.Control__mnuCreateOppFollowUp;
             _mnuCreateOppFollowUp.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppFollowUp.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppFollowUp;
+            _mnuCreateOppFollowUp.Text = Resources.Menu_Action__CreateOppFollowUp;
             _mnuCreateOppFollowUp.Click += mnuCreateOppFollowUp_Click;
             // 
             // _mnuCreateOppLost
@@ -823,7 +823,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppLost.Image = Resources.CreateOppLost_16px;
             _mnuCreateOppLost.Name = Resources.Control__mnuCreateOppLost;
             _mnuCreateOppLost.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppLost.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppLost;
+            _mnuCreateOppLost.Text = Resources.Menu_Action__CreateOppLost;
             _mnuCreateOppLost.Click += mnuCreateOppLost_Click;
             // 
             // _mnuCreateOppService
@@ -831,7 +831,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppService.Image = Resources.CreateOppLost_16px;
             _mnuCreateOppService.Name = Resources.Control__mnuCreateOppService;
             _mnuCreateOppService.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppService.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppService;
+            _mnuCreateOppService.Text = Resources.Menu_Action__CreateOppService;
             _mnuCreateOppService.Click += mnuCreateOppService_Click;
             // 
             // _mnuCreateOppCustom
@@ -839,7 +839,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _mnuCreateOppCustom.Image = Resources.CreateOppCustom_16px;
             _mnuCreateOppCustom.Name = Resources.Control__mnuCreateOppCustom;
             _mnuCreateOppCustom.Size = new System.Drawing.Size(188, 22);
-            _mnuCreateOppCustom.Text = MC3.Welvorio.RichClient.Controls.Properties.Resources.Menu_Action__CreateOppCustom;
+            _mnuCreateOppCustom.Text = Resources.Menu_Action__CreateOppCustom;
             _mnuCreateOppCustom.Click += mnuCreateOppCustom_Click;
             // 
             // _pnlGridHeaderDivider
@@ -848,7 +848,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _pnlGridHeaderDivider.Dock = System.Windows.Forms.DockStyle.Top;
             _pnlGridHeaderDivider.ForeColor = System.Drawing.Color.Black;
             _pnlGridHeaderDivider.Location = new System.Drawing.Point(6, 33);
-            _pnlGridHeaderDivider.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__pnlGridHeaderDivider;
+            _pnlGridHeaderDivider.Name = Resources.Control__pnlGridHeaderDivider;
             _pnlGridHeaderDivider.Size = new System.Drawing.Size(788, 1);
             _pnlGridHeaderDivider.TabIndex = 1;
             // 
@@ -863,18 +863,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             _pnlInputRow.Controls.Add(_txtSearch);
             _pnlInputRow.Dock = System.Windows.Forms.DockStyle.Top;
             _pnlInputRow.Location = new System.Drawing.Point(6, 3);
-            _pnlInputRow.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__pnlInputRow;
+            _pnlInputRow.Name = Resources.Control__pnlInputRow;
             _pnlInputRow.Size = new System.Drawing.Size(788, 30);
             _pnlInputRow.TabIndex = 0;
             // 
             // _cboType
             // 
             _cboType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            _cboType.Caption = MC3.Welvorio.RichClient.Controls.Properties.Resources.TabContacts__cboType_Caption;
+            _cboType.Caption = Resources.TabContacts__cboType_Caption;
             _cboType.CaptionWidth = 36;
-            _cboType.Key = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__cboType;
+            _cboType.Key = Resources.Control__cboType;
             _cboType.Location = new System.Drawing.Point(268, 3);
-            _cboType.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__cboType;
+            _cboType.Name = Resources.Control__cboType;
             _cboType.ShowCaption = false;
             _cboType.Size = new System.Drawing.Size(80, 22);
             _cboType.TabIndex = 1;
@@ -882,9 +882,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // _btnSearch
             // 
             _btnSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            _btnSearch.Caption = MC3.Welvorio.RichClient.Controls.Properties.Resources.TabContacts__btnSearch_Caption;
+            _btnSearch.Caption = Resources.TabContacts__btnSearch_Caption;
             _btnSearch.Location = new System.Drawing.Point(440, 3);
-            _btnSearch.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__btnSearch;
+            _btnSearch.Name = Resources.Control__btnSearch;
             _btnSearch.Size = new System.Drawing.Size(34, 22);
             _btnSearch.TabIndex = 3;
             _btnSearch.Click += btnSearch_Click;
@@ -892,10 +892,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // _cboViewBy
             // 
             _cboViewBy.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            _cboViewBy.Caption = MC3.Welvorio.RichClient.Controls.Properties.Resources.TabContacts__cboViewBy_Caption;
+            _cboViewBy.Caption = Resources.TabContacts__cboViewBy_Caption;
             _cboViewBy.CaptionWidth = 36;
             _cboViewBy.Location = new System.Drawing.Point(545, 3);
-            _cboViewBy.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__cboViewBy;
+            _cboViewBy.Name = Resources.Control__cboViewBy;
             _cboViewBy.Size = new System.Drawing.Size(240, 22);
             _cboViewBy.TabIndex = 5;
             _cboViewBy.ValueChanged += cboViewBy_SelectedIndexChanged;
@@ -903,9 +903,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // _btnClear
             // 
             _btnClear.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            _btnClear.Caption = MC3.Welvorio.RichClient.Controls.Properties.Resources.TabContacts__btnClear_Caption;
+            _btnClear.Caption = Resources.TabContacts__btnClear_Caption;
             _btnClear.Location = new System.Drawing.Point(480, 3);
-            _btnClear.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__btnClear;
+            _btnClear.Name = Resources.Control__btnClear;
             _btnClear.Size = new System.Drawing.Size(44, 22);
             _btnClear.TabIndex = 4;
             _btnClear.Click += btnClear_Click;
@@ -913,10 +913,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // _txtSearch
             // 
             _txtSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            _txtSearch.Caption = MC3.Welvorio.RichClient.Controls.Properties.Resources.TabContacts__txtSearch_Caption;
+            _txtSearch.Caption = Resources.TabContacts__txtSearch_Caption;
             _txtSearch.CaptionWidth = 0;
             _txtSearch.Location = new System.Drawing.Point(3, 3);
-            _txtSearch.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__txtSearch;
+            _txtSearch.Name = Resources.Control__txtSearch;
             _txtSearch.Size = new System.Drawing.Size(259, 22);
             _txtSearch.TabIndex = 0;
             // 
@@ -924,18 +924,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // 
             _pnlHeaderDivider.Dock = System.Windows.Forms.DockStyle.Top;
             _pnlHeaderDivider.Location = new System.Drawing.Point(0, 32);
-            _pnlHeaderDivider.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__pnlHeaderDivider;
+            _pnlHeaderDivider.Name = Resources.Control__pnlHeaderDivider;
             _pnlHeaderDivider.Size = new System.Drawing.Size(800, 3);
             _pnlHeaderDivider.TabIndex = 1;
             // 
             // _cboActiveStatus
             // 
             _cboActiveStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            _cboActiveStatus.Caption = MC3.Welvorio.RichClient.Controls.Properties.Resources.TabContacts__cboActiveStatus_Caption;
+            _cboActiveStatus.Caption = Resources.TabContacts__cboActiveStatus_Caption;
             _cboActiveStatus.CaptionWidth = 36;
-            _cboActiveStatus.Key = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__cboActiveStatus;
+            _cboActiveStatus.Key = Resources.Control__cboActiveStatus;
             _cboActiveStatus.Location = new System.Drawing.Point(354, 3);
-            _cboActiveStatus.Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__cboActiveStatus;
+            _cboActiveStatus.Name = Resources.Control__cboActiveStatus;
             _cboActiveStatus.ShowCaption = false;
             _cboActiveStatus.Size = new System.Drawing.Size(80, 22);
             _cboActiveStatus.TabIndex = 2;
@@ -947,7 +947,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             Controls.Add(_pnlGrid);
             Controls.Add(_pnlHeaderDivider);
             Controls.Add(_pnlHeader);
-            Name = MC3.Welvorio.RichClient.Controls.Properties.Resources.Control__tab;
+            Name = Resources.Control__tab;
             Size = new System.Drawing.Size(800, 400);
             _pnlHeader.ResumeLayout(false);
             _pnlHeader.PerformLayout();

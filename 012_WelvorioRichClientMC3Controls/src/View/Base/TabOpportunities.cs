@@ -493,10 +493,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this._pnlTitle = new Welvorio.RichClient.MC3Controls.AppPanel();
-            this._lblCaption = new Welvorio.RichClient.MC3Controls.AppLabel();
+            this._pnlTitle = new Welvorio.RichClient.MC3Controls.View.Base.AppPanel();
+            this._lblCaption = new Welvorio.RichClient.MC3Controls.View.Base.AppLabel();
             this._pnlTitleBottomLine = new System.Windows.Forms.Panel();
-            this._pnlClient = new Welvorio.RichClient.MC3Controls.AppPanel();
+            this._pnlClient = new Welvorio.RichClient.MC3Controls.View.Base.AppPanel();
             this._pnlGridContainer = new System.Windows.Forms.Panel();
             this._viewContainer = new Welvorio.RichClient.MC3Controls.View.Administration.ViewContainer();
             this._pnlGridContainerTopLine = new System.Windows.Forms.Panel();
@@ -520,12 +520,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             this._btnRefresh = new System.Windows.Forms.ToolStripMenuItem();
             this._pnlTopLine = new System.Windows.Forms.Panel();
             this._pnlOpportunitiesFilter = new System.Windows.Forms.Panel();
-            this._cmbStatus = new Welvorio.RichClient.MC3Controls.AppComboBox();
-            this._btnClear = new Welvorio.RichClient.MC3Controls.AppButton();
-            this._cmbDealer = new Welvorio.RichClient.MC3Controls.AppComboBox();
-            this._cmbRetrieve = new Welvorio.RichClient.MC3Controls.AppComboBox();
-            this._btnSearch = new Welvorio.RichClient.MC3Controls.AppButton();
-            this._txtBuyer = new Welvorio.RichClient.MC3Controls.AppTextBox();
+            this._cmbStatus = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox();
+            this._btnClear = new Welvorio.RichClient.MC3Controls.View.Base.AppButton();
+            this._cmbDealer = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox();
+            this._cmbRetrieve = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox();
+            this._btnSearch = new Welvorio.RichClient.MC3Controls.View.Base.AppButton();
+            this._txtBuyer = new Welvorio.RichClient.MC3Controls.View.Base.AppTextBox();
             this._pnlTitle.SuspendLayout();
             this._pnlClient.SuspendLayout();
             this._pnlGridContainer.SuspendLayout();

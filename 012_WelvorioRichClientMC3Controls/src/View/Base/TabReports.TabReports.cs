@@ -12,7 +12,6 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using GarveRo.Core.Common;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities;
-using Welvorio.Package.Core.Service;
 using Welvorio.Package.Core.BusinessFacade;
 
 #endregion

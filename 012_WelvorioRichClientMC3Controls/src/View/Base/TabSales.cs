@@ -236,7 +236,7 @@ public class TabSales
 
         // The Shield edition hides every document button and the Reports drop-down, whatever
         // rights the user holds.
-        if (CachedLicense.ElbelioEdition == ElbelioEditionType.Shield)
+        if (CachedLicense.ElbelioEdition == ElbelioEdition.Shield)
         {
             SetMenuItemVisible(toolStripSeparator, false);
             SetMenuItemVisible(toolStripButtonVOSA, false);
@@ -528,7 +528,7 @@ public class TabSales
             }
         }
 
-        if (CachedLicense.ElbelioEdition == ElbelioEditionType.Shield)
+        if (CachedLicense.ElbelioEdition == ElbelioEdition.Shield)
         {
             SetMenuItemVisible(contextMenu.Items, TextConstants.Vehicle_Offer_Sales_Agreement_VOSA_, false);
             SetMenuItemVisible(contextMenu.Items, TextConstants.Wholesale_Invoice, false);

@@ -19,6 +19,9 @@ using Welvorio.Utilities.Common.Resources;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using Resources = Welvorio.Utilities.Common.Resources.ClientImages;
+using static Welvorio.RichClient.MC3Controls.Language.Language;
+using Welvorio.RichClient.MC3Controls.Language;
+using static Welvorio.RichClient.MC3Controls.Language.Language.NotificationForm;
 
 namespace Welvorio.RichClient.MC3Controls.View.Notification
 {
@@ -53,7 +56,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
             InitializeComponent();
             // The Help image is set only after InitializeComponent, because btnHelp is created
             // there.
-            btnHelp.SetImage(Resources.IconNotificationHelp);
+            btnHelp.SetImage(ClientImages.IconNotificationHelp);
         }
         /// <summary>
         /// Provides a constructor to the class NotificationForm.
@@ -65,7 +68,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
         {
             InitializeComponent();
             InitializeComponentApp();
-            btnHelp.SetImage(Resources.IconNotificationHelp);
+            btnHelp.SetImage(ClientImages.IconNotificationHelp);
         }
 
         /// <summary>
@@ -109,7 +112,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
 
                 // Any other content type leaves the web view empty, but the actions and Help are
                 // still set up.
-                if (dataItem.ContentType == NotificationContentType.Url)
+                if (dataItem.ContentType == NotificationContentType.EmbeddedURL)
                 {
                     // The web view must finish initializing before Source or NavigateToString is
                     // used. That is why each branch awaits first. A URL body gets useCSP true and
@@ -244,7 +247,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
             {
                 // The image is looked up by name in the client image resources. A missing name or
                 // a non-bitmap resource leaves the button without an image.
-                Bitmap bm = Resources.ResourceManager.GetObject(action.ImageName) as Bitmap;
+                Bitmap bm = ClientImages.ResourceManager.GetObject(action.ImageName) as Bitmap;
                 if (bm != null)
                 {
                     button.SetImage(bm);
@@ -260,7 +263,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
             // shared click handler.
             if (action.ImageName.Length > 0)
             {
-                Bitmap bm = Resources.ResourceManager.GetObject(action.ImageName) as Bitmap;
+                Bitmap bm = ClientImages.ResourceManager.GetObject(action.ImageName) as Bitmap;
                 if (bm != null)
                 {
                     itemMenu.Image = bm;

@@ -8,6 +8,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
@@ -357,7 +358,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					// sale can still appear in the list.
 					cboSalesperson.SetItems(bfCompany.SelectUsers(sale.SalesPersonId, true));
 					cboBusManager.SetItems(bfCompany.SelectUsers(sale.BusManagerId, true));
-					cboReferralMethod.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.Unknown, LookupExternalCollection.ExclusiveSales, sale.ReferralMethodId, true));
+					cboReferralMethod.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.Unknown, LookupExternalCollection.ReferralMethod, sale.ReferralMethodId, true));
 
 					dtCreateDate.Value = sale.SaleDate;
 					dtCreateTime.Value = sale.SaleDate;

@@ -53,7 +53,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				{
 					this.SaleDO = sale;
 
-					DOBaseCollection productExtras = sale.GetSaleProducts(ProductClass.PassengerExtra);
+					DOBaseCollection productExtras = sale.GetSaleProducts(ProductClass.Extra);
 
 					this._passengerProductExtrasViewContainer.RefreshView(productExtras);
 
@@ -63,7 +63,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 					// Quotes tied to a finance application start with both buttons enabled and
 					// lose them unless the application status counts as withdrawn or declined.
-					if (this.SaleDO.ExternalSystemProviderType == ApplicationServiceProviderType.DorsaFenApplication)
+					if (this.SaleDO.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 					{
 						// The status lookup is loaded only once and cached on the sale, so later
 						// binds reuse it.
@@ -192,7 +192,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// Inside a finance application every context menu item is disabled except
 			// ShowUndefinedObjectEditor. This check does not look at the application status, so
 			// the menu stays locked even when the buttons were re-enabled.
-			if (this.SaleDO.ExternalSystemProviderType == ApplicationServiceProviderType.DorsaFenApplication)
+			if (this.SaleDO.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 			{
 				foreach (ToolStripItem menuItem in menu.Items)
 				{

@@ -275,7 +275,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				BFCompany bfCompany = this.GetBFCompany(this.CurrentUserContext);
 				BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
 
-				appComboBoxInsuranceCompany.SetItems(bfCompany.SelectSuppliers(SalesStatus.InProcess, doSale.InsCompanyId, true));
+				appComboBoxInsuranceCompany.SetItems(bfCompany.SelectSuppliers(SalesStatus.Insurance, doSale.InsCompanyId, true));
 				// The two radio buttons mirror InsDealer, so exactly one of them is selected.
 				appRadioButtonInsuranceCompany.Value = !doSale.InsDealer;
 				appRadioButtonDealerInsurance.Value = doSale.InsDealer;
@@ -301,7 +301,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 				// If Data is coming from FC
 				EnableDisableSaleProducts(true);
-				if (DOSale.ExternalSystemProviderType == DorsaFenProviderType.DorsaFenProvider)
+				if (DOSale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 				{
 
 					// The external status is looked up only when it is not already loaded on the

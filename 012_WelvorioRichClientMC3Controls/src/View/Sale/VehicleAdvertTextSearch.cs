@@ -139,7 +139,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		  {
 		    // Only a SearchStartingParam request is answered, by loading the category lookup with
 		    // an empty Guid and false; any other request yields null and so renders nothing.
-		    return GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.DC3, LookupExternalCollection.Category, Guid.Empty, false);
+		    return GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.Category, Guid.Empty, false);
 		  }
   
 		  return null;

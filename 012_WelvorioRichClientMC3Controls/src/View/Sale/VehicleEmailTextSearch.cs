@@ -69,7 +69,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
       if (paramsObj is VehicleEmailTextParams)
       {
         BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
-        return bfEnvironment.SelectReportSpecs(ReportSpecType.GeneratedEmail, Guid.Empty, false);
+        return bfEnvironment.SelectReportSpecs(ReportSpecType.Email, Guid.Empty, false);
       }
       return null;
     }

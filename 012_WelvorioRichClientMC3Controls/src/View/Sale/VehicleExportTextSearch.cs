@@ -140,7 +140,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		    // Only a SearchStartingParam request is answered, by loading the exportable vehicle
 		    // lookup with an empty Guid and false; any other request yields null and so renders
 		    // nothing.
-		    return GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.DC3, LookupExternalCollection.ExportableVehicle, Guid.Empty, false);
+		    return GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleExportText, Guid.Empty, false);
 		  }
   
 		  return null;

@@ -71,7 +71,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
       if (paramsObj is VehicleSmsTextParams)
       {
         BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
-        return bfEnvironment.SelectLookupExternalCollection(VehicleClass.Unknown, LookupExternalCollection.SmsTemplates, Guid.Empty, false);
+        return bfEnvironment.SelectLookupExternalCollection(VehicleClass.Unknown, LookupExternalCollection.VehicleSmsTextLibrary, Guid.Empty, false);
       }
       return null;
     }

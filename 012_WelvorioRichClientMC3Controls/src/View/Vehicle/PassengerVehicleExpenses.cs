@@ -174,7 +174,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         public override void Initialize(ApplicationUserContext userContext)
         {
             base.Initialize(userContext);
-            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.Default, "VehicleGeneralExpenses", null);
+            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, "VehicleGeneralExpenses", null);
         }
 
         public override void Bind(DOBase doBase)
@@ -189,21 +189,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 // the expense lists are read, so the rows reflect those settings.
                 bfVehicle.CalculateSummary(doVehicle, doGeneral.BaseCurrency, doGeneral.BaseTaxStatus.TaxStatusEnum);
 
-                // General and BTW expenses are shown together in one grid, general first.
+                // Standard and after-sale expenses are shown together in one grid, standard first.
                 DOBaseCollection expenses = new DOBaseCollection();
-                expenses.Add(doVehicle.GetVehicleExpenses(VehicleExpenseType.General));
-                expenses.Add(doVehicle.GetVehicleExpenses(VehicleExpenseType.BTW));
+                expenses.Add(doVehicle.GetVehicleExpenses(VehicleExpenseType.StandardExpense));
+                expenses.Add(doVehicle.GetVehicleExpenses(VehicleExpenseType.AfterSaleExpense));
 
                 this.viewContainer.RefreshView(expenses);
 
                 // The menu item follows its own right independently of the read-only check below.
-                this.allExpensesMenuItem.Enabled = HasSecurityRight(SecurityRight.VehicleExpandAllExpenses);
+                this.allExpensesMenuItem.Enabled = HasSecurityRight(SecurityRight.VehiclesFunctionsAccessPurchaseCosts);
 
                 // Controls are only ever disabled here, never re-enabled, so once a read-only
                 // vehicle or a user without the add right has been bound they stay disabled for
                 // later binds on this instance.
                 if ((bfVehicle.IsVehicleReadOnly(doVehicle)) ||
-                    (!HasSecurityRight(SecurityRight.VehicleAddExpense)))
+                    (!HasSecurityRight(SecurityRight.VehiclesTabsExpensesEdit)))
                 {
                     this.viewContainer.ContextMenuDisabled = true;
                     this.quickLinksButton.Enabled = false;
@@ -219,10 +219,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         private void ViewContainer_CommandMenuCreated(ContextMenuStrip contextMenu, Guid[] selectedIds, Guid currentRowIndex)
         {
             // All Expenses
-            this.SetMenuItemEnabled(contextMenu.Items, "l_CreateVariableCatalog", SecurityRight.VehicleExpandAllExpenses);
+            this.SetMenuItemEnabled(contextMenu.Items, "l_CreateVariableCatalog", SecurityRight.VehiclesFunctionsAccessPurchaseCosts);
             // Both item names are gated by the same right; the quick-link menu raises
             // "l_CreateVariableCatalog" for the same action.
-            this.SetMenuItemEnabled(contextMenu.Items, "AllExpenses", SecurityRight.VehicleExpandAllExpenses);
+            this.SetMenuItemEnabled(contextMenu.Items, "AllExpenses", SecurityRight.VehiclesFunctionsAccessPurchaseCosts);
         }
 
         private void QuickLinksButton_ButtonClick(object sender, EventArgs e)

@@ -134,7 +134,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
                 Model = doContainer;
 
                 DOBaseCollection dobl = GetBFEnvironment(CurrentUserContext)
-                    .SelectLookupInternalCollection(LookupInternalCollection.ReportAnalysisPeriod, Guid.Empty, false);
+                    .SelectLookupInternalCollection(LookupInternalCollection.AdvertAnalysisPeriod, Guid.Empty, false);
 
                 foreach (DOLookupInternal dolook in dobl)
                 {

@@ -173,7 +173,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
             // pictureBoxSample
             // 
             this.pictureBoxSample.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.pictureBoxSample.BackgroundImage = global::Welvorio.RichClient.MC3Controls.Resources.info_16;
+            this.pictureBoxSample.BackgroundImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.info_16;
             this.pictureBoxSample.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.pictureBoxSample.InitialImage = null;
             this.pictureBoxSample.Location = new System.Drawing.Point(50, 0);
@@ -441,7 +441,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 					IsBinding = true;
 
 					//Fill "date range" combo
-					DOBaseCollection lookupCollection = this.GetBFEnvironment(CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.VehicleInsights_AdvertAnalysisPeriods, Guid.Empty, false);
+					DOBaseCollection lookupCollection = this.GetBFEnvironment(CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.AdvertAnalysisPeriod, Guid.Empty, false);
 
 					foreach (DOLookupInternal item in lookupCollection)
 					{

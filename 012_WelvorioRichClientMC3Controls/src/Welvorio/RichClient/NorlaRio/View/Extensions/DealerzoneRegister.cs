@@ -1,4 +1,4 @@
-namespace Welvorio.RichClient.NorlaRio.View.Extensions;
+namespace Welvorio.RichClient.MC3Controls.View.Extensions;
 
 #region Using Directives
 
@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.RichClient.NorlaRio.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Base;
 
 #endregion
 

@@ -1,0 +1,69 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+
+namespace Welvorio.RichClient.MC3Controls.Dialog
+{
+    /// <summary>
+    /// Shows a vehicle image at full size; Left and Right step through the other images of the vehicle.
+    /// An image whose full version is not loaded shows its stored bytes.
+    /// </summary>
+    public class VehicleImageViewerDialog : ImageViewerDialog
+    {
+        private readonly DOBaseCollection attachments;
+        private int index;
+
+        public VehicleImageViewerDialog(ApplicationUserContext userContext, DOAttachmentBase attachment)
+            : this(userContext, attachment, null)
+        {
+        }
+
+        public VehicleImageViewerDialog(ApplicationUserContext userContext, DOAttachmentBase attachment, DOBaseCollection attachments)
+            : this(userContext, attachment, attachments, Guid.Empty, Guid.Empty)
+        {
+        }
+
+        public VehicleImageViewerDialog(ApplicationUserContext userContext, DOAttachmentBase attachment, DOBaseCollection attachments, Guid overlay1Id, Guid overlay2Id)
+            : base(userContext, attachment, ToImage(attachment))
+        {
+            this.attachments = attachments ?? new DOBaseCollection();
+            if (!this.attachments.Contains(attachment))
+                this.attachments.Insert(0, attachment);
+            index = this.attachments.IndexOf(attachment);
+            KeyPreview = true;
+        }
+
+        public event AttachmentEventHandler AttachmentCommandInvoked;
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            int step = e.KeyCode == Keys.Right ? 1 : e.KeyCode == Keys.Left ? -1 : 0;
+            if (step != 0 && attachments.Count > 1)
+            {
+                index = (index + step + attachments.Count) % attachments.Count;
+                DOAttachmentBase attachment = (DOAttachmentBase)attachments[index];
+                Text = attachment.Caption;
+                Image = ToImage(attachment);
+                e.Handled = true;
+            }
+            base.OnKeyDown(e);
+        }
+
+        private static Image ToImage(DOAttachmentBase attachment)
+        {
+            if (attachment == null)
+                return null;
+            byte[] bytes = attachment.FullAttachment != null ? attachment.FullAttachment.ApplicableAttachment : null;
+            if (bytes == null || bytes.Length == 0)
+                bytes = attachment.ApplicableAttachment;
+            if (bytes == null || bytes.Length == 0)
+                return null;
+            return Image.FromStream(new MemoryStream(bytes));
+        }
+    }
+}
