@@ -22,5 +22,8 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the contacts tab (012 TabContacts) names.
         Contacts,
         LeaveCriteriaOnTabSwitch,
+        // Members that the user preferences form (015 UserPreferencesForm) names.
+        ShowSectionNamesOnLogin,
+        ResetSections,
     }
 }

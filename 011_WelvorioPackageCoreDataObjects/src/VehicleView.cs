@@ -16,6 +16,7 @@ namespace Welvorio.Package.Core.DataObjects
 		PartyVehiclePurchases = 1420,
 		ContactSold = PartyVehicleSales,
 		ContactConsignment = PartyVehiclePurchases,
+		Inventory = AllCurrentStock,
 		NoVehicles			= 1000000,
 		// Members that the business rules (010) name.
 		BuyingGroup,

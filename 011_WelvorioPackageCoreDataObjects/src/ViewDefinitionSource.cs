@@ -41,6 +41,11 @@ namespace Welvorio.Package.Core.DataObjects
 		// Member that the sales tab (012 TabSales) names.
 		View = 114,
 		// Member that the contacts tab (012 TabContacts) names.
-		ContactList = 115
+		ContactList = 115,
+		// Member that the email wizard (015) names.
+		BackOffice = 116,
+		// Members that the lookup wizards (015) name.
+		Default = 117,
+		WizardStepList = 118
 	}
 }

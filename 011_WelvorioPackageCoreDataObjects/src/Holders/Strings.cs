@@ -7,6 +7,7 @@ namespace Welvorio.Package.Core.DataObjects
     public static class Strings
     {
         public static string ConstAmpersand => string.Empty;
+        public static string DeletePromptCaption => string.Empty;
         public static string EditPreApproveVehicle_Bind_gears_ => string.Empty;
         public static string EditPreApproveVehicle_Bind__0_ => string.Empty;
         public static string ReplaceVehicleData => string.Empty;

@@ -13,6 +13,7 @@ namespace Welvorio.RichClient.MC3Controls.Wizard
 		Back,
 		Next,
 		Cancel,
+		Finished,
 	}
 
     /// <summary>

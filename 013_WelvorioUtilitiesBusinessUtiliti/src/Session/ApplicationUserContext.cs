@@ -13,7 +13,7 @@ namespace Welvorio.Utilities.BusinessUtilities.Session
   /// owner contact and company go with it and must stay serializable.
   /// </summary>
   [Serializable]
-  public class ApplicationUserContext : UserSessionContextBase
+  public partial class ApplicationUserContext : UserSessionContextBase
   {
     #region Constructors
 

@@ -8,7 +8,6 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.RichClient.MC3Desktop.Resources;
 using Welvorio.RichClient.MC3Controls;
 using System.Drawing;
 

@@ -1,13 +1,4 @@
-using Welvorio.RichClient.MC3Controls.View.Lib.Api;
 using Welvorio.RichClient.MC3Controls.View.Opportunity;
-using Welvorio.RichClient.MC3Desktop.Common.Forms;
-using Welvorio.RichClient.MC3Desktop.Common.Forms.Popups;
-using Welvorio.Utilities.BusinessUtilities.Common;
-using Welvorio.Utilities.BusinessUtilities.Behaviours;
-using Welvorio.Utilities.BusinessUtilities.Caching;
-using Welvorio.Utilities.BusinessUtilities.Command;
-using Welvorio.Utilities.BusinessUtilities.Command.AppCommandSession;
-using Welvorio.Utilities.BusinessUtilities.Command.Policy;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 

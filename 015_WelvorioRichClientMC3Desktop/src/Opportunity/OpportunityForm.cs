@@ -9,7 +9,6 @@ using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Desktop;
 using Welvorio.RichClient.MC3Desktop.Contact;
-using Welvorio.RichClient.MC3Desktop.Resources;
 using Welvorio.RichClient.MC3Desktop.Sale;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Package.Core.BusinessFacade;

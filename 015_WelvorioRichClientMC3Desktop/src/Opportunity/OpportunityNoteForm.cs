@@ -8,7 +8,6 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.Utilities.Common;
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.RichClient.MC3Controls.View.Email;
 
 namespace Welvorio.RichClient.MC3Desktop.Opportunity
 {

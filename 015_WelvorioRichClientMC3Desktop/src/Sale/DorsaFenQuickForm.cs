@@ -8,7 +8,6 @@ using Welvorio.Utilities;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.BusinessUtilities.Exceptions;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common;
 using Welvorio.Package.Core.DataObjects;

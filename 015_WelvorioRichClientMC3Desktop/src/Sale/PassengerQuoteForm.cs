@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Exceptions;
-using GarveRo.Core.Common.Resources;
 using GarveRo.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
@@ -14,17 +13,14 @@ using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Desktop.Administration.Product;
 using Welvorio.RichClient.MC3Desktop.Contact;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
-using Welvorio.Package.Common.BusinessUtilities;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.BusinessUtilities.FormUtil;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Resources;
-using Welvorio.Utilities.Common.Utility;
 
 namespace Welvorio.RichClient.MC3Desktop.Sale
 {

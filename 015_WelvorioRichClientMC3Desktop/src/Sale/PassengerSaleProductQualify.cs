@@ -11,8 +11,6 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.DTI;
-using Welvorio.Package.Core.Properties;
-using Welvorio.RichClient.MC3Controls.Dialog.Contact;
 using Welvorio.RichClient.MC3Controls.Dialog.Country;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;

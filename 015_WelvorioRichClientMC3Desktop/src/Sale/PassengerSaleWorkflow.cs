@@ -14,8 +14,6 @@ using Welvorio.Package.Core.DataObjects.DTI;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Package.Core.Utilities;
-using Welvorio.Package.Core.Utilities.DataUtilities;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common;
 using System.Linq;

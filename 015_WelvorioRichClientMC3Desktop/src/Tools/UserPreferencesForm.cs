@@ -62,7 +62,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             // "False", which BindFormData reads back with Boolean.TryParse.
             if (!e.Cancel)
             { 
-                GetBFEnvironment(CurrentUserContext).SaveUserVariable(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.ShowSectionNamesOnLogin, SectionNamesOnLoginCheckBox.Value.ToString());
+                GetBFEnvironment(CurrentUserContext).SaveUserVariable(UserVariableCategory.Application, UserVariableSubCategory.ShowSectionNamesOnLogin, SectionNamesOnLoginCheckBox.Value.ToString());
             }
         }
 
@@ -79,7 +79,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             // application's current font, so both labels always hold a Font after binding.
             BFEnvironment environment = GetBFEnvironment(CurrentUserContext);
 
-            DOUserVariable titleFont = environment.SelectUserVariable(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.Fonts, CommonText.TitleFontName);
+            DOUserVariable titleFont = environment.SelectUserVariable(UserVariableCategory.Application, UserVariableSubCategory.Font, CommonText.TitleFontName);
             if (titleFont != null)
             {
                 // Tag keeps the Font object itself. The edit handlers read it back to seed the
@@ -91,7 +91,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 TitleTitleLabel.Tag = AppFormBase.GetCurrentFont(CurrentUserContext);
             }
 
-            DOUserVariable bodyFont = environment.SelectUserVariable(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.Fonts, CommonText.BodyFontName);
+            DOUserVariable bodyFont = environment.SelectUserVariable(UserVariableCategory.Application, UserVariableSubCategory.Font, CommonText.BodyFontName);
             if (bodyFont != null)
             {
                 BodyTitleLabel.Tag = WinViewStateHelper.DecodeFont(bodyFont.Variable);
@@ -115,7 +115,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 BodyTitleLabel.Caption = GetFontDisplay(bodyEditFont);
             }
 
-            DOUserVariable sectionNamesOnLogin = environment.SelectUserVariable(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.ShowSectionNamesOnLogin);
+            DOUserVariable sectionNamesOnLogin = environment.SelectUserVariable(UserVariableCategory.Application, UserVariableSubCategory.ShowSectionNamesOnLogin);
             if (sectionNamesOnLogin != null)
             {
                 Boolean sectionNamesOnLoginBool;
@@ -162,7 +162,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             {
                 String encodedFont = WinViewStateHelper.Encode(changeFont);
                 BFEnvironment environment = new BFEnvironment(CurrentUserContext);
-                environment.SaveUserVariable(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.Fonts, CommonText.TitleFontName, encodedFont);
+                environment.SaveUserVariable(UserVariableCategory.Application, UserVariableSubCategory.Font, CommonText.TitleFontName, encodedFont);
 
                 // store the font in the tag, will used in the Edit button
                 TitleTitleLabel.Tag = changeFont;
@@ -182,7 +182,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             {
                 String encodedFont = WinViewStateHelper.Encode(changeFont);
                 BFEnvironment environment = new BFEnvironment(CurrentUserContext);
-                environment.SaveUserVariable(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.Fonts, CommonText.BodyFontName, encodedFont);
+                environment.SaveUserVariable(UserVariableCategory.Application, UserVariableSubCategory.Font, CommonText.BodyFontName, encodedFont);
 
                 // store the font in the tag, will used in the Edit button
                 BodyTitleLabel.Tag = changeFont;
@@ -198,8 +198,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 BFEnvironment environment = new BFEnvironment(CurrentUserContext);
                 // Deletes both font variables. The rebind then falls back to the current
                 // application font for each label.
-                environment.DeleteUserVariables(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.Fonts, CommonText.TitleFontName);
-                environment.DeleteUserVariables(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.Fonts, CommonText.BodyFontName);
+                environment.DeleteUserVariables(UserVariableCategory.Application, UserVariableSubCategory.Font, CommonText.TitleFontName);
+                environment.DeleteUserVariables(UserVariableCategory.Application, UserVariableSubCategory.Font, CommonText.BodyFontName);
 
                 Rebind(CurrentDataObject);
             }
@@ -210,7 +210,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             if (ShowMessage(CommonText.UserPreferencesFormCaption, CommonText.ResetSectionsMessage, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 BFEnvironment environment = new BFEnvironment(CurrentUserContext);
-                environment.DeleteUserVariables(UserVariableCategory.ApplicationSettings, UserVariableSubCategory.ResetSections);
+                environment.DeleteUserVariables(UserVariableCategory.Application, UserVariableSubCategory.ResetSections);
 
                 Rebind(CurrentDataObject);
             }

@@ -92,8 +92,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         this.ComboBoxTaxStatusDisplay.SetItems(
           bfEnvironment.SelectTaxStatusCollection(
             configGeneral.BaseTaxStatusId,
-            TaxStatusEnum.TaxableIncludedInPrice,
-            TaxStatusEnum.NonTaxableIncludedInPrice));
+            TaxStatusEnum.Inclusive,
+            TaxStatusEnum.NonTaxable));
         this.ComboBoxTaxStatusDisplay.SelectedGuid = configGeneral.BaseTaxStatusId;
 
         DOVehicle vehicle = dataObject as DOVehicle;
@@ -103,7 +103,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
           // The combo must hold a selected tax status here; it is filled and selected just above.
           // A null selection would throw on the cast.
           TaxStatusEnum displayTaxStatusEnum = ((DOTaxStatus)this.ComboBoxTaxStatusDisplay.SelectedValue).TaxStatusEnum;
-          if (displayTaxStatusEnum == TaxStatusEnum.Unspecified)
+          if (displayTaxStatusEnum == TaxStatusEnum.None)
           {
             displayTaxStatusEnum = configGeneral.BaseTaxStatus.TaxStatusEnum;
           }
@@ -173,29 +173,29 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         // The clean-vehicle fee has to be added as an expense because the summary calculation only
         // counts vehicle expenses. It is always entered in base currency as taxable with tax
         // included, and its tax comes from the base tax rate.
-        DOVehicleExp vehicleExpCleanVehicleFee = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.Expense);
+        DOVehicleExp vehicleExpCleanVehicleFee = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
         vehicle.VehicleExpenses.Add(vehicleExpCleanVehicleFee);
         vehicleExpCleanVehicleFee.ExpenseCurrencyId = configGeneral.BaseCurrencyId;
-        vehicleExpCleanVehicleFee.ExpenseTaxStatusEnum = TaxStatusEnum.TaxableIncludedInPrice;
+        vehicleExpCleanVehicleFee.ExpenseTaxStatusEnum = TaxStatusEnum.Inclusive;
         vehicleExpCleanVehicleFee.BaseAmount = currentVehicle.CleanVehicleFeeApplicable;
         vehicleExpCleanVehicleFee.BaseTaxAmount = bfEnvironment.CalculateTax(vehicleExpCleanVehicleFee.ExpenseTaxStatusEnum, vehicleExpCleanVehicleFee.BaseAmount, configGeneral.BaseTaxRate, decimal.Zero);
       }
 
-      DOVehicleExp vehicleExpImport = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.PurchasePriceImport);
+      DOVehicleExp vehicleExpImport = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.ImportVehicleCost);
       vehicle.VehicleExpenses.Add(vehicleExpImport);
       vehicleExpImport.ExpenseCurrencyId = this.TextBoxVehiclePrice.CurrencyId;
       vehicleExpImport.ExpenseTaxStatusEnum = this.TextBoxVehiclePrice.TaxStatusEnum;
       vehicleExpImport.BaseAmount = this.TextBoxVehiclePrice.Value;
       vehicleExpImport.BaseTaxAmount = this.TextBoxVehiclePrice.TaxAmount;
 
-      DOVehicleExp vehicleExpOverseasCost = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.OverseasPurchaseCost);
+      DOVehicleExp vehicleExpOverseasCost = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.ImportOther);
       vehicle.VehicleExpenses.Add(vehicleExpOverseasCost);
       vehicleExpOverseasCost.ExpenseCurrencyId = this.TextBoxOverseasPurchaseCost.CurrencyId;
       vehicleExpOverseasCost.ExpenseTaxStatusEnum = this.TextBoxOverseasPurchaseCost.TaxStatusEnum;
       vehicleExpOverseasCost.BaseAmount = this.TextBoxOverseasPurchaseCost.Value;
       vehicleExpOverseasCost.BaseTaxAmount = this.TextBoxOverseasPurchaseCost.TaxAmount;
 
-      DOVehicleExp vehicleExpDomesticCost = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.Expense);
+      DOVehicleExp vehicleExpDomesticCost = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
       vehicle.VehicleExpenses.Add(vehicleExpDomesticCost);
       vehicleExpDomesticCost.ExpenseCurrencyId = this.TextBoxDomesticPurchaseCost.CurrencyId;
       vehicleExpDomesticCost.ExpenseTaxStatusEnum = this.TextBoxDomesticPurchaseCost.TaxStatusEnum;
@@ -206,7 +206,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       // An unspecified display status falls back to the base tax status so the summary always gets
       // a concrete status.
       TaxStatusEnum displayTaxStatusEnum = ((DOTaxStatus)this.ComboBoxTaxStatusDisplay.SelectedValue).TaxStatusEnum;
-      if (displayTaxStatusEnum == TaxStatusEnum.Unspecified)
+      if (displayTaxStatusEnum == TaxStatusEnum.None)
       {
         displayTaxStatusEnum = configGeneral.BaseTaxStatus.TaxStatusEnum;
       }
@@ -233,7 +233,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       this.LabelProf.Caption =
         bfEnvironment.GetCurrencyTaxDisplay(
           configGeneral.BaseCurrency,
-          TaxStatusEnum.NonTaxableIncludedInPrice,
+          TaxStatusEnum.NonTaxable,
           summaryGrossProfitAmount,
           CurrencyTaxDisplayOptions.AmountOnly);
 
@@ -251,7 +251,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       this.LabelProfitNetWithoutTaxPercentage.Caption =
         bfEnvironment.GetCurrencyTaxDisplay(
           configGeneral.BaseCurrency,
-          TaxStatusEnum.TaxableIncludedInPrice,
+          TaxStatusEnum.Inclusive,
           summaryGrossProfitAmountWithTax,
           CurrencyTaxDisplayOptions.AmountOnly);
 
@@ -261,7 +261,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       this.LabelProfitGross.Caption =
         bfEnvironment.GetCurrencyTaxDisplay(
           configGeneral.BaseCurrency,
-          TaxStatusEnum.TaxableIncludedInPrice,
+          TaxStatusEnum.Inclusive,
           summaryGrossProfitWithTax,
           CurrencyTaxDisplayOptions.AmountOnly);
     }

@@ -3,23 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Extensions;
-using Welvorio.Utilities.Common.Helpers;
-using Welvorio.Utilities.Diagnostics;
 using Welvorio.Utilities.BusinessUtilities;
-using Welvorio.Utilities.BusinessUtilities.Administration;
-using Welvorio.Utilities.BusinessUtilities.Extensions;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.BusinessUtilities.Resources;
 using Welvorio.RichClient.MC3Controls;
 using Welvorio.RichClient.MC3Controls.Base;
-using Welvorio.RichClient.MC3Controls.Authorization;
-using Welvorio.RichClient.MC3Controls.Framework;
 using Welvorio.RichClient.MC3Controls.Resources;
-using Welvorio.RichClient.MC3Controls.Currency;
 using Welvorio.RichClient.MC3Controls.Wizard;
-using Welvorio.Package.Core.BusinessFacade.Administration;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataObjects.Administration;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Currency
 {

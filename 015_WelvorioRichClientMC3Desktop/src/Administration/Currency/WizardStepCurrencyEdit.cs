@@ -3,16 +3,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Controls.View.Administration;
-using Welvorio.RichClient.MC3Controls.View.Administration.Subcontroller;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.Views;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls;
-using Welvorio.Utilities.BusinessUtilities.Controller;
 using Resources;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Currency {

@@ -9,9 +9,7 @@ using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Derived;
 using Welvorio.RichClient.MC3Controls.Wizard;
-using Welvorio.RichClient.MC3Controls.Events;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Email
@@ -90,7 +88,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Email
 		/// </summary>
 		public override void WizardOpened(AppWizardButton vizWizardButton)
 		{
-			this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Previous, false);
+			this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
 			this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, ApplicationUserContext.LocalizationDictionary.OK);
 
 			// Initialize has to come before Bind, because the panel needs the user context before
@@ -112,12 +110,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Email
 			env.SaveReportSpec(null, this.WizContext.CurrentEntity);
 
 			// Returns None, so this method does not ask for a move to another step.
-			return (int)EntityEditWizardButton.None; ;
+			return (int)AppWizardButton.None; ;
 		}
 
 		public override int Close(CancelEventArgs e)
 		{
-			return (int)EntityEditWizardButton.None; ;
+			return (int)AppWizardButton.None; ;
 		}
 	}
 }

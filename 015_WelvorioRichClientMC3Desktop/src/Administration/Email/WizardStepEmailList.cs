@@ -102,9 +102,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Email
 		}
 		public override void WizardOpened(AppWizardButton vizWizardButton)
 		{
-			WizContext.OnWizardButtonSetVisible(AppWizardButton.BackButton, false);
-			WizContext.OnWizardButtonSetVisible(AppWizardButton.NextButton, false);
-			WizContext.OnWizardButtonSetCaption(AppWizardButton.FinishButton, "Exit");
+			WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
+			WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+			WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, "Exit");
 		}
 
 		private void RefreshData()
@@ -122,18 +122,18 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Email
 			// A new email spec is put in the context with the Add operation, so the edit step
 			// works on an entity that is not yet saved.
 			WizContext.CurrentEntity = bfEnvironment.CreateReport(ReportSpecType.Email);
-			WizContext.CurrentOperationId = (int)WizardContextPackage.OperationId.Add;
+			WizContext.CurrentOperationId = (int)WizardContextEmail.OperationId.Add;
 
-			// Navigation uses the step ids of WizardContextVehiclePackage and the operation ids of
-			// WizardContextPackage, cast to int.
-			WizContext.OnNavigateWizardStep((int)WizardContextVehiclePackage.StepId.EntityEdit);
+			// Navigation uses the step ids and the operation ids of
+			// WizardContextEmail, cast to int.
+			WizContext.OnNavigateWizardStep((int)WizardContextEmail.StepId.EntityEdit);
 		}
 
 		private void EditEmail(DOReportSpec entity)
 		{
 			WizContext.CurrentEntity = entity;
-			WizContext.CurrentOperationId = (int)WizardContextPackage.OperationId.Edit;
-			WizContext.OnNavigateWizardStep((int)WizardContextVehiclePackage.StepId.EntityEdit);
+			WizContext.CurrentOperationId = (int)WizardContextEmail.OperationId.Edit;
+			WizContext.OnNavigateWizardStep((int)WizardContextEmail.StepId.EntityEdit);
 		}
 
 		private void DeleteEmail(DOReportSpec entity)

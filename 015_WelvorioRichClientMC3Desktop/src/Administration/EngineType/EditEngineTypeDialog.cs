@@ -6,6 +6,7 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using System.ComponentModel;
+using VehicleEngineType = Welvorio.RichClient.MC3Controls.View.Administration.VehicleEngineType;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.EngineType
 {

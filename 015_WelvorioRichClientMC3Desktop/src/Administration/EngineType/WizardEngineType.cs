@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Utilities.Common.LogManager;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.RichClient.MC3Desktop.Administration;
 using Welvorio.Package.Core.DataObjects;

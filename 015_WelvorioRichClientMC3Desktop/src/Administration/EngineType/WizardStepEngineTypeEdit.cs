@@ -9,6 +9,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using VehicleEngineType = Welvorio.RichClient.MC3Controls.View.Administration.VehicleEngineType;
 
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.EngineType

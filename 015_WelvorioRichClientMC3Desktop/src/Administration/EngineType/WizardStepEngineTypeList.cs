@@ -119,14 +119,14 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.EngineType
         }
 
         /// <summary>
-        /// The list step offers no Back or Next, so Finish is the only way out of the wizard from
+        /// The list step offers no Back or Next, so Cancel is the only way out of the wizard from
         /// here.
         /// </summary>
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Finish, GetCaption(88700));  
+            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, GetCaption(88700));  
         }
 
 		#endregion
@@ -138,7 +138,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.EngineType
             BFEnvironment bfe = this.GetBFEnvironment(this.CurrentUserContext);
             
             this.listAction.RefreshView(
-                bfe.SelectLookupExternalCollectionAdmin(this.WizContext.CurrentVehicleClass,LookupExternalCollection.EngineType));
+                bfe.SelectLookupExternalCollectionAdmin(this.WizContext.CurrentVehicleClass,LookupExternalCollection.VehicleEngineType));
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.EngineType
         private void AddOBject()
         {
             BFEnvironment bfe = this.GetBFEnvironment(this.CurrentUserContext);
-            this.WizContext.CurrentEntity = bfe.CreateLookupExternal(this.WizContext.CurrentVehicleClass,LookupExternalCollection.EngineType);
+            this.WizContext.CurrentEntity = bfe.CreateLookupExternal(this.WizContext.CurrentVehicleClass,LookupExternalCollection.VehicleEngineType);
             this.WizContext.CurrentOperationId = (int)WizardContextEngineType.OperationId.Add;
             this.WizContext.OnNavigateWizardStep((int)WizardContextEngineType.StepId.EntityEdit);
         }

@@ -8,6 +8,7 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using GarveRo.Core.Common;
 using Welvorio.Package.Core.DataObjects;
+using VehicleFuelType = Welvorio.RichClient.MC3Controls.View.Administration.VehicleFuelType;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.FuelType {
     /// <summary>

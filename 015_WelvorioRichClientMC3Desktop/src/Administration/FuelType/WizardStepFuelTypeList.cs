@@ -112,11 +112,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.FuelType
 
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            // The list step offers no Back or Next, so Finish is the only way out of the wizard
+            // The list step offers no Back or Next, so Cancel is the only way out of the wizard
             // from here.
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Finish, GetCaption(88700));  
+            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, GetCaption(88700));  
         }
 
 
@@ -129,7 +129,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.FuelType
             BFEnvironment bfe = this.GetBFEnvironment(this.CurrentUserContext);
             
             this.listAction.RefreshView(
-                bfe.SelectLookupExternalCollectionAdmin(this.WizContext.CurrentVehicleClass, LookupExternalCollection.FuelType));
+                bfe.SelectLookupExternalCollectionAdmin(this.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleFuelType));
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.FuelType
         private void AddOBject()
         {
             BFEnvironment bfe = this.GetBFEnvironment(this.CurrentUserContext);
-            this.WizContext.CurrentEntity = bfe.CreateLookupExternal(this.WizContext.CurrentVehicleClass, LookupExternalCollection.FuelType);
+            this.WizContext.CurrentEntity = bfe.CreateLookupExternal(this.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleFuelType);
             this.WizContext.CurrentOperationId = (int)WizardContextFuelType.OperationId.Add;
             this.WizContext.OnNavigateWizardStep((int)WizardContextFuelType.StepId.EntityEdit);
         }

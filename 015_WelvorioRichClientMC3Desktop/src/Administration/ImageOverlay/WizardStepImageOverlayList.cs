@@ -103,7 +103,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay
     {
       this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
       this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-      this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Close, "Close");
+      this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, "Close");
     }
     #endregion
 
@@ -115,7 +115,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay
     private void RefreshView()
     {
       BFEnvironment bfEnv = this.GetBFEnvironment(this.CurrentUserContext);
-      this.listAction.RefreshView(bfEnv.SelectLookupExtImageCollectionAdmin(LookupExtImageCollection.ExtImageAssoc_ImageOverlayId));
+      this.listAction.RefreshView(bfEnv.SelectLookupExtImageCollectionAdmin(LookupExtImageCollection.ImageOverlay));
     }
 
     /// <summary>
@@ -124,7 +124,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay
     private void CreateEntity()
     {
       BFEnvironment bfEnv = this.GetBFEnvironment(this.CurrentUserContext);
-      this.WizContext.CurrentEntity = bfEnv.CreateLookupExtImage( LookupExtImageCollection.ExtImageAssoc_ImageOverlayId );
+      this.WizContext.CurrentEntity = bfEnv.CreateLookupExtImage( LookupExtImageCollection.ImageOverlay );
       this.WizContext.CurrentOperationId = (int)WizardContextImageOverlay.OperationId.Add;
       this.WizContext.OnNavigateWizardStep( (int)WizardContextImageOverlay.StepId.EntityEdit );
     }
@@ -235,7 +235,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay
         {
           // Checked before any prompt, so users without the right get an exception and never see
           // the warning.
-          if (!this.HasSecurityRight(SecurityRight.ImageOverlayEdit))
+          if (!this.HasSecurityRight(SecurityRight.AdminImageOverlayMan))
             throw new SecurityException("You do not have the security rights to edit the image overlay. You must have the \"Image Overlay Edit\" security right.");
 
           if (this.ShowMessage("Warning!", "This will alter all vehicles in your inventory. This operation may take a long time.\r\nAre you sure you want to perform this operation?", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
@@ -248,7 +248,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay
               System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
               BFVehicle vehicleBf = this.GetBFVehicle(this.CurrentUserContext);
               // Only vehicles still in stock are changed; sold vehicles keep their overlay.
-              var vehicleIds = vehicleBf.SearchVehicles(VehicleView.All, string.Empty, VehicleSearchField.All, Guid.Empty, Guid.Empty, VehicleSoldState.InStock);
+              var vehicleIds = vehicleBf.SearchVehicles(VehicleView.AllCurrentStock, string.Empty, VehicleSearchField.All, Guid.Empty, Guid.Empty, VehicleSoldState.InStock);
               var oldVehicles = vehicleBf.SelectVehicles(vehicleIds.Ids, true);
               // The untouched copy is passed with the changed list so SaveVehicles can compare
               // before and after values.
@@ -272,7 +272,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay
         else if (e.Command.Equals("Set Image Overlay 2") || e.Command.Equals("Clear Image Overlay 2"))
         {
           // Same right and flow as overlay 1, but only Overlay2Id is set or cleared.
-          if (!this.HasSecurityRight(SecurityRight.ImageOverlayEdit))
+          if (!this.HasSecurityRight(SecurityRight.AdminImageOverlayMan))
             throw new SecurityException("You do not have the security rights to edit the image overlay. You must have the \"Image Overlay Edit\" security right.");
 
           if (this.ShowMessage("Warning!", "This will alter all vehicles in your inventory. This operation may take a long time.\r\nAre you sure you want to perform this operation?", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
@@ -282,7 +282,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay
             {
               System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
               BFVehicle vehicleBf = this.GetBFVehicle(this.CurrentUserContext);
-              var vehicleIds = vehicleBf.SearchVehicles(VehicleView.All, string.Empty, VehicleSearchField.All, Guid.Empty, Guid.Empty, VehicleSoldState.InStock);
+              var vehicleIds = vehicleBf.SearchVehicles(VehicleView.AllCurrentStock, string.Empty, VehicleSearchField.All, Guid.Empty, Guid.Empty, VehicleSoldState.InStock);
               var oldVehicles = vehicleBf.SelectVehicles(vehicleIds.Ids, true);
               var newVehicles = oldVehicles.Copy();
               foreach (DOVehicle newVehicle in oldVehicles)

@@ -7,6 +7,7 @@ using Welvorio.Utilities.Common;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;
+using VehicleInteriorTrim = Welvorio.RichClient.MC3Controls.View.Administration.VehicleInteriorTrim;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.InteriorTrim {
     /// <summary>

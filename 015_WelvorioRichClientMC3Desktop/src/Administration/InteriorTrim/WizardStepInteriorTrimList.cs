@@ -110,11 +110,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.InteriorTrim {
         /// </summary>
         /// <param name="vizWizardButton">Specifies which button was used to go to this step.</param>
         public override void WizardOpened(AppWizardButton vizWizardButton) {
-            // Only Finish, captioned Close, is left because this step saves nothing itself; each
+            // Only Cancel, captioned Close, is left because this step saves nothing itself; each
             // action saves through its own call.
             WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
             WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.Finish, "Close");
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, "Close");
         }
 
         private void RefreshView() {

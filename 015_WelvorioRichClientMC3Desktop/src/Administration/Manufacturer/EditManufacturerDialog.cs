@@ -233,7 +233,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Manufacturer
 		/// <summary>
 		/// This is intentionally empty, so closing with OK stores nothing from within this form.
 		/// </summary>
-		protected override void Persist(Framework.Core.DataObjects.DOBase originalDataObject, Framework.Core.DataObjects.DOBase currentDataObject)
+		protected override void Persist(GarveRo.Core.DataObjects.DOBase originalDataObject, GarveRo.Core.DataObjects.DOBase currentDataObject)
 		{
 		}
 

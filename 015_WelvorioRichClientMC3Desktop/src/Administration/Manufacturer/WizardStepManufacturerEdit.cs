@@ -117,7 +117,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Manufacturer
 			//control which buttons are visible on the wz for this step
 			this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
 
-			this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Prev, abw.ado.QY());
+			this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Back, abw.ado.QY());
 
             // The view must be initialised with the user context before it is bound to the entity.
             this.vVehicleManufacturerView.Initialize(this.CurrentUserContext);

@@ -128,7 +128,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Manufacturer
         {
             // The view has to be initialised before LoadData fills it, and filled before the
             // current entity can be selected again.
-            this.vListAction.InitializeView(this.CurrentUserContext, ViewDefinitionSource.App, abw.ado.RK(), null);
+            this.vListAction.InitializeView(this.CurrentUserContext, ViewDefinitionSource.ClassCode, abw.ado.RK(), null);
             LoadData();
             this.vListAction.SelectedObject = (DOBase)this.WizContext.CurrentEntity;
         }
@@ -141,7 +141,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Manufacturer
         {
             //control which buttons are visible on the wz for this step
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Prev, false);
+            this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
             this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, abw.ado.fG());
         }
 

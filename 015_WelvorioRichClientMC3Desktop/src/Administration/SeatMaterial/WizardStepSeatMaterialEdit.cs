@@ -15,7 +15,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SeatMaterial
     /// </summary>
     public class WizardStepSeatMaterialEdit : AppWizardStepBase<DOLookupExternal>
     {
-        private VehicleSeatMaterial viewSeatMaterial;
+        private Welvorio.RichClient.MC3Controls.View.Administration.VehicleSeatMaterial viewSeatMaterial;
         private IContainer components;
 
         public WizardStepSeatMaterialEdit()
@@ -85,8 +85,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SeatMaterial
         /// </summary>
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            WizContext.OnWizardButtonSetEnabled(AppWizardButton.BackButton, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.NextButton, GlobalTextsAdmin.Done());
+            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, GlobalTextsAdmin.Done());
 
             this.viewSeatMaterial.Initialize(this.CurrentUserContext);
             // Initialize must run before Bind so the view has the user context when it loads the

@@ -92,7 +92,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SeatMaterial
         /// </summary>
         public override void WizardOpening(AppWizardButton vizWizardButton)
         {
-            this.listAction.InitializeView(this.CurrentUserContext, ViewDefinitionSource.MC3, GlobalTexts.QuitApplication(), null);
+            this.listAction.InitializeView(this.CurrentUserContext, ViewDefinitionSource.ClassCode, GlobalTexts.QuitApplication(), null);
             this.LoadList();
             this.listAction.SelectedObject = this.WizContext.CurrentEntity;
         }
@@ -103,9 +103,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SeatMaterial
         /// </summary>
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.BackButton, false);
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.NextButton, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.CancelButton, GlobalTexts.Close());
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, GlobalTexts.Close());
         }
 
         private void LoadList()
@@ -114,7 +114,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SeatMaterial
 
             // The admin selection is used here, and it includes inactive entries so they can be
             // activated again.
-            var seatMaterials = env.SelectLookupExternalCollectionAdmin(this.WizContext.CurrentVehicleClass, LookupExternalCollection.SeatMaterial);
+            var seatMaterials = env.SelectLookupExternalCollectionAdmin(this.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleSeatMaterial);
 
             this.listAction.RefreshView(seatMaterials);
         }
@@ -127,7 +127,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SeatMaterial
         {
             var bfEnv = this.GetBFEnvironment(this.CurrentUserContext);
             var entExt = bfEnv.CreateLookupExternal
-                (this.WizContext.CurrentVehicleClass, LookupExternalCollection.SeatMaterial);
+                (this.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleSeatMaterial);
 
             this.WizContext.CurrentEntity = entExt;
             // Operation id 0 marks a create and 1 marks an edit, and the edit step is step 1.

@@ -206,11 +206,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition
         /// <summary>
         /// Intentionally left empty: closing with OK writes nothing to the lookup store.
         /// </summary>
-        protected override void Persist(Framework.Core.DataObjects.DOBase originalDataObject, Framework.Core.DataObjects.DOBase currentDataObject)
+        protected override void Persist(GarveRo.Core.DataObjects.DOBase originalDataObject, GarveRo.Core.DataObjects.DOBase currentDataObject)
         {
         }
 
-        protected override string GetFormCaption(Framework.Core.DataObjects.DOBase dataObject)
+        protected override string GetFormCaption(GarveRo.Core.DataObjects.DOBase dataObject)
         {
            return "Advanced";
         }

@@ -8,7 +8,6 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities;
-using Welvorio.Utilities.BusinessUtilities.Enum;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using System.Drawing;
@@ -121,7 +120,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition
         {
             // The view must be initialized with its view definition before RefreshList hands it
             // data, so this call comes first.
-            listAction1.InitializeView(CurrentUserContext, ViewDefinitionSource.Application, Strings.VIEWGROUP_LOOKUP, null);
+            listAction1.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, Strings.VIEWGROUP_LOOKUP, null);
             // The list is loaded before the selection is set below, so the selected entity can be
             // found among the loaded rows.
             RefreshList();
@@ -137,11 +136,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             //hide the first two wizard buttons, set the caption of the third
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.ButtonBack, false);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
             // This is the entry step of the special condition wizard, so Back and Next are hidden.
             // Staff leave through the list actions or the Cancel button.
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.ButtonNext, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.ButtonCustomOne, Strings.BUTTON_CAPTION_CANCEL);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, Strings.BUTTON_CAPTION_CANCEL);
         }
 
         #endregion Optional Protected 'Wizard' Methods/Properties
@@ -156,7 +155,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition
             // The entries are always fetched for the vehicle class held in the wizard context, so
             // the list shows only that class's special conditions.
             BFEnvironment biz = GetBFEnvironment(CurrentUserContext);
-            listAction1.RefreshView(biz.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.SpecialCondition));
+            listAction1.RefreshView(biz.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.SaleSpecialConditions));
         }
 
         /// <summary>
@@ -167,7 +166,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition
             BFEnvironment biz = GetBFEnvironment(CurrentUserContext);
             // The new entity is created for the current vehicle class and the special condition
             // collection, so it belongs to the same list it was added from.
-            WizContext.CurrentEntity = biz.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.SpecialCondition);
+            WizContext.CurrentEntity = biz.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.SaleSpecialConditions);
             // Operation id 0 marks an add. EditEntity uses 1, and the detail step reads this value
             // from the shared context.
             WizContext.CurrentOperationId = 0;

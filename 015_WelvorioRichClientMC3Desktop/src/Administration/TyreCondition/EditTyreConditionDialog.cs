@@ -22,7 +22,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         private System.ComponentModel.IContainer components;
         private Welvorio.RichClient.MC3Controls.View.Base.AppButton btnCancel;
         private Welvorio.RichClient.MC3Controls.View.Base.AppButton btnOk;
-        private VehicleTyreCondition vehicleTyreCondition1;
+        private Welvorio.RichClient.MC3Controls.View.Administration.VehicleTyreCondition vehicleTyreCondition1;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Label label2;
@@ -87,7 +87,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         {
             this.btnCancel = new Welvorio.RichClient.MC3Controls.View.Base.AppButton();
             this.btnOk = new Welvorio.RichClient.MC3Controls.View.Base.AppButton();
-            this.vehicleTyreCondition1 = new VehicleTyreCondition();
+            this.vehicleTyreCondition1 = new Welvorio.RichClient.MC3Controls.View.Administration.VehicleTyreCondition();
             this.panel2 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();

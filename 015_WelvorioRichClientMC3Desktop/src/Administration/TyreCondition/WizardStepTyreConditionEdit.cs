@@ -17,7 +17,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         /// Docked to fill the step. It holds the tyre condition fields of CurrentEntity from Bind
         /// in WizardOpened until Fill in Next.
         /// </summary>
-        private VehicleTyreCondition vehicleTyreCondition1;
+        private Welvorio.RichClient.MC3Controls.View.Administration.VehicleTyreCondition vehicleTyreCondition1;
         private System.ComponentModel.IContainer components;
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         /// </summary>
         private void InitializeComponent()
         {
-            this.vehicleTyreCondition1 = new VehicleTyreCondition();
+            this.vehicleTyreCondition1 = new Welvorio.RichClient.MC3Controls.View.Administration.VehicleTyreCondition();
             this.SuspendLayout();
             // 
             // vehicleTyreCondition1
@@ -108,10 +108,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             // the default button is next which we don't want
-            WizContext.OnWizardButtonSetEnabled(AppWizardButton.btnNext, false);
+            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
 
             // set text for Finish button as this is the last step
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.btnFinish, MC3DesktopResources.Common.GLOBAL_FINISH);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Finished, MC3DesktopResources.Common.GLOBAL_FINISH);
 
             // The view gets the user context before Bind loads the entry into it.
             vehicleTyreCondition1.Initialize(CurrentUserContext);

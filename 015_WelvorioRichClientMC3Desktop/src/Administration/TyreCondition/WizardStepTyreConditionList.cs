@@ -111,7 +111,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         public override void WizardOpening(AppWizardButton vizWizardButton)
         {
             // initialize
-            listAction.InitializeView(CurrentUserContext, ViewDefinitionSource.Default, Welvorio.RichClient.MC3Desktop.MC3DesktopResources.Administration.TyreCondition.WizardStepTyreConditionList.AppWizardStepTitle, null);
+            listAction.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, Welvorio.RichClient.MC3Desktop.MC3DesktopResources.Administration.TyreCondition.WizardStepTyreConditionList.AppWizardStepTitle, null);
 
             // refresh view
             RefreshView();
@@ -127,9 +127,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             //hide all buttons by default
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.btnNext, false);
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.btnFinish, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.btnCancel, MC3DesktopResources.Common.GLOBAL_CLOSE);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Finished, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, MC3DesktopResources.Common.GLOBAL_CLOSE);
         }
 
         private void RefreshView()
@@ -137,7 +137,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
             BFEnvironment enviroBF = GetBFEnvironment(CurrentUserContext);
             // Loads only TyreCondition entries for the context's vehicle class, through the admin
             // select.
-            listAction.RefreshView(enviroBF.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.TyreCondition));
+            listAction.RefreshView(enviroBF.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleTyreCondition));
         }
 
         private void NewEntity()
@@ -145,7 +145,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
             BFEnvironment enviroBF = GetBFEnvironment(CurrentUserContext);
             // The new entry is created for the current vehicle class and collection, then stored
             // as CurrentEntity for the edit step to bind to.
-            WizContext.CurrentEntity = enviroBF.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.TyreCondition);
+            WizContext.CurrentEntity = enviroBF.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleTyreCondition);
             WizContext.CurrentOperationId = (int) WizardContextTyreCondition.OperationId.Add;
             // open edit wizard step
             WizContext.OnNavigateWizardStep((int)WizardContextTyreCondition.StepId.EntityEdit);

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using GarveRo.BusinessFacade;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.Utilities.BusinessUtilities.Events;
@@ -109,7 +108,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.User
     {
       // The view must be initialised before RefreshList fills it and before the selection is
       // restored.
-      this.viewApp.InitializeView(CurrentUserContext, ViewDefinitionSource.Dealer, Dba.View.vw_contact_list_admin, null); ;
+      this.viewApp.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, Dba.View.vw_contact_list_admin, null); ;
       RefreshList();
       // Reselects the contact last worked on when returning from the edit steps.
       this.viewApp.SelectedObject = WizContext.CurrentEntity;

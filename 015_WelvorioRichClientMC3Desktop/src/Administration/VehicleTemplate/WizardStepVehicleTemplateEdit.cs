@@ -66,8 +66,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
 
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            WizContext.OnWizardButtonSetEnabled(AppWizardButton.BackButton, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.NextButton, "Save");
+            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, "Save");
             // Initialize runs before Bind so the view is ready before it shows the entity.
             m_viewEdit.Initialize(CurrentUserContext);
             m_viewEdit.Bind(WizContext.CurrentEntity);

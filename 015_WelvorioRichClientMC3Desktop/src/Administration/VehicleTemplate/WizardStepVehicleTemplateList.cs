@@ -69,7 +69,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
         public override void WizardOpening(AppWizardButton vizWizardButton)
         {
             // The view is initialized and filled before the previous selection is restored.
-            m_viewList.InitializeView(base.CurrentUserContext, ViewDefinitionSource.BackOffice, "WIZARD_STEP_VEHICLE_TEMPLATE", null);
+            m_viewList.InitializeView(base.CurrentUserContext, ViewDefinitionSource.ClassCode, "WIZARD_STEP_VEHICLE_TEMPLATE", null);
             RefreshData();
             m_viewList.SelectedObject = WizContext.CurrentEntity;
         }
@@ -157,9 +157,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
         }
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.BackButton, false);
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.NextButton, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.FinishButton, "Exit");
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Finished, "Exit");
         }
 
         private void RefreshData()

@@ -83,7 +83,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
                     // name.
                     VehicleClass vehicleClass = (VehicleClass)System.Enum.Parse(typeof(VehicleClass), e.CustomField1);
                     VehiclePurchaseType vehiclePurchaseType = (VehiclePurchaseType)System.Enum.Parse(typeof(VehiclePurchaseType), e.CustomField2);
-                    DOVehicle data = bfVehicle.CreateVehicle(VehicleRecordType.HasMCID, vehicleClass, vehiclePurchaseType, CurrentUserContext.OwnerCompanyId);
+                    DOVehicle data = bfVehicle.CreateVehicle(VehicleRecordType.Template, vehicleClass, vehiclePurchaseType, CurrentUserContext.OwnerCompanyId);
 
                     // The new vehicle is linked to the template only when its form returns OK.
                     if (Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, data).ShowDialog(this) == DialogResult.OK)

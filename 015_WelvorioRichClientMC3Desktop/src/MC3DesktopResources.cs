@@ -1,0 +1,55 @@
+namespace Welvorio.RichClient.MC3Desktop
+{
+	/// <summary>
+	/// Resource string holder for the desktop's administration wizards; each text is empty, except
+	/// the captions that the list steps also compare as command names, which return their own name.
+	/// </summary>
+	public static class MC3DesktopResources
+	{
+		public static class Common
+		{
+			public static string GLOBAL_ADD { get { return "GLOBAL_ADD"; } }
+			public static string GLOBAL_CLOSE { get { return string.Empty; } }
+			public static string GLOBAL_DELETE { get { return "GLOBAL_DELETE"; } }
+			public static string GLOBAL_EDIT { get { return "GLOBAL_EDIT"; } }
+			public static string GLOBAL_FINISH { get { return string.Empty; } }
+			public static string GLOBAL_WARNING_TITLE { get { return string.Empty; } }
+		}
+
+		public static class Administration
+		{
+			public static class TyreCondition
+			{
+				public static class EditTyreConditionDialog
+				{
+					public static string AppFormCaption { get { return string.Empty; } }
+				}
+
+				public static class WizardStepTyreConditionEdit
+				{
+					public static string AppWizardStepTitle { get { return string.Empty; } }
+				}
+
+				public static class WizardStepTyreConditionList
+				{
+					public static string AppMessageDelete { get { return string.Empty; } }
+					public static string AppWizardStepTitle { get { return string.Empty; } }
+				}
+			}
+
+			public static class WheelComposition
+			{
+				public static class WizardStepWheelCompositionEdit
+				{
+					public static string AppWizardStepTitle { get { return string.Empty; } }
+				}
+
+				public static class WizardStepWheelCompositionList
+				{
+					public static string AppMessageDelete { get { return string.Empty; } }
+					public static string AppWizardStepTitle { get { return string.Empty; } }
+				}
+			}
+		}
+	}
+}

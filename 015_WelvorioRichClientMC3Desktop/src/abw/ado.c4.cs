@@ -1,0 +1,105 @@
+namespace abw
+{
+    /// <summary>
+    /// Accessors that 015 files call and ado.cs does not hold; each returns an empty string.
+    /// </summary>
+    internal partial class ado
+    {
+        public static string GG() => "";
+        public static string Hr() => "";
+        public static string IK() => "";
+        public static string LH() => "";
+        public static string MK() => "";
+        public static string Mj() => "";
+        public static string NB() => "";
+        public static string NC() => "";
+        public static string OA() => "";
+        public static string QT() => "";
+        public static string QU() => "";
+        public static string QY() => "";
+        public static string Qs() => "";
+        public static string Qt() => "";
+        public static string Qy() => "";
+        public static string RB() => "";
+        public static string RF() => "";
+        public static string RG() => "";
+        public static string RJ() => "";
+        public static string RK() => "";
+        public static string Re() => "";
+        public static string Rf() => "";
+        public static string Rg() => "";
+        public static string Rh() => "";
+        public static string Ri() => "";
+        public static string Rj() => "";
+        public static string SZ() => "";
+        public static string Sw() => "";
+        public static string Sy() => "";
+        public static string Sz() => "";
+        public static string TT() => "";
+        public static string TU() => "";
+        public static string TV() => "";
+        public static string TW() => "";
+        public static string TX() => "";
+        public static string TY() => "";
+        public static string TZ() => "";
+        public static string Tc() => "";
+        public static string Tt() => "";
+        public static string Tu() => "";
+        public static string Tv() => "";
+        public static string Tw() => "";
+        public static string Tx() => "";
+        public static string Ty() => "";
+        public static string Tz() => "";
+        public static string aaM() => "";
+        public static string aaN() => "";
+        public static string aaO() => "";
+        public static string aam() => "";
+        public static string aan() => "";
+        public static string fG() => "";
+        public static string fJ() => "";
+        public static string fK() => "";
+        public static string fi() => "";
+        public static string gH() => "";
+        public static string iC() => "";
+        public static string iF() => "";
+        public static string iG() => "";
+        public static string iH() => "";
+        public static string iI() => "";
+        public static string ie() => "";
+        public static string ig() => "";
+        public static string ih() => "";
+        public static string ij() => "";
+        public static string mf() => "";
+        public static string nV() => "";
+        public static string nW() => "";
+        public static string nX() => "";
+        public static string nY() => "";
+        public static string nZ() => "";
+        public static string nu() => "";
+        public static string nv() => "";
+        public static string nw() => "";
+        public static string nx() => "";
+        public static string ny() => "";
+        public static string nz() => "";
+        public static string qA() => "";
+        public static string qO() => "";
+        public static string qP() => "";
+        public static string qa() => "";
+        public static string sA() => "";
+        public static string sa() => "";
+        public static string tA() => "";
+        public static string tB() => "";
+        public static string tC() => "";
+        public static string tD() => "";
+        public static string tE() => "";
+        public static string tF() => "";
+        public static string ta() => "";
+        public static string tb() => "";
+        public static string tc() => "";
+        public static string td() => "";
+        public static string te() => "";
+        public static string zV() => "";
+        public static string zY() => "";
+        public static string zx() => "";
+    }
+}
