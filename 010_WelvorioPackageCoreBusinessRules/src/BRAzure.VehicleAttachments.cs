@@ -48,9 +48,7 @@ namespace Welvorio.Package.Core.BusinessRules
             var blob = ContainerPublic.GetBlockBlobReference(directoryReference + "/" + blobFilePath);
             if (overwrite || !blob.Exists())
             {
-                blob.Metadata["FileCategory"] = ((int)fileCategory).ToString();
-                blob.Metadata["FileDesc"] = Uri.EscapeDataString(fileDesc ?? string.Empty);
-                blob.Metadata["CreatedBy"] = CurrentUserSession.OwnerId.ToString();
+                SetMetadata(blob, fileCategory, fileDesc, null);
                 blob.UploadFromByteArray(fileBytes, 0, fileBytes.Length);
             }
             else

@@ -146,9 +146,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOCloudDocument UploadDocument(string directoryReference, string blobFilePath, byte[] fileBytes, DocumentCategory fileCategory, string fileDesc)
         {
             var blob = Container.GetBlockBlobReference(directoryReference + "/" + blobFilePath);
-            blob.Metadata["FileCategory"] = ((int)fileCategory).ToString();
-            blob.Metadata["FileDesc"] = Uri.EscapeDataString(fileDesc ?? string.Empty);
-            blob.Metadata["CreatedBy"] = CurrentUserSession.OwnerId.ToString();
+            SetMetadata(blob, fileCategory, fileDesc, null);
             blob.UploadFromByteArray(fileBytes, 0, fileBytes.Length);
             var doc = ToCloudDocument(blob, blobFilePath);
             doc.FileContent = fileBytes;
