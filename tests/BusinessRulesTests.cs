@@ -18,9 +18,8 @@ namespace Dealership.Tests
 	/// </summary>
 	public class BusinessRulesTests
 	{
-		// The SQL Server stand-in (stubs/TdsServer/start.sh), as in SqlStandInTests.
-		private static readonly string ConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("TDS_PORT") ?? "14330") +
-			";Initial Catalog=Dealership;User ID=dealership;Password=dealership;Encrypt=False;Connect Timeout=5";
+		// The SQL Server stand-in (stubs/TdsServer/start.sh).
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
 
 		private static BFEnvironment Environment_()
 		{

@@ -16,7 +16,7 @@ namespace Dealership.Tests
 	public class SqlStandInTests
 	{
 		// The stand-in's port from stubs/TdsServer/App.config; TDS_PORT overrides it.
-		private static readonly string ConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("TDS_PORT") ?? "14330") +
+		internal static readonly string ConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("TDS_PORT") ?? "14330") +
 			";Initial Catalog=Dealership;User ID=dealership;Password=dealership;Encrypt=False;Connect Timeout=5";
 
 		private sealed class ConfigVersionDA : DABase

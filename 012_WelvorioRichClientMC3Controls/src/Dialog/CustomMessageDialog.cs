@@ -16,8 +16,8 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 
         public CustomMessageDialog(ApplicationUserContext userContext, DOLookupExternal descriptor) : base(userContext, descriptor)
         {
-            var btnClose = new Button { Text = descriptor.Description, Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-            btnClose.Click += (sender, e) => this.Close();
+            // As the accept button it closes the form through AppFormBase's accept handling.
+            var btnClose = new Button { Text = descriptor.Description, Dock = DockStyle.Bottom };
             this.Text = descriptor.Name;
             this.Controls.Add(this.txtMessages);
             this.Controls.Add(btnClose);

@@ -20,6 +20,8 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
         private readonly CheckBox chkRemember = new CheckBox { Text = "Remember this device", AutoSize = true };
         private readonly bool verify;
         private string deviceId;
+
+        private string DeviceId => deviceId ?? (deviceId = GetBFEnvironment(CurrentUserContext).GetDeviceIdForDesktop());
         private MfaType mfaType = MfaType.UseRegistered;
 
         /// <summary>
@@ -87,9 +89,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             }
             try
             {
-                if (deviceId == null)
-                    deviceId = GetBFEnvironment(CurrentUserContext).GetDeviceIdForDesktop();
-                GetBFElbelioAPI(CurrentUserContext).RequestEmailOtp(deviceId);
+                GetBFElbelioAPI(CurrentUserContext).RequestEmailOtp(DeviceId);
                 mfaType = MfaType.Email;
             }
             catch (Exception exception)
@@ -106,9 +106,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             {
                 try
                 {
-                    if (deviceId == null)
-                        deviceId = GetBFEnvironment(CurrentUserContext).GetDeviceIdForDesktop();
-                    if (!GetBFCompany(CurrentUserContext).VerifyMfaCode(ReturnValueCode, ReturnValueRememberDevice, deviceId, mfaType))
+                    if (!GetBFCompany(CurrentUserContext).VerifyMfaCode(ReturnValueCode, ReturnValueRememberDevice, DeviceId, mfaType))
                     {
                         ShowMessage(Text, "The code is not valid.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;

@@ -36,13 +36,7 @@ namespace Welvorio.Utilities.Common.Csv
     /// </summary>
     public bool ReadNextRecord()
     {
-      if (hasHeaders && !headersRead)
-      {
-        headersRead = true;
-        if (!ReadRecord())
-          return false;
-        headers = fields.ToArray();
-      }
+      GetFieldHeaders();
       return ReadRecord();
     }
 

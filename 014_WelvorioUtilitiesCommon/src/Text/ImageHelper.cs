@@ -103,9 +103,6 @@ namespace Welvorio.Utilities.Common.Text
 		}
 
 		/// <summary>
-		/// Re-encodes the image as JPEG at the given quality (0-100).
-		/// </summary>
-		/// <summary>
 		/// Returns the installed encoder for the format, or null when there is none.
 		/// </summary>
 		public ImageCodecInfo GetEncoderInfo(ImageFormat format)
@@ -113,9 +110,12 @@ namespace Welvorio.Utilities.Common.Text
 			return ImageCodecInfo.GetImageEncoders().FirstOrDefault(c => c.FormatID == format.Guid);
 		}
 
+		/// <summary>
+		/// Re-encodes the image as JPEG at the given quality (0-100).
+		/// </summary>
 		public byte[] CompressImage(Bitmap image, long quality)
 		{
-			ImageCodecInfo jpeg = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
+			ImageCodecInfo jpeg = GetEncoderInfo(ImageFormat.Jpeg) ?? throw new InvalidOperationException("No JPEG encoder is installed.");
 			using (EncoderParameters parameters = new EncoderParameters(1))
 			using (MemoryStream stream = new MemoryStream())
 			{

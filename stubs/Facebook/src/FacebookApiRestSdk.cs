@@ -1,10 +1,5 @@
 // Stand-in for the Facebook REST SDK enumerations, which no registry here serves: only the
 // targeting values that 010 names.
-namespace Facebook.Api.Rest.Sdk
-{
-    internal static class NamespaceHolder { }
-}
-
 namespace Facebook.Api.Rest.Sdk.Enumerator
 {
     public enum FbCountryCode { HOME, NZ }

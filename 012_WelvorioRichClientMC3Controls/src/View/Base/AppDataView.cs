@@ -104,7 +104,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         items.Add(item);
 
             DataTable newTable = new DataTable();
-            PropertyInfo[] properties = new PropertyInfo[names.Length];
             for (int i = 0; i < names.Length; i++)
             {
                 PropertyInfo property = null;
@@ -114,7 +113,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                     if (property != null)
                         break;
                 }
-                properties[i] = property;
                 Type type = property != null ? (Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType) : typeof(string);
                 DataColumn column = newTable.Columns.Add(names[i], type);
                 column.Caption = captions != null && i < captions.Length ? captions[i] : names[i];

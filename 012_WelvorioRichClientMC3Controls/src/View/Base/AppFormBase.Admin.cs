@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
-using System.IO;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
@@ -17,18 +15,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             reportParams.Add(new DOReportParam { Name = "DOReportSpec", ParamValue = reportSpec });
             reportParams.Add(new DOReportParam { Name = "DataTable", ParamValue = dataTable });
             reportParams.Add(new DOReportParam { Name = "DataGridView", ParamValue = dataView });
-            Cursor = Cursors.WaitCursor;
-            try
-            {
-                byte[] pdf = GetBFReportContext(CurrentUserContext).RunReportPdf(reportSpec, reportParams);
-                string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
-                File.WriteAllBytes(path, pdf);
-                Process.Start(path);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+            OpenReportPdf(reportSpec, reportParams);
         }
     }
 }

@@ -28,7 +28,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Letter
 				if (e.DataObject is DOReportSpec spec && ShowMessage("DELETE", string.Format("Are you sure that you want to delete the letter {0}?", spec.Name), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 				{
 					GetBFEnvironment(CurrentUserContext).DeleteReportSpec(spec);
-					RefreshData();
 				}
 			};
 			this.m_viewList.LoadList += (s, e) => RefreshData();
