@@ -510,7 +510,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 body = body.Replace("\r\n", "\n").Replace("\n", "<br/>");
             }
-            String replyToAddress = String.IsNullOrWhiteSpace(replyTo) ? configGeneral.OutgoingMailFrom : replyTo;
+            String replyToAddress = ResolveReplyToField(configGeneral, replyTo);
 
             if (internalEmail || configGeneral.OutgoingMailFlagsUseInternalSettings)
             {

@@ -53,7 +53,7 @@ namespace Welvorio.Package.Core.BusinessRules
         private static void SendEmail(string from, string[] to, string cc, string bcc, string subject, string body, bool isHtml)
         {
             using (var message = new MailMessage())
-            using (var client = new SmtpClient(Server.ServerSettings.GetEmailHost()))
+            using (var client = Marketing.Implementation.MarketingTemplateSms.GetSmtpClient())
             {
                 message.From = new MailAddress(from);
                 foreach (var address in to) message.To.Add(address);
@@ -62,7 +62,6 @@ namespace Welvorio.Package.Core.BusinessRules
                 message.Subject = subject;
                 message.Body = body;
                 message.IsBodyHtml = isHtml;
-                client.Credentials = new NetworkCredential(Server.ServerSettings.GetEmailUsername(), Server.ServerSettings.GetEmailPassword());
                 client.Send(message);
             }
         }

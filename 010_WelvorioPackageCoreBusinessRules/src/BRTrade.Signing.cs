@@ -94,8 +94,13 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// </summary>
 		public DOSigningRequest GetCurrentIncompleteSigningRequest(DOBase sourceObject)
 		{
-			DOBaseCollection signingRequests = this.GetIncompleteSigningRequests(sourceObject, true);
-			return signingRequests.Count > 0 ? (DOSigningRequest)signingRequests[0] : null;
+			// Only the newest one is populated with its related records.
+			DOBaseCollection signingRequests = this.GetIncompleteSigningRequests(sourceObject, false);
+			if (signingRequests.Count == 0)
+				return null;
+			DOSigningRequest signingRequest = (DOSigningRequest)signingRequests[0];
+			this.PopulateSigningRequest(signingRequest);
+			return signingRequest;
 		}
 
 		/// <summary>

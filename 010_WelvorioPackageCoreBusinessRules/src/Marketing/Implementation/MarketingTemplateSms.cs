@@ -479,7 +479,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
         }
 
         #region private static SmtpClient GetSmtpClient()
-        private static SmtpClient GetSmtpClient()
+        internal static SmtpClient GetSmtpClient()
         {
             String emailHost = ServerSettings.GetEmailHost();
             String emailUsername = ServerSettings.GetEmailUsername();
