@@ -412,6 +412,19 @@ namespace Welvorio.Package.Core.DataObjects
             set { NotificationUsers = MergeGuidArray(value); }
         }
 
+        /// <summary>
+        /// Due once its start date has come and while its end date (if it has one) has not passed.
+        /// </summary>
+        public bool IsDue
+        {
+            get { return StartDate <= DateTime.Now && (EndDate == DateTime.MinValue || EndDate >= DateTime.Now); }
+        }
+
+        /// <summary>
+        /// The name of the outside user (an external contact lookup) the notification came from.
+        /// </summary>
+        public string ExternalUserId { get; set; }
+
         #region Actions
 
         /// <summary>

@@ -12,6 +12,8 @@ namespace Welvorio.Package.Core.DataObjects
         Pwa = 40,
         // Members that the business rules (010) name.
         Html,
-        Text
+        Text,
+        // Members that Home (015) names.
+        Command
     }
 }

@@ -14,6 +14,9 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the business rules (010) name.
         ActionInvokeAction,
         ActionMarkAsClosed,
-        ActionMarkAsRead
+        ActionMarkAsRead,
+        // Members that Home (015) names.
+        Snoozed,
+        UnRead
     }
 }

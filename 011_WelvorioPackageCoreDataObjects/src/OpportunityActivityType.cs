@@ -65,6 +65,15 @@ namespace Welvorio.Package.Core.DataObjects
         TradePreApproval,
         Viewing,
         WalkIn,
-        WorkshopJob
+        WorkshopJob,
+        // Members that Home (015) names.
+        Undefined,
+        Meeting,
+        ProductSale,
+        ProductCreation,
+        ProductServe,
+        Price,
+        Stock,
+        None
     }
 }

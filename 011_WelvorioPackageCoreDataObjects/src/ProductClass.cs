@@ -91,6 +91,14 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the sale views (012) name.
         Incentive,
         // Members that the contact views (012) name.
-        EWarranty
+        EWarranty,
+        // Members that Home (015) names.
+        Undefined,
+        Retail,
+        RetailFamily,
+        Wholesale,
+        Finance,
+        Protection,
+        ProtectionFamily
     }
 }

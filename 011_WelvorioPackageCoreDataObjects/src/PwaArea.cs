@@ -11,5 +11,7 @@ public enum PwaArea
     /// This is the only member, and it has no zero value.
     /// </summary>
     [EnumMember]
-    Wholesale = 10
+    Wholesale = 10,
+    // Members that Home (015) names.
+    WorkstationTab
 }

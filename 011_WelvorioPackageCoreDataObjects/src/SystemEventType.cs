@@ -24,6 +24,8 @@ namespace Welvorio.Package.Core.DataObjects
         SyncError,
         Updated,
         VehicleDeleted,
-        Customer = 1000
+        Customer = 1000,
+        // Members that Home (015) names.
+        UserVehicleActive
     }
 }

@@ -42,6 +42,13 @@ namespace Welvorio.Package.Core.DataObjects
         ServeOutLease,
         RentalLease,
         BackDeck,
-        Auction
+        Auction,
+        // Members that Home (015) names.
+        PassengerNew,
+        PassengerUsed,
+        PassengerRetail,
+        CommercialNew,
+        CommercialUsed,
+        CommercialRetail
     }
 }

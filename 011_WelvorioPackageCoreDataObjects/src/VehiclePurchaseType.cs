@@ -32,6 +32,10 @@ namespace Welvorio.Package.Core.DataObjects
 		LimePurchaseWOGST,
 		// Members that the administration views (012) name.
 		Demo,
-		New
+		New,
+		// Members that Home (015) names.
+		ReceivedIn,
+		ReturnedIn,
+		ReturnedOut
 	}
 }

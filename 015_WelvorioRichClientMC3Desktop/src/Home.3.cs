@@ -443,5 +443,346 @@ namespace Welvorio.RichClient.MC3Desktop
                 Cursor.Current = Cursors.Default;
             }
         }
+            // Moved here from Home.2.cs: the handlers of this other product's toolbar and menu.
+		private void Inventory_CommandActivated(object sender, CommandEventArgs e)
+		{
+			InvokeCommand(sender, e);
+		}
+
+		private void Marketing_CommandActivated(object sender, CommandEventArgs e)
+		{
+			InvokeCommand(sender, e);
+		}
+
+		private void db_FeaturedVehicle_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandFeaturedVehicle);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_StoreImport_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandStoreImport);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_StoreSale_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandStoreSale);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_Maintenance_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandMaintenance);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbHome_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Home);
+		}
+
+		private void tsbSale_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Sale);
+		}
+
+		private void tsbApplications_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Extensions);
+		}
+
+		private void tsbMarketing_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Marketing);
+		}
+
+		private void tsbFinanceInsuranceWarranty_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Accounting);
+		}
+
+		private void tsbParts_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Parts);
+		}
+
+		private void tsbEquipment_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Equipment);
+		}
+
+		private void tsbReports_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Reports);
+		}
+
+		private void tsbInventory_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Inventory);
+		}
+
+		private void tsbAdmin_Click(object sender, EventArgs e)
+		{
+			aek.SetActiveTabHeader(TabHeaderEnum.Admin);
+		}
+
+		private void tsbLead_Click(object sender, EventArgs e)
+		{
+			// The quick-create buttons all send their command through InvokeCommand with this form
+			// as the sender.
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewWorkWithDeal);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbVehicle_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewInventory);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbVisitLog_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewVisitation);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbTask_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewTask);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbCompany_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewCompany);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbContact_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewContact);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+        private void tsbEvent_Click(object sender, EventArgs e)
+        {
+            CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewEvent);
+            InvokeCommand(this, newCommandEvent);
+        }
+
+        private void tsbColorMix_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandColorMixTool);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbPart_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewPart);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbWorkOrder_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewWorkOrder);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbPurchaseOrder_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewPurchaseOrder);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbInvoice_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewInvoice);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbAppointment_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewAppointment);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbNote_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewNote);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskSchedule_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandMalBroadcast);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskTrack_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandOutBroadcast);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskPurge_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandSafeMove);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskReminder_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandTaskReminder);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskArchive_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandTaskArchive);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskRestore_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandTaskRestore);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskHistory_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandTaskHistory);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskImports_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandSubOut);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskExports_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandSubMal);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void db_TaskBackup_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandBackup);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void _pboDealerSuiteWebsite_Click(object sender, EventArgs e)
+		{
+			// ContactUsUrl is a format string. An empty argument gives the plain site link, and
+			// the mobile buttons fill the same slot with a platform-specific value.
+			System.Diagnostics.Process.Start(string.Format(Globals.ContactUsUrl, string.Empty));
+		}
+
+		private void _pboMobileWebsite_Click(object sender, EventArgs e)
+		{
+			Process.Start(string.Format(Globals.ContactUsUrl, Resources.DbUrlAndroid));
+		}
+
+		private void yt_TutorialsWelvoRio_Click(object sender, EventArgs e)
+		{
+			Process.Start(Globals.YouTubeContentiZenvovo);
+		}
+
+		/// <summary>
+		/// Leaving the main form raises the CommandMoveLicense command.
+		/// </summary>
+		private void MainForm_Leave(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandMoveLicense);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void _pboIosWebsite_Click(object sender, EventArgs e)
+		{
+			Process.Start(string.Format(Globals.ContactUsUrl, Resources.DbUrlIos));
+		}
+
+        private void Marketing_ActiveCommand(object sender, Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs e)
+        {
+            this.InvokeCommand(sender, e);
+        }
+
+		/// <summary>
+		/// Users without the InventoryAdd right get no feedback here, because the click just
+		/// returns. The configured default class picks which new-inventory command runs.
+		/// </summary>
+		private void tsbNewDefaultInventory_Click(object sender, EventArgs e)
+		{
+			if (!HasSecurityRight(SecurityRight.InventoryAdd))
+				return;
+
+			Welvorio.Package.Core.DataObjects.DOConfigGeneral dOConfigGeneral = GetBFEnvironment(CurrentUserContext).SelectConfigGeneral();
+
+			// The configuration is read on every click, so a change to the default class takes
+			// effect without a restart.
+			if (dOConfigGeneral.DefaultVehicleClass == Welvorio.Package.Core.DataObjects.VehicleClass.Car)
+			{
+				InvokeCommand(this, new CommandEventArgs(CommandEnum.CommandNewInventoryCar));
+				return;
+			}
+
+			if (dOConfigGeneral.DefaultVehicleClass == Welvorio.Package.Core.DataObjects.VehicleClass.Motorcycle)
+			{
+				InvokeCommand(this, new CommandEventArgs(CommandEnum.CommandNewInventoryMotorcycle));
+				return;
+			}
+
+			if (dOConfigGeneral.DefaultVehicleClass == Welvorio.Package.Core.DataObjects.VehicleClass.Marine)
+			{
+				InvokeCommand(this, new CommandEventArgs(CommandEnum.CommandNewInventoryMarine));
+				return;
+			}
+
+			if (dOConfigGeneral.DefaultVehicleClass == Welvorio.Package.Core.DataObjects.VehicleClass.Caravan)
+			{
+				InvokeCommand(this, new CommandEventArgs(CommandEnum.CommandNewInventoryCaravan));
+				return;
+			}
+
+			if (dOConfigGeneral.DefaultVehicleClass == Welvorio.Package.Core.DataObjects.VehicleClass.Truck)
+			{
+				InvokeCommand(this, new CommandEventArgs(CommandEnum.CommandNewInventoryTruck));
+				return;
+			}
+
+			if (dOConfigGeneral.DefaultVehicleClass == Welvorio.Package.Core.DataObjects.VehicleClass.Equipment)
+			{
+				InvokeCommand(this, new CommandEventArgs(CommandEnum.CommandNewInventoryEquipment));
+				return;
+			}
+
+			// Trailer is the last case. If the default is Corporate or any other class not listed,
+			// no command is raised.
+			if (dOConfigGeneral.DefaultVehicleClass == Welvorio.Package.Core.DataObjects.VehicleClass.Trailer)
+			{
+				InvokeCommand(this, new CommandEventArgs(CommandEnum.CommandNewInventoryTrailer));
+			}
+		}
+
+		private void tsbNewCar_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewInventoryCar);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbNewMotorcycle_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewInventoryMotorcycle);
+			InvokeCommand(this, newCommandEvent);
+		}
+
+		private void tsbNewMarine_Click(object sender, EventArgs e)
+		{
+			CommandEventArgs newCommandEvent = new CommandEventArgs(CommandEnum.CommandNewInventoryMarine);
+			InvokeCommand(this, newCommandEvent);
+		}
     }
 }

@@ -16,14 +16,9 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.DTI;
 using Welvorio.RichClient.MC3Controls.Dialog;
-using Welvorio.RichClient.MC3Controls.Chart;
-using Welvorio.Package.Core.BusinessFacade.Utilities;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.Utilities;
 using Welvorio.RichClient.MC3Controls.View.Notification;
 using Welvorio.RichClient.MC3Controls.View.Tools;
-using Welvorio.Utilities.BusinessUtilities.Attribute;
-using Welvorio.RichClient.MC3Controls.Report;
 using NewtonSoft=Newtonsoft.Json;
 namespace Welvorio.RichClient.MC3Desktop
 	{
@@ -45,49 +40,61 @@ namespace Welvorio.RichClient.MC3Desktop
 			else if(ev.Command == Constants.CommandContactNewPrivate)
 				{
 				var dtiContact = this.GetBFCompany(this.CurrentUserContext).CreateContact(ContactType.Private);
+#if FORM_ContactForm
 				var viewer = new Contact.ContactForm(this.CurrentUserContext,dtiContact);
 				this.LaunchForm(viewer,dtiContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandContactNewBusiness)
 				{
 				var dtiContact = this.GetBFCompany(this.CurrentUserContext).CreateContact(ContactType.Business);
+#if FORM_ContactForm
 				var viewer = new Contact.ContactForm(this.CurrentUserContext,dtiContact);
 				this.LaunchForm(viewer,dtiContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandContactNewPrivateCompany)
 				{
 				var dtiCompany = this.GetBFCompany(this.CurrentUserContext).CreateCompany(ContactType.Private);
+#if FORM_CompanyForm
 				var viewer = new Contact.CompanyForm(this.CurrentUserContext,dtiCompany);
 				this.LaunchForm(viewer,dtiCompany);
+#endif
 				}
 			else if(ev.Command == Constants.CommandContactNewBusinessCompany)
 				{
 				var dtiCompany = this.GetBFCompany(this.CurrentUserContext).CreateCompany(ContactType.Business);
+#if FORM_CompanyForm
 				var viewer = new Contact.CompanyForm(this.CurrentUserContext,dtiCompany);
 				this.LaunchForm(viewer,dtiCompany);
+#endif
 				}
 			else if(ev.Command == Constants.CommandContactModify)
 				{
 				// SelectContactBase can return either subtype, and the form is chosen by the
 				// runtime type. Anything else opens no form.
-				var dtiContactBase = this.GetBFCompany(this.CurrentUserContext).SelectContactBase(ev.Id);
+				var dtiContactBase = this.GetBFCompany(this.CurrentUserContext).SelectContactBase(ev.Id,true);
 				var dtiContact = dtiContactBase as DOContact;
 				var dtiCompany = dtiContactBase as DOCompany;
 				if(dtiContact != null)
 					{
+#if FORM_ContactForm
 					var viewer = new Contact.ContactForm(this.CurrentUserContext,dtiContact);
 					this.LaunchForm(viewer,dtiContact);
+#endif
 					}
 				else if(dtiCompany != null)
 					{
+#if FORM_CompanyForm
 					var viewer = new Contact.CompanyForm(this.CurrentUserContext,dtiCompany);
 					this.LaunchForm(viewer,dtiCompany);
+#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandContactEnable)
 				{
 				var bfCompany = this.GetBFCompany(this.CurrentUserContext);
-				var dtiContactBase = bfCompany.SelectContactBase(ev.Id);
+				var dtiContactBase = bfCompany.SelectContactBase(ev.Id,true);
 				var dtiContact = dtiContactBase as DOContact;
 				var dtiCompany = dtiContactBase as DOCompany;
 				if(dtiContact != null)
@@ -106,7 +113,7 @@ namespace Welvorio.RichClient.MC3Desktop
 			else if(ev.Command == Constants.CommandContactDisable)
 				{
 				var bfCompany = this.GetBFCompany(this.CurrentUserContext);
-				var dtiContactBase = bfCompany.SelectContactBase(ev.Id);
+				var dtiContactBase = bfCompany.SelectContactBase(ev.Id,true);
 				var dtiContact = dtiContactBase as DOContact;
 				var dtiCompany = dtiContactBase as DOCompany;
 				if(dtiContact != null)
@@ -126,10 +133,10 @@ namespace Welvorio.RichClient.MC3Desktop
 				{
 				// Deletion goes ahead only with the contact record edit right. Without it, the
 				// command returns silently with no message.
-				if(this.HasSecurityRight(SecurityRight.ConfContactRecordEdit))
+				if(this.HasSecurityRight(SecurityRight.ContactFunctionsDelete))
 					{
 					var bfCompany = this.GetBFCompany(this.CurrentUserContext);
-					var dtiContactBase = bfCompany.SelectContactBase(ev.Id);
+					var dtiContactBase = bfCompany.SelectContactBase(ev.Id,true);
 					var dtiContact = dtiContactBase as DOContact;
 					var dtiCompany = dtiContactBase as DOCompany;
 
@@ -213,16 +220,20 @@ namespace Welvorio.RichClient.MC3Desktop
 						{
 						var dtiVehicle = bfVehicle.CreateVehicle(vehicleClassEnum,VehiclePurchaseType.ReceivedIn,dialog.SelectedDealershipId);
 						bfVehicle.InitializeVehicle(dtiVehicle);
+#if FORM_VehicleFormBase
 						var vehicleForm = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 						this.LaunchForm(vehicleForm,dtiVehicle);
+#endif
 						}
 					}
 				else
 					{
 					var dtiVehicle = bfVehicle.CreateVehicle(vehicleClassEnum,VehiclePurchaseType.ReceivedIn,this.CurrentUserContext.OwnerCompanyId);
 					bfVehicle.InitializeVehicle(dtiVehicle);
+#if FORM_VehicleFormBase
 					var vehicleForm = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 					this.LaunchForm(vehicleForm,dtiVehicle);
+#endif
 					}
 				}
 			else if(ev.Command.StartsWith(Constants.CommandStockNewTemplatePrefix) 
@@ -244,16 +255,20 @@ namespace Welvorio.RichClient.MC3Desktop
 							{
 							var dtiVehicle = bfVehicle.CreateVehicle(dtiVehicleTemplate,dialog.SelectedDealershipId);
 							bfVehicle.InitializeVehicle(dtiVehicle);
+#if FORM_VehicleFormBase
 							var vehicleForm = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 							this.LaunchForm(vehicleForm,dtiVehicle);
+#endif
 							}
 						}
 					else
 						{
 						var dtiVehicle = bfVehicle.CreateVehicle(dtiVehicleTemplate,this.CurrentUserContext.OwnerCompanyId);
 						bfVehicle.InitializeVehicle(dtiVehicle);
+#if FORM_VehicleFormBase
 						var vehicleForm = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 						this.LaunchForm(vehicleForm,dtiVehicle);
+#endif
 						}
 					}
 				}
@@ -264,7 +279,7 @@ namespace Welvorio.RichClient.MC3Desktop
 				var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
 				var bfVehicle = this.GetBFVehicle(this.CurrentUserContext);
 				var dtiReportSpec = bfEnvironment.SelectReportSpec(reportSpecId);
-				var dtiVehicle = bfVehicle.SelectVehicle(ev.Id);
+				var dtiVehicle = bfVehicle.SelectVehicle(ev.Id,true);
 				this.CommandReportLaunch(dtiReportSpec,dtiVehicle);
 				}
 			else if(ev.Command.StartsWith(Constants.CommandTradeCustomReportPrefix)
@@ -274,13 +289,13 @@ namespace Welvorio.RichClient.MC3Desktop
 				var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
 				var bfTrade = this.GetBFTrade(this.CurrentUserContext);
 				var dtiReportSpec = bfEnvironment.SelectReportSpec(reportSpecId);
-				var dtiSale = bfTrade.SelectSale(ev.Id);
+				var dtiSale = bfTrade.SelectSale(ev.Id,true);
 				this.CommandReportLaunch(dtiReportSpec,dtiSale);
 				}
 			else if(ev.Command == Constants.CommandStockNewSale)
 				{
 				var dtiSale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.Invoice);
-				var dtiVehicle = this.GetBFVehicle(this.CurrentUserContext).SelectVehicle(ev.Id);
+				var dtiVehicle = this.GetBFVehicle(this.CurrentUserContext).SelectVehicle(ev.Id,true);
 				// A sold vehicle cannot start a new invoice. Note that the sale record is created
 				// before this check, whether or not the form is then opened.
 				if(dtiVehicle.VehicleStatus.Member == (Int32)VehicleStatus.Sold)
@@ -289,8 +304,10 @@ namespace Welvorio.RichClient.MC3Desktop
 					}
 				else
 					{
+#if FORM_PassengerSaleForm
 					var viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext,dtiSale,dtiVehicle);
 					this.LaunchForm(viewer,dtiSale);
+#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandStockOpen)
@@ -300,8 +317,9 @@ namespace Welvorio.RichClient.MC3Desktop
 				// list before searching.
 				if(ev.Ids.Length > 1)
 					{
+#if FORM_MultipleActionDialog
 					var searchData = new BFVehicle(this.CurrentUserContext)
-						.SearchVehicles(VehicleView.Basic,string.Join(Welvorio.Utilities.Common.Constants.GeneralConstants.KeySeparator,ev.Ids.Where(i=>i != Guid.Empty)),VehicleSearchField.Id,Guid.Empty,Guid.Empty,VehicleSoldState.NotSold);
+						.SearchVehicles(VehicleView.Main,string.Join(Welvorio.Utilities.Common.Constants.GeneralConstants.KeySeparator,ev.Ids.Where(i=>i != Guid.Empty)),VehicleSearchField.VehicleId,Guid.Empty,Guid.Empty,VehicleSoldState.Unsold);
 					var dialog = new MultipleActionDialog(this.CurrentUserContext,null,"Vehicle Selected :",searchData)
 						{
 						SelectCommand = ev.Command
@@ -310,12 +328,15 @@ namespace Welvorio.RichClient.MC3Desktop
 					// chosen row follows the single-id path below.
 					dialog.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(this.InvokeCommand);
 					dialog.ShowDialog();
+#endif
 					}
 				else
 					{
-					var dtiVehicle = this.GetBFVehicle(this.CurrentUserContext).SelectVehicle(ev.Id);
+					var dtiVehicle = this.GetBFVehicle(this.CurrentUserContext).SelectVehicle(ev.Id,true);
+#if FORM_VehicleFormBase
 					var viewer = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 					this.LaunchForm(viewer,dtiVehicle);
+#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandStockRevert)
@@ -323,7 +344,7 @@ namespace Welvorio.RichClient.MC3Desktop
 				if(this.ShowMessage("Vehicle Revert",Messages.VehicleRevertConfirm,MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
 					{
 					var bfVehicle = this.GetBFVehicle(this.CurrentUserContext);
-					var dtiVehicle = bfVehicle.SelectVehicle(ev.Id);
+					var dtiVehicle = bfVehicle.SelectVehicle(ev.Id,true);
 					// A vehicle that was ReturnedIn is reverted as ReturnedOut, and every other
 					// purchase type is copied unchanged. The new record is initialized from the
 					// original vehicle.
@@ -334,8 +355,10 @@ namespace Welvorio.RichClient.MC3Desktop
 						}
 					var dtiVehicleRevert = bfVehicle.CreateVehicle(dtiVehicle.VehicleClass,vehiclePurchaseType,dtiVehicle.CompanyId);
 					bfVehicle.InitializeVehicle(dtiVehicleRevert,dtiVehicle);
+#if FORM_VehicleFormBase
 					var viewer = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicleRevert);
 					this.LaunchForm(viewer,dtiVehicleRevert);
+#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandStockActivate)
@@ -345,12 +368,13 @@ namespace Welvorio.RichClient.MC3Desktop
 				// The second argument is false here, as in other status-only actions. The Buy At
 				// Gate path below reselects the vehicle without it before showing its dialog.
 				var dtiVehicle = bfVehicle.SelectVehicle(ev.Id,false);
-				bfEnvironment.SaveSystemEvent(SystemEventType.UserVehicleActive,SystemEventCategory.WorkstationAction,dtiVehicle.StockNo.ToString(),"Vehicle [" + dtiVehicle.StockNo + "] activated.",string.Empty);
+				bfEnvironment.SaveSystemEvent(SystemEventType.UserVehicleActive,SystemEventCategory.Vehicle,dtiVehicle.StockNo.ToString(),"Vehicle [" + dtiVehicle.StockNo + "] activated.",string.Empty);
 				bfVehicle.SetActiveVehicle(dtiVehicle,true);
 				this.RefreshChanges<DOVehicle>(dtiVehicle);
 				}
 			else if(ev.Command == Constants.CommandStockDeactivate)
 				{
+#if FORM_CustomTextDialog
 				var dialog = new CustomTextDialog("Deactivate Vehicle",Welvorio.RichClient.MC3Controls.Properties.Resources.deactivate,string.Empty);
 				if(dialog.ShowDialog(this) == DialogResult.OK)
 					{
@@ -365,34 +389,37 @@ namespace Welvorio.RichClient.MC3Desktop
 						}
 					// Deactivation logs the same UserVehicleActive event type as activation. The
 					// two are told apart by their message text and by the comment.
-					bfEnvironment.SaveSystemEvent(SystemEventType.UserVehicleActive,SystemEventCategory.WorkstationAction,dtiVehicle.StockNo.ToString(),"Vehicle [" + dtiVehicle.StockNo + "] deactivated.","Comment : " + dialog.TextValue);
+					bfEnvironment.SaveSystemEvent(SystemEventType.UserVehicleActive,SystemEventCategory.Vehicle,dtiVehicle.StockNo.ToString(),"Vehicle [" + dtiVehicle.StockNo + "] deactivated.","Comment : " + dialog.TextValue);
 					bfVehicle.SetActiveVehicle(dtiVehicle,false);
 					this.RefreshChanges<DOVehicle>(dtiVehicle);
 					}
+#endif
 				}
 			else if(ev.Command == Constants.CommandStockDelete)
 				{
-				if(this.HasSecurityRight(SecurityRight.ConfStockRecordEdit))
+				if(this.HasSecurityRight(SecurityRight.VehiclesFunctionsDelete))
 					{
 					var bfLicensing = this.GetBFLicensing(this.CurrentUserContext);
 					var dtiLicence = bfLicensing.SelectLicence();
 					// The licence check runs before the vehicle is loaded or any confirmation is
 					// shown, so an Edition 3 licence stops deletion outright.
-					if(dtiLicence.ElbelioEdition == LicenceType.ElbelioEdition3)
+					if(dtiLicence.ElbelioEdition == ElbelioEdition.Express)
 						{
 						throw new SecurityException("Product Licence [" + dtiLicence.Caption + "] does not allow deletion of vehicles." + Environment.NewLine + "Please contact Elbelio support for a copy of the Advanced product licence.");
 						}
 
 					var bfVehicle = this.GetBFVehicle(this.CurrentUserContext);
-					var dtiVehicle = bfVehicle.SelectVehicle(ev.Id);
+					var dtiVehicle = bfVehicle.SelectVehicle(ev.Id,true);
 					if(this.ShowMessageDeleteConfirm(dtiVehicle) == DialogResult.Yes)
 						{
+#if FORM_CustomTextDialog
 						var dialog = new CustomTextDialog("Delete Vehicle",Welvorio.RichClient.MC3Controls.Properties.Resources.deactivate,string.Empty);
 						if(dialog.ShowDialog(this) == DialogResult.OK)
 							{
 							bfVehicle.DeleteVehicle(dtiVehicle,dialog.TextValue);
 							this.RefreshChanges<DOVehicle>(dtiVehicle);
 							}
+#endif
 						}
 					}
 				}
@@ -401,8 +428,10 @@ namespace Welvorio.RichClient.MC3Desktop
 			else if(ev.Command == Constants.CommandTradeNew)
 				{
 				var dtiSale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.Invoice);
+#if FORM_PassengerSaleForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext,dtiSale);
 				this.LaunchForm(viewer,dtiSale);
+#endif
 				}
 			else if(ev.Command == Constants.CommandTradeOpen)
 				{
@@ -410,38 +439,44 @@ namespace Welvorio.RichClient.MC3Desktop
 					{
 					// Unlike the stock branch, empty ids are not filtered from the joined key list
 					// here.
+#if FORM_MultipleActionDialog
 					var searchData = new BFTrade(this.CurrentUserContext)
-						.SearchSales(SaleView.Basic,string.Join(Welvorio.Utilities.Common.Constants.GeneralConstants.KeySeparator,ev.Ids),SaleSearchField.Id);
+						.SearchSales(SaleView.Basic,string.Join(Welvorio.Utilities.Common.Constants.GeneralConstants.KeySeparator,ev.Ids),SaleSearchField.SaleId);
 					var dialog = new MultipleActionDialog(this.CurrentUserContext,null,"Sales Selected :",searchData)
 						{
 						SelectCommand = ev.Command
 						};
 					dialog.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(this.InvokeCommand);
 					dialog.ShowDialog();
+#endif
 					}
 				else
 					{
-					var dtiSale = this.GetBFTrade(this.CurrentUserContext).SelectSale(ev.Id);
+					var dtiSale = this.GetBFTrade(this.CurrentUserContext).SelectSale(ev.Id,true);
+#if FORM_PassengerSaleForm
 					var viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext,dtiSale);
 					this.LaunchForm(viewer,dtiSale);
+#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandTradeDelete)
 				{
-				if(this.HasSecurityRight(SecurityRight.ConfTradeRecordEdit))
+				if(this.HasSecurityRight(SecurityRight.SaleFunctionsDelete))
 					{
 					var bfTrade = this.GetBFTrade(this.CurrentUserContext);
-					var dtiSale = bfTrade.SelectSale(ev.Id);
+					var dtiSale = bfTrade.SelectSale(ev.Id,true);
 					// The sale confirmation comes first, then the reason dialog. Both must return
 					// positive results before DeleteSale runs with the entered text.
 					if(this.CommandDeleteSale(dtiSale) == DialogResult.Yes)
 						{
+#if FORM_CustomTextDialog
 						var dialog = new CustomTextDialog("Delete Sale",Welvorio.RichClient.MC3Controls.Properties.Resources.deactivate,string.Empty);
 						if(dialog.ShowDialog(this) == DialogResult.OK)
 							{
 							bfTrade.DeleteSale(dtiSale,dialog.TextValue);
 							this.RefreshChanges<DOSale>(dtiSale);
 							}
+#endif
 						}
 					}
 				}
@@ -483,7 +518,7 @@ namespace Welvorio.RichClient.MC3Desktop
 					var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
 					var bfTrade = this.GetBFTrade(this.CurrentUserContext);
 					var dtiReportSpec = bfEnvironment.SelectReportSpec(reportSpecIdExternal);
-					var dtiSale = bfTrade.SelectSale(ev.Id);
+					var dtiSale = bfTrade.SelectSale(ev.Id,true);
 					// The sale is selected before the empty-id check, so SelectSale is also called
 					// with Guid.Empty. The result is used only after both the id and the report
 					// spec pass their checks.
@@ -594,7 +629,7 @@ namespace Welvorio.RichClient.MC3Desktop
 
 						if(ev.Command == Constants.CommandReportBuyAtGateAgreement)
 							{
-							dtiVehicle = bfVehicle.SelectVehicle(ev.Id);
+							dtiVehicle = bfVehicle.SelectVehicle(ev.Id,true);
 							var dialog = new BuyAtGateDialog(this.CurrentUserContext,dtiVehicle);
 							if(dialog.ShowDialog(this) == DialogResult.OK)
 								{
@@ -612,18 +647,24 @@ namespace Welvorio.RichClient.MC3Desktop
 			#region Tools Page
 			else if(ev.Command == Constants.CommandToolPurchasedVehicleImport)
 				{
+#if FORM_ImportPurchasedVehiclesForm
 				var viewer = new Tools.ImportPurchasedVehiclesForm(this.CurrentUserContext);
 				this.LaunchForm(viewer);				
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolMoneyOutstanding)
 				{
+#if FORM_MoneyOutstandingForm
 				var viewer = new Tools.MoneyOutstandingForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolVehicleTaxesFeeCalculator)
 				{
+#if FORM_VehicleCostCalculatorForm
 				var viewer = new Tools.VehicleCostCalculatorForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolProfitCalculator)
 				{
@@ -632,33 +673,45 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandToolExpenseInvoice)
 				{
+#if FORM_VehicleExpenseInvoiceForm
 				var viewer = new Tools.VehicleExpenseInvoiceForm(this.CurrentUserContext);
 				this.LaunchForm(viewer);
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolVehicleExpenseInvoiceScan)
 				{
+#if FORM_VehicleExpenseInvoiceForm2
 				var viewer = new Tools.VehicleExpenseInvoiceForm2(this.CurrentUserContext);
 				this.LaunchForm(viewer);
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolTaskViewer)
 				{
+#if FORM_TaskViewerForm
 				var viewer = new Tools.TaskViewerForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolEventViewer)
 				{
+#if FORM_SystemEventViewerForm
 				var viewer = new Tools.SystemEventViewerForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolDataExport)
 				{
+#if FORM_DataExportForm
 				var viewer = new Tools.DataExportForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolDataImport)
 				{
+#if FORM_DataImportForm
 				var viewer = new Tools.DataImportForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandToolUserPreferences)
 				{
@@ -667,7 +720,7 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandToolApplicationTaskAdd)
 				{
-				var dtiTask = this.GetBFWorkflow(this.CurrentUserContext).CreateTask(TaskType.WorkstationApplication,TaskStatus.Open,TaskPriority.Normal);
+				var dtiTask = this.GetBFWorkflow(this.CurrentUserContext).CreateTask(TaskType.ClientTask,TaskStatus.Pending,TaskPriority.Normal);
 				var viewer = new Welvorio.RichClient.MC3Controls.View.Tools.TaskForm(this.CurrentUserContext,dtiTask);
 				viewer.CommandInvoked += new CommandInvokedEventHandler(this.Task_InvokeCommand);
 				this.LaunchForm(viewer,dtiTask);
@@ -680,94 +733,118 @@ namespace Welvorio.RichClient.MC3Desktop
 				{
 				if(this.CheckDealerzoneRegistration())
 					{
+#if FORM_DocumentBrowserForm
 					var viewer = new Tools.DocumentBrowserForm(this.CurrentUserContext,this.CurrentUserContext.OwnerCompany);
 					this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 					}
 				}
 			#endregion
 			#region Administration Page
 			else if(ev.Command == Constants.CommandAdministrationEmailLetters)
 				{
-				var viewer = new Administration.Letter.WizardLetter(this.CurrentUserContext,VehicleClass.Passenger);
+				var viewer = new Administration.Letter.WizardLetter(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
 				}
 			else if(ev.Command == Constants.CommandAdministrationImageOverlays)
 				{
-				var viewer = new Administration.ImageOverlay.WizardImageOverlay(this.CurrentUserContext,VehicleClass.Passenger);
+				var viewer = new Administration.ImageOverlay.WizardImageOverlay(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
 				}
 			else if(ev.Command == Constants.CommandAdministrationPosters)
 				{
-				var viewer = new Administration.VehiclePoster.WizardVehiclePoster(this.CurrentUserContext,VehicleClass.Passenger);
+#if FORM_WizardVehiclePoster
+				var viewer = new Administration.VehiclePoster.WizardVehiclePoster(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationConfigureAdverts)
 				{
-				var viewer = new Administration.AdvertSpec.WizardAdvertSpec(this.CurrentUserContext,VehicleClass.Passenger);
+#if FORM_WizardAdvertSpec
+				var viewer = new Administration.AdvertSpec.WizardAdvertSpec(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationProductEmails)
 				{
-				var viewer = new Administration.Email.WizardEmail(this.CurrentUserContext,VehicleClass.Passenger);
+				var viewer = new Administration.Email.WizardEmail(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
 				}
 			else if(ev.Command == Constants.CommandAdministrationAdvertInbox)
 				{
+#if FORM_AdvertInboxForm
 				var viewer = new Tools.AdvertInboxForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationScheduleTasks)
 				{
-				var viewer = new Administration.TaskPlan.WizardTaskPlan(this.CurrentUserContext,VehicleClass.Passenger);
+#if FORM_WizardTaskPlan
+				var viewer = new Administration.TaskPlan.WizardTaskPlan(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricing)
 				{
-				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.Passenger,ProductClass.Undefined);
+#if FORM_WizardProduct
+				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Undefined);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingRetail)
 				{
-				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.Passenger,ProductClass.Retail);
+#if FORM_WizardProduct
+				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Retail);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingProtection)
 				{
-				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.Passenger,ProductClass.Protection);
+#if FORM_WizardProduct
+				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Protection);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingWholesaler)
 				{
-				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.Passenger,ProductClass.Wholesale);
+#if FORM_WizardProduct
+				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Wholesale);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingFamilyRetail)
 				{
-				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.Passenger,ProductClass.RetailFamily);
+#if FORM_WizardProductFamily
+				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.RetailFamily);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingFamilyProtection)
 				{
-				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.Passenger,ProductClass.ProtectionFamily);
+#if FORM_WizardProductFamily
+				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.ProtectionFamily);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationFinanceOfferProvider)
 				{
-				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.Passenger,ProductClass.Finance);
+#if FORM_WizardProduct
+				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Finance);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
+#endif
 				}
 			#endregion
 			#region Vehicle On Behalf
@@ -776,7 +853,7 @@ namespace Welvorio.RichClient.MC3Desktop
 				var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
 				var bfVehicle = this.GetBFVehicle(this.CurrentUserContext);
 				var dtiReportSpec = bfEnvironment.SelectReportSpec(ExternalConstants.ReportSpecId_OnBehalfAgreement);
-				var dtiVehicle = bfVehicle.SelectVehicle(ev.Id);
+				var dtiVehicle = bfVehicle.SelectVehicle(ev.Id,true);
 				this.CommandReportLaunch(dtiReportSpec,dtiVehicle);
 				}
 			else if(ev.Command == Constants.CommandStockOnBehalfVehiclePurchase)
@@ -820,7 +897,7 @@ namespace Welvorio.RichClient.MC3Desktop
 					}
 				else if(ev.Command == Constants.CommandOpportunityNewPassengerFinanceApp)
 					{
-					saleRecordType = SaleRecordType.FinanceApplication;
+					saleRecordType = SaleRecordType.FinanceApp;
 					}
 				#endregion
 
@@ -857,7 +934,7 @@ namespace Welvorio.RichClient.MC3Desktop
 						}
 					if(!populated && ev.Id != Guid.Empty)
 						{
-						var dtiSaleRetrieve = bfTrade.SelectSale(ev.Id);
+						var dtiSaleRetrieve = bfTrade.SelectSale(ev.Id,true);
 						if(dtiSaleRetrieve != null)
 							{
 							dtiSale = dtiSaleRetrieve;
@@ -874,18 +951,24 @@ namespace Welvorio.RichClient.MC3Desktop
 				#endregion
 				if(saleRecordType == SaleRecordType.Invoice)
 					{
+#if FORM_PassengerSaleForm
 					AppFormBase viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext,dtiSale);
 					this.LaunchForm(viewer,dtiSale);								
+#endif
 					}
 				else if(saleRecordType == SaleRecordType.Quote)
 					{
+#if FORM_PassengerQuoteForm
 					AppFormBase viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerQuoteForm(this.CurrentUserContext,dtiSale);
 					this.LaunchForm(viewer,dtiSale);				
+#endif
 					}
-				else if(saleRecordType == SaleRecordType.FinanceApplication)
+				else if(saleRecordType == SaleRecordType.FinanceApp)
 					{
+#if FORM_PassengerFinanceAppForm
 					AppFormBase viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerFinanceAppForm(this.CurrentUserContext,dtiSale);
 					this.LaunchForm(viewer,dtiSale);				
+#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandActionCalculator)
@@ -911,8 +994,10 @@ namespace Welvorio.RichClient.MC3Desktop
 					dtiOpportunityActivityFinanceCalc = bfTrade.CreateFinanceCalc(ev.DataObject as DOContactBase,ev.DataObject as DOVehicle);
 					}
 				#endregion
+#if FORM_FinanceCalculatorForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Tools.FinanceCalculatorForm(this.CurrentUserContext,dtiOpportunityActivityFinanceCalc);
 				this.LaunchForm(viewer,dtiOpportunityActivityFinanceCalc);
+#endif
 				}
 			else if(ev.Command == Constants.CommandActionEmail
 				|| ev.Command == Constants.CommandActionVisit
@@ -931,11 +1016,11 @@ namespace Welvorio.RichClient.MC3Desktop
 				#region Switch
 				if(ev.Command == Constants.CommandActionEmail)
 					{
-					opportunityActivityChannelType = OpportunityActivityType.Email;
+					opportunityActivityChannelType = OpportunityActivityType.OutgoingEmail;
 					}
 				else if(ev.Command == Constants.CommandActionVisit)
 					{
-					opportunityActivityChannelType = OpportunityActivityType.Visit; 
+					opportunityActivityChannelType = OpportunityActivityType.WalkIn; 
 					}
 				else if(ev.Command == Constants.CommandActionMeeting)
 					{
@@ -963,7 +1048,7 @@ namespace Welvorio.RichClient.MC3Desktop
 					}
 				else if(ev.Command == Constants.CommandActionPhone)
 					{
-					opportunityActivityChannelType = OpportunityActivityType.Phone; 
+					opportunityActivityChannelType = OpportunityActivityType.Call; 
 					}
 				else if(ev.Command == Constants.CommandActionAppointment)
 					{
@@ -1003,20 +1088,26 @@ namespace Welvorio.RichClient.MC3Desktop
 					dtiOpportunityActivity = bfTrade.CreateOpportunityActivity(opportunityActivityChannelType,ev.DataObject as DOContactBase,ev.DataObject as DOVehicle);
 					}
 				#endregion
+#if FORM_OpportunityActivityFormBase
 				var viewer = Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivityFormBase.CreateOpportunityActivityForm(this.CurrentUserContext,dtiOpportunityActivity);
 				this.LaunchForm(viewer,dtiOpportunityActivity);
+#endif
 				}
 			else if(ev.Command == Constants.CommandActionModify)
 				{
-				var dtiOpportunityActivity = this.GetBFTrade(this.CurrentUserContext).SelectOpportunityActivity(ev.Id);
+				var dtiOpportunityActivity = this.GetBFTrade(this.CurrentUserContext).SelectOpportunityActivity(ev.Id,true);
+#if FORM_OpportunityActivityFormBase
 				var viewer = Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivityFormBase.CreateOpportunityActivityForm(this.CurrentUserContext,dtiOpportunityActivity);
 				this.LaunchForm(viewer,dtiOpportunityActivity);
+#endif
 				}
 			else if(ev.Command == Constants.CommandOpportunityModify)
 				{
-				var dtiOpportunity = this.GetBFTrade(this.CurrentUserContext).SelectOpportunity(ev.Id);
+				var dtiOpportunity = this.GetBFTrade(this.CurrentUserContext).SelectOpportunity(ev.Id,true);
+#if FORM_OpportunityForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityForm(this.CurrentUserContext,dtiOpportunity);
 				this.LaunchForm(viewer,dtiOpportunity);
+#endif
 				}
 			else if(ev.Command.StartsWith(Constants.CommandOpportunityAttributeStartActivityPrefix) ||
 				ev.Command.StartsWith(Constants.CommandOpportunityAttributeCompleteActivityPrefix))
@@ -1032,23 +1123,31 @@ namespace Welvorio.RichClient.MC3Desktop
 			#region Operations
 			else if(ev.Command == Constants.CommandOperationsAccountingRunExport)
 				{
+#if FORM_AccountingRunExport
 				var viewer = new Welvorio.RichClient.MC3Desktop.Accounting.AccountingRunExport(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandOperationsSalesInvoiceInbox)
 				{
+#if FORM_SaleInvoiceInboxForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Accounting.SaleInvoiceInboxForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandOperationsVehiclePurchaseInbox)
 				{
+#if FORM_PurchaseOrderInboxForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Accounting.PurchaseOrderInboxForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandOperationsVehiclePurchaseInvoiceInbox)
 				{
+#if FORM_PurchaseInvoiceInboxForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Accounting.PurchaseInvoiceInboxForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
+#endif
 				}
 			else if(ev.Command == Constants.CommandOperationsVehicleDealerzoneBrowse)
 				{
@@ -1066,8 +1165,10 @@ namespace Welvorio.RichClient.MC3Desktop
 					var dtiVehicleDummy = new DOVehicle();
 					dtiVehicleDummy.RegNo = ev.CustomField1.ToUpper();
 					var dtiVehicle = dtiVehicleDummy;
+#if FORM_DealerzoneVehicleCheckForm
 					var viewer = new Welvorio.RichClient.MC3Desktop.Tools.DealerzoneVehicleCheckForm(this.CurrentUserContext,dtiVehicle,true,false,true);
 					viewer.ShowDialog(this);
+#endif
 					}
 				}
 			#endregion
@@ -1096,23 +1197,23 @@ namespace Welvorio.RichClient.MC3Desktop
 							// The deletion is applied to the freshly selected copy, while the
 							// refresh uses the instance from the event so that the list row for it
 							// can be matched.
-							bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.Deleted);
+							bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.Dismiss);
 							// Refresh only needed in the case of Ignore i.e. when we have deleted the notification
 							this.RefreshChanges<DONotification>(dtiNotification);
 							}
 						else if(drResult == DialogResult.Abort)
 							{
-							bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.Deleted);
+							bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.Dismiss);
 							this.RefreshWorkflowNotificationList(dtiNotification.NotificationCategory);
 							}
 						else
 							{
 							// Select -> Open Record will be possible
-							bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.Read);
+							bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.ActionMarkAsRead);
 							this.RefreshChanges<DONotification>(dtiNotification,Constants.CommandNotificationGoto);
 							}
 						}
-					else if(dtiNotification.ContentType == NotificationContentType.Url)
+					else if(dtiNotification.ContentType == NotificationContentType.DirectURL)
 						{
 						// A non-web URL is not opened, but the notification is still marked read
 						// below.
@@ -1120,22 +1221,22 @@ namespace Welvorio.RichClient.MC3Desktop
 							{
 							Process.Start(dtiNotification.Content);
 							}
-						bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.Read);
+						bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.ActionMarkAsRead);
 						this.RefreshChanges<DONotification>(dtiNotification,Constants.CommandNotificationGoto);
 						}
-					else if(dtiNotification.ContentType == NotificationContentType.PwaResource)
+					else if(dtiNotification.ContentType == NotificationContentType.Pwa)
 						{
 						// The notification is marked read and refreshed before its content is
 						// parsed. If the JSON below fails to deserialize, the read state has
 						// already been saved.
-						bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.Read);
+						bfWorkflow.ApplyNotificationSpecialCommand(dtiNotificationSelect,NotificationSpecialCommand.ActionMarkAsRead);
 						this.RefreshChanges<DONotification>(dtiNotification,Constants.CommandNotificationGoto);
 						var notificationContent = NewtonSoft.JsonConvert.DeserializeObject<DTIPwaResource>(dtiNotification.Content);
 						// Only the WorkstationTab area is acted on here. Any other area leaves the
 						// notification marked read with no navigation.
 						if(notificationContent.Area == PwaArea.WorkstationTab)
 							{
-							this.mainTabPanel.SetActiveTabHeader(TabHeaderEnum.Workspace,dtiNotification,notificationContent.Path);							
+							this.mainTabHeaderPanel.SetActiveTabHeader(TabHeaderEnum.Home,dtiNotification,notificationContent.Path);							
 							}
 						}
 					}
@@ -1206,19 +1307,19 @@ namespace Welvorio.RichClient.MC3Desktop
 				switch((TabHeaderEnum)actionId)
 					{
 					#region Section - Workflow
-					case TabHeaderEnum.Workspace:
+					case TabHeaderEnum.Home:
 						{
 						commandString = Constants.PageWorkspaceWelcomeCaption;
-						this.mainTabPanel.SetActiveTabHeader(TabHeaderEnum.Workspace,null,commandPath);
+						this.mainTabHeaderPanel.SetActiveTabHeader(TabHeaderEnum.Home,null,commandPath);
 						this.BringToFront();
 						}
 						break;
 					#endregion
 					#region Section - Vehicle on Web
-					case TabHeaderEnum.VehicleOnWebDealerzone:
+					case TabHeaderEnum.Dealerzone:
 						{
 						commandString = Constants.PageWebsearchDealerzoneCaption;
-						this.mainTabPanel.SetActiveTabHeader(TabHeaderEnum.VehicleOnWebDealerzone,null,commandPath);
+						this.mainTabHeaderPanel.SetActiveTabHeader(TabHeaderEnum.Dealerzone,null,commandPath);
 						this.BringToFront();
 						// When the window still cannot take focus after BringToFront, a message
 						// box tells the user about the redirect instead.
@@ -1233,14 +1334,16 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandFaq)
 				{
+#if FORM_FAQDashboard
 				var dashboard = new Welvorio.RichClient.MC3Desktop.Tools.FAQDashboard(this.CurrentUserContext);
 				dashboard.ShowDialog(this);
+#endif
 				}
 			else if(ev.Command == Constants.CommandFinance || ev.Command == Constants.CommandLinkTestFinancing)
 				{
 				var bfTrade = this.GetBFTrade(this.CurrentUserContext);
 				var dtiContact = this.GetBFCompany(this.CurrentUserContext).CreateContact(ContactType.Private);
-				var dtiSale = bfTrade.CreateSale(SaleRecordType.FinanceApplication,dtiContact,null);
+				var dtiSale = bfTrade.CreateSale(SaleRecordType.FinanceApp,dtiContact,null);
 				// The flag records whether the test-financing link started this quick finance
 				// form. Both commands create a new private contact and a finance application sale
 				// for it.
@@ -1249,6 +1352,48 @@ namespace Welvorio.RichClient.MC3Desktop
 				dialog.ShowDialog(this);
 				}
 			#endregion
+			}
+
+		/// <summary>
+		/// Commands raised by a notification or task window go to the same dispatcher.
+		/// </summary>
+		private void Notification_InvokeCommand(object sender,CommandEventArgs e)
+			{
+			this.InvokeCommand(sender,e);
+			}
+
+		private void Task_InvokeCommand(object sender,CommandEventArgs e)
+			{
+			this.InvokeCommand(sender,e);
+			}
+
+		/// <summary>
+		/// Reads the notifications again and rebinds the inbox; the list read holds the category's.
+		/// </summary>
+		private void RefreshWorkflowNotificationList(DOLookupExternal notificationCategory)
+			{
+			this.BindReminders(this.GetBFWorkflow(this.CurrentUserContext).SearchNotifications());
+			}
+
+		/// <summary>
+		/// Opens the notification inbox (the Home tab). Clearing attention first marks every
+		/// notification the user has not read as read, then reads the list again.
+		/// </summary>
+		private void WorkflowNotificationViewer(bool clearAttention)
+			{
+			if(clearAttention)
+				{
+				var bfWorkflow = this.GetBFWorkflow(this.CurrentUserContext);
+				foreach(DONotification notification in bfWorkflow.SearchNotifications())
+					{
+					if(this.IsUnread(notification))
+						{
+						bfWorkflow.ApplyNotificationSpecialCommand(notification,NotificationSpecialCommand.ActionMarkAsRead);
+						}
+					}
+				this.RefreshWorkflowNotificationList(null);
+				}
+			this.mainTabHeaderPanel.SetActiveTabHeader(TabHeaderEnum.Home,null,string.Empty);
 			}
 
 		private static bool IsWebUrl(string value)

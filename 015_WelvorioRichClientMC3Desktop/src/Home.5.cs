@@ -19,10 +19,16 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
+#if FORM_EditProductDialog
 using Welvorio.RichClient.MC3Desktop.Administration.Product;
+#endif
+#if FORM_ContactForm
 using Welvorio.RichClient.MC3Desktop.Contact;
+#endif
 using Welvorio.RichClient.MC3Desktop.Tools;
+#if FORM_VehicleFormBase
 using Welvorio.RichClient.MC3Desktop.Vehicle;
+#endif
 using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
@@ -39,13 +45,13 @@ namespace Welvorio.RichClient.MC3Desktop
 
         private int MinuteTimerInterval
         {
-            get { return this.adt; }
+            get { return this.mInitialNotifyInterval; }
         }
 
         private System.Threading.Timer TimerMinute
         {
-            get { return this.adu; }
-            set { this.adu = value; }
+            get { return this.mTimer; }
+            set { this.mTimer = value; }
         }
 
         #endregion
@@ -113,6 +119,7 @@ namespace Welvorio.RichClient.MC3Desktop
                 // result opens the reminder dialog without forcing focus.
                 DOBaseCollection tasks = bfWorkflow.SelectReminderTasksDue(false);
 
+#if FORM_ReminderDialog
                 if (tasks.Count > 0)
                 {
                     this.ShowReminderDialog(false);
@@ -127,6 +134,7 @@ namespace Welvorio.RichClient.MC3Desktop
                 {
                     dialog.UpdateForm(tasks, false);
                 }
+#endif
 
                 DOBaseCollection notifications = bfWorkflow.SearchNotifications();
 
@@ -158,6 +166,7 @@ namespace Welvorio.RichClient.MC3Desktop
             }
         }
 
+#if FORM_ReminderDialog
         /// <summary>
         /// Passing true brings the dialog forward even if it is already open, and ForceOpen is set
         /// to true. Passing false only launches a newly created dialog. An existing one is left
@@ -182,6 +191,7 @@ namespace Welvorio.RichClient.MC3Desktop
 
             return dialog;
         }
+#endif
 
         /// <summary>
         /// The descriptor is created once and reused. FindForm then matches the same key each time,
@@ -302,7 +312,7 @@ namespace Welvorio.RichClient.MC3Desktop
 
                 // Home views are bound only after the work area has content. TabHome is found by
                 // its exact type, so subclasses of TabHome are not matched.
-                if (this.ael.Controls.Count > 0) //If the work window is empty then tab home isn't active/hasnt tried to bind before
+                if (this.panelContent.Controls.Count > 0) //If the work window is empty then tab home isn't active/hasnt tried to bind before
                 {
                     AppViewBase view = this.SelectTabHome();
 
@@ -316,7 +326,6 @@ namespace Welvorio.RichClient.MC3Desktop
             }
         }
 
-        private delegate void BindNotificationsEventHandler(DOBaseCollection notifications);
         private void BindNotifications(DOBaseCollection notifications)
         {
             // Callers include the timer thread, so the call is re-posted to the UI thread.
@@ -329,11 +338,11 @@ namespace Welvorio.RichClient.MC3Desktop
             }
             else
             {
-                this.aek.BindNotifications(notifications);
+                this.mainTabHeaderPanel.BindNotifications(notifications);
 
                 this.SetTaskbarIcon(notifications);
 
-                if (this.ael.Controls.Count > 0) //If the work window is empty then tab home isn't active/hasnt tried to bind before
+                if (this.panelContent.Controls.Count > 0) //If the work window is empty then tab home isn't active/hasnt tried to bind before
                 {
                     AppViewBase view = this.SelectTabHome();
 
@@ -347,7 +356,7 @@ namespace Welvorio.RichClient.MC3Desktop
 
         private AppViewBase SelectTabHome()
         {
-            foreach (object control in this.ael.Controls)
+            foreach (object control in this.panelContent.Controls)
             {
                 if (control.GetType() == typeof(TabHome))
                 {
@@ -442,6 +451,7 @@ namespace Welvorio.RichClient.MC3Desktop
             // The expense, purchase and insurance supplier commands each produce a company whose
             // SalesStatus flag is set to match. Bank and finance commands go through
             // CreateFormContact.
+#if FORM_CompanyForm && FORM_ContactForm && FORM_VehicleFormBase && FORM_EditProductDialog
             if (e.Command == AppCommand.NewExpenseSupplierCompany || e.Command == AppCommand.NewExpenseSupplierPerson)
             {
                 return Home.CreateFormExpenseSupplier(userContext, e.Command);
@@ -479,10 +489,12 @@ namespace Welvorio.RichClient.MC3Desktop
 
                 return new EditProductDialog(userContext, product);
             }
+#endif
 
             return null;
         }
 
+#if FORM_CompanyForm && FORM_ContactForm
         /// <summary>
         /// Creates the form expense supplier.
         /// </summary>
@@ -558,6 +570,7 @@ namespace Welvorio.RichClient.MC3Desktop
 
             return form;
         }
+#endif
 
         /// <summary>
         /// Scales the control.
@@ -570,9 +583,9 @@ namespace Welvorio.RichClient.MC3Desktop
             // given the form's scaled font here.
             base.ScaleControl(factor, specified);
 
-            if (this.aee != null)
+            if (this.mainStatusStrip != null)
             {
-                this.aee.Font = this.Font;
+                this.mainStatusStrip.Font = this.Font;
             }
 
             if (this.aeg != null)
@@ -595,9 +608,9 @@ namespace Welvorio.RichClient.MC3Desktop
         {
             if (disposing)
             {
-                if (this.aec != null)
+                if (this.components != null)
                 {
-                    this.aec.Dispose();
+                    this.components.Dispose();
                 }
             }
 
@@ -615,8 +628,8 @@ namespace Welvorio.RichClient.MC3Desktop
         }
         private int AdvertRefreshTimeout
         {
-            get { return this.ady; }
-            set { this.ady = value; }
+            get { return this.mMainNotifyInterval; }
+            set { this.mMainNotifyInterval = value; }
         }
         public void StartAdvertTimer()
         {
@@ -761,12 +774,12 @@ namespace Welvorio.RichClient.MC3Desktop
 
         private TimeSpan UserTimerinterval
         {
-            get { return this.aea; }
+            get { return this.mTimeout; }
         }
         private System.Threading.Timer UserSessionTimer
         {
-            get { return this.aeb; }
-            set { this.aeb = value; }
+            get { return this.mSessionTimer; }
+            set { this.mSessionTimer = value; }
         }
         public void StartUserSessionTimer()
         {
@@ -872,7 +885,7 @@ namespace Welvorio.RichClient.MC3Desktop
 
             // Only a successful re-authentication replaces the cached contact. After that, the
             // next check compares against the new ModifiedDate and does not prompt again.
-            using (APIAuthDialog apiAuthDialog = new APIAuthDialog(this.CurrentUserContext, this.CurrentUserContext.OwnerContact))
+            using (APIAuthDialog apiAuthDialog = new APIAuthDialog(this.CurrentUserContext, (DOContact)this.CurrentUserContext.OwnerContact))
             {
                 if (apiAuthDialog.ShowDialog(this) == DialogResult.OK)
                 {

@@ -10,13 +10,10 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls;
 using Welvorio.RichClient.MC3Controls.Base;
 using Welvorio.RichClient.MC3Controls.Dialog;
-using Welvorio.RichClient.MC3Controls.Util;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.AppConfig;
-using Welvorio.Utilities.Common.Data;
-using GarveRo.Core.Common.Events;
 using Welvorio.Utilities.Common.Events;
 
 namespace Welvorio.RichClient.MC3Desktop {
@@ -36,41 +33,49 @@ namespace Welvorio.RichClient.MC3Desktop {
 		/// Notifications are bound once, when the home view initializes.
 		/// </summary>
 		private void HomeInitialize() {
-			BindNotificationDetail();
+			BindNotifications(Notifications());
 		}
 
 		private async void HomeTabInitialize(TabChangedEventArgs e) {
 			// Padding is reset on every tab switch, because the trade, telvarex and finance
 			// tabs set it to zero in OpenTab.
-			pn_Content.Padding = new Padding(7, 6, 7, 6);
+			panelContent.Padding = new Padding(7, 6, 7, 6);
 			switch (e.ActiveTabHeader) {
-				case TabHeaderEnum.Inventory:
+				case TabHeaderEnum.Vehicles:
 					await OpenTab(typeof(TabVehicles), bindTab: false, e: e);
 					break;
-				case TabHeaderEnum.Customers:
+				case TabHeaderEnum.Contacts:
 					await OpenTab(typeof(TabContacts), bindTab: false, e: e);
 					break;
-				case TabHeaderEnum.SalesReps:
+				case TabHeaderEnum.Sales:
 					await OpenTab(typeof(TabSales), bindTab: false, e: e);
 					break;
 				case TabHeaderEnum.Opportunities:
 					await OpenTab(typeof(TabOpportunities), bindTab: false, e: e);
 					break;
+#if FORM_TabExport
 				case TabHeaderEnum.Export:
 					await OpenTab(typeof(TabExport), bindTab: false, e: e);
 					break;
+#endif
+#if FORM_TabReports
 				case TabHeaderEnum.Reports:
 					await OpenTab(typeof(TabReports), bindTab: false, e: e);
 					break;
-				case TabHeaderEnum.TradeCenter:
+#endif
+				case TabHeaderEnum.Dealerzone:
 					await OpenTab(typeof(TabDealerzone), bindTab: true, e: e);
 					break;
+#if FORM_TabTelvaRex
 				case TabHeaderEnum.TelvaRex:
 					await OpenTab(typeof(TabTelvaRex), bindTab: true, e: e);
 					break;
+#endif
+#if FORM_TabDorsaFen
 				case TabHeaderEnum.DorsaFen:
 					await OpenTab(typeof(TabDorsaFen), bindTab: true, e: e);
 					break;
+#endif
 				case TabHeaderEnum.Home:
 					await OpenTab(typeof(TabHome), bindTab: false, e: e);
 					break;
@@ -90,38 +95,38 @@ namespace Welvorio.RichClient.MC3Desktop {
 			AppViewBase tab = null;
 			tab = GetExistingForm(tabType);
 			try {
-				if (tab == null || (tab != oldAppViewBase)) {
+				if (tab == null || (tab != mDataView)) {
 					if (tab == null) {
 						tab = (AppViewBase)Activator.CreateInstance(tabType);
 						// Handlers are attached only when the tab is created, so a reused tab is
 						// never subscribed twice.
 						tab.CommandInvoked += TabCommandInvoked;
 						tab.StatusChanged += tabBasePage_StatusChanged;
-						tab.CreateFormCommandInvoked += TabCreateFormCommandInvoked;
+						tab.CreateFormCommandInvoked += CreateObjectForm;
 					}
 					if (bindTab) {
-						pn_Content.Padding = new Padding(0);
+						panelContent.Padding = new Padding(0);
 					}
 					// A reused tab is added and initialized again each time it becomes active.
-					pn_Content.Controls.Add(tab);
+					panelContent.Controls.Add(tab);
 					tab.Initialize(CurrentUserContext);
 					tab.Dock = DockStyle.Fill;
 					tab.Visible = true;
-					if (oldAppViewBase != null)
+					if (mDataView != null)
 					{
 						// The home tab is disposed when the user leaves it, so it is rebuilt on
 						// every visit. Other tabs are hidden and kept.
-						if (oldAppViewBase is TabHome)
+						if (mDataView is TabHome)
 						{
-							pn_Content.Controls.Remove(oldAppViewBase);
-							oldAppViewBase.Dispose();
+							panelContent.Controls.Remove(mDataView);
+							mDataView.Dispose();
 						}
 						else
 						{
-							oldAppViewBase.Visible = false;
-							if (oldAppViewBase is ITabInbox)
+							mDataView.Visible = false;
+							if (mDataView is ITabInbox)
 							{
-								(oldAppViewBase as ITabInbox).TabDeactivating();
+								(mDataView as ITabInbox).TabDeactivating();
 							}
 						}
 					}
@@ -140,15 +145,41 @@ namespace Welvorio.RichClient.MC3Desktop {
 				tab.Focus();
 
 				// The tab is recorded as current only after it binds without error.
-				oldAppViewBase = tab;
+				mDataView = tab;
 			}
 			catch(Exception) {
 				// This also removes and disposes a reused tab before the exception is rethrown.
-				pn_Content.Controls.Remove(tab);
+				panelContent.Controls.Remove(tab);
 				tab.Dispose();
 				throw;
 			}
 
+		}
+
+		/// <summary>
+		/// A command raised in a tab view goes to Home's dispatcher.
+		/// </summary>
+		private void TabCommandInvoked(object sender, CommandEventArgs e) {
+			InvokeCommand(sender, e);
+		}
+
+		/// <summary>
+		/// A tab view's status text shows in the status strip.
+		/// </summary>
+		private void tabBasePage_StatusChanged(object sender, TextEventArgs e) {
+			toolStripStatusLabel.Text = e.TextValue;
+		}
+
+		/// <summary>
+		/// The tab view of this type that the content panel already holds, or null.
+		/// </summary>
+		private AppViewBase GetExistingForm(Type tabType) {
+			foreach (Control control in panelContent.Controls) {
+				if (control.GetType() == tabType) {
+					return (AppViewBase)control;
+				}
+			}
+			return null;
 		}
 	}
 }

@@ -30,5 +30,13 @@ namespace Welvorio.Utilities.Common.Extensions
         {
             return new DateTimeOffset(value).ToUnixTimeSeconds();
         }
+
+        /// <summary>
+        /// The same time with the milliseconds (and smaller parts) dropped, keeping the Kind.
+        /// </summary>
+        public static DateTime TrimMilliseconds(this DateTime value)
+        {
+            return new DateTime(value.Ticks - (value.Ticks % TimeSpan.TicksPerSecond), value.Kind);
+        }
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.Util;
 using Welvorio.RichClient.MC3Desktop;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
