@@ -307,8 +307,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            textBox.Select();
+            // Selecting the inner box raises Enter on this control again under Mono; the flag
+            // keeps that from recursing.
+            if (selectingTextBox)
+                return;
+            selectingTextBox = true;
+            try
+            {
+                textBox.Select();
+            }
+            finally
+            {
+                selectingTextBox = false;
+            }
         }
+
+        private bool selectingTextBox;
 
         protected override void UpdateDisplay()
         {
