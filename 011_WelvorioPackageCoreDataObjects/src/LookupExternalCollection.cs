@@ -80,7 +80,7 @@ namespace Welvorio.Package.Core.DataObjects
         /// </summary>
         SetImportCalculator = 10001000,
         // Members that the business rules (010) name.
-        AccExportCategoryInternal,
+        AccExportCategoryInternal = 20000001,
         AccountAll,
         AccountGroup,
         AccountingExportCategories,

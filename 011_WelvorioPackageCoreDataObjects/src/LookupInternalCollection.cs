@@ -225,7 +225,7 @@ namespace Welvorio.Package.Core.DataObjects
         OpenHoursType = 9900,
         CarcheckOdometerImportType = 9910,
         // Members that the business rules (010) name.
-        AdvertDemographicMisc,
+        AdvertDemographicMisc = 20001,
         Any,
         CarcheckEngineUnit,
         CarcheckOdoStatus,

@@ -43,7 +43,7 @@ public enum ReportSpecType
     [Description("Sale")]
     SaleMoreReports = 10020,
     // Members that the business rules (010) name.
-    EmailContact,
+    EmailContact = 20001,
     NotSet,
     OpportunityActivity,
     PList,

@@ -35,7 +35,7 @@ public enum SaleView
     [Description("NoSales")]
     NoSales = 1_000_000,
     // Members that the business rules (010) name.
-    TradeSale,
+    TradeSale = 2000001,
     TradeSaleByDeliveryStart,
     Basic = 1000001, EntitySale = 1000002
 }

@@ -19,7 +19,7 @@ namespace Welvorio.Package.Core.DataObjects
 		Inventory = AllCurrentStock,
 		NoVehicles			= 1000000,
 		// Members that the business rules (010) name.
-		BuyingGroup,
+		BuyingGroup = 2000001,
 		Detailed,
 		LargeSpecialDescription,
 		Main,

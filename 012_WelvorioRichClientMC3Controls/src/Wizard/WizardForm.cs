@@ -13,7 +13,6 @@ namespace Welvorio.RichClient.MC3Controls.Wizard
 		Back,
 		Next,
 		Cancel,
-		Finished,
 	}
 
     /// <summary>

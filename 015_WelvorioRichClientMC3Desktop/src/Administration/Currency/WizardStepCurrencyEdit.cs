@@ -67,12 +67,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Currency {
         #endregion
         #region WizardOpened
         /// <summary>
-        /// Next is disabled so the relabelled Finished button is the only way forward. The control
-        /// is initialized before it is bound.
+        /// Next is relabelled as the finishing button that saves. The control is initialized before
+        /// it is bound.
         /// </summary>
         public override void WizardOpened(AppWizardButton vizWizardButton) {
-            this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Finished, StringTable.CachedString1712());
+            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, StringTable.CachedString1712());
       
             this.ctlCurrency.Initialize(this.CurrentUserContext);
             this.ctlCurrency.Bind(this.WizContext.CurrentEntity);

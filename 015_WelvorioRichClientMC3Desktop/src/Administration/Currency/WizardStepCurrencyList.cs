@@ -78,7 +78,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Currency {
         /// selected again.
         /// </summary>
         public override void WizardOpening(AppWizardButton vizWizardButton) {
-            this.ctlListCurrency.InitializeView(this.CurrentUserContext, ViewDefinitionSource.ClassCode, "DOCurrency", null);
+            this.ctlListCurrency.InitializeView(this.CurrentUserContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminCurrency, null);
             this.RefreshList();
             this.ctlListCurrency.SelectedObject = this.WizContext.CurrentEntity;
         }
@@ -86,7 +86,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Currency {
         #region WizardOpened
         public override void WizardOpened(AppWizardButton vizWizardButton) {
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Finished, false);
             this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, StringTable.fG());
         }
         #endregion

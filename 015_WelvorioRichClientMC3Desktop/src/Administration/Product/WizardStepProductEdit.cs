@@ -78,12 +78,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product {
         #endregion
         #region WizardOpened
         /// <summary>
-        /// Next is disabled, so the relabelled Finished button is the only way forward from this
-        /// step.
+        /// Next is relabelled as the finishing button that saves.
         /// </summary>
         public override void WizardOpened(AppWizardButton vizWizardButton) {
-            this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Finished, StringTable.CachedString1712());
+            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, StringTable.CachedString1712());
       
             // The view is initialized before it is bound to the current entity.
             this.mViewProduct.Initialize(this.CurrentUserContext);

@@ -83,19 +83,18 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product {
         /// the entity last worked on is selected again.
         /// </summary>
         public override void WizardOpening(AppWizardButton vizWizardButton) {
-            this.ctlListProduct.InitializeView(this.CurrentUserContext, ViewDefinitionSource.ClassCode, "DOProduct", null);
+            this.ctlListProduct.InitializeView(this.CurrentUserContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminProduct, null);
             this.RefreshList();
             this.ctlListProduct.SelectedObject = this.WizContext.CurrentEntity;
         }
         #endregion
         #region WizardOpened
         /// <summary>
-        /// This step has no Next or Finished buttons. The edit step is reached only through
+        /// This step has no Next button. The edit step is reached only through
         /// OnNavigateWizardStep(1).
         /// </summary>
         public override void WizardOpened(AppWizardButton vizWizardButton) {
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Finished, false);
             this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, StringTable.fG());
         }
         #endregion

@@ -107,11 +107,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         /// <param name="vizWizardButton">The next button to be displayed.</param>
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            // the default button is next which we don't want
-            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
-
             // set text for Finish button as this is the last step
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.Finished, MC3DesktopResources.Common.GLOBAL_FINISH);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, MC3DesktopResources.Common.GLOBAL_FINISH);
 
             // The view gets the user context before Bind loads the entry into it.
             vehicleTyreCondition1.Initialize(CurrentUserContext);

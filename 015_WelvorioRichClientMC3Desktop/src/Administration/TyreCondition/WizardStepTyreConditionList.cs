@@ -128,7 +128,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TyreCondition
         {
             //hide all buttons by default
             WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.Finished, false);
             WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, MC3DesktopResources.Common.GLOBAL_CLOSE);
         }
 

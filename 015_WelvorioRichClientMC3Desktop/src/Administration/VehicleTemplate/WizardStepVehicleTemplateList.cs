@@ -159,7 +159,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
         {
             WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
             WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.Finished, "Exit");
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, "Exit");
         }
 
         private void RefreshData()

@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.Currency;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Faults found in review: lookup collections that shared a stored value, the e-mail dialog that
+	/// closed on an empty address, and wizard edit steps whose save could not be reached.
+	/// </summary>
+	public class ReviewFaultsTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+		}
+
+		// Members declared as another member's name, on purpose the same stored value.
+		private static readonly Dictionary<Type, string[]> Aliases = new Dictionary<Type, string[]>
+		{
+			{ typeof(LookupInternalCollection), new[] { "CorrespondPref", "OpportunityOriginEnumeration", "PribeLiaListingType", "PribeLiaListingMode", "PribeLiaPackageTypes" } },
+			{ typeof(LookupExternalCollection), new[] { "ContactGroup", "OpportunityClosedReasonLost", "OpportunityClosedReasonWon", "Opportunity_NextAct", "OpportunityReferralMethodEnumeration", "TMVehicleLimits", "PriceMyTradeIssue", "VehicleReferralMethod", "AdvertText", "SmsText" } },
+			{ typeof(SaleView), new string[0] },
+			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
+			{ typeof(ReportSpecType), new[] { "Vehicle" } },
+		};
+
+		[Fact]
+		public void ExtendedEnumsGiveEachMemberItsOwnValue()
+		{
+			foreach (KeyValuePair<Type, string[]> entry in Aliases)
+			{
+				var shared = Enum.GetNames(entry.Key).Except(entry.Value)
+					.GroupBy(name => Convert.ToInt64(Enum.Parse(entry.Key, name)))
+					.Where(group => group.Count() > 1)
+					.Select(group => entry.Key.Name + " " + group.Key + ": " + string.Join(", ", group));
+				Assert.Empty(shared);
+			}
+		}
+
+		// Lookup lists: a lookup saved under an added collection is read back under it, not under
+		// the collection that once shared its value.
+		[Fact]
+		public void LookupSavedUnderAnAddedCollectionIsReadBackUnderItOnly()
+		{
+			BFEnvironment environment = new BFEnvironment(new ApplicationUserContext("key", ConnectionString));
+			DOLookupExternal lookup = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.CalendarColor);
+			lookup.LookupExternalId = Guid.NewGuid();
+			lookup.Name = "Review i18 " + lookup.LookupExternalId.ToString("N");
+			lookup.Active = true;
+			environment.SaveLookupExternal(null, lookup);
+
+			Assert.Contains(lookup.Id, environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.CalendarColor).Ids);
+			Assert.DoesNotContain(lookup.Id, environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.AccExportCategoryInternal).Ids);
+		}
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		// Takes one SMTP message on 127.0.0.2:25 (the port SmtpClient uses) and gives its envelope
+		// and data.
+		private static Thread ReceiveOneMessage(TcpListener listener, List<string> received)
+		{
+			var thread = new Thread(() =>
+			{
+				try
+				{
+					using (TcpClient client = listener.AcceptTcpClient())
+					using (var reader = new StreamReader(client.GetStream()))
+					using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+					{
+						writer.WriteLine("220 localhost");
+						string line;
+						bool data = false;
+						while ((line = reader.ReadLine()) != null)
+						{
+							lock (received) received.Add(line);
+							if (data)
+							{
+								if (line == ".") { data = false; writer.WriteLine("250 OK"); }
+								continue;
+							}
+							string command = line.Length >= 4 ? line.Substring(0, 4).ToUpperInvariant() : line;
+							if (command == "DATA") { data = true; writer.WriteLine("354 Go on"); }
+							else if (command == "QUIT") { writer.WriteLine("221 Bye"); break; }
+							else writer.WriteLine("250 OK");
+						}
+					}
+				}
+				catch (SocketException) { }
+				catch (ObjectDisposedException) { }
+				catch (InvalidOperationException) { }
+			});
+			thread.IsBackground = true;
+			thread.Start();
+			return thread;
+		}
+
+		// E-mail message: Send with no "To" warns and keeps the dialog open with nothing sent; with
+		// an address it sends the message and closes with OK.
+		[Fact]
+		public void EmailDialogSendsOnlyToAGivenAddressAndStaysOpenWithoutOne()
+		{
+			var listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 25);
+			listener.Start();
+			var received = new List<string>();
+			try
+			{
+				Thread server = ReceiveOneMessage(listener, received);
+				var container = new DOConfigContainer();
+				container.ConfigGeneral = new DOConfigGeneral { OutgoingMailServer = "127.0.0.2", OutgoingMailFrom = "dealer@example.com" };
+				using (var dialog = new EmailMessageDialog(new ApplicationUserContext("key", ConnectionString), container))
+				{
+					dialog.Show();
+					Button send = AllControls(dialog).OfType<Button>().Single(button => button.Text == "Send");
+					var closeWarnings = new System.Windows.Forms.Timer { Interval = 100 };
+					int warnings = 0;
+					closeWarnings.Tick += (sender, e) =>
+					{
+						foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form != dialog).ToList())
+						{
+							warnings++;
+							form.Close();
+						}
+					};
+					closeWarnings.Start();
+					send.PerformClick();
+					closeWarnings.Stop();
+
+					Assert.Equal(1, warnings);
+					Assert.True(dialog.Visible);
+					Assert.Equal(DialogResult.None, dialog.DialogResult);
+					lock (received) Assert.Empty(received);
+
+					dialog.AddMailTo("buyer@example.com");
+					dialog.AddMailSubject("Your vehicle");
+					send.PerformClick();
+
+					Assert.True(server.Join(10000));
+					Assert.Equal(DialogResult.OK, dialog.DialogResult);
+					Assert.False(dialog.Visible);
+					Assert.Contains(received, line => line.StartsWith("RCPT TO:", StringComparison.OrdinalIgnoreCase) && line.Contains("buyer@example.com"));
+					Assert.Contains(received, line => line == "Subject: Your vehicle");
+				}
+			}
+			finally
+			{
+				listener.Stop();
+			}
+		}
+
+		// Administration, currencies: the edit step, reached from the list as its Edit button does,
+		// saves the edited rate through the wizard's forward button.
+		[Fact]
+		public void CurrencyWizardEditStepSavesTheEditedCurrency()
+		{
+			DAEnvironment database = Database();
+			var baseCurrency = new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "NZD", Reference = "NZD", ExchangeRate = 1m, Active = true };
+			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "AUD", Name = "Review i18 dollar", Reference = "AUD", ExchangeRate = 1.5m, Active = true };
+			var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+			database.Save(null, baseCurrency);
+			database.Save(null, currency);
+			database.Save(null, taxStatus);
+			foreach (DOBase old in database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1"))
+			{
+				database.Delete(old);
+			}
+			database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = baseCurrency.Id, BaseTaxStatusId = taxStatus.Id });
+
+			using (var wizard = new WizardCurrency(new ApplicationUserContext("key", ConnectionString), VehicleClass.None))
+			{
+				wizard.Show();
+				ListAction list = AllControls(wizard).OfType<ListAction>().Single();
+				list.SelectedObject = currency;
+				AllControls(list).OfType<Button>().Single(button => button.Name == "btnEdit").PerformClick();
+
+				AppDecimalBox rate = AllControls(wizard).OfType<AppDecimalBox>().Single();
+				Assert.Equal(1.5m, rate.Value);
+				rate.Value = 2.25m;
+				AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+
+				Assert.Single(AllControls(wizard).OfType<ListAction>());
+			}
+			DOCurrency saved = (DOCurrency)database.SelectWhereSingleObject(typeof(DOCurrency), "currencyid = {0}", currency.Id);
+			Assert.Equal(2.25m, saved.ExchangeRate);
+		}
+	}
+}
