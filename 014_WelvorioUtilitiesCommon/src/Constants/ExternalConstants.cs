@@ -173,15 +173,16 @@ namespace Welvorio.Utilities.Common.Constants
         // Members that the business rules (010) name; their values are not in the sources.
         public const string TransferLocationAddress_IntegrationFtp = "";
         public const string TransferLocationAddress_IntegrationFtp2 = "";
-        // Command names that the vehicle tab (012 TabVehicles) raises; each is its own name, the
-        // prefixes are followed by the template or report id.
+        // Command names that the vehicle tab (012 TabVehicles) raises; each is its own name or the
+        // ViewCommands value that the host compares, the prefixes are followed by the template or
+        // report id.
         public const string ReportSpecCommand_Prefix = "ReportSpecCommand_";
         public const string TabVehiclesCommand_CopyReportToVehicle = "TabVehiclesCommand_CopyReportToVehicle";
         public const string TabVehiclesCommand_ShowVehicleAuction = "TabVehiclesCommand_ShowVehicleAuction";
         public const string TabVehiclesCommand_ShowVehicleBackDeck = "TabVehiclesCommand_ShowVehicleBackDeck";
         public const string TabVehiclesCommand_ShowVehicleFTC = "TabVehiclesCommand_ShowVehicleFTC";
         public const string TabVehiclesCommand_ShowVehicleRentalLease = "TabVehiclesCommand_ShowVehicleRentalLease";
-        public const string TabVehiclesCommand_ShowVehicleRetail = "TabVehiclesCommand_ShowVehicleRetail";
+        public const string TabVehiclesCommand_ShowVehicleRetail = ViewCommands.VehiclePassengerAdd;
         public const string TabVehiclesCommand_ShowVehicleRetailV314 = "TabVehiclesCommand_ShowVehicleRetailV314";
         public const string TabVehiclesCommand_ShowVehicleUsedWorkingFurther = "TabVehiclesCommand_ShowVehicleUsedWorkingFurther";
         public const string TabVehiclesCommand_ShowVehicleWholesale = "TabVehiclesCommand_ShowVehicleWholesale";

@@ -1,9 +1,11 @@
+using Welvorio.Utilities.Common.Constants;
+
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {
     /// <summary>
-    /// Command names that the views send up through CommandInvoked; the host compares them. Each is
-    /// its own name, so no two commands can be taken for each other. Other views add theirs in
-    /// further parts of this class.
+    /// Command names that the views send up through CommandInvoked; the host compares them. A
+    /// command that a host branch handles reads that branch's value from 014's ViewCommands; the
+    /// others are their own names. Other views add theirs in further parts of this class.
     /// </summary>
     public static partial class Commands
     {
@@ -11,19 +13,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         /// A vehicle template menu item sends this followed by the template id; the host splits the
         /// id back off. The host's new-from-template prefix must hold the same value.
         /// </summary>
-        public const string PREFIX_VehicleTemplateMenuItem = "VehicleTemplate:";
+        public const string PREFIX_VehicleTemplateMenuItem = ExternalConstants.VehicleTemplateCommand_Prefix;
 
         // Tab strip quick-action menus (TabHeaderStrip).
         public const string CreditAppDealerDesk = "CreditAppDealerDesk";
         public const string CreditAppFinancialApp = "CreditAppFinancialApp";
-        public const string CrmContactCreate = "CrmContactCreate";
-        public const string CrmContactImport = "CrmContactImport";
+        public const string CrmContactCreate = ViewCommands.CustomerContactAdd;
+        public const string CrmContactImport = ViewCommands.ToolsDataImport;
         public const string CrmGotoEmails = "CrmGotoEmails";
         public const string CrmGotoText = "CrmGotoText";
         public const string CrmNewAppointment = "CrmNewAppointment";
         public const string CrmNewCustomerNote = "CrmNewCustomerNote";
         public const string CrmNewDocument = "CrmNewDocument";
-        public const string CrmNewTask = "CrmNewTask";
+        public const string CrmNewTask = ViewCommands.TaskAddGeneralTask;
         public const string CrmSendEmail = "CrmSendEmail";
         public const string CrmSendText = "CrmSendText";
         public const string RvListing = "RvListing";
@@ -41,10 +43,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public const string SaleMenuPendingActivities = "SaleMenuPendingActivities";
         public const string SaleMenuPerformanceReports = "SaleMenuPerformanceReports";
         public const string SaleMenuSalesDashboard = "SaleMenuSalesDashboard";
-        public const string SaleMenuVehicleSearch = "SaleMenuVehicleSearch";
+        public const string SaleMenuVehicleSearch = ViewCommands.SaleAdd;
 
         // Notification items (NotificationHeaderItem, TabHome).
-        public const string OPEN_NOTIFICATION = "OPEN_NOTIFICATION";
+        public const string OPEN_NOTIFICATION = ViewCommands.NotificationExpand;
         public const string CLOSE_NOTIFICATION = "CLOSE_NOTIFICATION";
         public const string ConsumeContainer = "ConsumeContainer";
         public const string RecordAdHocIVInfusion = "RecordAdHocIVInfusion";

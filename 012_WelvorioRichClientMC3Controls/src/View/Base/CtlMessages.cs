@@ -1,17 +1,20 @@
+using Welvorio.Utilities.Common.Constants;
+
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {
     /// <summary>
-    /// Messages and command names of the vehicle tab. Texts are empty; command names (menu item
-    /// names and the commands they raise) are their own names, so each is distinct.
+    /// Messages and command names of the vehicle tab. Texts are empty; a command that a host branch
+    /// handles reads that branch's value from 014's ViewCommands, other command names (menu item
+    /// names and the commands they raise) are their own names.
     /// </summary>
     internal static class CtlMessages
     {
         internal const string LICENSE_WARNING = "";
         internal const string LICENSE_WARNING_ADDITIONAL_WAIT = "";
-        internal const string TAB_VEHICLES_COMMAND_ACTIVATE = "TAB_VEHICLES_COMMAND_ACTIVATE";
-        internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_AGREEMENT = "TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_AGREEMENT";
-        internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_PURCHASE = "TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_PURCHASE";
-        internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_RETURN = "TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_RETURN";
+        internal const string TAB_VEHICLES_COMMAND_ACTIVATE = ViewCommands.VehicleActivate;
+        internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_AGREEMENT = ViewCommands.ReportOnBehalf;
+        internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_PURCHASE = ViewCommands.VehicleOnBehalfPurchase;
+        internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_RETURN = ViewCommands.VehicleOnBehalfReturn;
         internal const string TAB_VEHICLES_DEFAULT_LOCATION = "";
         internal const string TAB_VEHICLES_NO_VEHICLE_SELECTED = "";
         internal const string TAB_VEHICLES_NO_VEHICLE_SELECTED_MESSAGE = "";
@@ -38,14 +41,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal const string TAB_VEHICLES_POPUP_MENU_ITEM_PRINT_TELVAREX_LETTER = "TAB_VEHICLES_POPUP_MENU_ITEM_PRINT_TELVAREX_LETTER";
         internal const string TAB_VEHICLES_POPUP_MENU_ITEM_REPULLJDI = "TAB_VEHICLES_POPUP_MENU_ITEM_REPULLJDI";
         internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW = "";
-        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_BUY_AT_GATE_AGREEMENT = "TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_BUY_AT_GATE_AGREEMENT";
-        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_CIN = "TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_CIN";
-        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_FUEL_ELEC_LABEL = "TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_FUEL_ELEC_LABEL";
-        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_FUEL_SAVER = "TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_FUEL_SAVER";
-        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_INFO_SHEET = "TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_INFO_SHEET";
-        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_MR1B_TEXT = "TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_MR1B_TEXT";
-        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_PAYMENT_SHEET = "TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_PAYMENT_SHEET";
-        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_TELVAREX_VEHICLE = "TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_TELVAREX_VEHICLE";
+        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_BUY_AT_GATE_AGREEMENT = ViewCommands.ReportBuyAtGateAgreement;
+        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_CIN = ViewCommands.ReportCIN;
+        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_FUEL_ELEC_LABEL = ViewCommands.ReportFuelAndSafetyLabel;
+        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_FUEL_SAVER = ViewCommands.ReportFuelLabel;
+        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_INFO_SHEET = ViewCommands.ReportVehicleSummarySheet;
+        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_MR1B_TEXT = ViewCommands.ReportMR1BTextOnly;
+        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_PAYMENT_SHEET = ViewCommands.ReportVehicleFinancialDetails;
+        internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_TELVAREX_VEHICLE = ViewCommands.ReportTelvaRexVehicleReport;
         internal const string TAB_VEHICLES_POPUP_MENU_ITEM_SUPER_ARCHIVING = "TAB_VEHICLES_POPUP_MENU_ITEM_SUPER_ARCHIVING";
         internal const string TAB_VEHICLES_POPUP_MENU_ITEM_VIEW_VEHICLE_SPEC = "TAB_VEHICLES_POPUP_MENU_ITEM_VIEW_VEHICLE_SPEC";
     }

@@ -1,11 +1,12 @@
 using System.Drawing;
+using Welvorio.Utilities.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {
     /// <summary>
     /// Holder of the contacts tab's (TabContacts) resources, whose resource file is not in the source.
-    /// Texts and control names are empty, images null; command names are their own names, so each
-    /// is distinct.
+    /// Texts and control names are empty, images null; a command that a host branch handles reads
+    /// that branch's value from 014's ViewCommands, other command names are their own names.
     /// </summary>
     internal static class Resources
     {
@@ -15,7 +16,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static Bitmap Add_16px => null;
         internal const string CommandActivate = "CommandActivate";
         internal const string CommandActivateHelpText = "CommandActivateHelpText";
-        internal const string CommandAddContact = "CommandAddContact";
+        internal const string CommandAddContact = ViewCommands.CustomerContactAdd;
         internal const string CommandAddMessage = "CommandAddMessage";
         internal const string CommandAddPhone = "CommandAddPhone";
         internal const string CommandCreateOppCustom = "CommandCreateOppCustom";
@@ -28,8 +29,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal const string CommandCreateOppService = "CommandCreateOppService";
         internal const string CommandCreateOppSold = "CommandCreateOppSold";
         internal const string CommandDeactivate = "CommandDeactivate";
-        internal const string CommandDeleteContact = "CommandDeleteContact";
-        internal const string CommandEditContact = "CommandEditContact";
+        internal const string CommandDeleteContact = ViewCommands.ContactDelete;
+        internal const string CommandEditContact = ViewCommands.ContactEdit;
         internal const string CommandEditMessage = "CommandEditMessage";
         internal const string CommandEditPhone = "CommandEditPhone";
         internal const string CommandLookup = "";
