@@ -43,7 +43,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string ButtonSaleVehicleInventoryRemove = "";
         public const string ButtonSaleVehicleTemplateAdd = "";
         public const string ButtonVehicleProtectionaAdd = "";
-        public const string CommandActionAppointment = "CommandActionAppointment";
+        public const string CommandActionAppointment = Welvorio.RichClient.MC3Controls.View.Base.Commands.CrmNewAppointment;
         public const string CommandActionCalculator = ViewCommands.OpportunityFinanceCalcAdd;
         public const string CommandActionEmail = ViewCommands.OpportunityOutgoingEmailAdd;
         public const string CommandActionMeeting = "CommandActionMeeting";
@@ -80,7 +80,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandContactNewPrivate = ViewCommands.CustomerContactAdd;
         public const string CommandContactNewPrivateCompany = ViewCommands.CustomerCompanyAdd;
         public const string CommandFaq = "CommandFaq";
-        public const string CommandFinance = "CommandFinance";
+        public const string CommandFinance = Welvorio.RichClient.MC3Controls.View.Base.Commands.CreditAppFinancialApp;
         public const string CommandInsurancePaymentCalculate = "CommandInsurancePaymentCalculate";
         public const string CommandLinkTestFinancing = "CommandLinkTestFinancing";
         public const string CommandNotificationExecute = ViewCommands.NotificationRunActionScript;

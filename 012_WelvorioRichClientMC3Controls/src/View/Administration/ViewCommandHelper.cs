@@ -1,10 +1,12 @@
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {
     /// <summary>
     /// Names the command that a list view raises when rows of a target object are opened or
-    /// deleted; the host switches on these names. Null means the target has no such command.
+    /// deleted; the host switches on these names. Targets whose rows the host opens or deletes
+    /// raise the ViewCommands value of that branch; the others the prefix and the target's name.
     /// </summary>
     public static class ViewCommandHelper
     {
@@ -13,11 +15,25 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
         public static string TargetObjectRowSelectCommand(NavigationContainerTargetObject targetObject, NavigationContainerTargetObjectContext targetObjectContext)
         {
+            switch (targetObject)
+            {
+                case NavigationContainerTargetObject.Vehicle: return ViewCommands.VehicleEdit;
+                case NavigationContainerTargetObject.Contact: return ViewCommands.ContactEdit;
+                case NavigationContainerTargetObject.Sale: return ViewCommands.SaleEdit;
+                case NavigationContainerTargetObject.Opportunity: return ViewCommands.OpportunityEdit;
+                case NavigationContainerTargetObject.OpportunityActivity: return ViewCommands.OpportunityActivityEdit;
+            }
             return RowSelectCommandPrefix + targetObject;
         }
 
         public static string TargetObjectRowDeleteCommand(NavigationContainerTargetObject targetObject, NavigationContainerTargetObjectContext targetObjectContext)
         {
+            switch (targetObject)
+            {
+                case NavigationContainerTargetObject.Vehicle: return ViewCommands.VehicleDelete;
+                case NavigationContainerTargetObject.Contact: return ViewCommands.ContactDelete;
+                case NavigationContainerTargetObject.Sale: return ViewCommands.SaleDelete;
+            }
             return RowDeleteCommandPrefix + targetObject;
         }
     }

@@ -26,7 +26,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public const string CrmNewCustomerNote = "CrmNewCustomerNote";
         public const string CrmNewDocument = "CrmNewDocument";
         public const string CrmNewTask = ViewCommands.TaskAddGeneralTask;
-        public const string CrmSendEmail = "CrmSendEmail";
+        public const string CrmSendEmail = ViewCommands.OpportunityOutgoingEmailAdd;
         public const string CrmSendText = "CrmSendText";
         public const string RvListing = "RvListing";
         public const string SaleMenuCampaignReport = "SaleMenuCampaignReport";
