@@ -1,19 +1,22 @@
+using Welvorio.Utilities.Common.Constants;
+
 namespace Welvorio.RichClient.MC3Controls.View.Contact
 {
     /// <summary>
-    /// Command identifiers of the contact views; each carries its own name, so that they stay distinct.
+    /// Command identifiers of the contact views: the spouse and employer commands hold 014's
+    /// ViewCommands values, which the contact form compares; the others carry their own names.
     /// </summary>
     internal static class Command
     {
         internal const string Add20 = "Add20";
-        internal const string AddEmployer = "AddEmployer";
-        internal const string AddSpouse = "AddSpouse";
-        internal const string EditEmployer = "EditEmployer";
-        internal const string EditSpouse = "EditSpouse";
-        internal const string FindEmployer = "FindEmployer";
-        internal const string FindSpouse = "FindSpouse";
+        internal const string AddEmployer = ViewCommands.ContactEmployerAdd;
+        internal const string AddSpouse = ViewCommands.ContactSpouseAdd;
+        internal const string EditEmployer = ViewCommands.ContactEmployerEdit;
+        internal const string EditSpouse = ViewCommands.ContactSpouseEdit;
+        internal const string FindEmployer = ViewCommands.ContactEmployerFind;
+        internal const string FindSpouse = ViewCommands.ContactSpouseFind;
         internal const string ItemCreateCompany = "ItemCreateCompany";
-        internal const string RemoveEmployer = "RemoveEmployer";
-        internal const string RemoveSpouse = "RemoveSpouse";
+        internal const string RemoveEmployer = ViewCommands.ContactEmployerRemove;
+        internal const string RemoveSpouse = ViewCommands.ContactSpouseRemove;
     }
 }
