@@ -15,7 +15,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static Bitmap AddPhone_16px => null;
         internal static Bitmap Add_16px => null;
         internal const string CommandActivate = "CommandActivate";
-        internal const string CommandActivateHelpText = "CommandActivateHelpText";
+        internal const string CommandActivateHelpText = ViewCommands.ContactActivate;
         internal const string CommandAddContact = ViewCommands.CustomerContactAdd;
         internal const string CommandAddMessage = "CommandAddMessage";
         internal const string CommandAddPhone = "CommandAddPhone";
