@@ -568,13 +568,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
         // Rights are checked before the lists are filled, so users without lookup rights never see
         // the add-new entry.
-        if (!HasSecurityRight(SecurityRight.VehicleManufacturerManageLookupExternal))
+        if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddMakeModelVariant))
         {
           m_sales.IncludeAddNew = false;
           m_chassis.IncludeAddNew = false;
           m_series.IncludeAddNew = false;
         }
-        if (!HasSecurityRight(SecurityRight.VehicleLookupTypeManageLookupExternal))
+        if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
         {
           m_bodyStyle.IncludeAddNew = false;
           m_constructType.IncludeAddNew = false;
@@ -582,7 +582,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
         m_sales.SetItems(bfEnvironment.SelectLookupExternalCollection(dOVehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer, dOVehicle.ManuId, true));
         m_bodyStyle.SetItems(bfEnvironment.SelectLookupExternalCollection(dOVehicle.VehicleClass, LookupExternalCollection.VehicleBodyStyle, dOVehicle.BodyStyleId, true));
-        m_constructType.SetItems(bfEnvironment.SelectLookupExternalCollection(dOVehicle.VehicleClass, LookupExternalCollection.VehicleConstructType, dOVehicle.ConstructTypeId, true));
+        m_constructType.SetItems(bfEnvironment.SelectLookupExternalCollection(dOVehicle.VehicleClass, LookupExternalCollection.VehicleConstructionType, dOVehicle.ConstructTypeId, true));
 
         // Order matters. FillModelModels reads m_sales.SelectedValue, so the make must be selected
         // first. FillModelModels also selects index 0, so the stored model is set after it. The
@@ -615,10 +615,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         RegistrationChanged();
 
         // Production records have a fixed stock number, so the stock section is locked.
-        if (dOVehicle.RecordType == VehicleRecordType.Production)
+        if (dOVehicle.RecordType == VehicleRecordType.Template)
           m_conditionGrading.Enabled = false;
 
-        if (!HasSecurityRight(SecurityRight.VehicleStockRefreshStockWithSoftwareOption))
+        if (!HasSecurityRight(SecurityRight.VehiclesFunctionsEditStockNo))
           m_refreshStock.Enabled = false;
 
         // A read-only vehicle disables the whole view, whatever the rights checks above allowed.

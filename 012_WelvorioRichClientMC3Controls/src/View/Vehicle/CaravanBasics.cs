@@ -57,18 +57,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
                     BFCompany bfCompany = GetBFCompany(CurrentUserContext);
                     BFVehicle bfVehicle = GetBFVehicle(CurrentUserContext);
-                    if (!HasSecurityRight(SecurityRight.VehicleDataStockBasicsDealershipBrand))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddMakeModelVariant))
                     {
                         this.BrandField.IncludeAddNew = false;
                         this.ModelField.IncludeAddNew = false;
                         this.ModelSeriesField.IncludeAddNew = false;
                     }
-                    if (!HasSecurityRight(SecurityRight.VehicleDataStockBasicsDealershipChassisBodyStyle))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
                     {
                         this.BodyStyleField.IncludeAddNew = false;
                     }
-                    BrandField.SetItems(bfEnvironment.SelectLookupExternalCollection(record.VehicleClass, LookupExternalCollection.MotorHomeBrande002, record.ManuId, true));
-                    BodyStyleField.SetItems(bfEnvironment.SelectLookupExternalCollection(record.VehicleClass, LookupExternalCollection.MotorHomeKategorie003, record.BodyStyleId, true));
+                    BrandField.SetItems(bfEnvironment.SelectLookupExternalCollection(record.VehicleClass, LookupExternalCollection.VehicleManufacturer, record.ManuId, true));
+                    BodyStyleField.SetItems(bfEnvironment.SelectLookupExternalCollection(record.VehicleClass, LookupExternalCollection.VehicleBodyStyle, record.BodyStyleId, true));
                     BrandField.SelectedGuid = record.ManuId;
                     // Order matters here. The model list is built from the make that was just
                     // selected, and the variant list from the selected model. Each list also keeps
@@ -96,11 +96,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     // shows an empty registration number field, and the other controls are enabled
                     // or disabled to match.
                     UpdateRegistration();
-                    if (record.RecordType == VehicleRecordType.PhantomMatch)
+                    if (record.RecordType == VehicleRecordType.Template)
                     {
                         StockNoBox.Enabled = false;
                     }
-                    if (!HasSecurityRight(SecurityRight.VehicleDataStockBasicsDealershipStockNumber))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsEditStockNo))
                     {
                         this.btnStockNo.Enabled = false;
                     }

@@ -866,16 +866,16 @@ public class GoodsVehicleBasics : AppViewBase
         // btnFuelSaverShowOnWeb
         // 
         btnFuelSaverShowOnWeb.AlwaysDropDown = true;
-        btnFuelSaverShowOnWeb.ClickedImage = "GenericDropDownButtonClicked";
+        btnFuelSaverShowOnWeb.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.GenericDropDownButtonClicked;
         btnFuelSaverShowOnWeb.ContextMenuStrip = contextMenuStrip1;
-        btnFuelSaverShowOnWeb.DisabledImage = "GenericDropDownButtonDisabled";
-        btnFuelSaverShowOnWeb.FocusedImage = "GenericDropDownButtonFocused";
-        btnFuelSaverShowOnWeb.HoverImage = "GenericDropDownButtonHover";
+        btnFuelSaverShowOnWeb.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.GenericDropDownButtonDisabled;
+        btnFuelSaverShowOnWeb.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.GenericDropDownButtonFocused;
+        btnFuelSaverShowOnWeb.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.GenericDropDownButtonHover;
         btnFuelSaverShowOnWeb.ImageAlign = ContentAlignment.MiddleRight;
         btnFuelSaverShowOnWeb.ImageKey = "[None]";
         btnFuelSaverShowOnWeb.Location = new Point(365, 126);
         btnFuelSaverShowOnWeb.Name = "btnFuelSaverShowOnWeb";
-        btnFuelSaverShowOnWeb.NormalImage = "[None]";
+        btnFuelSaverShowOnWeb.NormalImage = null;
         btnFuelSaverShowOnWeb.Size = new Size(66, 22);
         btnFuelSaverShowOnWeb.TabIndex = 8;
         btnFuelSaverShowOnWeb.Text = "Email";
@@ -1145,13 +1145,13 @@ public class GoodsVehicleBasics : AppViewBase
                 var environment = GetBFEnvironment(CurrentUserContext);
                 var company = GetBFCompany(CurrentUserContext);
                 var vehicleFacade = GetBFVehicle(CurrentUserContext);
-                if (!HasSecurityRight(SecurityRight.Vehicle_ManageCommonInformation))
+                if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddMakeModelVariant))
                 {
                     cboManufacturer.IncludeAddNew = false;
                     cboModel.IncludeAddNew = false;
                     cboVariant.IncludeAddNew = false;
                 }
-                if (!HasSecurityRight(SecurityRight.Vehicle_ManageExhibitionInformation))
+                if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
                 {
                     cboBodyStyle.IncludeAddNew = false;
                 }
@@ -1202,12 +1202,12 @@ public class GoodsVehicleBasics : AppViewBase
                 // binding. It enables the reg number and the message buttons to match the flag.
                 cboRegistered();
 
-                if (vehicle.RecordType == VehicleRecordType.PreviouslyOwned)
+                if (vehicle.RecordType == VehicleRecordType.Template)
                 {
                     appGroupBox5.Enabled = false;
                 }
 
-                if (!HasSecurityRight(SecurityRight.Vehicle_EditWebsite_InventoryState))
+                if (!HasSecurityRight(SecurityRight.VehiclesFunctionsEditStockNo))
                 {
                     btnStockNoChange.Enabled = false;
                 }
@@ -1564,11 +1564,11 @@ public class GoodsVehicleBasics : AppViewBase
         Fill(Vehicle);
         // For a sold vehicle, the sale is loaded when it is missing or already loaded, so that the
         // sale and its customer can be attached to the message.
-        if (this.Vehicle.VehicleStatus != null && Vehicle.VehicleStatus.Member == (long)(VehicleStatusLogic.Status.Sold))
+        if (this.Vehicle.VehicleStatus != null && Vehicle.VehicleStatus.Member == (long)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold)
         {
             if (Vehicle.SaleVehicleSale == null || Vehicle.SaleVehicleSale.Sale != null)
             {
-                Vehicle.SaleVehicleSale = frmTrade.SelectSaleVehicle(Vehicle, SaleVehicleType.Outstanding);
+                Vehicle.SaleVehicleSale = frmTrade.SelectSaleVehicle(Vehicle, SaleVehicleType.Sale);
                 if (Vehicle.SaleVehicleSale != null)
                 {
                     Vehicle.SaleVehicleSale.Sale = frmTrade.SelectSale(Vehicle.SaleVehicleSale.SaleId, true);
@@ -1604,11 +1604,11 @@ public class GoodsVehicleBasics : AppViewBase
         var frmTrade = GetBFTrade(CurrentUserContext);
         var frmCompany = GetBFCompany(CurrentUserContext);
         Fill(Vehicle);
-        if (this.Vehicle.VehicleStatus != null && Vehicle.VehicleStatus.Member == (long)(VehicleStatusLogic.Status.Sold))
+        if (this.Vehicle.VehicleStatus != null && Vehicle.VehicleStatus.Member == (long)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold)
         {
             if (Vehicle.SaleVehicleSale == null || Vehicle.SaleVehicleSale.Sale != null)
             {
-                Vehicle.SaleVehicleSale = frmTrade.SelectSaleVehicle(Vehicle, SaleVehicleType.Outstanding);
+                Vehicle.SaleVehicleSale = frmTrade.SelectSaleVehicle(Vehicle, SaleVehicleType.Sale);
                 if (Vehicle.SaleVehicleSale != null)
                 {
                     Vehicle.SaleVehicleSale.Sale = frmTrade.SelectSale(Vehicle.SaleVehicleSale.SaleId, true);

@@ -416,14 +416,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                     // The designer turns on "add new" for all lookup boxes. Here it is turned off
                     // only when the user lacks the right, and Bind never turns it back on.
-                    if (!HasSecurityRight(SecurityRight.MarketPlace_Vehicle_VehicleBasics_ManufacturerModelVariant_ManageLookups))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddMakeModelVariant))
                     {
                         boxManufacturer.IncludeAddNew = false;
                         boxModel.IncludeAddNew = false;
                         boxVariant.IncludeAddNew = false;
                     }
 
-                    if (!HasSecurityRight(SecurityRight.MarketPlace_Vehicle_VehicleBasics_BodyStyle_ManageLookups))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
                     {
                         boxBodyStyle.IncludeAddNew = false;
                     }
@@ -431,8 +431,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     // The vehicle's current ids are passed in. Presumably this keeps an inactive
                     // entry listable if the vehicle already uses it, as the Branches filters in
                     // FillModel and FillVariant do.
-                    boxManufacturer.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.ManuExt, vehicle.ManuId, true));
-                    boxBodyStyle.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.BodyStyleExt, vehicle.BodyStyleId, true));
+                    boxManufacturer.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer, vehicle.ManuId, true));
+                    boxBodyStyle.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehicleBodyStyle, vehicle.BodyStyleId, true));
                     // Order matters. FillModel reads the manufacturer selected here, and
                     // FillVariant reads the model selected on the next lines. Each Fill call
                     // selects index 0, so the vehicle's own id is selected again right after it.
@@ -461,12 +461,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                     // Build-line records cannot change their stock number from here. The whole
                     // stock group is disabled, not just the button.
-                    if (vehicle.RecordType == VehicleRecordType.Build_Line)
+                    if (vehicle.RecordType == VehicleRecordType.Template)
                     {
                         groupVehicleDates.Enabled = false;
                     }
 
-                    if (!HasSecurityRight(SecurityRight.MarketPlace_Vehicle_VehicleBasics_StockNumber_Enabled))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsEditStockNo))
                     {
                         buttonStockNo.Enabled = false;
                     }
@@ -793,7 +793,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             {
                 if (SelectedVehicle.SaleVehicleSale == null || SelectedVehicle.SaleVehicleSale.Sale == null)
                 {
-                    SelectedVehicle.SaleVehicleSale = bfTrade.SelectSaleVehicle(SelectedVehicle, SaleVehicleType.FinalSale);
+                    SelectedVehicle.SaleVehicleSale = bfTrade.SelectSaleVehicle(SelectedVehicle, SaleVehicleType.Sale);
                     if (SelectedVehicle.SaleVehicleSale != null)
                     {
                         SelectedVehicle.SaleVehicleSale.Sale = bfTrade.SelectSale(SelectedVehicle.SaleVehicleSale.SaleId, true);
@@ -845,7 +845,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             {
                 if (SelectedVehicle.SaleVehicleSale == null || SelectedVehicle.SaleVehicleSale.Sale == null)
                 {
-                    SelectedVehicle.SaleVehicleSale = bfTrade.SelectSaleVehicle(SelectedVehicle, SaleVehicleType.FinalSale);
+                    SelectedVehicle.SaleVehicleSale = bfTrade.SelectSaleVehicle(SelectedVehicle, SaleVehicleType.Sale);
                     if (SelectedVehicle.SaleVehicleSale != null)
                     {
                         SelectedVehicle.SaleVehicleSale.Sale = bfTrade.SelectSale(SelectedVehicle.SaleVehicleSale.SaleId, true);

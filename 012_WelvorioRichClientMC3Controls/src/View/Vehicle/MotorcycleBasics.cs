@@ -31,6 +31,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         /// </summary>
         private const int vehicleStatusMemberSold = 50;
 
+        // Commands this tab raises; the add-new ones and the body style rebind are those the
+        // vehicle form (015 VehicleFormBase) handles.
+        private const string commandAddNewVehicleManufacturer = UIMenuItems.ManufacturerNew;
+        private const string commandAddNewVehicleModel = UIMenuItems.ModelNew;
+        private const string commandAddNewVehicleVariant = UIMenuItems.VariantNew;
+        private const string commandBindModel = UIMenuItems.BodyStyleNew;
+        private const string commandSelectPersistentObject = "SelectPersistentObject";
+
         private Base.AppGroupBox vehicleGroupBox;
         private Base.AppGroupBox groupGroupbox;
         private Panel leftPanel;
@@ -538,20 +546,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                     // Without this right, new manufacturers, models and variants cannot be added
                     // from the combos.
-                    if (!HasSecurityRight(SecurityRight.PermModifyVehicleBasicMainManuBrandAST))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddMakeModelVariant))
                     {
                         cmbManufacturer.IncludeAddNew = false;
                         cmbModel.IncludeAddNew = false;
                         cmbVariant.IncludeAddNew = false;
                     }
 
-                    if (!HasSecurityRight(SecurityRight.PermModifyVehicleBasicMainManuModelAST))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
                     {
                         cmbBodyStyle.IncludeAddNew = false;
                     }
 
-                    cmbManufacturer.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.LookupVehicleManufacturer, vehicle.ManuId, true));
-                    cmbBodyStyle.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.LookupVehicleBody, vehicle.BodyStyleId, true));
+                    cmbManufacturer.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer, vehicle.ManuId, true));
+                    cmbBodyStyle.SetItems(bfEnvironment.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehicleBodyStyle, vehicle.BodyStyleId, true));
 
                     cmbManufacturer.SelectedGuid = vehicle.ManuId;
                     // The ValueChanged event doesn't get fired when the value is set with SelectedGuid.
@@ -584,11 +592,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                     // For a pre-owned buy record the whole stock group, including its button, is
                     // disabled.
-                    if (vehicle.RecordType == VehicleRecordType.PreownedBuy)
+                    if (vehicle.RecordType == VehicleRecordType.Template)
                     {
                         gbsStockAndStatus.Enabled = false;
                     }
-                    if (!HasSecurityRight(SecurityRight.PermModifyVehicleBasicMainStock))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsEditStockNo))
                     {
                         btnGenerateStockNo2.Enabled = false;  
                     }
@@ -868,7 +876,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             {
                 if (vehicle.SaleVehicleSale == null || vehicle.SaleVehicleSale.Sale == null)
                 {
-                    vehicle.SaleVehicleSale = bfTrade.SelectSaleVehicle(vehicle, SaleVehicleType.SaleVehicle);
+                    vehicle.SaleVehicleSale = bfTrade.SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
                     if (vehicle.SaleVehicleSale != null)
                     {
                         // Passing true to SelectSale loads the sale for the dialog. The
@@ -914,7 +922,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             {
                 if (vehicle.SaleVehicleSale == null || vehicle.SaleVehicleSale.Sale == null)
                 {
-                    vehicle.SaleVehicleSale = bfTrade.SelectSaleVehicle(vehicle, SaleVehicleType.SaleVehicle);
+                    vehicle.SaleVehicleSale = bfTrade.SelectSaleVehicle(vehicle, SaleVehicleType.Sale);
                     if (vehicle.SaleVehicleSale != null)
                     {
                         vehicle.SaleVehicleSale.Sale = bfTrade.SelectSale(vehicle.SaleVehicleSale.SaleId, true);
@@ -953,7 +961,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
             // This runs on Leave rather than on each change, so the duplicate check runs once each
             // time the field is exited.
-            RegistrationNumber_ValueChanged(txtRegNo.Value, DOVehicle.DuplicateDetectionTypes.RegistrationNumber);// regnumber
+            RegistrationNumber_ValueChanged(txtRegNo.Value, DuplicateDetectionTypes.RegistrationNumber);// regnumber
         }
 
         private void txtVin_Leave([AllowNull] object sender, EventArgs e)
@@ -961,7 +969,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             if (IsBinding)
                 return;
 
-            RegistrationNumber_ValueChanged(txtVin.Value, DOVehicle.DuplicateDetectionTypes.Vin);//vin
+            RegistrationNumber_ValueChanged(txtVin.Value, DuplicateDetectionTypes.Vin);//vin
         }
 
         #endregion

@@ -12,6 +12,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
     using Welvorio.RichClient.MC3Controls.Dialog;
     using Welvorio.RichClient.MC3Controls.View.Base;
+    using Resources = Welvorio.RichClient.MC3Controls.Properties.Resources;
 
     public class PassengerVehicleBasics : AppViewBase
     {
@@ -701,16 +702,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // btnGetFuelSaver
             // 
             this.btnGetFuelSaver.AlwaysDropDown = true;
-            this.btnGetFuelSaver.ClickedImage = "ButtonNormal";
+            this.btnGetFuelSaver.ClickedImage = global::Welvorio.Utilities.Common.Resources.ClientImages.common_btn_normal;
             this.btnGetFuelSaver.ContextMenuStrip = this.cmoFuelSaverOption;
-            this.btnGetFuelSaver.DisabledImage = "ButtonDisabled";
-            this.btnGetFuelSaver.FocusedImage = "ButtonFocused";
-            this.btnGetFuelSaver.HoverImage = "ButtonHover";
+            this.btnGetFuelSaver.DisabledImage = global::Welvorio.Utilities.Common.Resources.ClientImages.common_btn_disabled;
+            this.btnGetFuelSaver.FocusedImage = global::Welvorio.Utilities.Common.Resources.ClientImages.common_btn_focused;
+            this.btnGetFuelSaver.HoverImage = global::Welvorio.Utilities.Common.Resources.ClientImages.common_btn_hover;
             this.btnGetFuelSaver.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnGetFuelSaver.ImageKey = "ButtonNormal";
             this.btnGetFuelSaver.Location = new System.Drawing.Point(211, 224);
             this.btnGetFuelSaver.Name = "btnGetFuelSaver";
-            this.btnGetFuelSaver.NormalImage = "ButtonNormal";
+            this.btnGetFuelSaver.NormalImage = global::Welvorio.Utilities.Common.Resources.ClientImages.common_btn_normal;
             this.btnGetFuelSaver.Size = new System.Drawing.Size(72, 22);
             this.btnGetFuelSaver.TabIndex = 8;
             this.btnGetFuelSaver.Text = "Update";
@@ -910,21 +911,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                     // Add-new entries are removed for users without the right; the flags stay off
                     // for later binds on this instance.
-                    if (!HasSecurityRight(SecurityRight.TradeRawDataCreateNewChartsBuildsDetails))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddMakeModelVariant))
                     {
                         cboManuId.IncludeAddNew = false;
                         cboModelId.IncludeAddNew = false;
                         cboVariantId.IncludeAddNew = false;
                     }
-                    if (!HasSecurityRight(SecurityRight.TradeRawDataCreateNewBodyStyles))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsAddOtherLookups))
                     {
                         cboBodyStyleId.IncludeAddNew = false;
                     }
 
                     cboManuId.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass,
-                                                                                      LookupExternalCollection.VehichleManufacturer, doVehicle.ManuId, true));
+                                                                                      LookupExternalCollection.VehicleManufacturer, doVehicle.ManuId, true));
                     cboBodyStyleId.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass,
-                                                                                           LookupExternalCollection.VehicleBodyType, doVehicle.BodyStyleId, true));
+                                                                                           LookupExternalCollection.VehicleBodyStyle, doVehicle.BodyStyleId, true));
                     // Order matters: the manufacturer must be selected before the model list is
                     // built, and the model before the variant list, because each rebuild reads the
                     // parent combo's selection and then resets the child to its blank entry.
@@ -953,12 +954,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     // number from that value.
                     SetOverseasStatus();
 
-                    if (doVehicle.RecordType == VehicleRecordType.NextCar)
+                    if (doVehicle.RecordType == VehicleRecordType.Template)
                     {
                         grpRegistration.Enabled = false;
                         grpFuelSaver.Enabled = false;
                     }
-                    if (!HasSecurityRight(SecurityRight.TradeGeneralStockNoGenerate))
+                    if (!HasSecurityRight(SecurityRight.VehiclesFunctionsEditStockNo))
                     {
                         btnShowStockNo.Enabled = false;
                     }
@@ -993,7 +994,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             if (GetVehicle() != null)
             {
-                if (GetVehicle().FuelSaverDate > Framework.Core.Common.Constants.GeneralConstants.MinimumDate)
+                if (GetVehicle().FuelSaverDate > GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate)
                 {
                     btnFuelSaverDeactivate.Enabled = true;
                     btnGetFuelSaver.Enabled = true;
@@ -1255,7 +1256,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             if (GetVehicle() != null)
             {
                 // With active data this opens manual entry; without it, it runs a fresh lookup.
-                if (GetVehicle().FuelSaverDate > Framework.Core.Common.Constants.GeneralConstants.MinimumDate)
+                if (GetVehicle().FuelSaverDate > GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate)
                 {
                     btnGetFuelSavereFuel_Click(sender, e);
                 }
@@ -1280,7 +1281,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             if (GetVehicle() != null)
             {
                 GetVehicle().ClearFuelSaverResult();
-                GetVehicle().FuelSaverDate = Framework.Core.Common.Constants.GeneralConstants.MinimumDate;
+                GetVehicle().FuelSaverDate = GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate;
 
                 BindFuelSaver();
             }
@@ -1638,7 +1639,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             if (GetVehicle() != null)
             {
-                if (GetVehicle().FuelSaverDate == Framework.Core.Common.Constants.GeneralConstants.MinimumDate)
+                if (GetVehicle().FuelSaverDate == GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate)
                 {
                     GetFuelSaver();
                 }
