@@ -88,6 +88,11 @@ namespace Welvorio.Package.Core.DataObjects
         Unknown,
         VehicleDescriptionTemplatePlaceHolders,
         Warranty,
-        WorkshopEstimate
+        WorkshopEstimate,
+        // Members that the client's expense views (012) name.
+        Expense = StandardExpense,
+        Refund,
+        Recurring,
+        FleetMaintenance
     }
 }

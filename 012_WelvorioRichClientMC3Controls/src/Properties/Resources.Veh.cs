@@ -21,5 +21,21 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static string TitleFuelSaver => string.Empty;
         internal static string TitleInformation => string.Empty;
         internal static string TitlePossibleRegoIncorrect => string.Empty;
+        internal static Bitmap Apply => null;
+        internal static Bitmap ArrowDown => null;
+        internal static Bitmap ArrowDownDisabled => null;
+        internal static Bitmap ArrowDownFocused => null;
+        internal static Bitmap ArrowUp => null;
+        internal static Bitmap ArrowUpShadow => null;
+        internal static Bitmap ToolbarSplitButtonDisabled => null;
+        internal static Bitmap ToolbarSplitButtonFocus => null;
+        internal static Bitmap ToolbarSplitButtonHover => null;
+        internal static Bitmap ToolbarSplitButtonNormal => null;
+        internal static Bitmap ToolbarSplitButtonPressed => null;
+        internal static string VehicleCleanCarDetailFormCaption => string.Empty;
+        internal static string VehicleCleanCarDetailFormSaveButtonCaption => string.Empty;
+        internal static string VehicleCleanCarDetailFormCancelButtonCaption => string.Empty;
+        internal static string ExpensesSummarySoldProfitCaption => string.Empty;
+        internal static string ExpensesSummaryUnsoldProfitCaption => string.Empty;
     }
 }

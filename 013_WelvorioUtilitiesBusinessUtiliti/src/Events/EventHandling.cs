@@ -16,7 +16,21 @@ namespace Welvorio.Utilities.BusinessUtilities.Events
     CopyToDocuments,
     MoveToDocuments,
     Delete,
-    Clear
+    Clear,
+    // Commands of the attachment list (012 AppAttachmentList) as the vehicle form (015
+    // VehicleFormBase) names them; the list's own names stand for the same commands.
+    LinkCreate,
+    LinkRefresh,
+    DocumentUpload,
+    UnlinkDelete,
+    DocumentDeleteAll,
+    ImageAdd = Save,
+    DocumentDelete = Delete,
+    Add = LinkCreate,
+    Refresh = LinkRefresh,
+    SaveAll = DocumentUpload,
+    Export = UnlinkDelete,
+    Edit = DocumentDeleteAll
   }
 
   /// <summary>

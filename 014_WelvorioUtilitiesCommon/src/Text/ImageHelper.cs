@@ -103,6 +103,32 @@ namespace Welvorio.Utilities.Common.Text
 		}
 
 		/// <summary>
+		/// The turn that shows the image file upright, from its EXIF orientation tag (0x0112);
+		/// RotateNoneFlipNone when the file has no such tag.
+		/// </summary>
+		public RotateFlipType GetImageRotateFlipType(string fileName)
+		{
+			using (Image image = Image.FromFile(fileName))
+			{
+				if (Array.IndexOf(image.PropertyIdList, 0x0112) < 0)
+				{
+					return RotateFlipType.RotateNoneFlipNone;
+				}
+				switch (BitConverter.ToUInt16(image.GetPropertyItem(0x0112).Value, 0))
+				{
+					case 2: return RotateFlipType.RotateNoneFlipX;
+					case 3: return RotateFlipType.Rotate180FlipNone;
+					case 4: return RotateFlipType.Rotate180FlipX;
+					case 5: return RotateFlipType.Rotate90FlipX;
+					case 6: return RotateFlipType.Rotate90FlipNone;
+					case 7: return RotateFlipType.Rotate270FlipX;
+					case 8: return RotateFlipType.Rotate270FlipNone;
+					default: return RotateFlipType.RotateNoneFlipNone;
+				}
+			}
+		}
+
+		/// <summary>
 		/// Returns the installed encoder for the format, or null when there is none.
 		/// </summary>
 		public ImageCodecInfo GetEncoderInfo(ImageFormat format)

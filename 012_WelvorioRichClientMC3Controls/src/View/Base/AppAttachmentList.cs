@@ -274,16 +274,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // 
             // buttonView
             // 
-            this.buttonView.ClickedImage = "ArrowUpShadow";
+            this.buttonView.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ArrowUpShadow;
             this.buttonView.ContextMenuStrip = this.contextMenuStripView;
-            this.buttonView.DisabledImage = "ArrowDownDisabled";
-            this.buttonView.FocusedImage = "ArrowUp";
-            this.buttonView.HoverImage = "ArrowDownFocused";
+            this.buttonView.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ArrowDownDisabled;
+            this.buttonView.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ArrowUp;
+            this.buttonView.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ArrowDownFocused;
             this.buttonView.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.buttonView.ImageKey = "ArrowDown";
             this.buttonView.Location = new System.Drawing.Point(6, 3);
             this.buttonView.Name = "buttonView";
-            this.buttonView.NormalImage = "ArrowDown";
+            this.buttonView.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ArrowDown;
             this.buttonView.Size = new System.Drawing.Size(120, 24);
             this.buttonView.TabIndex = 0;
             this.buttonView.Text = "Import";
@@ -397,7 +397,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
             // Adds one menu item per configured template, preceded by a separator. Nothing is
             // added when no templates exist.
-            DOBaseCollection lookupExternals = this.GetBFEnvironment(this.CurrentUserContext).SelectLookupExternalCollection(VehicleClass.Unknown, LookupExternalCollection.MxPublishingQualityEnum, System.Guid.Empty, false);
+            DOBaseCollection lookupExternals = this.GetBFEnvironment(this.CurrentUserContext).SelectLookupExternalCollection(VehicleClass.Unknown, LookupExternalCollection.VehiclePoster, System.Guid.Empty, false);
             if (lookupExternals.Count > 0)
             {
                 this.contextMenuStripView.Items.Add(new AppMenuSeparator());

@@ -8,7 +8,6 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common;
-using Welvorio.Utilities.Common.Enumerations;
 using Welvorio.Utilities.Common.Resources;
 using Welvorio.Utilities.Common.Text;
 
@@ -132,7 +131,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                             Bitmap overlayAsImage = imageHelper.BuildImage(this.Overlay.Image);
                             // The lookup members are cast straight to ImageResize, so resize ids
                             // must point at lookups whose members match that enum.
-                            primaryImage = imageHelper.DrawWatermark(primaryImage, overlayAsImage, this.Overlay.Anchor, this.Overlay.HorOffset, this.Overlay.VerOffset, this.Overlay.NormalizedOpacity, (ImageResize)resizeHorType.Member, this.Overlay.HorResizeDim, (ImageResize)resizeVerType.Member, this.Overlay.VerResizeDim, this.Overlay.KeepAspectRatio);
+                            primaryImage = imageHelper.DrawWatermark(primaryImage, overlayAsImage, this.Overlay.Anchor, this.Overlay.HorOffset, this.Overlay.VerOffset, this.Overlay.NormalizedOpacity, (Welvorio.Utilities.Common.Text.ImageResize)resizeHorType.Member, this.Overlay.HorResizeDim, (Welvorio.Utilities.Common.Text.ImageResize)resizeVerType.Member, this.Overlay.VerResizeDim, this.Overlay.KeepAspectRatio);
                         }
 
                         // get the image and set the image viewer

@@ -257,12 +257,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             rbInternal.Value        = true;
             break;
 
-            case VehicleExpenseSaleOrderMode.IfPayAmount:
+            case VehicleExpenseSaleOrderMode.VehicleSupplier:
             this.chkSaleOrder.Value = true;
             rbInternal.Value        = true;
             break;
 
-            case VehicleExpenseSaleOrderMode.IfAmount:
+            case VehicleExpenseSaleOrderMode.SpecificParty:
             this.chkSaleOrder.Value = true;
             rbContactOrder.Value    = true;
             break;
@@ -299,7 +299,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             nudRecurPeriodCount.Value = ( decimal )doVehicleExp.RecurPeriodCount;
 
             // The period choices are limited to the lookup entries between Months and Years.
-            cmbRecurPeriod.SetItems( bfEnvironment.FilterLookupInternalCollection( bfEnvironment.SelectLookupInternalCollection( LookupInternalType.TimePeriod, Guid.Empty, false ), ( int )TimePeriod.Months, ( int )TimePeriod.Years ) );
+            cmbRecurPeriod.SetItems( bfEnvironment.FilterLookupInternalCollection( bfEnvironment.SelectLookupInternalCollection( LookupInternalCollection.TimePeriod, Guid.Empty, false ), new[] { ( int )TimePeriod.Months, ( int )TimePeriod.Year } ) );
             cmbRecurPeriod.SelectedMember = ( int )doVehicleExp.RecurPeriod;
 
             UpdateRecurringTimePeriodControls();
@@ -333,11 +333,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
           if( this.rbInternal.Value )
           {
             // Billing to a cost center leaves SaleOrderPartyId unchanged.
-            doVehicleExp.SaleOrderMode = VehicleExpenseSaleOrderMode.IfPayAmount;
+            doVehicleExp.SaleOrderMode = VehicleExpenseSaleOrderMode.VehicleSupplier;
           }
           else if( this.rbContactOrder.Value )
           {
-            doVehicleExp.SaleOrderMode    = VehicleExpenseSaleOrderMode.IfAmount;
+            doVehicleExp.SaleOrderMode    = VehicleExpenseSaleOrderMode.SpecificParty;
             doVehicleExp.SaleOrderPartyId = this.cmbSaleOrderParty.SelectedGuid;
           }
 
@@ -348,7 +348,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
           // The recurrence is reset to 0 Years first, so switching the internal cost off, or a
           // non-recurring type, is saved as "no recurrence".
-          doVehicleExp.RecurPeriod = TimePeriod.Years;
+          doVehicleExp.RecurPeriod = TimePeriod.Year;
           doVehicleExp.RecurPeriodCount = 0;
 
           if( ( doVehicleExp.ExpenseType == VehicleExpenseType.Recurring ||
@@ -365,7 +365,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         doVehicleExp.SaleOrderMode    = VehicleExpenseSaleOrderMode.None;
         doVehicleExp.SaleOrderPartyId = Guid.Empty;
 
-        doVehicleExp.RecurPeriod = TimePeriod.Years;
+        doVehicleExp.RecurPeriod = TimePeriod.Year;
         doVehicleExp.RecurPeriodCount = 0;
       }
     }

@@ -92,7 +92,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // 
             // CurRate
             // 
-            this.CurRate.BlankValue = 0D;
+            this.CurRate.BlankValue = 0M;
             this.CurRate.Caption = "Currency Rate";
             this.CurRate.CaptionWidth = 60;
             this.CurRate.Location = new System.Drawing.Point(160, 164);

@@ -88,7 +88,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             base.Initialize(userContext);
 
-            PdePayments.InitializeView(userContext, ViewDefinitionSource.ViewViewContainerConfig, "Payments", null);
+            PdePayments.InitializeView(userContext, ViewDefinitionSource.ClassCode, "Payments", null);
         }
 
         public override void Bind(DOBase doBase)
@@ -104,13 +104,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     CurDOVehicleExp = vehicleExp;
 
                     var bfCompany = GetBFCompany(CurrentUserContext);
-                    CmbSupplier.SetItems(bfCompany.SelectSuppliers(SalesStatus.Active, vehicleExp.SupplierId, true));
+                    CmbSupplier.SetItems(bfCompany.SelectSuppliers(SalesStatus.All, vehicleExp.SupplierId, true));
                     CmbDealership.SetItems(bfCompany.SelectDealerships(vehicleExp.DealershipId, false));
 
                     var bfEnvironment = GetBFEnvironment(CurrentUserContext);
                     var doConfigGeneral = bfEnvironment.SelectConfigGeneral();
 
-                    CmbCategory.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehPassengerExpenseCategories, vehicleExp.CategoryId, true));
+                    CmbCategory.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleExpenseCategories, vehicleExp.CategoryId, true));
                     var bfPart = GetBFPart(CurrentUserContext);
                     CmbPart.SetItems(bfPart.SelectParts(vehicleExp.PartId, false, true));
 
@@ -176,7 +176,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     PdePayments.RefreshView(vehicleExp.VehicleExpensePayments);
 
                     // The expense date cannot be edited for one-way rental out records.
-                    if (vehicleExp.Vehicle != null && vehicleExp.Vehicle.RecordType == VehicleRecordType.OutOneWayRental)
+                    if (vehicleExp.Vehicle != null && vehicleExp.Vehicle.RecordType == VehicleRecordType.Template)
                     {
                         DteExpenseDate.Enabled = false;
                     }
@@ -288,7 +288,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 var part = CmbPart.SelectedValue as DOPart;
 
                 // Don't populate if the part is blank
-                if (part is { PartId: not default(Guid) })
+                if (part != null && part.PartId != Guid.Empty)
                 {
                     var overwrite = false;
 
@@ -336,7 +336,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                         // include it; otherwise the selection would not find it.
                         if(part.Category is {AccExportActive: false})
                         {
-                            var dos = GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehPassengerExpenseCategories, part.CategoryId, true).GetItems<DOLookupExternal>(item => item.AccExportActive || item.Id == part.CategoryId);
+                            var dos = GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleExpenseCategories, part.CategoryId, true).GetItems<DOLookupExternal>(item => item.AccExportActive || item.Id == part.CategoryId);
 
                             CmbCategory.SetItems(dos);
                         }
@@ -590,7 +590,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 // Only prompts when a real part is selected and the quantity differs from the last
                 // one seen, which stops the debounced call from re-asking after the part handler
                 // has already set the quantity.
-                if (doPart is { PartId: not default(Guid) } && PrevPartQty != CurRate.Value)
+                if (doPart != null && doPart.PartId != Guid.Empty && PrevPartQty != CurRate.Value)
                 {
 
                     if (ShowMessage("Confirm Action", "This will overwrite all other inventory purchase prices for the newly selected inventory based on the quantity." + Environment.NewLine + Environment.NewLine + "Do you wish to continue?.", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

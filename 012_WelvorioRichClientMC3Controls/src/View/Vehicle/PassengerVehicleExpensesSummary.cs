@@ -92,7 +92,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                 // Undefined means no tax status was picked, so the configured base tax status is
                 // used instead.
-                if (summaryTaxStatusEnum == TaxStatusEnum.Undefined)
+                if (summaryTaxStatusEnum == TaxStatusEnum.None)
                 {
                     summaryTaxStatusEnum = doConfigGeneral.BaseTaxStatus.TaxStatusEnum;
 
@@ -106,7 +106,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 // Both rights are required for the purchase breakdown, the net-after-fees row and
                 // the expense frame. Missing either one takes the reduced layout in the else
                 // branch.
-                if (HasSecurityRight(SecurityRight.ExpenseCalculationApply) && HasSecurityRight(SecurityRight.VehicleFinance))
+                if (HasSecurityRight(SecurityRight.VehiclesTabsExpensesEdit) && HasSecurityRight(SecurityRight.VehiclesFunctionsAccessPurchaseCosts))
                 {
                     pnlPurchaseImportAndLocal.Visible = false;
                     pnlPurchaseLocation.Visible = false;
@@ -188,7 +188,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
 
                 // A null status is treated as unsold.
-                if ((vehicle.VehicleStatus != null) && (vehicle.VehicleStatus.Member == VehicleStatusEnum.Sold))
+                if ((vehicle.VehicleStatus != null) && (vehicle.VehicleStatus.Member == (int)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold))
                 {
                     lblNetProfitCaption.Caption = GetSoldProfitCaption();
                 }
@@ -201,7 +201,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 // Placeholders appear only for an unsold vehicle whose retail price tax status
                 // cannot carry a numeric amount. A sold vehicle, or one with no status, always
                 // gets computed figures.
-                if ((vehicle.VehicleStatus != null) && (vehicle.VehicleStatus.Member != VehicleStatusEnum.Sold) && (DOTaxStatus.CanSupportNumericAmount(vehicle.RetailPriceTaxStatusEnum) == false))
+                if ((vehicle.VehicleStatus != null) && (vehicle.VehicleStatus.Member != (int)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold) && (DOTaxStatus.CanSupportNumericAmount(vehicle.RetailPriceTaxStatusEnum) == false))
                 {
                     lblNetToGross.Caption = DatabaseConstants.UndefinedValue;
                     lblNetToGrossRatio.Caption = DatabaseConstants.UndefinedValue;
@@ -216,7 +216,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     // This can be negative when net costs exceed the net price; it is shown as a
                     // plain amount with no floor.
                     var netToGross = vehicle.SummaryNetPriceAmount - vehicle.SummaryNetTotalCostsAmount;
-                    lblNetToGross.Caption = bfEnvironment.GetCurrencyTaxDisplay(summaryCurrency, TaxStatusEnum.Imported, netToGross, currencyTaxDisplayOptions);
+                    lblNetToGross.Caption = bfEnvironment.GetCurrencyTaxDisplay(summaryCurrency, TaxStatusEnum.None, netToGross, currencyTaxDisplayOptions);
 
 
                     // Guarded ratio of margin to net price, e.g. price 20000 and costs 15000 give
@@ -229,11 +229,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     lblNetProfit.Caption = vehicle.GrossPriceDisplay;
 
                     var afterSaleExpenses = vehicle.SummaryGrossPriceAmount - vehicle.SummaryGrossTotalCostsAmount;
-                    lblNetTaxOnProfit.Caption = bfEnvironment.GetCurrencyTaxDisplay(summaryCurrency, TaxStatusEnum.Local, afterSaleExpenses, currencyTaxDisplayOptions);
+                    lblNetTaxOnProfit.Caption = bfEnvironment.GetCurrencyTaxDisplay(summaryCurrency, TaxStatusEnum.None, afterSaleExpenses, currencyTaxDisplayOptions);
 
                     var afterSaleExpensesTax = vehicle.SummaryGrossPriceTaxAmount - vehicle.SummaryGrossTotalCostsTaxAmount;
 
-                    lblTaxOnNetUnitCost.Caption = bfEnvironment.GetCurrencyTaxDisplay(summaryCurrency, TaxStatusEnum.Local, afterSaleExpensesTax, currencyTaxDisplayOptions);
+                    lblTaxOnNetUnitCost.Caption = bfEnvironment.GetCurrencyTaxDisplay(summaryCurrency, TaxStatusEnum.None, afterSaleExpensesTax, currencyTaxDisplayOptions);
 
                     lblAfterSaleExpenseAmount.Caption = bfEnvironment.GetCurrencyTaxDisplay(summaryCurrency, summaryTaxStatusEnum, vehicle.SummaryAfterSaleExpenseAmount, currencyTaxDisplayOptions);
                 }

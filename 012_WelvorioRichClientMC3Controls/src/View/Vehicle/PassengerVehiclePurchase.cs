@@ -212,17 +212,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // traderStatusSplitButton
             // 
             this.traderStatusSplitButton.AlwaysDropDown = true;
-            this.traderStatusSplitButton.ClickedImage = "ToolbarSplitButtonPressed";
+            this.traderStatusSplitButton.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ToolbarSplitButtonPressed;
             this.traderStatusSplitButton.ContextMenuStrip = this.traderSplitButtonMenu;
-            this.traderStatusSplitButton.DisabledImage = "ToolbarSplitButtonDisabled";
+            this.traderStatusSplitButton.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ToolbarSplitButtonDisabled;
             this.traderStatusSplitButton.Dock = System.Windows.Forms.DockStyle.Right;
-            this.traderStatusSplitButton.FocusedImage = "ToolbarSplitButtonFocus";
-            this.traderStatusSplitButton.HoverImage = "ToolbarSplitButtonHover";
+            this.traderStatusSplitButton.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ToolbarSplitButtonFocus;
+            this.traderStatusSplitButton.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ToolbarSplitButtonHover;
             this.traderStatusSplitButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.traderStatusSplitButton.ImageKey = "ToolbarSplitButtonNormal";
             this.traderStatusSplitButton.Location = new System.Drawing.Point(269, 0);
             this.traderStatusSplitButton.Name = "traderStatusSplitButton";
-            this.traderStatusSplitButton.NormalImage = "ToolbarSplitButtonNormal";
+            this.traderStatusSplitButton.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ToolbarSplitButtonNormal;
             this.traderStatusSplitButton.Size = new System.Drawing.Size(71, 22);
             this.traderStatusSplitButton.TabIndex = 1;
             this.traderStatusSplitButton.Text = "Trade";
@@ -751,7 +751,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                     // Without the trade-acquisition section right, the user cannot add new
                     // delivery ports or countries from these lists.
-                    if (!this.HasSecurityRight(SecurityRight.AccPurchasesTradeAcquisitionSection))
+                    if (!this.HasSecurityRight(SecurityRight.VehiclesTabsPurchaseEdit))
                     {
                         this.deliveryPortComboBox.IncludeAddNew = false;
                         this.prevCountryComboBox.IncludeAddNew = false;
@@ -760,9 +760,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     // Each list is loaded with the vehicle's current id passed in, before the
                     // selection is set, so the stored value can still be selected.
                     this.purchaseTypeComboBox.SetItems(bfVehicle.SelectVehiclePurchaseTypes(newVehicle.PurchaseTypeId));
-                    this.prevOwnerTypeComboBox.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleSellerType, newVehicle.PrevOwnerTypeId, true));
+                    this.prevOwnerTypeComboBox.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehiclePrevOwnerType, newVehicle.PrevOwnerTypeId, true));
                     this.prevCountryComboBox.SetItems(bfEnvironment.SelectCountries(newVehicle.PrevCountryId, true));
-                    this.deliveryPortComboBox.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleDestination, newVehicle.DeliveryPortId, true));
+                    this.deliveryPortComboBox.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleDeliveryPort, newVehicle.DeliveryPortId, true));
 
                     this.purchaseDateDateTimeBox.Value = newVehicle.PurchaseDate;
                     this.purchaseTypeComboBox.SelectedGuid = newVehicle.PurchaseTypeId;
@@ -808,7 +808,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     // Purchase costs and the supplier or customer links are shown only to users
                     // with the view right whose security scope covers the vehicle's dealership.
                     // Other users get a locked purchase type and a hidden costs panel.
-                    if (this.HasSecurityRight(SecurityRight.AccPurchasesTradeAcquisitionView) && this.SecurityScopeHasDealership(newVehicle.CompanyId))
+                    if (this.HasSecurityRight(SecurityRight.VehiclesTabsPurchaseView) && this.SecurityScopeHasDealership(newVehicle.CompanyId))
                     {
                         bfVehicle.CalculateSummary(newVehicle, baseCurrency, baseTaxStatus);
                         this.purchaseCostsLabel.Caption = bfEnvironment.GetCurrencyTaxDisplay(baseCurrency, baseTaxStatus, newVehicle.SummaryPurchaseCostsAmount, newVehicle.SaleVehiclePurchaseCurrencyTaxDisplayOptions);
@@ -831,7 +831,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                         if (null != newVehicle.PurchaseType)
                         {
-                            if (newVehicle.PurchaseType.Member == (int)VehiclePurchaseType.Trader)
+                            if (newVehicle.PurchaseType.Member == (int)VehiclePurchaseType.Trade)
                             {
                                 if (null != newVehicle.SaleCustomerPurchasePrimary)
                                 {
@@ -854,7 +854,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
                                 // The costs dialog is only offered for a vehicle that has already
                                 // been persisted.
-                                this.launchButton.Enabled = DOBase.PersistenceStatusEnum.New != newVehicle.PersistenceStatus;
+                                this.launchButton.Enabled = ObjectPersistenceStatus.New != newVehicle.PersistenceStatus;
                             }
                             else
                             {
@@ -878,12 +878,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     // The purchase date is locked for action records and for trader purchases, and
                     // later everything is locked when the vehicle is read-only. Each check can
                     // only disable controls and never re-enables them.
-                    if (newVehicle.RecordType == VehicleRecordType.VehicleActionRecord)
+                    if (newVehicle.RecordType == VehicleRecordType.Template)
                     {
                         this.purchaseDateDateTimeBox.Enabled = false;
                     }
 
-                    if (null != newVehicle.PurchaseType && newVehicle.PurchaseType.Member == (int)VehiclePurchaseType.Trader)
+                    if (null != newVehicle.PurchaseType && newVehicle.PurchaseType.Member == (int)VehiclePurchaseType.Trade)
                     {
                         this.purchaseDateDateTimeBox.Enabled = false;
                         this.purchaseTypeComboBox.Enabled = false;
@@ -1168,7 +1168,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 // compare against the new date and move nothing.
                 foreach (DOVehicleExp expense in this.Vehicle.VehicleExpenses)
                 {
-                    if (expense.ExpenseType != VehicleExpenseType.VehicleBought && expense.ExpenseType != VehicleExpenseType.Miscellaneous)
+                    if (expense.ExpenseType != VehicleExpenseType.OriginalPurchase && expense.ExpenseType != VehicleExpenseType.Miscellaneous)
                     {
                         if (expense.ExpenseDate.Date == this.Value.Date)
                         {

@@ -108,3 +108,72 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         internal const string Vin = "VIN";
     }
 }
+
+namespace Welvorio.RichClient.MC3Controls.View.Vehicle
+{
+    /// <summary>
+    /// Commands of the vehicle purchase tab (PassengerVehiclePurchase) and the expense detail view
+    /// (PassengerVehicleExpenseDetail). Those the vehicle form handles take its names (UIMenuItems);
+    /// those the expense detail form handles take its names (VehicleExpenseDetailFormCommands).
+    /// </summary>
+    internal static class CommandNames
+    {
+        internal const string RecalculateCosts = UIMenuItems.VehicleExpenseRefresh;
+        internal const string RecalculateCosts_Force = UIMenuItems.VehicleExpenseRebuild;
+        internal const string LaunchCosts = UIMenuItems.VehiclePurchaseCosts;
+        internal const string NewCountry = UIMenuItems.CountryNew;
+        internal const string NewDeliveryPort = UIMenuItems.DeliveryPortNew;
+        internal const string ShowCustomer = UIMenuItems.OpenCompany;
+        internal const string ShowVehicleSale = UIMenuItems.SaleSold;
+        internal const string Launch = UIMenuItems.LoadTraderAcquisition;
+        internal const string BuyNeverTrade = UIMenuItems.PerformTraderAcquisitionReversalIdentification;
+        internal const string CmdAddSupplierGroupCategory = VehicleExpenseDetailFormCommands.AddExpenseCategory;
+        internal const string CmdAddSupplier = VehicleExpenseDetailFormCommands.AddCompany;
+        internal const string CmdAdd = VehicleExpenseDetailFormCommands.AddPayment;
+        internal const string CmdEdit = VehicleExpenseDetailFormCommands.EditPayment;
+    }
+
+    /// <summary>Commands that the expense detail form (015 PassengerVehicleExpenseDetailForm) handles.</summary>
+    public static class VehicleExpenseDetailFormCommands
+    {
+        public const string Save = "VehicleExpenseSave";
+        public const string AddCompany = "VehicleExpenseAddCompany";
+        public const string AddExpenseCategory = "VehicleExpenseAddExpenseCategory";
+        public const string AddPayment = "VehicleExpenseAddPayment";
+        public const string EditPayment = "VehicleExpenseEditPayment";
+        public const string DeletePayment = "VehicleExpenseDeletePayment";
+    }
+
+    /// <summary>Texts of the expense views; the resource file is not in the source, so each is empty.</summary>
+    internal static class AccountingConstants
+    {
+        internal static string InvalidDate => string.Empty;
+    }
+
+    internal static class DatabaseConstants
+    {
+        /// <summary>Shown for an amount that can't be worked out.</summary>
+        internal const string UndefinedValue = "-";
+    }
+}
+
+namespace Welvorio.RichClient.MC3Controls
+{
+    // Texts of the vehicle purchase tab; the resource file is not in the source, so each is empty.
+    internal static partial class StringResources
+    {
+        internal static string MeasurementDay => string.Empty;
+        internal static string Empty => string.Empty;
+        internal static string Plural => string.Empty;
+        internal static string TitleWarning => string.Empty;
+        internal static string NewVehicleImportedAsDamagedQuestion => string.Empty;
+        internal static string ValidationWarning => string.Empty;
+        internal static string TradeAcquisition => string.Empty;
+        internal static string TradeReadyForSale => string.Empty;
+        internal static string TradeNoLongerApplies => string.Empty;
+        internal static string TaxAmount => string.Empty;
+        internal static string Writeback => string.Empty;
+        internal static string TradedAgainstSale => string.Empty;
+        internal static string TypeChangedVehicleImportQuestion => string.Empty;
+    }
+}

@@ -42,7 +42,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
         protected override string GetFormCaption(DOBase dataObject)
         {
-            return Resources.VehicleCleanCarDetailFormCaption;
+            return Properties.Resources.VehicleCleanCarDetailFormCaption;
         }
 
         protected override void Persist(DOBase originalDataObject, DOBase currentDataObject)
@@ -87,7 +87,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // _saveButton
             // 
             _saveButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            _saveButton.Caption = Resources.VehicleCleanCarDetailFormSaveButtonCaption;
+            _saveButton.Caption = Properties.Resources.VehicleCleanCarDetailFormSaveButtonCaption;
             _saveButton.DialogResult = DialogResult.OK;
             _saveButton.Location = new System.Drawing.Point(406, 4);
             _saveButton.Name = "_saveButton";
@@ -97,7 +97,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // _cancelButton
             // 
             _cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            _cancelButton.Caption = Resources.VehicleCleanCarDetailFormCancelButtonCaption;
+            _cancelButton.Caption = Properties.Resources.VehicleCleanCarDetailFormCancelButtonCaption;
             _cancelButton.DialogResult = DialogResult.Cancel;
             _cancelButton.Location = new System.Drawing.Point(509, 4);
             _cancelButton.Name = "_cancelButton";
@@ -141,7 +141,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             Padding = new Padding(3);
             ShowIcon = false;
             ShowInTaskbar = false;
-            Text = Resources.VehicleCleanCarDetailFormCaption;
+            Text = Properties.Resources.VehicleCleanCarDetailFormCaption;
             _panel.ResumeLayout(false);
             _mainPanelWrapper.ResumeLayout(false);
             ResumeLayout(false);
