@@ -46,6 +46,9 @@ namespace Welvorio.Package.Core.DataObjects
 		BackOffice = 116,
 		// Members that the lookup wizards (015) name.
 		Default = 117,
-		WizardStepList = 118
+		WizardStepList = 118,
+		// Members that the company and address views (012 View/Contact) name.
+		CompanyEmployees = 119,
+		System = 120
 	}
 }

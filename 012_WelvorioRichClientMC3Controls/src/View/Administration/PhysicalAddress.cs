@@ -1,6 +1,7 @@
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog.Country;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Thread;
@@ -228,7 +229,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                // The current ids are passed in with the lists, so the saved city and country can
                // be selected even when they would not otherwise be listed.
                _PhysicalCountrySelector.SetItems(bfEnvironment.SelectCountries(doItem.PhysicalCountryId, true));
-               _PhysicalCitySelector.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.Cargo, LookupExternalCollection.City, doItem.PhysicalCityId, true));
+               _PhysicalCitySelector.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.City, doItem.PhysicalCityId, true));
                // The Search box holds PhysicalAddress1 and the Address 1 box holds
                // PhysicalAddress2. Fill writes them back with the same pairing, so a load and save
                // keeps each value where it was.
@@ -294,7 +295,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
          {
             BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
 
-            DOLookupExternal doItem = bfEnvironment.CreateLookupExternal(VehicleClass.Cargo, LookupExternalCollection.City);
+            DOLookupExternal doItem = bfEnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.City);
             EditLookupExternalDialog dialog = new EditLookupExternalDialog(CurrentUserContext, doItem);
 
             if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)

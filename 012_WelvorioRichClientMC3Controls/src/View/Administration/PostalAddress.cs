@@ -1,6 +1,7 @@
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog.Country;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Thread;
@@ -178,7 +179,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
                BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
                _PostalCountrySelector.SetItems(bfEnvironment.SelectCountries(doItem.PostalCountryId, true));
-               _PostalCitySelector.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.Cargo, LookupExternalCollection.City, doItem.PostalCityId, true));
+               _PostalCitySelector.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.City, doItem.PostalCityId, true));
                // The Search box holds PostalAddress1 and the Address 1 box holds PostalAddress2.
                // Fill uses the same pairing, so values round-trip.
                _PostalAddress2Control.Value = doItem.PostalAddress1;
@@ -227,7 +228,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
          {
             BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
 
-            DOLookupExternal doItem = bfEnvironment.CreateLookupExternal(VehicleClass.Cargo, LookupExternalCollection.City);
+            DOLookupExternal doItem = bfEnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.City);
             EditLookupExternalDialog dialog = new EditLookupExternalDialog(CurrentUserContext, doItem);
 
             if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)

@@ -358,16 +358,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // addEmployeeSplitButton
             // 
-            addEmployeeSplitButton.ClickedImage = "DropDownClicked";
+            addEmployeeSplitButton.ClickedImage = ClientImages.IconDropDownClicked;
             addEmployeeSplitButton.ContextMenuStrip = addEmployeeContextMenu;
-            addEmployeeSplitButton.DisabledImage = "DropDownDisabled";
-            addEmployeeSplitButton.FocusedImage = "DropDownFocused";
-            addEmployeeSplitButton.HoverImage = "DropDownHover";
+            addEmployeeSplitButton.DisabledImage = ClientImages.IconDropDownDisabled;
+            addEmployeeSplitButton.FocusedImage = ClientImages.IconDropDownFocused;
+            addEmployeeSplitButton.HoverImage = ClientImages.IconDropDownHover;
             addEmployeeSplitButton.ImageAlign = ContentAlignment.MiddleRight;
             addEmployeeSplitButton.ImageKey = "DropDown";
             addEmployeeSplitButton.Location = new Point(3, 3);
             addEmployeeSplitButton.Name = "addEmployeeSplitButton";
-            addEmployeeSplitButton.NormalImage = "DropDown";
+            addEmployeeSplitButton.NormalImage = ClientImages.IconDropDown;
             addEmployeeSplitButton.Size = new Size(120, 24);
             addEmployeeSplitButton.TabIndex = 0;
             addEmployeeSplitButton.Text = "Add";
@@ -458,7 +458,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
 
         public override void Bind(Framework.Core.DataObjects.DOBase doBase)
         {
-            SetMenuItemEnabled(addNewEmployeeMenuItem, SecurityRight.ContactRemove);
+            SetMenuItemEnabled(addNewEmployeeMenuItem, SecurityRight.ContactDelete);
 
             var bfEnvironment = GetBFEnvironment(CurrentUserContext);
 
@@ -561,7 +561,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
 
         private void OnAddEmployeeButtonClick(object sender, EventArgs e)
         {
-            if (HasSecurityRight(SecurityRight.ContactRemove))
+            if (HasSecurityRight(SecurityRight.ContactDelete))
             {
                 var args = new CommandEventArgs(EventCommands.AddNewEmployee);
 
@@ -620,13 +620,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             GetBFCompany(CurrentUserContext);
             var vehiclesService = GetBFVehicle(CurrentUserContext);
 
-            var sale = tradesService.SearchSales(SaleView.SaleHeadings, string.Empty, Company.Id, Guid.Empty).OrderBy(i => ((DOSaleResult)i).SaleDate).FirstOrDefault();
+            var sale = tradesService.SearchSales(SaleView.Basic, string.Empty, Company.Id, Guid.Empty).OrderBy(i => ((DOSaleResult)i).SaleDate).FirstOrDefault();
             if (sale != null)
             {
                 dialog.RelatedSales.Add(sale);
             }
 
-            var vehicle = vehiclesService.SearchVehicles(VehicleView.VehicleFindWithCompany, Company.Id).OrderBy(i => ((DOVehicleResult)i).SaleDate).FirstOrDefault();
+            var vehicle = vehiclesService.SearchVehicles(VehicleView.LookupItem, Company.Id).OrderBy(i => ((DOVehicleResult)i).SaleDate).FirstOrDefault();
             if (vehicle != null)
             {
                 dialog.RelatedVehicles.Add(vehicle);

@@ -311,8 +311,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                     // so the selection can find a matching item.
                     comboBoxPhysicalCountry.SetItems(env.SelectCountries(doWorkBuddy.PhysicalCountryId, true));
                     comboBoxPostalCountry.SetItems(env.SelectCountries(doWorkBuddy.PostalCountryId, true));
-                    comboBoxPhysicalCity.SetItems(env.SelectLookupExternalCollection(VehicleClass.Undefined, LookupExternalCollection.Cities, doWorkBuddy.PhysicalCityId, true));
-                    comboBoxPostalCity.SetItems(env.SelectLookupExternalCollection(VehicleClass.Undefined, LookupExternalCollection.Cities, doWorkBuddy.PostalCityId, true));
+                    comboBoxPhysicalCity.SetItems(env.SelectLookupExternalCollection(VehicleClass.Undefined, LookupExternalCollection.City, doWorkBuddy.PhysicalCityId, true));
+                    comboBoxPostalCity.SetItems(env.SelectLookupExternalCollection(VehicleClass.Undefined, LookupExternalCollection.City, doWorkBuddy.PostalCityId, true));
 
                     textBoxPhysicalAddress1.Value = doWorkBuddy.PhysicalAddress1;
                     textBoxPhysicalAddress2.Value = doWorkBuddy.PhysicalAddress2;
@@ -395,7 +395,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             if (!IsBinding && _CurrentWorkBuddy != null)
             {
                 var env = GetBFEnvironment(CurrentUserContext);
-                var place = env.CreateLookupExternal(VehicleClass.Undefined, LookupExternalCollection.Cities);
+                var place = env.CreateLookupExternal(VehicleClass.Undefined, LookupExternalCollection.City);
                 var dialog = new EditLookupExternalDialog(CurrentUserContext, place);
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -420,7 +420,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             if (!IsBinding && _CurrentWorkBuddy != null)
             {
                 var env = GetBFEnvironment(CurrentUserContext);
-                var place = env.CreateLookupExternal(VehicleClass.Undefined, LookupExternalCollection.Cities);
+                var place = env.CreateLookupExternal(VehicleClass.Undefined, LookupExternalCollection.City);
                 var dialog = new EditLookupExternalDialog(CurrentUserContext, place);
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
