@@ -42,7 +42,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 			// loaded.
 			base.Initialize( userContext );
 			// The view definition named here sets the grid's columns and commands.
-			_viewContainer.InitializeView( userContext, ViewDefinitionSource.Core, "General Sales Quote", null );
+			_viewContainer.InitializeView( userContext, ViewDefinitionSource.Standard, "General Sales Quote", null );
 		}
 
 		/// <summary>
@@ -59,20 +59,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 			else if ( vehicle != null ) Vehicle = vehicle;
 			// Each item is paired with the right that enables it. The grid's context menu uses the
 			// same pairs in _viewContainer_CommandMenuCreated, so change both together.
-			SetMenuItemEnabled( mnuViewNextAction, SecurityRight.Add );
-			SetMenuItemEnabled( mnuViewCloseFloorPlan, SecurityRight.Edit );
-			SetMenuItemEnabled( mnuViewWorkupOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewModifyOpportunity, SecurityRight.View );
-			SetMenuItemEnabled( mnuViewEmailOpportunity, SecurityRight.Delete );
-			SetMenuItemEnabled( mnuViewStockOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewMailOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewCloseStockOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewCloseEmailOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewCloseMailOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewCloseOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewReassignOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewSendOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( mnuViewDeliverProposal, SecurityRight.All );
+			SetMenuItemEnabled( mnuViewNextAction, SecurityRight.OppCreate );
+			SetMenuItemEnabled( mnuViewCloseFloorPlan, SecurityRight.OppEdit );
+			SetMenuItemEnabled( mnuViewWorkupOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewModifyOpportunity, SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( mnuViewEmailOpportunity, SecurityRight.OpportFunctions );
+			SetMenuItemEnabled( mnuViewStockOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewMailOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewCloseStockOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewCloseEmailOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewCloseMailOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewCloseOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewReassignOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewSendOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( mnuViewDeliverProposal, SecurityRight.Opport );
 		}
 
 		/// <summary>
@@ -81,7 +81,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 		public void PopulateForm()
 		{
 			// When no contact is bound, Guid.Empty is passed as the contact id.
-			var boCton = GetBFTrade( CurrentUserContext ).SearchOpportunities( OpportunityView.MyOpportunities, string.Empty, OpportunityStatus.All, Contact != null ? Contact.Id : Guid.Empty, Guid.Empty, Guid.Empty );
+			var boCton = GetBFTrade( CurrentUserContext ).SearchOpportunities( OpportunityView.AllOpenOpportunities, string.Empty, OpportunityStatus.All, Contact != null ? Contact.Id : Guid.Empty, Guid.Empty, Guid.Empty );
 			_viewContainer.RefreshView( boCton );
 		}
 
@@ -97,33 +97,33 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 		/// </summary>
 		private void _viewContainer_CommandMenuCreated( ContextMenuStrip contextMenuStrip, Guid[] ids, Guid activeViewId )
 		{
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewNextAction, SecurityRight.Add );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseFloorPlan, SecurityRight.Edit );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewWorkupOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewModifyOpportunity, SecurityRight.View );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewEmailOpportunity, SecurityRight.Delete );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewNextAction, SecurityRight.OppCreate );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseFloorPlan, SecurityRight.OppEdit );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewWorkupOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewModifyOpportunity, SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewEmailOpportunity, SecurityRight.OpportFunctions );
 
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewStockOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewMailOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseStockOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseEmailOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseMailOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewReassignOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewSendOpportunity, SecurityRight.All );
-			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewDeliverProposal, SecurityRight.All );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewStockOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewMailOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseStockOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseEmailOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseMailOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewCloseOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewReassignOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewSendOpportunity, SecurityRight.Opport );
+			SetMenuItemEnabled( contextMenuStrip.Items, CommandConstants.ViewDeliverProposal, SecurityRight.Opport );
 
 			// Print items are found by their name string, so these names must match the item names
 			// in the container's menu exactly.
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintWorkupSheet", SecurityRight.ViewAny );
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintDisclosureForm", SecurityRight.ViewAny );
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintBuyersOrder", SecurityRight.ViewAny );
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintSecurityAgreement", SecurityRight.ViewAny );
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintContract", SecurityRight.ViewAny );
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintRetailAgreement", SecurityRight.ViewAny );
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintLeaseAgreement", SecurityRight.ViewAny );
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintWorkSheet", SecurityRight.ViewAny );
-			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintQuickQuote", SecurityRight.ViewAny );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintWorkupSheet", SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintDisclosureForm", SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintBuyersOrder", SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintSecurityAgreement", SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintContract", SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintRetailAgreement", SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintLeaseAgreement", SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintWorkSheet", SecurityRight.OpportTabsOpportunityGeneralView );
+			SetMenuItemEnabled( contextMenuStrip.Items, "mnuPrintQuickQuote", SecurityRight.OpportTabsOpportunityGeneralView );
 			// Runs after all items have their enabled state, so it sees the final state of the
 			// menu.
 			ReviewToolStrip( contextMenuStrip );
@@ -363,7 +363,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 			_selectedItemsSplitButton.ImageKey = "ButtonPanelUpRightNormal.png";
 			_selectedItemsSplitButton.Location = new System.Drawing.Point( 6, 3 );
 			_selectedItemsSplitButton.Name = "_selectedItemsSplitButton";
-			_selectedItemsSplitButton.NormalImage = "ButtonPanelUpRightNormal.png";
+			_selectedItemsSplitButton.NormalImage = AppControlImages.ButtonPanelUpRightNormal;
 			_selectedItemsSplitButton.Size = new System.Drawing.Size( 100, 24 );
 			_selectedItemsSplitButton.TabIndex = 0;
 			_selectedItemsSplitButton.Text = AppControlStrings.btnSelectedSplitButtonCaption;
