@@ -281,7 +281,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <param name="progressEventHandler">A reference to an event handler for progress event routing.</param>
         public void RunExport(DOExtenSpec extenSpec, ProgressEventHandler progressEventHandler)
         {
-            BRInterface.RunExtensionSpec(extenSpec, ExtenServiceType.ExportAccSource, progressEventHandler, new object[] {extenSpec.DataItems});
+            BRInterface.RunExtensionSpec(extenSpec, ExtenServiceType.ExportAccData, extenSpec.DataItems, progressEventHandler);
         }
 
         /// <summary>
