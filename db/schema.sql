@@ -13,3 +13,7 @@ create table [dbo].[SystemEvent]([SystemEventId] uniqueidentifier NOT NULL,[Even
 -- The rules read the single rows of ConfigVersion and ConfigGeneral with "itemid = 1", a column of the database that no data object field holds.
 alter table [dbo].[ConfigVersion] add [ItemId] int NOT NULL DEFAULT 1;
 alter table [dbo].[ConfigGeneral] add [ItemId] int NOT NULL DEFAULT 1;
+-- issue 16: the system event log search (BREnvironment.SearchSystemEvents): events of a type and a category
+-- (0 = all) whose name, reference or description holds the query, from the start date up to the end date.
+create procedure spSystemEventsSelect(in ownerId varchar(36), in eventType int, in eventCategory int, in query varchar(4000), in startDate datetime, in endDate datetime)
+  select * from SystemEvent where Deleted = 0 and (eventType = 0 or SystemEvent.EventType = eventType) and (eventCategory = 0 or SystemEvent.EventCategory = eventCategory) and (query is null or query = '' or Name like concat('%', query, '%') or Reference like concat('%', query, '%') or Description like concat('%', query, '%')) and CreatedDate >= startDate and CreatedDate < endDate order by CreatedDate desc;

@@ -70,8 +70,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 BFEnvironment bfe = this.GetBFEnvironment(CurrentUserContext);
                 // Only the data set and mail entity types are offered, so the import type chosen
                 // later is always one of these two when a selection exists.
-                LookupInternalCollection internalCollection = bfe.SelectLookupInternalCollection(
-                    (LookupInternalCollection)DOBase.LookupCollectionID.MCEntityType, Guid.Empty, false);
+                DOBaseCollection internalCollection = bfe.SelectLookupInternalCollection(
+                    LookupInternalCollection.EntityType, Guid.Empty, false);
                 comboFields.SetItems(internalCollection.GetItems<DOLookupInternal>(
                     l => l.Member == (int)EntityType.entElbeLioDataSet || l.Member == (int) EntityType.entMailCentral));
             }

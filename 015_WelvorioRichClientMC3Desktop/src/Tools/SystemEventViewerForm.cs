@@ -5,14 +5,11 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Package.Core.BusinessFacade.BFs;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.BusinessUtilities.Cache;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Tools;
-using Welvorio.RichClient.MC3Controls.Utility;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Desktop.Tools
