@@ -158,4 +158,8 @@ public enum ReportParamSetType
     AmpdTaskGroupBy = 9020
 
     #endregion
+
+    // Member that the reports tab (012 TabReports) names.
+    ,[EnumMember]
+    LookupExternalMulti = 9030
 }

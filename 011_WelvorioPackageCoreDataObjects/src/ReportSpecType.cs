@@ -64,5 +64,16 @@ public enum ReportSpecType
     Vehicle = VehicleMoreReports,
     // Member that the sales tab (012 TabSales) names.
     [EnumMember]
-    UIInbox = 10030
+    UIInbox = 10030,
+    // Members that the reports tab (012 TabReports) names: its Inventory, Purchases and Sales pages
+    // show the stock, purchases and sales groups; ARC, customer and AMPD reports have their own.
+    VehicleDef = StockGroup,
+    VehicleFinDef = PurchasesGroup,
+    SalesDef = SalesGroup,
+    [EnumMember]
+    ArcDef = 10040,
+    [EnumMember]
+    CustomerDef = 10050,
+    [EnumMember]
+    AmpdDef = 10060
 }

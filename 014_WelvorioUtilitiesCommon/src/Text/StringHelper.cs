@@ -174,5 +174,15 @@ namespace Welvorio.Utilities.Common.Text
 		{
 			return string.Format(CultureInfo.CurrentCulture, "Copyright \u00A9 {0}", date.Year);
 		}
+
+		/// <summary>The name with each character that a file name can't hold replaced by an underscore.</summary>
+		public static string MakeLegalFileName(string name)
+		{
+			foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+			{
+				name = name.Replace(c, '_');
+			}
+			return name;
+		}
 	}
 }

@@ -125,7 +125,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         /// Starts a load; a load asked for while one runs starts again, with fresh parameters, once
         /// the running one is shown.
         /// </summary>
-        protected void StartLoading()
+        public void StartLoading()
         {
             if (loadingWorker == null)
             {

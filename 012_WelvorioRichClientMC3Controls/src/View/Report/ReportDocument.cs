@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net.Mail;
 using System.Windows.Forms;
+using Framework = GarveRo;
 using GrapeCity.ActiveReports.Document;
 using GrapeCity.ActiveReports.Export;
 using GrapeCity.ActiveReports.Export.Excel.Section;
