@@ -13,3 +13,5 @@ create table [dbo].[SystemEvent]([SystemEventId] uniqueidentifier NOT NULL,[Even
 -- The rules read the single rows of ConfigVersion and ConfigGeneral with "itemid = 1", a column of the database that no data object field holds.
 alter table [dbo].[ConfigVersion] add [ItemId] int NOT NULL DEFAULT 1;
 alter table [dbo].[ConfigGeneral] add [ItemId] int NOT NULL DEFAULT 1;
+-- The refused sign-ins of each user since the last successful one (BRCompany.Login raises it, ResetFailedLoginCount clears it).
+alter table [dbo].[Contact] add [FailedLoginCount] int NOT NULL DEFAULT 0;

@@ -373,11 +373,11 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Failed sign-ins are counted by the Elbelio API, which offers no call to reset them.
+		/// Clears the failed login count of all users.
 		/// </summary>
 		public void ResetFailedLoginCount()
 		{
-			throw new NotSupportedException("The failed login count is kept by the Elbelio API, which has no reset call.");
+			DACompany.ExecuteDataSet(SqlClearFailedLoginCount);
 		}
 
 		#endregion

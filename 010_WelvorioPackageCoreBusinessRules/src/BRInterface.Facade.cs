@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules.Extensions;
+using Welvorio.Package.Core.BusinessRules.Import;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.PribeLia;
@@ -353,12 +354,91 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// The import managers (src/Import) are left out of the build: ImportManagerCSV, the one the
-		/// factory makes, needs its named strings and lookup members that no file declares.
+		/// Runs the import of the spec's source through the import manager that the factory gives:
+		/// the spec's database script, then each enabled stage (pre-config, vehicles, sales,
+		/// post-config) record by record, then its closing script.
 		/// </summary>
 		public void RunImport(DOImportSpec importSpec, ProgressEventHandler progressEventHandler, ProgressEventHandler messageEventHandler)
 		{
-			throw new NotSupportedException("The import managers (ImportManagerBase, ImportManagerCSV) are not in this build.");
+			ImportManagerBase importManager = ImportManagerFactory.CreateImportManager(CurrentUserSession, importSpec);
+			importManager.MessageEventHandler = messageEventHandler;
+			if (!string.IsNullOrEmpty(importSpec.InitializeDatabaseScript))
+			{
+				DAInterface.DiscoverySQLInject(importSpec.InitializeDatabaseScript);
+			}
+			importManager.InitializeImport();
+
+			if (importSpec.EnablePreConfig)
+			{
+				importManager.InitializePreConfigImport();
+				foreach (string name in importManager.GetPreConfigNames())
+				{
+					int count = importManager.GetPreConfigCount(name);
+					for (int i = 0; i < count; i++)
+					{
+						ReportImportProgress(progressEventHandler, i, count, name);
+						importManager.ImportPreConfig(name, i);
+					}
+				}
+				importManager.FinalizePreConfigImport();
+			}
+
+			if (importSpec.EnableVehicle)
+			{
+				importManager.InitializeVehicleImport();
+				int count = importManager.GetVehicleCount();
+				for (int i = 0; i < count; i++)
+				{
+					ReportImportProgress(progressEventHandler, i, count, "vehicle");
+					importManager.ImportVehicle(i);
+				}
+				importManager.FinalizeVehicleImport();
+			}
+
+			if (importSpec.EnableSale)
+			{
+				importManager.InitializeSaleImport();
+				int count = importManager.GetSaleCount();
+				for (int i = 0; i < count; i++)
+				{
+					ReportImportProgress(progressEventHandler, i, count, "sale");
+					importManager.ImportSale(i);
+				}
+				importManager.FinalizeSaleImport();
+			}
+
+			if (importSpec.EnablePostConfig)
+			{
+				importManager.InitializePostConfigImport();
+				foreach (string name in importManager.GetPostConfigNames())
+				{
+					int count = importManager.GetPostConfigCount(name);
+					for (int i = 0; i < count; i++)
+					{
+						ReportImportProgress(progressEventHandler, i, count, name);
+						importManager.ImportPostConfig(name, i);
+					}
+				}
+				importManager.FinalizePostConfigImport();
+			}
+
+			importManager.FinalizeImport();
+			if (!string.IsNullOrEmpty(importSpec.FinalizeDatabaseScript))
+			{
+				DAInterface.DiscoverySQLInject(importSpec.FinalizeDatabaseScript);
+			}
+			if (progressEventHandler != null)
+			{
+				progressEventHandler(this, new ProgressEventArgs(100, "Import complete."));
+			}
+		}
+
+		private void ReportImportProgress(ProgressEventHandler progressEventHandler, int index, int count, string recordName)
+		{
+			if (progressEventHandler != null)
+			{
+				progressEventHandler(this, new ProgressEventArgs(index * 100 / count, string.Format("Importing {0} {1} of {2}.", recordName, index + 1, count)));
+			}
 		}
 
 		/// <summary>

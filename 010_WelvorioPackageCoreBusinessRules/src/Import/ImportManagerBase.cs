@@ -120,8 +120,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                 if (this.brEnvironment == null)
                 {
                     this.brEnvironment = new BREnvironment(this.CurrentUserSession, this.ConnectionAdapter);
-                    this.brEnvironment.CacheMode = CacheMode.On;
-                    this.brEnvironment.OperatingMode = OperatingMode.Admin;
+                    this.brEnvironment.CacheMode = CacheMode.Normal;
+                    this.brEnvironment.OperatingMode = OperatingMode.Normal;
                 }
                 return this.brEnvironment; 
             }
@@ -134,8 +134,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                 if (this.brCompany == null)
                 {
                     this.brCompany = new BRCompany(this.CurrentUserSession, this.ConnectionAdapter);
-                    this.brCompany.CacheMode = CacheMode.On;
-                    this.brCompany.OperatingMode = OperatingMode.Admin;
+                    this.brCompany.CacheMode = CacheMode.Normal;
+                    this.brCompany.OperatingMode = OperatingMode.Normal;
                 }
                 return this.brCompany;
             }
@@ -148,8 +148,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                 if (this.brAccounting == null)
                 {
                     this.brAccounting = new BRAccounting(this.CurrentUserSession, this.ConnectionAdapter);
-                    this.brAccounting.CacheMode = CacheMode.On;
-                    this.brAccounting.OperatingMode = OperatingMode.Admin;
+                    this.brAccounting.CacheMode = CacheMode.Normal;
+                    this.brAccounting.OperatingMode = OperatingMode.Normal;
                 }
                 return this.brAccounting;
             }
@@ -162,8 +162,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                 if (this.brVehicle == null)
                 {
                     this.brVehicle = new BRVehicle(this.CurrentUserSession, this.ConnectionAdapter);
-                    this.brVehicle.CacheMode = CacheMode.On;
-                    this.brVehicle.OperatingMode = OperatingMode.Admin;
+                    this.brVehicle.CacheMode = CacheMode.Normal;
+                    this.brVehicle.OperatingMode = OperatingMode.Normal;
                 }
                 return this.brVehicle;
             }
@@ -176,8 +176,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                 if (this.brTrade == null)
                 {
                     this.brTrade = new BRTrade(this.CurrentUserSession, this.ConnectionAdapter);
-                    this.brTrade.CacheMode = CacheMode.On;
-                    this.brTrade.OperatingMode = OperatingMode.Admin;
+                    this.brTrade.CacheMode = CacheMode.Normal;
+                    this.brTrade.OperatingMode = OperatingMode.Normal;
                 }
                 return this.brTrade;
             }
@@ -190,8 +190,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                 if (this.brWorkflow == null)
                 {
                     this.brWorkflow = new BRWorkflow(this.CurrentUserSession, this.ConnectionAdapter);
-                    this.brWorkflow.CacheMode = CacheMode.On;
-                    this.brWorkflow.OperatingMode = OperatingMode.Admin;
+                    this.brWorkflow.CacheMode = CacheMode.Normal;
+                    this.brWorkflow.OperatingMode = OperatingMode.Normal;
                 }
                 return this.brWorkflow;
             }
@@ -204,8 +204,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                 if (this.brInterface == null)
                 {
                     this.brInterface = new BRInterface(this.CurrentUserSession, this.ConnectionAdapter);
-                    this.brInterface.CacheMode = CacheMode.On;
-                    this.brInterface.OperatingMode = OperatingMode.Admin;
+                    this.brInterface.CacheMode = CacheMode.Normal;
+                    this.brInterface.OperatingMode = OperatingMode.Normal;
                 }
                 return this.brInterface;
             }
@@ -974,8 +974,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import
             DOFuelSaverResult fuelSaverResult = vehicle.GetFuelSaverResult();
             bool isFuelTaxNull = fuelSaverResult.FuelRating == decimal.Zero && fuelSaverResult.YearlyCost == decimal.Zero && fuelSaverResult.FuelConsumption == decimal.Zero && fuelSaverResult.Explanation.Trim().Length == 0;
             if (
-                (this.ImportSpec.FuelSaverMode == ImportFuelSaverMode.Always) ||
-                ((this.ImportSpec.FuelSaverMode == ImportFuelSaverMode.IfNotExists) && isFuelTaxNull)
+                (this.ImportSpec.FuelSaverMode == ImportFuelSaverMode.AlwaysRefresh) ||
+                ((this.ImportSpec.FuelSaverMode == ImportFuelSaverMode.RefreshWhenEmpty) && isFuelTaxNull)
                 )
             {
                 // Needs at least one identifier and a manufacture year of 2000 or later. Otherwise
@@ -1078,7 +1078,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                     if (feature.Equals("Thief Cage", StringComparison.InvariantCultureIgnoreCase))
                     {
                         // Sets the previous owner type and is not added to any feature list.
-                        vehicle.PrevOwnerTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.SalesPrevOwnerTypes, 10).Id;
+                        vehicle.PrevOwnerTypeId = this.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePrevOwnerType, 10).Id;
                     }
                     else if (feature.Equals("Sunroof - Electric", StringComparison.InvariantCultureIgnoreCase))
                     {
@@ -1100,7 +1100,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                         // are then added as mechanical features as well.
                         DOLookupExternal item = this.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTurbo, feature, true, true, null);
                         vehicle.TurboId = item.Id;
-                        lookupCollection = LookupExternalCollection.VehicleMechanicalFeature;
+                        lookupCollection = LookupExternalCollection.VehicleMechanicalFeatures;
                         lookupIds = mechanicalIds;
                     }
                     else if (feature.Equals("4wd", StringComparison.InvariantCultureIgnoreCase) || feature.Equals("4x4", StringComparison.InvariantCultureIgnoreCase) || feature.Equals("AWD", StringComparison.InvariantCultureIgnoreCase) || feature.Equals("All Wheel Drive", StringComparison.InvariantCultureIgnoreCase) || feature.Equals("Four wheel drive", StringComparison.InvariantCultureIgnoreCase))
@@ -1109,34 +1109,34 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                         // still gets the original wording.
                         DOLookupExternal item = this.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleDriveSystem, "4WD", true, true, null);
                         vehicle.DriveSystemId = item.Id;
-                        lookupCollection = LookupExternalCollection.VehicleMechanicalFeature;
+                        lookupCollection = LookupExternalCollection.VehicleMechanicalFeatures;
                         lookupIds = mechanicalIds;
                     }
                     else if (feature.Equals("ABS Braking System", StringComparison.InvariantCultureIgnoreCase) || feature.Equals("Anti-Lock Brake System (ABS)", StringComparison.InvariantCultureIgnoreCase) || feature.Equals("ABS Brakes", StringComparison.InvariantCultureIgnoreCase))
                     {
                         vehicle.MechanicalFlagsABSBraking = true;
-                        lookupCollection = LookupExternalCollection.VehicleMechanicalFeature;
+                        lookupCollection = LookupExternalCollection.VehicleMechanicalFeatures;
                         lookupIds = mechanicalIds;
                     }
                     else if (
                             feature.IndexOf("A/C", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Air Bag(s", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Airbags", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Air Bag(s)", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Air Conditioned", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Air Conditioning", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Airbag", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Alloy", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Wheel", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Blind Spot", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Blower", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Blue Tooth", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Bluetooth", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Brake Assist", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Brake Rotors", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Bucket Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Cd Player", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Cruise Control", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Depth Vision", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Climate", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Control A/C", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Electronic Stability", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Electronic Stability Control", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Windows", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Electronic Stability & Traction", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Electronic Stability & Traction Control", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Fog Light", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Front Loading CD", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Head Light Wash", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Heated mirrors", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Heated seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Heated Steering Wheel", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("HiFi sound system", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Hi-Fi", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Hill Descent Control", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Hill Start Assist", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Independant Front Suspension", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Independent Front Suspension", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Keyless Entry", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Leather", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Light Weight Alloy Rims", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Multi Function Display", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Multi Function Steering Wheel", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Multimedia", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Mutli CD Changer", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Navigation", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Neck Rests", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Park Assist", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Park Distance Control", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Park Sensor(s)", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Park Sensors", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Brakes", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Door Mirrors", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Locking", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Mirrors", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Steering", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Sunroof", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Windows", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Windows, Front", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Windows, Rear", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Rain Sensing Wipers", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Reverse Camera", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Rof Rails", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Rotors", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Security Alam", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Security Alarm", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Skt Cruise", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Sporty Rims", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Sports Shoes", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Stability control", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Standard Radio", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Sun Roof", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Sunroof - Electric", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Sunroof (Electric)", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tint Glass", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Traction Control", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Turbo", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Turbo charger", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Turbo Charger", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Vehicle Stability Control", StringComparison.InvariantCultureIgnoreCase) >= 0
                         )
                     {
-                        lookupCollection = LookupExternalCollection.VehicleMechanicalFeature;
+                        lookupCollection = LookupExternalCollection.VehicleMechanicalFeatures;
                         lookupIds = mechanicalIds;
                     }
                     else if (
                             feature.IndexOf("Canopy", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Door Backing", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Door Bars", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Door Bins", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Extended Cab", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Fitted Mats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Floor Mats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Lock Box", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Roof Bars", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Roof Rack", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Roof Rails", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Rubber Floor Liner", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Soft Tonneau Cover", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Spray On Liner", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Sports Bar", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tail gate Pad", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Thief Cage", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tool Box", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tow Bar", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Two Tone", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("UHF Radio", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Window Sunscreen", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Winter Tyres", StringComparison.InvariantCultureIgnoreCase) >= 0
                         )
                     {
-                        lookupCollection = LookupExternalCollection.VehicleInteriorFeature;
+                        lookupCollection = LookupExternalCollection.VehicleInteriorFeatures;
                         lookupIds = interiorIds;
                     }
                     else if (
                             feature.IndexOf("12V Power Sockets", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Adjustable steering wheel", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Air/Con", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Airconditioning", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Armrest", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Airconditioning", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Airconditioning", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Arm Rest", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Arm Rest", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Arm Rests", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Arm Rests", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Arm Rests (Rear)", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Arm Rests (Rear)", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Armrests", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Boot Liner", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Boot Mat", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Boot Tidy", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Bucket Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Cargo Net", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Cup Holder", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Cup Holders", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Cupholder", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Cupholders", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Duel Control Aircon", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Control Air Con", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Control Air Con", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Control Aircon", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Control Climate", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Control Climate", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Control Climate", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Control YAirconditioning", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Zone Climate", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Dual Zone Climate Control", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Electronic Windows", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Fitted Mats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Fold Down Rear Seat", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Fold Flat Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Folding Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Glove Box", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Glove Compartment", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Heated Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Leather", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Leather Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Leather Wheel", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Massage Seats", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Park Assist", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Windows", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Windows(Front)", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Power Windows(Rear)", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Premium Sound", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tea Tray", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tilt Sensor", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tilt Sensors", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tip Up Seat", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Tissue Box Holder", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Trip Computer", StringComparison.InvariantCultureIgnoreCase) >= 0 || feature.IndexOf("Two Tone Seats", StringComparison.InvariantCultureIgnoreCase) >= 0
                         )
                     {
-                        lookupCollection = LookupExternalCollection.VehicleExteriorFeature;
+                        lookupCollection = LookupExternalCollection.VehicleExteriorFeatures;
                         lookupIds = exteriorIds;
                     }
                     else if (!feature.Equals("None", StringComparison.InvariantCultureIgnoreCase))

@@ -147,7 +147,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 					vehicleClass = (VehicleClass)Enum.Parse(typeof(VehicleClass), sVehicleClass);
 				}
 
-				doVehicle = base.CurrentBRVehicle.CreateVehicle(vehicleClass, VehiclePurchaseType.Unknown, base.CurrentUserSession.OwnerCompanyId);
+				doVehicle = base.CurrentBRVehicle.CreateVehicle(vehicleClass, VehiclePurchaseType.Other, base.CurrentUserSession.OwnerCompanyId);
 
 				// The stock number is copied only onto a newly created vehicle.
 				if(remoteId > 0)
@@ -223,7 +223,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 						bodyStyle = StringResource.ImportManagerCSV_BodyStyleStationWagonForSelection;
 					if(bodyStyle.Equals(StringResource.ImportManagerCSV_BodyStyleUtility, StringComparison.InvariantCultureIgnoreCase))
 						bodyStyle = StringResource.ImportManagerCSV_BodyStyleTradeUtilityForSelection;
-					DOLookupExternal lookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarBodyStyle, bodyStyle, true, true, null);
+					DOLookupExternal lookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleBodyStyle, bodyStyle, true, true, null);
 					doVehicle.BodyStyleId = lookup.Id;
 					// An empty Code on the returned lookup is reported by message, with the body
 					// style value.
@@ -343,18 +343,18 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 
 			// Manufactured, Model, Variant
 			if(manufac.Trim().Length > 0) {
-				DOLookupExternal manufacLookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarManufacturer, manufac, true, true, null);
+				DOLookupExternal manufacLookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer, manufac, true, true, null);
 				doVehicle.ManuId = manufacLookup.Id;
 
 				if(model.Trim().Length > 0) {
 					// The model lookup is scoped to the manufacturer lookup, and the variant
 					// lookup to the model. So a model needs a manufacturer, and a variant needs a
 					// model.
-					DOLookupExternal modelLookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarModel, model, true, true, manufacLookup);
+					DOLookupExternal modelLookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleModel, model, true, true, manufacLookup);
 					doVehicle.ModelId = modelLookup.Id;
 
 					if(variant.Trim().Length > 0) {
-						DOLookupExternal variantLookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarVariant, variant, true, true, modelLookup);
+						DOLookupExternal variantLookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleVariant, variant, true, true, modelLookup);
 						doVehicle.VariantId = variantLookup.Id;
 					}
 				}
@@ -380,7 +380,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 					fuelType = StringResource.ImportManagerCSV_FuelTypeDisesel;
 				}
 
-				DOLookupExternal lookup1 = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarFuelType, fuelType, true, true, null);
+				DOLookupExternal lookup1 = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleFuelType, fuelType, true, true, null);
 				doVehicle.FuelType1Id = lookup1.Id;
 			}
 
@@ -414,7 +414,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 						transType = StringResource.ImportManagerCSV_DCT;
 					}
 
-					DOLookupExternal lookup2 = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarTransmission, transmission, true, false, null);
+					DOLookupExternal lookup2 = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleTransmission, transmission, true, false, null);
 					// CustomField1 is set on the lookup and saved here, so the latest row decides
 					// the type stored on a shared lookup.
 					lookup2.CustomField1 = transType;
@@ -456,7 +456,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				colWheelComp = StringResource.ImportManagerCSV_WheelComp;
 			if(colWheelComp != null) {
 				string wheelComp = vehicle[colWheelComp].ToString();
-				DOLookupExternal lookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarWheelComp, wheelComp, true, true, null);
+				DOLookupExternal lookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleWheelComposition, wheelComp, true, true, null);
 				doVehicle.WheelCompId = lookup.Id;
 			}
 
@@ -466,7 +466,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				colIntTrim = StringResource.ImportManagerCSV_InteriorTrim;
 			if(colIntTrim != null) {
 				string intTrim = vehicle[colIntTrim].ToString();
-				DOLookupExternal lookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarIntTrim, intTrim, true, true, null);
+				DOLookupExternal lookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleInteriorTrim, intTrim, true, true, null);
 				doVehicle.IntTrimId = lookup.Id;
 			}
 
@@ -521,7 +521,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				colDriveSys = StringResource.ImportManagerCSV_DriveSystem;
 			if(colDriveSys != null) {
 				string driveSys = vehicle[colDriveSys].ToString();
-				DOLookupExternal lookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarDriveSystem, driveSys, true, true, null);
+				DOLookupExternal lookup = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleDriveSystem, driveSys, true, true, null);
 				doVehicle.DriveSystemId = lookup.Id;
 			}
 
@@ -540,7 +540,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				if(!string.IsNullOrEmpty(odoReading)) {
 					DOVehicleOdoHis odo = base.CurrentBRVehicle.CreateVehicleOdoHis(doVehicle);
 					odo.OdoReading = Int32.Parse(odoReading.Trim());
-					odo.OdoUnitId = base.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.OdoUnit, (int)Unit.Km).Id;
+					odo.OdoUnitId = base.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Id;
 					odo.OdoDate = base.CurrentBREnvironment.GetCurrentDateTime();
 
 					doVehicle.VehicleOdometers.Add(odo);
@@ -549,7 +549,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 					doVehicle.OdoReading = odo.OdoReading;
 					doVehicle.OdoUnitId = odo.OdoUnitId;
 					doVehicle.OdoDate = odo.OdoDate;
-					doVehicle.OdoStatusId = base.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.OdoStatus, (int)OdoStatus.Read).Id;
+					doVehicle.OdoStatusId = base.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Accurrate).Id;
 				}
 			}
 
@@ -568,7 +568,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				}
 				// The unit is set to CCM whenever this column exists, even when the size cell is
 				// empty.
-				doVehicle.EngineSizeUnitId = base.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.EngineSizeUnit, (int)Unit.CCM).Id;
+				doVehicle.EngineSizeUnitId = base.CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleEngineSizeUnit, (int)VehicleEngineSizeUnit.CublicCentimeter).Id;
 			}
 
 			// Vehicle Colour
@@ -600,13 +600,13 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				
 				// First colour
 				if(!string.IsNullOrEmpty(colour1)) {
-					DOLookupExternal colourExt1 = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarExtColor, colour1, true, true, null);
+					DOLookupExternal colourExt1 = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, colour1, true, true, null);
 					doVehicle.ExtColor1Id = colourExt1.Id;
 				}
 
 				// second colour
 				if(!string.IsNullOrEmpty(colour2)) {
-					DOLookupExternal colourExt2 = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarExtColor, colour2, true, true, null);
+					DOLookupExternal colourExt2 = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, colour2, true, true, null);
 					doVehicle.ExtColor2Id = colourExt2.Id;
 				}
 			}
@@ -625,7 +625,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 					colour = intColour;
 				}
 				if(!string.IsNullOrEmpty(colour)) {
-					DOLookupExternal colourInExt = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarIntColor, colour, true, true, null);
+					DOLookupExternal colourInExt = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorInterior, colour, true, true, null);
 					doVehicle.IntColor1Id = colourInExt.Id;
 				}
 			}
@@ -671,7 +671,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 					doVehicle.PriceTaxRate = taxRate;
 					if(salesPrice.Trim().Equals(StringResource.ImportManagerCSV_NA, StringComparison.InvariantCultureIgnoreCase)) {
 						doVehicle.RetailPriceAmount = 0;
-						doVehicle.RetailPriceTaxStatusEnum = TaxStatusEnum.NotTaxable;
+						doVehicle.RetailPriceTaxStatusEnum = TaxStatusEnum.Exempt;
 						doVehicle.RetailPriceTaxAmount = 0;
 					} else {
 						doVehicle.RetailPriceAmount = Decimal.Parse(salesPrice);
@@ -781,7 +781,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				colTrimSeat = StringResource.ImportManagerCSV_SeatTrim;
 			if(colTrimSeat != null) {
 				string trimSeat = vehicle[colTrimSeat].ToString();
-				DOLookupExternal trimSeatExt = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarSeatTrim, trimSeat, true, true, null);
+				DOLookupExternal trimSeatExt = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleSeatMaterial, trimSeat, true, true, null);
 				doVehicle.SeatMaterialId = trimSeatExt.Id;
 			}
 
@@ -870,7 +870,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 			if(colTurbo != null) {
 				string sTurbo = vehicle[colTurbo].ToString();
 				if(sTurbo.Trim().Length > 0) {
-					DOLookupExternal sTurboExt = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.CarTurbo, sTurbo, true, true, null);
+					DOLookupExternal sTurboExt = this.SelectLookupExternal(doVehicle.VehicleClass, LookupExternalCollection.VehicleTurbo, sTurbo, true, true, null);
 					doVehicle.TurboId = sTurboExt.Id;
 				}
 			}
@@ -1095,7 +1095,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 					// vehicle, at the end of this method.
 					if(doVehicle.ExportAttribute == null) {
 						DOExportSpec exportSpec = CurrentBRInterface.SelectExportSpec(ExtenSpecKey.PribeLia);
-						doVehicle.ExportAttribute = CurrentBRVehicle.CreateVehicleAtribute(doVehicle, VehicleAttributeType.PribeLia, exportSpec.ExportSpecId);
+						doVehicle.ExportAttribute = CurrentBRVehicle.CreateVehicleAtribute(doVehicle, VehicleAttributeType.ExportSetting, exportSpec.ExportSpecId);
 					}
 					doVehicle.ExportAttribute.PribeLiaListingId = Int64.Parse(sPribeLiaListingId);
 				}
@@ -1228,14 +1228,14 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				// recalculated below.
 				if(exchangerate != 0) {
 					// Add inbound freight
-					DOVehicleExp inboundFright = doVehicle.GetVehicleExpense(VehicleExpenseType.InboundFreight);
+					DOVehicleExp inboundFright = doVehicle.GetVehicleExpense(VehicleExpenseType.ImportFreight);
 					base.BuildVehicleExpense(inboundFright, purchaseDate, amount, taxStatus, curency.CurrencyId, exchangerate);
 					// The freight belongs to the vehicle's CompanyId, which the dealership
 					// reference column may have set above.
 					inboundFright.DealershipId = doVehicle.CompanyId;
 					inboundFright.Reference = comment;
 					if(!String.IsNullOrEmpty(supplier)) {
-						inboundFright.SupplierId = SelectParty(true, true, supplier, string.Empty, SalesStatus.NotApplicable, true, true).Id;
+						inboundFright.SupplierId = SelectParty(true, true, supplier, string.Empty, SalesStatus.None, true, true).Id;
 					}
 
 				}
@@ -1257,7 +1257,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 
 				if(amount != 0) {
 					// Add Auction levy
-					DOVehicleExp auctionLevy = doVehicle.GetVehicleExpense(VehicleExpenseType.AuctionLevy);
+					DOVehicleExp auctionLevy = doVehicle.GetVehicleExpense(VehicleExpenseType.Auction);
 					base.BuildVehicleExpense(auctionLevy, purchaseDate, amount, taxStatus, curency.CurrencyId, exchangerate);
 					auctionLevy.DealershipId = doVehicle.CompanyId;
 				}
@@ -1302,7 +1302,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 					// target dealership, not the vehicle's CompanyId.
 					if(amount != 0) {
 						// Add cost price
-						DOVehicleExp costPrice = base.CurrentBRVehicle.CreateVehicleExpense(doVehicle, VehicleExpenseType.Unknown);
+						DOVehicleExp costPrice = base.CurrentBRVehicle.CreateVehicleExpense(doVehicle, VehicleExpenseType.StandardExpense);
 						BuildVehicleExpense(costPrice, purchaseDate, amount, TaxStatusEnum.Inclusive, curency.CurrencyId, 1);
 						costPrice.DealershipId = ImportSpec.TargetDealership.ContactId;
 						costPrice.Reference = comment;
@@ -1453,7 +1453,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				// an empty first name, and an empty cell gives two empty names.
 				string fName = nTitle.Length > 1 ? String.Join(StringResource.ImportManagerCSV_Space, nTitle, 0, nTitle.Length - 1) : string.Empty;
 				string lName = nTitle.Length > 0 ? nTitle[nTitle.Length - 1] : string.Empty;
-				DOContact contact = (DOContact)base.SelectParty(false, false, lName, fName, SalesStatus.Unknown, true, false);
+				DOContact contact = (DOContact)base.SelectParty(false, false, lName, fName, SalesStatus.None, true, false);
 				contact.BirthDate = base.GetDateTime(sale, StringResource.ImportManagerCSV_BirthDate);
 				string title2 = base.GetString(sale, StringResource.ImportManagerCSVContactTitle);
 				if(!String.IsNullOrEmpty(title2)) {
@@ -1468,13 +1468,13 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				contact.PhysicalPostCode = base.GetString(sale, StringResource.ImportManagerCSVContactPhysicalPostCode);
 				string sPhyCity = base.GetString(sale, StringResource.ImportManagerCSVContactPhysicalCity);
 				if(!String.IsNullOrEmpty(sPhyCity))
-					contact.PhysicalCityId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.CountryCity, sPhyCity, true, true).Id;
+					contact.PhysicalCityId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.LocationCity, sPhyCity, true, true, null).Id;
 				contact.PostalAddress1 = base.GetString(sale, StringResource.ImportManagerCSVContactPostalAddress1);
 				contact.PostalSuburb = base.GetString(sale, StringResource.ImportManagerCSVContactPostalSuburb);
 				contact.PostalPostCode = base.GetString(sale, StringResource.ImportManagerCSVContactPostalPostCode);
 				string sPostCity = base.GetString(sale, StringResource.ImportManagerCSVContactPostalCity);
 				if(!String.IsNullOrEmpty(sPostCity))
-					contact.PostalCityId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.CountryCity, sPostCity, true, true).Id;
+					contact.PostalCityId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.LocationCity, sPostCity, true, true, null).Id;
 				// An empty postal address marks the contact as using the physical address.
 				if(contact.PostalAddress1.Length == 0) {
 					contact.IsSameAddress = true;
@@ -1493,20 +1493,20 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				// and earlier words form the first name.
 				string cName = nCName.Length > 1 ? String.Join(StringResource.ImportManagerCSV_Space, nCName, 0, nCName.Length - 1) : string.Empty;
 				string consign = nCName.Length > 0 ? nCName[nCName.Length - 1] : string.Empty;
-				DOContact cons = (DOContact)base.SelectParty(false, false, consign, cName, SalesStatus.Unknown, true, false);
+				DOContact cons = (DOContact)base.SelectParty(false, false, consign, cName, SalesStatus.None, true, false);
 				cons.BirthDate = base.GetDateTime(sale, StringResource.ImportManagerCSV_BirthDate);
 				cons.PhysicalAddress1 = base.GetString(sale, StringResource.ImportManagerCSVContactPhysicalAddress1);
 				cons.PhysicalSuburb = base.GetString(sale, StringResource.ImportManagerCSVContactPhysicalSuburb);
 				cons.PhysicalPostCode = base.GetString(sale, StringResource.ImportManagerCSVContactPhysicalPostCode);
 				string physyCity = base.GetString(sale, StringResource.ImportManagerCSVContactPhysicalCity);
 				if(!String.IsNullOrEmpty(physyCity))
-					cons.PhysicalCityId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.CountryCity, physyCity, true, true).Id;
+					cons.PhysicalCityId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.LocationCity, physyCity, true, true, null).Id;
 				cons.PostalAddress1 = base.GetString(sale, StringResource.ImportManagerCSVContactPostalAddress1);
 				cons.PostalSuburb = base.GetString(sale, StringResource.ImportManagerCSVContactPostalSuburb);
 				cons.PostalPostCode = base.GetString(sale, StringResource.ImportManagerCSVContactPostalPostCode);
 				string postalCity = base.GetString(sale, StringResource.ImportManagerCSVContactPostalCity);
 				if(!String.IsNullOrEmpty(postalCity))
-					cons.PostalCityId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.CountryCity, postalCity, true, true).Id;
+					cons.PostalCityId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.LocationCity, postalCity, true, true, null).Id;
 				if(cons.PostalAddress1.Length == 0) {
 					cons.IsSameAddress = true;
 				}
@@ -1516,7 +1516,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				cons.Mobile = base.GetString(sale, StringResource.ImportSaleMobilePhone);
 				base.CurrentBRCompany.SaveContact(null, cons);
 
-				DOContactBase company = SelectParty(true, false, title, string.Empty, SalesStatus.Unknown, true, false);
+				DOContactBase company = SelectParty(true, false, title, string.Empty, SalesStatus.None, true, false);
 				// These company columns are read through the indexer, so they must exist whenever
 				// a row reaches this branch. A missing column throws ArgumentException.
 				company.PhysicalAddress1 = sale[StringResource.ImportManagerCSVCompanyPhysicalAddress1].ToString();
@@ -1540,7 +1540,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 			doSale.DelStartDate = doSale.SaleDate;
 			string referralMhdCol = base.GetString(sale, StringResource.ImportManagerCSVReferralMethod);
 			if(!string.IsNullOrEmpty(referralMhdCol)) {
-				doSale.ReferralMethodId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.ReferralMethod, referralMhdCol, true, true).Id;
+				doSale.ReferralMethodId = SelectLookupExternal(VehicleClass.Unknown, LookupExternalCollection.ReferralMethod, referralMhdCol, true, true, null).Id;
 			}
 			string salesPersonCol = base.GetString(sale, StringResource.ImportManagerCSVSalesPerson);
 			if(!string.IsNullOrEmpty(salesPersonCol)) {
@@ -1571,7 +1571,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 			}
 
 			// Sale vehicle
-			DOSaleVehicle saleVehicle = base.CurrentBRTrade.CreateSaleVehicle(doSale, doSaleVehicle, SaleVehicleType.Unknown);
+			DOSaleVehicle saleVehicle = base.CurrentBRTrade.CreateSaleVehicle(doSale, doSaleVehicle, SaleVehicleType.Sale);
 			doSale.SaleVehicles.Add(saleVehicle);
 			decimal taxRate = base.GetTaxRate(doSale.SaleDate);
 			saleVehicle.SalePriceTaxRate = taxRate;
@@ -1589,7 +1589,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 			decimal others = base.GetDecimal(sale, StringResource.ImportManagerCSVFinanceOthers);
 			if(others != decimal.Zero) {
 				string productRef = StringResource.ImportManagerCSVReceiptedInFull;
-				DOBaseCollection productCol = base.CurrentBRTrade.SelectProductsAdmin(ProductClass.Unknown, ProductSubClass.Unknown);
+				DOBaseCollection productCol = base.CurrentBRTrade.SelectProductsAdmin(ProductClass.General, ProductSubClass.None);
 				DOProduct doProduct = null;
 				// The product is matched on an exact Reference, and the last match wins. If none
 				// is found, it is created and saved once.
@@ -1600,7 +1600,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				}
 
 				if(doProduct == null) {
-					doProduct = base.CurrentBRTrade.CreateProduct(ProductClass.Unknown, ProductSubClass.Unknown);
+					doProduct = base.CurrentBRTrade.CreateProduct(ProductClass.General, ProductSubClass.None);
 					doProduct.Reference = productRef;
 					doProduct.Description = productRef;
 					base.CurrentBRTrade.SaveProduct(null, doProduct);
@@ -1643,7 +1643,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 			// This must run after all products and payments are on the sale, because the
 			// outstanding amount is read from the summary afterwards. If the summary shows 2,000
 			// outstanding, one payment of 2,000 is added to cover it.
-			if(ImportSpec.MoneyOutstandingMode == ImportMoneyOutstandingMode.WriteOff) {
+			if(ImportSpec.MoneyOutstandingMode == ImportMoneyOutstandingMode.AlwaysPay) {
 				base.CurrentBRTrade.CalculateSummary(doSale, base.SelectLocalCurrency(), doSaleVehicle.RetailPriceTaxStatusEnum);
 				if(doSale.SummaryFinanceOutstandingAmount != decimal.Zero) {
 					DOSalePayment paymentWO = base.CurrentBRTrade.CreateSalePayment(doSale);
