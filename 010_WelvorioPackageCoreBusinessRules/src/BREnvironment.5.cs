@@ -177,7 +177,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		private DateTime GetLookupExternalLastModified()
 		{
 			DOLookupExternal lookupExternal;
-			lookupExternal = (DOLookupExternal)Dbe.SelectWhereSingleObject(typeof(DOLookupExternal), "ModifiedDate > ?");
+			lookupExternal = (DOLookupExternal)Dbe.SelectWhereSingleObject(typeof(DOLookupExternal), DOLookupExternal.FilterLastModified);
 			if ((lookupExternal != null)) {
 				return lookupExternal.ModifiedDate;
 			}

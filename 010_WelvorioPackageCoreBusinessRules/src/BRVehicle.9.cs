@@ -288,11 +288,9 @@ namespace Welvorio.Package.Core.BusinessRules
             // refreshCache then stays false.
             if (coll == null || refreshCache)
             {
-                // The trailing row GUID makes the order total, so templates with equal make,
-                // model, variant, class and description keep a stable order between loads.
                 coll = this.DAVehicle.SelectOrderBy(
                     typeof(DOVehicleTemplate),
-                    "V.Make AscendNullsLast, V.Model AscendNullsLast, V.Variant AscendNullsLast, V.VehicleClassWeb AscendNullsLast, VT.Description AscendNullsLast, V.RowGuid");
+                    DOVehicleTemplate.OrderByName);
                 this.PopulateVTs(coll);
                 BRBase.VehicleCache.SetCollection(cacheKey, coll, this.DAVehicle.CurrentDateTime);
             }
@@ -322,7 +320,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             var doBase = (DOBase)this.DAVehicle.SelectWhereSingleObject(
                 typeof(DOVehicleTemplate),
-                " ORDER BY ModifiedDate DESC ");
+                DOVehicleTemplate.FilterLastModified);
             // An empty template table yields DateTime.MinValue, so no cached collection ever
             // counts as stale by date alone.
             return doBase?.ModifiedDate ?? DateTime.MinValue;
