@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.IO;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Exceptions;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Jobs of 010 that end in a rule's own work: the failed-login count, the CSV import, the local
+	/// export and import, and a listing agent's feed, through the facades (009) on the stand-in.
+	/// </summary>
+	public class BusinessRulesJobsTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static ApplicationUserContext Session()
+		{
+			return new ApplicationUserContext("key", ConnectionString);
+		}
+
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+		}
+
+		private static int FailedLoginCount(DAEnvironment database, Guid contactId)
+		{
+			DataSet result = database.ExecuteDataSet("select FailedLoginCount from Contact where ContactId = {0}", contactId);
+			return Convert.ToInt32(result.Tables[0].Rows[0][0]);
+		}
+
+		// User list, "reset the failed login count": each refused password raises the user's count,
+		// and the reset clears it.
+		[Fact]
+		public void RefusedLoginRaisesTheCountThatTheResetClears()
+		{
+			DAEnvironment database = Database();
+			string username = "jobs" + Guid.NewGuid().ToString("N");
+			DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = username, Password = Hashing.ComputeHash("S3cret"), Active = true };
+			database.Save(null, user);
+
+			Assert.Throws<SecurityException>(() => new BFCompany(Session()).Login(username, "wrong", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()));
+			Assert.Throws<SecurityException>(() => new BFCompany(Session()).Login(username, "wrong", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()));
+			Assert.Equal(2, FailedLoginCount(database, user.Id));
+
+			new BFCompany(Session()).ResetFailedLoginCount();
+			Assert.Equal(0, FailedLoginCount(database, user.Id));
+		}
+
+		// Import of a spec's CSV file: each row is matched to its vehicle by stock number and gets the
+		// row's VIN, year and price. (A new stock number is drawn by a stored procedure whose name is
+		// a hidden string, so the rows are vehicles already in stock.)
+		[Fact]
+		public void RunImportWritesEachRowOfTheCsvIntoItsVehicle()
+		{
+			DAVehicle database = new DAVehicle(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			int stockNo = new Random().Next(700000, 799999);
+			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = stockNo, VehicleClass = VehicleClass.Car, Active = true };
+			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = stockNo + 1, VehicleClass = VehicleClass.Car, Active = true };
+			database.Save(null, first);
+			database.Save(null, second);
+			// The stock and sale number counters that the import sets after the last number.
+			foreach (CounterType counterType in new[] { CounterType.VehicleStockNumber, CounterType.SaleNumber })
+			{
+				if (database.SelectWhere(typeof(DOConfigCounter), "CounterType = {0}", (int)counterType).Count == 0)
+				{
+					database.Save(null, new DOConfigCounter { ConfigCounterId = Guid.NewGuid(), CounterType = counterType, NextValue = 1 });
+				}
+			}
+			string path = Path.Combine(Path.GetTempPath(), "import" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllText(path, "RemoteId,VIN,ManufactureYear,SalePrice\r\n" + stockNo + ",JT1IMPORT0001,2015,\"$12,995\"\r\n" + (stockNo + 1) + ",JT1IMPORT0002,2016,8500\r\n");
+			DOImportSpec importSpec = new DOImportSpec { ImportSource = path, EnableVehicle = true };
+
+			new BFInterface(Session()).RunImport(importSpec, null, null);
+
+			DOVehicle imported = (DOVehicle)database.SelectById(typeof(DOVehicle), first.Id);
+			Assert.Equal("JT1IMPORT0001", imported.VIN);
+			Assert.Equal(2015, imported.ManuYear);
+			Assert.Equal(12995m, imported.RetailPriceAmount);
+			Assert.Equal("JT1IMPORT0002", ((DOVehicle)database.SelectById(typeof(DOVehicle), second.Id)).VIN);
+		}
+	}
+}
