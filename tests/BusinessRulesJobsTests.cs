@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using GarveRo.Core.DataAccess;
 using GarveRo.Core.Common.Cryptography;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
@@ -87,6 +89,39 @@ namespace Dealership.Tests
 			Assert.Equal(2015, imported.ManuYear);
 			Assert.Equal(12995m, imported.RetailPriceAmount);
 			Assert.Equal("JT1IMPORT0002", ((DOVehicle)database.SelectById(typeof(DOVehicle), second.Id)).VIN);
+		}
+
+		// Local export and import: the file that the export writes of two vehicles brings them back,
+		// field for field, once they are gone from the database.
+		[Fact]
+		public void LocalExportOfTwoVehiclesImportsAgainIntoEqualRows()
+		{
+			DAVehicle database = new DAVehicle(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
+			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(800000, 899999), VehicleClass = VehicleClass.Car, VIN = "LX1" + tag, RegNo = "A,\"1\"", ManuYear = 2012, RetailPriceAmount = 15990.5m, PurchaseDate = new DateTime(2024, 3, 1, 10, 30, 0), Active = true };
+			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.Motorcycle, VIN = "LX2" + tag, Comment = "line one\r\nline two", ManuYear = 2019, Active = true };
+			database.Save(null, first);
+			database.Save(null, second);
+			DOVehicle[] stored = { (DOVehicle)database.SelectById(typeof(DOVehicle), first.Id), (DOVehicle)database.SelectById(typeof(DOVehicle), second.Id) };
+			BFInterface bfInterface = new BFInterface(Session());
+
+			byte[] file = bfInterface.RunLocalExport(EntityType.Vehicle, (int)ActiveStatus.Active, null);
+			database.Delete(stored[0]);
+			database.Delete(stored[1]);
+			Assert.Equal(string.Empty, bfInterface.RunLocalImport(EntityType.Vehicle, file, null));
+
+			foreach (DOVehicle before in stored)
+			{
+				DOVehicle after = (DOVehicle)database.SelectById(typeof(DOVehicle), before.Id);
+				Assert.NotNull(after);
+				foreach (PropertyInfo field in DataObjectSchemaManager.GetSchema(typeof(DOVehicle)).GetFieldInfoArrayIncludingId())
+				{
+					if (field.Name != "ModifiedBy" && field.Name != "ModifiedDate")
+					{
+						Assert.Equal(field.GetValue(before, null), field.GetValue(after, null));
+					}
+				}
+			}
 		}
 	}
 }

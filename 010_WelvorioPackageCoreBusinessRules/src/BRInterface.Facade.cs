@@ -1,9 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
+using GarveRo.Core.Common.Exceptions;
+using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules.Extensions;
 using Welvorio.Package.Core.BusinessRules.Import;
+using Welvorio.Utilities.Common.Csv;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.PribeLia;
@@ -442,19 +449,184 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// The local data export has no file format in this source.
+		/// Writes the rows of the entity's data object, all of them or the active or inactive ones
+		/// (entityFilter is an ActiveStatus), as CSV: a header of the table's field names, then one
+		/// record per row, each value in invariant form, so that RunLocalImport reads it back.
 		/// </summary>
 		public byte[] RunLocalExport(EntityType entityType, int entityFilter, ProgressEventHandler progressEventHandler)
 		{
-			throw new NotSupportedException("The local export of " + entityType + " has no file format in this source.");
+			Type dataType = GetLocalDataType(entityType);
+			DOBaseCollection items = entityFilter == (int)ActiveStatus.All
+				? DAInterface.Select(dataType)
+				: DAInterface.SelectWhere(dataType, "Active = {0}", entityFilter == (int)ActiveStatus.Active);
+			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataType);
+			PropertyInfo[] fields = schema.GetFieldInfoArrayIncludingId();
+
+			StringBuilder csv = new StringBuilder();
+			csv.Append(string.Join(",", schema.GetFieldNameArrayIncludingId().Select(QuoteLocalValue))).Append("\r\n");
+			int index = 0;
+			foreach (DOBase item in items)
+			{
+				ReportLocalProgress(progressEventHandler, index++, items.Count, "Exporting");
+				csv.Append(string.Join(",", fields.Select(field => QuoteLocalValue(FormatLocalValue(field.GetValue(item, null)))))).Append("\r\n");
+			}
+			return Encoding.UTF8.GetBytes(csv.ToString());
 		}
 
 		/// <summary>
-		/// The local data import (spreadsheet or json) has no file format in this source.
+		/// Reads a CSV file of RunLocalExport's form into the entity's data object: a record whose id
+		/// is stored updates that row, any other is added. Returns a line for each column that is
+		/// not a field of the entity (those are not imported); empty when every column maps.
 		/// </summary>
 		public string RunLocalImport(EntityType entityType, byte[] fileBytes, ProgressEventHandler progressEventHandler)
 		{
-			throw new NotSupportedException("The local import of " + entityType + " has no file format in this source.");
+			Type dataType = GetLocalDataType(entityType);
+			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataType);
+			string[] fieldNames = schema.GetFieldNameArrayIncludingId();
+			PropertyInfo[] fields = schema.GetFieldInfoArrayIncludingId();
+
+			CachedCsvReader reader = new CachedCsvReader(new StringReader(Encoding.UTF8.GetString(fileBytes).TrimStart('\uFEFF')), true);
+			string[] headers = reader.GetFieldHeaders();
+			StringBuilder messages = new StringBuilder();
+			PropertyInfo[] columns = new PropertyInfo[headers.Length];
+			for (int c = 0; c < headers.Length; c++)
+			{
+				int f = Array.FindIndex(fieldNames, name => name.Equals(headers[c], StringComparison.InvariantCultureIgnoreCase));
+				if (f < 0)
+				{
+					messages.AppendLine(string.Format("{0}: not a field of {1}, not imported.", headers[c], entityType));
+				}
+				else
+				{
+					columns[c] = fields[f];
+				}
+			}
+
+			List<DOBase> items = new List<DOBase>();
+			while (reader.ReadNextRecord())
+			{
+				DOBase item = (DOBase)Activator.CreateInstance(dataType);
+				for (int c = 0; c < columns.Length; c++)
+				{
+					if (columns[c] != null)
+					{
+						columns[c].SetValue(item, ParseLocalValue(columns[c].PropertyType, reader[c]), null);
+					}
+				}
+				items.Add(item);
+			}
+
+			for (int i = 0; i < items.Count; i++)
+			{
+				ReportLocalProgress(progressEventHandler, i, items.Count, "Importing");
+				DOBase stored = DAInterface.SelectById(dataType, items[i].Id);
+				if (stored == null)
+				{
+					DAInterface.Save(null, items[i]);
+				}
+				else
+				{
+					for (int c = 0; c < columns.Length; c++)
+					{
+						if (columns[c] != null)
+						{
+							columns[c].SetValue(stored, columns[c].GetValue(items[i], null), null);
+						}
+					}
+					DAInterface.Save(null, stored);
+				}
+			}
+			return messages.ToString();
+		}
+
+		/// <summary>
+		/// The data object of each entity type that the local export and import carry; the data set
+		/// of the data import form is the stock (vehicles), its mail list the contacts.
+		/// </summary>
+		private static Type GetLocalDataType(EntityType entityType)
+		{
+			switch (entityType)
+			{
+				case EntityType.Vehicle:
+				case EntityType.entElbeLioDataSet:
+					return typeof(DOVehicle);
+				case EntityType.Contact:
+				case EntityType.entMailCentral:
+					return typeof(DOContact);
+				case EntityType.Sale:
+					return typeof(DOSale);
+				case EntityType.Opportunity:
+					return typeof(DOOpportunity);
+				case EntityType.VehicleExpense:
+					return typeof(DOVehicleExp);
+				case EntityType.PartStocktake:
+					return typeof(DOPartStocktake);
+				case EntityType.AccPurchaseInvoice:
+					return typeof(DOAccPurchaseInvoice);
+				case EntityType.AccSaleInvoice:
+					return typeof(DOAccSaleInvoice);
+				default:
+					throw new ValidationException("The local export and import carry no data of " + entityType + ".");
+			}
+		}
+
+		private static string FormatLocalValue(object value)
+		{
+			if (value == null)
+			{
+				return string.Empty;
+			}
+			if (value is DateTime)
+			{
+				return ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
+			}
+			if (value is byte[])
+			{
+				return Convert.ToBase64String((byte[])value);
+			}
+			if (value is Enum)
+			{
+				return Convert.ToInt64(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+			}
+			return Convert.ToString(value, CultureInfo.InvariantCulture);
+		}
+
+		private static object ParseLocalValue(Type type, string text)
+		{
+			if (type == typeof(string))
+			{
+				return text;
+			}
+			if (type == typeof(byte[]))
+			{
+				return text.Length == 0 ? null : Convert.FromBase64String(text);
+			}
+			if (type == typeof(Guid))
+			{
+				return new Guid(text);
+			}
+			if (type == typeof(DateTime))
+			{
+				return DateTime.ParseExact(text, "yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
+			}
+			if (type.IsEnum)
+			{
+				return Enum.ToObject(type, long.Parse(text, CultureInfo.InvariantCulture));
+			}
+			return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+		}
+
+		private static string QuoteLocalValue(string value)
+		{
+			return "\"" + value.Replace("\"", "\"\"") + "\"";
+		}
+
+		private void ReportLocalProgress(ProgressEventHandler progressEventHandler, int index, int count, string action)
+		{
+			if (progressEventHandler != null)
+			{
+				progressEventHandler(this, new ProgressEventArgs(index * 100 / count, string.Format("{0} {1} of {2}.", action, index + 1, count)));
+			}
 		}
 
 		#endregion
