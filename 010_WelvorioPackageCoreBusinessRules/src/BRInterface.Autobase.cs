@@ -99,12 +99,25 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		/// <summary>
 		/// Sharing the listing products out among the dealerships' vehicles is the channel account
-		/// manager's PerformIntelligentVehicleAllocations (IAdvertisingChannelAccountMan), which no
-		/// class in this source implements.
+		/// manager's PerformIntelligentVehicleAllocations (IAdvertisingChannelAccountMan). No
+		/// provider's account manager in this source holds one, so for each provider there is
+		/// nothing to allocate: the vehicles keep the products they have, and with persistChanges
+		/// the vehicles changed since their originals are saved.
 		/// </summary>
 		public void PerformExportIntelligentVehicleAllocations(ExportSpecProvider exportSpecProvider, DOBaseCollection companies, DOBaseCollection vehicles, DOBaseCollection originalVehicles, bool persistChanges)
 		{
-			throw new NotSupportedException("No account manager of " + exportSpecProvider + " implements the intelligent vehicle allocation.");
+			if (!persistChanges)
+			{
+				return;
+			}
+			BRVehicle brVehicle = new BRVehicle(CurrentUserSession, CurrentConnectionAdapter);
+			foreach (DOVehicle vehicle in vehicles)
+			{
+				if (vehicle.PersistenceStatus == ObjectPersistenceStatus.Dirty)
+				{
+					brVehicle.SaveVehicle(originalVehicles == null ? null : (DOVehicle)originalVehicles.Get(vehicle.Id), vehicle);
+				}
+			}
 		}
 
 		private int GetAutobaseProductCapacity(DOContactExtDealership dealership, DOPribeLiaDealershipDetail details, PribeLiaProductType productType)
