@@ -76,5 +76,28 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             return result;
         }
+
+        /// <summary>
+        /// The vehicles hottest first (VehicleHotFactorComparer): each vehicle's IsHotFactor is
+        /// the number of opportunity activities (enquiries, test drives and the like) on it.
+        /// </summary>
+        public DOBaseCollection GetHotVehicles(DOBaseCollection vehicles)
+        {
+            var hotVehicles = new DOBaseCollection();
+            hotVehicles.Add(vehicles);
+            if (vehicles.Count == 0)
+            {
+                return hotVehicles;
+            }
+            var environment = new BREnvironment(CurrentUserSession, CurrentConnectionAdapter);
+            var dataAccess = new DAVehicle(CurrentUserSession, CurrentConnectionAdapter, environment.SelectConfigGeneral().BaseTimeZoneInfo);
+            var activities = dataAccess.SelectWhere(typeof(DOOpportunityActivity), DOOpportunityActivity.FilterVehicles, vehicles.Ids);
+            foreach (DOVehicle vehicle in hotVehicles)
+            {
+                vehicle.IsHotFactor = activities.GetItems<DOOpportunityActivity>(activity => activity.VehicleId == vehicle.VehicleId).Count;
+            }
+            hotVehicles.Sort(new VehicleHotFactorComparer());
+            return hotVehicles;
+        }
     }
 }

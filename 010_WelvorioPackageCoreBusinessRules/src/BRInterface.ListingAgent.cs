@@ -1,6 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using Newtonsoft.Json;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.Common.Events;
 
 namespace Welvorio.Package.Core.BusinessRules
 {
@@ -45,6 +52,99 @@ namespace Welvorio.Package.Core.BusinessRules
 		public string GetVehicleExportFieldValue(DOExportSpec exportSpec, DOVehicle vehicle, ExportVehicleField field)
 		{
 			return GetExportVehicleFieldValue(vehicle, field);
+		}
+
+		/// <summary>
+		/// The vehicles whose documents (CIN, summary sheet) the export generates: the spec's
+		/// IncludedVehicles, which the caller sets first.
+		/// </summary>
+		public DOBaseCollection SelectVehicleDcoumentMetas(DOExportSpec exportSpec)
+		{
+			DOBaseCollection result = new DOBaseCollection();
+			result.Add(exportSpec.IncludedVehicles);
+			return result;
+		}
+
+		/// <summary>
+		/// The stock file of an Acme export: a VehicleFile element holding a Vehicle element per
+		/// vehicle, with its Identification (Id, stock number, VIN, registration), its description,
+		/// year, odometer and price, whether it is hot, its standard features and the ids of its
+		/// similar vehicles. The agent appends attachment and document links under each Vehicle.
+		/// </summary>
+		public byte[] DoFormatVehicleFile(DOExportSpec exportSpec, DOBaseCollection vehicles, ProgressEventHandler progressEventHandler, string title)
+		{
+			XmlDocument document = new XmlDocument();
+			XmlElement root = document.CreateElement("VehicleFile");
+			document.AppendChild(root);
+			if (!string.IsNullOrEmpty(title))
+			{
+				root.SetAttribute("Title", title);
+			}
+			int index = 0;
+			foreach (DOVehicle vehicle in vehicles)
+			{
+				if (progressEventHandler != null)
+				{
+					progressEventHandler(this, new ProgressEventArgs(index * 100 / vehicles.Count, string.Format("Writing Vehicle ({0} of {1})...", index + 1, vehicles.Count)));
+				}
+				index++;
+				XmlElement vehicleNode = (XmlElement)root.AppendChild(document.CreateElement("Vehicle"));
+				XmlElement identification = (XmlElement)vehicleNode.AppendChild(document.CreateElement("Identification"));
+				identification.SetAttribute("Id", vehicle.VehicleId.ToString());
+				identification.SetAttribute("StockNo", vehicle.StockNo.ToString(CultureInfo.InvariantCulture));
+				identification.SetAttribute("VIN", vehicle.VIN);
+				identification.SetAttribute("RegNo", vehicle.RegNo);
+				AppendFeedElement(vehicleNode, "VehicleClass", vehicle.VehicleClass.ToString());
+				AppendFeedElement(vehicleNode, "Description", vehicle.MediumDesc);
+				AppendFeedElement(vehicleNode, "Year", vehicle.ManuYear.ToString(CultureInfo.InvariantCulture));
+				AppendFeedElement(vehicleNode, "Odometer", vehicle.OdoReading.ToString(CultureInfo.InvariantCulture));
+				AppendFeedElement(vehicleNode, "Price", vehicle.RetailPriceAmount.ToString(CultureInfo.InvariantCulture));
+				AppendFeedElement(vehicleNode, "IsHot", vehicle.IsHot ? "true" : "false");
+				XmlNode features = vehicleNode.AppendChild(document.CreateElement("StandardFeatures"));
+				foreach (DOBase feature in vehicle.StandardFeatures)
+				{
+					AppendFeedElement(features, "Feature", feature.Name);
+				}
+				XmlNode similarVehicles = vehicleNode.AppendChild(document.CreateElement("SimilarVehicles"));
+				foreach (DOVehicle similar in vehicle.SimilarVehicles)
+				{
+					AppendFeedElement(similarVehicles, "VehicleId", similar.VehicleId.ToString());
+				}
+			}
+			return Encoding.UTF8.GetBytes(document.OuterXml);
+		}
+
+		/// <summary>
+		/// The fixed configuration of an Acme export, as JSON: the vehicle lookups that the stock
+		/// file's vehicles refer to, each list of id, code and name.
+		/// </summary>
+		public byte[] DoFormatConfigFixFile()
+		{
+			var config = new Dictionary<string, object>();
+			foreach (LookupExternalCollection collection in new[] { LookupExternalCollection.VehicleManufacturer, LookupExternalCollection.VehicleModel, LookupExternalCollection.VehicleBodyStyle, LookupExternalCollection.VehicleFuelType, LookupExternalCollection.VehicleTransmission, LookupExternalCollection.VehicleColorExterior })
+			{
+				config[collection.ToString()] = BREnvironment.SelectLookupExternalCollectionAdmin(VehicleClass.None, collection)
+					.OfType<DOLookupExternal>().Select(lookup => new { Id = lookup.Id, Code = lookup.Code, Name = lookup.Name }).ToList();
+			}
+			return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(config, Newtonsoft.Json.Formatting.Indented));
+		}
+
+		/// <summary>
+		/// The dealership configuration of an Acme export, as JSON: each dealership with its id,
+		/// name, reference and contact details.
+		/// </summary>
+		public byte[] DoFormatConfigDealershipFile()
+		{
+			var dealerships = new BRCompany(CurrentUserSession, CurrentConnectionAdapter).SelectDealershipsAdmin()
+				.OfType<DOContactBase>()
+				.Select(dealership => new { Id = dealership.Id, Name = dealership.Name, Reference = dealership.Reference, Phone = dealership.Phone, Email = dealership.PrimaryEmail, Website = dealership.Website, Address = dealership.PhysicalAddress1, Suburb = dealership.PhysicalSuburb, PostCode = dealership.PhysicalPostCode })
+				.ToList();
+			return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { Dealerships = dealerships }, Newtonsoft.Json.Formatting.Indented));
+		}
+
+		private static void AppendFeedElement(XmlNode parent, string name, string value)
+		{
+			parent.AppendChild(parent.OwnerDocument.CreateElement(name)).InnerText = value ?? string.Empty;
 		}
 	}
 }

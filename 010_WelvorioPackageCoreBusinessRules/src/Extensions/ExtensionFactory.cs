@@ -147,12 +147,11 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions
 
 			// Three keys share one listing agent class; it can read the key from the spec to tell
 			// them apart.
-#if LISTING_AGENT_ACME // ListingAgentAcme.cs is left out of the build (see README); until it compiles, its keys end in the unknown-key exception below.
+
 			if (extenSpec != null && ((int)extenSpec.ExtenKey == 600100 || (int)extenSpec.ExtenKey == 600102 || (int)extenSpec.ExtenKey == 600103))
 			{
 				return new ListingAgentAcme(userSession, extenSpec, progressEventHandler);
 			}
-#endif
 
 			// Some supplier keys in the 100xxx range appear after the listing agents, so a search
 			// for a key should cover the whole method.

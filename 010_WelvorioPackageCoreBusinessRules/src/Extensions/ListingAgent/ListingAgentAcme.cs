@@ -62,10 +62,10 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                     // is 5.0, so indices 0 to 4 qualify.
                     vehicle.IsHot = (hotVehicles.IndexOf(vehicle) < (hotVehicles.Count * 0.1));
 
-                    vehicle.StandardFeatures.Set(CurrentBRIntelligence.GetVehicleStandardFeatures(vehicle, Welvorio.Package.Core.DataObjects.FeatureType.Vehicle));
+                    vehicle.StandardFeatures.Set(CurrentBRIntelligence.GetVehicleStandardFeatures(vehicle, int.MaxValue));
 
                     Welvorio.Package.Core.DataObjects.DOVehicleMatchCriteria vehicleMatchCriteria = CurrentBRIntelligence.GetVehicleMatchCriteria(vehicle);
-                    vehicleMatchCriteria.RankingMethod = Welvorio.Package.Core.DataObjects.VehicleMatchRankingMethod.Similarity;
+                    vehicleMatchCriteria.RankingMethod = Welvorio.Package.Core.DataObjects.VehicleMatchRankingMethod.Relevance;
 
                     // A separate collection is built per iteration, so the Remove below leaves
                     // IncludedVehicles untouched and a vehicle is not matched against itself.
