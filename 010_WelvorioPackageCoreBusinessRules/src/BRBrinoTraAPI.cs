@@ -24,7 +24,7 @@ namespace Welvorio.Package.Core.BusinessRules
 	{
 	    #region Server Settings
 
-        private const string API_BASE_URL = "https://dzapi.dealer-services.example/";
+        private static readonly string API_BASE_URL = ServerSettings.GetServiceAddress("BrinoTraApiAddress", "https://dzapi.dealer-services.example/");
 
         #endregion
 

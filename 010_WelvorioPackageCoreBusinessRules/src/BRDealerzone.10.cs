@@ -684,7 +684,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     DOExtenSpec extensionSpec = BRIObject.SelectExtensionSpec(ExtenSpecKey.VehTotal360Dealer);
 
                     _photo360Client = new Photo360Client(masterClientId, masterClientSecret, extensionSpec.VehTotal360RefreshToken);
-                    _photo360Client.BaseUrl = "https://api.photo360.app/";
+                    _photo360Client.BaseUrl = Server.ServerSettings.GetServiceAddress("Photo360ApiAddress", "https://api.photo360.app/");
                 }
 
                 return _photo360Client;

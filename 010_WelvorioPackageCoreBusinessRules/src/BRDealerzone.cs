@@ -45,8 +45,8 @@ namespace Welvorio.Package.Core.BusinessRules
         private static readonly string _keyGetPrices = baa.bjd.aeC();
         private static readonly string _keyGetDealerzoneAccount = baa.bjd.aeE();
         private string _dealerzoneRootUrl = baa.bjd.aEU();
-        private string _dealerzoneUrl = baa.bjd.aEu();
-        private string _testDealerzoneUrl = baa.bjd.aEV();
+        private string _dealerzoneUrl = Server.ServerSettings.GetServiceAddress("DealerzoneServiceAddress", baa.bjd.aEu());
+        private string _testDealerzoneUrl = Server.ServerSettings.GetServiceAddress("DealerzoneTestServiceAddress", baa.bjd.aEV());
         private ServiceProvider _carCheckServiceProvider = ServiceProvider.CarcheckProvider;
         private DADealerzone _daObject = null;
         private BREnvironment _breObject = null;

@@ -39,7 +39,7 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     public class BRElbelioAPI : BRBase
     {
-        public static string BaseAddressRestApi = "https://api.elbelio.biz/WholesaleGuardianApi/api/10";
+        public static string BaseAddressRestApi = Server.ServerSettings.GetServiceAddress("ElbelioApiAddress", "https://api.elbelio.biz/WholesaleGuardianApi/api/10");
 
         private Elbelio.Api.Client.ElbelioAPIClient us;
         private DAElbelio daElbelio;

@@ -453,7 +453,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     currencyString += String.Format("{0}", currency.Reference);
                 }
             }
-            String url = String.Format("https://www.currencyconverterapi.com/api/v5/convert?q={0}_{1}&compact=ultra&apiKey=YOUR_API_KEY", sourceCurrency, currencyString);
+            String url = String.Format(Server.ServerSettings.GetServiceAddress("CurrencyConverterAddress", "https://www.currencyconverterapi.com/") + "api/v5/convert?q={0}_{1}&compact=ultra&apiKey=YOUR_API_KEY", sourceCurrency, currencyString);
 
             var client = new WebClient();
             // DownloadString throws on network or HTTP failure. Nothing here catches that, so the

@@ -1007,7 +1007,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         try
                         {
                             string jsonAsString = string.Empty;
-                            System.Net.WebRequest request = System.Net.WebRequest.Create("https://telvarex.com.au/api/business/" + publicDealershipId);
+                            System.Net.WebRequest request = System.Net.WebRequest.Create(Server.ServerSettings.GetServiceAddress("TelvaRexBusinessAddress", "https://telvarex.com.au/api/business/") + publicDealershipId);
                             request.Method = "GET";
                             using (System.Net.WebResponse response = request.GetResponse())
                             using (System.IO.StreamReader sr = new System.IO.StreamReader(response.GetResponseStream()))

@@ -31,8 +31,8 @@ namespace PribeLia.Sdk
 			ClientId = clientId;
 			ClientSecret = clientSecret;
 
-			BaseUri = new Uri("https://www.motorlistings.example/webapi/v1");
-			AuthUri = new Uri("https://auth.motorlistings.example/token");
+			BaseUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["PribeLiaApiAddress"] ?? "https://www.motorlistings.example/webapi/v1");
+			AuthUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["PribeLiaAuthAddress"] ?? "https://auth.motorlistings.example/token");
 
 			Proxy = WebRequest.DefaultWebProxy;
 

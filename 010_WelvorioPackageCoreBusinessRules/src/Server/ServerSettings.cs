@@ -21,6 +21,11 @@ namespace Welvorio.Package.Core.BusinessRules.Server
         /// </summary>
         public static string GetQueueConnectionString() => ConfigurationManager.AppSettings["QueueConnectionString"];
         /// <summary>
+        /// The address of an outside service: the setting of that name, else the service's own
+        /// address that the caller names.
+        /// </summary>
+        public static string GetServiceAddress(string name, string defaultAddress) => ConfigurationManager.AppSettings[name] ?? defaultAddress;
+        /// <summary>
         /// Facebook app settings "FacebookAppId", "FacebookAppSecret" and one "Facebook" + token type setting per stored token.
         /// </summary>
         public static FacebookAdServerSettings GetFacebookAdServerSettings(FacebookAccessTokenType tokenType) =>

@@ -22,7 +22,7 @@ namespace TelvaRex.Api.Sdk.v1
         /// Used unless BaseUrl is changed after construction; BuildEndpoint adds a slash between
         /// base and endpoint only when the base lacks one.
         /// </summary>
-        private String BaseUrlDefault = "https://api.scoring-service.example/api/v1/";
+        private String BaseUrlDefault = System.Configuration.ConfigurationManager.AppSettings["TelvaRexApiAddress"] ?? "https://api.scoring-service.example/api/v1/";
         public TelvaRexClientInternal(String clientId, String clientSecret, String refreshToken)
         {
             this.RefreshToken = refreshToken;

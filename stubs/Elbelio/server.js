@@ -1,0 +1,101 @@
+// Stand-in for the Elbelio REST API (010's Elbelio.Api.Client.ElbelioAPIClient over 016's ElbelioAPI),
+// on 127.0.0.1. Only the calls the program's sign-in and ping make: Authorize (PKCE challenge, issues
+// an authentication code), RefreshTokenAuth (checks code, verifier, client secret and account, issues
+// refresh and access tokens), AccessTokenAuth (new access token for a known refresh token), Ping and
+// AuthenticatedPing (count of pings; a bearer token, where sent, must be one it issued).
+// Its clients, accounts and port are in config.json beside it.
+'use strict';
+const http = require('http');
+const crypto = require('crypto');
+const config = require('./config.json');
+
+const codes = new Map();          // authentication code -> { clientId, challenge }
+const refreshTokens = new Map();  // refresh token -> { clientId, account, expires }
+const accessTokens = new Map();   // access token -> expires
+let pings = 0;
+
+function token() { return crypto.randomBytes(24).toString('hex'); }
+function minutes(n) { return new Date(Date.now() + n * 60000); }
+
+// Errors go back as the API's DTOResult wrapping a DTOError, with the status in both.
+function fail(res, status, message) {
+  const error = { Message: message, StatusCode: status, Payload: null };
+  send(res, status, { EntityDataJson: JSON.stringify(error) });
+}
+function send(res, status, body) {
+  const text = JSON.stringify(body);
+  res.writeHead(status, { 'Content-Type': 'application/json', 'Content-Length': Buffer.byteLength(text) });
+  res.end(text);
+}
+function parse(req, text) {
+  if ((req.headers['content-type'] || '').startsWith('application/x-www-form-urlencoded')) {
+    return Object.fromEntries(new URLSearchParams(text));
+  }
+  return text ? JSON.parse(text) : {};
+}
+function bearerValid(req) {
+  const header = req.headers['authorization'];
+  if (!header) return null;
+  const expires = accessTokens.get(header.replace(/^Bearer /, ''));
+  return !!expires && expires > new Date();
+}
+
+function issueAccess(clientId, account, refresh) {
+  const access = token();
+  const accessExpires = minutes(config.accessTokenMinutes);
+  accessTokens.set(access, accessExpires);
+  return { isAuthenticated: true, accessToken: access, tokenExpirationUtc: accessExpires.toISOString(), refreshToken: refresh };
+}
+
+const routes = {
+  'POST Authorize': (req, res, body) => {
+    if (!(body.clientId in config.clients)) return fail(res, 403, 'Unknown client');
+    if (body.codeChallengeMethod !== 'S256' || !body.codeChallenge) return fail(res, 400, 'S256 code challenge required');
+    const code = token();
+    codes.set(code, { clientId: body.clientId, challenge: body.codeChallenge });
+    send(res, 200, { authenticationCode: code });
+  },
+  'POST RefreshTokenAuth': (req, res, body) => {
+    const issued = codes.get(body.authenticationCode);
+    codes.delete(body.authenticationCode);
+    if (!issued || issued.clientId !== body.clientId) return fail(res, 403, 'Unknown authentication code');
+    if (config.clients[body.clientId] !== body.clientSecret) return fail(res, 403, 'Wrong client secret');
+    const verifier = crypto.createHash('sha256').update(body.codeVerifier || '', 'utf8').digest('base64');
+    if (verifier !== issued.challenge) return fail(res, 403, 'Code verifier does not match the challenge');
+    const account = config.accounts.find(a =>
+      (a.customerNumber === body.customerNumber || (a.customerAccountKey && a.customerAccountKey === body.customerAccountKey))
+      && a.username === body.username && a.password === body.password);
+    if (!account) return fail(res, 403, 'Credentials failed');
+    const refresh = token();
+    const refreshExpires = minutes(config.refreshTokenDays * 1440);
+    refreshTokens.set(refresh, { clientId: body.clientId, account, expires: refreshExpires });
+    send(res, 200, Object.assign(issueAccess(body.clientId, account, refresh), { refreshTokenExpirationUtc: refreshExpires.toISOString() }));
+  },
+  'POST AccessTokenAuth': (req, res, body) => {
+    const grant = refreshTokens.get(body.refreshToken);
+    if (!grant || grant.expires <= new Date() || grant.clientId !== body.clientId || config.clients[body.clientId] !== body.clientSecret) {
+      return send(res, 400, { error: 'invalid_grant' });
+    }
+    send(res, 200, issueAccess(grant.clientId, grant.account, body.refreshToken));
+  },
+  'GET Ping': (req, res) => {
+    if (bearerValid(req) === false) return fail(res, 401, 'Access token not valid');
+    send(res, 200, ++pings);
+  },
+  'GET AuthenticatedPing': (req, res) => {
+    if (!bearerValid(req)) return fail(res, 401, 'Access token not valid');
+    send(res, 200, ++pings);
+  }
+};
+
+http.createServer((req, res) => {
+  let text = '';
+  req.on('data', chunk => text += chunk);
+  req.on('end', () => {
+    const path = new URL(req.url, 'http://127.0.0.1').pathname;
+    const route = routes[req.method + ' ' + (path.startsWith(config.basePath) ? path.substring(config.basePath.length) : '')];
+    if (!route) return fail(res, 404, 'No such operation');
+    try { route(req, res, parse(req, text)); }
+    catch (e) { fail(res, 400, e.message); }
+  });
+}).listen(config.port, '127.0.0.1');

@@ -1,0 +1,43 @@
+#!/usr/bin/env bash
+# Starts the stand-ins of the outside web services on 127.0.0.1, each in the background with its log
+# and pid file in STUBS_RUN_DIR (default /tmp/dealership-stubs); stop.sh stops them. Ports:
+#   10000, 10001 Azure blob and queue storage (Azurite, npm)
+#   10025 SMTP, 10080 its web API, received mail at /api/email (MailDev, npm)
+#   10101 Elbelio API   10102 currency converter   10103 BrinoTra   10104 Photo360   10105 PribeLia
+# The stand-ins of our own (stubs/<Service>/server.js) keep their port and accounts in config.json.
+# The SQL Server stand-in has its own start.sh in stubs/TdsServer.
+set -euo pipefail
+here=$(cd "$(dirname "$0")" && pwd)
+run=${STUBS_RUN_DIR:-/tmp/dealership-stubs}
+mkdir -p "$run"
+
+if ! command -v node >/dev/null || ! command -v npm >/dev/null; then
+  apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q nodejs npm >/dev/null
+fi
+[ -d "$here/node_modules/azurite" ] && [ -d "$here/node_modules/maildev" ] || (cd "$here" && npm ci --no-audit --no-fund >"$run/npm.log" 2>&1)
+
+started=()
+# start NAME PORT COMMAND...: runs COMMAND unless something already listens on PORT.
+start() {
+  local name=$1 port=$2; shift 2
+  if (exec 3<>/dev/tcp/127.0.0.1/"$port") 2>/dev/null; then return; fi
+  nohup "$@" >"$run/$name.log" 2>&1 &
+  echo $! >"$run/$name.pid"
+  started+=("$name:$port")
+}
+start azurite 10000 "$here/node_modules/.bin/azurite-blob" --blobHost 127.0.0.1 --blobPort 10000 \
+  --location "$run/azurite" --silent --skipApiVersionCheck --loose
+start azurite-queue 10001 "$here/node_modules/.bin/azurite-queue" --queueHost 127.0.0.1 --queuePort 10001 \
+  --location "$run/azurite" --silent --skipApiVersionCheck --loose
+start maildev 10025 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 10025 --web-ip 127.0.0.1 --web 10080 \
+  --mail-directory "$run/maildev"
+for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105; do
+  start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
+done
+for entry in "${started[@]}"; do
+  for i in $(seq 30); do
+    (exec 3<>/dev/tcp/127.0.0.1/"${entry##*:}") 2>/dev/null && break
+    sleep 1
+  done
+done
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 10025 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105"

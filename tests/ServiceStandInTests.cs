@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using GarveRo.Core.Common.Session;
+using Microsoft.WindowsAzure.Storage;
+using Microsoft.WindowsAzure.Storage.Blob;
+using Newtonsoft.Json.Linq;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Jobs that end at an outside web service, through the program's own clients, pointed by the
+	/// settings of tests/App.config at the stand-ins that stubs/start.sh runs on 127.0.0.1 (.ci/run
+	/// starts them before the tests).
+	/// </summary>
+	public class ServiceStandInTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static ApplicationUserContext Session()
+		{
+			return new ApplicationUserContext("key", ConnectionString);
+		}
+
+		// The rules read the base currency and time zone from the single general configuration row;
+		// it is made when the database has none yet.
+		private static DOConfigGeneral EnsureConfigGeneral(DAEnvironment database)
+		{
+			DOConfigGeneral config = database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1").Cast<DOConfigGeneral>().FirstOrDefault();
+			if (config == null)
+			{
+				DOCurrency currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+				DOTaxStatus taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+				database.Save(null, currency);
+				database.Save(null, taxStatus);
+				config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id };
+				database.Save(null, config);
+			}
+			return config;
+		}
+
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+		}
+
+		// Mail: a server email goes out through GetSmtpClient (EmailHost and the SMTP port setting) and
+		// arrives at the local SMTP listener, read back through its mail API.
+		[Fact]
+		public void ServerEmailReachesTheSmtpListener()
+		{
+			string subject = "Stand-in mail " + Guid.NewGuid().ToString("N");
+			BRMarketing.SendEmail("sales@dealer.test", string.Empty, string.Empty, subject, "Your vehicle is ready.", new[] { "customer@dealer.test" });
+
+			JToken received = null;
+			for (int i = 0; i < 50 && received == null; i++)
+			{
+				using (var web = new WebClient())
+				{
+					received = JArray.Parse(web.DownloadString("http://127.0.0.1:10080/api/email")).FirstOrDefault(m => (string)m["subject"] == subject);
+				}
+				if (received == null) Thread.Sleep(100);
+			}
+			Assert.NotNull(received);
+			Assert.Equal("customer@dealer.test", (string)received["to"][0]["address"]);
+			Assert.Equal("Your vehicle is ready.", ((string)received["text"]).Trim());
+		}
+
+		// Azure blob storage: a vehicle's image is uploaded into the container that its access token
+		// names and listed back with its category and description.
+		[Fact]
+		public void VehicleImageIsUploadedToBlobStorageAndListedBack()
+		{
+			CloudBlobContainer container = CloudStorageAccount.DevelopmentStorageAccount.CreateCloudBlobClient().GetContainerReference("vehicles-" + Guid.NewGuid().ToString("N"));
+			container.CreateIfNotExists();
+			string token = container.Uri + container.GetSharedAccessSignature(new SharedAccessBlobPolicy
+			{
+				Permissions = SharedAccessBlobPermissions.Read | SharedAccessBlobPermissions.Write | SharedAccessBlobPermissions.List | SharedAccessBlobPermissions.Delete,
+				SharedAccessExpiryTime = DateTimeOffset.UtcNow.AddHours(1)
+			});
+			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid() };
+			byte[] image = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4 };
+
+			BRAzure azure = new BRAzure(Session(), null, token);
+			azure.UploadDocument(vehicle, "/photos/front.jpg", image, DocumentCategory.VehicleImage, "Front view");
+
+			DOCloudDocument listed = Assert.Single(azure.ListDocuments(vehicle));
+			Assert.Equal("front.jpg", listed.BlobFilePath);
+			Assert.Equal("Front view", listed.FileDesc);
+			Assert.Equal(image.Length, listed.Length);
+			Assert.Equal(image, azure.DownloadDocument(vehicle, "front.jpg").FileContent);
+		}
+
+		// Elbelio API: the sign-in (PKCE challenge, then the tokens) and a call with the access token;
+		// a wrong password is refused.
+		[Fact]
+		public void ElbelioSignInThenPing()
+		{
+			EnsureConfigGeneral(Database());
+			Guid clientId = new Guid("3f0c1c7e-5d2a-4b8e-9a61-0d4c2f8b7e15");
+			BRElbelioAPI api = new BRElbelioAPI(Session());
+
+			api.SetupRefreshToken(clientId, 1001, "dealer", "dealer-password");
+
+			Assert.True(api.Ping());
+			Assert.False(string.IsNullOrEmpty(api.CurrentElbelioApiClient.AccessToken));
+			Assert.ThrowsAny<Exception>(() => new BRElbelioAPI(Session()).SetupRefreshToken(clientId, 1001, "dealer", "wrong"));
+		}
+
+		// Currency converter: the rates of the currencies marked for automatic update, against the
+		// base currency, come back from the converter.
+		[Fact]
+		public void ExchangeRatesAreRetrievedFromTheConverter()
+		{
+			DAEnvironment database = Database();
+			DOConfigGeneral config = EnsureConfigGeneral(database);
+			DOCurrency baseCurrency = database.SelectWhere(typeof(DOCurrency), "CurrencyId = {0}", config.BaseCurrencyId).Cast<DOCurrency>().Single();
+			baseCurrency.Reference = "NZD";
+			database.Save(null, baseCurrency);
+			DOCurrency usd = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "USD", ExchangeRate = 1m, AutoUpdate = true, Active = true };
+			database.Save(null, usd);
+
+			DOBaseCollection rates = new BFEnvironment(Session()).RetrieveExchangeRates();
+
+			DOCurrency retrieved = rates.Cast<DOCurrency>().First(c => c.CurrencyId == usd.CurrencyId);
+			Assert.Equal(0.588235m, retrieved.ExchangeRate);
+		}
+
+		// PribeLia: the dealer signs in, a product is put on a listing, and the dealer's listings read
+		// back hold it; a wrong password is refused.
+		[Fact]
+		public void PribeLiaListingIsCreatedAndReadBack()
+		{
+			PribeLia.Sdk.PribeLiaClient client = new PribeLia.Sdk.PribeLiaClient("local-client", "local-client-secret", null);
+			Assert.True(client.Login("DEALER1", "dealer-password").IsAuthenticated);
+			string stockNo = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+			client.UpdateVehicleProduct(stockNo, PribeLia.Sdk.Vehicle.DOVehicle.VehicleProductType.Featured, PribeLia.Sdk.Vehicle.DOVehicle.VehicleProductActionType.Add);
+
+			var listing = client.GetDealerVehicles().Single(v => v.StockNumber == stockNo);
+			Assert.Equal(PribeLia.Sdk.Vehicle.DOVehicle.VehicleProductType.Featured, Assert.Single(listing.Products));
+			Assert.ThrowsAny<Exception>(() => new PribeLia.Sdk.PribeLiaClient("local-client", "local-client-secret", null).Login("DEALER1", "wrong"));
+		}
+	}
+}
