@@ -14,6 +14,7 @@ using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using BrinoTra.Api;
 using Xunit;
 
 namespace Dealership.Tests
@@ -150,6 +151,43 @@ namespace Dealership.Tests
 			var listing = client.GetDealerVehicles().Single(v => v.StockNumber == stockNo);
 			Assert.Equal(PribeLia.Sdk.Vehicle.DOVehicle.VehicleProductType.Featured, Assert.Single(listing.Products));
 			Assert.ThrowsAny<Exception>(() => new PribeLia.Sdk.PribeLiaClient("local-client", "local-client-secret", null).Login("DEALER1", "wrong"));
+		}
+
+		// BrinoTra: the client signs in with the consumer key and the dealer's login (as BRBrinoTraAPI
+		// builds it, at the address setting it reads), then queues, checks and revokes a signing request.
+		[Fact]
+		public void BrinoTraSignInThenSigningRequestQueue()
+		{
+			var client = new BrinoTra.Api.Client.BrinoTraAPIClient(System.Configuration.ConfigurationManager.AppSettings["DZRestApiConsumerKey"],
+				System.Configuration.ConfigurationManager.AppSettings["DZRestApiConsumerSecret"], "DEALER1", "dealer", "dealer-password");
+			client.BaseUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["BrinoTraApiAddress"]);
+			client.CheckAuthentication();
+			Guid signingRequestId = Guid.NewGuid();
+
+			Assert.True(client.QueueSigningRequestSend(signingRequestId, 1).EntityData);
+			Assert.True(client.QueueSigningRequestCheck(signingRequestId, 1).EntityData);
+			Assert.True(client.QueueSigningRequestRevoke(signingRequestId, 1).EntityData);
+			Assert.False(client.QueueSigningRequestRevoke(signingRequestId, 1).EntityData);
+		}
+
+		// Photo360: a login gives the refresh token, an image is posted as BRDealerzone posts it, its
+		// static address gives the same bytes back, and after the delete the address is gone.
+		[Fact]
+		public void Photo360ImageIsPostedReadBackAndDeleted()
+		{
+			string address = System.Configuration.ConfigurationManager.AppSettings["Photo360ApiAddress"];
+			var login = new Photo360.Api.Sdk.v1.Photo360Client("local-client", "local-client-secret", null) { BaseUrl = address };
+			var client = new Photo360.Api.Sdk.v1.Photo360Client("local-client", "local-client-secret", login.Login("dealer", "dealer-password").RefreshToken) { BaseUrl = address };
+			byte[] image = { 0xFF, 0xD8, 0xFF, 0xE0, 9, 8, 7 };
+
+			var result = client.Post<Photo360.Api.Sdk.v1.DataObjects.DTOFileResult>(string.Empty,
+				new Photo360.Api.Sdk.v1.DataObjects.DTOFile { OriginalFilename = "S1-1.jpg", FileBytes = image, FileType = Photo360.Api.Sdk.v1.DataObjects.FileType.Photo360 });
+			using (var web = new WebClient())
+			{
+				Assert.Equal(image, web.DownloadData(result.StaticUrl));
+				client.Delete(string.Empty, result.FileClientRef);
+				Assert.Throws<WebException>(() => web.DownloadData(result.StaticUrl));
+			}
 		}
 	}
 }

@@ -25,7 +25,7 @@ http.createServer((req, res) => {
   let text = '';
   req.on('data', chunk => text += chunk);
   req.on('end', () => {
-    const url = new URL(req.url, 'http://127.0.0.1');
+    const url = new URL('http://127.0.0.1' + req.url);
     const op = req.method + ' ' + url.pathname;
     if (op === 'POST /api/Login') {
       const login = JSON.parse(text || '{}');

@@ -14,7 +14,7 @@ function send(res, status, body) {
 }
 
 http.createServer((req, res) => {
-  const url = new URL(req.url, 'http://127.0.0.1');
+  const url = new URL('http://127.0.0.1' + req.url);
   if (req.method !== 'GET' || url.pathname !== '/api/v5/convert') return send(res, 404, { error: 'No such operation' });
   if (!config.apiKeys.includes(url.searchParams.get('apiKey'))) return send(res, 401, { error: 'Invalid API key' });
   const query = url.searchParams.get('q') || '';

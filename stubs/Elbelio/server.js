@@ -92,7 +92,7 @@ http.createServer((req, res) => {
   let text = '';
   req.on('data', chunk => text += chunk);
   req.on('end', () => {
-    const path = new URL(req.url, 'http://127.0.0.1').pathname;
+    const path = new URL('http://127.0.0.1' + req.url).pathname;
     const route = routes[req.method + ' ' + (path.startsWith(config.basePath) ? path.substring(config.basePath.length) : '')];
     if (!route) return fail(res, 404, 'No such operation');
     try { route(req, res, parse(req, text)); }

@@ -3,7 +3,8 @@
 // calls: POST Token (login of a client and account in config.json, gives a refresh token), GET Token
 // (refresh token to access token), POST of a file (kept, with a new file reference; the upload
 // address is whatever path the client posts to), GET files/{ref} (the kept bytes back) and DELETE
-// {path}/{ref}. Files live in memory for the run; every call but Token needs a bearer token it issued.
+// {path}/{ref}. Files live in memory for the run; the file addresses are public, every other call but
+// Token needs a bearer token it issued.
 'use strict';
 const http = require('http');
 const crypto = require('crypto');
@@ -24,7 +25,7 @@ http.createServer((req, res) => {
   let text = '';
   req.on('data', chunk => text += chunk);
   req.on('end', () => {
-    const url = new URL(req.url, 'http://127.0.0.1');
+    const url = new URL('http://127.0.0.1' + req.url);
     const path = url.pathname.substring(1);
     if (path === 'Token' && req.method === 'POST') {
       const login = JSON.parse(text || '{}');
@@ -46,6 +47,12 @@ http.createServer((req, res) => {
       accessTokens.set(access, expires);
       return send(res, 200, { IsAuthenticated: true, TokenData: access, ExpiryDateUtc: expires.toISOString() });
     }
+    if (req.method === 'GET' && path.startsWith('files/')) {
+      const file = files.get(path.substring(6));
+      if (!file) return send(res, 404, { Message: 'Unknown file' });
+      res.writeHead(200, { 'Content-Type': 'application/octet-stream', 'Content-Length': file.bytes.length });
+      return res.end(file.bytes);
+    }
     const expires = accessTokens.get((req.headers['authorization'] || '').replace(/^Bearer /, ''));
     if (!expires || expires <= new Date()) return send(res, 401, { Message: 'Access token not valid' });
     const ref = path.split('/').pop();
@@ -56,12 +63,6 @@ http.createServer((req, res) => {
       files.set(fileRef, { name: file.OriginalFilename, bytes: Buffer.from(file.FileBytes, 'base64'), type: file.FileType });
       const staticUrl = base(req) + 'files/' + fileRef;
       return send(res, 200, { FileClientRef: fileRef, FriendlyUrl: staticUrl, StaticUrl: staticUrl, GenericViewerBaseUrl: base(req) + 'files/', ThumbnailUrl: staticUrl });
-    }
-    if (req.method === 'GET' && path.startsWith('files/')) {
-      const file = files.get(ref);
-      if (!file) return send(res, 404, { Message: 'Unknown file' });
-      res.writeHead(200, { 'Content-Type': 'application/octet-stream', 'Content-Length': file.bytes.length });
-      return res.end(file.bytes);
     }
     if (req.method === 'DELETE') {
       if (!files.delete(ref)) return send(res, 404, { Message: 'Unknown file' });

@@ -95,7 +95,7 @@ http.createServer((req, res) => {
   let text = '';
   req.on('data', chunk => text += chunk);
   req.on('end', () => {
-    const url = new URL(req.url, 'http://127.0.0.1');
+    const url = new URL('http://127.0.0.1' + req.url);
     // The client writes its form fields unescaped, so the body is split on & and = only.
     const form = {};
     for (const pair of text.split('&')) {
