@@ -4,6 +4,7 @@
 #   10000, 10001 Azure blob and queue storage (Azurite, npm)
 #   10025 SMTP, 10080 its web API, received mail at /api/email (MailDev, npm)
 #   10101 Elbelio API   10102 currency converter   10103 BrinoTra   10104 Photo360   10105 PribeLia
+#   10106 Dealerzone SOAP service (https, with a certificate made here once and trusted for Mono)
 # The stand-ins of our own (stubs/<Service>/server.js) keep their port and accounts in config.json.
 # The SQL Server stand-in has its own start.sh in stubs/TdsServer.
 set -euo pipefail
@@ -15,6 +16,17 @@ if ! command -v node >/dev/null || ! command -v npm >/dev/null; then
   apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q nodejs npm >/dev/null
 fi
 [ -d "$here/node_modules/azurite" ] && [ -d "$here/node_modules/maildev" ] || (cd "$here" && npm ci --no-audit --no-fund >"$run/npm.log" 2>&1)
+
+# The Dealerzone client takes https only: a certificate for 127.0.0.1, made once and added to the
+# user's Mono trust store (cert-sync), so that the program's own certificate checks accept it.
+cert="$here/Dealerzone/cert"
+if [ ! -f "$cert/cert.pem" ]; then
+  command -v openssl >/dev/null || (apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q openssl >/dev/null)
+  mkdir -p "$cert"
+  openssl req -x509 -newkey rsa:2048 -nodes -keyout "$cert/key.pem" -out "$cert/cert.pem" -days 3650 \
+    -subj "/CN=127.0.0.1" -addext "subjectAltName=IP:127.0.0.1" >/dev/null 2>&1
+  cert-sync --user "$cert/cert.pem" >/dev/null
+fi
 
 started=()
 # start NAME PORT COMMAND...: runs COMMAND unless something already listens on PORT.
@@ -31,7 +43,7 @@ start azurite-queue 10001 "$here/node_modules/.bin/azurite-queue" --queueHost 12
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
 start maildev 10025 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 10025 --web-ip 127.0.0.1 --web 10080 \
   --mail-directory "$run/maildev"
-for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105; do
+for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106; do
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
 done
 for entry in "${started[@]}"; do
@@ -40,4 +52,4 @@ for entry in "${started[@]}"; do
     sleep 1
   done
 done
-echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 10025 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105"
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 10025 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https)"

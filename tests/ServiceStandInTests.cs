@@ -189,5 +189,42 @@ namespace Dealership.Tests
 				Assert.Throws<WebException>(() => web.DownloadData(result.StaticUrl));
 			}
 		}
+			// Dealerzone: the countries list comes from the service through the client that needs no
+		// sign-in (after its connectivity probe).
+		[Fact]
+		public void DealerzoneCountriesComeFromTheService()
+		{
+			DOBaseCollection countries = new BFDealerzone(Session()).GetCountries();
+
+			Assert.Contains(countries.Cast<DODealerzoneCountry>(), c => c.CountryId == 2 && c.Name == "Australia");
+		}
+
+		// Dealerzone account look-up: the user's stored Dealerzone login signs in, and a known account
+		// gives its encryption key and connection string; an unknown account is refused.
+		[Fact]
+		public void DealerzoneAccountLookupGivesTheConnectionData()
+		{
+			ApplicationUserContext session = Session();
+			DOContact user = new DOContact
+			{
+				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "dz" + Guid.NewGuid().ToString("N"), Active = true,
+				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
+				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
+			};
+			new BFCompany(session).SaveContact(null, user);
+			BFInterface exports = new BFInterface(session);
+			if (exports.SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec) == null)
+			{
+				exports.SaveExportSpec(null, new DOExportSpec { ExportSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.DealerzoneExportSpec, PersistTypeHTTPDoNotUseDefaultProxy = true });
+			}
+			session.OwnerId = user.Id;
+			string passwordHash = GarveRo.Core.Common.Cryptography.Hashing.ComputeHash("dealer-password");
+
+			new BFDealerzone(session).GetAccountData(1001, "dealer", passwordHash, out string encryptionKey, out string connectionString);
+
+			Assert.Equal("local-encryption-key", encryptionKey);
+			Assert.Equal("Data Source=127.0.0.1,14330;Initial Catalog=Dealership;User ID=dealership;Password=dealership;Encrypt=False", connectionString);
+			Assert.ThrowsAny<Exception>(() => new BFDealerzone(session).GetAccountData(1002, "dealer", passwordHash, out encryptionKey, out connectionString));
+		}
 	}
 }

@@ -25,7 +25,9 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
         {
-            clientRuntime.ClientMessageInspectors.Add(this);
+            // MessageInspectors is the collection that ClientMessageInspectors also gives, which
+            // Mono's WCF does not implement.
+            clientRuntime.MessageInspectors.Add(this);
         }
 
         public object BeforeSendRequest(ref Message request, IClientChannel channel)

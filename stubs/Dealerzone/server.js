@@ -1,0 +1,93 @@
+// Stand-in for the Dealerzone SOAP service that 010's DealerzoneServiceClient calls (WSHttpBinding with
+// transport security: SOAP 1.2 with WS-Addressing over https), on 127.0.0.1. Its certificate is made
+// by stubs/start.sh (cert/ beside this file) and trusted for Mono. Only the calls the program's account
+// look-up and lists make: HelloWorld (the connectivity probe), Login_2 (a token for an account of
+// config.json), GetCountries (the countries it holds) and GetMc3AccountData (the sign-in look-up at the
+// start: a known account's encryption key and its connection string encrypted with that key, as the
+// program's Hashing.Decrypt reads it; the password comes hashed as the program sends it). An unknown
+// account, a wrong password or a missing token is refused with a SOAP fault.
+'use strict';
+const https = require('https');
+const fs = require('fs');
+const path = require('path');
+const crypto = require('crypto');
+const config = require('./config.json');
+
+const tokens = new Map();  // token -> { username, expires }
+const dtos = 'http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.Dtos';
+
+function escape(text) {
+  return String(text).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/>/g, '&gt;').replace(/"/g, '&quot;');
+}
+function unescape(text) {
+  return text.replace(/&lt;/g, '<').replace(/&gt;/g, '>').replace(/&quot;/g, '"').replace(/&apos;/g, "'").replace(/&amp;/g, '&');
+}
+function envelope(action, body) {
+  return '<s:Envelope xmlns:s="http://www.w3.org/2003/05/soap-envelope" xmlns:a="http://www.w3.org/2005/08/addressing">'
+    + '<s:Header><a:Action s:mustUnderstand="1">' + action + '</a:Action></s:Header><s:Body>' + body + '</s:Body></s:Envelope>';
+}
+function reply(res, operation, result) {
+  const body = '<' + operation + 'Response xmlns="http://tempuri.org/">' + result + '</' + operation + 'Response>';
+  res.writeHead(200, { 'Content-Type': 'application/soap+xml; charset=utf-8' });
+  res.end(envelope('http://tempuri.org/IDealerzoneService/' + operation + 'Response', body));
+}
+function fault(res, message) {
+  res.writeHead(500, { 'Content-Type': 'application/soap+xml; charset=utf-8' });
+  res.end(envelope('http://www.w3.org/2005/08/addressing/soap/fault',
+    '<s:Fault><s:Code><s:Value>s:Sender</s:Value></s:Code><s:Reason><s:Text xml:lang="en-US">' + escape(message) + '</s:Text></s:Reason></s:Fault>'));
+}
+
+// The program's Hashing.Encrypt: triple DES, key MD5 of the UTF-16 key, zero IV, UTF-16 text, Base64.
+function encrypt(text, key) {
+  const md5 = crypto.createHash('md5').update(Buffer.from(key, 'utf16le')).digest();
+  const cipher = crypto.createCipheriv('des-ede3-cbc', Buffer.concat([md5, md5.subarray(0, 8)]), Buffer.alloc(8));
+  return Buffer.concat([cipher.update(Buffer.from(text, 'utf16le')), cipher.final()]).toString('base64');
+}
+
+function account(username, passwordHash) {
+  return config.accounts.find(a => a.username === username && a.passwordHash === passwordHash);
+}
+
+const operations = {
+  HelloWorld: (req, res) => reply(res, 'HelloWorld', '<HelloWorldResult>Hello World</HelloWorldResult>'),
+  Login_2: (req, res, args) => {
+    const user = config.accounts.find(a => a.username === args.userName && a.password === args.password);
+    if (!user) return fault(res, 'Invalid username or password');
+    const token = crypto.randomBytes(24).toString('hex');
+    const expires = new Date(Date.now() + config.tokenMinutes * 60000);
+    tokens.set(token, { username: user.username, expires });
+    reply(res, 'Login_2', '<Login_2Result xmlns:b="' + dtos + '.Authentication"><b:ExpiryDate>' + expires.toISOString()
+      + '</b:ExpiryDate><b:Token>' + token + '</b:Token></Login_2Result>');
+  },
+  GetCountries: (req, res) => {
+    const ns = 'http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.General';
+    reply(res, 'GetCountries', '<GetCountriesResult xmlns:b="' + ns + '">' + config.countries.map(c =>
+      '<b:DOCountry><b:CountryID>' + c.id + '</b:CountryID><b:CountryName>' + escape(c.name) + '</b:CountryName></b:DOCountry>').join('')
+      + '</GetCountriesResult>');
+  },
+  GetMc3AccountData: (req, res, args) => {
+    const grant = tokens.get(req.headers['token'] || '');
+    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const found = account(args.username, args.password);
+    if (!found || String(found.customerNumber) !== args.customerNumber) return fault(res, 'Unknown account');
+    reply(res, 'GetMc3AccountData', '<GetMc3AccountDataResult xmlns:b="' + dtos + '"><b:EncryptedConnectionString>'
+      + encrypt(found.connectionString, found.encryptionKey) + '</b:EncryptedConnectionString><b:EncryptionKey>'
+      + escape(found.encryptionKey) + '</b:EncryptionKey></GetMc3AccountDataResult>');
+  }
+};
+
+const certDir = path.join(__dirname, 'cert');
+https.createServer({ key: fs.readFileSync(path.join(certDir, 'key.pem')), cert: fs.readFileSync(path.join(certDir, 'cert.pem')) }, (req, res) => {
+  let text = '';
+  req.on('data', chunk => text += chunk);
+  req.on('end', () => {
+    const action = (/<a:Action[^>]*>([^<]*)<\/a:Action>/.exec(text) || [])[1] || '';
+    const operation = action.substring(action.lastIndexOf('/') + 1);
+    if (!action.startsWith('http://tempuri.org/IDealerzoneService/') || !(operation in operations)) return fault(res, 'No such operation: ' + action);
+    // The operation's parameters: the simple child elements of its request element.
+    const body = (/<s:Body>([\s\S]*)<\/s:Body>/.exec(text) || [])[1] || '';
+    const args = {};
+    for (const m of body.matchAll(/<(\w+)(?:\s[^>]*)?>([^<]*)<\/\1>/g)) args[m[1]] = unescape(m[2]);
+    operations[operation](req, res, args);
+  });
+}).listen(config.port, '127.0.0.1');
