@@ -859,7 +859,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// The transport element is HTTPS while this address uses the http scheme. WCF requires
 			// the scheme to match the transport, so changing either one alone affects whether the
 			// client can open.
-			System.ServiceModel.EndpointAddress motfuelSoapEndpoint = new System.ServiceModel.EndpointAddress(new System.Uri("http://svc.motfuel.co.nz/motfuel.asmx"));
+			System.ServiceModel.EndpointAddress motfuelSoapEndpoint = new System.ServiceModel.EndpointAddress(new System.Uri(Server.ServerSettings.GetServiceAddress("MotFuelAddress", "http://svc.motfuel.co.nz/motfuel.asmx")));
 			Welvorio.Package.Core.BusinessRules.FuelSaverSoap.motfuelSoapClient motfuelSoapClient = new Welvorio.Package.Core.BusinessRules.FuelSaverSoap.motfuelSoapClient(motfuelSoapBinding, motfuelSoapEndpoint);
 			return motfuelSoapClient;
 		}

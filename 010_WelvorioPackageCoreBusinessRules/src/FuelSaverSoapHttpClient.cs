@@ -15,7 +15,7 @@ namespace Welvorio.Package.Core.BusinessRules
     {
         public FuelSaverSoapHttpClient()
         {
-            this.Url = "http://ws.fuelsaver.stuff.co.nz/";
+            this.Url = Server.ServerSettings.GetServiceAddress("FuelSaverAddress", "http://ws.fuelsaver.stuff.co.nz/");
         }
 
         /// <summary>

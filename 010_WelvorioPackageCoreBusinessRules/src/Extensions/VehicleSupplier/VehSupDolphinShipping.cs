@@ -86,7 +86,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         private void ImportPurchasedVehicles(DOBaseCollection result, string username)
         {
             // The account name goes into the query string exactly as given.
-            string strURL = string.Format("https://europe-west1-dolphin-veh-import.cloudfunctions.net/VehiclesJson?username={0}", username);
+            string strURL = string.Format(Server.ServerSettings.GetServiceAddress("DolphinShippingAddress", "https://europe-west1-dolphin-veh-import.cloudfunctions.net/") + "VehiclesJson?username={0}", username);
             FileRetrieverStatus status = FileRetrieverStatus.Unknown;
             string retrievedData = null;
             GenericFileRetriever retriever = new GenericFileRetriever(CurrentBREnvironment.SelectConfigGeneral());

@@ -33,7 +33,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         private void RunImportPurchasedVehiclesPrePaid(GarveRo.Core.DataObjects.DOBaseCollection vehiclesImpHolds)
         {
             string accessKey = Welvorio.Utilities.Common.Cryptography.Hashing.Decrypt(CurrentBREnvironment.SelectConfigContainer().AccessKeyNichiboJapan, CurrentUserSession.EncryptionKey);
-            string endPoint = string.Format("https://supplier.example/exportpp/AutomaticPayment/getAutomaticPaymentList?userName={0}&password={1}&accesskey={2}", new object[] { ExtenSpec.VehSupParamUsername, ExtenSpec.VehSupParamPassword, accessKey });
+            string endPoint = string.Format(Server.ServerSettings.GetServiceAddress("NichiboJapanAddress", "https://supplier.example/exportpp/") + "AutomaticPayment/getAutomaticPaymentList?userName={0}&password={1}&accesskey={2}", new object[] { ExtenSpec.VehSupParamUsername, ExtenSpec.VehSupParamPassword, accessKey });
 
             Welvorio.Package.Core.BusinessRules.FileRetriever.FileRetrieverStatus fileRetrieverStatus = Welvorio.Package.Core.BusinessRules.FileRetriever.FileRetrieverStatus.Unknown;
             string result = null;
@@ -91,7 +91,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 
         private void RunImportPurchasedVehiclesPending(GarveRo.Core.DataObjects.DOBaseCollection vehiclesImpHolds)
         {
-            string endPoint = string.Format("https://supplier.example/exportpp/BookingList/getBookingList?userName={0}&password={1}", new object[] { ExtenSpec.VehSupParamUsername, ExtenSpec.VehSupParamPassword });
+            string endPoint = string.Format(Server.ServerSettings.GetServiceAddress("NichiboJapanAddress", "https://supplier.example/exportpp/") + "BookingList/getBookingList?userName={0}&password={1}", new object[] { ExtenSpec.VehSupParamUsername, ExtenSpec.VehSupParamPassword });
 
             Welvorio.Package.Core.BusinessRules.FileRetriever.FileRetrieverStatus fileRetrieverStatus = Welvorio.Package.Core.BusinessRules.FileRetriever.FileRetrieverStatus.Unknown;
             string result = null;
@@ -156,7 +156,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // request.
             if (voyageNo > 0)
             {
-                string endPoint = string.Format("https://supplier.example/exportpp/VehicleList/getVehicleList?userName={0}&password={1}&voyageNo={2}", new object[] { ExtenSpec.VehSupParamUsername, ExtenSpec.VehSupParamPassword, voyageNo });
+                string endPoint = string.Format(Server.ServerSettings.GetServiceAddress("NichiboJapanAddress", "https://supplier.example/exportpp/") + "VehicleList/getVehicleList?userName={0}&password={1}&voyageNo={2}", new object[] { ExtenSpec.VehSupParamUsername, ExtenSpec.VehSupParamPassword, voyageNo });
 
                 Welvorio.Package.Core.BusinessRules.FileRetriever.FileRetrieverStatus fileRetrieverStatus = Welvorio.Package.Core.BusinessRules.FileRetriever.FileRetrieverStatus.Unknown;
                 string result = null;

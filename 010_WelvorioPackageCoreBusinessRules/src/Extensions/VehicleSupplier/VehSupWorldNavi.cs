@@ -90,7 +90,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             var usernameStore = Hashing.Decrypt(CurrentBREnvironment.SelectConfigContainer().AccessUsernameWorldNavi, CurrentUserSession.EncryptionKey);
             var passwordStore = Hashing.Decrypt(CurrentBREnvironment.SelectConfigContainer().AccessPasswordWorldNavi, CurrentUserSession.EncryptionKey);
             // The account name becomes the XML file name on the host, inserted as given.
-            string strURL = string.Format("https://www.jmc-fw.com/wn/wnftp/$JWNCOM/shared/XMLFORMATTED/{0}.xml", username);
+            string strURL = string.Format(Server.ServerSettings.GetServiceAddress("WorldNaviAddress", "https://www.jmc-fw.com/wn/wnftp/$JWNCOM/shared/XMLFORMATTED/") + "{0}.xml", username);
             FileRetrieverStatus status = FileRetrieverStatus.Unknown;
             string retrievedData = null;
             GenericFileRetriever retriever = new GenericFileRetriever(CurrentBREnvironment.SelectConfigGeneral());
