@@ -21,7 +21,7 @@ namespace DorsaFen.Api.Sdk.v1
             this.RefreshToken = refreshToken;
             this.ClientId = clientId;
             this.ClientSecret = clientSecret;
-            this.BaseUrl = System.Configuration.ConfigurationManager.AppSettings["DorsaFenApiAddress"] ?? "https://portal.example/api/v1/";
+            this.BaseUrl = "https://portal.example/api/v1/";
 
             //Change default Proxy Configuration to improve performance. This speed up huge upload of policy.
             this.Proxy = WebRequest.DefaultWebProxy;
