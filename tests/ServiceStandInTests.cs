@@ -226,5 +226,26 @@ namespace Dealership.Tests
 			Assert.Equal("Data Source=127.0.0.1,14330;Initial Catalog=Dealership;User ID=dealership;Password=dealership;Encrypt=False", connectionString);
 			Assert.ThrowsAny<Exception>(() => new BFDealerzone(session).GetAccountData(1002, "dealer", passwordHash, out encryptionKey, out connectionString));
 		}
+			// TelvaRex: a survey of an enabled dealership is created and answered through the SDK, and the
+		// dealership's public rating, as BRTelvaRex reads it, counts the answer.
+		[Fact]
+		public void TelvaRexSurveyCountsInTheDealershipRating()
+		{
+			string refreshToken = TelvaRex.Api.Sdk.v1.TelvaRexClient.Login("dealer", "dealer-password", "local-client", "local-client-secret").RefreshToken;
+			var client = new TelvaRex.Api.Sdk.v1.TelvaRexClient("local-client", "local-client-secret", refreshToken);
+			Assert.True(client.DealershipEnabled("dealer1ftp", "DEALER1"));
+			Assert.False(client.DealershipEnabled("dealer1ftp", "UNKNOWN"));
+
+			var created = client.CreateSurvey(new TelvaRex.Api.Sdk.v1.DataObjects.Survey.DTONewSurvey { FTPUsername = "dealer1ftp", DealershipCode = "DEALER1", CustomerEmail = "customer@dealer.test" });
+			Assert.True(created.Success);
+			Assert.True(client.CompleteSurvey(new TelvaRex.Api.Sdk.v1.DataObjects.Survey.DTOSurveySubmission { SurveyId = new Guid(created.Message), DealerOverallExperience = 4, DealerWouldRecommend = true }).Success);
+
+			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid() };
+			dealership.ContactExtDealership = new DOContactExtDealership { TelvaRexPublicIdOverride = "local-test-motors" };
+			Welvorio.Package.Core.DataObjects.DTI.DTIDealerRatingValues rating = new BRTelvaRex(Session()).GetDealershipRatingPublic(dealership, false);
+			Assert.True(rating.ReviewCount >= 1);
+			Assert.Equal(4m, rating.RatingOverall);
+			Assert.Equal(100m, rating.WouldRecommendPercent);
+		}
 	}
 }
