@@ -114,7 +114,7 @@ namespace Welvorio.Utilities.Common.Constants
         public static Guid ReportSpecId_AMPDTaskLog = new Guid("C62AEE15-D2CE-4DA2-8648-B9C263D9B482");
         public static Guid ReportSpecId_CustomerMissingInformation = new Guid("F9B3478F-356D-4937-9FA0-06E7F3E537AD");
         public static Guid ReportSpecId_AdConnectTransactions = new Guid("CE03E735-0BDC-47A7-9A28-7E7C33CA6CDE");
-        public static Guid ReportSpecId_AdConnectPerformanceSummary = new Guid("2AF76pE2-C353-41A5-9ACD-114FDE9BDD71");
+        public static Guid ReportSpecId_AdConnectPerformanceSummary = new Guid("2AF760E2-C353-41A5-9ACD-114FDE9BDD71");
         public static Guid ReportSpecId_VehicleSatusReport = new Guid("EB1A6596-7D38-44A3-8ACA-2BE09D2F7D82");
         public static Guid ReportSpecId_TestDriveConversion = new Guid("e75a227f-1c80-4688-8c22-016611251ac1");
         public static Guid ReportSpecId_VehicleStockIDCard = new Guid("B3B1B7FD-7D45-49A9-A2D6-6B84C2595DFC");
@@ -173,15 +173,16 @@ namespace Welvorio.Utilities.Common.Constants
         // Members that the business rules (010) name; their values are not in the sources.
         public const string TransferLocationAddress_IntegrationFtp = "";
         public const string TransferLocationAddress_IntegrationFtp2 = "";
-        // Command names that the vehicle tab (012 TabVehicles) raises; each is its own name, the
-        // prefixes are followed by the template or report id.
+        // Command names that the vehicle tab (012 TabVehicles) raises; each is its own name or the
+        // ViewCommands value that the host compares, the prefixes are followed by the template or
+        // report id.
         public const string ReportSpecCommand_Prefix = "ReportSpecCommand_";
         public const string TabVehiclesCommand_CopyReportToVehicle = "TabVehiclesCommand_CopyReportToVehicle";
         public const string TabVehiclesCommand_ShowVehicleAuction = "TabVehiclesCommand_ShowVehicleAuction";
         public const string TabVehiclesCommand_ShowVehicleBackDeck = "TabVehiclesCommand_ShowVehicleBackDeck";
         public const string TabVehiclesCommand_ShowVehicleFTC = "TabVehiclesCommand_ShowVehicleFTC";
         public const string TabVehiclesCommand_ShowVehicleRentalLease = "TabVehiclesCommand_ShowVehicleRentalLease";
-        public const string TabVehiclesCommand_ShowVehicleRetail = "TabVehiclesCommand_ShowVehicleRetail";
+        public const string TabVehiclesCommand_ShowVehicleRetail = ViewCommands.VehiclePassengerAdd;
         public const string TabVehiclesCommand_ShowVehicleRetailV314 = "TabVehiclesCommand_ShowVehicleRetailV314";
         public const string TabVehiclesCommand_ShowVehicleUsedWorkingFurther = "TabVehiclesCommand_ShowVehicleUsedWorkingFurther";
         public const string TabVehiclesCommand_ShowVehicleWholesale = "TabVehiclesCommand_ShowVehicleWholesale";
