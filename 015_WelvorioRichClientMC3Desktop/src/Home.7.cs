@@ -157,6 +157,15 @@ namespace Welvorio.RichClient.MC3Desktop {
 		}
 
 		/// <summary>
+		/// The tab strip reads the user's rights and the company's settings when Home binds it, so
+		/// it gets the user context first.
+		/// </summary>
+		protected override void Initialize(Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext userContext) {
+			base.Initialize(userContext);
+			mainTabHeaderPanel.Initialize(userContext);
+		}
+
+		/// <summary>
 		/// A command raised in a tab view goes to Home's dispatcher.
 		/// </summary>
 		private void TabCommandInvoked(object sender, CommandEventArgs e) {
