@@ -43,6 +43,7 @@ rm -rf "$run/bin" && cp -r "$here/bin/Debug" "$run/bin"
 exe="$run/bin/TdsServer.exe"
 if [ "$new" = 1 ]; then
   mono "$exe" --script "$login" "$password" "$database" "$root/db/schema.sql"
+  mono "$exe" --script "$login" "$password" "$database" "$root/db/seed.sql"
 fi
 if ! (exec 3<>/dev/tcp/127.0.0.1/"$port") 2>/dev/null; then
   nohup mono "$exe" >"$run/tdsserver.log" 2>&1 &
