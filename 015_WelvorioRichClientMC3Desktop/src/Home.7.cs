@@ -148,9 +148,10 @@ namespace Welvorio.RichClient.MC3Desktop {
 				mDataView = tab;
 			}
 			catch(Exception) {
-				// This also removes and disposes a reused tab before the exception is rethrown.
+				// This also removes and disposes a reused tab before the exception is rethrown. A
+				// tab whose constructor threw was never made, so there is none to dispose.
 				panelContent.Controls.Remove(tab);
-				tab.Dispose();
+				tab?.Dispose();
 				throw;
 			}
 

@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The start: a user of a dealership logs in, the context is made as Program.cs makes it, and Home,
+	/// built for it, opens its first tab (the notification inbox) through its tab strip.
+	/// </summary>
+	public class StartTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		[Fact]
+		public void HomeForALoggedInUserOpensTheHomeTabFromItsTabStrip()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+			var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+			database.Save(null, currency);
+			database.Save(null, taxStatus);
+			foreach (DOBase old in database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1"))
+			{
+				database.Delete(old);
+			}
+			database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" });
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Start " + suffix, LegalReference = "Start " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "start" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Start", SalesStatusIncludeGroups = true, Active = true };
+			database.Save(null, user);
+
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			var company = new BFCompany(userContext);
+			userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);
+
+			using (var home = new Home(userContext))
+			{
+				var tabStrip = Field<TabHeaderStrip>(home, "mainTabHeaderPanel");
+				var content = Field<Panel>(home, "panelContent");
+				Assert.Empty(content.Controls);
+
+				tabStrip.SetActiveTabHeader(TabHeaderEnum.Home, null, string.Empty);
+
+				Assert.Equal(TabHeaderEnum.Home, tabStrip.ActiveTabHeader);
+				Assert.IsType<TabHome>(Assert.Single(content.Controls.Cast<Control>()));
+				Assert.Equal(dealership.Name, Field<AppLabel>(home, "bannerLabelName").Caption);
+			}
+		}
+	}
+}
