@@ -694,10 +694,8 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandToolEventViewer)
 				{
-#if FORM_SystemEventViewerForm
 				var viewer = new Tools.SystemEventViewerForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolDataExport)
 				{
@@ -708,10 +706,8 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandToolDataImport)
 				{
-#if FORM_DataImportForm
 				var viewer = new Tools.DataImportForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolUserPreferences)
 				{

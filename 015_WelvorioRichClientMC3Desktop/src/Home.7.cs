@@ -58,11 +58,9 @@ namespace Welvorio.RichClient.MC3Desktop {
 					await OpenTab(typeof(TabExport), bindTab: false, e: e);
 					break;
 #endif
-#if FORM_TabReports
 				case TabHeaderEnum.Reports:
 					await OpenTab(typeof(TabReports), bindTab: false, e: e);
 					break;
-#endif
 				case TabHeaderEnum.Dealerzone:
 					await OpenTab(typeof(TabDealerzone), bindTab: true, e: e);
 					break;
