@@ -123,5 +123,39 @@ namespace Dealership.Tests
 				}
 			}
 		}
+
+		// Export to the Acme listing site: the agent writes its stock file from the vehicles of the
+		// database that carry the export spec, one Vehicle element each.
+		[Fact]
+		public void AcmeListingAgentWritesBothVehiclesOfTheSpecIntoItsStockFile()
+		{
+			DAVehicle database = new DAVehicle(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			DOExportSpec exportSpec = new DOExportSpec { ExportSpecId = Guid.NewGuid() };
+			// The program's status lookup that the export leaves sold vehicles out by.
+			if (database.SelectWhere(typeof(DOLookupInternal), "Collection = {0} and Member = {1}", (int)LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold).Count == 0)
+			{
+				database.Save(null, new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.VehicleStatus, Member = (int)VehicleStatus.Sold, Name = "Sold", Active = true });
+			}
+			// The Photo360 extension, off: the export adds no 360 images.
+			if (database.SelectWhere(typeof(DOExtenSpec), "ExtenKey = {0}", (int)ExtenSpecKey.VehTotal360Dealer).Count == 0)
+			{
+				database.Save(null, new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.VehTotal360Dealer, Active = false });
+			}
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
+			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "AC1" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
+			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.Car, VIN = "AC2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
+			database.Save(null, first);
+			database.Save(null, second);
+			string stockFile = Path.Combine(Environment.CurrentDirectory, "stock.xml");
+			File.Delete(stockFile);
+
+			new BFInterface(Session()).RunExtensionSpec(new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.Template600100 }, ExtenServiceType.ExportVehicles, exportSpec);
+
+			System.Xml.XmlDocument stock = new System.Xml.XmlDocument();
+			stock.Load(stockFile);
+			Assert.Equal(2, stock.SelectNodes("/VehicleFile/Vehicle").Count);
+			Assert.Equal("AC1" + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Identification/@VIN", first.Id)).Value);
+			Assert.Equal("AC2" + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Identification/@VIN", second.Id)).Value);
+		}
 	}
 }
