@@ -31,14 +31,14 @@ namespace Welvorio.Package.Core.BusinessRules.Import
 		public const string ImportManagerCSVContactPostalPostCode = "ContactPostalPostCode";
 		public const string ImportManagerCSVContactPostalSuburb = "ContactPostalSuburb";
 		public const string ImportManagerCSVContactTitle = "ContactTitle";
-		public const string ImportManagerCSVFemale = "F";
+		public const string ImportManagerCSVFemale = "Female";
 		public const string ImportManagerCSVFileExtension = ".csv";
 		public const string ImportManagerCSVFinanceOthers = "FinanceOthers";
 		public const string ImportManagerCSVFinancePayment = "FinancePayment";
 		public const string ImportManagerCSVImageFiles = "ImageFiles";
 		public const string ImportManagerCSVLookupMessageBodyStyle = "Body style {0} is not in the body style list.";
 		public const string ImportManagerCSVLookupMessageBodyTransmission = "Transmission {0} is not in the transmission list.";
-		public const string ImportManagerCSVMale = "M";
+		public const string ImportManagerCSVMale = "Male";
 		public const string ImportManagerCSVOwnerShipType_Consignor = "Consignor";
 		public const string ImportManagerCSVPaymentAmount = "PaymentAmount";
 		public const string ImportManagerCSVPaymentComment = "PaymentComment";
@@ -119,7 +119,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import
 		public const string ImportManagerCSV_Manufacturer = "Manufacturer";
 		public const string ImportManagerCSV_MaxPayload = "MaxPayload";
 		public const string ImportManagerCSV_Model = "Model";
-		public const string ImportManagerCSV_ModelText1 = "Range";
+		public const string ImportManagerCSV_ModelText1 = "Land";
 		public const string ImportManagerCSV_NA = "N/A";
 		public const string ImportManagerCSV_OdometerReading = "OdometerReading";
 		public const string ImportManagerCSV_OwnershipType = "OwnershipType";
