@@ -41,7 +41,7 @@ namespace Dealership.Tests
 			{ typeof(LookupExternalCollection), new[] { "ContactGroup", "OpportunityClosedReasonLost", "OpportunityClosedReasonWon", "Opportunity_NextAct", "OpportunityReferralMethodEnumeration", "TMVehicleLimits", "PriceMyTradeIssue", "VehicleReferralMethod", "AdvertText", "SmsText" } },
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
-			{ typeof(ReportSpecType), new[] { "Vehicle" } },
+			{ typeof(ReportSpecType), new[] { "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef" } },
 		};
 
 		[Fact]
@@ -85,7 +85,7 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Takes one SMTP message on 127.0.0.2:25 (the port SmtpClient uses) and gives its envelope
+		// Takes one SMTP message on 127.0.0.2 at the port SmtpClient uses (the config's, else 25) and gives its envelope
 		// and data.
 		private static Thread ReceiveOneMessage(TcpListener listener, List<string> received)
 		{
@@ -129,7 +129,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void EmailDialogSendsOnlyToAGivenAddressAndStaysOpenWithoutOne()
 		{
-			var listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 25);
+			var listener = new TcpListener(IPAddress.Parse("127.0.0.2"), new System.Net.Mail.SmtpClient().Port);
 			listener.Start();
 			var received = new List<string>();
 			try
