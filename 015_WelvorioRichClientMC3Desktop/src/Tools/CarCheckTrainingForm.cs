@@ -1,14 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GarveRo.Core.Common.Resources;
 using GarveRo.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Base.Handlers;
-using Welvorio.RichClient.MC3Controls.View.Base.Interfaces;
-using Welvorio.RichClient.MC3Controls.View.Base.Wrappers;
-using Welvorio.RichClient.MC3Controls.View.Base.Wrappers.Handlers;
-using Welvorio.RichClient.MC3Controls.View.Form;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;

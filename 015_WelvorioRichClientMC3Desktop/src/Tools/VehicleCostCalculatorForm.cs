@@ -4,8 +4,6 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
-using Welvorio.Utilities.Common.Conversion;
-using Welvorio.Utilities.Common.Formatting;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -57,22 +55,22 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             {
                 currency = configGeneral.BaseCurrency;
             }
-            DOTaxStatus taxStatus = bfEnvironment.SelectTaxStatus(TaxStatusEnum.ControlTaxStatus_VATInclusive);
+            DOTaxStatus taxStatus = bfEnvironment.SelectTaxStatus(TaxStatusEnum.Inclusive);
             DODictionary userVariableFields = SelectUserVariableFields(FormName_VehicleCostCalculator);
 
             // The general tax status picker offers only net and less. Each cost line also offers
             // inclusive.
             DOBaseCollection boolTaxStatuses = new DOBaseCollection
             {
-                bfEnvironment.SelectTaxStatus(TaxStatusEnum.ControlTaxStatus_VATNet),
-                bfEnvironment.SelectTaxStatus(TaxStatusEnum.ControlTaxStatus_VATLess)
+                bfEnvironment.SelectTaxStatus(TaxStatusEnum.Exclusive),
+                bfEnvironment.SelectTaxStatus(TaxStatusEnum.Exempt)
             };
 
             DOBaseCollection allTaxStatuses = new DOBaseCollection
             {
-                bfEnvironment.SelectTaxStatus(TaxStatusEnum.ControlTaxStatus_VATNet),
-                bfEnvironment.SelectTaxStatus(TaxStatusEnum.ControlTaxStatus_VATLess),
-                bfEnvironment.SelectTaxStatus(TaxStatusEnum.ControlTaxStatus_VATInclusive)
+                bfEnvironment.SelectTaxStatus(TaxStatusEnum.Exclusive),
+                bfEnvironment.SelectTaxStatus(TaxStatusEnum.Exempt),
+                bfEnvironment.SelectTaxStatus(TaxStatusEnum.Inclusive)
             };
 
 
@@ -391,9 +389,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
                 // An inclusive source amount is treated as net when working out its tax. The same
                 // substituted status is then passed on to the currency conversion below.
-                if (sourceTaxStatus == TaxStatusEnum.ControlTaxStatus_VATInclusive)
+                if (sourceTaxStatus == TaxStatusEnum.Inclusive)
                 {
-                    sourceTaxStatus = TaxStatusEnum.ControlTaxStatus_VATNet;
+                    sourceTaxStatus = TaxStatusEnum.Exclusive;
                 }
 
                 decimal tax = bfEnvironment.CalculateTax(sourceTaxStatus, cost, configGeneral.BaseTaxRate, Number.DecimalZero);

@@ -39,10 +39,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Model
                 {
                     switch (base.CurrentEntity.Collection)
                     {
-                        case LookupExternalCollection.Models:
+                        case LookupExternalCollection.VehicleModel:
                             return StringTable.CachedString1771();
 
-                        case LookupExternalCollection.Enigine:
+                        case LookupExternalCollection.VehicleVariant:
                             return StringTable.CachedString1772();
                     }
                 }

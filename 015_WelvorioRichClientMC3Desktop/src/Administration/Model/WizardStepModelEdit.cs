@@ -61,11 +61,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Model
             BFEnvironment environment = base.GetBFEnvironment(base.CurrentUserContext);
             // The matching editor must write its values into the entity before the save below. An
             // entity of any other collection is saved unchanged.
-            if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.Models)
+            if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.VehicleModel)
             {
                 this.Model.Fill(base.WizContext.CurrentEntity);
             }
-            else if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.Enigine)
+            else if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.VehicleVariant)
             {
                 this.Variant.Fill(base.WizContext.CurrentEntity);
             }
@@ -81,18 +81,18 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Model
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             base.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
-            base.WizContext.OnWizardButtonSetCaption(AppWizardButton.Previous, StringTable.CachedString1712());
+            base.WizContext.OnWizardButtonSetCaption(AppWizardButton.Back, StringTable.CachedString1712());
             // Hide both first so an editor left visible for an earlier entity does not stay shown.
             // An entity of another collection then shows neither.
             this.Model.Visible = false;
             this.Variant.Visible = false;
-            if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.Models)
+            if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.VehicleModel)
             {
                 this.Model.Visible = true;
                 this.Model.Initialize(base.CurrentUserContext);
                 this.Model.Bind(base.WizContext.CurrentEntity);
             }
-            else if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.Enigine)
+            else if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.VehicleVariant)
             {
                 this.Variant.Visible = true;
                 this.Variant.Initialize(base.CurrentUserContext);
@@ -107,11 +107,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Model
                 string str = string.Empty;
                 // This requires CurrentEntity to be set. Any collection other than Models or
                 // Enigine gives an empty title.
-                if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.Models)
+                if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.VehicleModel)
                 {
                     str = StringTable.CachedString1768();
                 }
-                else if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.Enigine)
+                else if (base.WizContext.CurrentEntity.Collection == LookupExternalCollection.VehicleVariant)
                 {
                     str = StringTable.CachedString1765();
                 }

@@ -152,7 +152,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Model
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
             // This step is only a list, so the wizard moves on through the tree's own buttons and
             // not through Next or Prev.
-            this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Prev, false);
+            this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
             this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, abw.ado.fG());
         }
 
