@@ -114,7 +114,7 @@ namespace Welvorio.Utilities.Common.Constants
         public static Guid ReportSpecId_AMPDTaskLog = new Guid("C62AEE15-D2CE-4DA2-8648-B9C263D9B482");
         public static Guid ReportSpecId_CustomerMissingInformation = new Guid("F9B3478F-356D-4937-9FA0-06E7F3E537AD");
         public static Guid ReportSpecId_AdConnectTransactions = new Guid("CE03E735-0BDC-47A7-9A28-7E7C33CA6CDE");
-        public static Guid ReportSpecId_AdConnectPerformanceSummary = new Guid("2AF76pE2-C353-41A5-9ACD-114FDE9BDD71");
+        public static Guid ReportSpecId_AdConnectPerformanceSummary = new Guid("2AF760E2-C353-41A5-9ACD-114FDE9BDD71");
         public static Guid ReportSpecId_VehicleSatusReport = new Guid("EB1A6596-7D38-44A3-8ACA-2BE09D2F7D82");
         public static Guid ReportSpecId_TestDriveConversion = new Guid("e75a227f-1c80-4688-8c22-016611251ac1");
         public static Guid ReportSpecId_VehicleStockIDCard = new Guid("B3B1B7FD-7D45-49A9-A2D6-6B84C2595DFC");

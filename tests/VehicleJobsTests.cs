@@ -1,0 +1,100 @@
+using System;
+using System.Data.SqlClient;
+using System.Reflection;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+    /// <summary>
+    /// The vehicle jobs (issue 14) through the program's own forms and facades, on the SQL Server stand-in.
+    /// </summary>
+    public class VehicleJobsTests
+    {
+        private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static ApplicationUserContext UserContext()
+        {
+            return new ApplicationUserContext("key", ConnectionString);
+        }
+
+        private static object Scalar(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(ConnectionString))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// The tax statuses that the calculator offers (net, exempt, inclusive), each once with an id of
+        /// this test's own, and the dealership's base tax status set to net for the test.
+        /// </summary>
+        private static Guid UseNetBaseTaxStatus()
+        {
+            var statuses = new[] { (TaxStatusEnum.Exclusive, new Guid("14141414-0000-4000-8000-000000001011")), (TaxStatusEnum.Exempt, new Guid("14141414-0000-4000-8000-000000001021")), (TaxStatusEnum.Inclusive, new Guid("14141414-0000-4000-8000-000000001010")) };
+            foreach (var (taxStatus, id) in statuses)
+            {
+                if (Scalar("select count(*) from TaxStatus where TaxStatusEnum = @p0", (int)taxStatus).ToString() == "0")
+                {
+                    Scalar("insert into TaxStatus (TaxStatusId, TaxStatusEnum, Code, CreatedBy, ModifiedBy, Name, Reference, Comment, Description, CreatedDate, ModifiedDate, Active, Deleted, [Lock], [Version]) values (@p0, @p1, @p2, @p3, @p3, @p2, '', '', '', @p4, @p4, 1, 0, 0, 0)",
+                        id, (int)taxStatus, taxStatus.ToString(), Guid.Empty, new DateTime(2000, 1, 1));
+                }
+            }
+            Guid previous = (Guid)Scalar("select BaseTaxStatusId from ConfigGeneral");
+            Scalar("update ConfigGeneral set BaseTaxStatusId = (select min(TaxStatusId) from TaxStatus where TaxStatusEnum = @p0)", (int)TaxStatusEnum.Exclusive);
+            return previous;
+        }
+
+        /// <summary>
+        /// Home's "vehicle taxes and fees" command opens the cost calculator for the user's own contact;
+        /// the total of the costs entered, in the base currency and one tax status, is their sum.
+        /// </summary>
+        [Fact]
+        public void CostCalculatorTotalsTheCostsInTheDisplayCurrency()
+        {
+            Guid previousBaseTaxStatus = UseNetBaseTaxStatus();
+            try
+            {
+            ApplicationUserContext userContext = UserContext();
+            using (var form = new VehicleCostCalculatorForm(userContext, new DOContact()))
+            {
+                // Every amount and the display take the first tax status of their lists (net of tax).
+                foreach (string name in new[] { "controlEditTaxStatus", "controlEditVehicleTaxStatus", "controlEditEmissionsTaxStatus", "controlEditExtrasTaxStatus", "controlEditDocumentationTaxStatus", "controlEditHomeMarketTaxStatus" })
+                {
+                    Field<AppComboBox>(form, name).SelectedIndex = 0;
+                }
+                Field<AppDecimalBox>(form, "controlEditVehicleCost").Value = 10000m;
+                Field<AppDecimalBox>(form, "controlEditEmissionsCost").Value = 0m;
+                Field<AppDecimalBox>(form, "controlEditExtrasCost").Value = 500m;
+                Field<AppDecimalBox>(form, "controlEditDocumentationCost").Value = 250m;
+                Field<AppDecimalBox>(form, "controlEditHomeMarketCost").Value = 1000m;
+
+                MethodInfo total = typeof(VehicleCostCalculatorForm).GetMethod("CalculateExtrasOtherCost", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(11750m, (decimal)total.Invoke(form, new object[] { true }));
+                Assert.Equal(10750m, (decimal)total.Invoke(form, new object[] { false }));
+            }
+            }
+            finally
+            {
+                Scalar("update ConfigGeneral set BaseTaxStatusId = @p0", previousBaseTaxStatus);
+            }
+        }
+    }
+}
