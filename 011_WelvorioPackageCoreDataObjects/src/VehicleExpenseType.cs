@@ -93,6 +93,9 @@ namespace Welvorio.Package.Core.DataObjects
         Expense = StandardExpense,
         Refund,
         Recurring,
-        FleetMaintenance
+        FleetMaintenance,
+        // Members that the expense detail form (015) names: a repair entered and a repair sold.
+        RepairEntry = Repair,
+        RepairSale = ReconditionWork
     }
 }

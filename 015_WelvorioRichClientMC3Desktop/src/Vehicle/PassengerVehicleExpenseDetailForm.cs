@@ -8,7 +8,10 @@ using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
+#if FORM_CompanyForm
 using Welvorio.RichClient.MC3Desktop.Contact;
+#endif
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.Common.Exceptions;
@@ -61,7 +64,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 			InitializeComponentApp();
 
             // 3000 == Basic
-            if ( CachedLicense.ElbelioEdition == ElbelioEdition.Basic )
+            if ( CachedLicense.ElbelioEdition == ElbelioEdition.Express )
             {
                 // In the Basic edition the Advanced tab is removed from the control but its page
                 // and control are still created. Code that touches vehicleExpenseAdvanced still
@@ -85,7 +88,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 string errorMessage = string.Empty;
                 // Both sale-order messages are appended to one string, so a single exception
                 // reports every failed rule at once rather than one per save attempt.
-                if ( currentVehicleExpense.SaleOrderMode == VehicleExpenseSaleOrderMode.SaleOrderAsset && currentVehicleExpense.SaleOrderPartyId == Guid.Empty )
+                if ( currentVehicleExpense.SaleOrderMode == VehicleExpenseSaleOrderMode.SpecificParty && currentVehicleExpense.SaleOrderPartyId == Guid.Empty )
                 {
                     errorMessage += Strings.ValidationException_ToObjectless_1;
                 }
@@ -104,7 +107,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
                 // The accounting-date check runs only in editions other than Basic. A Basic save
                 // never calls it.
-                if ( CachedLicense.ElbelioEdition != ElbelioEdition.Basic )
+                if ( CachedLicense.ElbelioEdition != ElbelioEdition.Express )
                 {
                     // Validate Accounting Date
                     string accountingDateValidationMessage = this.GetBFAccounting( this.CurrentUserContext ).ValidateAccountngDate( originalVehicleExpense, currentVehicleExpense );
@@ -133,12 +136,27 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 
         }
 			
+        protected override void Initialize( ApplicationUserContext userContext )
+        {
+            this.vehicleExpenseDetail.Initialize( userContext );
+            this.vehicleExpenseAdvanced.Initialize( userContext );
+        }
+
+        protected override void FillFormData( DOBase dataObject )
+        {
+            this.vehicleExpenseDetail.Fill( dataObject );
+            this.vehicleExpenseAdvanced.Fill( dataObject );
+        }
+
         protected override void BindFormData(DOBase dataObject)
         {
             DOVehicleExp vehicleExpense = dataObject as DOVehicleExp;
 
             if ( vehicleExpense != null )
             {
+                this.vehicleExpenseDetail.Bind( vehicleExpense );
+                this.vehicleExpenseAdvanced.Bind( vehicleExpense );
+
                 bool readOnly = this.GetBFVehicle( this.CurrentUserContext ).IsVehicleReadOnly( vehicleExpense.Vehicle );
                 // Either the vehicle being read-only or the caller's view-only flag is enough to
                 // disable both tabs.
@@ -162,17 +180,17 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 VehicleExpenseDuplicateDetectionMethod duplicateDetectionMethod =
                     this.GetBFEnvironment( this.CurrentUserContext ).SelectConfigContainer().VehicleExpenseDuplicateDetectionMethod;
 
-                if ( duplicateDetectionMethod != VehicleExpenseDuplicateDetectionMethod.None )
+                if ( duplicateDetectionMethod != VehicleExpenseDuplicateDetectionMethod.NoDuplicateDetection )
                 {
                     bool useSupplierOrPayeeCriteria = false;
                     bool useCostTotalCriteria = false;
                     switch ( duplicateDetectionMethod )
                     {
-                        case VehicleExpenseDuplicateDetectionMethod.RepairOnly:
+                        case VehicleExpenseDuplicateDetectionMethod.MatchSupplierAndAmount:
                             useSupplierOrPayeeCriteria = false;
                             useCostTotalCriteria = false;
                             break;
-                        case VehicleExpenseDuplicateDetectionMethod.RepairAndCostTotal:
+                        case VehicleExpenseDuplicateDetectionMethod.MatchSupplier:
                             useSupplierOrPayeeCriteria = false;
                             useCostTotalCriteria = true;
                             break;
@@ -248,7 +266,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             {
                 // Switching tabs copies the visible values into the current object, so the other
                 // tab works with the latest entries.
-                this.Fill( this.CurrentDataObject );
+                this.FillFormData( this.CurrentDataObject );
             }
         }
         private void PassengerVehicleExpenseDetailFormCommandInvoked( object sender, CommandEventArgs e )
@@ -283,6 +301,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     simpleSupplier.SalesStatusReconditioning = true;
                     simpleSupplier.IsChildContact = true;
 
+#if FORM_CompanyForm
                     CompanyForm simpleSupplierForm = new CompanyForm( this.CurrentUserContext, simpleSupplier );
 
                     if ( simpleSupplierForm.ShowDialog( this ) == DialogResult.OK )
@@ -293,12 +312,13 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         currentVehicleExpense.Supplier = simpleSupplier;
 
                     }
+#endif
                 }
                 else if ( e.Command == VehicleExpenseDetailFormCommands.AddExpenseCategory )
                 {
                     BFEnvironment bfEnvironment = GetBFEnvironment( this.CurrentUserContext );
 
-                    DOLookupExternal lookupExternal = bfEnvironment.CreateLookupExternal( VehicleClass.Passenger, LookupExternalCollection.VehicleExpenseCategory );
+                    DOLookupExternal lookupExternal = bfEnvironment.CreateLookupExternal( VehicleClass.PassengerVehicle, LookupExternalCollection.VehicleExpenseCategory );
                     EditLookupExternalDialog lookupEdit = new EditLookupExternalDialog( this.CurrentUserContext, lookupExternal );
 
                     if ( lookupEdit.ShowDialog( this ) == DialogResult.OK )

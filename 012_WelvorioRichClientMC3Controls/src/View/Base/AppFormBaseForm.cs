@@ -128,6 +128,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         protected void InitializeComponentApp()
         {
             appInitialized = true;
+            Initialize(CurrentUserContext);
             Rebind();
         }
 
