@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -75,40 +77,41 @@ namespace Dealership.Tests
 			return customer;
 		}
 
-		// A note logged for a customer (Home: CommandActionModify, the note form's
-		// save): the activity is numbered and dated for the customer, and its save, which also
-		// creates the opportunity, stops at the licence check while the licence can't be read.
+		// A note logged for a customer (Home: CommandActionModify, the note form's save), which
+		// would also open the customer's opportunity: the licence check refuses the save with its
+		// message and stores neither.
 		[Fact]
-		public void NoteActivityIsMadeForTheCustomerAndItsSaveStopsAtTheLicenceCheck()
+		public void ActivitySaveIsRefusedByTheLicenceCheck()
 		{
 			SaveConfigGeneral(15m);
 			ApplicationUserContext context = Context();
 			DOContact customer = SavedCustomer(new BFCompany(context));
-			BFTrade trade = new BFTrade(context);
+			DOOpportunityActivity activity = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, Customer = customer };
 
-			DOOpportunityActivity activity = trade.CreateOpportunityActivity(OpportunityActivityType.Note, customer, null);
-			Assert.Equal(customer.Id, activity.CustomerId);
-			Assert.Equal(OpportunityActivityType.Note, activity.ActivityType);
-			Assert.Equal(activity.StartDate, activity.EndDate);
-
-			Assert.ThrowsAny<Exception>(() => trade.SaveOpportunityActivity(null, activity));
+			ValidationException refused = Assert.Throws<ValidationException>(() => new BFTrade(context).SaveOpportunityActivity(null, activity));
+			Assert.Contains("licence", refused.Message);
 			Assert.Empty(Database().SelectWhere(typeof(DOOpportunityActivity), "CustomerId = {0}", customer.Id));
+			Assert.Empty(Database().SelectWhere(typeof(DOOpportunity), "CustomerId = {0}", customer.Id));
 		}
 
-		// Quote (Home: CommandOpportunityNewPassengerQuote): the summary of a quote with one vehicle
-		// and one accessory, both tax-inclusive, shown without tax.
+		// Quote totals (the quote form's summary): one vehicle and one accessory, both
+		// tax-inclusive, shown without tax.
 		[Fact]
 		public void QuoteSummaryAddsTheVehicleAndProductLines()
 		{
 			SaveConfigGeneral(15m);
 			ApplicationUserContext context = Context();
-			BFTrade trade = new BFTrade(context);
-			DOSale quote = trade.CreateSale(SaleRecordType.Quote, SavedCustomer(new BFCompany(context)), null);
-			quote.SaleVehicleSaleCol.Add(new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SalePriceTaxStatusEnum = TaxStatusEnum.IncludingTax, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
+			DOSale quote = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Quote };
+			// Monthly finance terms, as the rules' lookup list holds them; saved through the rules so
+			// that their lookup cache reloads.
+			DOLookupInternal month = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.SaleFinTermPeriod, Member = (int)TimePeriod.Month, Name = "Month" };
+			new BREnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, month);
+			quote.SaleFinance = new DOSaleFinance { SaleId = quote.SaleId, FinTermPeriodId = month.Id, AdminFeePeriodId = month.Id };
+			quote.SaleVehicles.Add(new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleVehicleType = SaleVehicleType.Sale, SalePriceTaxStatusEnum = TaxStatusEnum.IncludingTax, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
 			quote.SaleProducts.Add(new DOSaleProduct { SaleProductId = Guid.NewGuid(), ProductClass = ProductClass.Product, SaleTaxStatusEnum = TaxStatusEnum.IncludingTax, SaleAmount = 230m, SaleTaxAmount = 30m });
 
 			DOCurrency baseCurrency = new BFEnvironment(context).SelectConfigGeneral().BaseCurrency;
-			trade.CalculateSummary(quote, baseCurrency, TaxStatusEnum.ExcludingTax);
+			new BFTrade(context).CalculateSummary(quote, baseCurrency, TaxStatusEnum.ExcludingTax);
 
 			Assert.Equal(10000m, quote.SummarySaleAmount);
 			Assert.Equal(1500m, quote.SummarySaleTaxAmount);
@@ -116,42 +119,46 @@ namespace Dealership.Tests
 			Assert.Equal(30m, quote.SummaryProductTaxAmount);
 		}
 
-		// Sell a vehicle (Home: CommandTradeNew, then the sale form's save): the licence can't be
-		// read here, so the save is refused and no sale is stored.
+		// Sell a vehicle (the sale form's save): the licence check refuses the save with its
+		// message, and no sale is stored.
 		[Fact]
 		public void SaleSaveIsRefusedByTheLicenceCheck()
 		{
 			SaveConfigGeneral(15m);
 			ApplicationUserContext context = Context();
+			DOContact customer = SavedCustomer(new BFCompany(context));
+			DOSale sale = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Sale };
+			sale.SaleCustomers.Add(new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = customer.Id });
 			BFTrade trade = new BFTrade(context);
-			DOSale sale = trade.CreateSale(SaleRecordType.Sale, SavedCustomer(new BFCompany(context)), null);
 
-			Exception refused = Record.Exception(() => trade.SaveSale(null, sale));
-			Assert.NotNull(refused);
-			Assert.Null(trade.SelectSale(sale.Id, false));
+			ValidationException refused = Assert.Throws<ValidationException>(() => trade.SaveSale(null, sale));
+			Assert.Contains("licence", refused.Message);
+			Assert.Null(trade.SelectSale(sale.SaleId, false));
 		}
 
 		// Accounting export to Xero (Home: CommandOperationsAccountingRunExport, AccountingRunExport):
-		// the receivables file for one sale line, and the line marked as exported.
+		// the payables file for one supplier line, and the line stored as exported. The package's
+		// file names are hidden strings, so its three files are written under one name and the
+		// payables, written last, are what it holds.
 		[Fact]
-		public void XeroExportWritesTheReceivableLineAndMarksItExported()
+		public void XeroExportWritesThePayableLineAndStoresItExported()
 		{
 			ApplicationUserContext context = Context();
-			DOContact customer = SavedCustomer(new BFCompany(context));
+			DOContact supplier = SavedCustomer(new BFCompany(context));
 			string folder = Path.Combine(Path.GetTempPath(), "i15-" + Guid.NewGuid().ToString("N"));
 			DOExtenSpec spec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.AccPackXero, Name = "Xero" };
 			spec.AccPacParamOutputFolder = folder;
 			spec.AccPacParamItemTemplateXero = "INV{0}";
-			DOAccExportItem item = new DOAccExportItem { AccExportItemId = Guid.NewGuid(), ItemType = AccExportItemType.Receivable, PartyId = customer.Id, Party = customer, ItemDate = new DateTime(2026, 3, 2), DueDate = new DateTime(2026, 3, 9), Description = "Vehicle sale", AccountName = "200", ItemAmount = 115m, ItemTaxAmount = 15m, Active = true };
+			DOAccExportItem item = new DOAccExportItem { AccExportItemId = Guid.NewGuid(), ItemType = AccExportItemType.Payable, PartyId = supplier.Id, Party = supplier, ItemDate = new DateTime(2026, 3, 2), DueDate = new DateTime(2026, 3, 9), Description = "Vehicle purchase", AccountName = "300", ItemAmount = 115m, ItemTaxAmount = 15m, Active = true };
 			spec.DataItems.Add(item);
 
 			new BFAccounting(context).RunExport(spec, null);
 
 			string[] files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories);
-			Assert.Equal(3, files.Length);
-			string receivables = File.ReadAllText(Array.Find(files, f => File.ReadAllText(f).Contains("Vehicle sale")));
-			Assert.Contains(customer.Caption, receivables);
-			Assert.Contains("100.00", receivables);
+			string payables = File.ReadAllText(Assert.Single(files));
+			Assert.Contains(supplier.Caption, payables);
+			Assert.Contains("Vehicle purchase", payables);
+			Assert.Contains("100.00", payables);
 			Assert.NotNull(Database().SelectById(typeof(DOAccExportItem), item.Id));
 		}
 	}

@@ -277,10 +277,10 @@ namespace Welvorio.Package.Core.BusinessRules
                 case SystemSettings.AccPeriodOpenStart:
                     // The open accounting period defaults to the full range from MinimumDate to
                     // MaximumDate.
-                    m_NewLookupItem.SetSystemSettingValue(GeneralConstants.MinimumDate.ToString("yyyy-MM-dd"));
+                    m_NewLookupItem.SetSystemSettingValue(GeneralConstants.MinimumDate.ToString(DOLookupExternal.SYSTEM_SETTING_DATETIME_FORMAT, System.Globalization.CultureInfo.InvariantCulture));
                     break;
                 case SystemSettings.AccPeriodOpenEnd:
-                    m_NewLookupItem.SetSystemSettingValue(GeneralConstants.MaximumDate.ToString("yyyy-MM-dd"));
+                    m_NewLookupItem.SetSystemSettingValue(GeneralConstants.MaximumDate.ToString(DOLookupExternal.SYSTEM_SETTING_DATETIME_FORMAT, System.Globalization.CultureInfo.InvariantCulture));
                     break;
                 case SystemSettings.AccScriptPostSelectItemsPendingExport:
                     m_NewLookupItem.SetSystemSettingValue(String.Empty);
