@@ -49,6 +49,8 @@ namespace Welvorio.Package.Core.DataObjects
 		WizardStepList = 118,
 		// Members that the company and address views (012 View/Contact) name.
 		CompanyEmployees = 119,
-		System = 120
+		System = 120,
+		// Member that the money outstanding view (012 View/Tools) names.
+		LLA = 121
 	}
 }

@@ -105,7 +105,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
 				Guid ownerCompanyId = Guid.Empty;
 
-				DOLookupInternal doLookupInternal = GetBFCompany(CurrentUserContext).FindSecurityScope(LookupInternalCollection.SecTradeScope);
+				DOLookupInternal doLookupInternal = GetBFCompany(CurrentUserContext).FindSecurityScope(LookupInternalCollection.SecurityNatureSale);
 				// OnlyOurCompanies narrows the search to the session's owner company; any other
 				// scope except AllCompanies leaves ownerCompanyId as Guid.Empty.
 				if (doLookupInternal.Member == (int)LookupInternal.SecTradeScope.Id.OnlyOurCompanies)
@@ -119,7 +119,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 					throw new SecurityException("The user does not have the permissions to access this screen.");
 				}
 
-				DOBaseCollection doSaleResults = GetBFTrade(CurrentUserContext).SearchSales(SaleView.Actionable, string.Empty, ownerCompanyId);
+				DOBaseCollection doSaleResults = GetBFTrade(CurrentUserContext).SearchSales(SaleView.MoneyOutstanding, string.Empty, ownerCompanyId);
 
 				vc.RefreshView(doSaleResults);
 
