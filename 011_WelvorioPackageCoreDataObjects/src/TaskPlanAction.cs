@@ -39,6 +39,9 @@ namespace Welvorio.Package.Core.DataObjects
         CreateNote,
         CreateWorkOrder,
         NoAction,
-        OpenMarketingTab
+        OpenMarketingTab,
+        // Members that the task plan finish view (012 TaskPlanFinish) names.
+        FinanceContractChecklist,
+        ServiceChecklist
     }
 }

@@ -27,6 +27,9 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleImportRegExpiryDate,
         VehicleImportVesselArrivalDate,
         VehicleImportVesselDepartDate,
-        VehicleImportYardArrivalDate
+        VehicleImportYardArrivalDate,
+        // Members that the task plan finish view (012 TaskPlanFinish) names.
+        ServiceAppointment,
+        ServiceWorkOrderPlannedComplete
     }
 }

@@ -109,7 +109,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 					assigneeRoleComboBox.SetItems(bfCompany.SelectUsers(doTaskPlan.AssigneeId, StringId.GeneralFieldUserName));
 					assigneeComboBox.SetItems(bfCompany.SelectUsers(doTaskPlan.AssigneeId, StringId.GeneralFieldUserName));
 
-					if ((doTaskPlan.ReferenceDate == TaskDate.ServiceAppointment) || (doTaskPlan.ReferenceDate == TaskDate.ServiceWorkOrderPlannedComplete))
+					if ((doTaskPlan.ReferenceDate == TaskPlanReferenceDate.ServiceAppointment) || (doTaskPlan.ReferenceDate == TaskPlanReferenceDate.ServiceWorkOrderPlannedComplete))
 					{
 						// Service roles are offered only for service-dated tasks. They go in at
 						// positions 1 and 2, after the first user list item.
@@ -147,7 +147,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 					
 					// Auto-completion applies only to checklist actions; for other actions the box
 					// is hidden and cleared so Fill stores None.
-					if ((doTaskPlan.Action == TaskAction.FinanceContractChecklist) || (doTaskPlan.Action == TaskAction.ServiceChecklist))
+					if ((doTaskPlan.Action == TaskPlanAction.FinanceContractChecklist) || (doTaskPlan.Action == TaskPlanAction.ServiceChecklist))
 					{
 						autoCompleteCheckBox.Visible = true;
 						autoCompleteCheckBox.Value = doTaskPlan.AutoMethod == TaskCompletionAutoMethod.ChecklistItemCompletion;
@@ -198,7 +198,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				// Assumes a reminder is always selected; a null selection fails here.
 				doTaskPlan.ReminderSecs = reminder.Member;
 					
-				if ((doTaskPlan.Action == TaskAction.FinanceContractChecklist) || (doTaskPlan.Action == TaskAction.ServiceChecklist))
+				if ((doTaskPlan.Action == TaskPlanAction.FinanceContractChecklist) || (doTaskPlan.Action == TaskPlanAction.ServiceChecklist))
 				{
 					doTaskPlan.AutoMethod = autoCompleteCheckBox.Value ? TaskCompletionAutoMethod.ChecklistItemCompletion : TaskCompletionAutoMethod.None;
 				}

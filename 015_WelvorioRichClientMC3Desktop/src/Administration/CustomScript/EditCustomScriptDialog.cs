@@ -5,7 +5,6 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Utilities.Common.Globalization;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.CustomScript
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.Globalization;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.CustomScript
 {

@@ -9,16 +9,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using GarveRo.Core.Common.BusinessFacade;
 	using GarveRo.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
-	using Welvorio.Package.Core.DataObjects.CollectionList;
 	using Welvorio.RichClient.MC3Controls.Wizard;
 	using Welvorio.Utilities.BusinessUtilities.Session;
 	using Welvorio.Utilities.Common.Constants;
-	using Welvorio.Utilities.Common.TranslateProperties;
-	using Welvorio.Utilities.Common.Logging;
 
 	#endregion
 
