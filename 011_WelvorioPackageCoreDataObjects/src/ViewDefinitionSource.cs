@@ -49,6 +49,10 @@ namespace Welvorio.Package.Core.DataObjects
 		WizardStepList = 118,
 		// Members that the company and address views (012 View/Contact) name.
 		CompanyEmployees = 119,
-		System = 120
+		System = 120,
+		// Members that the custom script, report and user role wizards (015) name.
+		List = 121,
+		None = 122,
+		Automatic = 123
 	}
 }

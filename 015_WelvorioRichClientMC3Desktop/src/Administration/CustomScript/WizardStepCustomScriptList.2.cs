@@ -5,6 +5,7 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.CustomScript
 {
@@ -15,6 +16,15 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.CustomScript
     public class WizardStepCustomScriptList : AppWizardStepBase<Welvorio.Package.Core.DataObjects.DOLookupExternal>
     {
         private ListAction listAction;
+
+        // The list's texts (plain: no resource file holds them) and the commands its grid raises:
+        // a row opened edits the script, a row deleted deletes it.
+        private const string CaptionConfirm = "Confirm";
+        private const string CaptionConfirmDelete = "Delete the custom script '{0}'?";
+        private const string CaptionButtonClose = "Close";
+        private const string CommandNew = "New";
+        private static readonly string CommandEdit = ViewCommandHelper.TargetObjectRowSelectCommand(NavigationContainerTargetObject.LookupExternal, NavigationContainerTargetObjectContext.None);
+        private static readonly string CommandDelete = ViewCommandHelper.TargetObjectRowDeleteCommand(NavigationContainerTargetObject.LookupExternal, NavigationContainerTargetObjectContext.None);
 
         #region Constructors
 
@@ -92,7 +102,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.CustomScript
             BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
             // Loads only entries of the CustomScript collection for the current vehicle class, so
             // the list and new entries stay in the same scope.
-            listAction.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.CustomScript));
+            listAction.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.CustomScripts));
         }
 
         private void GetEntityNew()
@@ -100,7 +110,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.CustomScript
             BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
             // The new entity is created for the same vehicle class and collection that the list
             // shows, and becomes the wizard's current entity for the edit step.
-            WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.CustomScript);
+            WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.CustomScripts);
             // The operation id is set before navigating so the edit step sees Add rather than a
             // leftover Edit from an earlier round.
             WizContext.CurrentOperationId = (int)WizardContextCustomScript.OperationId.Add;
@@ -225,9 +235,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.CustomScript
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             // On the list step only the right button stays, captioned Close.
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.Left, false);
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.Center, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.Right, CaptionButtonClose);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, CaptionButtonClose);
         }
 
         #endregion
