@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Tools;
+using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+    /// <summary>
+    /// Tool jobs that Home opens (issue 16), through the forms Home creates, on the stand-in database.
+    /// </summary>
+    public class AdminToolsJobsTests
+    {
+        private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+        private static DAEnvironment Database()
+        {
+            return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+        }
+
+        private static ApplicationUserContext UserContext()
+        {
+            return new ApplicationUserContext("key", ConnectionString);
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        // The single general configuration row that the rules read with "itemid = 1".
+        private static void EnsureConfigGeneral(DAEnvironment database)
+        {
+            if (database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1").Count == 0)
+            {
+                DOCurrency currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+                DOTaxStatus taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+                database.Save(null, currency);
+                database.Save(null, taxStatus);
+                database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id });
+            }
+        }
+
+        // System event log (CommandToolEventViewer): the viewer lists today's events, with an event
+        // logged on the end date itself, and the search text narrows the list to matching events.
+        [Fact]
+        public void SystemEventViewerListsTodaysEventsAndFiltersByTheSearchText()
+        {
+            DAEnvironment database = Database();
+            EnsureConfigGeneral(database);
+            string reference = "i16event" + Guid.NewGuid().ToString("N");
+            DOSystemEvent logged = new DOSystemEvent { SystemEventId = Guid.NewGuid(), Name = "Export run", Reference = reference, Description = "Listing feed sent", EventType = SystemEventType.Information, EventCategory = SystemEventCategory.SecurityLoginSuccess, Active = true };
+            database.Save(null, logged);
+
+            using (var form = new SystemEventViewerForm(UserContext(), new DOContact()))
+            {
+                SystemEventSearch search = AllControls(form).OfType<SystemEventSearch>().Single();
+                ViewContainer results = AllControls(search).OfType<ViewContainer>().Single();
+                Assert.NotNull(results.GetObjects().Get(logged.Id));
+
+                AllControls(search).OfType<Welvorio.RichClient.MC3Controls.View.Base.AppTextBox>().Single().Value = "no event has this text " + Guid.NewGuid().ToString("N");
+                search.PopulateForm();
+                Assert.Null(results.GetObjects().Get(logged.Id));
+
+                AllControls(search).OfType<Welvorio.RichClient.MC3Controls.View.Base.AppTextBox>().Single().Value = reference;
+                search.PopulateForm();
+                Assert.Equal(new[] { logged.Id }, results.GetObjects().Cast<DOBase>().Select(item => item.Id).ToArray());
+            }
+        }
+
+        // Data import (CommandToolDataImport): the mail list import of a small file adds its contact
+        // through the form's own import thread.
+        [Fact]
+        public void DataImportFormImportsTheMailListFile()
+        {
+            DAEnvironment database = Database();
+            EnsureConfigGeneral(database);
+            Guid contactId = Guid.NewGuid();
+            string name = "i16import" + contactId.ToString("N");
+            string file = Path.Combine(Path.GetTempPath(), name + ".csv");
+            File.WriteAllText(file, "ContactId,Name,Active\r\n" + contactId + "," + name + ",True\r\n");
+            try
+            {
+                using (var form = new DataImportForm(UserContext(), new DOContact()))
+                {
+                    form.Show();
+                    typeof(DataImportForm).GetMethod("StartImport", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(EntityType) }, null)
+                        .Invoke(form, new object[] { file, EntityType.entMailCentral });
+                    DateTime until = DateTime.Now.AddSeconds(30);
+                    while (form.ImportThread.IsAlive && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Application.DoEvents();
+                    Assert.False(form.ImportThread.IsAlive);
+                }
+
+                DOContact imported = (DOContact)database.SelectById(typeof(DOContact), contactId);
+                Assert.NotNull(imported);
+                Assert.Equal(name, imported.Name);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
