@@ -6,7 +6,6 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.Globalization;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Dealership
 {

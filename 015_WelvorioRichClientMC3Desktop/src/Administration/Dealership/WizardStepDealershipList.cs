@@ -7,7 +7,6 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.Globalization;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Dealership
 {

@@ -6,12 +6,10 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities;
-using Welvorio.Utilities.BusinessUtilities.Enum;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 
 using Welvorio.Utilities.Common;
-using Welvorio.Utilities.Exceptions;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Dealership
 {
