@@ -52,5 +52,9 @@ namespace Welvorio.Package.Core.DataObjects
 		System = 120,
 		// Member that the money outstanding view (012 View/Tools) names.
 		LLA = 121
+		// Members that the custom script, report and user role wizards (015) name.
+		List = 121,
+		None = 122,
+		Automatic = 123
 	}
 }
