@@ -18,15 +18,16 @@ if ! command -v node >/dev/null || ! command -v npm >/dev/null; then
 fi
 [ -d "$here/node_modules/azurite" ] && [ -d "$here/node_modules/maildev" ] || (cd "$here" && npm ci --no-audit --no-fund >"$run/npm.log" 2>&1)
 
-# The Dealerzone client takes https only: a certificate for 127.0.0.1, made once and added to the
+# The Dealerzone client takes https only: a certificate for 127.0.0.1, made once per user (kept in
+# STUBS_CERT_DIR, default ~/.config/dealership-stubs, with a subject of its own) and added then to the
 # user's Mono trust store (cert-sync), so that the program's own certificate checks accept it.
-cert="$here/Dealerzone/cert"
-if [ ! -f "$cert/cert.pem" ]; then
+export STUBS_CERT_DIR=${STUBS_CERT_DIR:-$HOME/.config/dealership-stubs}
+if [ ! -f "$STUBS_CERT_DIR/cert.pem" ]; then
   command -v openssl >/dev/null || (apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q openssl >/dev/null)
-  mkdir -p "$cert"
-  openssl req -x509 -newkey rsa:2048 -nodes -keyout "$cert/key.pem" -out "$cert/cert.pem" -days 3650 \
-    -subj "/CN=127.0.0.1" -addext "subjectAltName=IP:127.0.0.1" >/dev/null 2>&1
-  cert-sync --user "$cert/cert.pem" >/dev/null
+  mkdir -p "$STUBS_CERT_DIR"
+  openssl req -x509 -newkey rsa:2048 -nodes -keyout "$STUBS_CERT_DIR/key.pem" -out "$STUBS_CERT_DIR/cert.pem" -days 3650 \
+    -subj "/O=Dealership stand-in $(date +%s)/CN=127.0.0.1" -addext "subjectAltName=IP:127.0.0.1" >/dev/null 2>&1
+  cert-sync --user "$STUBS_CERT_DIR/cert.pem" >/dev/null
 fi
 
 started=()

@@ -1,6 +1,6 @@
 // Stand-in for the Dealerzone SOAP service that 010's DealerzoneServiceClient calls (WSHttpBinding with
 // transport security: SOAP 1.2 with WS-Addressing over https), on 127.0.0.1. Its certificate is made
-// by stubs/start.sh (cert/ beside this file) and trusted for Mono. Only the calls the program's account
+// by stubs/start.sh (in STUBS_CERT_DIR) and trusted for Mono. Only the calls the program's account
 // look-up and lists make: HelloWorld (the connectivity probe), Login_2 (a token for an account of
 // config.json), GetCountries (the countries it holds) and GetMc3AccountData (the sign-in look-up at the
 // start: a known account's encryption key and its connection string encrypted with that key, as the
@@ -76,7 +76,7 @@ const operations = {
   }
 };
 
-const certDir = path.join(__dirname, 'cert');
+const certDir = process.env.STUBS_CERT_DIR;
 https.createServer({ key: fs.readFileSync(path.join(certDir, 'key.pem')), cert: fs.readFileSync(path.join(certDir, 'cert.pem')) }, (req, res) => {
   let text = '';
   req.on('data', chunk => text += chunk);
