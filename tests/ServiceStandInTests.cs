@@ -119,7 +119,8 @@ namespace Dealership.Tests
 		}
 
 		// Currency converter: the rates of the currencies marked for automatic update, against the
-		// base currency, come back from the converter.
+		// base currency, come back from the converter (the general configuration is read afresh, as
+		// the rules cache it).
 		[Fact]
 		public void ExchangeRatesAreRetrievedFromTheConverter()
 		{
@@ -130,6 +131,8 @@ namespace Dealership.Tests
 			database.Save(null, baseCurrency);
 			DOCurrency usd = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "USD", ExchangeRate = 1m, AutoUpdate = true, Active = true };
 			database.Save(null, usd);
+
+			new BREnvironment(Session()).SelectConfigGeneral(false);
 
 			DOBaseCollection rates = new BFEnvironment(Session()).RetrieveExchangeRates();
 
