@@ -2,7 +2,8 @@
 # Starts the stand-ins of the outside web services on 127.0.0.1, each in the background with its log
 # and pid file in STUBS_RUN_DIR (default /tmp/dealership-stubs); stop.sh stops them. Ports:
 #   10000, 10001 Azure blob and queue storage (Azurite, npm)
-#   10025 SMTP, 10080 its web API, received mail at /api/email (MailDev, npm)
+#   25 SMTP (the program's SmtpClient takes the host alone; binding 25 needs root), 10080 its web API,
+#   received mail at /api/email (MailDev, npm)
 #   10101 Elbelio API   10102 currency converter   10103 BrinoTra   10104 Photo360   10105 PribeLia
 #   10106 Dealerzone SOAP service (https, with a certificate made here once and trusted for Mono)
 #   10107 TelvaRex (API and public ratings)
@@ -43,7 +44,7 @@ start azurite 10000 "$here/node_modules/.bin/azurite-blob" --blobHost 127.0.0.1 
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
 start azurite-queue 10001 "$here/node_modules/.bin/azurite-queue" --queueHost 127.0.0.1 --queuePort 10001 \
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
-start maildev 10025 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 10025 --web-ip 127.0.0.1 --web 10080 \
+start maildev 25 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 25 --web-ip 127.0.0.1 --web 10080 \
   --mail-directory "$run/maildev"
 for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107; do
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
@@ -54,4 +55,4 @@ for entry in "${started[@]}"; do
     sleep 1
   done
 done
-echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 10025 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107"
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107"

@@ -120,7 +120,7 @@ namespace Dealership.Tests
 
 		// Currency converter: the rates of the currencies marked for automatic update, against the
 		// base currency, come back from the converter (the general configuration is read afresh, as
-		// the rules cache it).
+		// the rules cache it) and are saved.
 		[Fact]
 		public void ExchangeRatesAreRetrievedFromTheConverter()
 		{
@@ -130,7 +130,7 @@ namespace Dealership.Tests
 			baseCurrency.Reference = "NZD";
 			database.Save(null, baseCurrency);
 			DOCurrency usd = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "USD", ExchangeRate = 1m, AutoUpdate = true, Active = true };
-			database.Save(null, usd);
+			new BFEnvironment(Session()).SaveCurrency(null, usd);
 
 			new BREnvironment(Session()).SelectConfigGeneral(false);
 
@@ -138,6 +138,11 @@ namespace Dealership.Tests
 
 			DOCurrency retrieved = rates.Cast<DOCurrency>().First(c => c.CurrencyId == usd.CurrencyId);
 			Assert.Equal(0.588235m, retrieved.ExchangeRate);
+
+			// The exchange rate form then saves the rate it was given.
+			usd.ExchangeRate = retrieved.ExchangeRate;
+			new BFEnvironment(Session()).SaveCurrency(null, usd);
+			Assert.Equal(0.5882m, database.SelectWhere(typeof(DOCurrency), "CurrencyId = {0}", usd.CurrencyId).Cast<DOCurrency>().Single().ExchangeRate);
 		}
 
 		// PribeLia: the dealer signs in, a product is put on a listing, and the dealer's listings read
@@ -249,6 +254,27 @@ namespace Dealership.Tests
 			Assert.True(rating.ReviewCount >= 1);
 			Assert.Equal(4m, rating.RatingOverall);
 			Assert.Equal(100m, rating.WouldRecommendPercent);
+		}
+			// Azure queue storage: a general work item goes onto its priority's queue, named by the queue
+		// connection setting, and is read back from there.
+		[Fact]
+		public void GeneralQueueItemReachesQueueStorage()
+		{
+			Guid requestedById = Guid.NewGuid();
+			var item = new GarveRo.Core.Common.DTO.DTOGeneralQueueItem(GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, Guid.NewGuid(), requestedById, "{}");
+
+			new BFAzure(Session()).QueueGeneralItem(item, GarveRo.Core.Common.DTO.QueuePriorityType.Normal, false, TimeSpan.FromMinutes(5));
+
+			var queue = CloudStorageAccount.Parse(System.Configuration.ConfigurationManager.AppSettings["QueueConnectionString"]).CreateCloudQueueClient().GetQueueReference("general-normal");
+			Microsoft.WindowsAzure.Storage.Queue.CloudQueueMessage received = null;
+			while (received == null)
+			{
+				var messages = queue.GetMessages(32).ToList();
+				Assert.NotEmpty(messages);
+				received = messages.FirstOrDefault(m => JObject.Parse(m.AsString).Value<string>("RequestedById") == requestedById.ToString());
+			}
+			queue.DeleteMessage(received);
+			Assert.Equal((int)GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, JObject.Parse(received.AsString).Value<int>("ItemType"));
 		}
 	}
 }
