@@ -7,6 +7,7 @@
 #   10101 Elbelio API   10102 currency converter   10103 BrinoTra   10104 Photo360   10105 PribeLia
 #   10106 Dealerzone SOAP service (https, with a certificate made here once and trusted for Mono)
 #   10107 TelvaRex (API and public ratings)
+#   10108 Dolphin Shipping (a vehicle supplier feed)
 # The stand-ins of our own (stubs/<Service>/server.js) keep their port and accounts in config.json.
 # The SQL Server stand-in has its own start.sh in stubs/TdsServer.
 set -euo pipefail
@@ -46,7 +47,7 @@ start azurite-queue 10001 "$here/node_modules/.bin/azurite-queue" --queueHost 12
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
 start maildev 25 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 25 --web-ip 127.0.0.1 --web 10080 \
   --mail-directory "$run/maildev"
-for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107; do
+for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108; do
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
 done
 for entry in "${started[@]}"; do
@@ -55,4 +56,4 @@ for entry in "${started[@]}"; do
     sleep 1
   done
 done
-echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107"
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108"

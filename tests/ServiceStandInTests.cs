@@ -276,5 +276,39 @@ namespace Dealership.Tests
 			queue.DeleteMessage(received);
 			Assert.Equal((int)GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, JObject.Parse(received.AsString).Value<int>("ItemType"));
 		}
+			// Vehicle supplier (Dolphin Shipping): the extension made for its spec reads the account's shipped
+		// vehicles from the supplier's feed into held vehicles; an unknown account is refused.
+		[Fact]
+		public void DolphinShippingVehiclesAreReadIntoHeldVehicles()
+		{
+			// The lookups and the purchase currency that the extension gives each held vehicle.
+			BREnvironment environment = new BREnvironment(Session());
+			foreach (var lookup in new[] { Tuple.Create(LookupInternalCollection.VehicleEngineSizeUnit, 10), Tuple.Create(LookupInternalCollection.VehicleTransmissionType, 10),
+				Tuple.Create(LookupInternalCollection.VehicleOdometerStatus, 10), Tuple.Create(LookupInternalCollection.VehicleOdometerUnit, 10) })
+			{
+				if (environment.SelectLookupInternal(lookup.Item1, lookup.Item2) == null)
+				{
+					environment.SaveLookupInternal(null, new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = lookup.Item1, Member = lookup.Item2, Active = true });
+				}
+			}
+			if (environment.SelectCurrency("USD") == null)
+			{
+				new BFEnvironment(Session()).SaveCurrency(null, new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "USD", Reference = "USD", ExchangeRate = 1m, Active = true });
+			}
+			DOExtenSpec spec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.VehSupDolphinShipping };
+			spec.VehSupParamUsername = "dealer1";
+			var supplier = (Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier.VehSupDolphinShipping)
+				Welvorio.Package.Core.BusinessRules.Extensions.ExtensionFactory.CreateExtension(Session(), spec);
+			DOBaseCollection held = new DOBaseCollection();
+
+			supplier.RunImportPurchasedVehicles(held);
+
+			DOVehicleImpHold aqua = held.Cast<DOVehicleImpHold>().Single(v => v.Reference == "DS1001");
+			Assert.Equal("Toyota", aqua.Manu);
+			Assert.Equal("Dolphin Star", aqua.VesselName);
+			Assert.Equal(2, held.Count);
+			spec.VehSupParamUsername = "unknown";
+			Assert.ThrowsAny<Exception>(() => supplier.RunImportPurchasedVehicles(new DOBaseCollection()));
+		}
 	}
 }
