@@ -267,12 +267,13 @@ namespace Dealership.Tests
 
 			var queue = CloudStorageAccount.Parse(System.Configuration.ConfigurationManager.AppSettings["QueueConnectionString"]).CreateCloudQueueClient().GetQueueReference("general-normal");
 			Microsoft.WindowsAzure.Storage.Queue.CloudQueueMessage received = null;
-			while (received == null)
+			// Other jobs' items may share the queue: each look hides what it takes for a second only.
+			for (int i = 0; i < 50 && received == null; i++)
 			{
-				var messages = queue.GetMessages(32).ToList();
-				Assert.NotEmpty(messages);
-				received = messages.FirstOrDefault(m => JObject.Parse(m.AsString).Value<string>("RequestedById") == requestedById.ToString());
+				received = queue.GetMessages(32, TimeSpan.FromSeconds(1)).FirstOrDefault(m => JObject.Parse(m.AsString).Value<string>("RequestedById") == requestedById.ToString());
+				if (received == null) Thread.Sleep(100);
 			}
+			Assert.NotNull(received);
 			queue.DeleteMessage(received);
 			Assert.Equal((int)GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, JObject.Parse(received.AsString).Value<int>("ItemType"));
 		}
