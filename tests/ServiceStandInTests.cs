@@ -119,7 +119,8 @@ namespace Dealership.Tests
 		}
 
 		// Currency converter: the rates of the currencies marked for automatic update, against the
-		// base currency, come back from the converter.
+		// base currency, come back from the converter (the general configuration is read afresh, as
+		// the rules cache it) and are saved.
 		[Fact]
 		public void ExchangeRatesAreRetrievedFromTheConverter()
 		{
@@ -129,12 +130,19 @@ namespace Dealership.Tests
 			baseCurrency.Reference = "NZD";
 			database.Save(null, baseCurrency);
 			DOCurrency usd = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "USD", ExchangeRate = 1m, AutoUpdate = true, Active = true };
-			database.Save(null, usd);
+			new BFEnvironment(Session()).SaveCurrency(null, usd);
+
+			new BREnvironment(Session()).SelectConfigGeneral(false);
 
 			DOBaseCollection rates = new BFEnvironment(Session()).RetrieveExchangeRates();
 
 			DOCurrency retrieved = rates.Cast<DOCurrency>().First(c => c.CurrencyId == usd.CurrencyId);
 			Assert.Equal(0.588235m, retrieved.ExchangeRate);
+
+			// The exchange rate form then saves the rate it was given.
+			usd.ExchangeRate = retrieved.ExchangeRate;
+			new BFEnvironment(Session()).SaveCurrency(null, usd);
+			Assert.Equal(0.5882m, database.SelectWhere(typeof(DOCurrency), "CurrencyId = {0}", usd.CurrencyId).Cast<DOCurrency>().Single().ExchangeRate);
 		}
 
 		// PribeLia: the dealer signs in, a product is put on a listing, and the dealer's listings read
@@ -246,6 +254,62 @@ namespace Dealership.Tests
 			Assert.True(rating.ReviewCount >= 1);
 			Assert.Equal(4m, rating.RatingOverall);
 			Assert.Equal(100m, rating.WouldRecommendPercent);
+		}
+			// Azure queue storage: a general work item goes onto its priority's queue, named by the queue
+		// connection setting, and is read back from there.
+		[Fact]
+		public void GeneralQueueItemReachesQueueStorage()
+		{
+			Guid requestedById = Guid.NewGuid();
+			var item = new GarveRo.Core.Common.DTO.DTOGeneralQueueItem(GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, Guid.NewGuid(), requestedById, "{}");
+
+			new BFAzure(Session()).QueueGeneralItem(item, GarveRo.Core.Common.DTO.QueuePriorityType.Normal, false, TimeSpan.FromMinutes(5));
+
+			var queue = CloudStorageAccount.Parse(System.Configuration.ConfigurationManager.AppSettings["QueueConnectionString"]).CreateCloudQueueClient().GetQueueReference("general-normal");
+			Microsoft.WindowsAzure.Storage.Queue.CloudQueueMessage received = null;
+			// Other jobs' items may share the queue: each look hides what it takes for a second only.
+			for (int i = 0; i < 50 && received == null; i++)
+			{
+				received = queue.GetMessages(32, TimeSpan.FromSeconds(1)).FirstOrDefault(m => JObject.Parse(m.AsString).Value<string>("RequestedById") == requestedById.ToString());
+				if (received == null) Thread.Sleep(100);
+			}
+			Assert.NotNull(received);
+			queue.DeleteMessage(received);
+			Assert.Equal((int)GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, JObject.Parse(received.AsString).Value<int>("ItemType"));
+		}
+			// Vehicle supplier (Dolphin Shipping): the extension made for its spec reads the account's shipped
+		// vehicles from the supplier's feed into held vehicles; an unknown account is refused.
+		[Fact]
+		public void DolphinShippingVehiclesAreReadIntoHeldVehicles()
+		{
+			// The lookups and the purchase currency that the extension gives each held vehicle.
+			BREnvironment environment = new BREnvironment(Session());
+			foreach (var lookup in new[] { Tuple.Create(LookupInternalCollection.VehicleEngineSizeUnit, 10), Tuple.Create(LookupInternalCollection.VehicleTransmissionType, 10),
+				Tuple.Create(LookupInternalCollection.VehicleOdometerStatus, 10), Tuple.Create(LookupInternalCollection.VehicleOdometerUnit, 10) })
+			{
+				if (environment.SelectLookupInternal(lookup.Item1, lookup.Item2) == null)
+				{
+					environment.SaveLookupInternal(null, new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = lookup.Item1, Member = lookup.Item2, Active = true });
+				}
+			}
+			if (environment.SelectCurrency("USD") == null)
+			{
+				new BFEnvironment(Session()).SaveCurrency(null, new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "USD", Reference = "USD", ExchangeRate = 1m, Active = true });
+			}
+			DOExtenSpec spec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.VehSupDolphinShipping };
+			spec.VehSupParamUsername = "dealer1";
+			var supplier = (Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier.VehSupDolphinShipping)
+				Welvorio.Package.Core.BusinessRules.Extensions.ExtensionFactory.CreateExtension(Session(), spec);
+			DOBaseCollection held = new DOBaseCollection();
+
+			supplier.RunImportPurchasedVehicles(held);
+
+			DOVehicleImpHold aqua = held.Cast<DOVehicleImpHold>().Single(v => v.Reference == "DS1001");
+			Assert.Equal("Toyota", aqua.Manu);
+			Assert.Equal("Dolphin Star", aqua.VesselName);
+			Assert.Equal(2, held.Count);
+			spec.VehSupParamUsername = "unknown";
+			Assert.ThrowsAny<Exception>(() => supplier.RunImportPurchasedVehicles(new DOBaseCollection()));
 		}
 	}
 }
