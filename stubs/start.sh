@@ -2,10 +2,12 @@
 # Starts the stand-ins of the outside web services on 127.0.0.1, each in the background with its log
 # and pid file in STUBS_RUN_DIR (default /tmp/dealership-stubs); stop.sh stops them. Ports:
 #   10000, 10001 Azure blob and queue storage (Azurite, npm)
-#   10025 SMTP, 10080 its web API, received mail at /api/email (MailDev, npm)
+#   25 SMTP (the program's SmtpClient takes the host alone; binding 25 needs root), 10080 its web API,
+#   received mail at /api/email (MailDev, npm)
 #   10101 Elbelio API   10102 currency converter   10103 BrinoTra   10104 Photo360   10105 PribeLia
 #   10106 Dealerzone SOAP service (https, with a certificate made here once and trusted for Mono)
 #   10107 TelvaRex (API and public ratings)
+#   10108 Dolphin Shipping (a vehicle supplier feed)
 # The stand-ins of our own (stubs/<Service>/server.js) keep their port and accounts in config.json.
 # The SQL Server stand-in has its own start.sh in stubs/TdsServer.
 set -euo pipefail
@@ -18,15 +20,16 @@ if ! command -v node >/dev/null || ! command -v npm >/dev/null; then
 fi
 [ -d "$here/node_modules/azurite" ] && [ -d "$here/node_modules/maildev" ] || (cd "$here" && npm ci --no-audit --no-fund >"$run/npm.log" 2>&1)
 
-# The Dealerzone client takes https only: a certificate for 127.0.0.1, made once and added to the
+# The Dealerzone client takes https only: a certificate for 127.0.0.1, made once per user (kept in
+# STUBS_CERT_DIR, default ~/.config/dealership-stubs, with a subject of its own) and added then to the
 # user's Mono trust store (cert-sync), so that the program's own certificate checks accept it.
-cert="$here/Dealerzone/cert"
-if [ ! -f "$cert/cert.pem" ]; then
+export STUBS_CERT_DIR=${STUBS_CERT_DIR:-$HOME/.config/dealership-stubs}
+if [ ! -f "$STUBS_CERT_DIR/cert.pem" ]; then
   command -v openssl >/dev/null || (apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q openssl >/dev/null)
-  mkdir -p "$cert"
-  openssl req -x509 -newkey rsa:2048 -nodes -keyout "$cert/key.pem" -out "$cert/cert.pem" -days 3650 \
-    -subj "/CN=127.0.0.1" -addext "subjectAltName=IP:127.0.0.1" >/dev/null 2>&1
-  cert-sync --user "$cert/cert.pem" >/dev/null
+  mkdir -p "$STUBS_CERT_DIR"
+  openssl req -x509 -newkey rsa:2048 -nodes -keyout "$STUBS_CERT_DIR/key.pem" -out "$STUBS_CERT_DIR/cert.pem" -days 3650 \
+    -subj "/O=Dealership stand-in $(date +%s)/CN=127.0.0.1" -addext "subjectAltName=IP:127.0.0.1" >/dev/null 2>&1
+  cert-sync --user "$STUBS_CERT_DIR/cert.pem" >/dev/null
 fi
 
 started=()
@@ -42,9 +45,9 @@ start azurite 10000 "$here/node_modules/.bin/azurite-blob" --blobHost 127.0.0.1 
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
 start azurite-queue 10001 "$here/node_modules/.bin/azurite-queue" --queueHost 127.0.0.1 --queuePort 10001 \
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
-start maildev 10025 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 10025 --web-ip 127.0.0.1 --web 10080 \
+start maildev 25 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 25 --web-ip 127.0.0.1 --web 10080 \
   --mail-directory "$run/maildev"
-for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107; do
+for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108; do
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
 done
 for entry in "${started[@]}"; do
@@ -53,4 +56,4 @@ for entry in "${started[@]}"; do
     sleep 1
   done
 done
-echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 10025 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107"
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108"
