@@ -51,10 +51,10 @@ namespace Welvorio.Package.Core.DataObjects
 		CompanyEmployees = 119,
 		System = 120,
 		// Member that the money outstanding view (012 View/Tools) names.
-		LLA = 121
+		LLA = 121,
 		// Members that the custom script, report and user role wizards (015) name.
-		List = 121,
-		None = 122,
-		Automatic = 123
+		List = 122,
+		None = 123,
+		Automatic = 124
 	}
 }
