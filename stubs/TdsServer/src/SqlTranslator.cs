@@ -157,6 +157,7 @@ namespace TdsServer
 			sql = Regex.Replace(sql, @"(?:\[dbo\]|\bdbo)\s*\.\s*(?=[\[\w])", string.Empty, Options);
 			sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "now(3)", Options);
 			sql = Regex.Replace(sql, @"\bisnull\s*\(", "ifnull(", Options);
+			sql = Regex.Replace(sql, @"\bcharindex\s*\(", "locate(", Options);
 			// SQL Server's empty binary literal 0x; MariaDB reads a bare 0x as a column name.
 			sql = Regex.Replace(sql, @"(?<![\w.])0x(?![0-9a-f\w])", "X''", Options);
 
