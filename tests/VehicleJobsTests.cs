@@ -6,6 +6,8 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -58,7 +60,9 @@ namespace Dealership.Tests
                 }
             }
             Guid previous = (Guid)Scalar("select BaseTaxStatusId from ConfigGeneral");
-            Scalar("update ConfigGeneral set BaseTaxStatusId = (select min(TaxStatusId) from TaxStatus where TaxStatusEnum = @p0)", (int)TaxStatusEnum.Exclusive);
+            DOTaxStatus net = new BFEnvironment(UserContext()).SelectTaxStatus(TaxStatusEnum.Exclusive);
+            Scalar("update ConfigGeneral set BaseTaxStatusId = @p0", net.TaxStatusId);
+            new BFEnvironment(UserContext()).InvalidateCache();
             return previous;
         }
 
@@ -94,7 +98,48 @@ namespace Dealership.Tests
             finally
             {
                 Scalar("update ConfigGeneral set BaseTaxStatusId = @p0", previousBaseTaxStatus);
+                new BFEnvironment(UserContext()).InvalidateCache();
             }
+        }
+
+        /// <summary>
+        /// A stock vehicle's "new expense": the vehicle form creates the expense, the expense detail view
+        /// takes the entries, and the vehicle is saved with it; read back, the vehicle holds the expense
+        /// as entered.
+        /// </summary>
+        [Fact]
+        public void NewExpenseEnteredInItsFormIsSavedWithTheVehicle()
+        {
+            ApplicationUserContext userContext = UserContext();
+            BFVehicle bfVehicle = new BFVehicle(userContext);
+            // A stock vehicle as the vehicle list holds it. (BFVehicle.CreateVehicle numbers a new
+            // vehicle through a counter procedure whose name is a hidden string, empty here.)
+            DOVehicle vehicle = new DOVehicle();
+            vehicle.VehicleClass = VehicleClass.PassengerVehicle;
+            vehicle.RecordType = VehicleRecordType.VehicleNormal;
+            vehicle.StockNo = 1400000 + new Random().Next(100000);
+            bfVehicle.SaveVehicle(null, vehicle);
+            vehicle = bfVehicle.SelectVehicle(vehicle.VehicleId, false);
+
+            DOVehicle original = (DOVehicle)vehicle.Copy();
+            DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+            // The expense detail form opens only under a licence (it reads the edition), which the
+            // stand-in has none of; its expense view takes the entries as the form has it do.
+            using (var view = new PassengerVehicleExpenseDetail())
+            {
+                view.Initialize(userContext);
+                view.Bind(expense);
+                Field<AppTextBox>(view, "TxtDescription").Value = "i14 valet before sale";
+                Field<AppTextBox>(view, "TxtReference").Value = "I14-EXP-1";
+                view.Fill(expense);
+            }
+            vehicle.VehicleExpenses.Add(expense);
+            bfVehicle.SaveVehicle(original, vehicle);
+
+            DOBaseCollection saved = bfVehicle.SelectVehicleExpenses(bfVehicle.SelectVehicle(vehicle.VehicleId, false), false);
+            DOVehicleExp savedExpense = Assert.IsType<DOVehicleExp>(Assert.Single(saved));
+            Assert.Equal("i14 valet before sale", savedExpense.Description);
+            Assert.Equal("I14-EXP-1", savedExpense.Reference);
         }
     }
 }

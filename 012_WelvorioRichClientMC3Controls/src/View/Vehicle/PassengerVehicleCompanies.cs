@@ -103,7 +103,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             base.Initialize(userContext);
             // Must run before Bind so the grid has its layout when rows are refreshed.
-            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, "VehicleCompanies", null);
+            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.VehicleCompanies, null);
         }
 
         public override void Bind(DOBase doBase)

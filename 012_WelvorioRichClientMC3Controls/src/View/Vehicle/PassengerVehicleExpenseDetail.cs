@@ -88,7 +88,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             base.Initialize(userContext);
 
-            PdePayments.InitializeView(userContext, ViewDefinitionSource.ClassCode, "Payments", null);
+            PdePayments.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.VehicleExpensePayments, null);
         }
 
         public override void Bind(DOBase doBase)

@@ -174,7 +174,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         public override void Initialize(ApplicationUserContext userContext)
         {
             base.Initialize(userContext);
-            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, "VehicleGeneralExpenses", null);
+            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.VehicleExpenses, null);
         }
 
         public override void Bind(DOBase doBase)

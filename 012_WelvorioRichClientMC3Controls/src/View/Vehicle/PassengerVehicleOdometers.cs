@@ -102,7 +102,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             base.Initialize(userContext);
             // Must run before Bind so the grid has its layout when rows are refreshed.
-            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, "VehicleOdometer", null);
+            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.VehicleOdometers, null);
         }
 
         public override void Bind(DOBase doBase)

@@ -104,7 +104,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             base.Initialize(userContext);
             // The view must be initialised here, before any Bind, so the grid knows its columns
             // when rows arrive.
-            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, "VehiclePrice", null);
+            this.viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.VehiclePrices, null);
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
             // The grid is set up once here, from the vehicle status view definition, before any
             // Bind call can refresh it; binding earlier would refresh an uninitialised view.
-            _viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, "VehicleStatus", null);
+            _viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.VehicleStatuses, null);
         }
 
         /// <summary>
