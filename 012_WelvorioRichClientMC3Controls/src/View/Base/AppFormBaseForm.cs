@@ -87,12 +87,36 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             return null;
         }
 
+        /// <summary>Shows the record in each view the form hosts.</summary>
         protected virtual void BindFormData(DOBase dataObject)
         {
+            foreach (AppViewBase view in GetHostedViews(this))
+                view.Bind(dataObject);
         }
 
         protected virtual void FillFormData(DOBase dataObject)
         {
+            Fill(dataObject);
+        }
+
+        /// <summary>Writes each hosted view's edits into the record.</summary>
+        protected void Fill(DOBase dataObject)
+        {
+            foreach (AppViewBase view in GetHostedViews(this))
+                view.Fill(dataObject);
+        }
+
+        /// <summary>The views on the form, outside other views (a view looks after its own).</summary>
+        private static System.Collections.Generic.IEnumerable<AppViewBase> GetHostedViews(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is AppViewBase view)
+                    yield return view;
+                else
+                    foreach (AppViewBase inner in GetHostedViews(control))
+                        yield return inner;
+            }
         }
 
         protected virtual void Persist(DOBase originalDataObject, DOBase currentDataObject)
@@ -128,6 +152,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         protected void InitializeComponentApp()
         {
             appInitialized = true;
+            foreach (AppViewBase view in GetHostedViews(this))
+                view.Initialize(CurrentUserContext);
             Rebind();
         }
 
