@@ -88,6 +88,14 @@ namespace Welvorio.Package.Core.DataObjects
         Unknown,
         VehicleDescriptionTemplatePlaceHolders,
         Warranty,
-        WorkshopEstimate
+        WorkshopEstimate,
+        // Members that the client's expense views (012) name.
+        Expense = StandardExpense,
+        Refund,
+        Recurring,
+        FleetMaintenance,
+        // Members that the expense detail form (015) names: a repair entered and a repair sold.
+        RepairEntry = Repair,
+        RepairSale = ReconditionWork
     }
 }

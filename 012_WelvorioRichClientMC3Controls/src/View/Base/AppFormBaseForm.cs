@@ -154,6 +154,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             appInitialized = true;
             foreach (AppViewBase view in GetHostedViews(this))
                 view.Initialize(CurrentUserContext);
+            Initialize(CurrentUserContext);
             Rebind();
         }
 
