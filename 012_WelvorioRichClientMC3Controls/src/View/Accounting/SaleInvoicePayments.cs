@@ -168,7 +168,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 			// The view definition fixes which payment columns the container shows; the container
 			// must be set up here before Bind can refresh it with rows.
 			viewContainer.InitializeView(userContext, 
-				ViewDefinitionSource.Application, 
+				ViewDefinitionSource.ApplicationView, 
 				MC3DefinitionNames.View_LookupsAccSalePayments,
 				null);
 		}
