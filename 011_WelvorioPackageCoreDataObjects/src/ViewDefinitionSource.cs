@@ -53,6 +53,8 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the custom script, report and user role wizards (015) name.
 		List = 121,
 		None = 122,
-		Automatic = 123
+		Automatic = 123,
+		// Member that the task plan wizard (015) names.
+		VehicleClass = 124
 	}
 }

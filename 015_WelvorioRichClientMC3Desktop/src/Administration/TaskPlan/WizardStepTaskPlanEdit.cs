@@ -72,7 +72,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             // Back is disabled here, so the list is not reached again through Back from this step.
-            base.WizContext.OnWizardButtonSetEnabled(AppWizardButton.BackButton, false);
+            base.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
             // Initialize runs before Bind so the control is set up before it shows the plan's
             // values.
             this.taskPlan.Initialize(base.CurrentUserContext);

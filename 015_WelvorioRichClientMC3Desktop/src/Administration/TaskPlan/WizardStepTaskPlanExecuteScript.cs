@@ -76,18 +76,18 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
 			// Fill is called on both Back and Next so edits survive navigation in either
 			// direction.
 			m_taskPlan.Fill(WizContext.CurrentEntity);
-			// Back always leads to the run job step, whatever action was chosen.
-			return (int)WizardContextWorkflowPackage.StepId.TaskPlanRunJob;
+			// Back always leads to the schedule step, whatever action was chosen.
+			return (int)WizardContextTaskPlan.StepId.TaskPlanSchedule;
 		}
 		public override int Next()
 		{
 			m_taskPlan.Fill(WizContext.CurrentEntity);
-			return (int)WizardContextWorkflowPackage.StepId.TaskPlanFinish;
+			return (int)WizardContextTaskPlan.StepId.TaskPlanFinish;
 		}
 		public override int Close(CancelEventArgs e)
 		{
 			// Close returns to the task plan list and does not save.
-			return (int)WizardContextWorkflowPackage.StepId.TaskPlanList;
+			return (int)WizardContextTaskPlan.StepId.EntityList;
 		}
 
 

@@ -66,7 +66,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
 
 		public override void WizardOpened(AppWizardButton vizWizardButton)
 		{
-			WizContext.OnWizardButtonSetCaption(AppWizardButton.NextButton, "Save");
+			WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, "Save");
 			m_taskPlan.Initialize(CurrentUserContext);
 			m_taskPlan.Bind(WizContext.CurrentEntity);
 		}
@@ -76,20 +76,18 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
 			// Edits are stored before leaving, so they are kept when the user returns to this
 			// step.
 			m_taskPlan.Fill(WizContext.CurrentEntity);
-			if (WizContext.CurrentEntity.Action == DOTaskPlan.TaskPlanAction.RunJob)
-				return (int)WizardContextWorkflowPackage.StepId.TaskPlanRunJob;
-			if (WizContext.CurrentEntity.Action == DOTaskPlan.TaskPlanAction.RunUri)
-				return (int)WizardContextWorkflowPackage.StepId.TaskPlanRunUri;
-			if (WizContext.CurrentEntity.Action == DOTaskPlan.TaskPlanAction.RunAssembly)
-				return (int)WizardContextWorkflowPackage.StepId.TaskPlanRunAssembly;
-			// The PackageBase action maps to the execute script step.
-			if (WizContext.CurrentEntity.Action == DOTaskPlan.TaskPlanAction.PackageBase)
-				return (int)WizardContextWorkflowPackage.StepId.TaskPlanExecuteScript;
-			if (WizContext.CurrentEntity.Action == DOTaskPlan.TaskPlanAction.PersonMessage)
-				return (int)WizardContextWorkflowPackage.StepId.TaskPlanPersonMessage;
+			// Back returns to the step of the plan's action that the schedule step went on to.
+			if (WizContext.CurrentEntity.Action == TaskPlanAction.PrintLetter)
+				return (int)WizardContextTaskPlan.StepId.TaskPlanPrintLetter;
+			if (WizContext.CurrentEntity.Action == TaskPlanAction.RunExport)
+				return (int)WizardContextTaskPlan.StepId.TaskPlanRunExport;
+			if (WizContext.CurrentEntity.Action == TaskPlanAction.SendEmail)
+				return (int)WizardContextTaskPlan.StepId.TaskPlanSendEmail;
+			if (WizContext.CurrentEntity.Action == TaskPlanAction.ExecuteScript)
+				return (int)WizardContextTaskPlan.StepId.TaskPlanExecuteScript;
 
-			// An action not listed above cannot go back, and the step throws.
-			throw new Exception("This operation is not supported.");
+			// An action with no step of its own went on from the schedule step.
+			return (int)WizardContextTaskPlan.StepId.TaskPlanSchedule;
 		}
 		public override int Next()
 		{
@@ -98,12 +96,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
 			m_taskPlan.Fill(WizContext.CurrentEntity);
 			bfWorkflow.SaveTaskPlan(WizContext.OriginalEntity, WizContext.CurrentEntity);
 
-			return (int)WizardContextWorkflowPackage.StepId.TaskPlanList;
+			return (int)WizardContextTaskPlan.StepId.EntityList;
 		}
 		public override int Close(CancelEventArgs e)
 		{
 			// Close returns to the list without saving.
-			return (int)WizardContextWorkflowPackage.StepId.TaskPlanList;
+			return (int)WizardContextTaskPlan.StepId.EntityList;
 		}
 
 

@@ -201,9 +201,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
         {
             // On the list Back and Next are hidden; moving on goes through add or edit, which
             // navigate themselves.
-            base.WizContext.OnWizardButtonSetVisible(AppWizardButton.BackButton, false);
-            base.WizContext.OnWizardButtonSetVisible(AppWizardButton.NextButton, false);
-            base.WizContext.OnWizardButtonSetCaption(AppWizardButton.CancelButton, dc45.a(0x24cf));
+            base.WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
+            base.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+            base.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, dc45.a(0x24cf));
         }
 
         public override void WizardOpening(AppWizardButton vizWizardButton)

@@ -80,25 +80,25 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
             }
             // The returned numbers are StepId values: 4 PrintLetter, 5 RunExport, 6 SendEmail, 7
             // ExecuteScript, 8 TaskPlanFinish.
-            if (base.WizContext.CurrentEntity.Action == DOTaskPlan.ActionList.PrintLetter)
+            if (base.WizContext.CurrentEntity.Action == TaskPlanAction.PrintLetter)
             {
                 return 4;
             }
-            if (base.WizContext.CurrentEntity.Action == DOTaskPlan.ActionList.RunExport)
+            if (base.WizContext.CurrentEntity.Action == TaskPlanAction.RunExport)
             {
                 return 5;
             }
-            if (base.WizContext.CurrentEntity.Action == DOTaskPlan.ActionList.SendEmail)
+            if (base.WizContext.CurrentEntity.Action == TaskPlanAction.SendEmail)
             {
                 return 6;
             }
-            if (base.WizContext.CurrentEntity.Action == DOTaskPlan.ActionList.ExecuteScript)
+            if (base.WizContext.CurrentEntity.Action == TaskPlanAction.ExecuteScript)
             {
                 return 7;
             }
-            // A Custom action has no settings step and goes straight to the finish step; any other
+            // A general task has no settings step and goes straight to the finish step; any other
             // unknown action throws.
-            if (base.WizContext.CurrentEntity.Action != DOTaskPlan.ActionList.Custom)
+            if (base.WizContext.CurrentEntity.Action != TaskPlanAction.CreateGeneralTask)
             {
                 throw new Exception(dc45.a(0xfc1d));
             }
