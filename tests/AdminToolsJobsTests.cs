@@ -7,10 +7,15 @@ using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Tools;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.TaskPlan;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -44,6 +49,19 @@ namespace Dealership.Tests
                     yield return grandChild;
                 }
             }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        // A lookup row saved through the rules, so that their lookup cache reloads.
+        private static DOLookupInternal SaveLookup(LookupInternalCollection collection, int member)
+        {
+            DOLookupInternal lookup = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = collection, Member = member, Name = collection + " " + member, Active = true };
+            new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, lookup);
+            return lookup;
         }
 
         // The single general configuration row that the rules read with "itemid = 1".
@@ -122,6 +140,55 @@ namespace Dealership.Tests
             {
                 File.Delete(file);
             }
+        }
+    
+        // Scheduled task plans (CommandAdministrationScheduleTasks): a weekly send-email plan on
+        // Mondays and Fridays at 08:00 and 12:30 goes on from the schedule step to the send-email
+        // step, and the finish step saves it with that schedule.
+        [Fact]
+        public void TaskPlanWizardSavesAWeeklyScheduleForTheGivenDaysAndTimes()
+        {
+            DAEnvironment database = Database();
+            EnsureConfigGeneral(database);
+            DOLookupInternal weekly = SaveLookup(LookupInternalCollection.TaskGenerationSchedule, (int)SchedulePeriod.Weekly);
+            DOLookupInternal reminder = SaveLookup(LookupInternalCollection.TaskReminder, 900);
+            SaveLookup(LookupInternalCollection.TaskPriority, 2000);
+            ApplicationUserContext context = UserContext();
+            var wizardContext = new WizardContextTaskPlan(context, VehicleClass.None);
+            DOTaskPlan plan = new BFWorkflow(context).CreateTaskPlan();
+            plan.TaskName = "i16 plan " + Guid.NewGuid().ToString("N");
+            plan.Action = TaskPlanAction.SendEmail;
+            wizardContext.CurrentEntity = plan;
+
+            using (var schedule = new WizardStepTaskPlanSchedule(context, wizardContext))
+            {
+                schedule.WizardOpened(AppWizardButton.Next);
+                TaskPlanSchedule view = Field<TaskPlanSchedule>(schedule, "taskPlanSchedule");
+                Field<AppComboBox>(view, "cboSchedulePeriod").SelectedGuid = weekly.Id;
+                Field<AppCheckBox>(view, "chkDayOfWeek3").Value = true;
+                Field<AppCheckBox>(view, "chkDayOfWeek7").Value = true;
+                Field<AppDateTimeBox>(view, "datTimeAdd").Value = DateTime.Today.AddHours(8);
+                Field<AppCheckBox>(view, "chkWeekday1").Value = true;
+                Field<AppDateTimeBox>(view, "datTimeWeekday1").Value = DateTime.Today.AddHours(12.5);
+
+                Assert.Equal((int)WizardContextTaskPlan.StepId.TaskPlanSendEmail, schedule.Next());
+            }
+            using (var finish = new WizardStepTaskPlanFinish(context, wizardContext))
+            {
+                finish.WizardOpened(AppWizardButton.Next);
+                Field<AppComboBox>(Field<TaskPlanFinish>(finish, "m_taskPlan"), "reminderComboBox").SelectedGuid = reminder.Id;
+                Assert.Equal((int)WizardContextTaskPlan.StepId.EntityList, finish.Next());
+            }
+
+            DOTaskPlan saved = (DOTaskPlan)database.SelectById(typeof(DOTaskPlan), plan.Id);
+            SchedulePeriod period;
+            List<DayOfWeek> days;
+            List<TimeSpan> times;
+            saved.GetSchedule(out period, out days, out times);
+            Assert.Equal(SchedulePeriod.Weekly, period);
+            Assert.Equal(new[] { DayOfWeek.Monday, DayOfWeek.Friday }, days.ToArray());
+            Assert.Equal(new[] { TimeSpan.FromHours(8), TimeSpan.FromHours(12.5) }, times.ToArray());
+            Assert.Equal(900, saved.ReminderSecs);
         }
     }
 }
