@@ -1104,8 +1104,7 @@ ORDER BY StartDate, TaskName ASC;
 
         private DateTime GetMaxCacheLastModified()
         {
-            DOTaskPlan dOTaskPlan = (DOTaskPlan)this.CurrentDAWorkflow.SelectWhereSingleObject(typeof(DOTaskPlan),
-"SELECT TOP 1 * FROM tblTaskPlan ORDER BY ModifiedDate DESC;");
+            DOTaskPlan dOTaskPlan = (DOTaskPlan)this.CurrentDAWorkflow.SelectWhereSingleObject(typeof(DOTaskPlan), DOTaskPlan.FilterLastModified);
             if (dOTaskPlan != null)
             {
                 return dOTaskPlan.ModifiedDate;
