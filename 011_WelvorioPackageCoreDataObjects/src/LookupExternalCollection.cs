@@ -237,7 +237,11 @@ namespace Welvorio.Package.Core.DataObjects
         Tsi = 10002015,
         Q2 = 10002016,
         Itu = 10002017,
-        GongAnInstance = 10002018
+        GongAnInstance = 10002018,
+        // Members that the contact lookups form (015 LookupsContactForm) names.
+        TipoContato = 10004001,
+        InfoAdicional = 10004002,
+        MotivoContato = 10004003
     }
 
 

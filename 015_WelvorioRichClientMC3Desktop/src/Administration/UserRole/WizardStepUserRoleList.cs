@@ -131,7 +131,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
 		{
 			// The list is set up for the UserRole lookup collection before binding, so its columns
 			// match the rows that BindObject loads.
-			vizList1.InitializeView(CurrentUserContext, ViewDefinitionSource.Automatic, LookupExternalCollection.UserRole.ToString(), null);
+			vizList1.InitializeView(CurrentUserContext, ViewDefinitionSource.Automatic, LookupExternalCollection.UserRoles.ToString(), null);
 			BindObject();
 			// Reselects the entity from a previous visit, so returning from the edit step keeps
 			// the row the user last worked on.
@@ -147,7 +147,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
 			// On the list step, work is started from the list itself, so Next and Close are hidden
 			// and Cancel is relabelled to act as the close action.
 			WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-			WizContext.OnWizardButtonSetVisible(AppWizardButton.Close, false);
+			WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
 			WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, DisplayText.WA_Close);
 		}
 
@@ -164,7 +164,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
 
 			// Loads the admin view of user roles for the wizard's current vehicle class; it is
 			// called again after each change that should show in the list.
-			vizList1.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.UserRole));
+			vizList1.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.UserRoles));
 		}
 
 		/// <summary>
@@ -176,7 +176,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
 
 			// A new entry is created for the current vehicle class and made the current entity
 			// before navigating, because the edit step reads WizContext.CurrentEntity.
-			WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.UserRole);
+			WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.UserRoles);
 			// The operation id is set before navigation so the edit step can tell an add from an
 			// edit.
 			WizContext.CurrentOperationId = (int)WizardContextUserRole.OperationId.Add;
