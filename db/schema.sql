@@ -101,3 +101,4 @@ create table [dbo].[VehicleStatusHis]([VehicleStatusHisId] uniqueidentifier NOT 
 -- The notifications in force for a user (none named is everyone's; not closed by the user), newest first, one page of them with the total.
 create procedure bspNotificationSearch(in ownerId varchar(36), in currentDate datetime, in pageNumber int, in pageSize int)
   select * from (select n.*, row_number() over (order by n.StartDate desc) as RowNo, count(*) over () as RowCnt from Notification n where n.Deleted = 0 and n.Active = 1 and n.StartDate <= currentDate and (n.EndDate <= '1900-01-01' or n.EndDate >= currentDate) and (n.NotificationUsers = '' or n.NotificationUsers like concat('%', ownerId, '%')) and n.ClosedByCSV not like concat('%', ownerId, '%')) x where RowNo > (pageNumber - 1) * pageSize and RowNo <= pageNumber * pageSize order by RowNo;
+-- issue 16: task plans (the task plan wizard, BRWorkflow).

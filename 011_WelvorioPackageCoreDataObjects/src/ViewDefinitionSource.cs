@@ -56,5 +56,8 @@ namespace Welvorio.Package.Core.DataObjects
 		List = 122,
 		None = 123,
 		Automatic = 124
+		Automatic = 123,
+		// Member that the task plan wizard (015) names.
+		VehicleClass = 124
 	}
 }
