@@ -102,20 +102,20 @@ namespace Dealership.Tests
 			Assert.Equal(image, azure.DownloadDocument(vehicle, "front.jpg").FileContent);
 		}
 
-		// Elbelio API: the sign-in (PKCE challenge, then the tokens) and a call with the access token;
-		// a wrong password is refused.
+		// Elbelio API: the sign-in as the API sign-in dialog makes it (the desktop's client id, no
+		// one-time code), a PKCE challenge and then the tokens, and a call with the access token; a
+		// wrong password is refused.
 		[Fact]
 		public void ElbelioSignInThenPing()
 		{
 			EnsureConfigGeneral(Database());
-			Guid clientId = new Guid("3f0c1c7e-5d2a-4b8e-9a61-0d4c2f8b7e15");
-			BRElbelioAPI api = new BRElbelioAPI(Session());
+			BFElbelioAPI api = new BFElbelioAPI(Session());
 
-			api.SetupRefreshToken(clientId, 1001, "dealer", "dealer-password");
+			api.SetupRefreshToken(Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop, 1001, "dealer", "dealer-password", "device-1", string.Empty, MfaType.Undefined, false);
 
 			Assert.True(api.Ping());
-			Assert.False(string.IsNullOrEmpty(api.CurrentElbelioApiClient.AccessToken));
-			Assert.ThrowsAny<Exception>(() => new BRElbelioAPI(Session()).SetupRefreshToken(clientId, 1001, "dealer", "wrong"));
+			Assert.ThrowsAny<Exception>(() => new BFElbelioAPI(Session()).SetupRefreshToken(Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop,
+				1001, "dealer", "wrong", "device-1", string.Empty, MfaType.Undefined, false));
 		}
 
 		// Currency converter: the rates of the currencies marked for automatic update, against the
