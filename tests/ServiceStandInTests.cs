@@ -161,21 +161,31 @@ namespace Dealership.Tests
 			Assert.ThrowsAny<Exception>(() => new PribeLia.Sdk.PribeLiaClient("local-client", "local-client-secret", null).Login("DEALER1", "wrong"));
 		}
 
-		// BrinoTra: the client signs in with the consumer key and the dealer's login (as BRBrinoTraAPI
-		// builds it, at the address setting it reads), then queues, checks and revokes a signing request.
+		// BrinoTra: the facade signs in with the consumer key and the user's stored Dealerzone login for
+		// the dealership's short code, then queues, checks and revokes a signing request.
 		[Fact]
 		public void BrinoTraSignInThenSigningRequestQueue()
 		{
-			var client = new BrinoTra.Api.Client.BrinoTraAPIClient(System.Configuration.ConfigurationManager.AppSettings["DZRestApiConsumerKey"],
-				System.Configuration.ConfigurationManager.AppSettings["DZRestApiConsumerSecret"], "DEALER1", "dealer", "dealer-password");
-			client.BaseUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["BrinoTraApiAddress"]);
-			client.CheckAuthentication();
+			ApplicationUserContext session = Session();
+			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Reference = "DEALER1", Active = true };
+			DOContact user = new DOContact
+			{
+				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "bt" + Guid.NewGuid().ToString("N"), Active = true,
+				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
+				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
+			};
+			BFCompany companies = new BFCompany(session);
+			companies.SaveCompany(null, dealership);
+			companies.SaveContact(null, user);
+			session.OwnerId = user.Id;
+			session.OwnerCompanyId = dealership.Id;
+			BFBrinoTraAPI api = new BFBrinoTraAPI(session);
 			Guid signingRequestId = Guid.NewGuid();
 
-			Assert.True(client.QueueSigningRequestSend(signingRequestId, 1).EntityData);
-			Assert.True(client.QueueSigningRequestCheck(signingRequestId, 1).EntityData);
-			Assert.True(client.QueueSigningRequestRevoke(signingRequestId, 1).EntityData);
-			Assert.False(client.QueueSigningRequestRevoke(signingRequestId, 1).EntityData);
+			Assert.True(api.QueueSigningRequestSend(signingRequestId, SigningRequestType.Sale));
+			Assert.True(api.QueueSigningRequestCheck(signingRequestId, SigningRequestType.Sale));
+			Assert.True(api.QueueSigningRequestRevoke(signingRequestId, SigningRequestType.Sale));
+			Assert.False(api.QueueSigningRequestRevoke(signingRequestId, SigningRequestType.Sale));
 		}
 
 		// Photo360: a login gives the refresh token, an image is posted as BRDealerzone posts it, its
