@@ -55,7 +55,7 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 		}
 
-		// Mail: a server email goes out through GetSmtpClient (EmailHost and the SMTP port setting) and
+		// Mail: a server email goes out through GetSmtpClient (the EmailHost setting, port 25) and
 		// arrives at the local SMTP listener, read back through its mail API.
 		[Fact]
 		public void ServerEmailReachesTheSmtpListener()
