@@ -7,7 +7,6 @@ using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Session;
 using Microsoft.WindowsAzure.Storage;
-using Microsoft.WindowsAzure.Storage.Blob;
 using Newtonsoft.Json.Linq;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
@@ -55,6 +54,27 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 		}
 
+		// A session whose user keeps a Dealerzone login (encrypted with the session key, as the user
+		// form saves it), with the Dealerzone export spec that the service client reads.
+		private static ApplicationUserContext SessionWithDealerzoneLogin()
+		{
+			ApplicationUserContext session = Session();
+			DOContact user = new DOContact
+			{
+				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "dz" + Guid.NewGuid().ToString("N"), Active = true,
+				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
+				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
+			};
+			new BFCompany(session).SaveContact(null, user);
+			BFInterface exports = new BFInterface(session);
+			if (exports.SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec) == null)
+			{
+				exports.SaveExportSpec(null, new DOExportSpec { ExportSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.DealerzoneExportSpec, PersistTypeHTTPDoNotUseDefaultProxy = true });
+			}
+			session.OwnerId = user.Id;
+			return session;
+		}
+
 		// Mail: a server email goes out through GetSmtpClient (the EmailHost setting, port 25) and
 		// arrives at the local SMTP listener, read back through its mail API.
 		[Fact]
@@ -77,22 +97,23 @@ namespace Dealership.Tests
 			Assert.Equal("Your vehicle is ready.", ((string)received["text"]).Trim());
 		}
 
-		// Azure blob storage: a vehicle's image is uploaded into the container that its access token
-		// names and listed back with its category and description.
+		// Azure blob storage: with storage on and no container kept in the general configuration, BRAzure
+		// asks the Dealerzone service for the account's container, keeps its address, and a vehicle's
+		// image is uploaded there and listed back with its category and description.
 		[Fact]
 		public void VehicleImageIsUploadedToBlobStorageAndListedBack()
 		{
-			CloudBlobContainer container = CloudStorageAccount.DevelopmentStorageAccount.CreateCloudBlobClient().GetContainerReference("vehicles-" + Guid.NewGuid().ToString("N"));
-			container.CreateIfNotExists();
-			string token = container.Uri + container.GetSharedAccessSignature(new SharedAccessBlobPolicy
-			{
-				Permissions = SharedAccessBlobPermissions.Read | SharedAccessBlobPermissions.Write | SharedAccessBlobPermissions.List | SharedAccessBlobPermissions.Delete,
-				SharedAccessExpiryTime = DateTimeOffset.UtcNow.AddHours(1)
-			});
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
+			EnsureConfigGeneral(Database());
+			BREnvironment environment = new BREnvironment(session);
+			DOConfigContainer settings = environment.SelectConfigContainer();
+			settings.ConfigGeneral.StorageEnable = true;
+			settings.ConfigGeneral.StorageToken = string.Empty;
+			environment.SaveConfigContainer(null, settings, false);
 			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid() };
 			byte[] image = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4 };
 
-			BRAzure azure = new BRAzure(Session(), null, token);
+			BRAzure azure = new BRAzure(session);
 			azure.UploadDocument(vehicle, "/photos/front.jpg", image, DocumentCategory.VehicleImage, "Front view");
 
 			DOCloudDocument listed = Assert.Single(azure.ListDocuments(vehicle));
@@ -100,6 +121,7 @@ namespace Dealership.Tests
 			Assert.Equal("Front view", listed.FileDesc);
 			Assert.Equal(image.Length, listed.Length);
 			Assert.Equal(image, azure.DownloadDocument(vehicle, "front.jpg").FileContent);
+			Assert.StartsWith("http://127.0.0.1:10000/devstoreaccount1/dz1001-private?", environment.SelectConfigContainer().ConfigGeneral.StorageToken);
 		}
 
 		// Elbelio API: the sign-in as the API sign-in dialog makes it (the desktop's client id, no
@@ -166,18 +188,9 @@ namespace Dealership.Tests
 		[Fact]
 		public void BrinoTraSignInThenSigningRequestQueue()
 		{
-			ApplicationUserContext session = Session();
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
 			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Reference = "DEALER1", Active = true };
-			DOContact user = new DOContact
-			{
-				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "bt" + Guid.NewGuid().ToString("N"), Active = true,
-				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
-				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
-			};
-			BFCompany companies = new BFCompany(session);
-			companies.SaveCompany(null, dealership);
-			companies.SaveContact(null, user);
-			session.OwnerId = user.Id;
+			new BFCompany(session).SaveCompany(null, dealership);
 			session.OwnerCompanyId = dealership.Id;
 			BFBrinoTraAPI api = new BFBrinoTraAPI(session);
 			Guid signingRequestId = Guid.NewGuid();
@@ -222,20 +235,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void DealerzoneAccountLookupGivesTheConnectionData()
 		{
-			ApplicationUserContext session = Session();
-			DOContact user = new DOContact
-			{
-				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "dz" + Guid.NewGuid().ToString("N"), Active = true,
-				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
-				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
-			};
-			new BFCompany(session).SaveContact(null, user);
-			BFInterface exports = new BFInterface(session);
-			if (exports.SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec) == null)
-			{
-				exports.SaveExportSpec(null, new DOExportSpec { ExportSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.DealerzoneExportSpec, PersistTypeHTTPDoNotUseDefaultProxy = true });
-			}
-			session.OwnerId = user.Id;
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
 			string passwordHash = GarveRo.Core.Common.Cryptography.Hashing.ComputeHash("dealer-password");
 
 			new BFDealerzone(session).GetAccountData(1001, "dealer", passwordHash, out string encryptionKey, out string connectionString);
@@ -244,7 +244,8 @@ namespace Dealership.Tests
 			Assert.Equal("Data Source=127.0.0.1,14330;Initial Catalog=Dealership;User ID=dealership;Password=dealership;Encrypt=False", connectionString);
 			Assert.ThrowsAny<Exception>(() => new BFDealerzone(session).GetAccountData(1002, "dealer", passwordHash, out encryptionKey, out connectionString));
 		}
-			// TelvaRex: a survey of an enabled dealership is created and answered through the SDK, and the
+
+		// TelvaRex: a survey of an enabled dealership is created and answered through the SDK, and the
 		// dealership's public rating, as BRTelvaRex reads it, counts the answer.
 		[Fact]
 		public void TelvaRexSurveyCountsInTheDealershipRating()

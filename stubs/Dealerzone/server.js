@@ -4,9 +4,12 @@
 // look-up and lists make: HelloWorld (the connectivity probe), Login_2 (a token for an account of
 // config.json), GetCountries (the countries it holds) and GetMc3AccountData (the sign-in look-up at the
 // start: a known account's encryption key and its connection string encrypted with that key, as the
-// program's Hashing.Decrypt reads it; the password comes hashed as the program sends it). An unknown
-// account, a wrong password or a missing token is refused with a SOAP fault.
+// program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
+// CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
+// Azurite, made on first request, as its address with an access signature). An unknown account, a wrong
+// password or a missing token is refused with a SOAP fault.
 'use strict';
+const http = require('http');
 const https = require('https');
 const fs = require('fs');
 const path = require('path');
@@ -48,6 +51,40 @@ function account(username, passwordHash) {
   return config.accounts.find(a => a.username === username && a.passwordHash === passwordHash);
 }
 
+// Blob storage of an account (Azurite, stubs/start.sh): a container per account and kind, made on first
+// request through an account signature, and handed out as the container's address with a container
+// signature, as the program's BRAzure takes it.
+function sign(text) {
+  return crypto.createHmac('sha256', Buffer.from(config.storage.key, 'base64')).update(text, 'utf8').digest('base64');
+}
+function containerToken(name, callback) {
+  const expiry = new Date(Date.now() + config.storage.tokenDays * 86400000).toISOString().replace(/\.\d{3}Z$/, 'Z');
+  const version = '2018-03-28';
+  const accountSig = sign([config.storage.account, 'rwdlac', 'b', 'sco', '', expiry, '', '', version, ''].join('\n'));
+  const accountSas = 'sv=' + version + '&ss=b&srt=sco&sp=rwdlac&se=' + encodeURIComponent(expiry) + '&sig=' + encodeURIComponent(accountSig);
+  const containerUrl = config.storage.blobEndpoint + '/' + name;
+  const create = http.request(containerUrl + '?restype=container&' + accountSas, { method: 'PUT', headers: { 'x-ms-version': version, 'Content-Length': 0 } }, res => {
+    res.resume();
+    if (res.statusCode !== 201 && res.statusCode !== 409) return callback(new Error('Storage refused the container: ' + res.statusCode));
+    const containerSig = sign(['racwdl', '', expiry, '/blob/' + config.storage.account + '/' + name, '', '', '', version, '', '', '', '', ''].join('\n'));
+    callback(null, containerUrl + '?sv=' + version + '&sr=c&sp=racwdl&se=' + encodeURIComponent(expiry) + '&sig=' + encodeURIComponent(containerSig));
+  });
+  create.on('error', callback);
+  create.end();
+}
+function storageOperation(kind) {
+  return (req, res) => {
+    const grant = tokens.get(req.headers['token'] || '');
+    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const found = config.accounts.find(a => a.username === grant.username);
+    containerToken('dz' + found.customerNumber + '-' + kind, (error, token) => {
+      if (error) return fault(res, error.message);
+      const operation = 'CreateStorageAccount' + (kind === 'private' ? '' : kind.charAt(0).toUpperCase() + kind.substring(1));
+      reply(res, operation, '<' + operation + 'Result>' + escape(token) + '</' + operation + 'Result>');
+    });
+  };
+}
+
 const operations = {
   HelloWorld: (req, res) => reply(res, 'HelloWorld', '<HelloWorldResult>Hello World</HelloWorldResult>'),
   Login_2: (req, res, args) => {
@@ -65,6 +102,10 @@ const operations = {
       '<b:DOCountry><b:CountryID>' + c.id + '</b:CountryID><b:CountryName>' + escape(c.name) + '</b:CountryName></b:DOCountry>').join('')
       + '</GetCountriesResult>');
   },
+  CreateStorageAccount: storageOperation('private'),
+  CreateStorageAccountPublic: storageOperation('public'),
+  CreateStorageAccountMarketing: storageOperation('marketing'),
+  CreateStorageAccountSignature: storageOperation('signature'),
   GetMc3AccountData: (req, res, args) => {
     const grant = tokens.get(req.headers['token'] || '');
     if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
