@@ -23,7 +23,7 @@ fi
 # The Dealerzone client takes https only: a certificate for 127.0.0.1, made once per user (kept in
 # STUBS_CERT_DIR, default ~/.config/dealership-stubs, with a subject of its own) and added then to the
 # user's Mono trust store (cert-sync), so that the program's own certificate checks accept it.
-export STUBS_CERT_DIR=${STUBS_CERT_DIR:-$HOME/.config/dealership-stubs}
+export STUBS_CERT_DIR=${STUBS_CERT_DIR:-${HOME:-/root}/.config/dealership-stubs}
 if [ ! -f "$STUBS_CERT_DIR/cert.pem" ]; then
   command -v openssl >/dev/null || (apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q openssl >/dev/null)
   mkdir -p "$STUBS_CERT_DIR"
