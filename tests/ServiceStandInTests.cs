@@ -7,7 +7,6 @@ using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Session;
 using Microsoft.WindowsAzure.Storage;
-using Microsoft.WindowsAzure.Storage.Blob;
 using Newtonsoft.Json.Linq;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
@@ -55,7 +54,28 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 		}
 
-		// Mail: a server email goes out through GetSmtpClient (EmailHost and the SMTP port setting) and
+		// A session whose user keeps a Dealerzone login (encrypted with the session key, as the user
+		// form saves it), with the Dealerzone export spec that the service client reads.
+		private static ApplicationUserContext SessionWithDealerzoneLogin()
+		{
+			ApplicationUserContext session = Session();
+			DOContact user = new DOContact
+			{
+				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "dz" + Guid.NewGuid().ToString("N"), Active = true,
+				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
+				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
+			};
+			new BFCompany(session).SaveContact(null, user);
+			BFInterface exports = new BFInterface(session);
+			if (exports.SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec) == null)
+			{
+				exports.SaveExportSpec(null, new DOExportSpec { ExportSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.DealerzoneExportSpec, PersistTypeHTTPDoNotUseDefaultProxy = true });
+			}
+			session.OwnerId = user.Id;
+			return session;
+		}
+
+		// Mail: a server email goes out through GetSmtpClient (the EmailHost setting, port 25) and
 		// arrives at the local SMTP listener, read back through its mail API.
 		[Fact]
 		public void ServerEmailReachesTheSmtpListener()
@@ -77,22 +97,23 @@ namespace Dealership.Tests
 			Assert.Equal("Your vehicle is ready.", ((string)received["text"]).Trim());
 		}
 
-		// Azure blob storage: a vehicle's image is uploaded into the container that its access token
-		// names and listed back with its category and description.
+		// Azure blob storage: with storage on and no container kept in the general configuration, BRAzure
+		// asks the Dealerzone service for the account's container, keeps its address, and a vehicle's
+		// image is uploaded there and listed back with its category and description.
 		[Fact]
 		public void VehicleImageIsUploadedToBlobStorageAndListedBack()
 		{
-			CloudBlobContainer container = CloudStorageAccount.DevelopmentStorageAccount.CreateCloudBlobClient().GetContainerReference("vehicles-" + Guid.NewGuid().ToString("N"));
-			container.CreateIfNotExists();
-			string token = container.Uri + container.GetSharedAccessSignature(new SharedAccessBlobPolicy
-			{
-				Permissions = SharedAccessBlobPermissions.Read | SharedAccessBlobPermissions.Write | SharedAccessBlobPermissions.List | SharedAccessBlobPermissions.Delete,
-				SharedAccessExpiryTime = DateTimeOffset.UtcNow.AddHours(1)
-			});
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
+			EnsureConfigGeneral(Database());
+			BREnvironment environment = new BREnvironment(session);
+			DOConfigContainer settings = environment.SelectConfigContainer();
+			settings.ConfigGeneral.StorageEnable = true;
+			settings.ConfigGeneral.StorageToken = string.Empty;
+			environment.SaveConfigContainer(null, settings, false);
 			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid() };
 			byte[] image = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4 };
 
-			BRAzure azure = new BRAzure(Session(), null, token);
+			BRAzure azure = new BRAzure(session);
 			azure.UploadDocument(vehicle, "/photos/front.jpg", image, DocumentCategory.VehicleImage, "Front view");
 
 			DOCloudDocument listed = Assert.Single(azure.ListDocuments(vehicle));
@@ -100,22 +121,23 @@ namespace Dealership.Tests
 			Assert.Equal("Front view", listed.FileDesc);
 			Assert.Equal(image.Length, listed.Length);
 			Assert.Equal(image, azure.DownloadDocument(vehicle, "front.jpg").FileContent);
+			Assert.StartsWith("http://127.0.0.1:10000/devstoreaccount1/dz1001-private?", environment.SelectConfigContainer().ConfigGeneral.StorageToken);
 		}
 
-		// Elbelio API: the sign-in (PKCE challenge, then the tokens) and a call with the access token;
-		// a wrong password is refused.
+		// Elbelio API: the sign-in as the API sign-in dialog makes it (the desktop's client id, no
+		// one-time code), a PKCE challenge and then the tokens, and a call with the access token; a
+		// wrong password is refused.
 		[Fact]
 		public void ElbelioSignInThenPing()
 		{
 			EnsureConfigGeneral(Database());
-			Guid clientId = new Guid("3f0c1c7e-5d2a-4b8e-9a61-0d4c2f8b7e15");
-			BRElbelioAPI api = new BRElbelioAPI(Session());
+			BFElbelioAPI api = new BFElbelioAPI(Session());
 
-			api.SetupRefreshToken(clientId, 1001, "dealer", "dealer-password");
+			api.SetupRefreshToken(Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop, 1001, "dealer", "dealer-password", "device-1", string.Empty, MfaType.Undefined, false);
 
 			Assert.True(api.Ping());
-			Assert.False(string.IsNullOrEmpty(api.CurrentElbelioApiClient.AccessToken));
-			Assert.ThrowsAny<Exception>(() => new BRElbelioAPI(Session()).SetupRefreshToken(clientId, 1001, "dealer", "wrong"));
+			Assert.ThrowsAny<Exception>(() => new BFElbelioAPI(Session()).SetupRefreshToken(Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop,
+				1001, "dealer", "wrong", "device-1", string.Empty, MfaType.Undefined, false));
 		}
 
 		// Currency converter: the rates of the currencies marked for automatic update, against the
@@ -161,21 +183,22 @@ namespace Dealership.Tests
 			Assert.ThrowsAny<Exception>(() => new PribeLia.Sdk.PribeLiaClient("local-client", "local-client-secret", null).Login("DEALER1", "wrong"));
 		}
 
-		// BrinoTra: the client signs in with the consumer key and the dealer's login (as BRBrinoTraAPI
-		// builds it, at the address setting it reads), then queues, checks and revokes a signing request.
+		// BrinoTra: the facade signs in with the consumer key and the user's stored Dealerzone login for
+		// the dealership's short code, then queues, checks and revokes a signing request.
 		[Fact]
 		public void BrinoTraSignInThenSigningRequestQueue()
 		{
-			var client = new BrinoTra.Api.Client.BrinoTraAPIClient(System.Configuration.ConfigurationManager.AppSettings["DZRestApiConsumerKey"],
-				System.Configuration.ConfigurationManager.AppSettings["DZRestApiConsumerSecret"], "DEALER1", "dealer", "dealer-password");
-			client.BaseUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["BrinoTraApiAddress"]);
-			client.CheckAuthentication();
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
+			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Reference = "DEALER1", Active = true };
+			new BFCompany(session).SaveCompany(null, dealership);
+			session.OwnerCompanyId = dealership.Id;
+			BFBrinoTraAPI api = new BFBrinoTraAPI(session);
 			Guid signingRequestId = Guid.NewGuid();
 
-			Assert.True(client.QueueSigningRequestSend(signingRequestId, 1).EntityData);
-			Assert.True(client.QueueSigningRequestCheck(signingRequestId, 1).EntityData);
-			Assert.True(client.QueueSigningRequestRevoke(signingRequestId, 1).EntityData);
-			Assert.False(client.QueueSigningRequestRevoke(signingRequestId, 1).EntityData);
+			Assert.True(api.QueueSigningRequestSend(signingRequestId, SigningRequestType.Sale));
+			Assert.True(api.QueueSigningRequestCheck(signingRequestId, SigningRequestType.Sale));
+			Assert.True(api.QueueSigningRequestRevoke(signingRequestId, SigningRequestType.Sale));
+			Assert.False(api.QueueSigningRequestRevoke(signingRequestId, SigningRequestType.Sale));
 		}
 
 		// Photo360: a login gives the refresh token, an image is posted as BRDealerzone posts it, its
@@ -212,20 +235,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void DealerzoneAccountLookupGivesTheConnectionData()
 		{
-			ApplicationUserContext session = Session();
-			DOContact user = new DOContact
-			{
-				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "dz" + Guid.NewGuid().ToString("N"), Active = true,
-				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
-				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
-			};
-			new BFCompany(session).SaveContact(null, user);
-			BFInterface exports = new BFInterface(session);
-			if (exports.SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec) == null)
-			{
-				exports.SaveExportSpec(null, new DOExportSpec { ExportSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.DealerzoneExportSpec, PersistTypeHTTPDoNotUseDefaultProxy = true });
-			}
-			session.OwnerId = user.Id;
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
 			string passwordHash = GarveRo.Core.Common.Cryptography.Hashing.ComputeHash("dealer-password");
 
 			new BFDealerzone(session).GetAccountData(1001, "dealer", passwordHash, out string encryptionKey, out string connectionString);
@@ -234,7 +244,8 @@ namespace Dealership.Tests
 			Assert.Equal("Data Source=127.0.0.1,14330;Initial Catalog=Dealership;User ID=dealership;Password=dealership;Encrypt=False", connectionString);
 			Assert.ThrowsAny<Exception>(() => new BFDealerzone(session).GetAccountData(1002, "dealer", passwordHash, out encryptionKey, out connectionString));
 		}
-			// TelvaRex: a survey of an enabled dealership is created and answered through the SDK, and the
+
+		// TelvaRex: a survey of an enabled dealership is created and answered through the SDK, and the
 		// dealership's public rating, as BRTelvaRex reads it, counts the answer.
 		[Fact]
 		public void TelvaRexSurveyCountsInTheDealershipRating()
