@@ -55,9 +55,8 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the custom script, report and user role wizards (015) name.
 		List = 122,
 		None = 123,
-		Automatic = 124
-		Automatic = 123,
+		Automatic = 124,
 		// Member that the task plan wizard (015) names.
-		VehicleClass = 124
+		VehicleClass = 125
 	}
 }
