@@ -22,7 +22,8 @@ namespace Dealership.Tests
 	/// </summary>
 	public class StartTests
 	{
-		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+		// A connection string of its own keeps the rules' caches (keyed by it) apart from other tests'.
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=StartTests";
 
 		private static T Field<T>(object owner, string name)
 		{
