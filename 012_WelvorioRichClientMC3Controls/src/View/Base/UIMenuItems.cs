@@ -2,7 +2,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 {
     /// <summary>
     /// Command names of the vehicle form's menus and of its tabs' add-new and lookup actions; the
-    /// vehicle form (015 VehicleFormBase) compares them in its command handler. Each is its own name.
+    /// vehicle form (015 VehicleFormBase) compares them in its command handler. The exterior and
+    /// interior add-new ones hold the commands that the passenger vehicle tabs raise and compare in
+    /// Bind; the others are their own names.
     /// </summary>
     public static class UIMenuItems
     {
@@ -25,13 +27,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public const string EngineLayoutNew = "EngineLayoutNew";
         public const string EngineManuNew = "EngineManuNew";
         public const string EngineTypeNew = "EngineTypeNew";
-        public const string ExteriorColour2New = "ExteriorColour2New";
-        public const string ExteriorColourNew = "ExteriorColourNew";
+        public const string ExteriorColour2New = "VehicleExtColor2";
+        public const string ExteriorColourNew = "VehicleExtColor1";
         public const string FuelType1New = "FuelType1New";
         public const string FuelType2New = "FuelType2New";
         public const string Inbox = "Inbox";
-        public const string InteriorColourNew = "InteriorColourNew";
-        public const string InteriorTrimNew = "InteriorTrimNew";
+        public const string InteriorColourNew = "VehicleIntColor1";
+        public const string InteriorTrimNew = "VehicleIntTrim";
         public const string LoadTraderAcquisition = "LoadTraderAcquisition";
         public const string ManufacturerNew = "ManufacturerNew";
         public const string MenuActivities = "MenuActivities";
@@ -48,15 +50,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public const string RecreatePurchaseOrder = "RecreatePurchaseOrder";
         public const string SaleSold = "SaleSold";
         public const string SaveVehicle = "SaveVehicle";
-        public const string SeatMaterialNew = "SeatMaterialNew";
+        public const string SeatMaterialNew = "VehicleSeatMaterial";
         public const string SellerNew = "SellerNew";
         public const string SteeringLocationNew = "SteeringLocationNew";
-        public const string SunroofNew = "SunroofNew";
+        public const string SunroofNew = "VehicleSunroof";
         public const string TransManuNew = "TransManuNew";
         public const string TransmissionNew = "TransmissionNew";
         public const string TrimNew = "TrimNew";
         public const string TurboNew = "TurboNew";
-        public const string TyreConditionNew = "TyreConditionNew";
+        public const string TyreConditionNew = "VehicleTyreCondition";
         public const string VariantNew = "VariantNew";
         public const string VehicleCleanCarDetail = "VehicleCleanCarDetail";
         public const string VehicleCompanies = "VehicleCompanies";
@@ -94,6 +96,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public const string VehicleSaleStart = "VehicleSaleStart";
         public const string VehicleStatusesHistory = "VehicleStatusesHistory";
         public const string VehicleStockIDCard = "VehicleStockIDCard";
-        public const string WheelCompositionNew = "WheelCompositionNew";
+        public const string WheelCompositionNew = "VehicleWheelComp";
     }
 }

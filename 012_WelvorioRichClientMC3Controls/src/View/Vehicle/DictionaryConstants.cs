@@ -1,11 +1,11 @@
-using Welvorio.Utilities.Common.Constants;
+using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 {
-    /// <summary>Commands that the boat interior view raises to its host and receives back in Bind; the colour add-new holds the ViewCommands value the vehicle form compares.</summary>
+    /// <summary>Commands that the boat interior view raises to its host and receives back in Bind; the colour add-new takes the vehicle form's name (UIMenuItems).</summary>
     internal static class DictionaryConstants
     {
-        internal const string CmdPostCreate = ViewCommands.VehicleIntColor1AddNew;
+        internal const string CmdPostCreate = UIMenuItems.InteriorColourNew;
         internal const string CmdUpdate = "CmdUpdate";
     }
 }

@@ -1,15 +1,15 @@
-using Welvorio.Utilities.Common.Constants;
+using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 {
-    /// <summary>Commands that the goods vehicle exterior view raises to its host and receives back in Bind; the add-new ones hold the ViewCommands values the vehicle form compares.</summary>
+    /// <summary>Commands that the goods vehicle exterior view raises to its host and receives back in Bind; the add-new ones take the vehicle form's names (UIMenuItems).</summary>
     internal static class SysCommand
     {
-        internal const string VehicleColorNew = ViewCommands.VehicleExtColor1AddNew;
-        internal const string VehicleColor2New = ViewCommands.VehicleExtColor2AddNew;
-        internal const string VehicleSunroofNew = ViewCommands.VehicleSunroofAddNew;
-        internal const string VehicleWheelNew = ViewCommands.VehicleWheelCompAddNew;
-        internal const string VehicleTyreConditionNew = ViewCommands.VehicleTyreConditionAddNew;
+        internal const string VehicleColorNew = UIMenuItems.ExteriorColourNew;
+        internal const string VehicleColor2New = UIMenuItems.ExteriorColour2New;
+        internal const string VehicleSunroofNew = UIMenuItems.SunroofNew;
+        internal const string VehicleWheelNew = UIMenuItems.WheelCompositionNew;
+        internal const string VehicleTyreConditionNew = UIMenuItems.TyreConditionNew;
         internal const string VehicleCopyExterior = "VehicleCopyExterior";
     }
 }
