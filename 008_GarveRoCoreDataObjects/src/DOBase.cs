@@ -99,6 +99,15 @@ namespace GarveRo.Core.DataObjects
 		}
 
 		/// <summary>
+		/// The caption, which is what the lists (the combo boxes) show for the object and match a
+		/// typed text against.
+		/// </summary>
+		public override string ToString()
+		{
+			return Caption;
+		}
+
+		/// <summary>
 		/// Title of the form that edits the object.
 		/// </summary>
 		public virtual string FormCaption
