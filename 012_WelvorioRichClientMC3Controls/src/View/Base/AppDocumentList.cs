@@ -73,7 +73,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		private void AppDocumentList_ListView_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			// Double-click and Enter both need the view right. Without it, nothing happens.
-			if(this.HasSecurityRight(SecurityRight.CloudDocumentViewRight))
+			if(this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsView))
 			{
 				string[] blobFilePaths = this.GetSelectedBlobFilePaths();
 				this.ViewFiles(blobFilePaths);
@@ -203,7 +203,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			// lacks the right, the key falls through to base handling instead of being consumed.
 			if (13 == msg.WParam.ToInt32()) // The enter key was pressed
 			{
-				if(this.HasSecurityRight(SecurityRight.CloudDocumentViewRight))
+				if(this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsView))
 				{
 					string[] blobFilePaths = this.GetSelectedBlobFilePaths();
 					this.ViewFiles(blobFilePaths);
@@ -214,7 +214,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			}
 			else if (46 == msg.WParam.ToInt32()) // The delete key was pressed
 			{
-				if(this.HasSecurityRight(SecurityRight.CloudDocumentDeleteRight))
+				if(this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsDelete))
 				{
 					string[] blobFilePaths = this.GetSelectedBlobFilePaths();
 					this.DeleteFiles(blobFilePaths);
@@ -603,7 +603,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 				// Any existing file in the batch requires the replace right. Without it, the whole
 				// upload is refused with an exception, not just the conflicting files.
 				if (1 <= fileNameCount
-					&& !this.HasSecurityRight(SecurityRight.CloudDocumentReplaceRight))
+					&& !this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsEdit))
 				{
 					throw new SecurityException(DataObjectStrings.UserPromptMessage_SecurityException_CloudDocumentCannotReplaceFile);
 				}
@@ -1228,7 +1228,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			// Showing the user a control that he can't actually use is bad.
 			// ESPECIALLY if a modal dialog is produced.
 
-			return (this.HasSecurityRight(SecurityRight.CloudDocumentInsertRight) && AppDocumentList_ListView.SelectedItems.Count == 1 && !this.disableActions);
+			return (this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsCreate) && AppDocumentList_ListView.SelectedItems.Count == 1 && !this.disableActions);
 		}
 
 		/// <summary>
@@ -1236,7 +1236,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		/// </summary>
 		private bool HasDocumentModifyInsertRight()
 		{
-			return (this.HasSecurityRight(SecurityRight.CloudDocumentInsertRight) && !this.disableActions);
+			return (this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsCreate) && !this.disableActions);
 		}
 
 		/// <summary>
@@ -1246,7 +1246,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		{
 			// Save actions do not check disableActions, so saving stays possible after
 			// DisableFileActions.
-			return (this.HasSecurityRight(SecurityRight.CloudDocumentViewRight) && AppDocumentList_ListView.SelectedItems.Count == 1);
+			return (this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsView) && AppDocumentList_ListView.SelectedItems.Count == 1);
 		}
 
 		/// <summary>
@@ -1254,7 +1254,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		/// </summary>
 		private bool HasDocumentViewRight()
 		{
-			return (this.HasSecurityRight(SecurityRight.CloudDocumentViewRight) && AppDocumentList_ListView.SelectedItems.Count >= 1);
+			return (this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsView) && AppDocumentList_ListView.SelectedItems.Count >= 1);
 		}
 
 		/// <summary>
@@ -1262,7 +1262,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		/// </summary>
 		private bool HasDocumentSaveAllRight()
 		{
-			return (this.HasSecurityRight(SecurityRight.CloudDocumentViewRight) && AppDocumentList_ListView.Items.Count >= 1);
+			return (this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsView) && AppDocumentList_ListView.Items.Count >= 1);
 		}
 
 		/// <summary>
@@ -1270,7 +1270,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		/// </summary>
 		private bool HasDocumentDeleteRight()
 		{
-			return (this.HasSecurityRight(SecurityRight.CloudDocumentDeleteRight) && AppDocumentList_ListView.SelectedItems.Count >= 1 && !this.disableActions);
+			return (this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsDelete) && AppDocumentList_ListView.SelectedItems.Count >= 1 && !this.disableActions);
 		}
 
 		/// <summary>
@@ -1278,7 +1278,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		/// </summary>
 		private bool HasDocumentDeleteAllRight()
 		{
-			return (this.HasSecurityRight(SecurityRight.CloudDocumentDeleteRight) && AppDocumentList_ListView.Items.Count >= 1 && !this.disableActions);
+			return (this.HasSecurityRight(SecurityRight.ToolsDocumentsFunctionsDelete) && AppDocumentList_ListView.Items.Count >= 1 && !this.disableActions);
 		}
 
 		public void DisableFileActions()
@@ -1883,7 +1883,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			this.ActionButton.ImageKey = global::Welvorio.Utilities.Common.Resources.ClientStrings.VoidString;
 			this.ActionButton.Location = new System.Drawing.Point(109, 3);
 			this.ActionButton.Name = "ActionButton";
-			this.ActionButton.NormalImage = global::Welvorio.Utilities.Common.Resources.ClientStrings.VoidString;
+			this.ActionButton.NormalImage = null;
 			this.ActionButton.Size = new System.Drawing.Size(100, 22);
 			this.ActionButton.TabIndex = 1;
 			this.ActionButton.Text = "&Save Files...";
@@ -1932,7 +1932,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			this.DeleteButton.ImageKey = global::Welvorio.Utilities.Common.Resources.ClientStrings.VoidString;
 			this.DeleteButton.Location = new System.Drawing.Point(215, 3);
 			this.DeleteButton.Name = "DeleteButton";
-			this.DeleteButton.NormalImage = global::Welvorio.Utilities.Common.Resources.ClientStrings.VoidString;
+			this.DeleteButton.NormalImage = null;
 			this.DeleteButton.Size = new System.Drawing.Size(100, 22);
 			this.DeleteButton.TabIndex = 2;
 			this.DeleteButton.Text = "&Delete Files...";
