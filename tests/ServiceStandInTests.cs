@@ -7,7 +7,6 @@ using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Session;
 using Microsoft.WindowsAzure.Storage;
-using Microsoft.WindowsAzure.Storage.Blob;
 using Newtonsoft.Json.Linq;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
@@ -55,7 +54,28 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 		}
 
-		// Mail: a server email goes out through GetSmtpClient (EmailHost and the SMTP port setting) and
+		// A session whose user keeps a Dealerzone login (encrypted with the session key, as the user
+		// form saves it), with the Dealerzone export spec that the service client reads.
+		private static ApplicationUserContext SessionWithDealerzoneLogin()
+		{
+			ApplicationUserContext session = Session();
+			DOContact user = new DOContact
+			{
+				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "dz" + Guid.NewGuid().ToString("N"), Active = true,
+				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
+				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
+			};
+			new BFCompany(session).SaveContact(null, user);
+			BFInterface exports = new BFInterface(session);
+			if (exports.SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec) == null)
+			{
+				exports.SaveExportSpec(null, new DOExportSpec { ExportSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.DealerzoneExportSpec, PersistTypeHTTPDoNotUseDefaultProxy = true });
+			}
+			session.OwnerId = user.Id;
+			return session;
+		}
+
+		// Mail: a server email goes out through GetSmtpClient (the EmailHost setting, port 25) and
 		// arrives at the local SMTP listener, read back through its mail API.
 		[Fact]
 		public void ServerEmailReachesTheSmtpListener()
@@ -77,22 +97,23 @@ namespace Dealership.Tests
 			Assert.Equal("Your vehicle is ready.", ((string)received["text"]).Trim());
 		}
 
-		// Azure blob storage: a vehicle's image is uploaded into the container that its access token
-		// names and listed back with its category and description.
+		// Azure blob storage: with storage on and no container kept in the general configuration, BRAzure
+		// asks the Dealerzone service for the account's container, keeps its address, and a vehicle's
+		// image is uploaded there and listed back with its category and description.
 		[Fact]
 		public void VehicleImageIsUploadedToBlobStorageAndListedBack()
 		{
-			CloudBlobContainer container = CloudStorageAccount.DevelopmentStorageAccount.CreateCloudBlobClient().GetContainerReference("vehicles-" + Guid.NewGuid().ToString("N"));
-			container.CreateIfNotExists();
-			string token = container.Uri + container.GetSharedAccessSignature(new SharedAccessBlobPolicy
-			{
-				Permissions = SharedAccessBlobPermissions.Read | SharedAccessBlobPermissions.Write | SharedAccessBlobPermissions.List | SharedAccessBlobPermissions.Delete,
-				SharedAccessExpiryTime = DateTimeOffset.UtcNow.AddHours(1)
-			});
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
+			EnsureConfigGeneral(Database());
+			BREnvironment environment = new BREnvironment(session);
+			DOConfigContainer settings = environment.SelectConfigContainer();
+			settings.ConfigGeneral.StorageEnable = true;
+			settings.ConfigGeneral.StorageToken = string.Empty;
+			environment.SaveConfigContainer(null, settings, false);
 			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid() };
 			byte[] image = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4 };
 
-			BRAzure azure = new BRAzure(Session(), null, token);
+			BRAzure azure = new BRAzure(session);
 			azure.UploadDocument(vehicle, "/photos/front.jpg", image, DocumentCategory.VehicleImage, "Front view");
 
 			DOCloudDocument listed = Assert.Single(azure.ListDocuments(vehicle));
@@ -100,26 +121,28 @@ namespace Dealership.Tests
 			Assert.Equal("Front view", listed.FileDesc);
 			Assert.Equal(image.Length, listed.Length);
 			Assert.Equal(image, azure.DownloadDocument(vehicle, "front.jpg").FileContent);
+			Assert.StartsWith("http://127.0.0.1:10000/devstoreaccount1/dz1001-private?", environment.SelectConfigContainer().ConfigGeneral.StorageToken);
 		}
 
-		// Elbelio API: the sign-in (PKCE challenge, then the tokens) and a call with the access token;
-		// a wrong password is refused.
+		// Elbelio API: the sign-in as the API sign-in dialog makes it (the desktop's client id, no
+		// one-time code), a PKCE challenge and then the tokens, and a call with the access token; a
+		// wrong password is refused.
 		[Fact]
 		public void ElbelioSignInThenPing()
 		{
 			EnsureConfigGeneral(Database());
-			Guid clientId = new Guid("3f0c1c7e-5d2a-4b8e-9a61-0d4c2f8b7e15");
-			BRElbelioAPI api = new BRElbelioAPI(Session());
+			BFElbelioAPI api = new BFElbelioAPI(Session());
 
-			api.SetupRefreshToken(clientId, 1001, "dealer", "dealer-password");
+			api.SetupRefreshToken(Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop, 1001, "dealer", "dealer-password", "device-1", string.Empty, MfaType.Undefined, false);
 
 			Assert.True(api.Ping());
-			Assert.False(string.IsNullOrEmpty(api.CurrentElbelioApiClient.AccessToken));
-			Assert.ThrowsAny<Exception>(() => new BRElbelioAPI(Session()).SetupRefreshToken(clientId, 1001, "dealer", "wrong"));
+			Assert.ThrowsAny<Exception>(() => new BFElbelioAPI(Session()).SetupRefreshToken(Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop,
+				1001, "dealer", "wrong", "device-1", string.Empty, MfaType.Undefined, false));
 		}
 
 		// Currency converter: the rates of the currencies marked for automatic update, against the
-		// base currency, come back from the converter.
+		// base currency, come back from the converter (the general configuration is read afresh, as
+		// the rules cache it) and are saved.
 		[Fact]
 		public void ExchangeRatesAreRetrievedFromTheConverter()
 		{
@@ -129,12 +152,19 @@ namespace Dealership.Tests
 			baseCurrency.Reference = "NZD";
 			database.Save(null, baseCurrency);
 			DOCurrency usd = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "USD", ExchangeRate = 1m, AutoUpdate = true, Active = true };
-			database.Save(null, usd);
+			new BFEnvironment(Session()).SaveCurrency(null, usd);
+
+			new BREnvironment(Session()).SelectConfigGeneral(false);
 
 			DOBaseCollection rates = new BFEnvironment(Session()).RetrieveExchangeRates();
 
 			DOCurrency retrieved = rates.Cast<DOCurrency>().First(c => c.CurrencyId == usd.CurrencyId);
 			Assert.Equal(0.588235m, retrieved.ExchangeRate);
+
+			// The exchange rate form then saves the rate it was given.
+			usd.ExchangeRate = retrieved.ExchangeRate;
+			new BFEnvironment(Session()).SaveCurrency(null, usd);
+			Assert.Equal(0.5882m, database.SelectWhere(typeof(DOCurrency), "CurrencyId = {0}", usd.CurrencyId).Cast<DOCurrency>().Single().ExchangeRate);
 		}
 
 		// PribeLia: the dealer signs in, a product is put on a listing, and the dealer's listings read
@@ -153,21 +183,22 @@ namespace Dealership.Tests
 			Assert.ThrowsAny<Exception>(() => new PribeLia.Sdk.PribeLiaClient("local-client", "local-client-secret", null).Login("DEALER1", "wrong"));
 		}
 
-		// BrinoTra: the client signs in with the consumer key and the dealer's login (as BRBrinoTraAPI
-		// builds it, at the address setting it reads), then queues, checks and revokes a signing request.
+		// BrinoTra: the facade signs in with the consumer key and the user's stored Dealerzone login for
+		// the dealership's short code, then queues, checks and revokes a signing request.
 		[Fact]
 		public void BrinoTraSignInThenSigningRequestQueue()
 		{
-			var client = new BrinoTra.Api.Client.BrinoTraAPIClient(System.Configuration.ConfigurationManager.AppSettings["DZRestApiConsumerKey"],
-				System.Configuration.ConfigurationManager.AppSettings["DZRestApiConsumerSecret"], "DEALER1", "dealer", "dealer-password");
-			client.BaseUri = new Uri(System.Configuration.ConfigurationManager.AppSettings["BrinoTraApiAddress"]);
-			client.CheckAuthentication();
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
+			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Reference = "DEALER1", Active = true };
+			new BFCompany(session).SaveCompany(null, dealership);
+			session.OwnerCompanyId = dealership.Id;
+			BFBrinoTraAPI api = new BFBrinoTraAPI(session);
 			Guid signingRequestId = Guid.NewGuid();
 
-			Assert.True(client.QueueSigningRequestSend(signingRequestId, 1).EntityData);
-			Assert.True(client.QueueSigningRequestCheck(signingRequestId, 1).EntityData);
-			Assert.True(client.QueueSigningRequestRevoke(signingRequestId, 1).EntityData);
-			Assert.False(client.QueueSigningRequestRevoke(signingRequestId, 1).EntityData);
+			Assert.True(api.QueueSigningRequestSend(signingRequestId, SigningRequestType.Sale));
+			Assert.True(api.QueueSigningRequestCheck(signingRequestId, SigningRequestType.Sale));
+			Assert.True(api.QueueSigningRequestRevoke(signingRequestId, SigningRequestType.Sale));
+			Assert.False(api.QueueSigningRequestRevoke(signingRequestId, SigningRequestType.Sale));
 		}
 
 		// Photo360: a login gives the refresh token, an image is posted as BRDealerzone posts it, its
@@ -204,20 +235,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void DealerzoneAccountLookupGivesTheConnectionData()
 		{
-			ApplicationUserContext session = Session();
-			DOContact user = new DOContact
-			{
-				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "dz" + Guid.NewGuid().ToString("N"), Active = true,
-				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
-				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
-			};
-			new BFCompany(session).SaveContact(null, user);
-			BFInterface exports = new BFInterface(session);
-			if (exports.SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec) == null)
-			{
-				exports.SaveExportSpec(null, new DOExportSpec { ExportSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.DealerzoneExportSpec, PersistTypeHTTPDoNotUseDefaultProxy = true });
-			}
-			session.OwnerId = user.Id;
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
 			string passwordHash = GarveRo.Core.Common.Cryptography.Hashing.ComputeHash("dealer-password");
 
 			new BFDealerzone(session).GetAccountData(1001, "dealer", passwordHash, out string encryptionKey, out string connectionString);
@@ -226,7 +244,8 @@ namespace Dealership.Tests
 			Assert.Equal("Data Source=127.0.0.1,14330;Initial Catalog=Dealership;User ID=dealership;Password=dealership;Encrypt=False", connectionString);
 			Assert.ThrowsAny<Exception>(() => new BFDealerzone(session).GetAccountData(1002, "dealer", passwordHash, out encryptionKey, out connectionString));
 		}
-			// TelvaRex: a survey of an enabled dealership is created and answered through the SDK, and the
+
+		// TelvaRex: a survey of an enabled dealership is created and answered through the SDK, and the
 		// dealership's public rating, as BRTelvaRex reads it, counts the answer.
 		[Fact]
 		public void TelvaRexSurveyCountsInTheDealershipRating()
@@ -246,6 +265,62 @@ namespace Dealership.Tests
 			Assert.True(rating.ReviewCount >= 1);
 			Assert.Equal(4m, rating.RatingOverall);
 			Assert.Equal(100m, rating.WouldRecommendPercent);
+		}
+			// Azure queue storage: a general work item goes onto its priority's queue, named by the queue
+		// connection setting, and is read back from there.
+		[Fact]
+		public void GeneralQueueItemReachesQueueStorage()
+		{
+			Guid requestedById = Guid.NewGuid();
+			var item = new GarveRo.Core.Common.DTO.DTOGeneralQueueItem(GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, Guid.NewGuid(), requestedById, "{}");
+
+			new BFAzure(Session()).QueueGeneralItem(item, GarveRo.Core.Common.DTO.QueuePriorityType.Normal, false, TimeSpan.FromMinutes(5));
+
+			var queue = CloudStorageAccount.Parse(System.Configuration.ConfigurationManager.AppSettings["QueueConnectionString"]).CreateCloudQueueClient().GetQueueReference("general-normal");
+			Microsoft.WindowsAzure.Storage.Queue.CloudQueueMessage received = null;
+			// Other jobs' items may share the queue: each look hides what it takes for a second only.
+			for (int i = 0; i < 50 && received == null; i++)
+			{
+				received = queue.GetMessages(32, TimeSpan.FromSeconds(1)).FirstOrDefault(m => JObject.Parse(m.AsString).Value<string>("RequestedById") == requestedById.ToString());
+				if (received == null) Thread.Sleep(100);
+			}
+			Assert.NotNull(received);
+			queue.DeleteMessage(received);
+			Assert.Equal((int)GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, JObject.Parse(received.AsString).Value<int>("ItemType"));
+		}
+			// Vehicle supplier (Dolphin Shipping): the extension made for its spec reads the account's shipped
+		// vehicles from the supplier's feed into held vehicles; an unknown account is refused.
+		[Fact]
+		public void DolphinShippingVehiclesAreReadIntoHeldVehicles()
+		{
+			// The lookups and the purchase currency that the extension gives each held vehicle.
+			BREnvironment environment = new BREnvironment(Session());
+			foreach (var lookup in new[] { Tuple.Create(LookupInternalCollection.VehicleEngineSizeUnit, 10), Tuple.Create(LookupInternalCollection.VehicleTransmissionType, 10),
+				Tuple.Create(LookupInternalCollection.VehicleOdometerStatus, 10), Tuple.Create(LookupInternalCollection.VehicleOdometerUnit, 10) })
+			{
+				if (environment.SelectLookupInternal(lookup.Item1, lookup.Item2) == null)
+				{
+					environment.SaveLookupInternal(null, new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = lookup.Item1, Member = lookup.Item2, Active = true });
+				}
+			}
+			if (environment.SelectCurrency("USD") == null)
+			{
+				new BFEnvironment(Session()).SaveCurrency(null, new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "USD", Reference = "USD", ExchangeRate = 1m, Active = true });
+			}
+			DOExtenSpec spec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.VehSupDolphinShipping };
+			spec.VehSupParamUsername = "dealer1";
+			var supplier = (Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier.VehSupDolphinShipping)
+				Welvorio.Package.Core.BusinessRules.Extensions.ExtensionFactory.CreateExtension(Session(), spec);
+			DOBaseCollection held = new DOBaseCollection();
+
+			supplier.RunImportPurchasedVehicles(held);
+
+			DOVehicleImpHold aqua = held.Cast<DOVehicleImpHold>().Single(v => v.Reference == "DS1001");
+			Assert.Equal("Toyota", aqua.Manu);
+			Assert.Equal("Dolphin Star", aqua.VesselName);
+			Assert.Equal(2, held.Count);
+			spec.VehSupParamUsername = "unknown";
+			Assert.ThrowsAny<Exception>(() => supplier.RunImportPurchasedVehicles(new DOBaseCollection()));
 		}
 	}
 }

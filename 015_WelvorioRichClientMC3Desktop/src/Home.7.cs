@@ -148,12 +148,22 @@ namespace Welvorio.RichClient.MC3Desktop {
 				mDataView = tab;
 			}
 			catch(Exception) {
-				// This also removes and disposes a reused tab before the exception is rethrown.
+				// This also removes and disposes a reused tab before the exception is rethrown. A
+				// tab whose constructor threw was never made, so there is none to dispose.
 				panelContent.Controls.Remove(tab);
-				tab.Dispose();
+				tab?.Dispose();
 				throw;
 			}
 
+		}
+
+		/// <summary>
+		/// The tab strip reads the user's rights and the company's settings when Home binds it, so
+		/// it gets the user context first.
+		/// </summary>
+		protected override void Initialize(Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext userContext) {
+			base.Initialize(userContext);
+			mainTabHeaderPanel.Initialize(userContext);
 		}
 
 		/// <summary>
