@@ -183,7 +183,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOBaseCollection SelectAccExportItems(Guid batchId)
         {
             DOBaseCollection accExportItems = this.DAAccounting.SelectWhere(typeof(DOAccExportItem),
-                baa.bjd.aDu(), batchId);
+                DOAccExportItem.FilterBatch, batchId);
 
             this.PopulateAccExportItems(accExportItems);
 
@@ -193,7 +193,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOBaseCollection SelectAccExportItems(DOVehicle vehicle)
         {
             DOBaseCollection accExportItems = this.DAAccounting.SelectWhere(typeof(DOAccExportItem),
-                baa.bjd.aDV(), vehicle.VehicleId);
+                DOAccExportItem.FilterVehicle, vehicle.VehicleId);
 
             this.PopulateAccExportItems(accExportItems);
 
@@ -203,7 +203,7 @@ namespace Welvorio.Package.Core.BusinessRules
         public DOBaseCollection SelectAccExportItems(DOSale sale)
         {
             DOBaseCollection accExportItems = this.DAAccounting.SelectWhere(typeof(DOAccExportItem),
-                baa.bjd.aDv(), sale.SaleId);
+                DOAccExportItem.FilterSale, sale.SaleId);
 
             this.PopulateAccExportItems(accExportItems);
 

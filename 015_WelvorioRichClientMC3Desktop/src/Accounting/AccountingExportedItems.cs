@@ -11,9 +11,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
     using GarveRo.Core.DataObjects;
     using Welvorio.Package.Core.DataObjects;
     using Welvorio.Utilities.BusinessUtilities.Events;
-    using Welvorio.Utilities.BusinessUtilities.Helpers;
     using Welvorio.Utilities.BusinessUtilities.Session;
-    using Welvorio.Utilities.BusinessUtilities.Validation;
     using Welvorio.Utilities.Common;
 
     /// <summary>
@@ -256,7 +254,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
             this._tbsMonitor.Text = "Monitor";
             this._tbsMonitor.UseVisualStyleBackColor = true;
             
-            this._SystemEventSearch.DefaultSystemEventCategory = Welvorio.Package.Core.DataObjects.SystemEventCategory.AccountingExport;
+            this._SystemEventSearch.DefaultSystemEventCategory = Welvorio.Package.Core.DataObjects.SystemEventCategory.AccountingPackage;
             this._SystemEventSearch.Dock = System.Windows.Forms.DockStyle.Fill;
             this._SystemEventSearch.Location = new System.Drawing.Point(3, 3);
             this._SystemEventSearch.Name = "_SystemEventSearch";

@@ -1,0 +1,25 @@
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Tools;
+
+namespace Welvorio.RichClient.MC3Desktop.Accounting
+{
+    /// <summary>
+    /// Holder of the accounting forms' message texts, whose resource file is not in the source.
+    /// Nothing is supplied: every message is empty.
+    /// </summary>
+    internal static class MessageResourceManager
+    {
+        internal static string GetMessage(string key) => string.Empty;
+    }
+
+    /// <summary>
+    /// The commands the exported-items form answers, under the names its views raise them: a row
+    /// of the exported items opened, and a system event's content asked for.
+    /// </summary>
+    internal static class CommandNames
+    {
+        internal static readonly string Zoom = ViewCommandHelper.TargetObjectRowSelectCommand(NavigationContainerTargetObject.AccExportItem, NavigationContainerTargetObjectContext.None);
+        internal const string ViewErrors = SystemEventSearch.ViewContentCommand;
+    }
+}
