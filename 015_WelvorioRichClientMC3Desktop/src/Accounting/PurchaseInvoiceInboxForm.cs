@@ -7,9 +7,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
     using GarveRo.Core.DataObjects;
     using Welvorio.Package.Core.DataObjects;
     using Welvorio.Utilities.BusinessUtilities.Events;
-    using Welvorio.Utilities.BusinessUtilities.Helpers;
     using Welvorio.Utilities.BusinessUtilities.Session;
-    using Welvorio.Utilities.BusinessUtilities.Validation;
     using Welvorio.Utilities.Common;
 
     /// <summary>
