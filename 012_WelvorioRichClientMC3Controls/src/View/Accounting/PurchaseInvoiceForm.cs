@@ -22,6 +22,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
     {
         private const string CommandSave = "PurchaseInvoiceSave";
 
+        private Panel pnlMain;
         private PurchaseInvoiceHeader purchaseInvoiceHeader;
         private PurchaseInvoiceItems purchaseInvoiceItems;
         private readonly bool suppressOrderPrompt;
@@ -109,9 +110,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 
         private void InitializeComponent()
         {
+            this.pnlMain = new Panel();
             this.purchaseInvoiceHeader = new PurchaseInvoiceHeader();
             this.purchaseInvoiceItems = new PurchaseInvoiceItems();
+            this.pnlMain.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // pnlMain
+            // 
+            this.pnlMain.Controls.Add(this.purchaseInvoiceItems);
+            this.pnlMain.Controls.Add(this.purchaseInvoiceHeader);
+            this.pnlMain.Dock = DockStyle.Fill;
+            this.pnlMain.Name = "pnlMain";
+            this.pnlMain.Padding = new Padding(3);
             // 
             // purchaseInvoiceHeader
             // 
@@ -131,13 +142,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
             // PurchaseInvoiceForm
             // 
             this.ClientSize = new Size(800, 600);
-            this.Controls.Add(this.purchaseInvoiceItems);
-            this.Controls.Add(this.purchaseInvoiceHeader);
+            this.Controls.Add(this.pnlMain);
             this.Name = "PurchaseInvoiceForm";
             this.Text = "Purchase Invoice";
             this.CommandInvoked += new CommandInvokedEventHandler(this.OnAnyCommandInvoked);
             this.Shown += new EventHandler(this.OnFormShown);
             this.Controls.SetChildIndex(this.pnlBottom, 0);
+            this.Controls.SetChildIndex(this.pnlMain, 0);
+            this.pnlMain.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }
