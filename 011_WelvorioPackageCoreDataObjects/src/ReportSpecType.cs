@@ -75,5 +75,9 @@ public enum ReportSpecType
     [EnumMember]
     CustomerDef = 10050,
     [EnumMember]
-    AmpdDef = 10060
+    AmpdDef = 10060,
+    // Member that the report definitions wizard (015 WizardStepReportList) names: the reports it
+    // lists and creates, as against letters and e-mails.
+    [EnumMember]
+    Normal = 10070
 }

@@ -99,7 +99,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Report
         {
             // This is the list step, so Previous and Next are hidden and Cancel is relabelled as
             // the exit.
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.Previous, false);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
             WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
             WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, abw.ado.fG());
         }
@@ -122,15 +122,15 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Report
         {
             BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
             WizContext.CurrentEntity = bfEnvironment.CreateReport(ReportSpecType.Normal);
-            WizContext.CurrentOperationId = (int) OperationTypeEnum.Add;
-            WizContext.OnNavigateWizardStep(WizardStepNumbers.Form);
+            WizContext.CurrentOperationId = (int) WizardContextReport.OperationId.Add;
+            WizContext.OnNavigateWizardStep((int) WizardContextReport.StepId.EntityEdit);
         }
 
         private void ShowRowInfo(DOReportSpec reportSpec)
         {
             WizContext.CurrentEntity = reportSpec;
-            WizContext.CurrentOperationId = (int) OperationTypeEnum.Edit;
-            WizContext.OnNavigateWizardStep(WizardStepNumbers.Form);
+            WizContext.CurrentOperationId = (int) WizardContextReport.OperationId.Edit;
+            WizContext.OnNavigateWizardStep((int) WizardContextReport.StepId.EntityEdit);
         }
 
         /// <summary>
