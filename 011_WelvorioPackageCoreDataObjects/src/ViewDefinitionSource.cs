@@ -50,11 +50,13 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the company and address views (012 View/Contact) name.
 		CompanyEmployees = 119,
 		System = 120,
+		// Member that the money outstanding view (012 View/Tools) names.
+		LLA = 121,
 		// Members that the custom script, report and user role wizards (015) name.
-		List = 121,
-		None = 122,
-		Automatic = 123,
+		List = 122,
+		None = 123,
+		Automatic = 124,
 		// Member that the task plan wizard (015) names.
-		VehicleClass = 124
+		VehicleClass = 125
 	}
 }
