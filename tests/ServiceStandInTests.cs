@@ -97,15 +97,17 @@ namespace Dealership.Tests
 			Assert.Equal("Your vehicle is ready.", ((string)received["text"]).Trim());
 		}
 
-		// Azure blob storage: with storage on and no container kept in the general configuration, BRAzure
-		// asks the Dealerzone service for the account's container, keeps its address, and a vehicle's
-		// image is uploaded there and listed back with its category and description.
+		// Azure blob storage: with storage on and no container kept in the general configuration (saved
+		// over the settings read afresh), BRAzure asks the Dealerzone service for the account's container,
+		// keeps its address, and a vehicle's image is uploaded there and listed back with its category
+		// and description.
 		[Fact]
 		public void VehicleImageIsUploadedToBlobStorageAndListedBack()
 		{
 			ApplicationUserContext session = SessionWithDealerzoneLogin();
 			EnsureConfigGeneral(Database());
 			BREnvironment environment = new BREnvironment(session);
+			environment.ReloadConfigContainer();
 			DOConfigContainer settings = environment.SelectConfigContainer();
 			settings.ConfigGeneral.StorageEnable = true;
 			settings.ConfigGeneral.StorageToken = string.Empty;
