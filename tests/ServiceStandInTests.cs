@@ -150,9 +150,10 @@ namespace Dealership.Tests
 		{
 			DAEnvironment database = Database();
 			DOConfigGeneral config = EnsureConfigGeneral(database);
-			DOCurrency baseCurrency = database.SelectWhere(typeof(DOCurrency), "CurrencyId = {0}", config.BaseCurrencyId).Cast<DOCurrency>().Single();
-			baseCurrency.Reference = "NZD";
+			DOCurrency baseCurrency = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "NZD", ExchangeRate = 1m, Active = true };
 			database.Save(null, baseCurrency);
+			config.BaseCurrencyId = baseCurrency.Id;
+			database.Save(null, config);
 			DOCurrency usd = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "USD", ExchangeRate = 1m, AutoUpdate = true, Active = true };
 			new BFEnvironment(Session()).SaveCurrency(null, usd);
 
