@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
@@ -17,7 +18,7 @@ namespace Dealership.Tests
 	/// The sale and CRM jobs (contacts, opportunities, quotes and sales, accounting exports) through
 	/// the facades that their forms call, with the session that Program.cs makes, on the stand-in.
 	/// </summary>
-	public class SalesJobsTests
+	public class SalesJobsTests : IDisposable
 	{
 		private static ApplicationUserContext Context()
 		{
@@ -53,20 +54,57 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
 		}
 
-		// The single configuration row that the rules read ("itemid = 1"), in the base currency at
-		// the given tax rate.
-		private static void SaveConfigGeneral(decimal taxRate)
+		// The base currency and tax status of these tests, stored once under ids of their own.
+		private static readonly Guid CurrencyId = new Guid("15151515-0000-4000-8000-000000000001");
+		private static readonly Guid TaxStatusId = new Guid("15151515-0000-4000-8000-000000000002");
+
+		// The configuration row as it was before this test changed it, put back when the test ends.
+		private DOConfigGeneral originalConfig;
+
+		// The single configuration row that the rules read ("itemid = 1"): this test's base
+		// currency and tax status at the given tax rate, with no sandbox.
+		private void SaveConfigGeneral(decimal taxRate)
 		{
 			DAEnvironment database = Database();
-			DOCurrency currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
-			DOTaxStatus taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid(), TaxStatusEnum = TaxStatusEnum.IncludingTax };
-			database.Save(null, currency);
-			database.Save(null, taxStatus);
-			foreach (DOBase old in database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1"))
+			if (database.SelectById(typeof(DOCurrency), CurrencyId) == null)
 			{
-				database.Delete(old);
+				database.Save(null, new DOCurrency { CurrencyId = CurrencyId, ExchangeRate = 1m });
 			}
-			database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, BaseTaxRate = taxRate });
+			if (database.SelectById(typeof(DOTaxStatus), TaxStatusId) == null)
+			{
+				database.Save(null, new DOTaxStatus { TaxStatusId = TaxStatusId, TaxStatusEnum = TaxStatusEnum.IncludingTax });
+			}
+			DOBaseCollection rows = database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1");
+			if (rows.Count == 0)
+			{
+				database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid() });
+				rows = database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1");
+			}
+			DOConfigGeneral changedConfig = (DOConfigGeneral)rows[0];
+			originalConfig = (DOConfigGeneral)changedConfig.Copy();
+			changedConfig.BaseCurrencyId = CurrencyId;
+			changedConfig.BaseTaxStatusId = TaxStatusId;
+			changedConfig.BaseTaxRate = taxRate;
+			changedConfig.SandboxMode = SandboxMode.Normal;
+			database.Save(originalConfig, changedConfig);
+		}
+
+		public void Dispose()
+		{
+			if (originalConfig != null)
+			{
+				using (var connection = new SqlConnection(SqlStandInTests.ConnectionString))
+				using (var command = new SqlCommand("update ConfigGeneral set BaseCurrencyId = @p0, BaseTaxStatusId = @p1, BaseTaxRate = @p2, SandboxMode = @p3 where ConfigGeneralId = @p4", connection))
+				{
+					command.Parameters.AddWithValue("@p0", originalConfig.BaseCurrencyId);
+					command.Parameters.AddWithValue("@p1", originalConfig.BaseTaxStatusId);
+					command.Parameters.AddWithValue("@p2", originalConfig.BaseTaxRate);
+					command.Parameters.AddWithValue("@p3", (int)originalConfig.SandboxMode);
+					command.Parameters.AddWithValue("@p4", originalConfig.ConfigGeneralId);
+					connection.Open();
+					command.ExecuteNonQuery();
+				}
+			}
 		}
 
 		private static DOContact SavedCustomer(BFCompany company)
