@@ -241,7 +241,10 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the contact lookups form (015 LookupsContactForm) names.
         TipoContato = 10004001,
         InfoAdicional = 10004002,
-        MotivoContato = 10004003
+        MotivoContato = 10004003,
+        // Members that the product wizard and dialog (015 Administration/Product) name.
+        General = 10005001,
+        DTProductCategory = 10005002
     }
 
 

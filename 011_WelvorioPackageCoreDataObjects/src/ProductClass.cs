@@ -99,6 +99,9 @@ namespace Welvorio.Package.Core.DataObjects
         Wholesale,
         Finance,
         Protection,
-        ProtectionFamily
+        ProtectionFamily,
+        // Members that the product wizard (015 Administration/Product) names.
+        Equipment = 1501,
+        ExtraUnit = 1502
     }
 }

@@ -49,6 +49,8 @@ namespace Welvorio.Package.Core.DataObjects
         PassengerRetail,
         CommercialNew,
         CommercialUsed,
-        CommercialRetail
+        CommercialRetail,
+        // Other name of None that the product dialog (015 EditProductDialog) names.
+        NotDefined = None
     }
 }

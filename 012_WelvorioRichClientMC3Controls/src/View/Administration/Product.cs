@@ -10,6 +10,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Thread;
+using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {
@@ -215,6 +216,73 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
       Name = "Product";
       Size = new System.Drawing.Size(577, 339);
       ResumeLayout(false);
+    }
+
+    public override void Initialize(ApplicationUserContext userContext)
+    {
+      base.Initialize(userContext);
+      numRetailPrice.Initialize(userContext);
+      numPurchasePrice.Initialize(userContext);
+    }
+
+    /// <summary>
+    /// Loads the lists, keeping the product's own part, supplier and category, and shows the
+    /// product the way Fill reads it back.
+    /// </summary>
+    public override void Bind(DOBase doBase)
+    {
+      var doP = doBase as DOProduct;
+
+      if (doP != null)
+      {
+        try
+        {
+          IsBinding = true;
+          Product_ = doP;
+          NewPartId = doP.PartId;
+          OldPartQty = doP.PartQty;
+
+          BFEnvironment bfE = GetBFEnvironment(CurrentUserContext);
+          cboPart.SetItems(GetBFPart(CurrentUserContext).SelectParts(doP.PartId, false, true));
+          cboPart.SelectedGuid = doP.PartId;
+          numPartQty.Value = doP.PartQty;
+          cboPreferredSupplier.SetItems(GetBFCompany(CurrentUserContext).SelectSuppliers(SalesStatus.SaleExtras, doP.PrefSupplierId, true));
+          if (!cboPreferredSupplier.Contains(doP.PrefSupplierId) && doP.PrefSupplier != null)
+          {
+            cboPreferredSupplier.AddItem(doP.PrefSupplier);
+          }
+          cboPreferredSupplier.SelectedGuid = doP.PrefSupplierId;
+          txtReference.Value = doP.Reference;
+          txtDescription.Value = doP.Description;
+          cboCategory.SetItems(bfE.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.Category, doP.CategoryId, true));
+          if (!cboCategory.Contains(doP.CategoryId) && doP.Category != null)
+          {
+            cboCategory.AddItem(doP.Category);
+          }
+          cboCategory.SelectedGuid = doP.CategoryId;
+          numRetailPrice.CurrencyId = doP.PurCurrencyId;
+          numRetailPrice.TaxStatusEnum = doP.PurTaxStatusEnum;
+          numRetailPrice.Value = doP.PurAmount;
+          numRetailPrice.TaxAmount = doP.PurTaxAmount;
+          numPurchasePrice.CurrencyId = doP.SaleCurrencyId;
+          numPurchasePrice.TaxStatusEnum = doP.SaleTaxStatusEnum;
+          numPurchasePrice.Value = doP.SaleAmount;
+          numPurchasePrice.TaxAmount = doP.SaleTaxAmount;
+          DOBaseCollection taxStatuses = bfE.SelectTaxStatus(doP.SaleComTaxStatusEnum, false);
+          cboProfitMarkupMethod.SetItems(taxStatuses);
+          DOTaxStatus markupMethod = taxStatuses.GetFirstItem<DOTaxStatus>(item => item.TaxStatusEnum == doP.SaleComTaxStatusEnum);
+          if (markupMethod != null)
+          {
+            cboProfitMarkupMethod.SelectedGuid = markupMethod.Id;
+          }
+          numProfitMarkupPercent.Value = doP.SaleComTaxAmount;
+          EnableFields();
+        }
+        finally
+        {
+          IsBinding = false;
+        }
+      }
     }
 
     public override void Fill(DOBase doBase)

@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Model
     using Welvorio.Package.Core.DataObjects;
     using Welvorio.RichClient.MC3Controls.Wizard;
     using Welvorio.Utilities.BusinessUtilities.Session;
-    using Resources;
+    using global::Resources;
 
     public class WizardModel : AppWizardBase<DOLookupExternal>
     {

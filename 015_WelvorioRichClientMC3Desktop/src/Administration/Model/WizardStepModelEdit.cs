@@ -7,7 +7,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Model
     using Welvorio.RichClient.MC3Controls.View.Administration;
     using Welvorio.RichClient.MC3Controls.Wizard;
     using Welvorio.Utilities.BusinessUtilities.Session;
-    using Resources;
+    using global::Resources;
 
     public class WizardStepModelEdit : AppWizardStepBase<DOLookupExternal>
     {

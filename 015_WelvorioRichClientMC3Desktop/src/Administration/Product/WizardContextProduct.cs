@@ -3,7 +3,6 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Package.Core.DataObjects;
 
 using Welvorio.RichClient.MC3Controls.Wizard;
-using Welvorio.RichClient.MC3Controls.Exceptions;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Product
 {

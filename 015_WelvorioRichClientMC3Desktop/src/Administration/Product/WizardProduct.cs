@@ -6,7 +6,6 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.PropertyDefinitions;
 using Welvorio.Utilities.Common;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Desktop.Contact;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls;
 using Welvorio.RichClient.MC3Controls.Wizard;
-using Welvorio.RichClient.MC3Controls.Event;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;

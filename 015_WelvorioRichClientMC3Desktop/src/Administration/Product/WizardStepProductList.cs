@@ -7,15 +7,9 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using GarveRo.Core.DataObjects;
-using GarveRo.Core.DataObjects.PropertyDefinitions;
-using GarveRo.Core.DataObjects.FilterDefinitions;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Foundation.Dialog.Account;
 using Welvorio.RichClient.MC3Controls;
-using Welvorio.RichClient.MC3Controls.Dialog.Base;
-using Welvorio.Polaris.Common;
-using Welvorio.Utilities.BusinessUtilities.Controller;
 using Resources;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Product {
