@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.Product;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Administration, pricing: the product wizard's jobs.
+	/// </summary>
+	public class ProductWizardsTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		// A product added from the list is saved by the edit step's forward button and read back.
+		[Fact]
+		public void ProductWizardEditStepSavesTheAddedProduct()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			database.Save(null, new DOTaxStatus { TaxStatusId = Guid.NewGuid(), Code = "i15b", Active = true });
+			string reference = "Product i15b " + Guid.NewGuid().ToString("N");
+
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			using (var wizard = new AppWizardBase<DOProduct>(userContext, new WizardContextProduct(userContext, VehicleClass.PassengerVehicle, ProductClass.Retail)))
+			{
+				wizard.Show();
+				ListAction list = AllControls(wizard).OfType<ListAction>().Single();
+				AllControls(list).OfType<Button>().Single(button => button.Name == "btnAdd").PerformClick();
+
+				AllControls(wizard).OfType<AppTextBox>().Single(box => box.Name == "txtReference").Value = reference;
+				AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+
+				Assert.Single(AllControls(wizard).OfType<ListAction>());
+			}
+			DOProduct saved = (DOProduct)database.SelectWhereSingleObject(typeof(DOProduct), "reference = {0}", reference);
+			Assert.NotNull(saved);
+			Assert.Equal(ProductClass.Retail, saved.ProductClass);
+		}
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+	}
+}
