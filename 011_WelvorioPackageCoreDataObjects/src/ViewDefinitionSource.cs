@@ -57,6 +57,10 @@ namespace Welvorio.Package.Core.DataObjects
 		None = 123,
 		Automatic = 124,
 		// Member that the task plan wizard (015) names.
-		VehicleClass = 125
+		VehicleClass = 125,
+		// Members that the body style, drive system and export text wizards (015) name.
+		Machine = 1401,
+		ViewDefinition = 1402,
+		Client = 1403
 	}
 }

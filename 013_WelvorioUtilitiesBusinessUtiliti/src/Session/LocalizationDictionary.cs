@@ -7,6 +7,13 @@ namespace Welvorio.Utilities.BusinessUtilities.Session
   public class LocalizationDictionary
   {
     public string OK => "";
+    public string CaptionClose => "";
+    public string DeleteCaption => "";
+    public string CaptionConfirmDelete => "";
+    // Captions that the export text list also compares as command names: each returns its own name.
+    public string CaptionAdd => "CaptionAdd";
+    public string CaptionEdit => "CaptionEdit";
+    public string CaptionDeleteQuestion => "CaptionDeleteQuestion";
   }
 
   public partial class ApplicationUserContext

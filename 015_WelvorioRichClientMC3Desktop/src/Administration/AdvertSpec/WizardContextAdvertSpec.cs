@@ -4,19 +4,13 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.AdvertSpec
 {
 	#region using
 
-	using GarveRo.Core.Common.BusinessFacade;
 	using GarveRo.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
-	using Welvorio.Package.Core.DataObjects.CollectionList;
-	using Welvorio.Package.Core.ReportFacade;
 	using Welvorio.RichClient.MC3Controls.Wizard;
 	using Welvorio.Utilities.BusinessUtilities.Events;
 	using Welvorio.Utilities.BusinessUtilities.Session;
 	using Welvorio.Utilities.Common.Constants;
-	using Welvorio.Utilities.Common.Helpers;
-	using Welvorio.Utilities.Common.Logging;
-	using Welvorio.Utilities.Common.TranslateProperties;
 	using System.Windows.Forms;
 
 	#endregion

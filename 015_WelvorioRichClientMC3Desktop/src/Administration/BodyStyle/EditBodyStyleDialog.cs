@@ -5,6 +5,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using VehicleBodyStyle = Welvorio.RichClient.MC3Controls.View.Administration.VehicleBodyStyle;
 using Welvorio.Package.Core.BusinessFacade;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.BodyStyle

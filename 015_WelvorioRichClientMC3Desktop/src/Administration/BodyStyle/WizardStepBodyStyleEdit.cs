@@ -5,6 +5,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using VehicleBodyStyle = Welvorio.RichClient.MC3Controls.View.Administration.VehicleBodyStyle;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.BodyStyle
 {

@@ -102,11 +102,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.BodyStyle
 
 		public override void WizardOpened(AppWizardButton vizWizardButton)
 		{
-			// Only OK is left to close the wizard from the list step; its caption is replaced
+			// Only Cancel is left to close the wizard from the list step; its caption is replaced
 			// below.
-			base.WizContext.OnWizardButtonSetVisible(AppWizardButton.Close, false);
-			base.WizContext.OnWizardButtonSetVisible(AppWizardButton.Cancel, false);
-			base.WizContext.OnWizardButtonSetCaption(AppWizardButton.OK, abw.ado.fG());
+			base.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+			base.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, abw.ado.fG());
 		}
 
 		#endregion ----------------------------- Event Handlers --------------------------------------
@@ -119,7 +118,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.BodyStyle
 			var bfe = base.GetBFEnvironment(base.CurrentUserContext);
 			// The list is scoped to the wizard's current vehicle class, so only body styles of
 			// that class appear.
-			this.listAction.RefreshView(bfe.SelectLookupExternalCollectionAdmin(base.WizContext.CurrentVehicleClass, LookupExternalCollection.BodyStyles));
+			this.listAction.RefreshView(bfe.SelectLookupExternalCollectionAdmin(base.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleBodyStyle));
 		}
 
 		private void AddBodyStyle()
@@ -127,7 +126,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.BodyStyle
 			var bfe = base.GetBFEnvironment(base.CurrentUserContext);
 			// The new entity is created already tied to the current vehicle class and body style
 			// collection before the edit step sees it.
-			base.WizContext.CurrentEntity = bfe.CreateLookupExternal(base.WizContext.CurrentVehicleClass, LookupExternalCollection.BodyStyles);
+			base.WizContext.CurrentEntity = bfe.CreateLookupExternal(base.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleBodyStyle);
 			// Operation id 0 marks an add and 1 an edit; the next step reads it from the shared
 			// context.
 			base.WizContext.CurrentOperationId = 0;

@@ -1,14 +1,15 @@
-using GarveRo.Core.Common.BusinessFacade;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.Common.TranslateProperties;
+using VehicleConstructionType = Welvorio.RichClient.MC3Controls.View.Administration.VehicleConstructionType;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+
+using Welvorio.RichClient.MC3Desktop.Administration.UserRole;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 {

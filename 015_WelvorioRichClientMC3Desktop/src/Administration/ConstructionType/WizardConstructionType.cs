@@ -1,3 +1,5 @@
+using Welvorio.RichClient.MC3Desktop.Administration.UserRole;
+
 namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 {
 	#region Using
@@ -6,14 +8,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 
 	using Welvorio.Utilities.BusinessUtilities.Session;
 	using System.ComponentModel;
-	using Welvorio.Utilities.Common.TranslateProperties;
 	using GarveRo.Core.DataObjects;
 	using System.Windows.Forms;
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.RichClient.MC3Controls.Wizard;
 	using Welvorio.Utilities.Common.Constants;
-	using Welvorio.Utilities.Common.Logging;		
 
 	#endregion
 

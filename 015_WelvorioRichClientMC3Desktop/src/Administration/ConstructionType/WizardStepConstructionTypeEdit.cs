@@ -1,6 +1,8 @@
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.Utilities.BusinessUtilities.Events;
 
+using Welvorio.RichClient.MC3Desktop.Administration.UserRole;
+
 namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 {
 	#region Using
@@ -8,16 +10,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using GarveRo.Core.Common.BusinessFacade;
 	using GarveRo.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
-	using Welvorio.Package.Core.DataObjects.CollectionList;
 	using Welvorio.RichClient.MC3Controls.Wizard;
 	using Welvorio.Utilities.BusinessUtilities.Session;
 	using Welvorio.Utilities.Common.Constants;
-	using Welvorio.Utilities.Common.TranslateProperties;
-	using Welvorio.Utilities.Common.Logging;
 
 	#endregion
 
@@ -26,7 +24,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 	/// </summary>
 	public class WizardStepConstructionTypeEdit : AppWizardStepBase<DOLookupExternal>
 	{
-		private VehicleConstructionType vzcVehicleConstructionType;
+		private Welvorio.RichClient.MC3Controls.View.Administration.VehicleConstructionType vzcVehicleConstructionType;
 		private System.ComponentModel.IContainer components = null;
 
 		#region Constructors, Member Events
@@ -119,11 +117,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 		/// <param name="vizWizardButton">AppWizardButton</param>
 		public override void WizardOpened(AppWizardButton vizWizardButton)
 		{
-			// Disable the 'Next' button on edit
-			WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
-			// Close is relabelled to save and close, but the shown Close override returns 0
-			// without saving; saving is done in Next.
-			WizContext.OnWizardButtonSetCaption(AppWizardButton.Close, DisplayText.WA_Save + " & " + DisplayText.WA_Close);
+			// Next is relabelled to save and close; saving is done in Next.
+			WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, DisplayText.WA_Save + " & " + DisplayText.WA_Close);
 
 			// The control is initialized with the user context before Bind, so the current entity
 			// is shown in a prepared control.

@@ -1,5 +1,7 @@
 using Welvorio.Utilities.BusinessUtilities.Events;
 
+using Welvorio.RichClient.MC3Desktop.Administration.UserRole;
+
 namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 {
 	#region Using
@@ -8,16 +10,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 	using System.ComponentModel;
 	using System.Windows.Forms;
 
-	using GarveRo.Core.Common.BusinessFacade;
 	using GarveRo.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.Package.Core.DataObjects;
-	using Welvorio.Package.Core.DataObjects.CollectionList;
 	using Welvorio.RichClient.MC3Controls.Wizard;
 	using Welvorio.Utilities.BusinessUtilities.Session;
 	using Welvorio.Utilities.Common.Constants;
-	using Welvorio.Utilities.Common.TranslateProperties;
-	using Welvorio.Utilities.Common.Logging;
 
 	#endregion
 
@@ -133,7 +131,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 		{
 			// The list is set up for the ConstructionType lookup collection before binding, so its
 			// columns match the rows that BindObject loads.
-			vizList1.InitializeView(CurrentUserContext, ViewDefinitionSource.Automatic, LookupExternalCollection.ConstructionType.ToString(), null);
+			vizList1.InitializeView(CurrentUserContext, ViewDefinitionSource.Automatic, LookupExternalCollection.VehicleConstructionType.ToString(), null);
 			BindObject();
 			// Reselects the entity from a previous visit, so returning from the edit step keeps
 			// the row the user last worked on.
@@ -149,7 +147,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 			// On the list step, work is started from the list itself, so Next and Close are hidden
 			// and Cancel is relabelled to act as the close action.
 			WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-			WizContext.OnWizardButtonSetVisible(AppWizardButton.Close, false);
 			WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, DisplayText.WA_Close);
 		}
 
@@ -166,7 +163,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 
 			// Loads the admin view of construction types for the wizard's current vehicle class;
 			// it is called again after each change that should show in the list.
-			vizList1.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.ConstructionType));
+			vizList1.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleConstructionType));
 		}
 
 		/// <summary>
@@ -179,7 +176,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ConstructionType
 			// A new construction type is created for the current vehicle class and made the
 			// current entity before navigating, because the edit step reads
 			// WizContext.CurrentEntity.
-			WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.ConstructionType);
+			WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleConstructionType);
 			// The operation id is set before navigation so the edit step can tell an add from an
 			// edit.
 			WizContext.CurrentOperationId = (int)WizardContextConstructionType.OperationId.Add;

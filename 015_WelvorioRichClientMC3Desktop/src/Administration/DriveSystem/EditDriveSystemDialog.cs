@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Welvorio.Utilities.BusinessUtilities.Session;
+using VehicleDriveSystem = Welvorio.RichClient.MC3Controls.View.Administration.VehicleDriveSystem;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;

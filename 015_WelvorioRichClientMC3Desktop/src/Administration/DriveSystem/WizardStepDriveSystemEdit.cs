@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Welvorio.Utilities.BusinessUtilities.Session;
+using VehicleDriveSystem = Welvorio.RichClient.MC3Controls.View.Administration.VehicleDriveSystem;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.RichClient.MC3Controls.Wizard;

@@ -195,7 +195,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.DriveSystem
             BFEnvironment bfEnvironment = this.GetBFEnvironment(base.CurrentUserContext);
             // The list is reloaded from the database on each call, so changes saved in the edit
             // step show up on return.
-            this.viewDriveSystemList.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(base.WizContext.CurrentVehicleClass, LookupExternalCollection.DOTypeDriveSystem));
+            this.viewDriveSystemList.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(base.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleDriveSystem));
 
         }// RefreshGrid
 
@@ -272,7 +272,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.DriveSystem
             BFEnvironment bfEnvironment = this.GetBFEnvironment(base.CurrentUserContext);
             // The new entity exists only in memory until the edit step's Next saves it; cancelling
             // leaves nothing stored.
-            base.WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(base.WizContext.CurrentVehicleClass, LookupExternalCollection.DOTypeDriveSystem);
+            base.WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(base.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleDriveSystem);
             // Set before navigating, as in ClickEdit, so the context is complete when the edit
             // step opens.
             base.WizContext.CurrentOperationId = (int)WizardContextDriveSystem.OperationId.Add;

@@ -5,11 +5,7 @@ using System.Xml.Serialization;
 
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.BusinessFacade;
-using Welvorio.RichClient.MC3Controls.Common;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Derived;
-using Welvorio.RichClient.MC3Controls.Events;
-using Welvorio.RichClient.MC3Controls.Common.LayoutEngine;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;

@@ -69,4 +69,13 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ExportText
 		
 		#endregion
 	}
+
+	/// <summary>
+	/// What the export text edit step asks of the wizard after a save or close: None moves to no
+	/// other step (a negative step id).
+	/// </summary>
+	public enum EntityEditWizardButton
+	{
+		None = -1
+	}
 }

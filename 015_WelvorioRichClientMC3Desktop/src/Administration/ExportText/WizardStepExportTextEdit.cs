@@ -9,9 +9,7 @@ using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.Derived;
 using Welvorio.RichClient.MC3Controls.Wizard;
-using Welvorio.RichClient.MC3Controls.Events;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.ExportText
@@ -90,7 +88,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ExportText
 		/// </summary>
 		public override void WizardOpened(AppWizardButton vizWizardButton)
 		{
-			this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Previous, false);
+			this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
 			this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, ApplicationUserContext.LocalizationDictionary.OK);
 
 			// Initialize has to come before Bind, because the panel needs the user context before

@@ -5,14 +5,9 @@ using System.Windows.Forms;
 
 using GarveRo.Core.BusinessFacade;
 using GarveRo.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Common.CommandView;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.RichClient.MC3Controls;
-using Welvorio.RichClient.MC3Controls.Common;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.Common.QueryView;
-using Welvorio.RichClient.MC3Controls.Common.QueryView.Query;
-using Welvorio.RichClient.MC3Controls.View.Derived;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
@@ -107,9 +102,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ExportText
 		/// </summary>
 		public override void WizardOpened(Welvorio.RichClient.MC3Controls.Wizard.AppWizardButton vizWizardButton)
 		{
-			this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Previous, false);
+			this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
 			this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-			this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Close, ApplicationUserContext.LocalizationDictionary.CaptionClose);
+			this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, ApplicationUserContext.LocalizationDictionary.CaptionClose);
 		}
 
 		#region Private Methods
@@ -122,7 +117,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ExportText
 		{
 			BFEnvironment env = this.GetBFEnvironment(this.CurrentUserContext);
 			// lookup is 2130
-			_actionTextList.RefreshView(env.SelectLookupExternalCollectionAdmin(this.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleExportTextCollection));
+			_actionTextList.RefreshView(env.SelectLookupExternalCollectionAdmin(this.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleExportText));
 		}
 
 		/// <summary>
@@ -132,7 +127,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ExportText
 		private void _actionTextList_ClickAdd(object sender, System.EventArgs e)
 		{
 			BFEnvironment env = this.GetBFEnvironment(this.CurrentUserContext);
-			this.WizContext.CurrentEntity = env.CreateLookupExternal(this.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleExportTextCollection);
+			this.WizContext.CurrentEntity = env.CreateLookupExternal(this.WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleExportText);
 
 			this.WizContext.CurrentOperationId = (int)WizardContextExportText.OperationId.Add;
 			this.WizContext.OnNavigateWizardStep((int)WizardContextExportText.StepId.EntityEdit);

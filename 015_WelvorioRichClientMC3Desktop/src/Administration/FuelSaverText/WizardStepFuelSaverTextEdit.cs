@@ -1,5 +1,6 @@
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using static Welvorio.RichClient.MC3Desktop.Administration.FuelSaverText.FuelSaverTextTexts;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.Package.Core.BusinessFacade;
@@ -79,9 +80,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.FuelSaverText
 
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            // The left button is disabled here, and the center button acts as Cancel.
-            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Left, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.Center, CaptionButtonCancel);
+            // The left (Back) button is disabled here; the center (Next) button saves.
+            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, CaptionButtonCancel);
 
             // The control is initialised before Bind so that it has the user context when loading
             // the entity.

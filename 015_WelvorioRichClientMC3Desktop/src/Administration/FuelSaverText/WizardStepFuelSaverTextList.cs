@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using static Welvorio.RichClient.MC3Desktop.Administration.FuelSaverText.FuelSaverTextTexts;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Package.Core.BusinessFacade;
@@ -91,7 +92,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.FuelSaverText
         {
             BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
             // Loads only entries of the FuelSaverMessage collection for the current vehicle class.
-            listAction.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.FuelSaverMessage));
+            listAction.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleFuelSaverText));
         }
 
         private void GetEntityNew()
@@ -99,7 +100,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.FuelSaverText
             BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
             // The new entity belongs to the same vehicle class and collection as the list and
             // becomes the current entity for the edit step.
-            WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.FuelSaverMessage);
+            WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleFuelSaverText);
             // The operation id is set before navigating so the edit step sees Add.
             WizContext.CurrentOperationId = (int)WizardContextFuelSaverText.OperationId.Add;
             WizContext.OnNavigateWizardStep((int)WizardContextFuelSaverText.StepId.EntityEdit); 
@@ -215,9 +216,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.FuelSaverText
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             // Only the right button remains visible on the list, captioned Close.
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.Left, false);
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.Center, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.Right, CaptionButtonClose);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, CaptionButtonClose);
         }
 
         #endregion

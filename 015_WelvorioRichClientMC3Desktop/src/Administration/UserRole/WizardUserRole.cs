@@ -146,5 +146,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
         public static string Management_UserRoleList_DeleteConfirmationText => string.Empty;
         public static string Management_UserRoleList_DeleteConfirmationCaption => string.Empty;
         public static string WA_Close => string.Empty;
+        public static string WA_Save => string.Empty;
+        public static string WT_ConstructionTypes_Edit => string.Empty;
     }
 }

@@ -5,6 +5,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using VehicleWheelComposition = Welvorio.RichClient.MC3Controls.View.Administration.VehicleWheelComposition;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.WheelComposition
 {
@@ -108,11 +109,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.WheelComposition
         /// <param name="vizWizardButton">The next button to be displayed.</param>
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            // the default button is next which we don't want
-            WizContext.OnWizardButtonSetEnabled(AppWizardButton.btnNext, false);
-
             // set text for Finish button as this is the last step
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.btnFinish, MC3DesktopResources.Common.GLOBAL_FINISH);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, MC3DesktopResources.Common.GLOBAL_FINISH);
 
             // Initialize must run before Bind so that the view has the user context when it loads
             // the entry. The entry is either a new one made by the list step or an existing one

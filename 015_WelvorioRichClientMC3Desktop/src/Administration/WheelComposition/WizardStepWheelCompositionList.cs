@@ -128,9 +128,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.WheelComposition
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             //hide all buttons by default
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.btnNext, false);
-            WizContext.OnWizardButtonSetVisible(AppWizardButton.btnFinish, false);
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.btnCancel, MC3DesktopResources.Common.GLOBAL_CLOSE);
+            WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, MC3DesktopResources.Common.GLOBAL_CLOSE);
         }
 
         private void RefreshView()
@@ -139,7 +138,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.WheelComposition
             // Only the WheelComposition collection of the context's vehicle class is loaded. The
             // admin select is called so the list can include entries that can be switched between
             // active and inactive.
-            listAction.RefreshView(enviroBF.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.WheelComposition));
+            listAction.RefreshView(enviroBF.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleWheelComposition));
         }
 
         private void NewEntity()
@@ -148,7 +147,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.WheelComposition
             // The new entry is created already tied to the current vehicle class and the
             // WheelComposition collection. It becomes CurrentEntity before navigation, because the
             // edit step binds to that property.
-            WizContext.CurrentEntity = enviroBF.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.WheelComposition);
+            WizContext.CurrentEntity = enviroBF.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.VehicleWheelComposition);
             // The operation id must be set before navigating, so the edit step opens with the
             // right add or edit state.
             WizContext.CurrentOperationId = (int) WizardContextWheelComposition.OperationId.Add;
