@@ -33,3 +33,32 @@ namespace Welvorio.RichClient.MC3Desktop
         internal static string _CommandFinish => string.Empty;
     }
 }
+
+namespace Welvorio.RichClient.MC3Desktop
+{
+    /// <summary>Texts of the advert spec wizard's resource file, which is not in the source: each is empty.</summary>
+    internal static class ResourceDesktop
+    {
+        internal static string _AppWizardAdvertSpecName => string.Empty;
+        internal static string _MessageAdvertSpecDelete => string.Empty;
+        internal static string _QuestionDeleteTitle => string.Empty;
+        internal static string _StepTaskAddEditAdvertSpec => string.Empty;
+        internal static string _TitleCaptionAdvertSpec => string.Empty;
+        internal static string _ViewAdvertSpecDetailsName => string.Empty;
+        internal static string _ViewAdvertSpecListName => string.Empty;
+        internal static string _WizardStepAdvertSpecEditName => string.Empty;
+        internal static string _WizardStepAdvertSpecList => string.Empty;
+    }
+
+    /// <summary>
+    /// Names of a resource file that is not in the source: the list name is empty; the commands,
+    /// which the advert spec list compares, return their own names.
+    /// </summary>
+    internal static class ResourceForm
+    {
+        internal static string _ListFormNameAdvertSpec => string.Empty;
+        internal static string _CommandAddView => "_CommandAddView";
+        internal static string _CommandEditView => "_CommandEditView";
+        internal static string _CommandDeleteView => "_CommandDeleteView";
+    }
+}

@@ -347,7 +347,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     BFEnvironment bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
 
                     DOLookupExternal lookupExternal =
-                        bfEnvironment.CreateLookupExternal(VehicleClass.Unused,
+                        bfEnvironment.CreateLookupExternal(VehicleClass.None,
                                                           LookupExternalCollection.VehicleAdvertText);
 
                     Welvorio.RichClient.MC3Controls.Dialog.AdvertText.EditAdvertTextDialog dlg =

@@ -104,7 +104,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.AdvertSpec
 		{
 			WizContext.OnWizardButtonSetVisible(AppWizardButton.Back, false);
 			WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-			WizContext.OnWizardButtonSetCaption(AppWizardButton.Close, ResourceUiDesktopServices._ButtonClose);
+			WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, UiCommon.ButtonClose);
 		}
 
 		#endregion Overrideable Method(s)
