@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.ExportText;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The vehicle lookup wizards of the administration (export texts, body styles, ...): a new
+	/// entry added from the list and saved by the edit step's forward button.
+	/// </summary>
+	public class LookupWizardsTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		[Fact]
+		public void ExportTextWizardSavesANewExportText()
+		{
+			string name = "i14b export text " + Guid.NewGuid().ToString("N");
+			using (var wizard = new WizardExportText(new ApplicationUserContext("key", ConnectionString), VehicleClass.None))
+			{
+				wizard.Show();
+				ListAction list = AllControls(wizard).OfType<ListAction>().Single();
+				AllControls(list).OfType<Button>().Single(button => button.Name == "btnAdd").PerformClick();
+
+				AllControls(wizard).OfType<AppTextBox>().Single(box => box.Name == "txtMemberText").Value = name;
+				AllControls(wizard).OfType<AppTextBox>().Single(box => box.Name == "txtMemberDescription").Value = "Imported, full service history";
+				AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+			}
+
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			var saved = (DOLookupExternal)database.SelectWhereSingleObject(typeof(DOLookupExternal), "name = {0}", name);
+			Assert.Equal(LookupExternalCollection.VehicleExportText, saved.Collection);
+			Assert.Equal("Imported, full service history", saved.Description);
+		}
+	}
+}
