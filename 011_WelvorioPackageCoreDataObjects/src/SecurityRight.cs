@@ -376,7 +376,10 @@ namespace Welvorio.Package.Core.DataObjects
         ContactPhone = 90400301,
         ContactPhoneEdit,
         ContactMessage,
-        ContactMessageEdit
+        ContactMessageEdit,
+        // Member that the vehicle poster wizard (015) names: adding or removing a poster image on
+        // all vehicles.
+        SuperAttachmentImages = 91401001
 
 }
 }

@@ -58,9 +58,10 @@ namespace Welvorio.Package.Core.DataObjects
 		Automatic = 124,
 		// Member that the task plan wizard (015) names.
 		VehicleClass = 125,
-		// Members that the body style, drive system and export text wizards (015) name.
+		// Members that the body style, drive system, export text and vehicle poster wizards (015) name.
 		Machine = 1401,
 		ViewDefinition = 1402,
-		Client = 1403
+		Client = 1403,
+		Internal = 1404
 	}
 }

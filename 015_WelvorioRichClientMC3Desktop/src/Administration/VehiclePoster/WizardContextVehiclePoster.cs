@@ -61,3 +61,19 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehiclePoster
 		}
 	}
 }
+
+namespace Welvorio.RichClient.MC3Desktop.Administration.VehiclePoster
+{
+    /// <summary>
+    /// Commands of the vehicle poster list: Add, the commands its grid raises when a row is opened
+    /// (edit) or deleted, and the two bulk poster commands, which return their own names.
+    /// </summary>
+    internal static class CommandOption
+    {
+        public const string Add = "Add";
+        public static readonly string Edit = Welvorio.RichClient.MC3Controls.View.Administration.ViewCommandHelper.TargetObjectRowSelectCommand(NavigationContainerTargetObject.LookupExternal, NavigationContainerTargetObjectContext.None);
+        public static readonly string ClickDelete = Welvorio.RichClient.MC3Controls.View.Administration.ViewCommandHelper.TargetObjectRowDeleteCommand(NavigationContainerTargetObject.LookupExternal, NavigationContainerTargetObjectContext.None);
+        public const string InsertVehiclePosters = "InsertVehiclePosters";
+        public const string RemoveVehiclePosters = "RemoveVehiclePosters";
+    }
+}

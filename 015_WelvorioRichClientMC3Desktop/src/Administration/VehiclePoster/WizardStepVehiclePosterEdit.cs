@@ -88,13 +88,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehiclePoster
         #region Public Methods
 
         /// <summary>
-        /// Next is disabled and Done is captioned Save here; the details control must be
+        /// Next is captioned Save here and saves; the details control must be
         /// initialised with the user context before the current entity is bound to it.
         /// </summary>
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Done, "Save");
+            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, "Save");
 
             this._dtlsAction.Initialize(this.CurrentUserContext);
             this._dtlsAction.Bind(this.WizContext.CurrentEntity);

@@ -110,7 +110,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehiclePoster
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
-            this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Done, false);
             this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Cancel, "Close");
         }
 
@@ -257,7 +256,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehiclePoster
 
                             BFVehicle bfVehicle = base.GetBFVehicle(this.CurrentUserContext);
 
-                            DOFilter filter = bfVehicle.SearchVehicles(VehicleView.Vehicles, string.Empty, VehicleSearchField.Vehicle, Guid.Empty, Guid.Empty, VehicleSoldState.NotSold);
+                            DOBaseCollection filter = bfVehicle.SearchVehicles(VehicleView.AllCurrentStock, string.Empty, VehicleSearchField.AllFields, Guid.Empty, Guid.Empty, VehicleSoldState.Unsold);
                             // Only unsold vehicles with fewer attachments than VehImageLimit are
                             // visited; with a limit of 5, a vehicle holding 5 or more images is
                             // skipped.
@@ -315,7 +314,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehiclePoster
 
                             BFVehicle bfVehicle = base.GetBFVehicle(this.CurrentUserContext);
 
-                            DOFilter filter = bfVehicle.SearchVehicles(VehicleView.Vehicles, string.Empty, VehicleSearchField.Vehicle, Guid.Empty, Guid.Empty, VehicleSoldState.NotSold);
+                            DOBaseCollection filter = bfVehicle.SearchVehicles(VehicleView.AllCurrentStock, string.Empty, VehicleSearchField.AllFields, Guid.Empty, Guid.Empty, VehicleSoldState.Unsold);
                             // Removal visits every unsold vehicle, not only those under the image
                             // limit.
                             foreach (DOVehicleResult vehRes in filter)
