@@ -1,5 +1,9 @@
 using System;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using Welvorio.Utilities.BusinessUtilities.Events;
 using System.Reflection;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
@@ -112,14 +116,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext userContext = UserContext();
             BFVehicle bfVehicle = new BFVehicle(userContext);
-            // A stock vehicle as the vehicle list holds it. (BFVehicle.CreateVehicle numbers a new
-            // vehicle through a counter procedure whose name is a hidden string, empty here.)
-            DOVehicle vehicle = new DOVehicle();
-            vehicle.VehicleClass = VehicleClass.PassengerVehicle;
-            vehicle.RecordType = VehicleRecordType.VehicleNormal;
-            vehicle.StockNo = 1400000 + new Random().Next(100000);
-            bfVehicle.SaveVehicle(null, vehicle);
-            vehicle = bfVehicle.SelectVehicle(vehicle.VehicleId, false);
+            DOVehicle vehicle = SavedStockVehicle(bfVehicle);
 
             DOVehicle original = (DOVehicle)vehicle.Copy();
             DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
@@ -140,6 +137,77 @@ namespace Dealership.Tests
             DOVehicleExp savedExpense = Assert.IsType<DOVehicleExp>(Assert.Single(saved));
             Assert.Equal("i14 valet before sale", savedExpense.Description);
             Assert.Equal("I14-EXP-1", savedExpense.Reference);
+        }
+
+        private static DOVehicle SavedStockVehicle(BFVehicle bfVehicle)
+        {
+            // A stock vehicle as the vehicle list holds it. (BFVehicle.CreateVehicle numbers a new
+            // vehicle through a counter procedure whose name is a hidden string, empty here.)
+            DOVehicle vehicle = new DOVehicle();
+            vehicle.VehicleClass = VehicleClass.PassengerVehicle;
+            vehicle.RecordType = VehicleRecordType.VehicleNormal;
+            vehicle.StockNo = 1400000 + new Random().Next(100000);
+            bfVehicle.SaveVehicle(null, vehicle);
+            return bfVehicle.SelectVehicle(vehicle.VehicleId, false);
+        }
+
+        /// <summary>
+        /// A photo imported into the vehicle's image list: the list asks its host for a new image
+        /// (as the vehicle form does, through BFVehicle.CreateVehicleImage), fills the thumbnail and the
+        /// full image from the file and hands it back; saved with the vehicle, the image reads back.
+        /// </summary>
+        [Fact]
+        public void ImageImportedIntoTheAttachmentListIsSavedWithTheVehicle()
+        {
+            if (Scalar("select count(*) from ConfigImage where Active = 1").ToString() == "0")
+            {
+                Scalar("insert into ConfigImage (ConfigImageId, DefImageFormat, DefImageExt, DefThumbWidth, DefThumbHeight, DefFullWidth, DefFullHeight, VehImageLimit, CreatedBy, ModifiedBy, Name, Reference, Comment, Description, CreatedDate, ModifiedDate, Active, Deleted, [Lock], [Version]) values (@p0, @p1, '.jpg', 120, 90, 800, 600, 50, @p2, @p2, '', '', '', '', @p3, @p3, 1, 0, 0, 0)",
+                    new Guid("14141414-0000-4000-8000-00000000c1a9"), ImageFormat.Jpeg.Guid, Guid.Empty, new DateTime(2000, 1, 1));
+            }
+            ApplicationUserContext userContext = UserContext();
+            BFVehicle bfVehicle = new BFVehicle(userContext);
+            DOVehicle vehicle = SavedStockVehicle(bfVehicle);
+            // The vehicle form loads the images before it shows the list (InitializeViewAttachments).
+            bfVehicle.PopulateVehicleImages(vehicle);
+            DOVehicle original = (DOVehicle)vehicle.Copy();
+
+            string file = Path.Combine(Path.GetTempPath(), "i14-front-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var photo = new Bitmap(400, 300))
+            {
+                photo.Save(file, ImageFormat.Png);
+            }
+            try
+            {
+                using (var list = new AppAttachmentList())
+                {
+                    list.Initialize(userContext);
+                    // The vehicle form's handling of the list's commands (VehicleFormBase.InvokeAttachmentCommand).
+                    list.AttachmentCommandInvoked += (sender, e) =>
+                    {
+                        if (e.AttachmentCommand == AttachmentCommandEnum.LinkCreate)
+                        {
+                            e.Attachment = bfVehicle.CreateVehicleImage(vehicle, e.PosterId);
+                        }
+                        else if (e.AttachmentCommand == AttachmentCommandEnum.ImageAdd)
+                        {
+                            vehicle.VehicleImages.Add(e.Attachment);
+                            list.AddItem(e.Attachment);
+                        }
+                    };
+                    typeof(AppAttachmentList).GetMethod("ImportFile", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(list, new object[] { file });
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            bfVehicle.SaveVehicle(original, vehicle);
+
+            DOVehicle saved = bfVehicle.SelectVehicle(vehicle.VehicleId, false);
+            bfVehicle.PopulateVehicleImages(saved);
+            var image = Assert.IsType<DOVehicleAttachment>(Assert.Single(saved.VehicleImages));
+            Assert.Equal(Path.GetFileNameWithoutExtension(file) + ".jpg", image.FileName);
+            Assert.NotEmpty(image.Attachment);
         }
     }
 }

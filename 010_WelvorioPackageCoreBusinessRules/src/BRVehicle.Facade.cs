@@ -124,7 +124,8 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		/// <summary>
 		/// A new image drawn from the window poster, next in the vehicle's sequence; with
-		/// generateDynamicImages the poster is drawn now for the thumbnail and full image.
+		/// generateDynamicImages the poster is drawn now for the thumbnail and full image. An image
+		/// imported from a file has no poster (Guid.Empty) and nothing to draw.
 		/// </summary>
 		public DOVehicleAttachment CreateVehicleImage(DOVehicle vehicle, Guid vehiclePosterId, bool generateDynamicImages)
 		{
@@ -133,7 +134,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			thumbImage.FullAttachment.PosterId = vehiclePosterId;
 			thumbImage.Sequence = vehicle.VehicleImages.Count + 1;
 			thumbImage.AttachmentType = thumbImage.Sequence == 1 ? AttachmentType.Poster : AttachmentType.Image;
-			if (generateDynamicImages)
+			if (generateDynamicImages && vehiclePosterId != Guid.Empty)
 			{
 				RefreshVehicleImage(vehicle, thumbImage);
 			}
