@@ -4,5 +4,6 @@ namespace Welvorio.RichClient.MC3Controls.View
     internal static class ReportConstants
     {
         internal const string ReportParamStartDateReportParamView = "ReportParamStartDate";
+        internal const string ConsigneeUsageHistoryControl = "PartUsageHistory";
     }
 }

@@ -13,5 +13,8 @@ namespace Welvorio.RichClient.MC3Controls.View
         internal const string PreviousWeek = "Previous Week";
         internal const string All = "All";
         internal const string Custom = "Custom";
+        internal const string View = "View";
+        internal const string PartNumberWithColon = "Part Number:";
+        internal const string INSIDE_PANEL = "pInside";
     }
 }

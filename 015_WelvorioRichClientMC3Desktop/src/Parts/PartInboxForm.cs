@@ -43,14 +43,14 @@ namespace Welvorio.RichClient.MC3Desktop.Parts
         }
         #endregion
 
-        protected override string GetFormCaption(Framework.Core.DataObjects.DOBase dataObject)
+        protected override string GetFormCaption(GarveRo.Core.DataObjects.DOBase dataObject)
         {
             return ("Parts Inbox");
         }
 
         #region Bind Methods
 
-        protected override void BindFormData(Framework.Core.DataObjects.DOBase dataObject)
+        protected override void BindFormData(GarveRo.Core.DataObjects.DOBase dataObject)
         {
             // The previous cursor is saved and restored, rather than reset to Default, so an outer
             // wait cursor survives.

@@ -10,6 +10,7 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Resources;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 
 namespace Welvorio.RichClient.MC3Controls.View.Parts
 {
@@ -175,7 +176,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
                     BFEnvironment bfEnvironment = GetBFEnvironment(this.CurrentUserContext);
 
                     DOLookupExternal partCatDOLE = bfEnvironment.CreateLookupExternal(VehicleClass.Unspecified,
-                        LookupExternalCollection.PartCategory);
+                        LookupExternalCollection.VehiclePartsCategory);
 
                     EditLookupExternalDialog partCatController = new EditLookupExternalDialog(this.CurrentUserContext,
                         partCatDOLE);

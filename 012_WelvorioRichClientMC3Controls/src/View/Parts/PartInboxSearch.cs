@@ -287,7 +287,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
             cboSupplier.SetItems(bfCompany.SelectDealerships(this.CurrentUserContext.OwnerCompanyId, true));
 
             //Initialize the View Definition
-            this.vcResults.InitializeView(userContext, ViewDefinitionSource.ListLayout, MenuTextApp.PartOverview, null);
+            this.vcResults.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.MainPart, null);
         }
 
         public void PopulateForm()

@@ -181,7 +181,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
             // Makes Enter in the text box trigger the View button. FindForm returns null if the
             // control is not yet on a form, which would throw here.
             this.FindForm().AcceptButton = this.pViewButton;
-            this.pViewContainer.InitializeView(userContext, ViewDefinitionSource.MustUseApplicationConfig, SearchConstants.SEARCH_REQUEST, null);
+            this.pViewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchDialogPart, null);
         }
 
 		public override void Bind(DOBase doBase)

@@ -122,7 +122,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
 		public override void Initialize(ApplicationUserContext userContext)
 		{
 			base.Initialize(userContext);
-			this.pViewContainer.InitializeView(userContext, ViewDefinitionSource.MustUseApplicationConfig, ReportConstants.PART_USAGE_HISTORY, null);
+			this.pViewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, PartViewDefinitions.PartUsageHistory, null);
 		}
 
 		/// <summary>

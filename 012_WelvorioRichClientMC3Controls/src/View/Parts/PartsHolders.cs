@@ -1,0 +1,85 @@
+namespace Welvorio.RichClient.MC3Controls.View.Parts
+{
+    // The parts views (PartDetail, PartForm, PartInboxSearch, PartSearch, PartUsageHistory) name their
+    // commands, control names, view definitions and texts through holders of their own. The part
+    // detail's commands are those the part form handles; texts come from resource files that are not
+    // in the source, so they are empty.
+
+    /// <summary>Commands of the part form and the parts inbox.</summary>
+    internal static class CommandNames
+    {
+        internal const string Save = "PartSave";
+        internal const string PartSupplierSelect = "PartSupplierSelect";
+        internal const string PartCategorySelect = "PartCategorySelect";
+        internal const string PartStocktakeCreate = "PartStocktakeCreate";
+        internal const string New = "PartNew";
+        internal const string Open = "PartOpen";
+        internal const string Delete = "PartDelete";
+        internal const string Activate = "PartActivate";
+        internal const string Deactivate = "PartDeactivate";
+    }
+
+    /// <summary>Commands the part detail view raises to the part form.</summary>
+    internal static class PartView
+    {
+        internal const string COMMAND_ADD_SUPPLIER = CommandNames.PartSupplierSelect;
+        internal const string COMMAND_ADD_PART_CATEGORY = CommandNames.PartCategorySelect;
+        internal const string COMMAND_NEW_STOCKTAKE = CommandNames.PartStocktakeCreate;
+    }
+
+    /// <summary>Texts of the part form and the parts inbox.</summary>
+    internal static class MenuTextApp
+    {
+        internal static string AppCommand_ActionComplete => string.Empty;
+        internal static string AppCommand_MenuItemSave => string.Empty;
+        internal static string AppStandard_Menu => string.Empty;
+        internal static string AppMessage_ConfirmDelete => string.Empty;
+        internal static string AppMessage_DeleteItem => string.Empty;
+        internal static string PartListMenuItem_Activate => string.Empty;
+    }
+
+    /// <summary>Texts of the part detail view.</summary>
+    internal static class Messages
+    {
+        internal static string QTY_HELD_MSG => string.Empty;
+        internal static string STOCKTAKE_QTY_MSG => string.Empty;
+    }
+
+    internal static class UIConstants
+    {
+        internal static string NA_LABEL => string.Empty;
+        internal static string NONE_LABEL => string.Empty;
+        internal static string PLURAL_ENDING => string.Empty;
+    }
+
+    internal static class HistoryConstants
+    {
+        internal static string UsageHistoryTitle => string.Empty;
+    }
+
+    /// <summary>Control names of the part search and usage history views.</summary>
+    internal static class NamingConventions
+    {
+        internal const string PartSearchContainer = "pContainer";
+        internal const string PartSearchDrarerel = "pDrarerel";
+        internal const string PartSearchPartNumberTextBox = "pPartNumber";
+        internal const string PartSearchTopLine = "pTopLine";
+        internal const string PartSearchTopPanel = "pTopPanel";
+        internal const string PartSearchView = "pViewButton";
+        internal const string PartSearchViewContainer = "pViewContainer";
+        internal const string ConsigneeUsageHistoryGroupBox = "pPartPanel";
+        internal const string ConsigneeUsageHistoryViewContainer = "pViewContainer";
+        internal const string ConsigneeUsageHistoryViewInsideBorder = "pInsideBorder";
+    }
+
+    internal static class SearchConstants
+    {
+        internal const string PartSearchWindow = "PartSearch";
+    }
+
+    /// <summary>The list of a part's usage (PartUsageHistory), in the form of ViewDefinitions.</summary>
+    internal static class PartViewDefinitions
+    {
+        internal const string PartUsageHistory = "PartUsage;Id;;Active;None;Id,Active,UsageDate,UsageEntityTypeCaption,UsageDesc,UsageQty;Id,Active,Date,Used On,Description,Quantity;";
+    }
+}
