@@ -142,6 +142,34 @@ namespace Dealership.Tests
             }
         }
     
+        // Data export (CommandToolDataExport): the mail list export writes the contacts to the
+        // file, one row each, in the form the data import reads.
+        [Fact]
+        public void DataExportFormWritesTheMailListToTheFile()
+        {
+            DAEnvironment database = Database();
+            EnsureConfigGeneral(database);
+            string name = "i16export" + Guid.NewGuid().ToString("N");
+            DOContact contact = new DOContact { ContactId = Guid.NewGuid(), Name = name, Active = true };
+            database.Save(null, contact);
+            string file = Path.Combine(Path.GetTempPath(), name + ".csv");
+            try
+            {
+                using (var form = new DataExportForm(UserContext(), new DOContact()))
+                {
+                    typeof(DataExportForm).GetMethod("Export", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { file, EntityType.entMailCentral, ActiveStatus.Active });
+                }
+                string[] lines = File.ReadAllLines(file);
+                Assert.Contains("ContactId", lines[0]);
+                Assert.Single(lines, line => line.Contains(contact.Id.ToString()) && line.Contains(name));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         // Scheduled task plans (CommandAdministrationScheduleTasks): a weekly send-email plan on
         // Mondays and Fridays at 08:00 and 12:30 goes on from the schedule step to the send-email
         // step, and the finish step saves it with that schedule.
