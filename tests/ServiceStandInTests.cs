@@ -97,15 +97,17 @@ namespace Dealership.Tests
 			Assert.Equal("Your vehicle is ready.", ((string)received["text"]).Trim());
 		}
 
-		// Azure blob storage: with storage on and no container kept in the general configuration, BRAzure
-		// asks the Dealerzone service for the account's container, keeps its address, and a vehicle's
-		// image is uploaded there and listed back with its category and description.
+		// Azure blob storage: with storage on and no container kept in the general configuration (saved
+		// over the settings read afresh), BRAzure asks the Dealerzone service for the account's container,
+		// keeps its address, and a vehicle's image is uploaded there and listed back with its category
+		// and description.
 		[Fact]
 		public void VehicleImageIsUploadedToBlobStorageAndListedBack()
 		{
 			ApplicationUserContext session = SessionWithDealerzoneLogin();
 			EnsureConfigGeneral(Database());
 			BREnvironment environment = new BREnvironment(session);
+			environment.ReloadConfigContainer();
 			DOConfigContainer settings = environment.SelectConfigContainer();
 			settings.ConfigGeneral.StorageEnable = true;
 			settings.ConfigGeneral.StorageToken = string.Empty;
@@ -148,9 +150,10 @@ namespace Dealership.Tests
 		{
 			DAEnvironment database = Database();
 			DOConfigGeneral config = EnsureConfigGeneral(database);
-			DOCurrency baseCurrency = database.SelectWhere(typeof(DOCurrency), "CurrencyId = {0}", config.BaseCurrencyId).Cast<DOCurrency>().Single();
-			baseCurrency.Reference = "NZD";
+			DOCurrency baseCurrency = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "NZD", ExchangeRate = 1m, Active = true };
 			database.Save(null, baseCurrency);
+			config.BaseCurrencyId = baseCurrency.Id;
+			database.Save(null, config);
 			DOCurrency usd = new DOCurrency { CurrencyId = Guid.NewGuid(), Reference = "USD", ExchangeRate = 1m, AutoUpdate = true, Active = true };
 			new BFEnvironment(Session()).SaveCurrency(null, usd);
 
