@@ -99,6 +99,12 @@ namespace GarveRo.Core.DataObjects
 		}
 
 		/// <summary>
+		/// A message for the user that a rule or a service left on the object, shown by the form that
+		/// has it open (the vehicle check form); not stored.
+		/// </summary>
+		public string Prompt { get; set; }
+
+		/// <summary>
 		/// The caption, which is what the lists (the combo boxes) show for the object and match a
 		/// typed text against.
 		/// </summary>

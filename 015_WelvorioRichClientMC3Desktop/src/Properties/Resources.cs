@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Desktop.Properties
     /// The desktop's images. The taskbar badge, on which Home writes the count of due reminders,
     /// is drawn here: a red disc on a clear 16 by 16 bitmap, a new bitmap on each read.
     /// </summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         internal static Bitmap TaskBarBadge
         {

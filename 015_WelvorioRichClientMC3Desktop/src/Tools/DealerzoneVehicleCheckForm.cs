@@ -356,7 +356,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             // rebind. Any such prompt is shown once the swap finishes.
             if ((CurrentDataObject != null) && !String.IsNullOrEmpty(CurrentDataObject.Prompt))
             {
-                ShowMessage(Welvorio.Utilities.BusinessUtilities.Session.AppManager.DisplayName, CurrentDataObject.Prompt,
+                ShowMessage(Welvorio.Utilities.Common.Constants.GeneralConstants.ApplicationName, CurrentDataObject.Prompt,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -787,7 +787,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             this.tbRegNo.Size = new System.Drawing.Size(124, 25);
             this.tbRegNo.TabIndex = 0;
             this.tbRegNo.TextBoxHeight = 25;
-            this.tbRegNo.Transform = Welvorio.RichClient.MC3Controls.View.Base.InputTransform.RegistrationTransform;
+            this.tbRegNo.Transform = Welvorio.RichClient.MC3Controls.View.Base.InputTransform.Uppercase;
             this.tbRegNo.WatermarkText = "(Enter Rego)";
             this.tbRegNo.Enter += new System.EventHandler(this.tbRegNo_Enter);
             this.tbRegNo.Leave += new System.EventHandler(this.tbRegNo_Leave);
