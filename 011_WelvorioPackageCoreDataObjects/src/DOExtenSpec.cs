@@ -2201,6 +2201,28 @@ namespace Welvorio.Package.Core.DataObjects
             }
         }
 
+
+		/// <summary>
+		/// The finance web view's Route (FSL) portal address: DorsaFen's next slot after its five.
+		/// </summary>
+		public string FinSupFslFinCentralUrl
+		{
+			get
+			{
+				if (ExtenKey == ExtenSpecKey.FinSupDorsaFen)
+				{
+					return Param6Val;
+				}
+				return string.Empty;
+			}
+			set
+			{
+				if (ExtenKey == ExtenSpecKey.FinSupDorsaFen)
+				{
+					Param6Val = value;
+				}
+			}
+		}
 		#endregion // Public Properties
 	}
 	

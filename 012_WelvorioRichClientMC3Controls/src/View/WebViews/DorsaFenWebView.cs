@@ -9,6 +9,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Core.Classes.Base;
+using Constants = Welvorio.RichClient.MC3Controls.Core.Classes.Base.Constants;
 using Welvorio.RichClient.MC3Controls.Core.Classes.Services.WebView2;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Microsoft.Web.WebView2.Core;

@@ -4,7 +4,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
-using Welvorio.RichClient.MC3Controls.Utilities;
+using Welvorio.RichClient.MC3Controls.Core.Classes.Services.WebView2;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
@@ -43,7 +43,7 @@ namespace Welvorio.RichClient.MC3Controls.View.WebViews
         private const string STARTURL = @"login/embeddedsplash";
         private const string WEBSITE4CLIENT = @"www.vehiclerating.example";
         private string apiEnv = string.Empty;
-        private string baseUrl = @"https://www.vehiclerating.example/";
+        private string baseUrl = Package.Core.BusinessRules.Server.ServerSettings.GetServiceAddress("TelvaRexWebAddress", @"https://www.vehiclerating.example/");
         private bool finish = true;
         #endregion Fields
 
