@@ -65,6 +65,7 @@ namespace Dealership.Tests
 		public void RunImportWritesEachRowOfTheCsvIntoItsVehicle()
 		{
 			DAVehicle database = new DAVehicle(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			TestState.EnsureTaxStatus(TaxStatusEnum.None);
 			int stockNo = new Random().Next(700000, 799999);
 			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = stockNo, VehicleClass = VehicleClass.Car, Active = true };
 			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = stockNo + 1, VehicleClass = VehicleClass.Car, Active = true };
@@ -146,6 +147,7 @@ namespace Dealership.Tests
 			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.Car, VIN = "AC2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
 			database.Save(null, first);
 			database.Save(null, second);
+			TestState.InvalidateCaches();
 			string stockFile = Path.Combine(Environment.CurrentDirectory, "stock.xml");
 			File.Delete(stockFile);
 

@@ -33,14 +33,31 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 		}
 
-		// Stores row as the single row that the rules read with "itemid = 1" (the column's default).
-		private static void SaveSingleRow(DAEnvironment database, DOBase row)
+		// Stores row as the single row that the rules read with "itemid = 1" (the column's default);
+		// gives back the rows it replaced.
+		private static DOBaseCollection SaveSingleRow(DAEnvironment database, DOBase row)
 		{
-			foreach (DOBase old in database.SelectWhere(row.GetType(), "itemid = 1"))
+			DOBaseCollection replaced = database.SelectWhere(row.GetType(), "itemid = 1");
+			foreach (DOBase old in replaced)
 			{
 				database.Delete(old);
 			}
 			database.Save(null, row);
+			TestState.InvalidateCaches();
+			return replaced;
+		}
+
+		// Puts back the rows that SaveSingleRow replaced, for the tests and program starts after this one.
+		private static void RestoreSingleRow(DAEnvironment database, DOBase row, DOBaseCollection replaced)
+		{
+			database.Delete(row);
+			foreach (DOBase old in replaced)
+			{
+				DOBase again = old.Copy(true);
+				again.Id = old.Id;
+				database.Save(null, again);
+			}
+			TestState.InvalidateCaches();
 		}
 
 		// Start: the version row of the database, read with the given "itemid = 1".
@@ -48,12 +65,18 @@ namespace Dealership.Tests
 		public void SelectConfigVersionReturnsTheStoredVersionRow()
 		{
 			DOConfigVersion stored = new DOConfigVersion { ConfigVersionId = Guid.NewGuid(), Major = 4, Minor = 2, Active = true };
-			SaveSingleRow(Database(), stored);
-
-			DOConfigVersion version = Environment_().SelectConfigVersion(false);
-			Assert.Equal(stored.Id, version.Id);
-			Assert.Equal(4, version.Major);
-			Assert.Equal(2, version.Minor);
+			DOBaseCollection replaced = SaveSingleRow(Database(), stored);
+			try
+			{
+				DOConfigVersion version = Environment_().SelectConfigVersion(false);
+				Assert.Equal(stored.Id, version.Id);
+				Assert.Equal(4, version.Major);
+				Assert.Equal(2, version.Minor);
+			}
+			finally
+			{
+				RestoreSingleRow(Database(), stored, replaced);
+			}
 		}
 
 		// Login against the database's users: the right password opens a session owned by the user;
@@ -66,16 +89,24 @@ namespace Dealership.Tests
 			DOTaxStatus taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
 			database.Save(null, currency);
 			database.Save(null, taxStatus);
-			SaveSingleRow(database, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id });
-			string username = "user" + Guid.NewGuid().ToString("N");
-			DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = username, Password = Hashing.ComputeHash("S3cret"), Active = true };
-			database.Save(null, user);
+			DOConfigGeneral config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id };
+			DOBaseCollection replaced = SaveSingleRow(database, config);
+			try
+			{
+				string username = "user" + Guid.NewGuid().ToString("N");
+				DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = username, Password = Hashing.ComputeHash("S3cret"), Active = true };
+				database.Save(null, user);
 
-			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
-			Assert.Equal(user.Id, session.OwnerId);
+				UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+				Assert.Equal(user.Id, session.OwnerId);
 
-			Assert.Throws<SecurityException>(() => new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(username, "S3cre", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()));
-			Assert.Single(database.SelectWhere(typeof(DOSystemEvent), "Reference = {0} and EventCategory = {1}", username, (int)SystemEventCategory.SecurityLoginError));
+				Assert.Throws<SecurityException>(() => new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(username, "S3cre", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()));
+				Assert.Single(database.SelectWhere(typeof(DOSystemEvent), "Reference = {0} and EventCategory = {1}", username, (int)SystemEventCategory.SecurityLoginError));
+			}
+			finally
+			{
+				RestoreSingleRow(database, config, replaced);
+			}
 		}
 
 		// Taxes and fees calculator: the tax inside an inclusive price, on top of an exclusive one,

@@ -40,6 +40,7 @@ namespace Dealership.Tests
 			EnsureLookup(database, LookupInternalCollection.TaskType, (int)TaskType.ClientTask);
 			EnsureLookup(database, LookupInternalCollection.TaskStatus, (int)TaskStatus.Pending);
 			EnsureLookup(database, LookupInternalCollection.TaskPriority, (int)TaskPriority.Normal);
+			TestState.InvalidateCaches();
 			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
 			userContext.OwnerContact = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Active = true };
 

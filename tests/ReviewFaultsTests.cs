@@ -194,6 +194,7 @@ namespace Dealership.Tests
 				database.Delete(old);
 			}
 			database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = baseCurrency.Id, BaseTaxStatusId = taxStatus.Id });
+			TestState.InvalidateCaches();
 
 			using (var wizard = new WizardCurrency(new ApplicationUserContext("key", ConnectionString), VehicleClass.None))
 			{

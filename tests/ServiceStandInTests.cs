@@ -23,8 +23,13 @@ namespace Dealership.Tests
 	/// settings of tests/App.config at the stand-ins that stubs/start.sh runs on 127.0.0.1 (.ci/run
 	/// starts them before the tests).
 	/// </summary>
-	public class ServiceStandInTests
+	public class ServiceStandInTests : IDisposable
 	{
+		public void Dispose()
+		{
+			TestState.ClearAmbientTransaction();
+		}
+
 		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
 
 		private static ApplicationUserContext Session()

@@ -49,6 +49,7 @@ namespace Dealership.Tests
 			database.Save(null, dealership);
 			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "start" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Start", SalesStatusIncludeGroups = true, Active = true };
 			database.Save(null, user);
+			TestState.InvalidateCaches();
 
 			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
 			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);

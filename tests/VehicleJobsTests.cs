@@ -59,6 +59,7 @@ namespace Dealership.Tests
                         id, (int)taxStatus, taxStatus.ToString(), Guid.Empty, new DateTime(2000, 1, 1));
                 }
             }
+            TestState.InvalidateCaches();
             Guid previous = (Guid)Scalar("select BaseTaxStatusId from ConfigGeneral");
             DOTaxStatus net = new BFEnvironment(UserContext()).SelectTaxStatus(TaxStatusEnum.Exclusive);
             Scalar("update ConfigGeneral set BaseTaxStatusId = @p0", net.TaxStatusId);
@@ -112,6 +113,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext userContext = UserContext();
             BFVehicle bfVehicle = new BFVehicle(userContext);
+            TestState.EnsureTaxStatus(TaxStatusEnum.None);
             // A stock vehicle as the vehicle list holds it. (BFVehicle.CreateVehicle numbers a new
             // vehicle through a counter procedure whose name is a hidden string, empty here.)
             DOVehicle vehicle = new DOVehicle();

@@ -1,0 +1,61 @@
+using System;
+using System.Transactions;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Session;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// State that the tests of one run share: the rules' caches, rows that a job needs in any database,
+	/// and the test thread's ambient transaction. Tests call these so that each sees the same state
+	/// alone, after any other test, and on a new database.
+	/// </summary>
+	internal static class TestState
+	{
+		// The rules keep lookups, currencies, tax statuses and the configuration rows in static caches
+		// (BRBase, for every session of the process); rows that a test writes past the rules are seen
+		// only once these are dropped.
+		internal static void InvalidateCaches()
+		{
+			new BFEnvironment(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).InvalidateCache();
+		}
+
+		// A vehicle saved with no tax statuses shows its prices with the display string of the None
+		// status, which a new database has no row for.
+		internal static void EnsureTaxStatus(TaxStatusEnum status)
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			if (database.SelectWhere(typeof(DOTaxStatus), "TaxStatusEnum = {0}", (int)status).Count == 0)
+			{
+				database.Save(null, new DOTaxStatus { TaxStatusId = Guid.NewGuid(), TaxStatusEnum = status, Name = status.ToString(), Active = true });
+			}
+			InvalidateCaches();
+		}
+
+		// Mono's WCF (the Dealerzone client's WSHttpBinding) opens a transaction scope with its channel
+		// factory and never disposes it, leaving an ambient transaction on the thread: every later
+		// SqlConnection.Open on it enlists there (uncommitted, or refused by the stand-in). Rolled back
+		// and cleared after a test that reaches the service.
+		internal static void ClearAmbientTransaction()
+		{
+			Transaction ambient = Transaction.Current;
+			if (ambient != null)
+			{
+				Transaction.Current = null;
+				try
+				{
+					ambient.Rollback();
+				}
+				catch (ObjectDisposedException)
+				{
+					// Mono's SqlClient rolls the enlisted connection back first, then trips over its
+					// own clone of the transaction while detaching it.
+				}
+			}
+		}
+	}
+}
