@@ -33,39 +33,12 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 		}
 
-		// Stores row as the single row that the rules read with "itemid = 1" (the column's default);
-		// gives back the rows it replaced.
-		private static DOBaseCollection SaveSingleRow(DAEnvironment database, DOBase row)
-		{
-			DOBaseCollection replaced = database.SelectWhere(row.GetType(), "itemid = 1");
-			foreach (DOBase old in replaced)
-			{
-				database.Delete(old);
-			}
-			database.Save(null, row);
-			TestState.InvalidateCaches();
-			return replaced;
-		}
-
-		// Puts back the rows that SaveSingleRow replaced, for the tests and program starts after this one.
-		private static void RestoreSingleRow(DAEnvironment database, DOBase row, DOBaseCollection replaced)
-		{
-			database.Delete(row);
-			foreach (DOBase old in replaced)
-			{
-				DOBase again = old.Copy(true);
-				again.Id = old.Id;
-				database.Save(null, again);
-			}
-			TestState.InvalidateCaches();
-		}
-
 		// Start: the version row of the database, read with the given "itemid = 1".
 		[Fact]
 		public void SelectConfigVersionReturnsTheStoredVersionRow()
 		{
 			DOConfigVersion stored = new DOConfigVersion { ConfigVersionId = Guid.NewGuid(), Major = 4, Minor = 2, Active = true };
-			DOBaseCollection replaced = SaveSingleRow(Database(), stored);
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(Database(), stored);
 			try
 			{
 				DOConfigVersion version = Environment_().SelectConfigVersion(false);
@@ -75,7 +48,7 @@ namespace Dealership.Tests
 			}
 			finally
 			{
-				RestoreSingleRow(Database(), stored, replaced);
+				TestState.RestoreSingleRow(Database(), stored, replaced);
 			}
 		}
 
@@ -90,7 +63,7 @@ namespace Dealership.Tests
 			database.Save(null, currency);
 			database.Save(null, taxStatus);
 			DOConfigGeneral config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id };
-			DOBaseCollection replaced = SaveSingleRow(database, config);
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
 			try
 			{
 				string username = "user" + Guid.NewGuid().ToString("N");
@@ -105,7 +78,7 @@ namespace Dealership.Tests
 			}
 			finally
 			{
-				RestoreSingleRow(database, config, replaced);
+				TestState.RestoreSingleRow(database, config, replaced);
 			}
 		}
 

@@ -189,13 +189,10 @@ namespace Dealership.Tests
 			database.Save(null, baseCurrency);
 			database.Save(null, currency);
 			database.Save(null, taxStatus);
-			foreach (DOBase old in database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1"))
+			var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = baseCurrency.Id, BaseTaxStatusId = taxStatus.Id };
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+			try
 			{
-				database.Delete(old);
-			}
-			database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = baseCurrency.Id, BaseTaxStatusId = taxStatus.Id });
-			TestState.InvalidateCaches();
-
 			using (var wizard = new WizardCurrency(new ApplicationUserContext("key", ConnectionString), VehicleClass.None))
 			{
 				wizard.Show();
@@ -212,6 +209,11 @@ namespace Dealership.Tests
 			}
 			DOCurrency saved = (DOCurrency)database.SelectWhereSingleObject(typeof(DOCurrency), "currencyid = {0}", currency.Id);
 			Assert.Equal(2.25m, saved.ExchangeRate);
+			}
+			finally
+			{
+				TestState.RestoreSingleRow(database, config, replaced);
+			}
 		}
 	}
 }

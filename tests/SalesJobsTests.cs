@@ -17,7 +17,7 @@ namespace Dealership.Tests
 	/// The sale and CRM jobs (contacts, opportunities, quotes and sales, accounting exports) through
 	/// the facades that their forms call, with the session that Program.cs makes, on the stand-in.
 	/// </summary>
-	public class SalesJobsTests
+	public class SalesJobsTests : IDisposable
 	{
 		private static ApplicationUserContext Context()
 		{
@@ -55,18 +55,27 @@ namespace Dealership.Tests
 
 		// The single configuration row that the rules read ("itemid = 1"), in the base currency at
 		// the given tax rate.
-		private static void SaveConfigGeneral(decimal taxRate)
+		private void SaveConfigGeneral(decimal taxRate)
 		{
 			DAEnvironment database = Database();
 			DOCurrency currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
 			DOTaxStatus taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid(), TaxStatusEnum = TaxStatusEnum.IncludingTax };
 			database.Save(null, currency);
 			database.Save(null, taxStatus);
-			foreach (DOBase old in database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1"))
+			config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, BaseTaxRate = taxRate };
+			replacedConfig = TestState.ReplaceSingleRow(database, config);
+		}
+
+		private DOConfigGeneral config;
+		private DOBaseCollection replacedConfig;
+
+		// The configuration rows that SaveConfigGeneral replaced are put back for the tests after.
+		public void Dispose()
+		{
+			if (config != null)
 			{
-				database.Delete(old);
+				TestState.RestoreSingleRow(Database(), config, replacedConfig);
 			}
-			database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, BaseTaxRate = taxRate });
 		}
 
 		private static DOContact SavedCustomer(BFCompany company)

@@ -38,11 +38,10 @@ namespace Dealership.Tests
 			var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
 			database.Save(null, currency);
 			database.Save(null, taxStatus);
-			foreach (DOBase old in database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1"))
+			var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+			try
 			{
-				database.Delete(old);
-			}
-			database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" });
 			string suffix = Guid.NewGuid().ToString("N");
 			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Start " + suffix, LegalReference = "Start " + suffix, Active = true };
 			dealership.ParentId = dealership.ContactId;
@@ -68,6 +67,11 @@ namespace Dealership.Tests
 				Assert.Equal(TabHeaderEnum.Home, tabStrip.ActiveTabHeader);
 				Assert.IsType<TabHome>(Assert.Single(content.Controls.Cast<Control>()));
 				Assert.Equal(dealership.Name, Field<AppLabel>(home, "bannerLabelName").Caption);
+			}
+			}
+			finally
+			{
+				TestState.RestoreSingleRow(database, config, replaced);
 			}
 		}
 	}

@@ -2,6 +2,7 @@ using System;
 using System.Transactions;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
@@ -22,6 +23,34 @@ namespace Dealership.Tests
 		internal static void InvalidateCaches()
 		{
 			new BFEnvironment(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).InvalidateCache();
+		}
+
+		// Stores row as the single row that the rules read with "itemid = 1" (the column's default), as
+		// the version and general configuration rows are; gives back the rows it replaced.
+		internal static DOBaseCollection ReplaceSingleRow(DAEnvironment database, DOBase row)
+		{
+			DOBaseCollection replaced = database.SelectWhere(row.GetType(), "itemid = 1");
+			foreach (DOBase old in replaced)
+			{
+				database.Delete(old);
+			}
+			database.Save(null, row);
+			InvalidateCaches();
+			return replaced;
+		}
+
+		// Puts back the rows that ReplaceSingleRow replaced (the seed's, on a new database), for the
+		// tests and program starts after this one.
+		internal static void RestoreSingleRow(DAEnvironment database, DOBase row, DOBaseCollection replaced)
+		{
+			database.Delete(row);
+			foreach (DOBase old in replaced)
+			{
+				DOBase again = old.Copy(true);
+				again.Id = old.Id;
+				database.Save(null, again);
+			}
+			InvalidateCaches();
 		}
 
 		// A vehicle saved with no tax statuses shows its prices with the display string of the None
