@@ -54,15 +54,6 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
 		}
 
-<<<<<<< HEAD
-		// The single configuration row that the rules read ("itemid = 1"), in the base currency at
-		// the given tax rate.
-		private void SaveConfigGeneral(decimal taxRate)
-||||||| 3cefa87
-		// The single configuration row that the rules read ("itemid = 1"), in the base currency at
-		// the given tax rate.
-		private static void SaveConfigGeneral(decimal taxRate)
-=======
 		// The base currency and tax status of these tests, stored once under ids of their own.
 		private static readonly Guid CurrencyId = new Guid("15151515-0000-4000-8000-000000000001");
 		private static readonly Guid TaxStatusId = new Guid("15151515-0000-4000-8000-000000000002");
@@ -73,40 +64,10 @@ namespace Dealership.Tests
 		// The single configuration row that the rules read ("itemid = 1"): this test's base
 		// currency and tax status at the given tax rate, with no sandbox.
 		private void SaveConfigGeneral(decimal taxRate)
->>>>>>> main
 		{
 			DAEnvironment database = Database();
-<<<<<<< HEAD
-			DOCurrency currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
-			DOTaxStatus taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid(), TaxStatusEnum = TaxStatusEnum.IncludingTax };
-			database.Save(null, currency);
-			database.Save(null, taxStatus);
-			config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, BaseTaxRate = taxRate };
-			replacedConfig = TestState.ReplaceSingleRow(database, config);
-		}
-
-		private DOConfigGeneral config;
-		private DOBaseCollection replacedConfig;
-
-		// The configuration rows that SaveConfigGeneral replaced are put back for the tests after.
-		public void Dispose()
-		{
-			if (config != null)
-||||||| 3cefa87
-			DOCurrency currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
-			DOTaxStatus taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid(), TaxStatusEnum = TaxStatusEnum.IncludingTax };
-			database.Save(null, currency);
-			database.Save(null, taxStatus);
-			foreach (DOBase old in database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1"))
-=======
 			if (database.SelectById(typeof(DOCurrency), CurrencyId) == null)
->>>>>>> main
 			{
-<<<<<<< HEAD
-				TestState.RestoreSingleRow(Database(), config, replacedConfig);
-||||||| 3cefa87
-				database.Delete(old);
-=======
 				database.Save(null, new DOCurrency { CurrencyId = CurrencyId, ExchangeRate = 1m });
 			}
 			if (database.SelectById(typeof(DOTaxStatus), TaxStatusId) == null)
@@ -126,6 +87,7 @@ namespace Dealership.Tests
 			changedConfig.BaseTaxRate = taxRate;
 			changedConfig.SandboxMode = SandboxMode.Normal;
 			database.Save(originalConfig, changedConfig);
+			TestState.InvalidateCaches();
 		}
 
 		public void Dispose()
@@ -143,7 +105,7 @@ namespace Dealership.Tests
 					connection.Open();
 					command.ExecuteNonQuery();
 				}
->>>>>>> main
+				TestState.InvalidateCaches();
 			}
 		}
 
