@@ -38,17 +38,17 @@ namespace Dealership.Tests
 			var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
 			database.Save(null, currency);
 			database.Save(null, taxStatus);
-			foreach (DOBase old in database.SelectWhere(typeof(DOConfigGeneral), "itemid = 1"))
+			var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+			try
 			{
-				database.Delete(old);
-			}
-			database.Save(null, new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" });
 			string suffix = Guid.NewGuid().ToString("N");
 			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Start " + suffix, LegalReference = "Start " + suffix, Active = true };
 			dealership.ParentId = dealership.ContactId;
 			database.Save(null, dealership);
 			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "start" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Start", SalesStatusIncludeGroups = true, Active = true };
 			database.Save(null, user);
+			TestState.InvalidateCaches();
 
 			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
 			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
@@ -67,6 +67,11 @@ namespace Dealership.Tests
 				Assert.Equal(TabHeaderEnum.Home, tabStrip.ActiveTabHeader);
 				Assert.IsType<TabHome>(Assert.Single(content.Controls.Cast<Control>()));
 				Assert.Equal(dealership.Name, Field<AppLabel>(home, "bannerLabelName").Caption);
+			}
+			}
+			finally
+			{
+				TestState.RestoreSingleRow(database, config, replaced);
 			}
 		}
 	}

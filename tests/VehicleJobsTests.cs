@@ -63,6 +63,7 @@ namespace Dealership.Tests
                         id, (int)taxStatus, taxStatus.ToString(), Guid.Empty, new DateTime(2000, 1, 1));
                 }
             }
+            TestState.InvalidateCaches();
             Guid previous = (Guid)Scalar("select BaseTaxStatusId from ConfigGeneral");
             DOTaxStatus net = new BFEnvironment(UserContext()).SelectTaxStatus(TaxStatusEnum.Exclusive);
             Scalar("update ConfigGeneral set BaseTaxStatusId = @p0", net.TaxStatusId);
@@ -141,6 +142,8 @@ namespace Dealership.Tests
 
         private static DOVehicle SavedStockVehicle(BFVehicle bfVehicle)
         {
+            // Its prices show with the None tax status, which a new database has no row for.
+            TestState.EnsureTaxStatus(TaxStatusEnum.None);
             // A stock vehicle as the vehicle list holds it. (BFVehicle.CreateVehicle numbers a new
             // vehicle through a counter procedure whose name is a hidden string, empty here.)
             DOVehicle vehicle = new DOVehicle();
