@@ -127,7 +127,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             //Get report param sets (and assign to report spec)
-            DOBaseCollection reportParamSetCollection = Dbe.SelectWhere(typeof(DOReportParamSet), "IsActive = 1");
+            DOBaseCollection reportParamSetCollection = Dbe.SelectWhere(typeof(DOReportParamSet), DOReportParamSet.FilterActive);
 
             // Only active parameter sets are attached; a set whose spec was filtered out by the
             // licence, or no longer exists, is skipped instead of raising an error.

@@ -99,7 +99,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             {
                 // Populate saved filters (i.e., saved searches)
                 var bfEnv = GetBFEnvironment(CurrentUserContext);
-                var lookups = bfEnv.SelectLookupInternalCollection(LookupInternalCollection.SearchCriteria, Guid.Empty, false);
+                var lookups = bfEnv.SelectLookupInternalCollection(LookupInternalCollection.ContactView, Guid.Empty, false);
                 _cboViewBy.SetItems(lookups);
 
                 // Overwrite with lastly used combination

@@ -106,8 +106,8 @@ namespace  Welvorio.RichClient.MC3Controls.View.Base
             BFCompany bfc = GetBFCompany(CurrentUserContext);
             cboDealership.SetItems(bfc.SelectDealerships(CurrentUserContext.OwnerCompanyId, true));
             BFEnvironment bfe = GetBFEnvironment(CurrentUserContext);
-            ctlSaleState.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.Vehicle_SearchSaleState, Guid.Empty, false));
-            cmbSearchField.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.Vehicle_SearchField, Guid.Empty, false));
+            ctlSaleState.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.VehicleSoldState, Guid.Empty, false));
+            cmbSearchField.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.VehicleSearchField, Guid.Empty, false));
 
             // Unsubscribing first keeps the handler attached only once when Initialize runs more
             // than once.
@@ -250,7 +250,7 @@ namespace  Welvorio.RichClient.MC3Controls.View.Base
             // bind viewcontainer
             if (cboComp.CountItems() == 0)
             {
-                DOBaseCollection optionViewCollection = bfe.SelectLookupInternalCollection(LookupInternalCollection.TabVehicles_ViewMode, Guid.Empty, false);
+                DOBaseCollection optionViewCollection = bfe.SelectLookupInternalCollection(LookupInternalCollection.VehicleView, Guid.Empty, false);
                 cboComp.SetItems(optionViewCollection);
                 // set view defaults
                 DOUserVariable optionViewUserDefault = bfe.SelectUserVariable(UserVariableCategory.System, UserVariableSubCategory.Vehicle_Option);
