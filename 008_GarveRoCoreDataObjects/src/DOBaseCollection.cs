@@ -333,6 +333,11 @@ namespace GarveRo.Core.DataObjects
 			if (_owner != null && branch != null)
 				branch.Tree = _owner;
 		}
+
+		/// <summary>
+		/// The first object of the collection, or null when it is empty.
+		/// </summary>
+		public DOBase First => this.Count > 0 ? this[0] : null;
 	}
 
 	/// <summary>

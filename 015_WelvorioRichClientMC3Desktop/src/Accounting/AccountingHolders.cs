@@ -21,5 +21,12 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
     {
         internal static readonly string Zoom = ViewCommandHelper.TargetObjectRowSelectCommand(NavigationContainerTargetObject.AccExportItem, NavigationContainerTargetObjectContext.None);
         internal const string ViewErrors = SystemEventSearch.ViewContentCommand;
+        // The run-export form's commands: AccExportInvoices' export button (with its items), its re-load
+        // button and its exclude menu item; Save and Apply (the exclusion saved) under their own names.
+        internal const string AccountingRunExport = "ViewAccount";
+        internal const string Refresh = "ReloadItems";
+        internal const string ExcludeFromExport = "ExcludeEllipsis";
+        internal const string Save = "Save";
+        internal const string Apply = "Apply";
     }
 }

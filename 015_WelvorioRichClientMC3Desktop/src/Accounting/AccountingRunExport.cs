@@ -14,9 +14,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
 	using Welvorio.Package.Core.BusinessFacade;
     using Welvorio.Package.Core.DataObjects;
     using Welvorio.Utilities.BusinessUtilities.Events;
-	using Welvorio.Utilities.BusinessUtilities.Helpers;
     using Welvorio.Utilities.BusinessUtilities.Session;
-    using Welvorio.Utilities.BusinessUtilities.Validation;
     using Welvorio.Utilities.Common;
 
     #endregion
@@ -194,7 +192,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
 
                 // With NoDetection the pair scan is skipped and no duplicate warning appears; any
                 // other method compares every pair of exportable items.
-                if (vehicleExpenseDuplicateDetectionMethod != VehicleExpenseDuplicateDetectionMethod.NoDetection)
+                if (vehicleExpenseDuplicateDetectionMethod != VehicleExpenseDuplicateDetectionMethod.NoDuplicateDetection)
                 {
                     #region For (int i = 0; i < exportedItems.Count; ++i)
 
@@ -217,7 +215,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
                             {
                                 bool possibleDuplicate = false;
 
-                                if (vehicleExpenseDuplicateDetectionMethod == VehicleExpenseDuplicateDetectionMethod.ByAccWhseExpTypeAndParty)
+                                if (vehicleExpenseDuplicateDetectionMethod == VehicleExpenseDuplicateDetectionMethod.MatchSupplier)
                                 {
                                     if (firstExportedItem.Category == otherExportedItem.Category &&
                                         firstExportedItem.PartyId == otherExportedItem.PartyId)
@@ -225,7 +223,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
                                         possibleDuplicate = true;
                                     }
                                 }
-                                else if (vehicleExpenseDuplicateDetectionMethod == VehicleExpenseDuplicateDetectionMethod.ByAccWhseExpTypeAndParyAndCost)
+                                else if (vehicleExpenseDuplicateDetectionMethod == VehicleExpenseDuplicateDetectionMethod.MatchSupplierAndAmount)
                                 {
                                     if (firstExportedItem.Category == otherExportedItem.Category &&
                                         firstExportedItem.PartyId == otherExportedItem.PartyId &&
@@ -428,11 +426,15 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
 
                     if (vehicle != null)
                     {
+#if FORM_VehicleFormBase
                         form = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
+#endif
                     }
                     else if (sale != null)
                     {
+#if FORM_PassengerSaleForm
                         form = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext, sale);
+#endif
                     }
                     else if (accPurchaseInvoice != null)
                     {
@@ -447,7 +449,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
                     {
                         // The list is refreshed on change only for items that are already
                         // persisted.
-                        if (item.PersistenceStatus == ObjectPersistenceStatus.Persisted)
+                        if (item.PersistenceStatus == ObjectPersistenceStatus.Clean)
                         {
                             form.ObjectChanged += new DataObjectEventHandler(this.delegateForm_ObjectChanged);
                         }
@@ -614,7 +616,7 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
             this._tbsMonitor.Text = "Monitor";
             this._tbsMonitor.UseVisualStyleBackColor = true;
             
-            this._SystemEventSearch.DefaultSystemEventCategory = Welvorio.Package.Core.DataObjects.SystemEventCategory.AccountingExport;
+            this._SystemEventSearch.DefaultSystemEventCategory = Welvorio.Package.Core.DataObjects.SystemEventCategory.AccountingPackage;
             this._SystemEventSearch.Dock = System.Windows.Forms.DockStyle.Fill;
             this._SystemEventSearch.Location = new System.Drawing.Point(3, 3);
             this._SystemEventSearch.Name = "_SystemEventSearch";
