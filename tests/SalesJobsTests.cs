@@ -87,6 +87,7 @@ namespace Dealership.Tests
 			changedConfig.BaseTaxRate = taxRate;
 			changedConfig.SandboxMode = SandboxMode.Normal;
 			database.Save(originalConfig, changedConfig);
+			TestState.InvalidateCaches();
 		}
 
 		public void Dispose()
@@ -104,6 +105,7 @@ namespace Dealership.Tests
 					connection.Open();
 					command.ExecuteNonQuery();
 				}
+				TestState.InvalidateCaches();
 			}
 		}
 
