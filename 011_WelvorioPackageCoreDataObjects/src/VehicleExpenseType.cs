@@ -96,6 +96,21 @@ namespace Welvorio.Package.Core.DataObjects
         FleetMaintenance,
         // Members that the expense detail form (015) names: a repair entered and a repair sold.
         RepairEntry = Repair,
-        RepairSale = ReconditionWork
+        RepairSale = ReconditionWork,
+        // Members that the supplier expense invoice lines (012 VehicleExpenseInvoiceItem2/Items2) name.
+        VexWorks = 14001,
+        VexSync = 14002,
+        VexRepayment = 14003,
+        VexCancel = 14004,
+        VexCorrection = 14005,
+        EnhanEquip = 14006,
+        TransportExpense = 14007,
+        Bond = 14008,
+        Gst = 14009,
+        RightHookKit = 14010,
+        Modification = 14011,
+        WorkPerformed = 14012,
+        NzDuty = 14013,
+        NzCidFees = 14014
     }
 }

@@ -5,15 +5,15 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Package.Core.BusinessFacade.BFs;
+using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.BusinessUtilities.Cache;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common;
+#if FORM_VehicleFormBase
 using Welvorio.RichClient.MC3Desktop.Vehicle;
+#endif
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Tools;
-using Welvorio.RichClient.MC3Controls.Utility;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Desktop.Tools
@@ -232,8 +232,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 if (e.Command == CommandConst.SelectVehicle)
                 {
                     DOVehicle vehicle = GetBFVehicle(CurrentUserContext).SelectVehicle(e.Id, true);
+#if FORM_VehicleFormBase
                     VehicleFormBase form = VehicleFormBase.CreateVehicleForm(CurrentUserContext, vehicle);
                     form.ShowDialog(this);
+#endif
                 }
                 else if (e.Command == CommandConst.SelectCompany)
                 {
@@ -244,6 +246,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                     company.SalesStatusReconditioning = true;
                     // needed to avoid an email check dialog
                     company.IsChildContact = true;
+#if FORM_CompanyForm
                     var entityForm = new Contact.CompanyForm(CurrentUserContext, company);
                     if ( entityForm.ShowDialog(this) == DialogResult.OK)
                     {
@@ -257,6 +260,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                             vehicleExpenseInvoiceItems.BindItem(vehicleExpense);
                         }
                     }
+#endif
                 }
             }
         }

@@ -421,7 +421,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 			}
 
             this.cboDealership.SetItems(cboCollection);
-			this.cboExpenseType.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.Used, LookupExternalCollection.ExpenseCategories, Guid.Empty, true));
+			this.cboExpenseType.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleExpenseCategories, Guid.Empty, true));
             DOBaseCollection expenseInternals = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleExpenseType, Guid.Empty, false);
             // Only the internal vehicle expense type members listed here are added to the category
             // list, after the external categories. Fill casts the Member of a chosen entry
@@ -432,7 +432,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 			// The external categories are set first and the internal entries are appended after
 			// them, so both kinds share one combo. Fill and Bind tell them apart by the type of
 			// the selected item.
-			this.cboExpenseType.AddItems(expenseInternalVexSyncs, DisplayOptions.AlwaysAdd);
+			this.cboExpenseType.AddItems(expenseInternalVexSyncs, DisplayOptions.Standard);
 		}
 
 		public override void Bind(DOBase doBase)
@@ -481,7 +481,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 					// A custom expense is selected by its external category id, and the listed Vex
 					// types are selected by their internal member number. Any other type leaves
 					// the combo selection unchanged.
-					if (vehicleExp.ExpenseType == VehicleExpenseType.CustomExpense)
+					if (vehicleExp.ExpenseType == VehicleExpenseType.Category)
 					{
 						this.cboExpenseType.SelectedGuid = vehicleExp.CategoryId;
 					}
@@ -555,7 +555,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 // the existing type and category are left as they were.
                 if (lookupExternal != null)
 				{
-					vehicleExp.ExpenseType = VehicleExpenseType.CustomExpense;
+					vehicleExp.ExpenseType = VehicleExpenseType.Category;
 					vehicleExp.CategoryId = lookupExternal.LookupExternalId;
 				}
                 else if (lookupInternal != null)
@@ -647,7 +647,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
         private void btnSearchVehicle_Click(object sender, EventArgs e)
         {
             VehicleSearchDialog searchVehDialog = new VehicleSearchDialog(this.CurrentUserContext);
-            searchVehDialog.SearchSoldState = VehicleSoldState.Available;
+            searchVehDialog.SearchSoldState = VehicleSoldState.Unsold;
 
             // Only the first selected vehicle is used. Cancelling the dialog, or confirming with
             // nothing selected, leaves the current vehicle unchanged.
@@ -727,7 +727,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
                 if (bfVehicle.IsVehicleReadOnly(doVehicle) == true)
                 {
-                    base.ShowMessage(Welvorio.Utilities.Common.Resources.AppResources.WarningVehicleReadOnlyTitle, Welvorio.Utilities.Common.Resources.AppResources.WarningVehicleReadOnly, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    base.ShowMessage(AppResources.WarningVehicleReadOnlyTitle, AppResources.WarningVehicleReadOnly, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     vehicleExp.Vehicle = null;
                     vehicleExp.VehicleId = Guid.Empty;
                 }
@@ -764,10 +764,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 this.lnkVehicleStats.LinkBehavior = LinkBehavior.SystemDefault;
                 this.lnkVehicleStats.Text = string.Empty;
 
-                if (vehicleExp.Vehicle.VehicleStatus.Member == (int)VehicleStockStatus.Sold)
+                if (vehicleExp.Vehicle.VehicleStatus.Member == (int)VehicleStatus.Sold)
                 {
                     BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
-                    DOSaleVehicle saleVeh = bfTrade.SelectSaleVehicle(vehicleExp.Vehicle, SaleVehicleType.Base);
+                    DOSaleVehicle saleVeh = bfTrade.SelectSaleVehicle(vehicleExp.Vehicle, SaleVehicleType.Sale);
                     if (saleVeh != null)
                     {
                         DOSale doSale = bfTrade.SelectSale(saleVeh.SaleId, false);

@@ -458,18 +458,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 if (vehicleExp.ExpenseType == VehicleExpenseType.Other)
                 {
                     var detectionMethod = this.GetBFEnvironment(CurrentUserContext).SelectConfigContainer().VehicleExpenseDuplicateDetectionMethod;
-                    if (detectionMethod != VehicleExpenseDuplicateDetectionMethod.None
+                    if (detectionMethod != VehicleExpenseDuplicateDetectionMethod.NoDuplicateDetection
                         && !control.CurrentVehicleExp.DuplicateApproved)
                     {
                         bool amountCompare = false;
                         bool supplierCompare = false;
                         switch (detectionMethod)
                         {
-                            case VehicleExpenseDuplicateDetectionMethod.Supplier:
+                            case VehicleExpenseDuplicateDetectionMethod.MatchSupplier:
                                 amountCompare = false;
                                 supplierCompare = false;
                                 break;
-                            case VehicleExpenseDuplicateDetectionMethod.Amount:
+                            case VehicleExpenseDuplicateDetectionMethod.MatchSupplierAndAmount:
                                 amountCompare = false;
                                 supplierCompare = true;
                                 break;

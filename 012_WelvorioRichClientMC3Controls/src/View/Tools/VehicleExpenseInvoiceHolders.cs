@@ -1,0 +1,47 @@
+namespace Welvorio.RichClient.MC3Controls.View.Tools
+{
+    // The supplier expense invoice views (VehicleExpenseInvoiceItem2, VehicleExpenseInvoiceItems2) name
+    // their commands, messages and texts through holders of their own. Texts come from resource files
+    // that are not in the source, so they are empty; commands are their own names.
+
+    /// <summary>Commands that the expense invoice line raises to its form.</summary>
+    public static class BusinessRuleChange
+    {
+        /// <summary>A new supplier is asked for on a line (its id goes with the command).</summary>
+        public const string ActionSalespersonEdit = "ActionSalespersonEdit";
+    }
+
+    /// <summary>Texts of the expense invoice line.</summary>
+    internal static class AppResources
+    {
+        internal static string WarningVehicleReadOnlyTitle => string.Empty;
+        internal static string WarningVehicleReadOnly => string.Empty;
+        internal static string WarningVehicleNotFoundTitle => string.Empty;
+        internal static string WarningVehicleNotFound => string.Empty;
+        internal static string VehicleSoldonX => string.Empty;
+    }
+
+    /// <summary>Message names of the expense invoice lines.</summary>
+    internal static class MsgCustom
+    {
+        internal const string WarningCaption = "WarningCaption";
+        internal const string VehicleExpenseDuplicateWarning = "VehicleExpenseDuplicateWarning";
+        internal const string Warning_VehicleExp_For_AU_Vehicle = "Warning_VehicleExp_For_AU_Vehicle";
+        internal const string Warning_VehicleExp_For_NZ_Vehicle = "Warning_VehicleExp_For_NZ_Vehicle";
+        internal const string Warning_VehicleExp_For_NZ_Duty_Vehicle = "Warning_VehicleExp_For_NZ_Duty_Vehicle";
+    }
+
+    /// <summary>Looks up the text of a message name; the message texts are not in the source.</summary>
+    internal static class MessageHelper
+    {
+        internal static string CreateMessageDescriptor(string messageName) => GetMessage(messageName);
+
+        internal static string GetMessage(string messageName) => string.Empty;
+    }
+
+    /// <summary>Formats of the expense invoice lines.</summary>
+    internal static class limMC3Values
+    {
+        internal static string Text_LocalCurrencyFormat => string.Empty;
+    }
+}

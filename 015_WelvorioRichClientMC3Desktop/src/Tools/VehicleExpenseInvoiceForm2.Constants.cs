@@ -1,0 +1,30 @@
+using Welvorio.RichClient.MC3Controls.View.Tools;
+
+namespace Welvorio.RichClient.MC3Desktop.Tools
+{
+    // The names that the expense invoice entry form (VehicleExpenseInvoiceForm2) adds to the tool
+    // forms' holders. Message texts come from resource files that are not in the source, so they are
+    // empty; the caption is the form's own.
+
+    internal static partial class FormTitles
+    {
+        public const string EnterVehicleExpenses = "Enter Vehicle Expenses";
+    }
+
+    internal static partial class MessageConst
+    {
+        public static string SavedTitle => string.Empty;
+        public static string SavedText => string.Empty;
+        public static string ConfirmationTitle => string.Empty;
+        public static string ConfirmationNoSaveText => string.Empty;
+        public static string SaveConfirmationText => string.Empty;
+    }
+
+    internal static partial class CommandConst
+    {
+        /// <summary>The vehicle link of an invoice line (with the vehicle's id).</summary>
+        public const string SelectVehicle = "VehicleDetailInfoSaleByStockNo";
+        /// <summary>A new supplier asked for on an invoice line (with the line's id).</summary>
+        public const string SelectCompany = BusinessRuleChange.ActionSalespersonEdit;
+    }
+}
