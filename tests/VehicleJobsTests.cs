@@ -209,5 +209,34 @@ namespace Dealership.Tests
             Assert.Equal(Path.GetFileNameWithoutExtension(file) + ".jpg", image.FileName);
             Assert.NotEmpty(image.Attachment);
         }
+
+        /// <summary>
+        /// A supplier expense invoice as its entry form (VehicleExpenseInvoiceForm2) saves it: the invoice
+        /// comes from the facade with its untouched copy, a line with a vehicle is entered, and the form's
+        /// save call keeps the line on the vehicle; a line without a vehicle is not kept.
+        /// </summary>
+        [Fact]
+        public void SupplierExpenseInvoiceSavesTheLinesWithAVehicle()
+        {
+            ApplicationUserContext userContext = UserContext();
+            BFVehicle bfVehicle = new BFVehicle(userContext);
+            DOVehicle vehicle = SavedStockVehicle(bfVehicle);
+
+            DOVehicleExpInvoice invoice = bfVehicle.CreateVehicleExpenseInvoice();
+            DOVehicleExpInvoice original = (DOVehicleExpInvoice)invoice.Copy();
+            DOVehicleExp line = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+            line.Vehicle = vehicle;
+            line.VehicleId = vehicle.VehicleId;
+            line.Description = "i14c supplier invoice line";
+            line.Reference = "I14C-INV-1";
+            invoice.VehicleExpenses.Add(line);
+            invoice.VehicleExpenses.Add(new DOVehicleExp());
+            bfVehicle.SaveVehicleExpenseInvoice(original, invoice);
+
+            DOBaseCollection saved = bfVehicle.SelectVehicleExpenses(bfVehicle.SelectVehicle(vehicle.VehicleId, false), false);
+            DOVehicleExp savedLine = Assert.IsType<DOVehicleExp>(Assert.Single(saved));
+            Assert.Equal("i14c supplier invoice line", savedLine.Description);
+            Assert.Equal("I14C-INV-1", savedLine.Reference);
+        }
     }
 }
