@@ -8,12 +8,10 @@ using Welvorio.Utilities.BusinessUtilities;
 using Welvorio.Utilities.Common;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.Utilities.BusinessUtilities.Exceptions;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.MainFrame.Menu;
 
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
@@ -191,12 +189,14 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 				BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
 				DOSale sale = bfTrade.SelectSale(eventArgs.Id, true);
 
+#if FORM_PassengerSaleForm
 				Sale.PassengerSaleForm passengerSaleForm = new Sale.PassengerSaleForm(this.CurrentUserContext, sale);
 
 				if (passengerSaleForm.ShowDialog(this) == DialogResult.OK)
 				{
 					this.ctlGrid.Bind(this.CurrentDataObject);
 				}
+#endif
 			}
 			else if (eventArgs.Command == StringTokens.CMD_WORKSPACE_SELECTION_CHANGED)
 			{
