@@ -199,5 +199,23 @@ namespace Dealership.Tests
 			Assert.Contains("100.00", payables);
 			Assert.NotNull(Database().SelectById(typeof(DOAccExportItem), item.Id));
 		}
+
+		// Take payments on outstanding sales (Home: CommandToolMoneyOutstanding, MoneyOutstandingForm's
+		// settle command): each selected sale gets a payment of what it still owes, saved in one call.
+		[Fact]
+		public void MoneyOutstandingSettlesEachSaleWithItsOutstandingAmount()
+		{
+			BFTrade trade = new BFTrade(Context());
+			DOSaleResult owing = new DOSaleResult { SaleId = Guid.NewGuid(), FinanceOutAmount = 1500.50m, PaymentAmount = 300m };
+
+			DOSalePayment payment = trade.CreateSalePayment(owing);
+			payment.PaymentAmount = owing.FinanceOutstanding;
+			payment.Reference = "i15c settle";
+			trade.SaveSalePayments(null, new DOBaseCollection { payment });
+
+			DOSalePayment stored = (DOSalePayment)Assert.Single(Database().SelectWhere(typeof(DOSalePayment), "SaleId = {0}", owing.SaleId));
+			Assert.Equal(1200.50m, stored.PaymentAmount);
+			Assert.Equal(DateTime.Today, stored.PaymentDate.Date);
+		}
 	}
 }
