@@ -8,8 +8,6 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop;
-using Welvorio.RichClient.MC3Desktop.Api;
-using Welvorio.RichClient.MC3Desktop.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common;
@@ -66,17 +64,17 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             InitializeComponentApp();
 
             btnGo.SetImageSize(32, 32);
-            btnGo.SetImage(global::ElbeLio_Desktop.Properties.Resources.ResultsIcon);
+            btnGo.SetImage(Properties.Resources.ResultsIcon);
             btnGo.SetTextImageRelation(TextImageRelation.Overlay);
             btnGo.SetFlatStyle(FlatStyle.Flat);
 
             ResultsButton.SetImageSize(48, 48);
             ResultsButton.SetImageAlign(ContentAlignment.MiddleLeft);
-            ResultsButton.SetImage(global::ElbeLio_Desktop.Properties.Resources.ReverseIcon);
+            ResultsButton.SetImage(Properties.Resources.ReverseIcon);
 
             ReverseButton.SetImageSize(48, 48);
             ReverseButton.SetImageAlign(ContentAlignment.MiddleLeft);
-            ReverseButton.SetImage(global::ElbeLio_Desktop.Properties.Resources.RegularIcon);
+            ReverseButton.SetImage(Properties.Resources.RegularIcon);
 
             lblHelpRun.SetLinkColor(Color.White);
         }
@@ -644,7 +642,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             this.txtRegNo.Size = new System.Drawing.Size(124, 25);
             this.txtRegNo.TabIndex = 0;
             this.txtRegNo.TextBoxHeight = 25;
-            this.txtRegNo.Transform = Welvorio.RichClient.MC3Controls.View.Base.InputTransform.UpperCase;
+            this.txtRegNo.Transform = Welvorio.RichClient.MC3Controls.View.Base.InputTransform.Uppercase;
             this.txtRegNo.WatermarkText = "Reg No";
             this.txtRegNo.Enter += new System.EventHandler(this.txtRegNo_Enter);
             this.txtRegNo.Leave += new System.EventHandler(this.txtRegNo_Leave);
@@ -674,7 +672,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             // vehicleImage
             // 
             this.vehicleImage.BackColor = System.Drawing.Color.Transparent;
-            this.vehicleImage.BackgroundImage = global::ElbeLio_Desktop.Properties.Resources.car_clear;
+            this.vehicleImage.BackgroundImage = Properties.Resources.car_clear;
             this.vehicleImage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.vehicleImage.Location = new System.Drawing.Point(568, 33);
             this.vehicleImage.Name = "vehicleImage";
