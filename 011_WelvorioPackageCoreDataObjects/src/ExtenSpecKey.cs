@@ -142,6 +142,9 @@ namespace Welvorio.Package.Core.DataObjects
         FiscallyScoreCard,
         AccPackageXeroAPI = AccPackXeroAPI,
         XeroAPI = AccPackXeroAPI,
-        XeroAPI2 = AccPackXeroAPI2
+        XeroAPI2 = AccPackXeroAPI2,
+        // The purchased vehicles processors, which the import view (012 ImportPurchasedVehicles) names.
+        PurchasedVehicles = 1401001,
+        PurchasedVehiclesEssential = 1401002
     }
 }

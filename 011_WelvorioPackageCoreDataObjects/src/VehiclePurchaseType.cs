@@ -36,6 +36,9 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that Home (015) names.
 		ReceivedIn,
 		ReturnedIn,
-		ReturnedOut
+		ReturnedOut,
+		// Members that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
+		Unknown = 1401,
+		VIP = 1402
 	}
 }

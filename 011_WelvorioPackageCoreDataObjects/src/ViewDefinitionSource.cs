@@ -62,6 +62,8 @@ namespace Welvorio.Package.Core.DataObjects
 		Machine = 1401,
 		ViewDefinition = 1402,
 		Client = 1403,
-		Internal = 1404
+		Internal = 1404,
+		// Member that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
+		ImportPurchasedHold = 1405
 	}
 }

@@ -18,6 +18,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 {
     public class ImportPurchasedVehicles : AppViewBase
     {
+        // The key under which the hold grid keeps its preferences.
+        private const string FilterGridPreferencesKey = "ImportPurchasedVehicles";
+
         /// <summary>
         /// Snapshot of the screen's inputs taken when loading starts, so the loading step reads
         /// these values instead of the live controls.
@@ -548,11 +551,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
             // The purchased vehicles processor always marks the vehicle as VIP. Any other
             // processor leaves the type Unknown unless the essential branch finds a defined value.
-            if ((int) extenSpec.ExtenKey == (int) ExtenKeys.PurchasedVehicles)
+            if ((int) extenSpec.ExtenKey == (int) ExtenSpecKey.PurchasedVehicles)
             {
                 purchaseType = VehiclePurchaseType.VIP;
             }
-            else if ((int) extenSpec.ExtenKey == (int) ExtenKeys.PurchasedVehiclesEssential)
+            else if ((int) extenSpec.ExtenKey == (int) ExtenSpecKey.PurchasedVehiclesEssential)
             {
                 // Only a value defined in the enum is taken. Anything else keeps Unknown.
                 if (Enum.IsDefined(typeof (VehiclePurchaseType), importHold.PurchaseTypeEnum))
@@ -600,7 +603,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             }
 
             // only the essential processor assigns the reference as stock number
-            if (((int) extenSpec.ExtenKey == (int) ExtenKeys.PurchasedVehiclesEssential) &&
+            if (((int) extenSpec.ExtenKey == (int) ExtenSpecKey.PurchasedVehiclesEssential) &&
                 !String.IsNullOrWhiteSpace(importHold.Reference))
             {
                 int parsedValue;
@@ -637,7 +640,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             // Linking the hold to the vehicle and marking it complete stops it appearing again as
             // pending in the next search.
             importHold.VehicleId = vehicle.VehicleId;
-            importHold.ImportStatus = VehicleImpHoldStatus.Complete;
+            importHold.ImportStatus = VehicleImpHoldStatus.Processed;
             
             // The hold is saved last, so a failure in any earlier step leaves it in its earlier
             // state.
