@@ -379,7 +379,10 @@ namespace Welvorio.Package.Core.DataObjects
         ContactMessageEdit,
         // Member that the vehicle poster wizard (015) names: adding or removing a poster image on
         // all vehicles.
-        SuperAttachmentImages = 91401001
+        SuperAttachmentImages = 91401001,
+        // Members that the finance calculator form (015) names: its calculator tab shown, and editable.
+        OpportunityFinanceCalculator_AllowFinanceCalcView = 90400401,
+        OpportunityFinanceCalculator_AllowDetailView = 90400402
 
 }
 }

@@ -20,6 +20,8 @@ namespace Welvorio.Package.Core.DataObjects
         MyVariable,
         // Members that the contacts tab (012 TabContacts) names.
         Search,
-        ContactSearch
+        ContactSearch,
+        // Member that the finance calculator form (015 FinanceCalculatorForm) names.
+        Silverlight = 400
     }
 }

@@ -25,5 +25,7 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the user preferences form (015 UserPreferencesForm) names.
         ShowSectionNamesOnLogin,
         ResetSections,
+        // Member that the finance calculator form (015 FinanceCalculatorForm) names.
+        SLFinanceCalc = 20000,
     }
 }

@@ -63,9 +63,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       this.pnlBottom.Controls.Add(buttonReport);
 
       SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportViewToolTip, ExternalConstants.ReportSpecId_FinanceQuote);
-      SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportQuoteToolTip, SecurityRight.OpportunityFinanceQuote_PostAdd);
-      SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportApplicationToolTip, SecurityRight.OpportunityFinanceApplication_PostAdd);
-      SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportSaleInvoiceToolTip, SecurityRight.SaleInvoice_PostAdd);
+      SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportQuoteToolTip, SecurityRight.OpportFunctionsCreateQuote);
+      SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportApplicationToolTip, SecurityRight.OpportFunctionsCreateFinanceApp);
+      SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportSaleInvoiceToolTip, SecurityRight.SaleFunctionsCreate);
 
       // This runs after the enablement rules above, so the strip is reviewed with those states
       // applied.
@@ -308,11 +308,13 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       var bfCompany = GetBFCompany(CurrentUserContext);
       DOContact person = bfCompany.CreateContact(ContactType.Customer);
 
+#if FORM_ContactForm
       var dlg = new Contact.ContactForm(CurrentUserContext, person);
       if (dlg.ShowDialog(this) == DialogResult.OK)
       {
         return person;
       }
+#endif
 
       return null;
     }
@@ -326,11 +328,13 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       var bfCompany = GetBFCompany(CurrentUserContext);
       DOCompany company = bfCompany.CreateCompany(ContactType.Customer);
 
+#if FORM_CompanyForm
       var dlg = new Contact.CompanyForm(CurrentUserContext, company);
       if (dlg.ShowDialog(this) == DialogResult.OK)
       {
         return company;
       }
+#endif
 
       return null;
     }

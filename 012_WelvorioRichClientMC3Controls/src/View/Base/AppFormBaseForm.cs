@@ -280,6 +280,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 item.Enabled = enabled;
         }
 
+        /// <summary>Enables the item added for command when the user holds the right.</summary>
+        protected void SetMenuItemEnabled(ToolStripItemCollection items, string command, Welvorio.Package.Core.DataObjects.SecurityRight securityRight)
+        {
+            SetMenuItemEnabled(items, command, HasSecurityRight(securityRight));
+        }
+
+        /// <summary>Enables the item added for command when the user holds the right (or report access) with that id.</summary>
+        protected void SetMenuItemEnabled(ToolStripItemCollection items, string command, Guid securityRightId)
+        {
+            SetMenuItemEnabled(items, command, HasSecurityRight(securityRightId));
+        }
+
         protected ToolStripItem FindMenuItem(ToolStripItemCollection items, string command)
         {
             return MenuItems.Find(items, command);
