@@ -14,10 +14,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
         internal const string Customer1NewCompany = "Customer1NewCompany";
         internal const string Customer2NewPerson = "Customer2NewPerson";
         internal const string Customer2NewCompany = "Customer2NewCompany";
-        internal const string ReportView = "ReportView";
-        internal const string ReportQuote = "ReportQuote";
-        internal const string ReportApplication = "ReportApplication";
-        internal const string ReportSaleInvoice = "ReportSaleInvoice";
+        internal static string ReportView => string.Empty;
+        internal static string ReportQuote => string.Empty;
+        internal static string ReportApplication => string.Empty;
+        internal static string ReportSaleInvoice => string.Empty;
         internal const string MenuSave = "MenuSave";
         internal static string StatusSaved => string.Empty;
         internal const string ReportViewToolTip = "ReportViewToolTip";
