@@ -3,6 +3,10 @@
 run=${STUBS_RUN_DIR:-/tmp/dealership-stubs}
 for pidfile in "$run"/*.pid; do
   [ -f "$pidfile" ] || continue
-  kill "$(cat "$pidfile")" 2>/dev/null || true
+  pid=$(cat "$pidfile")
+  kill "$pid" 2>/dev/null || true
+  # Azurite did not always end on SIGTERM in a CI run: give each a few seconds, then end it.
+  for i in 1 2 3 4 5 6; do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
+  kill -9 "$pid" 2>/dev/null || true
   rm -f "$pidfile"
 done
