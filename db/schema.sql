@@ -119,3 +119,79 @@ create procedure usp_SearchVehicles(in ownerId varchar(36), in vehicleView int, 
       and (soldState = 40 and v.Active = 0 or soldState <> 40 and v.Active = 1 and (soldState = 20 and ls.VehicleId is null or soldState = 30 and ls.VehicleId is not null or soldState not in (20, 30)))
       and v.PurchaseDate >= asFrom and date(v.PurchaseDate) <= asAt) x
   where RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
+-- issue 12 (i12d): the sale search (BRTrade.SearchSales: the Sales tab, the contact's sales, money outstanding, the
+-- workflow's recent sales): the sales (record type 0; any type when searchField 100 gives their ids) of a dealership
+-- (the sale's CompanyId), a customer (a SaleCustomer contact or company) and a sales person (an empty id is any), of a
+-- status (-1 All), whose sale no, name, reference, description or vehicle/customer captions hold the query (searchField
+-- 100: the query holds the sale ids); view 1000000 (NoSales) none, 200 (MyRecentSales) the user's own, 600
+-- (NonFinalisedSales) those not finalized, 610 (InProgressSales) those in progress, 700 (SaleDelivery) those not yet
+-- delivered, 400 (MoneyOutstanding) those with money owing (DOSaleResult.FinanceOutstanding above 0); dated (2000002,
+-- TradeSaleByDeliveryStart: delivery started) between the two dates; newest first. The amounts of DOSaleResult are
+-- summed from the sale's lines: SaleVehicle (type 1 the trade-in, with its fee; type 0 the vehicle sold, with its
+-- writeback), VehicleExp of the vehicle sold (the vehicle's cost types 1010/2010 as its cost, the others as its
+-- expenses), SaleProduct by ProductClass (20 vehicle, 30 breakdown, 40 payment, 50 equity insurance, 60 service plan,
+-- the others products, among them 80, the clean vehicle fee, also given alone), SaleFinance (the amount financed, the finance profit, and its admin,
+-- security registration and establishment fees as the finance charged out) and SalePayment. CustomInfoString1 has no
+-- source in the schema and comes back empty. taxStatus filters nothing: the amounts come as stored, each with its tax.
+create procedure TradeSaleSearch(in ownerId varchar(36), in saleView int, in query varchar(4000), in searchField int, in customerId varchar(36), in salespersonId varchar(36), in dealershipId varchar(36), in saleStatus int, in startDate datetime, in endDate datetime, in taxStatus int)
+  select * from (select s.*,
+      coalesce((select sum(sv.SalePriceAmount) from SaleVehicle sv where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 1), 0) as PurVehicleAmount,
+      coalesce((select sum(sv.SalePriceTaxAmount) from SaleVehicle sv where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 1), 0) as PurVehicleTaxAmount,
+      coalesce((select sum(sv.Fee1Amount) from SaleVehicle sv where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 1), 0) as PurVehicleFee1Amount,
+      coalesce((select sum(sv.Fee1TaxAmount) from SaleVehicle sv where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 1), 0) as PurVehicleFee1TaxAmount,
+      coalesce((select sum(sv.SalePriceAmount) from SaleVehicle sv where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 0), 0) as SaleVehicleAmount,
+      coalesce((select sum(sv.SalePriceTaxAmount) from SaleVehicle sv where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 0), 0) as SaleVehicleTaxAmount,
+      coalesce((select sum(ve.ExpenseAmount) from VehicleExp ve inner join SaleVehicle sv on sv.VehicleId = ve.VehicleId where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 0 and ve.Deleted = 0 and ve.ExpenseType in (1010, 2010)), 0) as SaleVehCostAmount,
+      coalesce((select sum(ve.ExpenseTaxAmount) from VehicleExp ve inner join SaleVehicle sv on sv.VehicleId = ve.VehicleId where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 0 and ve.Deleted = 0 and ve.ExpenseType in (1010, 2010)), 0) as SaleVehCostTaxAmount,
+      coalesce((select sum(ve.ExpenseAmount) from VehicleExp ve inner join SaleVehicle sv on sv.VehicleId = ve.VehicleId where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 0 and ve.Deleted = 0 and ve.ExpenseType not in (1010, 2010)), 0) as SaleVehExpenseAmount,
+      coalesce((select sum(ve.ExpenseTaxAmount) from VehicleExp ve inner join SaleVehicle sv on sv.VehicleId = ve.VehicleId where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 0 and ve.Deleted = 0 and ve.ExpenseType not in (1010, 2010)), 0) as SaleVehExpenseTaxAmount,
+      coalesce((select sum(sv.WritebackAmount) from SaleVehicle sv where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 0), 0) as WritebackAmount,
+      coalesce((select sum(sv.WritebackTaxAmount) from SaleVehicle sv where sv.SaleId = s.SaleId and sv.Deleted = 0 and sv.SaleVehicleType = 0), 0) as WritebackTaxAmount,
+      coalesce((select sum(sp.PurAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass not in (20, 30, 40, 50, 60)), 0) as ProductPurAmount,
+      coalesce((select sum(sp.PurTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass not in (20, 30, 40, 50, 60)), 0) as ProductPurTaxAmount,
+      coalesce((select sum(sp.SaleAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass not in (20, 30, 40, 50, 60)), 0) as ProductSaleAmount,
+      coalesce((select sum(sp.SaleTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass not in (20, 30, 40, 50, 60)), 0) as ProductSaleTaxAmount,
+      coalesce((select sum(sp.PurAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 30), 0) as BreakdownInsPurAmount,
+      coalesce((select sum(sp.PurTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 30), 0) as BreakdownInsPurTaxAmount,
+      coalesce((select sum(sp.SaleAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 30), 0) as BreakdownInsSaleAmount,
+      coalesce((select sum(sp.SaleTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 30), 0) as BreakdownInsSaleTaxAmount,
+      coalesce((select sum(sp.PurAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 20), 0) as VehicleInsPurAmount,
+      coalesce((select sum(sp.PurTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 20), 0) as VehicleInsPurTaxAmount,
+      coalesce((select sum(sp.SaleAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 20), 0) as VehicleInsSaleAmount,
+      coalesce((select sum(sp.SaleTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 20), 0) as VehicleInsSaleTaxAmount,
+      coalesce((select sum(sp.PurAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 40), 0) as PaymentInsPurAmount,
+      coalesce((select sum(sp.PurTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 40), 0) as PaymentInsPurTaxAmount,
+      coalesce((select sum(sp.SaleAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 40), 0) as PaymentInsSaleAmount,
+      coalesce((select sum(sp.SaleTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 40), 0) as PaymentInsSaleTaxAmount,
+      coalesce((select sum(sp.PurAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 50), 0) as EquityInsPurAmount,
+      coalesce((select sum(sp.PurTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 50), 0) as EquityInsPurTaxAmount,
+      coalesce((select sum(sp.SaleAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 50), 0) as EquityInsSaleAmount,
+      coalesce((select sum(sp.SaleTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 50), 0) as EquityInsSaleTaxAmount,
+      coalesce((select sum(sp.PurAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 60), 0) as ServicePlanPurAmount,
+      coalesce((select sum(sp.PurTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 60), 0) as ServicePlanPurTaxAmount,
+      coalesce((select sum(sp.SaleAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 60), 0) as ServicePlanSaleAmount,
+      coalesce((select sum(sp.SaleTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 60), 0) as ServicePlanSaleTaxAmount,
+      coalesce((select sum(sf.FinAmount) from SaleFinance sf where sf.SaleId = s.SaleId and sf.Deleted = 0), 0) as FinAmount,
+      coalesce((select sum(sf.ProfitTotalAmount) from SaleFinance sf where sf.SaleId = s.SaleId and sf.Deleted = 0), 0) as FinanceProfitAmount,
+      coalesce((select sum(sf.ProfitTotalTaxAmount) from SaleFinance sf where sf.SaleId = s.SaleId and sf.Deleted = 0), 0) as FinanceProfitTaxAmount,
+      coalesce((select sum(sp.PaymentAmount) from SalePayment sp where sp.SaleId = s.SaleId and sp.Deleted = 0), 0) as PaymentAmount,
+      coalesce((select sum(sf.AdminFee + sf.CostSecRegFee + sf.CostEstFee) from SaleFinance sf where sf.SaleId = s.SaleId and sf.Deleted = 0), 0) as FinanceOutAmount,
+      coalesce((select sum(sf.AdminTaxAmount + sf.CostSecRegTaxAmount + sf.CostEstTaxAmount) from SaleFinance sf where sf.SaleId = s.SaleId and sf.Deleted = 0), 0) as FinanceOutTaxAmount,
+      '' as CustomInfoString1,
+      coalesce((select sum(sp.SaleAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 80), 0) as CleanVehicleSaleAmount,
+      coalesce((select sum(sp.SaleTaxAmount) from SaleProduct sp where sp.SaleId = s.SaleId and sp.Deleted = 0 and sp.ProductClass = 80), 0) as CleanVehicleSaleTaxAmount
+    from Sale s
+    where s.Deleted = 0 and saleView <> 1000000
+      and (searchField = 100 or s.RecordType = 0)
+      and (dealershipId = '00000000-0000-0000-0000-000000000000' or s.CompanyId = dealershipId)
+      and (salespersonId = '00000000-0000-0000-0000-000000000000' or s.SalesPersonId = salespersonId)
+      and (customerId = '00000000-0000-0000-0000-000000000000' or exists (select 1 from SaleCustomer sc where sc.SaleId = s.SaleId and sc.Deleted = 0 and (sc.ContactId = customerId or sc.CompanyId = customerId)))
+      and (saleStatus = -1 or s.SaleStatusEnum = saleStatus)
+      and (saleView <> 200 or s.SalesPersonId = ownerId)
+      and (saleView <> 600 or s.SaleStatusEnum <> 1)
+      and (saleView <> 610 or s.SaleStatusEnum = 2)
+      and (saleView <> 700 or s.DelStatusEnum = 0)
+      and (saleView = 2000002 and s.DelStartDate >= startDate and s.DelStartDate <= endDate or saleView <> 2000002 and s.SaleDate >= startDate and s.SaleDate <= endDate)
+      and (query is null or query = '' or searchField = 100 and instr(query, cast(s.SaleId as char)) > 0 or searchField <> 100 and (cast(s.SaleNo as char) = query or s.Name like concat('%', query, '%') or s.Reference like concat('%', query, '%') or s.Description like concat('%', query, '%') or s.VehicleCustomer like concat('%', query, '%') or s.VehicleSale like concat('%', query, '%') or s.VehiclePurchase like concat('%', query, '%')))) x
+  where saleView <> 400 or x.SaleVehicleAmount + x.ProductSaleAmount - x.PurVehicleAmount + x.PurVehicleFee1Amount + x.FinanceOutAmount - x.PaymentAmount > 0
+  order by x.SaleDate desc;

@@ -219,5 +219,26 @@ namespace Dealership.Tests
 			Assert.Equal(1200.50m, stored.PaymentAmount);
 			Assert.Equal(DateTime.Today, stored.PaymentDate.Date);
 		}
+
+		// Browse sales (the Sales tab, TabSales' search): a sale saved with its sold vehicle and a
+		// payment is found with the tab's arguments (a list view, no text, the dealership, status
+		// All), with the amounts summed from its lines.
+		[Fact]
+		public void SalesTabSearchFindsASavedSaleWithItsAmounts()
+		{
+			Guid dealershipId = Guid.NewGuid();
+			DAEnvironment database = Database();
+			DOSale sale = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SaleDate = DateTime.Today, Name = "i12d sale" };
+			database.Save(null, sale);
+			database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, SaleVehicleType = SaleVehicleType.Sale, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
+			database.Save(null, new DOSalePayment { SalePaymentId = Guid.NewGuid(), SaleId = sale.SaleId, PaymentDate = DateTime.Today, PaymentAmount = 300m });
+
+			DOBaseCollection found = new BFTrade(Context()).SearchSales(SaleView.AllRecentSales, string.Empty, dealershipId, SaleStatus.All);
+
+			DOSaleResult result = Assert.IsType<DOSaleResult>(Assert.Single(found));
+			Assert.Equal(sale.SaleId, result.SaleId);
+			Assert.Equal(11500m, result.SaleVehicleAmount);
+			Assert.Equal(300m, result.PaymentAmount);
+		}
 	}
 }
