@@ -138,10 +138,8 @@ namespace  Welvorio.RichClient.MC3Controls.View.Base
             DOConfigContainer container = bfe.SelectConfigContainer();
             string columnHeader = container.GetCustomFieldColumnHeader(EntityType.Vehicle);
             string columnBody = container.GetCustomFieldColumnBody(EntityType.Vehicle);
-            // The custom field body and header are joined with a comma. For example, body "X" and
-            // header "Y" give "X, Y".
-            string extraColumns = $"{columnBody}, {columnHeader}";
-            mViewVehicles.InitializeView(CurrentUserContext, ViewDefinitionSource.TabVehiclesResult, extraColumns, null);
+            // The custom field columns fill the {0} (names) and {1} (captions) slots of the vehicle list.
+            mViewVehicles.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, String.Format(ViewDefinitions.MainVehicle, columnBody, columnHeader), null);
             
             tsbtnNewVehicleRetailCar.Image = GetVehicleBitmapLarge(container.ConfigGeneral.DefaultVehicleClass);
 

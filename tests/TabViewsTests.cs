@@ -1,0 +1,101 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Base;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Browse and search stock: the Vehicles tab, opened for a logged-in user as Home opens it, lists a
+	/// saved stock vehicle in its grid.
+	/// </summary>
+	public class TabViewsTests
+	{
+		// A connection string of its own keeps the rules' caches (keyed by it) apart from other tests'.
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=TabViewsTests";
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		[Fact]
+		public void VehiclesTabListsASavedStockVehicle()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+			var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+			database.Save(null, currency);
+			database.Save(null, taxStatus);
+			var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+			try
+			{
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Tabs " + suffix, LegalReference = "Tabs " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "tabs" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Tabs", SalesStatusIncludeGroups = true, Active = true };
+			database.Save(null, user);
+			TestState.InvalidateCaches();
+			TestState.EnsureTaxStatus(TaxStatusEnum.None);
+
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			var company = new BFCompany(userContext);
+			userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);
+
+			var bfVehicle = new BFVehicle(userContext);
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 1200000 + new Random().Next(100000), CompanyId = dealership.ContactId, PurchaseDate = DateTime.Today, Active = true };
+			bfVehicle.SaveVehicle(null, vehicle);
+
+			// The tab loads on a background worker and shows the result through the UI thread's queue.
+			SynchronizationContext previous = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			try
+			{
+				using (var form = new Form())
+				using (var tab = new TabVehicles())
+				{
+					// Home adds the tab to its content panel before initializing it.
+					form.Controls.Add(tab);
+					tab.Initialize(userContext);
+					tab.Bind(null);
+					// The user picks the vehicle's dealership and searches.
+					Field<AppComboBox>(tab, "cboDealership").SelectedGuid = dealership.ContactId;
+					typeof(TabVehicles).GetMethod("cbtnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
+					var grid = Field<ViewContainer>(tab, "mViewVehicles");
+					DateTime until = DateTime.Now.AddSeconds(60);
+					while (!grid.HasItem(vehicle.VehicleId) && DateTime.Now < until)
+					{
+						Application.DoEvents();
+						Thread.Sleep(50);
+					}
+					Assert.True(grid.HasItem(vehicle.VehicleId));
+				}
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(previous);
+			}
+			}
+			finally
+			{
+				TestState.RestoreSingleRow(database, config, replaced);
+			}
+		}
+	}
+}
