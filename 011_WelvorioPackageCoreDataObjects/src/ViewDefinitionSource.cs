@@ -36,8 +36,6 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the dialogs (012) name.
 		Standard = 108,
 		ApplicationView = 109,
-		// Members that the vehicle tab (012 TabVehicles) names.
-		TabVehiclesResult = 113,
 		// Member that the sales tab (012 TabSales) names.
 		View = 114,
 		// Member that the contacts tab (012 TabContacts) names.
