@@ -145,6 +145,9 @@ namespace Welvorio.Package.Core.DataObjects
         XeroAPI2 = AccPackXeroAPI2,
         // The purchased vehicles processors, which the import view (012 ImportPurchasedVehicles) names.
         PurchasedVehicles = 1401001,
-        PurchasedVehiclesEssential = 1401002
+        PurchasedVehiclesEssential = 1401002,
+        // Providers that the sale views and the sale workflow (012, 015) compare a sale's provider with.
+        Autobox = 1550001,
+        MerchantData_DealerZone = 1550002
     }
 }

@@ -244,7 +244,10 @@ namespace Welvorio.Package.Core.DataObjects
         MotivoContato = 10004003,
         // Members that the product wizard and dialog (015 Administration/Product) name.
         General = 10005001,
-        DTProductCategory = 10005002
+        DTProductCategory = 10005002,
+        // Members that the sale product view and the special-condition search (012) name.
+        SalesPartCategory = 15500,
+        PscSpeConSearch = 15501
     }
 
 
@@ -290,6 +293,9 @@ namespace Welvorio.Package.Core.DataObjects
         SaleDeliveryItems = 7010,
         SaleSpecialConditions = 7020,
         SaleExternalSystemStatus = 7030,
-        SetImportCalculator = 10001000
+        SetImportCalculator = 10001000,
+        // Members that the sale product view and the special-condition search (012) name.
+        SalesPartCategory = 15500,
+        PscSpeConSearch = 15501
     }
 }

@@ -309,6 +309,9 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle_SearchField,
         TabVehicles_ViewMode,
         // Member that the contacts tab (012 TabContacts) names.
-        SearchCriteria
+        SearchCriteria,
+        // Members that the sale admin view (012 PassengerSaleAdmin) names.
+        PostMoneyOutAccount = 15500,
+        FinanceAdminFeePeriod = 15501
     }
 }

@@ -74,6 +74,9 @@ namespace Welvorio.Package.Core.DataObjects
         ProductServe,
         Price,
         Stock,
-        None
+        None,
+        // Members that the sale views (012 PassengerSaleVehicles) and the signing dialog name.
+        InyptApprovedNotificationSent = 15500,
+        DelvOut = 15501
     }
 }

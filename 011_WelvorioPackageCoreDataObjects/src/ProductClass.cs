@@ -102,6 +102,13 @@ namespace Welvorio.Package.Core.DataObjects
         ProtectionFamily,
         // Members that the product wizard (015 Administration/Product) names.
         Equipment = 1501,
-        ExtraUnit = 1502
+        ExtraUnit = 1502,
+        // Members that the sale admin views (012 PassengerSaleAdmin, PassengerSaleAdminVehicleSale) name.
+        TmNew = 15500,
+        TmUsed = 15501,
+        Premium = 15502,
+        Extraneous = 15503,
+        DiscontinuedPremium = 15504,
+        DiscontinuedInclusion = 15505
     }
 }

@@ -26,5 +26,13 @@ public enum SaleFinanceProfitMode
     RetailDiscountMargin,
     TotalLeaseAsSalesDeduction,
     Volume,
-    WeeklyLease
+    WeeklyLease,
+    // Lock flags that the sale admin view (012 PassengerSaleAdmin) names.
+    CostInfoFeeLocked = 1 << 20,
+    ProfitCpbFeeLocked = 1 << 21,
+    FeeFinFeeLocked = 1 << 22,
+    ProductAmountPuLocked = 1 << 23,
+    ProductAmountStLocked = 1 << 24,
+    ProductAmountStCostLocked = 1 << 25,
+    PaymentProtectionSelectedLocked = 1 << 26
 }

@@ -28,5 +28,14 @@ public enum SaleMoneyOutMode
     EPaymentBank = 8192,
     EPaymentCard = 16384,
     EPaymentWallet = 32768,
-    EPaymentWalletRequired = 65536
+    EPaymentWalletRequired = 65536,
+    // Paid flags that the sale admin view (012 PassengerSaleAdmin) names.
+    ProductAmountStPaid = 1 << 20,
+    ProductAmountStCostPaid = 1 << 21,
+    SalePriceManagePaid = 1 << 22,
+    SalePriceTradePaid = 1 << 23,
+    SalePriceTotalInclusivePaid = 1 << 24,
+    SalePriceStockCostPaid = 1 << 25,
+    SalePriceStockPaid = 1 << 26,
+    SalePriceStockMovePaid = 1 << 27
 }

@@ -31,5 +31,7 @@ public enum SaleRecordType
     Trade,
     Unknown,
     // Members that the sale views (012) name.
-    Prospect
+    Prospect,
+    // Other name of Quote that the quote's vehicle view (012 PassengerQuoteVehicles) names.
+    Proposal = Quote
 }

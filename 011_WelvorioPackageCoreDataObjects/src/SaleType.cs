@@ -10,5 +10,9 @@ public enum SaleType
     // Members that the business rules (010) name.
     Trade,
     // Members that the sale views (012) name.
-    Counter
+    Counter,
+    // Members that the signing dialog (012 DocumentSigningDialog) names: a retail sale, where one
+    // vehicle changes hands, and a wholesale (drive-out) sale, where two are exchanged.
+    NormalInput = Retail,
+    DriveOutInput = Wholesale
 }

@@ -21,5 +21,8 @@ public enum SalesStatus
     // Members that the business rules (010) name.
     SupplierChoice,
     Undefined,
-    CleanVehicleWarehouse = 1024
+    CleanVehicleWarehouse = 1024,
+    // Supplier kinds that the sale product and trade-in views (012) name.
+    Potential = 1 << 15,
+    InStock = 1 << 16
 }

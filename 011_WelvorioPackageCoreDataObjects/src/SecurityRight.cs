@@ -382,7 +382,10 @@ namespace Welvorio.Package.Core.DataObjects
         SuperAttachmentImages = 91401001,
         // Members that the finance calculator form (015) names: its calculator tab shown, and editable.
         OpportunityFinanceCalculator_AllowFinanceCalcView = 90400401,
-        OpportunityFinanceCalculator_AllowDetailView = 90400402
+        OpportunityFinanceCalculator_AllowDetailView = 90400402,
+        // Other names of the sale's vehicle tab edit right that the sale views (012) name.
+        EditSale = SaleTabsVehiclesEdit,
+        SaleEditPassengerVehicle = SaleTabsVehiclesEdit
 
 }
 }

@@ -11,6 +11,11 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle = 30,
         // Members that the business rules (010) name.
         OpportunityActivity,
-        VehiclePurchase
+        VehiclePurchase,
+        // Members that the signing dialog (012 DocumentSigningDialog) names: a sale's signing request
+        // (its trade-in documents), a vehicle purchase's forms, and an invoice signing.
+        TradeInForSale = Sale,
+        VehiclePurchaseForms = VehiclePurchase,
+        Invoices = 15500
     }
 }

@@ -82,7 +82,10 @@ namespace Welvorio.Package.Core.DataObjects
         RECORDING,
         CANADIAN_GST_17,
         CANADIAN_HST_15,
-        CANADIAN_PST_7
+        CANADIAN_PST_7,
+        // Other names that the sale views (012 PassengerSaleProductQuote, PassengerSaleVehiclePurchase) name.
+        TradingStandardInclusive = Inclusive,
+        Fee = Inclusive
     }
 
 }

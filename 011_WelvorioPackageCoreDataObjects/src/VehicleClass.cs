@@ -51,6 +51,17 @@ namespace Welvorio.Package.Core.DataObjects
         CommercialUsed,
         CommercialRetail,
         // Other name of None that the product dialog (015 EditProductDialog) names.
-        NotDefined = None
+        NotDefined = None,
+        // Other names of None that the sale product view and the special-condition search (012) name.
+        NA = None,
+        Blank = None,
+        // Sale classes that the sale's vehicle view (012 PassengerSaleVehicles) names.
+        BoatSale = 15500,
+        BoatAndTrailerSale = 15501,
+        OutboardMotorSale = 15502,
+        PartsAndAccessoriesSale = 15503,
+        MotorcycleSale = 15504,
+        RecreationalSale = 15505,
+        TrailerSale = 15506
     }
 }

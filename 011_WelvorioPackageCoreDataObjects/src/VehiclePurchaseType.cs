@@ -39,6 +39,8 @@ namespace Welvorio.Package.Core.DataObjects
 		ReturnedOut,
 		// Members that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
 		Unknown = 1401,
-		VIP = 1402
+		VIP = 1402,
+		// Member that the signing dialog (012 DocumentSigningDialog) names.
+		PurchaseForm = 15500
 	}
 }

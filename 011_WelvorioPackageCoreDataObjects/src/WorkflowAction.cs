@@ -24,6 +24,8 @@ namespace Welvorio.Package.Core.DataObjects
 		DealCreateProducts,
 		DealQuoteProducts,
 		RequestAQuote,
-		Submit
+		Submit,
+		// Member that the quote's insurance view (012 PassengerQuoteProductInsurance) names.
+		Book = 15500
 	}
 }

@@ -291,6 +291,15 @@ namespace Welvorio.Package.Core.BusinessRules.DealerzoneService {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         DirectDebit = 30,
+        
+        // Members that the sale product quote view (012 PassengerSaleProductQuote) names.
+        CardPayment = CreditCard,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Capitec = 15500,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GanPaydrop = 15501,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

@@ -365,7 +365,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
                         break;
                     case SigningRequestType.Invoices:
                         // DelvOut is the only activity accepted for invoices.
-                        if(model.ActivityType == ActivityType.DelvOut)
+                        if(model.ActivityType == OpportunityActivityType.DelvOut)
                         {
                             numVehicles = 1;
                             this.labelAccessCodeCaption.Caption = "Invoice (can be signed/returned):";

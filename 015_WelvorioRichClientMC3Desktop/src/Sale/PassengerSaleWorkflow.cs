@@ -279,7 +279,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     // For this provider type, submitting a finance application only marks the
                     // finance workflow Canceled and refreshes; other provider types do nothing
                     // here.
-                    if(saleProduct.Sale.ExternalSystemProviderType == ExternalSystemProviderType.MerchantData_DealerZone)
+                    if(saleProduct.Sale.ExternalSystemProviderType == ExtenSpecKey.MerchantData_DealerZone)
                     {
                         saleProduct.Sale.FinanceWorkflowStatusEnum = WorkflowStatus.Canceled;
                         passengerSaleWorkflow1.RefreshForm(false);
@@ -288,7 +288,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 }
                 else if(e.Command == Strings.PassengerSaleWorkflow_FinanceApplicationRecheckCommand)
                 {
-                    if (saleProduct.Sale.ExternalSystemProviderType == ExternalSystemProviderType.MerchantData_DealerZone)
+                    if (saleProduct.Sale.ExternalSystemProviderType == ExtenSpecKey.MerchantData_DealerZone)
                     {
                         passengerSaleWorkflow1.RefreshForm(false);
                         return;

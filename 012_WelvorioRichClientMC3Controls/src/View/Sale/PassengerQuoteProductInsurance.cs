@@ -321,7 +321,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 BindSaleEquityInsurance(sale);
                 BindSaleEquityInsurancePrice(sale);
 
-                if (mSaleX.ExternalSystemProviderType == ExternalSystemProviderType.DorsaFen)
+                if (mSaleX.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
                 {
                     // The status lookup is loaded lazily and stored on the sale, so the
                     // environment is queried only on the first bind that finds it missing.

@@ -101,7 +101,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             // adbxPayment4Amount
             // 
             this.adbxPayment4Amount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.adbxPayment4Amount.BlankValue = 0D;
+            this.adbxPayment4Amount.BlankValue = 0M;
             this.adbxPayment4Amount.Caption = "Cash Down";
             this.adbxPayment4Amount.CaptionWidth = 100;
             this.adbxPayment4Amount.Location = new System.Drawing.Point(268, 179);
@@ -114,7 +114,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             // adbxPayment3Amount
             // 
             this.adbxPayment3Amount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.adbxPayment3Amount.BlankValue = 0D;
+            this.adbxPayment3Amount.BlankValue = 0M;
             this.adbxPayment3Amount.Caption = "Cash Paid";
             this.adbxPayment3Amount.CaptionWidth = 100;
             this.adbxPayment3Amount.Location = new System.Drawing.Point(20, 179);
@@ -169,16 +169,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             // abtnApplyPassengerQuoteVehiclePrice
             // 
             this.abtnApplyPassengerQuoteVehiclePrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.abtnApplyPassengerQuoteVehiclePrice.ClickedImage = "ApplyPriceClicked";
+            this.abtnApplyPassengerQuoteVehiclePrice.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ApplyPriceClicked;
             this.abtnApplyPassengerQuoteVehiclePrice.ContextMenuStrip = this.cmsPassengerSaleVehicles;
-            this.abtnApplyPassengerQuoteVehiclePrice.DisabledImage = "ApplyPriceDisabled";
-            this.abtnApplyPassengerQuoteVehiclePrice.FocusedImage = "ApplyPriceFocused";
-            this.abtnApplyPassengerQuoteVehiclePrice.HoverImage = "ApplyPriceHover";
+            this.abtnApplyPassengerQuoteVehiclePrice.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ApplyPriceDisabled;
+            this.abtnApplyPassengerQuoteVehiclePrice.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ApplyPriceFocused;
+            this.abtnApplyPassengerQuoteVehiclePrice.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ApplyPriceHover;
             this.abtnApplyPassengerQuoteVehiclePrice.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.abtnApplyPassengerQuoteVehiclePrice.ImageKey = "ApplyPrice";
             this.abtnApplyPassengerQuoteVehiclePrice.Location = new System.Drawing.Point(516, 24);
             this.abtnApplyPassengerQuoteVehiclePrice.Name = "abtnApplyPassengerQuoteVehiclePrice";
-            this.abtnApplyPassengerQuoteVehiclePrice.NormalImage = "ApplyPrice";
+            this.abtnApplyPassengerQuoteVehiclePrice.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.ApplyPrice;
             this.abtnApplyPassengerQuoteVehiclePrice.Size = new System.Drawing.Size(140, 22);
             this.abtnApplyPassengerQuoteVehiclePrice.TabIndex = 5;
             this.abtnApplyPassengerQuoteVehiclePrice.Text = "Apply Price";
@@ -432,7 +432,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             SetSaleCreditEditable(true);
 
             // If this is an open DorsaFen credit application, then do not allow any editing of the vehicles.
-            if (this.Sale.ExternalSystemProviderType == ExternalSystemProviderType.DorsaFen)
+            if (this.Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
             {
                 // Load the DorsaFen application status if needed.
                 if (this.Sale.ExternalSystemStatus == null)
@@ -666,7 +666,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         {
             // If this is a DorsaFen application, then move the Cash Down change
             // into the Cash Paid amount.
-            if (this.Sale.ExternalSystemProviderType == ExternalSystemProviderType.DorsaFen &&
+            if (this.Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen &&
                 this.Sale.Payment4Amount != this.adbxPayment4Amount.Value)
             {
                 decimal oldAmount = this.Sale.Payment4Amount;

@@ -1201,7 +1201,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 // For this provider the status lookup is loaded on demand when it is not already
                 // on the sale. The status code must parse as an integer or Convert.ToInt32 throws
                 // out of Bind, and the finally still resets IsBinding.
-                if ((ExternalSystemProvider)CurrentSale.ExternalSystemProviderType == ExternalSystemProvider.Autobox)
+                if (CurrentSale.ExternalSystemProviderType == ExtenSpecKey.Autobox)
                 {
                     if (dOSale.ExternalSystemStatus == null)
                     {

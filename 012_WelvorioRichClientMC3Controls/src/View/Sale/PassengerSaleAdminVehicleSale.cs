@@ -47,6 +47,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         private System.Windows.Forms.Panel panel2;
         private DOSaleVehicle currentSaleVehicle;
 
+        /// <summary>Raised after an edit of the row's amounts has been recalculated (the sale and quote vehicle lists recalculate the sale).</summary>
+        public event EventHandler ValueChanged;
+
+        /// <summary>The row the user is in; the vehicle lists remove the selected rows.</summary>
+        public bool Selected => this.ContainsFocus;
+
         public PassengerSaleAdminVehicleSale()
         {
             this.InitializeComponent();
@@ -642,6 +648,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     this.Fill(this.SaleVehicle);
                     this.Calculate(saleProduct);
                     this.EvaluateProfit(saleProduct);
+                    this.ValueChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -656,6 +663,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     this.Fill(this.SaleVehicle);
                     this.Calculate(saleProduct);
                     this.EvaluateProfit(saleProduct);
+                    this.ValueChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -670,6 +678,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     this.Fill(this.SaleVehicle);
                     this.Calculate(saleProduct);
                     this.EvaluateProfit(saleProduct);
+                    this.ValueChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }
@@ -717,6 +726,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     this.Fill(this.SaleVehicle);
                     this.Calculate(saleProduct);
                     this.EvaluateProfit(saleProduct);
+                    this.ValueChanged?.Invoke(this, EventArgs.Empty);
                 }
             }
         }

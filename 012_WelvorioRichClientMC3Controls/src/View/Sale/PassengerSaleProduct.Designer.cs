@@ -345,8 +345,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     {
                         applyPartValues = true;
                     }
-                    else if (ShowMessage(Resources.Messages_ConfirmCommon_LblNewValues,
-                                         Resources.PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation,
+                    else if (ShowMessage(Properties.Resources.Messages_ConfirmCommon_LblNewValues,
+                                         Properties.Resources.PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation,
                                          MessageBoxButtons.YesNo,
                                          MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -400,7 +400,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             if ((!IsBinding) && (saleProduct != null))
             {
                 Fill(saleProduct);
-                Utilities.BusinessUtilities.Events.CommandEventArgs commandEventArgs = new Utilities.BusinessUtilities.Events.CommandEventArgs(Resources.PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler);
+                Utilities.BusinessUtilities.Events.CommandEventArgs commandEventArgs = new Utilities.BusinessUtilities.Events.CommandEventArgs(Properties.Resources.PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler);
                 OnCommandInvoked(sender, commandEventArgs);
             }
         }
@@ -420,7 +420,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             if ((!IsBinding) && (saleProduct != null))
             {
                 Fill(saleProduct);
-                Utilities.BusinessUtilities.Events.CommandEventArgs commandEventArgs = new Utilities.BusinessUtilities.Events.CommandEventArgs(Resources.PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler);
+                Utilities.BusinessUtilities.Events.CommandEventArgs commandEventArgs = new Utilities.BusinessUtilities.Events.CommandEventArgs(Properties.Resources.PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler);
                 OnCommandInvoked(sender, commandEventArgs);
             }
         }
@@ -436,8 +436,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             {
                 Package.Core.DataObjects.DOPart doPart = cboPart.SelectedValue as Package.Core.DataObjects.DOPart;
 
-                if ((doPart != null) && (doPart.PartId != Guid.Empty) && (partQty != decQuantity.Value) && (ShowMessage(Resources.Messages_ConfirmCommon_LblNewValues,
-                                    Resources.PassengerSaleProduct_ReplaceAmounts_LblInformation,
+                if ((doPart != null) && (doPart.PartId != Guid.Empty) && (partQty != decQuantity.Value) && (ShowMessage(Properties.Resources.Messages_ConfirmCommon_LblNewValues,
+                                    Properties.Resources.PassengerSaleProduct_ReplaceAmounts_LblInformation,
                                     MessageBoxButtons.YesNo,
                                     MessageBoxIcon.Question) == DialogResult.Yes))
                 {

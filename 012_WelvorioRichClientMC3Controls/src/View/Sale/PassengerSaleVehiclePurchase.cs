@@ -240,7 +240,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				bool blnLogicallyDeletedSale = bfTrade.IsSaleReadOnly(saleVehicle.Sale);
 				// Is there and Sale external system applied?
 				bool isExtSystemSale = false;
-        if(saleVehicle.Sale.ExternalSystemProviderType == ExternalSystemProviderType.DorsaFen)
+        if(saleVehicle.Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 				{
 					if(saleVehicle.Sale.ExternalSystemStatus == null)
 					{
@@ -351,7 +351,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				// Captured before Fill so the difference reflects only this edit; after Fill the
 				// record already holds the new fee.
 				decimal cFinAmountOld = SaleVehicle.Fee1Amount;
-        if (SaleVehicle != null && SaleVehicle.Sale.ExternalSystemProviderType == ExternalSystemProviderType.DorsaFen)
+        if (SaleVehicle != null && SaleVehicle.Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
         {           
 					decimal cFinAmountNew = purchaseFeeEditor.Value;
 					// For a financed sale the fee change is carried into the sale price: old fee

@@ -219,16 +219,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// gbSaleVehicle_SplitButtonMenu
 			// 
 			this.gbSaleVehicle_SplitButtonMenu.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.gbSaleVehicle_SplitButtonMenu.ClickedImage = "down_clicked.bmp";
+			this.gbSaleVehicle_SplitButtonMenu.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down_clicked;
 			this.gbSaleVehicle_SplitButtonMenu.ContextMenuStrip = this.sbSaleVehicles_Split;
-			this.gbSaleVehicle_SplitButtonMenu.DisabledImage = "down_disabled.bmp";
-			this.gbSaleVehicle_SplitButtonMenu.FocusedImage = "down_focused.bmp";
-			this.gbSaleVehicle_SplitButtonMenu.HoverImage = "down_hover.bmp";
+			this.gbSaleVehicle_SplitButtonMenu.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down_disabled;
+			this.gbSaleVehicle_SplitButtonMenu.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down_focused;
+			this.gbSaleVehicle_SplitButtonMenu.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down_hover;
 			this.gbSaleVehicle_SplitButtonMenu.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.gbSaleVehicle_SplitButtonMenu.ImageKey = "down.bmp";
 			this.gbSaleVehicle_SplitButtonMenu.Location = new System.Drawing.Point(557, 6);
 			this.gbSaleVehicle_SplitButtonMenu.Name = "gbSaleVehicle_SplitButtonMenu";
-			this.gbSaleVehicle_SplitButtonMenu.NormalImage = "down.bmp";
+			this.gbSaleVehicle_SplitButtonMenu.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down;
 			this.gbSaleVehicle_SplitButtonMenu.Size = new System.Drawing.Size(120, 22);
 			this.gbSaleVehicle_SplitButtonMenu.TabIndex = 6;
 			this.gbSaleVehicle_SplitButtonMenu.Text = "Add Vehicle";
@@ -409,16 +409,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// gbPurchaseVehicle_SplitButtonMenu
 			// 
 			this.gbPurchaseVehicle_SplitButtonMenu.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.gbPurchaseVehicle_SplitButtonMenu.ClickedImage = "down_clicked.bmp";
+			this.gbPurchaseVehicle_SplitButtonMenu.ClickedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down_clicked;
 			this.gbPurchaseVehicle_SplitButtonMenu.ContextMenuStrip = this.sbSaleVehiclesPurchase_Split;
-			this.gbPurchaseVehicle_SplitButtonMenu.DisabledImage = "down_disabled.bmp";
-			this.gbPurchaseVehicle_SplitButtonMenu.FocusedImage = "down_focused.bmp";
-			this.gbPurchaseVehicle_SplitButtonMenu.HoverImage = "down_hover.bmp";
+			this.gbPurchaseVehicle_SplitButtonMenu.DisabledImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down_disabled;
+			this.gbPurchaseVehicle_SplitButtonMenu.FocusedImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down_focused;
+			this.gbPurchaseVehicle_SplitButtonMenu.HoverImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down_hover;
 			this.gbPurchaseVehicle_SplitButtonMenu.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.gbPurchaseVehicle_SplitButtonMenu.ImageKey = "down.bmp";
 			this.gbPurchaseVehicle_SplitButtonMenu.Location = new System.Drawing.Point(557, 6);
 			this.gbPurchaseVehicle_SplitButtonMenu.Name = "gbPurchaseVehicle_SplitButtonMenu";
-			this.gbPurchaseVehicle_SplitButtonMenu.NormalImage = "down.bmp";
+			this.gbPurchaseVehicle_SplitButtonMenu.NormalImage = global::Welvorio.RichClient.MC3Controls.Properties.Resources.down;
 			this.gbPurchaseVehicle_SplitButtonMenu.Size = new System.Drawing.Size(120, 22);
 			this.gbPurchaseVehicle_SplitButtonMenu.TabIndex = 7;
 			this.gbPurchaseVehicle_SplitButtonMenu.Text = "Add Vehicle";

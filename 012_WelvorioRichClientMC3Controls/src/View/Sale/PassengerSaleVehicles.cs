@@ -56,7 +56,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					sbSaleVehiclesPurchase_Split.Items.RemoveAt(i);
 			}
 			// Build the template menu items again
-			DOVehicleTemplateCollection templates1 = bfVehicle.SelectVehicleTemplates(false, true);
+			DOBaseCollection templates1 = bfVehicle.SelectVehicleTemplates(false, true);
 			if (templates1.Count > 0)
 			{
 				sbSaleVehicles_Split.Items.Add(new AppMenuSeparator());
@@ -79,7 +79,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// change to match.
 			const int purchaseStartOfsset = 7;
 			int purchaseMenuItemIndex = purchaseStartOfsset;
-			DOVehicleTemplateCollection templates2 = bfVehicle.SelectVehicleTemplates(true, false);
+			DOBaseCollection templates2 = bfVehicle.SelectVehicleTemplates(true, false);
 			if (templates2.Count > 0)
 			{
 				sbSaleVehiclesPurchase_Split.Items.Insert(purchaseMenuItemIndex++, new AppMenuSeparator());
@@ -121,7 +121,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				gbPurchaseVehicle_SplitRemove.Enabled = false;
 			}
 
-			if (Sale.ExternalSystemProviderType == ApplicationProviderType.DorsaFen)
+			if (Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 			{
 				if (Sale.ExternalSystemStatus == null)
 				{
@@ -151,7 +151,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			miSaleVehiclePurchase_NewFromFleet.Enabled = false;
 			if (doSale.OpportId != Guid.Empty)
 			{
-				DOOpportunityActivityCollection activities = bfTrade.SelectOpportunityActivitiesByType(doSale.OpportId, OpportunityActivityType.InyptApprovedNotificationSent, true);
+				DOBaseCollection activities = bfTrade.SelectOpportunityActivitiesByType(doSale.OpportId, OpportunityActivityType.InyptApprovedNotificationSent, true);
 				if (activities.Count > 0)
 				{
 					miSaleVehiclePurchase_NewFromFleet.Enabled = true;
