@@ -12,6 +12,9 @@ namespace Welvorio.Package.Core.DataObjects
         Abandoned,
         // Members that the sale views (012) name.
         ReactCommunicationError,
-        ReactSignatureError
+        ReactSignatureError,
+        // Members that the sale form (015 PassengerSaleForm) names.
+        Completed = 15500,
+        Cancelled = 15501
     }
 }

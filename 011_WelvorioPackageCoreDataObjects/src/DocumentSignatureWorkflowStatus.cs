@@ -9,6 +9,9 @@ namespace Welvorio.Package.Core.DataObjects
         Complete,
         Cancelled,
         Revoked,
-        DocumentSigningRequestRevoked = Revoked
+        DocumentSigningRequestRevoked = Revoked,
+        // Members that the sale form (015 PassengerSaleForm) names, as DigitalSigningStatus.
+        Completed = Complete,
+        Expired = 15500
     }
 }

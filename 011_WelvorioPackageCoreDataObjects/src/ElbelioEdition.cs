@@ -32,6 +32,9 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the vehicle tab (012 TabVehicles) names.
         Elbelio,
         // Member that the sales tab (012 TabSales) names.
-        Shield
+        Shield,
+        // Members that the sale forms (015 Sale) name.
+        FinanceHub = 15500,
+        Free = 15501
     }
 }

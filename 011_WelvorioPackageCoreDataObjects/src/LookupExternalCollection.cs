@@ -247,7 +247,11 @@ namespace Welvorio.Package.Core.DataObjects
         DTProductCategory = 10005002,
         // Members that the sale product view and the special-condition search (012) name.
         SalesPartCategory = 15500,
-        PscSpeConSearch = 15501
+        PscSpeConSearch = 15501,
+        // Members that the sale forms (015 Sale) name.
+        SpecialCondition = SaleSpecialConditions,
+        ExtendedReferralMethod = ReferralMethod,
+        InventoryCategory = 15502
     }
 
 
@@ -296,6 +300,10 @@ namespace Welvorio.Package.Core.DataObjects
         SetImportCalculator = 10001000,
         // Members that the sale product view and the special-condition search (012) name.
         SalesPartCategory = 15500,
-        PscSpeConSearch = 15501
+        PscSpeConSearch = 15501,
+        // Members that the sale forms (015 Sale) name.
+        SpecialCondition = SaleSpecialConditions,
+        ExtendedReferralMethod = ReferralMethod,
+        InventoryCategory = 15502
     }
 }

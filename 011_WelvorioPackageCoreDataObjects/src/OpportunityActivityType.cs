@@ -77,6 +77,8 @@ namespace Welvorio.Package.Core.DataObjects
         None,
         // Members that the sale views (012 PassengerSaleVehicles) and the signing dialog name.
         InyptApprovedNotificationSent = 15500,
-        DelvOut = 15501
+        DelvOut = 15501,
+        // Members that the sale forms (015 Sale) name.
+        PriceMyTradeQuote = PriceMyTrade
     }
 }

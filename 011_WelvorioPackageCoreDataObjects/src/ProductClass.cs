@@ -109,6 +109,20 @@ namespace Welvorio.Package.Core.DataObjects
         Premium = 15502,
         Extraneous = 15503,
         DiscontinuedPremium = 15504,
-        DiscontinuedInclusion = 15505
+        DiscontinuedInclusion = 15505,
+        // Members that the sale forms (015 Sale) name.
+        Unspecified = Undefined,
+        Gap = GAP,
+        Maintenance = MaintenancePlan,
+        MechanicalBreakdown = Breakdown,
+        WarrantyExtended = ExtendedWarranty,
+        DocumentSignatureRequest = DocumentSignature,
+        Accessory = 15510,
+        DocumentaryFee = 15511,
+        ExtendedService = 15512,
+        FAOUnweighted = 15513,
+        FAOWeighted = 15514,
+        GW = 15515,
+        PackageDelivery = 15516
     }
 }

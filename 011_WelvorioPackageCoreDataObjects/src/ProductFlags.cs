@@ -17,6 +17,10 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the business rules (010) name.
         HasSaleQuestion = 4,
         ShowAdditionalQuestions = 8,
-        ShowMetersAsMarketValue = 16
+        ShowMetersAsMarketValue = 16,
+        // Members that the sale forms (015 Sale) name.
+        DisableQuote = 1 << 15,
+        NoQuote = 1 << 16,
+        PreQualplus = 1 << 17
     }
 }

@@ -17,6 +17,8 @@ namespace Welvorio.Package.Core.DataObjects
         Policy,
         Quote,
         TaxInvoice,
-        Undefined
+        Undefined,
+        // Members that the sale forms (015 Sale) name.
+        RetailDocument = 15500
     }
 }

@@ -14,5 +14,8 @@ public enum ProductSubClass
     PaymentRepayment,
     Service_WarrantySCH_Admin,
     // Members that the administration views (012) name.
-    CycleInsurance
+    CycleInsurance,
+    // Members that the sale forms (015 Sale) name.
+    Undefined = None,
+    Unspecified = None
 }

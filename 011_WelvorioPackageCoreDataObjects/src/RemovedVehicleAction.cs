@@ -16,5 +16,8 @@ public enum RemovedVehicleAction
     ,[EnumMember]
     RetainVehicle = 1,
     // Members that the business rules (010) name.
-    Void
+    Void,
+    // Members that the sale forms (015 Sale) name.
+    VehicleDelete = DeleteVehicle,
+    TradeInReturn = RetainVehicle
 }

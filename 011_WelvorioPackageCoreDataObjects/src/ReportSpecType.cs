@@ -79,5 +79,7 @@ public enum ReportSpecType
     // Member that the report definitions wizard (015 WizardStepReportList) names: the reports it
     // lists and creates, as against letters and e-mails.
     [EnumMember]
-    Normal = 10070
+    Normal = 10070,
+    // Members that the sale forms (015 Sale) name.
+    Report = 15500
 }

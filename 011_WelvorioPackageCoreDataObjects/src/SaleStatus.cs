@@ -27,5 +27,8 @@ public enum SaleStatus
     Live,
     OnLoan,
     Orderpad,
-    Pending
+    Pending,
+    // Members that the sale forms (015 Sale) name.
+    Closed = Finalized,
+    Finance = 15500
 }

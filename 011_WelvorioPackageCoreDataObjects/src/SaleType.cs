@@ -14,5 +14,10 @@ public enum SaleType
     // Members that the signing dialog (012 DocumentSigningDialog) names: a retail sale, where one
     // vehicle changes hands, and a wholesale (drive-out) sale, where two are exchanged.
     NormalInput = Retail,
-    DriveOutInput = Wholesale
+    DriveOutInput = Wholesale,
+    // Members that the sale forms (015 Sale) name.
+    Sales = Retail,
+    Person = 15500,
+    Company = 15501,
+    Undefined = 15502
 }

@@ -16,5 +16,9 @@ public enum SaleVehicleType
     SpecialPurchase,
     Trade,
     Vehicle,
-    Sold = Sale
+    Sold = Sale,
+    // Members that the sale forms (015 Sale) name.
+    Exchange = Trade,
+    Inventory = 15500,
+    Part = 15501
 }

@@ -85,7 +85,10 @@ namespace Welvorio.Package.Core.DataObjects
         CANADIAN_PST_7,
         // Other names that the sale views (012 PassengerSaleProductQuote, PassengerSaleVehiclePurchase) name.
         TradingStandardInclusive = Inclusive,
-        Fee = Inclusive
+        Fee = Inclusive,
+        // Members that the sale forms (015 Sale) name.
+        Undefined = None,
+        TaxVariable = 15500
     }
 
 }

@@ -62,6 +62,26 @@ namespace Welvorio.Package.Core.DataObjects
         PartsAndAccessoriesSale = 15503,
         MotorcycleSale = 15504,
         RecreationalSale = 15505,
-        TrailerSale = 15506
+        TrailerSale = 15506,
+        // Members that the sale forms (015 Sale) name.
+        AfterSales = 15510,
+        Agricultural = Machine,
+        Commercial = GoodsVehicle,
+        Commercial_New_Managed = 15511,
+        DealerTradeVehicle = 15512,
+        DemoVehicle = 15513,
+        DisplayVehicle = 15514,
+        DisplayVehicleIC = 15515,
+        HeavyTruckNewManaged1030 = 15516,
+        Marine = Boat,
+        Motorcycle_New_Managed = 15517,
+        OmnibusNewManaged1010 = 15518,
+        PassengerCar_Both_Managed = 15519,
+        PassengerCar_New_Managed = 15520,
+        PowerSport = Motorcycle,
+        QuadricycleNewManaged1020 = 15521,
+        Rv = Motorhome,
+        UsedVehicle = 15522,
+        WholesaleAuction = 15523
     }
 }

@@ -41,6 +41,9 @@ namespace Welvorio.Package.Core.DataObjects
 		Unknown = 1401,
 		VIP = 1402,
 		// Member that the signing dialog (012 DocumentSigningDialog) names.
-		PurchaseForm = 15500
+		PurchaseForm = 15500,
+		// Members that the sale forms (015 Sale) name.
+		TradeIn = Trade,
+		Inventory = Stock
 	}
 }

@@ -79,7 +79,10 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the business rules (010) name.
 		InStock,
 		InStockOnly,
-		IncludeOnlyAvailableVehicles
+		IncludeOnlyAvailableVehicles,
+		// Members that the sale forms (015 Sale) name.
+		New = 15500,
+		PendingSale = 15501
 
 	}
 }

@@ -52,6 +52,9 @@ namespace Welvorio.Package.Core.DataObjects
 		Preview,
 		FOB,
 		// Members that the vehicle tab (012 TabVehicles) names.
-		Deactivated
+		Deactivated,
+		// Members that the sale forms (015 Sale) name.
+		Closed = 15500,
+		OnSalesSource = 15501
 	}
 }

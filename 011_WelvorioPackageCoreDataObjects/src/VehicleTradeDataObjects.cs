@@ -10,7 +10,10 @@ namespace Welvorio.Package.Core.DataObjects
 		/// None starts at 10, so an unset (0) value matches no member.
 		/// </summary>
 		None				= 10,
-		Salesperson			= 20
+		Salesperson			= 20,
+		// Members that the sale forms (015 Sale) name.
+		SalesPerson = Salesperson,
+		User = 15500
 	}
 
 	#endregion

@@ -26,6 +26,10 @@ namespace Welvorio.Package.Core.DataObjects
 		RequestAQuote,
 		Submit,
 		// Member that the quote's insurance view (012 PassengerQuoteProductInsurance) names.
-		Book = 15500
+		Book = 15500,
+		// Members that the sale forms (015 Sale) name.
+		Qualify = 15501,
+		Refer = 15502,
+		Register = 15503
 	}
 }

@@ -25,6 +25,15 @@ namespace Welvorio.Package.Core.DataObjects
 		Lost,
 		Unknown,
 		FinancingWorkflowStepApplicationsValidated,
-		FinancingWorkflowStepApplicationsCleared
+		FinancingWorkflowStepApplicationsCleared,
+		// Members that the sale forms (015 Sale) name.
+		Approved = 15500,
+		Canceled = 15501,
+		Offered = 15502,
+		PartiallySold = 15503,
+		Referred = 15504,
+		Registered = 15505,
+		Revoked = 15506,
+		Sold = 15507
 	}
 }

@@ -25,7 +25,7 @@ namespace Welvorio.RichClient.MC3Desktop
 	public partial class Home : Welvorio.RichClient.MC3Controls.View.Base.AppFormBase
 		{
 		#region Ribbon Events
-		private void InvokeCommand(object sender,Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs ev)
+		internal void InvokeCommand(object sender,Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs ev)
 			{
 			#region System Menu
 			if(ev.Command == Constants.CommandSystemHelpAbout)

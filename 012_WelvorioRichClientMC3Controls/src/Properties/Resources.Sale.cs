@@ -61,7 +61,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static string Messages_ConfirmCommon_LblNewValues => string.Empty;
         internal static string PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation => string.Empty;
         internal static string PassengerSaleProduct_ReplaceAmounts_LblInformation => string.Empty;
-        internal static string PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler => "PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler";
-        internal static string PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler => "PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler";
+        internal static string PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler => View.Base.Commands.InsertContact;
+        internal static string PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler => View.Base.Commands.AddLookupExternal;
     }
 }

@@ -14,7 +14,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     using Welvorio.RichClient.MC3Controls.View.Base;
     using Welvorio.RichClient.MC3Controls.View.Sale;
     using Welvorio.RichClient.MC3Desktop.Administration.Product;
+#if FORM_ContactForm
     using Welvorio.RichClient.MC3Desktop.Contact;
+#endif
     using Welvorio.RichClient.MC3Desktop.Tools;
     using Welvorio.RichClient.MC3Desktop.Vehicle;
     using Welvorio.Utilities.BusinessUtilities.Events;
@@ -814,6 +816,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     // is why the general company helper is not used here.
                     companyNew.SalesStatusFinance = true;
                     companyNew.IsChildContact = true;
+#if FORM_CompanyForm
                     var companyDialog = new CompanyForm(this.CurrentUserContext, companyNew);
                     if (companyDialog.ShowDialog(this) == DialogResult.OK)
                     {
@@ -831,6 +834,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             return; //// success, no further processing required.
                         }
                     }
+#endif
                 }
                 else if (e.Command == ResourceStrings.CommandAddCompanyExisting)
                 {
@@ -1167,6 +1171,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 // on the config object that is reused for validation below.
                                 configForm.RelatedProductRefEnums = configForm.RelatedProductRefEnums.Where(p => p == financeProduct.Product.ProductRefEnum).ToList();
 
+#if FORM_PassengerSaleProductQualify
                                 var productQualify = new PassengerSaleProductQualify(this.CurrentUserContext, financeProduct, WorkflowAction.Qualify, configForm)
                                 {
                                     DisableRegisterSaleProduct = true,
@@ -1184,6 +1189,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 {
                                     return;
                                 }
+#endif
                             }
                             else
                             {
@@ -1357,6 +1363,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             newDO.ProductRefEnum = financeFAOProduct.Product.ProductRefEnum;
                         }
 
+#if FORM_PassengerSaleProductQualify
                         var productQualify = new PassengerSaleProductQualify(this.CurrentUserContext, financeFAOProduct, WorkflowAction.Qualify, configForm)
                         {
                             DisableRegisterSaleProduct = true,
@@ -1370,6 +1377,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             bf.SaveSale(currentDO, newDO);
                             this.Rebind(newDO);
                         }
+#endif
                     }
                 }
                 else if (e.Command == ResourceStrings.CommandFinanceApplicationAll)
@@ -1384,6 +1392,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     var boVehicle = this.GetBFVehicle(this.CurrentUserContext);
                     saleVehicle.Vehicle = boVehicle.SelectVehicle(saleVehicle.VehicleId, true);
 
+#if FORM_VehicleFormBase
                     var vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, saleVehicle.Vehicle);
 
                     if (vehicleForm.ShowDialog(this) == DialogResult.OK)
@@ -1392,6 +1401,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.FillAndBindView(currentSale, this.quoteVehicles);
                         this.FillAndBindView(currentSale, this.saleSummary);
                     }
+#endif
                 }
                 else if (e.Command.StartsWith(ResourceStrings.CommandAddPassengerVehicleSearchBlueprint))
                 {
@@ -1774,9 +1784,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
             boVehicle.InitializeVehicle(vehicle);
 
+#if FORM_VehicleFormBase
             var vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
 
             DialogResult dialogStatus = vehicleForm.ShowDialog(this);
+#else
+            DialogResult dialogStatus = DialogResult.Cancel;
+#endif
             // The sale vehicle is created only when the vehicle form returns OK. On cancel, the
             // sale is left unchanged.
             if (dialogStatus == DialogResult.OK)
@@ -1889,8 +1903,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // owner.
             customerContact.ReferralMethodId = dataObject.ReferralMethodId;
             customerContact.AccountOwnerId = dataObject.SalesPersonId;
+#if FORM_ContactForm
             ContactForm customerForm = new ContactForm(this.CurrentUserContext, customerContact);
             DialogResult customerStatus = customerForm.ShowDialog(this);
+#else
+            DialogResult customerStatus = DialogResult.Cancel;
+#endif
             if (customerStatus == DialogResult.OK)
             {
                 var trade = this.GetBFTrade(this.CurrentUserContext);
@@ -1933,8 +1951,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             DOCompany customerContact = this.GetBFCompany(this.CurrentUserContext).CreateCompany(ContactType.Consumer);
             customerContact.ReferralMethodId = dataObject.ReferralMethodId;
             customerContact.AccountOwnerId = dataObject.SalesPersonId;
+#if FORM_CompanyForm
             CompanyForm customerForm = new CompanyForm(this.CurrentUserContext, customerContact);
             DialogResult customerStatus = customerForm.ShowDialog(this);
+#else
+            DialogResult customerStatus = DialogResult.Cancel;
+#endif
             if (customerStatus == DialogResult.OK)
             {
                 DOSaleCustomer saleCustomer = this.GetBFTrade(this.CurrentUserContext).CreateSaleCustomer(dataObject, customerContact);
@@ -2001,13 +2023,17 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     var company = selectedCustomer.Customer as DOCompany;
                     if (contact != null)
                     {
+#if FORM_ContactForm
                         ContactForm contactForm = new ContactForm(this.CurrentUserContext, contact);
                         editCustomerStatus = contactForm.ShowDialog(this);
+#endif
                     }
                     else if (company != null)
                     {
+#if FORM_CompanyForm
                         CompanyForm companyForm = new CompanyForm(this.CurrentUserContext, company);
                         editCustomerStatus = companyForm.ShowDialog(this);
+#endif
                     }
                 }
             }
@@ -2035,8 +2061,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             if (productSource)
             {
                 var product = boTrade.CreateProduct(ProductClass.Unspecified, ProductSubClass.Unspecified);
+#if FORM_EditProductDialog
                 var productForm = new EditProductDialog(this.CurrentUserContext, product);
                 var dialogResult = productForm.ShowDialog(this);
+#else
+                var dialogResult = DialogResult.Cancel;
+#endif
                 if (dialogResult == DialogResult.OK)
                 {
                     // The new product is saved before a sale product is created from its id.
@@ -2229,6 +2259,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         product.SaleTaxStatusEnum = saleProductDeal.SaleTaxStatusEnum;
                     }
 
+#if FORM_PassengerSaleProductQualify
                     PassengerSaleProductQualify viewSaleProductQualify = null;
 
                     if (this.QualifyFinanceProduct(product, configForm, ref viewSaleProductQualify))
@@ -2243,6 +2274,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     {
                         this.ShowMessage(ResourceStrings.MessageBoxTitleConfirm, ResourceStrings.PromptFinanceQuoteSelect, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
+#endif
                 }
             }
 
@@ -2250,6 +2282,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             return false;
         }
 
+#if FORM_PassengerSaleProductQualify
         /// <summary>
         /// Unwraps the activation steps for performing a finance quote.
         /// </summary>
@@ -2321,6 +2354,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 return false;
             }
         }
+#endif
 
         /// <summary>
         /// Saves the customers and vehicles of a sale.

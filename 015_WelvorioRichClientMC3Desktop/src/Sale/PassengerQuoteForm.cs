@@ -11,7 +11,9 @@ using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Desktop.Administration.Product;
+#if FORM_ContactForm
 using Welvorio.RichClient.MC3Desktop.Contact;
+#endif
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
@@ -544,6 +546,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     contact.SalesStatusFinance = true;
                     contact.IsChildContact = true;
 
+#if FORM_CompanyForm
                     CompanyForm form = new CompanyForm(this.CurrentUserContext, contact);
 
                     // The new company is only attached when the sale already has a SaleFinance.
@@ -561,6 +564,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         // Call to lookup the company we created
                         this.CommandHandlerFormModeGrids(sender, new CommandEventArgs(Constants.CommandCompanyFind, contact));
                     }
+#endif
                 }
                 else if (eventArgs.Command == Constants.CommandCompanyFind)
                 {
@@ -974,6 +978,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 configForm.RelatedProductRefEnums = configForm.RelatedProductRefEnums.Where(product => product == tempPrequalifySaleProduct.Product.ProductRefEnum).ToList<ProductRefEnum>();
 
                                 // Qualify the selected product
+#if FORM_PassengerSaleProductQualify
                                 PassengerSaleProductQualify appSaleProduct = new PassengerSaleProductQualify(this.CurrentUserContext, tempPrequalifySaleProduct, WorkflowAction.Quote, configForm);
                                 // The qualify screen is shown for quoting only, so registering the
                                 // product from it is disabled.
@@ -988,6 +993,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                     // Cancelling qualification abandons the add entirely.
                                     return;
                                 }
+#endif
                             } // No Acknowledge UI
                             else
                             {
@@ -1203,6 +1209,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 tempPrequalifySaleProduct.Product.ProductRefEnum;
                         }
 
+#if FORM_PassengerSaleProductQualify
                         PassengerSaleProductQualify appSaleProduct 
                             = new PassengerSaleProductQualify(this.CurrentUserContext, 
                             tempPrequalifySaleProduct, 
@@ -1219,6 +1226,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
                             this.Rebind(dataObjectCurrent);   
                         }
+#endif
                     }
                 }
                 #endregion
@@ -1240,6 +1248,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     BFVehicle bfVehicle = this.GetBFVehicle(this.CurrentUserContext);
                     saleVehicle.Vehicle = bfVehicle.SelectVehicle(saleVehicle.VehicleId, true);
 
+#if FORM_VehicleFormBase
                     VehicleFormBase vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, saleVehicle.Vehicle);
                     if (vehicleForm.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1247,6 +1256,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.BindTabViewOnly(sale, this.tabPreFIVehicle);
                         this.BindTabViewOnly(sale, this.salSalesSummary);
                     }
+#endif
                 }
                 else if (eventArgs.Command.StartsWith(Constants.ButtonSaleVehicleTemplateAdd)) // Add Sale Vehicle Template
                 {
@@ -1379,6 +1389,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     // Pre-Populate Vehicle Requirements Configurations
                     DOConfigForm configForm = bfDealerzone.GetValidationRequirements(saleProduct, WorkflowAction.Quote);
 
+#if FORM_PassengerSaleProductQualify
                     PassengerSaleProductQualify productPreQualifyScreen = null;
                     // A true result means the user cancelled, or a referral came back without a
                     // policy id. The caller then does not keep the product.
@@ -1395,11 +1406,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.ShowMessage(Constants.MessageConfirmationCaption, Constants.MessageVehicleProductQuoted,
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
+#endif
                 }
             }
             return false;
         }
 
+#if FORM_PassengerSaleProductQualify
         /// <summary>
         /// The return value is true when the product should be dropped and false when it should be
         /// kept. The ref parameter hands the last qualify screen back so the caller can read its
@@ -1469,6 +1482,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 productPreQualifyScreen.CommandInvoked -= new CommandInvokedEventHandler(OnPrequalifyRequest);
             }
         }
+#endif
 
         /// <summary>
         /// This routine is call when the sale product screen is processing requests made by the user.
@@ -1658,8 +1672,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // sees those values.
             bfVehicle.InitializeVehicle(vehicle);
 
+#if FORM_VehicleFormBase
             VehicleFormBase vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
             DialogResult dialogResult = vehicleForm.ShowDialog(this);
+#else
+            DialogResult dialogResult = DialogResult.Cancel;
+#endif
             if (dialogResult == DialogResult.OK)
             {
                 BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
@@ -1751,9 +1769,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             contact.ReferralMethodId = sale.ReferralMethodId;
             contact.AccountOwnerId = sale.SalesPersonId;
 
+#if FORM_ContactForm
             ContactForm form = new ContactForm(this.CurrentUserContext, contact);
 
             DialogResult dialogResult = form.ShowDialog(this);
+#else
+            DialogResult dialogResult = DialogResult.Cancel;
+#endif
             if (dialogResult == DialogResult.OK)
             {
                 BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
@@ -1796,9 +1818,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             contact.ReferralMethodId = sale.ReferralMethodId;
             contact.AccountOwnerId = sale.SalesPersonId;
 
+#if FORM_CompanyForm
             CompanyForm form = new CompanyForm(this.CurrentUserContext, contact);
 
             DialogResult dialogResult = form.ShowDialog(this);
+#else
+            DialogResult dialogResult = DialogResult.Cancel;
+#endif
             if (dialogResult == DialogResult.OK)
             {
                 BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
@@ -1852,13 +1878,17 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     DOCompany saleCustomerCompany = saleCustomer.Customer as DOCompany;
                     if (saleCustomerContact != null)
                     {
+#if FORM_ContactForm
                         ContactForm form = new ContactForm(this.CurrentUserContext, saleCustomerContact);
                         dialogResult = form.ShowDialog(this);
+#endif
                     }
                     else if (saleCustomerCompany != null)
                     {
+#if FORM_CompanyForm
                         CompanyForm form = new CompanyForm(this.CurrentUserContext, saleCustomerCompany);
                         dialogResult = form.ShowDialog(this);
+#endif
                     }
                 }
             }
@@ -1883,9 +1913,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             {
                 DOProduct product = bfTrade.CreateProduct(ProductClass.Undefined, ProductSubClass.Undefined);
 
+#if FORM_EditProductDialog
                 EditProductDialog editProduct = new EditProductDialog(this.CurrentUserContext, product);
 
                 DialogResult dialogResult1 = editProduct.ShowDialog(this);
+#else
+                DialogResult dialogResult1 = DialogResult.Cancel;
+#endif
                 if (dialogResult1 == DialogResult.OK)
                 {
                     // Save Catalog Product

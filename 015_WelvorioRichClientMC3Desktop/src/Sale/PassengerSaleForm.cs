@@ -17,13 +17,17 @@ using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Desktop.Accounting;
 using Welvorio.RichClient.MC3Desktop.Administration.Product;
 using Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition;
+#if FORM_ContactForm
 using Welvorio.RichClient.MC3Desktop.Contact;
+#endif
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Resources;
+using DigitalSigningStatus = Welvorio.Package.Core.DataObjects.DocumentSignatureWorkflowStatus;
+using QueueStatus = Welvorio.Package.Core.DataObjects.DocumentSignatureQueueStatus;
 
 namespace Welvorio.RichClient.MC3Desktop.Sale
 {
@@ -42,7 +46,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
     private System.ComponentModel.IContainer components;
     private Panel pnlMain;
-    private PassengerSaleBasics vwBasics;
+    private PassengerQuoteBasics vwBasics;
     private TabControl tabMain;
     private TabPage tpgBasics;
     private TabPage tpgProducts;
@@ -619,7 +623,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
       // A closed sale being moved to another status with no accounting date (MinimumDate) gets an
       // offer to stamp today's date. Declining still lets the status change.
-      if (saleStatus == SaleStatus.Closed && selectedSaleStatus != SaleStatus.Closed && dataObject.AccDate == GeneralConstants.MinimumDate)
+      if (saleStatus == SaleStatus.Closed && selectedSaleStatus != SaleStatus.Closed && dataObject.AccDate == GarveRo.Core.Common.Constants.GeneralConstants.MinimumDate)
       {
         if (ShowMessage(MessageText.lblAuditDateNew, MessageText.msgClosingDateMissingExportToAccounting + Environment.NewLine + MessageText.msgClosingDateMissingExportToAccountingBatch, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
@@ -1218,6 +1222,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         var financeCompany = GetBFCompany(CurrentUserContext).CreateCompany(ContactType.Supplier);
         financeCompany.SalesStatusFinance = true;
         financeCompany.IsChildContact = true;
+#if FORM_CompanyForm
         var formCompany = new CompanyForm(CurrentUserContext, financeCompany);
         // The new company is applied only when the sale already has a finance record.
         if (formCompany.ShowDialog(this) == DialogResult.OK && sale.SaleFinance != null)
@@ -1230,6 +1235,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           // including its offer to apply defaults.
           mfHandleAppViewBaseCommand(sender, new CommandEventArgs(CommandText.LauCmdFinanceCompanyChanged, financeCompany));
         }
+#endif
         return;
       }
 
@@ -1582,6 +1588,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
               configFormContract.RelatedProductRefEnums = configFormContract.RelatedProductRefEnums.Where(productRef => productRef == newSaleProductIns.Product.ProductRefEnum).ToList();
 
               // Product Submission
+#if FORM_PassengerSaleProductQualify
               var vehicleSaleProductInsuranceForm = new PassengerSaleProductQualify(CurrentUserContext, newSaleProductIns, WorkflowAction.Submit, configFormContract);
               // The qualify form must not register the product itself. It only collects data,
               // which is then rebound and saved here.
@@ -1596,6 +1603,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
               {
                 return;
               }
+#endif
             }
             else
             {
@@ -1792,6 +1800,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           }
 
           // This is a precheck form, so set it up appropriately.
+#if FORM_PassengerSaleProductQualify
           var formProductInsurance = new PassengerSaleProductQualify(CurrentUserContext, productInsNew, WorkflowAction.Submit, drConfigForm);
           formProductInsurance.DisableRegisterSaleProduct = true;
           // As a precheck, the form neither registers a product nor stops on validation errors.
@@ -1805,6 +1814,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // Rebind on already saved data
             Rebind(currentSale);
           }
+#endif
         }
         return;
       }
@@ -1814,12 +1824,14 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         var insuranceCompany = GetBFCompany(CurrentUserContext).CreateCompany(ContactType.Supplier);
         insuranceCompany.SalesStatusInsurance = true;
         insuranceCompany.IsChildContact = true;
+#if FORM_CompanyForm
         var formCompany = new CompanyForm(CurrentUserContext, insuranceCompany);
         if (formCompany.ShowDialog(this) == DialogResult.OK)
         {
           sale.InsCompanyId = insuranceCompany.ContactId;
           this.vwProducts.Bind(sale);
         }
+#endif
         return;
       }
 
@@ -1979,8 +1991,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         var bfVehicle = GetBFVehicle(CurrentUserContext);
         // The vehicle is reloaded so the edit form works on stored data.
         saleVehicle.Vehicle = bfVehicle.SelectVehicle(saleVehicle.VehicleId, true);
+#if FORM_VehicleFormBase
         var formVehicle = VehicleFormBase.CreateVehicleForm(CurrentUserContext, saleVehicle.Vehicle);
         var result = formVehicle.ShowDialog(this);
+#else
+        var result = DialogResult.Cancel;
+#endif
         if (result == DialogResult.OK)
         {
           bfVehicle.PopulateVehicle(saleVehicle.Vehicle);
@@ -1988,12 +2004,14 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           return;
         }
 
+#if FORM_VehicleFormBase
         if (result == DialogResult.Cancel)
         {
           // On Cancel, the sale vehicle is put back to the form's original snapshot, which drops
           // any changes made in the dialog.
           saleVehicle.Vehicle = (DOVehicle)formVehicle.OriginalDataObject;
         }
+#endif
         return;
       }
 
@@ -2108,6 +2126,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         return;
       }
 
+#if FORM_TaskViewerForm
       if (args.Command == CommandText.LauCmdViewTasks)
       {
         var formTaskViewer = new TaskViewerForm(CurrentUserContext, CurrentDataObject);
@@ -2115,7 +2134,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         LaunchForm(formTaskViewer, CurrentDataObject);
         return;
       }
+#endif
 
+#if FORM_DocumentBrowserForm
       if (args.Command == CommandText.LauCmdViewDocs || args.Command == CommandText.LauCmdViewWorkflowDocs)
       {
         var formDocBrowser = new DocumentBrowserForm(CurrentUserContext, CurrentDataObject);
@@ -2123,6 +2144,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         LaunchForm(formDocBrowser, CurrentDataObject);
         return;
       }
+#endif
 
       if (args.Command == CommandText.LauCmdAccExport)
       {
@@ -2155,6 +2177,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         mfPrefixLength(initialStart);
         mfSuffixLength(initialLength);
 
+#if FORM_SaleSpecialConditionSearchDialog
         var frmSpecCond = new SaleSpecialConditionSearchDialog(CurrentUserContext, null);
         frmSpecCond.CommandInvoked += mfHandleAppViewBaseCommand;
         if (frmSpecCond.ShowDialog(this) == DialogResult.OK)
@@ -2174,6 +2197,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             this.vwNotes.Bind(sale);
           }
         }
+#endif
         return;
       }
 
@@ -2593,7 +2617,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       bfVehicle.InitializeVehicle(vehicle);
 
       // The vehicle joins the sale only if its form returns OK.
+#if FORM_VehicleFormBase
       var dialogResult = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle).ShowDialog(this);
+#else
+      var dialogResult = DialogResult.Cancel;
+#endif
       if (dialogResult == DialogResult.OK)
       {
         var bfTrade = GetBFTrade(CurrentUserContext);
@@ -2752,7 +2780,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       }
 
       // Show the vehicle dialog
+#if FORM_VehicleFormBase
       var result = VehicleFormBase.CreateVehicleForm(CurrentUserContext, bfTradeVehicle).ShowDialog(this);
+#else
+      var result = DialogResult.Cancel;
+#endif
       if (result == DialogResult.OK)
       {
         var saleVehicle = bfTrade.CreateSaleVehicle(sale, bfTradeVehicle, type);
@@ -2819,8 +2851,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       contact.ReferralMethodId = sale.ReferralMethodId;
       contact.AccountOwnerId = sale.SalesPersonId;
 
+#if FORM_ContactForm
       var formContact = new ContactForm(CurrentUserContext, contact);
       var result = formContact.ShowDialog(this);
+#else
+      var result = DialogResult.Cancel;
+#endif
       if (result == DialogResult.OK)
       {
         var bfTrade = GetBFTrade(CurrentUserContext);
@@ -2851,8 +2887,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       var contactCompany = GetBFCompany(CurrentUserContext).CreateCompany(ContactType.Customer);
       contactCompany.ReferralMethodId = sale.ReferralMethodId;
       contactCompany.AccountOwnerId = sale.SalesPersonId;
+#if FORM_CompanyForm
       var formContact = new CompanyForm(CurrentUserContext, contactCompany);
       var result = formContact.ShowDialog(this);
+#else
+      var result = DialogResult.Cancel;
+#endif
       if (result == DialogResult.OK)
       {
         var row = GetBFTrade(CurrentUserContext).CreateSaleCustomer(sale, contactCompany);
@@ -2898,13 +2938,17 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           var contactCompany = saleCustomer.Customer as DOCompany;
           if (contact != null)
           {
+#if FORM_ContactForm
             var formContact = new ContactForm(CurrentUserContext, contact);
             result = formContact.ShowDialog(this);
+#endif
           }
           else if (contactCompany != null)
           {
+#if FORM_CompanyForm
             var formContactCompany = new CompanyForm(CurrentUserContext, contactCompany);
             result = formContactCompany.ShowDialog(this);
+#endif
           }
         }
       }
@@ -2919,8 +2963,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       if (isNewProduct)
       {
         var product = bfTrade.CreateProduct(ProductClass.None, ProductSubClass.None);
+#if FORM_EditProductDialog
         var productDialog = new EditProductDialog(CurrentUserContext, product);
         var dialogResult = productDialog.ShowDialog(this);
+#else
+        var dialogResult = DialogResult.Cancel;
+#endif
         if (dialogResult == DialogResult.OK)
         {
           bfTrade.SaveProduct(null, product);
@@ -3035,6 +3083,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           }
 
           // Pre quote something
+#if FORM_PassengerSaleProductQualify
           PassengerSaleProductQualify formSaleProductQualify = null;
           if (mfShowSaleProductQte(saleProduct, configFormContract, ref formSaleProductQualify))
           {
@@ -3046,12 +3095,14 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           {
             ShowMessage(MessageText.lblSaleCaption, MessageText.msgSaleProductQuoteInformationPolicy, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           }
+#endif
         }
       }
 
       return false;
     }
 
+#if FORM_PassengerSaleProductQualify
     // Quote
     private bool mfShowSaleProductQte(DOSaleProduct bfSaleProduct, DOConfigForm configFormContract, ref PassengerSaleProductQualify formSaleProductQualify)
     {
@@ -3110,6 +3161,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         formSaleProductQualify.CommandInvoked -= new CommandInvokedEventHandler(mfOnContractSaleCommand);
       }
     }
+#endif
 
     // A save from the qualify form disables the quote step
     private void mfOnContractSaleCommand(object sender, CommandEventArgs e)
@@ -3219,7 +3271,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       this.pnlMain = new Panel();
       this.tabMain = new TabControl();
       this.tpgBasics = new TabPage();
-      this.vwBasics = new PassengerSaleBasics();
+      this.vwBasics = new PassengerQuoteBasics();
       this.tpgVehicles = new TabPage();
       this.vwVehicles = new PassengerSaleVehicles();
       this.tpgProducts = new TabPage();

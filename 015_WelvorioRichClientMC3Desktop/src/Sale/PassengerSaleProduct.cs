@@ -94,11 +94,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             Package.Core.DataObjects.DOSaleProduct saleProduct = this.CurrentDataObject as Package.Core.DataObjects.DOSaleProduct;
             if (saleProduct != null)
             {
-                if (e.Command == Utilities.BusinessUtilities.Events.Commands.InsertContact)
+                if (e.Command == Welvorio.RichClient.MC3Controls.View.Base.Commands.InsertContact)
                 {
                     this.InsertContact(saleProduct);
                 }
-                else if (e.Command == Utilities.BusinessUtilities.Events.Commands.AddLookupExternal)
+                else if (e.Command == Welvorio.RichClient.MC3Controls.View.Base.Commands.AddLookupExternal)
                 {
                     this.InvokeAddLookupExternal(saleProduct);
                 }
@@ -116,6 +116,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             Package.Core.DataObjects.DOCompany supplier = this.GetBFCompany(this.CurrentUserContext).CreateCompany(Package.Core.DataObjects.ContactType.Supplier);
             supplier.SalesStatusSaleExtras = true;
             supplier.IsChildContact = true;
+#if FORM_CompanyForm
             Contact.CompanyForm supplierForm = new Contact.CompanyForm(this.CurrentUserContext, supplier);
 
             if (supplierForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -126,6 +127,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 saleProduct.Supplier = supplier;
                 this.vwPassengerSaleProduct.Bind(saleProduct);
             }
+#endif
         }
 
         /// <summary>

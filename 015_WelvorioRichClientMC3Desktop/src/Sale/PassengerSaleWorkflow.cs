@@ -6,7 +6,9 @@ using Welvorio.RichClient.MC3Controls;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Controls.Dialog;
+#if FORM_WizardSaleProduct
 using Welvorio.RichClient.MC3Desktop.Administration.SaleProduct;
+#endif
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Exceptions;
 using Welvorio.Package.Core.DataObjects;
@@ -352,6 +354,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 // extra fields again.
                 if (dataObjects.Count(c => ((DOSaleProduct)c).WorkflowStatusEnum == WorkflowStatus.Referred) != dataObjects.Count)
                 {
+#if FORM_WizardSaleProduct
                     WizardSaleProduct wzdSalePrdRegistration = new WizardSaleProduct(CurrentUserContext, dataObjects, validationRequirements);
                     wzdSalePrdRegistration.CurrentDataObject = CurrentDataObject;
                     // The wizard can submit a lead from inside its steps; this handler records
@@ -361,6 +364,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     {
                         return true;
                     }
+#endif
                 }
                 else 
                 {
@@ -439,13 +443,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         private void SaveSaleCustomerAndVehicle(DOSale leadApplication)
         {
             var companyBF = this.GetBFCompany(CurrentUserContext);
-            foreach (var leadCustomer in leadApplication.SaleCustomers)
+            foreach (DOSaleCustomer leadCustomer in leadApplication.SaleCustomers)
             {
                 // Employee customers have their related contacts saved first, ahead of the
                 // employee contact itself.
                 if (leadCustomer.Customer.ContactClass == ContactClass.Employee)
                 {
-                    foreach (var relation in leadCustomer.Customer.GetEmployeeRelations())
+                    foreach (DOContactRelation relation in leadCustomer.Customer.GetEmployeeRelations())
                     {
                         companyBF.SaveContactBase(null, relation.SecondContact);
                     }
@@ -454,7 +458,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             }
 
             var vehicleBF = this.GetBFVehicle(CurrentUserContext);
-            foreach (var leadVehicle in leadApplication.SaleVehicleSaleCol)
+            foreach (DOSaleVehicle leadVehicle in leadApplication.SaleVehicleSaleCol)
             {
                 vehicleBF.SaveVehicle(null, leadVehicle.Vehicle);
             }
@@ -513,16 +517,16 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // PrintSplitButton
             // 
             AppSplitButton1.AlwaysDropDown = true;
-            AppSplitButton1.ClickedImage = Welvorio.RichClient.MC3Controls.Properties.Resources.SplitImageExpanded;
+            AppSplitButton1.ClickedImage = null;
             AppSplitButton1.ContextMenuStrip = contextMenuStrip1;
-            AppSplitButton1.DisabledImage = Welvorio.RichClient.MC3Controls.Properties.Resources.SplitImageDisabled;
-            AppSplitButton1.FocusedImage = Welvorio.RichClient.MC3Controls.Properties.Resources.SplitImageFocused;
-            AppSplitButton1.HoverImage = Welvorio.RichClient.MC3Controls.Properties.Resources.SplitButtonHover;
+            AppSplitButton1.DisabledImage = null;
+            AppSplitButton1.FocusedImage = null;
+            AppSplitButton1.HoverImage = null;
             AppSplitButton1.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             AppSplitButton1.ImageKey = "SplitButtonNormal.png";
             AppSplitButton1.Location = new System.Drawing.Point(16, 3);
             AppSplitButton1.Name = "PrintSplitButton";
-            AppSplitButton1.NormalImage = Welvorio.RichClient.MC3Controls.Properties.Resources.SplitButtonNormal;
+            AppSplitButton1.NormalImage = null;
             AppSplitButton1.Size = new System.Drawing.Size(120, 28);
             AppSplitButton1.TabIndex = 0;
             AppSplitButton1.Text = "Additional";

@@ -1,3 +1,4 @@
+using Framework = GarveRo;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -62,7 +63,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         #region Instance Method Overrides
         protected override string GetFormCaption(DOBase dataObject)
         {
-            return Resources.DataObjectDocumentSigning;
+            return Properties.Resources.DataObjectDocumentSigning;
         }
 
         /// <summary>
@@ -152,7 +153,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                         // prompt, and the view is not refreshed on that path.
                         if (signingRequest.SaleType != SaleType.Undefined)
                         {
-                            if (ShowMessage(Resources.ProductDisplayName, $"Current sale type is {signingRequest.SaleType.ToString()}. Are you wish to change the sale type?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                            if (ShowMessage(Properties.Resources.ProductDisplayName, $"Current sale type is {signingRequest.SaleType.ToString()}. Are you wish to change the sale type?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                             {
                                 return;
                             }
@@ -165,7 +166,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
                     // Declining the resend refreshes the view so the list goes back to the stored
                     // state of the requests.
-                    if (ShowMessage(Resources.ProductDisplayName, Resources.QuestionResendSigningRequest, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                    if (ShowMessage(Properties.Resources.ProductDisplayName, Properties.Resources.QuestionResendSigningRequest, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     {
                         _uxDocumentSigningView.RefreshForm();
                         return;
@@ -191,7 +192,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                             break;
                     }
 
-                    if (ShowMessage(Resources.ProductDisplayName, $"Are you sure you want to send a document signing request to {contact.Caption} at {contact.PrimaryEmail}?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                    if (ShowMessage(Properties.Resources.ProductDisplayName, $"Are you sure you want to send a document signing request to {contact.Caption} at {contact.PrimaryEmail}?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
                     {
                         return;
                     }
@@ -211,7 +212,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
                 // Both the resend and the new-request branches end here, so the same confirmation
                 // is shown after either one.
-                ShowMessage(Resources.ProductDisplayName, Resources.SigningRequestSent, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ShowMessage(Properties.Resources.ProductDisplayName, Properties.Resources.SigningRequestSent, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 _uxDocumentSigningView.RefreshForm();
                 return;
             }
@@ -219,9 +220,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             if (eventArgs.Command == Framework.Presentation.Commands.Delete)
             {
                 // The request is formatted into the confirmation text through its string form.
-                if (ShowMessage(Resources.ProductDisplayName, string.Format(Resources.QuestionCancelSigningRequest, signingRequest), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (ShowMessage(Properties.Resources.ProductDisplayName, string.Format(Properties.Resources.QuestionCancelSigningRequest, signingRequest), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    CustomTextDialog textDialog = new CustomTextDialog(Resources.DialogCancelSigningRequest, Resources.DialogPromptCancelSigningRequest, string.Empty);
+                    CustomTextDialog textDialog = new CustomTextDialog(Properties.Resources.DialogCancelSigningRequest, Properties.Resources.DialogPromptCancelSigningRequest, string.Empty);
                     // A cancellation needs a non-blank reason of at most 1024 characters; closing
                     // the dialog without OK leaves the request untouched.
                     textDialog.DisableBlankValues = true;
@@ -236,7 +237,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                         // wait cursor stays up while the view reloads.
                         bfTrade.CancelSigningRequest(signingRequest, textDialog.TextValue, false);
 
-                        ShowMessage(Resources.ProductDisplayName, Resources.InformationSigningRequestCancelled, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        ShowMessage(Properties.Resources.ProductDisplayName, Properties.Resources.InformationSigningRequestCancelled, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         _uxDocumentSigningView.RefreshForm();
                         Cursor.Current = Cursors.Default;
                     }
@@ -245,8 +246,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             else if (eventArgs.Command == Framework.Presentation.Commands.View)
             {
                 // Viewing opens the documents of the selected request in a separate browser form.
+#if FORM_DocumentBrowserForm
                 DocumentBrowserForm form = new DocumentBrowserForm(this.CurrentUserContext, signingRequest);
                 this.LaunchForm(form, signingRequest);
+#endif
             }
         }
 

@@ -261,6 +261,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             return item;
         }
 
+        /// <summary>Adds a tool drop-down button (image and text) whose items the caller adds.</summary>
+        protected ToolStripDropDownButton AddToolDropDown(ToolStripItemCollection items, Image image, string text)
+        {
+            var item = new ToolStripDropDownButton(text, image);
+            item.DisplayStyle = string.IsNullOrEmpty(text) ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
+            items.Add(item);
+            return item;
+        }
+
         protected void SetMenuItemVisible(ToolStripItem item, bool visible)
         {
             if (item != null)

@@ -25,5 +25,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public const string GetNewInventoryVehicle = "GetNewInventoryVehicle";
         public const string CalculatePrice = "CalculatePrice";
         public const string RecalculateAmounts = "RecalculateAmounts";
+        // The sale summary (PassengerSaleSummary): open the sale's finance application, for the
+        // customer or on the customer's behalf; the finance application form handles them.
+        public const string FinanceApplicationContact = "FinanceApplicationContact";
+        public const string FinanceApplicationOnBehalf = "FinanceApplicationOnBehalf";
+        // The sale product view (PassengerSaleProduct): new supplier and new category picked in its
+        // lists; the sale product form (015) creates the supplier company or the category.
+        public const string InsertContact = "PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler";
+        public const string AddLookupExternal = "PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler";
     }
 }

@@ -1,0 +1,130 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+
+namespace Welvorio.RichClient.MC3Controls.View.Sale
+{
+	/// <summary>
+	/// The payments tab of the sale form (015 PassengerSaleForm), written from its caller. It joins
+	/// the views that already show those parts of a sale: the finance (PassengerQuotePayments), the
+	/// payment and equity insurance (PassengerQuoteProductInsurance), and the list of the sale's
+	/// payments, whose selected rows the form edits, removes and prints receipts for. Commands of the
+	/// hosted views pass on to the form.
+	/// </summary>
+	public class PassengerSalePayments : AppViewBase
+	{
+		private PassengerQuotePayments vwFinance;
+		private PassengerQuoteProductInsurance vwInsurance;
+		private ListView lvPayments;
+
+		public PassengerSalePayments()
+		{
+			InitializeComponent();
+		}
+
+		public override void Initialize(ApplicationUserContext userContext)
+		{
+			base.Initialize(userContext);
+			vwFinance.Initialize(userContext);
+			vwInsurance.Initialize(userContext);
+		}
+
+		public override void Bind(DOBase doBase)
+		{
+			DOSale sale = doBase as DOSale;
+			if (sale == null)
+			{
+				return;
+			}
+			vwFinance.Bind(sale);
+			vwInsurance.Bind(sale);
+			lvPayments.BeginUpdate();
+			lvPayments.Items.Clear();
+			foreach (DOSalePayment payment in sale.SalePayments)
+			{
+				ListViewItem item = new ListViewItem(payment.PaymentDate.ToShortDateString());
+				item.SubItems.Add(payment.PaymentAmount.ToString("N2"));
+				item.SubItems.Add(payment.TransMethodCaption);
+				item.SubItems.Add(payment.TransCheckedDesc);
+				item.Tag = payment;
+				lvPayments.Items.Add(item);
+			}
+			lvPayments.EndUpdate();
+		}
+
+		public override void Fill(DOBase doBase)
+		{
+			DOSale sale = doBase as DOSale;
+			if (sale == null)
+			{
+				return;
+			}
+			vwFinance.Fill(sale);
+			vwInsurance.Fill(sale);
+		}
+
+		/// <summary>Shows the sale's payment insurance price again, after the insurance was recalculated.</summary>
+		public void BindSalePaymentInsurancePrice(DOSale sale)
+		{
+			vwInsurance.IsBinding = IsBinding;
+			vwInsurance.BindSalePaymentInsurancePrice(sale);
+		}
+
+		/// <summary>The highlighted payment, or null.</summary>
+		public DOSalePayment GetSelectedSalePayment()
+		{
+			return lvPayments.SelectedItems.Count > 0 ? (DOSalePayment)lvPayments.SelectedItems[0].Tag : null;
+		}
+
+		/// <summary>The highlighted payments.</summary>
+		public DOBaseCollection GetSelectedSalePayments()
+		{
+			DOBaseCollection payments = new DOBaseCollection();
+			foreach (ListViewItem item in lvPayments.SelectedItems)
+			{
+				payments.Add((DOSalePayment)item.Tag);
+			}
+			return payments;
+		}
+
+		private void View_CommandInvoked(object sender, CommandEventArgs e)
+		{
+			OnCommandInvoked(sender, e);
+		}
+
+		private void InitializeComponent()
+		{
+			this.vwFinance = new PassengerQuotePayments();
+			this.vwInsurance = new PassengerQuoteProductInsurance();
+			this.lvPayments = new ListView();
+			this.SuspendLayout();
+			this.vwFinance.Dock = DockStyle.Top;
+			this.vwFinance.Name = "vwFinance";
+			this.vwFinance.CommandInvoked += new CommandInvokedEventHandler(this.View_CommandInvoked);
+			this.vwInsurance.Dock = DockStyle.Top;
+			this.vwInsurance.Name = "vwInsurance";
+			this.vwInsurance.CommandInvoked += new CommandInvokedEventHandler(this.View_CommandInvoked);
+			this.lvPayments.Dock = DockStyle.Fill;
+			this.lvPayments.FullRowSelect = true;
+			this.lvPayments.HideSelection = false;
+			this.lvPayments.View = System.Windows.Forms.View.Details;
+			this.lvPayments.Columns.Add("Date", 100);
+			this.lvPayments.Columns.Add("Amount", 100, HorizontalAlignment.Right);
+			this.lvPayments.Columns.Add("Method", 150);
+			this.lvPayments.Columns.Add("Checked", 200);
+			this.lvPayments.Name = "lvPayments";
+			this.BackColor = Color.White;
+			this.Controls.Add(this.lvPayments);
+			this.Controls.Add(this.vwInsurance);
+			this.Controls.Add(this.vwFinance);
+			this.Name = "PassengerSalePayments";
+			this.Size = new Size(700, 600);
+			this.ResumeLayout(false);
+		}
+	}
+}
