@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Exceptions;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Sale;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The sale form as the program joins it: Home's dispatcher opens a sale of the user's dealership
+	/// (the Sales tab's open command) in the sale form, and the form's own save is refused by the
+	/// licence check with its message.
+	/// </summary>
+	public class SaleFormsTests
+	{
+		// A connection string of its own keeps the rules' caches (keyed by it) apart from other tests'.
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=SaleFormsTests";
+
+		[Fact]
+		public void SaleOpenedFromHomeRefusesItsSaveWithTheLicenceMessage()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+			var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid(), TaxStatusEnum = TaxStatusEnum.Inclusive };
+			database.Save(null, currency);
+			database.Save(null, taxStatus);
+			var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+			try
+			{
+				string suffix = Guid.NewGuid().ToString("N");
+				var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i15e " + suffix, LegalReference = "i15e " + suffix, Active = true };
+				dealership.ParentId = dealership.ContactId;
+				database.Save(null, dealership);
+				var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i15e" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, Active = true };
+				user.SecurityScopeIds = new[] { dealership.ContactId };
+				database.Save(null, user);
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15501, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i15e sale" };
+				database.Save(null, sale);
+				TestState.InvalidateCaches();
+
+				UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+				var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+				var company = new BFCompany(userContext);
+				userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
+				userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);
+
+				using (var home = new Home(userContext))
+				{
+					home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+						.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, sale.SaleId) });
+
+					PassengerSaleForm form = Application.OpenForms.OfType<PassengerSaleForm>().Single();
+					try
+					{
+						Assert.Equal(sale.SaleId, form.CurrentDataObject.Id);
+
+						ValidationException refused = Assert.Throws<ValidationException>(() => form.Save());
+						Assert.Contains("licence", refused.Message);
+					}
+					finally
+					{
+						form.Close();
+						form.Dispose();
+					}
+				}
+			}
+			finally
+			{
+				TestState.RestoreSingleRow(database, config, replaced);
+			}
+		}
+	}
+}
