@@ -8,6 +8,7 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Desktop;
@@ -49,6 +50,11 @@ namespace Dealership.Tests
 				database.Save(null, user);
 				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15501, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i15e sale" };
 				database.Save(null, sale);
+				// Its finance in monthly terms, as the rules' lookup list holds them (saved through the
+				// rules so that their lookup cache reloads): the sale's summary prices the finance term.
+				DOLookupInternal month = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.SaleFinTermPeriod, Member = (int)TimePeriod.Month, Name = "Month" };
+				new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, month);
+				database.Save(null, new DOSaleFinance { SaleFinanceId = Guid.NewGuid(), SaleId = sale.SaleId, FinTermPeriodId = month.Id, AdminFeePeriodId = month.Id });
 				TestState.InvalidateCaches();
 
 				UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());

@@ -319,12 +319,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     }
 
     /// <summary>
-    /// Texts and commands of the sale form's menu captions (empty) and the names of its finance tool items (their own names). The resource file is not in the source.
+    /// Texts of the sale form's menus (empty). The resource file is not in the source.
     /// </summary>
     internal static class MenuText
     {
-        internal const string MfkAccidentalFinCentralFile = "MfkAccidentalFinCentralFile";
-        internal const string MfkToolTabFinCentral = "MfkToolTabFinCentral";
+        internal const string MfkAccidentalFinCentralFile = "";
+        internal const string MfkToolTabFinCentral = "";
         internal const string MmReportDeliveryChecklist = "";
         internal const string MmReportMR13BTextOnly = "";
         internal const string MmReportSaleCIN = "";
@@ -371,8 +371,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     /// </summary>
     internal static class CommandKeys
     {
-        internal const string MfkAccidentalFinCentralFile = "MfkAccidentalFinCentralFile";
-        internal const string MfkToolTabFinCentral = "MfkToolTabFinCentral";
+        internal const string MfkAccidentalFinCentralFile = "";
+        internal const string MfkToolTabFinCentral = "";
     }
 
     /// <summary>

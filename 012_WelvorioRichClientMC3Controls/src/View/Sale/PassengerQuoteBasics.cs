@@ -378,7 +378,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					EnableActionButtons(true);
 
 					//Also, disable or enable the buttons depending upon DorsaFen application status
-					if ((DorsaFenApplicationStatusType)Sale.ExternalSystemProviderType == DorsaFenApplicationStatusType.Unknown)
+					if (Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 					{
 						// The status lookup is loaded only when it is not already attached, and it
 						// is stored on the sale so later binds reuse it.
