@@ -2177,7 +2177,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         mfPrefixLength(initialStart);
         mfSuffixLength(initialLength);
 
-#if FORM_SaleSpecialConditionSearchDialog
         var frmSpecCond = new SaleSpecialConditionSearchDialog(CurrentUserContext, null);
         frmSpecCond.CommandInvoked += mfHandleAppViewBaseCommand;
         if (frmSpecCond.ShowDialog(this) == DialogResult.OK)
@@ -2197,7 +2196,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             this.vwNotes.Bind(sale);
           }
         }
-#endif
         return;
       }
 

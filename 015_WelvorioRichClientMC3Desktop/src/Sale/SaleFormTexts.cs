@@ -3,7 +3,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     using Welvorio.RichClient.MC3Controls.View.Base;
 
     /// <summary>
-    /// Texts and commands of the sale form (PassengerSaleForm): its captions (Cmd…, empty) and the commands it compares (LauCmd…, each its own name, or the name the hosted view raises for the same job). The resource file is not in the source.
+    /// Texts and commands of the sale form (PassengerSaleForm): its captions (empty) and the commands it compares (LauCmd… and the report and special-condition Cmd…, each its own name, or the name the hosted view raises for the same job: the notes view's "Split" inserts a special condition at the caret). The resource file is not in the source.
     /// </summary>
     internal static class CommandText
     {
@@ -22,15 +22,15 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CmdFcAccFileWithdrawProvider = "";
         internal const string CmdFinAppStatus = "";
         internal const string CmdReport = "";
-        internal const string CmdReportDeliveryChecklist = "";
-        internal const string CmdReportMR13BTextOnly = "";
+        internal const string CmdReportDeliveryChecklist = "CmdReportDeliveryChecklist";
+        internal const string CmdReportMR13BTextOnly = "CmdReportMR13BTextOnly";
         internal const string CmdReportOther = "";
-        internal const string CmdReportSaleCIN = "";
-        internal const string CmdReportSaleWorkflowDocuments = "";
-        internal const string CmdReportVosa = "";
-        internal const string CmdReportWholesaleInvoice = "";
-        internal const string CmdSaleSpeCondApply = "";
-        internal const string CmdSaleSpeCondNew = "";
+        internal const string CmdReportSaleCIN = "CmdReportSaleCIN";
+        internal const string CmdReportSaleWorkflowDocuments = "CmdReportSaleWorkflowDocuments";
+        internal const string CmdReportVosa = "CmdReportVosa";
+        internal const string CmdReportWholesaleInvoice = "CmdReportWholesaleInvoice";
+        internal const string CmdSaleSpeCondApply = "Split";
+        internal const string CmdSaleSpeCondNew = "CmdSaleSpeCondNew";
         internal const string CmdSave = "";
         internal const string CmdTasks = "";
         internal const string CmdViewDocs = "";
