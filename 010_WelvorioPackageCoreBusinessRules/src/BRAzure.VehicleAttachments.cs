@@ -41,9 +41,10 @@ namespace Welvorio.Package.Core.BusinessRules
 
         /// <summary>
         /// Uploads to the public container, replacing a blob of the same name when overwrite is set
-        /// (otherwise an existing one is kept and returned).
+        /// (otherwise an existing one is kept and returned); the exports' feeds and overlays, which
+        /// don't say, replace it.
         /// </summary>
-        public DOCloudDocument UploadDocumentPublic(string directoryReference, string blobFilePath, byte[] fileBytes, DocumentCategory fileCategory, string fileDesc, bool overwrite)
+        public DOCloudDocument UploadDocumentPublic(string directoryReference, string blobFilePath, byte[] fileBytes, DocumentCategory fileCategory, string fileDesc, bool overwrite = true)
         {
             var blob = ContainerPublic.GetBlockBlobReference(directoryReference + "/" + blobFilePath);
             if (overwrite || !blob.Exists())
@@ -57,6 +58,11 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             return ToCloudDocument(blob, blobFilePath);
         }
+
+        /// <summary>
+        /// The file description of the export feeds uploaded to the public container.
+        /// </summary>
+        public string ContainerNameDocumentsPublicExport => "export";
 
         #endregion
     }

@@ -176,9 +176,9 @@ namespace Welvorio.Package.Core.BusinessRules
         /// Lists the public container under prefix; with useFlatBlobListing false, sub-folders come
         /// back as CloudBlobDirectory items.
         /// </summary>
-        public IEnumerable<IListBlobItem> ListCloudBlockBlobsPublic(string prefix, bool useFlatBlobListing = true)
+        public List<IListBlobItem> ListCloudBlockBlobsPublic(string prefix, bool useFlatBlobListing = true)
         {
-            return ContainerPublic.ListBlobs(string.IsNullOrEmpty(prefix) ? null : prefix, useFlatBlobListing);
+            return ContainerPublic.ListBlobs(string.IsNullOrEmpty(prefix) ? null : prefix, useFlatBlobListing).ToList();
         }
 
         /// <summary>

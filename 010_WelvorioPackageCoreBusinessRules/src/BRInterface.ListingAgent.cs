@@ -47,6 +47,43 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
+		/// The attachment that the meta names, with its bytes read from its blob (unless withoutBytes:
+		/// the caller then reads them through DownloadBlobImageBytes when it needs them); with
+		/// includeOverlay its DynamicAttachment holds the vehicle's poster or overlay applied, as the
+		/// other exports make it. Null when the attachment no longer exists.
+		/// </summary>
+		public DOVehicleAttachment SelectVehicleAttachment(DOVehicle vehicle, DOVehicleAttachmentMeta vehicleAttachmentMeta, bool includeOverlay, bool withoutBytes = false)
+		{
+			BRVehicle brVehicle = new BRVehicle(CurrentUserSession, CurrentConnectionAdapter);
+			DOVehicleAttachment vehicleAttachment = brVehicle.SelectVehicleAttachment(vehicleAttachmentMeta.VehicleAttachmentId);
+			if (vehicleAttachment == null) return null;
+			if (!withoutBytes)
+			{
+				DownloadBlobImageBytes(vehicleAttachment);
+			}
+			if (includeOverlay)
+			{
+				byte[] dynamicBytes = brVehicle.GenerateDynamicBytesIfApplicable(vehicle, vehicleAttachmentMeta, false, false);
+				if (dynamicBytes != null)
+				{
+					vehicleAttachment.DynamicAttachment = dynamicBytes;
+				}
+			}
+			return vehicleAttachment;
+		}
+
+		/// <summary>
+		/// Reads the attachment's bytes from its blob when it holds none yet.
+		/// </summary>
+		public void DownloadBlobImageBytes(DOVehicleAttachment vehicleAttachment)
+		{
+			if ((vehicleAttachment.Attachment == null || vehicleAttachment.Attachment.Length == 0) && !string.IsNullOrWhiteSpace(vehicleAttachment.AttachmentUrl))
+			{
+				new BRVehicle(CurrentUserSession, CurrentConnectionAdapter).PopulateVehicleImageAzureBlob(vehicleAttachment);
+			}
+		}
+
+		/// <summary>
 		/// The vehicle's value for the export field, as the spec's wildcards give it.
 		/// </summary>
 		public string GetVehicleExportFieldValue(DOExportSpec exportSpec, DOVehicle vehicle, ExportVehicleField field)

@@ -309,6 +309,11 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle_SearchField,
         TabVehicles_ViewMode,
         // Member that the contacts tab (012 TabContacts) names.
-        SearchCriteria
+        SearchCriteria,
+        // Other names of the vehicle lookups that the Facebook listing agent (010) names.
+        VehicleTransmissionTypes = VehicleTransmissionType,
+        VehicleFuelTypes = VehicleFuelType,
+        VehicleEngineTypes = VehicleEngineType,
+        VehicleBodyStyleTypes = VehicleBodyStyle
     }
 }

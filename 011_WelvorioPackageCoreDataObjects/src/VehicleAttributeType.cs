@@ -11,5 +11,7 @@ namespace Welvorio.Package.Core.DataObjects
         Total360Image1 = 201,
         Total360Image2 = 202,
         Total360Image3 = 203,
+        // Member that the Facebook listing agent (010) names: the vehicle's retail image order for an export spec.
+        RetailImageOrder = 17300,
     }
 }

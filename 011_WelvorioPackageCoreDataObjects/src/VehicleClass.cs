@@ -51,6 +51,14 @@ namespace Welvorio.Package.Core.DataObjects
         CommercialUsed,
         CommercialRetail,
         // Other name of None that the product dialog (015 EditProductDialog) names.
-        NotDefined = None
+        NotDefined = None,
+        // Members that the Facebook listing agent (010 ListingAgentFacebook) names.
+        CarDemo = 17300,
+        CarCPO = 17301,
+        CarVSC = 17302,
+        MotorcycleCarVSC = 17303,
+        MotorcycleVSC = 17304,
+        MotorcycleDemo = 17305,
+        MotorcycleNew = 17306
     }
 }

@@ -22,5 +22,7 @@ namespace Welvorio.Package.Core.DataObjects
         Turbo,
         TurboDiesel,
         LPG,
+        // Member that the Facebook listing agent (010) names.
+        Diesel = 17300,
     }
 }

@@ -23,7 +23,9 @@ namespace Welvorio.Package.Core.DataObjects
 		/// <summary>
 		/// Hour covers hour-meter readings, so an odometer value is not always a distance.
 		/// </summary>
-		Hour			= 30
+		Hour			= 30,
+		// Other name of Mile that the Facebook listing agent (010) names.
+		Miles			= Mile
 	}
 
 	#endregion

@@ -160,12 +160,10 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions
 				return new VehSupVX(userSession, extenSpec, progressEventHandler);
 			}
 
-#if LISTING_AGENT_FACEBOOK // ListingAgentFacebook.cs is left out of the build (see README); until it compiles, its keys end in the unknown-key exception below.
 			if (extenSpec != null && (int)extenSpec.ExtenKey == 602600)
 			{
 				return new ListingAgentFacebook(userSession, extenSpec, progressEventHandler);
 			}
-#endif
 
 #if LISTING_AGENT_DEALERBASE // ListingAgentDealerbase.cs is left out of the build (see README); until it compiles, its keys end in the unknown-key exception below.
 			if (extenSpec != null && (int)extenSpec.ExtenKey == 602800)

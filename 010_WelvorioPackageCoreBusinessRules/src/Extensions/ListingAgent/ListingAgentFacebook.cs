@@ -11,10 +11,11 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Utilities.Common.Exceptions;
 using Microsoft.WindowsAzure.Storage.Blob;
+using VehicleBodyStyleType = Welvorio.Package.Core.DataObjects.VehicleBodyStyle;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 {
-    public class ListingAgentFacebook : ListingAgentBase
+    public partial class ListingAgentFacebook : ListingAgentBase
     {
         /// <summary>
         /// One feed row. Only properties with a DisplayName become columns, and the DisplayName
