@@ -92,6 +92,27 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
+		/// The vehicle's value for the export field, for an agent that names the environment rather
+		/// than its spec.
+		/// </summary>
+		public string GetVehicleExportFieldValue(BREnvironment environment, DOVehicle vehicle, ExportVehicleField field)
+		{
+			return GetExportVehicleFieldValue(vehicle, field);
+		}
+
+		/// <summary>
+		/// The vehicle's images that the spec exports, in their sequence: its attachment metas among
+		/// those of the spec's IncludedVehicles, which the caller sets first.
+		/// </summary>
+		public List<DOVehicleAttachmentMeta> BuildVehicleImageIndex(DOExportSpec exportSpec, DOVehicle vehicle)
+		{
+			return SelectVehicleAttachmentMetas(exportSpec).OfType<DOVehicleAttachmentMeta>()
+				.Where(meta => meta.VehicleId == vehicle.VehicleId)
+				.OrderBy(meta => meta.Sequence)
+				.ToList();
+		}
+
+		/// <summary>
 		/// The vehicles whose documents (CIN, summary sheet) the export generates: the spec's
 		/// IncludedVehicles, which the caller sets first.
 		/// </summary>

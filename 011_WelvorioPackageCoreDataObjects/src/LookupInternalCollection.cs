@@ -314,6 +314,9 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleTransmissionTypes = VehicleTransmissionType,
         VehicleFuelTypes = VehicleFuelType,
         VehicleEngineTypes = VehicleEngineType,
-        VehicleBodyStyleTypes = VehicleBodyStyle
+        VehicleBodyStyleTypes = VehicleBodyStyle,
+        // Other names that the Dealerbase listing agent (010) names: the transmission types, the export data filters.
+        DOTP = VehicleTransmissionType,
+        ExportFilterEvents = ExportDataFilter
     }
 }

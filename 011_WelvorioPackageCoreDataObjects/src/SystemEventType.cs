@@ -26,6 +26,8 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleDeleted,
         Customer = 1000,
         // Members that Home (015) names.
-        UserVehicleActive
+        UserVehicleActive,
+        // Other name of InterfaceCompleted that the Dealerbase listing agent (010) names.
+        DataTransmitAndSave = InterfaceCompleted
     }
 }

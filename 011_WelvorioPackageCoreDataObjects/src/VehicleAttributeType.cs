@@ -13,5 +13,7 @@ namespace Welvorio.Package.Core.DataObjects
         Total360Image3 = 203,
         // Member that the Facebook listing agent (010) names: the vehicle's retail image order for an export spec.
         RetailImageOrder = 17300,
+        // Member that the Dealerbase listing agent (010) names: the vehicle's make, model and body name mapping for an export spec.
+        CarDetectionTransferType = 17301,
     }
 }

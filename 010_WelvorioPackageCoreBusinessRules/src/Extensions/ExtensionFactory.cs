@@ -165,12 +165,10 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions
 				return new ListingAgentFacebook(userSession, extenSpec, progressEventHandler);
 			}
 
-#if LISTING_AGENT_DEALERBASE // ListingAgentDealerbase.cs is left out of the build (see README); until it compiles, its keys end in the unknown-key exception below.
 			if (extenSpec != null && (int)extenSpec.ExtenKey == 602800)
 			{
 				return new ListingAgentDealerbase(userSession, extenSpec, progressEventHandler);
 			}
-#endif
 
 			if (extenSpec != null && (int)extenSpec.ExtenKey == 603000)
 			{

@@ -54,7 +54,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             // Comment field.
             var clientId = lookup.Reference;
             var clientSecret = lookup.Comment;
-            DealerbaseApiClientEx client = new DealerbaseApiClientEx(httpClient, clientId, clientSecret, url, urlVehicle);
+            DealerbaseApiClientEx client = new DealerbaseApiClientEx(httpClient, urlVehicle, url, clientId, clientSecret);
             (string clientHostReference,
              string clientProvider) = GetNetstockClientConfig(spec);
             // The client is only returned once authentication succeeds. An authentication failure
@@ -79,7 +79,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             var urlVehicle = GetDealerbaseVehicleUrl(extenSpec, lookup);
             var clientId = lookup.Reference;
             var clientSecret = lookup.Comment;
-            DealerbaseApiClientEx client = new DealerbaseApiClientEx(httpClient, clientId, clientSecret, url, urlVehicle);
+            DealerbaseApiClientEx client = new DealerbaseApiClientEx(httpClient, urlVehicle, url, clientId, clientSecret);
             (string clientHostReference,
              string clientProvider) = GetTmClientConfig(contact, spec, lookup);
             await client.AuthenticateAsync(clientHostReference, clientProvider);

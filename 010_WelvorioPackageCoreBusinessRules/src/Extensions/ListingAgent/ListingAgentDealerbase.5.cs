@@ -7,6 +7,7 @@ using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.Utilities.Common.Events;
+using VehicleCollection = GarveRo.Core.DataObjects.DOBaseCollection;
 
 namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 {
@@ -19,7 +20,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
         /// records the export date and a system event. Cancellation never throws here: loops keep
         /// running but skip their work.
         /// </summary>
-        public override async Task StartExportTask(
+        public async Task StartExportTask(
             DOExportSpec dataExportSpec,
             EventHandler<ProgressEventArgs> onExportProgressChanged,
             VehicleCollection includedVehicles,
@@ -32,11 +33,11 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             DOLookupInternal liDataFilter = CurrentBREnvironment.SelectLookupInternal(dataExportSpec.DataFilterId);
             ExportDataFilter edf = (ExportDataFilter)liDataFilter.Member;
 
-            string currentDateTime = CurrentBREnvironment.GetCurrentDateTime();
-            lsText += string.Format(Welvorio.Package.Core.Resources.strings.StartOfExport, currentDateTime);
-            lsText += string.Format(Welvorio.Package.Core.Resources.strings.DataSourceSpecContext, ((ExportSpecProvider)dataExportSpec.SpecProvider.Member).ToString());
+            DateTime currentDateTime = CurrentBREnvironment.GetCurrentDateTime();
+            lsText += string.Format(ListingAgentResources.strings.StartOfExport, currentDateTime);
+            lsText += string.Format(ListingAgentResources.strings.DataSourceSpecContext, ((ExportSpecProvider)dataExportSpec.SpecProvider.Member).ToString());
 
-            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(0, Package.Core.Resources.strings.PreparingExportData));
+            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(0, ListingAgentResources.strings.PreparingExportData));
 
             dataExportSpec.IncludedVehicles = includedVehicles;
             if (dataExportSpec.PersistExportScriptPostSelectVehicles.Trim().Length > 0)
@@ -45,7 +46,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                     (dataExportSpec.PersistExportScriptPostSelectVehicles, dataExportSpec.IncludedVehicles);
             }
 
-            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(0, Package.Core.Resources.strings.PendingExportVehicleSelectionComplete));
+            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(0, ListingAgentResources.strings.PendingExportVehicleSelectionComplete));
 
             // Select the docs that require inclusion
             var vehicleDocumentMetas = CurrentBRInterface.SelectVehicleDcoumentMetas((DOExportSpec)dataExportSpec);
@@ -53,7 +54,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             // Assess the need for data captur eof CIN, Vin, etc
 
             bool requirementCIN = false;
-            Package.Core.DataObjects.ReportSpec rsCIN = null;
+            Package.Core.DataObjects.DOReportSpec rsCIN = null;
             if (dataExportSpec.ExportFlagsCIN)
             {
                 rsCIN = CurrentBREnvironment.SelectReportSpec(ExternalConstants.ReportSpecId_CIN);
@@ -61,19 +62,19 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             }
 
             bool requirementSummarySheet = false;
-            Package.Core.DataObjects.ReportSpec rsSummarySheet = null;
+            Package.Core.DataObjects.DOReportSpec rsSummarySheet = null;
             if (dataExportSpec.ExportFlagsSummarySheet)
             {
                 rsSummarySheet = CurrentBREnvironment.SelectReportSpec(ExternalConstants.ReportSpecId_VehicleSummarySheet);
                 requirementSummarySheet = rsSummarySheet != null;
             }
 
-            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(5, Package.Core.Resources.strings.PreparingExportData));
+            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(5, ListingAgentResources.strings.PreparingExportData));
 
-            lsText += string.Format(Welvorio.Package.Core.Resources.strings.VehiclesSelectedForExportCollection, dataExportSpec.IncludedVehicles.Count);
-            lsText += string.Format(Welvorio.Package.Core.Resources.strings.FlagIgnoreSpecialPricing, dataExportSpec.ExportFlagsIgnoreSpecialPrice.ToString());
+            lsText += string.Format(ListingAgentResources.strings.VehiclesSelectedForExportCollection, dataExportSpec.IncludedVehicles.Count);
+            lsText += string.Format(ListingAgentResources.strings.FlagIgnoreSpecialPricing, dataExportSpec.ExportFlagsIgnoreSpecialPrice.ToString());
             DOLookupInternal liPersistType = CurrentBREnvironment.SelectLookupInternal(dataExportSpec.PersistTypeId);
-            lsText += string.Format(Welvorio.Package.Core.Resources.strings.PersistType, ((ExportPersistType)liPersistType.Member).ToString());
+            lsText += string.Format(ListingAgentResources.strings.PersistType, ((ExportPersistType)liPersistType.Member).ToString());
 
             var pendingExportVehicles = dataExportSpec.IncludedVehicles;
 
@@ -85,13 +86,13 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             // KeyNotFoundException.
             await this.ClearOutdatedListings(dataExportSpec, apiUser, apiPassword, dealershipCompanies, dealershipVehicles);
 
-            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(8, Package.Core.Resources.strings.IndexingForExportMessageStock));
+            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(8, ListingAgentResources.strings.IndexingForExportMessageStock));
             foreach (DOVehicle pendingVehicle in pendingExportVehicles)
             {
                 var pendingDoInternal = pendingVehicle;
 
                 // Ensure the dealership is ok for export
-                var dealershipIdAndName = dealershipCompanies.FirstOrDefault(x => x.Value.Any(company => company.Id == pendingDoInternal.ContactId));
+                var dealershipIdAndName = dealershipCompanies.FirstOrDefault(x => x.Value.Any(company => company.Id == pendingDoInternal.CompanyId));
 
                 var stockNoFromSource = CurrentBRInterface.GetVehicleExportFieldValue(this.GetExportEnvironment(), pendingDoInternal, ExportVehicleField.DealerWebsiteStockCode);
 
@@ -104,7 +105,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                     if (dealerbaseDealershipVehicleClientWrap.Key == dealershipIdAndName.Key) continue; // No need to remove the matching stock number in the same dealership
 
                     var matchingStock = dealerbaseDealershipVehicleClientWrap.Value.Vehicles
-                        .FirstOrDefault(y => y.StockNumber == pendingDoInternal.StockNo);
+                        .FirstOrDefault(y => y.StockNumber == pendingDoInternal.StockNo.ToString());
 
                     var matchingClient = dealerbaseDealershipVehicleClientWrap.Value.Client;
                     if (matchingStock == null) continue;
@@ -121,12 +122,12 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                     catch (Exception ex)
                     {
                         LogExportException(ex, pendingDoInternal, true);
-                        LogInformationExportStatus(string.Format(Welvorio.Package.Core.Resources.strings.DeletionOfFailedo, pendingDoInternal.StockNo), pendingDoInternal);
+                        LogInformationExportStatus(string.Format(ListingAgentResources.strings.DeletionOfFailedo, pendingDoInternal.StockNo), pendingDoInternal);
                     }
                 }
             }
 
-            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(10, Package.Core.Resources.strings.IndexingForImageExportMessageStock));
+            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(10, ListingAgentResources.strings.IndexingForImageExportMessageStock));
 
             // Clone the export data spec as though we are persisting an upate
             var modExportSpec = (DOExportSpec)dataExportSpec.Copy();
@@ -138,7 +139,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             // Select the doc meta - only
             var attachmentMetas = CurrentBRInterface.SelectVehicleAttachmentMetas(modExportSpec);
 
-            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(10, Package.Core.Resources.strings.LoadExportDataMessageMetas));
+            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(10, ListingAgentResources.strings.LoadExportDataMessageMetas));
 
             // Handle export of images for all dealerships present in the filtered vehicle collection
             int lnSummary = 0;
@@ -159,7 +160,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
                 // This query is deferred and runs when the foreach below enumerates it, against
                 // the collection as it is then.
-                var dealershipPendingVehicles = pendingExportVehicles.Where(vehicle => dealership.Value.Any(company => company.Id == ((DOVehicle)vehicle).ContactId));
+                var dealershipPendingVehicles = pendingExportVehicles.Where(vehicle => dealership.Value.Any(company => company.Id == ((DOVehicle)vehicle).CompanyId));
 
                 var exportErrors = new List<VehicleResponse>();
                 int lnSummaryDealership = 0;
@@ -177,9 +178,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                     // vehicles gives 5/20*80+10 = 30. lnSummary counts across all dealerships, so
                     // the value rises steadily over the whole export.
                     var Progress = (int)(((decimal)currentStockProgressIndex / (decimal)pendingExportVehicles.Count) * 80) + 10;
-                    onExportProgressChanged?.Invoke(this, new ProgressEventArgs(Progress, string.Format(Welvorio.Package.Core.Resources.strings.IndexingMessageDocument, lnSummary, pendingExportVehicles.Count)));
+                    onExportProgressChanged?.Invoke(this, new ProgressEventArgs(Progress, string.Format(ListingAgentResources.strings.IndexingMessageDocument, lnSummary, pendingExportVehicles.Count)));
 
-                    var listing = vehicles.FirstOrDefault(dsdx => dsdx.StockNumber == cleanDoInternal.StockNo);
+                    var listing = vehicles.FirstOrDefault(dsdx => dsdx.StockNumber == cleanDoInternal.StockNo.ToString());
                     var isDocumentationFilter = liDataFilter.Member == 20;
                     var vehicleImageIndex = CurrentBRInterface.BuildVehicleImageIndex(dataExportSpec, cleanDoInternal);
                     var imageCount = vehicleImageIndex.Count;
@@ -209,7 +210,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                             if (vehicleResponse == null) continue;
 
                             singleStockNumberFromSource = vehicleResponse.StockNumber;
-                            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(0, Package.Core.Resources.strings.ExportingImagesMessage));
+                            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(0, ListingAgentResources.strings.ExportingImagesMessage));
 
                             var vehicleAttachmentMetas = attachmentMetas
                                 .GetItems<DOVehicleAttachmentMeta>(x => x.VehicleId == cleanDoInternal.Id)
@@ -288,7 +289,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
                                     if (onExportProgressChanged != null)
                                     {
-                                        string message = string.Format(Welvorio.Package.Core.Resources.strings.ExportingImageMessageStock, (x + 1), vehicleAttachmentMetas.Count, imageSequence);
+                                        string message = string.Format(ListingAgentResources.strings.ExportingImageMessageStock, (x + 1), vehicleAttachmentMetas.Count, imageSequence);
                                         onExportProgressChanged(this, new ProgressEventArgs(imageSequence, message));
                                     }
 
@@ -314,7 +315,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
                                     if (onExportProgressChanged != null)
                                     {
-                                        var message = string.Format(Welvorio.Package.Core.Resources.strings.ComparingMessageStock, (x + 1), vehicleAttachmentMetas.Count, imageSequence);
+                                        var message = string.Format(ListingAgentResources.strings.ComparingMessageStock, (x + 1), vehicleAttachmentMetas.Count, imageSequence);
                                         onExportProgressChanged(this, new ProgressEventArgs(imageSequence, message));
                                     }
 
@@ -343,7 +344,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                             {
                                 if (onExportProgressChanged != null)
                                 {
-                                    string message = string.Format(Package.Core.Resources.strings.ExportingReportMessageStock, Package.Core.Resources.strings.Documents);
+                                    string message = string.Format(ListingAgentResources.strings.ExportingReportMessageStock, ListingAgentResources.strings.Documents);
                                     onExportProgressChanged(this, new ProgressEventArgs(Progress, message));
                                 }
 
@@ -386,12 +387,12 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                                 {
                                     if (onExportProgressChanged != null)
                                     {
-                                        onExportProgressChanged(this, new ProgressEventArgs(Progress, string.Format(Package.Core.Resources.strings.ExportingCINMessageStock, lnSummary, pendingExportVehicles.Count)));
+                                        onExportProgressChanged(this, new ProgressEventArgs(Progress, string.Format(ListingAgentResources.strings.ExportingCINMessageStock, lnSummary, pendingExportVehicles.Count)));
                                     }
 
                                     var reportParams = new DOBaseCollection();
                                     var reportParamVehicle = new DOReportParam();
-                                    reportParamVehicle.Name = Package.Core.Resources.constants.VehicleId;
+                                    reportParamVehicle.Name = ListingAgentResources.constants.VehicleId;
                                     reportParamVehicle.ParamValue = cleanDoInternalForReportRun;
                                     reportParams.Add(reportParamVehicle);
 
@@ -436,16 +437,16 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                                 {
                                     if (onExportProgressChanged != null)
                                     {
-                                        onExportProgressChanged(this, new ProgressEventArgs(Progress, string.Format(Package.Core.Resources.strings.ExportingSummarySheetMessageStock, lnSummary, pendingExportVehicles.Count)));
+                                        onExportProgressChanged(this, new ProgressEventArgs(Progress, string.Format(ListingAgentResources.strings.ExportingSummarySheetMessageStock, lnSummary, pendingExportVehicles.Count)));
                                     }
 
                                     var summaryReportParams = new DOBaseCollection();
                                     var reportParamReportSpec = new DOReportParam();
-                                    reportParamReportSpec.Name = Package.Core.Resources.constants.ReportSpec;
+                                    reportParamReportSpec.Name = ListingAgentResources.constants.ReportSpec;
                                     reportParamReportSpec.ParamValue = rsSummarySheet;
                                     summaryReportParams.Add(reportParamReportSpec);
                                     var reportParamVehicle = new DOReportParam();
-                                    reportParamVehicle.Name = Package.Core.Resources.constants.VehicleId;
+                                    reportParamVehicle.Name = ListingAgentResources.constants.VehicleId;
                                     reportParamVehicle.ParamValue = cleanDoInternalForReportRun;
                                     summaryReportParams.Add(reportParamVehicle);
 
@@ -476,12 +477,12 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                     }
                     else
                     {
-                        LogInformationExportStatus(string.Format(Welvorio.Package.Core.Resources.strings.NoImagesForExportMessageStock, cleanDoInternal.StockNo), cleanDoInternal);
+                        LogInformationExportStatus(string.Format(ListingAgentResources.strings.NoImagesForExportMessageStock, cleanDoInternal.StockNo), cleanDoInternal);
                     }
                 }
 
-                lsText += string.Format(Welvorio.Package.Core.Resources.strings.FileCountsCreate, lnSummaryDealership);
-                lsText += string.Format(Welvorio.Package.Core.Resources.strings.FileCountsDelete, lnSummaryDealershipDeletions);
+                lsText += string.Format(ListingAgentResources.strings.FileCountsCreate, lnSummaryDealership);
+                lsText += string.Format(ListingAgentResources.strings.FileCountsDelete, lnSummaryDealershipDeletions);
                 // Any remote listing in this dealership that got no create or update response is
                 // treated as stale.
                 var includedVehiclesToHaveListingsRemoved = vehicles.Where(x => exportErrors.All(y => y.StockNumber != x.StockNumber)).ToList();
@@ -492,7 +493,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                     // This reuses the 10 to 90 scale for removals only. For example, the 2nd of 4
                     // gives 2/4*80+10 = 50.
                     var Progress = (int)(((decimal)currentStockProgressIndex / (decimal)includedVehiclesToHaveListingsRemoved.Count) * 80) + 10;
-                    onExportProgressChanged?.Invoke(this, new ProgressEventArgs(Progress, string.Format(Welvorio.Package.Core.Resources.strings.RemovingInvalidListingMessageStock, currentStockProgressIndex, includedVehiclesToHaveListingsRemoved.Count)));
+                    onExportProgressChanged?.Invoke(this, new ProgressEventArgs(Progress, string.Format(ListingAgentResources.strings.RemovingInvalidListingMessageStock, currentStockProgressIndex, includedVehiclesToHaveListingsRemoved.Count)));
 
                     // The progress event still fires for each listing after cancellation, but
                     // nothing is deactivated.
@@ -504,18 +505,18 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                     }
                     catch (Exception ex)
                     {
-                        this.LogInformationExportStatus(Package.Core.Resources.strings.DeactivationOfListing + vehicle.StockNumber + Package.Core.Resources.strings.DealerbaseErrorDetails + ex.Message, null);
+                        this.LogInformationExportStatus(ListingAgentResources.strings.DeactivationOfListing + vehicle.StockNumber + ListingAgentResources.strings.DealerbaseErrorDetails + ex.Message, null);
                         // A failed deactivation is logged and the loop continues. The listing
                         // stays active on the service.
                         this.LogExportException(ex, null, false);
                     }
                 }
 
-                lsText += string.Format(Welvorio.Package.Core.Resources.strings.ListingRemovalCount, string.Empty);
-                lsText += string.Format(Welvorio.Package.Core.Resources.strings.ListingValidationFailuresCsv, string.Empty);
+                lsText += string.Format(ListingAgentResources.strings.ListingRemovalCount, string.Empty);
+                lsText += string.Format(ListingAgentResources.strings.ListingValidationFailuresCsv, string.Empty);
             }
 
-            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(100, Package.Core.Resources.strings.CompletingDataExportSession));
+            onExportProgressChanged?.Invoke(this, new ProgressEventArgs(100, ListingAgentResources.strings.CompletingDataExportSession));
 
             // Update last export date time
             var exportSpec = this.CurrentBRInterface.SelectExportSpec(dataExportSpec.Id);
@@ -531,9 +532,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                 // The summary event is written only for runs that were not cancelled.
                 if (!dataExportSpec.CancellationToken.IsCancellationRequested)
                 {
-                    // Vehicles flagged with ReturnError have their validation text appended to the
-                    // event log text.
-                    DOBaseCollection lReturnError = includedVehicles.GetItems<DOVehicleResult>(x => ((DOVehicle)x).ReturnError == true);
+                    // Vehicles holding a validation text have it appended to the event log text.
+                    DOBaseCollection lReturnError = includedVehicles.GetItems<DOVehicleResult>(x => !string.IsNullOrEmpty(((DOVehicle)x).ValidationText));
 
                     if (lReturnError.Count > 0)
                     {
@@ -551,7 +551,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                         }
                     }
 
-                    DOSystemEvent le = CurrentBREnvironment.CreateSystemEvent(SystemEventType.DataTransmitAndSave, SystemEventCategory.VehicleTransmit, dataExportSpec.ExportSpecId.ToString(), string.Format(Welvorio.Package.Core.Resources.strings.PartnersVehiclesLogged, dataExportSpec.Name), lsText);
+                    DOSystemEvent le = CurrentBREnvironment.CreateSystemEvent(SystemEventType.DataTransmitAndSave, SystemEventCategory.VehicleTransmit, dataExportSpec.ExportSpecId.ToString(), string.Format(ListingAgentResources.strings.PartnersVehiclesLogged, dataExportSpec.Name), lsText);
                     // The event stores the IDs of the vehicles included in this run as CSV, so the
                     // run can be traced back to its vehicles.
                     le.CustomField1 = dataExportSpec.IncludedVehicles.CsvIds;

@@ -18,6 +18,155 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
 
         [Newtonsoft.Json.JsonProperty("modelDetails", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string ModelDetails { get; set; }
+
+        // The vehicle's stock number, under which the API keeps the listing (/vehicle/{StockNumber}).
+        [Newtonsoft.Json.JsonProperty("stockNumber", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string StockNumber { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("imageCount", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int ImageCount { get; set; }
+
+        // The listing fields that the agent's request builder (ListingAgentDealerbase.BuildRequest) sets.
+        [Newtonsoft.Json.JsonProperty("bullets", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Bullets { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("caption", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Caption { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("categoryBusProfile", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string CategoryBusProfile { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("categoryRvMotorhome", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string CategoryRvMotorhome { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("categoryTruckEngineBrake", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string CategoryTruckEngineBrake { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("complianceDates", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string ComplianceDates { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("dimensionClearance", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string DimensionClearance { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("dimensionInternalHeight", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string DimensionInternalHeight { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("dimensionInternalLength", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string DimensionInternalLength { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("dimensionInternalWidth", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string DimensionInternalWidth { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("engineDisplacements", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string EngineDisplacements { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("externalBodyType", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string ExternalBodyType { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("faultsAccelerator", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string FaultsAccelerator { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("faultsFlagSensor", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string FaultsFlagSensor { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("firearmsClassification", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string FirearmsClassification { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("gpsTrackerConnections", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string GpsTrackerConnections { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("gpsTrackers", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string GpsTrackers { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("hasAccessibilityModifications", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? HasAccessibilityModifications { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("hasDamagedControlSystem", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? HasDamagedControlSystem { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("hasDamagedStructure", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? HasDamagedStructure { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("hasOutstandingRecall", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? HasOutstandingRecall { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("hasRebuiltStructure", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? HasRebuiltStructure { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("hasReplacedMajorComponent", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? HasReplacedMajorComponent { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("importHistory", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string ImportHistory { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isDamIngress", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsDamIngress { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isFiresDamage", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsFiresDamage { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isInteriorBurnHoles", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsInteriorBurnHoles { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isLeaks", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsLeaks { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isModifications", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsModifications { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isOdometerConcern", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsOdometerConcern { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isRustFramePanel", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsRustFramePanel { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isTurbo", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsTurbo { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("isVehicleWrittenOff", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsVehicleWrittenOff { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("priceGuide", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string PriceGuide { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("priceGuideDisplay", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string PriceGuideDisplay { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("redirectUrl", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string RedirectUrl { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("restraintNotDeployment", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string RestraintNotDeployment { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("reverseCamera", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string ReverseCamera { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("saleBy", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string SaleBy { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("serviceCutOut", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string ServiceCutOut { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("serviceHistory", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string ServiceHistory { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("splitterSelection", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string SplitterSelection { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("stareOwner", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string StareOwner { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("steeringType", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string SteeringType { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("switchOffVehicle", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string SwitchOffVehicle { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("truckFuelTankSize", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string TruckFuelTankSize { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("truckFuelTankSizeRight", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string TruckFuelTankSizeRight { get; set; }
     }
 
     public class BikeRequest : VehicleRequest
@@ -196,6 +345,17 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
 
         [Newtonsoft.Json.JsonProperty("checksum", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string Checksum { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("fileSize", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public long FileSize { get; set; }
+
+        /// <summary>
+        /// The image's numbered position on the listing; 0 for an image without one.
+        /// </summary>
+        public int ImagePositionFromText()
+        {
+            return DisplayOrder > 0 ? DisplayOrder : 0;
+        }
     }
 
     /// <summary>

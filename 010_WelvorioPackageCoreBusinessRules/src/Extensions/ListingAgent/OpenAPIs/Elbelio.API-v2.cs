@@ -55,6 +55,14 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
         [System.Runtime.Serialization.EnumMember(Value = @"Waiting")]
         Waiting = 6,
 
+        // Other names of the statuses above that the Dealerbase listing agent names.
+        Live = Active,
+        Scheduled = Reactivated,
+        Draft = Registered,
+        Pending = Waiting,
+        InReview = Waiting,
+        OnHold = Waiting,
+
     }
 
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.18.2.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v11.0.0.0))")]
