@@ -323,6 +323,13 @@ namespace Welvorio.Package.Core.BusinessRules
 				}
 			}
 
+			// The feeds read the vehicles' dealership and lookups (odometer unit, colours, body style…).
+			BRVehicle brVehicle = new BRVehicle(CurrentUserSession, CurrentConnectionAdapter);
+			foreach (DOVehicle vehicle in vehicles)
+			{
+				brVehicle.PopulateVehicle(vehicle, false);
+			}
+
 			exportDesc = string.Format("{0} vehicles: {1} unsold, {2} sold in the last {3} days, {4} on sales in progress", vehicles.Count + limitExcludedVehicles.Count, unsold, sold, exportSpec.ExportVehSold, inProgress);
 			if (limitExcludedVehicles.Count > 0)
 			{

@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Linq;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Microsoft.WindowsAzure.Storage.Blob;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The listing agents that publish the export spec's vehicles, run as the export runs them
+	/// (BFInterface.RunExtensionSpec with the spec), on the stand-in database and storage.
+	/// </summary>
+	public class ListingAgentsTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static ApplicationUserContext Session()
+		{
+			return new ApplicationUserContext("key", ConnectionString);
+		}
+
+		// A session whose user keeps a Dealerzone login, through which the rules reach the public
+		// storage container (the Dealerzone stand-in hands out its address in the storage stand-in).
+		private static ApplicationUserContext SessionWithDealerzoneLogin()
+		{
+			ApplicationUserContext session = Session();
+			DOContact user = new DOContact
+			{
+				ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "la" + Guid.NewGuid().ToString("N"), Active = true,
+				DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", session.EncryptionKey),
+				DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", session.EncryptionKey)
+			};
+			new BFCompany(session).SaveContact(null, user);
+			BFInterface exports = new BFInterface(session);
+			if (exports.SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec) == null)
+			{
+				exports.SaveExportSpec(null, new DOExportSpec { ExportSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.DealerzoneExportSpec, PersistTypeHTTPDoNotUseDefaultProxy = true });
+			}
+			session.OwnerId = user.Id;
+			return session;
+		}
+
+		// The Facebook catalogue feed: a CSV row per vehicle of the spec, uploaded to the public
+		// storage container, whose address the agent stores on the spec.
+		[Fact]
+		public void FacebookListingAgentUploadsAFeedRowForEachVehicleOfTheSpec()
+		{
+			DAVehicle database = new DAVehicle(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			if (database.SelectWhere(typeof(DOLookupInternal), "Collection = {0} and Member = {1}", (int)LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold).Count == 0)
+			{
+				database.Save(null, new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.VehicleStatus, Member = (int)VehicleStatus.Sold, Name = "Sold", Active = true });
+			}
+			if (database.SelectWhere(typeof(DOExtenSpec), "ExtenKey = {0}", (int)ExtenSpecKey.ListingAgentFacebook).Count == 0)
+			{
+				database.Save(null, new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.ListingAgentFacebook, Active = true });
+			}
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
+			DOExportSpec exportSpec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Facebook " + tag, ExtenKey = ExtenSpecKey.ListingAgentFacebook, Active = true };
+			exportSpec.PersistTypeStorageDirectoryPath = "i17c-" + tag;
+			exportSpec.PersistTypeStorageFileName = "feed.csv";
+			exportSpec.PersistTypeStorageVehicleUrl = "http://127.0.0.1/vehicle/{StockNo}";
+			database.Save(null, exportSpec);
+			// What the feed reads of each vehicle: its dealership, odometer unit and colour.
+			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Dealership " + tag, Active = true };
+			database.Save(null, dealership);
+			DOLookupInternal kilometer = (DOLookupInternal)database.SelectWhere(typeof(DOLookupInternal), "Collection = {0} and Member = {1}", (int)LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Cast<DOBase>().FirstOrDefault();
+			if (kilometer == null)
+			{
+				kilometer = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.VehicleOdometerUnit, Member = (int)VehicleOdometerUnit.Kilometer, Name = "Kilometer", Active = true };
+				database.Save(null, kilometer);
+			}
+			DOLookupExternal colour = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.VehicleColorExterior, Name = "Blue " + tag, Active = true };
+			database.Save(null, colour);
+			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "FB1" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), CompanyId = dealership.Id, OdoUnitId = kilometer.Id, OdoReading = 12000, ExtColor1Id = colour.Id, Active = true };
+			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.Car, VIN = "FB2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), CompanyId = dealership.Id, OdoUnitId = kilometer.Id, OdoReading = 34000, ExtColor1Id = colour.Id, Active = true };
+			database.Save(null, first);
+			database.Save(null, second);
+			TestState.InvalidateCaches();
+
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
+			CloudBlockBlob feed;
+			try
+			{
+				new BFInterface(session).RunExtensionSpec(new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.ListingAgentFacebook }, ExtenServiceType.ExportVehicles, exportSpec);
+				feed = new BRAzure(session).ListCloudBlockBlobsPublic(exportSpec.PersistTypeStorageDirectoryPath).OfType<CloudBlockBlob>().Single(blob => blob.Name == exportSpec.PersistTypeStorageDirectoryPath + "/feed.csv");
+			}
+			finally
+			{
+				TestState.ClearAmbientTransaction();
+			}
+
+			Assert.Equal(feed.Uri.ToString(), new BFInterface(Session()).SelectExportSpec(exportSpec.Id).PersistTypeStorageDestinationUrl);
+			string[] rows = feed.DownloadText().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+			Assert.Equal(3, rows.Length);
+			Assert.Contains(rows, row => row.Contains("FB1" + tag) && row.StartsWith(first.StockNo + ","));
+			Assert.Contains(rows, row => row.Contains("FB2" + tag) && row.StartsWith(second.StockNo + ","));
+		}
+	}
+}
