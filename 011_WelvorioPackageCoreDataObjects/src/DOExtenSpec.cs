@@ -1509,6 +1509,7 @@ namespace Welvorio.Package.Core.DataObjects
             {
                 if ((ExtenKey == ExtenSpecKey.VehListPribeLia)
                     || (ExtenKey == ExtenSpecKey.VehListDealerbase)
+                    || (ExtenKey == ExtenSpecKey.ListingAgent_Dealerbase)
                     )
                 {
                     return GuidOrDefault(Param3Val, Guid.Empty);
@@ -1519,6 +1520,7 @@ namespace Welvorio.Package.Core.DataObjects
             {
                 if ((ExtenKey == ExtenSpecKey.VehListPribeLia)
                     || (ExtenKey == ExtenSpecKey.VehListDealerbase)
+                    || (ExtenKey == ExtenSpecKey.ListingAgent_Dealerbase)
                     )
                 {
                     Param3Val = value.ToString();
