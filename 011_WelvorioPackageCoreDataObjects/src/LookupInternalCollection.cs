@@ -309,14 +309,6 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle_SearchField,
         TabVehicles_ViewMode,
         // Member that the contacts tab (012 TabContacts) names.
-        SearchCriteria,
-        // Other names of the vehicle lookups that the Facebook listing agent (010) names.
-        VehicleTransmissionTypes = VehicleTransmissionType,
-        VehicleFuelTypes = VehicleFuelType,
-        VehicleEngineTypes = VehicleEngineType,
-        VehicleBodyStyleTypes = VehicleBodyStyle,
-        // Other names that the Dealerbase listing agent (010) names: the transmission types, the export data filters.
-        DOTP = VehicleTransmissionType,
-        ExportFilterEvents = ExportDataFilter
+        SearchCriteria
     }
 }

@@ -49,8 +49,6 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle,
         VehicleProcessing,
         Integration,
-        CustomerProfilePribeLiaAccount = 1000000,
-        // Other name of VehicleExport that the Dealerbase listing agent (010) names.
-        VehicleTransmit = VehicleExport
+        CustomerProfilePribeLiaAccount = 1000000
     }
 }

@@ -26,8 +26,6 @@ namespace Welvorio.Package.Core.DataObjects
         VehicleDeleted,
         Customer = 1000,
         // Members that Home (015) names.
-        UserVehicleActive,
-        // Other name of InterfaceCompleted that the Dealerbase listing agent (010) names.
-        DataTransmitAndSave = InterfaceCompleted
+        UserVehicleActive
     }
 }

@@ -23,9 +23,7 @@ namespace Welvorio.Package.Core.DataObjects
 		/// <summary>
 		/// Hour covers hour-meter readings, so an odometer value is not always a distance.
 		/// </summary>
-		Hour			= 30,
-		// Other name of Mile that the Facebook listing agent (010) names.
-		Miles			= Mile
+		Hour			= 30
 	}
 
 	#endregion

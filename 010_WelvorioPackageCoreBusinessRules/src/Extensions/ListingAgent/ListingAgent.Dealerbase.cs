@@ -207,7 +207,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                 }
 
                 var transmissionCode = this.CurrentBREnvironment.SelectLookupExternalCaption(vehicle.TransmissionId);
-                var transmissionType = this.CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.TransmissionId, LookupInternalCollection.DOTP);
+                var transmissionType = this.CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.TransmissionId, LookupInternalCollection.VehicleTransmissionType);
                 MetadataBase matchedTransmission = null;
 
                 // First see if there is a match with transmission code and  external names

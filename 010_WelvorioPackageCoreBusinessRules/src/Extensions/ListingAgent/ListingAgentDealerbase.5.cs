@@ -131,7 +131,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
             // Clone the export data spec as though we are persisting an upate
             var modExportSpec = (DOExportSpec)dataExportSpec.Copy();
-            var lookupInternal = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.ExportFilterEvents, 20);
+            var lookupInternal = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.ExportDataFilter, 20);
 
             // Set the data filter
             modExportSpec.DataFilterId = lookupInternal.LookupInternalId;
@@ -551,7 +551,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                         }
                     }
 
-                    DOSystemEvent le = CurrentBREnvironment.CreateSystemEvent(SystemEventType.DataTransmitAndSave, SystemEventCategory.VehicleTransmit, dataExportSpec.ExportSpecId.ToString(), string.Format(ListingAgentResources.strings.PartnersVehiclesLogged, dataExportSpec.Name), lsText);
+                    DOSystemEvent le = CurrentBREnvironment.CreateSystemEvent(SystemEventType.InterfaceCompleted, SystemEventCategory.VehicleExport, dataExportSpec.ExportSpecId.ToString(), string.Format(ListingAgentResources.strings.PartnersVehiclesLogged, dataExportSpec.Name), lsText);
                     // The event stores the IDs of the vehicles included in this run as CSV, so the
                     // run can be traced back to its vehicles.
                     le.CustomField1 = dataExportSpec.IncludedVehicles.CsvIds;

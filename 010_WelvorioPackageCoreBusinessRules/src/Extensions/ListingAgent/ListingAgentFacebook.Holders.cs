@@ -73,8 +73,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
     {
         internal static class OdometerUnit
         {
-            internal static string KilometerDisplayName => VehicleOdometerUnit.Kilometer.ToString();
-            internal static string MilesDisplayName => VehicleOdometerUnit.Miles.ToString();
+            internal const string KilometerDisplayName = "Kilometer";
+            internal const string MilesDisplayName = "Miles";
         }
     }
 

@@ -466,7 +466,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                 case VehicleOdometerUnit.Kilometer:
                     outputItem.mileage_unit = DFO.OdometerUnit.KilometerDisplayName.ToLower();
                     break;
-                case VehicleOdometerUnit.Miles:
+                case VehicleOdometerUnit.Mile:
                     outputItem.mileage_unit = DFO.OdometerUnit.MilesDisplayName.ToLower();
                     break;
                 default:
@@ -698,9 +698,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             // with a space.
             outputItem.custom_label_0 = vehicle.Company.LegalReference + CurrentBRGlobalVariables.CharSpace + vehicle.Company.PhysicalSuburb + CurrentBRGlobalVariables.CharSpace + vehicle.Company.PhysicalCityCaption + CurrentBRGlobalVariables.CharSpace;
 
-            var fuelType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.FuelType1Id, LookupInternalCollection.VehicleFuelTypes);
-            var engineType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.EngineType1Id, LookupInternalCollection.VehicleEngineTypes);
-            var transmissionType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.TransmissionId, LookupInternalCollection.VehicleTransmissionTypes);
+            var fuelType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.FuelType1Id, LookupInternalCollection.VehicleFuelType);
+            var engineType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.EngineType1Id, LookupInternalCollection.VehicleEngineType);
+            var transmissionType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.TransmissionId, LookupInternalCollection.VehicleTransmissionType);
 
             // The title starts as year, make, model and a space, and markers are appended with no
             // separators. For example, a 7-seat hatchback from 2018 priced at 9000 gives "2018
@@ -906,7 +906,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
         /// </summary>
         private string MapTransmission(DOVehicle vehicle)
         {
-            var transmissionType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.TransmissionId, LookupInternalCollection.VehicleTransmissionTypes);
+            var transmissionType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.TransmissionId, LookupInternalCollection.VehicleTransmissionType);
 
             var mapedType = CurrentBRGlobalVariables.Dash;
             if (string.IsNullOrWhiteSpace(transmissionType))
@@ -1009,7 +1009,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
         /// </summary>
         private string MapBodyStyle(DOVehicle vehicle)
         {
-            var bodyStyle = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.BodyStyleId, LookupInternalCollection.VehicleBodyStyleTypes);
+            var bodyStyle = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.BodyStyleId, LookupInternalCollection.VehicleBodyStyle);
 
             var mapedType = VehicleBodyStyleType.Other.ToString();
             if (bodyStyle.Contains(GarageLocalizeManager.Load(CurrentGarageContext.LanguageSettings, ResourceGroupKey.ExportField, ResourceClassKey.BodyStyleType, ResourceStringKey.Txt_Hatchback)))
