@@ -61,7 +61,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                 }
                 extenServiceType = ExtenServiceType.PublishToListingAgent;
             }
-            DealerbaseVersion_1_5(extenServiceType, extenParams, result ?? new DOBaseCollection()).GetAwaiter().GetResult();
+            // Run off the caller's thread: the parts' awaits resume on the captured context, which a
+            // window's thread waiting here would never give back.
+            Task.Run(() => DealerbaseVersion_1_5(extenServiceType, extenParams, result ?? new DOBaseCollection())).GetAwaiter().GetResult();
         }
 
         #region Publishing
