@@ -34,10 +34,19 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 		}
 
+		/// <summary>
+		/// A new invoice with blank lines for the invoice forms to fill: no vehicle yet, dated
+		/// today, in the base currency. Only the lines that get a vehicle are saved.
+		/// </summary>
 		public DOVehicleExpInvoice CreateVehicleExpenseInvoice()
 		{
-			return new DOVehicleExpInvoice();
+			DOVehicleExpInvoice invoice = new DOVehicleExpInvoice();
+			for (int i = 0; i < ExpenseInvoiceLineCount; i++)
+				invoice.VehicleExpenses.Add(this.CreateVehicleExpense(null, VehicleExpenseType.MiscExpense));
+			return invoice;
 		}
+
+		private const int ExpenseInvoiceLineCount = 10;
 
 		/// <summary>
 		/// Saves the invoice lines that have a vehicle; lines without one are not kept.

@@ -77,8 +77,9 @@ namespace Welvorio.Package.Core.DataObjects
 			get 
 			{
 				// Expense type names hold mask tokens that are replaced with the current culture's
-				// wholesaler symbol and the vehicle symbol before display.
-				if (Collection == LookupInternalCollection.VehicleExpenseType) 
+				// wholesaler symbol and the vehicle symbol before display. The masks are hidden
+				// strings; where they read empty there is no token to replace.
+				if (Collection == LookupInternalCollection.VehicleExpenseType && LL.MASK_WHOLESALER_SYMBOL.Length > 0 && LL.MASK_VEHICLE_SYMBOL.Length > 0) 
 					return Name.Replace(LL.MASK_WHOLESALER_SYMBOL, CultureData.Instance().WholesalerSymbol).Replace(LL.MASK_VEHICLE_SYMBOL, LL.VEHICLE_SYMBOL);
 				return Name;
 			}

@@ -111,6 +111,23 @@ namespace Welvorio.Package.Core.DataObjects
         Modification = 14011,
         WorkPerformed = 14012,
         NzDuty = 14013,
-        NzCidFees = 14014
+        NzCidFees = 14014,
+        // Members that the recon expense invoice lines (012 VehicleExpenseInvoiceItem/Items) name.
+        RPO = 14501,
+        Reconditioning = 14502,
+        TCO = 14503,
+        Credit = 14504,
+        Debit = 14505,
+        FreightOut = 14506,
+        Subcon = 14507,
+        Transfer = 14508,
+        NewVehicleRecon = 14509,
+        UsedVehicleRecon = 14510,
+        VehiclePreparation = 14511,
+        NewVehiclePreparation = 14512,
+        WarrantyCost = 14513,
+        ReconditionCost = 14514,
+        RateChargeInterest = 14515,
+        RateChargeLoss = 14516
     }
 }

@@ -5,11 +5,14 @@ using System;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Utilities.BusinessUtilities.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
+#if FORM_CompanyForm
 using Welvorio.RichClient.MC3Desktop.Contact;
+#endif
+#if FORM_VehicleFormBase
 using Welvorio.RichClient.MC3Desktop.Vehicle;
+#endif
 
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
@@ -232,10 +235,12 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 				if (e.Command == Resources.Commands.CreateNewVehicle)
 				{
 					var vehicle = this.GetBFVehicle(this.CurrentUserContext).SelectVehicle(e.Id, true);
+#if FORM_VehicleFormBase
 					var vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
 					// The vehicle form opens modally, and the return skips the supplier and
 					// currency branches.
 					vehicleForm.ShowDialog(this);
+#endif
 					return;
 				}
 
@@ -246,6 +251,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 					// before the form opens for it.
 					company.SalesStatusReconditioning = true;
 					company.IsChildContact = true;
+#if FORM_CompanyForm
 					var supplierFrom = new CompanyForm(this.CurrentUserContext, company);
 
 					if (supplierFrom.ShowDialog(this) == DialogResult.OK)
@@ -261,6 +267,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 							_header.Bind(invoice);
 						}
 					}
+#endif
 				}
 				else if (e.Command == Resources.Commands.UserSelectedCurrencyFromSupplier)
 				{
@@ -345,7 +352,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 			btnAddNew.ImageKey = "save_darkgreen_up.png";
 			btnAddNew.Location = new System.Drawing.Point(794, 3);
 			btnAddNew.Name = "btnAddNew";
-			btnAddNew.NormalImage = "save_darkgreen_up.png";
+			btnAddNew.NormalImage = Resources.VehicleExpenseInvoice.save_darkgreen_up;
 			btnAddNew.Size = new System.Drawing.Size(117, 28);
 			btnAddNew.TabIndex = 2;
 			btnAddNew.Text = Resources.VehicleExpenseInvoice.Save_and_add_more_options;

@@ -348,7 +348,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 || e.Member == (int)VehicleExpenseType.Credit || e.Member == (int)VehicleExpenseType.Debit || e.Member == (int)VehicleExpenseType.FreightIn || e.Member == (int)VehicleExpenseType.FreightOut || e.Member == (int)VehicleExpenseType.Subcon || e.Member == (int)VehicleExpenseType.Transfer);
             // Internal expense types are appended after the external categories loaded above. Fill
             // tells them apart by their type.
-            this.appCtrlCategory.AddItems(vehicleExpenseTypes, DisplayOptions.AppendRightNoCollision);
+            this.appCtrlCategory.AddItems(vehicleExpenseTypes, DisplayOptions.Standard);
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     this.appCtrlCompany.SelectedGuid = vehicleExpense.DealershipId;
                     // Category expenses select by id. The five listed internal types select by
                     // member value. Any other type leaves the combo selection unchanged.
-                    if (vehicleExpense.ExpenseType == VehicleExpenseType.ExpenseByCategory)
+                    if (vehicleExpense.ExpenseType == VehicleExpenseType.Category)
                     {
                         this.appCtrlCategory.SelectedGuid = vehicleExpense.CategoryId;
                     }
@@ -447,7 +447,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 DOLookupInternal lookupInternal = this.appCtrlCategory.SelectedValue as DOLookupInternal;
                 if (lookupExternal != null)
                 {
-                    vehicleExpense.ExpenseType = VehicleExpenseType.ExpenseByCategory;
+                    vehicleExpense.ExpenseType = VehicleExpenseType.Category;
                     vehicleExpense.CategoryId = lookupExternal.LookupExternalId;
                 }
                 else if (lookupInternal != null)
@@ -531,7 +531,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             VehicleSearchDialog dlg = new VehicleSearchDialog(CurrentUserContext);
             // The search includes sold and pending vehicles. Only the first selected vehicle is
             // used.
-            dlg.SearchSoldState = VehicleSoldState.SoldAndPending;
+            dlg.SearchSoldState = VehicleSoldState.All;
             if (dlg.ShowDialog(this) == DialogResult.OK && dlg.SelectedVehicleIds.Length > 0)
             {
                 DOVehicle vehicle = GetBFVehicle(CurrentUserContext).SelectVehicle(dlg.SelectedVehicleIds[0], false);

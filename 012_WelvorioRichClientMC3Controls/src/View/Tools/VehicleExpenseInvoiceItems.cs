@@ -415,13 +415,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     DOVehicleExp currVehExp = invoiceItem.CurrentVehicleExp;
 
                     // Business rule validations.
-                    if (currVehExp.ExpenseType == VehicleExpenseType.Regular)
+                    if (currVehExp.ExpenseType == VehicleExpenseType.StandardExpense)
                     {
                         // determine whether duplicate expense checking is to be performed
                         VehicleExpenseDuplicateDetectionMethod dupExpMethod = this.GetBFEnvironment(CurrentUserContext).SelectConfigContainer().VehicleExpenseDuplicateDetectionMethod;
                         // Skips the check when the setting is None, or when the user already
                         // accepted a duplicate for this expense.
-                        if (!dupExpMethod.Equals(VehicleExpenseDuplicateDetectionMethod.None) && !invoiceItem.CurrentVehicleExp.DuplicateApproved)
+                        if (!dupExpMethod.Equals(VehicleExpenseDuplicateDetectionMethod.NoDuplicateDetection) && !invoiceItem.CurrentVehicleExp.DuplicateApproved)
                         {
                             bool checkForSameSupplier = false;
                             bool checkForSameAmount = false;
@@ -431,11 +431,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                             // both flags false, so supplier and amount must both match.
                             switch (dupExpMethod)
                             {
-                                case VehicleExpenseDuplicateDetectionMethod.SameSupplierAndAmount:
+                                case VehicleExpenseDuplicateDetectionMethod.MatchSupplierAndAmount:
                                     checkForSameSupplier = false;
                                     checkForSameAmount = false;
                                     break;
-                                case VehicleExpenseDuplicateDetectionMethod.SameAmount:
+                                case VehicleExpenseDuplicateDetectionMethod.MatchSupplier:
                                     checkForSameSupplier = false;
                                     checkForSameAmount = true;
                                     break;
