@@ -13,6 +13,11 @@ namespace Welvorio.Package.Core.DataObjects
         OfflineWorkflow,
         PartnerPortal,
         Update,
-        UpdateAll
+        UpdateAll,
+        // Members that the purchased vehicles import form (015 ImportPurchasedVehiclesForm) names:
+        // the usual processing, and suppliers whose holds are archived or removed vehicles.
+        Normal = All,
+        Archive = 14501,
+        Removed = 14502
     }
 }

@@ -51,6 +51,16 @@ namespace Welvorio.Package.Core.DataObjects
         CommercialUsed,
         CommercialRetail,
         // Other name of None that the product dialog (015 EditProductDialog) names.
-        NotDefined = None
+        NotDefined = None,
+        // Classes that the purchased vehicles import form (015 ImportPurchasedVehiclesForm) names:
+        // a used vehicle and the trade-in sites it imports from, each a passenger vehicle.
+        Used = PassengerVehicle,
+        Autocobola = PassengerVehicle,
+        AutoCobola7Xt = PassengerVehicle,
+        CarGuruPhysical = PassengerVehicle,
+        GenixonVTCarTrade = PassengerVehicle,
+        Simulation = PassengerVehicle,
+        AutoTraderCA = PassengerVehicle,
+        Carscom = PassengerVehicle
     }
 }

@@ -4,7 +4,7 @@ namespace Welvorio.RichClient.MC3Desktop
 	/// The desktop's texts that the product wizard and dialog read by name; the resource file that
 	/// holds them is not in the source, so they are empty.
 	/// </summary>
-	internal static class Resources
+	internal static partial class Resources
 	{
 		public const string PART = "";
 		public const string EQUIPMENT = "";

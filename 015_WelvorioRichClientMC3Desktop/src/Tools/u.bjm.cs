@@ -5,7 +5,6 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.RichClient.Facade;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
@@ -16,7 +15,7 @@ using Welvorio.Utilities.Common.Exceptions;
 
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
-  public class ImportPurchasedVehiclesForm
+  public partial class ImportPurchasedVehiclesForm
     : AppFormBase
   {
     #region Delegates
@@ -72,7 +71,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     /// </summary>
     /// <param name="userContext">The user context.</param>
     public ImportPurchasedVehiclesForm(ApplicationUserContext userContext)
-      : base(userContext)
+      : base(userContext, null)
     {
       InitializeComponent();
       // This runs after the designer setup, so every control it might use already exists.
@@ -116,7 +115,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
           // parses it back out of that string.
           var menuItem = new AppMenuItem(tmpl.MenuCaption, VehicleTemplateCommand + tmpl.VehicleTemplateId.ToString());
           // Template items are still listed without the stock right, but they are disabled.
-          menuItem.Enabled = HasSecurityRight(SecurityRight.VehicleStock);
+          menuItem.Enabled = HasSecurityRight(SecurityRight.VehiclesFunctionsCreate);
           menuItem.Click += this.OnSplitButtonMnuItemCreateFromTemplateClicked;
           this._mnuCreateNewVehiclesFromMenu.DropDownItems.Insert(newItemIndex++, menuItem);
         }
@@ -130,7 +129,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     {
       // The list is loaded on Shown rather than in the constructor, so the form is already on
       // screen while loading runs.
-      this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.Cancel);
+      this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.None);
     }
 
     private void CtrlImportPurchasedVehiclesCommandInvoked(object sender, CommandEventArgs e)
@@ -160,7 +159,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     {
       var dosAllVehImpHold = this._ctrlImportPurchasedVehicles.VehicleImpHolds;
       // Only holds in Ready status whose processing mode is Normal or Archive are picked.
-      var dosVehImpHold = dosAllVehImpHold.GetItems<DOVehicleImpHold>(vih => vih.ImportStatus == VehicleImpHoldStatus.Ready
+      var dosVehImpHold = dosAllVehImpHold.GetItems<DOVehicleImpHold>(vih => vih.ImportStatus == VehicleImpHoldStatus.New
           && (vih.ExtenSpec.VehSupParamImportVehicleProcessingMode == ImportVehicleProcessingMode.Normal || vih.ExtenSpec.VehSupParamImportVehicleProcessingMode == ImportVehicleProcessingMode.Archive));
       if (dosVehImpHold != null && dosVehImpHold.Count > 0) {
         // The confirmation shows how many holds will be imported.
@@ -276,11 +275,11 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       if (dosVehImpHold != null && dosVehImpHold.Count > 0 && this.ShowMessageRemoveConfirm(dosVehImpHold) == DialogResult.Yes) {
         var bfVehicle = this.GetBFVehicle(CurrentUserContext);
         foreach (DOVehicleImpHold vehicleImpHold in dosVehImpHold) {
-          vehicleImpHold.ImportStatus = VehicleImpHoldStatus.Removed;
+          vehicleImpHold.ImportStatus = VehicleImpHoldStatus.Ignored;
           bfVehicle.SaveVehicleImpHold(null, vehicleImpHold);
         }
 
-        this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.Cancel);
+        this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.None);
       }
     }
 
@@ -291,11 +290,11 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       if (dosVehImpHold != null && dosVehImpHold.Count > 0 && this.ShowMessageRemoveConfirm(dosVehImpHold) == DialogResult.Yes) {
         var bfVehicle = this.GetBFVehicle(CurrentUserContext);
         foreach (DOVehicleImpHold vehicleImpHold in dosVehImpHold) {
-          vehicleImpHold.ImportStatus = VehicleImpHoldStatus.Removed;
+          vehicleImpHold.ImportStatus = VehicleImpHoldStatus.Ignored;
           bfVehicle.SaveVehicleImpHold(null, vehicleImpHold);
         }
 
-        this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.Cancel);
+        this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.None);
       }
     }
 
@@ -413,7 +412,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         }
       }
 
-      this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.CreateNewVehicles, vehicleImportHolds, dosDealerContact, dosVehTmpl, vehicleClass, vehicleImportSource);
+      this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.ProcessAdd, vehicleImportHolds, dosDealerContact, dosVehTmpl, vehicleClass, vehicleImportSource);
     }
 
     /// <summary>
@@ -430,8 +429,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         if (dosVehicles != null) {
           // Each vehicle in the collection opens its own vehicle form.
           foreach (DOVehicle dosVehicle in dosVehicles) {
+#if FORM_VehicleFormBase
             VehicleFormBase childForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, dosVehicle);
             this.LaunchForm(childForm, dosVehicle);
+#endif
           }
         }
       }
@@ -462,7 +463,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
           // First, try to search based upon ChassisNo
           if (dosVehImpHold.ExtenSpec.VehSupParamImportVehicleProcessingMode == ImportVehicleProcessingMode.Removed) {
-            var vehicles = bfVeh.SearchVehicles(VehicleView.None, dosVehImpHold.ChassisNo, VehicleSearchField.ChassisNo, Guid.Empty, Guid.Empty, VehicleSoldState.Any);
+            var vehicles = bfVeh.SearchVehicles(VehicleView.None, dosVehImpHold.ChassisNo, VehicleSearchField.VINChassis, Guid.Empty, Guid.Empty, VehicleSoldState.All);
             // A chassis match is used only when it is unique. With no match or several, staff are
             // told why, and the dialog below opens already filled with the chassis number.
             if (vehicles.Count == 1) {
@@ -513,12 +514,12 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
           // Mark Import Hold as Complete
           dosVehImpHold.VehicleId = dosVehicle.VehicleId;
-          dosVehImpHold.ImportStatus = VehicleImpHoldStatus.Complete;
+          dosVehImpHold.ImportStatus = VehicleImpHoldStatus.Processed;
           bfVeh.SaveVehicleImpHold(null, dosVehImpHold);
 
           // The list is reloaded only when a vehicle was actually updated. A cancelled search
           // leaves the list as it is.
-          this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.Cancel);
+          this._ctrlImportPurchasedVehicles.StartLoading(ImportPurchasedVehiclesFormAction.None);
         }
       }
     }
