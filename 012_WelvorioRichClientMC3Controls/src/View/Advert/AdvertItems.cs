@@ -142,9 +142,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Advert
                     // Vehicles of all items are loaded with their primary image in one call before
                     // any cell binds, so each cell can show its thumbnail.
                     DOBaseCollection doVehicles = bindingObject.AdvertItems.GetDataObjects<DOAdvertItem>((doAdvertItem) => doAdvertItem.Vehicle);
-                    bfVehicle.PopulateVehicles(doVehicles, VehicleData.PrimaryImage);
+                    bfVehicle.PopulateVehicles(doVehicles, VehicleData.ImagePrimary);
 
-                    if (bindingObject.AdvertSpec.EditTemplate == DOLookupInternal.Blank)
+                    if (bindingObject.AdvertSpec.EditTemplate == AdvertEditTemplate.Blank)
                     {
                         foreach (DOAdvertItem advertItem in bindingObject.AdvertItems)
                         {
@@ -163,8 +163,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Advert
                             panelContainer.Controls.Add(advertItemCell);
                         }
                     }
-                    else if (bindingObject.AdvertSpec.EditTemplate == DOLookupInternal.Autofind || bindingObject.AdvertSpec.EditTemplate == DOLookupInternal.Classified ||
-                        bindingObject.AdvertSpec.EditTemplate == DOLookupInternal.ReallyClassified || bindingObject.AdvertSpec.EditTemplate == DOLookupInternal.LPEZ)
+                    else if (bindingObject.AdvertSpec.EditTemplate == AdvertEditTemplate.Autofind || bindingObject.AdvertSpec.EditTemplate == AdvertEditTemplate.Classified ||
+                        bindingObject.AdvertSpec.EditTemplate == AdvertEditTemplate.ReallyClassified || bindingObject.AdvertSpec.EditTemplate == AdvertEditTemplate.LPEZ)
                     {
                         this.CreatePages(bindingObject.AdvertItems, bindingObject.AdvertSpec.EditTemplateLookup);
                     }
