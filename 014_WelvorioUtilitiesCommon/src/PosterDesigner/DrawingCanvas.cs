@@ -15,7 +15,7 @@ namespace Welvorio.Utilities.Common.PosterDesigner
   /// stored layout each image keeps its bytes as base64 in its Tag, and the canvas keeps its
   /// background image the same way in its own Tag.
   /// </summary>
-  public class DrawingCanvas : UserControl
+  public partial class DrawingCanvas : UserControl
   {
     /// <summary>
     /// False when the canvas is only rendered (no window shows it).
@@ -73,6 +73,14 @@ namespace Welvorio.Utilities.Common.PosterDesigner
     /// </summary>
     public byte[] CreateBitmap(ImageSizeType sizeType, int size)
     {
+      return Encode(new JpegBitmapEncoder(), this.Render(sizeType, size));
+    }
+
+    /// <summary>
+    /// The poster drawn at its own size, or scaled by the size type, for the encoders.
+    /// </summary>
+    private RenderTargetBitmap Render(ImageSizeType sizeType, int size)
+    {
       double width = double.IsNaN(this.Width) ? this.ActualWidth : this.Width;
       double height = double.IsNaN(this.Height) ? this.ActualHeight : this.Height;
       this.Measure(new Size(width, height));
@@ -99,7 +107,11 @@ namespace Welvorio.Utilities.Common.PosterDesigner
 
       var bitmap = new RenderTargetBitmap(Math.Max(1, (int)Math.Round(width * scale)), Math.Max(1, (int)Math.Round(height * scale)), 96, 96, PixelFormats.Pbgra32);
       bitmap.Render(visual);
-      var encoder = new JpegBitmapEncoder();
+      return bitmap;
+    }
+
+    private static byte[] Encode(BitmapEncoder encoder, BitmapSource bitmap)
+    {
       encoder.Frames.Add(BitmapFrame.Create(bitmap));
       using (var stream = new MemoryStream())
       {

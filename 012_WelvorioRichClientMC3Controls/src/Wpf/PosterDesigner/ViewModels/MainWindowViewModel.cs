@@ -377,7 +377,7 @@ namespace Welvorio.RichClient.MC3Controls.Wpf.PosterDesigner.ViewModels
             ShowWildcardWindowCanExecute = false;
 
             // We want to have a list of lookups that the user can select from
-            var termTypeLookups = new BFEnvironment(CurrentUserContext).SelectLookupInternalCollection(Package.Core.LookupTableValues.TermType.LookUpTableId, Guid.Empty);
+            var termTypeLookups = new BFEnvironment(CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.ExportVehicleField, Guid.Empty, false);
 
             // We want to only allow one selection and we don't want to show the 'Select All' option
             var dlg = new GeneralSearchDialog(CurrentUserContext, null, @"Select Wildcard", termTypeLookups) { ShowSelectAll = false };
