@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Tools;
+using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+    /// <summary>
+    /// The vehicle tools (issue 14, slice e) through the program's own forms, on the SQL Server stand-in.
+    /// </summary>
+    public class VehicleToolsTests
+    {
+        private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Home's expense invoice command opens the recon expense invoice form. A line given a stock
+        /// number, under a header with a supplier, an invoice number and a foreign currency at its
+        /// rate, is saved by the form's own save: the vehicle reads back the one expense, with the
+        /// header's supplier and number, in that currency, its base amount the amount over the rate.
+        /// The blank lines are not kept.
+        /// </summary>
+        [Fact]
+        public void ReconExpenseInvoiceSavesTheLineWithTheHeaderSupplierAndRate()
+        {
+            var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+            TestState.EnsureTaxStatus(TaxStatusEnum.None);
+            var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "i14e recon supplier", Active = true };
+            supplier.ParentId = supplier.ContactId;
+            supplier.SalesStatusReconditioning = true;
+            database.Save(null, supplier);
+            var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), Name = "i14e dollar", ExchangeRate = 1.5m };
+            database.Save(null, currency);
+            TestState.InvalidateCaches();
+
+            var userContext = new ApplicationUserContext("key", ConnectionString);
+            var bfVehicle = new BFVehicle(userContext);
+            var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 1450000 + new Random().Next(50000) };
+            bfVehicle.SaveVehicle(null, vehicle);
+
+            using (var form = new VehicleExpenseInvoiceForm(userContext))
+            {
+                var header = Field<VehicleExpenseInvoiceHeader>(form, "_header");
+                Field<AppComboBox>(header, "CmbSupplier").SelectedGuid = supplier.ContactId;
+                Field<AppTextBox>(header, "TxtReference").Value = "I14E-RECON-1";
+                // Choosing the currency brings its rate, which the form puts on every line.
+                Field<AppComboBox>(header, "CmbCurrency").SelectedGuid = currency.CurrencyId;
+
+                var items = Field<VehicleExpenseInvoiceItems>(form, "_items");
+                var line = Field<Panel>(items, "pnlSubItemContainer").Controls.OfType<VehicleExpenseInvoiceItem>().First();
+                Field<AppTextBox>(line, "appCtrlVehicle").Value = vehicle.StockNo.ToString();
+                Field<AppTextBox>(line, "appCtrlDescription").Value = "i14e paint repair";
+                Field<AppCurrencyTaxBox>(line, "appCtrlExpenseAmount").Value = 150m;
+
+                // The save ends in the form's "saved" message, which is answered as the user would.
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                        open.Close();
+                };
+                answer.Start();
+                try
+                {
+                    form.Save();
+                }
+                finally
+                {
+                    answer.Stop();
+                }
+            }
+
+            DOBaseCollection saved = bfVehicle.SelectVehicleExpenses(bfVehicle.SelectVehicle(vehicle.VehicleId, false), false);
+            DOVehicleExp expense = Assert.IsType<DOVehicleExp>(Assert.Single(saved));
+            Assert.Equal("i14e paint repair", expense.Description);
+            Assert.Equal("I14E-RECON-1", expense.Reference);
+            Assert.Equal(supplier.ContactId, expense.SupplierId);
+            Assert.Equal(currency.CurrencyId, expense.ExpenseCurrencyId);
+            Assert.Equal(1.5m, expense.ExchangeRate);
+            Assert.Equal(150m, expense.ExpenseAmount);
+            Assert.Equal(100m, expense.BaseAmount);
+        }
+    }
+}
