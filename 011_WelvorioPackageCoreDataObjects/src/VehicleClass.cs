@@ -60,5 +60,15 @@ namespace Welvorio.Package.Core.DataObjects
         MotorcycleVSC = 17304,
         MotorcycleDemo = 17305,
         MotorcycleNew = 17306
+        // Classes that the purchased vehicles import form (015 ImportPurchasedVehiclesForm) names:
+        // a used vehicle and the trade-in sites it imports from, each a passenger vehicle.
+        Used = PassengerVehicle,
+        Autocobola = PassengerVehicle,
+        AutoCobola7Xt = PassengerVehicle,
+        CarGuruPhysical = PassengerVehicle,
+        GenixonVTCarTrade = PassengerVehicle,
+        Simulation = PassengerVehicle,
+        AutoTraderCA = PassengerVehicle,
+        Carscom = PassengerVehicle
     }
 }
