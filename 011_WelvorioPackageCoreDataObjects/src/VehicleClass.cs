@@ -59,7 +59,7 @@ namespace Welvorio.Package.Core.DataObjects
         MotorcycleCarVSC = 17303,
         MotorcycleVSC = 17304,
         MotorcycleDemo = 17305,
-        MotorcycleNew = 17306
+        MotorcycleNew = 17306,
         // Classes that the purchased vehicles import form (015 ImportPurchasedVehiclesForm) names:
         // a used vehicle and the trade-in sites it imports from, each a passenger vehicle.
         Used = PassengerVehicle,
