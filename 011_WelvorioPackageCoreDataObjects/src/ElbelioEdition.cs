@@ -32,6 +32,9 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the vehicle tab (012 TabVehicles) names.
         Elbelio,
         // Member that the sales tab (012 TabSales) names.
-        Shield
+        Shield,
+        // Member that the opportunity activity forms (015 Opportunity/OpportunityActivityFormBase) name:
+        // the edition without digital signing.
+        LimitedWebServices = 15400
     }
 }

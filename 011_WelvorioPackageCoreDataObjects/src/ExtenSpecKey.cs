@@ -145,6 +145,8 @@ namespace Welvorio.Package.Core.DataObjects
         XeroAPI2 = AccPackXeroAPI2,
         // The purchased vehicles processors, which the import view (012 ImportPurchasedVehicles) names.
         PurchasedVehicles = 1401001,
-        PurchasedVehiclesEssential = 1401002
+        PurchasedVehiclesEssential = 1401002,
+        // The dealer management system whose sale status the opportunity form (015) updates when a sale is won.
+        Dms_302000 = 302000
     }
 }

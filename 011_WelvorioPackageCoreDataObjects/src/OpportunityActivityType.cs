@@ -74,6 +74,28 @@ namespace Welvorio.Package.Core.DataObjects
         ProductServe,
         Price,
         Stock,
-        None
+        None,
+        // Members that the contact and company forms (015 Contact/*) name for the activities they log:
+        // other names of the activity types above that an activity form handles.
+        Other = Note,
+        InboundScheduledCall = FollowUp,
+        InboundScheduledDelivery = Feedback,
+        InboundScheduledEmail = IncomingEmail,
+        InboundScheduledService = Feedback,
+        InboundScheduledAppraisal = PriceMyTrade,
+        InboundScheduledVisit = FollowUp,
+        InboundUnscheduledCall = Enquiry,
+        InboundUnscheduledVisit = Enquiry,
+        OutboundScheduledCall = FollowUp,
+        OutboundScheduledDelivery = Feedback,
+        OutboundScheduledEmail = OutgoingEmail,
+        Telephone = Enquiry,
+        Visit = Enquiry,
+        Email = OutgoingEmail,
+        Mobile = OutgoingSMS,
+        Valuation = PriceMyTrade,
+        RequestForCallback = FollowUp,
+        RetailAccessory = Enquiry,
+        Information = Enquiry
     }
 }

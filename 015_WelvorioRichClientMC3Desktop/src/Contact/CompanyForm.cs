@@ -62,7 +62,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
     private void InitializeMenu()
     {
       base.AddToolItem(this.mainTool.Items, ClientImages.IconSave, null, Strings.MenuSave, Strings.ToolSave);
-      if (base.CachedLicense.ElbelioEdition != ElbelioEditionType.Unlicensed)
+      if (base.CachedLicense.ElbelioEdition != ElbelioEdition.Unknown)
       {
         this.mainTool.Items.Add(new ToolStripSeparator());
         base.AddToolItem(this.mainTool.Items, ClientImages.IconTaskManager, Strings.TaskManager, Strings.TaskManager, Strings.CommandTaskLaunch);
@@ -74,7 +74,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
 
       // An unsaved company has no sales, vehicles, opportunities or invoices and no task owner
       // yet, so those tabs are removed and task launching is turned off.
-      if (base.CurrentDataObject.PersistenceStatus == ObjectPersistenceStatus.NotPersisted)
+      if (base.CurrentDataObject.PersistenceStatus == ObjectPersistenceStatus.New)
       {
         base.SetMenuItemEnabled(this.mainTool.Items, Strings.CommandTaskLaunch, false);
         this.tabMain.TabPages.Remove(this.tabSales);
@@ -134,7 +134,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         tabVehicles.Enabled = false;
       }
       // Unlicensed editions never show opportunities or invoices, whatever rights the user holds.
-      if (base.CachedLicense.ElbelioEdition == ElbelioEditionType.Unlicensed)
+      if (base.CachedLicense.ElbelioEdition == ElbelioEdition.Unknown)
       {
         this.tabMain.TabPages.Remove(this.tabOpportunities);
         this.tabMain.TabPages.Remove(this.tabInvoices);
@@ -342,7 +342,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
           // A new referral method is saved only when the dialog returns OK. Only then is it
           // assigned to the company, and the overview is rebound so it shows the new method.
           BFEnvironment bflEnvironment = base.GetBFEnvironment(base.CurrentUserContext);
-          DOLookupExternal lueLookupExternal = bflEnvironment.CreateLookupExternal(VehicleClass.Unassigned, LookupExternalCollection.CustomerReferralMethod);
+          DOLookupExternal lueLookupExternal = bflEnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.ReferralMethod);
           Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic.EditLookupExternalDialog dlgEdit =
             new Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic.EditLookupExternalDialog(base.CurrentUserContext, lueLookupExternal);
           if (dlgEdit.ShowDialog(this) == DialogResult.OK)
@@ -364,20 +364,24 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         else if (e.Command == Strings.SaleCreatePassengerSale)
         {
           DOSale sale = base.GetBFTrade(base.CurrentUserContext).CreateSale(SaleRecordType.Sale);
+#if FORM_PassengerSaleForm
           PassengerSaleForm dlgEdit = new PassengerSaleForm(base.CurrentUserContext, sale, company);
           if (dlgEdit.ShowDialog(this) == DialogResult.OK)
           {
             this.partySales.PopulateForm();
           }
+#endif
         }
         else if (e.Command == Strings.SaleEdit)
         {
           DOSale sale = base.GetBFTrade(base.CurrentUserContext).SelectSale(e.Id, true);
+#if FORM_PassengerSaleForm
           PassengerSaleForm dlgEdit = new PassengerSaleForm(base.CurrentUserContext, sale);
           if (dlgEdit.ShowDialog(this) == DialogResult.OK)
           {
             this.partySales.PopulateForm();
           }
+#endif
         }
         else if (e.Command == Strings.CommandSaleDelete)
         {
@@ -390,6 +394,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
             DOSale sale = bizTrade.SelectSale(e.Id, true);
             if (this.CommandDeleteSale(sale) == DialogResult.Yes)
             {
+#if FORM_CustomTextDialog
               Welvorio.RichClient.MC3Controls.Dialog.CustomTextDialog dlgReason =
                 new Welvorio.RichClient.MC3Controls.Dialog.CustomTextDialog(Strings.DialogTitleEnterReason,
                                                                              Strings.DialogLabelEnterReason,
@@ -399,6 +404,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                 bizTrade.DeleteSale(sale, dlgReason.TextValue);
                 this.partySales.PopulateForm();
               }
+#endif
             }
           }
         }
@@ -450,38 +456,46 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
             BFCompany bizCompany = base.GetBFCompany(base.CurrentUserContext);
             company.ContactExtFin = bizCompany.CreateContactExtFin(company);
           }
+#if FORM_ContactExtensionFinanceForm
           ContactExtensionFinanceForm dlgFinanceCompanyEdit = new ContactExtensionFinanceForm(base.CurrentUserContext, company.ContactExtFin);
           dlgFinanceCompanyEdit.ShowDialog(this);
+#endif
         }
         //Vehicle
         else if (e.Command == Strings.VehicleEdit)
         {
           BFVehicle bflVehicle = base.GetBFVehicle(base.CurrentUserContext);
           DOVehicle currentVehicle = bflVehicle.SelectVehicle(e.Id, true);
+#if FORM_VehicleFormBase
           Form frmVehicle = VehicleFormBase.CreateVehicleForm(base.CurrentUserContext, currentVehicle);
           if (frmVehicle.ShowDialog(this) == DialogResult.OK)
           {
             this.partyVehicles.PopulateForm();
           }
+#endif
         }
         //Sale Quote
         else if (e.Command == Strings.QuoteCreate)
         {
           DOSale sale = base.GetBFTrade(base.CurrentUserContext).CreateSale(SaleRecordType.Quote, company, null);
+#if FORM_PassengerQuoteForm
           PassengerQuoteForm dlgPassQuoteEdit = new PassengerQuoteForm(base.CurrentUserContext, sale);
           if (dlgPassQuoteEdit.ShowDialog(this) == DialogResult.OK)
           {
             this.opportunitySearch.PopulateForm();
           }
+#endif
         }
         else if (e.Command == Strings.FinanceAppCreate)
         {
           DOSale sale = base.GetBFTrade(base.CurrentUserContext).CreateSale(SaleRecordType.FinanceApp, company, null);
+#if FORM_PassengerFinanceAppForm
           PassengerFinanceAppForm dlgPassFinanceAppEdit = new PassengerFinanceAppForm(base.CurrentUserContext, sale);
           if (dlgPassFinanceAppEdit.ShowDialog(this) == DialogResult.OK)
           {
             this.opportunitySearch.PopulateForm();
           }
+#endif
         }
         else if (e.Command == Strings.FinanceCalculatorCreate)
         {
@@ -579,13 +593,17 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         }
         else if (e.Command == Strings.CommandTaskLaunch)
         {
+#if FORM_TaskViewerForm
           TaskViewerForm frmTask = new TaskViewerForm(base.CurrentUserContext, this.CurrentDataObject);
           base.LaunchForm(frmTask, this.CurrentDataObject);
+#endif
         }
         else if (e.Command == Strings.CommandDocumentLaunch)
         {
+#if FORM_DocumentBrowserForm
           DocumentBrowserForm frmDocument = new DocumentBrowserForm(base.CurrentUserContext, this.CurrentDataObject);
           base.LaunchForm(frmDocument, this.CurrentDataObject);
+#endif
         }
       }
     }

@@ -85,7 +85,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                 AppResources.ContactSaveCommand);
 
             // Task manager and document toolbar buttons are only added outside demo mode.
-            if (CachedLicense.ElbelioEdition != DisplayPreference.DemoMode)
+            if (CachedLicense.ElbelioEdition != ElbelioEdition.Trial)
             {
                 mainTool.Items.Add(new ToolStripSeparator());
                 AddToolItem(mainTool.Items, ClientImages.IconTaskManager,
@@ -169,7 +169,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
             }
 
             // Demo mode always drops Opportunities and Documents, whatever rights the user holds.
-            if (CachedLicense.ElbelioEdition == DisplayPreference.DemoMode)
+            if (CachedLicense.ElbelioEdition == ElbelioEdition.Trial)
             {
                 tcMain.TabPages.Remove(tpOpportunities);
                 tcMain.TabPages.Remove(tpDocuments);
@@ -411,7 +411,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                     // does the contact point at its id and the basics view get rebound.
                     var bfEnv = GetBFEnvironment(CurrentUserContext);
                     DOLookupExternal newLookupExternal = bfEnv.CreateLookupExternal(
-                        VehicleClass.PassengerCar, LookupExternalCollection.Referral);
+                        VehicleClass.PassengerVehicle, LookupExternalCollection.ReferralMethod);
                     var dialog = new EditLookupExternalDialog(CurrentUserContext, newLookupExternal);
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
@@ -432,17 +432,21 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                     // A new sale gets this contact passed to the sale form. Editing an existing
                     // sale does not.
                     DOSale sale =
-                        GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.NewVehicleSale);
+                        GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.Sale);
+#if FORM_PassengerSaleForm
                     var form = new PassengerSaleForm(CurrentUserContext, sale, contact);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucSales.PopulateForm();
+#endif
                 }
                 else if (e.Command == AppResources.SaleEditCommand)
                 {
                     DOSale sale = GetBFTrade(CurrentUserContext).SelectSale(e.Id, true);
+#if FORM_PassengerSaleForm
                     var form = new PassengerSaleForm(CurrentUserContext, sale);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucSales.PopulateForm();
+#endif
                 }
                 else if (e.Command == AppResources.SaleDeleteCommand)
                 {
@@ -455,6 +459,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                         // whose entry goes to DeleteSale with the sale.
                         if (CommandDeleteSale(sale) == DialogResult.Yes)
                         {
+#if FORM_CustomTextDialog
                             var dialog = new CustomTextDialog(AppResources.DialogDeleteRecordCaption,
                                 AppResources.DialogDeleteRecordText, string.Empty);
                             if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -462,6 +467,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                                 bfTrade.DeleteSale(sale, dialog.TextValue);
                                 ucSales.PopulateForm();
                             }
+#endif
                         }
                     }
                 }
@@ -506,18 +512,22 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                         var bfCompany = GetBFCompany(CurrentUserContext);
                         contact.ContactExtFin = bfCompany.CreateContactExtFin(contact);
                     }
+#if FORM_ContactExtensionFinanceForm
                     var form = new ContactExtensionFinanceForm(CurrentUserContext, contact.ContactExtFin);
                     // The dialog result is ignored: no tab reloads after the finance form closes.
                     form.ShowDialog(this);
+#endif
                 }
 
                 else if (e.Command == AppResources.VehicleCreateCommand)
                 {
                     // Despite the create name, this loads an existing vehicle by the event id.
                     DOVehicle vehicle = GetBFVehicle(CurrentUserContext).SelectVehicle(e.Id, true);
+#if FORM_VehicleFormBase
                     AppFormBase form = VehicleFormBase.CreateVehicleForm(CurrentUserContext, vehicle);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucVehicles.PopulateForm();
+#endif
                 }
 
                 else if (e.Command == AppResources.QuoteCreateCommand)
@@ -525,19 +535,23 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                     // Quotes, finance applications, calculators and activities are created with
                     // this contact and a null second argument. On OK they reload the Opportunities
                     // tab, not Sales.
-                    DOSale sale = GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.NewVehicleQuote,
+                    DOSale sale = GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.Quote,
                         contact, null);
+#if FORM_PassengerQuoteForm
                     var form = new PassengerQuoteForm(CurrentUserContext, sale);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucOpportunities.PopulateForm();
+#endif
                 }
                 else if (e.Command == AppResources.AppOptionFinanceCommand)
                 {
-                    DOSale sale = GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.FinanceAppSubmission,
+                    DOSale sale = GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.FinanceApp,
                         contact, null);
+#if FORM_PassengerFinanceAppForm
                     var form = new PassengerFinanceAppForm(CurrentUserContext, sale);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucOpportunities.PopulateForm();
+#endif
                 }
                 else if (e.Command == AppResources.FinanceCalcCreateCommand)
                 {
@@ -612,13 +626,17 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                 {
                     // Task manager and documents open as separate forms via LaunchForm, not as
                     // modal dialogs, and no tab reloads afterwards.
+#if FORM_TaskViewerForm
                     var form = new TaskViewerForm(CurrentUserContext, CurrentDataObject);
                     LaunchForm(form, CurrentDataObject);
+#endif
                 }
                 else if (e.Command == AppResources.ContactDocumentOptionCommand)
                 {
+#if FORM_DocumentBrowserForm
                     var form = new DocumentBrowserForm(CurrentUserContext, CurrentDataObject);
                     LaunchForm(form, CurrentDataObject);
+#endif
                 }
             }
         }

@@ -90,21 +90,21 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         /// </summary>
         protected override void BindFormData(DOBase dataObject)
         {
-            base.SetMenuItemEnabled(m_miActivityPassengerQuote, SecurityRight.Value251010);
-            base.SetMenuItemEnabled(m_miOpportunityPassengerFinanceApplication, SecurityRight.Value251011);
-            base.SetMenuItemEnabled(m_miActivityFinanceCalculationInquiry, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityTestDrive, SecurityRight.Value251012);
-            base.SetMenuItemEnabled(m_miActivityPriceMyTradeInTool, SecurityRight.Value251014);
+            base.SetMenuItemEnabled(m_miActivityPassengerQuote, SecurityRight.OpportFunctionsCreateQuote);
+            base.SetMenuItemEnabled(m_miOpportunityPassengerFinanceApplication, SecurityRight.OpportFunctionsCreateFinanceApp);
+            base.SetMenuItemEnabled(m_miActivityFinanceCalculationInquiry, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityTestDrive, SecurityRight.OpportFunctionsCreateTestDrive);
+            base.SetMenuItemEnabled(m_miActivityPriceMyTradeInTool, SecurityRight.OpportFunctionsCreatePriceMyTrade);
 
-            base.SetMenuItemEnabled(m_miActivityEnquiry, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityFeedback, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityFollowUp, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityGeneralNote, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityOutgoingEmail, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityIncomingEmail, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityOutgoingSMS, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityIncomingSMS, SecurityRight.Value251019);
-            base.SetMenuItemEnabled(m_miActivityVehicleWanted, SecurityRight.Value251019);
+            base.SetMenuItemEnabled(m_miActivityEnquiry, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityFeedback, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityFollowUp, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityGeneralNote, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityOutgoingEmail, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityIncomingEmail, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityOutgoingSMS, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityIncomingSMS, SecurityRight.OpportFunctionsCreateOther);
+            base.SetMenuItemEnabled(m_miActivityVehicleWanted, SecurityRight.OpportFunctionsCreateOther);
 
             // Called after every item's enabled state is set, so the strip is reviewed with the
             // final permissions.
@@ -281,15 +281,19 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // Quotes and finance applications are stored as DOSale records, told apart
                     // only by SaleRecordType.
                     DOSale doSale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.Quote, null, doVehicle);
+#if FORM_PassengerQuoteForm
                     Sale.PassengerQuoteForm passengerQuoteForm = new Sale.PassengerQuoteForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerQuoteForm);
+#endif
                 }
 
                 else if (e.Command == EventCommand.ActivityPassengerFinancialApplication)
                 {
-                    DOSale doSale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.FinanceApplication, null, doVehicle);
+                    DOSale doSale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.FinanceApp, null, doVehicle);
+#if FORM_PassengerFinanceAppForm
                     Sale.PassengerFinanceAppForm passengerFinanceAppForm = new Sale.PassengerFinanceAppForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerFinanceAppForm);
+#endif
                 }
 
                 else if (e.Command == EventCommand.ActivityTestDrive ||
@@ -307,11 +311,11 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // This initial value is always replaced, because the enclosing condition
                     // admits only the commands mapped below. Each command maps one to one to the
                     // activity type of the same name.
-                    OpportunityActivityType activityType = OpportunityActivityType.VOSAApplication;
+                    OpportunityActivityType activityType = OpportunityActivityType.Sale;
                     if (e.Command == EventCommand.ActivityTestDrive)
                         activityType = OpportunityActivityType.TestDrive;
                     else if (e.Command == EventCommand.ActivityPriceMyTradeIn)
-                        activityType = OpportunityActivityType.PriceMyTradeIn;
+                        activityType = OpportunityActivityType.PriceMyTrade;
                     else if (e.Command == EventCommand.ActivityEnquiry)
                         activityType = OpportunityActivityType.Enquiry;
                     else if (e.Command == EventCommand.ActivityFeedback)
@@ -319,7 +323,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     else if (e.Command == EventCommand.ActivityFollowUp)
                         activityType = OpportunityActivityType.FollowUp;
                     else if (e.Command == EventCommand.ActivityGeneralNote)
-                        activityType = OpportunityActivityType.GeneralNote;
+                        activityType = OpportunityActivityType.Note;
                     else if (e.Command == EventCommand.ActivityOutgoingEmail)
                         activityType = OpportunityActivityType.OutgoingEmail;
                     else if (e.Command == EventCommand.ActivityIncomingEmail)
@@ -377,15 +381,15 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             OpportunityActivityType activityType = OpportunityActivityType.Enquiry;
 
             if (resultType == Strings.ActivityResultPassengerSale)
-                activityType = OpportunityActivityType.VOSAApplication;
+                activityType = OpportunityActivityType.Sale;
             else if (resultType == Strings.ActivityResultPassengerQuote)
-                activityType = OpportunityActivityType.PassengerQuote;
+                activityType = OpportunityActivityType.Quote;
             else if (resultType == Strings.ActivitiyResultPassengerFinApp)
-                activityType = OpportunityActivityType.PassengerFinancialApplication;
+                activityType = OpportunityActivityType.FinanceApp;
             else if (resultType == Strings.ActivityResultTestDrive)
                 activityType = OpportunityActivityType.TestDrive;
             else if (resultType == Strings.ActivityResultPriceMyTrade)
-                activityType = OpportunityActivityType.PriceMyTradeIn;
+                activityType = OpportunityActivityType.PriceMyTrade;
             else if (resultType == Strings.ActivityResultEnquiry)
                 activityType = OpportunityActivityType.Enquiry;
             else if (resultType == Strings.ActivityResultFeedback)
@@ -393,7 +397,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             else if (resultType == Strings.ActivityResultFollowUp)
                 activityType = OpportunityActivityType.FollowUp;
             else if (resultType == Strings.ActivityResultGeneralNote)
-                activityType = OpportunityActivityType.GeneralNote;
+                activityType = OpportunityActivityType.Note;
             else if (resultType == Strings.ActivityResultOutgoingEmail)
                 activityType = OpportunityActivityType.OutgoingEmail;
             else if (resultType == Strings.ActivityResultIncomingEmail)
@@ -438,20 +442,26 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 else if (doSale != null && doSale.RecordType == SaleRecordType.Sale)
                 {
                     doSale.OpportId = doOpportunity.OpportId;
+#if FORM_PassengerSaleForm
                     Sale.PassengerSaleForm passengerSaleForm = new Sale.PassengerSaleForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerSaleForm);
+#endif
                 }
                 else if (doSale != null && doSale.RecordType == SaleRecordType.Quote)
                 {
                     doSale.OpportId = doOpportunity.OpportId;
+#if FORM_PassengerQuoteForm
                     Sale.PassengerQuoteForm passengerQuoteForm = new Sale.PassengerQuoteForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerQuoteForm);
+#endif
                 }
-                else if (doSale != null && doSale.RecordType == SaleRecordType.FinanceApplication)
+                else if (doSale != null && doSale.RecordType == SaleRecordType.FinanceApp)
                 {
                     doSale.OpportId = doOpportunity.OpportId;
+#if FORM_PassengerFinanceAppForm
                     Sale.PassengerFinanceAppForm passengerFinanceAppForm = new Sale.PassengerFinanceAppForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerFinanceAppForm);
+#endif
                 }
             }
         }
@@ -465,36 +475,42 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         {
             BFTrade boTrade = GetBFTrade(this.CurrentUserContext);
 
-            if (doOpportunityActivity.ActivityType == OpportunityActivityType.VOSAApplication)
+            if (doOpportunityActivity.ActivityType == OpportunityActivityType.Sale)
             {
                 DOSale doSale = boTrade.SelectSale(doOpportunityActivity.Id, true);
+#if FORM_PassengerSaleForm
                 Sale.PassengerSaleForm passengerSaleForm = new Sale.PassengerSaleForm(this.CurrentUserContext, doSale);
                 this.ShowFormModal(passengerSaleForm);
+#endif
             }
-            else if (doOpportunityActivity.ActivityType == OpportunityActivityType.FinanceCalculationInquiry)
+            else if (doOpportunityActivity.ActivityType == OpportunityActivityType.FinanceCalc)
             {
                 DOOpportunityActivityFinanceCalc doFinAct = boTrade.SelectFinanceCalc(doOpportunityActivity.Id, true);
                 Tools.FinanceCalculatorForm financeCalcForm = new Tools.FinanceCalculatorForm(this.CurrentUserContext, doFinAct);
                 this.ShowFormModal(financeCalcForm);
             }
-            else if (doOpportunityActivity.ActivityType == OpportunityActivityType.PassengerQuote)
+            else if (doOpportunityActivity.ActivityType == OpportunityActivityType.Quote)
             {
                 DOSale doSale = boTrade.SelectSale(doOpportunityActivity.Id, true);
+#if FORM_PassengerQuoteForm
                 Sale.PassengerQuoteForm passengerQuoteForm = new Sale.PassengerQuoteForm(this.CurrentUserContext, doSale);
                 this.ShowFormModal(passengerQuoteForm); 
+#endif
             }
-            else if (doOpportunityActivity.ActivityType == OpportunityActivityType.PassengerFinancialApplication)
+            else if (doOpportunityActivity.ActivityType == OpportunityActivityType.FinanceApp)
             {
                 DOSale doSale = boTrade.SelectSale(doOpportunityActivity.Id, true);
+#if FORM_PassengerFinanceAppForm
                 Sale.PassengerFinanceAppForm passengerFinanceAppForm = new Sale.PassengerFinanceAppForm(this.CurrentUserContext, doSale);
                 this.ShowFormModal(passengerFinanceAppForm);
+#endif
             }
             else if (doOpportunityActivity.ActivityType == OpportunityActivityType.TestDrive ||
-                doOpportunityActivity.ActivityType == OpportunityActivityType.PriceMyTradeIn ||
+                doOpportunityActivity.ActivityType == OpportunityActivityType.PriceMyTrade ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.Enquiry ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.Feedback ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.FollowUp ||
-                doOpportunityActivity.ActivityType == OpportunityActivityType.GeneralNote ||
+                doOpportunityActivity.ActivityType == OpportunityActivityType.Note ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.OutgoingEmail ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.IncomingEmail ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.OutgoingSMS ||
@@ -524,18 +540,18 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         {
             BFTrade boTrade = GetBFTrade(this.CurrentUserContext);
 
-            if (doOppAct.ActivityType == OpportunityActivityType.PassengerQuote ||
-                   doOppAct.ActivityType == OpportunityActivityType.PassengerFinancialApplication ||
-                   doOppAct.ActivityType == OpportunityActivityType.VOSAApplication
+            if (doOppAct.ActivityType == OpportunityActivityType.Quote ||
+                   doOppAct.ActivityType == OpportunityActivityType.FinanceApp ||
+                   doOppAct.ActivityType == OpportunityActivityType.Sale
                 )
             {
                 Guid reportSpecId = Guid.Empty;
 
-                if (doOppAct.ActivityType == OpportunityActivityType.VOSAApplication)
+                if (doOppAct.ActivityType == OpportunityActivityType.Sale)
                     reportSpecId = ExternalConstants.ReportSpecId_VOSA;
-                else if (doOppAct.ActivityType == OpportunityActivityType.PassengerQuote)
+                else if (doOppAct.ActivityType == OpportunityActivityType.Quote)
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityQuote;
-                else if (doOppAct.ActivityType == OpportunityActivityType.PassengerFinancialApplication)
+                else if (doOppAct.ActivityType == OpportunityActivityType.FinanceApp)
                     reportSpecId = ExternalConstants.ReportSpecId_FinanceApplication;
 
                 if (this.HasSecurityRight(reportSpecId))
@@ -552,7 +568,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 }
             }
             else if (
-                    doOppAct.ActivityType == OpportunityActivityType.FinanceCalculationInquiry
+                    doOppAct.ActivityType == OpportunityActivityType.FinanceCalc
                 )
             {
                 Guid reportSpecId = ExternalConstants.ReportSpecId_FinanceQuote;
@@ -573,11 +589,11 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             }
             else if (
                 doOppAct.ActivityType == OpportunityActivityType.TestDrive ||
-                doOppAct.ActivityType == OpportunityActivityType.PriceMyTradeIn ||
+                doOppAct.ActivityType == OpportunityActivityType.PriceMyTrade ||
                 doOppAct.ActivityType == OpportunityActivityType.Enquiry ||
                 doOppAct.ActivityType == OpportunityActivityType.Feedback ||
                 doOppAct.ActivityType == OpportunityActivityType.FollowUp ||
-                doOppAct.ActivityType == OpportunityActivityType.GeneralNote ||
+                doOppAct.ActivityType == OpportunityActivityType.Note ||
                 doOppAct.ActivityType == OpportunityActivityType.OutgoingEmail ||
                 doOppAct.ActivityType == OpportunityActivityType.IncomingEmail ||
                 doOppAct.ActivityType == OpportunityActivityType.OutgoingSMS ||
@@ -588,7 +604,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 
                 if (doOppAct.ActivityType == OpportunityActivityType.TestDrive)
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityTestDrive;
-                else if (doOppAct.ActivityType == OpportunityActivityType.PriceMyTradeIn)
+                else if (doOppAct.ActivityType == OpportunityActivityType.PriceMyTrade)
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityPriceMyTrade;
                 else if (doOppAct.ActivityType == OpportunityActivityType.Enquiry)
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityEnquiry;
@@ -596,7 +612,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityFeedback;
                 else if (doOppAct.ActivityType == OpportunityActivityType.FollowUp)
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityFollowUp;
-                else if (doOppAct.ActivityType == OpportunityActivityType.GeneralNote)
+                else if (doOppAct.ActivityType == OpportunityActivityType.Note)
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityNote;
                 else if (doOppAct.ActivityType == OpportunityActivityType.OutgoingEmail)
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityOutgoingEmail;
@@ -740,7 +756,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             this.m_btnAddActivity.FocusedImage = Strings.SplitButtonFocusedImage;
             this.m_btnAddActivity.HoverImage = Strings.SplitButtonHoverImage;
             this.m_btnAddActivity.ImageAlign = ContentAlignment.MiddleRight;
-            this.m_btnAddActivity.ImageKey = Strings.SplitButtonNormalImage;
+            this.m_btnAddActivity.ImageKey = "SplitButtonNormalImage";
             this.m_btnAddActivity.Location = new Point(12, 3);
             this.m_btnAddActivity.Name = "m_btnAddActivity";
             this.m_btnAddActivity.NormalImage = Strings.SplitButtonNormalImage;

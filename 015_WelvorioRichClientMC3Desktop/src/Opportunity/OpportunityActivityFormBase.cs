@@ -312,7 +312,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // An email is sent only when the view asks for it and the Sent flag is not yet
                     // set. The flag is set on the in-memory activity straight after sending, so
                     // saving the same activity again does not send a second email.
-                    if (basicsView != null && basicsView.SendEmail && !activity.OutgoingEmailOpportunityEmailFlags.HasFlag(OpportunityEmailFlags.Sent))
+                    if (basicsView != null && basicsView.SendEmail && !activity.OutgoingEmailOpportunityEmailFlags.HasFlag(OpportunityEmailFlags.EmailSent))
                     {
                         var errorMessage = string.Empty;
                         // Each failed check appends its own message, so one ValidationException
@@ -337,7 +337,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                         // StartDate is overwritten with the time of sending as returned by bfEnv,
                         // replacing whatever the user entered.
                         activity.StartDate = bfEnv.GetCurrentDateTime();
-                        activity.OutgoingEmailOpportunityEmailFlags |= OpportunityEmailFlags.Sent;
+                        activity.OutgoingEmailOpportunityEmailFlags |= OpportunityEmailFlags.EmailSent;
 
                         // Rebinding the email view shows the new StartDate and Sent flag straight
                         // away.
@@ -431,12 +431,12 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // must not be null.
                     if ((activity.TestDriveComplete == false) && (activity.Vehicle != null))
                     {
-                        if (activity.Vehicle.VehicleStatus.Member != (int)VehicleStatus.Consignment_Out)
+                        if (activity.Vehicle.VehicleStatus.Member != (int)VehicleStatus.OnTestDrive)
                         {
                             if (ShowMessage(StringTable.CachedString1621(), StringTable.CachedString1622(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 var environment = GetBFEnvironment(CurrentUserContext);
-                                activity.Vehicle.VehicleStatus = environment.SelectLookupInternal(LookupInternalCollection.Vehicle_Status, (int)VehicleStatus.Consignment_Out);
+                                activity.Vehicle.VehicleStatus = environment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.OnTestDrive);
                                 // VehicleStatusId is kept in step with the lookup object just
                                 // assigned, so both hold the same status when saved.
                                 activity.Vehicle.VehicleStatusId = activity.Vehicle.VehicleStatus.LookupInternalId;
@@ -451,12 +451,12 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 {
                     if ((activity.TestDriveComplete == true) && (activity.Vehicle != null))
                     {
-                        if (activity.Vehicle.VehicleStatus.Member == (int)VehicleStatus.Consignment_Out)
+                        if (activity.Vehicle.VehicleStatus.Member == (int)VehicleStatus.OnTestDrive)
                         {
                             if (ShowMessage(StringTable.CachedString1621(), StringTable.CachedString1623(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 var environment = GetBFEnvironment(CurrentUserContext);
-                                activity.Vehicle.VehicleStatus = environment.SelectLookupInternal(LookupInternalCollection.Vehicle_Status, (int)VehicleStatus.Available);
+                                activity.Vehicle.VehicleStatus = environment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Available);
                                 activity.Vehicle.VehicleStatusId = activity.Vehicle.VehicleStatus.LookupInternalId;
                                 GetBFVehicle(CurrentUserContext).SaveVehicle(null, activity.Vehicle);
                             }
@@ -570,7 +570,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     var bfEnv = GetBFEnvironment(CurrentUserContext);
                     // The new referral method is saved only if the dialog returns OK. The activity
                     // then points at it.
-                    var newLookup = bfEnv.CreateLookupExternal(0, LookupExternalCollection.BusinessReferralMethod);
+                    var newLookup = bfEnv.CreateLookupExternal(0, LookupExternalCollection.ReferralMethod);
                     var dialog = new EditLookupExternalDialog(CurrentUserContext, newLookup);
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
@@ -716,10 +716,12 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 // Sign page
                 else if (e.Command == StringTable.CachedString1613())
                 {
+#if FORM_DocumentSigningForm
                     DocumentSigningForm form = new DocumentSigningForm(this.CurrentUserContext, activity);
                     form.ShowDialog(this);
                     Rebind(activity);
                     RefreshSigningRequestMenus();
+#endif
                 }
                 // SMS message
                 else if (e.Command == StringTable.CachedString1616())
@@ -907,8 +909,10 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             {
                 // CreateVehicleForm chooses the vehicle form, and the dialog result decides
                 // whether the caller rebinds.
+#if FORM_VehicleFormBase
                 var form = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, opportunityActivity.Vehicle);
                 returnCode = form.ShowDialog(this);
+#endif
             }
 
             return returnCode;
@@ -964,7 +968,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 // exists, that request is re-sent instead of creating a new one, and the method
                 // returns.
                 if (initialSending && existingActiveSignatureRequest != null
-                    && existingActiveSignatureRequest.WorkflowStatus == SigningRequestStatus.Incomplete
+                    && existingActiveSignatureRequest.WorkflowStatus == DocumentSignatureWorkflowStatus.Incomplete
                     && existingActiveSignatureRequest.Active)
                 {
                     if (ShowMessage(CommonUIStrings.ConfirmationTitle, CommonUIStrings.OpportunityForm_DigSignResendIncomplete, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
@@ -979,7 +983,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 // A Complete request is replaced only after the user confirms with OK. Any other
                 // answer returns without creating anything.
                 if (existingActiveSignatureRequest != null
-                   && existingActiveSignatureRequest.WorkflowStatus == SigningRequestStatus.Complete)
+                   && existingActiveSignatureRequest.WorkflowStatus == DocumentSignatureWorkflowStatus.Complete)
                 {
                     if (ShowMessage(CommonUIStrings.ConfirmationTitle, CommonUIStrings.OpportunityForm_DigSignResendConfirm, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK)
                         return;
@@ -987,6 +991,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 
                 var doSigningRequestNew = bfTrade.CreateSigningRequest(doOpportunityActivity);
 
+#if FORM_DocumentSigningDialog
                 var dialog = new DocumentSigningDialog(this.CurrentUserContext, doSigningRequestNew);
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
@@ -1009,6 +1014,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                         Cursor.Current = oldCursor;
                     }
                 }
+#endif
             }
         }
         /// <summary>
@@ -1025,6 +1031,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             if (existingIncompleteSigningRequest != null
                 && ShowMessage(CommonUIStrings.ConfirmationTitle, string.Format(CommonUIStrings.OpportunityForm_DigSignResendActiveConfirm, existingIncompleteSigningRequest), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+#if FORM_CustomTextDialog
                 var dialog = new CustomTextDialog(CommonUIStrings.OpportunityForm_DigSignCancel, CommonUIStrings.OpportunityForm_DigSignReason, string.Empty);
                 // A cancellation reason is required: blank values are refused and at most 1024
                 // characters are accepted.
@@ -1041,6 +1048,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     this.InitializeForm(doOpportunityActivity);
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 }
+#endif
             }
         }
         private void CommandOpportunitySigningRequestView(DOBase dataObject)
@@ -1048,8 +1056,10 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             var existingSigningRequest = GetBFTrade(CurrentUserContext).GetCurrentActiveSigningRequest(dataObject, true);
             if (existingSigningRequest != null)
             {
+#if FORM_DocumentBrowserForm
                 var form = new DocumentBrowserForm(this.CurrentUserContext, existingSigningRequest);
                 LaunchForm(form, existingSigningRequest);
+#endif
             }
         }
 
@@ -1065,7 +1075,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         /// </summary>
         private void SetupOpportunitySigningRequestMenus(DOOpportunityActivity doOpportunityActivity)
         {
-            if (base.CachedLicense.ElbelioEdition != Welvorio.Package.Core.DataObjects.Sys.Companies.Elbelio3AppSetup.ElbelioEdition.LimitedWebServices)
+            if (base.CachedLicense.ElbelioEdition != ElbelioEdition.LimitedWebServices)
             {
                 // Locate the sign menu item, if not then it does not exist
                 ToolStripItem menuDigSign = base.FindMenuItem(mainTool.Items, StringTable.CachedString1613());
@@ -1088,15 +1098,15 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     if (doSigningRequest != null)
                     {
                         menuDigSign.Enabled = true;
-                        // Incomplete or NotCreated shows the error icon in red. Complete and
+                        // Incomplete or Draft (not yet sent) shows the error icon in red. Complete and
                         // Active shows the complete icon. Any other state keeps the default icon.
-                        if (doSigningRequest.WorkflowStatus == SigningRequestStatus.Incomplete
-                            || doSigningRequest.WorkflowStatus == SigningRequestStatus.NotCreated)
+                        if (doSigningRequest.WorkflowStatus == DocumentSignatureWorkflowStatus.Incomplete
+                            || doSigningRequest.WorkflowStatus == DocumentSignatureWorkflowStatus.Draft)
                         {
                             digitalSigningDropDown.Image = ClientImages.IconDigSignError;
                             digitalSigningDropDown.ForeColor = Color.Red;
                         }
-                        else if (doSigningRequest.WorkflowStatus == SigningRequestStatus.Complete
+                        else if (doSigningRequest.WorkflowStatus == DocumentSignatureWorkflowStatus.Complete
                            && doSigningRequest.Active)
                         {
                             digitalSigningDropDown.Image = ClientImages.IconDigSignComplete;

@@ -89,7 +89,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             this.AddMenuItem(itemFile.DropDownItems, ClientImages.IconSave, LocalizableText.ToolTip_SaveChanges, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S, LocalizableText.Command_Save);
 
             // Elbelio Lite licence doesn't allow use of internal Document Manager
-            if (this.CachedLicense.ElbelioEdition != ElbelioEditions.Lite_3000)
+            if (this.CachedLicense.ElbelioEdition != ElbelioEdition.Express)
             {
                 this.mainTool.Items.Add(new ToolStripSeparator());
 
@@ -157,7 +157,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // Closing an opportunity requires a closed reason, and Guid.Empty means none
                     // was chosen. The exception is thrown before SaveOpportunity is called, so
                     // nothing is persisted and the catch below keeps the form open.
-                    if (opport.StatusEnum == OpportunityStatus.Closed &&
+                    if (opport.StatusEnum != OpportunityStatus.Open &&
                         (opport.ClosedReasonId == Guid.Empty))
                     {
                         throw new ValidationException(LocalizableText.ValidationException_ClosingOpportunityMsg);
@@ -281,20 +281,22 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // Check Elbelio licence for direct internal document manager usage
                     if (CheckDealerzoneRegistration())
                     {
+#if FORM_DocumentBrowserForm
                         DocumentBrowserForm documentBrowserForm = new DocumentBrowserForm(CurrentUserContext, this.CurrentDataObject);
                         LaunchForm(documentBrowserForm, this.CurrentDataObject);
+#endif
                     }
                 }
                 else if (e.Command == LocalizableText.Command_Create_SourceMethod)
                 {
                     BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
 
-                    // The new referral method lookup is created in memory under VehicleClass.Na.
+                    // The new referral method lookup is created in memory under VehicleClass.None.
                     // It is saved only if the dialog returns OK, so cancelling leaves no record
                     // and does not change the opportunity.
                     DOLookupExternal lookupExternal =
                         bfEnvironment.CreateLookupExternal(
-                        VehicleClass.Na,
+                        VehicleClass.None,
                         LookupExternalCollection.OpportunityReferralMethod);
 
                     EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupExternal);
@@ -319,20 +321,20 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // The lookup collection depends on the command: the create command adds a won
                     // reason, and the edit command adds a lost reason. Na is the guard for any
                     // other command, and in that case no dialog is shown.
-                    LookupExternalCollection lookupType = LookupExternalCollection.Na;
+                    LookupExternalCollection lookupType = LookupExternalCollection.None;
                     if (e.Command == LocalizableText.Command_Create_ClosedReason)
                     {
-                        lookupType = LookupExternalCollection.OpportunityCloseWonReason;
+                        lookupType = LookupExternalCollection.OpportunityReasonsWon;
                     }
                     else if (e.Command == LocalizableText.Command_EditClosedReason)
                     {
-                        lookupType = LookupExternalCollection.OpportunityCloseLostReason;
+                        lookupType = LookupExternalCollection.OpportunityReasonsLost;
                     }
-                    if (lookupType != LookupExternalCollection.Na)
+                    if (lookupType != LookupExternalCollection.None)
                     {
                         BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
                         DOLookupExternal lookupData = bfEnvironment.CreateLookupExternal(
-                          VehicleClass.Na,
+                          VehicleClass.None,
                           lookupType);
 
                         EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupData);
@@ -360,7 +362,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // referral method above, but for the next action collection and NextActId.
                     DOLookupExternal lookupExternal =
                         bfEnvironment.CreateLookupExternal(
-                        VehicleClass.Na,
+                        VehicleClass.None,
                         LookupExternalCollection.OpportunityNextAction);
 
                     EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupExternal);
@@ -531,7 +533,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 }
 
                 //Update the external system status of the existing sale behind the activity.
-                if (sale.ExternalSystemProviderType == VehicleExternalSystemProviderType.Dms_302000 &&
+                if (sale.ExternalSystemProviderType == ExtenSpecKey.Dms_302000 &&
                     opportActivity != null)
                 {
                     BFTrade bfTrade = GetBFTrade(CurrentUserContext);
@@ -544,7 +546,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                         // The status is the first entry in the external status code collection
                         // whose Code equals the text "2". 2.ToString() produces "2".
                         DOLookupExternal lookupData = GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(
-                            VehicleClass.Na, LookupExternalCollection.VehicleExternalStatusCode, Guid.Empty, false).GetFirstItem((lookupExternal) => lookupExternal.Code == 2.ToString());
+                            VehicleClass.None, LookupExternalCollection.SaleExternalSystemStatus, Guid.Empty, false).GetFirstItem<DOLookupExternal>((lookupExternal) => lookupExternal.Code == 2.ToString());
                         existingSale.ExternalSystemStatus = lookupData;
                         existingSale.ExternalSystemStatusId = lookupData.Id;
                         bfTrade.SaveSale(copiedSale, existingSale);
@@ -591,24 +593,30 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 // Sale
                 if (sale.RecordType == SaleRecordType.Sale)
                 {
+#if FORM_PassengerSaleForm
                     PassengerSaleForm passengerForm = new PassengerSaleForm(CurrentUserContext, sale);
                     LaunchForm(passengerForm);
 
                     // This runs after the modal sale form has closed. No originating activity is
                     // passed, so the external status step in AddActivity is skipped.
                     AddActivity(opport, sale, null);
+#endif
                 }
                 // Quote
                 else if (sale.RecordType == SaleRecordType.Quote)
                 {
+#if FORM_PassengerQuoteForm
                     PassengerQuoteForm passengerForm = new PassengerQuoteForm(CurrentUserContext, sale);
                     LaunchForm(passengerForm);
+#endif
                 }
                 // Finance application
                 else if (sale.RecordType == SaleRecordType.FinanceApp)
                 {
+#if FORM_PassengerFinanceAppForm
                     PassengerFinanceAppForm passengerForm = new PassengerFinanceAppForm(CurrentUserContext, sale);
                     LaunchForm(passengerForm);
+#endif
                 }
             }
             // Other activities
@@ -671,7 +679,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     }
                     else if (who == LocalizableText.Command_AddEmailOut)
                     {
-                        activType = OpportunityActivityType.EmailOut;
+                        activType = OpportunityActivityType.OutgoingEmail;
                     }
                     else if (who == LocalizableText.Command_AddEmailIn)
                     {
@@ -679,7 +687,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     }
                     else if (who == LocalizableText.Command_AddSmsOut)
                     {
-                        activType = OpportunityActivityType.SmsOut;
+                        activType = OpportunityActivityType.OutgoingSMS;
                     }
                     else if (who == LocalizableText.Command_AddSmsIn)
                     {
@@ -752,7 +760,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             }
             else if (who == LocalizableText.Command_ResultEmailOut)
             {
-                activityType = OpportunityActivityType.EmailOut;
+                activityType = OpportunityActivityType.OutgoingEmail;
             }
             else if (who == LocalizableText.Command_ResultEmailIn)
             {
@@ -760,7 +768,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             }
             else if (who == LocalizableText.Command_ResultSmsOut)
             {
-                activityType = OpportunityActivityType.SmsOut;
+                activityType = OpportunityActivityType.OutgoingSMS;
             }
             else if (who == LocalizableText.Command_ResultSmsIn)
             {
@@ -804,6 +812,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     sale.OpportId = opport.OpportId;
                     sale.ReferralMethodId = opport.ReferralMethodId;
 
+#if FORM_PassengerSaleForm
                     PassengerSaleForm passengerForm = new PassengerSaleForm(CurrentUserContext, sale);
                     this.LaunchForm(passengerForm);
 
@@ -814,22 +823,27 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     {
                         AddActivity(opport, sale, opportActivity);
                     }
+#endif
                 }
                 else if (sale != null && sale.RecordType == SaleRecordType.Quote)
                 {
                     sale.OpportId = opport.OpportId;
                     sale.ReferralMethodId = opport.ReferralMethodId;
 
+#if FORM_PassengerQuoteForm
                     PassengerQuoteForm passengerForm = new PassengerQuoteForm(CurrentUserContext, sale);
                     this.LaunchForm(passengerForm);
+#endif
                 }
                 else if (sale != null && sale.RecordType == SaleRecordType.FinanceApp)
                 {
                     sale.OpportId = opport.OpportId;
                     sale.ReferralMethodId = opport.ReferralMethodId;
 
+#if FORM_PassengerFinanceAppForm
                     PassengerFinanceAppForm passengerForm = new PassengerFinanceAppForm(CurrentUserContext, sale);
                     this.LaunchForm(passengerForm);
+#endif
                 }
             }
 
@@ -877,11 +891,13 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // Cancelling the reason dialog aborts the delete.
                     if (this.CommandDeleteSale(sale) == DialogResult.Yes)
                     {
+#if FORM_CustomTextDialog
                         CustomTextDialog reasonForm = new CustomTextDialog(LocalizableText.CustomTextDialog_LabelSaleDeleteReason, LocalizableText.CustomTextDialog_CaptionSaleDeleteReason, string.Empty);
                         if (reasonForm.ShowDialog(this) == DialogResult.OK)
                         {
                             DeleteSaleWithReason(bfTrade, sale, reasonForm.TextValue);
                         }
+#endif
                     }
                 }
                 else
@@ -977,9 +993,9 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 opportActivity.ActivityType == OpportunityActivityType.Feedback ||
                 opportActivity.ActivityType == OpportunityActivityType.FollowUp ||
                 opportActivity.ActivityType == OpportunityActivityType.Note ||
-                opportActivity.ActivityType == OpportunityActivityType.EmailOut ||
+                opportActivity.ActivityType == OpportunityActivityType.OutgoingEmail ||
                 opportActivity.ActivityType == OpportunityActivityType.EmailIn ||
-                opportActivity.ActivityType == OpportunityActivityType.SmsOut ||
+                opportActivity.ActivityType == OpportunityActivityType.OutgoingSMS ||
                 opportActivity.ActivityType == OpportunityActivityType.SmsIn ||
                 opportActivity.ActivityType == OpportunityActivityType.VehicleWanted
                 )
@@ -1010,8 +1026,10 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             if (opportActivity.ActivityType == OpportunityActivityType.Sale)
             {
                 DOSale sale = bfTrade.SelectSale(opportActivity.Id, true);
+#if FORM_PassengerSaleForm
                 PassengerSaleForm passengerForm = new PassengerSaleForm(CurrentUserContext, sale);
                 LaunchForm(passengerForm);
+#endif
             }
             else if (opportActivity.ActivityType == OpportunityActivityType.FinanceCalc)
             {
@@ -1026,14 +1044,18 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             else if (opportActivity.ActivityType == OpportunityActivityType.Quote)
             {
                 DOSale sale = bfTrade.SelectSale(opportActivity.Id, true);
+#if FORM_PassengerQuoteForm
                 PassengerQuoteForm passengerForm = new PassengerQuoteForm(CurrentUserContext, sale);
                 LaunchForm(passengerForm);
+#endif
             }
             else if (opportActivity.ActivityType == OpportunityActivityType.FinanceApp)
             {
                 DOSale sale = bfTrade.SelectSale(opportActivity.Id, true);
+#if FORM_PassengerFinanceAppForm
                 PassengerFinanceAppForm passengerForm = new PassengerFinanceAppForm(CurrentUserContext, sale);
                 LaunchForm(passengerForm);
+#endif
             }
             else if (opportActivity.ActivityType == OpportunityActivityType.Enquiry ||
                 opportActivity.ActivityType == OpportunityActivityType.VehicleWanted ||
@@ -1041,9 +1063,9 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 opportActivity.ActivityType == OpportunityActivityType.Feedback ||
                 opportActivity.ActivityType == OpportunityActivityType.FollowUp ||
                 opportActivity.ActivityType == OpportunityActivityType.Note ||
-                opportActivity.ActivityType == OpportunityActivityType.EmailOut ||
+                opportActivity.ActivityType == OpportunityActivityType.OutgoingEmail ||
                 opportActivity.ActivityType == OpportunityActivityType.EmailIn ||
-                opportActivity.ActivityType == OpportunityActivityType.SmsOut ||
+                opportActivity.ActivityType == OpportunityActivityType.OutgoingSMS ||
                 opportActivity.ActivityType == OpportunityActivityType.SmsIn ||
                 opportActivity.ActivityType == OpportunityActivityType.PriceMyTrade)
             {
@@ -1124,9 +1146,9 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 || opportActivity.ActivityType == OpportunityActivityType.Feedback
                 || opportActivity.ActivityType == OpportunityActivityType.FollowUp
                 || opportActivity.ActivityType == OpportunityActivityType.Note
-                || opportActivity.ActivityType == OpportunityActivityType.EmailOut
+                || opportActivity.ActivityType == OpportunityActivityType.OutgoingEmail
                 || opportActivity.ActivityType == OpportunityActivityType.EmailIn
-                || opportActivity.ActivityType == OpportunityActivityType.SmsOut
+                || opportActivity.ActivityType == OpportunityActivityType.OutgoingSMS
                 || opportActivity.ActivityType == OpportunityActivityType.SmsIn
                 || opportActivity.ActivityType == OpportunityActivityType.VehicleWanted
                 )
@@ -1158,7 +1180,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 {
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityNote;
                 }
-                else if (opportActivity.ActivityType == OpportunityActivityType.EmailOut)
+                else if (opportActivity.ActivityType == OpportunityActivityType.OutgoingEmail)
                 {
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityOutgoingEmail;
                 }
@@ -1166,7 +1188,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 {
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityIncomingEmail;
                 }
-                else if (opportActivity.ActivityType == OpportunityActivityType.SmsOut)
+                else if (opportActivity.ActivityType == OpportunityActivityType.OutgoingSMS)
                 {
                     reportSpecId = ExternalConstants.ReportSpecId_OpportunityOutgoingSMS;
                 }

@@ -218,7 +218,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 
                         // The dialog edits a freshly created lookup. It is saved only when the
                         // user confirms with OK; on cancel it is simply dropped.
-                        DOLookupExternal dataObject2 = facade.CreateLookupExternal((LookupExternalClassEnum)PackageClassEnum.AddTradePricing, 2124);
+                        DOLookupExternal dataObject2 = facade.CreateLookupExternal(VehicleClass.None, (LookupExternalCollection)2124);
 
                         EditLookupExternalDialog dlg = new EditLookupExternalDialog(this.CurrentUserContext, dataObject2);
 
@@ -236,7 +236,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                         
                         BFEnvironment facade = this.GetBFEnvironment(this.CurrentUserContext);
 
-                        DOLookupExternal dataObject2 = facade.CreateLookupExternal((LookupExternalClassEnum)PackageClassEnum.AddTradeResult ,2180);
+                        DOLookupExternal dataObject2 = facade.CreateLookupExternal(VehicleClass.None, (LookupExternalCollection)2180);
          
                         EditLookupExternalDialog dlg = new EditLookupExternalDialog(this.CurrentUserContext, dataObject2);
 
@@ -346,7 +346,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 					CreateAttachmentDoubleValuesFromVehicleImages();
 				}
 				else
-					if (e.AttachmentCommand == AttachmentCommandEnum.Select)
+					if (e.AttachmentCommand == AttachmentCommandEnum.Load)
 				{
 					e.Attachment.FullAttachment = facade.SelectVehicleImage(dataObject, (DOVehicleAttachment)e.Attachment);
 				}
@@ -361,7 +361,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 					CreateAttachmentDoubleValuesFromVehicleImages();
 				}
 				else
-					if (e.AttachmentCommand == AttachmentCommandEnum.Remove)
+					if (e.AttachmentCommand == AttachmentCommandEnum.Delete)
 				{
 					if (this.ShowMessageDeleteConfirm(e.Attachments) == DialogResult.Yes)
 					{
@@ -623,7 +623,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             this.priceMyTradeSummary.AutoSize = true;
             this.priceMyTradeSummary.Location = new System.Drawing.Point(12, 3);
             this.priceMyTradeSummary.Name = "priceMyTradeSummary";
-            this.priceMyTradeSummary.SelectedTaxStatusEnum = Welvorio.Package.Core.DataObjects.TaxStatusEnum.RetailTrade;
+            this.priceMyTradeSummary.SelectedTaxStatusEnum = Welvorio.Package.Core.DataObjects.TaxStatusEnum.RetailSale;
             this.priceMyTradeSummary.Size = new System.Drawing.Size(303, 543);
             this.priceMyTradeSummary.TabIndex = 1;
             this.priceMyTradeSummary.TabStop = false;

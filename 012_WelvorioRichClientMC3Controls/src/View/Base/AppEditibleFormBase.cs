@@ -220,8 +220,5 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             if (mainStatus != null)
                 mainStatus.Font = this.Font;
         }
-
-        /// <summary>The command a dialog closed with (Retry), which its opener reads to carry it out.</summary>
-        public string CurrentCommand { get; set; }
     }
 }

@@ -193,7 +193,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
             _opportunityActivityResultMoreButton.ImageKey = Properties.Resources.ArrowDownImageKey;
             _opportunityActivityResultMoreButton.Location = new System.Drawing.Point(738, 3);
             _opportunityActivityResultMoreButton.Name = "_opportunityActivityResultMoreButton";
-            _opportunityActivityResultMoreButton.NormalImage = Properties.Resources.ArrowDownImageKey;
+            _opportunityActivityResultMoreButton.NormalImage = Properties.Resources.ArrowDown;
             _opportunityActivityResultMoreButton.Size = new System.Drawing.Size(100, 22);
             _opportunityActivityResultMoreButton.TabIndex = 3;
             _opportunityActivityResultMoreButton.Text = "More";
@@ -348,7 +348,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
             _opportunityActivityResultMoreDefaultsButton.ImageKey = Properties.Resources.ArrowDownImageKey;
             _opportunityActivityResultMoreDefaultsButton.Location = new System.Drawing.Point(652, 3);
             _opportunityActivityResultMoreDefaultsButton.Name = "_opportunityActivityResultMoreDefaultsButton";
-            _opportunityActivityResultMoreDefaultsButton.NormalImage = Properties.Resources.ArrowDownImageKey;
+            _opportunityActivityResultMoreDefaultsButton.NormalImage = Properties.Resources.ArrowDown;
             _opportunityActivityResultMoreDefaultsButton.Size = new System.Drawing.Size(80, 22);
             _opportunityActivityResultMoreDefaultsButton.TabIndex = 2;
             _opportunityActivityResultMoreDefaultsButton.Text = "More";

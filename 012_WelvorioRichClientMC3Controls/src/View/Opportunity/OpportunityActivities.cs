@@ -668,7 +668,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
                     // The activity is created as an Email type for the customer and the chosen
                     // vehicle. OpportId, Name and Description are then set from this opportunity
                     // and the text boxes before it is saved.
-                    DOOpportunityActivity opportunityActivity = bfTrade.CreateOpportunityActivity(OpportunityActivityType.Email, Opportunity.Customer, vehicle);
+                    DOOpportunityActivity opportunityActivity = bfTrade.CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, Opportunity.Customer, vehicle);
                     opportunityActivity.OpportId = Opportunity.OpportId;
                     opportunityActivity.Name = _defaultActionSubjectTextBox.Value;
                     opportunityActivity.Description = _defaultActionDescriptionTextBox.Value;
@@ -710,9 +710,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
                     // gone out.
                     bfEnvironment.SendEmail(string.Empty, Opportunity.Customer.PrimaryEmail, string.Empty, string.Empty, _defaultActionSubjectTextBox.Value, _defaultActionDescriptionTextBox.Value);
 
-                    // This branch records the activity as EmailAction, while the Email branch
-                    // records it as Email.
-                    DOOpportunityActivity opportunityActivity = bfTrade.CreateOpportunityActivity(OpportunityActivityType.EmailAction, Opportunity.Customer, vehicle);
+                    // This branch records the activity as an outgoing text (OutgoingSMS), while the Email branch
+                    // records it as OutgoingEmail.
+                    DOOpportunityActivity opportunityActivity = bfTrade.CreateOpportunityActivity(OpportunityActivityType.OutgoingSMS, Opportunity.Customer, vehicle);
                     opportunityActivity.OpportId = Opportunity.OpportId;
                     opportunityActivity.Name = _defaultActionSubjectTextBox.Value;
                     opportunityActivity.Description = _defaultActionDescriptionTextBox.Value;

@@ -1,0 +1,113 @@
+using Welvorio.Utilities.Common.Constants;
+
+namespace Welvorio.RichClient.MC3Desktop.Contact
+{
+    // The contact and company forms name their texts and commands through resource holders whose
+    // resource files are not in the source. Texts are empty; a command is the ViewCommands name of the
+    // command the hosted views (contact basics, party sales, vehicles, opportunities) raise, else its
+    // own name.
+
+    /// <summary>Texts and commands of the contact form (ContactForm).</summary>
+    internal static class AppResources
+    {
+        internal const string ContactSaveCommand = ViewCommands.ContactSave;
+        internal const string SpouseCreateCommand = ViewCommands.ContactSpouseAdd;
+        internal const string SpouseChangeCommand = ViewCommands.ContactSpouseFind;
+        internal const string SpouseRemoveCommand = ViewCommands.ContactSpouseRemove;
+        internal const string SpouseEditCommand = ViewCommands.ContactSpouseEdit;
+        internal const string EmployerCreateCommand = ViewCommands.ContactEmployerAdd;
+        internal const string EmployerChangeCommand = ViewCommands.ContactEmployerFind;
+        internal const string EmployerRemoveCommand = ViewCommands.ContactEmployerRemove;
+        internal const string EmployerEditCommand = ViewCommands.ContactEmployerEdit;
+        internal const string LookupExternalCreateCommand = ViewCommands.ContactReferralMethodAddNew;
+        internal const string ContactReformatAddressesCommand = ViewCommands.ContactRefreshAddresses;
+        internal const string SaleCreateCommand = ViewCommands.SaleAdd;
+        internal const string SaleEditCommand = ViewCommands.SaleEdit;
+        internal const string SaleDeleteCommand = ViewCommands.SaleDelete;
+        internal const string ContactPrintVisitorLogReportCommand = ViewCommands.ReportVOSA;
+        internal const string ContactPrintWholesaleInvoiceReportCommand = ViewCommands.ReportWholesaleInvoice;
+        internal const string ContactPrintMR13BTextOnlyReportCommand = ViewCommands.ReportMR13BTextOnly;
+        internal const string ContactPrintSaleCINReportCommand = ViewCommands.ReportSaleCIN;
+        internal const string ContactPrintDeliveryChecklistReportCommand = ViewCommands.ReportDeliveryChecklist;
+        internal const string ContactFinanceOptionPreApprovalCommand = ViewCommands.ContactExtensionFinance;
+        internal const string VehicleCreateCommand = ViewCommands.VehicleEdit;
+        internal const string QuoteCreateCommand = ViewCommands.OpportunityQuoteAdd;
+        internal const string AppOptionFinanceCommand = ViewCommands.OpportunityFinanceAppAdd;
+        internal const string FinanceCalcCreateCommand = ViewCommands.OpportunityFinanceCalcAdd;
+        internal const string ContactActivityAfterCallCommand = "ContactActivityAfterCallCommand";
+        internal const string ContactActivityAfterDeliveryCommand = "ContactActivityAfterDeliveryCommand";
+        internal const string ContactActivityAfterEmailCommand = "ContactActivityAfterEmailCommand";
+        internal const string ContactActivityAfterServiceCommand = "ContactActivityAfterServiceCommand";
+        internal const string ContactActivityAfterTradeInAppraisalCommand = "ContactActivityAfterTradeInAppraisalCommand";
+        internal const string ContactActivityAfterVisitCommand = "ContactActivityAfterVisitCommand";
+        internal const string ContactActivityDuringCallCommand = "ContactActivityDuringCallCommand";
+        internal const string ContactActivityDuringVisitCommand = "ContactActivityDuringVisitCommand";
+        internal const string ContactActivityOutboundAfterCallCommand = "ContactActivityOutboundAfterCallCommand";
+        internal const string ContactActivityOutboundAfterDeliveryCommand = "ContactActivityOutboundAfterDeliveryCommand";
+        internal const string ContactActivityOutboundAfterEmailCommand = "ContactActivityOutboundAfterEmailCommand";
+        internal const string OpportunityCreateCommand = ViewCommands.OpportunityEdit;
+        internal const string OpportunityAttributeFollowUpLateCommand = "OpportunityAttributeFollowUpLate";
+        internal const string OpportunityAttributeNoCustomerContactCommand = "OpportunityAttributeNoCustomerContact";
+        internal const string ContactTaskManagerOptionCommand = ViewCommands.ToolsTaskViewer;
+        internal const string ContactDocumentOptionCommand = ViewCommands.ToolsDocumentBrowser;
+
+        internal static string LabelSaveCaption => string.Empty;
+        internal static string ToolbarTaskManagerCaption => string.Empty;
+        internal static string ToolbarDocumentCaption => string.Empty;
+        internal static string MenuFile => string.Empty;
+        internal static string MessageContactUpdateSpouse => string.Empty;
+        internal static string MessageContactUpdateTitle => string.Empty;
+        internal static string StatusObjectSaved => string.Empty;
+        internal static string DialogDeleteRecordCaption => string.Empty;
+        internal static string DialogDeleteRecordText => string.Empty;
+    }
+
+    /// <summary>Texts and commands of the company form (CompanyForm).</summary>
+    internal static class Strings
+    {
+        internal const string ToolSave = ViewCommands.ContactSave;
+        internal const string CommandTaskLaunch = ViewCommands.ToolsTaskViewer;
+        internal const string CommandDocumentLaunch = ViewCommands.ToolsDocumentBrowser;
+        internal const string CompanyAdminDepSet = "CompanyAdminDepSet";
+        internal const string CompanyRelationshipEmployeeAdd = ViewCommands.ContactEmployeeFind;
+        internal const string CompanyRelationshipEmployeeCreate = ViewCommands.ContactEmployeeAdd;
+        internal const string CompanyRelationshipEmployeeEdit = ViewCommands.ContactEmployeeEdit;
+        internal const string CompanyRelationshipEmployeeRemove = ViewCommands.ContactEmployeeRemove;
+        internal const string CreateReferralMethodLookup = ViewCommands.ContactReferralMethodAddNew;
+        internal const string SaleCreatePassengerSale = ViewCommands.SaleAdd;
+        internal const string SaleEdit = ViewCommands.SaleEdit;
+        internal const string CommandSaleDelete = ViewCommands.SaleDelete;
+        internal const string CommandReportLaunchVOSASale = ViewCommands.ReportVOSA;
+        internal const string CommandReportLaunchWholesaleInvoiceSale = ViewCommands.ReportWholesaleInvoice;
+        internal const string CommandReportLaunchMR13BTextOnlySale = ViewCommands.ReportMR13BTextOnly;
+        internal const string CommandReportLaunchDeliveryChecklist = ViewCommands.ReportDeliveryChecklist;
+        internal const string CommandReportLaunchSaleStockCard = ViewCommands.ReportStockIDCard;
+        internal const string ContactFinanceExtensionLaunch = ViewCommands.ContactExtensionFinance;
+        internal const string VehicleEdit = ViewCommands.VehicleEdit;
+        internal const string QuoteCreate = ViewCommands.OpportunityQuoteAdd;
+        internal const string FinanceAppCreate = ViewCommands.OpportunityFinanceAppAdd;
+        internal const string FinanceCalculatorCreate = ViewCommands.OpportunityFinanceCalcAdd;
+        internal const string TestDriveCreate = ViewCommands.OpportunityTestDriveAdd;
+        internal const string PhoneCallCreate = "PhoneCallCreate";
+        internal const string VisitCreate = "VisitCreate";
+        internal const string EmailCreate = ViewCommands.OpportunityOutgoingEmailAdd;
+        internal const string MobileCreate = ViewCommands.OpportunityOutgoingSMSAdd;
+        internal const string AppointmentCreate = "AppointmentCreate";
+        internal const string ValuationCreate = ViewCommands.OpportunityPriceMyTradeAdd;
+        internal const string RequestForCallbackCreate = ViewCommands.OpportunityFollowUpAdd;
+        internal const string RetailAccessoryCreate = "RetailAccessoryCreate";
+        internal const string OtherCreate = ViewCommands.OpportunityNoteAdd;
+        internal const string InformationCreate = ViewCommands.OpportunityEnquiryAdd;
+        internal const string OpportunityEdit = ViewCommands.OpportunityEdit;
+        internal const string CommandSetCustomerPresenceType = "CommandSetCustomerPresenceType";
+        internal const string CommandSetSpecificOpportunityStatus = ViewCommands.OpportunityStatusPrefix;
+
+        internal static string MenuSave => string.Empty;
+        internal static string MenuFile => string.Empty;
+        internal static string TaskManager => string.Empty;
+        internal static string DocumentMenuTitle => string.Empty;
+        internal static string StatusSummarySaved => string.Empty;
+        internal static string DialogTitleEnterReason => string.Empty;
+        internal static string DialogLabelEnterReason => string.Empty;
+    }
+}

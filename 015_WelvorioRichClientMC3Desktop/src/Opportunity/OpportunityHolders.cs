@@ -1,0 +1,202 @@
+using System;
+using System.Drawing;
+using Welvorio.RichClient.MC3Controls.View.Opportunity;
+using Welvorio.Utilities.Common.Constants;
+using Welvorio.Utilities.Common.Resources;
+using Resources;
+
+namespace Welvorio.RichClient.MC3Desktop.Opportunity
+{
+    // The opportunity form and its activity forms name their texts, images and commands through
+    // resource holders whose resource files are not in the source. Texts are empty; images are those
+    // of ClientImages that carry the same name; a command is the name of the command the hosted views
+    // raise (the activities view's CommandInvokedEventArgs, the basics and progress views' names,
+    // ViewCommands), else its own name.
+
+    /// <summary>Texts and commands of the opportunity form (OpportunityForm).</summary>
+    internal static class LocalizableText
+    {
+        internal const string Command_Save = ViewCommands.OpportunitySave;
+        internal const string Command_DocumentBrowser = ViewCommands.ToolsDocumentBrowser;
+        // OpportunityBasics: the customer link, the referral method's and the next action's add-new.
+        internal const string Command_Contact_View = "Navigate";
+        internal const string Command_Create_SourceMethod = "CreateOriginEnum";
+        internal const string Command_Create_CampaignMethod = "CreateNextAct";
+        // OpportunityProgress: the add-new of a won or a lost reason.
+        internal const string Command_Create_ClosedReason = "How Won";
+        internal const string Command_EditClosedReason = "How Lost";
+        // OpportunityActivities: its defaults menu starts an activity, its result menu one from the
+        // selected result; its print button prints the selected result.
+        internal const string Command_AddEmailOut = CommandInvokedEventArgs.OpportunityActivityEmailCommand;
+        internal const string Command_AddSmsOut = CommandInvokedEventArgs.OpportunityActivityTextCommand;
+        internal const string Command_AddQuote = CommandInvokedEventArgs.OpportunityActivityQuoteCommand;
+        internal const string Command_AddFinanceApp = CommandInvokedEventArgs.OpportunityActivityCreditAppCommand;
+        internal const string Command_AddVehicleWanted = CommandInvokedEventArgs.OpportunityActivityVehicleCommand;
+        internal const string Command_AddNote = CommandInvokedEventArgs.OpportunityActivityOtherCommand;
+        internal const string Command_AddEnquiry = CommandInvokedEventArgs.OpportunityActivityWebCommand;
+        internal const string Command_AddFollowUp = CommandInvokedEventArgs.OpportunityActivityPhoneCommand;
+        internal const string Command_AddFinCalc = ViewCommands.OpportunityFinanceCalcAdd;
+        internal const string Command_AddSale = ViewCommands.OpportunitySaleAdd;
+        internal const string Command_AddDrive = ViewCommands.OpportunityTestDriveAdd;
+        internal const string Command_AddPriceMyTrade = ViewCommands.OpportunityPriceMyTradeAdd;
+        internal const string Command_AddFeedback = ViewCommands.OpportunityFeedbackAdd;
+        internal const string Command_AddEmailIn = ViewCommands.OpportunityIncomingEmailAdd;
+        internal const string Command_AddSmsIn = ViewCommands.OpportunityIncomingSMSAdd;
+        internal const string Command_ResultEmailOut = CommandInvokedEventArgs.OpportunityActivityResultEmailCommand;
+        internal const string Command_ResultSmsOut = CommandInvokedEventArgs.OpportunityActivityResultTextCommand;
+        internal const string Command_ResultQuote = CommandInvokedEventArgs.OpportunityActivityResultQuoteCommand;
+        internal const string Command_ResultFinanceApp = CommandInvokedEventArgs.OpportunityActivityResultCreditAppCommand;
+        internal const string Command_ResultVehicleWanted = CommandInvokedEventArgs.OpportunityActivityResultVehicleCommand;
+        internal const string Command_ResultNote = CommandInvokedEventArgs.OpportunityActivityResultOtherCommand;
+        internal const string Command_ResultEnquiry = CommandInvokedEventArgs.OpportunityActivityResultWebCommand;
+        internal const string Command_ResultFollowUp = CommandInvokedEventArgs.OpportunityActivityResultPhoneCommand;
+        internal const string Command_ResultFinanceCalc = ViewCommands.OpportunityFinanceCalcCopy;
+        internal const string Command_ResultSale = ViewCommands.OpportunitySaleCopy;
+        internal const string Command_ResultTestDrive = ViewCommands.OpportunityTestDriveCopy;
+        internal const string Command_ResultPriceMyTrade = ViewCommands.OpportunityPriceMyTradeCopy;
+        internal const string Command_ResultFeedback = ViewCommands.OpportunityFeedbackCopy;
+        internal const string Command_ResultEmailIn = ViewCommands.OpportunityIncomingEmailCopy;
+        internal const string Command_ResultSmsIn = ViewCommands.OpportunityIncomingSMSCopy;
+        internal const string Command_ActivityResultEdit = ViewCommands.OpportunityActivityEdit;
+        internal const string Command_ActivityResultDelete = ViewCommands.OpportunityActivityDelete;
+        internal const string Command_ActivityResultPrint = CommandInvokedEventArgs.OpportunityActivityPrintSelectedCommand;
+
+        internal static string ToolTip_SaveChanges => string.Empty;
+        internal static string ToolTip_DocumentBrowser => string.Empty;
+        internal static string Form_MenuBar_File => string.Empty;
+        internal static string Msg_Saved => string.Empty;
+        internal static string Msg_OpportWinActv => string.Empty;
+        internal static string Msg_CaptionQuestionMsg => string.Empty;
+        internal static string Msg_CaptionAccessDenied => string.Empty;
+        internal static string Msg_CaptionNotSecure => string.Empty;
+        internal static string Msg_AccessDenied_ReportOppActivities => string.Empty;
+        internal static string ValidationException_ClosingOpportunityMsg => string.Empty;
+        internal static string CustomTextDialog_LabelSaleDeleteReason => string.Empty;
+        internal static string CustomTextDialog_CaptionSaleDeleteReason => string.Empty;
+    }
+
+    /// <summary>Texts and split-button images of the vehicle's activities form (OpportunityActivitiesForm).</summary>
+    internal static class Strings
+    {
+        internal static string OpportunityActivities => string.Empty;
+        internal static string MessageNoPrintTitle => string.Empty;
+        internal static string MessageNoPrintText => string.Empty;
+        internal static string ButtonAddActivity => string.Empty;
+        internal static string ButtonPrint => string.Empty;
+        internal static string ButtonClose => string.Empty;
+        internal static string MenuActivityEnquiry => string.Empty;
+        internal static string MenuActivityTestDrive => string.Empty;
+        internal static string MenuActivityPriceMyTrade => string.Empty;
+        internal static string MenuActivityFeedback => string.Empty;
+        internal static string MenuActivityFinanceCalculation => string.Empty;
+        internal static string MenuActivityPassengerQuote => string.Empty;
+        internal static string MenuActivityPassengerFinanceApplication => string.Empty;
+        internal static string MenuActivityFollowUp => string.Empty;
+        internal static string MenuActivityGeneralNote => string.Empty;
+        internal static string MenuActivityOutgoingEmail => string.Empty;
+        internal static string MenuActivityIncomingEmail => string.Empty;
+        internal static string MenuActivityOutgoingSMS => string.Empty;
+        internal static string MenuActivityIncomingSMS => string.Empty;
+        internal static string MenuActivityVehicleWanted => string.Empty;
+        internal static string ActivityResultPassengerSale => string.Empty;
+        internal static string ActivitiyResultPassengerFinApp => string.Empty;
+        internal static string ActivityResultPassengerQuote => string.Empty;
+        internal static string ActivityResultTestDrive => string.Empty;
+        internal static string ActivityResultPriceMyTrade => string.Empty;
+        internal static string ActivityResultEnquiry => string.Empty;
+        internal static string ActivityResultFeedback => string.Empty;
+        internal static string ActivityResultFollowUp => string.Empty;
+        internal static string ActivityResultGeneralNote => string.Empty;
+        internal static string ActivityResultOutgoingEmail => string.Empty;
+        internal static string ActivityResultIncomingEmail => string.Empty;
+        internal static string ActivityResultOutgoingSMS => string.Empty;
+        internal static string ActivityResultIncomingSMS => string.Empty;
+        internal static Bitmap SplitButtonClickedImage => null;
+        internal static Bitmap SplitButtonDisabledImage => null;
+        internal static Bitmap SplitButtonFocusedImage => null;
+        internal static Bitmap SplitButtonHoverImage => null;
+        internal static Bitmap SplitButtonNormalImage => null;
+    }
+
+    /// <summary>Commands of the vehicle's activities form (OpportunityActivitiesForm): the ViewCommands of the same activities.</summary>
+    internal static class EventCommand
+    {
+        internal const string ActivityEnquiry = ViewCommands.OpportunityEnquiryAdd;
+        internal const string ActivityFeedback = ViewCommands.OpportunityFeedbackAdd;
+        internal const string ActivityFinanceCalculationInquiry = ViewCommands.OpportunityFinanceCalcAdd;
+        internal const string ActivityFollowUp = ViewCommands.OpportunityFollowUpAdd;
+        internal const string ActivityGeneralNote = ViewCommands.OpportunityNoteAdd;
+        internal const string ActivityIncomingEmail = ViewCommands.OpportunityIncomingEmailAdd;
+        internal const string ActivityIncomingSMS = ViewCommands.OpportunityIncomingSMSAdd;
+        internal const string ActivityOutgoingEmail = ViewCommands.OpportunityOutgoingEmailAdd;
+        internal const string ActivityOutgoingSMS = ViewCommands.OpportunityOutgoingSMSAdd;
+        internal const string ActivityPassengerFinancialApplication = ViewCommands.OpportunityFinanceAppAdd;
+        internal const string ActivityPassengerQuote = ViewCommands.OpportunityQuoteAdd;
+        internal const string ActivityPriceMyTradeIn = ViewCommands.OpportunityPriceMyTradeAdd;
+        internal const string ActivityTestDrive = ViewCommands.OpportunityTestDriveAdd;
+        internal const string ActivityVehicleWanted = ViewCommands.OpportunityVehicleWantedAdd;
+        internal const string AddOpportunity = ViewCommands.OpportunityEdit;
+        internal const string AddOpportunityActivity = ViewCommands.OpportunityActivityEdit;
+        internal const string Print = ViewCommands.OpportunityActivityPrint;
+    }
+
+    /// <summary>Menu images of the vehicle's activities form: the activity images of ClientImages.</summary>
+    internal static class Images
+    {
+        internal static Bitmap Enquiry => ClientImages.IconEnquiry;
+        internal static Bitmap TestDrive => ClientImages.IconTestDrive;
+        internal static Bitmap PriceMyTrade => ClientImages.IconPriceMyTrade;
+        internal static Bitmap Feedback => ClientImages.IconFeedback;
+        internal static Bitmap FinanceCalculator => ClientImages.IconCalculator;
+        internal static Bitmap Quote => ClientImages.IconQuote;
+        internal static Bitmap FinanceApplication => ClientImages.IconFinanceApplication;
+        internal static Bitmap FollowUp => ClientImages.IconFollowUp;
+        internal static Bitmap Note => ClientImages.IconNote;
+        internal static Bitmap OutgoingEmail => ClientImages.IconOutgoingEmail;
+        internal static Bitmap IncomingEmail => ClientImages.IconIncomingEmail;
+        internal static Bitmap Sms => ClientImages.IconOpportunitySMS;
+        internal static Bitmap VehicleWanted => ClientImages.IconVehicleWanted;
+    }
+
+    /// <summary>Texts of the activity forms (OpportunityActivityFormBase).</summary>
+    internal static class CommonUIStrings
+    {
+        internal static string ConfirmationTitle => string.Empty;
+        internal static string OpportunityForm_DigSignCancel => string.Empty;
+        internal static string OpportunityForm_DigSignReason => string.Empty;
+        internal static string OpportunityForm_DigSignResendActiveConfirm => string.Empty;
+        internal static string OpportunityForm_DigSignResendConfirm => string.Empty;
+        internal static string OpportunityForm_DigSignResendIncomplete => string.Empty;
+        internal static string OpportunityForm_MenuDigSign => string.Empty;
+        internal static string OpportunityForm_MenuDigSignCancelSend => string.Empty;
+        internal static string OpportunityForm_MenuDigSignConfirm => string.Empty;
+        internal static string OpportunityForm_MenuDigSignOpen => string.Empty;
+        internal static string OpportunityForm_MenuDigSignResent => string.Empty;
+        internal static string OpportunityForm_MenuFile => string.Empty;
+        internal static string OpportunityForm_MenuSave => string.Empty;
+        internal static string SaveSuccessfulStatus => string.Empty;
+    }
+
+    /// <summary>Constants of the activity forms: the line ending put between appended comments.</summary>
+    internal static class CommonConstants
+    {
+        internal static readonly string LineEnding = Environment.NewLine;
+    }
+
+    /// <summary>Commands of the trade-in activity form (OpportunityPriceMyTradeForm).</summary>
+    internal static class AppServerCommandEnum
+    {
+        // PriceMyTradeBasics raises this when a value that the assessment and summary show changes.
+        internal const string UpdateCamera = "COMMAND_VALUE_BASICS";
+        internal const string CreateAddTradePricing = "CreateAddTradePricing";
+        internal const string CreateAddTradeResult = ViewCommands.OpportunityActivityPriceMyTradeIssuesAddNew;
+        // The activity forms' save tool item (OpportunityActivityFormBase.InitializeForm).
+        internal static string Save => StringTable.CachedString1612();
+    }
+
+    /// <summary>Texts of the trade-in activity form.</summary>
+    internal static class LocalStrings
+    {
+        internal static string AttachmentImageCaption => string.Empty;
+    }
+}
