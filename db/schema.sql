@@ -195,3 +195,13 @@ create procedure TradeSaleSearch(in ownerId varchar(36), in saleView int, in que
       and (query is null or query = '' or searchField = 100 and instr(query, cast(s.SaleId as char)) > 0 or searchField <> 100 and (cast(s.SaleNo as char) = query or s.Name like concat('%', query, '%') or s.Reference like concat('%', query, '%') or s.Description like concat('%', query, '%') or s.VehicleCustomer like concat('%', query, '%') or s.VehicleSale like concat('%', query, '%') or s.VehiclePurchase like concat('%', query, '%')))) x
   where saleView <> 400 or x.SaleVehicleAmount + x.ProductSaleAmount - x.PurVehicleAmount + x.PurVehicleFee1Amount + x.FinanceOutAmount - x.PaymentAmount > 0
   order by x.SaleDate desc;
+-- issue 15 (i15d): the activities of an opportunity (BRTrade.SearchOpportunityActivities, the opportunity form's activity
+-- list; with an empty opportunity id those of a vehicle), of a dealership (an empty id is any), newest first, with the
+-- captions of the activity's vehicle and customer.
+create procedure SearchOpportunityActivities(in ownerId varchar(36), in dealershipId varchar(36), in opportId varchar(36), in vehicleId varchar(36))
+  select a.*, coalesce((select v.Name from Vehicle v where v.VehicleId = a.VehicleId), '') as VehicleSale, coalesce((select c.Name from Contact c where c.ContactId = a.CustomerId), (select c.Name from Company c where c.ContactId = a.CustomerId), '') as VehicleCustomer
+  from OpportActivity a
+  where a.Deleted = 0
+    and (dealershipId = '00000000-0000-0000-0000-000000000000' or a.CompanyId = dealershipId)
+    and (opportId <> '00000000-0000-0000-0000-000000000000' and a.OpportId = opportId or opportId = '00000000-0000-0000-0000-000000000000' and a.VehicleId = vehicleId)
+  order by a.StartDate desc;

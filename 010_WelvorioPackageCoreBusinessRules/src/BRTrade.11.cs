@@ -249,7 +249,7 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
 		public DOBaseCollection SearchOpportunityActivities(Guid opportunityId, Guid vehicleId)
 		{
 			// Execute procedure
-            DOBaseCollection collection = DataAccessProvider.ExecuteProcedureCollection(typeof(DOOpportunityActivityResult), "[SearchOpportunityActivities] @OwnerId, @DealershipId, @OpportId, @VehicleId ", new object[3]{base.CurrentUserSession.OwnerId, opportunityId, vehicleId});
+            DOBaseCollection collection = DataAccessProvider.ExecuteProcedureCollection(typeof(DOOpportunityActivityResult), "SearchOpportunityActivities", new object[4]{base.CurrentUserSession.OwnerId, base.CurrentUserSession.OwnerCompanyId, opportunityId, vehicleId});
 
             // Each result row is populated one by one, which issues several lookups per activity.
             foreach (DOOpportunityActivityResult obj in collection)
@@ -288,7 +288,7 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
         public DOBaseCollection SelectOpportunityActivitiesByType(Guid opportunityId, OpportunityActivityType opportActType, bool recursive)
         {
             // Execute procedure
-            DOBaseCollection actCollAll = DataAccessProvider.ExecuteProcedureCollection(typeof(DOOpportunityActivityResult), "[SearchOpportunityActivities] @OwnerId, @DealershipId, @OpportId, @VehicleId ", new object[3] { base.CurrentUserSession.OwnerId, opportunityId, Guid.Empty });
+            DOBaseCollection actCollAll = DataAccessProvider.ExecuteProcedureCollection(typeof(DOOpportunityActivityResult), "SearchOpportunityActivities", new object[4] { base.CurrentUserSession.OwnerId, base.CurrentUserSession.OwnerCompanyId, opportunityId, Guid.Empty });
             DOBaseCollection actCollType = new DOBaseCollection();
             // Process results to get row for activity type
             foreach (DOOpportunityActivityResult actRow in actCollAll)
