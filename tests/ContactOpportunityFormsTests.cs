@@ -1,5 +1,8 @@
 using System;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Desktop.Contact;
@@ -11,7 +14,8 @@ namespace Dealership.Tests
 	/// <summary>
 	/// The contact and company forms (Home: CommandContactNewPrivate, CommandContactNewBusinessCompany)
 	/// saving through their own save path (the views' values written back, the contact validated and
-	/// saved), on the stand-in.
+	/// saved), and the opportunity form (Home: CommandOpportunityModify) listing its activities, on the
+	/// stand-in.
 	/// </summary>
 	public class ContactOpportunityFormsTests
 	{
@@ -46,6 +50,34 @@ namespace Dealership.Tests
 			Assert.Equal(2, found.Count);
 			Assert.NotNull(found.Get(contact.Id));
 			Assert.NotNull(found.Get(business.Id));
+		}
+	
+		// The opportunity form's activity list (OpportunityActivities.Bind: BFTrade.SearchOpportunityActivities)
+		// finds the opportunity's activities and not another opportunity's. The rows are written straight to the
+		// stand-in: the rules refuse activity saves at the licence check. (The view's grid shows none: its
+		// definition, "Opportunity Activity Result" of the setup views, is not in the source.)
+		[Fact]
+		public void OpportunityFormListsTheActivitiesOfItsOpportunity()
+		{
+			ApplicationUserContext context = Context();
+			BFCompany company = new BFCompany(context);
+			DAEnvironment database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			DOContact customer = company.CreateContact(ContactType.Private);
+			customer.FirstName = "Ana";
+			customer.Name = "i15d" + Guid.NewGuid().ToString("N");
+			company.SaveContactBase(null, customer);
+			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, Active = true };
+			DOOpportunity other = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, Active = true };
+			database.Save(null, opportunity);
+			database.Save(null, other);
+			DOOpportunityActivity note = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = opportunity.OpportId, ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, Name = "Called back", Active = true };
+			DOOpportunityActivity elsewhere = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = other.OpportId, ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, Active = true };
+			database.Save(null, note);
+			database.Save(null, elsewhere);
+
+			DOBaseCollection listed = new BFTrade(context).SearchOpportunityActivities(opportunity.Id, Guid.Empty);
+			Assert.NotNull(listed.Get(note.Id));
+			Assert.Null(listed.Get(elsewhere.Id));
 		}
 	}
 }
