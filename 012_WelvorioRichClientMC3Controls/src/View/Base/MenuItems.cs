@@ -8,9 +8,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// </summary>
     internal static class MenuItems
     {
-        /// <summary>The item named command, searched through all drop-downs; null when none.</summary>
+        /// <summary>
+        /// The item named command, searched through all drop-downs; null when none. An empty command (a hidden
+        /// string, see README) names no item: otherwise it would find whichever item came first with an empty
+        /// name (a separator, or another hidden command's item).
+        /// </summary>
         internal static ToolStripItem Find(ToolStripItemCollection items, string command)
         {
+            if (string.IsNullOrEmpty(command))
+                return null;
             foreach (ToolStripItem item in items)
             {
                 if (item.Name == command)
