@@ -52,6 +52,35 @@ namespace Dealership.Tests
 			Assert.NotNull(found.Get(business.Id));
 		}
 	
+		// A finance company's terms (CompanyForm's finance command: ContactExtensionFinanceForm): the dialog shows the
+		// terms and OK writes them back into the extension, which the company's save stores.
+		[Fact]
+		public void FinanceTermsEditedInTheirDialogAreSavedWithTheCompany()
+		{
+			ApplicationUserContext context = Context();
+			BFCompany company = new BFCompany(context);
+			DOCompany financier = company.CreateCompany(ContactType.Business);
+			financier.Name = "i15d" + Guid.NewGuid().ToString("N") + " Finance";
+			company.SaveContactBase(null, financier);
+
+			DOContactExtFin terms = company.CreateContactExtFin(financier);
+			terms.InterestRate = 9.5m;
+			terms.AdminFee = 120m;
+			terms.CostSecRegTaxStatusEnum = terms.CostEstTaxStatusEnum = terms.CostReferralTaxStatusEnum = terms.AdminTaxStatusEnum = TaxStatusEnum.IncludingTax;
+			terms.BuyAdminTaxStatusEnum = terms.BuyCostSecRegTaxStatusEnum = terms.BuyCostEstTaxStatusEnum = terms.BuyCostReferralTaxStatusEnum = TaxStatusEnum.IncludingTax;
+			terms.Sequence = 1;
+			using (var form = new ContactExtensionFinanceForm(context, terms))
+			{
+				form.Save();
+			}
+			company.SaveContactBase(null, financier);
+
+			DOContactExtFin saved = company.SelectCompany(financier.Id).ContactExtFin;
+			Assert.Equal(9.5m, saved.InterestRate);
+			Assert.Equal(120m, saved.AdminFee);
+			Assert.Equal(1, saved.Sequence);
+		}
+
 		// The opportunity form's activity list (OpportunityActivities.Bind: BFTrade.SearchOpportunityActivities)
 		// finds the opportunity's activities and not another opportunity's. The rows are written straight to the
 		// stand-in: the rules refuse activity saves at the licence check. (The view's grid shows none: its

@@ -458,6 +458,57 @@ public class ContactExtensionFinance : Welvorio.RichClient.MC3Controls.View.Base
         this.ResumeLayout(false);
     }
     /// <summary>
+    /// Shows a finance company's terms: the two periods from the time periods, each tax status combo
+    /// from the tax statuses (with the stored one selected), the amounts, rates and the FIFO box (the
+    /// inverse of Sequence, as Fill stores it). Anything but a DOContactExtFin is ignored.
+    /// </summary>
+    public override void Bind(GarveRo.Core.DataObjects.DOBase doBase)
+    {
+        Welvorio.Package.Core.DataObjects.DOContactExtFin contactExtFin = doBase as Welvorio.Package.Core.DataObjects.DOContactExtFin;
+        if ((object)contactExtFin != null)
+        {
+            Welvorio.Package.Core.BusinessFacade.BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
+            cmbSellInterestPeriod.SetItems(bfEnvironment.SelectLookupInternalCollection(Welvorio.Package.Core.DataObjects.LookupInternalCollection.TimePeriod, contactExtFin.InterestPeriodId, false));
+            cmbSellInterestPeriod.SelectedGuid = contactExtFin.InterestPeriodId;
+            cmbSellAdminFeePeriod.SetItems(bfEnvironment.SelectLookupInternalCollection(Welvorio.Package.Core.DataObjects.LookupInternalCollection.TimePeriod, contactExtFin.AdminFeePeriodId, false));
+            cmbSellAdminFeePeriod.SelectedGuid = contactExtFin.AdminFeePeriodId;
+            BindTaxStatus(bfEnvironment, cmbSellCostSecRegFeeTaxStatus, contactExtFin.CostSecRegTaxStatusEnum);
+            BindTaxStatus(bfEnvironment, cmbSellCostEstFeeTaxStatus, contactExtFin.CostEstTaxStatusEnum);
+            BindTaxStatus(bfEnvironment, cmbSellCostReferralTaxStatus, contactExtFin.CostReferralTaxStatusEnum);
+            BindTaxStatus(bfEnvironment, cmbSellAdminTaxStatus, contactExtFin.AdminTaxStatusEnum);
+            BindTaxStatus(bfEnvironment, cmbBuyAdminTaxStatus, contactExtFin.BuyAdminTaxStatusEnum);
+            BindTaxStatus(bfEnvironment, cmbBuyCostSecRegFeeTaxStatus, contactExtFin.BuyCostSecRegTaxStatusEnum);
+            BindTaxStatus(bfEnvironment, cmbBuyCostEstFeeTaxStatus, contactExtFin.BuyCostEstTaxStatusEnum);
+            BindTaxStatus(bfEnvironment, cmbBuyCostReferralTaxStatus, contactExtFin.BuyCostReferralTaxStatusEnum);
+            txtSellInterestCount.Value = contactExtFin.InterestCount;
+            txtSellInterestRate.Value = contactExtFin.InterestRate;
+            txtSellCostSecRegFee.Value = contactExtFin.CostSecRegFee;
+            txtSellCostEstFee.Value = contactExtFin.CostEstFee;
+            txtSellCostReferralFee.Value = contactExtFin.CostReferralFee;
+            txtSellAdminFee.Value = contactExtFin.AdminFee;
+            txtSellLateInterestRate.Value = contactExtFin.LateInterestRate;
+            txtBuyInterestRate.Value = contactExtFin.BuyInterestRate;
+            txtBuyAdminFee.Value = contactExtFin.BuyAdminFee;
+            txtBuyCostSecRegFee.Value = contactExtFin.BuyCostSecRegFee;
+            txtBuyCostEstFee.Value = contactExtFin.BuyCostEstFee;
+            txtBuyCostReferralFee.Value = contactExtFin.BuyCostReferralFee;
+            chkFIFO.Value = contactExtFin.Sequence == 0;
+            UpdateAdminFeePayableCaption();
+        }
+    }
+
+    private static void BindTaxStatus(Welvorio.Package.Core.BusinessFacade.BFEnvironment bfEnvironment, Welvorio.RichClient.MC3Controls.View.Base.AppComboBox comboBox, Welvorio.Package.Core.DataObjects.TaxStatusEnum taxStatus)
+    {
+        GarveRo.Core.DataObjects.DOBaseCollection taxStatuses = bfEnvironment.SelectTaxStatus(taxStatus, false);
+        comboBox.SetItems(taxStatuses);
+        Welvorio.Package.Core.DataObjects.DOTaxStatus selected = taxStatuses.GetFirstItem<Welvorio.Package.Core.DataObjects.DOTaxStatus>(item => item.TaxStatusEnum == taxStatus);
+        if (selected != null)
+        {
+            comboBox.SelectedGuid = selected.Id;
+        }
+    }
+
+    /// <summary>
     /// Copies every entry back into the data object and leaves it untouched when it is not a
     /// DOContactExtFin. Blank decimal boxes have BlankValue 0, so an empty field writes zero rather
     /// than leaving the old value.
