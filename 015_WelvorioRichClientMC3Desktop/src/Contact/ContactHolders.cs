@@ -68,7 +68,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         internal const string ToolSave = ViewCommands.ContactSave;
         internal const string CommandTaskLaunch = ViewCommands.ToolsTaskViewer;
         internal const string CommandDocumentLaunch = ViewCommands.ToolsDocumentBrowser;
-        internal const string CompanyAdminDepSet = "CompanyAdminDepSet";
+        internal const string CompanyAdminDepSet = ViewCommands.ContactRefreshAddresses;
         internal const string CompanyRelationshipEmployeeAdd = ViewCommands.ContactEmployeeFind;
         internal const string CompanyRelationshipEmployeeCreate = ViewCommands.ContactEmployeeAdd;
         internal const string CompanyRelationshipEmployeeEdit = ViewCommands.ContactEmployeeEdit;
