@@ -1,0 +1,112 @@
+using System;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Desktop.Contact;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The contact and company forms (Home: CommandContactNewPrivate, CommandContactNewBusinessCompany)
+	/// saving through their own save path (the views' values written back, the contact validated and
+	/// saved), and the opportunity form (Home: CommandOpportunityModify) listing its activities, on the
+	/// stand-in.
+	/// </summary>
+	public class ContactOpportunityFormsTests
+	{
+		private static ApplicationUserContext Context()
+		{
+			return new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+		}
+
+		[Fact]
+		public void ContactAndCompanyFormsSaveWhatTheirViewsShow()
+		{
+			ApplicationUserContext context = Context();
+			BFCompany company = new BFCompany(context);
+			string name = "i15d" + Guid.NewGuid().ToString("N");
+
+			DOContact contact = company.CreateContact(ContactType.Private);
+			contact.FirstName = "Ana";
+			contact.Name = name;
+			using (var form = new ContactForm(context, contact))
+			{
+				form.Save();
+			}
+
+			DOCompany business = company.CreateCompany(ContactType.Business);
+			business.Name = name + " Ltd";
+			using (var form = new CompanyForm(context, business))
+			{
+				form.Save();
+			}
+
+			DOBaseCollection found = company.SearchContacts(ContactView.ByName, name, ContactType.Private, ContactType.Business);
+			Assert.Equal(2, found.Count);
+			Assert.NotNull(found.Get(contact.Id));
+			Assert.NotNull(found.Get(business.Id));
+		}
+	
+		// A finance company's terms (CompanyForm's finance command: ContactExtensionFinanceForm): the dialog shows the
+		// terms and OK writes them back into the extension, which the company's save stores.
+		[Fact]
+		public void FinanceTermsEditedInTheirDialogAreSavedWithTheCompany()
+		{
+			ApplicationUserContext context = Context();
+			BFCompany company = new BFCompany(context);
+			DOCompany financier = company.CreateCompany(ContactType.Business);
+			financier.Name = "i15d" + Guid.NewGuid().ToString("N") + " Finance";
+			company.SaveContactBase(null, financier);
+
+			DOContactExtFin terms = company.CreateContactExtFin(financier);
+			terms.InterestRate = 9.5m;
+			terms.AdminFee = 120m;
+			terms.CostSecRegTaxStatusEnum = terms.CostEstTaxStatusEnum = terms.CostReferralTaxStatusEnum = terms.AdminTaxStatusEnum = TaxStatusEnum.IncludingTax;
+			terms.BuyAdminTaxStatusEnum = terms.BuyCostSecRegTaxStatusEnum = terms.BuyCostEstTaxStatusEnum = terms.BuyCostReferralTaxStatusEnum = TaxStatusEnum.IncludingTax;
+			terms.Sequence = 1;
+			using (var form = new ContactExtensionFinanceForm(context, terms))
+			{
+				form.Save();
+			}
+			company.SaveContactBase(null, financier);
+
+			DOContactExtFin saved = company.SelectCompany(financier.Id).ContactExtFin;
+			Assert.Equal(9.5m, saved.InterestRate);
+			Assert.Equal(120m, saved.AdminFee);
+			Assert.Equal(1, saved.Sequence);
+		}
+
+		// The opportunity form's activity list (OpportunityActivities.Bind: BFTrade.SearchOpportunityActivities)
+		// finds the opportunity's activities and not another opportunity's. The rows are written straight to the
+		// stand-in: the rules refuse activity saves at the licence check. (The view's grid shows none: its
+		// definition, "Opportunity Activity Result" of the setup views, is not in the source.)
+		[Fact]
+		public void OpportunityFormListsTheActivitiesOfItsOpportunity()
+		{
+			ApplicationUserContext context = Context();
+			BFCompany company = new BFCompany(context);
+			DAEnvironment database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			DOContact customer = company.CreateContact(ContactType.Private);
+			customer.FirstName = "Ana";
+			customer.Name = "i15d" + Guid.NewGuid().ToString("N");
+			company.SaveContactBase(null, customer);
+			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, Active = true };
+			DOOpportunity other = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, Active = true };
+			database.Save(null, opportunity);
+			database.Save(null, other);
+			DOOpportunityActivity note = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = opportunity.OpportId, ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, Name = "Called back", Active = true };
+			DOOpportunityActivity elsewhere = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = other.OpportId, ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, Active = true };
+			database.Save(null, note);
+			database.Save(null, elsewhere);
+
+			DOBaseCollection listed = new BFTrade(context).SearchOpportunityActivities(opportunity.Id, Guid.Empty);
+			Assert.NotNull(listed.Get(note.Id));
+			Assert.Null(listed.Get(elsewhere.Id));
+		}
+	}
+}
