@@ -35,6 +35,9 @@ namespace Welvorio.Package.Core.DataObjects
         Shield,
         // Members that the sale forms (015 Sale) name.
         FinanceHub = 15500,
-        Free = 15501
+        Free = 15501,
+        // Member that the opportunity activity forms (015 Opportunity/OpportunityActivityFormBase) name:
+        // the edition without digital signing.
+        LimitedWebServices = 15400
     }
 }

@@ -148,6 +148,8 @@ namespace Welvorio.Package.Core.DataObjects
         PurchasedVehiclesEssential = 1401002,
         // Providers that the sale views and the sale workflow (012, 015) compare a sale's provider with.
         Autobox = 1550001,
-        MerchantData_DealerZone = 1550002
+        MerchantData_DealerZone = 1550002,
+        // The dealer management system whose sale status the opportunity form (015) updates when a sale is won.
+        Dms_302000 = 302000
     }
 }

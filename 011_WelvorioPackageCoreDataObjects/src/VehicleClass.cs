@@ -82,6 +82,24 @@ namespace Welvorio.Package.Core.DataObjects
         QuadricycleNewManaged1020 = 15521,
         Rv = Motorhome,
         UsedVehicle = 15522,
-        WholesaleAuction = 15523
+        WholesaleAuction = 15523,
+        // Members that the Facebook listing agent (010 ListingAgentFacebook) names.
+        CarDemo = 17300,
+        CarCPO = 17301,
+        CarVSC = 17302,
+        MotorcycleCarVSC = 17303,
+        MotorcycleVSC = 17304,
+        MotorcycleDemo = 17305,
+        MotorcycleNew = 17306,
+        // Classes that the purchased vehicles import form (015 ImportPurchasedVehiclesForm) names:
+        // a used vehicle and the trade-in sites it imports from, each a passenger vehicle.
+        Used = PassengerVehicle,
+        Autocobola = PassengerVehicle,
+        AutoCobola7Xt = PassengerVehicle,
+        CarGuruPhysical = PassengerVehicle,
+        GenixonVTCarTrade = PassengerVehicle,
+        Simulation = PassengerVehicle,
+        AutoTraderCA = PassengerVehicle,
+        Carscom = PassengerVehicle
     }
 }
