@@ -480,13 +480,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Default status.
 			DOConfigContainer configContainer = this.BREnvironment.SelectConfigContainer(false);
-			if (configContainer.AccPurchaseOrderDefaultStatus == PurchaseOrderStatus.ToDo)
+			if (configContainer.AccPurchaseOrderDefaultStatus == PurchaseOrderStatus.Pending)
 			{
-				order.OrderStatus = PurchaseOrderStatus.ToDo;
+				order.OrderStatus = PurchaseOrderStatus.Pending;
 			}
 			else
 			{
-				order.OrderStatus = PurchaseOrderStatus.Done;
+				order.OrderStatus = PurchaseOrderStatus.Approved;
 				order.ActionedBy = order.CreatedBy;
 				order.ActionedDate = order.CreatedDate.Date;
 				order.ActionedByContact = this.BRCompany.SelectUser(order.ActionedBy);
@@ -608,31 +608,31 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOBaseCollection SearchPurchaseOrders(Guid supplierId)
 		{
-			// Supplier lookup covers done orders not yet invoiced, over all dates.
-			return SearchPurchaseOrders(PurchaseOrderStatus.Done, PurchaseOrderInvoicedStatus.ToDo,
-				string.Empty, PurchaseOrderSearchField.All, Guid.Empty, supplierId, Guid.Empty,
-				TaskDueDate.AllDates);
+			// Supplier lookup covers approved orders not yet invoiced, over all dates.
+			return SearchPurchaseOrders(PurchaseOrderStatus.Approved, PurchaseOrderInvoicedStatus.Uninvoiced,
+				string.Empty, PurchaseOrderSearchField.AllFields, Guid.Empty, supplierId, Guid.Empty,
+				TaskDueDate.DueAnyDate);
 		}
 
 		public DOBaseCollection SearchPurchaseOrders(PurchaseOrderStatus purchaseOrderStatus, PurchaseOrderInvoicedStatus purchaseOrderInvoicedStatus,
 			string query, PurchaseOrderSearchField searchField, Guid vehicleId, Guid supplierId, Guid dealershipId, TaskDueDate dueDateEnum)
 		{
 			DateTime dueDate = this.DAAccounting.CurrentDateTime.Date;
-			if (PurchaseOrderStatus.Done == purchaseOrderStatus ||
-				PurchaseOrderStatus.Archived == purchaseOrderStatus)
+			if (PurchaseOrderStatus.Approved == purchaseOrderStatus ||
+				PurchaseOrderStatus.Cancelled == purchaseOrderStatus)
 			{
 				switch (dueDateEnum)
 				{
-					case TaskDueDate.Today:
+					case TaskDueDate.DueToday:
 						// Ignore all (using today by default).
 						break;
-					case TaskDueDate.Week:
+					case TaskDueDate.DueNextDays7:
 						dueDate = dueDate.AddDays(-7);
 						break;
-					case TaskDueDate.Month:
+					case TaskDueDate.DueNextDays30:
 						dueDate = dueDate.AddDays(-30);
 						break;
-					case TaskDueDate.AllDates:
+					case TaskDueDate.DueAnyDate:
 						dueDate = GeneralConstants.MinimumDate;
 						break;
 				}

@@ -187,5 +187,13 @@ namespace Welvorio.Utilities.Common.Constants
         public const string TabVehiclesCommand_ShowVehicleUsedWorkingFurther = "TabVehiclesCommand_ShowVehicleUsedWorkingFurther";
         public const string TabVehiclesCommand_ShowVehicleWholesale = "TabVehiclesCommand_ShowVehicleWholesale";
         public const string VehicleTemplateCommand_Prefix = "VehicleTemplateCommand_";
+
+        // Names that the purchase order search (012) uses: the keys its search-field and status
+        // combos keep their user variables under, the separator between the order numbers typed into
+        // its search box, and the report parameter that hands the chosen orders to the report.
+        public const string LookupInternal_AccPurchaseOrderSearchField_PurchaseOrderNo = "AccPurchaseOrderSearchField";
+        public const string LookupInternal_AccPurchaseOrderSearchField_Status = "AccPurchaseOrderStatus";
+        public const string gROUP_VALUE_SEPERATOR = ",";
+        public const string ReportParam_PurchaseOrderIds = "PurchaseOrderIds";
     }
 }

@@ -184,5 +184,38 @@ namespace Welvorio.Utilities.Common.Text
 			}
 			return name;
 		}
+
+		/// <summary>
+		/// The whole numbers in a list typed by the user (e.g. "101, 102,"), in their order; parts that
+		/// are not numbers are skipped.
+		/// </summary>
+		public static int[] ToIntArray(this string value)
+		{
+			var numbers = new System.Collections.Generic.List<int>();
+			foreach (string part in (value ?? string.Empty).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				int number;
+				if (int.TryParse(part.Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out number))
+				{
+					numbers.Add(number);
+				}
+			}
+			return numbers.ToArray();
+		}
+
+		/// <summary>The values as a sentence: "1", "1 and 2", "1, 2 and 3".</summary>
+		public static string ToCSVSentence(int[] values)
+		{
+			if (values == null || values.Length == 0)
+			{
+				return string.Empty;
+			}
+			if (values.Length == 1)
+			{
+				return values[0].ToString(CultureInfo.CurrentCulture);
+			}
+			string[] texts = Array.ConvertAll(values, v => v.ToString(CultureInfo.CurrentCulture));
+			return string.Join(", ", texts, 0, texts.Length - 1) + " and " + texts[texts.Length - 1];
+		}
 	}
 }

@@ -9,6 +9,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
     using Welvorio.Package.Core.BusinessFacade;
     using Welvorio.Package.Core.DataObjects;
     using Welvorio.RichClient.MC3Controls.Dialog;
+    using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
     using Welvorio.RichClient.MC3Controls.View.Base;
     using Welvorio.Utilities.BusinessUtilities;
     using Welvorio.Utilities.BusinessUtilities.Events;
@@ -104,11 +105,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                 // A new order is exempt so the user can always fill in its header. Without the
                 // view right the header is hidden. With view but no edit right it is shown
                 // read-only.
-                if (!base.HasSecurityRight(SecurityRight.AccPurchaseOrderHeaderView))
+                if (!base.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersTabsBasicsView))
                 {
                     this.uxOrderHeader.Visible = false;
                 }
-                else if (!base.HasSecurityRight(SecurityRight.AccPurchaseOrderHeaderEdit))
+                else if (!base.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersTabsBasicsEdit))
                 {
                     this.uxOrderHeader.Enabled = false;
                 }
@@ -116,7 +117,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 
             // Without the workflow right the workflow button, which stands in for Save, stays
             // disabled.
-            this.uxWorkflowButton.Enabled = base.HasSecurityRight(SecurityRight.AccPurchaseOrderWorkflow);
+            this.uxWorkflowButton.Enabled = base.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctions);
             /* Check Security - END */
         }
 
@@ -126,10 +127,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
             {
                 // Print and Email are available only for completed orders. Approve and Reject are
                 // available only for orders that are not completed.
-                OrderStatusType status = purchaseOrder.OrderStatus;
+                PurchaseOrderStatus status = purchaseOrder.OrderStatus;
 
                 // Enable the buttons
-                if (status == OrderStatusType.PurchaseOrderCompleted)
+                if (status == PurchaseOrderStatus.Approved)
                 {
                     this.uxPOButton.Enabled = true;
                     this.uxEmailButton.Enabled = true;
@@ -147,10 +148,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                 }
 
                 // Apply security
-                this.uxPOButton.Enabled = this.uxPOButton.Enabled && base.HasSecurityRight(SecurityRight.AccPurchaseOrderPrint);
-                this.uxEmailButton.Enabled = this.uxEmailButton.Enabled && base.HasSecurityRight(SecurityRight.AccPurchaseOrderPrint);
-                this.uxApproveButton.Enabled = this.uxApproveButton.Enabled && base.HasSecurityRight(SecurityRight.AccPurchaseOrderApprove);
-                this.uxRejectButton.Enabled = this.uxRejectButton.Enabled && base.HasSecurityRight(SecurityRight.AccPurchaseOrderCancel);
+                this.uxPOButton.Enabled = this.uxPOButton.Enabled && base.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsPrint);
+                this.uxEmailButton.Enabled = this.uxEmailButton.Enabled && base.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsPrint);
+                this.uxApproveButton.Enabled = this.uxApproveButton.Enabled && base.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsApprove);
+                this.uxRejectButton.Enabled = this.uxRejectButton.Enabled && base.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsCancel);
             }
         }
 
@@ -173,7 +174,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                     current.Vehicle = bfVehicle.SelectVehicle(current.VehicleId, false);
                     string message = string.Empty;
 
-                    if (current.OrderStatus == OrderStatusType.PurchaseOrderCompleted)
+                    if (current.OrderStatus == PurchaseOrderStatus.Approved)
                     {
                         // Only a completed order can be blocked by an attached vehicle expense,
                         // and an estimate expense does not count.
@@ -354,7 +355,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                     BFEnvironment environment = this.GetBFEnvironment(base.CurrentUserContext);
                     // The new category lookup belongs to the vehicle class and the order-category
                     // collection. It is only saved if the dialog returns OK.
-                    DOLookupExternal lookup = environment.CreateLookupExternal(VehicleClass.Vehicle, LookupExternalCollection.MFPOrderCategory);
+                    DOLookupExternal lookup = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.VehicleExpenseCategories);
 
                     EditLookupExternalDialog editLookupExternal = new EditLookupExternalDialog(this.CurrentUserContext, lookup);
                     if (editLookupExternal.ShowDialog(this) == DialogResult.OK)
@@ -418,7 +419,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
             {
                 // Printing is refused with a message unless the order is completed, which matches
                 // the Print button being enabled only for that status.
-                if (source.OrderStatus != OrderStatusType.PurchaseOrderCompleted)
+                if (source.OrderStatus != PurchaseOrderStatus.Approved)
                 {
                     this.ShowMessage(CommonConstants.commMessageErrTitleReport, CommonConstants.commMessageTextErrReportMfpOrderFormPrint, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -622,16 +623,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
             // 
             this.uxWorkflowButton.AlwaysDropDown = true;
             this.uxWorkflowButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.uxWorkflowButton.ClickedImage = Welvorio.Utilities.Common.Resources.ClientImages.ButtonSplitterClickMenu;
+            this.uxWorkflowButton.ClickedImage = Welvorio.Utilities.Common.Resources.ClientImages.ImageArrowDownBlack;
             this.uxWorkflowButton.ContextMenuStrip = this.uxWorkflowMenu;
-            this.uxWorkflowButton.DisabledImage = Welvorio.Utilities.Common.Resources.ClientImages.ButtonSplitterDisableMenu;
-            this.uxWorkflowButton.FocusedImage = Welvorio.Utilities.Common.Resources.ClientImages.ButtonSplitterFocusMenu;
-            this.uxWorkflowButton.HoverImage = Welvorio.Utilities.Common.Resources.ClientImages.ButtonSplitterHoverMenu;
+            this.uxWorkflowButton.DisabledImage = Welvorio.Utilities.Common.Resources.ClientImages.ImageArrowDownDisabled;
+            this.uxWorkflowButton.FocusedImage = Welvorio.Utilities.Common.Resources.ClientImages.ImageArrowDownBlue;
+            this.uxWorkflowButton.HoverImage = Welvorio.Utilities.Common.Resources.ClientImages.ImageArrowDownWhite;
             this.uxWorkflowButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.uxWorkflowButton.ImageKey = "(SPLIT_BUTTON_NORMAL)";
             this.uxWorkflowButton.Location = new System.Drawing.Point(577, 3);
             this.uxWorkflowButton.Name = "uxWorkflowButton";
-            this.uxWorkflowButton.NormalImage = Welvorio.Utilities.Common.Resources.ClientImages.ButtonSplitterNormalMenu;
+            this.uxWorkflowButton.NormalImage = Welvorio.Utilities.Common.Resources.ClientImages.ImageArrowDownBlack;
             this.uxWorkflowButton.Size = new System.Drawing.Size(128, 26);
             this.uxWorkflowButton.TabIndex = 4;
             this.uxWorkflowButton.Text = "Workflow ";

@@ -321,28 +321,28 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
       var environmentBF = this.GetBFEnvironment(this.CurrentUserContext);
       var configContainer = environmentBF.SelectConfigContainer();
 
-      this.appComboBoxSearch.SetItems(environmentBF.SelectLookupInternalCollection(LookupInternalCollection.AccPurchaseOrderSearchField, Guid.Empty, false));
+      this.appComboBoxSearch.SetItems(environmentBF.SelectLookupInternalCollection(LookupInternalCollection.PurchaseOrderSearchField, Guid.Empty, false));
       // A blank entry with Guid.Empty is placed first, so the status filter can be left empty.
       DOBaseCollection statusCollection = new DOBaseCollection();
       DOLookupInternal blank = new DOLookupInternal();
       blank.LookupInternalId = Guid.Empty;
       blank.Name = "";
       statusCollection.Add(blank);
-      statusCollection.Add(environmentBF.SelectLookupInternalCollection(LookupInternalCollection.AccPurchaseOrderStatus, Guid.Empty, false));
+      statusCollection.Add(environmentBF.SelectLookupInternalCollection(LookupInternalCollection.PurchaseOrderStatus, Guid.Empty, false));
       this.appComboBoxStatus.SetItems(statusCollection);
       // The starting status comes from the configured default. Clear uses the same lookup to reset
       // it.
-      this.appComboBoxStatus.SelectedGuid = environmentBF.SelectLookupInternal(LookupInternalCollection.AccPurchaseOrderStatus, (int)configContainer.AccPurchaseOrderDefaultStatus).Id;
+      this.appComboBoxStatus.SelectedGuid = environmentBF.SelectLookupInternal(LookupInternalCollection.PurchaseOrderStatus, (int)configContainer.AccPurchaseOrderDefaultStatus).Id;
       DOBaseCollection invoicedStatusCollection = new DOBaseCollection();
       blank = new DOLookupInternal();
       blank.LookupInternalId = Guid.Empty;
       blank.Name = "";
       invoicedStatusCollection.Add(blank);
-      invoicedStatusCollection.Add(environmentBF.SelectLookupInternalCollection(LookupInternalCollection.AccPurchaseOrderInvoicedStatus, Guid.Empty, false));
+      invoicedStatusCollection.Add(environmentBF.SelectLookupInternalCollection(LookupInternalCollection.PurchaseOrderInvoicedStatus, Guid.Empty, false));
       this.appComboBoxInvoicedStatus.SetItems(invoicedStatusCollection);
       // The invoiced filter starts on the blank entry.
       this.appComboBoxInvoicedStatus.SelectedGuid = Guid.Empty;
-      this.viewContainerAccPurchaseOrderResult.InitializeView(userContext, ViewDefinitionSource.Database, ExternalConstants.ViewDefinition_AccPurchaseOrderSearch, null);
+      this.viewContainerAccPurchaseOrderResult.InitializeView(userContext, ViewDefinitionSource.ClassCode, ViewDefinitions.MainPurchaseOrder, null);
       this.viewContainerAccPurchaseOrderResult.CommandMenuCreated += new CommandMenuCreatedEventHandler(viewContainer_CommandMenuCreated);
     }
 
@@ -366,11 +366,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 
       // Each button is enabled from its own security right every time Bind runs. Print and Email
       // share the Generate right.
-      this.appButtonNew.Enabled = this.HasSecurityRight(SecurityRight.AccPurchaseOrderNew);
-      this.appButtonPrint.Enabled = this.HasSecurityRight(SecurityRight.AccPurchaseOrderGenerate);
-      this.appButtonEmail.Enabled = this.HasSecurityRight(SecurityRight.AccPurchaseOrderGenerate);
-      this.appButtonApprove.Enabled = this.HasSecurityRight(SecurityRight.AccPurchaseOrderApprove);
-      this.appButtonCancelOrder.Enabled = this.HasSecurityRight(SecurityRight.AccPurchaseOrderCancel);
+      this.appButtonNew.Enabled = this.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsCreate);
+      this.appButtonPrint.Enabled = this.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsPrint);
+      this.appButtonEmail.Enabled = this.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsPrint);
+      this.appButtonApprove.Enabled = this.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsApprove);
+      this.appButtonCancelOrder.Enabled = this.HasSecurityRight(SecurityRight.AccountingPurchaseOrdersFunctionsCancel);
 
       // Saved filter values are applied last, after the rights have been set. They are read under
       // the same key that the search saves to.
@@ -423,7 +423,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
       {
         // The combo receives a copy of the lookup collection rather than the collection that was
         // returned.
-        DOBaseCollection dateRange = environmentBF.SelectLookupInternalCollection(LookupInternalCollection.TaskDueDateRange, Guid.Empty, false).Copy(false);
+        DOBaseCollection dateRange = environmentBF.SelectLookupInternalCollection(LookupInternalCollection.TaskDueDate, Guid.Empty, false).Copy(false);
         this.appComboBoxDateRange.SetItems(dateRange);
         this.appComboBoxDateRange.Enabled = true;
       }
@@ -441,7 +441,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         this.PopulateForm();
 
         //Validate invoice search and compile list of invalid entries
-        if ((int)this.appComboBoxSearch.SelectedMember == (int)PurchaseOrderSearchField.InvoiceNos)
+        if ((int)this.appComboBoxSearch.SelectedMember == (int)PurchaseOrderSearchField.OrderNoList)
         {
           // In invoice-number mode, a group separator is appended to the typed text and the caret
           // moved to the end, so the next number can be typed straight away. PopulateForm has
@@ -492,10 +492,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
       BFEnvironment environmentBF = this.GetBFEnvironment(this.CurrentUserContext);
       var configContainer = environmentBF.SelectConfigContainer();
       this.appTextBoxSearch.Value = string.Empty;
-      this.appComboBoxStatus.SelectedGuid = environmentBF.SelectLookupInternal(LookupInternalCollection.AccPurchaseOrderStatus, (int)configContainer.AccPurchaseOrderDefaultStatus).Id;
+      this.appComboBoxStatus.SelectedGuid = environmentBF.SelectLookupInternal(LookupInternalCollection.PurchaseOrderStatus, (int)configContainer.AccPurchaseOrderDefaultStatus).Id;
       // No Date Range is selected only if the date list already contains it. The list stays empty
       // until an Approved or Cancelled status has been chosen at least once.
-      Guid noDateRange = environmentBF.SelectLookupInternal(LookupInternalCollection.TaskDueDate, (int)TaskDueDate.NoDateRange).Id;
+      Guid noDateRange = environmentBF.SelectLookupInternal(LookupInternalCollection.TaskDueDate, (int)TaskDueDate.DueAnyDate).Id;
       if (this.appComboBoxDateRange.Contains(noDateRange))
       {
         this.appComboBoxDateRange.SelectedGuid = noDateRange;
@@ -508,12 +508,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
     {
       // The context menu items are enabled by the same rights as the buttons, so menu and buttons
       // stay consistent.
-      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AppMenuView, SecurityRight.AccPurchaseOrderView);
-      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AppButtonNew, SecurityRight.AccPurchaseOrderNew);
-      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AccPurchaseOrderMenuPrint, SecurityRight.AccPurchaseOrderGenerate);
-      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AccPurchaseOrderMenuEmail, SecurityRight.AccPurchaseOrderGenerate);
-      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AccPurchaseOrderMenuApprove, SecurityRight.AccPurchaseOrderApprove);
-      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AccPurchaseOrderMenuCancel, SecurityRight.AccPurchaseOrderCancel);
+      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AppMenuView, SecurityRight.AccountingPurchaseOrders);
+      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AppButtonNew, SecurityRight.AccountingPurchaseOrdersFunctionsCreate);
+      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AccPurchaseOrderMenuPrint, SecurityRight.AccountingPurchaseOrdersFunctionsPrint);
+      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AccPurchaseOrderMenuEmail, SecurityRight.AccountingPurchaseOrdersFunctionsPrint);
+      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AccPurchaseOrderMenuApprove, SecurityRight.AccountingPurchaseOrdersFunctionsApprove);
+      this.SetMenuItemEnabled(contextMenu.Items, ApplicationText.AccPurchaseOrderMenuCancel, SecurityRight.AccountingPurchaseOrdersFunctionsCancel);
       this.ReviewToolStrip(contextMenu);
     }
 
@@ -617,7 +617,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
       // Outside invoice-number mode, the collection is returned unchanged. In that mode, the
       // result follows the order of the typed numbers and drops selected orders whose number was
       // not typed. A number typed twice adds its order twice.
-      if ((int)this.appComboBoxSearch.SelectedMember == (int)PurchaseOrderSearchField.InvoiceNos)
+      if ((int)this.appComboBoxSearch.SelectedMember == (int)PurchaseOrderSearchField.OrderNoList)
       {
         DOBaseCollection poList = new DOBaseCollection();
         int[] invoices = this.appTextBoxSearch.Value.ToIntArray();
