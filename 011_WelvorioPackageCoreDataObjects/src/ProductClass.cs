@@ -102,6 +102,8 @@ namespace Welvorio.Package.Core.DataObjects
         ProtectionFamily,
         // Members that the product wizard (015 Administration/Product) names.
         Equipment = 1501,
-        ExtraUnit = 1502
+        ExtraUnit = 1502,
+        // Member that the product family list step (015 Administration/ProductFamily) names.
+        FeeEnterprise = 15600
     }
 }

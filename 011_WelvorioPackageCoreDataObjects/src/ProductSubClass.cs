@@ -14,5 +14,7 @@ public enum ProductSubClass
     PaymentRepayment,
     Service_WarrantySCH_Admin,
     // Members that the administration views (012) name.
-    CycleInsurance
+    CycleInsurance,
+    // Member that the product family list step (015 Administration/ProductFamily) names.
+    FeeEnterpriseAppend = 15600
 }

@@ -821,7 +821,7 @@ namespace Welvorio.RichClient.MC3Desktop
 			else if(ev.Command == Constants.CommandAdministrationPricingFamilyRetail)
 				{
 #if FORM_WizardProductFamily
-				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.RetailFamily);
+				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.BreakdownInsurance);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
 #endif
@@ -829,7 +829,7 @@ namespace Welvorio.RichClient.MC3Desktop
 			else if(ev.Command == Constants.CommandAdministrationPricingFamilyProtection)
 				{
 #if FORM_WizardProductFamily
-				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.ProtectionFamily);
+				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.PaymentInsurance);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
 #endif

@@ -13,6 +13,9 @@ namespace Welvorio.RichClient.MC3Controls.Wizard
 		Back,
 		Next,
 		Cancel,
+		// Member that the product family list step (015) names; this wizard form has no such
+		// button, so setting it changes nothing.
+		Done = 15600,
 	}
 
     /// <summary>

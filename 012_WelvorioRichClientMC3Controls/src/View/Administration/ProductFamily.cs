@@ -6,6 +6,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Utilities.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Controls.View.Administration
 {
@@ -35,33 +36,33 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         public override void Initialize(ApplicationUserContext userContext)
         {
             base.Initialize (userContext);
-            // Only SpareParts and Kits choose a hardcoded view layout here, and Kits splits
-            // further on subclass. CurrentProductClass and CurrentProductSubClass must be set
-            // before Initialize runs.
-            if (CurrentProductClass == ProductClass.SpareParts)
+            // Only breakdown and payment insurance choose a product list layout here, and payment
+            // insurance splits further on subclass. CurrentProductClass and CurrentProductSubClass
+            // must be set before Initialize runs.
+            if (CurrentProductClass == ProductClass.BreakdownInsurance)
             {
                 _viewContainer.InitializeView (
                     userContext,
-                    ViewDefinitionSource.HardcodedFile,
-                    "HardcodedViewProductFamilyServices",
+                    ViewDefinitionSource.ClassCode,
+                    ViewDefinitions.AdminProductFamilyProductBreakdownInsurance,
                     null);
             }
-            else if (CurrentProductClass == ProductClass.Kits)
+            else if (CurrentProductClass == ProductClass.PaymentInsurance)
             {
-                if (CurrentProductSubClass == ProductSubClass.KitsFlex)
+                if (CurrentProductSubClass == ProductSubClass.PaymentProtectionInsurance)
                 {
                     _viewContainer.InitializeView (
                         userContext,
-                        ViewDefinitionSource.HardcodedFile,
-                        "HardcodedViewProductFamilyKitFlex",
+                        ViewDefinitionSource.ClassCode,
+                        ViewDefinitions.AdminProductFamilyProductPaymentProtectionInsurance,
                         null);
                 }
                 else
                 {
                     _viewContainer.InitializeView (
                         userContext,
-                        ViewDefinitionSource.HardcodedFile,
-                        "HardcodedViewProductFamilyKitHeaders",
+                        ViewDefinitionSource.ClassCode,
+                        ViewDefinitions.AdminProductFamilyProductPaymentInsurance,
                         null);
                 }
             }
@@ -90,7 +91,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     // The supplier list has to be loaded before SelectedGuid is set, so the guid
                     // can match an item in the list.
                     _prefSupplier.SetItems(
-                        bfCompany.SelectSuppliers(SalesStatus.Customer, doFamily.PrefSupplierId, true));
+                        bfCompany.SelectSuppliers(SalesStatus.Insurance, doFamily.PrefSupplierId, true));
                     _prefSupplier.SelectedGuid = doFamily.PrefSupplierId;
 
                     _reference.Value = doFamily.Reference;

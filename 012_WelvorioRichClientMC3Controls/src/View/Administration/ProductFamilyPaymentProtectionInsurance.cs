@@ -263,7 +263,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             Welvorio.Package.Core.DataObjects.DOTaxStatus _DOProductTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)comboTaxStatus.SelectedValue;
 
             // Only the Included and Additional statuses let the user type an amount.
-            if (_DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.BusinessRules.BRProduct.ProductTaxStatus.Included || _DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.BusinessRules.BRProduct.ProductTaxStatus.Additional)
+            if (_DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.DataObjects.TaxStatusEnum.Inclusive || _DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.DataObjects.TaxStatusEnum.Exclusive)
             {
                 textAmountComTax.Enabled = true;
             }
@@ -278,9 +278,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
             // Exempt, Free and NotTaxable also hide the box. The base rate written above stays in
             // its Value, and Fill still saves it.
-            if (_DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.BusinessRules.BRProduct.ProductTaxStatus.Exempt ||
-                _DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.BusinessRules.BRProduct.ProductTaxStatus.Free ||
-                _DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.BusinessRules.BRProduct.ProductTaxStatus.NotTaxable)
+            if (_DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.DataObjects.TaxStatusEnum.Exempt ||
+                _DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.DataObjects.TaxStatusEnum.Zero ||
+                _DOProductTaxStatus.TaxStatusEnum == Welvorio.Package.Core.DataObjects.TaxStatusEnum.NotRegistered)
             {
                 textAmountComTax.Visible = false;
             }

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.Utilities.BusinessUtilities.Session;
-using Welvorio.RichClient.MC3Controls.WorkPanel;
 using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
@@ -19,12 +18,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
         {
             get
             {
-                // Only Injector and FIE have a title; any other product class gets an empty title.
+                // Only the breakdown and payment insurance families have a title; any other product class gets an empty title.
                 switch (CurrentProductClass)
                 {
-                    case ProductClass.Injector:
+                    case ProductClass.BreakdownInsurance:
                         return Global.MCProductFamily;
-                    case ProductClass.FIE:
+                    case ProductClass.PaymentInsurance:
                         return Global.MCPreAssembly;
                     default:
                         return string.Empty;

@@ -99,7 +99,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
         {
             // The view definition must be loaded before RefreshView fills it, and the list must be
             // filled before the previously current entity can be reselected.
-            _lstAction.InitializeView(CurrentUserContext, ViewDefinitionSource.Internal, "StepProductFamilyList", null);
+            _lstAction.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminProductFamily, null);
 
             this.RefreshView();
 

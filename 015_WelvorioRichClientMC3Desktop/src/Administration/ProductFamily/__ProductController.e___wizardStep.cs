@@ -165,17 +165,17 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
                     // it is discarded.
                     DOProduct newProduct = trade.CreateProduct(WizContext.CurrentProductClass, WizContext.CurrentProductSubClass);
                     AppFormBase dialog = null;
-                    // Dialog choice: Insurance uses the breakdown dialog. SavingsFinance with
-                    // subclass SavingsFinanceCreditProtection uses the payment protection dialog,
-                    // and any other SavingsFinance subclass uses the payment insurance dialog. Any
+                    // Dialog choice: BreakdownInsurance uses the breakdown dialog. PaymentInsurance
+                    // with subclass PaymentProtectionInsurance uses the payment protection dialog,
+                    // and any other PaymentInsurance subclass uses the payment insurance dialog. Any
                     // other class leaves dialog null, so nothing is added.
-                    if (WizContext.CurrentProductClass == ProductClass.Insurance)
+                    if (WizContext.CurrentProductClass == ProductClass.BreakdownInsurance)
                     {
                         dialog = new EditProductFamilyBreakdownInsuranceDialog(CurrentUserContext, newProduct);
                     }
-                    else if (WizContext.CurrentProductClass == ProductClass.SavingsFinance)
+                    else if (WizContext.CurrentProductClass == ProductClass.PaymentInsurance)
                     {
-                        if (WizContext.CurrentProductSubClass == ProductSubClass.SavingsFinanceCreditProtection)
+                        if (WizContext.CurrentProductSubClass == ProductSubClass.PaymentProtectionInsurance)
                             dialog = new EditProductFamilyPaymentProtectionInsuranceDialog(CurrentUserContext, newProduct);
                         else
                             dialog = new EditProductFamilyPaymentInsuranceDialog(CurrentUserContext, newProduct);
@@ -195,13 +195,13 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
                     if (product != null)
                     {
                         AppFormBase dialog = null;
-                        if (WizContext.CurrentProductClass == ProductClass.Insurance)
+                        if (WizContext.CurrentProductClass == ProductClass.BreakdownInsurance)
                         {
                             dialog = new EditProductFamilyBreakdownInsuranceDialog(CurrentUserContext, product);
                         }
-                        else if (WizContext.CurrentProductClass == ProductClass.SavingsFinance)
+                        else if (WizContext.CurrentProductClass == ProductClass.PaymentInsurance)
                         {
-                            if (WizContext.CurrentProductSubClass == ProductSubClass.SavingsFinanceCreditProtection)
+                            if (WizContext.CurrentProductSubClass == ProductSubClass.PaymentProtectionInsurance)
                                 dialog = new EditProductFamilyPaymentProtectionInsuranceDialog(CurrentUserContext, product);
                             else
                                 dialog = new EditProductFamilyPaymentInsuranceDialog(CurrentUserContext, product);
@@ -225,13 +225,13 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
                         // dialog returns OK.
                         DOProduct copy = trade.CopyProduct(original);
                         AppFormBase dialog = null;
-                        if (WizContext.CurrentProductClass == ProductClass.Insurance)
+                        if (WizContext.CurrentProductClass == ProductClass.BreakdownInsurance)
                         {
                             dialog = new EditProductFamilyBreakdownInsuranceDialog(CurrentUserContext, copy);
                         }
-                        else if (WizContext.CurrentProductClass == ProductClass.SavingsFinance)
+                        else if (WizContext.CurrentProductClass == ProductClass.PaymentInsurance)
                         {
-                            if (WizContext.CurrentProductSubClass == ProductSubClass.SavingsFinanceCreditProtection)
+                            if (WizContext.CurrentProductSubClass == ProductSubClass.PaymentProtectionInsurance)
                                 dialog = new EditProductFamilyPaymentProtectionInsuranceDialog(CurrentUserContext, copy);
                             else
                                 dialog = new EditProductFamilyPaymentInsuranceDialog(CurrentUserContext, copy);
