@@ -418,8 +418,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
       BFEnvironment environmentBF = this.GetBFEnvironment(this.CurrentUserContext);
       DOLookupInternal statusMode = environmentBF.SelectLookupInternal(this.appComboBoxStatus.SelectedGuid);
       // The date range filter is offered only for the Approved and Cancelled statuses. For any
-      // other status it is disabled but keeps its last list and selection.
-      if (statusMode.Member == (int)PurchaseOrderStatus.Approved || statusMode.Member == (int)PurchaseOrderStatus.Cancelled)
+      // other status, or the blank entry (no lookup), it is disabled but keeps its last list and selection.
+      if (statusMode != null && (statusMode.Member == (int)PurchaseOrderStatus.Approved || statusMode.Member == (int)PurchaseOrderStatus.Cancelled))
       {
         // The combo receives a copy of the lookup collection rather than the collection that was
         // returned.

@@ -9,8 +9,9 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {
     /// <summary>
-    /// Base of the application's forms and dialogs. A form edits CurrentDataObject, a copy of the
-    /// record it was opened with (OriginalDataObject): on load BindFormData shows it; Save fills it
+    /// Base of the application's forms and dialogs. A form edits CurrentDataObject, the record it
+    /// was opened with (OriginalDataObject is a copy of it as it came in): on load BindFormData
+    /// shows it; Save fills it
     /// back with FillFormData and hands both to Persist. The accept button runs OnFormAccept
     /// (save, then close with OK); closing any other way runs OnFormCancel.
     /// </summary>
@@ -34,8 +35,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public AppFormBase(ApplicationUserContext userContext, DOBase dataObject) : this()
         {
             CurrentUserContext = userContext;
-            OriginalDataObject = dataObject;
-            CurrentDataObject = dataObject != null ? dataObject.Copy() : null;
+            // The form edits the record it is handed (its callers read the edits from it after OK);
+            // the original is a copy of it as it came in.
+            OriginalDataObject = dataObject != null ? dataObject.Copy() : null;
+            CurrentDataObject = dataObject;
         }
 
         #region Properties
