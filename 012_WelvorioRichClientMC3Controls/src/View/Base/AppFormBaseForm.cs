@@ -90,6 +90,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             return null;
         }
 
+        /// <summary>
+        /// Run by Rebind before BindFormData; nothing here. Forms that edit a record show it in
+        /// their views here (AppEditibleFormBase), so their BindFormData binds only what is theirs.
+        /// </summary>
+        protected virtual void BindHostedViews(DOBase dataObject)
+        {
+        }
+
         /// <summary>Shows the record in each view the form hosts.</summary>
         protected virtual void BindFormData(DOBase dataObject)
         {
@@ -182,6 +190,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             IsBinding = true;
             try
             {
+                BindHostedViews(CurrentDataObject);
                 BindFormData(CurrentDataObject);
             }
             finally

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Accounting;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.ProductFamily;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Purchase orders (the purchase order form and search) and the product family wizard, on the
+	/// stand-in database.
+	/// </summary>
+	public class PurchaseOrderProductTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+		}
+
+		// A purchase order for a supplier and a part, filled in by the purchase order form's header and
+		// saved by the form, is found again by the ids the purchase order search hands on (its view,
+		// print and e-mail commands read the orders so).
+		[Fact]
+		public void PurchaseOrderFormSavesTheOrderTheSearchFindsAgain()
+		{
+			DAEnvironment database = Database();
+			string mark = "i15f" + Guid.NewGuid().ToString("N");
+			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + mark, Active = true };
+			database.Save(null, supplier);
+			var part = new DOPart { PartId = Guid.NewGuid(), Name = "Part " + mark, Active = true };
+			database.Save(null, part);
+			TestState.InvalidateCaches();
+
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			BFAccounting accounting = new BFAccounting(userContext);
+			// Without a counter number: the counter procedure's name is a hidden string (empty).
+			DOAccPurchaseOrder order = accounting.CreatePurchaseOrder(null, supplier, true);
+			order.PartId = part.PartId;
+			order.Description = mark;
+			using (var form = new PurchaseOrderForm(userContext, order))
+			{
+				form.Show();
+				form.Save();
+			}
+
+			DOBaseCollection found = accounting.SelectPurchaseOrders(new[] { order.Id }, true);
+			DOAccPurchaseOrder saved = Assert.IsType<DOAccPurchaseOrder>(Assert.Single(found.Cast<DOBase>()));
+			Assert.Equal(supplier.ContactId, saved.SupplierId);
+			Assert.Equal(part.PartId, saved.PartId);
+			Assert.Equal(mark, saved.Description);
+		}
+
+		// A product family for payment insurance, added from the family list, gets a product through
+		// the edit step's add button and the payment insurance dialog, and the step's forward button
+		// saves it: the product reads back with the family's reference and the dialog's values.
+		[Fact]
+		public void ProductFamilyWizardSavesTheFamilyWithTheProductItsDialogAdds()
+		{
+			DAEnvironment database = Database();
+			string reference = "Family i15f " + Guid.NewGuid().ToString("N");
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+
+			using (var wizard = new WizardProductFamily(userContext, VehicleClass.PassengerVehicle, ProductClass.PaymentInsurance))
+			{
+				wizard.Show();
+				ListAction list = AllControls(wizard).OfType<ListAction>().Single();
+				AllControls(list).OfType<Button>().Single(button => button.Name == "btnAdd").PerformClick();
+
+				// The dialog is modal: it is filled in and accepted from the message loop it runs.
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					Form dialog = Application.OpenForms.OfType<EditProductFamilyPaymentInsuranceDialog>().FirstOrDefault();
+					if (dialog != null)
+					{
+						timer.Stop();
+						AllControls(dialog).OfType<AppTextBox>().Single(box => box.Name == "textBoxProductVariant").Value = "Cover 24";
+						AllControls(dialog).OfType<AppDecimalBox>().Single(box => box.Name == "appDecimalBoxSaleAmount").Value = 7m;
+						((Button)dialog.AcceptButton).PerformClick();
+					}
+				};
+				timer.Start();
+				AllControls(wizard).OfType<AppButton>().Single(button => button.Name == "_btnAdd").PerformClick();
+				timer.Dispose();
+
+				AllControls(wizard).OfType<AppTextBox>().Single(box => box.Name == "_reference").Value = reference;
+				AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+			}
+
+			DOProduct saved = (DOProduct)database.SelectWhereSingleObject(typeof(DOProduct), "reference = {0}", reference);
+			Assert.NotNull(saved);
+			Assert.Equal(ProductClass.PaymentInsurance, saved.ProductClass);
+			Assert.Equal("Cover 24", saved.ProductVariant);
+			Assert.Equal(7m, saved.SaleAmount);
+		}
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+	}
+}
