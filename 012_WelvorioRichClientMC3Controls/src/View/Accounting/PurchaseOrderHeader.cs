@@ -278,8 +278,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                     this.pDescription.Value = order.Description;
 
                     this.pAmount.Initialize(this.CurrentUserContext);
-                    this.pAmount.CurrencyId = bfEnvironment.SelectConfigGeneral().BaseCurrencyId;
+                    // The tax status goes first: each setter redraws the box with the status it has.
                     this.pAmount.TaxStatusEnum = order.OrderTaxStatusEnum;
+                    this.pAmount.CurrencyId = bfEnvironment.SelectConfigGeneral().BaseCurrencyId;
                     this.pAmount.TaxRate = order.OrderTaxRate;
                     this.pAmount.Value = order.OrderAmount;
                     this.pAmount.TaxAmount = order.OrderTaxAmount;

@@ -132,12 +132,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     this.appDecimalBoxPeriodCount.Value = product.PeriodCount;
                     this.appDecimalBoxExcess.Value = product.ExcessAmount;
                     this.appDecimalBoxClaimLimit.Value = product.ClaimLimit;
-                    this.currencyPurchase.CurrencyId = product.PurCurrencyId;
                     this.currencyPurchase.TaxStatusEnum = product.PurTaxStatusEnum;
+                    this.currencyPurchase.CurrencyId = product.PurCurrencyId;
                     this.currencyPurchase.Value = product.PurAmount;
                     this.currencyPurchase.TaxAmount = product.PurTaxAmount;
-                    this.currencySale.CurrencyId = product.SaleCurrencyId;
                     this.currencySale.TaxStatusEnum = product.SaleTaxStatusEnum;
+                    this.currencySale.CurrencyId = product.SaleCurrencyId;
                     this.currencySale.Value = product.SaleAmount;
                     this.currencySale.TaxAmount = product.SaleTaxAmount;
                 }

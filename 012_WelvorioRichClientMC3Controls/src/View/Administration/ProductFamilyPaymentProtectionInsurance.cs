@@ -197,6 +197,50 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         #region Public
 
         /// <summary>
+        /// Shows the product: its variant, term and sale amounts, the currency and the tax statuses
+        /// (the lists hold the statuses, with the product's own even when inactive).
+        /// </summary>
+        public override void Bind(GarveRo.Core.DataObjects.DOBase doBase)
+        {
+            Welvorio.Package.Core.DataObjects.DOProduct product = doBase as Welvorio.Package.Core.DataObjects.DOProduct;
+            if (product != null)
+            {
+                try
+                {
+                    IsBinding = true;
+                    Welvorio.Package.Core.BusinessFacade.BFEnvironment environment = GetBFEnvironment(CurrentUserContext);
+                    this.textBoxProductVariant.Value = product.ProductVariant;
+                    this.appDecimalBoxPeriodCount.Value = product.PeriodCount;
+                    this.comboBoxSaleCurrency.SetItems(environment.SelectCurrencies(product.SaleCurrencyId, false));
+                    this.comboBoxSaleCurrency.SelectedGuid = product.SaleCurrencyId;
+                    this.appDecimalBoxSaleAmount.Value = product.SaleAmount;
+                    SelectTaxStatus(this.comboBoxSaleTaxStatus, environment, product.SaleTaxStatusEnum);
+                    SelectTaxStatus(this.comboBoxSaleComTaxStatus, environment, product.SaleTaxStatusEnum);
+                    this.appDecimalBoxTaxAmount.Value = product.SaleTaxAmount;
+                    this.appDecimalBoxSaleComAmount.Value = product.SaleComAmount;
+                    SelectTaxStatus(this.comboBoxSaleBenefitTaxStatus, environment, product.SaleComTaxStatusEnum);
+                    this.appDecimalBoxSaleComAmountTax.Value = product.SaleComTaxAmount;
+                    this.appDecimalBoxSaleJointFactor.Value = product.JointFactor;
+                }
+                finally
+                {
+                    IsBinding = false;
+                }
+            }
+        }
+
+        private static void SelectTaxStatus(Welvorio.RichClient.MC3Controls.View.Base.AppComboBox combo, Welvorio.Package.Core.BusinessFacade.BFEnvironment environment, Welvorio.Package.Core.DataObjects.TaxStatusEnum taxStatusEnum)
+        {
+            GarveRo.Core.DataObjects.DOBaseCollection taxStatuses = environment.SelectTaxStatus(taxStatusEnum, false);
+            combo.SetItems(taxStatuses);
+            Welvorio.Package.Core.DataObjects.DOTaxStatus selected = taxStatuses.GetFirstItem<Welvorio.Package.Core.DataObjects.DOTaxStatus>(item => item.TaxStatusEnum == taxStatusEnum);
+            if (selected != null)
+            {
+                combo.SelectedGuid = selected.Id;
+            }
+        }
+
+        /// <summary>
         /// Fill selected product variant.
         /// </summary>
         /// <param name="doBase">$M$ Product. DOProduct M</param>
@@ -213,7 +257,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 // whole, so 12 is saved as 12.
                 _DOProduct.PeriodCount = (int)this.appDecimalBoxPeriodCount.Value;
                 _DOProduct.SaleAmount = this.appDecimalBoxSaleAmount.Value;
-                _DOProduct.SaleCurrencyId = this.comboBoxSaleTaxStatus.SelectedGuid;
+                _DOProduct.SaleCurrencyId = this.comboBoxSaleCurrency.SelectedGuid;
 
                 // A tax status must be selected here. A null SelectedValue makes the next line
                 // throw.
