@@ -38,5 +38,8 @@ namespace Welvorio.Utilities.Common.Constants
         public const string commMessageErrVeicleReadOnly = "";
         public const string commMessageTextErrReportMfpOrderFormPrint = "";
         public const string commMessageTitleErrPurchaseOrderSave = "";
+
+        // The line ending put between appended comments (the opportunity activity forms).
+        public static readonly string LineEnding = System.Environment.NewLine;
     }
 }

@@ -177,12 +177,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         internal static string SaveSuccessfulStatus => string.Empty;
     }
 
-    /// <summary>Constants of the activity forms: the line ending put between appended comments.</summary>
-    internal static class CommonConstants
-    {
-        internal static readonly string LineEnding = Environment.NewLine;
-    }
-
     /// <summary>Commands of the trade-in activity form (OpportunityPriceMyTradeForm).</summary>
     internal static class AppServerCommandEnum
     {
