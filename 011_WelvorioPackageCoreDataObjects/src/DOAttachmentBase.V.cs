@@ -163,5 +163,11 @@ namespace Welvorio.Package.Core.DataObjects
         }
 
         #endregion
+
+        /// <summary>
+        /// The description that the vehicle form (015 VehicleFormBase) gives the vehicle images it
+        /// copies into the cloud documents; its text is not in the source, so it is empty.
+        /// </summary>
+        public const string ELBELIO_ENGINEER = "";
     }
 }

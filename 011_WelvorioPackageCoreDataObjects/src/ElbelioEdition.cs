@@ -32,6 +32,15 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the vehicle tab (012 TabVehicles) names.
         Elbelio,
         // Member that the sales tab (012 TabSales) names.
-        Shield
+        Shield,
+        // Members that the vehicle forms (015 Vehicle/*) name: the edition without activities, tasks,
+        // documents and financial reports, and other names of Express, the edition without expenses.
+        Web = 14401,
+        Gold = Express,
+        FreeDealer = Express,
+        ElbelioLightEdition = Express,
+        CarIQ = Express,
+        SalesOnly = Express,
+        GoValue = Express
     }
 }

@@ -111,6 +111,8 @@ namespace Welvorio.Package.Core.DataObjects
         Modification = 14011,
         WorkPerformed = 14012,
         NzDuty = 14013,
-        NzCidFees = 14014
+        NzCidFees = 14014,
+        // Other name of StandardExpense that the vehicle form (015 VehicleFormBase) names for a new expense.
+        Intrinsic = StandardExpense
     }
 }

@@ -187,5 +187,11 @@ namespace Welvorio.Utilities.Common.Constants
         public const string TabVehiclesCommand_ShowVehicleUsedWorkingFurther = "TabVehiclesCommand_ShowVehicleUsedWorkingFurther";
         public const string TabVehiclesCommand_ShowVehicleWholesale = "TabVehiclesCommand_ShowVehicleWholesale";
         public const string VehicleTemplateCommand_Prefix = "VehicleTemplateCommand_";
+        // Names that the vehicle form (015 VehicleFormBase) uses: its custom report items carry the
+        // report command prefix; the digital signing submenu of the CarAlliance provider is named
+        // and tagged with these (the provider's company id is not in the source).
+        public const string ReportSpecIdPrefix = ReportSpecCommand_Prefix;
+        public const string CarAllianceV1 = "CarAllianceV1";
+        public static Guid CarAllianceCompanyID = Guid.Empty;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Framework = GarveRo;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;

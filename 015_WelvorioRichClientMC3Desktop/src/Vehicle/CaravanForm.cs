@@ -1,22 +1,20 @@
 using System;
+using ElbelioLicensingEdition = Welvorio.Package.Core.DataObjects.ElbelioEdition;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Package.Core.BusinessFacade.Report.Common;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Desktop.Vehicle
 {
     using System.Windows.Forms;
-    using GarveRo.Core.Common.ApplicationSettings;
     using GarveRo.Core.DataObjects;
     using Welvorio.RichClient.MC3Controls.View.Base;
     using Welvorio.RichClient.MC3Controls.View.Vehicle;
     using Welvorio.Utilities.BusinessUtilities.Events;
-    using Welvorio.Utilities.Common.Function;
 
     using Panel = System.Windows.Forms.Panel;
 

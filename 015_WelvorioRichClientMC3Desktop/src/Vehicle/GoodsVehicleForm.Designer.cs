@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Welvorio.FormatUtilities;
 using GarveRo.Core.Common;
-using GarveRo.Core.Common.BusinessRules;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.BasicSetup.BusinessFacade;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Vehicle.BusinessFacade;
-using Welvorio.RichClient.MC3Controls.Enum;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
@@ -61,7 +56,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
     public GoodsVehicleForm(
       ApplicationUserContext userContext,
       DOVehicle vehicle)
-      : base(userContext, (DOBase) vehicle)
+      : base(userContext, vehicle)
     {
       this.InitializeComponent();
       this.InitializeForm();
@@ -82,28 +77,28 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
     private void InitializeForm()
     {
-      this.ViewBasicDetails = (IVehicle) this.vwBasics;
-      this.ViewExterior = (IVehicle) this.vwExterior;
-      this.ViewInterior = (IVehicle) this.vwInterior;
-      this.ViewMechanical = (IVehicle) this.vwMechanical;
-      this.ViewAdmin = (IVehicle) this.vwAdmin;
-      this.ViewExport = (IVehicle) this.vwExport;
-      this.ViewExpenses = (IVehicle) this.vwExpenses;
-      this.ViewPurchase = (IVehicle) this.vwPurchase;
-      this.ViewAttachments = (IVehicle) this.vwAttachment;
-      this.ViewImages = (IVehicle) this.vwImages;
-      this.ViewSummary = (IVehicle) this.vwSummary;
-      this.ViewExpenseSummary = (IVehicle) this.vwExpensesSummary;
-      this.ViewCustom = (IVehicle) this.vwCustomFields;
-      this.ViewSummaryMode = (IVehicle) this.vwSummaryMode;
+      this.ViewBasicDetails = this.vwBasics;
+      this.ViewExterior = this.vwExterior;
+      this.ViewInterior = this.vwInterior;
+      this.ViewMechanical = this.vwMechanical;
+      this.ViewAdmin = this.vwAdmin;
+      this.ViewExport = this.vwExport;
+      this.ViewExpenses = this.vwExpenses;
+      this.ViewPurchase = this.vwPurchase;
+      this.ViewAttachments = this.vwAttachment;
+      this.ViewImages = this.vwImages;
+      this.ViewSummary = this.vwSummary;
+      this.ViewExpenseSummary = this.vwExpensesSummary;
+      this.ViewCustom = this.vwCustomFields;
+      this.ViewSummaryMode = this.vwSummaryMode;
       DOVehicle currentDataObject = (DOVehicle) this.CurrentDataObject;
-      this.InitializeForm((DOBase) currentDataObject);
+      this.InitializeForm(currentDataObject);
       if (currentDataObject.RecordType != VehicleRecordType.Prospect)
       {
         if (!this.HasSecurityRight(SecurityRight.WhReceiveGoods))
-          ((AppFormBase) this).SetMenuItemEnabled(this.mainTool.Items, "receiveshipment", false);
+          this.SetMenuItemEnabled(this.mainTool.Items, "receiveshipment", false);
         if (!this.HasSecurityRight(SecurityRight.PartSaleDealer))
-          ((AppFormBase) this).SetMenuItemEnabled(this.mainTool.Items, "postvehiclesale", false);
+          this.SetMenuItemEnabled(this.mainTool.Items, "postvehiclesale", false);
         if (!this.HasSecurityRight(SecurityRight.VehicleBasicView))
           this.tabControl1.TabPages.Remove(this.tabBasics);
         else if (!this.HasSecurityRight(SecurityRight.VehicleBasicUpdate))
@@ -148,7 +143,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
         else if (!this.HasSecurityRight(SecurityRight.VehicleCustomUpdate))
           this.tabImages.Enabled = false;
       }
-      if ((this.GetBFEnvironment(this.CurrentUserContext).SelectConfigContainer() as ConfigContainer).CustomFields.GetActiveItems().Count == 0)
+      if (this.GetBFEnvironment(this.CurrentUserContext).SelectConfigContainer().CustomFields.GetActiveItems().Count == 0)
         this.tabControl1.TabPages.Remove(this.tabImages);
       if (this.CachedLicense.ElbelioEdition != ElbelioEdition.FreeDealer)
         return;

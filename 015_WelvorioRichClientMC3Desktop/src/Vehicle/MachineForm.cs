@@ -17,6 +17,11 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 	/// </summary>
 	public class MachineForm : VehicleFormBase
 	{
+		// The print buttons that the rights checks disable by name; the designer part that placed
+		// them on the tool strip is not in the source, so no strip holds them.
+		private readonly ToolStripButton tlbtnPrint = new ToolStripButton { Name = "tlbtnPrint" };
+		private readonly ToolStripButton tlbtnPrintFiles = new ToolStripButton { Name = "tlbtnPrintFiles" };
+
 		private IContainer components;
 		private Panel pnlContent;
 		private MachineBasics _viewMachineBasics;

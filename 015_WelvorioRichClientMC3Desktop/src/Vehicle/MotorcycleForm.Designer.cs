@@ -1,4 +1,5 @@
 using System;
+using ElbelioEditionEnum = Welvorio.Package.Core.DataObjects.ElbelioEdition;
 using System.Drawing;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;

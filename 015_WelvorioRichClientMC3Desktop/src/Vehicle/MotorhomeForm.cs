@@ -1,6 +1,7 @@
 namespace Welvorio.RichClient.MC3Desktop.Vehicle;
 
 using System;
+using ElbelioEditionEnum = Welvorio.Package.Core.DataObjects.ElbelioEdition;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Welvorio.Package.Core.DataObjects;
@@ -9,7 +10,6 @@ using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.Utilities.BusinessUtilities.Events;
-using Welvorio.Utilities.Common.SpecialTypes;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.PaymentCenter;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -10,12 +9,7 @@ using Welvorio.Utilities.Common;
 using Welvorio.RichClient.MC3Controls.View.Sale;
 using GarveRo.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.CustomField;
-using Welvorio.RichClient.MC3Controls.View.Communication;
-using Welvorio.Utilities.BusinessUtilities.Controller;
-using Welvorio.Package.Core.BusinessFacade.Helpers;
-using Welvorio.Utilities.BusinessUtilities.Common;
 using System;
-using Welvorio.RichClient.MC3Controls.View.Inventory;
 
 namespace Welvorio.RichClient.MC3Desktop.Vehicle
 {

@@ -44,6 +44,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			InitializeComponent();
 		}
 
+        /// <summary>
+        /// An editing form shows its record in every view it hosts before its own BindFormData
+        /// runs (the vehicle, sale and contact forms bind only their extras there).
+        /// </summary>
+        protected override void BindHostedViews(DOBase dataObject)
+        {
+            base.BindFormData(dataObject);
+        }
+
+        /// <summary>The form's own binding, after its views are bound; nothing here.</summary>
+        protected override void BindFormData(DOBase dataObject)
+        {
+        }
+
 		#region Component Designer generated code
 
         private void InitializeComponent()

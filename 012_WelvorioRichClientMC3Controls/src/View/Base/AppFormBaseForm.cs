@@ -87,6 +87,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             return null;
         }
 
+        /// <summary>
+        /// Run by Rebind before BindFormData; nothing here. Forms that edit a record show it in
+        /// their views here (AppEditibleFormBase), so their BindFormData binds only what is theirs.
+        /// </summary>
+        protected virtual void BindHostedViews(DOBase dataObject)
+        {
+        }
+
         /// <summary>Shows the record in each view the form hosts.</summary>
         protected virtual void BindFormData(DOBase dataObject)
         {
@@ -179,6 +187,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             IsBinding = true;
             try
             {
+                BindHostedViews(CurrentDataObject);
                 BindFormData(CurrentDataObject);
             }
             finally
@@ -257,6 +266,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             var item = new ToolStripButton(text, image) { Name = command, ToolTipText = toolTip };
             item.DisplayStyle = string.IsNullOrEmpty(text) ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
             item.Click += (sender, e) => OnCommandInvoked(this, new CommandEventArgs(command));
+            items.Add(item);
+            return item;
+        }
+
+        /// <summary>Adds a tool drop-down button (image and text) whose items the caller adds.</summary>
+        protected ToolStripDropDownButton AddToolDropDown(ToolStripItemCollection items, Image image, string text)
+        {
+            var item = new ToolStripDropDownButton(text, image);
+            item.DisplayStyle = string.IsNullOrEmpty(text) ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.ImageAndText;
             items.Add(item);
             return item;
         }
