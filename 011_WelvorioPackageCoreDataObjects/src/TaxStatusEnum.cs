@@ -86,8 +86,7 @@ namespace Welvorio.Package.Core.DataObjects
         // Other names that the vehicle forms (015 Vehicle/*) give their expense summary's first mode.
         Taxed = Inclusive,
         TaxIncluded = Inclusive,
-        ExSales = Exclusive,
-        Undefined = None
+        ExSales = Exclusive
     }
 
 }

@@ -352,7 +352,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
       this.vwExpensesSummary.Dock = DockStyle.Fill;
       this.vwExpensesSummary.Location = new System.Drawing.Point(14, 12);
       this.vwExpensesSummary.Name = "vwExpensesSummary";
-      this.vwExpensesSummary.SelectedTaxStatusEnum = TaxStatusEnum.Undefined;
+      this.vwExpensesSummary.SelectedTaxStatusEnum = TaxStatusEnum.None;
       this.vwExpensesSummary.Size = new System.Drawing.Size(273, 535);
       this.vwExpensesSummary.TabIndex = 4;
       this.vwExpensesSummary.TabStop = false;

@@ -1,0 +1,100 @@
+using System;
+using System.Data.SqlClient;
+using System.Reflection;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+    /// <summary>
+    /// The vehicle forms (issue 14, slice d) as Home opens them, on the SQL Server stand-in.
+    /// </summary>
+    public class VehicleFormsTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// A new passenger vehicle opened in the form that VehicleFormBase.CreateVehicleForm picks for
+        /// its class, its registration and VIN typed into the basics tab, saved with the form's Save
+        /// (the views fill the vehicle, Persist hands it to BFVehicle.SaveVehicle): read back, the
+        /// vehicle holds what was typed. (BFVehicle.CreateVehicle numbers a new vehicle through a
+        /// counter procedure whose name is a hidden string, empty here, so the new vehicle is made as
+        /// the vehicle list holds one, with a stock number of the test's own.)
+        /// </summary>
+        [Fact]
+        public void NewVehicleSavedThroughItsFormReadsBack()
+        {
+            // A user of the test's own dealership, logged in as Home's user is; a system administrator,
+            // so the form keeps every tab (it removes those whose view right the user lacks).
+            var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+            string suffix = Guid.NewGuid().ToString("N");
+            var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Forms " + suffix, LegalReference = "Forms " + suffix, Active = true };
+            dealership.ParentId = dealership.ContactId;
+            database.Save(null, dealership);
+            var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "forms" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Forms", IsSysAdmin = true, Active = true };
+            database.Save(null, user);
+            // The image settings that the attachment tab sizes its thumbnails by (db/seed.sql has them).
+            using (var connection = new SqlConnection(SqlStandInTests.ConnectionString))
+            {
+                connection.Open();
+                if ((int)new SqlCommand("select count(*) from ConfigImage where Active = 1", connection).ExecuteScalar() == 0)
+                {
+                    var command = new SqlCommand("insert into ConfigImage (ConfigImageId, DefImageFormat, DefImageExt, DefThumbWidth, DefThumbHeight, DefFullWidth, DefFullHeight, VehImageLimit, CreatedBy, ModifiedBy, Name, Reference, Comment, Description, CreatedDate, ModifiedDate, Active, Deleted, [Lock], [Version]) values (@p0, @p1, '.jpg', 120, 90, 800, 600, 50, @p2, @p2, '', '', '', '', @p3, @p3, 1, 0, 0, 0)", connection);
+                    command.Parameters.AddWithValue("@p0", new Guid("14400000-0000-4000-8000-00000000c1a9"));
+                    command.Parameters.AddWithValue("@p1", new Guid("b96b3cae-0728-11d3-9d7b-0000f81ef32e"));
+                    command.Parameters.AddWithValue("@p2", Guid.Empty);
+                    command.Parameters.AddWithValue("@p3", new DateTime(2000, 1, 1));
+                    command.ExecuteNonQuery();
+                }
+            }
+            TestState.InvalidateCaches();
+            // The purchase tab shows the vehicle's summary with the None and gross tax statuses.
+            TestState.EnsureTaxStatus(TaxStatusEnum.None);
+            TestState.EnsureTaxStatus(TaxStatusEnum.Gross_TaxFull);
+            UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+            var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+            userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
+            userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
+
+            var vehicle = new DOVehicle();
+            vehicle.VehicleClass = VehicleClass.PassengerVehicle;
+            vehicle.RecordType = VehicleRecordType.VehicleNormal;
+            vehicle.CompanyId = dealership.ContactId;
+            vehicle.StockNo = 1440000 + new Random().Next(10000);
+            // Its status and purchase type as BRVehicle.CreateVehicle starts a vehicle (the form
+            // builds its menus from them).
+            var bfEnvironment = new BFEnvironment(userContext);
+            vehicle.VehicleStatus = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Development);
+            vehicle.VehicleStatusId = vehicle.VehicleStatus.LookupInternalId;
+            vehicle.PurchaseType = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Trade);
+            vehicle.PurchaseTypeId = vehicle.PurchaseType.LookupInternalId;
+
+            using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+            {
+                Assert.IsType<PassengerVehicleForm>(form);
+                var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+                Field<AppTextBox>(basics, "txtRegNo").Value = "I14D01";
+                Field<AppTextBox>(basics, "txtVIN").Value = "I14DVIN0000000001";
+                form.Save();
+            }
+
+            DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, false);
+            Assert.NotNull(saved);
+            Assert.Equal(vehicle.StockNo, saved.StockNo);
+            Assert.Equal("I14D01", saved.RegNo);
+            Assert.Equal("I14DVIN0000000001", saved.VIN);
+        }
+    }
+}
