@@ -121,5 +121,8 @@ namespace Welvorio.Utilities.Common.Constants
         public const string ViewVehicleCommand = "";
         public const string Inventory = "";
         public const string GroupIdVehicleActivityWarning = "00000000-0000-0000-0000-000000000000";
+        // The separator that Home joins several record ids with for one search (the vehicle and sale
+        // open commands); a hidden string, as 011's EncodedStrings.KeySeparator, so empty.
+        public const string KeySeparator = "";
     }
 }
