@@ -21,5 +21,7 @@ public enum SalesStatus
     // Members that the business rules (010) name.
     SupplierChoice,
     Undefined,
-    CleanVehicleWarehouse = 1024
+    CleanVehicleWarehouse = 1024,
+    // Other name of VehiclePurchase that the local purchase-cost view (012) names: the vendors a vehicle is bought from.
+    Vendor = VehiclePurchase
 }

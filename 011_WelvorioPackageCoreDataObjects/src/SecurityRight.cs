@@ -513,6 +513,7 @@ namespace Welvorio.Package.Core.DataObjects
         ActionVehicleViewInsights = VehiclesFunctionsInsightsView,
         ActionViewMarginCalculator = ToolsVehicleProfitCalculator,
         SubScreenPurchaseOrderInbox = AccountingPurchaseOrders,
+        VehicleAdvertConfigure = VehiclesFunctionsInsightsEdit,
         // Rights that the vehicle forms name and that nothing above holds.
         VehicleBasicsUploadWebsite = 91440001,
         VehicleBasicsEditSalesPrice,

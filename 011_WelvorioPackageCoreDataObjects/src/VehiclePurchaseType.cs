@@ -39,6 +39,8 @@ namespace Welvorio.Package.Core.DataObjects
 		ReturnedOut,
 		// Members that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
 		Unknown = 1401,
-		VIP = 1402
+		VIP = 1402,
+		// A vehicle given to the dealership (the local purchase-cost view has no purchase price for it).
+		Gift = 14401
 	}
 }

@@ -13,5 +13,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap GoogleSetting => null;
         internal static Bitmap GreenCircle => new Bitmap(20, 20);
         internal static Bitmap QuickActionsArrow => null;
+        internal static Bitmap GoogleLogo => null;
+        internal static Bitmap FacebookLogo => null;
     }
 }

@@ -176,4 +176,13 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string TradedAgainstSale => string.Empty;
         internal static string TypeChangedVehicleImportQuestion => string.Empty;
     }
+
+    /// <summary>
+    /// The purchase types (the Member of the vehicle's purchase type lookup) that the local
+    /// purchase-cost view compares.
+    /// </summary>
+    internal static class PurchasePriceType
+    {
+        internal const int Gift = (int)Welvorio.Package.Core.DataObjects.VehiclePurchaseType.Gift;
+    }
 }
