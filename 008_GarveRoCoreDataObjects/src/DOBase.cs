@@ -26,8 +26,6 @@ namespace GarveRo.Core.DataObjects
 		Dirty	= 2,
 		NewObject = New,
 		Unpersisted = New,
-		// Other name of New that the passenger vehicle form (015) names.
-		NewPersistent = New,
 	}
 
     #endregion

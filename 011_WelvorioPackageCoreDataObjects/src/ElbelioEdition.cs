@@ -33,14 +33,8 @@ namespace Welvorio.Package.Core.DataObjects
         Elbelio,
         // Member that the sales tab (012 TabSales) names.
         Shield,
-        // Members that the vehicle forms (015 Vehicle/*) name: the edition without activities, tasks,
-        // documents and financial reports, and other names of Express, the edition without expenses.
-        Web = 14401,
-        Gold = Express,
-        FreeDealer = Express,
-        ElbelioLightEdition = Express,
-        CarIQ = Express,
-        SalesOnly = Express,
-        GoValue = Express
+        // Member that the vehicle forms (015 Vehicle/*) name: the edition without activities, tasks,
+        // documents and financial reports.
+        Web = 14401
     }
 }

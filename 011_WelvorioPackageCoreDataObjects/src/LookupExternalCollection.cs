@@ -245,28 +245,7 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the product wizard and dialog (015 Administration/Product) name.
         General = 10005001,
         DTProductCategory = 10005002,
-        // Members that the vehicle form (015 VehicleFormBase) names for its add-new lookups: other
-        // names of the vehicle collections above, and three collections no other name holds.
-        Manufacturer = VehicleManufacturer,
-        ModelVariant = VehicleVariant,
-        PassengerConstructionType = VehicleConstructionType,
-        DeliveryPort = VehicleDeliveryPort,
-        Color = VehicleColorExterior,
-        InteriorColor = VehicleColorInterior,
-        Sunroof = VehicleSunroof,
-        WheelComposition = VehicleWheelComposition,
-        TyreCondition = VehicleTyreCondition,
-        InteriorTrim = VehicleInteriorTrim,
-        SeatMaterial = VehicleSeatMaterial,
-        EngineType = VehicleEngineType,
-        FuelType = VehicleFuelType,
-        Transmission = VehicleTransmission,
-        Turbo = VehicleTurbo,
-        DriveSystem = VehicleDriveSystem,
-        EngineManu = VehicleEngineManufacturer,
-        TransManu = VehicleTransmissionManufacturer,
-        VehicleExport = VehicleExportText,
-        OfferText = VehicleOfferText,
+        // Collections that the vehicle form (015 VehicleFormBase) adds entries to and no other member holds.
         VehicleTrim = 14401,
         SteeringLocation = 14402,
         EngineLayout = 14403

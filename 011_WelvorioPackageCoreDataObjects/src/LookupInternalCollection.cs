@@ -309,9 +309,6 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle_SearchField,
         TabVehicles_ViewMode,
         // Member that the contacts tab (012 TabContacts) names.
-        SearchCriteria,
-        // Other name of ExportVehicleFields that the vehicle form (015 VehicleFormBase) names: the
-        // export criteria whose wildcards it inserts into the description.
-        ExportCriterion = ExportVehicleFields
+        SearchCriteria
     }
 }

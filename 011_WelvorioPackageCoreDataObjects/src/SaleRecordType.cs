@@ -31,7 +31,5 @@ public enum SaleRecordType
     Trade,
     Unknown,
     // Members that the sale views (012) name.
-    Prospect,
-    // Other name of Sale that the vehicle form (015 VehicleFormBase) names when it starts a sale.
-    Template = Sale
+    Prospect
 }

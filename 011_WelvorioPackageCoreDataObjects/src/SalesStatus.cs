@@ -21,7 +21,5 @@ public enum SalesStatus
     // Members that the business rules (010) name.
     SupplierChoice,
     Undefined,
-    CleanVehicleWarehouse = 1024,
-    // Other name of VehiclePurchase that the local purchase-cost view (012) names: the vendors a vehicle is bought from.
-    Vendor = VehiclePurchase
+    CleanVehicleWarehouse = 1024
 }

@@ -82,11 +82,7 @@ namespace Welvorio.Package.Core.DataObjects
         RECORDING,
         CANADIAN_GST_17,
         CANADIAN_HST_15,
-        CANADIAN_PST_7,
-        // Other names that the vehicle forms (015 Vehicle/*) give their expense summary's first mode.
-        Taxed = Inclusive,
-        TaxIncluded = Inclusive,
-        ExSales = Exclusive
+        CANADIAN_PST_7
     }
 
 }

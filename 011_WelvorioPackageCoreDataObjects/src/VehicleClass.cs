@@ -51,9 +51,6 @@ namespace Welvorio.Package.Core.DataObjects
         CommercialUsed,
         CommercialRetail,
         // Other name of None that the product dialog (015 EditProductDialog) names.
-        NotDefined = None,
-        // Other names that the vehicle form (015 VehicleFormBase) names.
-        Passenger = PassengerVehicle,
-        Goods = GoodsVehicle
+        NotDefined = None
     }
 }

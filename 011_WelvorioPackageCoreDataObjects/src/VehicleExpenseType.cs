@@ -112,11 +112,8 @@ namespace Welvorio.Package.Core.DataObjects
         WorkPerformed = 14012,
         NzDuty = 14013,
         NzCidFees = 14014,
-        // Other name of StandardExpense that the vehicle form (015 VehicleFormBase) names for a new expense.
-        Intrinsic = StandardExpense,
-        // The local purchase costs of the local purchase-cost view (012 PassengerVehiclePurchaseCostsLocal):
-        // the purchase price is the local vehicle cost; the title guarantee, handling and security fees are its own.
-        Purchase_Price = LocalVehicleCost,
+        // The local purchase costs of the local purchase-cost view (012 PassengerVehiclePurchaseCostsLocal)
+        // beside the vehicle cost.
         Title_Guarantee = 14401,
         HandlingFee_Local = 14402,
         SecurityFee_Local = 14403

@@ -16,15 +16,6 @@ namespace Welvorio.Package.Core.DataObjects
 		VehicleNormal,
 		VehicleTemplate,
 		// Member that the client's expense payment view (012) names.
-		AssetAcceptanceRecord,
-		// Other names of Template that the vehicle forms (015 Vehicle/*) name: the record they open
-		// past the summary with Save hidden and no rights checks (templates are never saved).
-		Prepared = Template,
-		Car = Template,
-		Prospector = Template,
-		Prospect = Template,
-		Inventory = Template,
-		SpecialOrder = Template,
-		Wholesale = Template
+		AssetAcceptanceRecord
 	}
 }

@@ -62,8 +62,6 @@ namespace Welvorio.Package.Core.DataObjects
 		Client = 1403,
 		Internal = 1404,
 		// Member that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
-		ImportPurchasedHold = 1405,
-		// Other name of ClassCode that the vehicle advert views (012 VehicleInsights/VehicleAdverts) name.
-		Package = ClassCode
+		ImportPurchasedHold = 1405
 	}
 }

@@ -25,7 +25,7 @@ public partial class BoatForm : VehicleFormBase
         AssignViewPageInformation();
         InitializeComponentApp();
 
-        if (vehicle.RecordType == VehicleRecordType.Car)
+        if (vehicle.RecordType == VehicleRecordType.Template)
         {
             // The index counts the pages left after AssignViewPageInformation has removed some. If
             // Basics was removed for lack of rights, index 1 selects whatever page now follows
@@ -68,7 +68,7 @@ public partial class BoatForm : VehicleFormBase
         // Car records skip every rights check below, so all tabs and menu items stay as the
         // designer built them. Only the custom-field and edition removals after this block apply
         // to them.
-        if (vehicle.RecordType != VehicleRecordType.Car)
+        if (vehicle.RecordType != VehicleRecordType.Template)
         {
             if (!HasSecurityRight(SecurityRight.VehicleSell))
             {

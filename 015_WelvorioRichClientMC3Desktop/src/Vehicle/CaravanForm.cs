@@ -39,7 +39,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             // Prospector records skip every security-right check in InitializeEventHandlers and
             // have the save button hidden, so they open as view-only apart from what the tabs
             // allow.
-            if (vehicle.RecordType == VehicleRecordType.Prospector)
+            if (vehicle.RecordType == VehicleRecordType.Template)
             {
                 // InitializeEventHandlers has already run and may have removed pages, so index 1
                 // means whichever page is now second. With Caravan removed, for example, this
@@ -258,7 +258,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             InitializeForm(vehicle);
 
             // Security Rights start: (Verify user has access to the Caravan form.)
-            if (vehicle.RecordType != VehicleRecordType.Prospector)
+            if (vehicle.RecordType != VehicleRecordType.Template)
             {
                 if (!HasSecurityRight(SecurityRight.CaravanEditForm))
                 {
@@ -370,7 +370,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             }
 
             //We need to remove the Under the Hood tab widget for the GoValue Edition
-            if (this.CachedLicense.ElbelioEdition == ElbelioLicensingEdition.GoValue)
+            if (this.CachedLicense.ElbelioEdition == ElbelioLicensingEdition.Express)
             {
                 tabControl.TabPages.Remove(tabExpenses);
             }
@@ -585,7 +585,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             this.viewExpensesSummary.Dock = System.Windows.Forms.DockStyle.Fill;
             this.viewExpensesSummary.Location = new System.Drawing.Point(14, 12);
             this.viewExpensesSummary.Name = "viewExpensesSummary";
-            this.viewExpensesSummary.SelectedTaxStatusEnum = Welvorio.Package.Core.DataObjects.TaxStatusEnum.TaxIncluded;
+            this.viewExpensesSummary.SelectedTaxStatusEnum = Welvorio.Package.Core.DataObjects.TaxStatusEnum.Inclusive;
             this.viewExpensesSummary.Size = new System.Drawing.Size(273, 531);
             this.viewExpensesSummary.TabIndex = 4;
             this.viewExpensesSummary.TabStop = false;

@@ -61,7 +61,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
       this.InitializeComponent();
       this.InitializeForm();
       this.InitializeComponentApp();
-      if (vehicle.RecordType == VehicleRecordType.Prospect)
+      if (vehicle.RecordType == VehicleRecordType.Template)
       {
         this.tabControl1.SelectedIndex = 1;
         if ((object) this.SaveButton is Control saveButton)
@@ -93,7 +93,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
       this.ViewSummaryMode = this.vwSummaryMode;
       DOVehicle currentDataObject = (DOVehicle) this.CurrentDataObject;
       this.InitializeForm(currentDataObject);
-      if (currentDataObject.RecordType != VehicleRecordType.Prospect)
+      if (currentDataObject.RecordType != VehicleRecordType.Template)
       {
         if (!this.HasSecurityRight(SecurityRight.WhReceiveGoods))
           this.SetMenuItemEnabled(this.mainTool.Items, "receiveshipment", false);
@@ -145,7 +145,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
       }
       if (this.GetBFEnvironment(this.CurrentUserContext).SelectConfigContainer().CustomFields.GetActiveItems().Count == 0)
         this.tabControl1.TabPages.Remove(this.tabImages);
-      if (this.CachedLicense.ElbelioEdition != ElbelioEdition.FreeDealer)
+      if (this.CachedLicense.ElbelioEdition != ElbelioEdition.Express)
         return;
       this.tabControl1.TabPages.Remove(this.tabExpenses);
     }

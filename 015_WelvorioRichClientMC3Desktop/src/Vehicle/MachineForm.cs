@@ -66,7 +66,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
 			InitializeComponentApp();
 
-			if (vehicle.RecordType == VehicleRecordType.Inventory)
+			if (vehicle.RecordType == VehicleRecordType.Template)
 			{
 				// Index 1 is Basics in the designer order, after Summary at 0. Inventory records
 				// skip the security removals, so Basics is still at index 1 here.
@@ -113,7 +113,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
 			// Rights checks apply only to non-inventory records. The custom-field and edition
 			// checks below apply to every record.
-			if (vehicle.RecordType != VehicleRecordType.Inventory)
+			if (vehicle.RecordType != VehicleRecordType.Template)
 			{
 				if (!HasSecurityRight(SecurityRight.Vehicles_Detail_Print))
 				{
@@ -265,7 +265,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 			}
 
 			// The light edition never shows Expenses, whatever the user's rights.
-			if (CachedLicense.ElbelioEdition == ElbelioEdition.ElbelioLightEdition)
+			if (CachedLicense.ElbelioEdition == ElbelioEdition.Express)
 			{
 				tabControlMain.TabPages.Remove(_tpExpenses);
 			}

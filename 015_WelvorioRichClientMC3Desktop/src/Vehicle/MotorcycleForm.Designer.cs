@@ -57,7 +57,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             this.InitializeWire();
             base.InitializeComponentApp();
 
-            if (vehicle.RecordType == VehicleRecordType.SpecialOrder)
+            if (vehicle.RecordType == VehicleRecordType.Template)
             {
                 tabMain.SelectedIndex = 1;
                 var saveButton = base.SaveButton as Control;
@@ -89,7 +89,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
             InitializeForm(vehicle);
 
-            if (vehicle.RecordType != VehicleRecordType.SpecialOrder)
+            if (vehicle.RecordType != VehicleRecordType.Template)
             {
                 if (!this.HasSecurityRight(SecurityRight.VehicleFormPrint))
                     base.SetMenuItemEnabled(this.mainTool.Items, SalesDesktopStrings.PrintMenuText, false);
@@ -150,7 +150,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             if (base.GetBFEnvironment(this.CurrentUserContext).SelectConfigContainer().CustomFields.GetActiveItems().Count == 0)
                 this.tabMain.TabPages.Remove(this.tabPageCustom);
 
-            if (this.CachedLicense.ElbelioEdition == ElbelioEditionEnum.SalesOnly)
+            if (this.CachedLicense.ElbelioEdition == ElbelioEditionEnum.Express)
                 this.tabMain.TabPages.Remove(this.tabPageExpenses);
         }
 

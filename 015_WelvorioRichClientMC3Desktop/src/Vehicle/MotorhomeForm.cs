@@ -65,7 +65,7 @@ public class MotorhomeForm : VehicleFormBase
 
     // SetVariables has already removed pages by this point, so index 1 is the second page that
     // remains, not necessarily Basic Details.
-    if (vehicle.RecordType == VehicleRecordType.Wholesale)
+    if (vehicle.RecordType == VehicleRecordType.Template)
     {
       this.tabMain.SelectedIndex = 1;
       // Wholesale records open without a save button.
@@ -101,7 +101,7 @@ public class MotorhomeForm : VehicleFormBase
 
     // Wholesale records skip every rights check below, so all tabs stay visible and editable
     // unless a later rule removes them.
-    if (vehicle.RecordType != VehicleRecordType.Wholesale)
+    if (vehicle.RecordType != VehicleRecordType.Template)
     {
       if (!HasSecurityRight(SecurityRight.PassengerVehicleRisk))
         this.SetMenuItemEnabled(this.mainTool.Items, ViewActionHandler.RecomputeRisk, false);
@@ -175,7 +175,7 @@ public class MotorhomeForm : VehicleFormBase
     if (this.GetBFEnvironment(CurrentUserContext).SelectConfigContainer().CustomFields.GetActiveItems().Count == 0) this.tabMain.TabPages.Remove(this.tabCustom); // no custom fields checked to display
 
     // The CarIQ edition never shows transactions, whatever the rights or scope.
-    if (CachedLicense.ElbelioEdition == ElbelioEditionEnum.CarIQ)
+    if (CachedLicense.ElbelioEdition == ElbelioEditionEnum.Express)
     {
       tabMain.TabPages.Remove(tabExpenses);
     }
@@ -482,7 +482,7 @@ public class MotorhomeForm : VehicleFormBase
     this.viewExpenseSummary.Dock = System.Windows.Forms.DockStyle.Fill;
     this.viewExpenseSummary.Location = new System.Drawing.Point(14, 12);
     this.viewExpenseSummary.Name = "viewExpenseSummary";
-    this.viewExpenseSummary.SelectedTaxStatusEnum = TaxStatusEnum.ExSales;
+    this.viewExpenseSummary.SelectedTaxStatusEnum = TaxStatusEnum.Exclusive;
     this.viewExpenseSummary.Size = new System.Drawing.Size(273, 535);
     this.viewExpenseSummary.TabIndex = 4;
     this.viewExpenseSummary.TabStop = false;

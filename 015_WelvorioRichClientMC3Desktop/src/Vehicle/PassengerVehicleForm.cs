@@ -33,7 +33,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             // Prepared records open on the second tab with Save hidden. InitializeForm has already
             // skipped every rights check for them (see the RecordType test there), so all
             // rights-controlled tabs stay present.
-            if (vehicle.RecordType == VehicleRecordType.Prepared)
+            if (vehicle.RecordType == VehicleRecordType.Template)
             {
                 // The index counts the tabs left after InitializeForm removed pages. Summary is
                 // first in the designer order, so index 1 is whichever page now follows it, not
@@ -50,7 +50,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             {
                 // New, unsaved vehicles open past the Summary tab. Existing ones keep the designer
                 // default, index 0.
-                if (vehicle.PersistenceStatus == ObjectPersistenceStatus.NewPersistent)
+                if (vehicle.PersistenceStatus == ObjectPersistenceStatus.New)
                 {
                     tabControlMain.SelectedIndex = 1;
                 }
@@ -92,7 +92,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
 	            // Rights are applied only to non-prepared records. The custom-field and edition
 	            // checks below run for every record type.
-	            if (vehicle.RecordType != VehicleRecordType.Prepared)
+	            if (vehicle.RecordType != VehicleRecordType.Template)
 	            {
 	                // Menu items are matched by these name strings, so renaming a command in the
 	                // menu silently drops the restriction.
@@ -199,7 +199,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 	            }
 
 	            // The Gold edition never shows expenses, whatever the user's rights.
-	            if(this.CachedLicense.ElbelioEdition == ElbelioEdition.Gold)
+	            if(this.CachedLicense.ElbelioEdition == ElbelioEdition.Express)
 	            {
 		            tabControlMain.TabPages.Remove(tabExpense);
 	            }
@@ -534,7 +534,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             this.viewExpenseSummary.Dock = System.Windows.Forms.DockStyle.Fill;
             this.viewExpenseSummary.Location = new System.Drawing.Point(14, 12);
             this.viewExpenseSummary.Name = "viewExpenseSummary";
-            this.viewExpenseSummary.SelectedTaxStatusEnum = Welvorio.Package.Core.DataObjects.TaxStatusEnum.Taxed;
+            this.viewExpenseSummary.SelectedTaxStatusEnum = Welvorio.Package.Core.DataObjects.TaxStatusEnum.Inclusive;
             this.viewExpenseSummary.Size = new System.Drawing.Size(273, 543);
             this.viewExpenseSummary.TabIndex = 4;
             this.viewExpenseSummary.TabStop = false;

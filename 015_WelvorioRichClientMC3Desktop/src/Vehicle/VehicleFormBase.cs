@@ -89,11 +89,11 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
         /// </summary>
         public static VehicleFormBase CreateVehicleForm(ApplicationUserContext userContext, DOVehicle vehicle)
         {
-            if (vehicle.VehicleClass == VehicleClass.Passenger)
+            if (vehicle.VehicleClass == VehicleClass.PassengerVehicle)
             {
                 return new PassengerVehicleForm(userContext, vehicle);
             }
-            else if (vehicle.VehicleClass == VehicleClass.Goods)
+            else if (vehicle.VehicleClass == VehicleClass.GoodsVehicle)
             {
                 return new GoodsVehicleForm(userContext, vehicle);
             }
@@ -598,7 +598,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
                     // The new expense belongs to the vehicle's dealership. It is added to the
                     // collection only if the dialog returns OK.
-                    var expense = this.GetBFVehicle(this.CurrentUserContext).CreateVehicleExpense(vehicle, VehicleExpenseType.Intrinsic);
+                    var expense = this.GetBFVehicle(this.CurrentUserContext).CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
                     expense.DealershipId = vehicle.CompanyId;
                     expense.Dealership = vehicle.Company;
 
@@ -807,7 +807,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.ManufacturerNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Manufacturer);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer);
 
                     var form = new EditManufacturerDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -853,7 +853,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     {
                         var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                         var model = bfEnvironment.SelectLookupExternal(e.Id);
-                        var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.ModelVariant, model);
+                        var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleVariant, model);
 
                         var form = new EditVariantDialog(this.CurrentUserContext, lookup);
                         if (form.ShowDialog(this) == DialogResult.OK)
@@ -882,7 +882,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.PassengerConstructionType);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleConstructionType);
 
                     var form = new EditConstructionTypeDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -897,7 +897,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     // Delivery ports are created with 0 in place of a vehicle class, unlike the
                     // class-bound lookups above.
-                    var lookup = bfEnvironment.CreateLookupExternal(0, LookupExternalCollection.DeliveryPort);
+                    var lookup = bfEnvironment.CreateLookupExternal(0, LookupExternalCollection.VehicleDeliveryPort);
 
                     var form = new EditLookupExternalDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -924,7 +924,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
 #if FORM_EditLookupColorDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Color);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior);
 
                     var form = new EditLookupColorDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -940,7 +940,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
 #if FORM_EditLookupColorDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Color);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior);
 
                     var form = new EditLookupColorDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -955,7 +955,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.SunroofNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Sunroof);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleSunroof);
 
                     var form = new EditLookupExternalDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -970,7 +970,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
 #if FORM_EditWheelCompositionDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.WheelComposition);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleWheelComposition);
 
                     var form = new EditWheelCompositionDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -985,7 +985,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.TyreConditionNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.TyreCondition);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTyreCondition);
 
                     var form = new EditTyreConditionDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -1012,7 +1012,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
 #if FORM_EditLookupColorDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.InteriorColor);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorInterior);
 
                     var form = new EditLookupColorDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -1028,7 +1028,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
 #if FORM_EditInteriorTrimDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.InteriorTrim);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleInteriorTrim);
 
                     var form = new EditInteriorTrimDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -1044,7 +1044,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
 #if FORM_EditSeatMaterialDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.SeatMaterial);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleSeatMaterial);
 
                     var form = new EditSeatMaterialDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -1071,7 +1071,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.EngineTypeNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.EngineType);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleEngineType);
                     var form = new EditEngineTypeDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1083,7 +1083,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.FuelType1New)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.FuelType);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleFuelType);
                     var form = new EditFuelTypeDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1096,7 +1096,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.FuelType2New)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.FuelType);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleFuelType);
                     var form = new EditFuelTypeDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1110,7 +1110,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
 #if FORM_EditTransmissionDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Transmission);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTransmission);
                     var form = new EditTransmissionDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1124,7 +1124,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.TurboNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Turbo);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTurbo);
                     var form = new EditLookupExternalDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1137,7 +1137,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.DriveSystemNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.DriveSystem);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleDriveSystem);
                     var form = new EditDriveSystemDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1160,7 +1160,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.EngineManuNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.EngineManu);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleEngineManufacturer);
                     var form = new EditLookupExternalDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1172,7 +1172,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.TransManuNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.TransManu);
+                    var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTransmissionManufacturer);
                     var form = new EditLookupExternalDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1292,7 +1292,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     // Saved first so the sale form starts from stored vehicle data.
                     this.Save();
 
-                    var sale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.Template);
+                    var sale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.Sale);
                     var form = new PassengerSaleForm(this.CurrentUserContext, sale, vehicle);
                     form.ShowDialog(this);
 
@@ -1377,7 +1377,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 else if (e.Command == UIMenuItems.VehicleExportNew)
                 {
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(0, LookupExternalCollection.VehicleExport);
+                    var lookup = bfEnvironment.CreateLookupExternal(0, LookupExternalCollection.VehicleExportText);
 
                     var form = new EditExportTextDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)
@@ -1422,7 +1422,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         this.m_selectionStart = selectionStart;
                         this.m_selectionLength = selectionLength;
 
-                        var exportCriterions = this.GetBFEnvironment(CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.ExportCriterion, Guid.Empty, false);
+                        var exportCriterions = this.GetBFEnvironment(CurrentUserContext).SelectLookupInternalCollection(LookupInternalCollection.ExportVehicleFields, Guid.Empty, false);
 
                         var form = new GeneralSearchDialog(this.CurrentUserContext, null, ExportCriterionResources.ExportCriterion, exportCriterions);
                         form.ShowSelectAll = false;
@@ -1512,7 +1512,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
 #if FORM_EditOfferTextDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
-                    var lookup = bfEnvironment.CreateLookupExternal(0, LookupExternalCollection.OfferText);
+                    var lookup = bfEnvironment.CreateLookupExternal(0, LookupExternalCollection.VehicleOfferText);
 
                     var form = new EditOfferTextDialog(this.CurrentUserContext, lookup);
                     if (form.ShowDialog(this) == DialogResult.OK)

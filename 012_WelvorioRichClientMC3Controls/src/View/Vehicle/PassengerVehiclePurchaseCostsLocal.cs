@@ -457,7 +457,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle {
             // currently on screen. GetVehicleExpense must return an expense here, because
             // VehicleExpId is read without a null check.
             Fill(CurrentVehicle);
-            CommandEventArgs ccaEventArgs = new CommandEventArgs("AopdAccounting_ApprovalExpand", CurrentVehicle.GetVehicleExpense(VehicleExpenseType.Purchase_Price).VehicleExpId);
+            CommandEventArgs ccaEventArgs = new CommandEventArgs("AopdAccounting_ApprovalExpand", CurrentVehicle.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost).VehicleExpId);
             OnCommandInvoked(sender, ccaEventArgs);
         }
         //Title Guarantee...
@@ -486,14 +486,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle {
                 // command handler assigned.
                 Fill(CurrentVehicle);
                 CommandEventArgs ccaEventArgs = new CommandEventArgs("VehicleSupplierAddNew"); OnCommandInvoked(sender, ccaEventArgs);
-                SetSupplierSelection(this.eboLocalVendor1, VehicleExpenseType.Purchase_Price);
+                SetSupplierSelection(this.eboLocalVendor1, VehicleExpenseType.LocalVehicleCost);
             }
         }
         private void eboLocalVendor1_SearchSelected(object sender, System.EventArgs e) {
             if(!IsBinding && !Equals(CurrentVehicle, null)) {
                 Fill(CurrentVehicle);
                 CommandEventArgs ccaEventArgs = new CommandEventArgs("VehicleSupplierSearch"); OnCommandInvoked(sender, ccaEventArgs);
-                SetSupplierSelection(this.eboLocalVendor1, VehicleExpenseType.Purchase_Price);
+                SetSupplierSelection(this.eboLocalVendor1, VehicleExpenseType.LocalVehicleCost);
             }
         }
 
@@ -575,7 +575,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle {
                     BFVehicle bffVeh = GetBFVehicle(CurrentUserContext);
 
                     //Purchase Price
-                    doVehExp = doVeh.GetVehicleExpense(VehicleExpenseType.Purchase_Price);
+                    doVehExp = doVeh.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost);
                     BindExpense(doVehExp, this.wctxLocalDetails1, this.wdtcCosts1, this.eboLocalVendor1, this.chxLocalParticipate1);
                 
                     //Title Guarantee
@@ -626,7 +626,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle {
 
                 //If there is a purchase type and it isn't a gift, update the purchase price vehicle expense trip
                 if(!Equals(doVeh.PurchaseType, null) && doVeh.PurchaseType.Member != PurchasePriceType.Gift) {
-                    doVehExp = doVeh.GetVehicleExpense(VehicleExpenseType.Purchase_Price);
+                    doVehExp = doVeh.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost);
                     FillExpense(doVehExp, this.wctxLocalDetails1, this.wdtcCosts1, this.eboLocalVendor1, this.chxLocalParticipate1);
                 }
 
@@ -648,7 +648,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle {
             if(!Equals(doVehExp, null)) {
                 // The supplier list is loaded with the expense's current SupplierId so that the
                 // stored supplier can be selected in this combo.
-                boSupplier.SetItems(CompanyFacade.SelectSuppliers(SalesStatus.Vendor, doVehExp.SupplierId, true));
+                boSupplier.SetItems(CompanyFacade.SelectSuppliers(SalesStatus.VehiclePurchase, doVehExp.SupplierId, true));
                 ctxAmount.Initialize(CurrentUserContext);
                 // Amounts are always shown in the configured base currency. LockCurrency is set in
                 // the designer, so the user cannot pick another currency.

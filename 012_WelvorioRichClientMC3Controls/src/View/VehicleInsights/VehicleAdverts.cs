@@ -729,7 +729,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 			base.Initialize(userContext);
 			// The view definition is loaded here, so Initialize must run before Bind calls
 			// RefreshView.
-			viewContainer.InitializeView(userContext, ViewDefinitionSource.Package, PackageDefinition.VehicleAdvertTrans, null);
+			viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, PackageDefinition.VehicleAdvertTrans, null);
 		}
 
 		//---------------------------------------------------------------
