@@ -5,6 +5,7 @@ using GarveRo.Core.Common.Cryptography;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using Welvorio.Package.Core.DataAccess;
+using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
@@ -39,6 +40,16 @@ namespace Dealership.Tests
             // A user of the test's own dealership, logged in as Home's user is; a system administrator,
             // so the form keeps every tab (it removes those whose view right the user lacks).
             var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+            // The general configuration as the seed has it (a base currency and tax status, a licence
+            // of no known version), as the test's own for its run.
+            var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+            var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+            database.Save(null, currency);
+            database.Save(null, taxStatus);
+            var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+            DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+            try
+            {
             string suffix = Guid.NewGuid().ToString("N");
             var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Forms " + suffix, LegalReference = "Forms " + suffix, Active = true };
             dealership.ParentId = dealership.ContactId;
@@ -95,6 +106,11 @@ namespace Dealership.Tests
             Assert.Equal(vehicle.StockNo, saved.StockNo);
             Assert.Equal("I14D01", saved.RegNo);
             Assert.Equal("I14DVIN0000000001", saved.VIN);
+            }
+            finally
+            {
+                TestState.RestoreSingleRow(database, config, replaced);
+            }
         }
     }
 }
