@@ -1,22 +1,20 @@
 using System;
+using ElbelioLicensingEdition = Welvorio.Package.Core.DataObjects.ElbelioEdition;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
 using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Package.Core.BusinessFacade.Report.Common;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Desktop.Vehicle
 {
     using System.Windows.Forms;
-    using GarveRo.Core.Common.ApplicationSettings;
     using GarveRo.Core.DataObjects;
     using Welvorio.RichClient.MC3Controls.View.Base;
     using Welvorio.RichClient.MC3Controls.View.Vehicle;
     using Welvorio.Utilities.BusinessUtilities.Events;
-    using Welvorio.Utilities.Common.Function;
 
     using Panel = System.Windows.Forms.Panel;
 
@@ -41,7 +39,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             // Prospector records skip every security-right check in InitializeEventHandlers and
             // have the save button hidden, so they open as view-only apart from what the tabs
             // allow.
-            if (vehicle.RecordType == VehicleRecordType.Prospector)
+            if (vehicle.RecordType == VehicleRecordType.Template)
             {
                 // InitializeEventHandlers has already run and may have removed pages, so index 1
                 // means whichever page is now second. With Caravan removed, for example, this
@@ -260,7 +258,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             InitializeForm(vehicle);
 
             // Security Rights start: (Verify user has access to the Caravan form.)
-            if (vehicle.RecordType != VehicleRecordType.Prospector)
+            if (vehicle.RecordType != VehicleRecordType.Template)
             {
                 if (!HasSecurityRight(SecurityRight.CaravanEditForm))
                 {
@@ -372,7 +370,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             }
 
             //We need to remove the Under the Hood tab widget for the GoValue Edition
-            if (this.CachedLicense.ElbelioEdition == ElbelioLicensingEdition.GoValue)
+            if (this.CachedLicense.ElbelioEdition == ElbelioLicensingEdition.Express)
             {
                 tabControl.TabPages.Remove(tabExpenses);
             }
@@ -587,7 +585,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             this.viewExpensesSummary.Dock = System.Windows.Forms.DockStyle.Fill;
             this.viewExpensesSummary.Location = new System.Drawing.Point(14, 12);
             this.viewExpensesSummary.Name = "viewExpensesSummary";
-            this.viewExpensesSummary.SelectedTaxStatusEnum = Welvorio.Package.Core.DataObjects.TaxStatusEnum.TaxIncluded;
+            this.viewExpensesSummary.SelectedTaxStatusEnum = Welvorio.Package.Core.DataObjects.TaxStatusEnum.Inclusive;
             this.viewExpensesSummary.Size = new System.Drawing.Size(273, 531);
             this.viewExpensesSummary.TabIndex = 4;
             this.viewExpensesSummary.TabStop = false;
