@@ -251,7 +251,11 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the sale forms (015 Sale) name.
         SpecialCondition = SaleSpecialConditions,
         ExtendedReferralMethod = ReferralMethod,
-        InventoryCategory = 15502
+        InventoryCategory = 15502,
+        // Collections that the vehicle form (015 VehicleFormBase) adds entries to and no other member holds.
+        VehicleTrim = 14401,
+        SteeringLocation = 14402,
+        EngineLayout = 14403
     }
 
 

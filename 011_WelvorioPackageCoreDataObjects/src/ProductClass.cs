@@ -123,6 +123,8 @@ namespace Welvorio.Package.Core.DataObjects
         FAOUnweighted = 15513,
         FAOWeighted = 15514,
         GW = 15515,
-        PackageDelivery = 15516
+        PackageDelivery = 15516,
+        // Member that the product family list step (015 Administration/ProductFamily) names.
+        FeeEnterprise = 15600
     }
 }

@@ -17,5 +17,7 @@ public enum ProductSubClass
     CycleInsurance,
     // Members that the sale forms (015 Sale) name.
     Undefined = None,
-    Unspecified = None
+    Unspecified = None,
+    // Member that the product family list step (015 Administration/ProductFamily) names.
+    FeeEnterpriseAppend = 15600
 }

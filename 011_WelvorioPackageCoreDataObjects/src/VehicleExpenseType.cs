@@ -128,6 +128,11 @@ namespace Welvorio.Package.Core.DataObjects
         WarrantyCost = 14513,
         ReconditionCost = 14514,
         RateChargeInterest = 14515,
-        RateChargeLoss = 14516
+        RateChargeLoss = 14516,
+        // The local purchase costs of the local purchase-cost view (012 PassengerVehiclePurchaseCostsLocal)
+        // beside the vehicle cost.
+        Title_Guarantee = 14401,
+        HandlingFee_Local = 14402,
+        SecurityFee_Local = 14403
     }
 }

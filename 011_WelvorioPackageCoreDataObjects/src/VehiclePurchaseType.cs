@@ -44,6 +44,8 @@ namespace Welvorio.Package.Core.DataObjects
 		PurchaseForm = 15500,
 		// Members that the sale forms (015 Sale) name.
 		TradeIn = Trade,
-		Inventory = Stock
+		Inventory = Stock,
+		// A vehicle given to the dealership (the local purchase-cost view has no purchase price for it).
+		Gift = 14401
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using ElbelioEditionEnum = Welvorio.Package.Core.DataObjects.ElbelioEdition;
 using System.Drawing;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
@@ -56,7 +57,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             this.InitializeWire();
             base.InitializeComponentApp();
 
-            if (vehicle.RecordType == VehicleRecordType.SpecialOrder)
+            if (vehicle.RecordType == VehicleRecordType.Template)
             {
                 tabMain.SelectedIndex = 1;
                 var saveButton = base.SaveButton as Control;
@@ -88,7 +89,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
             InitializeForm(vehicle);
 
-            if (vehicle.RecordType != VehicleRecordType.SpecialOrder)
+            if (vehicle.RecordType != VehicleRecordType.Template)
             {
                 if (!this.HasSecurityRight(SecurityRight.VehicleFormPrint))
                     base.SetMenuItemEnabled(this.mainTool.Items, SalesDesktopStrings.PrintMenuText, false);
@@ -149,7 +150,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             if (base.GetBFEnvironment(this.CurrentUserContext).SelectConfigContainer().CustomFields.GetActiveItems().Count == 0)
                 this.tabMain.TabPages.Remove(this.tabPageCustom);
 
-            if (this.CachedLicense.ElbelioEdition == ElbelioEditionEnum.SalesOnly)
+            if (this.CachedLicense.ElbelioEdition == ElbelioEditionEnum.Express)
                 this.tabMain.TabPages.Remove(this.tabPageExpenses);
         }
 
