@@ -35,7 +35,7 @@ namespace Welvorio.Package.Core.DataObjects
         Shield,
         // Member that the opportunity activity forms (015 Opportunity/OpportunityActivityFormBase) name:
         // the edition without digital signing.
-        LimitedWebServices = 15400
+        LimitedWebServices = 15400,
         // Member that the vehicle forms (015 Vehicle/*) name: the edition without activities, tasks,
         // documents and financial reports.
         Web = 14401

@@ -443,7 +443,7 @@ namespace Welvorio.Package.Core.DataObjects
         TestDriveView = OpportTabsTestDriveGeneralView,
         TestDriveModifyCalendar = OpportTabsTestDriveGeneralEdit,
         VehicleWantedView = OpportTabsOtherGeneralView,
-        VehicleWantedModifyCalendar = OpportTabsOtherGeneralEdit
+        VehicleWantedModifyCalendar = OpportTabsOtherGeneralEdit,
         // Members that the vehicle forms (015 Vehicle/*) name: each form names the vehicle tabs'
         // view and edit rights its own way; these are other names of the VehiclesTabs* rights.
         VehicleAdminEdit = VehiclesTabsAdminEdit,

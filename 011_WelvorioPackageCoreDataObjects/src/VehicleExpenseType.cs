@@ -128,7 +128,7 @@ namespace Welvorio.Package.Core.DataObjects
         WarrantyCost = 14513,
         ReconditionCost = 14514,
         RateChargeInterest = 14515,
-        RateChargeLoss = 14516
+        RateChargeLoss = 14516,
         // The local purchase costs of the local purchase-cost view (012 PassengerVehiclePurchaseCostsLocal)
         // beside the vehicle cost.
         Title_Guarantee = 14401,

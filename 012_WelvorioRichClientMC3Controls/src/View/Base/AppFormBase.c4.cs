@@ -24,27 +24,24 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 item.Enabled = HasSecurityRight(securityRight);
         }
 
-        /// <summary>Adds a tool drop-down button (image, tooltip) whose menu items the caller adds; the opportunity activity forms' signing menu.</summary>
-        protected ToolStripDropDownButton AddToolDropDown(ToolStripItemCollection items, Image image, string toolTip)
-        {
-            var item = new ToolStripDropDownButton(null, image) { ToolTipText = toolTip, DisplayStyle = ToolStripItemDisplayStyle.Image };
-            items.Add(item);
-            return item;
-        }
         /// <summary>
         /// Whether the record on the form has changes not yet saved: the views' edits are filled
         /// in first; a record that was never saved counts as changed.
         /// </summary>
         protected bool GetFormChangedStatus()
+        {
             if (CurrentDataObject == null)
                 return false;
             Fill(CurrentDataObject);
             return CurrentDataObject.PersistenceStatus != GarveRo.Core.DataObjects.ObjectPersistenceStatus.Clean;
+        }
+
         /// <summary>
         /// The form icon of a vehicle: its class's image, or the application icon where the class
         /// has none (the images' resource file is not in the source).
         /// </summary>
         protected System.Drawing.Icon GetVehicleIcon(Welvorio.Package.Core.DataObjects.DOVehicle vehicle)
+        {
             System.Drawing.Bitmap bitmap;
             switch (vehicle.VehicleClass)
             {
@@ -57,5 +54,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 default: bitmap = Welvorio.Utilities.Common.Resources.ClientImages.IconPassengerVehicle; break;
             }
             return bitmap != null ? System.Drawing.Icon.FromHandle(bitmap.GetHicon()) : Welvorio.Utilities.Common.Resources.ClientImages.IconMC3;
+        }
     }
 }
