@@ -33,6 +33,9 @@ namespace Welvorio.Package.Core.DataObjects
         Elbelio,
         // Member that the sales tab (012 TabSales) names.
         Shield,
+        // Members that the sale forms (015 Sale) name.
+        FinanceHub = 15500,
+        Free = 15501,
         // Member that the opportunity activity forms (015 Opportunity/OpportunityActivityFormBase) name:
         // the edition without digital signing.
         LimitedWebServices = 15400,

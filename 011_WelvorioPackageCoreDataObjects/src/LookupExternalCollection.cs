@@ -245,6 +245,13 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the product wizard and dialog (015 Administration/Product) name.
         General = 10005001,
         DTProductCategory = 10005002,
+        // Members that the sale product view and the special-condition search (012) name.
+        SalesPartCategory = 15500,
+        PscSpeConSearch = 15501,
+        // Members that the sale forms (015 Sale) name.
+        SpecialCondition = SaleSpecialConditions,
+        ExtendedReferralMethod = ReferralMethod,
+        InventoryCategory = 15502,
         // Collections that the vehicle form (015 VehicleFormBase) adds entries to and no other member holds.
         VehicleTrim = 14401,
         SteeringLocation = 14402,
@@ -294,6 +301,13 @@ namespace Welvorio.Package.Core.DataObjects
         SaleDeliveryItems = 7010,
         SaleSpecialConditions = 7020,
         SaleExternalSystemStatus = 7030,
-        SetImportCalculator = 10001000
+        SetImportCalculator = 10001000,
+        // Members that the sale product view and the special-condition search (012) name.
+        SalesPartCategory = 15500,
+        PscSpeConSearch = 15501,
+        // Members that the sale forms (015 Sale) name.
+        SpecialCondition = SaleSpecialConditions,
+        ExtendedReferralMethod = ReferralMethod,
+        InventoryCategory = 15502
     }
 }

@@ -75,6 +75,11 @@ namespace Welvorio.Package.Core.DataObjects
         Price,
         Stock,
         None,
+        // Members that the sale views (012 PassengerSaleVehicles) and the signing dialog name.
+        InyptApprovedNotificationSent = 15500,
+        DelvOut = 15501,
+        // Members that the sale forms (015 Sale) name.
+        PriceMyTradeQuote = PriceMyTrade,
         // Members that the contact and company forms (015 Contact/*) name for the activities they log:
         // other names of the activity types above that an activity form handles.
         Other = Note,

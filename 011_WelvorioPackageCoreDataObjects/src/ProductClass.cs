@@ -103,6 +103,27 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the product wizard (015 Administration/Product) names.
         Equipment = 1501,
         ExtraUnit = 1502,
+        // Members that the sale admin views (012 PassengerSaleAdmin, PassengerSaleAdminVehicleSale) name.
+        TmNew = 15500,
+        TmUsed = 15501,
+        Premium = 15502,
+        Extraneous = 15503,
+        DiscontinuedPremium = 15504,
+        DiscontinuedInclusion = 15505,
+        // Members that the sale forms (015 Sale) name.
+        Unspecified = Undefined,
+        Gap = GAP,
+        Maintenance = MaintenancePlan,
+        MechanicalBreakdown = Breakdown,
+        WarrantyExtended = ExtendedWarranty,
+        DocumentSignatureRequest = DocumentSignature,
+        Accessory = 15510,
+        DocumentaryFee = 15511,
+        ExtendedService = 15512,
+        FAOUnweighted = 15513,
+        FAOWeighted = 15514,
+        GW = 15515,
+        PackageDelivery = 15516,
         // Member that the product family list step (015 Administration/ProductFamily) names.
         FeeEnterprise = 15600
     }

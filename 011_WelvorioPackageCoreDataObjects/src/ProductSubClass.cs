@@ -15,6 +15,9 @@ public enum ProductSubClass
     Service_WarrantySCH_Admin,
     // Members that the administration views (012) name.
     CycleInsurance,
+    // Members that the sale forms (015 Sale) name.
+    Undefined = None,
+    Unspecified = None,
     // Member that the product family list step (015 Administration/ProductFamily) names.
     FeeEnterpriseAppend = 15600
 }

@@ -40,6 +40,11 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
 		Unknown = 1401,
 		VIP = 1402,
+		// Member that the signing dialog (012 DocumentSigningDialog) names.
+		PurchaseForm = 15500,
+		// Members that the sale forms (015 Sale) name.
+		TradeIn = Trade,
+		Inventory = Stock,
 		// A vehicle given to the dealership (the local purchase-cost view has no purchase price for it).
 		Gift = 14401
 	}
