@@ -145,6 +145,22 @@ namespace Welvorio.Package.Core.DataObjects
         XeroAPI2 = AccPackXeroAPI2,
         // The purchased vehicles processors, which the import view (012 ImportPurchasedVehicles) names.
         PurchasedVehicles = 1401001,
-        PurchasedVehiclesEssential = 1401002
+        PurchasedVehiclesEssential = 1401002,
+        // Keys that the export spec editor, options and monitor (012 View/Export) and the export tab name (i16d).
+        ExportDataCopy = 1640001,
+        UserExportDataCopy = 1640002,
+        DSRCSVFile = 1640003,
+        TreederVehicleClassifieds = 1640004,
+        BimViewPersistentStock = 1640005,
+        BimViewPersistentCompliance = 1640006,
+        CommViewPersistentDetail = 1640007,
+        CommViewPersistentKpi = 1640008,
+        TireCommViewPersistentAgedTires = 1640009,
+        Trucktrader = 1640010,
+        FTP = 1640011,
+        LTrackProspectAPI = 1640012,
+        LightspeedWebApi = 1640013,
+        MachineSearchWebAPI = 1640014,
+        AdsWebAPI = 1640015
     }
 }

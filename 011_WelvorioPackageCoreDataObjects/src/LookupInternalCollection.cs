@@ -309,6 +309,8 @@ namespace Welvorio.Package.Core.DataObjects
         Vehicle_SearchField,
         TabVehicles_ViewMode,
         // Member that the contacts tab (012 TabContacts) names.
-        SearchCriteria
+        SearchCriteria,
+        // The campaign types that the extension settings (012 ExtensionParams) offer (i16d).
+        CampaignTypes = 1640001
     }
 }

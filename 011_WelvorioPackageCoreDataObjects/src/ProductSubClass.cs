@@ -14,5 +14,7 @@ public enum ProductSubClass
     PaymentRepayment,
     Service_WarrantySCH_Admin,
     // Members that the administration views (012) name.
-    CycleInsurance
+    CycleInsurance,
+    // Member that the extension settings (012 ExtensionParams) name (i16d).
+    General = None
 }

@@ -82,7 +82,12 @@ namespace Welvorio.Package.Core.DataObjects
         RECORDING,
         CANADIAN_GST_17,
         CANADIAN_HST_15,
-        CANADIAN_PST_7
+        CANADIAN_PST_7,
+        // Members that the extension settings (012 ExtensionParams) name (i16d).
+        ForeignStandardRateMarginWithSaleTax = 16400,
+        ForeignStandardRateMarginWithoutSaleTax = 16401,
+        ForeignStandardRateMarginNoZeroWithSaleTax = 16402,
+        ForeignStandardRateMarginNoZeroWithoutSaleTax = 16403
     }
 
 }

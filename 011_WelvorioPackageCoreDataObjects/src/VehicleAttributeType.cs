@@ -11,5 +11,8 @@ namespace Welvorio.Package.Core.DataObjects
         Total360Image1 = 201,
         Total360Image2 = 202,
         Total360Image3 = 203,
+        // Attributes that the export tab and its spec editor (012) read (i16d).
+        PostedVehicle = 16400,
+        Tag = 16401,
     }
 }

@@ -122,7 +122,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             LoadExportParams par = args.Obj as LoadExportParams;
             if (par != null && par.ExportSpec != null)
             {
-                if (par.ExportSpec.SpecProvider.Member == (int)EnumExportProvider.Inventory)
+                if (par.ExportSpec.SpecProvider.Member == (int)ExportSpecProvider.Inventory)
                 {
                     BFInterface bfInterface = GetBFInterface(this.CurrentUserContext);
                     par.ExportSpec.ExportVehicles.Set(bfInterface.SelectExportVehicles(par.ExportSpec));
@@ -205,7 +205,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                                 spec.ExportFlagsIncludeInProgressSales != exportParams.OriginalExportSpec.ExportFlagsIncludeInProgressSales ||
                                 spec.ExportVehSold > exportParams.OriginalExportSpec.ExportVehSold)
                             {
-                                DOLookupInternal tmpLookup = GetBFEnvironment(CurrentUserContext).SelectLookupInternal(LookupInternalCollection.ExportFilter, 20);
+                                DOLookupInternal tmpLookup = GetBFEnvironment(CurrentUserContext).SelectLookupInternal(LookupInternalCollection.ExportDataFilter, 20);
                                 spec.DataFilterId = tmpLookup.LookupInternalId;
                             }
 
@@ -213,9 +213,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                             {
                                 nForm = new Export.ExportMonitorPribeLiaForm(CurrentUserContext, spec);
                             }
-                            else if(exportParams.CurrentExportSpec.SpecProvider.Member == (int)EnumExportProvider.AutobaseTable ||
-                                exportParams.CurrentExportSpec.SpecProvider.Member == (int)EnumExportProvider.RdrCustomers ||
-                                exportParams.CurrentExportSpec.SpecProvider.Member == (int)EnumExportProvider.DmsExport)
+                            else if(exportParams.CurrentExportSpec.SpecProvider.Member == (int)ExportSpecProvider.Autobase ||
+                                exportParams.CurrentExportSpec.SpecProvider.Member == (int)ExportSpecProvider.RdrCustomers ||
+                                exportParams.CurrentExportSpec.SpecProvider.Member == (int)ExportSpecProvider.DmsExport)
                             {
                                 BFCompany bfCompany = GetBFCompany(this.CurrentUserContext);
                                 BFEnvironment bfEnv = GetBFEnvironment(this.CurrentUserContext);
@@ -226,7 +226,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                                 // These providers get the Autobase monitor when some dealership
                                 // has the PribeLia API integration on and both PribeLia keys are
                                 // set. DmsExport always gets it.
-                                if ((dealerships.GetFirstItem<DOCompany>(c => c.ContactExtDealership.TMEnableApiIntegration) != null && !string.IsNullOrWhiteSpace(configContainer.AccessKeyPribeLiaClientId) && !string.IsNullOrWhiteSpace(configContainer.AccessKeyPribeLiaClientSecret)) || exportParams.CurrentExportSpec.SpecProvider.Member == (int)EnumExportProvider.DmsExport)
+                                if ((dealerships.GetFirstItem<DOCompany>(c => c.ContactExtDealership.TMEnableApiIntegration) != null && !string.IsNullOrWhiteSpace(configContainer.AccessKeyPribeLiaClientId) && !string.IsNullOrWhiteSpace(configContainer.AccessKeyPribeLiaClientSecret)) || exportParams.CurrentExportSpec.SpecProvider.Member == (int)ExportSpecProvider.DmsExport)
                                 {
                                     nForm = new Export.ExportMonitorAutobaseForm(CurrentUserContext, spec);
                                     ((Export.ExportMonitorAutobaseForm)nForm).CreateFormCommandInvoked += new CreateFormCommandInvokedEventHandler(exportParams_CreateFormCommandInvoked);
@@ -303,7 +303,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         DOExportSpec exportSpec = GetBFInterface(this.CurrentUserContext).SelectExportSpec(exportParams.CurrentExportSpec.ExportSpecId);
                         exportParams.BindLastExportDate(exportSpec);
 
-                        if ((int)exportParams.CurrentExportSpec.ExtenKey == (int)EnumNonDataRequirementKey.TreederVehicleClassifieds)
+                        if ((int)exportParams.CurrentExportSpec.ExtenKey == (int)ExtenSpecKey.TreederVehicleClassifieds)
                         {
                             exportParams.BindExportVehicles(exportSpec);
                         }

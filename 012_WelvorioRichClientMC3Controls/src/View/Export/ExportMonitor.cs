@@ -404,16 +404,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         
         // These report types are exported through their extension service; every other spec goes
         // through the standard export.
-        bool isBimPipelineProspectingReport = exportSpec.ExtenKey == ExtenKey.BimViewPersistentStock;
-        bool isBimCompliance = exportSpec.ExtenKey == ExtenKey.BimViewPersistentCompliance;
+        bool isBimPipelineProspectingReport = exportSpec.ExtenKey == ExtenSpecKey.BimViewPersistentStock;
+        bool isBimCompliance = exportSpec.ExtenKey == ExtenSpecKey.BimViewPersistentCompliance;
         // The detail, KPI and aged-tire views take this path only when their provider member is
         // ReportTire.
-        bool isStockDetail = exportSpec.ExtenKey == ExtenKey.CommViewPersistentDetail
-                             && (LookupConfigTypeNames)exportSpec.SpecProvider.Member == LookupConfigTypeNames.ReportTire;
-        bool isKpi = exportSpec.ExtenKey == ExtenKey.CommViewPersistentKpi
-                     && (LookupConfigTypeNames)exportSpec.SpecProvider.Member == LookupConfigTypeNames.ReportTire;
-        bool isAgedTiresReport = exportSpec.ExtenKey == ExtenKey.TireCommViewPersistentAgedTires
-                                 && (LookupConfigTypeNames)exportSpec.SpecProvider.Member == LookupConfigTypeNames.ReportTire;
+        bool isStockDetail = exportSpec.ExtenKey == ExtenSpecKey.CommViewPersistentDetail
+                             && (ExportSpecProvider)exportSpec.SpecProvider.Member == ExportSpecProvider.ReportTire;
+        bool isKpi = exportSpec.ExtenKey == ExtenSpecKey.CommViewPersistentKpi
+                     && (ExportSpecProvider)exportSpec.SpecProvider.Member == ExportSpecProvider.ReportTire;
+        bool isAgedTiresReport = exportSpec.ExtenKey == ExtenSpecKey.TireCommViewPersistentAgedTires
+                                 && (ExportSpecProvider)exportSpec.SpecProvider.Member == ExportSpecProvider.ReportTire;
 
         if (isBimPipelineProspectingReport
           || isBimCompliance

@@ -627,7 +627,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                 // earlier one left visible. The completion link row, for example, is hidden for
                 // Trucktrader, FTP, MachineSearchWebAPI, AdsWebAPI, LTrackProspectAPI and the
                 // Spec_CHISummary provider.
-                if (objectToEdit.ExtenKey == (int) DOExportSpec.ExportType.Trucktrader)
+                if (objectToEdit.ExtenKey == ExtenSpecKey.Trucktrader)
                 {
                     mPanelAltStock.Visible = false;
                     mPanelIgnoreSold.Visible = false;
@@ -638,7 +638,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                     // The tagline option is shown only for Trucktrader.
                     mPanelHideTagline.Visible = false;
                 }
-                if (objectToEdit.ExtenKey == (int) DOExportSpec.ExportType.FTP)
+                if (objectToEdit.ExtenKey == ExtenSpecKey.FTP)
                 {
                     mPanelFtpCompletionUri.Visible = false;
                 }
@@ -648,17 +648,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                     // The link format and hide features rows are shown only for FTP.
                     mPanelHideFeatures.Visible = false;
                 }
-                if (objectToEdit.ExtenKey != (int) DOExportSpec.ExportType.Trucktrader && objectToEdit.ExtenKey != (int) DOExportSpec.ExportType.FTP && objectToEdit.ExtenKey != (int)DOExportSpec.ExportType.LTrackProspectAPI)
+                if (objectToEdit.ExtenKey != ExtenSpecKey.Trucktrader && objectToEdit.ExtenKey != ExtenSpecKey.FTP && objectToEdit.ExtenKey != ExtenSpecKey.LTrackProspectAPI)
                 {
                     // Photos can be chosen only for Trucktrader, FTP and LTrackProspectAPI.
                     mPanelIncludeVehiclePhotos.Visible = false;
                 }
-                if (objectToEdit.ExtenKey != (int)DOExportSpec.ExportType.FTP && objectToEdit.ExtenKey != (int)DOExportSpec.ExportType.LightspeedWebApi && objectToEdit.ExtenKey != (int)DOExportSpec.ExportType.LTrackProspectAPI)
+                if (objectToEdit.ExtenKey != ExtenSpecKey.FTP && objectToEdit.ExtenKey != ExtenSpecKey.LightspeedWebApi && objectToEdit.ExtenKey != ExtenSpecKey.LTrackProspectAPI)
                 {
                     // A vehicle limit applies only to FTP, LightspeedWebApi and LTrackProspectAPI.
                     mPanelVehicleLimit.Visible = false;
                 }
-                if ( objectToEdit.ExtenKey == (int)DOExportSpec.ExportType.MachineSearchWebAPI )
+                if ( objectToEdit.ExtenKey == ExtenSpecKey.MachineSearchWebAPI )
                 {
                     mPanelVin.Visible = false;
                     mPanelSummary.Visible = false;
@@ -668,7 +668,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                     mPanelIncludeSpecialPrice.Visible = false;
                     mPanelFtpCompletionUri.Visible = false;
                 }
-                else if (objectToEdit.ExtenKey == (int)DOExportSpec.ExportType.AdsWebAPI)
+                else if (objectToEdit.ExtenKey == ExtenSpecKey.AdsWebAPI)
                 {
                     mPanelVin.Visible = false;
                     mPanelSummary.Visible = false;
@@ -676,11 +676,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                     mPanelFtpCompletionUri.Visible = false;
                     mPanelIgnoreSold.Visible = false;
                 }
-                if (objectToEdit.SpecProvider.Member == (int)DOExportSpec.SpecificationProvider.Spec_CHISummary)
+                if (objectToEdit.SpecProvider.Member == (int)ExportSpecProvider.Spec_CHISummary)
                 {
                     mPanelFtpCompletionUri.Visible = false;
                 }
-                if (objectToEdit.ExtenKey == (int)DOExportSpec.ExportType.LTrackProspectAPI)
+                if (objectToEdit.ExtenKey == ExtenSpecKey.LTrackProspectAPI)
                 {
                     mPanelFtpCompletionUri.Visible = false;
                 }

@@ -475,19 +475,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                 // Each lookup list is loaded with the record's current id passed in, so the
                 // record's own value is available to select even when the list would not otherwise
                 // include it.
-                exportSpecEditor.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.ExportSpecType, record.SpecProviderId, false));
-                exportSpecFormatEditor.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.ExportDataStyleType, record.FormatTypeId, false));
-                exportFilterEditor.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.ExportDataFilterType, record.DataFilterId, false));
+                exportSpecEditor.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.ExportSpecProvider, record.SpecProviderId, false));
+                exportSpecFormatEditor.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.ExportFormatType, record.FormatTypeId, false));
+                exportFilterEditor.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.ExportDataFilter, record.DataFilterId, false));
                 exportPersistTypeEditor.SetItems(bfe.SelectLookupInternalCollection(LookupInternalCollection.ExportPersistType, record.PersistTypeId, false));
 
                 // These spec providers fix their own format and delivery method, so those two
                 // editors are locked.
-                if (record.SpecProvider.Member == (int)ExportSpecType.MC3FeaturedDealersCopy || record.SpecProvider.Member == (int)ExportSpecType.Dealerbase || record.SpecProvider.Member == (int)ExportSpecType.DataTransferSelectionActionExportLayout || record.SpecProvider.Member == (int)ExportSpecType.DataTransferRDFAction)
+                if (record.SpecProvider.Member == (int)ExportSpecProvider.MC3FeaturedDealersCopy || record.SpecProvider.Member == (int)ExportSpecProvider.Dealerbase || record.SpecProvider.Member == (int)ExportSpecProvider.DataTransferSelectionActionExportLayout || record.SpecProvider.Member == (int)ExportSpecProvider.DataTransferRDFAction)
                 {
                     exportSpecFormatEditor.Enabled = false;
                     exportPersistTypeEditor.Enabled = false;
                 }
-                else if (record.SpecProvider.Member == (int)ExportSpecType.GoogleCopy || record.SpecProvider.Member == (int)ExportSpecType.DataTransferSelectionActionDataPublisher || record.SpecProvider.Member == (int)ExportSpecType.TransportSchedule || record.SpecProvider.Member == (int)ExportSpecType.FacebookCatalog)
+                else if (record.SpecProvider.Member == (int)ExportSpecProvider.GoogleCopy || record.SpecProvider.Member == (int)ExportSpecProvider.DataTransferSelectionActionDataPublisher || record.SpecProvider.Member == (int)ExportSpecProvider.TransportSchedule || record.SpecProvider.Member == (int)ExportSpecProvider.FacebookCatalog)
                 {
                     exportSpecFormatEditor.Enabled = false;
                     exportPersistTypeEditor.Enabled = false;
@@ -650,7 +650,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                         (VehicleSearchField)100,
                         Guid.Empty,
                         Guid.Empty,
-                        VehicleSoldState.Any);
+                        VehicleSoldState.All);
 
                     // Errored holds vehicles that were considered but could not be exported. The
                     // total shown is the exported count plus the errored count. For example, 8
@@ -682,9 +682,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                     // errored-vehicles text, if any. The check reads CurrentExportSpec, not the
                     // record passed to the worker.
                     if (    
-                            ((int)CurrentExportSpec.ExtenKey == (int)ExtensionKey.ExportDataCopy) ||
-                                        ((int)CurrentExportSpec.ExtenKey == (int)ExtensionKey.UserExportDataCopy) ||
-                                        ((int)CurrentExportSpec.ExtenKey == (int)ExtensionKey.DSRCSVFile)
+                            ((int)CurrentExportSpec.ExtenKey == (int)ExtenSpecKey.ExportDataCopy) ||
+                                        ((int)CurrentExportSpec.ExtenKey == (int)ExtenSpecKey.UserExportDataCopy) ||
+                                        ((int)CurrentExportSpec.ExtenKey == (int)ExtenSpecKey.DSRCSVFile)
 
                        )
                     {
@@ -692,7 +692,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                         // ValidationText on each vehicle that fails. The count that follows
                         // depends on that.
                         bfInterface.RunExtensionSpec(
-                                                    (ExtensionKey)(CurrentExportSpec.ExtenKey),
+                                                    (ExtenSpecKey)(CurrentExportSpec.ExtenKey),
                                                     ExtenServiceType.Generator,
                                                     new object[] { invalidVehicles, CurrentExportSpec }
                                                    );
@@ -710,7 +710,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                         {
                             // The invalid-vehicles text goes on a new line under any
                             // errored-vehicles text, so both messages can show together.
-                            if (summaryDetail.Length > 0) summaryDetail += Constants.cnstEndOfLine;
+                            if (summaryDetail.Length > 0) summaryDetail += Environment.NewLine;
                             summaryDetail += string.Format("X445", invalidVehiclesResults.Count, (invalidVehiclesResults.Count == 1 ? string.Empty : "X684"));
                         }
 

@@ -847,11 +847,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
 
                     if (aDataObject.ExtenKey == ExtenSpecKey.EbayMotorsImport) //Ebay Motors Import
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingMode, System.Guid.Empty, false);
                         FormId_Set("SupplierForm");
                         cboSupplier.IncludeAddNew = true;
                         cboSupplier.AddNewSelected += new EventHandler(AddNewSelectedHandler);
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.Active, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.None, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         cboSupplier.Visible = true;
                         txtUsername.Caption = "Vehicle Name";
@@ -878,11 +878,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                         aDataObject.ExtenKey == ExtenSpecKey.CoxAutomotiveImport || //Cox Automotive Import
                         aDataObject.ExtenKey == ExtenSpecKey.RedBookOnlineImport) //Redbook Online Import
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingMode, System.Guid.Empty, false);
                         FormId_Set("SupplierForm");
                         cboSupplier.IncludeAddNew = true;
                         cboSupplier.AddNewSelected += new EventHandler(AddNewSelectedHandler);
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.Active, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.None, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         cboSupplier.Visible = true;
                         txtUsername.Caption = "Company Logon:";
@@ -924,11 +924,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                         aDataObject.ExtenKey == ExtenSpecKey.TradersInternetImport || //Traders Internet Import
                         aDataObject.ExtenKey == ExtenSpecKey.AplexImport) //Aplex Import
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingMode, System.Guid.Empty, false);
                         FormId_Set("SupplierForm");
                         cboSupplier.IncludeAddNew = true;
                         cboSupplier.AddNewSelected += new EventHandler(AddNewSelectedHandler);
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.Active, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.None, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         cboSupplier.Visible = true;
                         if (aDataObject.ExtenKey == ExtenSpecKey.MotorwaysImport ||
@@ -990,12 +990,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     }
                     else if (aDataObject.ExtenKey == ExtenSpecKey.ManheimCloudWSImport) //Manheim Cloud Web Service Import
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingModeEnum, System.Guid.Empty, false);
-                        DOBaseCollection managedEntity = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleImageProcessingModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingMode, System.Guid.Empty, false);
+                        DOBaseCollection managedEntity = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleImageProcessingMode, System.Guid.Empty, false);
                         FormId_Set("SupplierForm");
                         cboSupplier.IncludeAddNew = true;
                         cboSupplier.AddNewSelected += new EventHandler(AddNewSelectedHandler);
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.Active, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.None, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         cboSupplier.Visible = true;
                         txtUsername.Caption = "OR Code";
@@ -1020,7 +1020,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     }
                     else if (aDataObject.ExtenKey == ExtenSpecKey.YearlyLimitSupplier) //Yearly Limit Supplier
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ImportVehicleProcessingMode, System.Guid.Empty, false);
                         txtUsername.Caption = "Folder Path";
                         txtUsername.Value = aDataObject.VehSupParamPassword;
                         ShowPanel(pnlUsername);
@@ -1039,7 +1039,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                         FormId_Set("VendorForm");
                         cboSupplier.IncludeAddNew = true;
                         cboSupplier.AddNewSelected += new EventHandler(AddNewSelectedHandler);
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.ProductSupplier, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.SaleExtras, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         cboSupplier.Visible = true;
                     }
@@ -1048,7 +1048,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                         FormId_Set("VendorForm");
                         cboSupplier.IncludeAddNew = true;
                         cboSupplier.AddNewSelected += new EventHandler(AddNewSelectedHandler);
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.ProductSupplier, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.SaleExtras, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         cboSupplier.Visible = true;
                     }
@@ -1057,7 +1057,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                         FormId_Set("VendorForm");
                         cboSupplier.IncludeAddNew = true;
                         cboSupplier.AddNewSelected += new EventHandler(AddNewSelectedHandler);
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.ProductSupplier, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.SaleExtras, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         cboSupplier.Visible = true;
                     }
@@ -1087,7 +1087,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     }
                     else if (aDataObject.ExtenKey == ExtenSpecKey.AccountPackageReceivableInvoice) //Account Package Receivable Invoice
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AccountingSegmentationModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AccountingExportSegmentation, System.Guid.Empty, false);
                         txtUsername.Caption = "Output Folder:";
                         txtUsername.Value = aDataObject.AccPacParamOutputFolder;
                         ShowPanel(pnlUsername);
@@ -1107,7 +1107,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     }
                     else if (aDataObject.ExtenKey == ExtenSpecKey.AccountPackage) //Account Package
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AccountingSegmentationModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AccountingExportSegmentation, System.Guid.Empty, false);
                         txtUsername.Caption = "Output Folder:";
                         txtUsername.Value = aDataObject.AccPacParamOutputFolder;
                         ShowPanel(pnlUsername);
@@ -1136,7 +1136,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     }
                     else if (aDataObject.ExtenKey == ExtenSpecKey.XeroAPI) //Xero API
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AccountingSegmentationModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AccountingExportSegmentation, System.Guid.Empty, false);
                         txtUsername.Caption = "Xero API Certificate:";
                         txtUsername.Value = aDataObject.AccPacParamXeroAPICertificate;
                         // The certificate box is switched to multiline to hold certificate text.
@@ -1175,7 +1175,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     }
                     else if (aDataObject.ExtenKey == ExtenSpecKey.XeroAPI2) //Xero API2
                     {
-                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AccountingSegmentationModeEnum, System.Guid.Empty, false);
+                        DOBaseCollection companies = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.AccountingExportSegmentation, System.Guid.Empty, false);
                         cboSupplierImportMode.Caption = "Xero Organization:";
                         btnConnect.Caption = "Connect to Xero";
                         btnConnect.Enabled = true;
@@ -1244,12 +1244,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                             // listing site export.
                             return item.Member == 1001 || item.Member == 1000;
                         });
-                        DOBaseCollection durations = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ListingDurations, System.Guid.Empty, false).GetItems<DOLookupInternal>(delegate (DOLookupInternal item)
+                        DOBaseCollection durations = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ExportVehicleDuration, System.Guid.Empty, false).GetItems<DOLookupInternal>(delegate (DOLookupInternal item)
                         {
                             return item.Member > 0;
                         });
-                        DOBaseCollection insertPositions = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ListingInsertPositions, System.Guid.Empty, false);
-                        DOBaseCollection contactTimes = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.BestContactTimes, System.Guid.Empty, false);
+                        DOBaseCollection insertPositions = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ExportDescInsertPosition, System.Guid.Empty, false);
+                        DOBaseCollection contactTimes = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ExportBestContactTime, System.Guid.Empty, false);
                         cboSupplierVehicleTemplate.Caption = "Campaign Type:";
                         cboSupplierVehicleTemplate.SetItems(persistTypes);
                         cboSupplierVehicleTemplate.SelectedGuid = aDataObject.VehListParamPersistTypeId;
@@ -1384,7 +1384,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                         cboSupplier.IncludeAddNew = true;
                         cboSupplier.AddNewSelected += new EventHandler(AddNewSelectedHandler);
                         cboSupplier.Caption = "Workshop:";
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.ExpenseCustomerConsignor, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.Reconditioning, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         cboSupplier.Visible = true;
                         cboSupplierVehicleTemplate.Caption = "Tax Status:";
@@ -1412,7 +1412,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                         cboImageMode.Caption = "Incoming Lockdown:";
                         // The names are edited on the collection returned by Copy, not on the
                         // collection the lookup call returned.
-                        DOBaseCollection allStatuses = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleStatuses, System.Guid.Empty, false).Copy();
+                        DOBaseCollection allStatuses = bFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleStatus, System.Guid.Empty, false).Copy();
                         // Statuses with members 100 and 200 must exist. If either is missing,
                         // GetFirstItem yields nothing and the rename on the following line fails.
                         DOBase lockedStatus = allStatuses.GetFirstItem<DOLookupInternal>(delegate (DOLookupInternal status)
@@ -1437,7 +1437,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     else if (aDataObject.ExtenKey == ExtenSpecKey.BilluptoDeliverAdminFeeWeb) //Billupto Deliver and Admin Fee Web Process
                     {
                         // The supplier list is loaded and selected but stays hidden for this key.
-                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.Active, aDataObject.SupplierId, true));
+                        cboSupplier.SetItems(bFCompany.SelectSuppliers(SalesStatus.None, aDataObject.SupplierId, true));
                         cboSupplier.SelectedGuid = aDataObject.SupplierId;
                         txtUsername.Caption = "API Key";
                         txtUsername.Value = aDataObject.FinSupFinCentralRefreshToken;
@@ -2008,12 +2008,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                 BFEnvironment bFEnvironment = GetBFEnvironment(CurrentUserContext);
                 // The default financier is found by an exact name match against the text saved for
                 // this extension. A supplier is created only when no financier has that name.
-                DOContactBase financier = bFCompany.SelectSuppliers(SalesStatus.Financier, Guid.Empty, false).GetFirstItem<DOContactBase>(IsDefaultFinancier);
+                DOContactBase financier = bFCompany.SelectSuppliers(SalesStatus.Finance, Guid.Empty, false).GetFirstItem<DOContactBase>(IsDefaultFinancier);
                 if (financier == null)
                 {
                     financier = bFCompany.CreateCompany(ContactType.Financier);
                     financier.Name = CurrentDataObject_Get().FinSupFinCentralDefaultFinancier;
-                    financier.SalesStatus = SalesStatus.ActiveFinancier;
+                    financier.SalesStatus = SalesStatus.Finance;
                     financier.ContactExtFin = bFCompany.CreateContactExtFin(financier);
                     financier.ContactExtFin.BuyCostEstTaxStatusEnum = TaxStatusEnum.ForeignStandardRateMarginNoZeroWithSaleTax;
                     financier.ContactExtFin.CostEstTaxStatusEnum = TaxStatusEnum.ForeignStandardRateMarginNoZeroWithSaleTax;
@@ -2052,7 +2052,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     product.PrefSupplier = financier;
                     // Without a "Finance Referral" product category, the product is saved with no
                     // category.
-                    DOLookupExternal category = bFEnvironment.SelectLookupExternal(VehicleClass.None, LookupExternalCollection.ProductCategories, "Finance Referral", false, false, null);
+                    DOLookupExternal category = bFEnvironment.SelectLookupExternal(VehicleClass.None, LookupExternalCollection.DTProductCategory, "Finance Referral", false, false, null);
                     if (category != null)
                     {
                         product.Category = category;
