@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Extensions;
+using Welvorio.RichClient.MC3Desktop.Administration.Extensions;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+    /// <summary>
+    /// The export tab and the extension management window that Home opens (issue 16, i16d), on the
+    /// stand-in database.
+    /// </summary>
+    public class ExportExtensionsTests
+    {
+        private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+        private static ApplicationUserContext UserContext()
+        {
+            return new ApplicationUserContext("key", ConnectionString);
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        // Export tab (miExport_Click): the tab lists the export specs that the user holds a right
+        // for, one header item each, and leaves out the others.
+        [Fact]
+        public async Task ExportTabListsTheExportSpecsOfTheUsersRights()
+        {
+            DOExportSpec granted = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i16d export " + Guid.NewGuid().ToString("N"), Active = true };
+            DOExportSpec other = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i16d export " + Guid.NewGuid().ToString("N"), Active = true };
+            new BFInterface(UserContext()).SaveExportSpec(null, granted);
+            new BFInterface(UserContext()).SaveExportSpec(null, other);
+            DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i16d" + Guid.NewGuid().ToString("N"), SecurityRights = granted.ExportSpecId.ToString(), Active = true };
+            new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null).Save(null, user);
+            TestState.InvalidateCaches();
+            ApplicationUserContext userContext = UserContext();
+            userContext.OwnerId = user.ContactId;
+
+            // As Home's OpenTab does: the tab is placed on the window, initialized and bound
+            // without a record.
+            using (Form host = new Form())
+            {
+                TabExport tab = new TabExport();
+                host.Controls.Add(tab);
+                tab.Initialize(userContext);
+                await tab.BindAsync(null);
+
+                List<Guid> listed = AllControls(tab).OfType<ExportHeaderItem>().Select(item => item.ExportSpec.ExportSpecId).ToList();
+                Assert.Contains(granted.ExportSpecId, listed);
+                Assert.DoesNotContain(other.ExportSpecId, listed);
+            }
+        }
+
+        // Manage extensions (ptb_ManageExtensions_Click): an extension's settings, edited in
+        // ExtensionParams and saved by the management window, are read back from the database.
+        [Fact]
+        public void ExtensionManagementSavesAnExtensionsSettings()
+        {
+            DOLookupInternal extenType = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.ExtensionType, Member = (int)ExtenSpecType.AccountingExport, Name = "i16d accounting", Active = true };
+            new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, extenType);
+            DOExtenSpec extenSpec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.XeroAPI, ExtenTypeId = extenType.LookupInternalId, Name = "i16d Xero API", Active = false };
+            new BFInterface(UserContext()).SaveExtensionSpec(null, extenSpec);
+
+            string certificate = "i16d-" + Guid.NewGuid().ToString("N");
+            using (ExtensionManagementForm form = new ExtensionManagementForm(UserContext()))
+            {
+                // The list shows the extension; its settings button names it by id.
+                ExtensionManageItem listed = AllControls(form).OfType<ExtensionManageItem>().Single(item => item.CurrentExtenSpec.ExtenSpecId == extenSpec.ExtenSpecId);
+                form.ShowExtension(new BFInterface(UserContext()).SelectExtensionSpec(listed.CurrentExtenSpec.ExtenSpecId));
+
+                ExtensionParams settings = AllControls(form).OfType<ExtensionParams>().Single();
+                Field<AppTextBox>(settings, "txtUsername").Value = certificate;
+                Field<AppRadioButton>(settings, "rdoActive").Value = true;
+                form.SaveExtension();
+            }
+
+            TestState.InvalidateCaches();
+            DOExtenSpec saved = new BFInterface(UserContext()).SelectExtensionSpec(extenSpec.ExtenSpecId);
+            Assert.Equal(certificate, saved.AccPacParamXeroAPICertificate);
+            Assert.True(saved.Active);
+        }
+    }
+}
