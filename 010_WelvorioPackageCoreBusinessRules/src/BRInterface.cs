@@ -207,7 +207,8 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <summary>
 		/// Reads the whole table through the interface cache. After the user cache time (or at once
 		/// when forced) the newest stored change is compared with the cache and the list reloaded
-		/// when newer. Extension specs get their type lookup.
+		/// when newer. Extension specs get their type lookup, export specs their provider, persist
+		/// type, format and filter lookups.
 		/// </summary>
 		private DOBaseCollection SelectCached(string key, Type dataObjectType, string lastModifiedFilter, bool forceRefreshCheck)
 		{
@@ -228,6 +229,13 @@ namespace Welvorio.Package.Core.BusinessRules
 				foreach (DOExtenSpec extenSpec in list.OfType<DOExtenSpec>())
 				{
 					extenSpec.ExtenType = BREnvironment.SelectLookupInternal(extenSpec.ExtenTypeId);
+				}
+				foreach (DOExportSpec exportSpec in list.OfType<DOExportSpec>())
+				{
+					exportSpec.SpecProvider = BREnvironment.SelectLookupInternal(exportSpec.SpecProviderId);
+					exportSpec.PersistType = BREnvironment.SelectLookupInternal(exportSpec.PersistTypeId);
+					exportSpec.FormatType = BREnvironment.SelectLookupInternal(exportSpec.FormatTypeId);
+					exportSpec.DataFilter = BREnvironment.SelectLookupInternal(exportSpec.DataFilterId);
 				}
 				InterfaceCache.SetCollection(cacheKey, list, DAInterface.CurrentDateTime);
 			}

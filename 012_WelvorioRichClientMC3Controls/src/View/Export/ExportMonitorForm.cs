@@ -71,6 +71,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
             this.btnCancel.Location = new System.Drawing.Point(365, 3);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 26);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // exportMonitor
             // 
@@ -92,6 +93,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
             this.Text = "Export Monitor";
             this.panMain.ResumeLayout(false);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// The form is shown modeless (LaunchForm), so its button closes it itself.
+        /// </summary>
+        private void btnCancel_Click(object sender, System.EventArgs e)
+        {
+            Close();
         }
 
         /// <summary>
