@@ -54,7 +54,10 @@ namespace Dealership.Tests
         [Fact]
         public async Task ExportTabListsTheExportSpecsOfTheUsersRights()
         {
-            DOExportSpec granted = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i16d export " + Guid.NewGuid().ToString("N"), Active = true };
+            // The spec's provider lookup, which the tab reads when it loads the spec.
+            DOLookupInternal provider = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.ExportSpecProvider, Member = (int)ExportSpecProvider.Inventory, Name = "i16d provider", Active = true };
+            new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, provider);
+            DOExportSpec granted = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i16d export " + Guid.NewGuid().ToString("N"), SpecProviderId = provider.LookupInternalId, Active = true };
             DOExportSpec other = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i16d export " + Guid.NewGuid().ToString("N"), Active = true };
             new BFInterface(UserContext()).SaveExportSpec(null, granted);
             new BFInterface(UserContext()).SaveExportSpec(null, other);
@@ -73,9 +76,10 @@ namespace Dealership.Tests
                 tab.Initialize(userContext);
                 await tab.BindAsync(null);
 
-                List<Guid> listed = AllControls(tab).OfType<ExportHeaderItem>().Select(item => item.ExportSpec.ExportSpecId).ToList();
-                Assert.Contains(granted.ExportSpecId, listed);
-                Assert.DoesNotContain(other.ExportSpecId, listed);
+                List<DOExportSpec> listed = AllControls(tab).OfType<ExportHeaderItem>().Select(item => item.ExportSpec).ToList();
+                DOExportSpec listedSpec = Assert.Single(listed, spec => spec.ExportSpecId == granted.ExportSpecId);
+                Assert.Equal((int)ExportSpecProvider.Inventory, listedSpec.SpecProvider.Member);
+                Assert.DoesNotContain(listed, spec => spec.ExportSpecId == other.ExportSpecId);
             }
         }
 

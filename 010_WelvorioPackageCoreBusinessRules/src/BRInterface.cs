@@ -208,7 +208,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// Reads the whole table through the interface cache. After the user cache time (or at once
 		/// when forced) the newest stored change is compared with the cache and the list reloaded
 		/// when newer. Extension specs get their type lookup, export specs their provider, persist
-		/// type, format and filter lookups.
+		/// type, format and filter lookups (the none entry where the id names no stored lookup).
 		/// </summary>
 		private DOBaseCollection SelectCached(string key, Type dataObjectType, string lastModifiedFilter, bool forceRefreshCheck)
 		{
@@ -228,18 +228,26 @@ namespace Welvorio.Package.Core.BusinessRules
 				list = DAInterface.Select(dataObjectType);
 				foreach (DOExtenSpec extenSpec in list.OfType<DOExtenSpec>())
 				{
-					extenSpec.ExtenType = BREnvironment.SelectLookupInternal(extenSpec.ExtenTypeId);
+					extenSpec.ExtenType = SelectLookupOrNone(extenSpec.ExtenTypeId);
 				}
 				foreach (DOExportSpec exportSpec in list.OfType<DOExportSpec>())
 				{
-					exportSpec.SpecProvider = BREnvironment.SelectLookupInternal(exportSpec.SpecProviderId);
-					exportSpec.PersistType = BREnvironment.SelectLookupInternal(exportSpec.PersistTypeId);
-					exportSpec.FormatType = BREnvironment.SelectLookupInternal(exportSpec.FormatTypeId);
-					exportSpec.DataFilter = BREnvironment.SelectLookupInternal(exportSpec.DataFilterId);
+					exportSpec.SpecProvider = SelectLookupOrNone(exportSpec.SpecProviderId);
+					exportSpec.PersistType = SelectLookupOrNone(exportSpec.PersistTypeId);
+					exportSpec.FormatType = SelectLookupOrNone(exportSpec.FormatTypeId);
+					exportSpec.DataFilter = SelectLookupOrNone(exportSpec.DataFilterId);
 				}
 				InterfaceCache.SetCollection(cacheKey, list, DAInterface.CurrentDateTime);
 			}
 			return list.GetAllItems();
+		}
+
+		/// <summary>
+		/// The stored lookup; for an id that names none, the none entry (empty id, member 0).
+		/// </summary>
+		private DOLookupInternal SelectLookupOrNone(Guid id)
+		{
+			return BREnvironment.SelectLookupInternal(id) ?? new DOLookupInternal { Id = Guid.Empty };
 		}
 
 		private void Save(DOBase oldObject, DOBase newObject, string key)
