@@ -26,9 +26,7 @@ namespace Welvorio.Package.Core.DataObjects
 		Stock,
 		Suspended,
 		VehiclesAdded,
-		LookupItem = 1000001,
-		// The view that the export spec editor (012 ExportParamStandard) searches (i16d).
-		ContactAndOptions = Detailed
+		LookupItem = 1000001
 	}
 
 	#endregion

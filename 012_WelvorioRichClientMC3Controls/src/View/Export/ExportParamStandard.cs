@@ -249,7 +249,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
             // 
             this.lastExportDateCaptionLabel.Caption = "Export Date:";
             this.lastExportDateCaptionLabel.ImageSize = new System.Drawing.Size(0, 0);
-            this.lastExportDateCaptionLabel.Location = new System.Drawing.Point(20, 140);
+            this.lastExportDateCaptionLabel.Location = new System.Drawing.Point(20, 112);
             this.lastExportDateCaptionLabel.Name = "lastExportDateCaption";
             this.lastExportDateCaptionLabel.Size = new System.Drawing.Size(105, 22);
             this.lastExportDateCaptionLabel.TabIndex = 5;
@@ -268,7 +268,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
             // 
             this.exportVehiclesTitleCaptionLabel.Caption = "Vehicles:";
             this.exportVehiclesTitleCaptionLabel.ImageSize = new System.Drawing.Size(0, 0);
-            this.exportVehiclesTitleCaptionLabel.Location = new System.Drawing.Point(20, 112);
+            this.exportVehiclesTitleCaptionLabel.Location = new System.Drawing.Point(20, 140);
             this.exportVehiclesTitleCaptionLabel.Name = "exportVehiclesTitleCaption";
             this.exportVehiclesTitleCaptionLabel.Size = new System.Drawing.Size(105, 22);
             this.exportVehiclesTitleCaptionLabel.TabIndex = 3;
@@ -645,7 +645,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                     // invalidVehicles is at most the size of collection. An empty collection gives
                     // an empty id list.
                     DOBaseCollection invalidVehicles = bfVehicle.SearchVehicles(
-                        VehicleView.ContactAndOptions,
+                        VehicleView.Detailed,
                         collection.CsvIds,
                         (VehicleSearchField)100,
                         Guid.Empty,
