@@ -146,6 +146,8 @@ namespace Welvorio.Package.Core.DataObjects
         // The purchased vehicles processors, which the import view (012 ImportPurchasedVehicles) names.
         PurchasedVehicles = 1401001,
         PurchasedVehiclesEssential = 1401002,
+        // The dealer management system whose sale status the opportunity form (015) updates when a sale is won.
+        Dms_302000 = 302000,
         // Keys that the export spec editor, options and monitor (012 View/Export) and the export tab name (i16d).
         ExportDataCopy = 1640001,
         UserExportDataCopy = 1640002,

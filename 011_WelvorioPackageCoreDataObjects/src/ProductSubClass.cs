@@ -15,6 +15,8 @@ public enum ProductSubClass
     Service_WarrantySCH_Admin,
     // Members that the administration views (012) name.
     CycleInsurance,
+    // Member that the product family list step (015 Administration/ProductFamily) names.
+    FeeEnterpriseAppend = 15600,
     // Member that the extension settings (012 ExtensionParams) name (i16d).
     General = None
 }
