@@ -27,6 +27,11 @@ namespace Dealership.Tests
     {
         private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
 
+        private static DAEnvironment Database()
+        {
+            return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+        }
+
         private static ApplicationUserContext UserContext()
         {
             return new ApplicationUserContext("key", ConnectionString);
@@ -62,7 +67,7 @@ namespace Dealership.Tests
             new BFInterface(UserContext()).SaveExportSpec(null, granted);
             new BFInterface(UserContext()).SaveExportSpec(null, other);
             DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i16d" + Guid.NewGuid().ToString("N"), SecurityRights = granted.ExportSpecId.ToString(), Active = true };
-            new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null).Save(null, user);
+            Database().Save(null, user);
             TestState.InvalidateCaches();
             ApplicationUserContext userContext = UserContext();
             userContext.OwnerId = user.ContactId;
@@ -88,28 +93,40 @@ namespace Dealership.Tests
         [Fact]
         public void ExtensionManagementSavesAnExtensionsSettings()
         {
-            DOLookupInternal extenType = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.ExtensionType, Member = (int)ExtenSpecType.AccountingExport, Name = "i16d accounting", Active = true };
+            // Of the Other panel, so that no job that takes the first accounting extension finds it.
+            DOLookupInternal extenType = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.ExtensionType, Member = (int)ExtenSpecType.Other, Name = "i16d other", Active = true };
             new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, extenType);
             DOExtenSpec extenSpec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.XeroAPI, ExtenTypeId = extenType.LookupInternalId, Name = "i16d Xero API", Active = false };
             new BFInterface(UserContext()).SaveExtensionSpec(null, extenSpec);
 
             string certificate = "i16d-" + Guid.NewGuid().ToString("N");
-            using (ExtensionManagementForm form = new ExtensionManagementForm(UserContext()))
+            try
             {
-                // The list shows the extension; its settings button names it by id.
-                ExtensionManageItem listed = AllControls(form).OfType<ExtensionManageItem>().Single(item => item.CurrentExtenSpec.ExtenSpecId == extenSpec.ExtenSpecId);
-                form.ShowExtension(new BFInterface(UserContext()).SelectExtensionSpec(listed.CurrentExtenSpec.ExtenSpecId));
+                using (ExtensionManagementForm form = new ExtensionManagementForm(UserContext()))
+                {
+                    // The list shows the extension; its settings button names it by id.
+                    ExtensionManageItem listed = AllControls(form).OfType<ExtensionManageItem>().Single(item => item.CurrentExtenSpec.ExtenSpecId == extenSpec.ExtenSpecId);
+                    form.ShowExtension(new BFInterface(UserContext()).SelectExtensionSpec(listed.CurrentExtenSpec.ExtenSpecId));
 
-                ExtensionParams settings = AllControls(form).OfType<ExtensionParams>().Single();
-                Field<AppTextBox>(settings, "txtUsername").Value = certificate;
-                Field<AppRadioButton>(settings, "rdoActive").Value = true;
-                form.SaveExtension();
+                    ExtensionParams settings = AllControls(form).OfType<ExtensionParams>().Single();
+                    Field<AppTextBox>(settings, "txtUsername").Value = certificate;
+                    Field<AppRadioButton>(settings, "rdoActive").Value = true;
+                    form.SaveExtension();
+                }
+
+                TestState.InvalidateCaches();
+                DOExtenSpec saved = new BFInterface(UserContext()).SelectExtensionSpec(extenSpec.ExtenSpecId);
+                Assert.Equal(certificate, saved.AccPacParamXeroAPICertificate);
+                Assert.True(saved.Active);
             }
-
-            TestState.InvalidateCaches();
-            DOExtenSpec saved = new BFInterface(UserContext()).SelectExtensionSpec(extenSpec.ExtenSpecId);
-            Assert.Equal(certificate, saved.AccPacParamXeroAPICertificate);
-            Assert.True(saved.Active);
+            finally
+            {
+                // The extension is left inactive in the shared database, so that no later job picks it up.
+                DOExtenSpec stored = new BFInterface(UserContext()).SelectExtensionSpec(extenSpec.ExtenSpecId);
+                DOExtenSpec inactive = (DOExtenSpec)stored.Copy();
+                inactive.Active = false;
+                new BFInterface(UserContext()).SaveExtensionSpec(stored, inactive);
+            }
         }
     }
 }
