@@ -244,7 +244,11 @@ namespace Welvorio.Package.Core.DataObjects
         MotivoContato = 10004003,
         // Members that the product wizard and dialog (015 Administration/Product) name.
         General = 10005001,
-        DTProductCategory = 10005002
+        DTProductCategory = 10005002,
+        // Collections that the vehicle form (015 VehicleFormBase) adds entries to and no other member holds.
+        VehicleTrim = 14401,
+        SteeringLocation = 14402,
+        EngineLayout = 14403
     }
 
 
