@@ -207,7 +207,8 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <summary>
 		/// Reads the whole table through the interface cache. After the user cache time (or at once
 		/// when forced) the newest stored change is compared with the cache and the list reloaded
-		/// when newer. Extension specs get their type lookup.
+		/// when newer. Extension specs get their type lookup, export specs their provider, persist
+		/// type, format and filter lookups (the none entry where the id names no stored lookup).
 		/// </summary>
 		private DOBaseCollection SelectCached(string key, Type dataObjectType, string lastModifiedFilter, bool forceRefreshCheck)
 		{
@@ -227,11 +228,26 @@ namespace Welvorio.Package.Core.BusinessRules
 				list = DAInterface.Select(dataObjectType);
 				foreach (DOExtenSpec extenSpec in list.OfType<DOExtenSpec>())
 				{
-					extenSpec.ExtenType = BREnvironment.SelectLookupInternal(extenSpec.ExtenTypeId);
+					extenSpec.ExtenType = SelectLookupOrNone(extenSpec.ExtenTypeId);
+				}
+				foreach (DOExportSpec exportSpec in list.OfType<DOExportSpec>())
+				{
+					exportSpec.SpecProvider = SelectLookupOrNone(exportSpec.SpecProviderId);
+					exportSpec.PersistType = SelectLookupOrNone(exportSpec.PersistTypeId);
+					exportSpec.FormatType = SelectLookupOrNone(exportSpec.FormatTypeId);
+					exportSpec.DataFilter = SelectLookupOrNone(exportSpec.DataFilterId);
 				}
 				InterfaceCache.SetCollection(cacheKey, list, DAInterface.CurrentDateTime);
 			}
 			return list.GetAllItems();
+		}
+
+		/// <summary>
+		/// The stored lookup; for an id that names none, the none entry (empty id, member 0).
+		/// </summary>
+		private DOLookupInternal SelectLookupOrNone(Guid id)
+		{
+			return BREnvironment.SelectLookupInternal(id) ?? new DOLookupInternal { Id = Guid.Empty };
 		}
 
 		private void Save(DOBase oldObject, DOBase newObject, string key)

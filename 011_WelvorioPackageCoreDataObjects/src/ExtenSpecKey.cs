@@ -150,6 +150,22 @@ namespace Welvorio.Package.Core.DataObjects
         Autobox = 1550001,
         MerchantData_DealerZone = 1550002,
         // The dealer management system whose sale status the opportunity form (015) updates when a sale is won.
-        Dms_302000 = 302000
+        Dms_302000 = 302000,
+        // Keys that the export spec editor, options and monitor (012 View/Export) and the export tab name (i16d).
+        ExportDataCopy = 1640001,
+        UserExportDataCopy = 1640002,
+        DSRCSVFile = 1640003,
+        TreederVehicleClassifieds = 1640004,
+        BimViewPersistentStock = 1640005,
+        BimViewPersistentCompliance = 1640006,
+        CommViewPersistentDetail = 1640007,
+        CommViewPersistentKpi = 1640008,
+        TireCommViewPersistentAgedTires = 1640009,
+        Trucktrader = 1640010,
+        FTP = 1640011,
+        LTrackProspectAPI = 1640012,
+        LightspeedWebApi = 1640013,
+        MachineSearchWebAPI = 1640014,
+        AdsWebAPI = 1640015
     }
 }

@@ -312,6 +312,8 @@ namespace Welvorio.Package.Core.DataObjects
         SearchCriteria,
         // Members that the sale admin view (012 PassengerSaleAdmin) names.
         PostMoneyOutAccount = 15500,
-        FinanceAdminFeePeriod = 15501
+        FinanceAdminFeePeriod = 15501,
+        // The campaign types that the extension settings (012 ExtensionParams) offer (i16d).
+        CampaignTypes = 1640001
     }
 }

@@ -19,5 +19,7 @@ public enum ProductSubClass
     Undefined = None,
     Unspecified = None,
     // Member that the product family list step (015 Administration/ProductFamily) names.
-    FeeEnterpriseAppend = 15600
+    FeeEnterpriseAppend = 15600,
+    // Member that the extension settings (012 ExtensionParams) name (i16d).
+    General = None
 }

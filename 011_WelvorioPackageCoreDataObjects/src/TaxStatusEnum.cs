@@ -88,7 +88,12 @@ namespace Welvorio.Package.Core.DataObjects
         Fee = Inclusive,
         // Members that the sale forms (015 Sale) name.
         Undefined = None,
-        TaxVariable = 15500
+        TaxVariable = 15500,
+        // Members that the extension settings (012 ExtensionParams) name (i16d).
+        ForeignStandardRateMarginWithSaleTax = 16400,
+        ForeignStandardRateMarginWithoutSaleTax = 16401,
+        ForeignStandardRateMarginNoZeroWithSaleTax = 16402,
+        ForeignStandardRateMarginNoZeroWithoutSaleTax = 16403
     }
 
 }
