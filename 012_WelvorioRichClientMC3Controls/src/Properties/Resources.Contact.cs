@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     /// Images of the contact and opportunity views (View/Contact, View/Opportunity), whose resource
     /// file is not in the source. Nothing is supplied: images are null.
     /// </summary>
-    internal partial class Resources
+    public partial class Resources
     {
         internal static Bitmap DropDownArrow => null;
         internal static Bitmap DropDownArrowClicked => null;

@@ -7,7 +7,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     /// Nothing is supplied: images are null, except GreenCircle, which its caller draws on, so it
     /// is a blank 20-pixel bitmap.
     /// </summary>
-    internal partial class Resources
+    public partial class Resources
     {
         internal static Bitmap FacebookSetting => null;
         internal static Bitmap GoogleSetting => null;
@@ -15,5 +15,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap QuickActionsArrow => null;
         internal static Bitmap GoogleLogo => null;
         internal static Bitmap FacebookLogo => null;
+        // The prompt of Home's deactivate/delete reason dialogs (015 Home.4); its text is not in the source.
+        public static string deactivate => string.Empty;
     }
 }

@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     /// Images of the opportunity list's menu (View/Tools/OpportunitySearch), whose resource file is
     /// not in the source. Nothing is supplied: images are null.
     /// </summary>
-    internal partial class Resources
+    public partial class Resources
     {
         internal static Bitmap MN_DataItem4 => null;
         internal static Bitmap MN_DataItem7 => null;
@@ -31,7 +31,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     /// whose resource file is not in the source. Nothing is supplied: images are null; the image key is the name
     /// the other drop-down buttons use.
     /// </summary>
-    internal partial class Resources
+    public partial class Resources
     {
         internal const string ArrowDownImageKey = "ArrowDown";
         internal static Bitmap AllDocuments16 => null;

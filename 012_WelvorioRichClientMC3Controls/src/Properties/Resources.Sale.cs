@@ -7,7 +7,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     /// Nothing is supplied: strings are empty and images null. Command identifiers carry their own
     /// name, so that they stay distinct.
     /// </summary>
-    internal partial class Resources
+    public partial class Resources
     {
         internal static string CaptionWritebackAmount => string.Empty;
         internal static string CommandRecalculateVehicles => "CommandRecalculateVehicles";

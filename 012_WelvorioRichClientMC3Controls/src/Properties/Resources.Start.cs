@@ -3,7 +3,7 @@ using System.Drawing;
 namespace Welvorio.RichClient.MC3Controls.Properties
 {
     // Strings of the start dialogs; the resource file is not in the source, so each string is empty and the image null.
-    internal partial class Resources
+    public partial class Resources
     {
         internal static Bitmap TBMC3_Logo => null;
         internal static string ApplicationName => string.Empty;

@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     /// Images of the tab strip, whose resource file is not in the source. Nothing is supplied: the
     /// images are null, so the items show their text and colours only.
     /// </summary>
-    internal partial class Resources
+    public partial class Resources
     {
         internal static Bitmap Activity16 => null;
         internal static Bitmap Appointment16 => null;

@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     /// Images of the vehicle tab, whose resource file is not in the source. Nothing is supplied: the
     /// images are null, so the items show their text only.
     /// </summary>
-    internal partial class Resources
+    public partial class Resources
     {
         internal static Bitmap Archive => null;
         internal static Bitmap BuyersGuide => null;
