@@ -265,6 +265,21 @@ namespace GarveRo.Core.DataObjects
 		}
 
 		/// <summary>
+		/// The Ids of this collection that are not in ids.
+		/// </summary>
+		public Guid[] Subtract(Guid[] ids)
+		{
+			List<Guid> remainder = new List<Guid>();
+			foreach (Guid id in Ids)
+			{
+				if (Array.IndexOf(ids, id) < 0)
+					remainder.Add(id);
+			}
+
+			return remainder.ToArray();
+		}
+
+		/// <summary>
 		/// Adds the objects of other whose Id is not here yet.
 		/// </summary>
 		public void Merge(DOBaseCollection other)

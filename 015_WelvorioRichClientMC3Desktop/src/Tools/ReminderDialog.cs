@@ -149,16 +149,16 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             // 
             // _completeButton
             // 
-            this._completeButton.ClickedImage = global::Welvorio.RichClient.MC3Desktop.Tools.Properties.Resources.icon_complete;
+            this._completeButton.ClickedImage = global::Welvorio.RichClient.MC3Desktop.Properties.Resources.icon_complete;
             this._completeButton.ContextMenuStrip = this._completeContextMenu;
-            this._completeButton.DisabledImage = global::Welvorio.RichClient.MC3Desktop.Tools.Properties.Resources.icon_complete;
-            this._completeButton.FocusedImage = global::Welvorio.RichClient.MC3Desktop.Tools.Properties.Resources.icon_complete;
-            this._completeButton.HoverImage = global::Welvorio.RichClient.MC3Desktop.Tools.Properties.Resources.icon_complete;
+            this._completeButton.DisabledImage = global::Welvorio.RichClient.MC3Desktop.Properties.Resources.icon_complete;
+            this._completeButton.FocusedImage = global::Welvorio.RichClient.MC3Desktop.Properties.Resources.icon_complete;
+            this._completeButton.HoverImage = global::Welvorio.RichClient.MC3Desktop.Properties.Resources.icon_complete;
             this._completeButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this._completeButton.ImageKey = "icon_complete.png";
             this._completeButton.Location = new System.Drawing.Point(316, 6);
             this._completeButton.Name = "_completeButton";
-            this._completeButton.NormalImage = global::Welvorio.RichClient.MC3Desktop.Tools.Properties.Resources.icon_complete;
+            this._completeButton.NormalImage = global::Welvorio.RichClient.MC3Desktop.Properties.Resources.icon_complete;
             this._completeButton.Size = new System.Drawing.Size(100, 24);
             this._completeButton.TabIndex = 2;
             this._completeButton.Text = "Complete  ";
@@ -276,7 +276,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             this._viewContainerU1.InitializeView(userContext, ViewDefinitionSource.View, "Workflow.Reminder", null);
 
             // initialize combobox
-            DOBaseCollection collectionSnoozeFor = BFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.TaskSnooze, Guid.Empty, true);
+            // The snooze periods are the task reminder periods (Member in seconds, as SnoozeReminderTask reads it).
+            DOBaseCollection collectionSnoozeFor = BFEnvironment.SelectLookupInternalCollection(LookupInternalCollection.TaskReminder, Guid.Empty, true);
             this._comboBoxSnoozeFor.ClearItems();
             foreach (DOLookupInternal r in collectionSnoozeFor)
             {
@@ -441,6 +442,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 // SelectContactBase can return either kind, so both casts are tried. Anything else
                 // opens no form.
                 var company = contactBase as DOCompany;
+#if FORM_ContactForm
                 if (contact != null)
                 {
                     var form = new Welvorio.RichClient.MC3Desktop.Contact.ContactForm(base.CurrentUserContext, contact);
@@ -451,20 +453,25 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                     var form = new Welvorio.RichClient.MC3Desktop.Contact.CompanyForm(base.CurrentUserContext, company);
                     base.LaunchForm(form, company);
                 }
+#endif
             }
             else if (e.Command == GlobalCommands.EditVehicleButtonClick)
             {
                 var bfVehicle = GetBFVehicle(base.CurrentUserContext);
                 DOVehicle vehicle = bfVehicle.SelectVehicle(e.Id, true);
+#if FORM_VehicleFormBase
                 Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase form = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(base.CurrentUserContext, vehicle);
                 base.LaunchForm(form, vehicle);
+#endif
             }
             else if (e.Command == GlobalCommands.EditSaleButtonClick)
             {
                 var bfTrade = GetBFTrade(base.CurrentUserContext);
                 DOSale sale = bfTrade.SelectSale(e.Id, true);
+#if FORM_PassengerSaleForm
                 var form = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(base.CurrentUserContext, sale);
                 base.LaunchForm(form, sale);
+#endif
             }
             else if (e.Command == GlobalCommands.Dismiss)
             {
