@@ -62,6 +62,8 @@ namespace Welvorio.Package.Core.DataObjects
 		Client = 1403,
 		Internal = 1404,
 		// Member that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
-		ImportPurchasedHold = 1405
+		ImportPurchasedHold = 1405,
+		// Member that the dealership wizard (015) names.
+		RdoAdministration = 16300
 	}
 }

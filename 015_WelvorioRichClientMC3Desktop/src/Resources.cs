@@ -13,5 +13,7 @@ namespace Welvorio.RichClient.MC3Desktop
 		public const string CAPTION_OK = "";
 		public const string CAPTION_CANCEL = "";
 		public const string TITLE_EDIT_PRODUCT = "";
+		// The message box caption of the dealership list (Administration/Dealership).
+		public const string MessageBoxCaptionApplication = "";
 	}
 }

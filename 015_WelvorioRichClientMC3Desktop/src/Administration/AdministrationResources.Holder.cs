@@ -7,6 +7,13 @@ namespace Welvorio.RichClient.MC3Desktop
     internal static class AdministrationResources
     {
         internal static string Z65054 => string.Empty;
+        // The dealership wizard's texts (Administration/Dealership).
+        internal static string WizardCaptionDealership => string.Empty;
+        internal static string WizardStepDealershipEditTextAdd => string.Empty;
+        internal static string WizardStepDealershipEditTextEdit => string.Empty;
+        internal static string WizardStepDealershipEditTitle => string.Empty;
+        internal static string DisplayMemberName => string.Empty;
+        internal static string MessageConfirmDeleteDealership => string.Empty;
     }
 
     /// <summary>Common button texts of a resource file that is not in the source: each is empty.</summary>

@@ -96,7 +96,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Dealership
         public override void WizardOpened(AppWizardButton vizWizardButton)
 		{
             // On this final step the Next button acts as Update and triggers the save.
-            WizContext.OnWizardButtonSetCaption(AppWizardButton.ButtonNext, Strings.BUTTON_CAPTION_UPDATE);
+            WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, Strings.BUTTON_CAPTION_UPDATE);
 			// The view is initialized before the entity is bound, as on the other steps.
 			dealershipExtension1.Initialize(CurrentUserContext);
             dealershipExtension1.Bind(WizContext.CurrentEntity);
