@@ -1,0 +1,73 @@
+using System;
+using System.Reflection;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+    /// <summary>
+    /// Administration jobs that Home opens (issue 16, administration and tools forms), through the
+    /// forms Home creates, on the stand-in database.
+    /// </summary>
+    public class AdministrationFormsTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        // Dealerships and their settings (Home's add dealer group → WizardDealership): a new
+        // dealership's physical and postal addresses, typed into the wizard's address steps, are
+        // saved by its last (extension) step and read back from the database.
+        [Fact]
+        public void DealershipWizardSavesTheAddressesOfANewDealership()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None);
+            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
+            dealership.Name = "i16c Motors " + Guid.NewGuid().ToString("N");
+            wizardContext.CurrentEntity = dealership;
+
+            using (var physical = new WizardStepDealershipPhysicalAddress(context, wizardContext))
+            {
+                physical.WizardOpened(AppWizardButton.Next);
+                PhysicalAddress view = Field<PhysicalAddress>(physical, "physicalAddress1");
+                Field<AppTextBox>(view, "_PhysicalAddress2Control").Value = "12 Harbour Road";
+                Field<AppTextBox>(view, "_PhysicalSuburbControl").Value = "Northcote";
+                Field<AppTextBox>(view, "_PhysicalPostCodeControl").Value = "0627";
+
+                // Not the same as the postal address, so the postal step comes next.
+                Assert.Equal((int)WizardContextDealership.StepId.EntityPostalAddress, physical.Next());
+            }
+            using (var postal = new WizardStepDealershipPostalAddress(context, wizardContext))
+            {
+                postal.WizardOpened(AppWizardButton.Next);
+                PostalAddress view = Field<PostalAddress>(postal, "postalAddress1");
+                Field<AppTextBox>(view, "_PostalAddress2Control").Value = "PO Box 4411";
+                Field<AppTextBox>(view, "_PostalPostCodeControl").Value = "1140";
+
+                Assert.Equal((int)WizardContextDealership.StepId.EntityContactDetails, postal.Next());
+            }
+            using (var extension = new WizardStepDealershipExtension(context, wizardContext))
+            {
+                extension.WizardOpened(AppWizardButton.Next);
+                Assert.Equal(0, extension.Next());
+            }
+
+            DOCompany saved = bfCompany.SelectCompany(dealership.Id);
+            Assert.Equal("12 Harbour Road", saved.PhysicalAddress1);
+            Assert.Equal("Northcote", saved.PhysicalSuburb);
+            Assert.Equal("0627", saved.PhysicalPostCode);
+            Assert.False(saved.IsSameAddress);
+            Assert.Equal("PO Box 4411", saved.PostalAddress1);
+            Assert.Equal("1140", saved.PostalPostCode);
+        }
+    }
+}
