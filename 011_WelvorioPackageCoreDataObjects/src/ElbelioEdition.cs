@@ -32,6 +32,8 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the vehicle tab (012 TabVehicles) names.
         Elbelio,
         // Member that the sales tab (012 TabSales) names.
-        Shield
+        Shield,
+        // Member that the configuration form (015 ConfigurationForm) names.
+        Lite = 16300
     }
 }

@@ -64,6 +64,8 @@ namespace Welvorio.Package.Core.DataObjects
 		// Member that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
 		ImportPurchasedHold = 1405,
 		// Member that the dealership wizard (015) names.
-		RdoAdministration = 16300
+		RdoAdministration = 16300,
+		// Member that the custom field list (012 ConfigCustomFieldList) names.
+		BusinessRule = 16301
 	}
 }

@@ -60,16 +60,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             // appSplitButton_BreakdownInsurance
             // 
             this.appSplitButton_BreakdownInsurance.AlwaysDropDown = true;
-            this.appSplitButton_BreakdownInsurance.ClickedImage = "DropDownClicked";
+            this.appSplitButton_BreakdownInsurance.ClickedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownClicked;
             this.appSplitButton_BreakdownInsurance.ContextMenuStrip = this.contextMenuStrip_BreakdownInsurance;
-            this.appSplitButton_BreakdownInsurance.DisabledImage = "DropDownDisabled";
-            this.appSplitButton_BreakdownInsurance.FocusedImage = "DropDownFocused";
-            this.appSplitButton_BreakdownInsurance.HoverImage = "DropDownHover";
+            this.appSplitButton_BreakdownInsurance.DisabledImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownDisabled;
+            this.appSplitButton_BreakdownInsurance.FocusedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownFocused;
+            this.appSplitButton_BreakdownInsurance.HoverImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownHover;
             this.appSplitButton_BreakdownInsurance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.appSplitButton_BreakdownInsurance.ImageKey = "DropDownNormal";
             this.appSplitButton_BreakdownInsurance.Location = new System.Drawing.Point(3, 49);
             this.appSplitButton_BreakdownInsurance.Name = "appSplitButton_BreakdownInsurance";
-            this.appSplitButton_BreakdownInsurance.NormalImage = "DropDownNormal";
+            this.appSplitButton_BreakdownInsurance.NormalImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDown;
             this.appSplitButton_BreakdownInsurance.Size = new System.Drawing.Size(140, 22);
             this.appSplitButton_BreakdownInsurance.TabIndex = 3;
             this.appSplitButton_BreakdownInsurance.Text = "Breakdown Insurance";
@@ -122,16 +122,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             // appSplitButton_VehicleInsurance
             // 
             this.appSplitButton_VehicleInsurance.AlwaysDropDown = true;
-            this.appSplitButton_VehicleInsurance.ClickedImage = "DropDownClicked";
+            this.appSplitButton_VehicleInsurance.ClickedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownClicked;
             this.appSplitButton_VehicleInsurance.ContextMenuStrip = this.contextMenuStrip_VehicleInsurance;
-            this.appSplitButton_VehicleInsurance.DisabledImage = "DropDownDisabled";
-            this.appSplitButton_VehicleInsurance.FocusedImage = "DropDownFocused";
-            this.appSplitButton_VehicleInsurance.HoverImage = "DropDownHover";
+            this.appSplitButton_VehicleInsurance.DisabledImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownDisabled;
+            this.appSplitButton_VehicleInsurance.FocusedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownFocused;
+            this.appSplitButton_VehicleInsurance.HoverImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownHover;
             this.appSplitButton_VehicleInsurance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.appSplitButton_VehicleInsurance.ImageKey = "DropDownNormal";
             this.appSplitButton_VehicleInsurance.Location = new System.Drawing.Point(3, 3);
             this.appSplitButton_VehicleInsurance.Name = "appSplitButton_VehicleInsurance";
-            this.appSplitButton_VehicleInsurance.NormalImage = "DropDownNormal";
+            this.appSplitButton_VehicleInsurance.NormalImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDown;
             this.appSplitButton_VehicleInsurance.Size = new System.Drawing.Size(140, 22);
             this.appSplitButton_VehicleInsurance.TabIndex = 0;
             this.appSplitButton_VehicleInsurance.Text = "Vehicle Insurance";
@@ -184,16 +184,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             // appSplitButton_PaymentInsurance
             // 
             this.appSplitButton_PaymentInsurance.AlwaysDropDown = true;
-            this.appSplitButton_PaymentInsurance.ClickedImage = "DropDownClicked";
+            this.appSplitButton_PaymentInsurance.ClickedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownClicked;
             this.appSplitButton_PaymentInsurance.ContextMenuStrip = this.contextMenuStrip_PaymentInsurance;
-            this.appSplitButton_PaymentInsurance.DisabledImage = "DropDownDisabled";
-            this.appSplitButton_PaymentInsurance.FocusedImage = "DropDownFocused";
-            this.appSplitButton_PaymentInsurance.HoverImage = "DropDownHover";
+            this.appSplitButton_PaymentInsurance.DisabledImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownDisabled;
+            this.appSplitButton_PaymentInsurance.FocusedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownFocused;
+            this.appSplitButton_PaymentInsurance.HoverImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownHover;
             this.appSplitButton_PaymentInsurance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.appSplitButton_PaymentInsurance.ImageKey = "DropDownNormal";
             this.appSplitButton_PaymentInsurance.Location = new System.Drawing.Point(3, 98);
             this.appSplitButton_PaymentInsurance.Name = "appSplitButton_PaymentInsurance";
-            this.appSplitButton_PaymentInsurance.NormalImage = "DropDownNormal";
+            this.appSplitButton_PaymentInsurance.NormalImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDown;
             this.appSplitButton_PaymentInsurance.Size = new System.Drawing.Size(140, 22);
             this.appSplitButton_PaymentInsurance.TabIndex = 9;
             this.appSplitButton_PaymentInsurance.Text = "Payment Insurance";
@@ -266,16 +266,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             // appSplitButton_EquityInsurance
             // 
             this.appSplitButton_EquityInsurance.AlwaysDropDown = true;
-            this.appSplitButton_EquityInsurance.ClickedImage = "DropDownClicked";
+            this.appSplitButton_EquityInsurance.ClickedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownClicked;
             this.appSplitButton_EquityInsurance.ContextMenuStrip = this.contextMenuStrip_EquityInsurance;
-            this.appSplitButton_EquityInsurance.DisabledImage = "DropDownDisabled";
-            this.appSplitButton_EquityInsurance.FocusedImage = "DropDownFocused";
-            this.appSplitButton_EquityInsurance.HoverImage = "DropDownHover";
+            this.appSplitButton_EquityInsurance.DisabledImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownDisabled;
+            this.appSplitButton_EquityInsurance.FocusedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownFocused;
+            this.appSplitButton_EquityInsurance.HoverImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownHover;
             this.appSplitButton_EquityInsurance.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.appSplitButton_EquityInsurance.ImageKey = "DropDownNormal";
             this.appSplitButton_EquityInsurance.Location = new System.Drawing.Point(3, 150);
             this.appSplitButton_EquityInsurance.Name = "appSplitButton_EquityInsurance";
-            this.appSplitButton_EquityInsurance.NormalImage = "DropDownNormal";
+            this.appSplitButton_EquityInsurance.NormalImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDown;
             this.appSplitButton_EquityInsurance.Size = new System.Drawing.Size(140, 22);
             this.appSplitButton_EquityInsurance.TabIndex = 14;
             this.appSplitButton_EquityInsurance.Text = "Equity Insurance";
@@ -348,16 +348,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             // appSplitButton_AddTyreStewardshipFee
             // 
             this.appSplitButton_AddTyreStewardshipFee.AlwaysDropDown = true;
-            this.appSplitButton_AddTyreStewardshipFee.ClickedImage = "DropDownClicked";
+            this.appSplitButton_AddTyreStewardshipFee.ClickedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownClicked;
             this.appSplitButton_AddTyreStewardshipFee.ContextMenuStrip = this.contextMenuStrip_TyreStewardshipFee;
-            this.appSplitButton_AddTyreStewardshipFee.DisabledImage = "DropDownDisabled";
-            this.appSplitButton_AddTyreStewardshipFee.FocusedImage = "DropDownFocused";
-            this.appSplitButton_AddTyreStewardshipFee.HoverImage = "DropDownHover";
+            this.appSplitButton_AddTyreStewardshipFee.DisabledImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownDisabled;
+            this.appSplitButton_AddTyreStewardshipFee.FocusedImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownFocused;
+            this.appSplitButton_AddTyreStewardshipFee.HoverImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDownHover;
             this.appSplitButton_AddTyreStewardshipFee.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.appSplitButton_AddTyreStewardshipFee.ImageKey = "DropDownNormal";
             this.appSplitButton_AddTyreStewardshipFee.Location = new System.Drawing.Point(3, 196);
             this.appSplitButton_AddTyreStewardshipFee.Name = "appSplitButton_AddTyreStewardshipFee";
-            this.appSplitButton_AddTyreStewardshipFee.NormalImage = "DropDownNormal";
+            this.appSplitButton_AddTyreStewardshipFee.NormalImage = Welvorio.Utilities.Common.Resources.ClientImages.IconDropDown;
             this.appSplitButton_AddTyreStewardshipFee.Size = new System.Drawing.Size(140, 22);
             this.appSplitButton_AddTyreStewardshipFee.TabIndex = 17;
             this.appSplitButton_AddTyreStewardshipFee.Text = "Tyre Stewardship Fee";
