@@ -1,5 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
@@ -17,6 +23,21 @@ namespace Dealership.Tests
     /// </summary>
     public class AdministrationFormsTests
     {
+        // The seed's user dealer (db/seed.sql), a system administrator.
+        private static readonly Guid DealerId = new Guid("5eed0000-0000-4000-8000-000000000011");
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -68,6 +89,32 @@ namespace Dealership.Tests
             Assert.False(saved.IsSameAddress);
             Assert.Equal("PO Box 4411", saved.PostalAddress1);
             Assert.Equal("1140", saved.PostalPostCode);
+        }
+
+        // Run a catalogue report (Home's Reports tab → TabReports): a vehicle report definition
+        // is listed by the tab, as a header on its vehicle reports page, for a user with the
+        // right to it.
+        [Fact]
+        public void ReportsTabListsAVehicleReportOnItsPage()
+        {
+            var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+            DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "i16c stock report", Reference = "i16c " + Guid.NewGuid().ToString("N"), SpecType = ReportSpecType.VehicleDef, Active = true };
+            database.Save(null, spec);
+            TestState.InvalidateCaches();
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            context.OwnerId = DealerId;
+            context.OwnerContact = new BFCompany(context).SelectContact(DealerId);
+
+            using (var form = new Form())
+            {
+                var tab = new TabReports();
+                form.Controls.Add(tab);
+                tab.Initialize(context);
+                tab.Bind(null);
+
+                ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == spec.Id);
+                Assert.Same(Field<TabPage>(tab, "page_vehicleLevel"), header.Parent);
+            }
         }
     }
 }
