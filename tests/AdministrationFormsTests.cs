@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
@@ -23,9 +24,6 @@ namespace Dealership.Tests
     /// </summary>
     public class AdministrationFormsTests
     {
-        // The seed's user dealer (db/seed.sql), a system administrator.
-        private static readonly Guid DealerId = new Guid("5eed0000-0000-4000-8000-000000000011");
-
         private static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control child in parent.Controls)
@@ -93,27 +91,44 @@ namespace Dealership.Tests
 
         // Run a catalogue report (Home's Reports tab → TabReports): a vehicle report definition
         // is listed by the tab, as a header on its vehicle reports page, for a user with the
-        // right to it.
+        // right to it (a system administrator). The tab reads the licence (the general
+        // configuration's licence document) before it lists reports.
         [Fact]
         public void ReportsTabListsAVehicleReportOnItsPage()
         {
             var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
-            DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "i16c stock report", Reference = "i16c " + Guid.NewGuid().ToString("N"), SpecType = ReportSpecType.VehicleDef, Active = true };
-            database.Save(null, spec);
-            TestState.InvalidateCaches();
-            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
-            context.OwnerId = DealerId;
-            context.OwnerContact = new BFCompany(context).SelectContact(DealerId);
-
-            using (var form = new Form())
+            var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+            var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+            database.Save(null, currency);
+            database.Save(null, taxStatus);
+            var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+            DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+            try
             {
-                var tab = new TabReports();
-                form.Controls.Add(tab);
-                tab.Initialize(context);
-                tab.Bind(null);
+                string suffix = Guid.NewGuid().ToString("N");
+                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i16c" + suffix, Name = "i16c admin", IsSysAdmin = true, Active = true };
+                database.Save(null, admin);
+                DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "i16c stock report", Reference = "i16c " + suffix, SpecType = ReportSpecType.VehicleDef, Active = true };
+                database.Save(null, spec);
+                TestState.InvalidateCaches();
+                ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+                context.OwnerId = admin.Id;
+                context.OwnerContact = new BFCompany(context).SelectContact(admin.Id);
 
-                ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == spec.Id);
-                Assert.Same(Field<TabPage>(tab, "page_vehicleLevel"), header.Parent);
+                using (var form = new Form())
+                {
+                    var tab = new TabReports();
+                    form.Controls.Add(tab);
+                    tab.Initialize(context);
+                    tab.Bind(null);
+
+                    ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == spec.Id);
+                    Assert.Same(Field<TabPage>(tab, "page_vehicleLevel"), header.Parent);
+                }
+            }
+            finally
+            {
+                TestState.RestoreSingleRow(database, config, replaced);
             }
         }
     }
