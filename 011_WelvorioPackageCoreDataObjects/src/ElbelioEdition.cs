@@ -41,7 +41,7 @@ namespace Welvorio.Package.Core.DataObjects
         LimitedWebServices = 15400,
         // Member that the vehicle forms (015 Vehicle/*) name: the edition without activities, tasks,
         // documents and financial reports.
-        Web = 14401
+        Web = 14401,
         // Member that the configuration form (015 ConfigurationForm) names.
         Lite = 16300
     }
