@@ -1,40 +1,25 @@
-using System;
-using System.Drawing;
-using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
-using Welvorio.Package.Core.BusinessFacade;
-using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
-    /// Picks one or more export texts (the vehicle form's export tab: inserted into the description) (SelectedObjects). Its Add button raises CommandInvoked with the
-    /// vehicle form's UIMenuItems.VehicleExportNew, so the form can create a new text; the list is read again
-    /// afterwards.
+    /// Picks one or more export texts (the vehicle form's export tab: inserted into the description)
+    /// in the export text search view (VehicleExportTextSearch). Its Add button raises CommandInvoked
+    /// with the vehicle form's UIMenuItems.VehicleExportNew, so the form can create a new text.
     /// </summary>
-    public class VehicleExportTextSearchDialog : GeneralSearchDialog
+    public class VehicleExportTextSearchDialog : TextSearchDialog
     {
-        public event CommandInvokedEventHandler CommandInvoked;
-
         public VehicleExportTextSearchDialog(ApplicationUserContext userContext, DOBase parent)
-            : base(userContext, parent, "Export Texts", SelectTexts(userContext))
+            : this(userContext, parent, new VehicleExportTextSearch())
         {
-            Button addButton = new Button { Text = "Add", Location = new Point(90, 6) };
-            addButton.Click += (s, e) =>
-            {
-                if (CommandInvoked != null)
-                    CommandInvoked(this, new CommandEventArgs(UIMenuItems.VehicleExportNew));
-                SetObjects(SelectTexts(CurrentUserContext));
-            };
-            ((Control)AcceptButton).Parent.Controls.Add(addButton);
         }
 
-        private static DOBaseCollection SelectTexts(ApplicationUserContext userContext)
+        private VehicleExportTextSearchDialog(ApplicationUserContext userContext, DOBase parent, VehicleExportTextSearch searchView)
+            : base(userContext, parent, "Export Texts", searchView, () => searchView.SelectedObjects, UIMenuItems.VehicleExportNew)
         {
-            return new BFEnvironment(userContext).SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleExportText, Guid.Empty, false);
         }
     }
 }

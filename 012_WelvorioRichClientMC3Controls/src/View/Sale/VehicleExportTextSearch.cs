@@ -22,7 +22,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 	public class VehicleExportTextSearch : AppViewBase
 	{
 		/// <summary>
-		/// Same shape as the advert search, but the list holds exportable vehicles instead of
+		/// Same shape as the advert search, but the list holds the export texts instead of
 		/// categories.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
@@ -116,7 +116,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 			// The list layout comes from the named view definition, so the container must be
 			// initialised before any results are rendered into it.
-			categoryContainer.InitializeView(userContext, ViewDefinitionSource.BIN, "VehicleExportTextSearch_select", null);
+			categoryContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchExportText, null);
 		}
 
 
@@ -137,7 +137,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
   
 		  if (args.Obj is SearchStartingParam)
 		  {
-		    // Only a SearchStartingParam request is answered, by loading the exportable vehicle
+		    // Only a SearchStartingParam request is answered, by loading the export text
 		    // lookup with an empty Guid and false; any other request yields null and so renders
 		    // nothing.
 		    return GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleExportText, Guid.Empty, false);

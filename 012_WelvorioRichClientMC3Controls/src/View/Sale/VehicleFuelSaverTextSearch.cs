@@ -118,7 +118,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		public override void Initialize(ApplicationUserContext userContext)
 		{
 			base.Initialize(userContext);
-			m_VendorDocSearchResults.InitializeView(userContext, ViewDefinitionSource.SearchScreen, VehicleSearchViewName.VehicleFuelSaverText);
+			m_VendorDocSearchResults.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchFuelSaverText, null);
 		}
 
 		public override void Bind(DOBase doBase)
@@ -133,14 +133,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			return new SearchParams();
 		}
 		/// <summary>
-		/// Gets the VehFFPSearch lookup for a blank vehicle class with an empty id. Any other
+		/// Gets the fuel saver text lookup for a blank vehicle class with an empty id. Any other
 		/// argument gives null, which RenderLoadingResults then ignores.
 		/// </summary>
 		protected override object BuildLoadingResults(object sender, ObjectEventArgs args)
 		{
 			if (args.Obj is SearchParams)
 			{
-				return this.GetBFEnvironment(this.CurrentUserContext).SelectLookupExternalCollection(VehicleClass.Blank, LookupExternalCollection.VehFFPSearch, Guid.Empty, false);
+				return this.GetBFEnvironment(this.CurrentUserContext).SelectLookupExternalCollection(VehicleClass.Blank, LookupExternalCollection.VehicleFuelSaverText, Guid.Empty, false);
 			}
 			return null;
 		}

@@ -118,7 +118,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		public override void Initialize(ApplicationUserContext userContext)
 		{
 			base.Initialize(userContext);
-			m_VendorDocSearchResults.InitializeView(userContext, ViewDefinitionSource.SearchScreen, VehicleSearchViewName.VehicleOfferText);
+			m_VendorDocSearchResults.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchOfferText, null);
 		}
 
 		public override void Bind(DOBase doBase)
@@ -133,14 +133,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			return new SearchParams();
 		}
 		/// <summary>
-		/// Gets the VehVMSSSearch lookup for a blank vehicle class with an empty id. Any other
+		/// Gets the offer text lookup for a blank vehicle class with an empty id. Any other
 		/// argument gives null, which RenderLoadingResults then ignores.
 		/// </summary>
 		protected override object BuildLoadingResults(object sender, ObjectEventArgs args)
 		{
 			if (args.Obj is SearchParams)
 			{
-				return this.GetBFEnvironment(this.CurrentUserContext).SelectLookupExternalCollection(VehicleClass.Blank, LookupExternalCollection.VehVMSSSearch, Guid.Empty, false);
+				return this.GetBFEnvironment(this.CurrentUserContext).SelectLookupExternalCollection(VehicleClass.Blank, LookupExternalCollection.VehicleOfferText, Guid.Empty, false);
 			}
 			return null;
 		}

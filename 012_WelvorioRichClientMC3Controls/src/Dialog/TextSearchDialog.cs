@@ -1,0 +1,86 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+
+namespace Welvorio.RichClient.MC3Controls.Dialog
+{
+    /// <summary>
+    /// The vehicle form's text search dialogs (export and offer texts): one of the text search views
+    /// of View/Sale, loaded when the dialog opens, with Add, OK and Cancel. OK, or opening a row,
+    /// returns the highlighted texts in SelectedObjects. Add raises CommandInvoked with the caller's
+    /// new-text command and then loads the list again; the view's other commands go to the caller
+    /// through CommandInvoked.
+    /// </summary>
+    public class TextSearchDialog : AppFormBase
+    {
+        private readonly AppViewBase searchView;
+        private readonly Func<DOBaseCollection> highlightedObjects;
+
+        public TextSearchDialog()
+        {
+        }
+
+        protected TextSearchDialog(ApplicationUserContext userContext, DOBase parent, string caption, AppViewBase searchView, Func<DOBaseCollection> highlightedObjects, string addCommand)
+            : base(userContext, parent)
+        {
+            this.searchView = searchView;
+            this.highlightedObjects = highlightedObjects;
+            SelectedObjects = new DOBaseCollection();
+
+            Panel buttonPanel = new Panel { Dock = DockStyle.Bottom, Height = 42, Name = "buttonPanel" };
+            AppButton addButton = new AppButton { Text = "Add", Location = new Point(10, 8), Size = new Size(80, 26), Name = "addButton" };
+            AppButton okButton = new AppButton { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(610, 8), Size = new Size(80, 26), Name = "okButton" };
+            AppButton cancelButton = new AppButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(700, 8), Size = new Size(80, 26), Name = "cancelButton" };
+            addButton.Click += (s, e) =>
+            {
+                OnCommandInvoked(this, new CommandEventArgs(addCommand));
+                this.searchView.StartLoading();
+            };
+            buttonPanel.Controls.AddRange(new Control[] { addButton, okButton, cancelButton });
+            searchView.Dock = DockStyle.Fill;
+            searchView.Name = "searchView";
+            searchView.CommandInvoked += SearchView_CommandInvoked;
+
+            AcceptButton = okButton;
+            CancelButton = cancelButton;
+            ClientSize = new Size(790, 473);
+            Controls.Add(searchView);
+            Controls.Add(buttonPanel);
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            Name = GetType().Name;
+            Text = caption;
+            InitializeComponentApp();
+        }
+
+        public DOBaseCollection SelectedObjects { get; private set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            this.searchView.StartLoading();
+        }
+
+        /// <summary>Takes the highlighted texts.</summary>
+        protected override void FillFormData(DOBase dataObject)
+        {
+            SelectedObjects = this.highlightedObjects() ?? new DOBaseCollection();
+        }
+
+        private void SearchView_CommandInvoked(object sender, CommandEventArgs e)
+        {
+            // Opening a row picks the highlighted texts, as OK does.
+            if (e.Command != null && e.Command.StartsWith(ViewCommandHelper.RowSelectCommandPrefix, StringComparison.Ordinal))
+            {
+                OnFormAccept();
+                return;
+            }
+            OnCommandInvoked(sender, e);
+        }
+    }
+}
