@@ -23,8 +23,9 @@ namespace Welvorio.Package.Core.DataObjects
         New,
         PassVeh,
         Trailer,
-        Unknown,
-        Unspecified,
+        // The class of a lookup of no vehicle class (BREnvironment: saved as Unknown, selected as None).
+        Unknown = None,
+        Unspecified = 1038,
         OpCons,
         // Other names of the classes above.
         Car = PassengerVehicle,

@@ -32,7 +32,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             this.highlightedObjects = highlightedObjects;
             SelectedObjects = new DOBaseCollection();
 
-            Panel buttonPanel = new Panel { Dock = DockStyle.Bottom, Height = 42, Name = "buttonPanel" };
+            Panel buttonPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(790, 42), Name = "buttonPanel" };
             AppButton addButton = new AppButton { Text = "Add", Location = new Point(10, 8), Size = new Size(80, 26), Name = "addButton" };
             AppButton okButton = new AppButton { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(610, 8), Size = new Size(80, 26), Name = "okButton" };
             AppButton cancelButton = new AppButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(700, 8), Size = new Size(80, 26), Name = "cancelButton" };

@@ -21,7 +21,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration
         protected LookupEditDialog(ApplicationUserContext userContext, DOLookupExternal lookupExternal, AppViewBase view, string caption)
             : base(userContext, lookupExternal)
         {
-            var bottomPanel = new Panel { Dock = DockStyle.Bottom, Height = 35, Name = "bottomPanel" };
+            var bottomPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(624, 35), Name = "bottomPanel" };
             var okButton = new AppButton { Caption = "OK", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(418, 3), Size = new Size(93, 28), Name = "okButton" };
             var cancelButton = new AppButton { Caption = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(518, 3), Size = new Size(93, 28), Name = "cancelButton" };
             bottomPanel.Controls.Add(okButton);

@@ -20,7 +20,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
         protected VehicleViewDialog(ApplicationUserContext userContext, DOBase record, AppViewBase view, string caption, bool editable)
             : base(userContext, record)
         {
-            var bottomPanel = new Panel { Dock = DockStyle.Bottom, Height = 35, Name = "bottomPanel" };
+            var bottomPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(724, 35), Name = "bottomPanel" };
             var closeButton = new AppButton { Caption = editable ? "Cancel" : "Close", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(618, 3), Size = new Size(93, 28), Name = "closeButton" };
             bottomPanel.Controls.Add(closeButton);
             CancelButton = closeButton;
