@@ -38,7 +38,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             listBox.IntegralHeight = false;
             listBox.DoubleClick += (s, e) => { if (listBox.SelectedIndex >= 0) Accept(); };
 
-            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 36, Width = ClientSize.Width };
             Button okButton = new Button { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(232, 6) };
             Button cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(316, 6) };
             selectAllButton.Text = "Select All";

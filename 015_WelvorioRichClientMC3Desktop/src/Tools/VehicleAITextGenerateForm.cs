@@ -29,7 +29,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             btnGenerate.Click += OnGenerateClick;
             var okButton = new AppButton { Caption = "OK", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(418, 3), Size = new Size(93, 28), Name = "okButton" };
             var cancelButton = new AppButton { Caption = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(518, 3), Size = new Size(93, 28), Name = "cancelButton" };
-            var bottomPanel = new Panel { Dock = DockStyle.Bottom, Height = 35, Name = "bottomPanel" };
+            var bottomPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(624, 35), Name = "bottomPanel" };
             bottomPanel.Controls.AddRange(new Control[] { btnGenerate, okButton, cancelButton });
             AcceptButton = okButton;
             CancelButton = cancelButton;

@@ -34,7 +34,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             bodyTextBox.ReadOnly = !allowEdit;
 
             Label subjectLabel = new Label { Text = "Subject:", Dock = DockStyle.Top, Height = 18 };
-            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 36, Width = ClientSize.Width };
             Button okButton = new Button { Text = "OK", DialogResult = DialogResult.OK, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(532, 6), Enabled = allowEdit };
             Button cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(616, 6) };
             buttons.Controls.AddRange(new Control[] { okButton, cancelButton });

@@ -50,7 +50,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
             var host = new ElementHost { Dock = DockStyle.Fill, Child = layout };
 
-            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
+            Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 36, Width = ClientSize.Width };
             Button okButton = new Button { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(812, 6) };
             Button cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(896, 6) };
             okButton.Click += (s, e) =>
