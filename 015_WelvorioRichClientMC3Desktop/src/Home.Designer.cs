@@ -8,8 +8,10 @@ namespace Welvorio.RichClient.MC3Desktop
 {
     /// <summary>
     /// Home's layout: the banner (logo or company name, licence, the user, restart and exit labels
-    /// and the sponsor picture) on top, the tab strip on the left, the tab content filling the
-    /// rest, and the status strip at the bottom. Written from the members Home's other parts use.
+    /// and the sponsor picture) on top, below it the two tool strips of the administration
+    /// commands (each button wired to its handler in Home.2), the tab strip on the left, the tab
+    /// content filling the rest, and the status strip at the bottom. Written from the members Home's
+    /// other parts use.
     /// </summary>
     public partial class Home
     {
@@ -18,6 +20,22 @@ namespace Welvorio.RichClient.MC3Desktop
         private PictureBox akt;
         private ToolStrip aed;
         private ToolStrip aeg;
+        private ToolStripSplitButton ptsb_AddDealerGroup;
+        private ToolStripSplitButton ptsb_AddUser;
+        private ToolStripSplitButton ptsb_AddCountry;
+        private ToolStripSplitButton ptsb_AddExternalLookup;
+        private ToolStripButton ptb_AddCurrency;
+        private ToolStripButton ptb_AddVehicleTemplate;
+        private ToolStripButton ptb_AddReport;
+        private ToolStripSplitButton ptsb_OpenPartsInbox;
+        private ToolStripButton ptb_Configuration;
+        private ToolStripButton ptb_CurrencyExchangeRates;
+        private ToolStripButton ptb_ManageContactAssignments;
+        private ToolStripButton ptb_ManageVehicleAssignments;
+        private ToolStripButton ptb_LookupsSale;
+        private ToolStripDropDownButton db_LookupsLead;
+        private ToolStripButton ptb_ManageExtensions;
+        private ToolStripButton ptb_About;
         private DOLookupExternal adv;
         private DOBaseCollection adw;
         private readonly object adx = new object();
@@ -35,12 +53,32 @@ namespace Welvorio.RichClient.MC3Desktop
             this.afo = new Label();
             this.afn = new Label();
             this.akt = new PictureBox();
+            this.aed = new ToolStrip();
+            this.aeg = new ToolStrip();
+            this.ptsb_AddDealerGroup = new ToolStripSplitButton();
+            this.ptsb_AddUser = new ToolStripSplitButton();
+            this.ptsb_AddCountry = new ToolStripSplitButton();
+            this.ptsb_AddExternalLookup = new ToolStripSplitButton();
+            this.ptb_AddCurrency = new ToolStripButton();
+            this.ptb_AddVehicleTemplate = new ToolStripButton();
+            this.ptb_AddReport = new ToolStripButton();
+            this.ptsb_OpenPartsInbox = new ToolStripSplitButton();
+            this.ptb_Configuration = new ToolStripButton();
+            this.ptb_CurrencyExchangeRates = new ToolStripButton();
+            this.ptb_ManageContactAssignments = new ToolStripButton();
+            this.ptb_ManageVehicleAssignments = new ToolStripButton();
+            this.ptb_LookupsSale = new ToolStripButton();
+            this.db_LookupsLead = new ToolStripDropDownButton();
+            this.ptb_ManageExtensions = new ToolStripButton();
+            this.ptb_About = new ToolStripButton();
             this.mainTabHeaderPanel = new TabHeaderStrip();
             this.panelContent = new Panel();
             this.mainStatusStrip = new StatusStrip();
             this.toolStripStatusLabel = new ToolStripStatusLabel();
             this.panelBanner.SuspendLayout();
             this.panelBannerEngineer.SuspendLayout();
+            this.aed.SuspendLayout();
+            this.aeg.SuspendLayout();
             this.mainStatusStrip.SuspendLayout();
             this.SuspendLayout();
             //
@@ -125,6 +163,112 @@ namespace Welvorio.RichClient.MC3Desktop
             this.afn.MouseEnter += new System.EventHandler(this.ExitLabel_MouseEnter);
             this.afn.MouseLeave += new System.EventHandler(this.ExitLabel_MouseLeave);
             //
+            // aed: the add wizards and the parts inbox
+            //
+            this.aed.Items.AddRange(new ToolStripItem[] { this.ptsb_AddDealerGroup, this.ptsb_AddUser, this.ptsb_AddCountry, this.ptsb_AddExternalLookup, this.ptb_AddCurrency, this.ptb_AddVehicleTemplate, this.ptb_AddReport, this.ptsb_OpenPartsInbox });
+            this.aed.Name = "aed";
+            //
+            // ptsb_AddDealerGroup
+            //
+            this.ptsb_AddDealerGroup.Name = "ptsb_AddDealerGroup";
+            this.ptsb_AddDealerGroup.Text = "Add Dealer Group";
+            this.ptsb_AddDealerGroup.Click += new System.EventHandler(this.ptsb_AddDealerGroup_Click);
+            //
+            // ptsb_AddUser
+            //
+            this.ptsb_AddUser.Name = "ptsb_AddUser";
+            this.ptsb_AddUser.Text = "Add User";
+            this.ptsb_AddUser.Click += new System.EventHandler(this.ptsb_AddUser_Click);
+            //
+            // ptsb_AddCountry
+            //
+            this.ptsb_AddCountry.Name = "ptsb_AddCountry";
+            this.ptsb_AddCountry.Text = "Add Country";
+            this.ptsb_AddCountry.Click += new System.EventHandler(this.ptsb_AddCountry_Click);
+            //
+            // ptsb_AddExternalLookup
+            //
+            this.ptsb_AddExternalLookup.Name = "ptsb_AddExternalLookup";
+            this.ptsb_AddExternalLookup.Text = "Add External Lookup";
+            this.ptsb_AddExternalLookup.Click += new System.EventHandler(this.ptsb_AddExternalLookup_Click);
+            //
+            // ptb_AddCurrency
+            //
+            this.ptb_AddCurrency.Name = "ptb_AddCurrency";
+            this.ptb_AddCurrency.Text = "Add Currency";
+            this.ptb_AddCurrency.Click += new System.EventHandler(this.ptb_AddCurrency_Click);
+            //
+            // ptb_AddVehicleTemplate
+            //
+            this.ptb_AddVehicleTemplate.Name = "ptb_AddVehicleTemplate";
+            this.ptb_AddVehicleTemplate.Text = "Add Vehicle Template";
+            this.ptb_AddVehicleTemplate.Click += new System.EventHandler(this.ptb_AddVehicleTemplate_Click);
+            //
+            // ptb_AddReport
+            //
+            this.ptb_AddReport.Name = "ptb_AddReport";
+            this.ptb_AddReport.Text = "Add Report";
+            this.ptb_AddReport.Click += new System.EventHandler(this.ptb_AddReport_Click);
+            //
+            // ptsb_OpenPartsInbox
+            //
+            this.ptsb_OpenPartsInbox.Name = "ptsb_OpenPartsInbox";
+            this.ptsb_OpenPartsInbox.Text = "Open Parts Inbox";
+            this.ptsb_OpenPartsInbox.Click += new System.EventHandler(this.ptsb_OpenPartsInbox_Click);
+            //
+            // aeg: configuration, lookups, assignments, extensions and about
+            //
+            this.aeg.Items.AddRange(new ToolStripItem[] { this.ptb_Configuration, this.ptb_CurrencyExchangeRates, this.ptb_ManageContactAssignments, this.ptb_ManageVehicleAssignments, this.ptb_LookupsSale, this.db_LookupsLead, this.ptb_ManageExtensions, this.ptb_About });
+            this.aeg.Name = "aeg";
+            //
+            // ptb_Configuration
+            //
+            this.ptb_Configuration.Name = "ptb_Configuration";
+            this.ptb_Configuration.Text = "Configuration";
+            this.ptb_Configuration.Click += new System.EventHandler(this.ptb_Configuration_Click);
+            //
+            // ptb_CurrencyExchangeRates
+            //
+            this.ptb_CurrencyExchangeRates.Name = "ptb_CurrencyExchangeRates";
+            this.ptb_CurrencyExchangeRates.Text = "Currency Exchange Rates";
+            this.ptb_CurrencyExchangeRates.Click += new System.EventHandler(this.ptb_CurrencyExchangeRates_Click);
+            //
+            // ptb_ManageContactAssignments
+            //
+            this.ptb_ManageContactAssignments.Name = "ptb_ManageContactAssignments";
+            this.ptb_ManageContactAssignments.Text = "Manage Contact Assignments";
+            this.ptb_ManageContactAssignments.Click += new System.EventHandler(this.ptb_ManageContactAssignments_Click);
+            //
+            // ptb_ManageVehicleAssignments
+            //
+            this.ptb_ManageVehicleAssignments.Name = "ptb_ManageVehicleAssignments";
+            this.ptb_ManageVehicleAssignments.Text = "Manage Vehicle Assignments";
+            this.ptb_ManageVehicleAssignments.Click += new System.EventHandler(this.ptb_ManageVehicleAssignments_Click);
+            //
+            // ptb_LookupsSale
+            //
+            this.ptb_LookupsSale.Name = "ptb_LookupsSale";
+            this.ptb_LookupsSale.Text = "Sale Lookups";
+            this.ptb_LookupsSale.Click += new System.EventHandler(this.ptb_LookupsSale_Click);
+            //
+            // db_LookupsLead
+            //
+            this.db_LookupsLead.Name = "db_LookupsLead";
+            this.db_LookupsLead.Text = "Lead Lookups";
+            this.db_LookupsLead.Click += new System.EventHandler(this.db_LookupsLead_Click);
+            //
+            // ptb_ManageExtensions
+            //
+            this.ptb_ManageExtensions.Name = "ptb_ManageExtensions";
+            this.ptb_ManageExtensions.Text = "Manage Extensions";
+            this.ptb_ManageExtensions.Click += new System.EventHandler(this.ptb_ManageExtensions_Click);
+            //
+            // ptb_About
+            //
+            this.ptb_About.Name = "ptb_About";
+            this.ptb_About.Text = "About";
+            this.ptb_About.Click += new System.EventHandler(this.ptb_About_Click);
+            //
             // mainTabHeaderPanel
             //
             this.mainTabHeaderPanel.Dock = DockStyle.Left;
@@ -154,6 +298,8 @@ namespace Welvorio.RichClient.MC3Desktop
             this.ClientSize = new Size(1024, 740);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.mainTabHeaderPanel);
+            this.Controls.Add(this.aeg);
+            this.Controls.Add(this.aed);
             this.Controls.Add(this.panelBanner);
             this.Controls.Add(this.mainStatusStrip);
             this.Name = "Home";
@@ -162,6 +308,10 @@ namespace Welvorio.RichClient.MC3Desktop
             this.Load += new System.EventHandler(this.Home_Load);
             this.panelBanner.ResumeLayout(false);
             this.panelBannerEngineer.ResumeLayout(false);
+            this.aed.ResumeLayout(false);
+            this.aed.PerformLayout();
+            this.aeg.ResumeLayout(false);
+            this.aeg.PerformLayout();
             this.mainStatusStrip.ResumeLayout(false);
             this.mainStatusStrip.PerformLayout();
             this.ResumeLayout(false);
