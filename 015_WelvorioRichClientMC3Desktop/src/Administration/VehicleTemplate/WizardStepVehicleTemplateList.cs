@@ -69,7 +69,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
         public override void WizardOpening(AppWizardButton vizWizardButton)
         {
             // The view is initialized and filled before the previous selection is restored.
-            m_viewList.InitializeView(base.CurrentUserContext, ViewDefinitionSource.ClassCode, "WIZARD_STEP_VEHICLE_TEMPLATE", null);
+            m_viewList.InitializeView(base.CurrentUserContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminVehicleTemplate, null);
             RefreshData();
             m_viewList.SelectedObject = WizContext.CurrentEntity;
         }
