@@ -83,8 +83,9 @@ namespace Welvorio.Package.Core.DataObjects
         AccExportCategoryInternal = 20000001,
         AccountAll,
         AccountGroup,
-        AccountingExportCategories,
-        BodyStyle,
+        // The configuration's account code categories: the same list the accounting export reads.
+        AccountingExportCategories = AccExportCategory,
+        BodyStyle = 20000005,
         BodyTypes,
         Branding,
         BrandingAttribute,
@@ -247,7 +248,7 @@ namespace Welvorio.Package.Core.DataObjects
         DTProductCategory = 10005002,
         // Members that the sale product view and the special-condition search (012) name.
         SalesPartCategory = 15500,
-        PscSpeConSearch = 15501,
+        PscSpeConSearch = SaleSpecialConditions,
         // Members that the sale forms (015 Sale) name.
         SpecialCondition = SaleSpecialConditions,
         ExtendedReferralMethod = ReferralMethod,
@@ -304,7 +305,7 @@ namespace Welvorio.Package.Core.DataObjects
         SetImportCalculator = 10001000,
         // Members that the sale product view and the special-condition search (012) name.
         SalesPartCategory = 15500,
-        PscSpeConSearch = 15501,
+        PscSpeConSearch = SaleSpecialConditions,
         // Members that the sale forms (015 Sale) name.
         SpecialCondition = SaleSpecialConditions,
         ExtendedReferralMethod = ReferralMethod,

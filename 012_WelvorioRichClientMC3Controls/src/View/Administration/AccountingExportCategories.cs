@@ -126,7 +126,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             base.Initialize(userContext);
 
             // The view must be initialized before Bind calls RefreshView on it.
-            viewContainer1.InitializeView(userContext, ViewDefinitionSource.Xml, LayoutInterface.LookupExternalFlatMini, null);
+            viewContainer1.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminAccExportExpenseCategory, null);
         } //Initialize
 
 		public override void Bind(DOBase doBase)

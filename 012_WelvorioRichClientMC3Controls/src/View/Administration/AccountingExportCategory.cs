@@ -182,7 +182,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
 			btnXeroRefresh.SetImage(ClientImages.IconUpdate);
 
-			viewContainer1.InitializeView(userContext, ViewDefinitionSource.Xml, LayoutInterface.LookupExternalFlatMini, null);
+			viewContainer1.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminAccExportExpenseCategory, null);
 		} //Initialize
 
 		public override void Bind(DOBase doBase)
@@ -196,7 +196,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				txtName.Value = AccountingExportCategoryLookup.CustomField1;
 
 				//If this AccountingExportCategory is one that needs to use WelvoRio as the discount source
-                if (AccountingExportCategoryLookup.Collection == LookupExternalCollection.AccExportCategoryType && AccountingExportCategoryLookup.Code == LookupInternal.WelvoRioDiscountCode.ToString())
+                if (AccountingExportCategoryLookup.Collection == LookupExternalCollection.AccExportCategory && AccountingExportCategoryLookup.Code == LookupInternal.WelvoRioDiscountCode.ToString())
 				{
 					//Then we need to remove import functionalty (no code field, so no import key)
 					txtName.Visible = false;
@@ -241,7 +241,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				// Read for every category, whether or not the codes section is shown.
 				chkActive.Value = AccountingExportCategoryLookup.AccExportActive;
 
-                if (AccountingExportCategoryLookup.Collection == LookupExternalCollection.AccExportCategoryType && AccountingExportCategoryLookup.Code == LookupInternal.ItemsCode.ToString())
+                if (AccountingExportCategoryLookup.Collection == LookupExternalCollection.AccExportCategory && AccountingExportCategoryLookup.Code == LookupInternal.ItemsCode.ToString())
 				{					
 					//Then we need to add the codes layout					
 					groupBox2.Visible = true;

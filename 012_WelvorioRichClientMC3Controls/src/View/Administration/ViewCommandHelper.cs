@@ -15,6 +15,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
         public static string TargetObjectRowSelectCommand(NavigationContainerTargetObject targetObject, NavigationContainerTargetObjectContext targetObjectContext)
         {
+            // The account code categories (and their items) are opened for edit by the account codes form.
+            if (targetObject == NavigationContainerTargetObject.LookupExternal && targetObjectContext == NavigationContainerTargetObjectContext.AccExportCategory)
+                return ViewCommands.AccountingExportCategoryEdit;
             switch (targetObject)
             {
                 case NavigationContainerTargetObject.Vehicle: return ViewCommands.VehicleEdit;

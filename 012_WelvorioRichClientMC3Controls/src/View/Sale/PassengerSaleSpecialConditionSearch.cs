@@ -112,13 +112,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		#region Search Wizard Implementation
 
 		/// <summary>
-		/// The results view must be set up with the offer incentive view definition before any
+		/// The results view must be set up with the special conditions search definition before any
 		/// load, since RenderLoadingResults calls RefreshView on it.
 		/// </summary>
 		public override void Initialize(ApplicationUserContext userContext)
 		{
 			base.Initialize(userContext);
-			m_VendorDocSearchResults.InitializeView(userContext, ViewDefinitionSource.SearchScreen, VehicleSearchViewName.VehicleOfferIncentive);
+			m_VendorDocSearchResults.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchSpecialConditions, null);
 		}
 
 		public override void Bind(DOBase doBase)
