@@ -491,7 +491,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					container.CounterVehicleStockNo = this.SelectConfigCounter(CounterType.VehicleStockNumber);
 					container.CounterVehicleSaleNo = this.SelectConfigCounter(CounterType.SaleNumber);
 
-					container.AccExportCategories.Set(SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.AccountingExportCategories));
+					container.AccExportCategories.Set(SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.AccExportCategory));
 					foreach (DOLookupExternal accExportPeriodComponent in container.AccExportCategories)
 					{
 						// Categories are matched by their Code text against the integer value of

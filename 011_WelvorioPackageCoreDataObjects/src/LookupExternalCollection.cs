@@ -83,9 +83,8 @@ namespace Welvorio.Package.Core.DataObjects
         AccExportCategoryInternal = 20000001,
         AccountAll,
         AccountGroup,
-        // The configuration's account code categories: the same list the accounting export reads.
-        AccountingExportCategories = AccExportCategory,
-        BodyStyle = 20000005,
+        AccountingExportCategories,
+        BodyStyle,
         BodyTypes,
         Branding,
         BrandingAttribute,
@@ -248,7 +247,7 @@ namespace Welvorio.Package.Core.DataObjects
         DTProductCategory = 10005002,
         // Members that the sale product view and the special-condition search (012) name.
         SalesPartCategory = 15500,
-        PscSpeConSearch = SaleSpecialConditions,
+        PscSpeConSearch = 15501,
         // Members that the sale forms (015 Sale) name.
         SpecialCondition = SaleSpecialConditions,
         ExtendedReferralMethod = ReferralMethod,
@@ -305,7 +304,7 @@ namespace Welvorio.Package.Core.DataObjects
         SetImportCalculator = 10001000,
         // Members that the sale product view and the special-condition search (012) name.
         SalesPartCategory = 15500,
-        PscSpeConSearch = SaleSpecialConditions,
+        PscSpeConSearch = 15501,
         // Members that the sale forms (015 Sale) name.
         SpecialCondition = SaleSpecialConditions,
         ExtendedReferralMethod = ReferralMethod,

@@ -23,8 +23,9 @@ namespace Welvorio.Package.Core.DataObjects
         New,
         PassVeh,
         Trailer,
-        Unknown,
-        Unspecified,
+        // No class: the class the rules give the lookups of every class (saved as Unknown, read as None).
+        Unknown = None,
+        Unspecified = 1038,
         OpCons,
         // Other names of the classes above.
         Car = PassengerVehicle,

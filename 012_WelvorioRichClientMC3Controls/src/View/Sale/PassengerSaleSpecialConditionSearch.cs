@@ -140,7 +140,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		{
 			if (args.Obj is SearchParams)
 			{
-				return this.GetBFEnvironment(this.CurrentUserContext).SelectLookupExternalCollection(VehicleClass.Blank, LookupExternalCollection.PscSpeConSearch, Guid.Empty, false);
+				return this.GetBFEnvironment(this.CurrentUserContext).SelectLookupExternalCollection(VehicleClass.Blank, LookupExternalCollection.SaleSpecialConditions, Guid.Empty, false);
 			}
 			return null;
 		}

@@ -124,12 +124,14 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 
 			okButton.DialogResult = DialogResult.OK;
 			okButton.Location = new Point(410, 8);
+			okButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			okButton.Name = "okButton";
 			okButton.Size = new Size(80, 26);
 			okButton.Text = "OK";
 
 			cancelButton.DialogResult = DialogResult.Cancel;
 			cancelButton.Location = new Point(500, 8);
+			cancelButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			cancelButton.Name = "cancelButton";
 			cancelButton.Size = new Size(80, 26);
 			cancelButton.Text = "Cancel";

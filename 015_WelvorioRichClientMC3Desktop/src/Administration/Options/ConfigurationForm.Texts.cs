@@ -7,7 +7,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 	internal static class Strings
 	{
 		public const string ConfigGeneralCommand_Email = "ConfigGeneralCommand_Email";
-		public const string ConfigTabCommand_AccountCodes = "ConfigTabCommand_AccountCodes";
+		// The accounting tab's Edit button (012 ConfigAccounting, Command_VehicleTradeExtractFormatEdit): the
+		// only command that tab raises, beside its help button; it opens the account codes the export uses.
+		public const string ConfigTabCommand_AccountCodes = "Command_VehicleTradeExtractFormatEdit";
 		public const string ConfigTabCommand_AccountScriptPost = "ConfigTabCommand_AccountScriptPost";
 		public const string ConfigTabCommand_CustomFieldContact = "ConfigTabCommand_CustomFieldContact";
 		public const string ConfigTabCommand_CustomFieldOpportunity = "ConfigTabCommand_CustomFieldOpportunity";
