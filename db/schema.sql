@@ -205,3 +205,11 @@ create procedure SearchOpportunityActivities(in ownerId varchar(36), in dealersh
     and (dealershipId = '00000000-0000-0000-0000-000000000000' or a.CompanyId = dealershipId)
     and (opportId <> '00000000-0000-0000-0000-000000000000' and a.OpportId = opportId or opportId = '00000000-0000-0000-0000-000000000000' and a.VehicleId = vehicleId)
   order by a.StartDate desc;
+-- issue 16 (i16e): the spend, clicks and impressions of each of several adverts (the ids joined by commas) between two
+-- dates, both inclusive, from their transactions (BRAdvertising.PopulateVehicleAdverts: the vehicle advert container's
+-- current month, which the vehicle insights form shows).
+create procedure SelectVehicleAdvertsSpend(in ownerId varchar(36), in fromDate datetime, in toDate datetime, in advertIds longtext)
+  select t.VehicleAdvertId, sum(t.AmountSpent) as TotalSpend, sum(t.ClickCount) as TotalClicks, sum(t.ImpressionCount) as TotalImpressions
+  from VehicleAdvertTran t
+  where t.Deleted = 0 and t.StartDate >= fromDate and t.StartDate < date_add(toDate, interval 1 day) and find_in_set(cast(t.VehicleAdvertId as char), advertIds) > 0
+  group by t.VehicleAdvertId;

@@ -7,11 +7,13 @@ namespace Welvorio.Package.Core.DataObjects
         Facebook,
         PribeLia,
         Needacar,
-        BestProspect,
+        // The best-prospect advert is the one of channel None (DOVehicleAdvertContainer); the
+        // rules build it as the Autotrader advert, and the Needacar one as the Motortrader advert.
+        BestProspect = None,
         BestProspecting = BestProspect,
-        TapHaus,
-        Autotrader,
-        Motortrader,
+        TapHaus = 6,
+        Autotrader = BestProspect,
+        Motortrader = Needacar,
         Pribelia = PribeLia
     }
 }
