@@ -144,7 +144,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
       // 
       this.lblFormatType.Caption = "Format Type";
       this.lblFormatType.HelpTopic = null;
-      this.lblFormatType.Location = new System.Drawing.Point(20, 30);
+      this.lblFormatType.Location = new System.Drawing.Point(20, 90);
       this.lblFormatType.Name = "lblFormatType";
       this.lblFormatType.Size = new System.Drawing.Size(105, 24);
       this.lblFormatType.TabIndex = 19;
@@ -220,7 +220,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
       // 
       this.lblDatFil.Caption = "Name";
       this.lblDatFil.HelpTopic = null;
-      this.lblDatFil.Location = new System.Drawing.Point(20, 90);
+      this.lblDatFil.Location = new System.Drawing.Point(20, 30);
       this.lblDatFil.Name = "lblDatFil";
       this.lblDatFil.Size = new System.Drawing.Size(105, 24);
       this.lblDatFil.TabIndex = 21;
