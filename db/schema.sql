@@ -209,7 +209,9 @@ create procedure SearchOpportunityActivities(in ownerId varchar(36), in dealersh
 -- dates, both inclusive, from their transactions (BRAdvertising.PopulateVehicleAdverts: the vehicle advert container's
 -- current month, which the vehicle insights form shows).
 create procedure SelectVehicleAdvertsSpend(in ownerId varchar(36), in fromDate datetime, in toDate datetime, in advertIds longtext)
-  select t.VehicleAdvertId, sum(t.AmountSpent) as TotalSpend, sum(t.ClickCount) as TotalClicks, sum(t.ImpressionCount) as TotalImpressions
-  from VehicleAdvertTran t
-  where t.Deleted = 0 and t.StartDate >= fromDate and t.StartDate < date_add(toDate, interval 1 day) and find_in_set(cast(t.VehicleAdvertId as char), advertIds) > 0
-  group by t.VehicleAdvertId;
+  select a.*, t.TotalSpend, t.TotalClicks, t.TotalImpressions
+  from VehicleAdvert a
+  inner join (select VehicleAdvertId, sum(AmountSpent) as TotalSpend, cast(cast(sum(ClickCount) as char(9)) as signed) as TotalClicks, cast(cast(sum(ImpressionCount) as char(9)) as signed) as TotalImpressions
+    from VehicleAdvertTran
+    where Deleted = 0 and StartDate >= fromDate and StartDate < date_add(toDate, interval 1 day) and find_in_set(cast(VehicleAdvertId as char), advertIds) > 0
+    group by VehicleAdvertId) t on t.VehicleAdvertId = a.VehicleAdvertId;

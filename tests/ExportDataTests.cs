@@ -1,0 +1,72 @@
+using System;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+    /// <summary>
+    /// The dealership settings that the export tab's Create and the vehicle insights form read
+    /// (issue 16, i16e), on the stand-in database.
+    /// </summary>
+    public class ExportDataTests
+    {
+        private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+        private static DAEnvironment Database()
+        {
+            return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+        }
+
+        // Export tab, Create of an Autobase/RDR/DMS export: the dealerships it gets from
+        // BFCompany.SelectDealerships come with their stored extension (its PribeLia API flag
+        // chooses the monitor). The dealership is inactive, so no other job lists it.
+        [Fact]
+        public void SelectedDealershipsCarryTheirStoredExtension()
+        {
+            DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i16e dealership", Active = false };
+            dealership.ParentId = dealership.ContactId;
+            Database().Save(null, dealership);
+            Database().Save(null, new DOContactExtDealership { ContactExtDealershipId = Guid.NewGuid(), ContactId = dealership.ContactId, TMEnableApiIntegration = true });
+            TestState.InvalidateCaches();
+
+            DOBaseCollection dealerships = new BFCompany(new ApplicationUserContext("key", ConnectionString)).SelectDealerships(dealership.ContactId, false);
+
+            DOCompany selected = (DOCompany)dealerships.Get(dealership.ContactId);
+            Assert.NotNull(selected.ContactExtDealership);
+            Assert.True(selected.ContactExtDealership.TMEnableApiIntegration);
+        }
+
+        // Vehicle insights (the vehicle form's Insights command): the vehicle's advert container
+        // adds the missing channels' adverts from the dealership's settings, the best prospect
+        // (channel None) and Needacar ones among them, and gives each stored advert this month's
+        // spend, clicks and impressions from its transactions.
+        [Fact]
+        public void VehicleAdvertContainerAddsTheMissingAdvertsAndThisMonthsSpend()
+        {
+            DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), CompanyId = Guid.NewGuid() };
+            Database().Save(null, new DOContactExtDealership { ContactExtDealershipId = Guid.NewGuid(), ContactId = vehicle.CompanyId });
+            DOVehicleAdvert google = new DOVehicleAdvert { VehicleAdvertId = Guid.NewGuid(), VehicleId = vehicle.VehicleId, AdvertChannelType = AdvertChannelType.Google };
+            Database().Save(null, google);
+            DateTime monthStart = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            Database().Save(null, new DOVehicleAdvertTran { VehicleAdvertTranId = Guid.NewGuid(), VehicleAdvertId = google.VehicleAdvertId, StartDate = monthStart, EndDate = monthStart, AmountSpent = 12.5m, ClickCount = 3, ImpressionCount = 40 });
+            Database().Save(null, new DOVehicleAdvertTran { VehicleAdvertTranId = Guid.NewGuid(), VehicleAdvertId = google.VehicleAdvertId, StartDate = monthStart.AddDays(-1), EndDate = monthStart.AddDays(-1), AmountSpent = 100m, ClickCount = 50, ImpressionCount = 500 });
+
+            DOVehicleAdvertContainer container = new BFVehicle(new ApplicationUserContext("key", ConnectionString)).SelectVehicleAdvertContainer(vehicle, true);
+
+            Assert.Equal(5, container.VehicleAdverts.Count);
+            Assert.NotNull(container.VehicleAdvertBestProspect);
+            Assert.NotNull(container.VehicleAdvertNeedacar);
+            Assert.NotNull(container.VehicleAdvertFacebook);
+            Assert.NotNull(container.VehicleAdvertPribeLia);
+            Assert.Equal(12.5m, container.VehicleAdvertGoogle.TotalSpend);
+            Assert.Equal(3, container.VehicleAdvertGoogle.TotalClicks);
+            Assert.Equal(40, container.VehicleAdvertGoogle.TotalImpressions);
+        }
+    }
+}
