@@ -205,3 +205,13 @@ create procedure SearchOpportunityActivities(in ownerId varchar(36), in dealersh
     and (dealershipId = '00000000-0000-0000-0000-000000000000' or a.CompanyId = dealershipId)
     and (opportId <> '00000000-0000-0000-0000-000000000000' and a.OpportId = opportId or opportId = '00000000-0000-0000-0000-000000000000' and a.VehicleId = vehicleId)
   order by a.StartDate desc;
+-- issue 16 (i16e): the spend, clicks and impressions of each of several adverts (the ids joined by commas) between two
+-- dates, both inclusive, from their transactions (BRAdvertising.PopulateVehicleAdverts: the vehicle advert container's
+-- current month, which the vehicle insights form shows).
+create procedure SelectVehicleAdvertsSpend(in ownerId varchar(36), in fromDate datetime, in toDate datetime, in advertIds longtext)
+  select a.*, t.TotalSpend, t.TotalClicks, t.TotalImpressions
+  from VehicleAdvert a
+  inner join (select VehicleAdvertId, sum(AmountSpent) as TotalSpend, cast(cast(sum(ClickCount) as char(9)) as signed) as TotalClicks, cast(cast(sum(ImpressionCount) as char(9)) as signed) as TotalImpressions
+    from VehicleAdvertTran
+    where Deleted = 0 and StartDate >= fromDate and StartDate < date_add(toDate, interval 1 day) and find_in_set(cast(VehicleAdvertId as char), advertIds) > 0
+    group by VehicleAdvertId) t on t.VehicleAdvertId = a.VehicleAdvertId;

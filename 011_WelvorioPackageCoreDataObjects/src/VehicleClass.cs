@@ -23,7 +23,7 @@ namespace Welvorio.Package.Core.DataObjects
         New,
         PassVeh,
         Trailer,
-        // The class of a lookup of no vehicle class (BREnvironment: saved as Unknown, selected as None).
+        // No class: the class the rules give the lookups of every class (saved as Unknown, read as None).
         Unknown = None,
         Unspecified = 1038,
         OpCons,
