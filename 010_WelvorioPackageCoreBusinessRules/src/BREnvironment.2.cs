@@ -81,10 +81,10 @@ namespace Welvorio.Package.Core.BusinessRules
                 SaveSystemSetting(SystemSettings.AccVehicleTradeExportMode, ((int)newObject.AccVehicleTradeExportMode).ToString());
                 SaveSystemSetting(SystemSettings.AccPurchaseInvoicesDueDate, ((int)newObject.AccPurchaseInvoicesDueDate).ToString());
                 SaveSystemSetting(SystemSettings.AccPurchaseInvoicesSplitMode, ((int)newObject.AccPurchaseInvoicesSplitMode).ToString());
-                // Dates are stored as yyyy-MM-dd. The defaults for AccPeriodOpenStart and
-                // AccPeriodOpenEnd use the same format, so equal dates compare equal.
-                SaveSystemSetting(SystemSettings.AccPeriodOpenStart, newObject.AccPeriodOpenStart.ToString("yyyy-MM-dd"));
-                SaveSystemSetting(SystemSettings.AccPeriodOpenEnd, newObject.AccPeriodOpenEnd.ToString("yyyy-MM-dd"));
+                // Dates are stored in the format they are read in (SYSTEM_SETTING_DATETIME_FORMAT). The
+                // defaults for AccPeriodOpenStart and AccPeriodOpenEnd use the same format, so equal dates compare equal.
+                SaveSystemSetting(SystemSettings.AccPeriodOpenStart, newObject.AccPeriodOpenStart.ToString(DOLookupExternal.SYSTEM_SETTING_DATETIME_FORMAT, System.Globalization.CultureInfo.InvariantCulture));
+                SaveSystemSetting(SystemSettings.AccPeriodOpenEnd, newObject.AccPeriodOpenEnd.ToString(DOLookupExternal.SYSTEM_SETTING_DATETIME_FORMAT, System.Globalization.CultureInfo.InvariantCulture));
                 SaveSystemSetting(SystemSettings.AccScriptPostSelectItemsPendingExport, newObject.AccScriptPostSelectItemsPendingExport.ToString());
                 SaveSystemSetting(SystemSettings.AccPartAllocationTransactions, ((int)newObject.AccPartAllocationTransactions).ToString());
                 SaveSystemSetting(SystemSettings.AccPurchaseOrderReplyToEmailOverride, newObject.AccPurchaseOrderReplyToEmailOverride.ToString());
@@ -149,7 +149,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public DOLookupExternal SelectSystemSetting(SystemSettings systemSetting)
         {
-            var m_DOLookupExternalCollection = this.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.ClientSystemSettings);
+            var m_DOLookupExternalCollection = this.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettings);
             return this.SelectSystemSetting(systemSetting, m_DOLookupExternalCollection);
         }
 
@@ -166,7 +166,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // A null collection is allowed and is loaded here, so callers can pass null.
             if (lookupExternalCollection == null)
             {
-                lookupExternalCollection = this.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.ClientSystemSettings);
+                lookupExternalCollection = this.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettings);
             }
 
             foreach (DOLookupExternal m_LookupItem in lookupExternalCollection)
@@ -180,7 +180,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             // The new item is only built in memory. It is stored only when SaveSystemSetting finds
             // its value differs from the value being saved.
-            var m_NewLookupItem = this.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.ClientSystemSettings);
+            var m_NewLookupItem = this.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.SystemSettings);
             m_NewLookupItem.Code = m_Code;
 
             // Settings with no case, such as DefaultTyreStewardshipFeeId, keep whatever initial

@@ -384,7 +384,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 					// The dropdown lookup is fetched once and passed to every SelectSystemSetting
 					// call below, instead of being read again for each setting.
-					DOBaseCollection ddls = SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettingsDropdowns);
+					DOBaseCollection ddls = SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettings);
 
 					container.VehicleDefaultIncludeExport = this.SelectSystemSetting(SystemSettings.VehicleDefaultIncludeExport, ddls).GetSystemSettingBooleanValue();
 					container.VehicleDefaultAutoCalcImportTax = this.SelectSystemSetting(SystemSettings.VehicleDefaultAutoCalcImportTax, ddls).GetSystemSettingBooleanValue();

@@ -118,25 +118,26 @@ namespace Welvorio.Package.Core.DataObjects
         /// Sale vehicles have only a Created script so far.
         /// </summary>
         EventScriptOnSaleVehicleCreated = 20660,
-        // Members that the business rules (010) name.
+        // Members that the business rules (010) name. Where the configuration's save (BREnvironment.SaveConfigContainer)
+        // names a setting otherwise than its load (SelectConfigContainer), the name stands for the load's member.
         AccessKeyComputerVisionEndpoint,
         AccessKeyComputerVisionSubscriptionKey,
         AccessKeyDZXeroEncryptionKey,
         AccessKeyDZXeroIntegrationId,
-        ConfigSaleFinanceProfitMode,
-        ConfigSaleSettlementGraceDays,
-        ContactNoteCategories,
+        ConfigSaleFinanceProfitMode = SaleFinanceProfitMode,
+        ConfigSaleSettlementGraceDays = SaleSettlementGraceDays,
+        ContactNoteCategories = 20667,
         ContactStockCategories,
         ContactTradeCategories,
         DefaultTyreStewardshipFeeId,
         ElbeLioUser,
-        OpportAutoLostClosedReason,
-        OpportTestDriveInsurance,
-        OpportWebAssignment,
-        OpportWebDefaultSalesperson,
-        ShowroomGoogleDriveMode,
-        VehicleStockAgeingMethod,
-        VehicleStockIncludeExport,
-        VehicleTradeDefaultAutoCalcImportTax
+        OpportAutoLostClosedReason = OpportAutoLostClosedReasonId,
+        OpportTestDriveInsurance = OpportTestDriveInsExcess,
+        OpportWebAssignment = OpportWebAssignmentScheme,
+        OpportWebDefaultSalesperson = OpportWebDefaultSalespersonId,
+        ShowroomGoogleDriveMode = 20676,
+        VehicleStockAgeingMethod = VehicleAgeingMethod,
+        VehicleStockIncludeExport = VehicleDefaultIncludeExport,
+        VehicleTradeDefaultAutoCalcImportTax = VehicleDefaultAutoCalcImportTax
     }
 }
