@@ -240,8 +240,10 @@ namespace Welvorio.Package.Core.DataObjects
         MileageUnit,
         OpportOrigin,
         ReportTemplate,
-        SaleFinTermPeriod,
-        SecurityNatureSale,
+        // A sale finance's term period is a time period (the payments view offers Week, Fortnight and
+        // Month of TimePeriod); the next member keeps its value.
+        SaleFinTermPeriod = TimePeriod,
+        SecurityNatureSale = 20017,
         SecurityScopeVehicle,
         Status,
         SystemEventCategories,
@@ -311,8 +313,10 @@ namespace Welvorio.Package.Core.DataObjects
         // Member that the contacts tab (012 TabContacts) names.
         SearchCriteria,
         // Members that the sale admin view (012 PassengerSaleAdmin) names.
-        PostMoneyOutAccount = 15500,
-        FinanceAdminFeePeriod = 15501,
+        // The money-out choices (Exclude 10, IncludeSellPrice 20, IncludeProfit 30) and the admin fee's
+        // time period, as the rules read them (i15g).
+        PostMoneyOutAccount = SaleMoneyOutValue,
+        FinanceAdminFeePeriod = TimePeriod,
         // The campaign types that the extension settings (012 ExtensionParams) offer (i16d).
         CampaignTypes = 1640001
     }

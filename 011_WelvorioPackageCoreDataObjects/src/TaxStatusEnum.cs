@@ -44,8 +44,10 @@ namespace Welvorio.Package.Core.DataObjects
         InclusiveComparative,
         InclusiveStatutory,
         Net_TaxFull,
-        NoTax,
-        NonTaxable,
+        // The untaxed status that the rules give a sale's finance profit and a priced wholesale
+        // vehicle: zero-rated, a numeric amount with no tax. The next member keeps its value.
+        NoTax = Zero,
+        NonTaxable = 2039,
         NoneShowTax,
         Not_Applicable,
         OneOverElevenVAT,

@@ -62,11 +62,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			var configContainer = bfEnvironment.SelectConfigContainer();
 			var headerCustomFieldStr = configContainer.GetCustomFieldColumnHeader(EntityType.Opportunity);
 			var bodyCustomFieldStr = configContainer.GetCustomFieldColumnBody(EntityType.Opportunity);
-			// The view expects the body custom-field columns and the header custom-field columns
-			// joined by "||", with the body columns first.
-			var customFieldStr = String.Format("{0}||{1}",
+			// The opportunity list's layout takes the body custom-field columns and their captions
+			// in its {0}/{1} slots.
+			var customFieldStr = String.Format(Welvorio.Utilities.Common.Constants.ViewDefinitions.MainOpportunity,
 												bodyCustomFieldStr, headerCustomFieldStr);
-			_viewContainer.InitializeView(CurrentUserContext, ViewDefinitionSource.Standard, customFieldStr, null);
+			_viewContainer.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, customFieldStr, null);
 			//This needs to be here for the secondary toolstrip context menu	
 			SetMenuItemEnabled(_ctbNewAppraisal, SecurityRight.InventoryOpportunityAdd);
 			SetMenuItemEnabled(_ctbOpenOpportunities, SecurityRight.InventoryOpportunityView);

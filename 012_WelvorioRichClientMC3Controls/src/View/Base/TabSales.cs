@@ -192,7 +192,7 @@ public class TabSales
         string colHeader = configContainer.GetCustomFieldColumnHeader(EntityType.BuyerDealerId);
         string customFieldColumnBody = configContainer.GetCustomFieldColumnBody(EntityType.BuyerDealerId);
         string viewKeySuffix = String.Format(TextConstants.SalesViewKeySuffixFormat, customFieldColumnBody, colHeader);
-        viewContainer.InitializeView(CurrentUserContext, ViewDefinitionSource.View, viewKeySuffix, null);
+        viewContainer.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, viewKeySuffix, null);
 
         // Removes the report-spec entries that an earlier Bind added. The loop walks backwards so
         // RemoveAt does not shift items that have not been checked yet. Designer items are

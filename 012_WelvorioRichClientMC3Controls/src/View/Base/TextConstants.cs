@@ -9,7 +9,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal const string All = "";
         internal const string Blank = "";
         internal const string Reports = "";
-        internal const string SalesViewKeySuffixFormat = "";
+        // The sales list's layout, its {0}/{1} slots taking the custom field columns and captions.
+        internal const string SalesViewKeySuffixFormat = Welvorio.Utilities.Common.Constants.ViewDefinitions.MainSale;
         internal const string DeliveryChecklist = "DeliveryChecklist";
         internal const string Edit_2 = "Edit_2";
         internal const string MR13BTextOnly = "MR13BTextOnly";

@@ -75,9 +75,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
         public override void Initialize(Utilities.BusinessUtilities.Session.ApplicationUserContext userContext)
         {
             base.Initialize(userContext);
-            // This binds the table to the "Opportunity Activity Result" view definition. The casts
-            // in SelectedActivityResult, GetActivityResult and FindVehicle rely on it.
-            _opportunityActivityResultScrollableTable.InitializeView(userContext, ViewDefinitionSource.Setup, "Opportunity Activity Result", null);
+            // This binds the table to the opportunity activity result layout. The casts in
+            // SelectedActivityResult, GetActivityResult and FindVehicle rely on it.
+            _opportunityActivityResultScrollableTable.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.OpportunityActivities, null);
         }
 
         /// <summary>
