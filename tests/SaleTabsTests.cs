@@ -1,0 +1,167 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Base;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Opportunity;
+using Welvorio.RichClient.MC3Desktop.Sale;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The sale and opportunity lists as a logged-in user sees them: the Sales tab's Find lists a saved
+	/// sale in its grid, the opportunity form's activity list shows the opportunity's activity, and the
+	/// sale form's admin dialog opens on a sale whose finance has no terms yet.
+	/// </summary>
+	public class SaleTabsTests
+	{
+		// A connection string of its own keeps the rules' caches (keyed by it) apart from other tests'.
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=SaleTabsTests";
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+		}
+
+		// Runs job for a user (administrator) of a dealership of its own, logged in as Program.cs logs in,
+		// with a configuration row of its own; puts the old configuration back afterwards.
+		private static void AsDealershipUser(Action<ApplicationUserContext, Guid> job)
+		{
+			DAEnvironment database = Database();
+			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+			var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid(), TaxStatusEnum = TaxStatusEnum.Inclusive };
+			database.Save(null, currency);
+			database.Save(null, taxStatus);
+			var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+			try
+			{
+				string suffix = Guid.NewGuid().ToString("N");
+				var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i15g " + suffix, LegalReference = "i15g " + suffix, Active = true };
+				dealership.ParentId = dealership.ContactId;
+				database.Save(null, dealership);
+				var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i15g" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", IsSysAdmin = true, SalesStatusIncludeGroups = true, Active = true };
+				database.Save(null, user);
+				TestState.InvalidateCaches();
+
+				UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+				var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+				var company = new BFCompany(userContext);
+				userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
+				userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);
+
+				// The tabs load on a background worker and show the result through the UI thread's queue.
+				SynchronizationContext previous = SynchronizationContext.Current;
+				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+				try
+				{
+					job(userContext, dealership.ContactId);
+				}
+				finally
+				{
+					SynchronizationContext.SetSynchronizationContext(previous);
+				}
+			}
+			finally
+			{
+				TestState.RestoreSingleRow(database, config, replaced);
+			}
+		}
+
+		// Browse sales (Home's Sales tab): the user searches for a sale's number in the dealership's sales
+		// and the tab's grid lists it (the grid's layout is the sales list's, ViewDefinitions.MainSale).
+		[Fact]
+		public void SalesTabFindListsASavedSale()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				int saleNo = 1570000 + new Random().Next(10000);
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = saleNo, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i15g sale" };
+				Database().Save(null, sale);
+
+				using (var form = new Form())
+				using (var tab = new TabSales())
+				{
+					// Home adds the tab to its content panel before initializing and binding it.
+					form.Controls.Add(tab);
+					tab.Initialize(userContext);
+					tab.Bind(null);
+					Field<AppComboBox>(tab, "appDealership").SelectedGuid = dealershipId;
+					Field<AppTextBox>(tab, "appTextBoxSearchValue").Value = saleNo.ToString();
+					typeof(TabSales).GetMethod("appButtonFind_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
+					var grid = Field<ViewContainer>(tab, "viewContainer");
+					DateTime until = DateTime.Now.AddSeconds(60);
+					while (!grid.HasItem(sale.SaleId) && DateTime.Now < until)
+					{
+						Application.DoEvents();
+						Thread.Sleep(50);
+					}
+					Assert.True(grid.HasItem(sale.SaleId));
+				}
+			});
+		}
+
+		// The opportunity form's activity list (012 OpportunityActivities) shows the activities of the
+		// opportunity it is bound to, in the layout ViewDefinitions.OpportunityActivities.
+		[Fact]
+		public void OpportunityActivityListShowsTheOpportunitysActivity()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), OpportNo = 15700, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, OpenDate = DateTime.Today, Name = "i15g opportunity" };
+				Database().Save(null, opportunity);
+				var activity = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = opportunity.OpportId, CompanyId = dealershipId, ActivityType = OpportunityActivityType.Note, Name = "Called back", Active = true };
+				Database().Save(null, activity);
+
+				using (var form = new Form())
+				using (var view = new OpportunityActivities())
+				{
+					form.Controls.Add(view);
+					view.Initialize(userContext);
+					view.Bind(new BFTrade(userContext).SelectOpportunity(opportunity.OpportId, true));
+					var grid = Field<ViewContainer>(view, "_opportunityActivityResultScrollableTable");
+					Assert.True(grid.HasItem(activity.OpportActivityId));
+					Assert.Equal(activity.OpportActivityId, view.GetActivityResult(activity.OpportActivityId).OpportActivityId);
+				}
+			});
+		}
+
+		// The sale form's admin command opens PassengerSaleAdmin on the sale: a cash sale's finance has no
+		// term or admin fee period (the "none" lookup) and its finance profit is untaxed.
+		[Fact]
+		public void SaleAdminDialogOpensOnASaleWithoutFinanceTerms()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				DAEnvironment database = Database();
+				var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 1570000 + new Random().Next(10000), CompanyId = dealershipId, PurchaseDate = DateTime.Today, Active = true };
+				database.Save(null, vehicle);
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15702, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i15g sale" };
+				database.Save(null, sale);
+				database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = SaleVehicleType.Sale, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
+
+				DOSale opened = new BFTrade(userContext).SelectSale(sale.SaleId, true);
+				using (var dialog = new PassengerSaleAdmin(userContext, opened))
+				{
+					Assert.Equal(sale.SaleId, dialog.CurrentDataObject.Id);
+				}
+			});
+		}
+	}
+}
