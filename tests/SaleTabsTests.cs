@@ -12,6 +12,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Base;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Controls.View.Opportunity;
 using Welvorio.RichClient.MC3Desktop.Sale;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -21,8 +22,9 @@ namespace Dealership.Tests
 {
 	/// <summary>
 	/// The sale and opportunity lists as a logged-in user sees them: the Sales tab's Find lists a saved
-	/// sale in its grid, the opportunity form's activity list shows the opportunity's activity, and the
-	/// sale form's admin dialog opens on a sale whose finance has no terms yet.
+	/// sale in its grid, the opportunity form's activity list shows the opportunity's activity, a
+	/// contact's sales list shows the contact's sale, and the sale form's admin dialog opens on a sale
+	/// whose finance has no terms yet.
 	/// </summary>
 	public class SaleTabsTests
 	{
@@ -138,6 +140,32 @@ namespace Dealership.Tests
 					var grid = Field<ViewContainer>(view, "_opportunityActivityResultScrollableTable");
 					Assert.True(grid.HasItem(activity.OpportActivityId));
 					Assert.Equal(activity.OpportActivityId, view.GetActivityResult(activity.OpportActivityId).OpportActivityId);
+				}
+			});
+		}
+
+		// A contact's sales (the contact form's Sales tab, 012 PartySales) list the sales the contact is a
+		// customer of, in the layout ViewDefinitions.PartySales.
+		[Fact]
+		public void ContactSalesListShowsTheContactsSale()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				DAEnvironment database = Database();
+				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "i15g customer", Active = true };
+				database.Save(null, customer);
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15703, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i15g sale" };
+				database.Save(null, sale);
+				database.Save(null, new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = customer.ContactId });
+
+				using (var form = new Form())
+				using (var view = new PartySales())
+				{
+					form.Controls.Add(view);
+					view.Initialize(userContext);
+					view.Bind(customer);
+					view.PopulateForm();
+					Assert.True(Field<ViewContainer>(view, "ucVpSales").HasItem(sale.SaleId));
 				}
 			});
 		}

@@ -165,7 +165,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         {
             base.Initialize(userContext);
 
-            ucVpSales.InitializeView(userContext, ViewDefinitionSource.File, "Sales-Contact-SalePanel2", null);
+            ucVpSales.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.PartySales, null);
 		}
 
         public override void Bind(GarveRo.Core.DataObjects.DOBase doBase)

@@ -207,9 +207,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 	   {
 			base.Initialize (userContext);
 
-			// Loads the "Opportunity.Activity.Search" view definition. This must run before Bind,
-			// because Bind fills this view with rows.
-			this.vcrSearchResults.InitializeView(userContext, ViewDefinitionSource.Code, "Opportunity.Activity.Search", null);
+			// Loads the activity search's layout. This must run before Bind, because Bind fills this
+			// view with rows.
+			this.vcrSearchResults.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.OpportunityActivitySearch, null);
 		}
 
 		public override void  Bind(Framework.Core.DataObjects.DOBase doBase)

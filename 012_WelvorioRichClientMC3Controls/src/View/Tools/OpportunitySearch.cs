@@ -41,8 +41,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 			// The base runs first so that the user context is set before the view definition is
 			// loaded.
 			base.Initialize( userContext );
-			// The view definition named here sets the grid's columns and commands.
-			_viewContainer.InitializeView( userContext, ViewDefinitionSource.Standard, "General Sales Quote", null );
+			// The opportunity list's layout sets the grid's columns.
+			_viewContainer.InitializeView( userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.OpportunitySearch, null );
 		}
 
 		/// <summary>
