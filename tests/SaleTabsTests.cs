@@ -170,6 +170,17 @@ namespace Dealership.Tests
 			});
 		}
 
+		// Every amount box (AppCurrencyTaxBox) shows and edits its amount through the rules' display and
+		// edit strings, with two decimals; the edit string is parsed back when the box is left.
+		[Fact]
+		public void AmountsAreShownAndEditedWithTheirDecimals()
+		{
+			var environment = new BFEnvironment(new ApplicationUserContext("key", ConnectionString));
+
+			Assert.StartsWith(11500.5m.ToString("#,##0.00"), environment.GetCurrencyTaxDisplay(null, TaxStatusEnum.Inclusive, 11500.5m, 2m));
+			Assert.StartsWith(11500.5m.ToString("0.00"), environment.GetCurrencyTaxEdit(null, TaxStatusEnum.Inclusive, 11500.5m, 2m));
+		}
+
 		// The sale form's admin command opens PassengerSaleAdmin on the sale: a cash sale's finance has no
 		// term or admin fee period (the "none" lookup) and its finance profit is untaxed.
 		[Fact]

@@ -665,7 +665,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             if (display.Length > 0)
                 display += " ";
-            display += amount.ToString("#,###,###,###,##0." + precision.ToString());
+            display += amount.ToString("#,###,###,###,##0." + new String('0', (int)precision));
 
             // The tax display string is appended only when a matching status is found. An unknown
             // enum just leaves it out.
@@ -701,7 +701,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 display += currency.EditString;
             }
-            display += amount.ToString("0." + precision.ToString());
+            display += amount.ToString("0." + new String('0', (int)precision));
             if (taxStatusEnum != TaxStatusEnum.None)
             {
                 DOTaxStatus taxStatus = SelectTaxStatus(taxStatusEnum);
