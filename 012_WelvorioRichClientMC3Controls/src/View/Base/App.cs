@@ -1144,11 +1144,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             OnValueChanged(sender, e);
         }
 
+        private bool m_entering;
+
         private void AppCheckBox_Enter(object sender, System.EventArgs e)
         {
             // Entering the wrapper passes focus to the inner check box, so tabbing lands on the
-            // box itself.
-            this.m_checkBox.Select();
+            // box itself. Mono raises Enter again from within Select, before the focus has moved:
+            // that inner Enter is passed over, or it recurses until the stack overflows.
+            if (m_entering)
+                return;
+            m_entering = true;
+            try { this.m_checkBox.Select(); }
+            finally { m_entering = false; }
         }
     }
 }
