@@ -10,8 +10,9 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
-    /// The vehicle form's text search dialogs (export and offer texts): one of the text search views
-    /// of View/Sale, loaded when the dialog opens, with Add, OK and Cancel. OK, or opening a row,
+    /// The text search dialogs (the vehicle form's export and offer texts, the advert spec's advert
+    /// texts): one of the text search views of View/Sale, loaded when the dialog opens, with Add,
+    /// OK and Cancel. OK, or opening a row,
     /// returns the highlighted texts in SelectedObjects. Add raises CommandInvoked with the caller's
     /// new-text command and then loads the list again; the view's other commands go to the caller
     /// through CommandInvoked.

@@ -116,7 +116,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 			// The list layout comes from the named view definition, so the container must be
 			// initialised before any results are rendered into it.
-			CategoryContainer.InitializeView(userContext, ViewDefinitionSource.BIN, "VehicleAdvertTextSearch_select", null);
+			CategoryContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchAdvertText, null);
 		}
 
 
@@ -137,9 +137,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
   
 		  if (args.Obj is SearchStartingParam)
 		  {
-		    // Only a SearchStartingParam request is answered, by loading the category lookup with
+		    // Only a SearchStartingParam request is answered, by loading the advert text lookup with
 		    // an empty Guid and false; any other request yields null and so renders nothing.
-		    return GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.Category, Guid.Empty, false);
+		    return GetBFEnvironment(CurrentUserContext).SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleAdvertText, Guid.Empty, false);
 		  }
   
 		  return null;
