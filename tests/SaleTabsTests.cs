@@ -31,19 +31,19 @@ namespace Dealership.Tests
 		// A connection string of its own keeps the rules' caches (keyed by it) apart from other tests'.
 		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=SaleTabsTests";
 
-		private static T Field<T>(object owner, string name)
+		internal static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 
-		private static DAEnvironment Database()
+		internal static DAEnvironment Database()
 		{
 			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 		}
 
 		// Runs job for a user (administrator) of a dealership of its own, logged in as Program.cs logs in,
 		// with a configuration row of its own; puts the old configuration back afterwards.
-		private static void AsDealershipUser(Action<ApplicationUserContext, Guid> job)
+		internal static void AsDealershipUser(Action<ApplicationUserContext, Guid> job)
 		{
 			DAEnvironment database = Database();
 			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };

@@ -38,7 +38,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             var env = GetBFEnvironment(CurrentUserContext);
             _cboType.SetItems(env.SelectLookupInternalCollection(LookupInternalCollection.ContactType, Guid.Empty, false));
             _cboActiveStatus.SetItems(env.SelectLookupInternalCollection(LookupInternalCollection.ActiveStatus, Guid.Empty, false));
-            _viewContainer.InitializeView(userContext, ViewDefinitionSource.ContactList, Resources.Url_Contacts, null);
+            _viewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.MainContact, null);
             // Unsubscribing before subscribing keeps Initialize safe to call more than once
             // without the handler firing twice.
             _viewContainer.CommandMenuCreated -= viewContainer_ContextMenuOpening;

@@ -453,7 +453,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         {
             base.Initialize(userContext);
 
-            employeesViewContainer.InitializeView(userContext, ViewDefinitionSource.CompanyEmployees, "Contact", null);
+            employeesViewContainer.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.PartyEmployees, null);
         }
 
         public override void Bind(Framework.Core.DataObjects.DOBase doBase)

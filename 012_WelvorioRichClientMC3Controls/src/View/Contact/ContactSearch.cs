@@ -215,7 +215,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // Pressing Enter in the hosting form runs the search. FindForm returns null if the
             // control is not yet on a form, so this must run after it is placed on one.
             FindForm().AcceptButton = cmdSearch;
-            ucvcSearchResults.InitializeView(userContext, ViewDefinitionSource.File, "Contact-Search", null);
+            ucvcSearchResults.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchDialogContact, null);
         }
 
         public override void Bind(DOBase doBase)

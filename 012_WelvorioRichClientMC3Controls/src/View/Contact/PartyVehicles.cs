@@ -261,7 +261,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             {
                 BFVehicle bf = GetBFVehicle(CurrentUserContext);
 
-                ucVpSold.InitializeView(CurrentUserContext, ViewDefinitionSource.File, "Vehicles-Contact-VehiclePanel", null);
+                ucVpSold.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.PartyVehicleSales, null);
                 // The result is kept in mDataObjects because the menu handler and the
                 // correspondence toggle look vehicles up in it and redraw the sold list from it.
                 mDataObjects = bf.SearchVehicles(Welvorio.Package.Core.DataObjects.VehicleView.ContactSold, mContact.Id);
@@ -271,7 +271,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                 ucVpSold.CommandMenuCreated -= ucVpSold_CommandMenuCreated;
                 ucVpSold.CommandMenuCreated += ucVpSold_CommandMenuCreated;
 
-                ucVpConsignment.InitializeView(CurrentUserContext, ViewDefinitionSource.File, "Vehicles-Contact-VehiclePanel-2", null);
+                ucVpConsignment.InitializeView(CurrentUserContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.PartyVehiclePurchases, null);
                 ucVpConsignment.RefreshView(bf.SearchVehicles(Welvorio.Package.Core.DataObjects.VehicleView.ContactConsignment, mContact.Id));
             }
         }
