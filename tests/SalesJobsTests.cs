@@ -217,7 +217,9 @@ namespace Dealership.Tests
 
 			DOSalePayment stored = (DOSalePayment)Assert.Single(Database().SelectWhere(typeof(DOSalePayment), "SaleId = {0}", owing.SaleId));
 			Assert.Equal(1200.50m, stored.PaymentAmount);
-			Assert.Equal(DateTime.Today, stored.PaymentDate.Date);
+			// The payment is dated today in the dealership's time zone (the rules' data access), which the host's
+			// date differs from around midnight.
+			Assert.Equal(payment.PaymentDate, stored.PaymentDate);
 		}
 
 		// Browse sales (the Sales tab, TabSales' search): a sale saved with its sold vehicle and a
