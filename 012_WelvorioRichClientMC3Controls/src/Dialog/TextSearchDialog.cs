@@ -11,11 +11,11 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
     /// The text search dialogs (the vehicle form's export and offer texts, the advert spec's advert
-    /// texts): one of the text search views of View/Sale, loaded when the dialog opens, with Add,
-    /// OK and Cancel. OK, or opening a row,
-    /// returns the highlighted texts in SelectedObjects. Add raises CommandInvoked with the caller's
-    /// new-text command and then loads the list again; the view's other commands go to the caller
-    /// through CommandInvoked.
+    /// texts, the sale form's special conditions): one of the search views of View/Sale, loaded when
+    /// the dialog opens, with OK and Cancel, and Add where the caller gives a new-text command. OK, or
+    /// opening a row, returns the highlighted texts in SelectedObjects. Add raises CommandInvoked with
+    /// the caller's new-text command and then loads the list again; the view's other commands go to
+    /// the caller through CommandInvoked.
     /// </summary>
     public class TextSearchDialog : AppFormBase
     {
@@ -34,15 +34,19 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             SelectedObjects = new DOBaseCollection();
 
             Panel buttonPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(790, 42), Name = "buttonPanel" };
-            AppButton addButton = new AppButton { Text = "Add", Location = new Point(10, 8), Size = new Size(80, 26), Name = "addButton" };
             AppButton okButton = new AppButton { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(610, 8), Size = new Size(80, 26), Name = "okButton" };
             AppButton cancelButton = new AppButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(700, 8), Size = new Size(80, 26), Name = "cancelButton" };
-            addButton.Click += (s, e) =>
+            if (addCommand != null)
             {
-                OnCommandInvoked(this, new CommandEventArgs(addCommand));
-                this.searchView.StartLoading();
-            };
-            buttonPanel.Controls.AddRange(new Control[] { addButton, okButton, cancelButton });
+                AppButton addButton = new AppButton { Text = "Add", Location = new Point(10, 8), Size = new Size(80, 26), Name = "addButton" };
+                addButton.Click += (s, e) =>
+                {
+                    OnCommandInvoked(this, new CommandEventArgs(addCommand));
+                    this.searchView.StartLoading();
+                };
+                buttonPanel.Controls.Add(addButton);
+            }
+            buttonPanel.Controls.AddRange(new Control[] { okButton, cancelButton });
             searchView.Dock = DockStyle.Fill;
             searchView.Name = "searchView";
             searchView.CommandInvoked += SearchView_CommandInvoked;
