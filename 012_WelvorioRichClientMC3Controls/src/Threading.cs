@@ -1,8 +1,7 @@
 namespace Welvorio.RichClient.MC3Controls
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source. Nothing is supplied: every
-    /// string is empty.
+    /// Holder of texts whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class Threading
     {
@@ -10,7 +9,7 @@ namespace Welvorio.RichClient.MC3Controls
         {
             internal static class Language
             {
-                internal static string GetNotLocalizedMessage(string name) => string.Empty;
+                internal static string GetNotLocalizedMessage(string name) => name;
             }
         }
     }

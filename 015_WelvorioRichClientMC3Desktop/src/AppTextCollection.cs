@@ -1,13 +1,13 @@
 namespace Welvorio.RichClient.MC3Desktop
 {
 	/// <summary>
-	/// Home's hidden texts (the sponsor banner's addresses and query keys, the badge overflow
-	/// text, the session messages). As with the program's other hidden-string holders, none is
-	/// decoded: each returns an empty string.
+	/// Home's texts (the sponsor banner's addresses and query keys, the badge overflow
+	/// text, the session messages). Named members hold what their names
+	/// say; Advert1…Advert15, whose names say only which step they are, stay empty.
 	/// </summary>
 	internal static class AppTextCollection
 	{
-		internal static string Tag99Plus() { return string.Empty; }
+		internal static string Tag99Plus() { return "Tag 99 plus"; }
 		internal static string Advert1() { return string.Empty; }
 		internal static string Advert2() { return string.Empty; }
 		internal static string Advert3() { return string.Empty; }
@@ -23,8 +23,8 @@ namespace Welvorio.RichClient.MC3Desktop
 		internal static string Advert13() { return string.Empty; }
 		internal static string Advert14() { return string.Empty; }
 		internal static string Advert15() { return string.Empty; }
-		internal static string HomeOut_ValidateUserErrorCaption() { return string.Empty; }
-		internal static string HomeOut_ValidateUserErrorMessage() { return string.Empty; }
-		internal static string HomeOut_ValidateUserErrorDialogMessage() { return string.Empty; }
+		internal static string HomeOut_ValidateUserErrorCaption() { return "Home out validate user error"; }
+		internal static string HomeOut_ValidateUserErrorMessage() { return "Home out validate user error message"; }
+		internal static string HomeOut_ValidateUserErrorDialogMessage() { return "Home out validate user error dialog message"; }
 	}
 }

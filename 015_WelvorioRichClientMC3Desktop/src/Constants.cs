@@ -5,44 +5,44 @@ namespace Welvorio.RichClient.MC3Desktop
     /// <summary>
     /// Holder of the desktop's command names (the values of 014's ViewCommands where it has the
     /// command, so that a view's command meets Home's branch; else each its own name) and texts
-    /// (empty). Shadows 011's Constants for this part.
+    /// (what their names say). Shadows 011's Constants for this part.
     /// </summary>
     public static class Constants
     {
-        public const string ButtonMCBarcode = "";
-        public const string ButtonMCBarcodeDelete = "";
-        public const string ButtonProductLevel4ExtendedAdd = "";
-        public const string ButtonProductLevel4ExtendedRemove = "";
-        public const string ButtonProductLevel4MaintenanceAdd = "";
-        public const string ButtonProductLevel4MaintenanceRemove = "";
-        public const string ButtonProductLevel4ProtectionAdd = "";
-        public const string ButtonProductLevel4ProtectionRemove = "";
-        public const string ButtonProductLevel4WarrantyAdd = "";
-        public const string ButtonProductLevel4WarrantyRemove = "";
-        public const string ButtonReferralMethodAdd = "";
-        public const string ButtonRegiserSalePayment = "";
-        public const string ButtonSaleCompanyCreate = "";
-        public const string ButtonSaleContactCreate = "";
-        public const string ButtonSaleCustomerCompanyCreate = "";
-        public const string ButtonSaleCustomerEdit = "";
-        public const string ButtonSaleCustomerRemove = "";
-        public const string ButtonSaleCustomerSearch = "";
-        public const string ButtonSaleFinanceEdit = "";
-        public const string ButtonSaleProductShieldRequestEdit = "";
-        public const string ButtonSaleProductShieldRequestSent = "";
-        public const string ButtonSaleProductShieldRequestSentDelete = "";
-        public const string ButtonSaleVehicleClassDealerTrade = "";
-        public const string ButtonSaleVehicleClassDemo = "";
-        public const string ButtonSaleVehicleClassDemoIC = "";
-        public const string ButtonSaleVehicleClassNew = "";
-        public const string ButtonSaleVehicleClassPreOwned = "";
-        public const string ButtonSaleVehicleClassWholesale = "";
-        public const string ButtonSaleVehicleClassWholesaleAfterSales = "";
-        public const string ButtonSaleVehicleInventoryAdd = "";
-        public const string ButtonSaleVehicleInventoryEdit = "";
-        public const string ButtonSaleVehicleInventoryRemove = "";
-        public const string ButtonSaleVehicleTemplateAdd = "";
-        public const string ButtonVehicleProtectionaAdd = "";
+        public const string ButtonMCBarcode = "Button MC barcode";
+        public const string ButtonMCBarcodeDelete = "Button MC barcode delete";
+        public const string ButtonProductLevel4ExtendedAdd = "Button product level 4 extended add";
+        public const string ButtonProductLevel4ExtendedRemove = "Button product level 4 extended remove";
+        public const string ButtonProductLevel4MaintenanceAdd = "Button product level 4 maintenance add";
+        public const string ButtonProductLevel4MaintenanceRemove = "Button product level 4 maintenance remove";
+        public const string ButtonProductLevel4ProtectionAdd = "Button product level 4 protection add";
+        public const string ButtonProductLevel4ProtectionRemove = "Button product level 4 protection remove";
+        public const string ButtonProductLevel4WarrantyAdd = "Button product level 4 warranty add";
+        public const string ButtonProductLevel4WarrantyRemove = "Button product level 4 warranty remove";
+        public const string ButtonReferralMethodAdd = "Button referral method add";
+        public const string ButtonRegiserSalePayment = "Button regiser sale payment";
+        public const string ButtonSaleCompanyCreate = "Button sale company create";
+        public const string ButtonSaleContactCreate = "Button sale contact create";
+        public const string ButtonSaleCustomerCompanyCreate = "Button sale customer company create";
+        public const string ButtonSaleCustomerEdit = "Button sale customer edit";
+        public const string ButtonSaleCustomerRemove = "Button sale customer remove";
+        public const string ButtonSaleCustomerSearch = "Button sale customer search";
+        public const string ButtonSaleFinanceEdit = "Button sale finance edit";
+        public const string ButtonSaleProductShieldRequestEdit = "Button sale product shield request edit";
+        public const string ButtonSaleProductShieldRequestSent = "Button sale product shield request sent";
+        public const string ButtonSaleProductShieldRequestSentDelete = "Button sale product shield request sent delete";
+        public const string ButtonSaleVehicleClassDealerTrade = "Button sale vehicle class dealer trade";
+        public const string ButtonSaleVehicleClassDemo = "Button sale vehicle class demo";
+        public const string ButtonSaleVehicleClassDemoIC = "Button sale vehicle class demo IC";
+        public const string ButtonSaleVehicleClassNew = "Button sale vehicle class new";
+        public const string ButtonSaleVehicleClassPreOwned = "Button sale vehicle class pre owned";
+        public const string ButtonSaleVehicleClassWholesale = "Button sale vehicle class wholesale";
+        public const string ButtonSaleVehicleClassWholesaleAfterSales = "Button sale vehicle class wholesale after sales";
+        public const string ButtonSaleVehicleInventoryAdd = "Button sale vehicle inventory add";
+        public const string ButtonSaleVehicleInventoryEdit = "Button sale vehicle inventory edit";
+        public const string ButtonSaleVehicleInventoryRemove = "Button sale vehicle inventory remove";
+        public const string ButtonSaleVehicleTemplateAdd = "Button sale vehicle template add";
+        public const string ButtonVehicleProtectionaAdd = "Button vehicle protectiona add";
         public const string CommandActionAppointment = Welvorio.RichClient.MC3Controls.View.Base.Commands.CrmNewAppointment;
         public const string CommandActionCalculator = ViewCommands.OpportunityFinanceCalcAdd;
         public const string CommandActionEmail = ViewCommands.OpportunityOutgoingEmailAdd;
@@ -163,24 +163,24 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandTradeNew = ViewCommands.SaleAdd;
         public const string CommandTradeOpen = ViewCommands.SaleEdit;
         public const string CommandViewSetActiveTabHeader = ViewCommands.TabView_Open;
-        public const string MessageCertegyDMSGlobalCaption = "";
-        public const string MessageCertegyDMSNeedsSaved = "";
-        public const string MessageCertegyDMSNotQuickchange = "";
-        public const string MessageCompanyLinkPersonSpouse = "";
-        public const string MessageConfirmationCaption = "";
-        public const string MessageErrorCaption = "";
-        public const string MessageSaleVehicleInventoryCaption = "";
-        public const string MessageSaleVehicleInventoryCopy = "";
-        public const string MessageVehicleProductQuoted = "";
-        public const string MessageVehicleProtectionTabCustomerRequired = "";
-        public const string MessageVehicleProtectionTabVehicleRequired = "";
-        public const string MessageVehicleValidateExtended = "";
-        public const string PageWebsearchDealerzoneCaption = "";
-        public const string PageWorkspaceWelcomeCaption = "";
-        public const string QuestionVehicleProductAdd = "";
-        public const string QuestionVehicleValidateExtended = "";
-        public const string UrlSystemHelpApplicationAbout = "";
-        public const string ValidationSaleProductExtraMode = "";
-        public const string ValidationSaleProductSoldCannotAdd = "";
+        public const string MessageCertegyDMSGlobalCaption = "Certegy DMS global";
+        public const string MessageCertegyDMSNeedsSaved = "Certegy DMS needs saved";
+        public const string MessageCertegyDMSNotQuickchange = "Certegy DMS not quickchange";
+        public const string MessageCompanyLinkPersonSpouse = "Company link person spouse {0}";
+        public const string MessageConfirmationCaption = "Confirmation";
+        public const string MessageErrorCaption = "Error";
+        public const string MessageSaleVehicleInventoryCaption = "Sale vehicle inventory";
+        public const string MessageSaleVehicleInventoryCopy = "Sale vehicle inventory copy {0}";
+        public const string MessageVehicleProductQuoted = "Vehicle product quoted";
+        public const string MessageVehicleProtectionTabCustomerRequired = "Vehicle protection tab customer required";
+        public const string MessageVehicleProtectionTabVehicleRequired = "Vehicle protection tab vehicle required";
+        public const string MessageVehicleValidateExtended = "Vehicle validate extended {0}";
+        public const string PageWebsearchDealerzoneCaption = "Websearch dealerzone";
+        public const string PageWorkspaceWelcomeCaption = "Workspace welcome";
+        public const string QuestionVehicleProductAdd = "Vehicle product add";
+        public const string QuestionVehicleValidateExtended = "Vehicle validate extended {0}";
+        public const string UrlSystemHelpApplicationAbout = "Url system help application about {0} {1} {2} {3} {4}";
+        public const string ValidationSaleProductExtraMode = "Validation sale product extra mode";
+        public const string ValidationSaleProductSoldCannotAdd = "Validation sale product sold cannot add";
     }
 }

@@ -1,7 +1,7 @@
 namespace Welvorio.RichClient.MC3Desktop
 {
 	/// <summary>
-	/// Resource string holder for the desktop's administration wizards; each text is empty, except
+	/// Resource string holder for the desktop's administration wizards; each text holds what its name says, and
 	/// the captions that the list steps also compare as command names, which return their own name.
 	/// </summary>
 	public static class MC3DesktopResources
@@ -9,11 +9,11 @@ namespace Welvorio.RichClient.MC3Desktop
 		public static class Common
 		{
 			public static string GLOBAL_ADD { get { return "GLOBAL_ADD"; } }
-			public static string GLOBAL_CLOSE { get { return string.Empty; } }
+			public static string GLOBAL_CLOSE { get { return "Global close"; } }
 			public static string GLOBAL_DELETE { get { return "GLOBAL_DELETE"; } }
 			public static string GLOBAL_EDIT { get { return "GLOBAL_EDIT"; } }
-			public static string GLOBAL_FINISH { get { return string.Empty; } }
-			public static string GLOBAL_WARNING_TITLE { get { return string.Empty; } }
+			public static string GLOBAL_FINISH { get { return "Global finish"; } }
+			public static string GLOBAL_WARNING_TITLE { get { return "Global warning"; } }
 		}
 
 		public static class Administration
@@ -22,18 +22,18 @@ namespace Welvorio.RichClient.MC3Desktop
 			{
 				public static class EditTyreConditionDialog
 				{
-					public static string AppFormCaption { get { return string.Empty; } }
+					public static string AppFormCaption { get { return "App form"; } }
 				}
 
 				public static class WizardStepTyreConditionEdit
 				{
-					public static string AppWizardStepTitle { get { return string.Empty; } }
+					public static string AppWizardStepTitle { get { return "App wizard step"; } }
 				}
 
 				public static class WizardStepTyreConditionList
 				{
-					public static string AppMessageDelete { get { return string.Empty; } }
-					public static string AppWizardStepTitle { get { return string.Empty; } }
+					public static string AppMessageDelete { get { return "App message delete {0}"; } }
+					public static string AppWizardStepTitle { get { return "App wizard step"; } }
 				}
 			}
 
@@ -41,13 +41,13 @@ namespace Welvorio.RichClient.MC3Desktop
 			{
 				public static class WizardStepWheelCompositionEdit
 				{
-					public static string AppWizardStepTitle { get { return string.Empty; } }
+					public static string AppWizardStepTitle { get { return "App wizard step"; } }
 				}
 
 				public static class WizardStepWheelCompositionList
 				{
-					public static string AppMessageDelete { get { return string.Empty; } }
-					public static string AppWizardStepTitle { get { return string.Empty; } }
+					public static string AppMessageDelete { get { return "App message delete {0}"; } }
+					public static string AppWizardStepTitle { get { return "App wizard step"; } }
 				}
 			}
 		}

@@ -1,27 +1,27 @@
 // Holders of the control strings that the MFA configuration dialog names (ControlsStrings.*);
-// their resource file is not in the source. Nothing is supplied: every string is empty.
+// their resource file is not in the source. Each string holds the plain text its name says.
 namespace Welvorio.Package.Core.ControlsStrings
 {
     internal static class Label
     {
         internal static class Question2
         {
-            internal static string Title => string.Empty;
+            internal static string Title => "Title";
         }
 
         internal static class Cancel
         {
-            internal static string Menu => string.Empty;
+            internal static string Menu => "Menu";
         }
 
         internal static class OK
         {
-            internal static string Button => string.Empty;
+            internal static string Button => "Button";
         }
 
         internal static class Information
         {
-            internal static string Title => string.Empty;
+            internal static string Title => "Title";
         }
 
         internal static class Dialogs
@@ -30,7 +30,7 @@ namespace Welvorio.Package.Core.ControlsStrings
             {
                 internal static class Configure
                 {
-                    internal static string Title => string.Empty;
+                    internal static string Title => "Title";
                 }
             }
         }
@@ -42,7 +42,7 @@ namespace Welvorio.Package.Core.ControlsStrings
         {
             internal static class Contact
             {
-                internal static string NotFound => string.Empty;
+                internal static string NotFound => "Not found";
             }
         }
     }
@@ -52,14 +52,14 @@ namespace Welvorio.Package.Core.ControlsStrings.Error
 {
     internal static class Error
     {
-        internal static string Title => string.Empty;
+        internal static string Title => "Title";
     }
 
     internal static class Mfa
     {
-        internal static string Failed => string.Empty;
-        internal static string Required => string.Empty;
-        internal static string InvalidDeviceToken => string.Empty;
-        internal static string InvalidOtp => string.Empty;
+        internal static string Failed => "Failed";
+        internal static string Required => "Required";
+        internal static string InvalidDeviceToken => "Invalid device token";
+        internal static string InvalidOtp => "Login failed: the multi-factor authentication code is invalid.";
     }
 }

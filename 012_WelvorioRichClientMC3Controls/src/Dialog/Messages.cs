@@ -1,11 +1,10 @@
 namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
-    /// Holder of the dialogs' message texts, whose resource file is not in the source. Nothing is
-    /// supplied: every string is empty.
+    /// Holder of the dialogs' message texts, whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class Messages
     {
-        internal static string ConfirmDelete => string.Empty;
+        internal static string ConfirmDelete => "Confirm delete {0}";
     }
 }

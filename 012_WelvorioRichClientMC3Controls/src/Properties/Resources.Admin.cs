@@ -1,10 +1,10 @@
 namespace Welvorio.RichClient.MC3Controls.Properties
 {
-    // Strings of the administration views; the resource file is not in the source, so each string is empty.
+    // Strings of the administration views; the resource file is not in the source, so each string holds what its name says.
     public partial class Resources
     {
-        internal static string inventory_ReportDetailsFilenameLabel => string.Empty;
-        internal static string app_DeactivateText => string.Empty;
-        internal static string app_activateFileMenuText => string.Empty;
+        internal static string inventory_ReportDetailsFilenameLabel => "Inventory report details filename {0} {1}";
+        internal static string app_DeactivateText => "App deactivate";
+        internal static string app_activateFileMenuText => "App activate file menu";
     }
 }

@@ -16,6 +16,6 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap GoogleLogo => null;
         internal static Bitmap FacebookLogo => null;
         // The prompt of Home's deactivate/delete reason dialogs (015 Home.4); its text is not in the source.
-        public static string deactivate => string.Empty;
+        public static string deactivate => "Deactivate";
     }
 }

@@ -4,12 +4,12 @@ namespace Welvorio.RichClient.MC3Controls.Properties
 {
     /// <summary>
     /// Strings and images of the sale views (View/Sale), whose resource file is not in the source.
-    /// Nothing is supplied: strings are empty and images null. Command identifiers carry their own
+    /// Strings hold the plain text their names say; images are null. Command identifiers carry their own
     /// name, so that they stay distinct.
     /// </summary>
     public partial class Resources
     {
-        internal static string CaptionWritebackAmount => string.Empty;
+        internal static string CaptionWritebackAmount => "Writeback amount";
         internal static string CommandRecalculateVehicles => "CommandRecalculateVehicles";
         internal static string PassengerSaleSummaryMode_ComboBoxChanged_AppCommandEventHandler => "PassengerSaleSummaryMode_ComboBoxChanged_AppCommandEventHandler";
         internal static Bitmap simple_btn_signing => null;
@@ -23,11 +23,11 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap SaleProductBtn_Hover => null;
         internal static Bitmap SaleProductBtn_Normal => null;
         internal static Bitmap Button_Blue_Auto_Select_Off => null;
-        internal static string AppViewSaleWorkflowFinanceLoanStatus => string.Empty;
-        internal static string AppViewSaleWorkflowFinanceLoanProcess => string.Empty;
-        internal static string AppViewSaleWorkflowFinanceLoanRefresh => string.Empty;
-        internal static string AppCommonSaleWorkflowMessage => string.Empty;
-        internal static string AppCommonSaleStatusChangeSaveMessage => string.Empty;
+        internal static string AppViewSaleWorkflowFinanceLoanStatus => "App view sale workflow finance loan status";
+        internal static string AppViewSaleWorkflowFinanceLoanProcess => "App view sale workflow finance loan process";
+        internal static string AppViewSaleWorkflowFinanceLoanRefresh => "App view sale workflow finance loan refresh";
+        internal static string AppCommonSaleWorkflowMessage => "App common sale workflow message {0}";
+        internal static string AppCommonSaleStatusChangeSaveMessage => "App common sale status change save message {0} {1} {2}";
         internal static string IconNameFinanceApplicationCreate => "IconNameFinanceApplicationCreate";
         internal static Bitmap cnu_ClickedButtonGrey => null;
         internal static Bitmap cnu_DisableButtonGrey => null;
@@ -58,9 +58,9 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap ApplyPriceDisabled => null;
         internal static Bitmap ApplyPriceFocused => null;
         internal static Bitmap ApplyPriceHover => null;
-        internal static string Messages_ConfirmCommon_LblNewValues => string.Empty;
-        internal static string PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation => string.Empty;
-        internal static string PassengerSaleProduct_ReplaceAmounts_LblInformation => string.Empty;
+        internal static string Messages_ConfirmCommon_LblNewValues => "Messages confirm common lbl new values";
+        internal static string PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation => "Replace detail confirm yes no lbl information";
+        internal static string PassengerSaleProduct_ReplaceAmounts_LblInformation => "Replace amounts lbl information";
         internal static string PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler => View.Base.Commands.InsertContact;
         internal static string PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler => View.Base.Commands.AddLookupExternal;
     }

@@ -1,11 +1,11 @@
 namespace Welvorio.RichClient.MC3Controls.Properties
 {
-    // Strings of the purchase invoice item view; the resource file is not in the source, so each string is empty.
+    // Strings of the purchase invoice item view; the resource file is not in the source, so each string holds what its name says.
     public partial class Resources
     {
-        internal static string frmInvoiceItemOverridePart => string.Empty;
-        internal static string frmInvoiceItemOverridePartTitle => string.Empty;
-        internal static string VehicleBaseErrorReadOnly => string.Empty;
-        internal static string VehicleBaseErrorReadOnlyTitle => string.Empty;
+        internal static string frmInvoiceItemOverridePart => "Frm invoice item override part";
+        internal static string frmInvoiceItemOverridePartTitle => "Frm invoice item override part";
+        internal static string VehicleBaseErrorReadOnly => "Vehicle base error read only";
+        internal static string VehicleBaseErrorReadOnlyTitle => "Vehicle base error read only";
     }
 }

@@ -3,7 +3,7 @@ using System.Drawing;
 namespace Welvorio.RichClient.MC3Controls.Properties
 {
     // Strings and images that the vehicle views (View/Vehicle) name; the resource file is not in the source:
-    // strings are empty and images null.
+    // strings hold what their names say and images are null.
     public partial class Resources
     {
         internal static Bitmap dmis_top_watermark => null;
@@ -14,13 +14,13 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap GenericDropDownButtonDisabled => null;
         internal static Bitmap GenericDropDownButtonFocused => null;
         internal static Bitmap GenericDropDownButtonHover => null;
-        internal static string ConfirmHasVehicleReplaced => string.Empty;
-        internal static string ConfirmUpdateFuelSaverVIN => string.Empty;
-        internal static string EmailSentMessage => string.Empty;
-        internal static string SmsSentMessage => string.Empty;
-        internal static string TitleFuelSaver => string.Empty;
-        internal static string TitleInformation => string.Empty;
-        internal static string TitlePossibleRegoIncorrect => string.Empty;
+        internal static string ConfirmHasVehicleReplaced => "Confirm has vehicle replaced";
+        internal static string ConfirmUpdateFuelSaverVIN => "Confirm update fuel saver VIN {0} {1}";
+        internal static string EmailSentMessage => "Email sent message";
+        internal static string SmsSentMessage => "Sms sent message";
+        internal static string TitleFuelSaver => "Title fuel saver";
+        internal static string TitleInformation => "Title information";
+        internal static string TitlePossibleRegoIncorrect => "Title possible rego incorrect";
         internal static Bitmap Apply => null;
         internal static Bitmap ArrowDown => null;
         internal static Bitmap ArrowDownDisabled => null;
@@ -32,10 +32,10 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap ToolbarSplitButtonHover => null;
         internal static Bitmap ToolbarSplitButtonNormal => null;
         internal static Bitmap ToolbarSplitButtonPressed => null;
-        internal static string VehicleCleanCarDetailFormCaption => string.Empty;
-        internal static string VehicleCleanCarDetailFormSaveButtonCaption => string.Empty;
-        internal static string VehicleCleanCarDetailFormCancelButtonCaption => string.Empty;
-        internal static string ExpensesSummarySoldProfitCaption => string.Empty;
-        internal static string ExpensesSummaryUnsoldProfitCaption => string.Empty;
+        internal static string VehicleCleanCarDetailFormCaption => "Vehicle clean car detail form";
+        internal static string VehicleCleanCarDetailFormSaveButtonCaption => "Vehicle clean car detail form save";
+        internal static string VehicleCleanCarDetailFormCancelButtonCaption => "Vehicle clean car detail form cancel";
+        internal static string ExpensesSummarySoldProfitCaption => "Expenses summary sold profit";
+        internal static string ExpensesSummaryUnsoldProfitCaption => "Expenses summary unsold profit";
     }
 }

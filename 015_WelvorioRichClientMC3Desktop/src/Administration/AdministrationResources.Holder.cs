@@ -1,69 +1,68 @@
 namespace Welvorio.RichClient.MC3Desktop
 {
     /// <summary>
-    /// Texts of the administration wizards' resource files, which are not in the source: each is
-    /// empty.
+    /// Texts of the administration wizards' resource files, which are not in the source: each holds what its name says.
     /// </summary>
     internal static class AdministrationResources
     {
         internal static string Z65054 => string.Empty;
         // The dealership wizard's texts (Administration/Dealership).
-        internal static string WizardCaptionDealership => string.Empty;
-        internal static string WizardStepDealershipEditTextAdd => string.Empty;
-        internal static string WizardStepDealershipEditTextEdit => string.Empty;
-        internal static string WizardStepDealershipEditTitle => string.Empty;
-        internal static string DisplayMemberName => string.Empty;
-        internal static string MessageConfirmDeleteDealership => string.Empty;
+        internal static string WizardCaptionDealership => "Wizard caption dealership";
+        internal static string WizardStepDealershipEditTextAdd => "Wizard step dealership edit text add";
+        internal static string WizardStepDealershipEditTextEdit => "Wizard step dealership edit text edit";
+        internal static string WizardStepDealershipEditTitle => "Wizard step dealership edit";
+        internal static string DisplayMemberName => "Display member";
+        internal static string MessageConfirmDeleteDealership => "Confirm delete dealership {0}";
     }
 
-    /// <summary>Common button texts of a resource file that is not in the source: each is empty.</summary>
+    /// <summary>Common button texts of a resource file that is not in the source: each holds what its name says.</summary>
     internal static class UiCommon
     {
-        internal static string ButtonClose => string.Empty;
+        internal static string ButtonClose => "Button close";
     }
 }
 
 namespace Welvorio.RichClient.MC3Desktop
 {
-    /// <summary>Texts of the body style wizard's resource file, which is not in the source: each is empty.</summary>
+    /// <summary>Texts of the body style wizard's resource file, which is not in the source: each holds what its name says.</summary>
     internal static class ResourceAdmin
     {
-        internal static string _TitleOptionBodyStyle => string.Empty;
-        internal static string _AppWizardBodyStyleOptionName => string.Empty;
-        internal static string _VehicleDetailsName => string.Empty;
-        internal static string _WizardStepBodyStyleEditName => string.Empty;
+        internal static string _TitleOptionBodyStyle => "Title option body style";
+        internal static string _AppWizardBodyStyleOptionName => "App wizard body style option";
+        internal static string _VehicleDetailsName => "Vehicle details";
+        internal static string _WizardStepBodyStyleEditName => "Wizard step body style edit";
     }
 
-    /// <summary>Command texts of a resource file that is not in the source: each is empty.</summary>
+    /// <summary>Command texts of a resource file that is not in the source: each holds what its name says.</summary>
     internal static class ResourceBF
     {
-        internal static string _CommandFinish => string.Empty;
+        internal static string _CommandFinish => "Finish";
     }
 }
 
 namespace Welvorio.RichClient.MC3Desktop
 {
-    /// <summary>Texts of the advert spec wizard's resource file, which is not in the source: each is empty.</summary>
+    /// <summary>Texts of the advert spec wizard's resource file, which is not in the source: each holds what its name says.</summary>
     internal static class ResourceDesktop
     {
-        internal static string _AppWizardAdvertSpecName => string.Empty;
-        internal static string _MessageAdvertSpecDelete => string.Empty;
-        internal static string _QuestionDeleteTitle => string.Empty;
-        internal static string _StepTaskAddEditAdvertSpec => string.Empty;
-        internal static string _TitleCaptionAdvertSpec => string.Empty;
-        internal static string _ViewAdvertSpecDetailsName => string.Empty;
-        internal static string _ViewAdvertSpecListName => string.Empty;
-        internal static string _WizardStepAdvertSpecEditName => string.Empty;
-        internal static string _WizardStepAdvertSpecList => string.Empty;
+        internal static string _AppWizardAdvertSpecName => "App wizard advert spec";
+        internal static string _MessageAdvertSpecDelete => "Advert spec delete {0}";
+        internal static string _QuestionDeleteTitle => "Delete";
+        internal static string _StepTaskAddEditAdvertSpec => "Step task add edit advert spec";
+        internal static string _TitleCaptionAdvertSpec => "Title caption advert spec";
+        internal static string _ViewAdvertSpecDetailsName => "_ViewAdvertSpecDetails";
+        internal static string _ViewAdvertSpecListName => "_ViewList";
+        internal static string _WizardStepAdvertSpecEditName => "Wizard step advert spec edit";
+        internal static string _WizardStepAdvertSpecList => "Wizard step advert spec list";
     }
 
     /// <summary>
-    /// Names of a resource file that is not in the source: the list name is empty; the commands,
+    /// Names of a resource file that is not in the source: the list name holds what its name says; the commands,
     /// which the advert spec list compares, return their own names.
     /// </summary>
     internal static class ResourceForm
     {
-        internal static string _ListFormNameAdvertSpec => string.Empty;
+        internal static string _ListFormNameAdvertSpec => "List form name advert spec";
         internal static string _CommandAddView => "_CommandAddView";
         internal static string _CommandEditView => "_CommandEditView";
         internal static string _CommandDeleteView => "_CommandDeleteView";

@@ -3,7 +3,7 @@ using Welvorio.Utilities.Common.Constants;
 namespace Welvorio.RichClient.MC3Desktop.Contact
 {
     // The contact and company forms name their texts and commands through resource holders whose
-    // resource files are not in the source. Texts are empty; a command is the ViewCommands name of the
+    // resource files are not in the source. Texts hold what their names say; a command is the ViewCommands name of the
     // command the hosted views (contact basics, party sales, vehicles, opportunities) raise, else its
     // own name.
 
@@ -51,15 +51,15 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         internal const string ContactTaskManagerOptionCommand = ViewCommands.ToolsTaskViewer;
         internal const string ContactDocumentOptionCommand = ViewCommands.ToolsDocumentBrowser;
 
-        internal static string LabelSaveCaption => string.Empty;
-        internal static string ToolbarTaskManagerCaption => string.Empty;
-        internal static string ToolbarDocumentCaption => string.Empty;
-        internal static string MenuFile => string.Empty;
-        internal static string MessageContactUpdateSpouse => string.Empty;
-        internal static string MessageContactUpdateTitle => string.Empty;
-        internal static string StatusObjectSaved => string.Empty;
-        internal static string DialogDeleteRecordCaption => string.Empty;
-        internal static string DialogDeleteRecordText => string.Empty;
+        internal static string LabelSaveCaption => "Label save";
+        internal static string ToolbarTaskManagerCaption => "Toolbar task manager";
+        internal static string ToolbarDocumentCaption => "Toolbar document";
+        internal static string MenuFile => "File";
+        internal static string MessageContactUpdateSpouse => "Contact update spouse {0} {1}";
+        internal static string MessageContactUpdateTitle => "Contact update";
+        internal static string StatusObjectSaved => "Status object saved";
+        internal static string DialogDeleteRecordCaption => "Dialog delete record";
+        internal static string DialogDeleteRecordText => "Dialog delete record";
     }
 
     /// <summary>Texts and commands of the company form (CompanyForm).</summary>
@@ -102,12 +102,12 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         internal const string CommandSetCustomerPresenceType = "CommandSetCustomerPresenceType";
         internal const string CommandSetSpecificOpportunityStatus = ViewCommands.OpportunityStatusPrefix;
 
-        internal static string MenuSave => string.Empty;
-        internal static string MenuFile => string.Empty;
-        internal static string TaskManager => string.Empty;
-        internal static string DocumentMenuTitle => string.Empty;
-        internal static string StatusSummarySaved => string.Empty;
-        internal static string DialogTitleEnterReason => string.Empty;
-        internal static string DialogLabelEnterReason => string.Empty;
+        internal static string MenuSave => "Save";
+        internal static string MenuFile => "File";
+        internal static string TaskManager => "Task manager";
+        internal static string DocumentMenuTitle => "Document menu";
+        internal static string StatusSummarySaved => "Status summary saved";
+        internal static string DialogTitleEnterReason => "Dialog title enter reason";
+        internal static string DialogLabelEnterReason => "Dialog label enter reason";
     }
 }

@@ -8,7 +8,7 @@ using Resources;
 namespace Welvorio.RichClient.MC3Desktop.Opportunity
 {
     // The opportunity form and its activity forms name their texts, images and commands through
-    // resource holders whose resource files are not in the source. Texts are empty; images are those
+    // resource holders whose resource files are not in the source. Texts hold what their names say; images are those
     // of ClientImages that carry the same name; a command is the name of the command the hosted views
     // raise (the activities view's CommandInvokedEventArgs, the basics and progress views' names,
     // ViewCommands), else its own name.
@@ -61,56 +61,56 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         internal const string Command_ActivityResultDelete = ViewCommands.OpportunityActivityDelete;
         internal const string Command_ActivityResultPrint = CommandInvokedEventArgs.OpportunityActivityPrintSelectedCommand;
 
-        internal static string ToolTip_SaveChanges => string.Empty;
-        internal static string ToolTip_DocumentBrowser => string.Empty;
-        internal static string Form_MenuBar_File => string.Empty;
-        internal static string Msg_Saved => string.Empty;
-        internal static string Msg_OpportWinActv => string.Empty;
-        internal static string Msg_CaptionQuestionMsg => string.Empty;
-        internal static string Msg_CaptionAccessDenied => string.Empty;
-        internal static string Msg_CaptionNotSecure => string.Empty;
-        internal static string Msg_AccessDenied_ReportOppActivities => string.Empty;
-        internal static string ValidationException_ClosingOpportunityMsg => string.Empty;
-        internal static string CustomTextDialog_LabelSaleDeleteReason => string.Empty;
-        internal static string CustomTextDialog_CaptionSaleDeleteReason => string.Empty;
+        internal static string ToolTip_SaveChanges => "Tool tip save changes";
+        internal static string ToolTip_DocumentBrowser => "Tool tip document browser";
+        internal static string Form_MenuBar_File => "Bar file";
+        internal static string Msg_Saved => "Saved";
+        internal static string Msg_OpportWinActv => "Opport win actv";
+        internal static string Msg_CaptionQuestionMsg => "Msg";
+        internal static string Msg_CaptionAccessDenied => "Access denied";
+        internal static string Msg_CaptionNotSecure => "Not secure";
+        internal static string Msg_AccessDenied_ReportOppActivities => "Access denied report opp activities";
+        internal static string ValidationException_ClosingOpportunityMsg => "Validation exception closing opportunity";
+        internal static string CustomTextDialog_LabelSaleDeleteReason => "Label sale delete reason";
+        internal static string CustomTextDialog_CaptionSaleDeleteReason => "Sale delete reason";
     }
 
     /// <summary>Texts and split-button images of the vehicle's activities form (OpportunityActivitiesForm).</summary>
     internal static class Strings
     {
-        internal static string OpportunityActivities => string.Empty;
-        internal static string MessageNoPrintTitle => string.Empty;
-        internal static string MessageNoPrintText => string.Empty;
-        internal static string ButtonAddActivity => string.Empty;
-        internal static string ButtonPrint => string.Empty;
-        internal static string ButtonClose => string.Empty;
-        internal static string MenuActivityEnquiry => string.Empty;
-        internal static string MenuActivityTestDrive => string.Empty;
-        internal static string MenuActivityPriceMyTrade => string.Empty;
-        internal static string MenuActivityFeedback => string.Empty;
-        internal static string MenuActivityFinanceCalculation => string.Empty;
-        internal static string MenuActivityPassengerQuote => string.Empty;
-        internal static string MenuActivityPassengerFinanceApplication => string.Empty;
-        internal static string MenuActivityFollowUp => string.Empty;
-        internal static string MenuActivityGeneralNote => string.Empty;
-        internal static string MenuActivityOutgoingEmail => string.Empty;
-        internal static string MenuActivityIncomingEmail => string.Empty;
-        internal static string MenuActivityOutgoingSMS => string.Empty;
-        internal static string MenuActivityIncomingSMS => string.Empty;
-        internal static string MenuActivityVehicleWanted => string.Empty;
-        internal static string ActivityResultPassengerSale => string.Empty;
-        internal static string ActivitiyResultPassengerFinApp => string.Empty;
-        internal static string ActivityResultPassengerQuote => string.Empty;
-        internal static string ActivityResultTestDrive => string.Empty;
-        internal static string ActivityResultPriceMyTrade => string.Empty;
-        internal static string ActivityResultEnquiry => string.Empty;
-        internal static string ActivityResultFeedback => string.Empty;
-        internal static string ActivityResultFollowUp => string.Empty;
-        internal static string ActivityResultGeneralNote => string.Empty;
-        internal static string ActivityResultOutgoingEmail => string.Empty;
-        internal static string ActivityResultIncomingEmail => string.Empty;
-        internal static string ActivityResultOutgoingSMS => string.Empty;
-        internal static string ActivityResultIncomingSMS => string.Empty;
+        internal static string OpportunityActivities => "Opportunity activities";
+        internal static string MessageNoPrintTitle => "No print";
+        internal static string MessageNoPrintText => "No print";
+        internal static string ButtonAddActivity => "Button add activity";
+        internal static string ButtonPrint => "Button print";
+        internal static string ButtonClose => "Button close";
+        internal static string MenuActivityEnquiry => "Activity enquiry";
+        internal static string MenuActivityTestDrive => "Activity test drive";
+        internal static string MenuActivityPriceMyTrade => "Activity price my trade";
+        internal static string MenuActivityFeedback => "Activity feedback";
+        internal static string MenuActivityFinanceCalculation => "Activity finance calculation";
+        internal static string MenuActivityPassengerQuote => "Activity passenger quote";
+        internal static string MenuActivityPassengerFinanceApplication => "Activity passenger finance application";
+        internal static string MenuActivityFollowUp => "Activity follow up";
+        internal static string MenuActivityGeneralNote => "Activity general note";
+        internal static string MenuActivityOutgoingEmail => "Activity outgoing email";
+        internal static string MenuActivityIncomingEmail => "Activity incoming email";
+        internal static string MenuActivityOutgoingSMS => "Activity outgoing SMS";
+        internal static string MenuActivityIncomingSMS => "Activity incoming SMS";
+        internal static string MenuActivityVehicleWanted => "Activity vehicle wanted";
+        internal static string ActivityResultPassengerSale => "Activity result passenger sale";
+        internal static string ActivitiyResultPassengerFinApp => "Activitiy result passenger fin app";
+        internal static string ActivityResultPassengerQuote => "Activity result passenger quote";
+        internal static string ActivityResultTestDrive => "Activity result test drive";
+        internal static string ActivityResultPriceMyTrade => "Activity result price my trade";
+        internal static string ActivityResultEnquiry => "Activity result enquiry";
+        internal static string ActivityResultFeedback => "Activity result feedback";
+        internal static string ActivityResultFollowUp => "Activity result follow up";
+        internal static string ActivityResultGeneralNote => "Activity result general note";
+        internal static string ActivityResultOutgoingEmail => "Activity result outgoing email";
+        internal static string ActivityResultIncomingEmail => "Activity result incoming email";
+        internal static string ActivityResultOutgoingSMS => "Activity result outgoing SMS";
+        internal static string ActivityResultIncomingSMS => "Activity result incoming SMS";
         internal static Bitmap SplitButtonClickedImage => null;
         internal static Bitmap SplitButtonDisabledImage => null;
         internal static Bitmap SplitButtonFocusedImage => null;
@@ -161,20 +161,20 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
     /// <summary>Texts of the activity forms (OpportunityActivityFormBase).</summary>
     internal static class CommonUIStrings
     {
-        internal static string ConfirmationTitle => string.Empty;
-        internal static string OpportunityForm_DigSignCancel => string.Empty;
-        internal static string OpportunityForm_DigSignReason => string.Empty;
-        internal static string OpportunityForm_DigSignResendActiveConfirm => string.Empty;
-        internal static string OpportunityForm_DigSignResendConfirm => string.Empty;
-        internal static string OpportunityForm_DigSignResendIncomplete => string.Empty;
-        internal static string OpportunityForm_MenuDigSign => string.Empty;
-        internal static string OpportunityForm_MenuDigSignCancelSend => string.Empty;
-        internal static string OpportunityForm_MenuDigSignConfirm => string.Empty;
-        internal static string OpportunityForm_MenuDigSignOpen => string.Empty;
-        internal static string OpportunityForm_MenuDigSignResent => string.Empty;
-        internal static string OpportunityForm_MenuFile => string.Empty;
-        internal static string OpportunityForm_MenuSave => string.Empty;
-        internal static string SaveSuccessfulStatus => string.Empty;
+        internal static string ConfirmationTitle => "Confirmation";
+        internal static string OpportunityForm_DigSignCancel => "Dig sign cancel";
+        internal static string OpportunityForm_DigSignReason => "Dig sign reason";
+        internal static string OpportunityForm_DigSignResendActiveConfirm => "Dig sign resend active confirm {0}";
+        internal static string OpportunityForm_DigSignResendConfirm => "Dig sign resend confirm";
+        internal static string OpportunityForm_DigSignResendIncomplete => "Dig sign resend incomplete";
+        internal static string OpportunityForm_MenuDigSign => "Dig sign";
+        internal static string OpportunityForm_MenuDigSignCancelSend => "Dig sign cancel send";
+        internal static string OpportunityForm_MenuDigSignConfirm => "Dig sign confirm";
+        internal static string OpportunityForm_MenuDigSignOpen => "Dig sign open";
+        internal static string OpportunityForm_MenuDigSignResent => "Dig sign resent";
+        internal static string OpportunityForm_MenuFile => "File";
+        internal static string OpportunityForm_MenuSave => "Save";
+        internal static string SaveSuccessfulStatus => "Save successful status";
     }
 
     /// <summary>Commands of the trade-in activity form (OpportunityPriceMyTradeForm).</summary>
@@ -191,6 +191,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
     /// <summary>Texts of the trade-in activity form.</summary>
     internal static class LocalStrings
     {
-        internal static string AttachmentImageCaption => string.Empty;
+        internal static string AttachmentImageCaption => "Attachment image {0}";
     }
 }

@@ -3,39 +3,39 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     using Welvorio.RichClient.MC3Controls.View.Base;
 
     /// <summary>
-    /// Texts and commands of the sale form (PassengerSaleForm): its captions (empty) and the commands it compares (LauCmd… and the report and special-condition Cmd…, each its own name, or the name the hosted view raises for the same job: the notes view's "Split" inserts a special condition at the caret). The resource file is not in the source.
+    /// Texts and commands of the sale form (PassengerSaleForm): its captions (what their names say) and the commands it compares (LauCmd… and the report and special-condition Cmd…, each its own name, or the name the hosted view raises for the same job: the notes view's "Split" inserts a special condition at the caret). The resource file is not in the source.
     /// </summary>
     internal static class CommandText
     {
-        internal const string CmdAccExport = "";
-        internal const string CmdDigSign = "";
-        internal const string CmdDigSignRequestCancel = "";
-        internal const string CmdDigSignRequestCurrent = "";
-        internal const string CmdDigSignRequestNew = "";
-        internal const string CmdDigSignRequestNew1 = "";
-        internal const string CmdDigSignRequestNewComp = "";
-        internal const string CmdDigSignRequestNewPerson = "";
-        internal const string CmdFcAccFileSubmit = "";
-        internal const string CmdFcAccFileSubmitContact = "";
-        internal const string CmdFcAccFileSubmitOnBehalf = "";
-        internal const string CmdFcAccFileWithdraw = "";
-        internal const string CmdFcAccFileWithdrawProvider = "";
-        internal const string CmdFinAppStatus = "";
-        internal const string CmdReport = "";
+        internal const string CmdAccExport = "Cmd acc export";
+        internal const string CmdDigSign = "Cmd dig sign";
+        internal const string CmdDigSignRequestCancel = "Cmd dig sign request cancel";
+        internal const string CmdDigSignRequestCurrent = "Cmd dig sign request current";
+        internal const string CmdDigSignRequestNew = "tmpMenuItem1";
+        internal const string CmdDigSignRequestNew1 = "Cmd dig sign request new 1";
+        internal const string CmdDigSignRequestNewComp = "Cmd dig sign request new comp";
+        internal const string CmdDigSignRequestNewPerson = "Cmd dig sign request new person";
+        internal const string CmdFcAccFileSubmit = "Cmd fc acc file submit";
+        internal const string CmdFcAccFileSubmitContact = "Cmd fc acc file submit contact";
+        internal const string CmdFcAccFileSubmitOnBehalf = "Cmd fc acc file submit on behalf";
+        internal const string CmdFcAccFileWithdraw = "Cmd fc acc file withdraw";
+        internal const string CmdFcAccFileWithdrawProvider = "Cmd fc acc file withdraw provider";
+        internal const string CmdFinAppStatus = "Cmd fin app status";
+        internal const string CmdReport = "Cmd report";
         internal const string CmdReportDeliveryChecklist = "CmdReportDeliveryChecklist";
         internal const string CmdReportMR13BTextOnly = "CmdReportMR13BTextOnly";
-        internal const string CmdReportOther = "";
+        internal const string CmdReportOther = "Cmd report other";
         internal const string CmdReportSaleCIN = "CmdReportSaleCIN";
         internal const string CmdReportSaleWorkflowDocuments = "CmdReportSaleWorkflowDocuments";
         internal const string CmdReportVosa = "CmdReportVosa";
         internal const string CmdReportWholesaleInvoice = "CmdReportWholesaleInvoice";
         internal const string CmdSaleSpeCondApply = "Split";
         internal const string CmdSaleSpeCondNew = "CmdSaleSpeCondNew";
-        internal const string CmdSave = "";
-        internal const string CmdTasks = "";
-        internal const string CmdViewDocs = "";
-        internal const string CmdViewTasks = "";
-        internal const string CmdWorkflow = "";
+        internal const string CmdSave = "Cmd save";
+        internal const string CmdTasks = "Cmd tasks";
+        internal const string CmdViewDocs = "Cmd view docs";
+        internal const string CmdViewTasks = "Cmd view tasks";
+        internal const string CmdWorkflow = "Cmd workflow";
         internal const string LauCmdAccExport = "LauCmdAccExport";
         internal const string LauCmdDigSignRequestCurrent = "LauCmdDigSignRequestCurrent";
         internal const string LauCmdDigSignRequestHistory = "LauCmdDigSignRequestHistory";
@@ -123,11 +123,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     }
 
     /// <summary>
-    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (empty) and the commands it compares (Command…, each its own name, or the name the sale summary raises for the same job). The resource file is not in the source.
+    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their names say) and the commands it compares (Command…, each its own name, or the name the sale summary raises for the same job). The resource file is not in the source.
     /// </summary>
     internal static class ResourceStrings
     {
-        internal const string AccessUpdateRecordUserMessage = "";
+        internal const string AccessUpdateRecordUserMessage = "Access update record user message";
         internal const string CommandAddCommercialVehicle = "CommandAddCommercialVehicle";
         internal const string CommandAddCompanyExisting = "CommandAddCompanyExisting";
         internal const string CommandAddCompanyNew = "CommandAddCompanyNew";
@@ -150,19 +150,19 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddVehiclePart = "CommandAddVehiclePart";
         internal const string CommandAddWeightedFinanceProduct = "CommandAddWeightedFinanceProduct";
         internal const string CommandCalculateInsurance = "CommandCalculateInsurance";
-        internal const string CommandCaptionDorsaFenApproved = "";
-        internal const string CommandCaptionDorsaFenConnect = "";
-        internal const string CommandCaptionDorsaFenContact = "";
-        internal const string CommandCaptionDorsaFenLinks = "";
-        internal const string CommandCaptionDorsaFenOnBehalf = "";
-        internal const string CommandCaptionDorsaFenWithdrawn = "";
-        internal const string CommandCaptionEditSale = "";
-        internal const string CommandCaptionEditSaleAdmin = "";
-        internal const string CommandCaptionFinanceApplication = "";
-        internal const string CommandCaptionFinanceApplicationAll = "";
-        internal const string CommandCaptionMenuFile = "";
-        internal const string CommandCaptionReportPreview = "";
-        internal const string CommandCaptionSave = "";
+        internal const string CommandCaptionDorsaFenApproved = "Dorsa fen approved";
+        internal const string CommandCaptionDorsaFenConnect = "Dorsa fen connect";
+        internal const string CommandCaptionDorsaFenContact = "Dorsa fen contact";
+        internal const string CommandCaptionDorsaFenLinks = "Dorsa fen links";
+        internal const string CommandCaptionDorsaFenOnBehalf = "Dorsa fen on behalf";
+        internal const string CommandCaptionDorsaFenWithdrawn = "Dorsa fen withdrawn";
+        internal const string CommandCaptionEditSale = "Edit sale";
+        internal const string CommandCaptionEditSaleAdmin = "Edit sale admin";
+        internal const string CommandCaptionFinanceApplication = "Finance application";
+        internal const string CommandCaptionFinanceApplicationAll = "Finance application all";
+        internal const string CommandCaptionMenuFile = "File";
+        internal const string CommandCaptionReportPreview = "Report preview";
+        internal const string CommandCaptionSave = "Save";
         internal const string CommandDeleteProduct = "CommandDeleteProduct";
         internal const string CommandDeleteSaleCustomer = "CommandDeleteSaleCustomer";
         internal const string CommandDorsaFenApproved = "CommandDorsaFenApproved";
@@ -196,174 +196,174 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandReportPreview = "CommandReportPreview";
         internal const string CommandSaleProductWarranty = "CommandSaleProductWarranty";
         internal const string CommandSave = "CommandSave";
-        internal const string JointProductMessage = "";
-        internal const string MessageBoxContinueCalculationWithQuote = "";
-        internal const string MessageBoxFinanceApplicationShare = "";
-        internal const string MessageBoxMessageFinanceAppOnlyNotification = "";
-        internal const string MessageBoxMessageFinanceApplicationContact = "";
-        internal const string MessageBoxMessageFinanceApplicationOnBehalf = "";
-        internal const string MessageBoxMessageSaveSectionNotification = "";
-        internal const string MessageBoxMessageTtocNotification = "";
-        internal const string MessageBoxTitleConfirm = "";
-        internal const string MessageBoxTitleConfirm1 = "";
-        internal const string MessageBoxTitleError = "";
-        internal const string MessageBoxTitleFinanceApplication = "";
-        internal const string MessageBoxTitleInformation = "";
-        internal const string MessageBoxTitleOnBehalf = "";
-        internal const string MessageBoxTitleQuestion = "";
-        internal const string MessageBoxTitleSubmitFinance = "";
-        internal const string MessageBoxValidationCQCMessage = "";
-        internal const string MessageBoxValidationCQCProductMessage = "";
-        internal const string PromptCompanyAlreadyLinked = "";
-        internal const string PromptCompanyUnlink = "";
-        internal const string PromptContactListInsurancePrice = "";
-        internal const string PromptDuplicateSalesSource = "";
-        internal const string PromptFinanceCannotWithdrawProvider = "";
-        internal const string PromptFinanceQuoteSelect = "";
-        internal const string PromptFinanceTitleError = "";
-        internal const string PromptFinanceWithdraw = "";
-        internal const string PromptLinkPassenger = "";
-        internal const string PromptReferralId = "";
-        internal const string PromptReferralTitle = "";
-        internal const string PromptSaleBalanceUnallocated = "";
-        internal const string PromptSaleProductExisting = "";
-        internal const string PromptSaleRequiredField1 = "";
-        internal const string PromptSaleRequiredField2 = "";
-        internal const string PromptSavePriorToSubmitFinance = "";
-        internal const string PromptSubmitBalanceUnallocated = "";
-        internal const string PromptSubmitCancelledGeneric = "";
-        internal const string PromptSubmitFinanceMain = "";
-        internal const string PromptSubmitFinanceValidation = "";
-        internal const string PromptSubmitNoFinanceAmount = "";
-        internal const string UnallocatedCustomerOverpay = "";
-        internal const string UserAborted = "";
-        internal const string ValidationProductQuoted = "";
+        internal const string JointProductMessage = "Joint product message";
+        internal const string MessageBoxContinueCalculationWithQuote = "Continue calculation with quote";
+        internal const string MessageBoxFinanceApplicationShare = "Finance application share";
+        internal const string MessageBoxMessageFinanceAppOnlyNotification = "Finance app only notification";
+        internal const string MessageBoxMessageFinanceApplicationContact = "Finance application contact";
+        internal const string MessageBoxMessageFinanceApplicationOnBehalf = "Finance application on behalf";
+        internal const string MessageBoxMessageSaveSectionNotification = "Save section notification";
+        internal const string MessageBoxMessageTtocNotification = "Ttoc notification";
+        internal const string MessageBoxTitleConfirm = "Title confirm";
+        internal const string MessageBoxTitleConfirm1 = "Title confirm 1";
+        internal const string MessageBoxTitleError = "Title error";
+        internal const string MessageBoxTitleFinanceApplication = "Title finance application";
+        internal const string MessageBoxTitleInformation = "Title information";
+        internal const string MessageBoxTitleOnBehalf = "Title on behalf";
+        internal const string MessageBoxTitleQuestion = "Title question";
+        internal const string MessageBoxTitleSubmitFinance = "Title submit finance";
+        internal const string MessageBoxValidationCQCMessage = "Validation CQC message {0}";
+        internal const string MessageBoxValidationCQCProductMessage = "Validation CQC product message {0}";
+        internal const string PromptCompanyAlreadyLinked = "Company already linked {0}";
+        internal const string PromptCompanyUnlink = "Company unlink";
+        internal const string PromptContactListInsurancePrice = "Contact list insurance price {0}";
+        internal const string PromptDuplicateSalesSource = "Duplicate sales source {0}";
+        internal const string PromptFinanceCannotWithdrawProvider = "Finance cannot withdraw provider";
+        internal const string PromptFinanceQuoteSelect = "Finance quote select";
+        internal const string PromptFinanceTitleError = "Finance title error";
+        internal const string PromptFinanceWithdraw = "Finance withdraw";
+        internal const string PromptLinkPassenger = "Link passenger {0}";
+        internal const string PromptReferralId = "Referral id";
+        internal const string PromptReferralTitle = "Referral";
+        internal const string PromptSaleBalanceUnallocated = "Sale balance unallocated {0} {1}";
+        internal const string PromptSaleProductExisting = "Sale product existing";
+        internal const string PromptSaleRequiredField1 = "Sale required field 1";
+        internal const string PromptSaleRequiredField2 = "Sale required field 2";
+        internal const string PromptSavePriorToSubmitFinance = "Save prior to submit finance";
+        internal const string PromptSubmitBalanceUnallocated = "Submit balance unallocated {0} {1}";
+        internal const string PromptSubmitCancelledGeneric = "Submit cancelled generic";
+        internal const string PromptSubmitFinanceMain = "Submit finance main";
+        internal const string PromptSubmitFinanceValidation = "Submit finance validation";
+        internal const string PromptSubmitNoFinanceAmount = "Submit no finance amount";
+        internal const string UnallocatedCustomerOverpay = "Unallocated customer overpay";
+        internal const string UserAborted = "User aborted";
+        internal const string ValidationProductQuoted = "Validation product quoted";
     }
 
     /// <summary>
-    /// Texts and commands of the sale form's messages (empty). The resource file is not in the source.
+    /// Texts and commands of the sale form's messages (what their names say). The resource file is not in the source.
     /// </summary>
     internal static class MessageText
     {
-        internal const string MsgAmountUnallocatedOneWarning = "";
-        internal const string MsgAmountUnallocatedThreeWarning = "";
-        internal const string MsgAmountUnallocatedTwoWarning = "";
-        internal const string MsgDealServiceRemove = "";
-        internal const string MsgDealServiceReplace = "";
-        internal const string MsgDocumentSignatureMissing = "";
-        internal const string MsgPrimaryCustomerNameOrEmailWarning = "";
-        internal const string MsgProductCannotRemoveVehicle = "";
-        internal const string MsgProductCannotRemoveVehicle1 = "";
-        internal const string MsgProductRequiresCustomer = "";
-        internal const string MsgProductRequiresVehicle = "";
-        internal const string MsgSaveComplete = "";
-        internal const string MsgSecondaryCustomerSigning = "";
-        internal const string MsgSecuritServiceUnavailable = "";
-        internal const string MsgSessionDealTypeChangeOneOk = "";
-        internal const string MsgSessionDealTypeChangeTwoOk = "";
-        internal const string MsgSigningDealTypeChangeWholesale = "";
-        internal const string MsgVehiclesCountSession = "";
-        internal const string lblAmountUnallocated = "";
-        internal const string lblAuditDateNew = "";
-        internal const string lblFinanceApplication = "";
-        internal const string lblFinanceApplicationOpen = "";
-        internal const string lblFinanceApplicationWithdraw = "";
-        internal const string lblFinanceCompanyDefaults = "";
-        internal const string lblReportMissing = "";
-        internal const string lblSaleCaption = "";
-        internal const string lblSaleRetrieveTradeFromOpport = "";
-        internal const string lblSaleSoldTradeInSaleEmbed = "";
-        internal const string lblSaleTransCaption = "";
-        internal const string lblSaleTransReferredTitle = "";
-        internal const string lblSaleWorkflowStatusOop = "";
-        internal const string lblSignatureReset = "";
-        internal const string msgClosingDateMissingExportToAccounting = "";
-        internal const string msgClosingDateMissingExportToAccountingBatch = "";
-        internal const string msgFinanceApplicationAmountMissing = "";
-        internal const string msgFinanceApplicationContact = "";
-        internal const string msgFinanceApplicationDisconnect = "";
-        internal const string msgFinanceApplicationIssuesIntro = "";
-        internal const string msgFinanceApplicationIssuesOutro = "";
-        internal const string msgFinanceApplicationOnBehalf = "";
-        internal const string msgFinanceApplicationOpen1 = "";
-        internal const string msgFinanceApplicationOpen2 = "";
-        internal const string msgFinanceApplicationProductLocked = "";
-        internal const string msgFinanceApplicationResubmit = "";
-        internal const string msgFinanceApplicationSubmitPrefix = "";
-        internal const string msgFinanceApplicationSubmitSuffix = "";
-        internal const string msgFinanceApplicationUnallocated = "";
-        internal const string msgFinanceApplicationWithdrawProvider = "";
-        internal const string msgFinanceCompanyApplyDefaults = "";
-        internal const string msgFinanceCompanyDefaultsPrompt = "";
-        internal const string msgFinanceCompanyRemove = "";
-        internal const string msgPaymentJointProtectionOk = "";
-        internal const string msgProductInformationMissing = "";
-        internal const string msgReportMissing = "";
-        internal const string msgRevokeSignatureSaleTypeResetText = "";
-        internal const string msgSaleIncludeSpouseTrans = "";
-        internal const string msgSaleProductCompletePreQuote = "";
-        internal const string msgSaleProductQuoteInformationPolicy = "";
-        internal const string msgSaleProductVehicleQualify = "";
-        internal const string msgSaleProductVehicleRetry = "";
-        internal const string msgSaleRemoveVehicleEmbed1 = "";
-        internal const string msgSaleRetrieveTradeFromOpport = "";
-        internal const string msgSaleSigningRequestCreated = "";
-        internal const string msgSaleSoldTradeInSaleEmbed1 = "";
-        internal const string msgSaleTransReferredReference = "";
-        internal const string msgSaleWorkflowIncompleteReport = "";
-        internal const string msgSignatureCancelReason = "";
-        internal const string msgSignatureOverrideOK = "";
-        internal const string msgSignatureRevoke1 = "";
-        internal const string msgSignatureRevoke2 = "";
-        internal const string msgSigningRequestRevokedReasonSaleType = "";
+        internal const string MsgAmountUnallocatedOneWarning = "Amount unallocated one warning {0} {1}";
+        internal const string MsgAmountUnallocatedThreeWarning = "Amount unallocated three warning";
+        internal const string MsgAmountUnallocatedTwoWarning = "Amount unallocated two warning";
+        internal const string MsgDealServiceRemove = "Deal service remove";
+        internal const string MsgDealServiceReplace = "Deal service replace";
+        internal const string MsgDocumentSignatureMissing = "Document signature missing";
+        internal const string MsgPrimaryCustomerNameOrEmailWarning = "Primary customer name or email warning";
+        internal const string MsgProductCannotRemoveVehicle = "Product cannot remove vehicle";
+        internal const string MsgProductCannotRemoveVehicle1 = "Product cannot remove vehicle 1 {0}";
+        internal const string MsgProductRequiresCustomer = "Product requires customer";
+        internal const string MsgProductRequiresVehicle = "Product requires vehicle";
+        internal const string MsgSaveComplete = "Save complete";
+        internal const string MsgSecondaryCustomerSigning = "Secondary customer signing";
+        internal const string MsgSecuritServiceUnavailable = "Securit service unavailable";
+        internal const string MsgSessionDealTypeChangeOneOk = "Session deal type change one ok";
+        internal const string MsgSessionDealTypeChangeTwoOk = "Session deal type change two ok";
+        internal const string MsgSigningDealTypeChangeWholesale = "Signing deal type change wholesale";
+        internal const string MsgVehiclesCountSession = "Vehicles count session";
+        internal const string lblAmountUnallocated = "Amount unallocated";
+        internal const string lblAuditDateNew = "Audit date new";
+        internal const string lblFinanceApplication = "Finance application";
+        internal const string lblFinanceApplicationOpen = "Finance application open";
+        internal const string lblFinanceApplicationWithdraw = "Finance application withdraw";
+        internal const string lblFinanceCompanyDefaults = "Finance company defaults";
+        internal const string lblReportMissing = "Report missing";
+        internal const string lblSaleCaption = "Sale";
+        internal const string lblSaleRetrieveTradeFromOpport = "Sale retrieve trade from opport";
+        internal const string lblSaleSoldTradeInSaleEmbed = "Sale sold trade in sale embed";
+        internal const string lblSaleTransCaption = "Sale trans";
+        internal const string lblSaleTransReferredTitle = "Sale trans referred";
+        internal const string lblSaleWorkflowStatusOop = "Sale workflow status oop";
+        internal const string lblSignatureReset = "Signature reset";
+        internal const string msgClosingDateMissingExportToAccounting = "Closing date missing export to accounting";
+        internal const string msgClosingDateMissingExportToAccountingBatch = "Closing date missing export to accounting batch";
+        internal const string msgFinanceApplicationAmountMissing = "Finance application amount missing";
+        internal const string msgFinanceApplicationContact = "Finance application contact";
+        internal const string msgFinanceApplicationDisconnect = "Finance application disconnect";
+        internal const string msgFinanceApplicationIssuesIntro = "Finance application issues intro";
+        internal const string msgFinanceApplicationIssuesOutro = "Finance application issues outro";
+        internal const string msgFinanceApplicationOnBehalf = "Finance application on behalf";
+        internal const string msgFinanceApplicationOpen1 = "Finance application open 1";
+        internal const string msgFinanceApplicationOpen2 = "Finance application open 2";
+        internal const string msgFinanceApplicationProductLocked = "Finance application product locked";
+        internal const string msgFinanceApplicationResubmit = "Finance application resubmit";
+        internal const string msgFinanceApplicationSubmitPrefix = "Finance application submit prefix";
+        internal const string msgFinanceApplicationSubmitSuffix = "Finance application submit suffix";
+        internal const string msgFinanceApplicationUnallocated = "Finance application unallocated {0} {1}";
+        internal const string msgFinanceApplicationWithdrawProvider = "Finance application withdraw provider";
+        internal const string msgFinanceCompanyApplyDefaults = "Finance company apply defaults {0}";
+        internal const string msgFinanceCompanyDefaultsPrompt = "Finance company defaults prompt {0}";
+        internal const string msgFinanceCompanyRemove = "Finance company remove";
+        internal const string msgPaymentJointProtectionOk = "Payment joint protection ok";
+        internal const string msgProductInformationMissing = "Product information missing";
+        internal const string msgReportMissing = "Report missing";
+        internal const string msgRevokeSignatureSaleTypeResetText = "Revoke signature sale type reset";
+        internal const string msgSaleIncludeSpouseTrans = "Sale include spouse trans {0}";
+        internal const string msgSaleProductCompletePreQuote = "Sale product complete pre quote";
+        internal const string msgSaleProductQuoteInformationPolicy = "Sale product quote information policy";
+        internal const string msgSaleProductVehicleQualify = "Sale product vehicle qualify {0}";
+        internal const string msgSaleProductVehicleRetry = "Sale product vehicle retry {0}";
+        internal const string msgSaleRemoveVehicleEmbed1 = "Sale remove vehicle embed 1 {0}";
+        internal const string msgSaleRetrieveTradeFromOpport = "Sale retrieve trade from opport";
+        internal const string msgSaleSigningRequestCreated = "Sale signing request created";
+        internal const string msgSaleSoldTradeInSaleEmbed1 = "Sale sold trade in sale embed 1 {0}";
+        internal const string msgSaleTransReferredReference = "Sale trans referred reference";
+        internal const string msgSaleWorkflowIncompleteReport = "Sale workflow incomplete report";
+        internal const string msgSignatureCancelReason = "Signature cancel reason";
+        internal const string msgSignatureOverrideOK = "Signature override OK";
+        internal const string msgSignatureRevoke1 = "Signature revoke 1 {0}";
+        internal const string msgSignatureRevoke2 = "Signature revoke 2";
+        internal const string msgSigningRequestRevokedReasonSaleType = "Signing request revoked reason sale type";
     }
 
     /// <summary>
-    /// Texts of the sale form's menus (empty). The resource file is not in the source.
+    /// Texts of the sale form's menus (what their names say). The resource file is not in the source.
     /// </summary>
     internal static class MenuText
     {
-        internal const string MfkAccidentalFinCentralFile = "";
-        internal const string MfkToolTabFinCentral = "";
-        internal const string MmReportDeliveryChecklist = "";
-        internal const string MmReportMR13BTextOnly = "";
-        internal const string MmReportSaleCIN = "";
-        internal const string MmReportSaleWorkflowDocuments = "";
-        internal const string MmReportWholesaleInvoice = "";
-        internal const string MmToolbar = "";
-        internal const string MmTools = "";
+        internal const string MfkAccidentalFinCentralFile = "Mfk accidental fin central file";
+        internal const string MfkToolTabFinCentral = "Mfk tool tab fin central";
+        internal const string MmReportDeliveryChecklist = "Mm report delivery checklist";
+        internal const string MmReportMR13BTextOnly = "Mm report MR 13 BT ext only";
+        internal const string MmReportSaleCIN = "Mm report sale CIN";
+        internal const string MmReportSaleWorkflowDocuments = "Mm report sale workflow documents";
+        internal const string MmReportWholesaleInvoice = "Mm report wholesale invoice";
+        internal const string MmToolbar = "Mm toolbar";
+        internal const string MmTools = "Mm tools";
     }
 
     /// <summary>
-    /// Texts and commands of the sale form's labels and tab captions (empty). The resource file is not in the source.
+    /// Texts and commands of the sale form's labels and tab captions (what their names say). The resource file is not in the source.
     /// </summary>
     internal static class LabelText
     {
-        internal const string SaleFormTitle = "";
-        internal const string SaleStatus = "";
-        internal const string SaleType = "";
-        internal const string SelectTradeAppraisal = "";
-        internal const string TabBasics = "";
-        internal const string TabDelivery = "";
-        internal const string TabFields = "";
-        internal const string TabPayments = "";
-        internal const string TabProducts = "";
-        internal const string TabVehicles = "";
-        internal const string TabWritebacks = "";
+        internal const string SaleFormTitle = "Sale form";
+        internal const string SaleStatus = "Sale status";
+        internal const string SaleType = "Sale type";
+        internal const string SelectTradeAppraisal = "Select trade appraisal";
+        internal const string TabBasics = "Basics";
+        internal const string TabDelivery = "Delivery";
+        internal const string TabFields = "Fields";
+        internal const string TabPayments = "Payments";
+        internal const string TabProducts = "Products";
+        internal const string TabVehicles = "Vehicles";
+        internal const string TabWritebacks = "Writebacks";
     }
 
     /// <summary>
-    /// Texts and commands of the quote form's (PassengerQuoteForm) messages (empty). The resource file is not in the source.
+    /// Texts and commands of the quote form's (PassengerQuoteForm) messages (what their names say). The resource file is not in the source.
     /// </summary>
     internal static class StringResources
     {
-        internal const string FriendlyName_Saved = "";
-        internal const string MessageCommandComplete = "";
-        internal const string MessageCommandCompleteCaption = "";
-        internal const string MessageReferralCaption = "";
-        internal const string MessageSelectFinanceCompanyConfirmation = "";
-        internal const string MessageSelectNoFinanceCompanyConfirmation = "";
-        internal const string ReferralNumber = "";
+        internal const string FriendlyName_Saved = "Friendly name saved";
+        internal const string MessageCommandComplete = "Complete {0}";
+        internal const string MessageCommandCompleteCaption = "Complete";
+        internal const string MessageReferralCaption = "Referral";
+        internal const string MessageSelectFinanceCompanyConfirmation = "Select finance company confirmation {0}";
+        internal const string MessageSelectNoFinanceCompanyConfirmation = "Select no finance company confirmation";
+        internal const string ReferralNumber = "Referral number";
     }
 
     /// <summary>
@@ -371,17 +371,17 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     /// </summary>
     internal static class CommandKeys
     {
-        internal const string MfkAccidentalFinCentralFile = "";
-        internal const string MfkToolTabFinCentral = "";
+        internal const string MfkAccidentalFinCentralFile = "Mfk accidental fin central file";
+        internal const string MfkToolTabFinCentral = "Mfk tool tab fin central";
     }
 
     /// <summary>
     /// The message of the sale form's refusal when the user's security scope lacks the sale's
-    /// dealership (empty: the resource file is not in the source).
+    /// dealership (what their names say: the resource file is not in the source).
     /// </summary>
     internal static class SecurityMessages
     {
-        internal const string DefaultMissingRight = "";
+        internal const string DefaultMissingRight = "Default missing right";
     }
 
     /// <summary>

@@ -2,7 +2,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 {
     /// <summary>
     /// Commands and texts of the vehicle check form. Its texts come from a resource file that is not
-    /// in the source, so they are empty; the report it downloads is an HTML page.
+    /// in the source, so they hold what their names say; the report it downloads is an HTML page.
     /// </summary>
     internal static class AppCommands
     {
@@ -10,11 +10,11 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         internal const string Edit = "VehicleCheckEdit";
         internal const string Spaces3 = "   ";
         internal const string ReportMimeType = "text/html";
-        internal static string CarCheckTrainingNeeded => string.Empty;
-        internal static string CheckVehicleYesOrNo => string.Empty;
-        internal static string ConfirmPurchaseCheckYesOrNo => string.Empty;
-        internal static string NoExistingCheckOnVehicle => string.Empty;
-        internal static string RegularCheckComment => string.Empty;
-        internal static string SelectedRegistrationRemoved => string.Empty;
+        internal static string CarCheckTrainingNeeded => "Car check training needed";
+        internal static string CheckVehicleYesOrNo => "Check vehicle yes or no";
+        internal static string ConfirmPurchaseCheckYesOrNo => "Confirm purchase check yes or no {0} {1}";
+        internal static string NoExistingCheckOnVehicle => "No existing check on vehicle";
+        internal static string RegularCheckComment => "Regular check comment";
+        internal static string SelectedRegistrationRemoved => "Selected registration removed";
     }
 }

@@ -1,8 +1,7 @@
 namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
 {
     /// <summary>
-    /// Holder of the finance calculator form's texts, whose resource file is not in the source: texts
-    /// are empty; the commands it compares (the report items' tooltips among them), and the layout names it keeps as a user variable, are their
+    /// Holder of the finance calculator form's texts, whose resource file is not in the source: texts hold what their names say; the commands it compares (the report items' tooltips among them), and the layout names it keeps as a user variable, are their
     /// own names.
     /// </summary>
     internal static class Strings
@@ -14,23 +13,23 @@ namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
         internal const string Customer1NewCompany = "Customer1NewCompany";
         internal const string Customer2NewPerson = "Customer2NewPerson";
         internal const string Customer2NewCompany = "Customer2NewCompany";
-        internal static string ReportView => string.Empty;
-        internal static string ReportQuote => string.Empty;
-        internal static string ReportApplication => string.Empty;
-        internal static string ReportSaleInvoice => string.Empty;
+        internal static string ReportView => "Report view";
+        internal static string ReportQuote => "Report quote";
+        internal static string ReportApplication => "Report application";
+        internal static string ReportSaleInvoice => "Report sale invoice";
         internal const string MenuSave = "MenuSave";
-        internal static string StatusSaved => string.Empty;
+        internal static string StatusSaved => "Status saved";
         internal const string ReportViewToolTip = "ReportViewToolTip";
         internal const string ReportQuoteToolTip = "ReportQuoteToolTip";
         internal const string ReportApplicationToolTip = "ReportApplicationToolTip";
         internal const string ReportSaleInvoiceToolTip = "ReportSaleInvoiceToolTip";
-        internal static string ReportTitleUnableToLaunchReport => string.Empty;
-        internal static string MessageDataObjectMustBeSavedPriorToInvokingReport => string.Empty;
-        internal static string MessageUnableToSaveAndLaunchReport => string.Empty;
-        internal static string ToolTipSave => string.Empty;
-        internal static string MenuFile => string.Empty;
-        internal static string CalcView => string.Empty;
-        internal static string MenuMotorCalcView => string.Empty;
-        internal static string MenuMarineCalcView => string.Empty;
+        internal static string ReportTitleUnableToLaunchReport => "Report title unable to launch report";
+        internal static string MessageDataObjectMustBeSavedPriorToInvokingReport => "Data object must be saved prior to invoking report";
+        internal static string MessageUnableToSaveAndLaunchReport => "Unable to save and launch report";
+        internal static string ToolTipSave => "Tool tip save";
+        internal static string MenuFile => "File";
+        internal static string CalcView => "Calc view";
+        internal static string MenuMotorCalcView => "Motor calc view";
+        internal static string MenuMarineCalcView => "Marine calc view";
     }
 }

@@ -4,7 +4,7 @@ using Welvorio.RichClient.MC3Controls.View.Tools;
 namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
 {
     // Holders of the recon expense invoice form's (VehicleExpenseInvoiceForm) texts, images and
-    // commands. The resource files are not in the source: texts are empty and images null; the
+    // commands. The resource files are not in the source: texts hold what their names say and images are null; the
     // commands are those its views raise.
 
     /// <summary>Texts and images of the recon expense invoice form.</summary>
@@ -12,12 +12,12 @@ namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
     {
         private VehicleExpenseInvoice() { }
 
-        internal static string VehicleExpenseInvoiceSaved => string.Empty;
-        internal static string ResetPrompt => string.Empty;
-        internal static string SaveInvoiceWithVehiclesPrompt => string.Empty;
-        internal static string Reset_options => string.Empty;
-        internal static string Save_and_add_more_options => string.Empty;
-        internal static string Add_multiple => string.Empty;
+        internal static string VehicleExpenseInvoiceSaved => "Vehicle expense invoice saved";
+        internal static string ResetPrompt => "Reset prompt";
+        internal static string SaveInvoiceWithVehiclesPrompt => "Save invoice with vehicles prompt {0}";
+        internal static string Reset_options => "Reset options";
+        internal static string Save_and_add_more_options => "Save and add more options";
+        internal static string Add_multiple => "Add multiple";
         internal static Image save_darkgreen_up => null;
         internal static Image save_darkgreen_down => null;
         internal static Image save_darkgreen_hover => null;
@@ -27,21 +27,21 @@ namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
     /// <summary>The form's caption (a member may not take the name of its own class, so it stands here).</summary>
     internal class VehicleExpenseInvoiceCaption
     {
-        internal static string VehicleExpenseInvoice => string.Empty;
+        internal static string VehicleExpenseInvoice => "Vehicle expense invoice";
     }
 
     /// <summary>Texts of the vehicle expenses.</summary>
     internal static class VehicleExpense
     {
-        internal static string VehicleExpenseSavedCount => string.Empty;
+        internal static string VehicleExpenseSavedCount => "Vehicle expense saved count {0}";
     }
 
     /// <summary>Texts the application's forms share.</summary>
     internal static class Application
     {
-        internal static string Confirm => string.Empty;
-        internal static string Cancel => string.Empty;
-        internal static string Requisition_SaveAndClose => string.Empty;
+        internal static string Confirm => "Confirm";
+        internal static string Cancel => "Cancel";
+        internal static string Requisition_SaveAndClose => "Requisition save and close";
     }
 
     /// <summary>Commands that the recon expense invoice's views raise.</summary>

@@ -5,8 +5,7 @@ using Welvorio.Utilities.Common.Constants;
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
     // The names that the purchased vehicles import form (ImportPurchasedVehiclesForm, u.bjm.cs)
-    // reads from holders of its own. Texts come from resource files that are not in the source, so
-    // they are empty; commands are those its list view raises, or its own names.
+    // reads from holders of its own. Texts come from resource files that are not in the source, so they hold what their names say; commands are those its list view raises, or its own names.
 
     public partial class ImportPurchasedVehiclesForm
     {
@@ -26,14 +25,14 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     /// <summary>Texts of the purchased vehicles import form.</summary>
     internal static class ApplicationText
     {
-        internal static string ConfirmCaption => string.Empty;
-        internal static string ConfirmImportAllVehicles => string.Empty;
-        internal static string NotifyCaption => string.Empty;
-        internal static string UserCancelOperation => string.Empty;
-        internal static string VehicleMatchNoneForChassisNo => string.Empty;
-        internal static string VehicleMatchMultipleForChassisNo => string.Empty;
-        internal static string AddVehicleToMarket => string.Empty;
-        internal static string AddVehicleToMarketT => string.Empty;
+        internal static string ConfirmCaption => "Confirm";
+        internal static string ConfirmImportAllVehicles => "Confirm import all vehicles {0}";
+        internal static string NotifyCaption => "Notify";
+        internal static string UserCancelOperation => "User cancel operation";
+        internal static string VehicleMatchNoneForChassisNo => "Vehicle match none for chassis no {0}";
+        internal static string VehicleMatchMultipleForChassisNo => "Vehicle match multiple for chassis no {0} {1}";
+        internal static string AddVehicleToMarket => "Add vehicle to market";
+        internal static string AddVehicleToMarketT => "Add vehicle to market t {0} {1}";
     }
 }
 

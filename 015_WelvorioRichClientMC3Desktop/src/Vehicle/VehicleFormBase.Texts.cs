@@ -3,164 +3,164 @@ using Welvorio.Package.Core.DataObjects;
 namespace Welvorio.RichClient.MC3Desktop.Vehicle
 {
     // The text holders that the vehicle forms (VehicleFormBase and the class forms) name. Their
-    // resource files are not in the source, so every text is empty; names that a form gives its
+    // resource files are not in the source, so every text holds what its name says; names that a form gives its
     // controls or compares as menu commands are their own names.
 
     internal static class UIMenus
     {
-        internal static string MenuActivities => string.Empty;
-        internal static string MenuCleanVehicleAmounts => string.Empty;
-        internal static string MenuCreateInvoice => string.Empty;
-        internal static string MenuDealerzone => string.Empty;
-        internal static string MenuDigitalCarSign => string.Empty;
-        internal static string MenuDigitalCarSignCarAllianceV1 => string.Empty;
-        internal static string MenuDigitalCarSignNewRequest => string.Empty;
-        internal static string MenuExportedItems => string.Empty;
-        internal static string MenuFile => string.Empty;
-        internal static string MenuInbox => string.Empty;
-        internal static string MenuInsights => string.Empty;
-        internal static string MenuLoadCheck => string.Empty;
-        internal static string MenuLoadMotorWeb => string.Empty;
-        internal static string MenuOnBehalfAgreement => string.Empty;
-        internal static string MenuOnBehalfOf => string.Empty;
-        internal static string MenuOnBehalfPurchase => string.Empty;
-        internal static string MenuOnBehalfReturn => string.Empty;
-        internal static string MenuProfit => string.Empty;
-        internal static string MenuReports => string.Empty;
-        internal static string MenuRestoreCheck => string.Empty;
-        internal static string MenuRestoreMotorWeb => string.Empty;
-        internal static string MenuSave => string.Empty;
-        internal static string MenuSellVehicle => string.Empty;
-        internal static string MenuTasks => string.Empty;
-        internal static string MenuTrader => string.Empty;
-        internal static string MenuTransfer => string.Empty;
-        internal static string MenuViewActiveSigningRequest => string.Empty;
+        internal static string MenuActivities => "Activities";
+        internal static string MenuCleanVehicleAmounts => "Clean vehicle amounts";
+        internal static string MenuCreateInvoice => "Create invoice";
+        internal static string MenuDealerzone => "Dealerzone";
+        internal static string MenuDigitalCarSign => "Digital car sign";
+        internal static string MenuDigitalCarSignCarAllianceV1 => "Digital car sign car alliance v 1";
+        internal static string MenuDigitalCarSignNewRequest => "Digital car sign new request";
+        internal static string MenuExportedItems => "Exported items";
+        internal static string MenuFile => "File";
+        internal static string MenuInbox => "Inbox";
+        internal static string MenuInsights => "Insights";
+        internal static string MenuLoadCheck => "Load check";
+        internal static string MenuLoadMotorWeb => "Load motor web";
+        internal static string MenuOnBehalfAgreement => "On behalf agreement";
+        internal static string MenuOnBehalfOf => "On behalf of";
+        internal static string MenuOnBehalfPurchase => "On behalf purchase";
+        internal static string MenuOnBehalfReturn => "On behalf return";
+        internal static string MenuProfit => "Profit";
+        internal static string MenuReports => "Reports";
+        internal static string MenuRestoreCheck => "Restore check";
+        internal static string MenuRestoreMotorWeb => "Restore motor web";
+        internal static string MenuSave => "Save";
+        internal static string MenuSellVehicle => "Sell vehicle";
+        internal static string MenuTasks => "Tasks";
+        internal static string MenuTrader => "Trader";
+        internal static string MenuTransfer => "Transfer";
+        internal static string MenuViewActiveSigningRequest => "View active signing request";
     }
 
     internal static class UIResources
     {
-        internal static string AttachmentCommandDocumentUploadSucceed => string.Empty;
-        internal static string AttachmentUnlinkDeleteQuestion => string.Empty;
-        internal static string AttachmentUnlinkDeleteQuestions => string.Empty;
-        internal static string AttachmentUnlinkDeleteSucceed => string.Empty;
-        internal static string CarCheckLoadErrorMessageText => string.Empty;
-        internal static string CarCheckLoadSuccessMessageText => string.Empty;
-        internal static string CarCheckUnableToPerformReversal => string.Empty;
-        internal static string DigitalCarSignCreateQuestionContinueRequest => string.Empty;
-        internal static string DigitalCarSignCreateQuestionResendCode => string.Empty;
-        internal static string DigitalCarSignCreateResendCodeCompleted => string.Empty;
-        internal static string DigitalCarSignCreateSendCodeCompleted => string.Empty;
-        internal static string DigitalCarSignRevokeQuestionRequestRevoke => string.Empty;
-        internal static string DigitalCarSignRevokeRequestReason => string.Empty;
-        internal static string DigitalCarSignRevokeRequestRevokeCompleted => string.Empty;
-        internal static string DigitalCarSignSaveChangesFirst => string.Empty;
-        internal static string ErrorSelectManufacturer => string.Empty;
-        internal static string ErrorSelectModel => string.Empty;
-        internal static string RoadUserEnable => string.Empty;
-        internal static string VehicleOnBehalfPurchaseQuestion => string.Empty;
-        internal static string VehicleOnBehalfReturnQuestion => string.Empty;
+        internal static string AttachmentCommandDocumentUploadSucceed => "Attachment command document upload succeed {0}";
+        internal static string AttachmentUnlinkDeleteQuestion => "Attachment unlink delete question {0}";
+        internal static string AttachmentUnlinkDeleteQuestions => "Attachment unlink delete questions {0}";
+        internal static string AttachmentUnlinkDeleteSucceed => "Attachment unlink delete succeed {0}";
+        internal static string CarCheckLoadErrorMessageText => "Car check load error message";
+        internal static string CarCheckLoadSuccessMessageText => "Car check load success message";
+        internal static string CarCheckUnableToPerformReversal => "Car check unable to perform reversal";
+        internal static string DigitalCarSignCreateQuestionContinueRequest => "Digital car sign create question continue request";
+        internal static string DigitalCarSignCreateQuestionResendCode => "Digital car sign create question resend code";
+        internal static string DigitalCarSignCreateResendCodeCompleted => "Digital car sign create resend code completed";
+        internal static string DigitalCarSignCreateSendCodeCompleted => "Digital car sign create send code completed";
+        internal static string DigitalCarSignRevokeQuestionRequestRevoke => "Digital car sign revoke question request revoke {0}";
+        internal static string DigitalCarSignRevokeRequestReason => "Digital car sign revoke request reason";
+        internal static string DigitalCarSignRevokeRequestRevokeCompleted => "Digital car sign revoke request revoke completed";
+        internal static string DigitalCarSignSaveChangesFirst => "Digital car sign save changes first";
+        internal static string ErrorSelectManufacturer => "Error select manufacturer";
+        internal static string ErrorSelectModel => "Error select model";
+        internal static string RoadUserEnable => "Road user enable";
+        internal static string VehicleOnBehalfPurchaseQuestion => "Vehicle on behalf purchase question {0}";
+        internal static string VehicleOnBehalfReturnQuestion => "Vehicle on behalf return question {0}";
     }
 
     internal static class MessageBoxTitleResources
     {
-        internal static string Question => string.Empty;
-        internal static string Success => string.Empty;
-        internal static string UnableToLoadReport => string.Empty;
+        internal static string Question => "Question";
+        internal static string Success => "Success";
+        internal static string UnableToLoadReport => "Unable to load report";
     }
 
     internal static class ReportResources
     {
-        internal static string BuyAtGateAgreementUK_Name => string.Empty;
-        internal static string FuelAndSafetyLabelUK_Name => string.Empty;
-        internal static string FuelSaverZAF_Name => string.Empty;
-        internal static string MR1BZAF_Name => string.Empty;
-        internal static string TelvaRexVehicleReport_Name => string.Empty;
-        internal static string VehicleFinancialDetailsZAF_Name => string.Empty;
-        internal static string VehicleStockIDCard_Name => string.Empty;
+        internal static string BuyAtGateAgreementUK_Name => "Buy at gate agreement UK";
+        internal static string FuelAndSafetyLabelUK_Name => "Fuel and safety label UK";
+        internal static string FuelSaverZAF_Name => "Fuel saver ZAF";
+        internal static string MR1BZAF_Name => "Mr 1 bzaf";
+        internal static string TelvaRexVehicleReport_Name => "Telva rex vehicle report";
+        internal static string VehicleFinancialDetailsZAF_Name => "Vehicle financial details ZAF";
+        internal static string VehicleStockIDCard_Name => "Vehicle stock ID card";
     }
 
     internal static class ClientResources
     {
-        internal static string AccountingCreateNewPOQuestion => string.Empty;
-        internal static string Documents => string.Empty;
-        internal static string Reports => string.Empty;
-        internal static string Utilities => string.Empty;
+        internal static string AccountingCreateNewPOQuestion => "Accounting create new PO question";
+        internal static string Documents => "Documents";
+        internal static string Reports => "Reports";
+        internal static string Utilities => "Utilities";
     }
 
     internal static class StatusBarResources
     {
-        internal static string SaveSuccess => string.Empty;
-        internal static string VehicleOnRoadUser => string.Empty;
+        internal static string SaveSuccess => "Save success";
+        internal static string VehicleOnRoadUser => "Vehicle on road user";
     }
 
     internal static class VehicleResources
     {
-        internal static string FuelSaverDateMissing => string.Empty;
-        internal static string PassengerVehicleOdoRUCConditionWarningMessage => string.Empty;
-        internal static string SystemEventVehicleCreated => string.Empty;
+        internal static string FuelSaverDateMissing => "Fuel saver date missing";
+        internal static string PassengerVehicleOdoRUCConditionWarningMessage => "Passenger vehicle odo RUC condition warning message";
+        internal static string SystemEventVehicleCreated => "System event vehicle created {0}";
     }
 
     internal static class ExceptionResources
     {
-        internal static string CreateFormVehicleClassFail => string.Empty;
-        internal static string ExceptionRefreshDataErrorTitle => string.Empty;
+        internal static string CreateFormVehicleClassFail => "Create form vehicle class fail";
+        internal static string ExceptionRefreshDataErrorTitle => "Exception refresh data error";
     }
 
     internal static class MessageBoxTextResources
     {
-        internal static string ReportNotFoundErrorText => string.Empty;
+        internal static string ReportNotFoundErrorText => "Report not found error";
     }
 
     internal static class DealerzoneResources
     {
-        internal static string MotorWebLoadMessageText => string.Empty;
+        internal static string MotorWebLoadMessageText => "Motor web load message";
     }
 
     internal static class ResourceMessages
     {
-        internal static string DealerzoneSwitchApplicationContextMessage => string.Empty;
+        internal static string DealerzoneSwitchApplicationContextMessage => "Dealerzone switch application context message";
     }
 
     internal static class UICaptions
     {
-        internal static string Revoke => string.Empty;
+        internal static string Revoke => "Revoke";
     }
 
     internal static class ExportCriterionResources
     {
-        internal static string ExportCriterion => string.Empty;
+        internal static string ExportCriterion => "Export criterion";
     }
 
     /// <summary>Control names and texts of the motorcycle form.</summary>
     internal static class SalesDesktopStrings
     {
         internal const string MotorcycleFormName = "MotorcycleForm";
-        internal static string MotorcycleFormText => string.Empty;
-        internal static string MultiplePrintMenuText => string.Empty;
+        internal static string MotorcycleFormText => "Motorcycle form";
+        internal static string MultiplePrintMenuText => "Multiple print menu";
         internal const string PanelExpensesSummaryName = "PanelExpensesSummary";
         internal const string PanelMainName = "PanelMain";
-        internal static string PrintMenuText => string.Empty;
+        internal static string PrintMenuText => "Print menu";
         internal const string TabMainName = "TabMain";
         internal const string TabPageAdminName = "TabPageAdmin";
-        internal static string TabPageAdminText => string.Empty;
+        internal static string TabPageAdminText => "Admin";
         internal const string TabPageAttachmentsName = "TabPageAttachments";
-        internal static string TabPageAttachmentsText => string.Empty;
+        internal static string TabPageAttachmentsText => "Attachments";
         internal const string TabPageBasicsName = "TabPageBasics";
-        internal static string TabPageBasicsText => string.Empty;
+        internal static string TabPageBasicsText => "Basics";
         internal const string TabPageCustomName = "TabPageCustom";
-        internal static string TabPageCustomText => string.Empty;
+        internal static string TabPageCustomText => "Custom";
         internal const string TabPageExpensesName = "TabPageExpenses";
-        internal static string TabPageExpensesText => string.Empty;
+        internal static string TabPageExpensesText => "Expenses";
         internal const string TabPageExportName = "TabPageExport";
-        internal static string TabPageExportText => string.Empty;
+        internal static string TabPageExportText => "Export";
         internal const string TabPageExteriorName = "TabPageExterior";
-        internal static string TabPageExteriorText => string.Empty;
+        internal static string TabPageExteriorText => "Exterior";
         internal const string TabPageMechanicalName = "TabPageMechanical";
-        internal static string TabPageMechanicalText => string.Empty;
+        internal static string TabPageMechanicalText => "Mechanical";
         internal const string TabPagePurchaseName = "TabPagePurchase";
-        internal static string TabPagePurchaseText => string.Empty;
+        internal static string TabPagePurchaseText => "Purchase";
         internal const string TabPageSummaryName = "TabPageSummary";
-        internal static string TabPageSummaryText => string.Empty;
+        internal static string TabPageSummaryText => "Summary";
         internal const string ViewAdminName = "ViewAdmin";
         internal const string ViewAttachmentListName = "ViewAttachmentList";
         internal const string ViewBasicsName = "ViewBasics";

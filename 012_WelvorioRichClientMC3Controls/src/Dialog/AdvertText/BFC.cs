@@ -1,25 +1,24 @@
 namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source. Nothing is supplied: every
-    /// string is empty.
+    /// Holder of texts whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class BFC
     {
-        internal static string Cancel => string.Empty;
-        internal static string Close => string.Empty;
-        internal static string ConfirmDeletion => string.Empty;
-        internal static string MessageDeleteType => string.Empty;
-        internal static string DefineAdvertText => string.Empty;
-        internal static string OK => string.Empty;
-        internal static string Ok => string.Empty;
-        internal static string VehicleTypeAdvertText => string.Empty;
+        internal static string Cancel => "Cancel";
+        internal static string Close => "Close";
+        internal static string ConfirmDeletion => "Confirm deletion";
+        internal static string MessageDeleteType => "Delete type {0}";
+        internal static string DefineAdvertText => "Define advert";
+        internal static string OK => "OK";
+        internal static string Ok => "OK";
+        internal static string VehicleTypeAdvertText => "Vehicle type advert";
     }
 
-    /// <summary>Holder of hidden control names; every one is empty.</summary>
+    /// <summary>Holder of control names: each is the control's field name.</summary>
     internal static class WZ
     {
-        internal static string advertText => string.Empty;
-        internal static string advertTextList => string.Empty;
+        internal static string advertText => "Advert";
+        internal static string advertTextList => "Advert text list";
     }
 }

@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
     /// <summary>
     /// Holder of the purchase order search's commands and texts, whose resource file is not in the
     /// source. The commands it compares carry their own names, but View, which is the command the
-    /// order list raises when a row is opened; the texts are empty.
+    /// order list raises when a row is opened; the texts hold what their names say.
     /// </summary>
     internal static class ApplicationText
     {
@@ -16,9 +16,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         internal const string AccPurchaseOrderMenuEmail = "AccPurchaseOrderMenuEmail";
         internal const string AccPurchaseOrderMenuApprove = "AccPurchaseOrderMenuApprove";
         internal const string AccPurchaseOrderMenuCancel = "AccPurchaseOrderMenuCancel";
-        internal const string AccPurchaseOrderTitle = "";
-        internal const string AppTitleInvalidPONo = "";
-        internal const string AppTarget = "";
-        internal const string DialogEmailDispatchedMessage = "";
+        internal const string AccPurchaseOrderTitle = "Acc purchase order";
+        internal const string AppTitleInvalidPONo = "App title invalid PO no";
+        internal const string AppTarget = "App target";
+        internal const string DialogEmailDispatchedMessage = "Dialog email dispatched message";
     }
 }

@@ -5,7 +5,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
     /// <summary>
     /// Holder of the sale invoice form's texts, whose resource file is not in the source. The
     /// command names it compares carry their own names (the payment list's are the payment
-    /// list's commands); the texts are empty.
+    /// list's commands); the texts hold what their names say.
     /// </summary>
     internal static class ResourceUtils
     {
@@ -15,23 +15,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         internal static string CommandEdit() => "SaleInvoicePaymentEdit";
         internal static string CommandReceipt() => Commands.Print;
         internal static string CommandDelete() => Commands.Delete;
-        internal static string CommandPrintTooltip() => string.Empty;
-        internal static string MenuFile() => string.Empty;
-        internal static string StatusSaved() => string.Empty;
-        internal static string SaleOrders() => string.Empty;
+        internal static string CommandPrintTooltip() => "Print";
+        internal static string MenuFile() => "File";
+        internal static string StatusSaved() => "Status saved";
+        internal static string SaleOrders() => "Sale orders";
     }
 
-    /// <summary>Holder of the invoice lines' texts, whose resource file is not in the source; every string is empty.</summary>
+    /// <summary>Holder of the invoice lines' texts, whose resource file is not in the source; every string holds what its name says.</summary>
     internal static class LocalizedStrings
     {
-        internal static string SearchSaleOrder => string.Empty;
-        internal static string LabelTotalIncl => string.Empty;
-        internal static string LabelTotalTax => string.Empty;
+        internal static string SearchSaleOrder => "Search sale order";
+        internal static string LabelTotalIncl => "Label total incl {0} {1}";
+        internal static string LabelTotalTax => "Label total tax {0}";
     }
 
-    /// <summary>Holder of the payment list's hidden view name; none is decoded, it is empty.</summary>
+    /// <summary>Holder of the payment list's view name; it holds what its name says.</summary>
     internal static class MC3DefinitionNames
     {
-        internal static string View_LookupsAccSalePayments => string.Empty;
+        internal static string View_LookupsAccSalePayments => "Lookups acc sale payments";
     }
 }

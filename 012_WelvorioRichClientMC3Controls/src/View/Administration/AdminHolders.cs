@@ -1,205 +1,205 @@
-// Holders of the administration views' hidden strings: none is decoded, each text is empty.
-// Command identifiers are not hidden text: each is its own name.
+// Holders of the administration views' strings: each text holds what its name says.
+// Command identifiers are not text: each is its own name.
 
 using Welvorio.Package.Core.DataObjects;
 
 namespace Welvorio.RichClient.MC3Controls
 {
-    /// <summary>Holder of the text ids of the lookup and currency views; none is decoded, each is empty.</summary>
+    /// <summary>Holder of the text ids of the lookup and currency views; each holds what its name says.</summary>
     internal static partial class TextStrings
     {
-        internal static string ID_IDC_INFO_1 => string.Empty;
-        internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_HDR => string.Empty;
-        internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_HDR_1 => string.Empty;
-        internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_LABEL => string.Empty;
-        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFOTEXT_RATE => string.Empty;
-        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR => string.Empty;
-        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR_1 => string.Empty;
-        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_RATE => string.Empty;
-        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_SCREEN => string.Empty;
-        internal static string ID_MC3_CONTROLS_CURRENCYEXCHANGERATE => string.Empty;
-        internal static string ID_MC3_CONTROLS_DM_CURRENCY_1 => string.Empty;
-        internal static string ID_MC3_CONTROLS_DM_CURRENCY_2 => string.Empty;
-        internal static string ID_MC3_CONTROLS_GLOBAL_CODE => string.Empty;
-        internal static string ID_MC3_CONTROLS_GLOBAL_CODE_2 => string.Empty;
-        internal static string ID_MC3_CONTROLS_GLOBAL_HEADER_NAME => string.Empty;
-        internal static string ID_MC3_CONTROLS_GLOBAL_NAME => string.Empty;
-        internal static string ID_MC3_CONTROLS_VEHICLE_FUEL_TYPE_INFOTEXT => string.Empty;
-        internal static string ID_MC3_CONTROLS_VEHICLE_SEAT_MATERIAL => string.Empty;
-        internal static string ID_MC3_CONTROLS_VEHICLE_SEAT_MATERIAL_HEADER => string.Empty;
-        internal static string ID_MC3_CONTROLS_VEHICLE_SEAT_MATERIAL_SCREEN => string.Empty;
-        internal static string ID_MC3_CONTROLS_VEHICLE_TYRE_CONDITION => string.Empty;
-        internal static string ID_MC3_CONTROLS_VEHICLE_TYRE_CONDITION_HEADER => string.Empty;
-        internal static string ID_MC3_CONTROLS_VEHICLE_TYRE_CONDITION_SCREEN => string.Empty;
-        internal static string ID_MC3_CONTROLS_WHEEL_COMPOSITION => string.Empty;
-        internal static string ID_MC3_CONTROLS_WHEEL_COMPOSITION_HEADER => string.Empty;
-        internal static string ID_MC3_CONTROLS_WHEEL_COMPOSITION_SCREEN => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_DRIVE_TYPE => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_DRIVE_TYPE_HEAD => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_DRIVE_TYPE_SCREEN => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_ENGINE_TYPE => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_ENGINE_TYPE_HEAD => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_ENGINE_TYPE_SCREEN => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_FUEL_TYPE => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_FUEL_TYPE_HEAD => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_FUEL_TYPE_SCREEN => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_INTERIOR_TRIM => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_INTERIOR_TRIM_HEAD => string.Empty;
-        internal static string ID_MC3_MC3_CONTROLS_INTERIOR_TRIM_SCREEN => string.Empty;
+        internal static string ID_IDC_INFO_1 => "1";
+        internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_HDR => "Currencyexchangerate code";
+        internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_HDR_1 => "Currencyexchangerate code";
+        internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_LABEL => "Currencyexchangerate code";
+        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFOTEXT_RATE => "Currency code rate";
+        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR => "Currency code";
+        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR_1 => "Currency code";
+        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_RATE => "Currency code rate";
+        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_SCREEN => "Currency code";
+        internal static string ID_MC3_CONTROLS_CURRENCYEXCHANGERATE => "Currencyexchangerate";
+        internal static string ID_MC3_CONTROLS_DM_CURRENCY_1 => "Dm currency";
+        internal static string ID_MC3_CONTROLS_DM_CURRENCY_2 => "Dm currency";
+        internal static string ID_MC3_CONTROLS_GLOBAL_CODE => "Code";
+        internal static string ID_MC3_CONTROLS_GLOBAL_CODE_2 => "Code";
+        internal static string ID_MC3_CONTROLS_GLOBAL_HEADER_NAME => "Name";
+        internal static string ID_MC3_CONTROLS_GLOBAL_NAME => "Name";
+        internal static string ID_MC3_CONTROLS_VEHICLE_FUEL_TYPE_INFOTEXT => "Vehicle fuel type";
+        internal static string ID_MC3_CONTROLS_VEHICLE_SEAT_MATERIAL => "Vehicle seat material";
+        internal static string ID_MC3_CONTROLS_VEHICLE_SEAT_MATERIAL_HEADER => "Vehicle seat material";
+        internal static string ID_MC3_CONTROLS_VEHICLE_SEAT_MATERIAL_SCREEN => "Vehicle seat material";
+        internal static string ID_MC3_CONTROLS_VEHICLE_TYRE_CONDITION => "Vehicle tyre condition";
+        internal static string ID_MC3_CONTROLS_VEHICLE_TYRE_CONDITION_HEADER => "Vehicle tyre condition";
+        internal static string ID_MC3_CONTROLS_VEHICLE_TYRE_CONDITION_SCREEN => "Vehicle tyre condition";
+        internal static string ID_MC3_CONTROLS_WHEEL_COMPOSITION => "Wheel composition";
+        internal static string ID_MC3_CONTROLS_WHEEL_COMPOSITION_HEADER => "Wheel composition";
+        internal static string ID_MC3_CONTROLS_WHEEL_COMPOSITION_SCREEN => "Wheel composition";
+        internal static string ID_MC3_MC3_CONTROLS_DRIVE_TYPE => "Drive type";
+        internal static string ID_MC3_MC3_CONTROLS_DRIVE_TYPE_HEAD => "Drive type";
+        internal static string ID_MC3_MC3_CONTROLS_DRIVE_TYPE_SCREEN => "Drive type";
+        internal static string ID_MC3_MC3_CONTROLS_ENGINE_TYPE => "Engine type";
+        internal static string ID_MC3_MC3_CONTROLS_ENGINE_TYPE_HEAD => "Engine type";
+        internal static string ID_MC3_MC3_CONTROLS_ENGINE_TYPE_SCREEN => "Engine type";
+        internal static string ID_MC3_MC3_CONTROLS_FUEL_TYPE => "Fuel type";
+        internal static string ID_MC3_MC3_CONTROLS_FUEL_TYPE_HEAD => "Fuel type";
+        internal static string ID_MC3_MC3_CONTROLS_FUEL_TYPE_SCREEN => "Fuel type";
+        internal static string ID_MC3_MC3_CONTROLS_INTERIOR_TRIM => "Interior trim";
+        internal static string ID_MC3_MC3_CONTROLS_INTERIOR_TRIM_HEAD => "Interior trim";
+        internal static string ID_MC3_MC3_CONTROLS_INTERIOR_TRIM_SCREEN => "Interior trim";
     }
 
-    /// <summary>Holder of the user and lookup views' captions and messages; none is decoded, each is empty.</summary>
+    /// <summary>Holder of the user and lookup views' captions and messages; each holds what its name says.</summary>
     internal static partial class AdministrationLocalizationConstants
     {
-        internal static string BtnResetPassword => string.Empty;
-        internal static string Dealership => string.Empty;
-        internal static string Department => string.Empty;
-        internal static string DescriptionTwoDigitCode => string.Empty;
-        internal static string DescriptionUseFormat => string.Empty;
-        internal static string DisableMultiFactorAuthentication => string.Empty;
-        internal static string DisableMultiFactorAuthenticationNotice => string.Empty;
-        internal static string EmailRequired => string.Empty;
-        internal static string FirstName => string.Empty;
-        internal static string GenerateNewForEmail => string.Empty;
-        internal static string IdNumber => string.Empty;
-        internal static string InvalidEmailAddress => string.Empty;
-        internal static string InvalidMfaCode => string.Empty;
-        internal static string InvalidMfaCodeMessage => string.Empty;
-        internal static string IsSupportLogin => string.Empty;
-        internal static string LastName => string.Empty;
-        internal static string MfaRequiredWithoutEmailMessage => string.Empty;
-        internal static string MiddleName => string.Empty;
-        internal static string MultiFactorAuthenticationEnabled => string.Empty;
-        internal static string Phone => string.Empty;
-        internal static string PrimaryEmailChangeToSendMfaMessage => string.Empty;
-        internal static string PrimaryEmailMissingFailureMessage => string.Empty;
-        internal static string RegisterNewAccount => string.Empty;
-        internal static string RequireMultiFactorAuthentication => string.Empty;
-        internal static string RequireMultiFactorAuthenticationAdminOnly => string.Empty;
-        internal static string RequireMultiFactorAuthenticationNotice => string.Empty;
-        internal static string RequireResetPasswordAtNextLogin => string.Empty;
-        internal static string ResetPassword => string.Empty;
-        internal static string RevokeMfaMessage => string.Empty;
-        internal static string RevokeMfaTitle => string.Empty;
-        internal static string Type => string.Empty;
-        internal static string Username => string.Empty;
-        internal static string UsersForcedMfaRequireEmail => string.Empty;
+        internal static string BtnResetPassword => "button1";
+        internal static string Dealership => "Dealership";
+        internal static string Department => "Department";
+        internal static string DescriptionTwoDigitCode => "Description two digit code";
+        internal static string DescriptionUseFormat => "Description use format";
+        internal static string DisableMultiFactorAuthentication => "Disable multi factor authentication";
+        internal static string DisableMultiFactorAuthenticationNotice => "Disable multi factor authentication notice";
+        internal static string EmailRequired => "Email required";
+        internal static string FirstName => "First";
+        internal static string GenerateNewForEmail => "Generate new for email";
+        internal static string IdNumber => "Number";
+        internal static string InvalidEmailAddress => "Invalid email address";
+        internal static string InvalidMfaCode => "Invalid mfa code";
+        internal static string InvalidMfaCodeMessage => "Invalid mfa code message";
+        internal static string IsSupportLogin => "Is support login";
+        internal static string LastName => "Last";
+        internal static string MfaRequiredWithoutEmailMessage => "Mfa required without email message";
+        internal static string MiddleName => "Middle";
+        internal static string MultiFactorAuthenticationEnabled => "Multi factor authentication enabled";
+        internal static string Phone => "Phone";
+        internal static string PrimaryEmailChangeToSendMfaMessage => "Primary email change to send mfa message";
+        internal static string PrimaryEmailMissingFailureMessage => "Primary email missing failure message";
+        internal static string RegisterNewAccount => "Register new account";
+        internal static string RequireMultiFactorAuthentication => "Require multi factor authentication";
+        internal static string RequireMultiFactorAuthenticationAdminOnly => "Require multi factor authentication admin only";
+        internal static string RequireMultiFactorAuthenticationNotice => "Require multi factor authentication notice";
+        internal static string RequireResetPasswordAtNextLogin => "Require reset password at next login";
+        internal static string ResetPassword => "Reset password";
+        internal static string RevokeMfaMessage => "Revoke mfa message";
+        internal static string RevokeMfaTitle => "Revoke mfa";
+        internal static string Type => "Type";
+        internal static string Username => "Username";
+        internal static string UsersForcedMfaRequireEmail => "Users forced mfa require email";
     }
 
-    /// <summary>Holder of the vehicle template and task plan views' captions and control names; none is decoded, each is empty.</summary>
+    /// <summary>Holder of the vehicle template and task plan views' captions and control names; each holds what its name says.</summary>
     internal static partial class StringId
     {
-        internal static string CommandLabelName => string.Empty;
-        internal static string DropDownAction => string.Empty;
-        internal static string DropDownLabel => string.Empty;
+        internal static string CommandLabelName => "optionsLabel";
+        internal static string DropDownAction => "purchaseTypePanel";
+        internal static string DropDownLabel => "purchaseTypeLabel";
         internal const string EquipmentPlanViewCommandEquipmentOptions = "EquipmentPlanViewCommandEquipmentOptions";
-        internal static string EquipmentPlanViewOptionsAction => string.Empty;
-        internal static string GeneralFieldUserName => string.Empty;
-        internal static string TaskPlanPageDefinitionAssignee => string.Empty;
-        internal static string TaskPlanPageDefinitionAssigneeControlName => string.Empty;
-        internal static string TaskPlanPageDefinitionAssigneeRole => string.Empty;
-        internal static string TaskPlanPageDefinitionAssigneeRoleControlName => string.Empty;
-        internal static string TaskPlanPageDefinitionAutoComplete => string.Empty;
-        internal static string TaskPlanPageDefinitionAutoCompleteControlName => string.Empty;
-        internal static string TaskPlanPageDefinitionFinish => string.Empty;
-        internal static string TaskPlanPageDefinitionReminder => string.Empty;
-        internal static string TaskPlanPageDefinitionReminderControlName => string.Empty;
-        internal static string VehicleTemplateViewDealershipCaption => string.Empty;
-        internal static string VehicleTemplateViewDealershipControlName => string.Empty;
-        internal static string VehicleTemplateViewDefaultCheckCaption => string.Empty;
-        internal static string VehicleTemplateViewDefaultControlName => string.Empty;
-        internal static string VehicleTemplateViewDemoRadioCaption => string.Empty;
-        internal static string VehicleTemplateViewDemoRadioControlName => string.Empty;
-        internal static string VehicleTemplateViewEditButtonControlName => string.Empty;
-        internal static string VehicleTemplateViewName => string.Empty;
-        internal static string VehicleTemplateViewNameCaption => string.Empty;
-        internal static string VehicleTemplateViewNameControlName => string.Empty;
-        internal static string VehicleTemplateViewNewRadioCaption => string.Empty;
-        internal static string VehicleTemplateViewNewRadioControlName => string.Empty;
-        internal static string VehicleTemplateViewOptionsCaption => string.Empty;
-        internal static string VehicleTemplateViewOptionsEditButtonCaption => string.Empty;
-        internal static string VehicleTemplateViewVehicleTypeCaption => string.Empty;
-        internal static string VehicleTemplateViewVehicleTypeControlName => string.Empty;
+        internal static string EquipmentPlanViewOptionsAction => "Equipment plan view options action";
+        internal static string GeneralFieldUserName => "General field user";
+        internal static string TaskPlanPageDefinitionAssignee => "Task plan page definition assignee";
+        internal static string TaskPlanPageDefinitionAssigneeControlName => "assigneeComboBox";
+        internal static string TaskPlanPageDefinitionAssigneeRole => "Task plan page definition assignee role";
+        internal static string TaskPlanPageDefinitionAssigneeRoleControlName => "assigneeRoleComboBox";
+        internal static string TaskPlanPageDefinitionAutoComplete => "Task plan page definition auto complete";
+        internal static string TaskPlanPageDefinitionAutoCompleteControlName => "autoCompleteCheckBox";
+        internal static string TaskPlanPageDefinitionFinish => "Task plan page definition finish";
+        internal static string TaskPlanPageDefinitionReminder => "Task plan page definition reminder";
+        internal static string TaskPlanPageDefinitionReminderControlName => "reminderComboBox";
+        internal static string VehicleTemplateViewDealershipCaption => "Vehicle template view dealership";
+        internal static string VehicleTemplateViewDealershipControlName => "dealershipComboBox";
+        internal static string VehicleTemplateViewDefaultCheckCaption => "Vehicle template view default check";
+        internal static string VehicleTemplateViewDefaultControlName => "defaultCheckBox";
+        internal static string VehicleTemplateViewDemoRadioCaption => "Vehicle template view demo radio";
+        internal static string VehicleTemplateViewDemoRadioControlName => "demoRadioButton";
+        internal static string VehicleTemplateViewEditButtonControlName => "optionsEditButton";
+        internal static string VehicleTemplateViewName => "Vehicle template view";
+        internal static string VehicleTemplateViewNameCaption => "Vehicle template view";
+        internal static string VehicleTemplateViewNameControlName => "nameTextBox";
+        internal static string VehicleTemplateViewNewRadioCaption => "Vehicle template view new radio";
+        internal static string VehicleTemplateViewNewRadioControlName => "newRadioButton";
+        internal static string VehicleTemplateViewOptionsCaption => "Vehicle template view options";
+        internal static string VehicleTemplateViewOptionsEditButtonCaption => "Vehicle template view options edit";
+        internal static string VehicleTemplateViewVehicleTypeCaption => "Vehicle template view vehicle type";
+        internal static string VehicleTemplateViewVehicleTypeControlName => "vehicleTypeComboBox";
     }
 
-    /// <summary>Holder of the accounting and purchase order configuration views' captions; none is decoded, each is empty.</summary>
+    /// <summary>Holder of the accounting and purchase order configuration views' captions; each holds what its name says.</summary>
     internal static partial class MC3_RichClient_Resources
     {
         internal const string Command_ReconcileStepsHelp = "Command_ReconcileStepsHelp";
         internal const string Command_VehicleTradeExtractFormatEdit = "Command_VehicleTradeExtractFormatEdit";
-        internal static string ViewName_AccountingActivity => string.Empty;
-        internal static string ViewName_DescriptionSplitFee_Mode => string.Empty;
-        internal static string ViewName_PurchaseInvoiceDue => string.Empty;
-        internal static string ViewName_PurchaseInvoiceSplitTaxLocation => string.Empty;
-        internal static string ViewName_PurchaseOrderDefaultStatus => string.Empty;
-        internal static string ViewName_PurchaseOrderReplyToEmailOverride => string.Empty;
-        internal static string ViewName_ReconcileSteps => string.Empty;
-        internal static string ViewName_ReconcileSteps_Help => string.Empty;
-        internal static string ViewName_Show_Help => string.Empty;
-        internal static string ViewName_SplitFee_Mode => string.Empty;
-        internal static string ViewName_ValueHideNull => string.Empty;
-        internal static string ViewName_ValueShowNull => string.Empty;
-        internal static string ViewName_VehicleTradeMode => string.Empty;
-        internal static string ViewName_VehicleTradeMode_Extract => string.Empty;
-        internal static string ViewName_VehicleTradeMode_Extract_Edit => string.Empty;
-        internal static string View_AccountingActivity => string.Empty;
-        internal static string View_AccountingActivityEnd => string.Empty;
-        internal static string View_ConfigAccounting => string.Empty;
-        internal static string View_ConfigPurchaseOrder => string.Empty;
-        internal static string View_Panel => string.Empty;
-        internal static string View_PurchaseInvoiceDue => string.Empty;
-        internal static string View_PurchaseInvoiceSplitTaxLocation => string.Empty;
-        internal static string View_PurchaseOrderDefaultStatus => string.Empty;
-        internal static string View_ValueHideNull => string.Empty;
-        internal static string View_ValueShowNull => string.Empty;
-        internal static string View_VehicleTradeMode_Extract => string.Empty;
-        internal static string View_VehicleTradeMode_Extract_Edit => string.Empty;
+        internal static string ViewName_AccountingActivity => "View name accounting activity";
+        internal static string ViewName_DescriptionSplitFee_Mode => "View name description split fee mode";
+        internal static string ViewName_PurchaseInvoiceDue => "View name purchase invoice due";
+        internal static string ViewName_PurchaseInvoiceSplitTaxLocation => "View name purchase invoice split tax location";
+        internal static string ViewName_PurchaseOrderDefaultStatus => "subtitleLabel";
+        internal static string ViewName_PurchaseOrderReplyToEmailOverride => "View name purchase order reply to email override";
+        internal static string ViewName_ReconcileSteps => "View name reconcile steps";
+        internal static string ViewName_ReconcileSteps_Help => "reconcileStepsHelpButton";
+        internal static string ViewName_Show_Help => "View name show help";
+        internal static string ViewName_SplitFee_Mode => "View name split fee mode";
+        internal static string ViewName_ValueHideNull => "View name value hide null";
+        internal static string ViewName_ValueShowNull => "View name value show null";
+        internal static string ViewName_VehicleTradeMode => "View name vehicle trade mode";
+        internal static string ViewName_VehicleTradeMode_Extract => "View name vehicle trade mode extract";
+        internal static string ViewName_VehicleTradeMode_Extract_Edit => "vehicleTradeExtractFormatEdit";
+        internal static string View_AccountingActivity => "Accounting activity";
+        internal static string View_AccountingActivityEnd => "Accounting activity end";
+        internal static string View_ConfigAccounting => "Config accounting";
+        internal static string View_ConfigPurchaseOrder => "Config purchase order";
+        internal static string View_Panel => "panel1";
+        internal static string View_PurchaseInvoiceDue => "dueDateComboBox";
+        internal static string View_PurchaseInvoiceSplitTaxLocation => "purchaseInvoiceSplitComboBox";
+        internal static string View_PurchaseOrderDefaultStatus => "Purchase order default status";
+        internal static string View_ValueHideNull => "Value hide null";
+        internal static string View_ValueShowNull => "Value show null";
+        internal static string View_VehicleTradeMode_Extract => "vehicleTradeExtractFormatLabel";
+        internal static string View_VehicleTradeMode_Extract_Edit => "Vehicle trade mode extract edit";
     }
 
-    /// <summary>Holder of the sale product configuration view's captions; none is decoded, each is empty.</summary>
+    /// <summary>Holder of the sale product configuration view's captions; each holds what its name says.</summary>
     internal static partial class ResourcesText
     {
-        internal static string ConfigProductTyreStewardshipFee => string.Empty;
-        internal static string ConfigProductsSwitchError => string.Empty;
-        internal static string CurrencyAmountPlusGST => string.Empty;
-        internal static string CurrencyAmountPlusGSTPerTyre => string.Empty;
-        internal static string Unset => string.Empty;
+        internal static string ConfigProductTyreStewardshipFee => "Config product tyre stewardship fee";
+        internal static string ConfigProductsSwitchError => "Config products switch error";
+        internal static string CurrencyAmountPlusGST => "Currency amount plus GST {0}";
+        internal static string CurrencyAmountPlusGSTPerTyre => "Currency amount plus GST per tyre {0}";
+        internal static string Unset => "Unset";
     }
 
-    /// <summary>Holder of the letter and email views' messages; none is decoded, each is empty.</summary>
+    /// <summary>Holder of the letter and email views' messages; each holds what its name says.</summary>
     internal static partial class StringResources
     {
-        internal static string ApplicationError => string.Empty;
-        internal static string NoLetterheadToSave => string.Empty;
+        internal static string ApplicationError => "Application error";
+        internal static string NoLetterheadToSave => "No letterhead to save";
     }
 
-    /// <summary>Holder of the security and user views' messages; none is decoded, each is empty.</summary>
+    /// <summary>Holder of the security and user views' messages; each holds what its name says.</summary>
     internal static partial class UserMessage
     {
-        internal static string AdministratorMFADisableQuestion => string.Empty;
-        internal static string AdministratorMFADisabledSelf => string.Empty;
-        internal static string AdministratorMFAEnableQuestion => string.Empty;
-        internal static string AdministratorMFAEnabledWarning => string.Empty;
-        internal static string AdministratorMFAEnabledWarningTitle => string.Empty;
-        internal static string CaptionAdministratorMFADisabledSelf => string.Empty;
-        internal static string ConfirmationYesNo => string.Empty;
-        internal static string InformationMfaQuestionReq => string.Empty;
-        internal static string InformationMfaQuestionReqLabel => string.Empty;
-        internal static string InformationMfaQuestionReqList => string.Empty;
-        internal static string NotificationSecurityConfigMfaAvail => string.Empty;
-        internal static string NotificationSecurityConfigMfaAvailShort => string.Empty;
-        internal static string NotificationSecurityConfigMfaNotAvail => string.Empty;
-        internal static string NotificationSecurityConfigMfaNotAvailShort => string.Empty;
-        internal static string NotificationSecurityConfigMfaNotReq => string.Empty;
-        internal static string NotificationSecurityConfigMfaNotReqShort => string.Empty;
-        internal static string NotificationSecurityConfigMfaReq => string.Empty;
-        internal static string NotificationSecurityConfigMfaReqShort => string.Empty;
+        internal static string AdministratorMFADisableQuestion => "Administrator MFA disable question";
+        internal static string AdministratorMFADisabledSelf => "Administrator MFA disabled self";
+        internal static string AdministratorMFAEnableQuestion => "Administrator MFA enable question";
+        internal static string AdministratorMFAEnabledWarning => "Administrator MFA enabled warning";
+        internal static string AdministratorMFAEnabledWarningTitle => "Administrator MFA enabled warning";
+        internal static string CaptionAdministratorMFADisabledSelf => "Administrator MFA disabled self";
+        internal static string ConfirmationYesNo => "Confirmation yes no";
+        internal static string InformationMfaQuestionReq => "Information mfa question req";
+        internal static string InformationMfaQuestionReqLabel => "Information mfa question req";
+        internal static string InformationMfaQuestionReqList => "Information mfa question req list";
+        internal static string NotificationSecurityConfigMfaAvail => "Notification security config mfa avail";
+        internal static string NotificationSecurityConfigMfaAvailShort => "Notification security config mfa avail short";
+        internal static string NotificationSecurityConfigMfaNotAvail => "Notification security config mfa not avail";
+        internal static string NotificationSecurityConfigMfaNotAvailShort => "Notification security config mfa not avail short";
+        internal static string NotificationSecurityConfigMfaNotReq => "Notification security config mfa not req";
+        internal static string NotificationSecurityConfigMfaNotReqShort => "Notification security config mfa not req short";
+        internal static string NotificationSecurityConfigMfaReq => "Notification security config mfa req";
+        internal static string NotificationSecurityConfigMfaReqShort => "Notification security config mfa req short";
     }
 
-    /// <summary>Holder of the hidden text lookup; no id is decoded, each text is empty.</summary>
+    /// <summary>Holder of the text lookup; the text of an id is the id.</summary>
     internal static partial class TextResources
     {
-        internal static string GetString(string id) => string.Empty;
+        internal static string GetString(string id) => id;
     }
 
     /// <summary>The report functions that the report settings view compares a report's SpecFunc with.</summary>
@@ -236,11 +236,11 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string Bridge(string text) => text;
     }
 
-    /// <summary>Holder of the currency views' hidden format texts; none is decoded, each is empty.</summary>
+    /// <summary>Holder of the currency views' format texts; each holds what its name says.</summary>
     internal static partial class EnterpriseConstants
     {
-        internal static string SERIALID_BaseCurrency => string.Empty;
-        internal static string SERIALID_RateDescription => string.Empty;
+        internal static string SERIALID_BaseCurrency => "SERIALID base currency {0}";
+        internal static string SERIALID_RateDescription => "SERIALID rate description {0} {1}";
     }
 
     /// <summary>Command identifiers that the configuration and product views send to their host.</summary>

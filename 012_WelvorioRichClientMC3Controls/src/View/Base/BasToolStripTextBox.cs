@@ -10,7 +10,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// </summary>
     public class BasToolStripTextBox : ToolStripTextBox
     {
-        private string watermarkText = string.Empty;
+        private string watermarkText = "Watermark";
 
         public BasToolStripTextBox()
         {

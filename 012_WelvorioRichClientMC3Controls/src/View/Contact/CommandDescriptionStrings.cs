@@ -1,12 +1,11 @@
 namespace Welvorio.RichClient.MC3Controls.View.Contact
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source. Nothing is supplied: every
-    /// string is empty.
+    /// Holder of texts whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class CommandDescriptionStrings
     {
-        internal static string DisableCorrespondence => string.Empty;
-        internal static string EnableCorrespondence => string.Empty;
+        internal static string DisableCorrespondence => "Disable correspondence";
+        internal static string EnableCorrespondence => "Enable correspondence";
     }
 }

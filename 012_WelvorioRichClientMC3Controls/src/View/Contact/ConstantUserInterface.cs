@@ -1,76 +1,76 @@
 namespace Welvorio.RichClient.MC3Controls.View.Contact
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source. Nothing is supplied: every string is empty.
+    /// Holder of texts whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class ConstantUserInterface
     {
         internal static class ContactExtensionDealershipDealbuilderConfig
         {
-            internal static string BEAMCamera => string.Empty;
-            internal static string BEAMCameraAudience => string.Empty;
-            internal static string CarBreakdown => string.Empty;
-            internal static string CboInsuranceBreakdownSupplier => string.Empty;
-            internal static string CboInsuranceEquitySupplier => string.Empty;
-            internal static string CboInsurancePaymentSupplier => string.Empty;
-            internal static string CmdL8CatalogAudioUI => string.Empty;
-            internal static string CmdL8CatalogCameraUI => string.Empty;
-            internal static string CmdL8CatalogPaintUI => string.Empty;
-            internal static string CmdL8CatalogTintlUI => string.Empty;
-            internal static string CmdL8CatalogTowbarUI => string.Empty;
-            internal static string Ellipse => string.Empty;
-            internal static string EquityProtection => string.Empty;
-            internal static string FusionAudioPackage => string.Empty;
-            internal static string FusionAudioPackageAudience => string.Empty;
-            internal static string GroupBox515 => string.Empty;
-            internal static string GroupBox616 => string.Empty;
-            internal static string LblL8CatalogAudioProductCaptionUI => string.Empty;
-            internal static string LblL8CatalogAudioProductsUI => string.Empty;
-            internal static string LblL8CatalogAudioSelectedProductUI => string.Empty;
-            internal static string LblL8CatalogAudioUI => string.Empty;
-            internal static string LblL8CatalogCameraProductCaptionUI => string.Empty;
-            internal static string LblL8CatalogCameraProductsUI => string.Empty;
-            internal static string LblL8CatalogCameraSelectedProductUI => string.Empty;
-            internal static string LblL8CatalogCameraUI => string.Empty;
-            internal static string LblL8CatalogPaintProductCaptionUI => string.Empty;
-            internal static string LblL8CatalogPaintProductsUI => string.Empty;
-            internal static string LblL8CatalogPaintSelectedProductUI => string.Empty;
-            internal static string LblL8CatalogPaintUI => string.Empty;
-            internal static string LblL8CatalogTintProductCaptionUI => string.Empty;
-            internal static string LblL8CatalogTintProductsUI => string.Empty;
-            internal static string LblL8CatalogTintSelectedProductUI => string.Empty;
-            internal static string LblL8CatalogTintUI => string.Empty;
-            internal static string LblL8CatalogTowbarProductCaptionUI => string.Empty;
-            internal static string LblL8CatalogTowbarProductsUI => string.Empty;
-            internal static string LblL8CatalogTowbarSelectedProductUI => string.Empty;
-            internal static string LblL8CatalogTowbarUI => string.Empty;
-            internal static string Name => string.Empty;
-            internal static string NoProductsSelected => string.Empty;
-            internal static string OneProductSelected => string.Empty;
-            internal static string PaintProtection => string.Empty;
-            internal static string PaintProtectionAudience => string.Empty;
-            internal static string PaymentProtection => string.Empty;
-            internal static string Product => string.Empty;
-            internal static string ProductCatalogGroup => string.Empty;
-            internal static string ProductsSelectedFormat => string.Empty;
-            internal static string SuppliersGroup => string.Empty;
-            internal static string TintProtection => string.Empty;
-            internal static string TintProtectionAudience => string.Empty;
-            internal static string Towbar => string.Empty;
-            internal static string TowbarAudience => string.Empty;
+            internal static string BEAMCamera => "BEAM camera";
+            internal static string BEAMCameraAudience => "BEAM camera audience";
+            internal static string CarBreakdown => "Car breakdown";
+            internal static string CboInsuranceBreakdownSupplier => "cboInsuranceBreakdownSupplier";
+            internal static string CboInsuranceEquitySupplier => "cboInsuranceEquitySupplier";
+            internal static string CboInsurancePaymentSupplier => "cboInsurancePaymentSupplier";
+            internal static string CmdL8CatalogAudioUI => "Cmd l 8 catalog audio UI";
+            internal static string CmdL8CatalogCameraUI => "Cmd l 8 catalog camera UI";
+            internal static string CmdL8CatalogPaintUI => "Cmd l 8 catalog paint UI";
+            internal static string CmdL8CatalogTintlUI => "Cmd l 8 catalog tintl UI";
+            internal static string CmdL8CatalogTowbarUI => "Cmd l 8 catalog towbar UI";
+            internal static string Ellipse => "Ellipse";
+            internal static string EquityProtection => "Equity protection";
+            internal static string FusionAudioPackage => "Fusion audio package";
+            internal static string FusionAudioPackageAudience => "Fusion audio package audience";
+            internal static string GroupBox515 => "groupBox5";
+            internal static string GroupBox616 => "groupBox6";
+            internal static string LblL8CatalogAudioProductCaptionUI => "lblL8CatalogAudioProductCaptionUI";
+            internal static string LblL8CatalogAudioProductsUI => "lblL8CatalogAudioProductsUI";
+            internal static string LblL8CatalogAudioSelectedProductUI => "lblL8CatalogAudioSelectedProductUI";
+            internal static string LblL8CatalogAudioUI => "lblL8CatalogAudioUI";
+            internal static string LblL8CatalogCameraProductCaptionUI => "lblL8CatalogCameraProductCaptionUI";
+            internal static string LblL8CatalogCameraProductsUI => "lblL8CatalogCameraProductsUI";
+            internal static string LblL8CatalogCameraSelectedProductUI => "lblL8CatalogCameraSelectedProductUI";
+            internal static string LblL8CatalogCameraUI => "lblL8CatalogCameraUI";
+            internal static string LblL8CatalogPaintProductCaptionUI => "lblL8CatalogPaintProductCaptionUI";
+            internal static string LblL8CatalogPaintProductsUI => "lblL8CatalogPaintProductsUI";
+            internal static string LblL8CatalogPaintSelectedProductUI => "lblL8CatalogPaintSelectedProductUI";
+            internal static string LblL8CatalogPaintUI => "lblL8CatalogPaintUI";
+            internal static string LblL8CatalogTintProductCaptionUI => "lblL8CatalogTintProductCaptionUI";
+            internal static string LblL8CatalogTintProductsUI => "lblL8CatalogTintProductsUI";
+            internal static string LblL8CatalogTintSelectedProductUI => "lblL8CatalogTintSelectedProductUI";
+            internal static string LblL8CatalogTintUI => "lblL8CatalogTintUI";
+            internal static string LblL8CatalogTowbarProductCaptionUI => "lblL8CatalogTowbarProductCaptionUI";
+            internal static string LblL8CatalogTowbarProductsUI => "lblL8CatalogTowbarProductsUI";
+            internal static string LblL8CatalogTowbarSelectedProductUI => "lblL8CatalogTowbarSelectedProductUI";
+            internal static string LblL8CatalogTowbarUI => "lblL8CatalogTowbarUI";
+            internal static string Name => "Name";
+            internal static string NoProductsSelected => "No products selected";
+            internal static string OneProductSelected => "One product selected";
+            internal static string PaintProtection => "Paint protection";
+            internal static string PaintProtectionAudience => "Paint protection audience";
+            internal static string PaymentProtection => "Payment protection";
+            internal static string Product => "Product";
+            internal static string ProductCatalogGroup => "Product catalog group";
+            internal static string ProductsSelectedFormat => "Products selected {0}";
+            internal static string SuppliersGroup => "Suppliers group";
+            internal static string TintProtection => "Tint protection";
+            internal static string TintProtectionAudience => "Tint protection audience";
+            internal static string Towbar => "Towbar";
+            internal static string TowbarAudience => "Towbar audience";
         }
 
         internal static class ContactExtensionDealershipWebsiteConfigForm
         {
-            internal static string Cancel => string.Empty;
-            internal static string CmdCancel => string.Empty;
-            internal static string CmdOK => string.Empty;
-            internal static string ContactExtensionDealershipWebsiteConfig1 => string.Empty;
-            internal static string Name => string.Empty;
-            internal static string OK => string.Empty;
-            internal static string Panel1 => string.Empty;
-            internal static string PanelFill => string.Empty;
-            internal static string Text => string.Empty;
+            internal static string Cancel => "Cancel";
+            internal static string CmdCancel => "Cmd cancel";
+            internal static string CmdOK => "Cmd OK";
+            internal static string ContactExtensionDealershipWebsiteConfig1 => "contactExtensionDealershipWebsiteConfig1";
+            internal static string Name => "Name";
+            internal static string OK => "OK";
+            internal static string Panel1 => "panel1";
+            internal static string PanelFill => "panelFill";
+            internal static string Text => "Text";
         }
     }
 }

@@ -1,36 +1,36 @@
 namespace Welvorio.RichClient.MC3Controls.View.Contact
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source. Nothing is supplied: every string is empty.
+    /// Holder of texts whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class Constants
     {
-        internal static string Add => string.Empty;
-        internal static string AddButton => string.Empty;
-        internal static string BestProduct => string.Empty;
-        internal static string BestProductComboBox => string.Empty;
-        internal static string Cancel => string.Empty;
-        internal static string CancelButton => string.Empty;
-        internal static string ContactExtensionDealershipDealbuilderFormName => string.Empty;
-        internal static string ContactExtensionDealershipDealbuilderFormTitle => string.Empty;
-        internal static string ContactExtensionDealershipDealbuilderPanel => string.Empty;
-        internal static string ContactExtensionDealershipTelvaRexConfigFormTitle => string.Empty;
-        internal static string DealbuilderCustomSxsGridView => string.Empty;
-        internal static string DealbuilderExtra => string.Empty;
-        internal static string DealbuilderExtraGroupBox => string.Empty;
-        internal static string DealbuilderExtraGroupBoxText => string.Empty;
-        internal static string Extra => string.Empty;
-        internal static string NewDealerProduct => string.Empty;
-        internal static string NewWelvorioProduct => string.Empty;
-        internal static string NoneLabel => string.Empty;
-        internal static string NoticePanel => string.Empty;
-        internal static string Ok => string.Empty;
-        internal static string OkButton => string.Empty;
-        internal static string OkButtonName => string.Empty;
-        internal static string Options => string.Empty;
-        internal static string OptionsGroupBox => string.Empty;
-        internal static string OptionsPanel => string.Empty;
-        internal static string Remove => string.Empty;
-        internal static string RemoveButton => string.Empty;
+        internal static string Add => "Add";
+        internal static string AddButton => "addButton";
+        internal static string BestProduct => "Best product";
+        internal static string BestProductComboBox => "bestProductComboBox";
+        internal static string Cancel => "Cancel";
+        internal static string CancelButton => "cancelButton";
+        internal static string ContactExtensionDealershipDealbuilderFormName => "Contact extension dealership dealbuilder form";
+        internal static string ContactExtensionDealershipDealbuilderFormTitle => "Contact extension dealership dealbuilder form";
+        internal static string ContactExtensionDealershipDealbuilderPanel => "contactExtDealershipPanel";
+        internal static string ContactExtensionDealershipTelvaRexConfigFormTitle => "Contact extension dealership telva rex config form";
+        internal static string DealbuilderCustomSxsGridView => "Dealbuilder custom sxs grid view";
+        internal static string DealbuilderExtra => "Dealbuilder extra";
+        internal static string DealbuilderExtraGroupBox => "dealbuilderExtraGroupBox";
+        internal static string DealbuilderExtraGroupBoxText => "Dealbuilder extra group box";
+        internal static string Extra => "Extra";
+        internal static string NewDealerProduct => "New dealer product";
+        internal static string NewWelvorioProduct => "New welvorio product";
+        internal static string NoneLabel => "noneLabel";
+        internal static string NoticePanel => "noticePanel";
+        internal static string Ok => "OK";
+        internal static string OkButton => "okButton";
+        internal static string OkButtonName => "okButton";
+        internal static string Options => "Options";
+        internal static string OptionsGroupBox => "optionsGroupBox";
+        internal static string OptionsPanel => "optionsPanel";
+        internal static string Remove => "Remove";
+        internal static string RemoveButton => "removeButton";
     }
 }

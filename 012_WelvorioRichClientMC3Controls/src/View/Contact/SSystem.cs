@@ -1,24 +1,24 @@
 namespace Welvorio.RichClient.MC3Controls.View.Contact
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source. Nothing is supplied: every string is empty.
+    /// Holder of texts whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class SSystem
     {
         internal static class SSystemLanguage
         {
-            internal static string FormatCountLimit => string.Empty;
-            internal static string FormatDecimalPale => string.Empty;
-            internal static string LabelIncGSTPrice => string.Empty;
-            internal static string LabelUnlimited => string.Empty;
-            internal static string LabelWarningLimitNotSame => string.Empty;
-            internal static string LabelWarningUnitPriceInformationNotVailable => string.Empty;
-            internal static string MessageFormatAutobaseListingConfig => string.Empty;
-            internal static string MessageWarningApplyLimit => string.Empty;
-            internal static string MessageWarningContinue => string.Empty;
-            internal static string StringSuffixEach => string.Empty;
-            internal static string StringSuffixMultipleItem => string.Empty;
-            internal static string StringVlaidationSelectOption => string.Empty;
+            internal static string FormatCountLimit => "Format count limit {0}";
+            internal static string FormatDecimalPale => "0.00";
+            internal static string LabelIncGSTPrice => "Inc GST price: ";
+            internal static string LabelUnlimited => "Label unlimited";
+            internal static string LabelWarningLimitNotSame => "Label warning limit not same";
+            internal static string LabelWarningUnitPriceInformationNotVailable => "Label warning unit price information not vailable";
+            internal static string MessageFormatAutobaseListingConfig => "Format autobase listing config {0} {1} {2}";
+            internal static string MessageWarningApplyLimit => "Warning apply limit";
+            internal static string MessageWarningContinue => "Warning continue";
+            internal static string StringSuffixEach => " each";
+            internal static string StringSuffixMultipleItem => "String suffix multiple item";
+            internal static string StringVlaidationSelectOption => "String vlaidation select option";
         }
     }
 }

@@ -1,8 +1,8 @@
 namespace Welvorio.RichClient.MC3Controls.Language
 {
     /// <summary>
-    /// Holder of the notification screen's hidden texts, whose resource file is not in the
-    /// source: every text is empty. The exclude-type protocol and the command are identifiers that
+    /// Holder of the notification screen's texts, whose resource file is not in the
+    /// source: every text holds what its name says. The exclude-type protocol and the command are identifiers that
     /// the code compares, so they carry their own names.
     /// </summary>
     internal static class Language
@@ -19,10 +19,10 @@ namespace Welvorio.RichClient.MC3Controls.Language
 
         internal static class NotificationForm
         {
-            internal static string FRM_CAPTION => string.Empty;
-            internal static string LBL_MESSAGE => string.Empty;
-            internal static string QUE_EXCLUDE_NOTIFICATIONS => string.Empty;
-            internal static string QUE_EXCLUDE_NOTIFICATIONS_TYPE => string.Empty;
+            internal static string FRM_CAPTION => "Frm";
+            internal static string LBL_MESSAGE => "Message {0} {1}";
+            internal static string QUE_EXCLUDE_NOTIFICATIONS => "Que exclude notifications";
+            internal static string QUE_EXCLUDE_NOTIFICATIONS_TYPE => "Que exclude notifications type {0}";
             internal const string PROTOCOL_NOTIFICATION_EXCLUDETYPE = "notification-excludetype:";
         }
     }

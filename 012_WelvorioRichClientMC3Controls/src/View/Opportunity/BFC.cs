@@ -1,11 +1,10 @@
 namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source. Nothing is supplied: every
-    /// string is empty.
+    /// Holder of texts whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class BFC
     {
-        internal static string GalmedexSOL => string.Empty;
+        internal static string GalmedexSOL => "Galmedex SOL";
     }
 }

@@ -1,13 +1,13 @@
 namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source: texts are empty; the command identifiers carry their own name, so that they stay distinct.
+    /// Holder of texts whose resource file is not in the source: texts hold what their names say; the command identifiers carry their own name, so that they stay distinct.
     /// </summary>
     internal static class ClientResources
     {
         internal const string APPCAPTION_MyTrade = "APPCAPTION_MyTrade";
         internal const string COMMAND_VALUE_BASICS = "COMMAND_VALUE_BASICS";
-        internal static string GENERIC_ESTIMATED => string.Empty;
-        internal static string GENERIC_NA => string.Empty;
+        internal static string GENERIC_ESTIMATED => "Generic estimated";
+        internal static string GENERIC_NA => "Generic na";
     }
 }

@@ -3,7 +3,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
     // The parts views (PartDetail, PartForm, PartInboxSearch, PartSearch, PartUsageHistory) name their
     // commands, control names, view definitions and texts through holders of their own. The part
     // detail's commands are those the part form handles; texts come from resource files that are not
-    // in the source, so they are empty.
+    // in the source, so they hold what their names say.
 
     /// <summary>Commands of the part form and the parts inbox.</summary>
     internal static class CommandNames
@@ -30,31 +30,31 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
     /// <summary>Texts of the part form and the parts inbox.</summary>
     internal static class MenuTextApp
     {
-        internal static string AppCommand_ActionComplete => string.Empty;
-        internal static string AppCommand_MenuItemSave => string.Empty;
-        internal static string AppStandard_Menu => string.Empty;
-        internal static string AppMessage_ConfirmDelete => string.Empty;
-        internal static string AppMessage_DeleteItem => string.Empty;
-        internal static string PartListMenuItem_Activate => string.Empty;
+        internal static string AppCommand_ActionComplete => "Action complete";
+        internal static string AppCommand_MenuItemSave => "Item save";
+        internal static string AppStandard_Menu => "App standard menu";
+        internal static string AppMessage_ConfirmDelete => "Confirm delete";
+        internal static string AppMessage_DeleteItem => "Delete item {0}";
+        internal static string PartListMenuItem_Activate => "Part list menu item activate";
     }
 
     /// <summary>Texts of the part detail view.</summary>
     internal static class Messages
     {
-        internal static string QTY_HELD_MSG => string.Empty;
-        internal static string STOCKTAKE_QTY_MSG => string.Empty;
+        internal static string QTY_HELD_MSG => "Qty held {0} {1}";
+        internal static string STOCKTAKE_QTY_MSG => "Stocktake qty {0} {1} {2}";
     }
 
     internal static class UIConstants
     {
-        internal static string NA_LABEL => string.Empty;
-        internal static string NONE_LABEL => string.Empty;
-        internal static string PLURAL_ENDING => string.Empty;
+        internal static string NA_LABEL => "Na";
+        internal static string NONE_LABEL => "None";
+        internal static string PLURAL_ENDING => "s";
     }
 
     internal static class HistoryConstants
     {
-        internal static string UsageHistoryTitle => string.Empty;
+        internal static string UsageHistoryTitle => "Usage history";
     }
 
     /// <summary>Control names of the part search and usage history views.</summary>

@@ -38,19 +38,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
 
     /// <summary>
     /// Holder for the report parameter captions, whose resource file is not in the source.
-    /// Nothing is supplied: every caption is empty.
+    /// Each caption holds the plain text its name says.
     /// </summary>
     public class ReportParamCaptions
     {
-        public string Any => string.Empty;
-        public string Dealership => string.Empty;
-        public string Dealerships => string.Empty;
-        public string LabelBusinessManager => string.Empty;
-        public string LabelDealership => string.Empty;
-        public string LabelFinancier => string.Empty;
-        public string LabelPrefix => string.Empty;
-        public string LabelSortBy => string.Empty;
-        public string LabelValue => string.Empty;
-        public string Multiple => string.Empty;
+        public string Any => "Any";
+        public string Dealership => "Dealership";
+        public string Dealerships => "Dealerships";
+        public string LabelBusinessManager => "Label business manager";
+        public string LabelDealership => "Label dealership";
+        public string LabelFinancier => "Label financier";
+        public string LabelPrefix => "Label prefix";
+        public string LabelSortBy => "Label sort by";
+        public string LabelValue => "Label";
+        public string Multiple => "Multiple";
     }
 }

@@ -20,11 +20,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     }
 
     /// <summary>
-    /// Holder of the hidden view name of the quote extras view, whose resource is not in the source.
-    /// Nothing is supplied: the string is empty.
+    /// Holder of the view name of the quote extras view, whose resource is not in the source.
+    /// The string holds the plain text its name says.
     /// </summary>
     internal static class SecurityTokens
     {
-        internal static string Moodulon => string.Empty;
+        internal static string Moodulon => "Moodulon";
     }
 }

@@ -21,10 +21,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     }
 
     /// <summary>
-    /// Texts of the sale product quote view, whose resource file is not in the source: empty.
+    /// Texts of the sale product quote view, whose resource file is not in the source: each holds what its name says.
     /// </summary>
     internal static class CommonTexts
     {
-        internal static string OptionPleaseSelect => string.Empty;
+        internal static string OptionPleaseSelect => "Option please select";
     }
 }

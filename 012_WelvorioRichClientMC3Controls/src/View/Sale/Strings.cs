@@ -1,53 +1,52 @@
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
     /// <summary>
-    /// Holder of the hidden texts of the sale views, whose resource file is not in the source. Nothing is
-    /// supplied: every string is empty.
+    /// Holder of the texts of the sale views, whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class Strings
     {
-        internal static string Admin_Commission => string.Empty;
-        internal static string Amount => string.Empty;
-        internal static string Cancel => string.Empty;
-        internal static string Customer => string.Empty;
-        internal static string DiscontinuedPremiumDetailsText => string.Empty;
-        internal static string DiscontinuedPremiumNone => string.Empty;
-        internal static string DiscontinuedProductsDetailsTitle => string.Empty;
-        internal static string DorsaFenQuickBasics => string.Empty;
-        internal static string Groups => string.Empty;
-        internal static string NonPassengerPAEPremNone => string.Empty;
-        internal static string NonPassengerPAIPremNone => string.Empty;
-        internal static string NonPassengerPremiumNone => string.Empty;
-        internal static string OK => string.Empty;
-        internal static string PassengerSaleAdminProductCommission => string.Empty;
-        internal static string PassengerSaleAdminProductCommissionForm => string.Empty;
-        internal static string Rate => string.Empty;
-        internal static string SearchForSupplier => string.Empty;
-        internal static string TaxStatus => string.Empty;
-        internal static string WarningMessageTextMBIPolicyAgeArrangedAtPointOfSale => string.Empty;
-        internal static string WarningMessageTextMBIPolicyAgeArrangedNotAnswered => string.Empty;
-        internal static string WarningMessageTextMBIVehicleInVehicleStockNotAnswered => string.Empty;
-        internal static string WarningMessageTextMBIVehicleIsNotInStock => string.Empty;
-        internal static string _appComboBoxSaleComTaxStatusEnum => string.Empty;
-        internal static string _appDecimalBoxSaleComAmount => string.Empty;
-        internal static string _appDecimalBoxSaleComTaxRate => string.Empty;
-        internal static string _passengerSaleAdminProductCommission => string.Empty;
-        internal static string buttonCancel => string.Empty;
-        internal static string buttonOk => string.Empty;
-        internal static string cellPhone => string.Empty;
-        internal static string comboBoxAppCompany => string.Empty;
-        internal static string comboBoxAppUser => string.Empty;
-        internal static string dealership => string.Empty;
-        internal static string email => string.Empty;
-        internal static string firstName => string.Empty;
-        internal static string groupBoxCustomer => string.Empty;
-        internal static string groupBoxEquipment => string.Empty;
-        internal static string lastName => string.Empty;
-        internal static string panelMain => string.Empty;
-        internal static string salesPerson => string.Empty;
-        internal static string textBoxAppCellPhone => string.Empty;
-        internal static string textBoxAppEmail => string.Empty;
-        internal static string textBoxAppFirstName => string.Empty;
-        internal static string textBoxAppName => string.Empty;
+        internal static string Admin_Commission => "Admin commission";
+        internal static string Amount => "Amount";
+        internal static string Cancel => "Cancel";
+        internal static string Customer => "Customer";
+        internal static string DiscontinuedPremiumDetailsText => "Discontinued premium details";
+        internal static string DiscontinuedPremiumNone => "Discontinued premium none";
+        internal static string DiscontinuedProductsDetailsTitle => "Discontinued products details";
+        internal static string DorsaFenQuickBasics => "Dorsa fen quick basics";
+        internal static string Groups => "Groups";
+        internal static string NonPassengerPAEPremNone => "Non passenger PAE prem none";
+        internal static string NonPassengerPAIPremNone => "Non passenger PAI prem none";
+        internal static string NonPassengerPremiumNone => "Non passenger premium none";
+        internal static string OK => "OK";
+        internal static string PassengerSaleAdminProductCommission => "Passenger sale admin product commission";
+        internal static string PassengerSaleAdminProductCommissionForm => "Passenger sale admin product commission form";
+        internal static string Rate => "Rate";
+        internal static string SearchForSupplier => "Search for supplier";
+        internal static string TaxStatus => "Tax status";
+        internal static string WarningMessageTextMBIPolicyAgeArrangedAtPointOfSale => "Warning message text MBI policy age arranged at point of sale";
+        internal static string WarningMessageTextMBIPolicyAgeArrangedNotAnswered => "Warning message text MBI policy age arranged not answered";
+        internal static string WarningMessageTextMBIVehicleInVehicleStockNotAnswered => "Warning message text MBI vehicle in vehicle stock not answered";
+        internal static string WarningMessageTextMBIVehicleIsNotInStock => "Warning message text MBI vehicle is not in stock";
+        internal static string _appComboBoxSaleComTaxStatusEnum => "_appComboBoxSaleComTaxStatusEnum";
+        internal static string _appDecimalBoxSaleComAmount => "_appDecimalBoxSaleComAmount";
+        internal static string _appDecimalBoxSaleComTaxRate => "_appDecimalBoxSaleComTaxRate";
+        internal static string _passengerSaleAdminProductCommission => "Passenger sale admin product commission";
+        internal static string buttonCancel => "buttonCancel";
+        internal static string buttonOk => "buttonOk";
+        internal static string cellPhone => "Cell phone";
+        internal static string comboBoxAppCompany => "Combo box app company";
+        internal static string comboBoxAppUser => "Combo box app user";
+        internal static string dealership => "Dealership";
+        internal static string email => "Email";
+        internal static string firstName => "First";
+        internal static string groupBoxCustomer => "Group box customer";
+        internal static string groupBoxEquipment => "Group box equipment";
+        internal static string lastName => "Last";
+        internal static string panelMain => "panelMain";
+        internal static string salesPerson => "Sales person";
+        internal static string textBoxAppCellPhone => "App cell phone";
+        internal static string textBoxAppEmail => "App email";
+        internal static string textBoxAppFirstName => "App first";
+        internal static string textBoxAppName => "App";
     }
 }

@@ -1,51 +1,51 @@
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
     /// <summary>
-    /// Holder of the hidden texts of the sale product views (PassengerSaleProducts, ProductSearch), whose
-    /// resource file is not in the source. Nothing is supplied: every string is empty.
+    /// Holder of the texts of the sale product views (PassengerSaleProducts, ProductSearch), whose
+    /// resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class pStrings
     {
-        internal static string Add => string.Empty;
-        internal static string BranchName => string.Empty;
-        internal static string CoverNoteNumber => string.Empty;
-        internal static string ExpiryDate => string.Empty;
-        internal static string Insurance => string.Empty;
-        internal static string InsuranceCompany => string.Empty;
-        internal static string InsuredBuyer => string.Empty;
-        internal static string InsuredDealer => string.Empty;
-        internal static string PassengerSaleProducts => string.Empty;
-        internal static string PolicyNumber => string.Empty;
-        internal static string ProductSearch => string.Empty;
-        internal static string Products => string.Empty;
-        internal static string Remove => string.Empty;
-        internal static string Search => string.Empty;
-        internal static string SupplierNewShortName => string.Empty;
-        internal static string UserProductNewInsurance => string.Empty;
-        internal static string UserProductNewSearchResult => string.Empty;
-        internal static string UserProductNewVehicle => string.Empty;
-        internal static string UserProductSaleView => string.Empty;
-        internal static string ViewComments => string.Empty;
-        internal static string appButtonAdd => string.Empty;
-        internal static string appButtonRemove => string.Empty;
-        internal static string appButtonSearch => string.Empty;
-        internal static string appComboBoxInsuranceCompany => string.Empty;
-        internal static string appDateTimeBoxInsExpiryDate => string.Empty;
-        internal static string appGroupBoxInsurance => string.Empty;
-        internal static string appGroupBoxProducts => string.Empty;
-        internal static string appMainPanel => string.Empty;
-        internal static string appPanel1 => string.Empty;
-        internal static string appPanel3 => string.Empty;
-        internal static string appPanelDisplay => string.Empty;
-        internal static string appPanelRadioButtons => string.Empty;
-        internal static string appPanelTopSearchPart1 => string.Empty;
-        internal static string appRadioButtonDealerInsurance => string.Empty;
-        internal static string appRadioButtonInsuranceCompany => string.Empty;
-        internal static string appTextBoxInsBranch => string.Empty;
-        internal static string appTextBoxInsCoverDesc => string.Empty;
-        internal static string appTextBoxInsPolicyDesc => string.Empty;
-        internal static string appTextBoxSearch => string.Empty;
-        internal static string appViewContainerProducts => string.Empty;
-        internal static string appViewContainerSearch => string.Empty;
+        internal static string Add => "Add";
+        internal static string BranchName => "Branch";
+        internal static string CoverNoteNumber => "Cover note number";
+        internal static string ExpiryDate => "Expiry date";
+        internal static string Insurance => "Insurance";
+        internal static string InsuranceCompany => "Insurance company";
+        internal static string InsuredBuyer => "Insured buyer";
+        internal static string InsuredDealer => "Insured dealer";
+        internal static string PassengerSaleProducts => "Passenger sale products";
+        internal static string PolicyNumber => "Policy number";
+        internal static string ProductSearch => "Product search";
+        internal static string Products => "Products";
+        internal static string Remove => "Remove";
+        internal static string Search => "Search";
+        internal static string SupplierNewShortName => "Supplier new short";
+        internal static string UserProductNewInsurance => "User product new insurance";
+        internal static string UserProductNewSearchResult => "User product new search result";
+        internal static string UserProductNewVehicle => "User product new vehicle";
+        internal static string UserProductSaleView => "User product sale view";
+        internal static string ViewComments => "View comments";
+        internal static string appButtonAdd => "appButtonAdd";
+        internal static string appButtonRemove => "appButtonRemove";
+        internal static string appButtonSearch => "appButtonSearch";
+        internal static string appComboBoxInsuranceCompany => "appComboBoxInsuranceCompany";
+        internal static string appDateTimeBoxInsExpiryDate => "appDateTimeBoxInsExpiryDate";
+        internal static string appGroupBoxInsurance => "appGroupBoxInsurance";
+        internal static string appGroupBoxProducts => "appGroupBoxProducts";
+        internal static string appMainPanel => "appMainPanel";
+        internal static string appPanel1 => "appPanel1";
+        internal static string appPanel3 => "appPanel3";
+        internal static string appPanelDisplay => "appPanelDisplay";
+        internal static string appPanelRadioButtons => "appPanelRadioButtons";
+        internal static string appPanelTopSearchPart1 => "appPanelTopSearchPart1";
+        internal static string appRadioButtonDealerInsurance => "appRadioButtonDealerInsurance";
+        internal static string appRadioButtonInsuranceCompany => "appRadioButtonInsuranceCompany";
+        internal static string appTextBoxInsBranch => "appTextBoxInsBranch";
+        internal static string appTextBoxInsCoverDesc => "appTextBoxInsCoverDesc";
+        internal static string appTextBoxInsPolicyDesc => "appTextBoxInsPolicyDesc";
+        internal static string appTextBoxSearch => "appTextBoxSearch";
+        internal static string appViewContainerProducts => "appViewContainerProducts";
+        internal static string appViewContainerSearch => "appViewContainerSearch";
     }
 }

@@ -2,7 +2,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 {
     // The supplier expense invoice views (VehicleExpenseInvoiceItem2, VehicleExpenseInvoiceItems2) name
     // their commands, messages and texts through holders of their own. Texts come from resource files
-    // that are not in the source, so they are empty; commands are their own names.
+    // that are not in the source, so they hold what their names say; commands are their own names.
 
     /// <summary>Commands that the expense invoice line raises to its form.</summary>
     public static class BusinessRuleChange
@@ -14,11 +14,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     /// <summary>Texts of the expense invoice line.</summary>
     internal static class AppResources
     {
-        internal static string WarningVehicleReadOnlyTitle => string.Empty;
-        internal static string WarningVehicleReadOnly => string.Empty;
-        internal static string WarningVehicleNotFoundTitle => string.Empty;
-        internal static string WarningVehicleNotFound => string.Empty;
-        internal static string VehicleSoldonX => string.Empty;
+        internal static string WarningVehicleReadOnlyTitle => "Warning vehicle read only";
+        internal static string WarningVehicleReadOnly => "Warning vehicle read only";
+        internal static string WarningVehicleNotFoundTitle => "Warning vehicle not found";
+        internal static string WarningVehicleNotFound => "Warning vehicle not found";
+        internal static string VehicleSoldonX => "Vehicle soldon x {0}";
     }
 
     /// <summary>Message names of the expense invoice lines.</summary>
@@ -42,6 +42,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     /// <summary>Formats of the expense invoice lines.</summary>
     internal static class limMC3Values
     {
-        internal static string Text_LocalCurrencyFormat => string.Empty;
+        internal static string Text_LocalCurrencyFormat => "Local currency {0}";
     }
 }

@@ -2,7 +2,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 {
     // The recon expense invoice views (VehicleExpenseInvoiceHeader, VehicleExpenseInvoiceItem,
     // VehicleExpenseInvoiceItems) name their commands and texts through holders of their own. Texts
-    // come from resource files that are not in the source, so they are empty; commands are their
+    // come from resource files that are not in the source, so they hold what their names say; commands are their
     // own names.
 
     /// <summary>Commands that the recon expense invoice views raise to their form.</summary>
@@ -25,11 +25,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     /// <summary>Texts of the recon expense invoice line.</summary>
     internal static class Language
     {
-        internal static string StringInvalidVehicle => string.Empty;
-        internal static string StringInvalidVehicleCannotHaveExpense => string.Empty;
-        internal static string StringNotFound => string.Empty;
-        internal static string StringNoVehicleFound => string.Empty;
-        internal static string StringGenericSoldToWithStartMark => string.Empty;
-        internal static string StringMissing => string.Empty;
+        internal static string StringInvalidVehicle => "String invalid vehicle";
+        internal static string StringInvalidVehicleCannotHaveExpense => "String invalid vehicle cannot have expense";
+        internal static string StringNotFound => "String not found";
+        internal static string StringNoVehicleFound => "String no vehicle found";
+        internal static string StringGenericSoldToWithStartMark => "String generic sold to with start mark {0}";
+        internal static string StringMissing => "String missing";
     }
 }

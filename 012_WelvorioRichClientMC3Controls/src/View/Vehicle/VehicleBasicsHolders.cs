@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
     // MotorcycleBasics, PassengerVehicleBasics) each name their commands, texts and duplicate-check
     // field names through holders of their own. The commands that the vehicle form (015
     // VehicleFormBase) handles take its names (UIMenuItems); the others are their own names. Texts
-    // come from resource files that are not in the source, so they are empty.
+    // come from resource files that are not in the source, so they hold what their names say.
 
     /// <summary>Commands of the boat basics tab.</summary>
     internal static class LibCommand
@@ -25,10 +25,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
     /// <summary>Texts of the boat basics tab.</summary>
     internal static class LibText
     {
-        internal static string EmailSentSuccessfully => string.Empty;
-        internal static string LocalUofAWithMetres => string.Empty;
-        internal static string MessageSentSuccessfully => string.Empty;
-        internal static string SuccessCaption => string.Empty;
+        internal static string EmailSentSuccessfully => "Email sent successfully";
+        internal static string LocalUofAWithMetres => "Local uof AW ith metres {0}";
+        internal static string MessageSentSuccessfully => "Sent successfully";
+        internal static string SuccessCaption => "Success";
     }
 
     /// <summary>Text library codes that the basics tabs hand to the SMS and email dialogs.</summary>
@@ -144,10 +144,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         public const string DeletePayment = "VehicleExpenseDeletePayment";
     }
 
-    /// <summary>Texts of the expense views; the resource file is not in the source, so each is empty.</summary>
+    /// <summary>Texts of the expense views; the resource file is not in the source, so each holds what its name says.</summary>
     internal static class AccountingConstants
     {
-        internal static string InvalidDate => string.Empty;
+        internal static string InvalidDate => "Invalid date";
     }
 
     internal static class DatabaseConstants
@@ -159,22 +159,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
 namespace Welvorio.RichClient.MC3Controls
 {
-    // Texts of the vehicle purchase tab; the resource file is not in the source, so each is empty.
+    // Texts of the vehicle purchase tab; the resource file is not in the source, so each holds what its name says.
     internal static partial class StringResources
     {
-        internal static string MeasurementDay => string.Empty;
+        internal static string MeasurementDay => " day";
         internal static string Empty => string.Empty;
-        internal static string Plural => string.Empty;
-        internal static string TitleWarning => string.Empty;
-        internal static string NewVehicleImportedAsDamagedQuestion => string.Empty;
-        internal static string ValidationWarning => string.Empty;
-        internal static string TradeAcquisition => string.Empty;
-        internal static string TradeReadyForSale => string.Empty;
-        internal static string TradeNoLongerApplies => string.Empty;
-        internal static string TaxAmount => string.Empty;
-        internal static string Writeback => string.Empty;
-        internal static string TradedAgainstSale => string.Empty;
-        internal static string TypeChangedVehicleImportQuestion => string.Empty;
+        internal static string Plural => "s";
+        internal static string TitleWarning => "Title warning";
+        internal static string NewVehicleImportedAsDamagedQuestion => "New vehicle imported as damaged question";
+        internal static string ValidationWarning => "Validation warning";
+        internal static string TradeAcquisition => "Trade acquisition";
+        internal static string TradeReadyForSale => "Trade ready for sale";
+        internal static string TradeNoLongerApplies => "Trade no longer applies";
+        internal static string TaxAmount => "Tax amount {0}";
+        internal static string Writeback => "Writeback {0} {1}";
+        internal static string TradedAgainstSale => "Traded against sale {0}";
+        internal static string TypeChangedVehicleImportQuestion => "Type changed vehicle import question";
     }
 
     /// <summary>

@@ -2,10 +2,10 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 {
     /// <summary>
     /// Holder for the strings of the listing performance view, whose resource file is not in the
-    /// source. Nothing is supplied: every string is empty.
+    /// source. Each string holds the plain text its name says.
     /// </summary>
     internal static class DisplayRuleNames
     {
-        internal static string DisplayToDateString => string.Empty;
+        internal static string DisplayToDateString => " to ";
     }
 }

@@ -2,27 +2,27 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 {
     /// <summary>
     /// Holder for the strings of the website performance view, whose resource file is not in the
-    /// source. Nothing is supplied: every string is empty.
+    /// source. Each string holds the plain text its name says.
     /// </summary>
     internal static class Res
     {
-        internal static string WebsitePerformance_ComboCaption_28Days => string.Empty;
-        internal static string WebsitePerformance_ComboCaption_7Days => string.Empty;
-        internal static string WebsitePerformance_ComboCaption_LeadCount => string.Empty;
-        internal static string WebsitePerformance_ComboCaption_MeasurementPeriodFormat => string.Empty;
-        internal static string WebsitePerformance_ComboCaption_SearchRefers => string.Empty;
-        internal static string WebsitePerformance_ComboCaption_WebsiteEnquiries => string.Empty;
-        internal static string WebsitePerformance_GroupByWeek => string.Empty;
-        internal static string WebsitePerformance_GuiLabelColorFormat => string.Empty;
-        internal static string WebsitePerformance_GuiLabelFormat => string.Empty;
-        internal static string WebsitePerformance_GuiLabelNameFormat => string.Empty;
-        internal static string WebsitePerformance_GuiLabelTitleFormat => string.Empty;
-        internal static string WebsitePerformance_PhantomSeries => string.Empty;
-        internal static string WebsitePerformance_PointGroupByName => string.Empty;
-        internal static string WebsitePerformance_SeriesNameFormat => string.Empty;
-        internal static string WebsitePerformance_SeriesName_AdViews => string.Empty;
-        internal static string WebsitePerformance_SeriesName_WebsiteEnquiries => string.Empty;
-        internal static string WebsitePerformance_label_NoRefers => string.Empty;
-        internal static string Welvorio_UxDateFormat => string.Empty;
+        internal static string WebsitePerformance_ComboCaption_28Days => "Combo caption 28 days";
+        internal static string WebsitePerformance_ComboCaption_7Days => "Combo caption 7 days";
+        internal static string WebsitePerformance_ComboCaption_LeadCount => "Combo caption lead count";
+        internal static string WebsitePerformance_ComboCaption_MeasurementPeriodFormat => "dd MMM yyyy";
+        internal static string WebsitePerformance_ComboCaption_SearchRefers => "Combo caption search refers";
+        internal static string WebsitePerformance_ComboCaption_WebsiteEnquiries => "Combo caption website enquiries";
+        internal static string WebsitePerformance_GroupByWeek => "group";
+        internal static string WebsitePerformance_GuiLabelColorFormat => "Gui label color format";
+        internal static string WebsitePerformance_GuiLabelFormat => ": ";
+        internal static string WebsitePerformance_GuiLabelNameFormat => "Gui {0} {1}";
+        internal static string WebsitePerformance_GuiLabelTitleFormat => "Gui label title format";
+        internal static string WebsitePerformance_PhantomSeries => "Phantom series";
+        internal static string WebsitePerformance_PointGroupByName => "PointGroupBy";
+        internal static string WebsitePerformance_SeriesNameFormat => "Series {0}";
+        internal static string WebsitePerformance_SeriesName_AdViews => "Series name ad views";
+        internal static string WebsitePerformance_SeriesName_WebsiteEnquiries => "Series name website enquiries";
+        internal static string WebsitePerformance_label_NoRefers => "Label no refers";
+        internal static string Welvorio_UxDateFormat => "dd/MM/yyyy";
     }
 }

@@ -2,37 +2,37 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 {
     /// <summary>
     /// Holder for the strings of the vehicle insight forms and dialogs, whose resource file is not
-    /// in the source. Nothing is supplied: every string is empty.
+    /// in the source. Each string holds the plain text its name says.
     /// </summary>
     internal static class Resources
     {
-        internal static string ButtonCancel => string.Empty;
-        internal static string ButtonCancelName => string.Empty;
-        internal static string ButtonOk => string.Empty;
-        internal static string ButtonPanel => string.Empty;
-        internal static string CheckedListBoxInterests => string.Empty;
-        internal static string FBConfigControlName => string.Empty;
-        internal static string FacebookConfigForm_AppButton_btnOk => string.Empty;
-        internal static string FacebookConfigForm_FacebookConfigForm => string.Empty;
-        internal static string FacebookConfigForm_Text => string.Empty;
-        internal static string FacebookConfigForm_appButton1 => string.Empty;
-        internal static string FacebookConfigForm_panel1 => string.Empty;
-        internal static string FacebookConfigForm_panel2 => string.Empty;
-        internal static string FacebookCostPerClickRequiredMessage => string.Empty;
-        internal static string FacebookMinimumMonthlyBudgetValidationMessage => string.Empty;
-        internal static string InterestsDialogName => string.Empty;
-        internal static string InterestsDialogTitle => string.Empty;
-        internal static string ListBoxLocationConfigForm => string.Empty;
-        internal static string LocationDialogName => string.Empty;
-        internal static string LocationDialogTitle => string.Empty;
-        internal static string RB_All_Location => string.Empty;
-        internal static string RB_ShowSelectedLocations => string.Empty;
-        internal static string RadioButtonAll => string.Empty;
-        internal static string RadioButtonAllLocations => string.Empty;
-        internal static string RadioButtonCustom => string.Empty;
-        internal static string RadioButtonCustomLocations => string.Empty;
-        internal static string RadioButtonPanel => string.Empty;
-        internal static string RadioButtonShowAllInterests => string.Empty;
-        internal static string RadioButtonShowSelectedInterests => string.Empty;
+        internal static string ButtonCancel => "Button cancel";
+        internal static string ButtonCancelName => "btnCancel";
+        internal static string ButtonOk => "btnOK";
+        internal static string ButtonPanel => "panel1";
+        internal static string CheckedListBoxInterests => "lbInterests";
+        internal static string FBConfigControlName => "FB config control";
+        internal static string FacebookConfigForm_AppButton_btnOk => "App button btn ok";
+        internal static string FacebookConfigForm_FacebookConfigForm => "Facebook config form";
+        internal static string FacebookConfigForm_Text => "Text";
+        internal static string FacebookConfigForm_appButton1 => "appButton1";
+        internal static string FacebookConfigForm_panel1 => "panel1";
+        internal static string FacebookConfigForm_panel2 => "panel2";
+        internal static string FacebookCostPerClickRequiredMessage => "Facebook cost per click required message";
+        internal static string FacebookMinimumMonthlyBudgetValidationMessage => "Facebook minimum monthly budget validation message {0}";
+        internal static string InterestsDialogName => "Interests dialog";
+        internal static string InterestsDialogTitle => "Interests dialog";
+        internal static string ListBoxLocationConfigForm => "lbLocations";
+        internal static string LocationDialogName => "Location dialog";
+        internal static string LocationDialogTitle => "Location dialog";
+        internal static string RB_All_Location => "All location";
+        internal static string RB_ShowSelectedLocations => "Show selected locations";
+        internal static string RadioButtonAll => "rbAll";
+        internal static string RadioButtonAllLocations => "rbAll";
+        internal static string RadioButtonCustom => "rbCustom";
+        internal static string RadioButtonCustomLocations => "rbCustom";
+        internal static string RadioButtonPanel => "panel2";
+        internal static string RadioButtonShowAllInterests => "Radio button show all interests";
+        internal static string RadioButtonShowSelectedInterests => "Radio button show selected interests";
     }
 }

@@ -32,10 +32,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
         public static readonly string ClickDelete = ViewCommandHelper.TargetObjectRowDeleteCommand(NavigationContainerTargetObject.ProductFamily, NavigationContainerTargetObjectContext.None);
     }
 
-    /// <summary>Holder of the product family wizard's titles, whose resource file is not in the source; each is empty.</summary>
+    /// <summary>Holder of the product family wizard's titles, whose resource file is not in the source; each holds what its name says.</summary>
     internal static class Global
     {
-        public static string MCProductFamily => string.Empty;
-        public static string MCPreAssembly => string.Empty;
+        public static string MCProductFamily => "MC product family";
+        public static string MCPreAssembly => "MC pre assembly";
     }
 }

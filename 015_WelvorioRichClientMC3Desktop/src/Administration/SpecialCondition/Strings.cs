@@ -1,15 +1,15 @@
 namespace Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition
 {
 	/// <summary>
-	/// Texts of the special condition wizard; captions are empty, command names are their own name.
+	/// Texts of the special condition wizard; captions hold what their names say, command names are their own name.
 	/// </summary>
 	internal static class Strings
 	{
-		public const string STEP_TITLE_SPECIAL_CONDITION_LIST = "";
-		public const string VIEWGROUP_LOOKUP = "";
-		public const string BUTTON_CAPTION_CANCEL = "";
-		public const string QUESTION_DELETE_FORMAT = "";
-		public const string CAPTION_PLEASE_CONFIRM = "";
+		public const string STEP_TITLE_SPECIAL_CONDITION_LIST = "Step title special condition list";
+		public const string VIEWGROUP_LOOKUP = "Viewgroup lookup";
+		public const string BUTTON_CAPTION_CANCEL = "Button caption cancel";
+		public const string QUESTION_DELETE_FORMAT = "Delete {0}";
+		public const string CAPTION_PLEASE_CONFIRM = "Please confirm";
 		public const string COMMAND_NEW = "COMMAND_NEW";
 		public const string COMMAND_EDIT = "COMMAND_EDIT";
 		public const string COMMAND_DELETE = "COMMAND_DELETE";

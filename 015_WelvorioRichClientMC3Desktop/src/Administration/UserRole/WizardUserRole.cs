@@ -139,14 +139,14 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
         public static readonly string Delete = ViewCommandHelper.TargetObjectRowDeleteCommand(NavigationContainerTargetObject.LookupExternal, NavigationContainerTargetObjectContext.None);
     }
 
-    /// <summary>Texts of the user role list, whose resource file is not in the source: each is empty.</summary>
+    /// <summary>Texts of the user role list, whose resource file is not in the source: each holds what its name says.</summary>
     internal static class DisplayText
     {
-        public static string Management_UserRoleList_EditCaption => string.Empty;
-        public static string Management_UserRoleList_DeleteConfirmationText => string.Empty;
-        public static string Management_UserRoleList_DeleteConfirmationCaption => string.Empty;
-        public static string WA_Close => string.Empty;
-        public static string WA_Save => string.Empty;
-        public static string WT_ConstructionTypes_Edit => string.Empty;
+        public static string Management_UserRoleList_EditCaption => "User role list edit";
+        public static string Management_UserRoleList_DeleteConfirmationText => "User role list delete confirmation {0}";
+        public static string Management_UserRoleList_DeleteConfirmationCaption => "User role list delete confirmation";
+        public static string WA_Close => "WA close";
+        public static string WA_Save => "WA save";
+        public static string WT_ConstructionTypes_Edit => "WT construction types edit";
     }
 }

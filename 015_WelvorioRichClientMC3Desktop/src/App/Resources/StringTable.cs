@@ -1,23 +1,24 @@
 namespace Resources
 {
     /// <summary>
-    /// Holder of the desktop's hidden strings; every member returns an empty string.
+    /// Holder of the desktop's strings: a named member returns what its name says; the nameless
+    /// accessors (CachedStringNNNN(), the two-letter members) read an encoded table and stay empty.
     /// </summary>
     public static class StringTable
     {
-        public static string ConnectionStringManagerFailToAccessServer => "";
-        public static string ExceptionNameRegexPattern => "";
-        public static string ExceptionNameRegexReplacement => "";
-        public static string ExceptionTitleConnection => "";
-        public static string LoginBlockedPasswordChangeMessage => "";
-        public static string LoginPasswordChangedMessage => "";
-        public static string LoginUnableToChangePasswordMessage => "";
-        public static string MessageTitle => "";
-        public static string NoLogCredentials => "";
-        public static string TitleAuthorizations => "";
-        public static string UpdatePublishedIssueUrlFormat => "";
-        public static string UpdatePublishedMessage => "";
-        public static string ValidationExceptionTitle => "";
+        public static string ConnectionStringManagerFailToAccessServer => "Connection string manager fail to access server {0}";
+        public static string ExceptionNameRegexPattern => "(?<=[a-z])([A-Z])";
+        public static string ExceptionNameRegexReplacement => " $1";
+        public static string ExceptionTitleConnection => "Exception title connection";
+        public static string LoginBlockedPasswordChangeMessage => "Login blocked password change message";
+        public static string LoginPasswordChangedMessage => "Login password changed message";
+        public static string LoginUnableToChangePasswordMessage => "Login unable to change password message";
+        public static string MessageTitle => "Title";
+        public static string NoLogCredentials => "No log credentials";
+        public static string TitleAuthorizations => "Title authorizations";
+        public static string UpdatePublishedIssueUrlFormat => "Update published issue url {0} {1} {2} {3} {4}";
+        public static string UpdatePublishedMessage => "Update published message";
+        public static string ValidationExceptionTitle => "Validation exception";
         public static string CachedString1158() => "";
         public static string CachedString1243() => "";
         public static string CachedString1244() => "";
@@ -80,9 +81,9 @@ namespace Resources
         public static string CachedString1774() => "";
         public static string CachedString1775() => "";
         public static string CachedString1776() => "";
-        public static string CancelButtonCaption() => "";
-        public static string CancelButtonName() => "";
-        public static string DataPanelName() => "";
+        public static string CancelButtonCaption() => "Cancel";
+        public static string CancelButtonName() => "_buttonCancel";
+        public static string DataPanelName() => "_panelData";
         public static string FA() => "";
         public static string FB() => "";
         public static string FC() => "";
@@ -130,15 +131,15 @@ namespace Resources
         public static string Fs() => "";
         public static string Ft() => "";
         public static string Fu() => "";
-        public static string FunctionButtonsPanelName() => "";
+        public static string FunctionButtonsPanelName() => "_panelFunctionButtons";
         public static string Fv() => "";
         public static string Fw() => "";
         public static string Fx() => "";
         public static string Fy() => "";
         public static string Fz() => "";
-        public static string MainPanelName() => "";
-        public static string OkButtonCaption() => "";
-        public static string OkButtonName() => "";
+        public static string MainPanelName() => "_panelMain";
+        public static string OkButtonCaption() => "Ok";
+        public static string OkButtonName() => "_buttonOK";
         public static string az() => "";
         public static string eO() => "";
         public static string eP() => "";

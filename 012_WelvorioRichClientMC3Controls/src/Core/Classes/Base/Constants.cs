@@ -15,13 +15,13 @@ namespace Welvorio.RichClient.MC3Controls.Core.Classes.Base
         public const string FinancialProviderRouteFsl = nameof(FinCentralProviderType.Route);
         public const string UrlHttpsPrefix = "https://";
         public const string CookiePath = "/";
-        public const string CookieAccessToken = "";
+        public const string CookieAccessToken = "AccessToken";
         public const int WebviewCookieExpirationDays = 7;
         /// <summary>The page that wraps an address or a message the view shows as text.</summary>
         public const string FinancialInitialBlankPageHtmlStart = "<html><body>";
         public const string FinancialInitialBlankPageHtmlEnd = "</body></html>";
-        public const string FinancePortalUrlPath = "";
-        public const string FinCentralLandingUrlPath = "";
+        public const string FinancePortalUrlPath = "/financeportal";
+        public const string FinCentralLandingUrlPath = "/landing";
         public static string FSLFinancePortalUrl => ServerSettings.GetServiceAddress("DorsaFenFslPortalAddress", string.Empty);
         public static string FinCentralRouteLandingUrl => ServerSettings.GetServiceAddress("DorsaFenRouteLandingAddress", string.Empty);
     }
