@@ -9,6 +9,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -72,6 +73,40 @@ namespace Dealership.Tests
 			finally
 			{
 				TestState.RestoreSingleRow(database, config, replaced);
+			}
+		}
+
+		// The login as the start runs it (SecurityDialog's accept: Authenticate, through the Elbelio
+		// stand-in's account 1001): a wrong password is refused with the login's failure message (the
+		// stand-in's 403 is not taken for an MFA set-up) and no user context is made; the right one
+		// makes it and closes the dialog with OK.
+		[Fact]
+		public void LoginRefusesAWrongPasswordWithItsMessageAndAcceptsTheRightOne()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			var version = new DOConfigVersion { ConfigVersionId = Guid.NewGuid(), Major = 0, Minor = 0, Active = true };
+			DOBaseCollection replaced = TestState.ReplaceSingleRow(database, version);
+			try
+			{
+				MethodInfo authenticate = typeof(SecurityDialog).GetMethod("Authenticate", BindingFlags.NonPublic | BindingFlags.Instance);
+				using (var dialog = new SecurityDialog("dealer", "wrong-password") { AccountNo = 1001, EncryptionKey = "key", ConnectionString = ConnectionString })
+				{
+					var refusal = Assert.Throws<TargetInvocationException>(() => authenticate.Invoke(dialog, null)).InnerException;
+					Assert.IsType<NotImplementedException>(refusal);
+					Assert.Contains("password", refusal.Message);
+					Assert.Null(dialog.CurrentUserContext);
+					Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+				}
+				using (var dialog = new SecurityDialog("dealer", "dealer-password") { AccountNo = 1001, EncryptionKey = "key", ConnectionString = ConnectionString })
+				{
+					authenticate.Invoke(dialog, null);
+					Assert.NotNull(dialog.CurrentUserContext);
+					Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				}
+			}
+			finally
+			{
+				TestState.RestoreSingleRow(database, version, replaced);
 			}
 		}
 	}

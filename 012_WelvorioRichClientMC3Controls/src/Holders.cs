@@ -58,7 +58,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             internal static string Field_WorkshopCity => "Workshop city";
             internal static string Field_WorkshopCountry => "Workshop country";
             internal static string Field_WorkshopEmail => "Workshop email";
-            internal static string Field_WorkshopName => "Workshop";
+            internal static string Field_WorkshopName => "Workshop name";
             internal static string Field_WorkshopPhone => "Workshop phone";
             internal static string Field_WorkshopPostCode => "Workshop post code";
             internal static string Field_WorkshopSuburb => "Workshop suburb";

@@ -8,6 +8,6 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
     {
         internal static LanguageConvert Instance { get; } = new LanguageConvert();
 
-        internal string GetTranslationLabel(string field, string entity) => string.Empty;
+        internal string GetTranslationLabel(string field, string entity) => Library.Infrastructure.TextOf(field);
     }
 }

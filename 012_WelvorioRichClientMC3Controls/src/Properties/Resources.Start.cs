@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     public partial class Resources
     {
         internal static Bitmap TBMC3_Logo => null;
-        internal static string ApplicationName => "Application";
+        internal static string ApplicationName => "Application name";
         internal static string Information => "Information";
         internal static string ConnectionStringDialogException1 => "Connection string dialog exception 1";
         internal static string ConnectionStringDialogMessage1 => "Connection string dialog message 1";

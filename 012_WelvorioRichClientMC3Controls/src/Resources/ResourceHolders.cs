@@ -67,11 +67,11 @@ namespace Welvorio.RichClient.MC3Controls.Resources
         internal static string DealerzoneUserFormName => "DealerzoneUserForm";
         internal static string DisplayL_details => "Display l details";
         internal static string FpcCheckTermsName => "flpCheckTerms";
-        internal static string IAgreeToDZTermsAndCondition => "IA gree to DZ terms and condition";
+        internal static string IAgreeToDZTermsAndCondition => "I agree to DZ terms and condition";
         internal static string OK => "OK";
-        internal static string PleaseEnterAFirstName => "Please enter AF irst";
-        internal static string PleaseEnterALastName => "Please enter AL ast";
-        internal static string PleaseEnterAPassword => "Please enter AP assword";
+        internal static string PleaseEnterAFirstName => "Please enter a first name";
+        internal static string PleaseEnterALastName => "Please enter a last name";
+        internal static string PleaseEnterAPassword => "Please enter a password";
         internal static string PleaseEnterAnEmailAddress => "Please enter an email address";
         internal static string PleaseUseAgreeTermsAndCondition => "Please use agree terms and condition";
         internal static string TermsConditions => "Terms conditions";

@@ -1,16 +1,17 @@
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Tools;
+using Welvorio.Utilities.Common;
 
 namespace Welvorio.RichClient.MC3Desktop.Accounting
 {
     /// <summary>
-    /// Holder of the accounting forms' message texts, whose resource file is not in the source.
-    /// Nothing is supplied: every message is empty.
+    /// Holder of the accounting forms' message texts, whose resource file is not in the source:
+    /// each is the plain words of its key's last part.
     /// </summary>
     internal static class MessageResourceManager
     {
-        internal static string GetMessage(string key) => string.Empty;
+        internal static string GetMessage(string key) => key.Substring(key.LastIndexOf('.') + 1).ToCamelCaseSpaced();
     }
 
     /// <summary>

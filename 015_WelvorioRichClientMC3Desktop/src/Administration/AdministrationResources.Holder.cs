@@ -11,7 +11,7 @@ namespace Welvorio.RichClient.MC3Desktop
         internal static string WizardStepDealershipEditTextAdd => "Wizard step dealership edit text add";
         internal static string WizardStepDealershipEditTextEdit => "Wizard step dealership edit text edit";
         internal static string WizardStepDealershipEditTitle => "Wizard step dealership edit";
-        internal static string DisplayMemberName => "Display member";
+        internal static string DisplayMemberName => "Display member name";
         internal static string MessageConfirmDeleteDealership => "Confirm delete dealership {0}";
     }
 
@@ -28,9 +28,9 @@ namespace Welvorio.RichClient.MC3Desktop
     internal static class ResourceAdmin
     {
         internal static string _TitleOptionBodyStyle => "Title option body style";
-        internal static string _AppWizardBodyStyleOptionName => "App wizard body style option";
-        internal static string _VehicleDetailsName => "Vehicle details";
-        internal static string _WizardStepBodyStyleEditName => "Wizard step body style edit";
+        internal static string _AppWizardBodyStyleOptionName => "App wizard body style option name";
+        internal static string _VehicleDetailsName => "Vehicle details name";
+        internal static string _WizardStepBodyStyleEditName => "Wizard step body style edit name";
     }
 
     /// <summary>Command texts of a resource file that is not in the source: each holds what its name says.</summary>
@@ -45,14 +45,14 @@ namespace Welvorio.RichClient.MC3Desktop
     /// <summary>Texts of the advert spec wizard's resource file, which is not in the source: each holds what its name says.</summary>
     internal static class ResourceDesktop
     {
-        internal static string _AppWizardAdvertSpecName => "App wizard advert spec";
+        internal static string _AppWizardAdvertSpecName => "App wizard advert spec name";
         internal static string _MessageAdvertSpecDelete => "Advert spec delete {0}";
         internal static string _QuestionDeleteTitle => "Delete";
         internal static string _StepTaskAddEditAdvertSpec => "Step task add edit advert spec";
         internal static string _TitleCaptionAdvertSpec => "Title caption advert spec";
         internal static string _ViewAdvertSpecDetailsName => "_ViewAdvertSpecDetails";
         internal static string _ViewAdvertSpecListName => "_ViewList";
-        internal static string _WizardStepAdvertSpecEditName => "Wizard step advert spec edit";
+        internal static string _WizardStepAdvertSpecEditName => "Wizard step advert spec edit name";
         internal static string _WizardStepAdvertSpecList => "Wizard step advert spec list";
     }
 

@@ -8,7 +8,7 @@ namespace Welvorio.RichClient.MC3Desktop.Properties
         internal static string DialogCancelSigningRequest => "Dialog cancel signing request";
         internal static string DialogPromptCancelSigningRequest => "Dialog prompt cancel signing request";
         internal static string InformationSigningRequestCancelled => "Information signing request cancelled";
-        internal static string ProductDisplayName => "Product display";
+        internal static string ProductDisplayName => "Product display name";
         internal static string QuestionCancelSigningRequest => "Cancel signing request {0}";
         internal static string QuestionResendSigningRequest => "Resend signing request";
         internal static string SigningRequestSent => "Signing request sent";

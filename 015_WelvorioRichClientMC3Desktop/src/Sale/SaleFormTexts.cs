@@ -326,7 +326,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string MfkAccidentalFinCentralFile = "Mfk accidental fin central file";
         internal const string MfkToolTabFinCentral = "Mfk tool tab fin central";
         internal const string MmReportDeliveryChecklist = "Mm report delivery checklist";
-        internal const string MmReportMR13BTextOnly = "Mm report MR 13 BT ext only";
+        internal const string MmReportMR13BTextOnly = "Mm report MR 13 b text only";
         internal const string MmReportSaleCIN = "Mm report sale CIN";
         internal const string MmReportSaleWorkflowDocuments = "Mm report sale workflow documents";
         internal const string MmReportWholesaleInvoice = "Mm report wholesale invoice";

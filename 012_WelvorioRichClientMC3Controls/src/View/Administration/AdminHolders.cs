@@ -59,16 +59,16 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string DisableMultiFactorAuthentication => "Disable multi factor authentication";
         internal static string DisableMultiFactorAuthenticationNotice => "Disable multi factor authentication notice";
         internal static string EmailRequired => "Email required";
-        internal static string FirstName => "First";
+        internal static string FirstName => "First name";
         internal static string GenerateNewForEmail => "Generate new for email";
         internal static string IdNumber => "Number";
         internal static string InvalidEmailAddress => "Invalid email address";
         internal static string InvalidMfaCode => "Invalid mfa code";
         internal static string InvalidMfaCodeMessage => "Invalid mfa code message";
         internal static string IsSupportLogin => "Is support login";
-        internal static string LastName => "Last";
+        internal static string LastName => "Last name";
         internal static string MfaRequiredWithoutEmailMessage => "Mfa required without email message";
-        internal static string MiddleName => "Middle";
+        internal static string MiddleName => "Middle name";
         internal static string MultiFactorAuthenticationEnabled => "Multi factor authentication enabled";
         internal static string Phone => "Phone";
         internal static string PrimaryEmailChangeToSendMfaMessage => "Primary email change to send mfa message";
@@ -94,7 +94,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string DropDownLabel => "purchaseTypeLabel";
         internal const string EquipmentPlanViewCommandEquipmentOptions = "EquipmentPlanViewCommandEquipmentOptions";
         internal static string EquipmentPlanViewOptionsAction => "Equipment plan view options action";
-        internal static string GeneralFieldUserName => "General field user";
+        internal static string GeneralFieldUserName => "General field user name";
         internal static string TaskPlanPageDefinitionAssignee => "Task plan page definition assignee";
         internal static string TaskPlanPageDefinitionAssigneeControlName => "assigneeComboBox";
         internal static string TaskPlanPageDefinitionAssigneeRole => "Task plan page definition assignee role";
@@ -111,8 +111,8 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string VehicleTemplateViewDemoRadioCaption => "Vehicle template view demo radio";
         internal static string VehicleTemplateViewDemoRadioControlName => "demoRadioButton";
         internal static string VehicleTemplateViewEditButtonControlName => "optionsEditButton";
-        internal static string VehicleTemplateViewName => "Vehicle template view";
-        internal static string VehicleTemplateViewNameCaption => "Vehicle template view";
+        internal static string VehicleTemplateViewName => "Vehicle template view name";
+        internal static string VehicleTemplateViewNameCaption => "Vehicle template view name";
         internal static string VehicleTemplateViewNameControlName => "nameTextBox";
         internal static string VehicleTemplateViewNewRadioCaption => "Vehicle template view new radio";
         internal static string VehicleTemplateViewNewRadioControlName => "newRadioButton";
@@ -153,7 +153,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string View_ValueHideNull => "Value hide null";
         internal static string View_ValueShowNull => "Value show null";
         internal static string View_VehicleTradeMode_Extract => "vehicleTradeExtractFormatLabel";
-        internal static string View_VehicleTradeMode_Extract_Edit => "Vehicle trade mode extract edit";
+        internal static string View_VehicleTradeMode_Extract_Edit => "Edit";
     }
 
     /// <summary>Holder of the sale product configuration view's captions; each holds what its name says.</summary>

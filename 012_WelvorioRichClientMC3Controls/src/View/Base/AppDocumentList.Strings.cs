@@ -4,7 +4,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     // file address, are the data's own characters.
     internal static class DataObjectStrings
     {
-        internal static string AppName => "App";
+        internal static string AppName => "App name";
         internal const string DocumentDataObject_AzureSASToken = "?sv=";
         internal static string DocumentDataObject_FilePath => "Document data object file path";
         internal static string Name => "Name";

@@ -36,7 +36,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static string lnContextSeparator1Name() => "contextMenuSeparator1";
         internal static string lnContextSeparator2Name() => "contextMenuSeparator2";
         internal static string lnContextSeparator3Name() => "contextMenuSeparator3";
-        internal static string lnControlName() => "Control";
+        internal static string lnControlName() => "Control name";
         internal static string lnCopyImage() => "copyContextMenuStrip.Image";
         internal static string lnCopyName() => "copyContextMenuStrip";
         internal static string lnCopyText() => "Copy";
@@ -140,7 +140,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static string lnSeparator6Name() => "toolStripSeparator6";
         internal static string lnStyleName() => "styleContextMenuStrip";
         internal static string lnStyleText() => "Style";
-        internal static string lnToolStripName() => "Tool strip";
+        internal static string lnToolStripName() => "Tool strip name";
         internal static string lnTopPanelName() => "topPanel";
         internal static string lnUnderlineImage() => "underlineToolStripButton.Image";
         internal static string lnUnderlineMenuImage() => "underlineContextMenuStrip.Image";

@@ -11,7 +11,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         internal static string BestProductComboBox => "bestProductComboBox";
         internal static string Cancel => "Cancel";
         internal static string CancelButton => "cancelButton";
-        internal static string ContactExtensionDealershipDealbuilderFormName => "Contact extension dealership dealbuilder form";
+        internal static string ContactExtensionDealershipDealbuilderFormName => "Contact extension dealership dealbuilder form name";
         internal static string ContactExtensionDealershipDealbuilderFormTitle => "Contact extension dealership dealbuilder form";
         internal static string ContactExtensionDealershipDealbuilderPanel => "contactExtDealershipPanel";
         internal static string ContactExtensionDealershipTelvaRexConfigFormTitle => "Contact extension dealership telva rex config form";

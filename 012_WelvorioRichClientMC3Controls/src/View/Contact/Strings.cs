@@ -5,7 +5,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
     /// </summary>
     internal static class Strings
     {
-        internal static string Add_1 => "Add 1";
+        internal static string Add_1 => "Add";
         internal static string Add_New => "Add new";
         internal static string Birth_Date => "Birth date";
         internal static string Caption_1 => "Information";
@@ -15,7 +15,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         internal static string Contact_Details => "Details";
         internal static string Direct_Dial => "Direct dial";
         internal static string Edit => "Edit";
-        internal static string Edit_1 => "Edit 1";
+        internal static string Edit_1 => "Edit";
         internal static string Email => "Email";
         internal static string EmailMessage_Saved => "Saved";
         internal static string Email_1 => "Email";

@@ -1,10 +1,10 @@
 namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 {
     /// <summary>
-    /// Holder of hidden texts whose resource file is not in the source. Nothing is supplied: every string is empty.
+    /// Holder of texts whose resource file is not in the source: each is the plain words of its name.
     /// </summary>
     internal static class Resources
     {
-        internal static string String(string name) => string.Empty;
+        internal static string String(string name) => Library.Infrastructure.TextOf(name);
     }
 }

@@ -38,15 +38,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         internal static string comboBoxAppUser => "Combo box app user";
         internal static string dealership => "Dealership";
         internal static string email => "Email";
-        internal static string firstName => "First";
+        internal static string firstName => "First name";
         internal static string groupBoxCustomer => "Group box customer";
         internal static string groupBoxEquipment => "Group box equipment";
-        internal static string lastName => "Last";
+        internal static string lastName => "Last name";
         internal static string panelMain => "panelMain";
         internal static string salesPerson => "Sales person";
         internal static string textBoxAppCellPhone => "App cell phone";
         internal static string textBoxAppEmail => "App email";
-        internal static string textBoxAppFirstName => "App first";
-        internal static string textBoxAppName => "App";
+        internal static string textBoxAppFirstName => "App first name";
+        internal static string textBoxAppName => "App name";
     }
 }

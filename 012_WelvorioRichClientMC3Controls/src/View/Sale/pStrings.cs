@@ -7,7 +7,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     internal static class pStrings
     {
         internal static string Add => "Add";
-        internal static string BranchName => "Branch";
+        internal static string BranchName => "Branch name";
         internal static string CoverNoteNumber => "Cover note number";
         internal static string ExpiryDate => "Expiry date";
         internal static string Insurance => "Insurance";
@@ -20,7 +20,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         internal static string Products => "Products";
         internal static string Remove => "Remove";
         internal static string Search => "Search";
-        internal static string SupplierNewShortName => "Supplier new short";
+        internal static string SupplierNewShortName => "Supplier new short name";
         internal static string UserProductNewInsurance => "User product new insurance";
         internal static string UserProductNewSearchResult => "User product new search result";
         internal static string UserProductNewVehicle => "User product new vehicle";

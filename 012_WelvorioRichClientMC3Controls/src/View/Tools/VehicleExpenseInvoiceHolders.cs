@@ -36,7 +36,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     {
         internal static string CreateMessageDescriptor(string messageName) => GetMessage(messageName);
 
-        internal static string GetMessage(string messageName) => string.Empty;
+        internal static string GetMessage(string messageName) => Library.Infrastructure.TextOf(messageName);
     }
 
     /// <summary>Formats of the expense invoice lines.</summary>

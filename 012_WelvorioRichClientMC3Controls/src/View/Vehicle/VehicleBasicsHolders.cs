@@ -26,7 +26,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
     internal static class LibText
     {
         internal static string EmailSentSuccessfully => "Email sent successfully";
-        internal static string LocalUofAWithMetres => "Local uof AW ith metres {0}";
+        internal static string LocalUofAWithMetres => "Local uof a with metres {0}";
         internal static string MessageSentSuccessfully => "Sent successfully";
         internal static string SuccessCaption => "Success";
     }

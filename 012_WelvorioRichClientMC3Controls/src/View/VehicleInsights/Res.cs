@@ -15,11 +15,11 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         internal static string WebsitePerformance_GroupByWeek => "group";
         internal static string WebsitePerformance_GuiLabelColorFormat => "Gui label color format";
         internal static string WebsitePerformance_GuiLabelFormat => ": ";
-        internal static string WebsitePerformance_GuiLabelNameFormat => "Gui {0} {1}";
+        internal static string WebsitePerformance_GuiLabelNameFormat => "Gui label name {0} {1}";
         internal static string WebsitePerformance_GuiLabelTitleFormat => "Gui label title format";
         internal static string WebsitePerformance_PhantomSeries => "Phantom series";
         internal static string WebsitePerformance_PointGroupByName => "PointGroupBy";
-        internal static string WebsitePerformance_SeriesNameFormat => "Series {0}";
+        internal static string WebsitePerformance_SeriesNameFormat => "Series name {0}";
         internal static string WebsitePerformance_SeriesName_AdViews => "Series name ad views";
         internal static string WebsitePerformance_SeriesName_WebsiteEnquiries => "Series name website enquiries";
         internal static string WebsitePerformance_label_NoRefers => "Label no refers";

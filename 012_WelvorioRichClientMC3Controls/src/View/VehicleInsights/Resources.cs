@@ -11,7 +11,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         internal static string ButtonOk => "btnOK";
         internal static string ButtonPanel => "panel1";
         internal static string CheckedListBoxInterests => "lbInterests";
-        internal static string FBConfigControlName => "FB config control";
+        internal static string FBConfigControlName => "FB config control name";
         internal static string FacebookConfigForm_AppButton_btnOk => "App button btn ok";
         internal static string FacebookConfigForm_FacebookConfigForm => "Facebook config form";
         internal static string FacebookConfigForm_Text => "Text";
@@ -20,10 +20,10 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         internal static string FacebookConfigForm_panel2 => "panel2";
         internal static string FacebookCostPerClickRequiredMessage => "Facebook cost per click required message";
         internal static string FacebookMinimumMonthlyBudgetValidationMessage => "Facebook minimum monthly budget validation message {0}";
-        internal static string InterestsDialogName => "Interests dialog";
+        internal static string InterestsDialogName => "Interests dialog name";
         internal static string InterestsDialogTitle => "Interests dialog";
         internal static string ListBoxLocationConfigForm => "lbLocations";
-        internal static string LocationDialogName => "Location dialog";
+        internal static string LocationDialogName => "Location dialog name";
         internal static string LocationDialogTitle => "Location dialog";
         internal static string RB_All_Location => "All location";
         internal static string RB_ShowSelectedLocations => "Show selected locations";

@@ -16,7 +16,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         internal static string lblClicksOut_Format => "Clicks out {0}";
         internal static string lblFBClicksOut => "FB clicks out";
         internal static string lblGoogleClicksOut => "Google clicks out";
-        internal static string needACarPerformance => "Need AC ar performance";
+        internal static string needACarPerformance => "Need a car performance";
         internal static string semicolon => ";";
         internal static string spend => "Spend";
         internal static string standardAdverts => "Standard adverts";
