@@ -298,8 +298,16 @@ public class SecurityDialog : AppFormBase {
     // ============================================================
     protected override void OnFormAccept() {
         // Pressing the accept button (Enter, through AcceptButton) runs the whole sign-in,
-        // including any proxy prompt and MFA dialogs.
-        Authenticate();
+        // including any proxy prompt and MFA dialogs. A refusal is shown here, as SilentDialog
+        // shows it, and the dialog stays open for another try: raised from Enter's key handling,
+        // it left ShowDialog and ended the start.
+        try {
+            Authenticate();
+        } catch (ProductUpdateException) {
+            throw;
+        } catch (Exception exception) {
+            ShowMessage(exception);
+        }
     }
 
     /// <summary>
