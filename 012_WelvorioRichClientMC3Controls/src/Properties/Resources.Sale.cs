@@ -58,9 +58,9 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap ApplyPriceDisabled => null;
         internal static Bitmap ApplyPriceFocused => null;
         internal static Bitmap ApplyPriceHover => null;
-        internal static string Messages_ConfirmCommon_LblNewValues => "Messages confirm common lbl new values";
-        internal static string PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation => "Replace detail confirm yes no lbl information";
-        internal static string PassengerSaleProduct_ReplaceAmounts_LblInformation => "Replace amounts lbl information";
+        internal static string Messages_ConfirmCommon_LblNewValues => "Messages confirm common new values";
+        internal static string PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation => "Replace detail confirm yes no information";
+        internal static string PassengerSaleProduct_ReplaceAmounts_LblInformation => "Replace amounts information";
         internal static string PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler => View.Base.Commands.InsertContact;
         internal static string PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler => View.Base.Commands.AddLookupExternal;
     }

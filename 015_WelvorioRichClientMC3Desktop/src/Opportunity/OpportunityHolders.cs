@@ -66,7 +66,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         internal static string Form_MenuBar_File => "Bar file";
         internal static string Msg_Saved => "Saved";
         internal static string Msg_OpportWinActv => "Opport win actv";
-        internal static string Msg_CaptionQuestionMsg => "Msg";
+        internal static string Msg_CaptionQuestionMsg => "Question";
         internal static string Msg_CaptionAccessDenied => "Access denied";
         internal static string Msg_CaptionNotSecure => "Not secure";
         internal static string Msg_AccessDenied_ReportOppActivities => "Access denied report opp activities";

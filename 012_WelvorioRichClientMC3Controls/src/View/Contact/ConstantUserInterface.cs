@@ -13,11 +13,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             internal static string CboInsuranceBreakdownSupplier => "cboInsuranceBreakdownSupplier";
             internal static string CboInsuranceEquitySupplier => "cboInsuranceEquitySupplier";
             internal static string CboInsurancePaymentSupplier => "cboInsurancePaymentSupplier";
-            internal static string CmdL8CatalogAudioUI => "Cmd l 8 catalog audio UI";
-            internal static string CmdL8CatalogCameraUI => "Cmd l 8 catalog camera UI";
-            internal static string CmdL8CatalogPaintUI => "Cmd l 8 catalog paint UI";
-            internal static string CmdL8CatalogTintlUI => "Cmd l 8 catalog tintl UI";
-            internal static string CmdL8CatalogTowbarUI => "Cmd l 8 catalog towbar UI";
+            internal static string CmdL8CatalogAudioUI => "cmdL8CatalogAudioUI";
+            internal static string CmdL8CatalogCameraUI => "cmdL8CatalogCameraUI";
+            internal static string CmdL8CatalogPaintUI => "cmdL8CatalogPaintUI";
+            internal static string CmdL8CatalogTintlUI => "cmdL8CatalogTintlUI";
+            internal static string CmdL8CatalogTowbarUI => "cmdL8CatalogTowbarUI";
             internal static string Ellipse => "Ellipse";
             internal static string EquityProtection => "Equity protection";
             internal static string FusionAudioPackage => "Fusion audio package";
@@ -63,8 +63,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         internal static class ContactExtensionDealershipWebsiteConfigForm
         {
             internal static string Cancel => "Cancel";
-            internal static string CmdCancel => "Cmd cancel";
-            internal static string CmdOK => "Cmd OK";
+            internal static string CmdCancel => "cmdCancel";
+            internal static string CmdOK => "cmdOK";
             internal static string ContactExtensionDealershipWebsiteConfig1 => "contactExtensionDealershipWebsiteConfig1";
             internal static string Name => "Name";
             internal static string OK => "OK";

@@ -12,7 +12,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         internal static string ButtonPanel => "panel1";
         internal static string CheckedListBoxInterests => "lbInterests";
         internal static string FBConfigControlName => "FB config control name";
-        internal static string FacebookConfigForm_AppButton_btnOk => "App button btn ok";
+        internal static string FacebookConfigForm_AppButton_btnOk => "OK";
         internal static string FacebookConfigForm_FacebookConfigForm => "Facebook config form";
         internal static string FacebookConfigForm_Text => "Text";
         internal static string FacebookConfigForm_appButton1 => "appButton1";
