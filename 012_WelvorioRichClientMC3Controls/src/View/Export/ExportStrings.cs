@@ -25,6 +25,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         internal static string ExportParams_AdminOptions => string.Empty;
         internal static string ExportParams_AltMachine => string.Empty;
         internal static string ExportParams_AltStockNo => string.Empty;
+        internal static string ExportParams_CancelButton => "Cancel";
         internal static string ExportParams_CompletionUri => string.Empty;
         internal static string ExportParams_Days => string.Empty;
         internal static string ExportParams_DynamicMessageAvailablePlaceholders => string.Empty;
@@ -38,6 +39,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         internal static string ExportParams_IncludeSpecialPrice => string.Empty;
         internal static string ExportParams_IncludeVehiclePhotos => string.Empty;
         internal static string ExportParams_NumberCaption => string.Empty;
+        internal static string ExportParams_OKButton => "OK";
+        internal static string ExportParams_PribeLiaSettingsForm => "PribeLia Settings";
         internal static string ExportParams_ScriptingButton => string.Empty;
         internal static string ExportParams_SummaryReport => string.Empty;
         internal static string ExportParams_VehicleLimit => string.Empty;
