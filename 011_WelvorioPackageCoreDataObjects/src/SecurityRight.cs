@@ -616,6 +616,7 @@ namespace Welvorio.Package.Core.DataObjects
         ActionViewMarginCalculator = ToolsVehicleProfitCalculator,
         SubScreenPurchaseOrderInbox = AccountingPurchaseOrders,
         VehicleAdvertConfigure = VehiclesFunctionsInsightsEdit,
+        AdvertPrintExport = CRMAdvertsFunctionsPrint,
         // Rights that the vehicle forms name and that nothing above holds.
         VehicleBasicsUploadWebsite = 91440001,
         VehicleBasicsEditSalesPrice,
