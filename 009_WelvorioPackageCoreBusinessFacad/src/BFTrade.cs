@@ -440,6 +440,22 @@ namespace Welvorio.Package.Core.BusinessFacade {
 			GetBRTrade().RevokeSigningRequest(signingRequest, cancellationReason, suppressNotification);
 		}
 
+		public DOSaleProduct CreateSaleProductDocumentSignature(DOSale sale) {
+			return GetBRTrade().CreateSaleProductDocumentSignature(sale);
+		}
+
+		public void SendSigningRequest(DOSaleProduct saleProduct) {
+			GetBRTrade().SendSigningRequest(saleProduct);
+		}
+
+		public void ResendSigningRequest(DOSaleProduct saleProduct) {
+			GetBRTrade().ResendSigningRequest(saleProduct);
+		}
+
+		public void RevokeSigningRequest(DOSaleProduct saleProduct, string cancellationReason) {
+			GetBRTrade().RevokeSigningRequest(saleProduct, cancellationReason);
+		}
+
 
 		#endregion
 

@@ -1943,6 +1943,20 @@ namespace Welvorio.Package.Core.DataObjects
             set { this.saleProducts = value; }
         }
 
+		/// <summary>
+		/// The sale's most recently created product of the class, or null when it has none.
+		/// </summary>
+		public DOSaleProduct GetLatestSaleProduct(ProductClass productClass)
+		{
+			DOSaleProduct latest = null;
+			foreach (DOSaleProduct saleProduct in this.SaleProducts)
+			{
+				if (saleProduct.ProductClass == productClass && (latest == null || saleProduct.CreatedDate > latest.CreatedDate))
+					latest = saleProduct;
+			}
+			return latest;
+		}
+
         #region Sale Product Helper Properties
 
         public DOSaleProduct GetSaleProduct(ProductClass productClass)

@@ -100,6 +100,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         /// </summary>
         protected override void BindFormData(DOBase dataObject)
         {
+            // The base shows the sale in the hosted view (the signature request rows).
+            base.BindFormData(dataObject);
+
             // If the data object is not a DOSale, _sale becomes null and the read-only check is
             // skipped.
             _sale = dataObject as DOSale;

@@ -4,12 +4,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     /// Commands that a sale signing row (PassengerSaleSigningItem) sends to its host. Each carries its
     /// own name, so that they stay distinct.
     /// </summary>
-    internal static class AppCommandConstants
+    public static class AppCommandConstants
     {
-        internal const string PassengerCancelSignSale = "PassengerCancelSignSale";
+        public const string PassengerCancelSignSale = "PassengerCancelSignSale";
         internal const string RefreshPassengerSaleSigningOnNR = "RefreshPassengerSaleSigningOnNR";
-        internal const string PassengerDigitalSign = "PassengerDigitalSign";
+        public const string PassengerDigitalSign = "PassengerDigitalSign";
         internal const string RemoveSale = "RemoveSale";
-        internal const string TryAgainReactDigitalSign = "TryAgainReactDigitalSign";
+        public const string TryAgainReactDigitalSign = "TryAgainReactDigitalSign";
     }
 }
