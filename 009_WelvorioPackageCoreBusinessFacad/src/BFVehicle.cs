@@ -699,7 +699,7 @@ namespace Welvorio.Package.Core.BusinessFacade
 		/// <param name="vehicle"></param>
 		/// <param name="attribType"></param>
 		/// <param name="sourceId"></param>
-		public DOVehicleAttrib CreateVehicleAtribute(DOVehicle vehicle, VehicleAttributeType attribType, Guid sourceId)
+		public DOVehicleAttrib CreateVehicleAtribute(DOVehicleBase vehicle, VehicleAttributeType attribType, Guid sourceId)
 		{
 			return this.BRVehicleVehicle.CreateVehicleAtribute(vehicle, attribType, sourceId);
 		}
@@ -1165,7 +1165,7 @@ namespace Welvorio.Package.Core.BusinessFacade
 		/// <param name="exportSpecId"></param>
 		/// <param name="exportSetting"></param>
 		/// <returns></returns>
-		public DOBaseCollection SelectVehicleAtributes(DOVehicle vehicle, VehicleAttributeType exportSetting, Guid exportSpecId)
+		public DOBaseCollection SelectVehicleAtributes(DOVehicleBase vehicle, VehicleAttributeType exportSetting, Guid exportSpecId)
 		{
 			// The parameter order is vehicle, exportSetting, exportSpecId, which differs from the
 			// order of the param tags above.

@@ -145,7 +145,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		#region Attributes
 
-		public DOVehicleAttrib CreateVehicleAtribute(DOVehicle vehicle, VehicleAttributeType attribType, Guid sourceId)
+		public DOVehicleAttrib CreateVehicleAtribute(DOVehicleBase vehicle, VehicleAttributeType attribType, Guid sourceId)
 		{
 			DOVehicleAttrib attrib = new DOVehicleAttrib();
 			attrib.VehicleId = vehicle.Id;
@@ -162,7 +162,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <summary>
 		/// The vehicle's attributes of the type (or of no type) from the source (or from none).
 		/// </summary>
-		public DOBaseCollection SelectVehicleAtributes(DOVehicle vehicle, VehicleAttributeType exportSetting, Guid exportSpecId)
+		public DOBaseCollection SelectVehicleAtributes(DOVehicleBase vehicle, VehicleAttributeType exportSetting, Guid exportSpecId)
 		{
 			return DAVehicle.SelectWhere(typeof(DOVehicleAttrib), DOVehicleAttrib.FilterVehiclesTypeSource, new[] { vehicle.Id }, (int)exportSetting, exportSpecId);
 		}

@@ -15,6 +15,8 @@ namespace Welvorio.Package.Core.DataObjects
         RetailImageOrder = 17300,
         // Member that the Dealerbase listing agent (010) names: the vehicle's make, model and body name mapping for an export spec.
         CarDetectionTransferType = 17301,
+        // 012's ExportVehicleOverrideMappingForm names the same mapping attribute (its JSON).
+        JSON = CarDetectionTransferType,
         // Attributes that the export tab and its spec editor (012) read (i16d).
         PostedVehicle = 16400,
         Tag = 16401,

@@ -31,6 +31,13 @@ namespace Welvorio.Package.Core.DataObjects
         Car = PassengerVehicle,
         Trucks = GoodsVehicle,
         Boats = Boat,
+        // Classes that 012's ExportVehicleOverrideMappingForm maps to listing categories.
+        Cars = PassengerVehicle,
+        Motorhomes = Motorhome,
+        Caravans = Caravan,
+        Trade_Utility_Trade_Equipment = Machine,
+        Trade_Utility = 25000,
+        Trade_Utility_Commercial_Vehicle = 25001,
         TowableCaravan = Caravan,
         UNDEFINED = None,
         EntireVehicle = 1000001,

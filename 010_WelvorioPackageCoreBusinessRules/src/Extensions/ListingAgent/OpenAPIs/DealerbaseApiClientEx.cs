@@ -54,7 +54,16 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
 
             Machinery = 8,
 
-            Boat = 9
+            Boat = 9,
+
+            // The names 012's ExportVehicleOverrideMappingForm maps vehicle classes to.
+            Cars = Car,
+            Trucks = Truck,
+            Motorbikes = Motorcycle,
+            Boats = Boat,
+            Caravans = Camper,
+            Rvs = Camper,
+            Other = Machinery
         }
 
         #endregion

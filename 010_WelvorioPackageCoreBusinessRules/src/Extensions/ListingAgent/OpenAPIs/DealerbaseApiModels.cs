@@ -376,6 +376,19 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
         public System.Collections.Generic.ICollection<int> CategoriesSupported { get; set; } = new System.Collections.Generic.List<int>();
     }
 
+    /// <summary>
+    /// A name the API holds no metadata entry for, with the categories it is offered in (012's
+    /// ExportVehicleOverrideMappingForm matches body styles against them).
+    /// </summary>
+    public class UnmappedEntity
+    {
+        [Newtonsoft.Json.JsonProperty("name", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Name { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("categoriesSupported", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Collections.Generic.ICollection<int> CategoriesSupported { get; set; } = new System.Collections.Generic.List<int>();
+    }
+
     public class ModelMetadata : MetadataBase
     {
         [Newtonsoft.Json.JsonProperty("vehicleTypes", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]

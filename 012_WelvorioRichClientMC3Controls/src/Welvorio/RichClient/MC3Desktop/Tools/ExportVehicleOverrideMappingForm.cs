@@ -2,19 +2,13 @@
 
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent;
-using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.Abstractions;
-using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.Authorization;
-using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.JSB_Generated;
 using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs;
 using Welvorio.Package.Core.DataObjects;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Exceptions;
-using Welvorio.RichClient.MC3Controls.BusinessFacade.Extensions;
-using Welvorio.RichClient.MC3Controls.BusinessRules.Extensions;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.View.MiscControl;
 using Newtonsoft.Json;
 using System;
 using System.Collections;
