@@ -28,6 +28,8 @@ namespace Welvorio.Package.Core.DataObjects
         SecurityRights = 140,
         TimePeriod = 150,
         InsertField = 160,
+        // The merge fields as 012's MailMessage names them.
+        DesignerFieldReference = InsertField,
         TextFormat = 170,
         SystemEventType = 180,
         SystemEventCategory = 190,

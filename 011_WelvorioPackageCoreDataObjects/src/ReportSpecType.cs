@@ -35,6 +35,9 @@ public enum ReportSpecType
     Letter = 60
     ,[EnumMember]
     Email = 70
+    // The e-mail text library as 012's MailMessage names it.
+    ,[EnumMember]
+    EmailData = Email
 
     ,[EnumMember]
     [Description("Vehicle")]

@@ -5,6 +5,8 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     public enum TextFormat
     {
+        // No conversion (012's MailMessage merges its subject and body as they are).
+        None = 0,
         PlainText = 100,
         RichTextFormat = 200,
         HtmlFormat = 300,
