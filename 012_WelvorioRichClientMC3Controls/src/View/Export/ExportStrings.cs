@@ -25,6 +25,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         internal static string ExportParams_AdminOptions => "Export params admin options";
         internal static string ExportParams_AltMachine => "Export params alt machine";
         internal static string ExportParams_AltStockNo => "Export params alt stock no";
+        internal static string ExportParams_CancelButton => "Cancel";
         internal static string ExportParams_CompletionUri => "Export params completion uri";
         internal static string ExportParams_Days => "Export params days";
         internal static string ExportParams_DynamicMessageAvailablePlaceholders => "Export params dynamic message available placeholders";
@@ -38,6 +39,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         internal static string ExportParams_IncludeSpecialPrice => "Export params include special price";
         internal static string ExportParams_IncludeVehiclePhotos => "Export params include vehicle photos";
         internal static string ExportParams_NumberCaption => "Export params number";
+        internal static string ExportParams_OKButton => "OK";
+        internal static string ExportParams_PribeLiaSettingsForm => "PribeLia Settings";
         internal static string ExportParams_ScriptingButton => "Export params scripting";
         internal static string ExportParams_SummaryReport => "Export params summary report";
         internal static string ExportParams_VehicleLimit => "Export params vehicle limit";
