@@ -215,3 +215,76 @@ create procedure SelectVehicleAdvertsSpend(in ownerId varchar(36), in fromDate d
     from VehicleAdvertTran
     where Deleted = 0 and StartDate >= fromDate and StartDate < date_add(toDate, interval 1 day) and find_in_set(cast(VehicleAdvertId as char), advertIds) > 0
     group by VehicleAdvertId) t on t.VehicleAdvertId = a.VehicleAdvertId;
+-- issue 23 (i23b): the next number of a counter type (BREnvironment.GetCounterNext, BRConfigCounter.ProcedureGetCounterNext):
+-- the ConfigCounter row's NextValue, which is advanced by the step; a type without a row gives no number (the rules then
+-- report the counter as not set up), and a counter that can't advance past the largest int refuses with the text of
+-- BRConfigCounter.MaximumValueReachedError. The version parts and the user interface are the caller's, not kept.
+create procedure spGetCounterNext(in p_counterType int, in p_step int, in p_versionMajor int, in p_versionMinor int, in p_versionBuild int, in p_versionRevision int, in p_userInterface int)
+begin
+  declare counterValue int default null;
+  select c.NextValue into counterValue from ConfigCounter c where c.CounterType = p_counterType and c.Active = 1 and c.Deleted = 0 order by c.CreatedDate limit 1 for update;
+  if counterValue is not null and counterValue > 2147483647 - p_step then
+    signal sqlstate '45000' set message_text = 'The counter has reached its maximum value.';
+  end if;
+  update ConfigCounter c set c.NextValue = c.NextValue + p_step where c.CounterType = p_counterType and c.Active = 1 and c.Deleted = 0;
+  select counterValue;
+end;
+-- issue 23 (i23b): the purchase order inbox (BRAccounting.SearchPurchaseOrders): orders of a status (0 any) and invoiced
+-- state (1010 on no purchase invoice line, 2010 on one, others any), whose number is in the query's list (search field
+-- 100000) or whose number, name, reference or description holds it; of a vehicle, supplier and dealership (an empty id is
+-- any), ordered between the two dates, approved or cancelled ones actioned since the actioned date; sorted by number (0),
+-- order date (100) or actioned date (200), one page (from 1) with RowCnt the count of all, and the vehicle's and supplier's names.
+create procedure sp_SelectPurchaseOrders(in ownerId varchar(36), in orderStatus int, in invoicedStatus int, in query varchar(4000), in searchField int, in vehicleId varchar(36), in supplierId varchar(36), in dealershipId varchar(36), in startOrderDate datetime, in endOrderDate datetime, in actionedSince datetime, in orderBy int, in orderByDesc tinyint, in pageIdx int, in pageSize int)
+  select * from (select o.*,
+      coalesce((select v.Name from Vehicle v where v.VehicleId = o.VehicleId), '') as VehicleCaption,
+      coalesce((select c.Name from Contact c where c.ContactId = o.SupplierId), (select c.Name from Company c where c.ContactId = o.SupplierId), '') as SupplierCaption,
+      row_number() over (order by
+        case when orderByDesc = 0 then case orderBy when 100 then date_format(o.OrderDate, '%Y%m%d%H%i%s') when 200 then date_format(o.ActionedDate, '%Y%m%d%H%i%s') else lpad(o.OrderNo, 11, '0') end end,
+        case when orderByDesc <> 0 then case orderBy when 100 then date_format(o.OrderDate, '%Y%m%d%H%i%s') when 200 then date_format(o.ActionedDate, '%Y%m%d%H%i%s') else lpad(o.OrderNo, 11, '0') end end desc, o.OrderNo) as RowNo,
+      cast(cast(count(*) over () as char(9)) as signed) as RowCnt
+    from AccPurchaseOrder o
+    where o.Deleted = 0 and (orderStatus = 0 or o.OrderStatus = orderStatus)
+      and (invoicedStatus not in (1010, 2010) or (invoicedStatus = 2010) = exists (select 1 from AccPurchaseInvoiceItem i where i.Deleted = 0 and i.OriginId = o.AccPurchaseOrderId))
+      and (query is null or query = '' or searchField = 100000 and find_in_set(cast(o.OrderNo as char), replace(query, ' ', '')) > 0 or searchField <> 100000 and (cast(o.OrderNo as char) = query or o.Name like concat('%', query, '%') or o.Reference like concat('%', query, '%') or o.Description like concat('%', query, '%')))
+      and (vehicleId = '00000000-0000-0000-0000-000000000000' or o.VehicleId = vehicleId)
+      and (supplierId = '00000000-0000-0000-0000-000000000000' or o.SupplierId = supplierId)
+      and (dealershipId = '00000000-0000-0000-0000-000000000000' or o.DealershipId = dealershipId)
+      and o.OrderDate >= startOrderDate and o.OrderDate < endOrderDate
+      and (o.OrderStatus not in (2010, 3010) or o.ActionedDate >= actionedSince)) x
+  where RowNo > (pageIdx - 1) * pageSize and RowNo <= pageIdx * pageSize order by RowNo;
+-- issue 23 (i23b): the purchase invoice inbox (BRAccounting.SearchPurchaseInvoices): invoices of a supplier (an empty id is
+-- any) dated between the two dates, whose name, reference or description holds the query, newest first, with the
+-- supplier's name and the lines' totals (a tax-inclusive line's amount less its tax, and its tax, by quantity).
+create procedure sp_SelectPurchaseInvoices(in ownerId varchar(36), in query varchar(4000), in supplierId varchar(36), in startInvoiceDate datetime, in endInvoiceDate datetime)
+  select p.*, coalesce((select c.Name from Contact c where c.ContactId = p.SupplierId), (select c.Name from Company c where c.ContactId = p.SupplierId), '') as SupplierName,
+    coalesce((select sum(i.UnitQty * (i.UnitAmount - case when i.UnitTaxStatusEnum in (1010, 1030) then i.UnitTaxAmount else 0 end)) from AccPurchaseInvoiceItem i where i.AccPurchaseInvoiceId = p.AccPurchaseInvoiceId and i.Deleted = 0), 0) as ItemTotalExclAmount,
+    coalesce((select sum(i.UnitQty * i.UnitTaxAmount) from AccPurchaseInvoiceItem i where i.AccPurchaseInvoiceId = p.AccPurchaseInvoiceId and i.Deleted = 0), 0) as ItemTotalTaxAmount
+  from AccPurchaseInvoice p
+  where p.Deleted = 0 and (supplierId = '00000000-0000-0000-0000-000000000000' or p.SupplierId = supplierId)
+    and p.InvoiceDate >= startInvoiceDate and p.InvoiceDate < endInvoiceDate
+    and (query is null or query = '' or p.Name like concat('%', query, '%') or p.Reference like concat('%', query, '%') or p.Description like concat('%', query, '%'))
+  order by p.InvoiceDate desc;
+-- issue 23 (i23b): the sale invoice inbox (BRAccounting.SearchSaleInvoices, DOAccSaleInvoiceResult.PROCEDURE_SearchSaleInvoices):
+-- invoices of a customer and a dealership (an empty id is any) dated between the two dates, whose number, customer name,
+-- name, reference or description holds the query, with the lines' totals less the discount and the payments' total and
+-- latest date; status 0 all, 3010 the inactive (cancelled) ones, 4010 the active ones, 1010/4012 (outstanding) the active
+-- ones not paid in full, 2010 the paid ones, 4013 (to do) those not paid in full due before the due date, 4011 (done) the
+-- paid ones due from it. A sale invoice keeps no expense lines: its expense totals are 0.
+create procedure SearchSaleInvoices(in ownerId varchar(36), in invoiceStatus int, in query varchar(4000), in customerId varchar(36), in dealershipId varchar(36), in startInvoiceDate datetime, in endInvoiceDate datetime, in dueBefore datetime)
+  select * from (select s.*,
+      coalesce((select sum(i.UnitQty * (i.UnitAmount - case when i.UnitTaxStatusEnum in (1010, 1030) then i.UnitTaxAmount else 0 end)) from AccSaleInvoiceItem i where i.AccSaleInvoiceId = s.AccSaleInvoiceId and i.Deleted = 0), 0) - (s.DiscountAmount - case when s.DiscountTaxStatusEnum in (1010, 1030) then s.DiscountTaxAmount else 0 end) as ItemTotalExclAmount,
+      coalesce((select sum(i.UnitQty * i.UnitTaxAmount) from AccSaleInvoiceItem i where i.AccSaleInvoiceId = s.AccSaleInvoiceId and i.Deleted = 0), 0) - s.DiscountTaxAmount as ItemTotalTaxAmount,
+      cast(0 as decimal(18,4)) as ExpenseTotalExclAmount, cast(0 as decimal(18,4)) as ExpenseTotalTaxAmount,
+      coalesce((select sum(p.PaymentAmount) from AccSalePayment p where p.AccSaleInvoiceId = s.AccSaleInvoiceId and p.Deleted = 0), 0) as PaymentTotalAmount,
+      coalesce((select max(p.PaymentDate) from AccSalePayment p where p.AccSaleInvoiceId = s.AccSaleInvoiceId and p.Deleted = 0), '1900-01-01') as PaymentLatestDate
+    from AccSaleInvoice s
+    where s.Deleted = 0 and (customerId = '00000000-0000-0000-0000-000000000000' or s.CustomerId = customerId)
+      and (dealershipId = '00000000-0000-0000-0000-000000000000' or s.CompanyId = dealershipId)
+      and s.InvoiceDate >= startInvoiceDate and s.InvoiceDate < endInvoiceDate
+      and (query is null or query = '' or cast(s.InvoiceNo as char) = query or s.CustomerName like concat('%', query, '%') or s.Name like concat('%', query, '%') or s.Reference like concat('%', query, '%') or s.Description like concat('%', query, '%'))) x
+  where invoiceStatus = 0 or invoiceStatus = 3010 and x.Active = 0 or invoiceStatus = 4010 and x.Active = 1
+    or invoiceStatus in (1010, 4012) and x.Active = 1 and x.PaymentTotalAmount < x.ItemTotalExclAmount + x.ItemTotalTaxAmount
+    or invoiceStatus = 2010 and x.Active = 1 and x.PaymentTotalAmount >= x.ItemTotalExclAmount + x.ItemTotalTaxAmount
+    or invoiceStatus = 4013 and x.Active = 1 and x.PaymentTotalAmount < x.ItemTotalExclAmount + x.ItemTotalTaxAmount and x.DueDate < dueBefore
+    or invoiceStatus = 4011 and x.Active = 1 and x.PaymentTotalAmount >= x.ItemTotalExclAmount + x.ItemTotalTaxAmount and x.DueDate >= dueBefore
+  order by x.InvoiceDate desc;

@@ -144,8 +144,7 @@ namespace Dealership.Tests
         {
             // Its prices show with the None tax status, which a new database has no row for.
             TestState.EnsureTaxStatus(TaxStatusEnum.None);
-            // A stock vehicle as the vehicle list holds it. (BFVehicle.CreateVehicle numbers a new
-            // vehicle through a counter procedure whose name is a hidden string, empty here.)
+            // A stock vehicle as the vehicle list holds it, under a stock number of its own.
             DOVehicle vehicle = new DOVehicle();
             vehicle.VehicleClass = VehicleClass.PassengerVehicle;
             vehicle.RecordType = VehicleRecordType.VehicleNormal;

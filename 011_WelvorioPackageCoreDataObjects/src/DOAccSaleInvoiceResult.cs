@@ -14,9 +14,9 @@ using GarveRo.Core.DataObjects;
 public class DOAccSaleInvoiceResult : DOAccSaleInvoice
 {
 	/// <summary>
-	/// Name of the sale invoice search procedure; a hidden string, kept empty here.
+	/// Name of the sale invoice search procedure (db/schema.sql).
 	/// </summary>
-	public static string PROCEDURE_SearchSaleInvoices => string.Empty;
+	public static string PROCEDURE_SearchSaleInvoices => "SearchSaleInvoices";
 
 #region Public Constructors
 

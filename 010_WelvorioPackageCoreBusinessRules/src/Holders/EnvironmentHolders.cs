@@ -35,9 +35,9 @@ namespace Welvorio.Package.Core.BusinessRules
 
     internal static class BRConfigCounter
     {
-        internal static string CounterSetupError => string.Empty;
-        internal static string MaximumValueReachedError => string.Empty;
-        internal static string ProcedureGetCounterNext => string.Empty;
+        internal static string CounterSetupError => "The counter {0} is not set up.";
+        internal static string MaximumValueReachedError => "The counter has reached its maximum value.";
+        internal static string ProcedureGetCounterNext => "spGetCounterNext";
     }
 
     internal static class BRCountry

@@ -1,15 +1,14 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as SR; none is decoded here, each
-    /// is empty.
+    /// The messages that the business rules name as SR.
     /// </summary>
     internal static class SR
     {
-        internal static string ExceptionVehicleRecordNotFound => string.Empty;
-        internal static string PurchaseInvoiceItemObjectRequired => string.Empty;
-        internal static string PurchaseInvoiceSupplierRequired => string.Empty;
-        internal static string PurchaseOrderObjectRequired => string.Empty;
-        internal static string PurchaseOrderSupplierRequired => string.Empty;
+        internal static string ExceptionVehicleRecordNotFound => "The vehicle record was not found.";
+        internal static string PurchaseInvoiceItemObjectRequired => "Each purchase invoice line needs a vehicle or a part.";
+        internal static string PurchaseInvoiceSupplierRequired => "The purchase invoice needs a supplier.";
+        internal static string PurchaseOrderObjectRequired => "The purchase order needs a vehicle or a part.";
+        internal static string PurchaseOrderSupplierRequired => "The purchase order needs a supplier.";
     }
 }

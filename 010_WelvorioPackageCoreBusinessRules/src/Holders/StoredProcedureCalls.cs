@@ -1,12 +1,12 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as StoredProcedureCalls; none is decoded
-    /// here, each is empty.
+    /// The stored procedures that the business rules name as StoredProcedureCalls, each under its own
+    /// name (db/schema.sql).
     /// </summary>
     internal static class StoredProcedureCalls
     {
-        internal static string sp_SelectPurchaseInvoices => string.Empty;
-        internal static string sp_SelectPurchaseOrders => string.Empty;
+        internal static string sp_SelectPurchaseInvoices => nameof(sp_SelectPurchaseInvoices);
+        internal static string sp_SelectPurchaseOrders => nameof(sp_SelectPurchaseOrders);
     }
 }

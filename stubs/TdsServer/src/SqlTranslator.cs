@@ -2,7 +2,7 @@
 // MariaDB takes under sql_mode=MSSQL. Only what MariaDB doesn't take itself is translated: the
 // column types uniqueidentifier, nvarchar(max), varbinary(max), bit and float; declare, SET ROWCOUNT and
 // SELECT @v = ... of the paging batch; exec; the sysobjects, sysforeignkeys, syscolumns and
-// sysindexes look-ups; dbo. prefixes, object_name(), GETDATE(), ISNULL(a,b) and TOP n.
+// sysindexes look-ups; dbo. prefixes, object_name(), GETDATE(), ISNULL(a,b), LEN() and TOP n; a create procedure with a begin ... end body is one statement.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -30,7 +30,10 @@ namespace TdsServer
 			{ "sysindexes", "select distinct table_name as id, index_name as name from information_schema.statistics where table_schema = database()" },
 		};
 
-		/// <summary>Splits a batch into its statements at semicolons outside literals, names and comments.</summary>
+		/// <summary>
+		/// Splits a batch into its statements at semicolons outside literals, names and comments. A create
+		/// procedure, function or trigger whose body is a begin ... end block runs to the semicolon after its end.
+		/// </summary>
 		public static List<string> Split(string batch)
 		{
 			List<string> statements = new List<string>();
@@ -46,7 +49,7 @@ namespace TdsServer
 					current.Append(comment ? " " : batch.Substring(i, end - i));
 					i = end;
 				}
-				else if (batch[i] == ';')
+				else if (batch[i] == ';' && !InCompoundBody(current.ToString()))
 				{
 					Add(statements, current);
 					i++;
@@ -58,6 +61,12 @@ namespace TdsServer
 			}
 			Add(statements, current);
 			return statements;
+		}
+
+		private static bool InCompoundBody(string statement)
+		{
+			return Regex.IsMatch(statement, @"^\s*create\s+(procedure|function|trigger)\b[\s\S]*\bbegin\b", Options)
+				&& !Regex.IsMatch(statement, @"\bend\s*$", Options);
 		}
 
 		private static void Add(List<string> statements, StringBuilder current)
@@ -158,6 +167,7 @@ namespace TdsServer
 			sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "now(3)", Options);
 			sql = Regex.Replace(sql, @"\bisnull\s*\(", "ifnull(", Options);
 			sql = Regex.Replace(sql, @"\bcharindex\s*\(", "locate(", Options);
+			sql = Regex.Replace(sql, @"(?<![\w.])len\s*\(", "char_length(", Options);
 			// SQL Server's empty binary literal 0x; MariaDB reads a bare 0x as a column name.
 			sql = Regex.Replace(sql, @"(?<![\w.])0x(?![0-9a-f\w])", "X''", Options);
 
