@@ -46,7 +46,7 @@ namespace Dealership.Tests
 
 			var userContext = new ApplicationUserContext("key", ConnectionString);
 			BFAccounting accounting = new BFAccounting(userContext);
-			// Without a counter number: the counter procedure's name is a hidden string (empty).
+			// Without a counter number (doNotGenerateOrderNo).
 			DOAccPurchaseOrder order = accounting.CreatePurchaseOrder(null, supplier, true);
 			order.PartId = part.PartId;
 			order.Description = mark;
