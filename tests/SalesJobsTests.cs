@@ -177,9 +177,8 @@ namespace Dealership.Tests
 		}
 
 		// Accounting export to Xero (Home: CommandOperationsAccountingRunExport, AccountingRunExport):
-		// the payables file for one supplier line, and the line stored as exported. The package's
-		// file names are hidden strings, so its three files are written under one name and the
-		// payables, written last, are what it holds.
+		// the payables file for one supplier line (the package writes its contacts, payables and
+		// receivables files), and the line stored as exported.
 		[Fact]
 		public void XeroExportWritesThePayableLineAndStoresItExported()
 		{
@@ -195,7 +194,7 @@ namespace Dealership.Tests
 			new BFAccounting(context).RunExport(spec, null);
 
 			string[] files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories);
-			string payables = File.ReadAllText(Assert.Single(files));
+			string payables = File.ReadAllText(Assert.Single(files, file => file.EndsWith("Payables.csv")));
 			Assert.Contains(supplier.Caption, payables);
 			Assert.Contains("Vehicle purchase", payables);
 			Assert.Contains("100.00", payables);

@@ -163,14 +163,14 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
-        /// Holder of the hidden report alert texts; none is decoded here, each is empty.
+        /// Holder of the named report alert texts, each under its working value.
         /// </summary>
         private static class Local
         {
-            public static string CODE006 => string.Empty;
-            public static string CODE008 => string.Empty;
-            public static string CODE010 => string.Empty;
-            public static string ERR013 => string.Empty;
+            public static string CODE006 => "Code 006";
+            public static string CODE008 => "Code 008: {0}";
+            public static string CODE010 => "Code 010";
+            public static string ERR013 => "Err 013: {0}";
         }
 
         /// <summary>

@@ -44,13 +44,14 @@ namespace Welvorio.Package.Core.DataObjects
         RentalLease,
         BackDeck,
         Auction,
-        // Members that Home (015) names.
-        PassengerNew,
-        PassengerUsed,
-        PassengerRetail,
-        CommercialNew,
-        CommercialUsed,
-        CommercialRetail,
+        // Other names that Home's (015) new-vehicle commands give the passenger and goods classes, so that
+        // the vehicle they create opens in its class form.
+        PassengerNew = PassengerVehicle,
+        PassengerUsed = PassengerVehicle,
+        PassengerRetail = PassengerVehicle,
+        CommercialNew = GoodsVehicle,
+        CommercialUsed = GoodsVehicle,
+        CommercialRetail = GoodsVehicle,
         // Other name of None that the product dialog (015 EditProductDialog) names.
         NotDefined = None,
         // Other names of None that the sale product view and the special-condition search (012) name.

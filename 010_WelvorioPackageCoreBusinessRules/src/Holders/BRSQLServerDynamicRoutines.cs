@@ -1,8 +1,7 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as BRSQLServerDynamicRoutines; none
-    /// is decoded here, each is empty.
+    /// Holder of the named strings that the business rules name as BRSQLServerDynamicRoutines, each under its working value.
     /// </summary>
     internal static class BRSQLServerDynamicRoutines
     {

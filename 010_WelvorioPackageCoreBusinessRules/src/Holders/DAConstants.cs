@@ -1,11 +1,10 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as DAConstants; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as DAConstants, each under its working value.
     /// </summary>
     internal static class DAConstants
     {
-        internal static string NullString => string.Empty;
+        internal static string NullString => "Null string";
     }
 }

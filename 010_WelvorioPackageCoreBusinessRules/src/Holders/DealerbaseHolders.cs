@@ -7,8 +7,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
     internal static class ListingAgentResources
     {
         /// <summary>
-        /// Holder of the hidden strings that the Dealerbase listing agent names as
-        /// Welvorio.Package.Core.Resources.strings; none is decoded here, each is empty.
+        /// Holder of the named strings that the Dealerbase listing agent names as
+        /// Welvorio.Package.Core.Resources.strings, each under its working value.
         /// </summary>
         internal static class strings
         {
@@ -58,29 +58,27 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 {
     /// <summary>
-    /// Holder of the hidden strings that the Dealerbase listing agent names as AppResources; none is
-    /// decoded here, each is empty.
+    /// Holder of the named strings that the Dealerbase listing agent names as AppResources, each under its working value.
     /// </summary>
     internal static class AppResources
     {
-        internal static string DealerbaseCompaniesConfigurationError => string.Empty;
-        internal static string DealerbaseListingAgentNotSet => string.Empty;
-        internal static string DealerbaseUploadImageFailed => string.Empty;
-        internal static string DealerbaseVehicleExportCriteriaNotSatisfied => string.Empty;
-        internal static string DealerbaseVehicleExportError => string.Empty;
-        internal static string DealerbaseVehicleExportFailed => string.Empty;
-        internal static string DealerbaseVehicleListingChangeStatusFailed => string.Empty;
+        internal static string DealerbaseCompaniesConfigurationError => "Dealerbase companies configuration error";
+        internal static string DealerbaseListingAgentNotSet => "Dealerbase listing agent not set: {0}";
+        internal static string DealerbaseUploadImageFailed => "Dealerbase upload image failed: {0}, {1}";
+        internal static string DealerbaseVehicleExportCriteriaNotSatisfied => "Dealerbase vehicle export criteria not satisfied";
+        internal static string DealerbaseVehicleExportError => "Dealerbase vehicle export error";
+        internal static string DealerbaseVehicleExportFailed => "Dealerbase vehicle export failed";
+        internal static string DealerbaseVehicleListingChangeStatusFailed => "Dealerbase vehicle listing change status failed: {0}, {1}";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the Dealerbase listing agent names as translate; none is
-    /// decoded here, each is empty.
+    /// Holder of the named strings that the Dealerbase listing agent names as translate, each under its working value.
     /// </summary>
     internal static class translate
     {
-        internal static string Could_not_obtain_list_of_live_vehicles_from_DealerBase => string.Empty;
-        internal static string Draft_to_drive_without_listing_id => string.Empty;
-        internal static string Request_failed__params => string.Empty;
+        internal static string Could_not_obtain_list_of_live_vehicles_from_DealerBase => "Could not obtain list of live vehicles from dealer base: ";
+        internal static string Draft_to_drive_without_listing_id => "Draft to drive without listing id";
+        internal static string Request_failed__params => "Request failed params";
     }
 
     /// <summary>

@@ -1,11 +1,10 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as DomainProcedure; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as DomainProcedure, each under its working value.
     /// </summary>
     internal static class DomainProcedure
     {
-        internal static string AccSaleOrderSearch => string.Empty;
+        internal static string AccSaleOrderSearch => "AccSaleOrderSearch";
     }
 }

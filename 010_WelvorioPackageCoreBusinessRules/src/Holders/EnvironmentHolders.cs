@@ -1,19 +1,19 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
-    // Holders of the hidden strings that BREnvironment names; none is decoded here. Texts are empty;
-    // a cache key returns its own member name, so that two keys never fall on the same cache entry.
+    // Holders of the named strings that BREnvironment names: texts in plain words, the counter
+    // procedure's name; a cache key returns its own name, so that two keys never fall on the same cache entry.
 
     internal static class Caching
     {
         internal static string CacheExpiry => nameof(CacheExpiry);
         internal static string ConfigSettingsContainer => nameof(ConfigSettingsContainer);
-        internal static string Currency => string.Empty;
-        internal static string ExportSpec => string.Empty;
-        internal static string LookupInternal => string.Empty;
-        internal static string RebuildingCachedItem => string.Empty;
-        internal static string ReportSpec => string.Empty;
-        internal static string VehicleClass => string.Empty;
-        internal static string VehicleTemplate => string.Empty;
+        internal static string Currency => nameof(Currency);
+        internal static string ExportSpec => nameof(ExportSpec);
+        internal static string LookupInternal => nameof(LookupInternal);
+        internal static string RebuildingCachedItem => "Rebuilding cached item: {0}, {1}, {2}";
+        internal static string ReportSpec => nameof(ReportSpec);
+        internal static string VehicleClass => nameof(VehicleClass);
+        internal static string VehicleTemplate => nameof(VehicleTemplate);
     }
 
     internal static class ApiUtils

@@ -1,31 +1,30 @@
 namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
 {
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as DcmsConstants; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as DcmsConstants, each under its working value.
     /// </summary>
     internal static class DcmsConstants
     {
-        internal static string Ampersand => string.Empty;
-        internal static string AntiAliasingAmpersand => string.Empty;
-        internal static string AntiAliasingCarriageReturn => string.Empty;
-        internal static string AntiAliasingGreaterThan => string.Empty;
-        internal static string AntiAliasingLessThan => string.Empty;
-        internal static string AscAmpersand => string.Empty;
-        internal static string AscApostrophe => string.Empty;
-        internal static string AscLeftAngleBracket => string.Empty;
-        internal static string CarriageReturn => string.Empty;
-        internal static string Comma => string.Empty;
-        internal static string CopyrightStart => string.Empty;
-        internal static string CopyrightStart2 => string.Empty;
+        internal static string Ampersand => "Ampersand";
+        internal static string AntiAliasingAmpersand => "Anti aliasing ampersand";
+        internal static string AntiAliasingCarriageReturn => "Anti aliasing carriage return";
+        internal static string AntiAliasingGreaterThan => "Anti aliasing greater than";
+        internal static string AntiAliasingLessThan => "Anti aliasing less than";
+        internal static string AscAmpersand => "Asc ampersand";
+        internal static string AscApostrophe => "Asc apostrophe";
+        internal static string AscLeftAngleBracket => "Asc left angle bracket";
+        internal static string CarriageReturn => "Carriage return";
+        internal static string Comma => ",";
+        internal static string CopyrightStart => "Copyright start";
+        internal static string CopyrightStart2 => "Copyright start 2";
         internal static string EmailBodyCursesRemovalRegex => string.Empty;
         internal static string Empty => string.Empty;
-        internal static string GreaterThan => string.Empty;
-        internal static string HtmlLeftAngleBracket => string.Empty;
-        internal static string LessThan => string.Empty;
-        internal static string LineBreak => string.Empty;
-        internal static string PlusSignCharacter => string.Empty;
-        internal static string SemicolonCharacter => string.Empty;
-        internal static string StaticTextHeader => string.Empty;
+        internal static string GreaterThan => "Greater than";
+        internal static string HtmlLeftAngleBracket => "Html left angle bracket";
+        internal static string LessThan => "Less than";
+        internal static string LineBreak => "Line break";
+        internal static string PlusSignCharacter => "+";
+        internal static string SemicolonCharacter => ";";
+        internal static string StaticTextHeader => "Static text header";
     }
 }

@@ -1,62 +1,57 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as DataObjectCaptions; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as DataObjectCaptions, each under its working value.
     /// </summary>
     internal static class DataObjectCaptions
     {
-        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CIN => string.Empty;
-        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CINVOSA => string.Empty;
-        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CreditApplication => string.Empty;
-        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_PWI => string.Empty;
-        internal static string DOTrade_DorsaFen_QuoteProposal_Prefix => string.Empty;
-        internal static string DorsaFenSale_IdentificationType_License => string.Empty;
-        internal static string DorsaFenVehicle_FuelType_Petrol => string.Empty;
-        internal static string DorsaFenVehicle_Transmission_Automatic => string.Empty;
-        internal static string DorsaFenVehicle_Transmission_Manual => string.Empty;
-        internal static string DorsaFenVehicle_Turbo_No => string.Empty;
-        internal static string DorsaFenVehicle_VehicleOrigin_NewZealandBuilt => string.Empty;
-        internal static string EmploymentPermanence_Contractor_Contractor => string.Empty;
+        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CIN => "DO trade dorsa fen quote proposal caption CIN: ";
+        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CINVOSA => "DO trade dorsa fen quote proposal caption CINVOSA";
+        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CreditApplication => "DO trade dorsa fen quote proposal caption credit application";
+        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_PWI => "DO trade dorsa fen quote proposal caption PWI";
+        internal static string DOTrade_DorsaFen_QuoteProposal_Prefix => "DO trade dorsa fen quote proposal prefix";
+        internal static string DorsaFenSale_IdentificationType_License => "Dorsa fen sale identification type license";
+        internal static string DorsaFenVehicle_FuelType_Petrol => "Dorsa fen vehicle fuel type petrol";
+        internal static string DorsaFenVehicle_Transmission_Automatic => "Dorsa fen vehicle transmission automatic";
+        internal static string DorsaFenVehicle_Transmission_Manual => "Dorsa fen vehicle transmission manual";
+        internal static string DorsaFenVehicle_Turbo_No => "Dorsa fen vehicle turbo no";
+        internal static string DorsaFenVehicle_VehicleOrigin_NewZealandBuilt => "Dorsa fen vehicle vehicle origin new zealand built";
+        internal static string EmploymentPermanence_Contractor_Contractor => "Employment permanence contractor contractor";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as BRAPIKeys; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as BRAPIKeys, each under its working value.
     /// </summary>
     internal static class BRAPIKeys
     {
-        internal static string ApiHttpResponseExceptionCode => string.Empty;
-        internal static string DealerzoneServicePricingComment => string.Empty;
-        internal static string MethodAccessException => string.Empty;
-        internal static string Version => string.Empty;
+        internal static string ApiHttpResponseExceptionCode => "Api http response exception code";
+        internal static string DealerzoneServicePricingComment => "Dealerzone service pricing comment: {0}";
+        internal static string MethodAccessException => "Method access exception: ";
+        internal static string Version => "Version";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as BRAPIMessages; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as BRAPIMessages, each under its working value.
     /// </summary>
     internal static class BRAPIMessages
     {
         internal static string InvalidUsernameorPassword => string.Empty;
-        internal static string VerifyMfaCode_NotSupportUser => string.Empty;
+        internal static string VerifyMfaCode_NotSupportUser => "Verify mfa code not support user";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as XmlConstants; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as XmlConstants, each under its working value.
     /// </summary>
     internal static class XmlConstants
     {
-        internal static string CssBreakInHtmlElements => string.Empty;
-        internal static string CssBreakInHtmlElementsTransformed => string.Empty;
-        internal static string CssBreakWordInHtmlElements => string.Empty;
-        internal static string CssLeftInHtmlElements => string.Empty;
+        internal static string CssBreakInHtmlElements => "Css break in html elements";
+        internal static string CssBreakInHtmlElementsTransformed => "Css break in html elements transformed";
+        internal static string CssBreakWordInHtmlElements => "Css break word in html elements";
+        internal static string CssLeftInHtmlElements => "Css left in html elements";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as RegeXStrings; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as RegeXStrings, each under its working value.
     /// </summary>
     internal static class RegeXStrings
     {
@@ -65,34 +60,31 @@ namespace Welvorio.Package.Core.BusinessRules
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as ReservedTokens; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as ReservedTokens, each under its working value.
     /// </summary>
     internal static class ReservedTokens
     {
-        internal static string CommaWithSpaceDelimiter => string.Empty;
-        internal static string NameAgreementAbbreviated => string.Empty;
+        internal static string CommaWithSpaceDelimiter => ", ";
+        internal static string NameAgreementAbbreviated => " - ";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as AzureStorageContainerKeys; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as AzureStorageContainerKeys, each under its working value.
     /// </summary>
     internal static class AzureStorageContainerKeys
     {
-        internal static string BlobPathSeparator => string.Empty;
-        internal static string ImagePathPrefix => string.Empty;
-        internal static string VehiclesPathPrefix => string.Empty;
+        internal static string BlobPathSeparator => "/";
+        internal static string ImagePathPrefix => "images/";
+        internal static string VehiclesPathPrefix => "vehicles/";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as BRApp; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as BRApp, each under its working value.
     /// </summary>
     internal static class BRApp
     {
-        internal static string SelectGeneratedTasksTelvaRexSurveyDidNotPurchase => string.Empty;
-        internal static string SelectGeneratedTasksTelvaRexSurveySales => string.Empty;
+        internal static string SelectGeneratedTasksTelvaRexSurveyDidNotPurchase => "SelectGeneratedTasksTelvaRexSurveyDidNotPurchase";
+        internal static string SelectGeneratedTasksTelvaRexSurveySales => "SelectGeneratedTasksTelvaRexSurveySales";
     }
 
     /// <summary>
@@ -105,45 +97,41 @@ namespace Welvorio.Package.Core.BusinessRules
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as ListingSearch; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as ListingSearch, each under its working value.
     /// </summary>
     internal static class ListingSearch
     {
-        internal static string CookieNameLegacySearchResultsPath => string.Empty;
-        internal static string CookieNameSearchResultsPath => string.Empty;
-        internal static string CookieNameStockPath => string.Empty;
-        internal static string QueryString_SearchType => string.Empty;
-        internal static string QueryString_SearchType_Not => string.Empty;
+        internal static string CookieNameLegacySearchResultsPath => "Cookie name legacy search results path";
+        internal static string CookieNameSearchResultsPath => "Cookie name search results path";
+        internal static string CookieNameStockPath => "Cookie name stock path";
+        internal static string QueryString_SearchType => "Query string search type";
+        internal static string QueryString_SearchType_Not => "Query string search type not";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as ListingSearchResultsBase; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as ListingSearchResultsBase, each under its working value.
     /// </summary>
     internal static class ListingSearchResultsBase
     {
-        internal static string QueryStringIndicator => string.Empty;
-        internal static string SearchResults_PathSeparator => string.Empty;
-        internal static string SearchResults_ResultsText => string.Empty;
+        internal static string QueryStringIndicator => "?";
+        internal static string SearchResults_PathSeparator => "/";
+        internal static string SearchResults_ResultsText => "/stock/";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as SearchType; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the business rules name as SearchType, each under its working value.
     /// </summary>
     internal static class SearchType
     {
-        internal static string Default => string.Empty;
+        internal static string Default => "Default";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as DOMessageFactory; none is
-    /// decoded here, each is empty.
+    /// Holder of the named strings that the business rules name as DOMessageFactory, each under its working value.
     /// </summary>
     internal static class DOMessageFactory
     {
-        internal static string Time_ZoneCountryDefault => string.Empty;
-        internal static string Time_ZoneCurrencyDefault => string.Empty;
+        internal static string Time_ZoneCountryDefault => "Time zone country default";
+        internal static string Time_ZoneCurrencyDefault => "Time zone currency default";
     }
 }

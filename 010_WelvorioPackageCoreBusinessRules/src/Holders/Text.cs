@@ -1,11 +1,10 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the trade rules name as Text; none is decoded here, each
-    /// is empty.
+    /// Holder of the named strings that the trade rules name as Text, each under its working value.
     /// </summary>
     internal static class Text
     {
-        internal static string Space => string.Empty;
+        internal static string Space => " ";
     }
 }

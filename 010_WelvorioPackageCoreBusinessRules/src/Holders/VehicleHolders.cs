@@ -1,8 +1,7 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden texts that the vehicle rules name through ApplicationText.GetText; none
-    /// is decoded here, each is empty.
+    /// Holder of the named texts that the vehicle rules name through ApplicationText.GetText, each under its working value.
     /// </summary>
     internal static class ApplicationText
     {
@@ -21,26 +20,24 @@ namespace Welvorio.Package.Core.BusinessRules
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle rules name as StringTable; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle rules name as StringTable, each under its working value.
     /// </summary>
     internal static class StringTable
     {
-        internal static string ValidationVehicleTemplateMustContainVehicle => string.Empty;
-        internal static string VehicleExpenseReferenceLoadingFee => string.Empty;
+        internal static string ValidationVehicleTemplateMustContainVehicle => "Validation vehicle template must contain vehicle";
+        internal static string VehicleExpenseReferenceLoadingFee => "Vehicle expense reference loading fee";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle rules name as Frwk; none is decoded here, each
-    /// is empty.
+    /// Holder of the named strings that the vehicle rules name as Frwk, each under its working value.
     /// </summary>
     internal static class Frwk
     {
-        internal static string ConsignorDisplay => string.Empty;
-        internal static string NameNullCaption => string.Empty;
-        internal static string PrincipalDisplay => string.Empty;
-        internal static string VehicleOnBehalfReturnedMessageCaption => string.Empty;
-        internal static string VehicleOnBehalfStatusConfirmCaption => string.Empty;
+        internal static string ConsignorDisplay => "Consignor display";
+        internal static string NameNullCaption => "Name null caption";
+        internal static string PrincipalDisplay => "Principal display";
+        internal static string VehicleOnBehalfReturnedMessageCaption => "Vehicle on behalf returned message caption: {0}";
+        internal static string VehicleOnBehalfStatusConfirmCaption => "Vehicle on behalf status confirm caption: {0}";
     }
 
     /// <summary>

@@ -1,11 +1,10 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the trade rules name as WebApplicationConstants; none is
-    /// decoded here, each is empty.
+    /// Holder of the named strings that the trade rules name as WebApplicationConstants, each under its working value.
     /// </summary>
     internal static class WebApplicationConstants
     {
-        internal static string CurrencyFormat => string.Empty;
+        internal static string CurrencyFormat => "#,##0.00";
     }
 }

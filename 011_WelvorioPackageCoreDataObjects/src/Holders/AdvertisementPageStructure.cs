@@ -1,16 +1,15 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOLookupInternal.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOLookupInternal.cs name, each under its working value.
     /// </summary>
     internal static class AdvertisementPageStructure
     {
-        internal static string VehicleLocation => string.Empty;
-        internal static string VehicleSize => string.Empty;
-        internal static string XmlXPath_Page => string.Empty;
-        internal static string XmlXPath_PageVehicle => string.Empty;
-        internal static string XmlXPath_PageVehicleN => string.Empty;
-        internal static string XmlXPath_Vehicle => string.Empty;
+        internal static string VehicleLocation => "Location";
+        internal static string VehicleSize => "Size";
+        internal static string XmlXPath_Page => "Page";
+        internal static string XmlXPath_PageVehicle => "Page[{0}]/Vehicle";
+        internal static string XmlXPath_PageVehicleN => "Page[{0}]/Vehicle[{1}]";
+        internal static string XmlXPath_Vehicle => "Page/Vehicle";
     }
 }

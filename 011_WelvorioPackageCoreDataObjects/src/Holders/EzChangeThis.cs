@@ -1,18 +1,17 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOSigningRequest.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOSigningRequest.cs name, each under its working value.
     /// </summary>
     internal static class EzChangeThis
     {
-        internal static string sMsgCustomer => string.Empty;
-        internal static string sMsgDriver => string.Empty;
-        internal static string sMsgLicense => string.Empty;
-        internal static string sMsgManager => string.Empty;
-        internal static string sMsgSale => string.Empty;
-        internal static string sMsgSelling => string.Empty;
-        internal static string sMsgTestDrive => string.Empty;
-        internal static string sMsgUnknownTerminal => string.Empty;
+        internal static string sMsgCustomer => "S msg customer";
+        internal static string sMsgDriver => "S msg driver";
+        internal static string sMsgLicense => "S msg license";
+        internal static string sMsgManager => "S msg manager";
+        internal static string sMsgSale => "S msg sale";
+        internal static string sMsgSelling => "S msg selling";
+        internal static string sMsgTestDrive => "S msg test drive";
+        internal static string sMsgUnknownTerminal => "S msg unknown terminal";
     }
 }

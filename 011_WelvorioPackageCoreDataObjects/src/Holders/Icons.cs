@@ -1,11 +1,10 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOProduct.V.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOProduct.V.cs name, each under its working value.
     /// </summary>
     internal static class Icons
     {
-        internal static string Information => string.Empty;
+        internal static string Information => "Information: {0}";
     }
 }

@@ -1,8 +1,7 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOCountry.cs, DOExportVehicle.cs, DOFinanceCalculation.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOCountry.cs, DOExportVehicle.cs, DOFinanceCalculation.cs name, each under its working value.
     /// </summary>
     internal static class Language
     {
@@ -14,21 +13,21 @@ namespace Welvorio.Package.Core.DataObjects
             internal static string GetMsg_1146() => string.Empty;
             internal static string GetMsg_1236() => string.Empty;
         }
-        internal static string DisplayText_1 => string.Empty;
-        internal static string DisplayText_10 => string.Empty;
-        internal static string DisplayText_11 => string.Empty;
-        internal static string DisplayText_12 => string.Empty;
-        internal static string DisplayText_13 => string.Empty;
-        internal static string DisplayText_14 => string.Empty;
-        internal static string DisplayText_15 => string.Empty;
-        internal static string DisplayText_16 => string.Empty;
-        internal static string DisplayText_2 => string.Empty;
-        internal static string DisplayText_3 => string.Empty;
-        internal static string DisplayText_4 => string.Empty;
-        internal static string DisplayText_5 => string.Empty;
-        internal static string DisplayText_6 => string.Empty;
-        internal static string DisplayText_7 => string.Empty;
-        internal static string DisplayText_8 => string.Empty;
-        internal static string DisplayText_9 => string.Empty;
+        internal static string DisplayText_1 => "Display text 1";
+        internal static string DisplayText_10 => "Display text 10: {0}, {1}, {2}, {3}, {4}, {5}, {6}";
+        internal static string DisplayText_11 => "Display text 11: {0}, {1}, {2}, {3}";
+        internal static string DisplayText_12 => "Display text 12: {0}, {1}, {2}";
+        internal static string DisplayText_13 => "Display text 13: {0}, {1}";
+        internal static string DisplayText_14 => "Display text 14: {0}";
+        internal static string DisplayText_15 => "Display text 15: {0}, {1}, {2}, {3}, {4}";
+        internal static string DisplayText_16 => "Display text 16: {0}, {1}, {2}, {3}";
+        internal static string DisplayText_2 => "Display text 2";
+        internal static string DisplayText_3 => "Display text 3: {0}";
+        internal static string DisplayText_4 => "Display text 4: {0}";
+        internal static string DisplayText_5 => "Display text 5";
+        internal static string DisplayText_6 => "Display text 6";
+        internal static string DisplayText_7 => "Display text 7";
+        internal static string DisplayText_8 => "0.##";
+        internal static string DisplayText_9 => "Display text 9: {0}, {1}";
     }
 }

@@ -1,13 +1,12 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOExtenSpec.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOExtenSpec.cs name, each under its working value.
     /// </summary>
     internal static class Names
     {
-        internal static string ImageKeyDefaultSmallSpec => string.Empty;
-        internal static string ImageKeyDefaultSpec => string.Empty;
-        internal static string ImageKeySmallSuffix => string.Empty;
+        internal static string ImageKeyDefaultSmallSpec => "default_small";
+        internal static string ImageKeyDefaultSpec => "Image key default spec";
+        internal static string ImageKeySmallSuffix => "_small";
     }
 }

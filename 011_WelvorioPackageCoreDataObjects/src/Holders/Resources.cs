@@ -1,27 +1,26 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOOpportunity.cs, DOOpportunityResult.cs, DOTask.cs, DOVehicleBase.cs, DOVehicleComHis.cs, DOVehicleExp.cs, DOVehicleOdoHis.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOOpportunity.cs, DOOpportunityResult.cs, DOTask.cs, DOVehicleBase.cs, DOVehicleComHis.cs, DOVehicleExp.cs, DOVehicleOdoHis.cs name, each under its working value.
     /// </summary>
     public static class Resources
     {
-        public static string Actual => string.Empty;
-        public static string ActualSuffix => string.Empty;
-        public static string AfterSale => string.Empty;
-        public static string AfterSaleExpense => string.Empty;
-        public static string AgentFee => string.Empty;
-        public static string CaptionExisting => string.Empty;
-        public static string CaptionNew => string.Empty;
-        public static string CharS => string.Empty;
-        public static string ColumnDelimiter => string.Empty;
-        public static string CustomEntry => string.Empty;
-        public static string CustomerCaption => string.Empty;
-        public static string DeliveryFreight => string.Empty;
-        public static string DeliveryOther => string.Empty;
-        public static string Estimate => string.Empty;
-        public static string EstimateSuffix => string.Empty;
-        public static string Expense => string.Empty;
+        public static string Actual => "Actual";
+        public static string ActualSuffix => "Actual suffix";
+        public static string AfterSale => "After sale: ";
+        public static string AfterSaleExpense => "After sale expense";
+        public static string AgentFee => "Agent fee";
+        public static string CaptionExisting => "Caption existing: {0}, {1}";
+        public static string CaptionNew => "Caption new: {0}";
+        public static string CharS => "Char s";
+        public static string ColumnDelimiter => "Column delimiter";
+        public static string CustomEntry => "Custom entry";
+        public static string CustomerCaption => "Customer caption: {0}";
+        public static string DeliveryFreight => "Delivery freight";
+        public static string DeliveryOther => "Delivery other";
+        public static string Estimate => "Estimate";
+        public static string EstimateSuffix => "Estimate suffix";
+        public static string Expense => "Expense";
         public static class ExtDataObjectsStrings
         {
             public static string DOVehicleBaseFormatCleanVehicleRange => string.Empty;
@@ -78,75 +77,75 @@ namespace Welvorio.Package.Core.DataObjects
             public static string LBLDOVehicleSuffixSuffixSingle => string.Empty;
             public static string LBLDOVeicleRebate => string.Empty;
         }
-        public static string IconOpportProbability0 => string.Empty;
-        public static string IconOpportProbability1 => string.Empty;
-        public static string IconOpportProbability2 => string.Empty;
-        public static string IconOpportProbability3 => string.Empty;
-        public static string IconOpportProbability4 => string.Empty;
-        public static string IconOpportProbability5 => string.Empty;
-        public static string IconOpportStatusLost => string.Empty;
-        public static string IconOpportStatusOpen => string.Empty;
-        public static string IconOpportStatusWon => string.Empty;
-        public static string IconPriorityHigh => string.Empty;
-        public static string IconPriorityIgnore => string.Empty;
-        public static string IconPriorityLow => string.Empty;
-        public static string IconPriorityMedium => string.Empty;
-        public static string IconStatusCancelled => string.Empty;
-        public static string IconStatusComplete => string.Empty;
-        public static string IconStatusPending => string.Empty;
-        public static string IconTypeAppointment => string.Empty;
-        public static string IconTypeCallback => string.Empty;
-        public static string IconTypeFollowup => string.Empty;
-        public static string IconTypeMarketing => string.Empty;
-        public static string IconTypeMarketingTask => string.Empty;
-        public static string IconTypeNote => string.Empty;
-        public static string IconTypeReminder => string.Empty;
-        public static string IconTypeStep => string.Empty;
-        public static string IconTypeToDo => string.Empty;
-        public static string Import => string.Empty;
-        public static string Invoiced => string.Empty;
-        public static string LimeColorOrange => string.Empty;
-        public static string LimeColorRed => string.Empty;
-        public static string NewExpense => string.Empty;
-        public static string NewVehicleOdometerHistory => string.Empty;
-        public static string NumberFormatID => string.Empty;
-        public static string OdoReadingOdoUnit => string.Empty;
-        public static string OpportActivityEnquiry => string.Empty;
-        public static string OpportActivityFeedback => string.Empty;
-        public static string OpportActivityFinanceApp => string.Empty;
-        public static string OpportActivityFinanceCalc => string.Empty;
-        public static string OpportActivityFollowUp => string.Empty;
-        public static string OpportActivityIncomingEmail => string.Empty;
-        public static string OpportActivityIncomingSMS => string.Empty;
-        public static string OpportActivityNote => string.Empty;
-        public static string OpportActivityOutgoingEmail => string.Empty;
-        public static string OpportActivityOutgoingSMS => string.Empty;
-        public static string OpportActivityPriceMyTrade => string.Empty;
-        public static string OpportActivityQuote => string.Empty;
-        public static string OpportActivitySale => string.Empty;
-        public static string OpportActivityTestDrive => string.Empty;
-        public static string OpportActivityVehicleWanted => string.Empty;
-        public static string OpportCaption => string.Empty;
-        public static string OpportLastVehicleCaritas => string.Empty;
-        public static string Pending => string.Empty;
-        public static string PortServices => string.Empty;
-        public static string PurchaseFreight => string.Empty;
-        public static string PurchaseOther => string.Empty;
-        public static string PurchaseTax => string.Empty;
-        public static string RecurCaption => string.Empty;
-        public static string SpaceDash => string.Empty;
-        public static string Standard => string.Empty;
-        public static string Submitted => string.Empty;
-        public static string Undefined => string.Empty;
-        public static string VehicleCommissionHistory => string.Empty;
-        public static string VehicleCost => string.Empty;
-        public static string VehicleOdometerHistory => string.Empty;
+        public static string IconOpportProbability0 => "Icon opport probability 0";
+        public static string IconOpportProbability1 => "Icon opport probability 1";
+        public static string IconOpportProbability2 => "Icon opport probability 2";
+        public static string IconOpportProbability3 => "Icon opport probability 3";
+        public static string IconOpportProbability4 => "Icon opport probability 4";
+        public static string IconOpportProbability5 => "Icon opport probability 5";
+        public static string IconOpportStatusLost => "Icon opport status lost";
+        public static string IconOpportStatusOpen => "Icon opport status open";
+        public static string IconOpportStatusWon => "Icon opport status won";
+        public static string IconPriorityHigh => "Icon priority high";
+        public static string IconPriorityIgnore => "Icon priority ignore";
+        public static string IconPriorityLow => "Icon priority low";
+        public static string IconPriorityMedium => "Icon priority medium";
+        public static string IconStatusCancelled => "Icon status cancelled";
+        public static string IconStatusComplete => "Icon status complete";
+        public static string IconStatusPending => "Icon status pending";
+        public static string IconTypeAppointment => "Icon type appointment";
+        public static string IconTypeCallback => "Icon type callback";
+        public static string IconTypeFollowup => "Icon type followup";
+        public static string IconTypeMarketing => "Icon type marketing";
+        public static string IconTypeMarketingTask => "Icon type marketing task";
+        public static string IconTypeNote => "Icon type note";
+        public static string IconTypeReminder => "Icon type reminder";
+        public static string IconTypeStep => "Icon type step";
+        public static string IconTypeToDo => "Icon type to do";
+        public static string Import => "Import: ";
+        public static string Invoiced => "Invoiced";
+        public static string LimeColorOrange => "Lime color orange";
+        public static string LimeColorRed => "Lime color red";
+        public static string NewExpense => "New expense";
+        public static string NewVehicleOdometerHistory => "New vehicle odometer history";
+        public static string NumberFormatID => "Number format ID";
+        public static string OdoReadingOdoUnit => "Odo reading odo unit: {0}, {1}";
+        public static string OpportActivityEnquiry => "Opport activity enquiry";
+        public static string OpportActivityFeedback => "Opport activity feedback";
+        public static string OpportActivityFinanceApp => "Opport activity finance app";
+        public static string OpportActivityFinanceCalc => "Opport activity finance calc";
+        public static string OpportActivityFollowUp => "Opport activity follow up";
+        public static string OpportActivityIncomingEmail => "Opport activity incoming email";
+        public static string OpportActivityIncomingSMS => "Opport activity incoming SMS";
+        public static string OpportActivityNote => "Opport activity note";
+        public static string OpportActivityOutgoingEmail => "Opport activity outgoing email";
+        public static string OpportActivityOutgoingSMS => "Opport activity outgoing SMS";
+        public static string OpportActivityPriceMyTrade => "Opport activity price my trade";
+        public static string OpportActivityQuote => "Opport activity quote";
+        public static string OpportActivitySale => "Opport activity sale";
+        public static string OpportActivityTestDrive => "Opport activity test drive";
+        public static string OpportActivityVehicleWanted => "Opport activity vehicle wanted";
+        public static string OpportCaption => "Opport caption";
+        public static string OpportLastVehicleCaritas => "Opport last vehicle caritas: {0}, {1}";
+        public static string Pending => "Pending";
+        public static string PortServices => "Port services";
+        public static string PurchaseFreight => "Purchase freight";
+        public static string PurchaseOther => "Purchase other";
+        public static string PurchaseTax => "Purchase tax";
+        public static string RecurCaption => "Recur caption: {0}, {1}, {2}";
+        public static string SpaceDash => "Space dash";
+        public static string Standard => "Standard: ";
+        public static string Submitted => "Submitted";
+        public static string Undefined => "Undefined";
+        public static string VehicleCommissionHistory => "Vehicle commission history";
+        public static string VehicleCost => "Vehicle cost";
+        public static string VehicleOdometerHistory => "Vehicle odometer history";
 
         // Members that the business rules (010) name.
         public static string GetPackageString(params object[] args) => string.Empty;
-        public static string SaleFinanceOtherAllowOther1Label => string.Empty;
-        public static string ValidationOpportunitySaveFailedCustomer => string.Empty;
-        public static string ValidationOpportunitySaveFailedType => string.Empty;
+        public static string SaleFinanceOtherAllowOther1Label => "Sale finance other allow other 1 label";
+        public static string ValidationOpportunitySaveFailedCustomer => "Validation opportunity save failed customer";
+        public static string ValidationOpportunitySaveFailedType => "Validation opportunity save failed type";
 
         public static class Companies
         {

@@ -1,14 +1,13 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOOpportunityActivityFinanceCalc.cs, DOVehicleExpPayment.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOOpportunityActivityFinanceCalc.cs, DOVehicleExpPayment.cs name, each under its working value.
     /// </summary>
     internal static class Resx
     {
-        internal static string IdDelimiter => string.Empty;
-        internal static string NewObjectCaptionFormat => string.Empty;
-        internal static string NewString => string.Empty;
-        internal static string OppActivityFormCaptionFormat => string.Empty;
+        internal static string IdDelimiter => "Id delimiter: ";
+        internal static string NewObjectCaptionFormat => "New";
+        internal static string NewString => "New string";
+        internal static string OppActivityFormCaptionFormat => "Opp activity form caption: {0}";
     }
 }

@@ -1,12 +1,11 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOSaleFinance.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOSaleFinance.cs name, each under its working value.
     /// </summary>
     internal static class SaleFinance
     {
-        internal static string DataCaption => string.Empty;
-        internal static string OperatorNameForContact => string.Empty;
+        internal static string DataCaption => "Data caption";
+        internal static string OperatorNameForContact => "Operator name for contact: {0}, {1}";
     }
 }

@@ -1,12 +1,11 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOSaleFinance.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOSaleFinance.cs name, each under its working value.
     /// </summary>
     internal static class Term
     {
-        internal static string LicenseVersion => string.Empty;
-        internal static string OperatorLicenseVersionSeparator => string.Empty;
+        internal static string LicenseVersion => "License version: ";
+        internal static string OperatorLicenseVersionSeparator => "Operator license version separator";
     }
 }

@@ -1,17 +1,16 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOVehicleStatsContainer.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOVehicleStatsContainer.cs name, each under its working value.
     /// </summary>
     internal static class Translation
     {
-        internal static string ADVERT => string.Empty;
-        internal static string COLON => string.Empty;
-        internal static string LESS_THAN_100_IMP => string.Empty;
-        internal static string LETTER_K => string.Empty;
-        internal static string NONE => string.Empty;
-        internal static string ONE_DEC_PLACE_STRING_FORMAT => string.Empty;
-        internal static string STATS => string.Empty;
+        internal static string ADVERT => "Advert: ";
+        internal static string COLON => "Colon: ";
+        internal static string LESS_THAN_100_IMP => "Less than 100 imp";
+        internal static string LETTER_K => "Letter k";
+        internal static string NONE => "NONE";
+        internal static string ONE_DEC_PLACE_STRING_FORMAT => "One dec place string format";
+        internal static string STATS => "Stats: ";
     }
 }

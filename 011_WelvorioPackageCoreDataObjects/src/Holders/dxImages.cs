@@ -1,18 +1,17 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOSaleResult.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOSaleResult.cs name, each under its working value.
     /// </summary>
     internal static class dxImages
     {
-        internal static string Apply => string.Empty;
-        internal static string BlueFlag => string.Empty;
-        internal static string GreenFlag => string.Empty;
-        internal static string RedFlag => string.Empty;
-        internal static string Reset => string.Empty;
-        internal static string SupportLoad => string.Empty;
-        internal static string Warning => string.Empty;
-        internal static string YellowFlag => string.Empty;
+        internal static string Apply => "Apply";
+        internal static string BlueFlag => "Blue flag";
+        internal static string GreenFlag => "Green flag";
+        internal static string RedFlag => "Red flag";
+        internal static string Reset => "Reset";
+        internal static string SupportLoad => "Support load";
+        internal static string Warning => "Warning";
+        internal static string YellowFlag => "Yellow flag";
     }
 }

@@ -1,15 +1,14 @@
 namespace Welvorio.Utilities.BusinessUtilities.Session
 {
   /// <summary>
-  /// Localized texts of the user's language that the wizard steps name; the language's text
-  /// resources are not in the source, so each text is empty.
+  /// Texts that the wizard steps name, in plain words.
   /// </summary>
   public class LocalizationDictionary
   {
-    public string OK => "";
-    public string CaptionClose => "";
-    public string DeleteCaption => "";
-    public string CaptionConfirmDelete => "";
+    public string OK => "OK";
+    public string CaptionClose => "Close";
+    public string DeleteCaption => "Delete";
+    public string CaptionConfirmDelete => "Confirm delete";
     // Captions that the export text list also compares as command names: each returns its own name.
     public string CaptionAdd => "CaptionAdd";
     public string CaptionEdit => "CaptionEdit";

@@ -2,8 +2,8 @@ namespace Welvorio.Utilities.Common.Constants
 {
     /// <summary>
     /// Holder of the purchase order form's commands, texts and formats, whose source is not in the
-    /// source. The commands it compares carry their own names; the texts are empty (as the other
-    /// text holders whose resources are missing); the formats are the plain date and currency ones.
+    /// source. The commands it compares carry their own names; the texts are plain words
+    /// from their names; the formats are the plain date and currency ones.
     /// </summary>
     public static partial class CommonConstants
     {
@@ -27,17 +27,17 @@ namespace Welvorio.Utilities.Common.Constants
         public const string FormatMoneyWCurr = "C";
 
         // Texts
-        public const string toolSave = "";
-        public const string menuFiles = "";
-        public const string commStateSaved = "";
-        public const string commEmailSendPurchaseOrder = "";
-        public const string commEmailSendPurchaseOrderConfirm = "";
-        public const string commMessageErrPurchaseOrderAttachedToVecExp = "";
-        public const string commMessageErrPurchaseOrderSave = "";
-        public const string commMessageErrTitleReport = "";
-        public const string commMessageErrVeicleReadOnly = "";
-        public const string commMessageTextErrReportMfpOrderFormPrint = "";
-        public const string commMessageTitleErrPurchaseOrderSave = "";
+        public const string toolSave = "Tool save";
+        public const string menuFiles = "Menu files";
+        public const string commStateSaved = "Comm state saved";
+        public const string commEmailSendPurchaseOrder = "Comm email send purchase order";
+        public const string commEmailSendPurchaseOrderConfirm = "Comm email send purchase order confirm";
+        public const string commMessageErrPurchaseOrderAttachedToVecExp = "Comm message err purchase order attached to vec exp: ";
+        public const string commMessageErrPurchaseOrderSave = "Comm message err purchase order save: ";
+        public const string commMessageErrTitleReport = "Comm message err title report";
+        public const string commMessageErrVeicleReadOnly = "Comm message err veicle read only: ";
+        public const string commMessageTextErrReportMfpOrderFormPrint = "Comm message text err report mfp order form print";
+        public const string commMessageTitleErrPurchaseOrderSave = "Comm message title err purchase order save";
 
         // The line ending put between appended comments (the opportunity activity forms).
         public static readonly string LineEnding = System.Environment.NewLine;

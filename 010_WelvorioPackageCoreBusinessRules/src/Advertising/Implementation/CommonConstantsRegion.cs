@@ -1,11 +1,11 @@
 namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 {
     /// <summary>
-    /// Holder of hidden separator strings of the Facebook advertising manager; each is empty.
+    /// Holder of named separator strings of the Facebook advertising manager, each under its working value.
     /// </summary>
     internal static class CommonConstantsRegion
     {
-        public const string HyphenSeparator = "";
-        public const string UnderscoreSeparator = "";
+        public const string HyphenSeparator = "-";
+        public const string UnderscoreSeparator = "_";
     }
 }

@@ -27,9 +27,9 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         public const string GraphFacebookResultCriteriaDateFromName = "date_start";
         public const string GraphFacebookResultCriteriaDateToName = "date_stop";
 
-        public const string DefaultAdSetName = "";
+        public const string DefaultAdSetName = "Default ad set name";
         /// <summary>Slide links already carry the tracking tags of BuildVehicleUrl.</summary>
-        public const string ApplyUtm = "";
+        public const string ApplyUtm = "Apply utm";
         public static readonly string[] TEST_CAMPAIGN_NAMES = new string[0];
     }
 }

@@ -1,8 +1,7 @@
 namespace Welvorio.Package.Core.BusinessRules.Extensions.AccPackage
 {
     /// <summary>
-    /// Holder of the hidden strings that the accounting packages name as Resources.Data; none is
-    /// decoded here, each is empty.
+    /// Holder of the named strings that the accounting packages name as Resources.Data, each under its working value.
     /// </summary>
     internal static class Resources
     {
@@ -40,13 +39,12 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.AccPackage
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the accounting packages name as Constants; none is
-    /// decoded here, each is empty.
+    /// Holder of the named strings that the accounting packages name as Constants, each under its working value.
     /// </summary>
     internal static class Constants
     {
-        internal static string fileNameXeroContactBase => string.Empty;
-        internal static string fileNameXeroPayableBase => string.Empty;
-        internal static string fileNameXeroReceivableBase => string.Empty;
+        internal static string fileNameXeroContactBase => "Contacts.csv";
+        internal static string fileNameXeroPayableBase => "Payables.csv";
+        internal static string fileNameXeroReceivableBase => "Receivables.csv";
     }
 }

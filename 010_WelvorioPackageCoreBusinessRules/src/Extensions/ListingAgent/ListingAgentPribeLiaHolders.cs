@@ -1,29 +1,28 @@
 namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 {
     /// <summary>
-    /// Holder of the hidden strings that the PribeLia listing agent names as ResourceUtilities; none
-    /// is decoded here, each is empty.
+    /// Holder of the named strings that the PribeLia listing agent names as ResourceUtilities, each under its working value.
     /// </summary>
     internal static class ResourceUtilities
     {
-        internal static string DataObjectNotFound => string.Empty;
-        internal static string ExtenSpecNotFound => string.Empty;
-        internal static string PribeLiaCertificate => string.Empty;
-        internal static string PribeLiaCertificateBack => string.Empty;
-        internal static string PribeLiaExportItemNotAvailable => string.Empty;
-        internal static string PribeLiaInvalidAdvertPrice => string.Empty;
-        internal static string PribeLiaInvalidCreate => string.Empty;
-        internal static string PribeLiaInvalidExportCategory => string.Empty;
-        internal static string PribeLiaInvalidFuelType => string.Empty;
-        internal static string PribeLiaInvalidListingId => string.Empty;
-        internal static string PribeLiaInvalidManuYear => string.Empty;
-        internal static string PribeLiaInvalidModel => string.Empty;
-        internal static string PribeLiaInvalidOdometer => string.Empty;
-        internal static string PribeLiaInvalidPribeLiaListingId => string.Empty;
-        internal static string PribeLiaInvalidTransmission => string.Empty;
-        internal static string PribeLiaInvalidVehicleClass => string.Empty;
-        internal static string PribeLiaSummarySheet => string.Empty;
-        internal static string ToolProgressTemplate => string.Empty;
-        internal static string UpdateCompleted => string.Empty;
+        internal static string DataObjectNotFound => "Data object not found";
+        internal static string ExtenSpecNotFound => "Exten spec not found: {0}";
+        internal static string PribeLiaCertificate => "Pribe lia certificate: {0}";
+        internal static string PribeLiaCertificateBack => "Pribe lia certificate back: {0}";
+        internal static string PribeLiaExportItemNotAvailable => "Pribe lia export item not available";
+        internal static string PribeLiaInvalidAdvertPrice => "Pribe lia invalid advert price";
+        internal static string PribeLiaInvalidCreate => "Pribe lia invalid create";
+        internal static string PribeLiaInvalidExportCategory => "Pribe lia invalid export category";
+        internal static string PribeLiaInvalidFuelType => "Pribe lia invalid fuel type";
+        internal static string PribeLiaInvalidListingId => "Pribe lia invalid listing id";
+        internal static string PribeLiaInvalidManuYear => "Pribe lia invalid manu year";
+        internal static string PribeLiaInvalidModel => "Pribe lia invalid model";
+        internal static string PribeLiaInvalidOdometer => "Pribe lia invalid odometer";
+        internal static string PribeLiaInvalidPribeLiaListingId => "Pribe lia invalid pribe lia listing id";
+        internal static string PribeLiaInvalidTransmission => "Pribe lia invalid transmission";
+        internal static string PribeLiaInvalidVehicleClass => "Pribe lia invalid vehicle class";
+        internal static string PribeLiaSummarySheet => "Pribe lia summary sheet: {0}";
+        internal static string ToolProgressTemplate => "Tool progress template: {0}, {1}";
+        internal static string UpdateCompleted => "Update completed";
     }
 }

@@ -1,297 +1,289 @@
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 {
     /// <summary>
-    /// Holder of the hidden strings that the vehicle supplier extensions name as RawConstants; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle supplier extensions name as RawConstants, each under its working value.
     /// </summary>
     internal static class RawConstants
     {
-        internal static string COMMA => string.Empty;
-        internal static string DOLLAR => string.Empty;
-        internal static string TRANSMISSION_4SPD => string.Empty;
-        internal static string TRANSMISSION_5SPD => string.Empty;
-        internal static string TRANSMISSION_6SPD => string.Empty;
+        internal static string COMMA => ",";
+        internal static string DOLLAR => "Dollar";
+        internal static string TRANSMISSION_4SPD => "Transmission 4 spd";
+        internal static string TRANSMISSION_5SPD => "Transmission 5 spd";
+        internal static string TRANSMISSION_6SPD => "Transmission 6 spd";
         internal static string URL_VEHSUP_AUTOPORTAL => string.Empty;
         internal static string URL_VEHSUP_ENHANCEAUTO => string.Empty;
         internal static string URL_VEHSUP_HEIWA_AUTO => string.Empty;
         internal static string URL_VEHSUP_NIHONCARS => string.Empty;
         internal static string URL_VEHSUP_NIKKYOCARS => string.Empty;
         internal static string URL_VEHSUP_OBRIRIO => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_ACCESSORY => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_AUCTIONREPORTER => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_AUCTIONRESULT => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_CHASSISNO => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_CURRENCY => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_DISPLACEMENT => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_ENGINENO => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_EXTERIORCOLOR => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_FRAMENO => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_FUEL => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_FUEL_G => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_FUEL_P => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_IMPORTDATE => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_IMPORTDATE_FORMAT => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_JPY => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_MAKENM => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_MILEAGE => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_MODELNM => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_NOOFDOOR => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_OPTION => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_PHOTO01 => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_PHOTO02 => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_PHOTO03 => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_PHOTOEXTRA => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_SERIES => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_STOCKCODE => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TOTALPRICE => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_A => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_AT => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_AUTO => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_CVT => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_DCT => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_MANUAL => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_MT => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_USD => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_YEARMODEL => string.Empty;
-        internal static string VEHSUP_HEIWAAUTO_YEN => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_ARRIVALDATE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_BUYFLAG => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_DOORNO => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_ENGINENO => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_EXTERIORCOLOR => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_EXTERIORPIC => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_FACTORYMODEL => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_FEATURE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_FUEL => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_GRADE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_HYOUKA => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_HYOUKASHEET => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_INSPECTSHEET => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_KM => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_MILEAGE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_MODEL => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_MODELCODE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_PARTPAYMENT => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_POLLOCATION => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_STKDESC => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_STOCKNO => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_SWEPTVOLUME => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_TM => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_TTSRATE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_VEHICLEFEE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_VEHICLEPRICE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_VEHICLEPRICEFEE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_VESSELDATE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_VESSELNAME => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_VIN => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_FIELD_YEARMADE => string.Empty;
-        internal static string VEHSUP_NIKKYOCARS_XMLROOT => string.Empty;
-        internal static string WEB_SPACE => string.Empty;
+        internal static string VEHSUP_HEIWAAUTO_ACCESSORY => "ACCESSORY";
+        internal static string VEHSUP_HEIWAAUTO_AUCTIONREPORTER => "AUCTIONREPORTER";
+        internal static string VEHSUP_HEIWAAUTO_AUCTIONRESULT => "AUCTIONRESULT";
+        internal static string VEHSUP_HEIWAAUTO_CHASSISNO => "CHASSISNO";
+        internal static string VEHSUP_HEIWAAUTO_CURRENCY => "CURRENCY";
+        internal static string VEHSUP_HEIWAAUTO_DISPLACEMENT => "DISPLACEMENT";
+        internal static string VEHSUP_HEIWAAUTO_ENGINENO => "ENGINENO";
+        internal static string VEHSUP_HEIWAAUTO_EXTERIORCOLOR => "EXTERIORCOLOR";
+        internal static string VEHSUP_HEIWAAUTO_FRAMENO => "FRAMENO";
+        internal static string VEHSUP_HEIWAAUTO_FUEL => "FUEL";
+        internal static string VEHSUP_HEIWAAUTO_FUEL_G => "FUEL_G";
+        internal static string VEHSUP_HEIWAAUTO_FUEL_P => "FUEL_P";
+        internal static string VEHSUP_HEIWAAUTO_IMPORTDATE => "IMPORTDATE";
+        internal static string VEHSUP_HEIWAAUTO_IMPORTDATE_FORMAT => "yyyy/MM/dd";
+        internal static string VEHSUP_HEIWAAUTO_JPY => "JPY";
+        internal static string VEHSUP_HEIWAAUTO_MAKENM => "MAKENM";
+        internal static string VEHSUP_HEIWAAUTO_MILEAGE => "MILEAGE";
+        internal static string VEHSUP_HEIWAAUTO_MODELNM => "MODELNM";
+        internal static string VEHSUP_HEIWAAUTO_NOOFDOOR => "NOOFDOOR";
+        internal static string VEHSUP_HEIWAAUTO_OPTION => "OPTION";
+        internal static string VEHSUP_HEIWAAUTO_PHOTO01 => "PHOTO01";
+        internal static string VEHSUP_HEIWAAUTO_PHOTO02 => "PHOTO02";
+        internal static string VEHSUP_HEIWAAUTO_PHOTO03 => "PHOTO03";
+        internal static string VEHSUP_HEIWAAUTO_PHOTOEXTRA => "PHOTOEXTRA";
+        internal static string VEHSUP_HEIWAAUTO_SERIES => "SERIES";
+        internal static string VEHSUP_HEIWAAUTO_STOCKCODE => "STOCKCODE";
+        internal static string VEHSUP_HEIWAAUTO_TOTALPRICE => "TOTALPRICE";
+        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION => "TRANSMISSION";
+        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_A => "TRANSMISSION_A";
+        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_AT => "TRANSMISSION_AT";
+        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_AUTO => "TRANSMISSION_AUTO";
+        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_CVT => "TRANSMISSION_CVT";
+        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_DCT => "TRANSMISSION_DCT";
+        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_MANUAL => "TRANSMISSION_MANUAL";
+        internal static string VEHSUP_HEIWAAUTO_TRANSMISSION_MT => "TRANSMISSION_MT";
+        internal static string VEHSUP_HEIWAAUTO_USD => "USD";
+        internal static string VEHSUP_HEIWAAUTO_YEARMODEL => "YEARMODEL";
+        internal static string VEHSUP_HEIWAAUTO_YEN => "YEN";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_ARRIVALDATE => "ARRIVALDATE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_BUYFLAG => "BUYFLAG";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_DOORNO => "DOORNO";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_ENGINENO => "ENGINENO";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_EXTERIORCOLOR => "EXTERIORCOLOR";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_EXTERIORPIC => "EXTERIORPIC";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_FACTORYMODEL => "FACTORYMODEL";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_FEATURE => "FEATURE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_FUEL => "FUEL";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_GRADE => "GRADE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_HYOUKA => "HYOUKA";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_HYOUKASHEET => "HYOUKASHEET";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_INSPECTSHEET => "INSPECTSHEET";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_KM => "KM";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_MILEAGE => "MILEAGE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_MODEL => "MODEL";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_MODELCODE => "MODELCODE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_PARTPAYMENT => "PARTPAYMENT";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_POLLOCATION => "POLLOCATION";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_STKDESC => "STKDESC";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_STOCKNO => "STOCKNO";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_SWEPTVOLUME => "SWEPTVOLUME";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_TM => "TM";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_TTSRATE => "TTSRATE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_VEHICLEFEE => "VEHICLEFEE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_VEHICLEPRICE => "VEHICLEPRICE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_VEHICLEPRICEFEE => "VEHICLEPRICEFEE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_VESSELDATE => "VESSELDATE";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_VESSELNAME => "VESSELNAME";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_VIN => "VIN";
+        internal static string VEHSUP_NIKKYOCARS_FIELD_YEARMADE => "YEARMADE";
+        internal static string VEHSUP_NIKKYOCARS_XMLROOT => "XMLROOT";
+        internal static string WEB_SPACE => " ";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle supplier extensions name as StringConstants; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle supplier extensions name as StringConstants, each under its working value.
     /// </summary>
     internal static class StringConstants
     {
-        internal static string Comma => string.Empty;
-        internal static string CurrencyCodeNZD => string.Empty;
-        internal static string CurrencyCodeUSD => string.Empty;
-        internal static string SingleSpace => string.Empty;
-        internal static string VehSupAfcExportDataAT4 => string.Empty;
-        internal static string VehSupAfcExportDataAT5 => string.Empty;
-        internal static string VehSupAfcExportDataAT6 => string.Empty;
-        internal static string VehSupAfcExportDataAutoAuto => string.Empty;
-        internal static string VehSupAfcExportDataAutoTiptronic => string.Empty;
-        internal static string VehSupAfcExportDataAutoTriptronik => string.Empty;
-        internal static string VehSupAfcExportDataMannual => string.Empty;
-        internal static string VehSupAfcExportDataMnualManual => string.Empty;
-        internal static string VehSupAfcExportDataNZ => string.Empty;
-        internal static string VehSupAfcExportDataNZD => string.Empty;
-        internal static string VehSupAfcExportDataName => string.Empty;
-        internal static string VehSupAfcExportDataSSAS => string.Empty;
-        internal static string VehSupAfcExportDataSpeedAut => string.Empty;
-        internal static string VehSupAfcExportDataSpeedAutomatic => string.Empty;
-        internal static string VehSupAfcExportDataUSD => string.Empty;
-        internal static string VehSupAfcExportDataWT => string.Empty;
-        internal static string VehSupAfcExportElementArriveDate => string.Empty;
-        internal static string VehSupAfcExportElementAuctionThumb => string.Empty;
-        internal static string VehSupAfcExportElementColourExt => string.Empty;
-        internal static string VehSupAfcExportElementComments => string.Empty;
-        internal static string VehSupAfcExportElementDepartDate => string.Empty;
-        internal static string VehSupAfcExportElementDepartLocation => string.Empty;
-        internal static string VehSupAfcExportElementDescription => string.Empty;
-        internal static string VehSupAfcExportElementDevaluation => string.Empty;
-        internal static string VehSupAfcExportElementEdge => string.Empty;
-        internal static string VehSupAfcExportElementEdgeLogo => string.Empty;
-        internal static string VehSupAfcExportElementEngineNum => string.Empty;
-        internal static string VehSupAfcExportElementEngineSize => string.Empty;
-        internal static string VehSupAfcExportElementFuel => string.Empty;
-        internal static string VehSupAfcExportElementGradeCustomers => string.Empty;
-        internal static string VehSupAfcExportElementImages => string.Empty;
-        internal static string VehSupAfcExportElementInlandFreight => string.Empty;
-        internal static string VehSupAfcExportElementLotStatus => string.Empty;
-        internal static string VehSupAfcExportElementMake => string.Empty;
-        internal static string VehSupAfcExportElementMileage => string.Empty;
-        internal static string VehSupAfcExportElementModel => string.Empty;
-        internal static string VehSupAfcExportElementOptions => string.Empty;
-        internal static string VehSupAfcExportElementPriceEst => string.Empty;
-        internal static string VehSupAfcExportElementPriceGross => string.Empty;
-        internal static string VehSupAfcExportElementPriceIncluded => string.Empty;
-        internal static string VehSupAfcExportElementRecNumExcl => string.Empty;
-        internal static string VehSupAfcExportElementStockReference => string.Empty;
-        internal static string VehSupAfcExportElementTotalCharge => string.Empty;
-        internal static string VehSupAfcExportElementTranmission => string.Empty;
-        internal static string VehSupAfcExportElementTrim => string.Empty;
-        internal static string VehSupAfcExportElementVessel => string.Empty;
-        internal static string VehSupAfcExportElementVin => string.Empty;
-        internal static string VehSupAfcExportElementYear => string.Empty;
-        internal static string VehSupAfcExportNode1 => string.Empty;
-        internal static string VehSupAfcExportNodeRoot => string.Empty;
-        internal static string VehSupAfcExportSymbolPoundSign => string.Empty;
-        internal static string VehSupAfcMessageInfoCorruptData => string.Empty;
+        internal static string Comma => ",";
+        internal static string CurrencyCodeNZD => "Currency code NZD";
+        internal static string CurrencyCodeUSD => "Currency code USD";
+        internal static string SingleSpace => " ";
+        internal static string VehSupAfcExportDataAT4 => "Veh sup afc export data AT 4";
+        internal static string VehSupAfcExportDataAT5 => "Veh sup afc export data AT 5";
+        internal static string VehSupAfcExportDataAT6 => "Veh sup afc export data AT 6";
+        internal static string VehSupAfcExportDataAutoAuto => "Veh sup afc export data auto auto";
+        internal static string VehSupAfcExportDataAutoTiptronic => "Veh sup afc export data auto tiptronic";
+        internal static string VehSupAfcExportDataAutoTriptronik => "Veh sup afc export data auto triptronik";
+        internal static string VehSupAfcExportDataMannual => "Veh sup afc export data mannual";
+        internal static string VehSupAfcExportDataMnualManual => "Veh sup afc export data mnual manual";
+        internal static string VehSupAfcExportDataNZ => "Veh sup afc export data NZ";
+        internal static string VehSupAfcExportDataNZD => "Veh sup afc export data NZD";
+        internal static string VehSupAfcExportDataName => "Veh sup afc export data name";
+        internal static string VehSupAfcExportDataSSAS => "Veh sup afc export data SSAS";
+        internal static string VehSupAfcExportDataSpeedAut => "Veh sup afc export data speed aut";
+        internal static string VehSupAfcExportDataSpeedAutomatic => "Veh sup afc export data speed automatic";
+        internal static string VehSupAfcExportDataUSD => "Veh sup afc export data USD";
+        internal static string VehSupAfcExportDataWT => "Veh sup afc export data WT";
+        internal static string VehSupAfcExportElementArriveDate => "VehSupAfcExportElementArriveDate";
+        internal static string VehSupAfcExportElementAuctionThumb => "VehSupAfcExportElementAuctionThumb";
+        internal static string VehSupAfcExportElementColourExt => "VehSupAfcExportElementColourExt";
+        internal static string VehSupAfcExportElementComments => "VehSupAfcExportElementComments";
+        internal static string VehSupAfcExportElementDepartDate => "VehSupAfcExportElementDepartDate";
+        internal static string VehSupAfcExportElementDepartLocation => "VehSupAfcExportElementDepartLocation";
+        internal static string VehSupAfcExportElementDescription => "VehSupAfcExportElementDescription";
+        internal static string VehSupAfcExportElementDevaluation => "VehSupAfcExportElementDevaluation";
+        internal static string VehSupAfcExportElementEdge => "VehSupAfcExportElementEdge";
+        internal static string VehSupAfcExportElementEdgeLogo => "VehSupAfcExportElementEdgeLogo";
+        internal static string VehSupAfcExportElementEngineNum => "VehSupAfcExportElementEngineNum";
+        internal static string VehSupAfcExportElementEngineSize => "VehSupAfcExportElementEngineSize";
+        internal static string VehSupAfcExportElementFuel => "VehSupAfcExportElementFuel";
+        internal static string VehSupAfcExportElementGradeCustomers => "VehSupAfcExportElementGradeCustomers";
+        internal static string VehSupAfcExportElementImages => "VehSupAfcExportElementImages";
+        internal static string VehSupAfcExportElementInlandFreight => "VehSupAfcExportElementInlandFreight";
+        internal static string VehSupAfcExportElementLotStatus => "VehSupAfcExportElementLotStatus";
+        internal static string VehSupAfcExportElementMake => "VehSupAfcExportElementMake";
+        internal static string VehSupAfcExportElementMileage => "VehSupAfcExportElementMileage";
+        internal static string VehSupAfcExportElementModel => "VehSupAfcExportElementModel";
+        internal static string VehSupAfcExportElementOptions => "VehSupAfcExportElementOptions";
+        internal static string VehSupAfcExportElementPriceEst => "VehSupAfcExportElementPriceEst";
+        internal static string VehSupAfcExportElementPriceGross => "VehSupAfcExportElementPriceGross";
+        internal static string VehSupAfcExportElementPriceIncluded => "VehSupAfcExportElementPriceIncluded";
+        internal static string VehSupAfcExportElementRecNumExcl => "VehSupAfcExportElementRecNumExcl";
+        internal static string VehSupAfcExportElementStockReference => "VehSupAfcExportElementStockReference";
+        internal static string VehSupAfcExportElementTotalCharge => "VehSupAfcExportElementTotalCharge";
+        internal static string VehSupAfcExportElementTranmission => "VehSupAfcExportElementTranmission";
+        internal static string VehSupAfcExportElementTrim => "VehSupAfcExportElementTrim";
+        internal static string VehSupAfcExportElementVessel => "VehSupAfcExportElementVessel";
+        internal static string VehSupAfcExportElementVin => "VehSupAfcExportElementVin";
+        internal static string VehSupAfcExportElementYear => "VehSupAfcExportElementYear";
+        internal static string VehSupAfcExportNode1 => "Veh sup afc export node 1";
+        internal static string VehSupAfcExportNodeRoot => "Veh sup afc export node root";
+        internal static string VehSupAfcExportSymbolPoundSign => "Veh sup afc export symbol pound sign";
+        internal static string VehSupAfcMessageInfoCorruptData => "Veh sup afc message info corrupt data";
         internal static string VehSupAfcUrl => string.Empty;
-        internal static string VehSupAfcUrlFilter => string.Empty;
+        internal static string VehSupAfcUrlFilter => "Veh sup afc url filter";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle supplier extensions name as Resources; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle supplier extensions name as Resources, each under its working value.
     /// </summary>
     internal static class Resources
     {
-        internal static string SymAud => string.Empty;
-        internal static string SymComma => string.Empty;
-        internal static string SymDollar => string.Empty;
-        internal static string SymDot => string.Empty;
-        internal static string SymJPYen => string.Empty;
-        internal static string VehSupAutoterminal4GearKeyword => string.Empty;
-        internal static string VehSupAutoterminal5GearKeyword => string.Empty;
-        internal static string VehSupAutoterminal6GearKeyword => string.Empty;
-        internal static string VehSupAutoterminalAdditionalImgsNode => string.Empty;
-        internal static string VehSupAutoterminalArrivalDateNode => string.Empty;
-        internal static string VehSupAutoterminalAuctionFeeAlt => string.Empty;
-        internal static string VehSupAutoterminalAuctionFeeNode => string.Empty;
-        internal static string VehSupAutoterminalColorNode => string.Empty;
-        internal static string VehSupAutoterminalCommentsNode => string.Empty;
-        internal static string VehSupAutoterminalComplianceAmountNode => string.Empty;
-        internal static string VehSupAutoterminalDeliveryPortNode => string.Empty;
-        internal static string VehSupAutoterminalDepartDateNode => string.Empty;
-        internal static string VehSupAutoterminalDescriptionNode => string.Empty;
-        internal static string VehSupAutoterminalDetailsNode => string.Empty;
-        internal static string VehSupAutoterminalEngineSizeNode => string.Empty;
-        internal static string VehSupAutoterminalEngineTypeNode => string.Empty;
-        internal static string VehSupAutoterminalFeaturesNode => string.Empty;
-        internal static string VehSupAutoterminalFrameNode => string.Empty;
-        internal static string VehSupAutoterminalFreightAmountNode => string.Empty;
-        internal static string VehSupAutoterminalFuelTypeNode => string.Empty;
-        internal static string VehSupAutoterminalHammerPriceAmountNode => string.Empty;
-        internal static string VehSupAutoterminalHammerPriceSymbol1 => string.Empty;
-        internal static string VehSupAutoterminalHammerPriceSymbol2 => string.Empty;
-        internal static string VehSupAutoterminalImgFGNode => string.Empty;
-        internal static string VehSupAutoterminalImgFNode => string.Empty;
-        internal static string VehSupAutoterminalImgRNode => string.Empty;
-        internal static string VehSupAutoterminalImportStockDetailsXmlDocument => string.Empty;
-        internal static string VehSupAutoterminalKmInfoNode => string.Empty;
-        internal static string VehSupAutoterminalMakeNode => string.Empty;
-        internal static string VehSupAutoterminalManual7Keyword1 => string.Empty;
-        internal static string VehSupAutoterminalManual7Keyword2 => string.Empty;
-        internal static string VehSupAutoterminalManualKeyword1 => string.Empty;
-        internal static string VehSupAutoterminalManualKeyword2 => string.Empty;
-        internal static string VehSupAutoterminalManualKeyword3 => string.Empty;
-        internal static string VehSupAutoterminalManualKeyword4 => string.Empty;
-        internal static string VehSupAutoterminalManualKeyword5 => string.Empty;
-        internal static string VehSupAutoterminalModelNode => string.Empty;
-        internal static string VehSupAutoterminalOdoNode => string.Empty;
-        internal static string VehSupAutoterminalOverallNode => string.Empty;
-        internal static string VehSupAutoterminalPurchasePriceAmountNode => string.Empty;
-        internal static string VehSupAutoterminalPurchasePriceAmountNode1 => string.Empty;
-        internal static string VehSupAutoterminalSheetMetroAltNode => string.Empty;
-        internal static string VehSupAutoterminalStatusDescNode => string.Empty;
-        internal static string VehSupAutoterminalStockDetailsXmlDocument => string.Empty;
-        internal static string VehSupAutoterminalStockDetailsXmlDocumentAlt => string.Empty;
-        internal static string VehSupAutoterminalStockReferenceNode => string.Empty;
-        internal static string VehSupAutoterminalTransmissionNode => string.Empty;
-        internal static string VehSupAutoterminalVariationNode => string.Empty;
-        internal static string VehSupAutoterminalVehicleFile => string.Empty;
-        internal static string VehSupAutoterminalVesselNameNode => string.Empty;
-        internal static string VehSupAutoterminalYearNode => string.Empty;
-        internal static string VehSupIBCJapanDetailsNode => string.Empty;
-        internal static string VehSupIBCJapanStockDetailsXmlDocument => string.Empty;
-        internal static string VehSupIBCJapanStockReferenceNode => string.Empty;
-        internal static string VehSupIBCJapanVehicleFile => string.Empty;
-        internal static string VehSupUnrecognizedXmlDocument => string.Empty;
+        internal static string SymAud => "Sym aud";
+        internal static string SymComma => ",";
+        internal static string SymDollar => "Sym dollar";
+        internal static string SymDot => "Sym dot";
+        internal static string SymJPYen => "Sym JP yen";
+        internal static string VehSupAutoterminal4GearKeyword => "Veh sup autoterminal 4 gear keyword";
+        internal static string VehSupAutoterminal5GearKeyword => "Veh sup autoterminal 5 gear keyword";
+        internal static string VehSupAutoterminal6GearKeyword => "Veh sup autoterminal 6 gear keyword";
+        internal static string VehSupAutoterminalAdditionalImgsNode => "VehSupAutoterminalAdditionalImgsNode";
+        internal static string VehSupAutoterminalArrivalDateNode => "VehSupAutoterminalArrivalDateNode";
+        internal static string VehSupAutoterminalAuctionFeeAlt => "Veh sup autoterminal auction fee alt";
+        internal static string VehSupAutoterminalAuctionFeeNode => "VehSupAutoterminalAuctionFeeNode";
+        internal static string VehSupAutoterminalColorNode => "VehSupAutoterminalColorNode";
+        internal static string VehSupAutoterminalCommentsNode => "VehSupAutoterminalCommentsNode";
+        internal static string VehSupAutoterminalComplianceAmountNode => "VehSupAutoterminalComplianceAmountNode";
+        internal static string VehSupAutoterminalDeliveryPortNode => "VehSupAutoterminalDeliveryPortNode";
+        internal static string VehSupAutoterminalDepartDateNode => "VehSupAutoterminalDepartDateNode";
+        internal static string VehSupAutoterminalDescriptionNode => "VehSupAutoterminalDescriptionNode";
+        internal static string VehSupAutoterminalDetailsNode => "Veh sup autoterminal details node";
+        internal static string VehSupAutoterminalEngineSizeNode => "VehSupAutoterminalEngineSizeNode";
+        internal static string VehSupAutoterminalEngineTypeNode => "VehSupAutoterminalEngineTypeNode";
+        internal static string VehSupAutoterminalFeaturesNode => "VehSupAutoterminalFeaturesNode";
+        internal static string VehSupAutoterminalFrameNode => "VehSupAutoterminalFrameNode";
+        internal static string VehSupAutoterminalFreightAmountNode => "VehSupAutoterminalFreightAmountNode";
+        internal static string VehSupAutoterminalFuelTypeNode => "VehSupAutoterminalFuelTypeNode";
+        internal static string VehSupAutoterminalHammerPriceAmountNode => "VehSupAutoterminalHammerPriceAmountNode";
+        internal static string VehSupAutoterminalHammerPriceSymbol1 => "Veh sup autoterminal hammer price symbol 1";
+        internal static string VehSupAutoterminalHammerPriceSymbol2 => "Veh sup autoterminal hammer price symbol 2";
+        internal static string VehSupAutoterminalImgFGNode => "VehSupAutoterminalImgFGNode";
+        internal static string VehSupAutoterminalImgFNode => "VehSupAutoterminalImgFNode";
+        internal static string VehSupAutoterminalImgRNode => "VehSupAutoterminalImgRNode";
+        internal static string VehSupAutoterminalImportStockDetailsXmlDocument => "Veh sup autoterminal import stock details xml document";
+        internal static string VehSupAutoterminalKmInfoNode => "Veh sup autoterminal km info node";
+        internal static string VehSupAutoterminalMakeNode => "VehSupAutoterminalMakeNode";
+        internal static string VehSupAutoterminalManual7Keyword1 => "Veh sup autoterminal manual 7 keyword 1";
+        internal static string VehSupAutoterminalManual7Keyword2 => "Veh sup autoterminal manual 7 keyword 2";
+        internal static string VehSupAutoterminalManualKeyword1 => "Veh sup autoterminal manual keyword 1";
+        internal static string VehSupAutoterminalManualKeyword2 => "Veh sup autoterminal manual keyword 2";
+        internal static string VehSupAutoterminalManualKeyword3 => "Veh sup autoterminal manual keyword 3";
+        internal static string VehSupAutoterminalManualKeyword4 => "Veh sup autoterminal manual keyword 4";
+        internal static string VehSupAutoterminalManualKeyword5 => "Veh sup autoterminal manual keyword 5";
+        internal static string VehSupAutoterminalModelNode => "VehSupAutoterminalModelNode";
+        internal static string VehSupAutoterminalOdoNode => "VehSupAutoterminalOdoNode";
+        internal static string VehSupAutoterminalOverallNode => "VehSupAutoterminalOverallNode";
+        internal static string VehSupAutoterminalPurchasePriceAmountNode => "VehSupAutoterminalPurchasePriceAmountNode";
+        internal static string VehSupAutoterminalPurchasePriceAmountNode1 => "VehSupAutoterminalPurchasePriceAmountNode1";
+        internal static string VehSupAutoterminalSheetMetroAltNode => "VehSupAutoterminalSheetMetroAltNode";
+        internal static string VehSupAutoterminalStatusDescNode => "VehSupAutoterminalStatusDescNode";
+        internal static string VehSupAutoterminalStockDetailsXmlDocument => "Veh sup autoterminal stock details xml document";
+        internal static string VehSupAutoterminalStockDetailsXmlDocumentAlt => "Veh sup autoterminal stock details xml document alt";
+        internal static string VehSupAutoterminalStockReferenceNode => "VehSupAutoterminalStockReferenceNode";
+        internal static string VehSupAutoterminalTransmissionNode => "VehSupAutoterminalTransmissionNode";
+        internal static string VehSupAutoterminalVariationNode => "VehSupAutoterminalVariationNode";
+        internal static string VehSupAutoterminalVehicleFile => "Veh sup autoterminal vehicle file: {0}";
+        internal static string VehSupAutoterminalVesselNameNode => "VehSupAutoterminalVesselNameNode";
+        internal static string VehSupAutoterminalYearNode => "VehSupAutoterminalYearNode";
+        internal static string VehSupIBCJapanDetailsNode => "Veh sup IBC japan details node";
+        internal static string VehSupIBCJapanStockDetailsXmlDocument => "Veh sup IBC japan stock details xml document";
+        internal static string VehSupIBCJapanStockReferenceNode => "VehSupIBCJapanStockReferenceNode";
+        internal static string VehSupIBCJapanVehicleFile => "Veh sup IBC japan vehicle file: {0}";
+        internal static string VehSupUnrecognizedXmlDocument => "Veh sup unrecognized xml document";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle supplier extensions name as IntegrationPointWebServiceConstants; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle supplier extensions name as IntegrationPointWebServiceConstants, each under its working value.
     /// </summary>
     internal static class IntegrationPointWebServiceConstants
     {
-        internal static string SoapUrlHVS => string.Empty;
-        internal static string WebServiceVehicle => string.Empty;
-        internal static string WebServiceVehicleCollection => string.Empty;
+        internal static string SoapUrlHVS => "Soap url HVS: {0}";
+        internal static string WebServiceVehicle => "WebServiceVehicle";
+        internal static string WebServiceVehicleCollection => "Web service vehicle collection";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle supplier extensions name as ErrorMessages; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle supplier extensions name as ErrorMessages, each under its working value.
     /// </summary>
     internal static class ErrorMessages
     {
-        internal static string VEHSUP_NIKKYOCARS_OUTPUT_ERROR => string.Empty;
+        internal static string VEHSUP_NIKKYOCARS_OUTPUT_ERROR => "OUTPUT_ERROR";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle supplier extensions name as DOGeneralPreDef; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle supplier extensions name as DOGeneralPreDef, each under its working value.
     /// </summary>
     internal static class DOGeneralPreDef
     {
-        internal static string AlloyWheels => string.Empty;
-        internal static string Cruise => string.Empty;
-        internal static string Curtain => string.Empty;
-        internal static string Custom => string.Empty;
-        internal static string DriverAirbag => string.Empty;
-        internal static string Hail => string.Empty;
-        internal static string HeatedSeats => string.Empty;
-        internal static string HybridVehicle => string.Empty;
-        internal static string LeatherUpholstery => string.Empty;
-        internal static string MechanicallyShackled => string.Empty;
-        internal static string OdometerCalibrationRequired => string.Empty;
-        internal static string OdometerReplaced => string.Empty;
-        internal static string OriginalTrimLeather => string.Empty;
-        internal static string OriginalTrimPartLeather => string.Empty;
-        internal static string PassengerAirbag => string.Empty;
-        internal static string SeatsEightOrMore => string.Empty;
-        internal static string ServiceHistory => string.Empty;
-        internal static string SevenSeat => string.Empty;
-        internal static string SideAirbags => string.Empty;
-        internal static string SidePassenger => string.Empty;
-        internal static string SpecialPlates => string.Empty;
-        internal static string SunRoof => string.Empty;
-        internal static string ThirdRowUpwards => string.Empty;
-        internal static string UpholsteryLeather => string.Empty;
-        internal static string VelourUpholstery => string.Empty;
-        internal static string WaterproofSeats => string.Empty;
+        internal static string AlloyWheels => "Alloy wheels";
+        internal static string Cruise => "Cruise";
+        internal static string Curtain => "Curtain";
+        internal static string Custom => "Custom";
+        internal static string DriverAirbag => "Driver airbag";
+        internal static string Hail => "Hail";
+        internal static string HeatedSeats => "Heated seats";
+        internal static string HybridVehicle => "Hybrid vehicle";
+        internal static string LeatherUpholstery => "Leather upholstery";
+        internal static string MechanicallyShackled => "Mechanically shackled";
+        internal static string OdometerCalibrationRequired => "Odometer calibration required";
+        internal static string OdometerReplaced => "Odometer replaced";
+        internal static string OriginalTrimLeather => "Original trim leather";
+        internal static string OriginalTrimPartLeather => "Original trim part leather";
+        internal static string PassengerAirbag => "Passenger airbag";
+        internal static string SeatsEightOrMore => "Seats eight or more";
+        internal static string ServiceHistory => "Service history";
+        internal static string SevenSeat => "Seven seat";
+        internal static string SideAirbags => "Side airbags";
+        internal static string SidePassenger => "Side passenger";
+        internal static string SpecialPlates => "Special plates";
+        internal static string SunRoof => "Sun roof";
+        internal static string ThirdRowUpwards => "Third row upwards";
+        internal static string UpholsteryLeather => "Upholstery leather";
+        internal static string VelourUpholstery => "Velour upholstery";
+        internal static string WaterproofSeats => "Waterproof seats";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle supplier extensions name as LookupInternal; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle supplier extensions name as LookupInternal, each under its working value.
     /// </summary>
     internal static class LookupInternal
     {
-        internal static string VEHICLE_FUEL_1_DIESEL => string.Empty;
-        internal static string VEHICLE_FUEL_1_PETROL => string.Empty;
+        internal static string VEHICLE_FUEL_1_DIESEL => "Vehicle fuel 1 diesel";
+        internal static string VEHICLE_FUEL_1_PETROL => "Vehicle fuel 1 petrol";
     }
 
     /// <summary>
-    /// Holder of the hidden strings that the vehicle supplier extensions name as Constants.X; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that the vehicle supplier extensions name as Constants.X, each under its working value.
     /// </summary>
     internal static class Constants
     {

@@ -7,8 +7,8 @@ namespace Welvorio.Package.Core.BusinessRules.Helpers.ComputerVision
     {
         public const string RegexCleanStartOfLine = "";
         public const string RegexDLicenceStripHeadersMotorVehicleLicence2018 = "";
-        public const string RegexDateFull = "";
-        public const string RegexNZPostCode = "";
+        public const string RegexDateFull = "\\d{1,2}[/.-]\\d{1,2}[/.-]\\d{4}";
+        public const string RegexNZPostCode = "\\d{4}";
         public const string RegexPersonNO = "";
         public const string RegexValidFullAU2 = "";
     }
