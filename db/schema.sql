@@ -276,7 +276,7 @@ create procedure SearchSaleInvoices(in ownerId varchar(36), in invoiceStatus int
       coalesce((select sum(i.UnitQty * i.UnitTaxAmount) from AccSaleInvoiceItem i where i.AccSaleInvoiceId = s.AccSaleInvoiceId and i.Deleted = 0), 0) - s.DiscountTaxAmount as ItemTotalTaxAmount,
       cast(0 as decimal(18,4)) as ExpenseTotalExclAmount, cast(0 as decimal(18,4)) as ExpenseTotalTaxAmount,
       coalesce((select sum(p.PaymentAmount) from AccSalePayment p where p.AccSaleInvoiceId = s.AccSaleInvoiceId and p.Deleted = 0), 0) as PaymentTotalAmount,
-      coalesce((select max(p.PaymentDate) from AccSalePayment p where p.AccSaleInvoiceId = s.AccSaleInvoiceId and p.Deleted = 0), '1900-01-01') as PaymentLatestDate
+      coalesce((select max(p.PaymentDate) from AccSalePayment p where p.AccSaleInvoiceId = s.AccSaleInvoiceId and p.Deleted = 0), cast('1900-01-01' as datetime)) as PaymentLatestDate
     from AccSaleInvoice s
     where s.Deleted = 0 and (customerId = '00000000-0000-0000-0000-000000000000' or s.CustomerId = customerId)
       and (dealershipId = '00000000-0000-0000-0000-000000000000' or s.CompanyId = dealershipId)
