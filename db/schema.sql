@@ -288,3 +288,21 @@ create procedure SearchSaleInvoices(in ownerId varchar(36), in invoiceStatus int
     or invoiceStatus = 4013 and x.Active = 1 and x.PaymentTotalAmount < x.ItemTotalExclAmount + x.ItemTotalTaxAmount and x.DueDate < dueBefore
     or invoiceStatus = 4011 and x.Active = 1 and x.PaymentTotalAmount >= x.ItemTotalExclAmount + x.ItemTotalTaxAmount and x.DueDate >= dueBefore
   order by x.InvoiceDate desc;
+-- issue 23 (i23b): the sale orders that a new sale invoice picks from (BRAccounting.SearchSaleOrders,
+-- DomainProcedure.AccSaleOrderSearch): each vehicle sold (SaleVehicleType 0) on a sale dated before the due date and
+-- on no sale invoice line yet, of a customer (the sale's first, none without one; an empty id is any), whose sale number, customer or
+-- vehicle name holds the query; its price (less its tax when tax-inclusive) and tax, with the vehicle's status, and
+-- the sold vehicle as the invoice line's origin (DataObjectType.DealSaleVehicle, 7).
+create procedure AccSaleOrderSearch(in ownerId varchar(36), in query varchar(4000), in customerId varchar(36), in dueBefore datetime)
+  select * from (select sv.SaleVehicleId as AccSaleOrderId, s.SaleNo as OrderNo, s.SaleDate as OrderDate, s.SaleDate as DueDate, s.CompanyId, s.SalesPersonId,
+      (select c.ContactId from SaleCustomer c where c.SaleId = s.SaleId and c.Deleted = 0 order by c.Sequence limit 1) as CustomerId,
+      s.VehicleCustomer as CustomerName, v.Name as VehicleName, v.VehicleStatusId, v.VehicleStatusSupId, v.Active as VehicleActive, s.SaleStatusEnum,
+      sv.SalePriceAmount - case when sv.SalePriceTaxStatusEnum in (1010, 1030) then sv.SalePriceTaxAmount else 0 end as ItemTotalExclAmount, sv.SalePriceTaxAmount as ItemTotalTaxAmount,
+      7 as OriginType, sv.SaleVehicleId as OriginId,
+      s.Name, s.Reference, s.Comment, s.Description, s.CreatedDate, s.CreatedBy, s.ModifiedDate, s.ModifiedBy, s.Active, s.Deleted, s.Lock, s.Version
+    from SaleVehicle sv inner join Sale s on s.SaleId = sv.SaleId inner join Vehicle v on v.VehicleId = sv.VehicleId
+    where sv.Deleted = 0 and s.Deleted = 0 and sv.SaleVehicleType = 0 and s.SaleDate < dueBefore
+      and not exists (select 1 from AccSaleInvoiceItem i where i.Deleted = 0 and i.OriginId = sv.SaleVehicleId)
+      and (query is null or query = '' or cast(s.SaleNo as char) = query or s.VehicleCustomer like concat('%', query, '%') or v.Name like concat('%', query, '%'))) x
+  where customerId = '00000000-0000-0000-0000-000000000000' or x.CustomerId = customerId
+  order by x.OrderDate;
