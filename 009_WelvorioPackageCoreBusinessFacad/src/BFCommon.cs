@@ -8,7 +8,7 @@ namespace Welvorio.Package.Core.BusinessFacade
     {
         public static class Constants
         {
-            public static string BusinessFacadeErrorID => string.Empty;
+            public static string BusinessFacadeErrorID => "Business facade error ID";
         }
     }
 }

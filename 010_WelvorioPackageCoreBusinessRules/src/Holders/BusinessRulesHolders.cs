@@ -162,7 +162,7 @@ namespace Welvorio.Package.Core.BusinessRules
         internal static string CustomerReferralFee => "Customer referral fee";
         internal static string CustomerSecurityRegistrationFee => "Customer security registration fee";
         internal static string DataTypeDOChannelCommission => "Data type DO channel commission";
-        internal static string Empty => "Empty";
+        internal static string Empty => "";
         internal static string LenderEsablishmentFee => "Lender esablishment fee";
         internal static string LenderReferralFee => "Lender referral fee";
         internal static string LenderSecurityRegistrationFee => "Lender security registration fee";

@@ -12,35 +12,35 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
         /// </summary>
         internal static class strings
         {
-            internal static string ComparingMessageStock => string.Empty;
-            internal static string CompletingDataExportSession => string.Empty;
-            internal static string DataSourceSpecContext => string.Empty;
-            internal static string DeactivationOfListing => string.Empty;
-            internal static string DealerbaseErrorDetails => string.Empty;
-            internal static string DeletionOfFailedo => string.Empty;
-            internal static string Documents => string.Empty;
-            internal static string ExportingCINMessageStock => string.Empty;
-            internal static string ExportingImageMessageStock => string.Empty;
-            internal static string ExportingImagesMessage => string.Empty;
-            internal static string ExportingReportMessageStock => string.Empty;
-            internal static string ExportingSummarySheetMessageStock => string.Empty;
-            internal static string FileCountsCreate => string.Empty;
-            internal static string FileCountsDelete => string.Empty;
-            internal static string FlagIgnoreSpecialPricing => string.Empty;
-            internal static string IndexingForExportMessageStock => string.Empty;
-            internal static string IndexingForImageExportMessageStock => string.Empty;
-            internal static string IndexingMessageDocument => string.Empty;
-            internal static string ListingRemovalCount => string.Empty;
-            internal static string ListingValidationFailuresCsv => string.Empty;
-            internal static string LoadExportDataMessageMetas => string.Empty;
-            internal static string NoImagesForExportMessageStock => string.Empty;
-            internal static string PartnersVehiclesLogged => string.Empty;
-            internal static string PendingExportVehicleSelectionComplete => string.Empty;
-            internal static string PersistType => string.Empty;
-            internal static string PreparingExportData => string.Empty;
-            internal static string RemovingInvalidListingMessageStock => string.Empty;
-            internal static string StartOfExport => string.Empty;
-            internal static string VehiclesSelectedForExportCollection => string.Empty;
+            internal static string ComparingMessageStock => "Comparing message stock: {0}, {1}, {2}";
+            internal static string CompletingDataExportSession => "Completing data export session";
+            internal static string DataSourceSpecContext => "Data source spec context: {0}";
+            internal static string DeactivationOfListing => "Deactivation of listing: ";
+            internal static string DealerbaseErrorDetails => "Dealerbase error details: ";
+            internal static string DeletionOfFailedo => "Deletion of failedo: {0}";
+            internal static string Documents => "Documents";
+            internal static string ExportingCINMessageStock => "Exporting CIN message stock: {0}, {1}";
+            internal static string ExportingImageMessageStock => "Exporting image message stock: {0}, {1}, {2}";
+            internal static string ExportingImagesMessage => "Exporting images message";
+            internal static string ExportingReportMessageStock => "Exporting report message stock: {0}";
+            internal static string ExportingSummarySheetMessageStock => "Exporting summary sheet message stock: {0}, {1}";
+            internal static string FileCountsCreate => "File counts create: {0}";
+            internal static string FileCountsDelete => "File counts delete: {0}";
+            internal static string FlagIgnoreSpecialPricing => "Flag ignore special pricing: {0}";
+            internal static string IndexingForExportMessageStock => "Indexing for export message stock";
+            internal static string IndexingForImageExportMessageStock => "Indexing for image export message stock";
+            internal static string IndexingMessageDocument => "Indexing message document: {0}, {1}";
+            internal static string ListingRemovalCount => "Listing removal count: {0}";
+            internal static string ListingValidationFailuresCsv => "Listing validation failures csv: {0}";
+            internal static string LoadExportDataMessageMetas => "Load export data message metas";
+            internal static string NoImagesForExportMessageStock => "No images for export message stock: {0}";
+            internal static string PartnersVehiclesLogged => "Partners vehicles logged: {0}";
+            internal static string PendingExportVehicleSelectionComplete => "Pending export vehicle selection complete";
+            internal static string PersistType => "Persist type: {0}";
+            internal static string PreparingExportData => "Preparing export data";
+            internal static string RemovingInvalidListingMessageStock => "Removing invalid listing message stock: {0}, {1}";
+            internal static string StartOfExport => "Start of export: {0}";
+            internal static string VehiclesSelectedForExportCollection => "Vehicles selected for export collection: {0}";
         }
 
         /// <summary>

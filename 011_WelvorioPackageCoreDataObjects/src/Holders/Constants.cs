@@ -22,13 +22,13 @@ namespace Welvorio.Package.Core.DataObjects
 
         public static class CleanVehicleInd
         {
-            public static string NoFeeOrRebate => string.Empty;
-            public static string NotEligible => string.Empty;
-            public static string Range => string.Empty;
-            public static string Rebate => string.Empty;
-            public static string RebateKeyword => string.Empty;
-            public static string RebateSingle => string.Empty;
-            public static string Single => string.Empty;
+            public static string NoFeeOrRebate => "No fee or rebate";
+            public static string NotEligible => "Not eligible";
+            public static string Range => "Range";
+            public static string Rebate => "Rebate";
+            public static string RebateKeyword => "Rebate keyword";
+            public static string RebateSingle => "Rebate single";
+            public static string Single => "Single";
         }
 
         public static class FuelSaverResultConstants
@@ -1119,7 +1119,7 @@ namespace Welvorio.Package.Core.DataObjects
 
         public static class TermConstants
         {
-            public static string Comma => string.Empty;
+            public static string Comma => ",";
         }
     }
 }

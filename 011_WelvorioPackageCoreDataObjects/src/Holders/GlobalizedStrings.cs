@@ -32,7 +32,7 @@ namespace Welvorio.Package.Core.DataObjects
         }
         internal static class Text_Comma
         {
-            internal static string Value => string.Empty;
+            internal static string Value => ",";
         }
     }
 }

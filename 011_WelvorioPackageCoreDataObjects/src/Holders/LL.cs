@@ -5,7 +5,7 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     internal static class LL
     {
-        internal static string EMPTY => "Empty";
+        internal static string EMPTY => "";
         internal static string MASK_VEHICLE_SYMBOL => "{V}";
         internal static string MASK_WHOLESALER_SYMBOL => "{W}";
         internal static string MERGE_DELIMITER => "%";

@@ -8,19 +8,19 @@ namespace Welvorio.Package.Core.DataObjects
     {
         internal static class Resources
         {
-            internal static string Default => string.Empty;
-            internal static string Elbelio__Express => string.Empty;
-            internal static string Elbelio__Solo => string.Empty;
-            internal static string Elbelio__Standard__1 => string.Empty;
-            internal static string Elbelio__Standard__100 => string.Empty;
-            internal static string Elbelio__Standard__Indefinite_ => string.Empty;
-            internal static string Error => string.Empty;
-            internal static string Inactive => string.Empty;
-            internal static string Invoice_0 => string.Empty;
-            internal static string Paid => string.Empty;
-            internal static string PartPaidX => string.Empty;
-            internal static string Unpaid => string.Empty;
-            internal static string ____ => string.Empty;
+            internal static string Default => "Default";
+            internal static string Elbelio__Express => "Elbelio express";
+            internal static string Elbelio__Solo => "Elbelio solo";
+            internal static string Elbelio__Standard__1 => "Elbelio standard 1";
+            internal static string Elbelio__Standard__100 => "Elbelio standard 100";
+            internal static string Elbelio__Standard__Indefinite_ => "Elbelio standard indefinite";
+            internal static string Error => "Error";
+            internal static string Inactive => "Inactive";
+            internal static string Invoice_0 => "Invoice {0}";
+            internal static string Paid => "Paid";
+            internal static string PartPaidX => "Part paid ({0} outstanding)";
+            internal static string Unpaid => "Unpaid";
+            internal static string ____ => "";
         }
     }
 }

@@ -23,59 +23,59 @@ namespace Welvorio.Package.Core.DataObjects
         public static string Expense => "Expense";
         public static class ExtDataObjectsStrings
         {
-            public static string DOVehicleBaseFormatCleanVehicleRange => string.Empty;
-            public static string DOVehicleBaseFormatEngineSizeCaption => string.Empty;
-            public static string DOVehicleBaseOdoReadingFormat => string.Empty;
-            public static string DOVehicleBaseRange => string.Empty;
-            public static string DOVehicleBaseVINChassisCodeDots => string.Empty;
-            public static string DOVehicleBaseVehicleStatusInactiveCaption => string.Empty;
-            public static string DOVehicleCaption => string.Empty;
-            public static string DOVehicleCaptionCaptionNotDisplayed => string.Empty;
-            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveLI => string.Empty;
-            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTD => string.Empty;
-            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTplLI => string.Empty;
-            public static string DOVehicleCaptionCleanText => string.Empty;
-            public static string DOVehicleCaptionNotInclusive => string.Empty;
-            public static string DOVehicleCaptionRebateIncludes => string.Empty;
-            public static string DOVehicleCaptionSkipped => string.Empty;
-            public static string DOVehicleCaptionText => string.Empty;
-            public static string DOVehicleCaptionTextTo => string.Empty;
-            public static string DOVehicleNFormat => string.Empty;
-            public static string DOVehicleShortClean => string.Empty;
-            public static string DOVehicleShortCostSpace => string.Empty;
-            public static string DOVehicleShortCreditSpace => string.Empty;
-            public static string DOVehicleShortNFormat => string.Empty;
-            public static string DOVehicleTo => string.Empty;
-            public static string LBLDOVehicleBuildCleanVehicleProductCaptionResult => string.Empty;
-            public static string LBLDOVehicleCaptionNew => string.Empty;
-            public static string LBLDOVehicleCaptionNonNewStockNo => string.Empty;
-            public static string LBLDOVehicleCleanVehicleFeeIndicatorCleanVehicleFeeIndicator => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportBlank => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportCostTo => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportCreditOf => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportCurrencyFormat => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportFrom => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportNoFeeOrRebate => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportRangeInclTax => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportVariesInclTax => string.Empty;
-            public static string LBLDOVehicleFee => string.Empty;
-            public static string LBLDOVehicleFeeInclusive => string.Empty;
-            public static string LBLDOVehicleFeeNotInclusive => string.Empty;
-            public static string LBLDOVehicleFormCaptionMissingStockNumber => string.Empty;
-            public static string LBLDOVehicleFormatStatusSup => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFee => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRange => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeAdjustmentBasedOnActualPrice => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeCloseBracket => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeOR => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRebatePossible => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleRebate => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleFeeRebatePossible => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleRebageRange => string.Empty;
-            public static string LBLDOVehicleOnRoadCostsIndicatorOnRoadCostsIndicator => string.Empty;
-            public static string LBLDOVehicleSuffixSuffix => string.Empty;
-            public static string LBLDOVehicleSuffixSuffixSingle => string.Empty;
-            public static string LBLDOVeicleRebate => string.Empty;
+            public static string DOVehicleBaseFormatCleanVehicleRange => "DO vehicle base format clean vehicle range";
+            public static string DOVehicleBaseFormatEngineSizeCaption => "DO vehicle base format engine size caption: {0}, {1}";
+            public static string DOVehicleBaseOdoReadingFormat => "#,##0";
+            public static string DOVehicleBaseRange => "DO vehicle base range";
+            public static string DOVehicleBaseVINChassisCodeDots => "...";
+            public static string DOVehicleBaseVehicleStatusInactiveCaption => "DO vehicle base vehicle status inactive caption";
+            public static string DOVehicleCaption => "DO vehicle caption: ";
+            public static string DOVehicleCaptionCaptionNotDisplayed => "DO vehicle caption caption not displayed";
+            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveLI => "DO vehicle caption caption TEMPLATE clean vehicle fee inclusive LI: ";
+            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTD => "DO vehicle caption caption TEMPLATE clean vehicle fee inclusive TD: ";
+            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTplLI => "DO vehicle caption caption TEMPLATE clean vehicle fee inclusive tpl LI";
+            public static string DOVehicleCaptionCleanText => "DO vehicle caption clean text";
+            public static string DOVehicleCaptionNotInclusive => "DO vehicle caption not inclusive: ";
+            public static string DOVehicleCaptionRebateIncludes => "DO vehicle caption rebate includes: ";
+            public static string DOVehicleCaptionSkipped => "DO vehicle caption skipped";
+            public static string DOVehicleCaptionText => "DO vehicle caption text";
+            public static string DOVehicleCaptionTextTo => "DO vehicle caption text to: ";
+            public static string DOVehicleNFormat => "#,##0";
+            public static string DOVehicleShortClean => "DO vehicle short clean";
+            public static string DOVehicleShortCostSpace => "cost ";
+            public static string DOVehicleShortCreditSpace => "credit ";
+            public static string DOVehicleShortNFormat => "#,##0";
+            public static string DOVehicleTo => "DO vehicle to: ";
+            public static string LBLDOVehicleBuildCleanVehicleProductCaptionResult => "LBLDO vehicle build clean vehicle product caption result";
+            public static string LBLDOVehicleCaptionNew => "LBLDO vehicle caption new: {0}";
+            public static string LBLDOVehicleCaptionNonNewStockNo => "LBLDO vehicle caption non new stock no: {0}";
+            public static string LBLDOVehicleCleanVehicleFeeIndicatorCleanVehicleFeeIndicator => "LBLDO vehicle clean vehicle fee indicator clean vehicle fee indicator";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportBlank => " ";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportCostTo => "LBLDO vehicle clean vehicle product caption export cost to";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportCreditOf => "LBLDO vehicle clean vehicle product caption export credit of";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportCurrencyFormat => "#,##0.00";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportFrom => "LBLDO vehicle clean vehicle product caption export from";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportNoFeeOrRebate => "LBLDO vehicle clean vehicle product caption export no fee or rebate";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportRangeInclTax => "LBLDO vehicle clean vehicle product caption export range incl tax";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportVariesInclTax => "LBLDO vehicle clean vehicle product caption export varies incl tax";
+            public static string LBLDOVehicleFee => "LBLDO vehicle fee";
+            public static string LBLDOVehicleFeeInclusive => "LBLDO vehicle fee inclusive";
+            public static string LBLDOVehicleFeeNotInclusive => "LBLDO vehicle fee not inclusive: ";
+            public static string LBLDOVehicleFormCaptionMissingStockNumber => "LBLDO vehicle form caption missing stock number";
+            public static string LBLDOVehicleFormatStatusSup => "LBLDO vehicle format status sup: {0}";
+            public static string LBLDOVehicleFormatStringCleanVehicleFee => "LBLDO vehicle format string clean vehicle fee";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRange => "LBLDO vehicle format string clean vehicle fee has clean vehicle fee range: ";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeAdjustmentBasedOnActualPrice => "LBLDO vehicle format string clean vehicle fee has clean vehicle fee range adjustment based on actual price: ";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeCloseBracket => ")";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeOR => "LBLDO vehicle format string clean vehicle fee has clean vehicle fee range OR: ";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRebatePossible => "LBLDO vehicle format string clean vehicle fee has clean vehicle fee rebate possible";
+            public static string LBLDOVehicleFormatStringCleanVehicleRebate => "LBLDO vehicle format string clean vehicle rebate";
+            public static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleFeeRebatePossible => "LBLDO vehicle format string clean vehicle rebate has clean vehicle fee rebate possible";
+            public static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleRebageRange => "LBLDO vehicle format string clean vehicle rebate has clean vehicle rebage range: ";
+            public static string LBLDOVehicleOnRoadCostsIndicatorOnRoadCostsIndicator => "LBLDO vehicle on road costs indicator on road costs indicator";
+            public static string LBLDOVehicleSuffixSuffix => "LBLDO vehicle suffix suffix";
+            public static string LBLDOVehicleSuffixSuffixSingle => "LBLDO vehicle suffix suffix single";
+            public static string LBLDOVeicleRebate => "LBLDO veicle rebate";
         }
         public static string IconOpportProbability0 => "Icon opport probability 0";
         public static string IconOpportProbability1 => "Icon opport probability 1";
@@ -133,7 +133,7 @@ namespace Welvorio.Package.Core.DataObjects
         public static string PurchaseOther => "Purchase other";
         public static string PurchaseTax => "Purchase tax";
         public static string RecurCaption => "Recur caption: {0}, {1}, {2}";
-        public static string SpaceDash => "Space dash";
+        public static string SpaceDash => " -";
         public static string Standard => "Standard: ";
         public static string Submitted => "Submitted";
         public static string Undefined => "Undefined";
@@ -154,9 +154,9 @@ namespace Welvorio.Package.Core.DataObjects
 
         public static class Exceptions
         {
-            public static string MSG_EXCEPTION_ASSEMBLY_IS_MISSING_TYPE_FORMAT => string.Empty;
-            public static string MSG_EXCEPTION_CUSTOM_RULE_INVALID_COMMENT_FORMAT => string.Empty;
-            public static string MSG_EXCEPTION_CUSTOM_SCRIPT_REFERENCE_INVALID_FORMAT => string.Empty;
+            public static string MSG_EXCEPTION_ASSEMBLY_IS_MISSING_TYPE_FORMAT => "Msg exception assembly is missing type: {0}";
+            public static string MSG_EXCEPTION_CUSTOM_RULE_INVALID_COMMENT_FORMAT => "Msg exception custom rule invalid comment: {0}, {1}, {2}";
+            public static string MSG_EXCEPTION_CUSTOM_SCRIPT_REFERENCE_INVALID_FORMAT => "Msg exception custom script reference invalid: {0}";
         }
 
         public static class Global
@@ -167,14 +167,14 @@ namespace Welvorio.Package.Core.DataObjects
 
         public static class Opportunity
         {
-            public static string AgainstNo => string.Empty;
-            public static string UnknownStatusMessage => string.Empty;
-            public static string VehicleStockNoNameFormat => string.Empty;
+            public static string AgainstNo => "Against no";
+            public static string UnknownStatusMessage => "Unknown status message";
+            public static string VehicleStockNoNameFormat => "Vehicle stock no name: {0}";
         }
 
         public static class OpportunityActivity
         {
-            public static string VehiclesStillInterestedInFormat => string.Empty;
+            public static string VehiclesStillInterestedInFormat => "Vehicles still interested in: {0}, {1}";
         }
 
         public static class ResourcesDealerzone

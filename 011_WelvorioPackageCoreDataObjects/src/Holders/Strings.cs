@@ -5,7 +5,7 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     public static class Strings
     {
-        public static string ConstAmpersand => "Const ampersand";
+        public static string ConstAmpersand => "&";
         public static string DeletePromptCaption => "Delete prompt caption";
         public static string EditPreApproveVehicle_Bind_gears_ => "Edit pre approve vehicle bind gears: {0}";
         public static string EditPreApproveVehicle_Bind__0_ => "Edit pre approve vehicle bind 0: {0}";
@@ -18,14 +18,14 @@ namespace Welvorio.Package.Core.DataObjects
         public static string ValidationAgentErrorModels => "Validation agent error models: ";
         public static string ValidationAgentErrorTransmission => "Validation agent error transmission: ";
         public static string ValidationAgentErrorWSPrice => "Validation agent error WS price: ";
-        public static string ConstEmptyString => "Const empty string";
-        public static string ConstGuidSeparatorGuid => string.Empty;
-        public static string ConstIntSpaceModelCaption => "Const int space model caption: {0}, {1}";
-        public static string ConstStringSemicolonStringSemicolonJoinedIntArraySemicolonIntSemicolonStringSemicolonJoinedGuidArray => string.Empty;
-        public static string ConstVehicleManuModelFormat => "Const vehicle manu model format";
-        public static string ConstVertLine => "Const vert line";
-        public static string ConstZero => "Const zero";
-        public static string Dash => "Dash";
+        public static string ConstEmptyString => "";
+        public static string ConstGuidSeparatorGuid => "{0};";
+        public static string ConstIntSpaceModelCaption => "{0} {1}";
+        public static string ConstStringSemicolonStringSemicolonJoinedIntArraySemicolonIntSemicolonStringSemicolonJoinedGuidArray => "{0};{1};{2};{3};{4};{5}";
+        public static string ConstVehicleManuModelFormat => " ";
+        public static string ConstVertLine => "|";
+        public static string ConstZero => "0";
+        public static string Dash => "-";
         public static string FalseString => "False string";
         public static string FormCaptionNotificationCaption => "Form caption notification caption: {0}";
         public static string GetCap_1654(params object[] args) => string.Empty;
@@ -48,7 +48,7 @@ namespace Welvorio.Package.Core.DataObjects
         public static string GetLbl_366(params object[] args) => string.Empty;
         public static string MarketValue => "Market value";
         public static string New => "New";
-        public static string Space => "Space: ";
+        public static string Space => " ";
         public static string TaskPlan_PluralPostFix => "Task plan plural post fix";
         public static string TaskPlan_TriggerDefinedDates => "Task plan trigger defined dates: {0}, {1}";
         public static string TaskPlan_TriggerSpecificDate => "Task plan trigger specific date: {0}, {1}";

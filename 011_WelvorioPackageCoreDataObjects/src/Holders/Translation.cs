@@ -6,7 +6,7 @@ namespace Welvorio.Package.Core.DataObjects
     internal static class Translation
     {
         internal static string ADVERT => "Advert: ";
-        internal static string COLON => "Colon: ";
+        internal static string COLON => ": ";
         internal static string LESS_THAN_100_IMP => "Less than 100 imp";
         internal static string LETTER_K => "Letter k";
         internal static string NONE => "NONE";

@@ -8,21 +8,21 @@ namespace GarveRo.Resources
     {
         internal static class Current
         {
-            internal static string EnquiryText => string.Empty;
-            internal static string FeedbackText => string.Empty;
-            internal static string FinanceAppText => string.Empty;
-            internal static string FinanceCalcText => string.Empty;
-            internal static string FollowUpText => string.Empty;
-            internal static string IncomingEmailText => string.Empty;
-            internal static string IncomingSMSText => string.Empty;
-            internal static string NoteText => string.Empty;
-            internal static string OutgoingEmailText => string.Empty;
-            internal static string OutgoingSMSText => string.Empty;
-            internal static string PriceMyTradeText => string.Empty;
-            internal static string QuoteText => string.Empty;
-            internal static string SaleText => string.Empty;
-            internal static string TestDriveText => string.Empty;
-            internal static string VehicleWantedText => string.Empty;
+            internal static string EnquiryText => "Enquiry text";
+            internal static string FeedbackText => "Feedback text";
+            internal static string FinanceAppText => "Finance app text";
+            internal static string FinanceCalcText => "Finance calc text";
+            internal static string FollowUpText => "Follow up text";
+            internal static string IncomingEmailText => "Incoming email text";
+            internal static string IncomingSMSText => "Incoming SMS text";
+            internal static string NoteText => "Note text";
+            internal static string OutgoingEmailText => "Outgoing email text";
+            internal static string OutgoingSMSText => "Outgoing SMS text";
+            internal static string PriceMyTradeText => "Price my trade text";
+            internal static string QuoteText => "Quote text";
+            internal static string SaleText => "Sale text";
+            internal static string TestDriveText => "Test drive text";
+            internal static string VehicleWantedText => "Vehicle wanted text";
         }
     }
 }

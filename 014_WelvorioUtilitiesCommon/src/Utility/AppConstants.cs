@@ -7,8 +7,8 @@ namespace Welvorio.Utilities.Common.Utility
     public static class AppConstants
     {
         public const string YardUrl = "";
-        public const string MCDomain = "MC domain";
-        public const string MCPath = "MC path";
+        public const string MCDomain = "";
+        public const string MCPath = "/";
         public const string ContentTypeHeader = "Content-Type: application/json";
     }
 }

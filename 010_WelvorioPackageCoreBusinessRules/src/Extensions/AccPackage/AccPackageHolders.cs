@@ -7,34 +7,34 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.AccPackage
     {
         internal static class Data
         {
-            internal static string AccPacExportPayoutInvoiceNoFormat => string.Empty;
-            internal static string AccPacExportProcessAborted => string.Empty;
-            internal static string AccPacExportProcessComplete => string.Empty;
-            internal static string AccPacExportProcessConnecting => string.Empty;
-            internal static string AccPacExportProcessErrorInvoiceCaption => string.Empty;
-            internal static string AccPacExportProcessErrorValidationErrorCaption => string.Empty;
-            internal static string AccPacExportProcessErrorValidationFailed => string.Empty;
-            internal static string AccPacExportProcessErrorsEvent => string.Empty;
-            internal static string AccPacExportProcessErrorsEventDetails => string.Empty;
-            internal static string AccPacExportProcessInactive => string.Empty;
-            internal static string AccPacExportProcessIncomplete => string.Empty;
-            internal static string AccPacExportProcessIncompletePayoutReason => string.Empty;
-            internal static string AccPacExportProcessIncompleteRecvReason => string.Empty;
-            internal static string AccPacExportProcessNoActiveItems => string.Empty;
-            internal static string AccPacExportProcessPayoutsExport => string.Empty;
-            internal static string AccPacExportProcessReceivablesExport => string.Empty;
-            internal static string AccPacExportProcessSaving => string.Empty;
-            internal static string AccPacExportProcessStart => string.Empty;
-            internal static string AccPacExportProcessTasks => string.Empty;
-            internal static string AccPacExportProcessTransactionCaption => string.Empty;
-            internal static string AccPacExportQueryContact => string.Empty;
-            internal static string AccPacExportQuote => string.Empty;
-            internal static string AccPacExportQuoteEscape => string.Empty;
-            internal static string AccPacExportQuoteSeparator => string.Empty;
-            internal static string AccPacExportSegmentTitle => string.Empty;
-            internal static string AccPacExportTrackingDealer => string.Empty;
-            internal static string AccPacExportTrackingStockNo => string.Empty;
-            internal static string AccPacExportUnknownDealer => string.Empty;
+            internal static string AccPacExportPayoutInvoiceNoFormat => "{0}-{1}";
+            internal static string AccPacExportProcessAborted => "Acc pac export process aborted";
+            internal static string AccPacExportProcessComplete => "Acc pac export process complete";
+            internal static string AccPacExportProcessConnecting => "Acc pac export process connecting";
+            internal static string AccPacExportProcessErrorInvoiceCaption => "Acc pac export process error invoice caption: {0}, {1}, {2}, {3}";
+            internal static string AccPacExportProcessErrorValidationErrorCaption => "Acc pac export process error validation error caption: {0}";
+            internal static string AccPacExportProcessErrorValidationFailed => "Acc pac export process error validation failed";
+            internal static string AccPacExportProcessErrorsEvent => "Acc pac export process errors event";
+            internal static string AccPacExportProcessErrorsEventDetails => "Acc pac export process errors event details";
+            internal static string AccPacExportProcessInactive => "Acc pac export process inactive";
+            internal static string AccPacExportProcessIncomplete => "Acc pac export process incomplete: {0}";
+            internal static string AccPacExportProcessIncompletePayoutReason => "Acc pac export process incomplete payout reason: {0}";
+            internal static string AccPacExportProcessIncompleteRecvReason => "Acc pac export process incomplete recv reason: {0}";
+            internal static string AccPacExportProcessNoActiveItems => "Acc pac export process no active items";
+            internal static string AccPacExportProcessPayoutsExport => "Acc pac export process payouts export";
+            internal static string AccPacExportProcessReceivablesExport => "Acc pac export process receivables export";
+            internal static string AccPacExportProcessSaving => "Acc pac export process saving";
+            internal static string AccPacExportProcessStart => "Acc pac export process start";
+            internal static string AccPacExportProcessTasks => "Acc pac export process tasks";
+            internal static string AccPacExportProcessTransactionCaption => "Acc pac export process transaction caption";
+            internal static string AccPacExportQueryContact => "Name.ToLower()==\"{0}\"";
+            internal static string AccPacExportQuote => "\"";
+            internal static string AccPacExportQuoteEscape => "\"\"";
+            internal static string AccPacExportQuoteSeparator => ",";
+            internal static string AccPacExportSegmentTitle => "Acc pac export segment title";
+            internal static string AccPacExportTrackingDealer => "Acc pac export tracking dealer";
+            internal static string AccPacExportTrackingStockNo => "Acc pac export tracking stock no";
+            internal static string AccPacExportUnknownDealer => "Acc pac export unknown dealer";
         }
     }
 

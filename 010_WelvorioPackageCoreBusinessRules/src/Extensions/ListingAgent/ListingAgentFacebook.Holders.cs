@@ -28,7 +28,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
         internal const char CharDoubleQuote = '"';
         internal const char CharCoronalSlash = '/';
         internal const char CharVerticalBar = '|';
-        internal const string EmptyText = "Empty text";
+        internal const string EmptyText = "";
         internal const string EmptySpace = " ";
         internal const string Ellipsisx3 = "...";
         internal const string HtmlNewLine = "<br/>";

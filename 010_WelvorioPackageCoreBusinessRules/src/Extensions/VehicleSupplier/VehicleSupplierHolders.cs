@@ -6,7 +6,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
     internal static class RawConstants
     {
         internal static string COMMA => ",";
-        internal static string DOLLAR => "Dollar";
+        internal static string DOLLAR => "$";
         internal static string TRANSMISSION_4SPD => "Transmission 4 spd";
         internal static string TRANSMISSION_5SPD => "Transmission 5 spd";
         internal static string TRANSMISSION_6SPD => "Transmission 6 spd";
@@ -161,8 +161,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
     {
         internal static string SymAud => "Sym aud";
         internal static string SymComma => ",";
-        internal static string SymDollar => "Sym dollar";
-        internal static string SymDot => "Sym dot";
+        internal static string SymDollar => "$";
+        internal static string SymDot => ".";
         internal static string SymJPYen => "Sym JP yen";
         internal static string VehSupAutoterminal4GearKeyword => "Veh sup autoterminal 4 gear keyword";
         internal static string VehSupAutoterminal5GearKeyword => "Veh sup autoterminal 5 gear keyword";
@@ -227,7 +227,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
     /// </summary>
     internal static class IntegrationPointWebServiceConstants
     {
-        internal static string SoapUrlHVS => "Soap url HVS: {0}";
+        internal static string SoapUrlHVS => string.Empty;
         internal static string WebServiceVehicle => "WebServiceVehicle";
         internal static string WebServiceVehicleCollection => "Web service vehicle collection";
     }
@@ -289,11 +289,11 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
     {
         internal static class ApiConstants
         {
-            internal static string ApiValueFalse => string.Empty;
-            internal static string ApiValueNull => string.Empty;
-            internal static string DiagnosticAccessInvalid => string.Empty;
-            internal static string ElementMessage => string.Empty;
-            internal static string ElementUnits => string.Empty;
+            internal static string ApiValueFalse => "false";
+            internal static string ApiValueNull => "null";
+            internal static string DiagnosticAccessInvalid => "Diagnostic access invalid";
+            internal static string ElementMessage => "Message";
+            internal static string ElementUnits => "Units";
             internal static string GetListingsUrlTemplateAutohub => string.Empty;
             internal static string GetPurchasedVehiclesListUrlTemplate => string.Empty;
             internal static string GetPurchasedVehiclesUrlTemplate => string.Empty;
@@ -301,7 +301,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
 
         internal static class GeneralConstants
         {
-            internal static string ApiUrlDateFormat => string.Empty;
+            internal static string ApiUrlDateFormat => "yyyyMMddHHmmss";
         }
     }
 }
