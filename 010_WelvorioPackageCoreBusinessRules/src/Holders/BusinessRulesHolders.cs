@@ -141,11 +141,13 @@ namespace Welvorio.Package.Core.BusinessRules
     }
 
     /// <summary>
-    /// Holder of the named strings that the business rules name as LanguageUtilities, each under its working value.
+    /// The business rules' localisation: a message by its key, the last argument: a text key is its own
+    /// text (the holders give it), a token its name in plain words.
     /// </summary>
     internal static class LanguageUtilities
     {
-        internal static string GetMessage(params object[] args) => string.Empty;
+        internal static string GetMessage(params object[] args) => args.Length == 0 || args[args.Length - 1] == null ? string.Empty
+            : args[args.Length - 1] as string ?? System.Text.RegularExpressions.Regex.Replace(args[args.Length - 1].ToString().Replace('_', ' ').Trim(), "(?<=[a-z])(?=[A-Z])", " ");
     }
 
     /// <summary>

@@ -83,7 +83,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
     /// <summary>
     /// The tokens of the Dealerbase listing agent's messages; their texts (GetDescription) are the
-    /// program's hidden localisation, so each is empty.
+    /// program's localisation: each token's name in plain words.
     /// </summary>
     internal enum DetailedReportLanguageTokens
     {

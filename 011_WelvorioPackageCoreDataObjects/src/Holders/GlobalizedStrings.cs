@@ -1,8 +1,7 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOVehicleImpHold.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOVehicleImpHold.cs name: the separator holds its value; the numbered texts (Text_N) say nothing of what they hold and stay empty.
     /// </summary>
     internal static class GlobalizedStrings
     {

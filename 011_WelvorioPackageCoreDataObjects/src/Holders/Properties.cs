@@ -1,8 +1,7 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOAccSaleInvoice.cs, DOLicense.cs, DOVehicleTemplate.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOAccSaleInvoice.cs, DOLicense.cs, DOVehicleTemplate.cs name, each under its working value (the unnamed ____ stays empty).
     /// </summary>
     internal static class Properties
     {

@@ -1,8 +1,7 @@
 namespace GarveRo.Resources
 {
     /// <summary>
-    /// Holder of the hidden strings that DOOpportunityActivityReporting.cs names; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOOpportunityActivityReporting.cs names, each under its working value.
     /// </summary>
     internal static class WMLanguage
     {

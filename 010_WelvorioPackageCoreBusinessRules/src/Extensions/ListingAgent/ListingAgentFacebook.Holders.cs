@@ -90,8 +90,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
     }
 
     /// <summary>
-    /// The listing agents' texts by key, handed on to the program's own localisation (its texts are
-    /// hidden, so each is empty; see README "Hidden strings").
+    /// The listing agents' texts by key, handed on to the program's own localisation (each key's
+    /// name in plain words).
     /// </summary>
     internal static class LocalizeManager
     {
