@@ -1,152 +1,151 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOOpportunity.cs, DOOpportunityResult.cs, DOTask.cs, DOVehicleBase.cs, DOVehicleComHis.cs, DOVehicleExp.cs, DOVehicleOdoHis.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the named strings that DOOpportunity.cs, DOOpportunityResult.cs, DOTask.cs, DOVehicleBase.cs, DOVehicleComHis.cs, DOVehicleExp.cs, DOVehicleOdoHis.cs name, each under its working value.
     /// </summary>
     public static class Resources
     {
-        public static string Actual => string.Empty;
-        public static string ActualSuffix => string.Empty;
-        public static string AfterSale => string.Empty;
-        public static string AfterSaleExpense => string.Empty;
-        public static string AgentFee => string.Empty;
-        public static string CaptionExisting => string.Empty;
-        public static string CaptionNew => string.Empty;
-        public static string CharS => string.Empty;
-        public static string ColumnDelimiter => string.Empty;
-        public static string CustomEntry => string.Empty;
-        public static string CustomerCaption => string.Empty;
-        public static string DeliveryFreight => string.Empty;
-        public static string DeliveryOther => string.Empty;
-        public static string Estimate => string.Empty;
-        public static string EstimateSuffix => string.Empty;
-        public static string Expense => string.Empty;
+        public static string Actual => "Actual";
+        public static string ActualSuffix => "Actual suffix";
+        public static string AfterSale => "After sale: ";
+        public static string AfterSaleExpense => "After sale expense";
+        public static string AgentFee => "Agent fee";
+        public static string CaptionExisting => "Caption existing: {0}, {1}";
+        public static string CaptionNew => "Caption new: {0}";
+        public static string CharS => "Char s";
+        public static string ColumnDelimiter => "Column delimiter";
+        public static string CustomEntry => "Custom entry";
+        public static string CustomerCaption => "Customer caption: {0}";
+        public static string DeliveryFreight => "Delivery freight";
+        public static string DeliveryOther => "Delivery other";
+        public static string Estimate => "Estimate";
+        public static string EstimateSuffix => "Estimate suffix";
+        public static string Expense => "Expense";
         public static class ExtDataObjectsStrings
         {
-            public static string DOVehicleBaseFormatCleanVehicleRange => string.Empty;
-            public static string DOVehicleBaseFormatEngineSizeCaption => string.Empty;
-            public static string DOVehicleBaseOdoReadingFormat => string.Empty;
-            public static string DOVehicleBaseRange => string.Empty;
-            public static string DOVehicleBaseVINChassisCodeDots => string.Empty;
-            public static string DOVehicleBaseVehicleStatusInactiveCaption => string.Empty;
-            public static string DOVehicleCaption => string.Empty;
-            public static string DOVehicleCaptionCaptionNotDisplayed => string.Empty;
-            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveLI => string.Empty;
-            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTD => string.Empty;
-            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTplLI => string.Empty;
-            public static string DOVehicleCaptionCleanText => string.Empty;
-            public static string DOVehicleCaptionNotInclusive => string.Empty;
-            public static string DOVehicleCaptionRebateIncludes => string.Empty;
-            public static string DOVehicleCaptionSkipped => string.Empty;
-            public static string DOVehicleCaptionText => string.Empty;
-            public static string DOVehicleCaptionTextTo => string.Empty;
-            public static string DOVehicleNFormat => string.Empty;
-            public static string DOVehicleShortClean => string.Empty;
-            public static string DOVehicleShortCostSpace => string.Empty;
-            public static string DOVehicleShortCreditSpace => string.Empty;
-            public static string DOVehicleShortNFormat => string.Empty;
-            public static string DOVehicleTo => string.Empty;
-            public static string LBLDOVehicleBuildCleanVehicleProductCaptionResult => string.Empty;
-            public static string LBLDOVehicleCaptionNew => string.Empty;
-            public static string LBLDOVehicleCaptionNonNewStockNo => string.Empty;
-            public static string LBLDOVehicleCleanVehicleFeeIndicatorCleanVehicleFeeIndicator => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportBlank => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportCostTo => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportCreditOf => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportCurrencyFormat => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportFrom => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportNoFeeOrRebate => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportRangeInclTax => string.Empty;
-            public static string LBLDOVehicleCleanVehicleProductCaptionExportVariesInclTax => string.Empty;
-            public static string LBLDOVehicleFee => string.Empty;
-            public static string LBLDOVehicleFeeInclusive => string.Empty;
-            public static string LBLDOVehicleFeeNotInclusive => string.Empty;
-            public static string LBLDOVehicleFormCaptionMissingStockNumber => string.Empty;
-            public static string LBLDOVehicleFormatStatusSup => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFee => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRange => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeAdjustmentBasedOnActualPrice => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeCloseBracket => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeOR => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRebatePossible => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleRebate => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleFeeRebatePossible => string.Empty;
-            public static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleRebageRange => string.Empty;
-            public static string LBLDOVehicleOnRoadCostsIndicatorOnRoadCostsIndicator => string.Empty;
-            public static string LBLDOVehicleSuffixSuffix => string.Empty;
-            public static string LBLDOVehicleSuffixSuffixSingle => string.Empty;
-            public static string LBLDOVeicleRebate => string.Empty;
+            public static string DOVehicleBaseFormatCleanVehicleRange => "DO vehicle base format clean vehicle range";
+            public static string DOVehicleBaseFormatEngineSizeCaption => "DO vehicle base format engine size caption: {0}, {1}";
+            public static string DOVehicleBaseOdoReadingFormat => "#,##0";
+            public static string DOVehicleBaseRange => "DO vehicle base range";
+            public static string DOVehicleBaseVINChassisCodeDots => "...";
+            public static string DOVehicleBaseVehicleStatusInactiveCaption => "DO vehicle base vehicle status inactive caption";
+            public static string DOVehicleCaption => "DO vehicle caption: ";
+            public static string DOVehicleCaptionCaptionNotDisplayed => "DO vehicle caption caption not displayed";
+            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveLI => "DO vehicle caption caption TEMPLATE clean vehicle fee inclusive LI: ";
+            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTD => "DO vehicle caption caption TEMPLATE clean vehicle fee inclusive TD: ";
+            public static string DOVehicleCaptionCaptionTEMPLATECleanVehicleFeeInclusiveTplLI => "DO vehicle caption caption TEMPLATE clean vehicle fee inclusive tpl LI";
+            public static string DOVehicleCaptionCleanText => "DO vehicle caption clean text";
+            public static string DOVehicleCaptionNotInclusive => "DO vehicle caption not inclusive: ";
+            public static string DOVehicleCaptionRebateIncludes => "DO vehicle caption rebate includes: ";
+            public static string DOVehicleCaptionSkipped => "DO vehicle caption skipped";
+            public static string DOVehicleCaptionText => "DO vehicle caption text";
+            public static string DOVehicleCaptionTextTo => "DO vehicle caption text to: ";
+            public static string DOVehicleNFormat => "#,##0";
+            public static string DOVehicleShortClean => "DO vehicle short clean";
+            public static string DOVehicleShortCostSpace => "cost ";
+            public static string DOVehicleShortCreditSpace => "credit ";
+            public static string DOVehicleShortNFormat => "#,##0";
+            public static string DOVehicleTo => "DO vehicle to: ";
+            public static string LBLDOVehicleBuildCleanVehicleProductCaptionResult => "LBLDO vehicle build clean vehicle product caption result";
+            public static string LBLDOVehicleCaptionNew => "LBLDO vehicle caption new: {0}";
+            public static string LBLDOVehicleCaptionNonNewStockNo => "LBLDO vehicle caption non new stock no: {0}";
+            public static string LBLDOVehicleCleanVehicleFeeIndicatorCleanVehicleFeeIndicator => "LBLDO vehicle clean vehicle fee indicator clean vehicle fee indicator";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportBlank => " ";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportCostTo => "LBLDO vehicle clean vehicle product caption export cost to";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportCreditOf => "LBLDO vehicle clean vehicle product caption export credit of";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportCurrencyFormat => "#,##0.00";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportFrom => "LBLDO vehicle clean vehicle product caption export from";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportNoFeeOrRebate => "LBLDO vehicle clean vehicle product caption export no fee or rebate";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportRangeInclTax => "LBLDO vehicle clean vehicle product caption export range incl tax";
+            public static string LBLDOVehicleCleanVehicleProductCaptionExportVariesInclTax => "LBLDO vehicle clean vehicle product caption export varies incl tax";
+            public static string LBLDOVehicleFee => "LBLDO vehicle fee";
+            public static string LBLDOVehicleFeeInclusive => "LBLDO vehicle fee inclusive";
+            public static string LBLDOVehicleFeeNotInclusive => "LBLDO vehicle fee not inclusive: ";
+            public static string LBLDOVehicleFormCaptionMissingStockNumber => "LBLDO vehicle form caption missing stock number";
+            public static string LBLDOVehicleFormatStatusSup => "LBLDO vehicle format status sup: {0}";
+            public static string LBLDOVehicleFormatStringCleanVehicleFee => "LBLDO vehicle format string clean vehicle fee";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRange => "LBLDO vehicle format string clean vehicle fee has clean vehicle fee range: ";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeAdjustmentBasedOnActualPrice => "LBLDO vehicle format string clean vehicle fee has clean vehicle fee range adjustment based on actual price: ";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeCloseBracket => ")";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRangeOR => "LBLDO vehicle format string clean vehicle fee has clean vehicle fee range OR: ";
+            public static string LBLDOVehicleFormatStringCleanVehicleFeeHasCleanVehicleFeeRebatePossible => "LBLDO vehicle format string clean vehicle fee has clean vehicle fee rebate possible";
+            public static string LBLDOVehicleFormatStringCleanVehicleRebate => "LBLDO vehicle format string clean vehicle rebate";
+            public static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleFeeRebatePossible => "LBLDO vehicle format string clean vehicle rebate has clean vehicle fee rebate possible";
+            public static string LBLDOVehicleFormatStringCleanVehicleRebateHasCleanVehicleRebageRange => "LBLDO vehicle format string clean vehicle rebate has clean vehicle rebage range: ";
+            public static string LBLDOVehicleOnRoadCostsIndicatorOnRoadCostsIndicator => "LBLDO vehicle on road costs indicator on road costs indicator";
+            public static string LBLDOVehicleSuffixSuffix => "LBLDO vehicle suffix suffix";
+            public static string LBLDOVehicleSuffixSuffixSingle => "LBLDO vehicle suffix suffix single";
+            public static string LBLDOVeicleRebate => "LBLDO veicle rebate";
         }
-        public static string IconOpportProbability0 => string.Empty;
-        public static string IconOpportProbability1 => string.Empty;
-        public static string IconOpportProbability2 => string.Empty;
-        public static string IconOpportProbability3 => string.Empty;
-        public static string IconOpportProbability4 => string.Empty;
-        public static string IconOpportProbability5 => string.Empty;
-        public static string IconOpportStatusLost => string.Empty;
-        public static string IconOpportStatusOpen => string.Empty;
-        public static string IconOpportStatusWon => string.Empty;
-        public static string IconPriorityHigh => string.Empty;
-        public static string IconPriorityIgnore => string.Empty;
-        public static string IconPriorityLow => string.Empty;
-        public static string IconPriorityMedium => string.Empty;
-        public static string IconStatusCancelled => string.Empty;
-        public static string IconStatusComplete => string.Empty;
-        public static string IconStatusPending => string.Empty;
-        public static string IconTypeAppointment => string.Empty;
-        public static string IconTypeCallback => string.Empty;
-        public static string IconTypeFollowup => string.Empty;
-        public static string IconTypeMarketing => string.Empty;
-        public static string IconTypeMarketingTask => string.Empty;
-        public static string IconTypeNote => string.Empty;
-        public static string IconTypeReminder => string.Empty;
-        public static string IconTypeStep => string.Empty;
-        public static string IconTypeToDo => string.Empty;
-        public static string Import => string.Empty;
-        public static string Invoiced => string.Empty;
-        public static string LimeColorOrange => string.Empty;
-        public static string LimeColorRed => string.Empty;
-        public static string NewExpense => string.Empty;
-        public static string NewVehicleOdometerHistory => string.Empty;
-        public static string NumberFormatID => string.Empty;
-        public static string OdoReadingOdoUnit => string.Empty;
-        public static string OpportActivityEnquiry => string.Empty;
-        public static string OpportActivityFeedback => string.Empty;
-        public static string OpportActivityFinanceApp => string.Empty;
-        public static string OpportActivityFinanceCalc => string.Empty;
-        public static string OpportActivityFollowUp => string.Empty;
-        public static string OpportActivityIncomingEmail => string.Empty;
-        public static string OpportActivityIncomingSMS => string.Empty;
-        public static string OpportActivityNote => string.Empty;
-        public static string OpportActivityOutgoingEmail => string.Empty;
-        public static string OpportActivityOutgoingSMS => string.Empty;
-        public static string OpportActivityPriceMyTrade => string.Empty;
-        public static string OpportActivityQuote => string.Empty;
-        public static string OpportActivitySale => string.Empty;
-        public static string OpportActivityTestDrive => string.Empty;
-        public static string OpportActivityVehicleWanted => string.Empty;
-        public static string OpportCaption => string.Empty;
-        public static string OpportLastVehicleCaritas => string.Empty;
-        public static string Pending => string.Empty;
-        public static string PortServices => string.Empty;
-        public static string PurchaseFreight => string.Empty;
-        public static string PurchaseOther => string.Empty;
-        public static string PurchaseTax => string.Empty;
-        public static string RecurCaption => string.Empty;
-        public static string SpaceDash => string.Empty;
-        public static string Standard => string.Empty;
-        public static string Submitted => string.Empty;
-        public static string Undefined => string.Empty;
-        public static string VehicleCommissionHistory => string.Empty;
-        public static string VehicleCost => string.Empty;
-        public static string VehicleOdometerHistory => string.Empty;
+        public static string IconOpportProbability0 => "Icon opport probability 0";
+        public static string IconOpportProbability1 => "Icon opport probability 1";
+        public static string IconOpportProbability2 => "Icon opport probability 2";
+        public static string IconOpportProbability3 => "Icon opport probability 3";
+        public static string IconOpportProbability4 => "Icon opport probability 4";
+        public static string IconOpportProbability5 => "Icon opport probability 5";
+        public static string IconOpportStatusLost => "Icon opport status lost";
+        public static string IconOpportStatusOpen => "Icon opport status open";
+        public static string IconOpportStatusWon => "Icon opport status won";
+        public static string IconPriorityHigh => "Icon priority high";
+        public static string IconPriorityIgnore => "Icon priority ignore";
+        public static string IconPriorityLow => "Icon priority low";
+        public static string IconPriorityMedium => "Icon priority medium";
+        public static string IconStatusCancelled => "Icon status cancelled";
+        public static string IconStatusComplete => "Icon status complete";
+        public static string IconStatusPending => "Icon status pending";
+        public static string IconTypeAppointment => "Icon type appointment";
+        public static string IconTypeCallback => "Icon type callback";
+        public static string IconTypeFollowup => "Icon type followup";
+        public static string IconTypeMarketing => "Icon type marketing";
+        public static string IconTypeMarketingTask => "Icon type marketing task";
+        public static string IconTypeNote => "Icon type note";
+        public static string IconTypeReminder => "Icon type reminder";
+        public static string IconTypeStep => "Icon type step";
+        public static string IconTypeToDo => "Icon type to do";
+        public static string Import => "Import: ";
+        public static string Invoiced => "Invoiced";
+        public static string LimeColorOrange => "Lime color orange";
+        public static string LimeColorRed => "Lime color red";
+        public static string NewExpense => "New expense";
+        public static string NewVehicleOdometerHistory => "New vehicle odometer history";
+        public static string NumberFormatID => "Number format ID";
+        public static string OdoReadingOdoUnit => "Odo reading odo unit: {0}, {1}";
+        public static string OpportActivityEnquiry => "Opport activity enquiry";
+        public static string OpportActivityFeedback => "Opport activity feedback";
+        public static string OpportActivityFinanceApp => "Opport activity finance app";
+        public static string OpportActivityFinanceCalc => "Opport activity finance calc";
+        public static string OpportActivityFollowUp => "Opport activity follow up";
+        public static string OpportActivityIncomingEmail => "Opport activity incoming email";
+        public static string OpportActivityIncomingSMS => "Opport activity incoming SMS";
+        public static string OpportActivityNote => "Opport activity note";
+        public static string OpportActivityOutgoingEmail => "Opport activity outgoing email";
+        public static string OpportActivityOutgoingSMS => "Opport activity outgoing SMS";
+        public static string OpportActivityPriceMyTrade => "Opport activity price my trade";
+        public static string OpportActivityQuote => "Opport activity quote";
+        public static string OpportActivitySale => "Opport activity sale";
+        public static string OpportActivityTestDrive => "Opport activity test drive";
+        public static string OpportActivityVehicleWanted => "Opport activity vehicle wanted";
+        public static string OpportCaption => "Opport caption";
+        public static string OpportLastVehicleCaritas => "Opport last vehicle caritas: {0}, {1}";
+        public static string Pending => "Pending";
+        public static string PortServices => "Port services";
+        public static string PurchaseFreight => "Purchase freight";
+        public static string PurchaseOther => "Purchase other";
+        public static string PurchaseTax => "Purchase tax";
+        public static string RecurCaption => "Recur caption: {0}, {1}, {2}";
+        public static string SpaceDash => " -";
+        public static string Standard => "Standard: ";
+        public static string Submitted => "Submitted";
+        public static string Undefined => "Undefined";
+        public static string VehicleCommissionHistory => "Vehicle commission history";
+        public static string VehicleCost => "Vehicle cost";
+        public static string VehicleOdometerHistory => "Vehicle odometer history";
 
         // Members that the business rules (010) name.
         public static string GetPackageString(params object[] args) => string.Empty;
-        public static string SaleFinanceOtherAllowOther1Label => string.Empty;
-        public static string ValidationOpportunitySaveFailedCustomer => string.Empty;
-        public static string ValidationOpportunitySaveFailedType => string.Empty;
+        public static string SaleFinanceOtherAllowOther1Label => "Sale finance other allow other 1 label";
+        public static string ValidationOpportunitySaveFailedCustomer => "Validation opportunity save failed customer";
+        public static string ValidationOpportunitySaveFailedType => "Validation opportunity save failed type";
 
         public static class Companies
         {
@@ -155,9 +154,9 @@ namespace Welvorio.Package.Core.DataObjects
 
         public static class Exceptions
         {
-            public static string MSG_EXCEPTION_ASSEMBLY_IS_MISSING_TYPE_FORMAT => string.Empty;
-            public static string MSG_EXCEPTION_CUSTOM_RULE_INVALID_COMMENT_FORMAT => string.Empty;
-            public static string MSG_EXCEPTION_CUSTOM_SCRIPT_REFERENCE_INVALID_FORMAT => string.Empty;
+            public static string MSG_EXCEPTION_ASSEMBLY_IS_MISSING_TYPE_FORMAT => "Msg exception assembly is missing type: {0}";
+            public static string MSG_EXCEPTION_CUSTOM_RULE_INVALID_COMMENT_FORMAT => "Msg exception custom rule invalid comment: {0}, {1}, {2}";
+            public static string MSG_EXCEPTION_CUSTOM_SCRIPT_REFERENCE_INVALID_FORMAT => "Msg exception custom script reference invalid: {0}";
         }
 
         public static class Global
@@ -168,14 +167,14 @@ namespace Welvorio.Package.Core.DataObjects
 
         public static class Opportunity
         {
-            public static string AgainstNo => string.Empty;
-            public static string UnknownStatusMessage => string.Empty;
-            public static string VehicleStockNoNameFormat => string.Empty;
+            public static string AgainstNo => "Against no";
+            public static string UnknownStatusMessage => "Unknown status message";
+            public static string VehicleStockNoNameFormat => "Vehicle stock no name: {0}";
         }
 
         public static class OpportunityActivity
         {
-            public static string VehiclesStillInterestedInFormat => string.Empty;
+            public static string VehiclesStillInterestedInFormat => "Vehicles still interested in: {0}, {1}";
         }
 
         public static class ResourcesDealerzone

@@ -8,7 +8,7 @@ namespace Welvorio.Utilities.Common.Utility
     {
         public const string YardUrl = "";
         public const string MCDomain = "";
-        public const string MCPath = "";
+        public const string MCPath = "/";
         public const string ContentTypeHeader = "Content-Type: application/json";
     }
 }
