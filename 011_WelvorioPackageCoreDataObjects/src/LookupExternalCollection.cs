@@ -255,7 +255,25 @@ namespace Welvorio.Package.Core.DataObjects
         // Collections that the vehicle form (015 VehicleFormBase) adds entries to and no other member holds.
         VehicleTrim = 14401,
         SteeringLocation = 14402,
-        EngineLayout = 14403
+        EngineLayout = 14403,
+        // Lists that the vehicle lookups form (015 LookupsVehicleForm) names: the program's lists of that sense,
+        Color = VehicleColorExterior,
+        Color2 = VehicleColorInterior,
+        FrameColors = VehicleColorExterior,
+        MotorHomeInteriorColor = VehicleColorInterior,
+        WheelComposition = VehicleWheelComposition,
+        Drivetrain = VehicleDriveSystem,
+        CarDriveSystem = VehicleDriveSystem,
+        PowerSportDriveSystem = VehicleDriveSystem,
+        // and lists the program has no use of (the form lays out no button for them).
+        PopUpStickerColor = 14501,
+        Warranty = 14502,
+        VehicleOption = 14503,
+        OtherEquipment = 14504,
+        CarSuspension = 14505,
+        CarWheelType = 14506,
+        PowerSportExteriorCondition = 14507,
+        ExtraEquipment = 14508
     }
 
 

@@ -101,6 +101,11 @@ namespace Welvorio.Package.Core.DataObjects
         GenixonVTCarTrade = PassengerVehicle,
         Simulation = PassengerVehicle,
         AutoTraderCA = PassengerVehicle,
-        Carscom = PassengerVehicle
+        Carscom = PassengerVehicle,
+        // Classes that the vehicle lookups form (015 LookupsVehicleForm) names: the program's classes of that sense.
+        Powersports = PowerSport,
+        MotorHome = Motorhome,
+        Camperized = Motorhome,
+        Powerboat = Boat
     }
 }

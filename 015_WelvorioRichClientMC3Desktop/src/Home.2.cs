@@ -8,24 +8,14 @@ using Welvorio.RichClient.MC3Controls.Dialog.Country;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop.Administration.Currency; 
-#if FORM_WizardDealership
 using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
-#endif
-#if FORM_WizardReport
 using Welvorio.RichClient.MC3Desktop.Administration.Report;
-#endif
 using Welvorio.RichClient.MC3Desktop.Administration.Options;
 using Welvorio.RichClient.MC3Desktop.Administration.User;
 using Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate;
-#if FORM_ContactForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
-#if FORM_PartInboxForm
 using Welvorio.RichClient.MC3Desktop.Parts;
-#endif
-#if FORM_ExtensionManagementForm
 using Welvorio.RichClient.MC3Desktop.Administration.Extensions;
-#endif
 using Welvorio.RichClient.MC3Desktop.Administration.About;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.Common.Events;
@@ -125,11 +115,9 @@ namespace Welvorio.RichClient.MC3Desktop
 		{
 			// Every admin wizard here opens in the Corporate class. ObjectChanged is routed to
 			// ChildObjectChanged so the active view rebinds while the dialog is open.
-#if FORM_WizardDealership
 			WizardDealership wizDlr = new WizardDealership(this.CurrentUserContext, Welvorio.Package.Core.DataObjects.VehicleClass.None);
 			wizDlr.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 			wizDlr.ShowDialog(this);
-#endif
 			var bf = this.GetBFCompany(this.CurrentUserContext);
 			this.CurrentUserContext.OwnerCompany = bf.SelectCompany(this.CurrentUserContext.OwnerCompanyId);
 			this.BindFormData(null);
@@ -166,29 +154,23 @@ namespace Welvorio.RichClient.MC3Desktop
 
 		private void ptb_ManageContactAssignments_Click(object sender, EventArgs e)
 		{
-#if FORM_LookupsContactForm
 			LookupsContactForm frmLookupsContact = new LookupsContactForm(this.CurrentUserContext);
 			frmLookupsContact.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 			frmLookupsContact.ShowDialog(this);
-#endif
 		}
 
 		private void ptb_ManageVehicleAssignments_Click(object sender, EventArgs e)
 		{
-#if FORM_LookupsVehicleForm
 			LookupsVehicleForm frmLookupsVehicle = new LookupsVehicleForm(this.CurrentUserContext);
 			frmLookupsVehicle.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 			frmLookupsVehicle.ShowDialog(this);
-#endif
 		}
 
 		private void ptb_LookupsSale_Click(object sender, EventArgs e)
 		{
-#if FORM_LookupsSaleForm
 			LookupsSaleForm frmLookupsSale = new LookupsSaleForm(this.CurrentUserContext);
 			frmLookupsSale.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 			frmLookupsSale.ShowDialog(this);
-#endif
 		}
 
 		private void db_LookupsLead_Click(object sender, EventArgs e)
@@ -204,11 +186,9 @@ namespace Welvorio.RichClient.MC3Desktop
 		/// </summary>
 		private void ptb_Configuration_Click(object sender, EventArgs e)
 		{
-#if FORM_ConfigurationForm
 			ConfigurationForm frmConfiguration = new ConfigurationForm(this.CurrentUserContext);
 			frmConfiguration.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 			frmConfiguration.ShowDialog(this);
-#endif
 			this.BindFormData(null);
 		}
 
@@ -230,38 +210,30 @@ namespace Welvorio.RichClient.MC3Desktop
 		{
 			// The parts inbox opens as a launched form for the current owner contact, not as a
 			// modal dialog.
-#if FORM_PartInboxForm
 			PartInboxForm frmPartsInbox = new PartInboxForm(this.CurrentUserContext, this.CurrentUserContext.OwnerContact);
 			this.LaunchForm(frmPartsInbox, this.CurrentUserContext.OwnerContact);
-#endif
 		}
 
 		private void ptb_AddVehicleTemplate_Click(object sender, EventArgs e)
 		{
-#if FORM_WizardVehicleTemplate
 			WizardVehicleTemplate frmWizTemplate = new WizardVehicleTemplate(this.CurrentUserContext, Welvorio.Package.Core.DataObjects.VehicleClass.None);
 			frmWizTemplate.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 			frmWizTemplate.ShowDialog(this);
-#endif
 			this.BindFormData(null);
 		}
 
 		private void ptb_ManageExtensions_Click(object sender, EventArgs e)
 		{
-#if FORM_ExtensionManagementForm
 			ExtensionManagementForm frmExtensionsManagement = new ExtensionManagementForm(this.CurrentUserContext);
 			frmExtensionsManagement.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 			frmExtensionsManagement.ShowDialog(this);
-#endif
 		}
 
 		private void ptb_AddReport_Click(object sender, EventArgs e)
 		{
-#if FORM_WizardReport
 			WizardReport wizRpt = new WizardReport(this.CurrentUserContext, Welvorio.Package.Core.DataObjects.VehicleClass.None);
 			wizRpt.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 			wizRpt.ShowDialog(this);
-#endif
 			this.BindFormData(null);
 		}
 

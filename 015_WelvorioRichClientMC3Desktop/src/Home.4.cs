@@ -40,34 +40,26 @@ namespace Welvorio.RichClient.MC3Desktop
 			else if(ev.Command == Constants.CommandContactNewPrivate)
 				{
 				var dtiContact = this.GetBFCompany(this.CurrentUserContext).CreateContact(ContactType.Private);
-#if FORM_ContactForm
 				var viewer = new Contact.ContactForm(this.CurrentUserContext,dtiContact);
 				this.LaunchForm(viewer,dtiContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandContactNewBusiness)
 				{
 				var dtiContact = this.GetBFCompany(this.CurrentUserContext).CreateContact(ContactType.Business);
-#if FORM_ContactForm
 				var viewer = new Contact.ContactForm(this.CurrentUserContext,dtiContact);
 				this.LaunchForm(viewer,dtiContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandContactNewPrivateCompany)
 				{
 				var dtiCompany = this.GetBFCompany(this.CurrentUserContext).CreateCompany(ContactType.Private);
-#if FORM_CompanyForm
 				var viewer = new Contact.CompanyForm(this.CurrentUserContext,dtiCompany);
 				this.LaunchForm(viewer,dtiCompany);
-#endif
 				}
 			else if(ev.Command == Constants.CommandContactNewBusinessCompany)
 				{
 				var dtiCompany = this.GetBFCompany(this.CurrentUserContext).CreateCompany(ContactType.Business);
-#if FORM_CompanyForm
 				var viewer = new Contact.CompanyForm(this.CurrentUserContext,dtiCompany);
 				this.LaunchForm(viewer,dtiCompany);
-#endif
 				}
 			else if(ev.Command == Constants.CommandContactModify)
 				{
@@ -78,17 +70,13 @@ namespace Welvorio.RichClient.MC3Desktop
 				var dtiCompany = dtiContactBase as DOCompany;
 				if(dtiContact != null)
 					{
-#if FORM_ContactForm
 					var viewer = new Contact.ContactForm(this.CurrentUserContext,dtiContact);
 					this.LaunchForm(viewer,dtiContact);
-#endif
 					}
 				else if(dtiCompany != null)
 					{
-#if FORM_CompanyForm
 					var viewer = new Contact.CompanyForm(this.CurrentUserContext,dtiCompany);
 					this.LaunchForm(viewer,dtiCompany);
-#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandContactEnable)
@@ -220,20 +208,16 @@ namespace Welvorio.RichClient.MC3Desktop
 						{
 						var dtiVehicle = bfVehicle.CreateVehicle(vehicleClassEnum,VehiclePurchaseType.ReceivedIn,dialog.SelectedDealershipId);
 						bfVehicle.InitializeVehicle(dtiVehicle);
-#if FORM_VehicleFormBase
 						var vehicleForm = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 						this.LaunchForm(vehicleForm,dtiVehicle);
-#endif
 						}
 					}
 				else
 					{
 					var dtiVehicle = bfVehicle.CreateVehicle(vehicleClassEnum,VehiclePurchaseType.ReceivedIn,this.CurrentUserContext.OwnerCompanyId);
 					bfVehicle.InitializeVehicle(dtiVehicle);
-#if FORM_VehicleFormBase
 					var vehicleForm = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 					this.LaunchForm(vehicleForm,dtiVehicle);
-#endif
 					}
 				}
 			else if(ev.Command.StartsWith(Constants.CommandStockNewTemplatePrefix) 
@@ -255,20 +239,16 @@ namespace Welvorio.RichClient.MC3Desktop
 							{
 							var dtiVehicle = bfVehicle.CreateVehicle(dtiVehicleTemplate,dialog.SelectedDealershipId);
 							bfVehicle.InitializeVehicle(dtiVehicle);
-#if FORM_VehicleFormBase
 							var vehicleForm = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 							this.LaunchForm(vehicleForm,dtiVehicle);
-#endif
 							}
 						}
 					else
 						{
 						var dtiVehicle = bfVehicle.CreateVehicle(dtiVehicleTemplate,this.CurrentUserContext.OwnerCompanyId);
 						bfVehicle.InitializeVehicle(dtiVehicle);
-#if FORM_VehicleFormBase
 						var vehicleForm = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 						this.LaunchForm(vehicleForm,dtiVehicle);
-#endif
 						}
 					}
 				}
@@ -304,10 +284,8 @@ namespace Welvorio.RichClient.MC3Desktop
 					}
 				else
 					{
-#if FORM_PassengerSaleForm
 					var viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext,dtiSale,dtiVehicle);
 					this.LaunchForm(viewer,dtiSale);
-#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandStockOpen)
@@ -317,7 +295,6 @@ namespace Welvorio.RichClient.MC3Desktop
 				// list before searching.
 				if(ev.Ids.Length > 1)
 					{
-#if FORM_MultipleActionDialog
 					var searchData = new BFVehicle(this.CurrentUserContext)
 						.SearchVehicles(VehicleView.Main,string.Join(Welvorio.Utilities.Common.Constants.GeneralConstants.KeySeparator,ev.Ids.Where(i=>i != Guid.Empty)),VehicleSearchField.VehicleId,Guid.Empty,Guid.Empty,VehicleSoldState.Unsold);
 					var dialog = new MultipleActionDialog(this.CurrentUserContext,null,"Vehicle Selected :",searchData)
@@ -328,15 +305,12 @@ namespace Welvorio.RichClient.MC3Desktop
 					// chosen row follows the single-id path below.
 					dialog.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(this.InvokeCommand);
 					dialog.ShowDialog();
-#endif
 					}
 				else
 					{
 					var dtiVehicle = this.GetBFVehicle(this.CurrentUserContext).SelectVehicle(ev.Id,true);
-#if FORM_VehicleFormBase
 					var viewer = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicle);
 					this.LaunchForm(viewer,dtiVehicle);
-#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandStockRevert)
@@ -355,10 +329,8 @@ namespace Welvorio.RichClient.MC3Desktop
 						}
 					var dtiVehicleRevert = bfVehicle.CreateVehicle(dtiVehicle.VehicleClass,vehiclePurchaseType,dtiVehicle.CompanyId);
 					bfVehicle.InitializeVehicle(dtiVehicleRevert,dtiVehicle);
-#if FORM_VehicleFormBase
 					var viewer = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext,dtiVehicleRevert);
 					this.LaunchForm(viewer,dtiVehicleRevert);
-#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandStockActivate)
@@ -374,7 +346,6 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandStockDeactivate)
 				{
-#if FORM_CustomTextDialog
 				var dialog = new CustomTextDialog("Deactivate Vehicle",Welvorio.RichClient.MC3Controls.Properties.Resources.deactivate,string.Empty);
 				if(dialog.ShowDialog(this) == DialogResult.OK)
 					{
@@ -393,7 +364,6 @@ namespace Welvorio.RichClient.MC3Desktop
 					bfVehicle.SetActiveVehicle(dtiVehicle,false);
 					this.RefreshChanges<DOVehicle>(dtiVehicle);
 					}
-#endif
 				}
 			else if(ev.Command == Constants.CommandStockDelete)
 				{
@@ -412,14 +382,12 @@ namespace Welvorio.RichClient.MC3Desktop
 					var dtiVehicle = bfVehicle.SelectVehicle(ev.Id,true);
 					if(this.ShowMessageDeleteConfirm(dtiVehicle) == DialogResult.Yes)
 						{
-#if FORM_CustomTextDialog
 						var dialog = new CustomTextDialog("Delete Vehicle",Welvorio.RichClient.MC3Controls.Properties.Resources.deactivate,string.Empty);
 						if(dialog.ShowDialog(this) == DialogResult.OK)
 							{
 							bfVehicle.DeleteVehicle(dtiVehicle,dialog.TextValue);
 							this.RefreshChanges<DOVehicle>(dtiVehicle);
 							}
-#endif
 						}
 					}
 				}
@@ -428,10 +396,8 @@ namespace Welvorio.RichClient.MC3Desktop
 			else if(ev.Command == Constants.CommandTradeNew)
 				{
 				var dtiSale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.Invoice);
-#if FORM_PassengerSaleForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext,dtiSale);
 				this.LaunchForm(viewer,dtiSale);
-#endif
 				}
 			else if(ev.Command == Constants.CommandTradeOpen)
 				{
@@ -439,7 +405,6 @@ namespace Welvorio.RichClient.MC3Desktop
 					{
 					// Unlike the stock branch, empty ids are not filtered from the joined key list
 					// here.
-#if FORM_MultipleActionDialog
 					var searchData = new BFTrade(this.CurrentUserContext)
 						.SearchSales(SaleView.Basic,string.Join(Welvorio.Utilities.Common.Constants.GeneralConstants.KeySeparator,ev.Ids),SaleSearchField.SaleId);
 					var dialog = new MultipleActionDialog(this.CurrentUserContext,null,"Sales Selected :",searchData)
@@ -448,15 +413,12 @@ namespace Welvorio.RichClient.MC3Desktop
 						};
 					dialog.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(this.InvokeCommand);
 					dialog.ShowDialog();
-#endif
 					}
 				else
 					{
 					var dtiSale = this.GetBFTrade(this.CurrentUserContext).SelectSale(ev.Id,true);
-#if FORM_PassengerSaleForm
 					var viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext,dtiSale);
 					this.LaunchForm(viewer,dtiSale);
-#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandTradeDelete)
@@ -469,14 +431,12 @@ namespace Welvorio.RichClient.MC3Desktop
 					// positive results before DeleteSale runs with the entered text.
 					if(this.CommandDeleteSale(dtiSale) == DialogResult.Yes)
 						{
-#if FORM_CustomTextDialog
 						var dialog = new CustomTextDialog("Delete Sale",Welvorio.RichClient.MC3Controls.Properties.Resources.deactivate,string.Empty);
 						if(dialog.ShowDialog(this) == DialogResult.OK)
 							{
 							bfTrade.DeleteSale(dtiSale,dialog.TextValue);
 							this.RefreshChanges<DOSale>(dtiSale);
 							}
-#endif
 						}
 					}
 				}
@@ -647,24 +607,18 @@ namespace Welvorio.RichClient.MC3Desktop
 			#region Tools Page
 			else if(ev.Command == Constants.CommandToolPurchasedVehicleImport)
 				{
-#if FORM_ImportPurchasedVehiclesForm
 				var viewer = new Tools.ImportPurchasedVehiclesForm(this.CurrentUserContext);
 				this.LaunchForm(viewer);				
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolMoneyOutstanding)
 				{
-#if FORM_MoneyOutstandingForm
 				var viewer = new Tools.MoneyOutstandingForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolVehicleTaxesFeeCalculator)
 				{
-#if FORM_VehicleCostCalculatorForm
 				var viewer = new Tools.VehicleCostCalculatorForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolProfitCalculator)
 				{
@@ -673,24 +627,18 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandToolExpenseInvoice)
 				{
-#if FORM_VehicleExpenseInvoiceForm
 				var viewer = new Tools.VehicleExpenseInvoiceForm(this.CurrentUserContext);
 				this.LaunchForm(viewer);
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolVehicleExpenseInvoiceScan)
 				{
-#if FORM_VehicleExpenseInvoiceForm2
 				var viewer = new Tools.VehicleExpenseInvoiceForm2(this.CurrentUserContext);
 				this.LaunchForm(viewer);
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolTaskViewer)
 				{
-#if FORM_TaskViewerForm
 				var viewer = new Tools.TaskViewerForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolEventViewer)
 				{
@@ -699,10 +647,8 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandToolDataExport)
 				{
-#if FORM_DataExportForm
 				var viewer = new Tools.DataExportForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandToolDataImport)
 				{
@@ -729,10 +675,8 @@ namespace Welvorio.RichClient.MC3Desktop
 				{
 				if(this.CheckDealerzoneRegistration())
 					{
-#if FORM_DocumentBrowserForm
 					var viewer = new Tools.DocumentBrowserForm(this.CurrentUserContext,this.CurrentUserContext.OwnerCompany);
 					this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 					}
 				}
 			#endregion
@@ -751,19 +695,15 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandAdministrationPosters)
 				{
-#if FORM_WizardVehiclePoster
 				var viewer = new Administration.VehiclePoster.WizardVehiclePoster(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationConfigureAdverts)
 				{
-#if FORM_WizardAdvertSpec
 				var viewer = new Administration.AdvertSpec.WizardAdvertSpec(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationProductEmails)
 				{
@@ -773,74 +713,56 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandAdministrationAdvertInbox)
 				{
-#if FORM_AdvertInboxForm
 				var viewer = new Tools.AdvertInboxForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationScheduleTasks)
 				{
-#if FORM_WizardTaskPlan
 				var viewer = new Administration.TaskPlan.WizardTaskPlan(this.CurrentUserContext,VehicleClass.PassengerVehicle);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricing)
 				{
-#if FORM_WizardProduct
 				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Undefined);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingRetail)
 				{
-#if FORM_WizardProduct
 				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Retail);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingProtection)
 				{
-#if FORM_WizardProduct
 				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Protection);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingWholesaler)
 				{
-#if FORM_WizardProduct
 				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Wholesale);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingFamilyRetail)
 				{
-#if FORM_WizardProductFamily
 				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.BreakdownInsurance);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationPricingFamilyProtection)
 				{
-#if FORM_WizardProductFamily
 				var viewer = new Administration.ProductFamily.WizardProductFamily(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.PaymentInsurance);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandAdministrationFinanceOfferProvider)
 				{
-#if FORM_WizardProduct
 				var viewer = new Administration.Product.WizardProduct(this.CurrentUserContext,VehicleClass.PassengerVehicle,ProductClass.Finance);
 				viewer.ObjectChanged += new DataObjectEventHandler(this.ChildObjectChanged);
 				viewer.ShowDialog(this);
-#endif
 				}
 			#endregion
 			#region Vehicle On Behalf
@@ -947,24 +869,18 @@ namespace Welvorio.RichClient.MC3Desktop
 				#endregion
 				if(saleRecordType == SaleRecordType.Invoice)
 					{
-#if FORM_PassengerSaleForm
 					AppFormBase viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext,dtiSale);
 					this.LaunchForm(viewer,dtiSale);								
-#endif
 					}
 				else if(saleRecordType == SaleRecordType.Quote)
 					{
-#if FORM_PassengerQuoteForm
 					AppFormBase viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerQuoteForm(this.CurrentUserContext,dtiSale);
 					this.LaunchForm(viewer,dtiSale);				
-#endif
 					}
 				else if(saleRecordType == SaleRecordType.FinanceApp)
 					{
-#if FORM_PassengerFinanceAppForm
 					AppFormBase viewer = new Welvorio.RichClient.MC3Desktop.Sale.PassengerFinanceAppForm(this.CurrentUserContext,dtiSale);
 					this.LaunchForm(viewer,dtiSale);				
-#endif
 					}
 				}
 			else if(ev.Command == Constants.CommandActionCalculator)
@@ -990,10 +906,8 @@ namespace Welvorio.RichClient.MC3Desktop
 					dtiOpportunityActivityFinanceCalc = bfTrade.CreateFinanceCalc(ev.DataObject as DOContactBase,ev.DataObject as DOVehicle);
 					}
 				#endregion
-#if FORM_FinanceCalculatorForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Tools.FinanceCalculatorForm(this.CurrentUserContext,dtiOpportunityActivityFinanceCalc);
 				this.LaunchForm(viewer,dtiOpportunityActivityFinanceCalc);
-#endif
 				}
 			else if(ev.Command == Constants.CommandActionEmail
 				|| ev.Command == Constants.CommandActionVisit
@@ -1084,26 +998,20 @@ namespace Welvorio.RichClient.MC3Desktop
 					dtiOpportunityActivity = bfTrade.CreateOpportunityActivity(opportunityActivityChannelType,ev.DataObject as DOContactBase,ev.DataObject as DOVehicle);
 					}
 				#endregion
-#if FORM_OpportunityActivityFormBase
 				var viewer = Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivityFormBase.CreateOpportunityActivityForm(this.CurrentUserContext,dtiOpportunityActivity);
 				this.LaunchForm(viewer,dtiOpportunityActivity);
-#endif
 				}
 			else if(ev.Command == Constants.CommandActionModify)
 				{
 				var dtiOpportunityActivity = this.GetBFTrade(this.CurrentUserContext).SelectOpportunityActivity(ev.Id,true);
-#if FORM_OpportunityActivityFormBase
 				var viewer = Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivityFormBase.CreateOpportunityActivityForm(this.CurrentUserContext,dtiOpportunityActivity);
 				this.LaunchForm(viewer,dtiOpportunityActivity);
-#endif
 				}
 			else if(ev.Command == Constants.CommandOpportunityModify)
 				{
 				var dtiOpportunity = this.GetBFTrade(this.CurrentUserContext).SelectOpportunity(ev.Id,true);
-#if FORM_OpportunityForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityForm(this.CurrentUserContext,dtiOpportunity);
 				this.LaunchForm(viewer,dtiOpportunity);
-#endif
 				}
 			else if(ev.Command.StartsWith(Constants.CommandOpportunityAttributeStartActivityPrefix) ||
 				ev.Command.StartsWith(Constants.CommandOpportunityAttributeCompleteActivityPrefix))
@@ -1119,31 +1027,23 @@ namespace Welvorio.RichClient.MC3Desktop
 			#region Operations
 			else if(ev.Command == Constants.CommandOperationsAccountingRunExport)
 				{
-#if FORM_AccountingRunExport
 				var viewer = new Welvorio.RichClient.MC3Desktop.Accounting.AccountingRunExport(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandOperationsSalesInvoiceInbox)
 				{
-#if FORM_SaleInvoiceInboxForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Accounting.SaleInvoiceInboxForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandOperationsVehiclePurchaseInbox)
 				{
-#if FORM_PurchaseOrderInboxForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Accounting.PurchaseOrderInboxForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandOperationsVehiclePurchaseInvoiceInbox)
 				{
-#if FORM_PurchaseInvoiceInboxForm
 				var viewer = new Welvorio.RichClient.MC3Desktop.Accounting.PurchaseInvoiceInboxForm(this.CurrentUserContext,this.CurrentUserContext.OwnerContact);
 				this.LaunchForm(viewer,this.CurrentUserContext.OwnerContact);
-#endif
 				}
 			else if(ev.Command == Constants.CommandOperationsVehicleDealerzoneBrowse)
 				{
@@ -1161,10 +1061,8 @@ namespace Welvorio.RichClient.MC3Desktop
 					var dtiVehicleDummy = new DOVehicle();
 					dtiVehicleDummy.RegNo = ev.CustomField1.ToUpper();
 					var dtiVehicle = dtiVehicleDummy;
-#if FORM_DealerzoneVehicleCheckForm
 					var viewer = new Welvorio.RichClient.MC3Desktop.Tools.DealerzoneVehicleCheckForm(this.CurrentUserContext,dtiVehicle,true,false,true);
 					viewer.ShowDialog(this);
-#endif
 					}
 				}
 			#endregion
@@ -1330,10 +1228,8 @@ namespace Welvorio.RichClient.MC3Desktop
 				}
 			else if(ev.Command == Constants.CommandFaq)
 				{
-#if FORM_FAQDashboard
 				var dashboard = new Welvorio.RichClient.MC3Desktop.Tools.FAQDashboard(this.CurrentUserContext);
 				dashboard.ShowDialog(this);
-#endif
 				}
 			else if(ev.Command == Constants.CommandFinance || ev.Command == Constants.CommandLinkTestFinancing)
 				{

@@ -19,16 +19,10 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
-#if FORM_EditProductDialog
 using Welvorio.RichClient.MC3Desktop.Administration.Product;
-#endif
-#if FORM_ContactForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
 using Welvorio.RichClient.MC3Desktop.Tools;
-#if FORM_VehicleFormBase
 using Welvorio.RichClient.MC3Desktop.Vehicle;
-#endif
 using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
@@ -119,7 +113,6 @@ namespace Welvorio.RichClient.MC3Desktop
                 // result opens the reminder dialog without forcing focus.
                 DOBaseCollection tasks = bfWorkflow.SelectReminderTasksDue(false);
 
-#if FORM_ReminderDialog
                 if (tasks.Count > 0)
                 {
                     this.ShowReminderDialog(false);
@@ -134,7 +127,6 @@ namespace Welvorio.RichClient.MC3Desktop
                 {
                     dialog.UpdateForm(tasks, false);
                 }
-#endif
 
                 DOBaseCollection notifications = bfWorkflow.SearchNotifications();
 
@@ -166,7 +158,6 @@ namespace Welvorio.RichClient.MC3Desktop
             }
         }
 
-#if FORM_ReminderDialog
         /// <summary>
         /// Passing true brings the dialog forward even if it is already open, and ForceOpen is set
         /// to true. Passing false only launches a newly created dialog. An existing one is left
@@ -191,7 +182,6 @@ namespace Welvorio.RichClient.MC3Desktop
 
             return dialog;
         }
-#endif
 
         /// <summary>
         /// The descriptor is created once and reused. FindForm then matches the same key each time,
@@ -451,7 +441,6 @@ namespace Welvorio.RichClient.MC3Desktop
             // The expense, purchase and insurance supplier commands each produce a company whose
             // SalesStatus flag is set to match. Bank and finance commands go through
             // CreateFormContact.
-#if FORM_CompanyForm && FORM_ContactForm && FORM_VehicleFormBase && FORM_EditProductDialog
             if (e.Command == AppCommand.NewExpenseSupplierCompany || e.Command == AppCommand.NewExpenseSupplierPerson)
             {
                 return Home.CreateFormExpenseSupplier(userContext, e.Command);
@@ -489,12 +478,10 @@ namespace Welvorio.RichClient.MC3Desktop
 
                 return new EditProductDialog(userContext, product);
             }
-#endif
 
             return null;
         }
 
-#if FORM_CompanyForm && FORM_ContactForm
         /// <summary>
         /// Creates the form expense supplier.
         /// </summary>
@@ -570,7 +557,6 @@ namespace Welvorio.RichClient.MC3Desktop
 
             return form;
         }
-#endif
 
         /// <summary>
         /// Scales the control.

@@ -53,27 +53,21 @@ namespace Welvorio.RichClient.MC3Desktop {
 				case TabHeaderEnum.Opportunities:
 					await OpenTab(typeof(TabOpportunities), bindTab: false, e: e);
 					break;
-#if FORM_TabExport
 				case TabHeaderEnum.Export:
 					await OpenTab(typeof(TabExport), bindTab: false, e: e);
 					break;
-#endif
 				case TabHeaderEnum.Reports:
 					await OpenTab(typeof(TabReports), bindTab: false, e: e);
 					break;
 				case TabHeaderEnum.Dealerzone:
 					await OpenTab(typeof(TabDealerzone), bindTab: true, e: e);
 					break;
-#if FORM_TabTelvaRex
 				case TabHeaderEnum.TelvaRex:
 					await OpenTab(typeof(TabTelvaRex), bindTab: true, e: e);
 					break;
-#endif
-#if FORM_TabDorsaFen
 				case TabHeaderEnum.DorsaFen:
 					await OpenTab(typeof(TabDorsaFen), bindTab: true, e: e);
 					break;
-#endif
 				case TabHeaderEnum.Home:
 					await OpenTab(typeof(TabHome), bindTab: false, e: e);
 					break;

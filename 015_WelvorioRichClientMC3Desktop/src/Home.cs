@@ -193,7 +193,6 @@ namespace Welvorio.RichClient.MC3Desktop
             this.mainTabHeaderPanel.SetActiveTabHeader(TabHeaderEnum.Home, null, String.Empty);
 
             // The roles dialog is modal, so the check below sees whatever the user saved in it.
-#if FORM_UserRolesDialog
             if (!CurrentUserContext.OwnerContact.HasUserRoles)
             {
                 UserRolesDialog lForm = new UserRolesDialog(CurrentUserContext, CurrentUserContext.OwnerContact);
@@ -210,7 +209,6 @@ namespace Welvorio.RichClient.MC3Desktop
                         MessageBoxIcon.Warning);
                 }
             }
-#endif
 
             // The timers start whether or not the user picked roles.
             StartScheduleTimer();

@@ -426,15 +426,11 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
 
                     if (vehicle != null)
                     {
-#if FORM_VehicleFormBase
                         form = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
-#endif
                     }
                     else if (sale != null)
                     {
-#if FORM_PassengerSaleForm
                         form = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(this.CurrentUserContext, sale);
-#endif
                     }
                     else if (accPurchaseInvoice != null)
                     {

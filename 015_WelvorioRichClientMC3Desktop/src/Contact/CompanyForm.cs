@@ -364,24 +364,20 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         else if (e.Command == Strings.SaleCreatePassengerSale)
         {
           DOSale sale = base.GetBFTrade(base.CurrentUserContext).CreateSale(SaleRecordType.Sale);
-#if FORM_PassengerSaleForm
           PassengerSaleForm dlgEdit = new PassengerSaleForm(base.CurrentUserContext, sale, company);
           if (dlgEdit.ShowDialog(this) == DialogResult.OK)
           {
             this.partySales.PopulateForm();
           }
-#endif
         }
         else if (e.Command == Strings.SaleEdit)
         {
           DOSale sale = base.GetBFTrade(base.CurrentUserContext).SelectSale(e.Id, true);
-#if FORM_PassengerSaleForm
           PassengerSaleForm dlgEdit = new PassengerSaleForm(base.CurrentUserContext, sale);
           if (dlgEdit.ShowDialog(this) == DialogResult.OK)
           {
             this.partySales.PopulateForm();
           }
-#endif
         }
         else if (e.Command == Strings.CommandSaleDelete)
         {
@@ -394,7 +390,6 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
             DOSale sale = bizTrade.SelectSale(e.Id, true);
             if (this.CommandDeleteSale(sale) == DialogResult.Yes)
             {
-#if FORM_CustomTextDialog
               Welvorio.RichClient.MC3Controls.Dialog.CustomTextDialog dlgReason =
                 new Welvorio.RichClient.MC3Controls.Dialog.CustomTextDialog(Strings.DialogTitleEnterReason,
                                                                              Strings.DialogLabelEnterReason,
@@ -404,7 +399,6 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                 bizTrade.DeleteSale(sale, dlgReason.TextValue);
                 this.partySales.PopulateForm();
               }
-#endif
             }
           }
         }
@@ -456,46 +450,38 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
             BFCompany bizCompany = base.GetBFCompany(base.CurrentUserContext);
             company.ContactExtFin = bizCompany.CreateContactExtFin(company);
           }
-#if FORM_ContactExtensionFinanceForm
           ContactExtensionFinanceForm dlgFinanceCompanyEdit = new ContactExtensionFinanceForm(base.CurrentUserContext, company.ContactExtFin);
           dlgFinanceCompanyEdit.ShowDialog(this);
-#endif
         }
         //Vehicle
         else if (e.Command == Strings.VehicleEdit)
         {
           BFVehicle bflVehicle = base.GetBFVehicle(base.CurrentUserContext);
           DOVehicle currentVehicle = bflVehicle.SelectVehicle(e.Id, true);
-#if FORM_VehicleFormBase
           Form frmVehicle = VehicleFormBase.CreateVehicleForm(base.CurrentUserContext, currentVehicle);
           if (frmVehicle.ShowDialog(this) == DialogResult.OK)
           {
             this.partyVehicles.PopulateForm();
           }
-#endif
         }
         //Sale Quote
         else if (e.Command == Strings.QuoteCreate)
         {
           DOSale sale = base.GetBFTrade(base.CurrentUserContext).CreateSale(SaleRecordType.Quote, company, null);
-#if FORM_PassengerQuoteForm
           PassengerQuoteForm dlgPassQuoteEdit = new PassengerQuoteForm(base.CurrentUserContext, sale);
           if (dlgPassQuoteEdit.ShowDialog(this) == DialogResult.OK)
           {
             this.opportunitySearch.PopulateForm();
           }
-#endif
         }
         else if (e.Command == Strings.FinanceAppCreate)
         {
           DOSale sale = base.GetBFTrade(base.CurrentUserContext).CreateSale(SaleRecordType.FinanceApp, company, null);
-#if FORM_PassengerFinanceAppForm
           PassengerFinanceAppForm dlgPassFinanceAppEdit = new PassengerFinanceAppForm(base.CurrentUserContext, sale);
           if (dlgPassFinanceAppEdit.ShowDialog(this) == DialogResult.OK)
           {
             this.opportunitySearch.PopulateForm();
           }
-#endif
         }
         else if (e.Command == Strings.FinanceCalculatorCreate)
         {
@@ -593,17 +579,13 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         }
         else if (e.Command == Strings.CommandTaskLaunch)
         {
-#if FORM_TaskViewerForm
           TaskViewerForm frmTask = new TaskViewerForm(base.CurrentUserContext, this.CurrentDataObject);
           base.LaunchForm(frmTask, this.CurrentDataObject);
-#endif
         }
         else if (e.Command == Strings.CommandDocumentLaunch)
         {
-#if FORM_DocumentBrowserForm
           DocumentBrowserForm frmDocument = new DocumentBrowserForm(base.CurrentUserContext, this.CurrentDataObject);
           base.LaunchForm(frmDocument, this.CurrentDataObject);
-#endif
         }
       }
     }

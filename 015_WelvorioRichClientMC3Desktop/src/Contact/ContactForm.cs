@@ -433,20 +433,16 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                     // sale does not.
                     DOSale sale =
                         GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.Sale);
-#if FORM_PassengerSaleForm
                     var form = new PassengerSaleForm(CurrentUserContext, sale, contact);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucSales.PopulateForm();
-#endif
                 }
                 else if (e.Command == AppResources.SaleEditCommand)
                 {
                     DOSale sale = GetBFTrade(CurrentUserContext).SelectSale(e.Id, true);
-#if FORM_PassengerSaleForm
                     var form = new PassengerSaleForm(CurrentUserContext, sale);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucSales.PopulateForm();
-#endif
                 }
                 else if (e.Command == AppResources.SaleDeleteCommand)
                 {
@@ -459,7 +455,6 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                         // whose entry goes to DeleteSale with the sale.
                         if (CommandDeleteSale(sale) == DialogResult.Yes)
                         {
-#if FORM_CustomTextDialog
                             var dialog = new CustomTextDialog(AppResources.DialogDeleteRecordCaption,
                                 AppResources.DialogDeleteRecordText, string.Empty);
                             if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -467,7 +462,6 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                                 bfTrade.DeleteSale(sale, dialog.TextValue);
                                 ucSales.PopulateForm();
                             }
-#endif
                         }
                     }
                 }
@@ -512,22 +506,18 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                         var bfCompany = GetBFCompany(CurrentUserContext);
                         contact.ContactExtFin = bfCompany.CreateContactExtFin(contact);
                     }
-#if FORM_ContactExtensionFinanceForm
                     var form = new ContactExtensionFinanceForm(CurrentUserContext, contact.ContactExtFin);
                     // The dialog result is ignored: no tab reloads after the finance form closes.
                     form.ShowDialog(this);
-#endif
                 }
 
                 else if (e.Command == AppResources.VehicleCreateCommand)
                 {
                     // Despite the create name, this loads an existing vehicle by the event id.
                     DOVehicle vehicle = GetBFVehicle(CurrentUserContext).SelectVehicle(e.Id, true);
-#if FORM_VehicleFormBase
                     AppFormBase form = VehicleFormBase.CreateVehicleForm(CurrentUserContext, vehicle);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucVehicles.PopulateForm();
-#endif
                 }
 
                 else if (e.Command == AppResources.QuoteCreateCommand)
@@ -537,21 +527,17 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                     // tab, not Sales.
                     DOSale sale = GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.Quote,
                         contact, null);
-#if FORM_PassengerQuoteForm
                     var form = new PassengerQuoteForm(CurrentUserContext, sale);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucOpportunities.PopulateForm();
-#endif
                 }
                 else if (e.Command == AppResources.AppOptionFinanceCommand)
                 {
                     DOSale sale = GetBFTrade(CurrentUserContext).CreateSale(SaleRecordType.FinanceApp,
                         contact, null);
-#if FORM_PassengerFinanceAppForm
                     var form = new PassengerFinanceAppForm(CurrentUserContext, sale);
                     if (form.ShowDialog(this) == DialogResult.OK)
                         ucOpportunities.PopulateForm();
-#endif
                 }
                 else if (e.Command == AppResources.FinanceCalcCreateCommand)
                 {
@@ -626,17 +612,13 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
                 {
                     // Task manager and documents open as separate forms via LaunchForm, not as
                     // modal dialogs, and no tab reloads afterwards.
-#if FORM_TaskViewerForm
                     var form = new TaskViewerForm(CurrentUserContext, CurrentDataObject);
                     LaunchForm(form, CurrentDataObject);
-#endif
                 }
                 else if (e.Command == AppResources.ContactDocumentOptionCommand)
                 {
-#if FORM_DocumentBrowserForm
                     var form = new DocumentBrowserForm(CurrentUserContext, CurrentDataObject);
                     LaunchForm(form, CurrentDataObject);
-#endif
                 }
             }
         }

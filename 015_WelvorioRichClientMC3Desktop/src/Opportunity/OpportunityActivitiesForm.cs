@@ -281,19 +281,15 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // Quotes and finance applications are stored as DOSale records, told apart
                     // only by SaleRecordType.
                     DOSale doSale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.Quote, null, doVehicle);
-#if FORM_PassengerQuoteForm
                     Sale.PassengerQuoteForm passengerQuoteForm = new Sale.PassengerQuoteForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerQuoteForm);
-#endif
                 }
 
                 else if (e.Command == EventCommand.ActivityPassengerFinancialApplication)
                 {
                     DOSale doSale = this.GetBFTrade(this.CurrentUserContext).CreateSale(SaleRecordType.FinanceApp, null, doVehicle);
-#if FORM_PassengerFinanceAppForm
                     Sale.PassengerFinanceAppForm passengerFinanceAppForm = new Sale.PassengerFinanceAppForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerFinanceAppForm);
-#endif
                 }
 
                 else if (e.Command == EventCommand.ActivityTestDrive ||
@@ -442,26 +438,20 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 else if (doSale != null && doSale.RecordType == SaleRecordType.Sale)
                 {
                     doSale.OpportId = doOpportunity.OpportId;
-#if FORM_PassengerSaleForm
                     Sale.PassengerSaleForm passengerSaleForm = new Sale.PassengerSaleForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerSaleForm);
-#endif
                 }
                 else if (doSale != null && doSale.RecordType == SaleRecordType.Quote)
                 {
                     doSale.OpportId = doOpportunity.OpportId;
-#if FORM_PassengerQuoteForm
                     Sale.PassengerQuoteForm passengerQuoteForm = new Sale.PassengerQuoteForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerQuoteForm);
-#endif
                 }
                 else if (doSale != null && doSale.RecordType == SaleRecordType.FinanceApp)
                 {
                     doSale.OpportId = doOpportunity.OpportId;
-#if FORM_PassengerFinanceAppForm
                     Sale.PassengerFinanceAppForm passengerFinanceAppForm = new Sale.PassengerFinanceAppForm(this.CurrentUserContext, doSale);
                     this.ShowFormModal(passengerFinanceAppForm);
-#endif
                 }
             }
         }
@@ -478,10 +468,8 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             if (doOpportunityActivity.ActivityType == OpportunityActivityType.Sale)
             {
                 DOSale doSale = boTrade.SelectSale(doOpportunityActivity.Id, true);
-#if FORM_PassengerSaleForm
                 Sale.PassengerSaleForm passengerSaleForm = new Sale.PassengerSaleForm(this.CurrentUserContext, doSale);
                 this.ShowFormModal(passengerSaleForm);
-#endif
             }
             else if (doOpportunityActivity.ActivityType == OpportunityActivityType.FinanceCalc)
             {
@@ -492,18 +480,14 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             else if (doOpportunityActivity.ActivityType == OpportunityActivityType.Quote)
             {
                 DOSale doSale = boTrade.SelectSale(doOpportunityActivity.Id, true);
-#if FORM_PassengerQuoteForm
                 Sale.PassengerQuoteForm passengerQuoteForm = new Sale.PassengerQuoteForm(this.CurrentUserContext, doSale);
                 this.ShowFormModal(passengerQuoteForm); 
-#endif
             }
             else if (doOpportunityActivity.ActivityType == OpportunityActivityType.FinanceApp)
             {
                 DOSale doSale = boTrade.SelectSale(doOpportunityActivity.Id, true);
-#if FORM_PassengerFinanceAppForm
                 Sale.PassengerFinanceAppForm passengerFinanceAppForm = new Sale.PassengerFinanceAppForm(this.CurrentUserContext, doSale);
                 this.ShowFormModal(passengerFinanceAppForm);
-#endif
             }
             else if (doOpportunityActivity.ActivityType == OpportunityActivityType.TestDrive ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.PriceMyTrade ||

@@ -716,12 +716,10 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 // Sign page
                 else if (e.Command == StringTable.CachedString1613())
                 {
-#if FORM_DocumentSigningForm
                     DocumentSigningForm form = new DocumentSigningForm(this.CurrentUserContext, activity);
                     form.ShowDialog(this);
                     Rebind(activity);
                     RefreshSigningRequestMenus();
-#endif
                 }
                 // SMS message
                 else if (e.Command == StringTable.CachedString1616())
@@ -909,10 +907,8 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             {
                 // CreateVehicleForm chooses the vehicle form, and the dialog result decides
                 // whether the caller rebinds.
-#if FORM_VehicleFormBase
                 var form = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, opportunityActivity.Vehicle);
                 returnCode = form.ShowDialog(this);
-#endif
             }
 
             return returnCode;
@@ -991,7 +987,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 
                 var doSigningRequestNew = bfTrade.CreateSigningRequest(doOpportunityActivity);
 
-#if FORM_DocumentSigningDialog
                 var dialog = new DocumentSigningDialog(this.CurrentUserContext, doSigningRequestNew);
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
@@ -1014,7 +1009,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                         Cursor.Current = oldCursor;
                     }
                 }
-#endif
             }
         }
         /// <summary>
@@ -1031,7 +1025,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             if (existingIncompleteSigningRequest != null
                 && ShowMessage(CommonUIStrings.ConfirmationTitle, string.Format(CommonUIStrings.OpportunityForm_DigSignResendActiveConfirm, existingIncompleteSigningRequest), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-#if FORM_CustomTextDialog
                 var dialog = new CustomTextDialog(CommonUIStrings.OpportunityForm_DigSignCancel, CommonUIStrings.OpportunityForm_DigSignReason, string.Empty);
                 // A cancellation reason is required: blank values are refused and at most 1024
                 // characters are accepted.
@@ -1048,7 +1041,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     this.InitializeForm(doOpportunityActivity);
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 }
-#endif
             }
         }
         private void CommandOpportunitySigningRequestView(DOBase dataObject)
@@ -1056,10 +1048,8 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             var existingSigningRequest = GetBFTrade(CurrentUserContext).GetCurrentActiveSigningRequest(dataObject, true);
             if (existingSigningRequest != null)
             {
-#if FORM_DocumentBrowserForm
                 var form = new DocumentBrowserForm(this.CurrentUserContext, existingSigningRequest);
                 LaunchForm(form, existingSigningRequest);
-#endif
             }
         }
 

@@ -281,10 +281,8 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // Check Elbelio licence for direct internal document manager usage
                     if (CheckDealerzoneRegistration())
                     {
-#if FORM_DocumentBrowserForm
                         DocumentBrowserForm documentBrowserForm = new DocumentBrowserForm(CurrentUserContext, this.CurrentDataObject);
                         LaunchForm(documentBrowserForm, this.CurrentDataObject);
-#endif
                     }
                 }
                 else if (e.Command == LocalizableText.Command_Create_SourceMethod)
@@ -593,30 +591,24 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 // Sale
                 if (sale.RecordType == SaleRecordType.Sale)
                 {
-#if FORM_PassengerSaleForm
                     PassengerSaleForm passengerForm = new PassengerSaleForm(CurrentUserContext, sale);
                     LaunchForm(passengerForm);
 
                     // This runs after the modal sale form has closed. No originating activity is
                     // passed, so the external status step in AddActivity is skipped.
                     AddActivity(opport, sale, null);
-#endif
                 }
                 // Quote
                 else if (sale.RecordType == SaleRecordType.Quote)
                 {
-#if FORM_PassengerQuoteForm
                     PassengerQuoteForm passengerForm = new PassengerQuoteForm(CurrentUserContext, sale);
                     LaunchForm(passengerForm);
-#endif
                 }
                 // Finance application
                 else if (sale.RecordType == SaleRecordType.FinanceApp)
                 {
-#if FORM_PassengerFinanceAppForm
                     PassengerFinanceAppForm passengerForm = new PassengerFinanceAppForm(CurrentUserContext, sale);
                     LaunchForm(passengerForm);
-#endif
                 }
             }
             // Other activities
@@ -812,7 +804,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     sale.OpportId = opport.OpportId;
                     sale.ReferralMethodId = opport.ReferralMethodId;
 
-#if FORM_PassengerSaleForm
                     PassengerSaleForm passengerForm = new PassengerSaleForm(CurrentUserContext, sale);
                     this.LaunchForm(passengerForm);
 
@@ -823,27 +814,22 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     {
                         AddActivity(opport, sale, opportActivity);
                     }
-#endif
                 }
                 else if (sale != null && sale.RecordType == SaleRecordType.Quote)
                 {
                     sale.OpportId = opport.OpportId;
                     sale.ReferralMethodId = opport.ReferralMethodId;
 
-#if FORM_PassengerQuoteForm
                     PassengerQuoteForm passengerForm = new PassengerQuoteForm(CurrentUserContext, sale);
                     this.LaunchForm(passengerForm);
-#endif
                 }
                 else if (sale != null && sale.RecordType == SaleRecordType.FinanceApp)
                 {
                     sale.OpportId = opport.OpportId;
                     sale.ReferralMethodId = opport.ReferralMethodId;
 
-#if FORM_PassengerFinanceAppForm
                     PassengerFinanceAppForm passengerForm = new PassengerFinanceAppForm(CurrentUserContext, sale);
                     this.LaunchForm(passengerForm);
-#endif
                 }
             }
 
@@ -891,13 +877,11 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // Cancelling the reason dialog aborts the delete.
                     if (this.CommandDeleteSale(sale) == DialogResult.Yes)
                     {
-#if FORM_CustomTextDialog
                         CustomTextDialog reasonForm = new CustomTextDialog(LocalizableText.CustomTextDialog_LabelSaleDeleteReason, LocalizableText.CustomTextDialog_CaptionSaleDeleteReason, string.Empty);
                         if (reasonForm.ShowDialog(this) == DialogResult.OK)
                         {
                             DeleteSaleWithReason(bfTrade, sale, reasonForm.TextValue);
                         }
-#endif
                     }
                 }
                 else
@@ -1026,10 +1010,8 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             if (opportActivity.ActivityType == OpportunityActivityType.Sale)
             {
                 DOSale sale = bfTrade.SelectSale(opportActivity.Id, true);
-#if FORM_PassengerSaleForm
                 PassengerSaleForm passengerForm = new PassengerSaleForm(CurrentUserContext, sale);
                 LaunchForm(passengerForm);
-#endif
             }
             else if (opportActivity.ActivityType == OpportunityActivityType.FinanceCalc)
             {
@@ -1044,18 +1026,14 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             else if (opportActivity.ActivityType == OpportunityActivityType.Quote)
             {
                 DOSale sale = bfTrade.SelectSale(opportActivity.Id, true);
-#if FORM_PassengerQuoteForm
                 PassengerQuoteForm passengerForm = new PassengerQuoteForm(CurrentUserContext, sale);
                 LaunchForm(passengerForm);
-#endif
             }
             else if (opportActivity.ActivityType == OpportunityActivityType.FinanceApp)
             {
                 DOSale sale = bfTrade.SelectSale(opportActivity.Id, true);
-#if FORM_PassengerFinanceAppForm
                 PassengerFinanceAppForm passengerForm = new PassengerFinanceAppForm(CurrentUserContext, sale);
                 LaunchForm(passengerForm);
-#endif
             }
             else if (opportActivity.ActivityType == OpportunityActivityType.Enquiry ||
                 opportActivity.ActivityType == OpportunityActivityType.VehicleWanted ||

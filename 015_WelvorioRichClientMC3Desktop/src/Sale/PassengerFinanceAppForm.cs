@@ -14,9 +14,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     using Welvorio.RichClient.MC3Controls.View.Base;
     using Welvorio.RichClient.MC3Controls.View.Sale;
     using Welvorio.RichClient.MC3Desktop.Administration.Product;
-#if FORM_ContactForm
     using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
     using Welvorio.RichClient.MC3Desktop.Tools;
     using Welvorio.RichClient.MC3Desktop.Vehicle;
     using Welvorio.Utilities.BusinessUtilities.Events;
@@ -816,7 +814,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     // is why the general company helper is not used here.
                     companyNew.SalesStatusFinance = true;
                     companyNew.IsChildContact = true;
-#if FORM_CompanyForm
                     var companyDialog = new CompanyForm(this.CurrentUserContext, companyNew);
                     if (companyDialog.ShowDialog(this) == DialogResult.OK)
                     {
@@ -834,7 +831,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             return; //// success, no further processing required.
                         }
                     }
-#endif
                 }
                 else if (e.Command == ResourceStrings.CommandAddCompanyExisting)
                 {
@@ -1392,7 +1388,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     var boVehicle = this.GetBFVehicle(this.CurrentUserContext);
                     saleVehicle.Vehicle = boVehicle.SelectVehicle(saleVehicle.VehicleId, true);
 
-#if FORM_VehicleFormBase
                     var vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, saleVehicle.Vehicle);
 
                     if (vehicleForm.ShowDialog(this) == DialogResult.OK)
@@ -1401,7 +1396,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.FillAndBindView(currentSale, this.quoteVehicles);
                         this.FillAndBindView(currentSale, this.saleSummary);
                     }
-#endif
                 }
                 else if (e.Command.StartsWith(ResourceStrings.CommandAddPassengerVehicleSearchBlueprint))
                 {
@@ -1784,13 +1778,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
             boVehicle.InitializeVehicle(vehicle);
 
-#if FORM_VehicleFormBase
             var vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
 
             DialogResult dialogStatus = vehicleForm.ShowDialog(this);
-#else
-            DialogResult dialogStatus = DialogResult.Cancel;
-#endif
             // The sale vehicle is created only when the vehicle form returns OK. On cancel, the
             // sale is left unchanged.
             if (dialogStatus == DialogResult.OK)
@@ -1903,12 +1893,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // owner.
             customerContact.ReferralMethodId = dataObject.ReferralMethodId;
             customerContact.AccountOwnerId = dataObject.SalesPersonId;
-#if FORM_ContactForm
             ContactForm customerForm = new ContactForm(this.CurrentUserContext, customerContact);
             DialogResult customerStatus = customerForm.ShowDialog(this);
-#else
-            DialogResult customerStatus = DialogResult.Cancel;
-#endif
             if (customerStatus == DialogResult.OK)
             {
                 var trade = this.GetBFTrade(this.CurrentUserContext);
@@ -1951,12 +1937,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             DOCompany customerContact = this.GetBFCompany(this.CurrentUserContext).CreateCompany(ContactType.Consumer);
             customerContact.ReferralMethodId = dataObject.ReferralMethodId;
             customerContact.AccountOwnerId = dataObject.SalesPersonId;
-#if FORM_CompanyForm
             CompanyForm customerForm = new CompanyForm(this.CurrentUserContext, customerContact);
             DialogResult customerStatus = customerForm.ShowDialog(this);
-#else
-            DialogResult customerStatus = DialogResult.Cancel;
-#endif
             if (customerStatus == DialogResult.OK)
             {
                 DOSaleCustomer saleCustomer = this.GetBFTrade(this.CurrentUserContext).CreateSaleCustomer(dataObject, customerContact);
@@ -2023,17 +2005,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     var company = selectedCustomer.Customer as DOCompany;
                     if (contact != null)
                     {
-#if FORM_ContactForm
                         ContactForm contactForm = new ContactForm(this.CurrentUserContext, contact);
                         editCustomerStatus = contactForm.ShowDialog(this);
-#endif
                     }
                     else if (company != null)
                     {
-#if FORM_CompanyForm
                         CompanyForm companyForm = new CompanyForm(this.CurrentUserContext, company);
                         editCustomerStatus = companyForm.ShowDialog(this);
-#endif
                     }
                 }
             }
@@ -2061,12 +2039,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             if (productSource)
             {
                 var product = boTrade.CreateProduct(ProductClass.Unspecified, ProductSubClass.Unspecified);
-#if FORM_EditProductDialog
                 var productForm = new EditProductDialog(this.CurrentUserContext, product);
                 var dialogResult = productForm.ShowDialog(this);
-#else
-                var dialogResult = DialogResult.Cancel;
-#endif
                 if (dialogResult == DialogResult.OK)
                 {
                     // The new product is saved before a sale product is created from its id.

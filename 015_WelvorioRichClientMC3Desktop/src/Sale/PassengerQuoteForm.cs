@@ -11,9 +11,7 @@ using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Desktop.Administration.Product;
-#if FORM_ContactForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
@@ -546,7 +544,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     contact.SalesStatusFinance = true;
                     contact.IsChildContact = true;
 
-#if FORM_CompanyForm
                     CompanyForm form = new CompanyForm(this.CurrentUserContext, contact);
 
                     // The new company is only attached when the sale already has a SaleFinance.
@@ -564,7 +561,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         // Call to lookup the company we created
                         this.CommandHandlerFormModeGrids(sender, new CommandEventArgs(Constants.CommandCompanyFind, contact));
                     }
-#endif
                 }
                 else if (eventArgs.Command == Constants.CommandCompanyFind)
                 {
@@ -1248,7 +1244,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     BFVehicle bfVehicle = this.GetBFVehicle(this.CurrentUserContext);
                     saleVehicle.Vehicle = bfVehicle.SelectVehicle(saleVehicle.VehicleId, true);
 
-#if FORM_VehicleFormBase
                     VehicleFormBase vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, saleVehicle.Vehicle);
                     if (vehicleForm.ShowDialog(this) == DialogResult.OK)
                     {
@@ -1256,7 +1251,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.BindTabViewOnly(sale, this.tabPreFIVehicle);
                         this.BindTabViewOnly(sale, this.salSalesSummary);
                     }
-#endif
                 }
                 else if (eventArgs.Command.StartsWith(Constants.ButtonSaleVehicleTemplateAdd)) // Add Sale Vehicle Template
                 {
@@ -1672,12 +1666,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // sees those values.
             bfVehicle.InitializeVehicle(vehicle);
 
-#if FORM_VehicleFormBase
             VehicleFormBase vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
             DialogResult dialogResult = vehicleForm.ShowDialog(this);
-#else
-            DialogResult dialogResult = DialogResult.Cancel;
-#endif
             if (dialogResult == DialogResult.OK)
             {
                 BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
@@ -1769,13 +1759,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             contact.ReferralMethodId = sale.ReferralMethodId;
             contact.AccountOwnerId = sale.SalesPersonId;
 
-#if FORM_ContactForm
             ContactForm form = new ContactForm(this.CurrentUserContext, contact);
 
             DialogResult dialogResult = form.ShowDialog(this);
-#else
-            DialogResult dialogResult = DialogResult.Cancel;
-#endif
             if (dialogResult == DialogResult.OK)
             {
                 BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
@@ -1818,13 +1804,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             contact.ReferralMethodId = sale.ReferralMethodId;
             contact.AccountOwnerId = sale.SalesPersonId;
 
-#if FORM_CompanyForm
             CompanyForm form = new CompanyForm(this.CurrentUserContext, contact);
 
             DialogResult dialogResult = form.ShowDialog(this);
-#else
-            DialogResult dialogResult = DialogResult.Cancel;
-#endif
             if (dialogResult == DialogResult.OK)
             {
                 BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
@@ -1878,17 +1860,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     DOCompany saleCustomerCompany = saleCustomer.Customer as DOCompany;
                     if (saleCustomerContact != null)
                     {
-#if FORM_ContactForm
                         ContactForm form = new ContactForm(this.CurrentUserContext, saleCustomerContact);
                         dialogResult = form.ShowDialog(this);
-#endif
                     }
                     else if (saleCustomerCompany != null)
                     {
-#if FORM_CompanyForm
                         CompanyForm form = new CompanyForm(this.CurrentUserContext, saleCustomerCompany);
                         dialogResult = form.ShowDialog(this);
-#endif
                     }
                 }
             }
@@ -1913,13 +1891,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             {
                 DOProduct product = bfTrade.CreateProduct(ProductClass.Undefined, ProductSubClass.Undefined);
 
-#if FORM_EditProductDialog
                 EditProductDialog editProduct = new EditProductDialog(this.CurrentUserContext, product);
 
                 DialogResult dialogResult1 = editProduct.ShowDialog(this);
-#else
-                DialogResult dialogResult1 = DialogResult.Cancel;
-#endif
                 if (dialogResult1 == DialogResult.OK)
                 {
                     // Save Catalog Product

@@ -17,9 +17,7 @@ using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Desktop.Accounting;
 using Welvorio.RichClient.MC3Desktop.Administration.Product;
 using Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition;
-#if FORM_ContactForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Events;
@@ -1222,7 +1220,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         var financeCompany = GetBFCompany(CurrentUserContext).CreateCompany(ContactType.Supplier);
         financeCompany.SalesStatusFinance = true;
         financeCompany.IsChildContact = true;
-#if FORM_CompanyForm
         var formCompany = new CompanyForm(CurrentUserContext, financeCompany);
         // The new company is applied only when the sale already has a finance record.
         if (formCompany.ShowDialog(this) == DialogResult.OK && sale.SaleFinance != null)
@@ -1235,7 +1232,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           // including its offer to apply defaults.
           mfHandleAppViewBaseCommand(sender, new CommandEventArgs(CommandText.LauCmdFinanceCompanyChanged, financeCompany));
         }
-#endif
         return;
       }
 
@@ -1824,14 +1820,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         var insuranceCompany = GetBFCompany(CurrentUserContext).CreateCompany(ContactType.Supplier);
         insuranceCompany.SalesStatusInsurance = true;
         insuranceCompany.IsChildContact = true;
-#if FORM_CompanyForm
         var formCompany = new CompanyForm(CurrentUserContext, insuranceCompany);
         if (formCompany.ShowDialog(this) == DialogResult.OK)
         {
           sale.InsCompanyId = insuranceCompany.ContactId;
           this.vwProducts.Bind(sale);
         }
-#endif
         return;
       }
 
@@ -1991,12 +1985,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         var bfVehicle = GetBFVehicle(CurrentUserContext);
         // The vehicle is reloaded so the edit form works on stored data.
         saleVehicle.Vehicle = bfVehicle.SelectVehicle(saleVehicle.VehicleId, true);
-#if FORM_VehicleFormBase
         var formVehicle = VehicleFormBase.CreateVehicleForm(CurrentUserContext, saleVehicle.Vehicle);
         var result = formVehicle.ShowDialog(this);
-#else
-        var result = DialogResult.Cancel;
-#endif
         if (result == DialogResult.OK)
         {
           bfVehicle.PopulateVehicle(saleVehicle.Vehicle);
@@ -2004,14 +1994,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           return;
         }
 
-#if FORM_VehicleFormBase
         if (result == DialogResult.Cancel)
         {
           // On Cancel, the sale vehicle is put back to the form's original snapshot, which drops
           // any changes made in the dialog.
           saleVehicle.Vehicle = (DOVehicle)formVehicle.OriginalDataObject;
         }
-#endif
         return;
       }
 
@@ -2126,7 +2114,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         return;
       }
 
-#if FORM_TaskViewerForm
       if (args.Command == CommandText.LauCmdViewTasks)
       {
         var formTaskViewer = new TaskViewerForm(CurrentUserContext, CurrentDataObject);
@@ -2134,9 +2121,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         LaunchForm(formTaskViewer, CurrentDataObject);
         return;
       }
-#endif
 
-#if FORM_DocumentBrowserForm
       if (args.Command == CommandText.LauCmdViewDocs || args.Command == CommandText.LauCmdViewWorkflowDocs)
       {
         var formDocBrowser = new DocumentBrowserForm(CurrentUserContext, CurrentDataObject);
@@ -2144,7 +2129,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         LaunchForm(formDocBrowser, CurrentDataObject);
         return;
       }
-#endif
 
       if (args.Command == CommandText.LauCmdAccExport)
       {
@@ -2615,11 +2599,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       bfVehicle.InitializeVehicle(vehicle);
 
       // The vehicle joins the sale only if its form returns OK.
-#if FORM_VehicleFormBase
       var dialogResult = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle).ShowDialog(this);
-#else
-      var dialogResult = DialogResult.Cancel;
-#endif
       if (dialogResult == DialogResult.OK)
       {
         var bfTrade = GetBFTrade(CurrentUserContext);
@@ -2778,11 +2758,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       }
 
       // Show the vehicle dialog
-#if FORM_VehicleFormBase
       var result = VehicleFormBase.CreateVehicleForm(CurrentUserContext, bfTradeVehicle).ShowDialog(this);
-#else
-      var result = DialogResult.Cancel;
-#endif
       if (result == DialogResult.OK)
       {
         var saleVehicle = bfTrade.CreateSaleVehicle(sale, bfTradeVehicle, type);
@@ -2849,12 +2825,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       contact.ReferralMethodId = sale.ReferralMethodId;
       contact.AccountOwnerId = sale.SalesPersonId;
 
-#if FORM_ContactForm
       var formContact = new ContactForm(CurrentUserContext, contact);
       var result = formContact.ShowDialog(this);
-#else
-      var result = DialogResult.Cancel;
-#endif
       if (result == DialogResult.OK)
       {
         var bfTrade = GetBFTrade(CurrentUserContext);
@@ -2885,12 +2857,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       var contactCompany = GetBFCompany(CurrentUserContext).CreateCompany(ContactType.Customer);
       contactCompany.ReferralMethodId = sale.ReferralMethodId;
       contactCompany.AccountOwnerId = sale.SalesPersonId;
-#if FORM_CompanyForm
       var formContact = new CompanyForm(CurrentUserContext, contactCompany);
       var result = formContact.ShowDialog(this);
-#else
-      var result = DialogResult.Cancel;
-#endif
       if (result == DialogResult.OK)
       {
         var row = GetBFTrade(CurrentUserContext).CreateSaleCustomer(sale, contactCompany);
@@ -2936,17 +2904,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           var contactCompany = saleCustomer.Customer as DOCompany;
           if (contact != null)
           {
-#if FORM_ContactForm
             var formContact = new ContactForm(CurrentUserContext, contact);
             result = formContact.ShowDialog(this);
-#endif
           }
           else if (contactCompany != null)
           {
-#if FORM_CompanyForm
             var formContactCompany = new CompanyForm(CurrentUserContext, contactCompany);
             result = formContactCompany.ShowDialog(this);
-#endif
           }
         }
       }
@@ -2961,12 +2925,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       if (isNewProduct)
       {
         var product = bfTrade.CreateProduct(ProductClass.None, ProductSubClass.None);
-#if FORM_EditProductDialog
         var productDialog = new EditProductDialog(CurrentUserContext, product);
         var dialogResult = productDialog.ShowDialog(this);
-#else
-        var dialogResult = DialogResult.Cancel;
-#endif
         if (dialogResult == DialogResult.OK)
         {
           bfTrade.SaveProduct(null, product);

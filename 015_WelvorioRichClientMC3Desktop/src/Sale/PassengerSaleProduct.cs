@@ -116,7 +116,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             Package.Core.DataObjects.DOCompany supplier = this.GetBFCompany(this.CurrentUserContext).CreateCompany(Package.Core.DataObjects.ContactType.Supplier);
             supplier.SalesStatusSaleExtras = true;
             supplier.IsChildContact = true;
-#if FORM_CompanyForm
             Contact.CompanyForm supplierForm = new Contact.CompanyForm(this.CurrentUserContext, supplier);
 
             if (supplierForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -127,7 +126,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 saleProduct.Supplier = supplier;
                 this.vwPassengerSaleProduct.Bind(saleProduct);
             }
-#endif
         }
 
         /// <summary>

@@ -246,10 +246,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             else if (eventArgs.Command == Framework.Presentation.Commands.View)
             {
                 // Viewing opens the documents of the selected request in a separate browser form.
-#if FORM_DocumentBrowserForm
                 DocumentBrowserForm form = new DocumentBrowserForm(this.CurrentUserContext, signingRequest);
                 this.LaunchForm(form, signingRequest);
-#endif
             }
         }
 

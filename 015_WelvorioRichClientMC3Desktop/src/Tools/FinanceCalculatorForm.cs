@@ -308,13 +308,11 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       var bfCompany = GetBFCompany(CurrentUserContext);
       DOContact person = bfCompany.CreateContact(ContactType.Customer);
 
-#if FORM_ContactForm
       var dlg = new Contact.ContactForm(CurrentUserContext, person);
       if (dlg.ShowDialog(this) == DialogResult.OK)
       {
         return person;
       }
-#endif
 
       return null;
     }
@@ -328,13 +326,11 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       var bfCompany = GetBFCompany(CurrentUserContext);
       DOCompany company = bfCompany.CreateCompany(ContactType.Customer);
 
-#if FORM_CompanyForm
       var dlg = new Contact.CompanyForm(CurrentUserContext, company);
       if (dlg.ShowDialog(this) == DialogResult.OK)
       {
         return company;
       }
-#endif
 
       return null;
     }

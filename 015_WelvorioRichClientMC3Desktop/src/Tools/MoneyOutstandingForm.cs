@@ -189,14 +189,12 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 				BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
 				DOSale sale = bfTrade.SelectSale(eventArgs.Id, true);
 
-#if FORM_PassengerSaleForm
 				Sale.PassengerSaleForm passengerSaleForm = new Sale.PassengerSaleForm(this.CurrentUserContext, sale);
 
 				if (passengerSaleForm.ShowDialog(this) == DialogResult.OK)
 				{
 					this.ctlGrid.Bind(this.CurrentDataObject);
 				}
-#endif
 			}
 			else if (eventArgs.Command == StringTokens.CMD_WORKSPACE_SELECTION_CHANGED)
 			{

@@ -442,7 +442,6 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 // SelectContactBase can return either kind, so both casts are tried. Anything else
                 // opens no form.
                 var company = contactBase as DOCompany;
-#if FORM_ContactForm
                 if (contact != null)
                 {
                     var form = new Welvorio.RichClient.MC3Desktop.Contact.ContactForm(base.CurrentUserContext, contact);
@@ -453,25 +452,20 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                     var form = new Welvorio.RichClient.MC3Desktop.Contact.CompanyForm(base.CurrentUserContext, company);
                     base.LaunchForm(form, company);
                 }
-#endif
             }
             else if (e.Command == GlobalCommands.EditVehicleButtonClick)
             {
                 var bfVehicle = GetBFVehicle(base.CurrentUserContext);
                 DOVehicle vehicle = bfVehicle.SelectVehicle(e.Id, true);
-#if FORM_VehicleFormBase
                 Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase form = Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase.CreateVehicleForm(base.CurrentUserContext, vehicle);
                 base.LaunchForm(form, vehicle);
-#endif
             }
             else if (e.Command == GlobalCommands.EditSaleButtonClick)
             {
                 var bfTrade = GetBFTrade(base.CurrentUserContext);
                 DOSale sale = bfTrade.SelectSale(e.Id, true);
-#if FORM_PassengerSaleForm
                 var form = new Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleForm(base.CurrentUserContext, sale);
                 base.LaunchForm(form, sale);
-#endif
             }
             else if (e.Command == GlobalCommands.Dismiss)
             {

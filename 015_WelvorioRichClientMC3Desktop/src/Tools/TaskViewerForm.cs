@@ -12,12 +12,8 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop.Sale;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
-#if FORM_ContactForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
-#if FORM_OpportunityForm
 using Welvorio.RichClient.MC3Desktop.Opportunity;
-#endif
 
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
@@ -138,7 +134,6 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 				DOContact contact = contactBase as DOContact;
 				DOCompany company = contactBase as DOCompany;
 
-#if FORM_ContactForm
 				if (contact != null)
 				{
 					ContactForm form = new ContactForm(this.CurrentUserContext, contact);
@@ -153,35 +148,28 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
 					this.LaunchForm(form, company);
 				}
-#endif
 			}
 			else if (eventArgs.Command == StringTokens.CMD_VEHICLE_VIEW)
 			{
 				DOVehicle vehicle = this.GetBFVehicle(this.CurrentUserContext).SelectVehicle(eventArgs.Id, true);
-#if FORM_VehicleFormBase
 				// The factory picks the form type that fits the vehicle.
 				VehicleFormBase vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
 
 				this.LaunchForm(vehicleForm, vehicle);
-#endif
 			}
 			else if (eventArgs.Command == StringTokens.CMD_SALE_VIEW)
 			{
 				DOSale sale = this.GetBFTrade(this.CurrentUserContext).SelectSale(eventArgs.Id, true);
-#if FORM_PassengerSaleForm
 				PassengerSaleForm passengerSaleForm = new PassengerSaleForm(this.CurrentUserContext, sale);
 
 				this.LaunchForm(passengerSaleForm, sale);
-#endif
 			}
 			else if (eventArgs.Command == StringTokens.CMD_OPPORTUNITY_VIEW)
 			{
 				DOOpportunity opportunity = this.GetBFTrade(this.CurrentUserContext).SelectOpportunity(eventArgs.Id, true);
-#if FORM_OpportunityForm
 				OpportunityForm opportunityForm = new OpportunityForm(this.CurrentUserContext, opportunity);
 
 				this.LaunchForm(opportunityForm, opportunity);
-#endif
 			}
 		}
 		#endregion

@@ -7,12 +7,8 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
-#if FORM_CompanyForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
-#if FORM_VehicleFormBase
 using Welvorio.RichClient.MC3Desktop.Vehicle;
-#endif
 
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
@@ -235,12 +231,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 				if (e.Command == Resources.Commands.CreateNewVehicle)
 				{
 					var vehicle = this.GetBFVehicle(this.CurrentUserContext).SelectVehicle(e.Id, true);
-#if FORM_VehicleFormBase
 					var vehicleForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, vehicle);
 					// The vehicle form opens modally, and the return skips the supplier and
 					// currency branches.
 					vehicleForm.ShowDialog(this);
-#endif
 					return;
 				}
 
@@ -251,7 +245,6 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 					// before the form opens for it.
 					company.SalesStatusReconditioning = true;
 					company.IsChildContact = true;
-#if FORM_CompanyForm
 					var supplierFrom = new CompanyForm(this.CurrentUserContext, company);
 
 					if (supplierFrom.ShowDialog(this) == DialogResult.OK)
@@ -267,7 +260,6 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 							_header.Bind(invoice);
 						}
 					}
-#endif
 				}
 				else if (e.Command == Resources.Commands.UserSelectedCurrencyFromSupplier)
 				{

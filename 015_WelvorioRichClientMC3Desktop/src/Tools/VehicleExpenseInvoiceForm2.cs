@@ -9,9 +9,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common;
-#if FORM_VehicleFormBase
 using Welvorio.RichClient.MC3Desktop.Vehicle;
-#endif
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Controls.View.Base;
@@ -232,10 +230,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 if (e.Command == CommandConst.SelectVehicle)
                 {
                     DOVehicle vehicle = GetBFVehicle(CurrentUserContext).SelectVehicle(e.Id, true);
-#if FORM_VehicleFormBase
                     VehicleFormBase form = VehicleFormBase.CreateVehicleForm(CurrentUserContext, vehicle);
                     form.ShowDialog(this);
-#endif
                 }
                 else if (e.Command == CommandConst.SelectCompany)
                 {
@@ -246,7 +242,6 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                     company.SalesStatusReconditioning = true;
                     // needed to avoid an email check dialog
                     company.IsChildContact = true;
-#if FORM_CompanyForm
                     var entityForm = new Contact.CompanyForm(CurrentUserContext, company);
                     if ( entityForm.ShowDialog(this) == DialogResult.OK)
                     {
@@ -260,7 +255,6 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                             vehicleExpenseInvoiceItems.BindItem(vehicleExpense);
                         }
                     }
-#endif
                 }
             }
         }

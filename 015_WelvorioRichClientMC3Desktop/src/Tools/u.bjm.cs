@@ -429,10 +429,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         if (dosVehicles != null) {
           // Each vehicle in the collection opens its own vehicle form.
           foreach (DOVehicle dosVehicle in dosVehicles) {
-#if FORM_VehicleFormBase
             VehicleFormBase childForm = VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, dosVehicle);
             this.LaunchForm(childForm, dosVehicle);
-#endif
           }
         }
       }

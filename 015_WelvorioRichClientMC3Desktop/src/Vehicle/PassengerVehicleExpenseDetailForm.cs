@@ -9,9 +9,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
-#if FORM_CompanyForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.Common.Exceptions;
@@ -301,7 +299,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     simpleSupplier.SalesStatusReconditioning = true;
                     simpleSupplier.IsChildContact = true;
 
-#if FORM_CompanyForm
                     CompanyForm simpleSupplierForm = new CompanyForm( this.CurrentUserContext, simpleSupplier );
 
                     if ( simpleSupplierForm.ShowDialog( this ) == DialogResult.OK )
@@ -312,7 +309,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         currentVehicleExpense.Supplier = simpleSupplier;
 
                     }
-#endif
                 }
                 else if ( e.Command == VehicleExpenseDetailFormCommands.AddExpenseCategory )
                 {

@@ -22,12 +22,8 @@ using Welvorio.RichClient.MC3Desktop.Administration.Model;
 using Welvorio.RichClient.MC3Desktop.Administration.BodyStyle;
 using Welvorio.RichClient.MC3Controls.Dialog.Country;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
-#if FORM_EditLookupColorDialog
 using Welvorio.RichClient.MC3Desktop.Administration.LookupColor;
-#endif
-#if FORM_EditTransmissionDialog
 using Welvorio.RichClient.MC3Desktop.Administration.Transmission;
-#endif
 using Welvorio.RichClient.MC3Desktop.Administration.EngineType;
 using Welvorio.RichClient.MC3Desktop.Administration.FuelType;
 using Welvorio.RichClient.MC3Desktop.Administration.DriveSystem;
@@ -36,30 +32,16 @@ using Welvorio.RichClient.MC3Desktop.Administration.TyreCondition;
 using Welvorio.RichClient.MC3Desktop.Administration.InteriorTrim;
 using Welvorio.RichClient.MC3Desktop.Administration.SeatMaterial;
 using Welvorio.RichClient.MC3Desktop.Administration.ExportText;
-#if FORM_EditOfferTextDialog
 using Welvorio.RichClient.MC3Desktop.Administration.OfferText;
-#endif
 using Welvorio.RichClient.MC3Desktop.Administration.ConstructionType;
 using GarveRo.Core.Common.Exceptions;
-#if FORM_CompanyForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
-#if FORM_EditTrimDialog
-using Welvorio.RichClient.MC3Desktop.Administration.Trim;
-#endif
 using Welvorio.RichClient.MC3Controls.Dialog;
 using GarveRo.Core.Common.Constants;
 using Welvorio.RichClient.MC3Controls.View.Accounting;
-#if FORM_ExportCriterion
-using Welvorio.RichClient.MC3Desktop.Administration.ExportCriterion;
-#endif
 using Welvorio.RichClient.MC3Desktop.Tools;
-#if FORM_VehicleInsightsForm
 using Welvorio.RichClient.MC3Desktop.VehicleInsights;
-#endif
-#if FORM_OpportunityActivitiesForm
 using Welvorio.RichClient.MC3Desktop.Opportunity;
-#endif
 using Welvorio.RichClient.MC3Desktop.Accounting;
 using System.Web;
 
@@ -638,14 +620,11 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.VehicleOdometers)
                 {
-#if FORM_PassengerVehicleOdometersForm
                     var form = new PassengerVehicleOdometersForm(this.CurrentUserContext, vehicle);
                     form.ShowDialog(this);
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleExpenseAddNewOdo)
                 {
-#if FORM_PassengerVehicleOdometerDetailForm
                     var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                     var bfCompany = this.GetBFCompany(this.CurrentUserContext);
                     var odoHistory = this.GetBFVehicle(this.CurrentUserContext).CreateVehicleOdoHis(vehicle);
@@ -679,21 +658,16 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                             );
                         }
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehiclePricingsHistory)
                 {
-#if FORM_PassengerVehiclePricesForm
                     var form = new PassengerVehiclePricesForm(this.CurrentUserContext, vehicle);
                     form.ShowDialog(this);
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleStatusesHistory)
                 {
-#if FORM_PassengerVehicleStatusesForm
                     var form = new PassengerVehicleStatusesForm(this.CurrentUserContext, vehicle);
                     form.ShowDialog(this);
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleImages)
                 {
@@ -707,14 +681,11 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.VehicleCompanies)
                 {
-#if FORM_PassengerVehicleCompaniesForm
                     var form = new PassengerVehicleCompaniesForm(this.CurrentUserContext, vehicle);
                     form.ShowDialog(this);
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleCompanyNew)
                 {
-#if FORM_PassengerVehicleCompanyDetailForm
                     var transfer = this.GetBFVehicle(this.CurrentUserContext).CreateVehicleCompany(vehicle);
 
                     var form = new PassengerVehicleCompanyDetailForm(this.CurrentUserContext, transfer);
@@ -726,7 +697,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.CompanyId = transfer.ToCompanyId;
                         this.ViewAdmin.RefreshForm(vehicle);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleExpenseRefresh)
                 {
@@ -751,7 +721,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.VehiclePurchaseCosts)
                 {
-#if FORM_PassengerVehiclePurchaseCostsImportForm && FORM_PassengerVehiclePurchaseCostsLocalForm
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var bfVehicle = GetBFVehicle(CurrentUserContext);
 
@@ -772,7 +741,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         this.Rebind(this.ViewPurchase, vehicle);
                         this.Rebind(this.ViewExpenseSummary, vehicle);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleExpenseStatusChanged)
                 {
@@ -798,11 +766,9 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.SaleSold)
                 {
-#if FORM_PassengerSaleForm
                     var sale = this.GetBFTrade(CurrentUserContext).SelectSale(e.Id, true);
                     var selectForm = new PassengerSaleForm(this.CurrentUserContext, sale);
                     base.LaunchForm(selectForm, sale);
-#endif
                 }
                 else if (e.Command == UIMenuItems.ManufacturerNew)
                 {
@@ -922,7 +888,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.ExteriorColourNew)
                 {
-#if FORM_EditLookupColorDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior);
 
@@ -934,11 +899,9 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.ExtColor1 = lookup;
                         this.Rebind(this.ViewExterior, vehicle, UIMenuItems.ExteriorColourNew);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.ExteriorColour2New)
                 {
-#if FORM_EditLookupColorDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior);
 
@@ -950,7 +913,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.ExtColor2 = lookup;
                         this.Rebind(this.ViewExterior, vehicle, UIMenuItems.ExteriorColour2New);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.SunroofNew)
                 {
@@ -968,7 +930,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.WheelCompositionNew)
                 {
-#if FORM_EditWheelCompositionDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleWheelComposition);
 
@@ -980,7 +941,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.WheelComp = lookup;
                         this.Rebind(this.ViewExterior, vehicle, UIMenuItems.WheelCompositionNew);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.TyreConditionNew)
                 {
@@ -1010,7 +970,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.InteriorColourNew)
                 {
-#if FORM_EditLookupColorDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorInterior);
 
@@ -1022,11 +981,9 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.IntColor1 = lookup;
                         this.Rebind(this.ViewInterior, vehicle, UIMenuItems.InteriorColourNew);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.InteriorTrimNew)
                 {
-#if FORM_EditInteriorTrimDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleInteriorTrim);
 
@@ -1038,11 +995,9 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.IntTrim = lookup;
                         this.Rebind(this.ViewInterior, vehicle, UIMenuItems.InteriorTrimNew);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.SeatMaterialNew)
                 {
-#if FORM_EditSeatMaterialDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleSeatMaterial);
 
@@ -1054,7 +1009,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.SeatMaterial = lookup;
                         this.Rebind(this.ViewInterior, vehicle, UIMenuItems.SeatMaterialNew);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.SteeringLocationNew)
                 {
@@ -1108,7 +1062,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.TransmissionNew)
                 {
-#if FORM_EditTransmissionDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var lookup = bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTransmission);
                     var form = new EditTransmissionDialog(this.CurrentUserContext, lookup);
@@ -1119,7 +1072,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.Transmission = lookup;
                         this.Rebind(this.ViewMechanical, vehicle);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.TurboNew)
                 {
@@ -1288,7 +1240,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.VehicleSaleStart)
                 {
-#if FORM_PassengerSaleForm
                     // Saved first so the sale form starts from stored vehicle data.
                     this.Save();
 
@@ -1302,11 +1253,9 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     this.CurrentDataObject = bfVehicle.SelectVehicle(vehicle.Id, true);
                     this.OriginalDataObject = this.CurrentDataObject.Copy();
                     this.Rebind(vehicle);
-#endif
                 }
                 else if (e.Command == UIMenuItems.OpenCompany)
                 {
-#if FORM_ContactForm && FORM_CompanyForm
                     var contact = this.GetBFCompany(this.CurrentUserContext).SelectContactBase(e.Id, true);
 
                     // A contact id may resolve to a person or a company. Any other contact type
@@ -1323,11 +1272,9 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         var companyForm = new CompanyForm(this.CurrentUserContext, company);
                         base.LaunchForm(companyForm, company);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleExports)
                 {
-#if FORM_VehicleExportTextSearchDialog
                     var originalText = vehicle.Description;
                     var selectionStart = 0;
                     // An unparsable caret position means "append": the text is inserted at the end
@@ -1372,7 +1319,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     // This runs whether or not the dialog was accepted, so the view is rebound and
                     // the caret restored even on cancel.
                     this.ViewExport.BindDescription(vehicle, this.m_selectionStart);
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleExportNew)
                 {
@@ -1452,7 +1398,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     }
                     else if (e.Command == UIMenuItems.AITextGenerator)
                     {
-#if FORM_VehicleAITextGenerateForm
                         var form = new VehicleAITextGenerateForm(this.CurrentUserContext, vehicle);
                         if (form.ShowDialog() == DialogResult.OK)
                         {
@@ -1466,13 +1411,11 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                                 this.m_selectionStart = selectionStart;
                             }
                         }
-#endif
                     }
                     this.ViewExport.BindDescription(vehicle, this.m_selectionStart);
                 }
                 else if (e.Command == UIMenuItems.VehicleExportOffer)
                 {
-#if FORM_VehicleOfferTextSearchDialog
                     var originalText = vehicle.OfferText;
                     var selectionStart = 0;
                     if (!Int32.TryParse(e.CustomField1, out selectionStart))
@@ -1506,11 +1449,9 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         }
                     }
                     this.ViewExport.BindOfferText(vehicle, this.m_selectionStart);
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleExportOfferNew)
                 {
-#if FORM_EditOfferTextDialog
                     var bfEnvironment = this.GetBFEnvironment(CurrentUserContext);
                     var lookup = bfEnvironment.CreateLookupExternal(0, LookupExternalCollection.VehicleOfferText);
 
@@ -1532,7 +1473,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                             this.m_selectionStart = selectionStart;
                         }
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.MotorWebLoad)
                 {
@@ -1729,14 +1669,11 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.MenuActivities)
                 {
-#if FORM_OpportunityActivitiesForm
                     var vehicleForm = new OpportunityActivitiesForm(this.CurrentUserContext, vehicle);
                     vehicleForm.ShowDialog(this);
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleInsights)
                 {
-#if FORM_VehicleInsightsForm
                     var bfVehicle = this.GetBFVehicle(this.CurrentUserContext);
 
                     // The advert container is fetched only if not already on the vehicle. Stats
@@ -1750,7 +1687,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
                     var vehicleInsightsForm = new VehicleInsightsForm(this.CurrentUserContext, dataObject);
                     vehicleInsightsForm.ShowDialog(this);
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleOnBehalfPurchase)
                 {
@@ -1781,7 +1717,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.SellerNew)
                 {
-#if FORM_CompanyForm
                     var bfCompany = this.GetBFCompany(this.CurrentUserContext);
                     // A new seller is a child contact of the sellers-organisation type, flagged
                     // for reconditioning.
@@ -1796,7 +1731,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         vehicle.VehicleStatusSup = company;
                         this.Rebind(this.ViewAdmin, vehicle);
                     }
-#endif
                 }
                 else if (e.Command == UIMenuItems.ReconditionerNew)
                 {
@@ -1822,19 +1756,15 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.MenuTasks)
                 {
-#if FORM_TaskViewerForm
                     var taskForm = new TaskViewerForm(this.CurrentUserContext, this.CurrentDataObject);
                     this.LaunchForm(taskForm, this.CurrentDataObject);
-#endif
                 }
                 else if (e.Command == UIMenuItems.MenuDocuments)
                 {
-#if FORM_DocumentBrowserForm
                     if (!this.CheckDealerzoneRegistration()) return;
 
                     var documentForm = new DocumentBrowserForm(this.CurrentUserContext, this.CurrentDataObject);
                     this.LaunchForm(documentForm, this.CurrentDataObject);
-#endif
                 }
                 else if (e.Command == UIMenuItems.MenuExportItems)
                 {
@@ -1843,7 +1773,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.Inbox)
                 {
-#if FORM_PurchaseOrderInboxForm
                     // Saved first so the inbox works on stored data. Afterwards the vehicle is
                     // reloaded and the copy reset, so the purchase orders' changes appear without
                     // marking the form dirty.
@@ -1857,11 +1786,9 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     this.CurrentDataObject = vehicle2;
                     this.OriginalDataObject = vehicle2.Copy();
                     this.Rebind(vehicle2);
-#endif
                 }
                 else if (e.Command == UIMenuItems.CreatePurchaseOrder)
                 {
-#if FORM_PurchaseOrderForm
                     this.Save();
 
                     var accPO = this.GetBFAccounting(this.CurrentUserContext).CreatePurchaseOrder(vehicle, null);
@@ -1874,7 +1801,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     this.CurrentDataObject = vehicle2;
                     this.OriginalDataObject = vehicle2.Copy();
                     this.Rebind(vehicle2);
-#endif
                 }
                 else if (e.Command == UIMenuItems.RecreatePurchaseOrder)
                 {
@@ -1933,12 +1859,10 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 }
                 else if (e.Command == UIMenuItems.DigitalCarSignViewActiveSigningRequest)
                 {
-#if FORM_DocumentSigningForm
                     var signingForm = new DocumentSigningForm(this.CurrentUserContext, vehicle);
                     signingForm.ShowDialog(this);
                     this.Rebind(vehicle);
                     this.RefreshDigitalCarSign();
-#endif
                 }
                 else if (e.Command == UIMenuItems.VehicleCleanCarDetail)
                 {
@@ -2228,7 +2152,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 // with OK.
                 if (currentActiveRequest != null && currentActiveRequest.WorkflowStatus == SigningRequestStatus.Complete && this.ShowMessage(MessageBoxTitleResources.Question, UIResources.DigitalCarSignCreateQuestionContinueRequest, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) != DialogResult.OK) { return; }
 
-#if FORM_DocumentSigningDialog
                 var newRequest = bfTrade.CreateSigningRequest(vehicle);
                 var carSignForm = new DocumentSigningDialog(this.CurrentUserContext, newRequest);
                 if (carSignForm.ShowDialog(this) == DialogResult.OK)
@@ -2248,7 +2171,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         System.Windows.Forms.Cursor.Current = previousCursor;
                     }
                 }
-#endif
             }
         }
 
@@ -2265,7 +2187,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             {
                 if (this.ShowMessage(MessageBoxTitleResources.Question, string.Format(UIResources.DigitalCarSignRevokeQuestionRequestRevoke, revokeSigningRequest.Caption), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-#if FORM_CustomTextDialog
                     var form = new CustomTextDialog(UICaptions.Revoke, UIResources.DigitalCarSignRevokeRequestReason, string.Empty);
                     // A reason is required: blank text is refused and at most 1024 characters are
                     // allowed.
@@ -2279,7 +2200,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         this.OnVehicleChanged(vehicle);
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                     }
-#endif
                 }
             }
         }

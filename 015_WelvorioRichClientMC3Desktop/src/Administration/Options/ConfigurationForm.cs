@@ -302,14 +302,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					// Edits account codes directly on the live container, and there is no OK
 					// check. Whatever the dialog changes stays in CurrentDataObject even if it is
 					// cancelled.
-#if FORM_ConfigurationAccountCodesForm
 					ConfigurationAccountCodesForm dialog = new ConfigurationAccountCodesForm(CurrentUserContext, doConfig);
 					dialog.ShowDialog(this);
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_AccountScriptPost)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.AccScriptPostSelectItemsPendingExport);
 					// Script dialogs are 600x400 for the accounting script and 800x600 for event
@@ -321,7 +318,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 						// untouched.
 						doConfig.AccScriptPostSelectItemsPendingExport = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_CustomFieldContact)
 				{
@@ -352,7 +348,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 				{
 					// Each event script branch follows the same pattern: it opens the current
 					// script text and replaces it only when the dialog returns OK.
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnContactCreated);
 					dialog.Size = new Size(800, 600);
@@ -360,11 +355,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnContactCreated = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptContactSaving)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnContactSaving);
 					dialog.Size = new Size(800, 600);
@@ -372,11 +365,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnContactSaving = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptContactSaved)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnContactSaved);
 					dialog.Size = new Size(800, 600);
@@ -384,11 +375,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnContactSaved = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptVehicleCreated)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnVehicleCreated);
 					dialog.Size = new Size(800, 600);
@@ -396,11 +385,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnVehicleCreated = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptVehicleSaving)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnVehicleSaving);
 					dialog.Size = new Size(800, 600);
@@ -408,11 +395,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnVehicleSaving = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptVehicleSaved)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnVehicleSaved);
 					dialog.Size = new Size(800, 600);
@@ -420,11 +405,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnVehicleSaved = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptSaleCreated)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnSaleCreated);
 					dialog.Size = new Size(800, 600);
@@ -432,11 +415,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnSaleCreated = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptSaleSaving)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnSaleSaving);
 					dialog.Size = new Size(800, 600);
@@ -444,11 +425,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnSaleSaving = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptSaleSaved)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnSaleSaved);
 					dialog.Size = new Size(800, 600);
@@ -456,11 +435,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnSaleSaved = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptOpportunityCreated)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnOpportunityCreated);
 					dialog.Size = new Size(800, 600);
@@ -468,11 +445,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnOpportunityCreated = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptOpportunitySaving)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnOpportunitySaving);
 					dialog.Size = new Size(800, 600);
@@ -480,11 +455,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnOpportunitySaving = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptOpportunitySaved)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnOpportunitySaved);
 					dialog.Size = new Size(800, 600);
@@ -492,11 +465,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnOpportunitySaved = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptActivityCreated)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnActivityCreated);
 					dialog.Size = new Size(800, 600);
@@ -504,11 +475,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnActivityCreated = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptActivitySaving)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnActivitySaving);
 					dialog.Size = new Size(800, 600);
@@ -516,11 +485,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnActivitySaving = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptActivitySaved)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(
 						stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnActivitySaved);
@@ -529,11 +496,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnActivitySaved = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_EventScriptSaleVehicleCreated)
 				{
-#if FORM_CustomTextDialog
 					CustomTextDialog dialog = new CustomTextDialog(stringUtilities.GetMessage(StringId.Act3ConfigScriptCaption),
 						stringUtilities.GetMessage(StringId.Act3ConfigOneScript), doConfig.EventScriptOnSaleVehicleCreated);
 					dialog.Size = new Size(800, 600);
@@ -541,7 +506,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					{
 						doConfig.EventScriptOnSaleVehicleCreated = dialog.TextValue;
 					}
-#endif
 				}
 				else if (e.Command == Strings.ConfigTabCommand_CustomScripts)
 				{

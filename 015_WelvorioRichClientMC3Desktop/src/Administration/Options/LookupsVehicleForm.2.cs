@@ -2,16 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls;
-using Welvorio.RichClient.MC3Controls.Desktop;
-using Welvorio.RichClient.MC3Controls.CallbackArgs;
-using Welvorio.RichClient.MC3Controls.Commands;
 using Welvorio.RichClient.MC3Controls.Dialog.AdvertText;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.Dialog.SmsText;
 using Welvorio.RichClient.MC3Controls.View;
 using Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.RichClient.MC3Controls.Wizard.EditWithTab;
-using Welvorio.RichClient.MC3FacadeObjects.View.Resource;
 using Welvorio.RichClient.MC3Desktop.Administration.BodyStyle;
 using Welvorio.RichClient.MC3Desktop.Administration.EngineType;
 using Welvorio.RichClient.MC3Desktop.Administration.ExportText;
@@ -22,21 +17,8 @@ using Welvorio.RichClient.MC3Desktop.Administration.Manufacturer;
 using Welvorio.RichClient.MC3Desktop.Administration.Model;
 using Welvorio.RichClient.MC3Desktop.Administration.OfferText;
 using Welvorio.RichClient.MC3Desktop.Administration.Transmission;
-using MC3DesktopResource = Welvorio.RichClient.MC3Desktop.Administration.Resource.ResourceResolver;
-using Welvorio.Utilities.Designers.FormPlus;
-using GarveRo.Core.Common.Resource;
 using v = Welvorio.RichClient.MC3Controls.View.Base;
-using Welvorio.Package.Core.BusinessFacade.BaseCollection.Tier2;
-using Welvorio.Package.Core.BusinessFacade.BaseCollection.Tier3;
-using Welvorio.Package.Core.BusinessFacade.BaseCollection.Tier4;
-using Welvorio.Package.Core.BusinessFacade.BaseCollection.Tier5;
-using Welvorio.Package.Core.BusinessFacade.BaseCollection.Tier6;
-using Welvorio.Package.Core.BusinessFacade.BaseCollection.Tier7;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.Package.Core.DataTransferObjects;
-using Welvorio.Package.Core.DataTransferObjects.Arguments;
-using Welvorio.Package.Core.MarshalByRefObjects.Provider.Command;
-using Welvorio.Package.Core.DataObjects.Document.Common;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 {

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
-#if FORM_CompanyForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Package.Core.DataObjects;
@@ -220,7 +218,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product
             createCompany.SalesStatusSaleExtras = true;
             createCompany.IsChildContact = true;
 
-#if FORM_CompanyForm
             CompanyForm companyForm = new CompanyForm(CurrentUserContext, createCompany);
 
             // The product changes only on OK. Cancelling leaves its supplier as it was.
@@ -232,7 +229,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product
                 // Rebinding makes the view show the new supplier.
                 productView.Bind(product);
             }
-#endif
         }
 
         private void CreateCategory(DOProduct product)

@@ -8,9 +8,7 @@ using Welvorio.Utilities.BusinessUtilities.Events;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.Common;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
-#if FORM_CompanyForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Product {
@@ -83,7 +81,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product {
             DOCompany doCompany = (DOCompany)this.GetBFCompany(this.CurrentUserContext).CreateCompany(ContactType.Supplier);
             doCompany.SalesStatusSaleExtras = true;
             doCompany.IsChildContact = true;
-#if FORM_CompanyForm
             CompanyForm frmSupplier = new CompanyForm(this.CurrentUserContext, doCompany);
             if (frmSupplier.ShowDialog(this) == DialogResult.OK) {
                 pDOProduct.PrefSupplierId = doCompany.ContactId;
@@ -93,7 +90,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product {
             else {
                 return;
             }
-#endif
         }
 
         /// <summary>

@@ -8,9 +8,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.Wizard;
 
-#if FORM_CompanyForm
 using Welvorio.RichClient.MC3Desktop.Contact;
-#endif
 
 using Welvorio.Utilities.BusinessUtilities.Events;
 
@@ -127,7 +125,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
             DOCompany supplier = GetBFCompany(CurrentUserContext).CreateCompany(ContactType.Supplier);
             supplier.SalesStatusInsurance = true;
             supplier.IsChildContact = true;
-#if FORM_CompanyForm
             CompanyForm dialog = new CompanyForm(CurrentUserContext, supplier);
             // The package changes only if the company dialog returns OK. On cancel the created
             // company is dropped. Id and object are set together so they stay consistent, then the
@@ -138,7 +135,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
                 productFamily.PrefSupplier = supplier;
                 WizStep.Bind(productFamily);
             }
-#endif
         }
         #endregion
 

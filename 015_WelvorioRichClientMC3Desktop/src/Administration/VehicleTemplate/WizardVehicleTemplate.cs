@@ -73,10 +73,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
                 // the template.
                 if (this.WizContext.CurrentEntity.Vehicle != null)
                 {
-#if FORM_VehicleFormBase
                     if (Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, this.WizContext.CurrentEntity.Vehicle).ShowDialog(this) != DialogResult.OK)
                         this.WizContext.CurrentEntity.Vehicle = bfVehicle.SelectVehicle(this.WizContext.CurrentEntity.Vehicle.VehicleId, true);
-#endif
                 }
                 else
                 {
@@ -88,10 +86,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
                     DOVehicle data = bfVehicle.CreateVehicle(VehicleRecordType.Template, vehicleClass, vehiclePurchaseType, CurrentUserContext.OwnerCompanyId);
 
                     // The new vehicle is linked to the template only when its form returns OK.
-#if FORM_VehicleFormBase
                     if (Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, data).ShowDialog(this) == DialogResult.OK)
                         this.WizContext.CurrentEntity.Vehicle = data;
-#endif
                 }
 
             }
