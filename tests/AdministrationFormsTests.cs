@@ -13,6 +13,7 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
+using Welvorio.RichClient.MC3Desktop.Administration.Transmission;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -130,6 +131,46 @@ namespace Dealership.Tests
             {
                 TestState.RestoreSingleRow(database, config, replaced);
             }
+        }
+
+        // Home's Manage Vehicle Assignments opens the vehicle lookups form; its powersport
+        // Transmission button opens the transmission list, whose Add opens the transmission dialog,
+        // and OK saves the entry. A timer on the dialogs' message loops drives them (the click that
+        // opens a dialog is posted, as Mono's timer doesn't tick inside its own handler); the saved
+        // entry is in the list the transmission list reads when it opens again.
+        [Fact]
+        public void VehicleLookupsFormAddsATransmissionThatIsListedAgain()
+        {
+            var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            string name = "i24b transmission " + Guid.NewGuid().ToString("N");
+            using (var form = new Welvorio.RichClient.MC3Desktop.Administration.Options.LookupsVehicleForm(userContext))
+            {
+                form.Show();
+                bool added = false;
+                var driveDialogs = new Timer { Interval = 100 };
+                driveDialogs.Tick += (sender, e) =>
+                {
+                    var editor = Application.OpenForms.OfType<EditTransmissionDialog>().FirstOrDefault();
+                    var list = Application.OpenForms.OfType<WizardTransmission>().FirstOrDefault();
+                    if (editor != null)
+                    {
+                        AllControls(editor).OfType<AppTextBox>().Single(box => box.Name == "textBoxTransmissionType").Value = name;
+                        AllControls(editor).OfType<Button>().Single(button => button.Name == "okButton").PerformClick();
+                    }
+                    else if (list != null && !added)
+                    {
+                        added = true;
+                        Button add = AllControls(list).OfType<Button>().Single(button => button.Name == "btnAdd");
+                        list.BeginInvoke((Action)(() => { add.PerformClick(); list.Close(); }));
+                    }
+                };
+                driveDialogs.Start();
+                AllControls(form).OfType<Button>().Single(button => button.Name == "btnCarTransmission").PerformClick();
+                driveDialogs.Stop();
+            }
+
+            var listed = new BFEnvironment(userContext).SelectLookupExternalCollectionAdmin(VehicleClass.PowerSport, LookupExternalCollection.VehicleTransmission);
+            Assert.Contains(listed.Cast<DOLookupExternal>(), lookup => lookup.Name == name);
         }
     }
 }

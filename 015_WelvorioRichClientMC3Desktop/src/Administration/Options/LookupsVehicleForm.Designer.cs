@@ -10,8 +10,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 	/// The vehicle lookup lists that Home's Manage Vehicle Assignments opens: a menu of the car,
 	/// powersports and shared lists, and a group of buttons for each vehicle class, each opening
 	/// the editor of one list. A handler whose list the program has no use of gets no button, nor
-	/// does the Camperized group, whose lists are the motorhome's. Closing raises the change
-	/// notification.
+	/// do the Camperized group, whose lists are the motorhome's, and the tyre condition lists, whose
+	/// list step reads its layout from its step title. Closing raises the change notification.
 	/// </summary>
 	public partial class LookupsVehicleForm
 	{
@@ -61,7 +61,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 				button.Click += (EventHandler)buttons[i + 2];
 				group.Controls.Add(button);
 			}
-			GroupBox box = new GroupBox { Text = text, Size = new Size(290, 26 + 30 * ((buttons.Length / 3 + 1) / 2)) };
+			GroupBox box = new GroupBox { Text = text, Size = new Size(290, 24 + 32 * ((buttons.Length / 3 + 1) / 2)) };
 			box.Controls.Add(group);
 			this.panelGroups.Controls.Add(box);
 		}
@@ -111,7 +111,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 				"btnCarFrameColor", "Interior Colour", (EventHandler)this.btnCarFrameColor_Click,
 				"btnCarSU_WHEEL_COMP_IDCC", "Wheel Composition", (EventHandler)this.btnCarSU_WHEEL_COMP_IDCC_Click,
 				"btnWheelCompositionPS", "Wheel Comp. Wizard", (EventHandler)this.btnWheelCompositionPS_Click,
-				"btnTyreConditionPS", "Tyre Condition", (EventHandler)this.btnTyreConditionPS_Click,
 				"btnInteriorTrimPS", "Interior Trim", (EventHandler)this.btnInteriorTrimPS_Click,
 				"btnSeatMaterialPS", "Seat Material", (EventHandler)this.btnSeatMaterialPS_Click,
 				"btnCarEngineTypePower", "Engine Type", (EventHandler)this.btnCarEngineTypePower_Click,
@@ -123,7 +122,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 				"btt_TrailerMODEL", "Model", (EventHandler)this.btt_TrailerMODEL_Click,
 				"btnTrailerBODYSTYLE", "Body Style", (EventHandler)this.btnTrailerBODYSTYLE_Click,
 				"btnTrailerFramecolor", "Frame Colour", (EventHandler)this.btnTrailerFramecolor_Click,
-				"btnTrailerTyreConditionPS", "Tyre Condition", (EventHandler)this.btnTrailerTyreConditionPS_Click,
 				"btnTrailerEngineType", "Engine Type", (EventHandler)this.btnTrailerEngineType_Click,
 				"btnTrailerFUELTYPE", "Fuel Type", (EventHandler)this.btnTrailerFUELTYPE_Click,
 				"btnTrailerTransmission", "Transmission", (EventHandler)this.btnTrailerTransmission_Click,
@@ -147,14 +145,14 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 				"btnBoatEngineType", "Engine Type", (EventHandler)this.btnBoatEngineType_Click);
 			this.buttonClose.Caption = "&Close";
 			this.buttonClose.DialogResult = DialogResult.Cancel;
-			this.buttonClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			this.buttonClose.Location = new Point(508, 3);
+			this.buttonClose.Dock = DockStyle.Right;
 			this.buttonClose.Size = new Size(104, 28);
 			this.panelButtons.Controls.Add(this.buttonClose);
 			this.panelButtons.Dock = DockStyle.Bottom;
+			this.panelButtons.Padding = new Padding(3);
 			this.panelButtons.Size = new Size(615, 35);
 			this.CancelButton = this.buttonClose;
-			this.ClientSize = new Size(621, 600);
+			this.ClientSize = new Size(621, 680);
 			this.Controls.Add(this.panelGroups);
 			this.Controls.Add(this.panelButtons);
 			this.Controls.Add(this.menuLists);

@@ -1,16 +1,17 @@
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Desktop.Administration.Transmission
 {
     /// <summary>
-    /// A vehicle class's transmissions, which the vehicle lookups form opens: the lookup list wizard on that collection.
+    /// A vehicle class's transmissions, which the vehicle lookups form opens: listed in the
+    /// ViewDefinitions.AdminTransmission layout, added and edited in EditTransmissionDialog.
     /// </summary>
-    public class WizardTransmission : WizardLookupExternalBasic
+    public class WizardTransmission : LookupListDialog
     {
         public WizardTransmission(ApplicationUserContext userContext, VehicleClass vehicleClass)
-            : base(userContext, vehicleClass, LookupExternalCollection.VehicleTransmission)
+            : base(userContext, vehicleClass, LookupExternalCollection.VehicleTransmission, ViewDefinitions.AdminTransmission, "Transmissions", lookup => new EditTransmissionDialog(userContext, lookup))
         {
         }
     }
