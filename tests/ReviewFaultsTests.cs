@@ -42,6 +42,11 @@ namespace Dealership.Tests
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
 			{ typeof(ReportSpecType), new[] { "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef" } },
+			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop" } },
+			{ typeof(TaskPriority), new[] { "Normal" } },
+			{ typeof(TaskStatus), new[] { "Complete" } },
+			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
+			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale" } },
 		};
 
 		[Fact]

@@ -96,6 +96,8 @@ namespace Dealership.Tests
             {
                 Assert.IsType<PassengerVehicleForm>(form);
                 var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+                // The registration is typed once Modified is ticked (the box is disabled before).
+                Field<AppCheckBox>(basics, "chkModified").Value = true;
                 Field<AppTextBox>(basics, "txtRegNo").Value = "I14D01";
                 Field<AppTextBox>(basics, "txtVIN").Value = "I14DVIN0000000001";
                 form.Save();

@@ -12,42 +12,26 @@ namespace Welvorio.Package.Core.BusinessRules
 
             if (recreate)
             {
-                // Walks backwards so RemoveAt does not shift entries still to be visited; Unknown
-                // and VehicleDescriptionTemplatePlaceHolders entries always survive a recreate.
+                // Walks backwards so RemoveAt does not shift entries still to be visited; only
+                // the purchase cost slots are recreated (the expenses entered on the Expenses tab stay).
                 for (var ve = vehicle.VehicleExpenses.Count - 1; ve >= 0; ve--)
                 {
                     var vehicleExpense = (DOVehicleExp)vehicle.VehicleExpenses[ve];
-                    if (vehicleExpense.ExpenseType != VehicleExpenseType.Unknown &&
-                        vehicleExpense.ExpenseType != VehicleExpenseType.VehicleDescriptionTemplatePlaceHolders)
+                    if (IsPurchaseCostType(vehicleExpense.ExpenseType))
                         vehicle.VehicleExpenses.RemoveAt(ve);
                 }
             }
 
-            // SiteCleaning and Towing appear in both sets, so they persist when a vehicle switches
-            // between imported and local.
+            // The slots are the purchase costs that the vehicle form's purchase cost dialogs (012
+            // PassengerVehiclePurchaseCostsImport/Local) show and edit, one expense each; the
+            // kinds named here before (LicencingFee, SiteFee, SiteCleaning, Towing, Imported*)
+            // no view shows or edits.
             var vehicleExpenseTypes = new VehicleExpenseType[] { };
 
             if (isImported)
-                vehicleExpenseTypes = new VehicleExpenseType[]
-                {
-                    VehicleExpenseType.ImportedDemand,
-                    VehicleExpenseType.ImportedIncom,
-                    VehicleExpenseType.ImportedInvestor,
-                    VehicleExpenseType.ImportedOther,
-                    VehicleExpenseType.ImportedSpecificInvestor,
-                    VehicleExpenseType.ImportLicenceFees,
-                    VehicleExpenseType.ImportEclassProtectionFees,
-                    VehicleExpenseType.SiteCleaning,
-                    VehicleExpenseType.Towing
-                };
+                vehicleExpenseTypes = ImportPurchaseCostTypes;
             else
-                vehicleExpenseTypes = new VehicleExpenseType[]
-                {
-                    VehicleExpenseType.LicencingFee,
-                    VehicleExpenseType.SiteFee,
-                    VehicleExpenseType.SiteCleaning,
-                    VehicleExpenseType.Towing
-                };
+                vehicleExpenseTypes = LocalPurchaseCostTypes;
 
             foreach (var vet in vehicleExpenseTypes)
             {
@@ -77,14 +61,12 @@ namespace Welvorio.Package.Core.BusinessRules
                     vehicle.VehicleExpenses.Add(CreateVehicleExpense(vehicle, vet));
             }
 
-            // Drops entries whose type is not in the current set, e.g. a LicencingFee left over
-            // after a vehicle became imported; Unknown and VehicleDescriptionTemplatePlaceHolders
-            // are never dropped.
+            // Drops slots that are not in the current set, e.g. a local cost left over after a
+            // vehicle became imported; other expenses are never dropped.
             for (var ve = vehicle.VehicleExpenses.Count - 1; ve >= 0; ve--)
             {
                 var vehicleExpense = (DOVehicleExp)vehicle.VehicleExpenses[ve];
-                if (vehicleExpense.ExpenseType != VehicleExpenseType.Unknown &&
-                    vehicleExpense.ExpenseType != VehicleExpenseType.VehicleDescriptionTemplatePlaceHolders)
+                if (IsPurchaseCostType(vehicleExpense.ExpenseType))
                 {
                     var found = false;
                     foreach (var vet in vehicleExpenseTypes)
@@ -97,6 +79,15 @@ namespace Welvorio.Package.Core.BusinessRules
                         vehicle.VehicleExpenses.RemoveAt(ve);
                 }
             }
+        }
+
+        private static readonly VehicleExpenseType[] ImportPurchaseCostTypes = { VehicleExpenseType.PurchaseCostsDuty, VehicleExpenseType.PurchaseCostsCarriage, VehicleExpenseType.PurchaseCostsCommission, VehicleExpenseType.PurchaseCostsOffice, VehicleExpenseType.PurchaseCostsImportTax, VehicleExpenseType.PurchaseCostsVat, VehicleExpenseType.PurchaseCostsOfficeOther, VehicleExpenseType.PurchaseCostsCommissionOut, VehicleExpenseType.PurchaseCostsOfficeOut };
+
+        private static readonly VehicleExpenseType[] LocalPurchaseCostTypes = { VehicleExpenseType.LocalVehicleCost, VehicleExpenseType.Title_Guarantee, VehicleExpenseType.HandlingFee_Local, VehicleExpenseType.SecurityFee_Local };
+
+        private static bool IsPurchaseCostType(VehicleExpenseType type)
+        {
+            return System.Array.IndexOf(ImportPurchaseCostTypes, type) >= 0 || System.Array.IndexOf(LocalPurchaseCostTypes, type) >= 0;
         }
 
         public void SetActiveVehicle(DOVehicle vehicle, bool active)

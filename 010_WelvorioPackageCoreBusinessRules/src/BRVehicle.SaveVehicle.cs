@@ -17,6 +17,17 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			try
 			{
+				// A changed status (or one the rules ask to record) and a changed price are
+				// written to the vehicle's status and price histories.
+				if (oldObject == null || oldObject.VehicleStatusId != newObject.VehicleStatusId || newObject.ForceStatusHistorySave)
+				{
+					newObject.VehicleStatuses.Add(new DOVehicleStatusHis { VehicleId = newObject.VehicleId, VehicleStatusId = newObject.VehicleStatusId, VehicleStatusDesc = newObject.VehicleStatusDesc, VehicleStatusSupId = newObject.VehicleStatusSupId });
+					newObject.ForceStatusHistorySave = false;
+				}
+				if (oldObject == null ? newObject.RetailPriceAmount != 0 : oldObject.RetailPriceAmount != newObject.RetailPriceAmount || oldObject.WholesalePriceAmount != newObject.WholesalePriceAmount || oldObject.Other1PriceAmount != newObject.Other1PriceAmount || oldObject.Other2PriceAmount != newObject.Other2PriceAmount)
+				{
+					newObject.VehiclePrices.Add(new DOVehiclePriceHis { VehicleId = newObject.VehicleId, RetailPriceTaxStatusEnum = newObject.RetailPriceTaxStatusEnum, RetailPriceAmount = newObject.RetailPriceAmount, RetailPriceTaxAmount = newObject.RetailPriceTaxAmount, WholesalePriceTaxStatusEnum = newObject.WholesalePriceTaxStatusEnum, WholesalePriceAmount = newObject.WholesalePriceAmount, WholesalePriceTaxAmount = newObject.WholesalePriceTaxAmount, Other1PriceTaxStatusEnum = newObject.Other1PriceTaxStatusEnum, Other1PriceAmount = newObject.Other1PriceAmount, Other1PriceTaxAmount = newObject.Other1PriceTaxAmount, Other2PriceTaxStatusEnum = newObject.Other2PriceTaxStatusEnum, Other2PriceAmount = newObject.Other2PriceAmount, Other2PriceTaxAmount = newObject.Other2PriceTaxAmount });
+				}
 				this.DAVehicle.Save(oldObject, newObject);
 				this.DAVehicle.Save(oldObject?.VehicleCompanies, newObject.VehicleCompanies);
 				this.DAVehicle.Save(oldObject?.VehicleOdometers, newObject.VehicleOdometers);

@@ -9,7 +9,7 @@ namespace Welvorio.Package.Core.DataObjects
         Medium = 2000,
         High = 3000,
         Urgent = 4000,
-        // Members that the business rules (010) name.
-        Normal
+        // Members that the business rules (010) name: the priority above under another name.
+        Normal = Medium
     }
 }

@@ -11,8 +11,8 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the business rules (010) name.
         Abandon,
         Abstract,
-        Complete,
-        Due,
+        Complete = Completed,
+        Due = 3004,
         Executing,
         NotDue,
         Ready,

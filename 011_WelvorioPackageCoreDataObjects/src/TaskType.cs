@@ -21,13 +21,14 @@ namespace Welvorio.Package.Core.DataObjects
         TelvaRexSendEmail = 70010,
 
         ExecuteScript = 1000010,
-        // Members that the business rules (010) name.
-        ClientTask,
-        Communal,
+        // Members that the business rules (010) name; those that name a type above are that type
+        // (the rest keep the values they were given).
+        ClientTask = GeneralTask,
+        Communal = 1000012,
         CreateSaleDealerAftercare,
         CustomTask1,
-        Email,
-        ImportVehicleArrivalNotification,
+        Email = SendEmail,
+        ImportVehicleArrivalNotification = 1000016,
         ImportVehicleCOFExpiry,
         ImportVehiclePurchaseNotification,
         ImportVehicleRegExpiryReminder,
@@ -37,8 +38,8 @@ namespace Welvorio.Package.Core.DataObjects
         PrintJob,
         SaleTelvaRexSurvey,
         ServerTaskPlan,
-        SynchronizeWorkshop,
-        VehicleWanted
+        SynchronizeWorkshop = SyncWorkshop,
+        VehicleWanted = 1000027
     }
 
 }

@@ -33,9 +33,9 @@ namespace Welvorio.Package.Core.DataObjects
         LocalOther = 2040,
         LocalPortServices = 2050,
         LocalCustomEntry = 2060,
-        // Members that the business rules (010) name.
-        AfterSale,
-        Auction,
+        // Members that the business rules (010) name (AfterSale is the after-sale expense above).
+        AfterSale = AfterSaleExpense,
+        Auction = 2062,
         Category,
         Cost,
         Duty,

@@ -11,11 +11,12 @@ namespace Welvorio.Package.Core.DataObjects
 		/// </summary>
 		None				= 0,
 		Template			= 10,
-		// Members that the business rules (010) name.
+		// Members that the business rules (010) name: a normal vehicle is the default, a vehicle
+		// template the template above.
 		Stock,
-		VehicleNormal,
-		VehicleTemplate,
+		VehicleNormal = None,
+		VehicleTemplate = Template,
 		// Member that the client's expense payment view (012) names.
-		AssetAcceptanceRecord
+		AssetAcceptanceRecord = 14
 	}
 }

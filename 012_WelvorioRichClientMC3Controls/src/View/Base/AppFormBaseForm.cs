@@ -340,6 +340,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 accept.DialogResult = DialogResult.None;
                 accept.Click += AcceptButton_Click;
             }
+            Button cancel = CancelButton as Button;
+            if (cancel != null)
+                cancel.Click += CancelButton_Click;
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -352,6 +355,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         private void AcceptButton_Click(object sender, EventArgs e)
         {
             OnFormAccept();
+        }
+
+        /// <summary>
+        /// The Cancel button closes the form; a form shown without ShowDialog (LaunchForm) doesn't
+        /// close by the button's DialogResult alone. The close runs OnFormCancel.
+        /// </summary>
+        private void CancelButton_Click(object sender, EventArgs e)
+        {
+            if (!Modal)
+                Close();
         }
 
         private void SaveButton_Click(object sender, EventArgs e)

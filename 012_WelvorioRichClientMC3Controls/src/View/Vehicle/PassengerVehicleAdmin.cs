@@ -130,8 +130,18 @@ public class PassengerVehicleAdmin : AppViewBase
         {
             doVehicle = vehicle;
             BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
-            cmbVehicleStatus.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleStatus, vehicle.VehicleStatusId, false));
-            cmbVehicleStatus.SelectedGuid = vehicle.VehicleStatusId;
+            // The list selects its first status as it is filled; while binding, that is no change
+            // of the vehicle's status (RaiseCommand would fill it in).
+            IsBinding = true;
+            try
+            {
+                cmbVehicleStatus.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehicleStatus, vehicle.VehicleStatusId, false));
+                cmbVehicleStatus.SelectedGuid = vehicle.VehicleStatusId;
+            }
+            finally
+            {
+                IsBinding = false;
+            }
             txtStatusSupplier.Value = vehicle.VehicleStatusSup == null ? string.Empty : vehicle.VehicleStatusSup.ToString();
             chkRoadUserCharges.Value = vehicle.AdminFlagsRoadUserChargesApply;
             txtRoadUserEnd.Value = vehicle.RoadUserEnd;

@@ -1073,7 +1073,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 doVehicle.ManuYear = (int)txtManuYear.Value;
                 doVehicle.BodyStyleId = cboBodyStyleId.SelectedGuid;
                 doVehicle.AdminFlagsRegisteredLocal = chkModified.Value;
-                doVehicle.RegNo = txtRegNo.Value;
+                // Shown disabled (and empty) while Modified is unticked: the stored number stays.
+                if (txtRegNo.Enabled)
+                    doVehicle.RegNo = txtRegNo.Value;
                 doVehicle.RegYearLocal = (int)txtRegYear.Value;
                 doVehicle.AdminFlagsReRegisteredLocal = chkOverseas.Value;
                 doVehicle.VIN = txtVIN.Value;
@@ -1475,8 +1477,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
         /// <summary>
         /// The registration number and the message buttons are enabled only while Modified is
-        /// ticked. Unticking it erases the registration number, and that change is saved on the
-        /// next Fill.
+        /// ticked. Unticking it empties the box; Fill leaves the stored number while it is disabled.
         /// </summary>
         private void SetOverseasStatus()
         {

@@ -218,6 +218,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         /// </summary>
         private void ViewContainer_CommandMenuCreated(ContextMenuStrip contextMenu, Guid[] selectedIds, Guid currentRowIndex)
         {
+            // The expense commands the vehicle form handles (VehicleExpenseNew/Edit/Delete; the
+            // last two on the row the menu was opened on).
+            contextMenu.Items.Add(new AppMenuItem("New Expense...", UIMenuItems.VehicleExpenseNew));
+            if (currentRowIndex != Guid.Empty)
+            {
+                contextMenu.Items.Add(new AppMenuItem("Edit Expense...", UIMenuItems.VehicleExpenseEdit));
+                contextMenu.Items.Add(new AppMenuItem("Delete Expense", UIMenuItems.VehicleExpenseDelete));
+            }
             // All Expenses
             this.SetMenuItemEnabled(contextMenu.Items, "l_CreateVariableCatalog", SecurityRight.VehiclesFunctionsAccessPurchaseCosts);
             // Both item names are gated by the same right; the quick-link menu raises

@@ -1,0 +1,165 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Tools;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Faults found using the vehicle form and the task form (issue 28): a stock vehicle as the
+	/// Vehicles tab opens it (read with its lists), saved through its form.
+	/// </summary>
+	public class VehicleFormFaultsTests
+	{
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static void Invoke(object owner, string name, params object[] args)
+		{
+			owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
+		/// <summary>A system administrator of a dealership of the test's own, logged in; the seed's configuration.</summary>
+		private static ApplicationUserContext LogIn()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Faults " + suffix, LegalReference = "Faults " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "faults" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Faults", IsSysAdmin = true, Active = true };
+			database.Save(null, user);
+			TestState.InvalidateCaches();
+			TestState.EnsureTaxStatus(TaxStatusEnum.None);
+			TestState.EnsureTaxStatus(TaxStatusEnum.Gross_TaxFull);
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
+			return userContext;
+		}
+
+		/// <summary>A saved stock vehicle (status OnYard, a registration, a price), read as the Vehicles tab opens it.</summary>
+		private static DOVehicle StockVehicle(ApplicationUserContext userContext)
+		{
+			var bfEnvironment = new BFEnvironment(userContext);
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 2800000 + new Random().Next(100000), RegNo = "TST" + new Random().Next(1000), RetailPriceAmount = 15000m, Active = true };
+			vehicle.VehicleStatusId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.OnYard).LookupInternalId;
+			vehicle.PurchaseTypeId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Trade).LookupInternalId;
+			new BFVehicle(userContext).SaveVehicle(null, vehicle);
+			return new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+		}
+
+		// Saved through its form with nothing changed, the vehicle keeps its status (the admin tab
+		// chose the list's first status while it was filled) and its registration (shown disabled
+		// while Modified is unticked); a changed status is written to the status history.
+		[Fact]
+		public void VehicleSavedThroughItsFormKeepsItsStatusAndRegistration()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			Guid onYard = vehicle.VehicleStatusId;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				form.Save();
+			}
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicle saved = bfVehicle.SelectVehicle(vehicle.VehicleId, true);
+			Assert.Equal(onYard, saved.VehicleStatusId);
+			Assert.Equal(vehicle.RegNo, saved.RegNo);
+
+			Guid atSupplier = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.AtSupplier).LookupInternalId;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, saved))
+			{
+				Field<AppComboBox>(Field<PassengerVehicleAdmin>(form, "viewAdmin"), "cmbVehicleStatus").SelectedGuid = atSupplier;
+				form.Save();
+			}
+			Assert.Equal(atSupplier, bfVehicle.SelectVehicle(vehicle.VehicleId, true).VehicleStatusId);
+			Assert.Contains(bfVehicle.SelectVehicleStatuses(vehicle).Cast<DOVehicleStatusHis>(), status => status.VehicleStatusId == atSupplier);
+		}
+
+		// Purchase › Launch Costs: the local purchase costs dialog on the vehicle (its amount boxes
+		// looked up the tax statuses without a user context); its OK puts the cost in the vehicle
+		// and the vehicle form's save stores it.
+		[Fact]
+		public void PurchaseCostEnteredInItsDialogIsSaved()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				var current = (DOVehicle)form.CurrentDataObject;
+				using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, current))
+				{
+					var view = dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single();
+					Field<AppCurrencyTaxBox>(view, "wctxLocalDetails2").Value = 250m;
+					dialog.Save();
+				}
+				form.Save();
+			}
+			DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			Assert.Equal(250m, saved.GetVehicleExpense(VehicleExpenseType.Title_Guarantee).BaseAmount);
+		}
+
+		// Expenses tab › New Expense (the grid's menu): the form's VehicleExpenseNew path opens the
+		// expense detail dialog; its OK lists the expense, and the vehicle's save keeps it.
+		[Fact]
+		public void ExpenseAddedThroughTheFormIsListedAndSaved()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					var detail = Application.OpenForms.OfType<PassengerVehicleExpenseDetailForm>().FirstOrDefault();
+					if (detail == null) return;
+					timer.Stop();
+					Field<AppTextBox>(Field<PassengerVehicleExpenseDetail>(detail, "vehicleExpenseDetail"), "TxtDescription").Value = "Towing to yard";
+					Invoke(detail, "OnFormAccept");
+				};
+				timer.Start();
+				var expenses = Field<PassengerVehicleExpenses>(form, "viewExpenses");
+				Invoke(expenses, "ViewContainer_CommandInvoked", expenses, new CommandEventArgs(UIMenuItems.VehicleExpenseNew));
+				timer.Dispose();
+				Assert.Contains(((DOVehicle)form.CurrentDataObject).GetVehicleExpenses(VehicleExpenseType.StandardExpense).Cast<DOVehicleExp>(), expense => expense.Description == "Towing to yard");
+				form.Save();
+			}
+			DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			Assert.Contains(saved.GetVehicleExpenses(VehicleExpenseType.StandardExpense).Cast<DOVehicleExp>(), expense => expense.Description == "Towing to yard");
+		}
+
+		// New Task (the Vehicles tile's quick actions) makes a ClientTask: a general task, which its
+		// maker may edit, so the task form saves it.
+		[Fact]
+		public void TaskMadeByNewTaskIsSavedByItsMaker()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var bfWorkflow = new BFWorkflow(userContext);
+			DOTask task = bfWorkflow.CreateTask(TaskType.ClientTask, TaskStatus.Pending, TaskPriority.Normal);
+			Assert.True(task.CanUserEditTask);
+			using (var form = new TaskForm(userContext, task))
+			{
+				form.Save();
+			}
+			Assert.NotNull(bfWorkflow.SelectTask(task.Id, false));
+		}
+	}
+}
