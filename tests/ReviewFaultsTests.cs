@@ -42,6 +42,7 @@ namespace Dealership.Tests
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
 			{ typeof(ReportSpecType), new[] { "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef" } },
+			{ typeof(TaxStatusEnum), new[] { "NoTax", "IncludingTax", "TradingStandardInclusive", "Fee", "Undefined" } },
 			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop" } },
 			{ typeof(TaskPriority), new[] { "Normal" } },
 			{ typeof(TaskStatus), new[] { "Complete" } },

@@ -39,8 +39,9 @@ namespace Welvorio.Package.Core.DataObjects
         IncInc,
         IncIncBase,
         Incl,
-        IncludingTax,
-        IncludingTaxIn,
+        // Tax included: the Inclusive status above (a numeric amount). The next member keeps its value.
+        IncludingTax = Inclusive,
+        IncludingTaxIn = 2034,
         InclusiveComparative,
         InclusiveStatutory,
         Net_TaxFull,

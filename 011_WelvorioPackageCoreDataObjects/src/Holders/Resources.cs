@@ -25,8 +25,8 @@ namespace Welvorio.Package.Core.DataObjects
         public static class ExtDataObjectsStrings
         {
             public static string DOVehicleBaseFormatCleanVehicleRange => string.Empty;
-            public static string DOVehicleBaseFormatEngineSizeCaption => string.Empty;
-            public static string DOVehicleBaseOdoReadingFormat => string.Empty;
+            public static string DOVehicleBaseFormatEngineSizeCaption => "{0} {1}";
+            public static string DOVehicleBaseOdoReadingFormat => "#,##0";
             public static string DOVehicleBaseRange => string.Empty;
             public static string DOVehicleBaseVINChassisCodeDots => string.Empty;
             public static string DOVehicleBaseVehicleStatusInactiveCaption => string.Empty;

@@ -20,10 +20,11 @@ namespace Welvorio.RichClient.MC3Desktop.VehicleInsights
         {
             var googleAdvert = new GoogleAdvert { Dock = DockStyle.Top, Name = "viewGoogleAdvert" };
             var facebookAdvert = new FacebookAdvert { Dock = DockStyle.Top, Name = "viewFacebookAdvert" };
-            var closeButton = new AppButton { Caption = "Close", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right, Width = 93 };
+            // The panels' Configure dialogs edit the container; Close writes it (Persist).
+            var closeButton = new AppButton { Caption = "Close", DialogResult = DialogResult.OK, Dock = DockStyle.Right, Width = 93 };
             var bottomPanel = new Panel { Dock = DockStyle.Bottom, Height = 32, Padding = new Padding(3) };
             bottomPanel.Controls.Add(closeButton);
-            CancelButton = closeButton;
+            AcceptButton = closeButton;
             Controls.Add(facebookAdvert);
             Controls.Add(googleAdvert);
             Controls.Add(bottomPanel);
@@ -33,6 +34,11 @@ namespace Welvorio.RichClient.MC3Desktop.VehicleInsights
             StartPosition = FormStartPosition.CenterParent;
             Text = "Vehicle Insights";
             InitializeComponentApp();
+        }
+
+        protected override void Persist(DOBase originalDataObject, DOBase currentDataObject)
+        {
+            GetBFVehicle(CurrentUserContext).SaveVehicleAdvertContainer((DOVehicleAdvertContainer)originalDataObject, (DOVehicleAdvertContainer)currentDataObject);
         }
 
         protected override string GetFormCaption(DOBase dataObject)

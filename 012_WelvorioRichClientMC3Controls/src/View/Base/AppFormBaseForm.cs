@@ -203,16 +203,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 Icon = icon;
         }
 
-        /// <summary>Writes the form into the record and persists it; the saved copy becomes the new original.</summary>
+        /// <summary>
+        /// Writes the form into the record and persists it; a copy of the saved record becomes the
+        /// new original. The form (and the views, which hold it) go on editing the same record.
+        /// </summary>
         public void Save()
         {
             FillFormData(CurrentDataObject);
             Persist(OriginalDataObject, CurrentDataObject);
             if (CurrentDataObject != null)
-            {
-                OriginalDataObject = CurrentDataObject;
-                CurrentDataObject = OriginalDataObject.Copy();
-            }
+                OriginalDataObject = CurrentDataObject.Copy();
         }
 
         public DialogResult ShowMessage(string title, string text, MessageBoxButtons buttons, MessageBoxIcon icon)

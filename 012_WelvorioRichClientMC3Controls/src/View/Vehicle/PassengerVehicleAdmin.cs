@@ -33,6 +33,8 @@ public class PassengerVehicleAdmin : AppViewBase
 
     private AppDecimalBox txtRoadUserEnd;
 
+    private AppCurrencyTaxBox txtRetailPrice;
+
     private IContainer components;
 
     private DOVehicle doVehicle;
@@ -116,6 +118,16 @@ public class PassengerVehicleAdmin : AppViewBase
         txtRoadUserEnd.Precision = 0;
         txtRoadUserEnd.Size = new Size(340, 22);
         txtRoadUserEnd.TabIndex = 6;
+        // The retail price, and the price and status histories (the form's VehiclePricingsHistory
+        // and VehicleStatusesHistory commands).
+        txtRetailPrice = new AppCurrencyTaxBox { Caption = "Retail Price", Location = new Point(20, 232), Name = "txtRetailPrice", Size = new Size(340, 22), TabIndex = 7 };
+        grpAdmin.Controls.Add(txtRetailPrice);
+        var btnPrices = new AppButton { Caption = "Price History", Location = new Point(154, 260), Name = "btnPrices", Size = new Size(100, 22), TabIndex = 8 };
+        btnPrices.Click += (sender, e) => RaiseCommand(sender, UIMenuItems.VehiclePricingsHistory);
+        grpAdmin.Controls.Add(btnPrices);
+        var btnStatuses = new AppButton { Caption = "Status History", Location = new Point(260, 260), Name = "btnStatuses", Size = new Size(100, 22), TabIndex = 9 };
+        btnStatuses.Click += (sender, e) => RaiseCommand(sender, UIMenuItems.VehicleStatusesHistory);
+        grpAdmin.Controls.Add(btnStatuses);
         AutoScaleDimensions = new SizeF(6f, 13f);
         Controls.Add(grpAdmin);
         Name = "PassengerVehicleAdmin";
@@ -145,6 +157,12 @@ public class PassengerVehicleAdmin : AppViewBase
             txtStatusSupplier.Value = vehicle.VehicleStatusSup == null ? string.Empty : vehicle.VehicleStatusSup.ToString();
             chkRoadUserCharges.Value = vehicle.AdminFlagsRoadUserChargesApply;
             txtRoadUserEnd.Value = vehicle.RoadUserEnd;
+            txtRetailPrice.Initialize(CurrentUserContext);
+            txtRetailPrice.CurrencyId = bfEnvironment.SelectConfigGeneral().BaseCurrencyId;
+            txtRetailPrice.TaxStatusEnum = vehicle.RetailPriceTaxStatusEnum;
+            txtRetailPrice.TaxRate = vehicle.PriceTaxRate;
+            txtRetailPrice.Value = vehicle.RetailPriceAmount;
+            txtRetailPrice.TaxAmount = vehicle.RetailPriceTaxAmount;
             RefreshForm(vehicle);
             if (GetBFVehicle(CurrentUserContext).IsVehicleReadOnly(vehicle))
             {
@@ -160,6 +178,9 @@ public class PassengerVehicleAdmin : AppViewBase
             vehicle.VehicleStatusId = cmbVehicleStatus.SelectedGuid;
             vehicle.AdminFlagsRoadUserChargesApply = chkRoadUserCharges.Value;
             vehicle.RoadUserEnd = (int)txtRoadUserEnd.Value;
+            vehicle.RetailPriceTaxStatusEnum = txtRetailPrice.TaxStatusEnum;
+            vehicle.RetailPriceAmount = txtRetailPrice.Value;
+            vehicle.RetailPriceTaxAmount = txtRetailPrice.TaxAmount;
         }
     }
 

@@ -126,6 +126,9 @@ public class PassengerVehicleMechanical : AppViewBase
         btnAddOdometer.Size = new Size(100, 22);
         btnAddOdometer.Click += (sender, e) => RaiseCommand(sender, UIMenuItems.VehicleExpenseAddNewOdo);
         grpOdometer.Controls.Add(btnAddOdometer);
+        var btnOdometers = new AppButton { Caption = "History", Location = new Point(154, 56), Name = "btnOdometers", Size = new Size(100, 22) };
+        btnOdometers.Click += (sender, e) => RaiseCommand(sender, UIMenuItems.VehicleOdometers);
+        grpOdometer.Controls.Add(btnOdometers);
         AutoScaleDimensions = new SizeF(6f, 13f);
         Controls.Add(grpOdometer);
         Controls.Add(grpEngine);

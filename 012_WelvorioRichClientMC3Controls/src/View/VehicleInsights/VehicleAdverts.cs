@@ -135,7 +135,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 			this.btnConfigure.Name = "btnConfigure";
 			this.btnConfigure.Size = new System.Drawing.Size(80, 22);
 			this.btnConfigure.TabIndex = 10;
-			this.btnConfigure.Click += new System.EventHandler(this.btnTransHistory_Click);
+			this.btnConfigure.Click += new System.EventHandler(this.btnConfigure_Click);
 			// 
 			// lblStatus1
 			// 
@@ -155,7 +155,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 			this.btnTransHistory.Name = "btnTransHistory";
 			this.btnTransHistory.Size = new System.Drawing.Size(80, 22);
 			this.btnTransHistory.TabIndex = 11;
-			this.btnTransHistory.Click += new System.EventHandler(this.btnConfigure_Click);
+			this.btnTransHistory.Click += new System.EventHandler(this.btnTransHistory_Click);
 			// 
 			// lblSpend
 			// 
@@ -392,7 +392,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 			this.btnTransHistory.Name = "btnTransHistory";
 			this.btnTransHistory.Size = new System.Drawing.Size(80, 22);
 			this.btnTransHistory.TabIndex = 11;
-			this.btnTransHistory.Click += new System.EventHandler(this.btnConfigure_Click);
+			this.btnTransHistory.Click += new System.EventHandler(this.btnTransHistory_Click);
 			// 
 			// pnlTop
 			// 
@@ -454,7 +454,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 			this.btnConfigure.Name = "btnConfigure";
 			this.btnConfigure.Size = new System.Drawing.Size(80, 22);
 			this.btnConfigure.TabIndex = 10;
-			this.btnConfigure.Click += new System.EventHandler(this.btnTransHistory_Click);
+			this.btnConfigure.Click += new System.EventHandler(this.btnConfigure_Click);
 			// 
 			// lblStatus1
 			// 
