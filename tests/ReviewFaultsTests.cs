@@ -45,6 +45,7 @@ namespace Dealership.Tests
 			{ typeof(TaxStatusEnum), new[] { "NoTax", "IncludingTax", "TradingStandardInclusive", "Fee", "Undefined" } },
 			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop" } },
 			{ typeof(TaskPriority), new[] { "Normal" } },
+			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },
 			{ typeof(TaskStatus), new[] { "Complete" } },
 			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
 			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale" } },

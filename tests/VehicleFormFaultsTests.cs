@@ -160,6 +160,8 @@ namespace Dealership.Tests
 				form.Save();
 			}
 			Assert.NotNull(bfWorkflow.SelectTask(task.Id, false));
+			// Due now, it is among the reminders the minute timer hands to the reminder dialog.
+			Assert.Contains(task.Id, bfWorkflow.SelectReminderTasksDue(true).Ids);
 		}
 	}
 }

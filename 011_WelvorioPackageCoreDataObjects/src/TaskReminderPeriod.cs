@@ -24,6 +24,6 @@ namespace Welvorio.Package.Core.DataObjects
         Week2 = 2 * 604800,
         // Members that the business rules (010) name.
         SearchAll,
-        ThirtyMinutes
+        ThirtyMinutes = Minutes30
     }
 }
