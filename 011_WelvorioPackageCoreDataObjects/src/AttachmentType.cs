@@ -19,8 +19,11 @@ namespace Welvorio.Package.Core.DataObjects
         PhotoOther = Image,
         Interior = Image,
         Thumb = 30,
-        Thumbnail = Thumb,
-        MediumImage = 40,
+        // The attachment list (012 AppAttachmentList.ReSequenceImages) marks its first image the
+        // Thumbnail and the others MediumImage: the primary image and the further images, which the
+        // vehicle's image list is read by (DOVehicleAttachment.FilterVehicleImageThumbs, 10 and 20).
+        Thumbnail = Primary,
+        MediumImage = Image,
         Swatch = 50
     }
 }
