@@ -42,6 +42,13 @@ namespace Dealership.Tests
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
 			{ typeof(ReportSpecType), new[] { "EmailData", "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef" } },
+			{ typeof(TaxStatusEnum), new[] { "NoTax", "IncludingTax", "TradingStandardInclusive", "Fee", "Undefined" } },
+			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop" } },
+			{ typeof(TaskPriority), new[] { "Normal" } },
+			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },
+			{ typeof(TaskStatus), new[] { "Complete" } },
+			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
+			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale" } },
 		};
 
 		[Fact]

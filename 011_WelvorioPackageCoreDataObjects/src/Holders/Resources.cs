@@ -24,7 +24,7 @@ namespace Welvorio.Package.Core.DataObjects
         public static class ExtDataObjectsStrings
         {
             public static string DOVehicleBaseFormatCleanVehicleRange => "DO vehicle base format clean vehicle range";
-            public static string DOVehicleBaseFormatEngineSizeCaption => "DO vehicle base format engine size caption: {0}, {1}";
+            public static string DOVehicleBaseFormatEngineSizeCaption => "{0} {1}";
             public static string DOVehicleBaseOdoReadingFormat => "#,##0";
             public static string DOVehicleBaseRange => "DO vehicle base range";
             public static string DOVehicleBaseVINChassisCodeDots => "...";

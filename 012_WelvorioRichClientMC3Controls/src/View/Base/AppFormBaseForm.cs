@@ -203,16 +203,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 Icon = icon;
         }
 
-        /// <summary>Writes the form into the record and persists it; the saved copy becomes the new original.</summary>
+        /// <summary>
+        /// Writes the form into the record and persists it; a copy of the saved record becomes the
+        /// new original. The form (and the views, which hold it) go on editing the same record.
+        /// </summary>
         public void Save()
         {
             FillFormData(CurrentDataObject);
             Persist(OriginalDataObject, CurrentDataObject);
             if (CurrentDataObject != null)
-            {
-                OriginalDataObject = CurrentDataObject;
-                CurrentDataObject = OriginalDataObject.Copy();
-            }
+                OriginalDataObject = CurrentDataObject.Copy();
         }
 
         public DialogResult ShowMessage(string title, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
@@ -340,6 +340,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 accept.DialogResult = DialogResult.None;
                 accept.Click += AcceptButton_Click;
             }
+            Button cancel = CancelButton as Button;
+            if (cancel != null)
+                cancel.Click += CancelButton_Click;
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -352,6 +355,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         private void AcceptButton_Click(object sender, EventArgs e)
         {
             OnFormAccept();
+        }
+
+        /// <summary>
+        /// The Cancel button closes the form; a form shown without ShowDialog (LaunchForm) doesn't
+        /// close by the button's DialogResult alone. The close runs OnFormCancel.
+        /// </summary>
+        private void CancelButton_Click(object sender, EventArgs e)
+        {
+            if (!Modal)
+                Close();
         }
 
         private void SaveButton_Click(object sender, EventArgs e)
