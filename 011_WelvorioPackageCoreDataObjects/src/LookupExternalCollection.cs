@@ -255,7 +255,14 @@ namespace Welvorio.Package.Core.DataObjects
         // Collections that the vehicle form (015 VehicleFormBase) adds entries to and no other member holds.
         VehicleTrim = 14401,
         SteeringLocation = 14402,
-        EngineLayout = 14403
+        EngineLayout = 14403,
+        // The sale product qualify view's (012) names for the vehicle and city collections.
+        ExtColor = VehicleColorExterior,
+        Make = VehicleManufacturer,
+        SourceVehicleModel = VehicleModel,
+        SourceVehicleVariant = VehicleVariant,
+        VehicleModelVariant = VehicleVariant,
+        SuburbType = LocationCity
     }
 
 

@@ -318,6 +318,10 @@ namespace Welvorio.Package.Core.DataObjects
         PostMoneyOutAccount = SaleMoneyOutValue,
         FinanceAdminFeePeriod = TimePeriod,
         // The campaign types that the extension settings (012 ExtensionParams) offer (i16d).
-        CampaignTypes = 1640001
+        CampaignTypes = 1640001,
+        // The sale product qualify view's (012) names.
+        FinSecurityType = FinanceSecurityType,
+        OdometerStatusEnum = VehicleOdometerStatus,
+        VehiclePrevOwner = VehiclePrevOwnerType
     }
 }

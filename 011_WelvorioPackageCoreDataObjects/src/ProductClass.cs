@@ -125,6 +125,8 @@ namespace Welvorio.Package.Core.DataObjects
         GW = 15515,
         PackageDelivery = 15516,
         // Member that the product family list step (015 Administration/ProductFamily) names.
-        FeeEnterprise = 15600
+        FeeEnterprise = 15600,
+        // Member that the sale product wizard's step (012 WizardStepSaleProductEdit) names.
+        OtherCoverInsuranceProduct = 15601
     }
 }

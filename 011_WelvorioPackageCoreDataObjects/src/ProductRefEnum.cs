@@ -434,5 +434,7 @@ public enum ProductRefEnum
    sss_AltWorksAdhesive4 = 15539,
    sss_AltWorksAdhesive5 = 15540,
    sss_AltWorksAdhesive6 = 15541,
-   sss_AltWorksAdhesive72 = 15542
+   sss_AltWorksAdhesive72 = 15542,
+   // The product that the sale product qualify view (012) keeps the vehicle-modified question from.
+   MicController = 15543
 }

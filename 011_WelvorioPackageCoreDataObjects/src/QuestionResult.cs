@@ -17,4 +17,9 @@ public enum QuestionResult
     // Members that the business rules (010) name.
     NotDefined,
     NotSet
+    // Members that the sale product qualify view (012) names: Unknown is its bind part's name for DontKnow.
+    ,DontKnow
+    ,Unknown = DontKnow
+    ,QuestionAnswered
+    ,QuestionNotAnswered
 }

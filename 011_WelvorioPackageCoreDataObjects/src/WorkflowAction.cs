@@ -30,6 +30,8 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the sale forms (015 Sale) name.
 		Qualify = 15501,
 		Refer = 15502,
-		Register = 15503
+		Register = 15503,
+		// The action the sale product qualify view (012) asks requirements for when none are given.
+		AddInsuranceProduct = 15504
 	}
 }

@@ -10,6 +10,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
     public partial class Resources
     {
         internal static string CaptionWritebackAmount => string.Empty;
+        internal static Bitmap Delete => null;
         internal static string CommandRecalculateVehicles => "CommandRecalculateVehicles";
         internal static string PassengerSaleSummaryMode_ComboBoxChanged_AppCommandEventHandler => "PassengerSaleSummaryMode_ComboBoxChanged_AppCommandEventHandler";
         internal static Bitmap simple_btn_signing => null;

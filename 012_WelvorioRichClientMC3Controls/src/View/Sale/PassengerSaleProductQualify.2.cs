@@ -14,6 +14,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules.DealerzoneService;
 using DOBase = GarveRo.Core.DataObjects.DOBase;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 
@@ -68,7 +69,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					// CurrentSaleVehicle can still be null when no row references that vehicle.
 					CurrentSaleVehicle = saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(delegate(DOSaleVehicle doSaleVehicle)
 					{
-						return doSaleVehicle.VehicleScope == SaleVehicleScope.Policyholder;
+						return doSaleVehicle.SaleVehicleType == SaleVehicleType.Sale;
 					});
 
 					// doVehicle is dereferenced unguarded in later sections (exclusions, address
@@ -407,7 +408,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						FldVehicleMake.SelectedGuid = doVehicle.ManuId;
 						// The model list is bound before a model is selected, and the trim list
 						// before a trim, since selection only works against items already loaded.
-						DataBindModelForVehiclePolicy(doVehicle.ModelId);
+						ReloadVariantModelMakeCombos(doVehicle.ModelId);
 						// An alternative model name on the sale vehicle overrides the vehicle's
 						// catalogued model; the same applies to the variant below.
 						if (string.IsNullOrWhiteSpace(CurrentSaleVehicle?.AltModel))
@@ -419,7 +420,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 							var tempLook = FldVehicleModel.GetItem(CurrentSaleVehicle?.AltModel);
 							FldVehicleModel.SelectedValue = tempLook;
 						}
-						DataBindTrim(doVehicle.VariantId);			
+						ReloadVariantCombo(doVehicle.VariantId);			
 						if (string.IsNullOrWhiteSpace(CurrentSaleVehicle?.AltVariant))
 						{
 							// The vehicle's variant is only selected if it is a branch of the
@@ -429,7 +430,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 							var doLookupExternal = FldVehicleModel.SelectedValue as DOLookupExternal;
 							var doBranch = doLookupExternal.Branches.GetFirstItem<DOLookupExternal>(delegate(DOLookupExternal doBranchLookup)
 							{
-								return doVehicle.VariantId == doBranchLookup.Guid;
+								return doVehicle.VariantId == doBranchLookup.Id;
 							});
 
 							if (doBranch != null)
@@ -520,7 +521,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						// list.
 						var itemCollection = bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleFuelType, doVehicle.FuelType1Id, true).GetItems<DOLookupExternal>(delegate(DOLookupExternal doLookExt)
 						{
-							return doLookExt.IsActive == true;
+							return doLookExt.Active == true;
 						});
 						FldVehicleFuelType.SetItems(itemCollection);
 
@@ -795,10 +796,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsScheduleInst))
 					{
 						FinancePaymentScheduleRefreshPanel.Visible = true;
-						FldFinancePaymentSchedule.SetImage(Resources.ClientImages.IconUpdate);
+						FldFinancePaymentSchedule.SetImage(Welvorio.Utilities.Common.Resources.ClientImages.IconUpdate);
 						// The installment is recalculated before it is displayed, so the field
 						// shows the value computed from current data.
-						AttemptCalculateCreditTerm(saleProduct);
+						CalculateTradeSummary(saleProduct);
 						FldFinInstallment.Value = saleProduct.FinInstallment;
 					}
 					else
@@ -851,7 +852,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					{
 						// The purchase amount is kept in a field for later use, while the
 						// acquisition price control shows the sale amount and its tax values.
-						totalPurchasePrice = saleProduct.PurAmount;
+						qualifyAmount = saleProduct.PurAmount;
 
 						AcquisitionPricePanel.Initialize(CurrentUserContext);
 						AcquisitionPricePanel.CurrencyId = saleProduct.SaleCurrencyId;
@@ -915,7 +916,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 								// Each saved entry is a flags value of answers for question i; it
 								// is split into its set members with the zero member dropped. The
 								// flags array must have an entry for every question shown.
-								appComboBoxMulti.SelectedMembers = ((ProductOrderMviMciAnswers)saleProduct.MviGeneralQuestionAnswersMemberFlags[i]).GetAllSelectedItems<ProductOrderMviMciAnswers>().Cast<int>().Where(delegate(int arg) { return arg != 0; }).ToArray();
+								appComboBoxMulti.SelectedMembers = ((ProductOrderMviMciAnswers)saleProduct.MviGeneralQuestionAnswersMemberFlags[i]).GetFlags<ProductOrderMviMciAnswers>().Cast<int>().Where(delegate(int arg) { return arg != 0; }).ToArray();
 							}
 						}
 					}
@@ -1018,7 +1019,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsVehUsage))
 					{
-						this.DataBindVehicleRatingInformationPanel(saleProduct, bfDealerzone, bfEnvironment, doVehicle);
+						this.BindDrivers(saleProduct, bfDealerzone, bfEnvironment, doVehicle);
 					}
 					else
 					{
@@ -1028,7 +1029,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsPayMethod))
 					{
 						ProductPaymentMethodDetailsPanel.Visible = true;
-						this.DataBindProductPaymentMethodAttributes(saleProduct, bfDealerzone, bfEnvironment, doVehicle);
+						this.ReLoadStaticContent(saleProduct, bfDealerzone, bfEnvironment, doVehicle);
 						var paymentFrequency = saleProduct.MviFields.PaymentFrequency;
 						// Only monthly payments get a day-of-month list; daily, weekly and other
 						// frequencies leave the payment date items as they were.
@@ -1038,7 +1039,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 							case TimePeriod.Week:
 								break;
 							case TimePeriod.Month:
-								PaymentDatePanel.SetItems(DataBoundItems.MonthlyDays);
+								PaymentDatePanel.SetItems(mvvmDTIDDO.MonthlyDays);
 								break;
 							default:
 								break;
@@ -1055,7 +1056,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					// The closed vehicle panel is hidden first; the bind call after it decides
 					// whether to show it.
 					ClosedVehicleInformationPanel.Visible = false;
-					DataBindClosedVehicleInformation(saleProduct);
+					BindQualificationQuestions(saleProduct);
 
 					// A completed sale is locked and the method returns here, so the contract
 					// reference check below only runs for sales not yet completed.

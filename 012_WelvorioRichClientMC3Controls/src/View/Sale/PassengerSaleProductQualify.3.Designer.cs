@@ -18,22 +18,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
            aW.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsHireRewardOption))
            {
-              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.HireRewardOption);
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.HireRewardOption);
               if (question != null && this.IsQuestionVisible(question))
               {
-                ffj.Tag =  FormFieldType.PassengerQualificationsHireRewardOption;
+                g_purchaseVehicleStockRideShareRewardYes.Tag =  FormFieldType.PassengerQualificationsHireRewardOption;
                  aW.Visible = true;
                  ffe.Visible = true;
 
                  if (settings.CustomFieldsMbi.IsVehicleUseHireReward != null)
                  {
-                    ffj.Value = settings.CustomFieldsMbi.IsVehicleUseHireReward == QuestionResult.Yes;
-                    ffi.Value = settings.CustomFieldsMbi.IsVehicleUseHireReward == QuestionResult.No;
+                    g_purchaseVehicleStockRideShareRewardYes.Value = settings.CustomFieldsMbi.IsVehicleUseHireReward == QuestionResult.Yes;
+                    g_purchaseVehicleStockRideShareRewardNo.Value = settings.CustomFieldsMbi.IsVehicleUseHireReward == QuestionResult.No;
                  }
                  else
                  {
-                    ffj.Value = question.Answer == QuestionResult.Yes;
-                    ffi.Value = question.Answer == QuestionResult.No;
+                    g_purchaseVehicleStockRideShareRewardYes.Value = question.Answer == QuestionResult.Yes;
+                    g_purchaseVehicleStockRideShareRewardNo.Value = question.Answer == QuestionResult.No;
                  }
               }
            }
@@ -41,25 +41,25 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
            aV.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsRoadSideAssistance))
            {
-              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.RoadsideAssistance);
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.RoadsideAssistance);
               if (question != null && this.IsQuestionVisible(question))
               {
-                 ffg.Tag = FormFieldType.PassengerQualificationsRoadSideAssistance;
+                 g_purchaseVehicleAssistPackageRoadsideAssistYes.Tag = FormFieldType.PassengerQualificationsRoadSideAssistance;
                  aV.Visible = true;
                  ffe.Visible = true;
 
                  if (settings.CustomFieldsMbi.HasRoadsideAssist != null)
                  {
-                    ffg.Value = settings.CustomFieldsMbi.HasRoadsideAssist == QuestionResult.Yes;
-                    fff.Value = settings.CustomFieldsMbi.HasRoadsideAssist == QuestionResult.No;
+                    g_purchaseVehicleAssistPackageRoadsideAssistYes.Value = settings.CustomFieldsMbi.HasRoadsideAssist == QuestionResult.Yes;
+                    g_purchaseVehicleAssistPackageRoadsideAssistNo.Value = settings.CustomFieldsMbi.HasRoadsideAssist == QuestionResult.No;
                  }
                  else
                  {
-                    ffg.Value = question.Answer == QuestionResult.Yes;
-                    fff.Value = question.Answer == QuestionResult.No;
+                    g_purchaseVehicleAssistPackageRoadsideAssistYes.Value = question.Answer == QuestionResult.Yes;
+                    g_purchaseVehicleAssistPackageRoadsideAssistNo.Value = question.Answer == QuestionResult.No;
                  }
 
-                 if (fff.Value)
+                 if (g_purchaseVehicleAssistPackageRoadsideAssistNo.Value)
                  {
                     aZ.Enabled = false;
                  }
@@ -69,22 +69,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
            aZ.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsAdditionalTow))
            {
-              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.AdditionalTowingCapacity);
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.AdditionalTowingCapacity);
               if (question != null && this.IsQuestionVisible(question))
               {
-                 ffs.Tag = FormFieldType.PassengerQualificationsAdditionalTow;
+                 g_purchaseVehicleStockAdditionTowingCapacityYes.Tag = FormFieldType.PassengerQualificationsAdditionalTow;
                  aZ.Visible = true;
                  ffe.Visible = true;
 
                  if (settings.CustomFieldsMbi.HasAdditionalTowingCapacity != null)
                  {
-                    ffs.Value = settings.CustomFieldsMbi.HasAdditionalTowingCapacity == QuestionResult.Yes;
-                    ffr.Value = settings.CustomFieldsMbi.HasAdditionalTowingCapacity == QuestionResult.No;
+                    g_purchaseVehicleStockAdditionTowingCapacityYes.Value = settings.CustomFieldsMbi.HasAdditionalTowingCapacity == QuestionResult.Yes;
+                    g_purchaseVehicleStockAdditionTowingCapacityNo.Value = settings.CustomFieldsMbi.HasAdditionalTowingCapacity == QuestionResult.No;
                  }
                  else
                  {
-                    ffs.Value = question.Answer == QuestionResult.Yes;
-                    ffr.Value = question.Answer == QuestionResult.No;
+                    g_purchaseVehicleStockAdditionTowingCapacityYes.Value = question.Answer == QuestionResult.Yes;
+                    g_purchaseVehicleStockAdditionTowingCapacityNo.Value = question.Answer == QuestionResult.No;
                  }
               }
            }
@@ -92,22 +92,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
            aY.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsConsumblesRemovalAndReplacement))
            {
-              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.ConsumableCoverRequired);
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.ConsumableCoverRequired);
               if (question != null && this.IsQuestionVisible(question))
               {
-                ffp.Tag = FormFieldType.PassengerQualificationsConsumblesRemovalAndReplacement;
+                g_purchaseVehicleStockConsumableRequiredYes.Tag = FormFieldType.PassengerQualificationsConsumblesRemovalAndReplacement;
                  aY.Visible = true;
                  ffe.Visible = true;
 
                if (settings.CustomFieldsMbi.IsConsumableCoverRequired != null)
                   {
-                    ffp.Value = settings.CustomFieldsMbi.IsConsumableCoverRequired == QuestionResult.Yes;
-                    ffo.Value = settings.CustomFieldsMbi.IsConsumableCoverRequired == QuestionResult.No;
+                    g_purchaseVehicleStockConsumableRequiredYes.Value = settings.CustomFieldsMbi.IsConsumableCoverRequired == QuestionResult.Yes;
+                    g_purchaseVehicleStockConsumableRequiredNo.Value = settings.CustomFieldsMbi.IsConsumableCoverRequired == QuestionResult.No;
                  }
                  else
                  {
-                    ffp.Value = question.Answer == QuestionResult.Yes;
-                    ffo.Value = question.Answer == QuestionResult.No;
+                    g_purchaseVehicleStockConsumableRequiredYes.Value = question.Answer == QuestionResult.Yes;
+                    g_purchaseVehicleStockConsumableRequiredNo.Value = question.Answer == QuestionResult.No;
                  }
               }
            }
@@ -115,22 +115,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
            aX.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsDiagnosticRequired))
            {
-              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).Id == (int)PassengerQualificationQuestion.DiagnosticRequired);
+              DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.DiagnosticRequired);
               if (question != null && this.IsQuestionVisible(question))
               {
-                 ffm.Tag = FormFieldType.PassengerQualificationsDiagnosticRequired;
+                 g_purchaseVehicleStockDiagnosticRequiredYes.Tag = FormFieldType.PassengerQualificationsDiagnosticRequired;
                  aX.Visible = true;
                  ffe.Visible = true;
 
                  if (settings.CustomFieldsMbi.IsDiagnosticRequired != null)
                  {
-                    ffm.Value = settings.CustomFieldsMbi.IsDiagnosticRequired == QuestionResult.Yes;
-                   ffl.Value = settings.CustomFieldsMbi.IsDiagnosticRequired == QuestionResult.No;
+                    g_purchaseVehicleStockDiagnosticRequiredYes.Value = settings.CustomFieldsMbi.IsDiagnosticRequired == QuestionResult.Yes;
+                   g_purchaseVehicleStockDiagnosticRequiredNo.Value = settings.CustomFieldsMbi.IsDiagnosticRequired == QuestionResult.No;
                  }
                  else
                  {
-                    ffm.Value = question.Answer == QuestionResult.Yes;
-                    ffl.Value = question.Answer == QuestionResult.No;
+                    g_purchaseVehicleStockDiagnosticRequiredYes.Value = question.Answer == QuestionResult.Yes;
+                    g_purchaseVehicleStockDiagnosticRequiredNo.Value = question.Answer == QuestionResult.No;
                  }
               }
            }
@@ -140,7 +140,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
               BA.Visible = true;
               ffv.Visible = true;
               ffe.Visible = true;
-              this.b();
+              this.ResizeControls();
            }
            else
            {
@@ -154,7 +154,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
            
            // These extra properties enable or disable questions based on the vehicle
            // Such as an EV question should only be visible if the vehicle is an EV   
-           if (question.IsElectricVehicleOnly && ((fcu.SelectedValue as DO.DOLookupExternal).Code != 20.ToString() && (fcu.SelectedValue as DO.DOLookupExternal).Code != 31.ToString() && (fcu.SelectedValue as DO.DOLookupExternal).Code != 30.ToString()))
+           if (question.IsElectricVehicleOnly && ((FldVehicleFuelType.SelectedValue as DO.DOLookupExternal).Code != 20.ToString() && (FldVehicleFuelType.SelectedValue as DO.DOLookupExternal).Code != 31.ToString() && (FldVehicleFuelType.SelectedValue as DO.DOLookupExternal).Code != 30.ToString()))
            {
               visible = false;
            }

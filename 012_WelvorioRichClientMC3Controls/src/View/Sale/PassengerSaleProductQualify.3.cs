@@ -21,7 +21,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			{
 				// Warnings are cleared on every Fill, so the text holds only the messages from
 				// this save and does not pile up across repeated saves.
-				_warningMessageText.Clear();
+				messageBuilder.Clear();
 
 				// busine faces
 				var bfCompany = GetBFCompany(CurrentUserContext);
@@ -31,14 +31,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				// The insurance sale vehicle is preferred. Without one, the primary sale vehicle
 				// is used, and its sale vehicle row is then looked up so price fields can still be
 				// saved.
-				var saleVehicle = saleProduct.Sale.SaleVehicles.GetFirstItem(sv => sv.ProductId == ProductConstants.VEHICLEInsurance);
+				var saleVehicle = saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(sv => sv.SaleVehicleType == SaleVehicleType.Sale);
 				var vehicle = saleVehicle != null
 					? saleVehicle.Vehicle
 					: saleProduct.Sale.PrimarySaleVehicle;
 
 				if (saleVehicle == null && vehicle != null)
 				{
-					saleVehicle = saleProduct.Sale.SaleVehicles.GetFirstItem(sv => sv.Vehicle == vehicle);
+					saleVehicle = saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(sv => sv.Vehicle == vehicle);
 				}
 
 				var primaryCustomer = saleProduct.Sale.PrimaryCustomer;
@@ -65,27 +65,27 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				// save the fields
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseDisclaimerAcknowledged))
 				{
-					saleProduct.IsDislaimerAcknowledged = g_chkPurchaseDisclaimerAcknowledged.Value;
+					saleProduct.IsDislaimerAcknowledged = InsFlagIsCustomerDisclaimerYes.Value;
 				}
 
 				// Only one of the three options is expected to be set. When none is selected, the
 				// stored answer is left unchanged; the same holds for every Yes/No/DontKnow group
 				// below.
-				if (g_rdoInsuranceExcelNeverClaim.Value)
+				if (InsFlagHasExclusionsN.Value)
 				{
 					vehicle.InsuranceFlagsHasExclusions = QuestionResult.No;
 				}
-				else if (g_rdoInsuranceExcelYesClaimed.Value)
+				else if (InsFlagHasExclusionsY.Value)
 				{
 					vehicle.InsuranceFlagsHasExclusions = QuestionResult.Yes;
 
 					// A blank exclusions text does not overwrite exclusions already stored.
-					if (!string.IsNullOrWhiteSpace(g_txtInsuranceExcelYesClaimed.Value))
+					if (!string.IsNullOrWhiteSpace(FldExclusions.Value))
 					{
-						saleProduct.Exclusions = g_txtInsuranceExcelYesClaimed.Value;
+						saleProduct.Exclusions = FldExclusions.Value;
 					}
 				}
-				else if (g_rdoInsuranceExcelDontKnow.Value)
+				else if (InsFlagHasExclusionsIAF.Value)
 				{
 					vehicle.InsuranceFlagsHasExclusions = QuestionResult.DontKnow;
 				}
@@ -95,92 +95,92 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				// set applies.
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseCompanyName) && primaryCustomer.ContactClass == ContactClass.Company)
 				{
-					primaryCustomer.Name = g_txtCompanyName.Value;
+					primaryCustomer.Name = FldCompanyJobTitle.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseContactSaluation) && primaryCustomer.ContactClass == ContactClass.Company)
 				{
-					primaryCustomerContact.Salutation = (Salutation)g_drpContactSaluation.SelectedMember;
+					primaryCustomerContact.Salutation = (Salutation)FldEmployeeSalutation.SelectedMember;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseContactFirstName) && primaryCustomer.ContactClass == ContactClass.Company)
 				{
-					primaryCustomerContact.FirstName = g_txtContactFirstName.Value;
+					primaryCustomerContact.FirstName = FldEmployeeFirstName.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseContactLastName) && primaryCustomer.ContactClass == ContactClass.Company)
 				{
-					primaryCustomerContact.Name = g_txtContactLastName.Value;
+					primaryCustomerContact.Name = FldEmployeeLastName.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseContactDateOfBirth) && primaryCustomer.ContactClass == ContactClass.Company)
 				{
-					primaryCustomerContact.BirthDate = g_txtContactDateOfBirth.Value;
+					primaryCustomerContact.BirthDate = FldEmployeeBirthDate.Value;
 
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseContactJobTitle) && primaryCustomer.ContactClass == ContactClass.Company)
 				{
-					primaryCustomerContact.JobTitle = g_txtContactJobTitle.Value;
+					primaryCustomerContact.JobTitle = FldEmployeeTitle.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseIndividualSalutation) && primaryCustomer.ContactClass == ContactClass.Person)
 				{
-					primaryCustomer.Salutation = (Salutation)g_drpIndividualSalutation.SelectedMember;
+					primaryCustomer.Salutation = (Salutation)FldIndividualSalutation.SelectedMember;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseIndividualFirstName) && primaryCustomer.ContactClass == ContactClass.Person)
 				{
-					primaryCustomer.FirstName = g_txtIndividualFirstName.Value;
+					primaryCustomer.FirstName = FldIndividualFirstName.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseIndividualLastName) && primaryCustomer.ContactClass == ContactClass.Person)
 				{
-					primaryCustomer.Name = g_txtIndividualLastName.Value;
+					primaryCustomer.Name = FldIndividualLastName.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseIndividualDOB) && primaryCustomer.ContactClass == ContactClass.Person)
 				{
-					primaryCustomer.BirthDate = g_txtIndividualDOB.Value;
+					primaryCustomer.BirthDate = FldIndividualBirthDate.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseIndividualJobTitle) && primaryCustomer.ContactClass == ContactClass.Person)
 				{
-					primaryCustomer.JobTitle = g_txtIndividualJobTitle.Value;
+					primaryCustomer.JobTitle = FldIndividualJobTitle.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePostalAddress))
 				{
-					primaryCustomer.EffectivePostalAddress1 = g_txtPostalAddress1.Value;
-					primaryCustomer.EffectivePostalAddress2 = g_txtPostalAddress2.Value;
-					primaryCustomer.EffectivePostalSuburb = g_txtPostalSuburb.Value;
+					primaryCustomer.EffectivePostalAddress1 = FldClientAddressLine1.Value;
+					primaryCustomer.EffectivePostalAddress2 = FldClientAddressLine3.Value;
+					primaryCustomer.EffectivePostalSuburb = FldClientAddressLine2.Value;
 
-					primaryCustomer.EffectivePostalCity = (DOLookupExternal)g_drpPostalCity.SelectedValue;
+					primaryCustomer.EffectivePostalCity = (DOLookupExternal)FldClientAddressCity.SelectedValue;
 					// The Id is copied next to the object so both references point to the same
 					// lookup. The same pairing is used for country, model, variant, odometer unit
 					// and finance fields.
 					primaryCustomer.EffectivePostalCityId = primaryCustomer.EffectivePostalCity.Id;
-					primaryCustomer.EffectivePostalPostCode = g_txtPostalPostCode.Value;
+					primaryCustomer.EffectivePostalPostCode = FldClientAddressPostCode.Value;
 
-					primaryCustomer.EffectivePostalCountry = (DOCountry)g_drpPostalCountry.SelectedValue;
+					primaryCustomer.EffectivePostalCountry = (DOCountry)FldClientAddressCountry.SelectedValue;
 					primaryCustomer.EffectivePostalCountryId = primaryCustomer.EffectivePostalCountry.Id;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePhone))
 				{
-					primaryCustomer.Phone = g_txtPhone.Value;
+					primaryCustomer.Phone = FldContactNumber.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseEmail))
 				{
-					primaryCustomer.PrimaryEmail = g_txtEmail.Value;
+					primaryCustomer.PrimaryEmail = FldContactEmail.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.HasDigitalDisclosure))
 				{
-					saleProduct.HasDigitalDisclosure = g_chkDigitalDisclosure.Value;
+					saleProduct.HasDigitalDisclosure = FldCommentsYes.Value;
 
-					saleProduct.Comment = g_txtDigitalDisclosure.Value;
+					saleProduct.Comment = FldComments.Value;
 
 					// The insurance contract reference is cleared when the disclosure flag
 					// changes. It is also cleared when disclosure stays off and the comment text
@@ -199,7 +199,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				// is unchanged.
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleMake))
 				{
-					vehicle.VehicleManufacturer = (DOLookupExternal)g_drpVehicleManufacturer.SelectedValue;
+					vehicle.VehicleManufacturer = (DOLookupExternal)FldVehicleMake.SelectedValue;
 
 					// The old ManuId is kept before it is overwritten so the two can be compared.
 					// Model and variant are read back from their dropdowns only when the
@@ -210,68 +210,68 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 					if (manuId != vehicle.ManuId)
 					{
-						vehicle.VehicleModel = (DOLookupExternal)g_drpVehicleModel.SelectedValue;
+						vehicle.VehicleModel = (DOLookupExternal)FldVehicleModel.SelectedValue;
 						vehicle.ModelId = vehicle.VehicleModel.Id;
 
-						vehicle.VehicleVariant = (DOLookupExternal)g_drpVehicleVariant.SelectedValue;
+						vehicle.VehicleVariant = (DOLookupExternal)FldVehicleTrim.SelectedValue;
 						vehicle.VariantId = vehicle.VehicleVariant.Id;
 					}
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleYear))
 				{
-					vehicle.ManuYear = (int)g_updownVehicleYear.Value;
+					vehicle.ManuYear = (int)FldVehicleYear.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleRego))
 				{
-					vehicle.RegNo = g_txtVehicleRego.Value;
+					vehicle.RegNo = FldVehicleRegistrationNumber.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleVIN))
 				{
-					vehicle.VIN = g_txtVehicleVIN.Value;
+					vehicle.VIN = FldVehicleVIN.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleExtColor))
 				{
-					vehicle.ExtColor1Id = g_drpVehicleExtColor.SelectedGuid;
+					vehicle.ExtColor1Id = FldVehicleColor.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleEngineSize))
 				{
-					vehicle.EngineSize = (int)g_udVehicleEngineSize.Value;
-					vehicle.EngineSizeUnitId = g_drpVehicleEngineSizeUnit.SelectedGuid;
+					vehicle.EngineSize = (int)FldVehicleEngineSize.Value;
+					vehicle.EngineSizeUnitId = FldVehicleEngineSizeUnit.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleEngineType))
 				{
-					vehicle.EngineType1Id = g_drpVehicleEngineType.SelectedGuid;
+					vehicle.EngineType1Id = FldVehicleEngineType.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleFuelType))
 				{
-					vehicle.FuelType1Id = g_drpVehicleFuelType.SelectedGuid;
+					vehicle.FuelType1Id = FldVehicleFuelType.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleNoOfCylinders))
 				{
-					vehicle.CylinderNo = (int)g_updownVehicleCylinderNO.Value;
+					vehicle.CylinderNo = (int)FldVehicleCylinderNo.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleTransmission))
 				{
-					vehicle.TransmissionId = g_drpVehicleTransmissionType.SelectedGuid;
+					vehicle.TransmissionId = FldVehicleTransmission.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleTurbo))
 				{
-					vehicle.TurboId = g_drpVehicleTurbo.SelectedGuid;
+					vehicle.TurboId = FldVehicleIsTurboCharged.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleDriveSystem))
 				{
-					vehicle.DriveSystemId = g_drpVehicleDriveSystem.SelectedGuid;
+					vehicle.DriveSystemId = FldVehicleDriveType.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleOdometer))
@@ -279,13 +279,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					// A history entry is added only when the reading or the unit differs from what
 					// the vehicle holds. Saving twice with the same values therefore adds no
 					// duplicate odometer history.
-					if (vehicle.OdoReading != (int)g_updownPurchaseOdometer.Value || vehicle.OdoUnitId != g_drpPurchaseOdometerUnit.SelectedGuid)
+					if (vehicle.OdoReading != (int)FldVehicleOdoReading.Value || vehicle.OdoUnitId != FldVehicleOdoReadingUnit.SelectedGuid)
 					{
 						// The history entry is created through the vehicle business facade for
 						// this vehicle and added to its odometer list below.
 						var odo = bfVehicle.CreateVehicleOdoHis(vehicle);
-						odo.OdoReading = (int)g_updownPurchaseOdometer.Value;
-						odo.OdometerUnit = (DOLookupInternal)g_drpPurchaseOdometerUnit.SelectedValue;
+						odo.OdoReading = (int)FldVehicleOdoReading.Value;
+						odo.OdometerUnit = (DOLookupInternal)FldVehicleOdoReadingUnit.SelectedValue;
 						odo.OdoUnitId = odo.OdometerUnit.Id;
 						odo.OdoDate = bfEnvironment.GetCurrentDateTime();
 
@@ -294,7 +294,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						// The vehicle's current odometer fields mirror the new history entry,
 						// including the same timestamp, so the two agree.
 						vehicle.OdoReading = odo.OdoReading;
-						vehicle.OdometerUnit = (DOLookupInternal)g_drpPurchaseOdometerUnit.SelectedValue;
+						vehicle.OdometerUnit = (DOLookupInternal)FldVehicleOdoReadingUnit.SelectedValue;
 						vehicle.OdoUnitId = vehicle.OdometerUnit.Id;
 						vehicle.OdoDate = odo.OdoDate;
 						vehicle.OdoStatusId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.OdometerStatusEnum, 10).Id;
@@ -303,21 +303,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePreviousOwnership))
 				{
-					vehicle.PrevOwnerTypeId = g_drpVehicleOwnershipStatus.SelectedGuid;
-					vehicle.PrevCountryId = g_drpCountryRegistration.SelectedGuid;
+					vehicle.PrevOwnerTypeId = FldVehiclePreviousOwnerType.SelectedGuid;
+					vehicle.PrevCountryId = FldVehiclePreviousOwnerCountry.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PreviousVehicleModified))
 				{
-					if (g_chkIsVehicleModified.Value)
+					if (FldIsVehicleModifiedN.Value)
 					{
 						vehicle.InsuranceFlagsHasModifications = QuestionResult.No;
 					}
-					else if (g_chkIsVehicleModifiedYes.Value)
+					else if (FldIsVehicleModifiedY.Value)
 					{
 						vehicle.InsuranceFlagsHasModifications = QuestionResult.Yes;
 					}
-					else if (g_chkIsVehicleModifiedDontKnow.Value)
+					else if (FldIsVehicleModifiedNot.Value)
 					{
 						vehicle.InsuranceFlagsHasModifications = QuestionResult.DontKnow;
 					}
@@ -325,80 +325,80 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.IsVehicleModifiedBI))
 				{
-					if (g_chkIsAnySpecificModBINo.Value)
+					if (InsFlagHasCertifiedSuspensionNo.Value)
 					{
 						vehicle.InsuranceFlagsHasCertifiedSuspension = QuestionResult.No;
 					}
-					else if (g_chkIsAnySpecificModBIYes.Value)
+					else if (InsFlagHasCertifiedSuspensionY.Value)
 					{
 						vehicle.InsuranceFlagsHasCertifiedSuspension = QuestionResult.Yes;
 					}
-					else if (g_chkIsAnySpecificModBIDontKnow.Value)
+					else if (InsFlagHasCertifiedSuspensionIAF.Value)
 					{
 						vehicle.InsuranceFlagsHasCertifiedSuspension = QuestionResult.DontKnow;
 					}
 
-					if (g_chkExternalVentedAfterMarketAirFilterPodNo.Value)
+					if (InsFlagHasExternalVentedAfterMarketAirFilterPodNo.Value)
 					{
 						vehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod = QuestionResult.No;
 					}
-					else if (g_chkExternalVentedAfterMarketAirFilterPodYes.Value)
+					else if (InsFlagHasExternalVentedAfterMarketAirFilterPodY.Value)
 					{
 						vehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod = QuestionResult.Yes;
 					}
-					else if (g_chkExternalVentedAfterMarketAirFilterPodDontKnow.Value)
+					else if (InsFlagHasExternalVentedAfterMarketAirFilterPodIAF.Value)
 					{
 						vehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod = QuestionResult.DontKnow;
 					}
 
-					if (g_chkIntercoolerUpgradeNo.Value)
+					if (InsFlagHasIntercoolerUpgradeNo.Value)
 					{
 						vehicle.InsuranceFlagsHasIntercoolerUpgrade = QuestionResult.No;
 					}
-					else if (g_chkIntercoolerUpgradeYes.Value)
+					else if (InsFlagHasIntercoolerUpgradeY.Value)
 					{
 						vehicle.InsuranceFlagsHasIntercoolerUpgrade = QuestionResult.Yes;
 					}
-					else if (g_chkIntercoolerUpgradeDontKnow.Value)
+					else if (InsFlagHasIntercoolerUpgradeIAF.Value)
 					{
 						vehicle.InsuranceFlagsHasIntercoolerUpgrade = QuestionResult.DontKnow;
 					}
 
-					if (g_chkIsPerformanceEnhancingComputerOrChipUpgradeNo.Value)
+					if (InsFlagHasPerformanceEnhancingComputerOrChipUpgradeNo.Value)
 					{
 						vehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade = QuestionResult.No;
 					}
-					else if (g_chkIsPerformanceEnhancingComputerOrChipUpgradeYes.Value)
+					else if (InsFlagHasPerformanceEnhancingComputerOrChipUpgradeY.Value)
 					{
 						vehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade = QuestionResult.Yes;
 					}
-					else if (g_chkIsPerformanceEnhancingComputerOrChipUpgradeDontKnow.Value)
+					else if (InsFlagHasPerformanceEnhancingComputerOrChipUpgradeIAF.Value)
 					{
 						vehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade = QuestionResult.DontKnow;
 					}
 
-					if (g_chkBlowoffValveNo.Value)
+					if (InsFlagHasBlowoffValveNo.Value)
 					{
 						vehicle.InsuranceFlagsHasBlowoffValve = QuestionResult.No;
 					}
-					else if (g_chkBlowoffValveYes.Value)
+					else if (InsFlagHasBlowoffValveY.Value)
 					{
 						vehicle.InsuranceFlagsHasBlowoffValve = QuestionResult.Yes;
 					}
-					else if (g_chkBlowoffValveDontKnow.Value)
+					else if (InsFlagHasBlowoffValveIAF.Value)
 					{
 						vehicle.InsuranceFlagsHasBlowoffValve = QuestionResult.DontKnow;
 					}
 
-					if (g_chkExhaustModsSensorsIntactNo.Value)
+					if (InsFlagHasExhaustModsSensorsIntactNo.Value)
 					{
 						vehicle.InsuranceFlagsHasExhaustModsSensorsIntact = QuestionResult.No;
 					}
-					else if (g_chkExhaustModsSensorsIntactYes.Value)
+					else if (InsFlagHasExhaustModsSensorsIntactY.Value)
 					{
 						vehicle.InsuranceFlagsHasExhaustModsSensorsIntact = QuestionResult.Yes;
 					}
-					else if (g_chkExhaustModsSensorsIntactDontKnow.Value)
+					else if (InsFlagHasExhaustModsSensorsIntactIAF.Value)
 					{
 						vehicle.InsuranceFlagsHasExhaustModsSensorsIntact = QuestionResult.DontKnow;
 					}
@@ -406,108 +406,108 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.IsVehicleModifiedPoA))
 				{
-					vehicle.ModifiedValue = g_chkIsPoAChecked.Value;
+					vehicle.ModifiedValue = FldModifiedValue.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.HowIsVehicleModified))
 				{
-					vehicle.ModifiedDesc = g_txtHowIsVehicleModified.Value;
+					vehicle.ModifiedDesc = FldModifiedDesc.Value;
 				}
 
 				// The vehicle price is saved only when a sale vehicle row was found above. With no
 				// row, the price control's value is dropped.
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePriceOfVehicle) && saleVehicle != null)
 				{
-					saleVehicle.SalePriceTaxStatusEnum = g_udPriceOfVehicle.TaxStatusEnum;
-					saleVehicle.SalePriceTaxRate = g_udPriceOfVehicle.TaxRate;
-					saleVehicle.SalePriceAmount = g_udPriceOfVehicle.Value;
-					saleVehicle.SalePriceTaxAmount = g_udPriceOfVehicle.TaxAmount;
+					saleVehicle.SalePriceTaxStatusEnum = FldSalePrice.TaxStatusEnum;
+					saleVehicle.SalePriceTaxRate = FldSalePrice.TaxRate;
+					saleVehicle.SalePriceAmount = FldSalePrice.Value;
+					saleVehicle.SalePriceTaxAmount = FldSalePrice.TaxAmount;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PreviousPolicyCompany))
 				{
-					saleProduct.Sale.InsCompanyId = g_drpPreviousInsurer.SelectedGuid;
+					saleProduct.Sale.InsCompanyId = FldVehiclePolicyInsurer.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseFinanceCompany))
 				{
-					saleProduct.Sale.SaleFinance.FinCompany = (DOContactBase)g_drpFinanceCompany.SelectedValue;
+					saleProduct.Sale.SaleFinance.FinCompany = (DOContactBase)FldFinancier.SelectedValue;
 					saleProduct.Sale.SaleFinance.FinCompanyId = saleProduct.Sale.SaleFinance.FinCompany.Id;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseFinanceAmount))
 				{
-					saleProduct.Sale.SaleFinance.FinAmount = g_udPurchaseFinanceAmount.Value;
+					saleProduct.Sale.SaleFinance.FinAmount = FldPriceOfGoodsFinanced.Value;
 				}
 
 				// Either configured field saves the whole finance term block: count, period,
 				// period id and rate.
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseFinancePeriodSize) || CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseFinancePeriod))
 				{
-					saleProduct.Sale.SaleFinance.FinTermCount = (int)g_udPurchaseFinancePeriod.Value;
-					saleProduct.Sale.SaleFinance.FinTermPeriod = (DOLookupInternal)g_drpPurchasedFinancePeriodType.SelectedValue;
+					saleProduct.Sale.SaleFinance.FinTermCount = (int)FldFinTerm.Value;
+					saleProduct.Sale.SaleFinance.FinTermPeriod = (DOLookupInternal)FldFinTermPeriod.SelectedValue;
 					saleProduct.Sale.SaleFinance.FinTermPeriodId = saleProduct.Sale.SaleFinance.FinTermPeriod.Id;
-					saleProduct.Sale.SaleFinance.FinTermRate = g_udPurchaseFinanceRate.Value;
+					saleProduct.Sale.SaleFinance.FinTermRate = FldFinTermRate.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseFinanceFees))
 				{
-					saleProduct.FinInstallment = g_udPurchaseFinanceFee.Value;
+					saleProduct.FinInstallment = FldFinInstallment.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseFinanceStartDate))
 				{
-					saleProduct.Sale.SaleFinance.FinStartDate = g_txtPurchaseFinanceStartDate.Value;
+					saleProduct.Sale.SaleFinance.FinStartDate = FldFIStartDate.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseFinanceAccRef))
 				{
-					saleProduct.Sale.SaleFinance.FinContractRef = g_txtPurchaseFinanceAccRef.Value;
+					saleProduct.Sale.SaleFinance.FinContractRef = FldFIContractRef.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseSecurityType))
 				{
-					saleProduct.FinSecurityType = (FinanceSecurityType)g_drpPurchaseSecurityType.SelectedMember;
+					saleProduct.FinSecurityType = (FinanceSecurityType)FldSecurityType.SelectedMember;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseInsuranceCommenceDate))
 				{
-					saleProduct.InsStartDate = g_txtPurchaseInsuranceCommenceDate.Value;
+					saleProduct.InsStartDate = FldStartDate.Value;
 				}
 
 				// Either the insurance price or the purchase price field saves the packet price
 				// with its tax status, rate and tax amount.
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseInsPrice) || CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePurPrice))
 				{
-					saleProduct.SaleTaxStatusEnum = g_udPurchaseInsPacketPrice.TaxStatusEnum;
-					saleProduct.SaleTaxRate = g_udPurchaseInsPacketPrice.TaxRate;
-					saleProduct.SaleAmount = g_udPurchaseInsPacketPrice.Value;
-					saleProduct.SaleTaxAmount = g_udPurchaseInsPacketPrice.TaxAmount;
+					saleProduct.SaleTaxStatusEnum = AcquisitionPricePanel.TaxStatusEnum;
+					saleProduct.SaleTaxRate = AcquisitionPricePanel.TaxRate;
+					saleProduct.SaleAmount = AcquisitionPricePanel.Value;
+					saleProduct.SaleTaxAmount = AcquisitionPricePanel.TaxAmount;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseInsPaymentType))
 				{
-					saleProduct.InsPaymentType = (ProductPaymentType)g_drpPurchaseInsPaymentType.SelectedMember;
+					saleProduct.InsPaymentType = (ProductPaymentType)FldPaymentType.SelectedMember;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseGaragingArea))
 				{
-					saleProduct.MviFields.VehicleGaragingAreaId = g_cmbPurchaseGaragingArea.SelectedGuid;
+					saleProduct.MviFields.VehicleGaragingAreaId = FldProductGaragingLocationType.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseParkingType))
 				{
-					saleProduct.MviFields.VehicleParkingTypeId = g_cmbPurchaseParkingType.SelectedGuid;
+					saleProduct.MviFields.VehicleParkingTypeId = FldProductParkingType.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseAnnualDistanceDriven))
 				{
-					saleProduct.MviFields.VehicleAnnualDistanceDriven = (int)g_udPurchaseDistance.Value;
+					saleProduct.MviFields.VehicleAnnualDistanceDriven = (int)FldProductCurrentMileage.Value;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleIntendedUse))
 				{
-					saleProduct.MviFields.VehicleIntendedUseId = g_cmbPurchaseVehicleIntendedUse.SelectedGuid;
+					saleProduct.MviFields.VehicleIntendedUseId = FldProductIntendedUse.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseSelectCoverRequirements))
@@ -525,21 +525,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePaymentMethodSection))
 				{
-					saleProduct.MviFields.PaymentMethodId = g_pucPurchasePaymentMethod.SelectedGuid;
+					saleProduct.MviFields.PaymentMethodId = ProductPaymentMethodPanel.SelectedGuid;
 
 					// Frequency, day, date and bank details are saved only for non-cash methods.
 					// For cash, the values already stored are left in place.
 					if (IsNonCashPaymentMethodSelected())
 					{
-						saleProduct.MviFields.PaymentFrequency = (TimePeriod)g_drpPurchasePaymentFrequency.SelectedMember;
-						saleProduct.MviFields.PaymentDay = g_drpPurchasePaymentDay.SelectedMember;
+						saleProduct.MviFields.PaymentFrequency = (TimePeriod)cmbPaymentFrequency.SelectedMember;
+						saleProduct.MviFields.PaymentDay = cmbPaymentDay.SelectedMember;
 
 						// The payment date comes from the selected item's reference text. With no
 						// selection or a blank reference, it falls back to the minimum date rather
 						// than staying at an older value.
-						if (!string.IsNullOrWhiteSpace(g_drpPurchasePaymentDate.SelectedValue?.Reference))
+						if (!string.IsNullOrWhiteSpace(cmbPaymentDate.SelectedValue?.Reference))
 						{
-							saleProduct.MviFields.PaymentDate = DateTime.Parse(g_drpPurchasePaymentDate.SelectedValue.Reference);
+							saleProduct.MviFields.PaymentDate = DateTime.Parse(cmbPaymentDate.SelectedValue.Reference);
 						}
 						else
 						{
@@ -550,29 +550,29 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						// only when a non-cash method is chosen.
 						if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseBankName))
 						{
-							saleProduct.MviFields.DirectDebitBankAccName = g_txtPurchaseBankName.Value;
-							saleProduct.MviFields.DirectDebitBankAccNo = g_txtPurchaseBankAccount.Value;
+							saleProduct.MviFields.DirectDebitBankAccName = txtBankDD.Value;
+							saleProduct.MviFields.DirectDebitBankAccNo = txtAccNumberDD.Value;
 						}
 
 						if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseAccHolderName))
 						{
-							saleProduct.MviFields.PaymentCustomerFirstName = g_txtPurchaseAccountHolderFirstName.Value;
-							saleProduct.MviFields.PaymentCustomerLastName = g_txtPurchaseAccountHolderLastName.Value;
+							saleProduct.MviFields.PaymentCustomerFirstName = txtPassengerOtherNameCC.Value;
+							saleProduct.MviFields.PaymentCustomerLastName = txtPassengerSurnameCC.Value;
 						}
 
 						if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseAccAddress))
 						{
-							saleProduct.MviFields.PaymentCustomerPostalAddressLine1 = g_txtPurchaseAccountAddress1.Value;
-							saleProduct.MviFields.PaymentCustomerPostalAddressSuburb = g_txtPurchaseAccountSuburb.Value;
-							saleProduct.MviFields.PaymentCustomerPostalAddressCityId = g_drpPurchaseAccountAddressCity.SelectedGuid;
-							saleProduct.MviFields.PaymentCustomerPostalAddressPostCode = g_txtPurchaseAccountPostCode.Value;
+							saleProduct.MviFields.PaymentCustomerPostalAddressLine1 = txtAddressLine1.Value;
+							saleProduct.MviFields.PaymentCustomerPostalAddressSuburb = txtSuburb.Value;
+							saleProduct.MviFields.PaymentCustomerPostalAddressCityId = cmbCity.SelectedGuid;
+							saleProduct.MviFields.PaymentCustomerPostalAddressPostCode = txtPostalCode.Value;
 						}
 					}
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePaymentPeriod))
 				{
-					saleProduct.MviFields.PaymentPeriodId = g_pucPurchasePaymentPeriod.SelectedGuid;
+					saleProduct.MviFields.PaymentPeriodId = cmbInsurancePaymentPeriods.SelectedGuid;
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseRequired))
@@ -582,24 +582,24 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					var isImmobRequired = saleProduct.MviFields.IsImmobilizerRequired;
 					if (isImmobRequired == true)
 					{
-						saleProduct.MviFields.IsImmobilizerConfirmed = g_chkPurchaseRequired.Value;
+						saleProduct.MviFields.IsImmobilizerConfirmed = InsFlagMbiUsedAtProductLevelY.Value;
 					}
 				}
 
 				// Alternate model and variant captions are written on every save, whatever fields
 				// are configured. They go to CurrentSaleVehicle, not to the sale vehicle found
 				// above.
-				var altModel = (DOLookupExternal)g_drpVehicleModel.SelectedValue;
+				var altModel = (DOLookupExternal)FldVehicleModel.SelectedValue;
 				CurrentSaleVehicle.AltModel = altModel.Caption;
 
-				var altVariant = (DOLookupExternal)g_drpVehicleVariant.SelectedValue;
+				var altVariant = (DOLookupExternal)FldVehicleTrim.SelectedValue;
 				CurrentSaleVehicle.AltVariant = altVariant.Caption;
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePolicyAgeArranged))
 				{
-					if (g_rdoPurchasePolicyAgeArrangedYes.Value)
+					if (InsuranceIsPolicyPreSaleArrangedYesCheckBox.Value)
 					{
-						_warningMessageText.AppendLine(Strings.WarningMessageTextMBIPolicyAgeArrangedAtPointOfSale());
+						messageBuilder.AppendLine(Strings.WarningMessageTextMBIPolicyAgeArrangedAtPointOfSale);
 
 						// Each answer also sets its reason text. It is emptied for the first two
 						// options and taken from the text box for DontKnow, so a reason is only
@@ -607,46 +607,46 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						saleProduct.CustomFieldsMbi.IsPolicySaleTimeArranged = QuestionResult.No;
 						saleProduct.CustomFieldsMbi.IsPolicySaleTimeArrangedReason = string.Empty;
 					}
-					else if (g_rdoPurchasePolicyAgeArrangedNo.Value)
+					else if (InsuranceIsPolicyPreSaleArrangedNoCheckBox.Value)
 					{
 						saleProduct.CustomFieldsMbi.IsPolicySaleTimeArranged = QuestionResult.Yes;
 						saleProduct.CustomFieldsMbi.IsPolicySaleTimeArrangedReason = string.Empty;
 					}
-					else if (g_rdoPurchasePolicyAgeArrangedDontKnow.Value)
+					else if (InsuranceIsPolicyPreSaleArrangedDontKnowCheckBox.Value)
 					{
 						saleProduct.CustomFieldsMbi.IsPolicySaleTimeArranged = QuestionResult.DontKnow;
-						saleProduct.CustomFieldsMbi.IsPolicySaleTimeArrangedReason = g_rdoPurchasePolicyAgeArrangedReasonText.Value;
+						saleProduct.CustomFieldsMbi.IsPolicySaleTimeArrangedReason = InsuranceIsPolicyPreSaleArrangedReasonComboBox.Value;
 						// A DontKnow answer with a blank reason adds a warning but is still saved.
 						if (string.IsNullOrWhiteSpace(saleProduct.CustomFieldsMbi.IsPolicySaleTimeArrangedReason))
 						{
-							_warningMessageText.AppendLine(Strings.WarningMessageTextMBIPolicyAgeArrangedNotAnswered());
+							messageBuilder.AppendLine(Strings.WarningMessageTextMBIPolicyAgeArrangedNotAnswered);
 						}
 					}
 				}
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchaseVehicleStockIsVehicleInVehicleStock))
 				{
-					if (g_purchaseVehicleStockIsVehicleInVehicleStockYes.Value)
+					if (InsuranceIsVehicleInVehicleStockYesCheckBox.Value)
 					{
-						_warningMessageText.AppendLine(Strings.WarningMessageTextMBIVehicleIsNotInStock());
+						messageBuilder.AppendLine(Strings.WarningMessageTextMBIVehicleIsNotInStock);
 
 						saleProduct.CustomFieldsMbi.IsVehicleInVehicleStock = QuestionResult.No;
 						saleProduct.CustomFieldsMbi.IsVehicleInVehicleStockReason = string.Empty;
 					}
-					else if (g_purchaseVehicleStockIsVehicleInVehicleStockNo.Value)
+					else if (InsuranceIsVehicleInVehicleStockNoCheckBox.Value)
 					{
 						saleProduct.CustomFieldsMbi.IsVehicleInVehicleStock = QuestionResult.Yes;
 						saleProduct.CustomFieldsMbi.IsVehicleInVehicleStockReason = string.Empty;
 					}
-					else if (g_purchaseVehicleStockIsVehicleInVehicleStockDontKnow.Value)
+					else if (InsuranceIsVehicleInVehicleStockDontKnowCheckBox.Value)
 					{
 						saleProduct.CustomFieldsMbi.IsVehicleInVehicleStock = QuestionResult.DontKnow;
 						// As above, the reason is kept only for DontKnow, and a blank reason adds
 						// a warning.
-						saleProduct.CustomFieldsMbi.IsVehicleInVehicleStockReason = g_purchaseVehicleStockIsVehicleInVehicleStockReasonText.Value;
+						saleProduct.CustomFieldsMbi.IsVehicleInVehicleStockReason = InsuranceIsVehicleInVehicleStockReasonComboBox.Value;
 						if (string.IsNullOrWhiteSpace(saleProduct.CustomFieldsMbi.IsVehicleInVehicleStockReason))
 						{
-							_warningMessageText.AppendLine(Strings.WarningMessageTextMBIVehicleInVehicleStockNotAnswered());
+							messageBuilder.AppendLine(Strings.WarningMessageTextMBIVehicleInVehicleStockNotAnswered);
 						}
 					}
 				}
@@ -680,16 +680,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				{
 					// The purchase amount and its tax are rewritten only when the held amount
 					// differs. An unchanged amount keeps its stored tax.
-					if (_purchasePurAmount != saleProduct.PurAmount)
+					if (qualifyAmount != saleProduct.PurAmount)
 					{
-						saleProduct.PurAmount = _purchasePurAmount;
+						saleProduct.PurAmount = qualifyAmount;
 						saleProduct.PurTaxAmount = bfEnvironment.CalculateTax(saleProduct.PurTaxStatusEnum, saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount);
 					}
 
 					// This runs after the price block above and overwrites the tax amount set
 					// there. Sale tax is always recalculated from the packet price control when
 					// this field is configured, even if the price did not change.
-					saleProduct.SaleTaxAmount = bfEnvironment.CalculateTax(saleProduct.SaleTaxStatusEnum, g_udPurchaseInsPacketPrice.Value, saleProduct.SaleTaxRate, saleProduct.SaleTaxAmount);
+					saleProduct.SaleTaxAmount = bfEnvironment.CalculateTax(saleProduct.SaleTaxStatusEnum, AcquisitionPricePanel.Value, saleProduct.SaleTaxRate, saleProduct.SaleTaxAmount);
 				}
 			}
 		}

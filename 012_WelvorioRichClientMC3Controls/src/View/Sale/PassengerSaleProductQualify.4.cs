@@ -43,7 +43,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         {
             // Driver N is shown in slot N. The slot list must be at least as long as the driver
             // list.
-            List<Panel> availableSlots = GetSlots();
+            List<Panel> availableSlots = GetDriverPanels();
 
             for (int DriverCnt = 0; DriverCnt < dataObject.MviFields.Drivers.Count; DriverCnt++)
             {
@@ -72,7 +72,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
             // Insurance Payment Period
             if (CurrentValidationReqs.HasConfigField(FormFieldType.General_InsurancePaymentPeriod)
-                && this.cmbDealerzoneLookup.SelectedValue != null && !IsFinancePayVisible() && ((DODealerzoneLookupInternal)this.cmbDealerzoneLookup.SelectedValue).Member != 0)
+                && this.cmbDealerzoneLookup.SelectedValue != null && !IsNonCashPaymentMethodSelected() && ((DODealerzoneLookupInternal)this.cmbDealerzoneLookup.SelectedValue).Member != 0)
             {
                 // Get Payment Period Collection
                 if (bfDealerzone.GetInsuranceProductPaymentPeriods(dataObject.Product.ProductRefEnum,
@@ -103,7 +103,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             }
 
             // Direct Debit
-            bool isVisible = IsFinancePayVisible();
+            bool isVisible = IsNonCashPaymentMethodSelected();
             if (isVisible && CurrentValidationReqs.HasConfigField(FormFieldType.General_DirectDebit))
             {
                 tbDirectDebit.Visible = true;
@@ -305,7 +305,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 try
                 {
                     IsBinding = true;
-                    CommandEventArgs crmCmdEventArgs = new CommandEventArgs(CommandNames.VehicleManufacturerMenu, cmbVehicleManufacturer.SelectedGuid);
+                    CommandEventArgs crmCmdEventArgs = new CommandEventArgs(CommandNames.VehicleManufacturerMenu, FldVehicleMake.SelectedGuid);
                     OnCommandInvoked(sender, crmCmdEventArgs);
                 }
                 finally
@@ -322,7 +322,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 try
                 {
                     IsBinding = true;
-                    CommandEventArgs crmCmdEventArgs = new CommandEventArgs(CommandNames.VehicleModelMenu, cmbVehicleModel.SelectedGuid);
+                    CommandEventArgs crmCmdEventArgs = new CommandEventArgs(CommandNames.VehicleModelMenu, FldVehicleModel.SelectedGuid);
                     OnCommandInvoked(sender, crmCmdEventArgs);
                 }
                 finally
@@ -586,10 +586,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             {
                 // Looks for a company in the combo with the same caption. A match is simply
                 // selected and no company record is created.
-                DOBase existingItem = cmbInsuranceCompany.GetItem(newFrm.SelectedItem.Caption);
+                DOBase existingItem = FldVehiclePolicyInsurer.GetItem(newFrm.SelectedItem.Caption);
                 if (existingItem != null)
                 {
-                    cmbInsuranceCompany.SelectedValue = existingItem;
+                    FldVehiclePolicyInsurer.SelectedValue = existingItem;
                     return;
                 }
 
@@ -612,10 +612,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             PassengerSaleProductQualifyFinanceCompanyForm newFrm = new PassengerSaleProductQualifyFinanceCompanyForm(CurrentUserContext, CurrentSaleProduct);
             if (newFrm.ShowDialog(this) == DialogResult.OK && newFrm.SelectedItem != null)
             {
-                DOBase existingItem = cmbFinanceCompany.GetItem(newFrm.SelectedItem.Caption);
+                DOBase existingItem = FldFinancier.GetItem(newFrm.SelectedItem.Caption);
                 if (existingItem != null)
                 {
-                    cmbFinanceCompany.SelectedValue = existingItem;
+                    FldFinancier.SelectedValue = existingItem;
                     return;
                 }
 
@@ -641,7 +641,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 {
                     // Tag must hold a Guid. When no sale vehicle matches it, the sale's primary
                     // vehicle is used.
-                    return sv.MviFields.Id == (Guid)txtVehicleId.Tag;
+                    return sv.Id == (Guid)txtVehicleId.Tag;
                 });
                 DOVehicle vehicle = seachVehicle != null ? seachVehicle.Vehicle : CurrentSaleProduct.Sale.PrimarySaleVehicle;
 
@@ -658,11 +658,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 && newFrm.SelectedManufacturer.Id != Guid.Empty
                 && newFrm.SelectedManufacturer.Caption.IndexOf(Decisionmate.RegexExcluded(), StringComparison.InvariantCultureIgnoreCase) < 0)
                 {
-                    DOLookupExternal tmpManu = (DOLookupExternal)cmbVehicleManufacturer.GetItem(newFrm.SelectedManufacturer.Caption);
+                    DOLookupExternal tmpManu = (DOLookupExternal)FldVehicleMake.GetItem(newFrm.SelectedManufacturer.Caption);
                     if (tmpManu != null)
                     {
                         manu = tmpManu;
-                        cmbVehicleManufacturer.SelectedValue = tmpManu;
+                        FldVehicleMake.SelectedValue = tmpManu;
                     }
                     else
                     {
@@ -685,7 +685,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                         if (tmpModel != null)
                         {
                             model = tmpModel;
-                            cmbVehicleModel.SelectedValue = tmpModel;
+                            FldVehicleModel.SelectedValue = tmpModel;
                         }
                         else
                         {
@@ -787,7 +787,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                 // Drivers are shown one per slot, so the number of drivers is capped at the number
                 // of slots. At the cap, the add button is disabled instead.
-                if (CurrentSaleProduct.MviFields.Drivers.Count < GetSlots().Count)
+                if (CurrentSaleProduct.MviFields.Drivers.Count < GetDriverPanels().Count)
                 {
                     // Copies the values currently in the driver slots into the data objects before
                     // the collection changes, so edits are not lost when the list is redrawn.
@@ -802,8 +802,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                     // Refresh list
                     DOVehicle currentVehicle = CurrentSaleVehicle != null ? CurrentSaleVehicle.Vehicle : CurrentSaleProduct.Sale.PrimarySaleVehicle;
-                    FillPaymentOptions(CurrentSaleProduct, GetBFDealerzone(CurrentUserContext), GetBFEnvironment(CurrentUserContext), currentVehicle);
-                    RefreshMVIDrivers(groupBox24, pnlDrivers);
+                    FillPaymentOptions(GetBFEnvironment(CurrentUserContext), GetBFDealerzone(CurrentUserContext), CurrentSaleProduct, currentVehicle);
+                    ResizeGroupBox(groupBox24, pnlDrivers);
                 }
                 else
                 {
@@ -837,8 +837,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                     // Refresh list
                     DOVehicle currentVehicle = CurrentSaleVehicle != null ? CurrentSaleVehicle.Vehicle : CurrentSaleProduct.Sale.PrimarySaleVehicle;
-                    FillPaymentOptions(CurrentSaleProduct, GetBFDealerzone(CurrentUserContext), GetBFEnvironment(CurrentUserContext), currentVehicle);
-                    RefreshMVIDrivers(groupBox24, pnlDrivers);
+                    FillPaymentOptions(GetBFEnvironment(CurrentUserContext), GetBFDealerzone(CurrentUserContext), CurrentSaleProduct, currentVehicle);
+                    ResizeGroupBox(groupBox24, pnlDrivers);
                 }
                 finally
                 {
@@ -866,7 +866,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         private void ValidationRadios_ScriptCheck(AppRadioButton validationControl)
         {
             FormFieldType formFieldType = (FormFieldType)validationControl.Tag;
-            DODealerzoneQuestion tmpDZQuestion = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(dzQuestion => dzQuestion.FormFieldType == formFieldType);
+            DODealerzoneQuestion tmpDZQuestion = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(dzQuestion => dzQuestion.QuestionType == formFieldType);
             if (tmpDZQuestion != null)
             {
                 if (validationControl.Value)

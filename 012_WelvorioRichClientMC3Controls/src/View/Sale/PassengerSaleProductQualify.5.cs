@@ -22,27 +22,27 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		/// </summary>
 		public void SetPostalCity(DOLookupExternal city)
 		{
-			if (!this.cmbPostalCounty.Contains(city.Id))
+			if (!this.FldClientAddressCity.Contains(city.Id))
 			{
-				this.cmbPostalCounty.AddItem(city);
+				this.FldClientAddressCity.AddItem(city);
 			}
 
-			if (this.cmbPostalCounty.SelectedGuid != city.Id)
+			if (this.FldClientAddressCity.SelectedGuid != city.Id)
 			{
-				this.cmbPostalCounty.SelectedGuid = city.Id;
+				this.FldClientAddressCity.SelectedGuid = city.Id;
 			}
 		}
 
 		public void SetPostalCountry(DOCountry country)
 		{
-			if (!this.cmbPostalCountry.Contains(country.Id))
+			if (!this.FldClientAddressCountry.Contains(country.Id))
 			{
-				this.cmbPostalCountry.AddItem(country);
+				this.FldClientAddressCountry.AddItem(country);
 			}
 
-			if (this.cmbPostalCountry.SelectedGuid != country.Id)
+			if (this.FldClientAddressCountry.SelectedGuid != country.Id)
 			{
-				this.cmbPostalCountry.SelectedGuid = country.Id;
+				this.FldClientAddressCountry.SelectedGuid = country.Id;
 			}
 		}
 
@@ -52,22 +52,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		/// </summary>
 		public void SetVehicleManufacturer(DOLookupExternal lookupExternal)
 		{				
-			if (!this.cmbVehicleMake.Contains(lookupExternal.Id))
+			if (!this.FldVehicleMake.Contains(lookupExternal.Id))
 			{
-				this.cmbVehicleMake.AddItem(lookupExternal);
+				this.FldVehicleMake.AddItem(lookupExternal);
 			}
-			if (this.cmbVehicleMake.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleMake.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbVehicleMake.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleMake.SelectedGuid = lookupExternal.Id;
 			}
 			//Now add blank options
 			BFEnvironment environment = GetBFEnvironment(this.CurrentUserContext);
 			DOBaseCollection blankLookupCollection = new DOBaseCollection();
 			blankLookupCollection.Add(environment.SelectLookupExternal(Guid.Empty));
-			this.cmbVehicleModel.SetItems(blankLookupCollection);
+			this.FldVehicleModel.SetItems(blankLookupCollection);
 			DOBaseCollection blankLookupCollection1 = new DOBaseCollection();
 			blankLookupCollection1.Add(environment.SelectLookupExternal(Guid.Empty));
-			this.cmbVehicleVariant.SetItems(blankLookupCollection1);
+			this.FldVehicleTrim.SetItems(blankLookupCollection1);
 		}
 
 		/// <summary>
@@ -76,32 +76,32 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		/// </summary>
 		public void SetVehicleModel(DOLookupExternal lookupExternal)
 		{
-			if (!this.cmbVehicleModel.Contains(lookupExternal.Id))
+			if (!this.FldVehicleModel.Contains(lookupExternal.Id))
 			{
-				DOLookupExternal selectedMake = this.cmbVehicleMake.SelectedValue as DOLookupExternal;
+				DOLookupExternal selectedMake = this.FldVehicleMake.SelectedValue as DOLookupExternal;
 				if (selectedMake != null)
 				{
 					selectedMake.Branches.Add(lookupExternal);
 				}
-				this.cmbVehicleModel.AddItem(lookupExternal);
+				this.FldVehicleModel.AddItem(lookupExternal);
 			}
 
-			if (this.cmbVehicleModel.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleModel.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbVehicleModel.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleModel.SelectedGuid = lookupExternal.Id;
 			}
 			//Now add blank options
 			BFEnvironment environment = GetBFEnvironment(this.CurrentUserContext);
 			DOBaseCollection blankLookupCollection1 = new DOBaseCollection();
 			blankLookupCollection1.Add(environment.SelectLookupExternal(Guid.Empty));
-			this.cmbVehicleVariant.SetItems(blankLookupCollection1);
+			this.FldVehicleTrim.SetItems(blankLookupCollection1);
 		}
 
 		public void SetVehicleVariant(DOLookupExternal lookupExternal)
 		{
-			if (!this.cmbVehicleVariant.Contains(lookupExternal.Id))
+			if (!this.FldVehicleTrim.Contains(lookupExternal.Id))
 			{
-				DOLookupExternal selectedModel = this.cmbVehicleModel.SelectedValue as DOLookupExternal;
+				DOLookupExternal selectedModel = this.FldVehicleModel.SelectedValue as DOLookupExternal;
 				if (selectedModel != null)
 				{
 				    // A variant is attached under the model only if the environment can find it by
@@ -111,109 +111,109 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				        selectedModel.Branches.Add(lookupExternal);
 				    }
 				}
-				this.cmbVehicleVariant.AddItem(lookupExternal);
+				this.FldVehicleTrim.AddItem(lookupExternal);
 			}
 
-			if (this.cmbVehicleVariant.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleTrim.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbVehicleVariant.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleTrim.SelectedGuid = lookupExternal.Id;
 			}
 		}
 
 		public void SetExtColor1(DOLookupExternal lookupExternal)
 		{
-			if (!this.cmbPrimaryColour.Contains(lookupExternal.Id))
+			if (!this.FldVehicleColor.Contains(lookupExternal.Id))
 			{
-				this.cmbPrimaryColour.AddItem(lookupExternal);
+				this.FldVehicleColor.AddItem(lookupExternal);
 			}
 
-			if (this.cmbPrimaryColour.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleColor.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbPrimaryColour.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleColor.SelectedGuid = lookupExternal.Id;
 			}
 		}
 
 		public void SetEngineType1(DOLookupExternal lookupExternal)
 		{
-			if (!this.cmbEngine.Contains(lookupExternal.Id))
+			if (!this.FldVehicleEngineType.Contains(lookupExternal.Id))
 			{
-				this.cmbEngine.AddItem(lookupExternal);
+				this.FldVehicleEngineType.AddItem(lookupExternal);
 			}
-			if (this.cmbEngine.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleEngineType.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbEngine.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleEngineType.SelectedGuid = lookupExternal.Id;
 			}
 		}
 
 		public void SetFuelType1(DOLookupExternal lookupExternal)
 		{
-			if (!this.cmbFuelTypes.Contains(lookupExternal.Id))
+			if (!this.FldVehicleFuelType.Contains(lookupExternal.Id))
 			{
-				this.cmbFuelTypes.AddItem(lookupExternal);
+				this.FldVehicleFuelType.AddItem(lookupExternal);
 			}
-			if (this.cmbFuelTypes.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleFuelType.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbFuelTypes.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleFuelType.SelectedGuid = lookupExternal.Id;
 			}
 		}
 
 		public void SetTransmission(DOLookupExternal lookupExternal)
 		{
-			if (!this.cmbTransmissionType.Contains(lookupExternal.Id))
+			if (!this.FldVehicleTransmission.Contains(lookupExternal.Id))
 			{
-				this.cmbTransmissionType.AddItem(lookupExternal);
+				this.FldVehicleTransmission.AddItem(lookupExternal);
 			}
-			if (this.cmbTransmissionType.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleTransmission.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbTransmissionType.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleTransmission.SelectedGuid = lookupExternal.Id;
 			}
 		}
 
 		public void SetDriveSystem(DOLookupExternal lookupExternal)
 		{
-			if (!this.cmbDrivingSystem.Contains(lookupExternal.Id))
+			if (!this.FldVehicleDriveType.Contains(lookupExternal.Id))
 			{
-				this.cmbDrivingSystem.AddItem(lookupExternal);
+				this.FldVehicleDriveType.AddItem(lookupExternal);
 			}
-			if (this.cmbDrivingSystem.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleDriveType.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbDrivingSystem.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleDriveType.SelectedGuid = lookupExternal.Id;
 			}
 		}
 
 		public void SetTurbo(DOLookupExternal lookupExternal)
 		{
-			if (!this.cmbTurbo.Contains(lookupExternal.Id))
+			if (!this.FldVehicleIsTurboCharged.Contains(lookupExternal.Id))
 			{
-				this.cmbTurbo.AddItem(lookupExternal);
+				this.FldVehicleIsTurboCharged.AddItem(lookupExternal);
 			}
-			if (this.cmbTurbo.SelectedGuid != lookupExternal.Id)
+			if (this.FldVehicleIsTurboCharged.SelectedGuid != lookupExternal.Id)
 			{
-				this.cmbTurbo.SelectedGuid = lookupExternal.Id;
+				this.FldVehicleIsTurboCharged.SelectedGuid = lookupExternal.Id;
 			}
 		}
 
 		public void SetInsCompany(DOContactBase supplierCompany)
 		{
-			if (!this.cmbInsCompany.Contains(supplierCompany.Id))
+			if (!this.FldVehiclePolicyInsurer.Contains(supplierCompany.Id))
 			{
-				this.cmbInsCompany.AddItem(supplierCompany);
+				this.FldVehiclePolicyInsurer.AddItem(supplierCompany);
 			}
-			if (this.cmbInsCompany.SelectedGuid != supplierCompany.Id)
+			if (this.FldVehiclePolicyInsurer.SelectedGuid != supplierCompany.Id)
 			{
-				this.cmbInsCompany.SelectedGuid = supplierCompany.Id;
+				this.FldVehiclePolicyInsurer.SelectedGuid = supplierCompany.Id;
 			}
 		}
 
 	    public void SetFinCompany(DOContactBase supplierCompany)
 		{
-			if (!this.cmbFinCompany.Contains(supplierCompany.Id))
+			if (!this.FldFinancier.Contains(supplierCompany.Id))
 			{
-				this.cmbFinCompany.AddItem(supplierCompany);
+				this.FldFinancier.AddItem(supplierCompany);
 			}
-			if (this.cmbFinCompany.SelectedGuid != supplierCompany.Id)
+			if (this.FldFinancier.SelectedGuid != supplierCompany.Id)
 			{
-				this.cmbFinCompany.SelectedGuid = supplierCompany.Id;
+				this.FldFinancier.SelectedGuid = supplierCompany.Id;
 			}
 		}
 
@@ -303,11 +303,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			}
 
 			//Dealerzone Questions
-			if (this.fillerRequiredQuestions.Length > 0)
+			if (this.messageBuilder.Length > 0)
 			{
 				// Any text gathered in fillerRequiredQuestions blocks the step and is listed under
 				// the message.
-				throw new ValidationException(AppResourceTranslation.Val_QuestionRequired + Environment.NewLine + Environment.NewLine + this.fillerRequiredQuestions.ToString());
+				throw new ValidationException(AppResourceTranslation.Val_QuestionRequired + Environment.NewLine + Environment.NewLine + this.messageBuilder.ToString());
 			}
 
 			if (brandAssignedToAccountCount > 0)
@@ -315,7 +315,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				var vehicleBFFacade = GetBFVehicle(CurrentUserContext);
 				// Vehicles are saved before the next-step command is raised, so the next step sees
 				// saved data.
-				foreach (var saleVehicle in saleProduct.Sale.SaleVehicles)
+				foreach (DOSaleVehicle saleVehicle in saleProduct.Sale.SaleVehicles)
 				{
 					vehicleBFFacade.SaveVehicle(null, saleVehicle.Vehicle);
 				}				
@@ -339,7 +339,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 		private void ReloadVariantModelMakeCombos(Guid makeId)
 		{
-			var selectedMake = this.cmbVehicleMake.SelectedValue as DOLookupExternal;
+			var selectedMake = this.FldVehicleMake.SelectedValue as DOLookupExternal;
 			if (selectedMake != null)
 			{
 				BFEnvironment environment = this.GetBFEnvironment(this.CurrentUserContext);
@@ -360,14 +360,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						searchResults.Add(altModel);
 					}
 				}
-				this.cmbVehicleModel.SetItems(searchResults);
-				this.cmbVehicleModel.SelectedIndex = 0;
+				this.FldVehicleModel.SetItems(searchResults);
+				this.FldVehicleModel.SelectedIndex = 0;
 			}
 		}
 
 		private void ReloadVariantCombo(Guid modelId)
 		{
-			var selectedModel = this.cmbVehicleModel.SelectedValue as DOLookupExternal;
+			var selectedModel = this.FldVehicleModel.SelectedValue as DOLookupExternal;
 			if (selectedModel != null)
 			{
 				BFEnvironment environment = this.GetBFEnvironment(this.CurrentUserContext);
@@ -385,8 +385,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						searchResults.Add(altModel);
 					}
 				}
-				this.cmbVehicleVariant.SetItems(searchResults);
-				this.cmbVehicleVariant.SelectedIndex = 0;
+				this.FldVehicleTrim.SetItems(searchResults);
+				this.FldVehicleTrim.SelectedIndex = 0;
 			}			
 		}
 
@@ -429,14 +429,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					this.pnlPaymentFrequency.Visible = true;
 					this.pnlDirectDebitAccount.Visible = true;
 
-					this.directDebitInformation = environment.GetInsuranceProductDirectDebitOptions(saleProduct.Product.ProductRefEnum, saleProduct.Sale, saleProduct.Product, saleProduct, vehicle);
+					this.mvvmDTIDDO = environment.GetInsuranceProductDirectDebitOptions(saleProduct.Product.ProductRefEnum, saleProduct.Sale, saleProduct.Product, saleProduct, vehicle);
 					//Main combo Weekly/Fortnightly/Monthly
 					this.cmbPaymentFrequency.IncludeAddNew = false;
                     // Only weekly, fortnightly and monthly periods are offered. Copy() is taken
                     // before the names are changed, so the credit-card suffix is appended to that
                     // copy.
                     var paymentFrequencies = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.TimePeriod, Guid.Empty, true).GetItems<DOLookupInternal>(e => e.Member == (int)TimePeriod.PerWeeker || e.Member == (int)TimePeriod.PerFortnighter || e.Member == (int)TimePeriod.PerMonth).Copy();
-					foreach (var paymentFrequency in paymentFrequencies)
+					foreach (DOLookupInternal paymentFrequency in paymentFrequencies)
 					{
 						paymentFrequency.Name += AppResourceTranslation.Cap_CreditCard;
 					}
@@ -460,7 +460,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				this.cmbPaymentDate.Enabled = enableControls;
 				this.working1Picker.Enabled = enableControls;
 
-				this.LoadAddress(bfEnvironment, environment, saleProduct, vehicle);
+				this.FillPaymentOptions(bfEnvironment, environment, saleProduct, vehicle);
 			}
 			finally
 			{
@@ -477,14 +477,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				{
 					case TimePeriod.PerWeeker:
 					case TimePeriod.PerFortnighter:
-						this.cmbPaymentDay.SetItems(this.directDebitInformation.Weekdays);
+						this.cmbPaymentDay.SetItems(this.mvvmDTIDDO.Weekdays);
 						break;
 					case TimePeriod.PerMonth:
-						this.cmbPaymentDay.SetItems(this.directDebitInformation.MonthlyDays);
+						this.cmbPaymentDay.SetItems(this.mvvmDTIDDO.MonthlyDays);
 						break;
 				}
 				//Set the default payment day
-				if (this.CurrentSaleProduct.MviFields.PaymentDay > 0 && this.directDebitInformation.Weekdays.Any(w => ((DOLookupInternal)w).Member == this.CurrentSaleProduct.MviFields.PaymentDay))
+				if (this.CurrentSaleProduct.MviFields.PaymentDay > 0 && this.mvvmDTIDDO.Weekdays.Any(w => ((DOLookupInternal)w).Member == this.CurrentSaleProduct.MviFields.PaymentDay))
 				{
 					this.cmbPaymentDay.SelectedMember = this.CurrentSaleProduct.MviFields.PaymentDay;
 				}
@@ -504,7 +504,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					{
 						// FirstOrDefault gives null when no entry matches the selected weekday,
 						// and the next line then reads Dates from it.
-						var paymentDate = this.directDebitInformation.WeeklyDates.FirstOrDefault(d => d.Weekday == ((DOLookupInternal)this.cmbPaymentDay.SelectedValue).Member);
+						var paymentDate = this.mvvmDTIDDO.WeeklyDates.FirstOrDefault(d => d.Weekday == ((DOLookupInternal)this.cmbPaymentDay.SelectedValue).Member);
 						this.cmbPaymentDate.SetItems(paymentDate.Dates);
 						this.cmbPaymentDate.Enabled = true;
 						// MinimumDate marks a sale with no saved date. The saved date is compared
@@ -522,7 +522,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					}
 					case TimePeriod.PerFortnighter:
 					{
-						var paymentDate = this.directDebitInformation.FortnightlyDates.FirstOrDefault(d => d.Weekday == ((DOLookupInternal)this.cmbPaymentDay.SelectedValue).Member);
+						var paymentDate = this.mvvmDTIDDO.FortnightlyDates.FirstOrDefault(d => d.Weekday == ((DOLookupInternal)this.cmbPaymentDay.SelectedValue).Member);
 						this.cmbPaymentDate.SetItems(paymentDate.Dates);
 						this.cmbPaymentDate.Enabled = true;
 						if (this.CurrentSaleProduct.MviFields.PaymentDate != GeneralConstants.MinimumDate)

@@ -18,45 +18,45 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		/// </summary>		
 		public DOConfigForm CurrentValidationReqs 
 		{ 
-			get { return ffz; } 
+			get { return mvvmConfigDO; } 
 			// The setter stores the value as given, with no null check and no change notification,
 			// so anything already showing the old requirements form keeps it until it reads again.
-			set { ffz = value; } 
+			set { mvvmConfigDO = value; } 
 		}
         /// <summary>
         /// Gets and sets the CurrentSaleProduct.
         /// </summary>		
         public DOSaleProduct CurrentSaleProduct
         {
-            get { return fga; }
-            set { fga = value; }
+            get { return mvvmDOSaleProduct; }
+            set { mvvmDOSaleProduct = value; }
         }
         /// <summary>
         /// Gets and sets the OriginalSaleProduct.
         /// </summary>
         public DOSaleProduct OriginalSaleProduct 
 		{ 
-			get { return fgb; } 
+			get { return mvvmDOSaleProductResult; } 
 			// The original product has its own field, so setting the current product never changes
 			// it.
-			set { fgb = value; } 
+			set { mvvmDOSaleProductResult = value; } 
 		}
         /// <summary>
         /// Gets and sets the CurrentSaleVehicle.
         /// </summary>
         public DOSaleVehicle CurrentSaleVehicle
         {
-            get { return fgc; }
-            set { fgc = value; }
+            get { return mvvmDOSaleVehicle; }
+            set { mvvmDOSaleVehicle = value; }
         }
         /// <summary>
         /// Gets and sets the ParentWizContext.
         /// </summary>
         public AppWizardContextBase<DOBaseCollection> ParentWizContext
         {
-            get { return fgd; }
+            get { return wizardContext; }
             // The wizard context is assigned, not checked, so a null here reaches every later use.
-            set { fgd = value; }
+            set { wizardContext = value; }
         }
         #endregion
     }

@@ -687,7 +687,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         {
             if (!IsBinding && CurrentSaleProduct != null)
             {
-                var commandArgs = new CommandEventArgs(StringResources.BtnDelete, CurrentMvri);
+                var commandArgs = new CommandEventArgs(CommandNames.DriverDelete, CurrentMvri);
                 OnCommandInvoked(sender, commandArgs);
             }
         }

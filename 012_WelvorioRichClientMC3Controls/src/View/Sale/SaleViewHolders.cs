@@ -1,3 +1,5 @@
+using Welvorio.Package.Core.DataObjects;
+
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
     /// <summary>
@@ -9,6 +11,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         public const string PurchasedCheckUpdateTradeInAndEncumbrance = "PurchasedCheckUpdateTradeInAndEncumbrance";
         public const string FetchFinancialSummary = "FetchFinancialSummary";
         public const string ViewVehicle = "ViewVehicle";
+        // Commands that the sale product qualify view and its driver rows raise.
+        public const string DriverDelete = "DriverDelete";
+        public const string DriverLicenceTypeMenu = "DriverLicenceTypeMenu";
+        public const string FinanceCompanyMenu = "FinanceCompanyMenu";
+        public const string InsuranceCompanyMenu = "InsuranceCompanyMenu";
+        public const string InsuranceCompanyViewForm = "InsuranceCompanyViewForm";
+        public const string PolicyUsageTypeMenu = "PolicyUsageTypeMenu";
+        public const string VehicleBodyTypeMenu = "VehicleBodyTypeMenu";
+        public const string VehicleBrandSegmentMenu = "VehicleBrandSegmentMenu";
+        public const string VehicleColourMenu = "VehicleColourMenu";
+        public const string VehicleFuelTypeMenu = "VehicleFuelTypeMenu";
+        public const string VehicleManufacturerMenu = "VehicleManufacturerMenu";
+        public const string VehicleModelMenu = "VehicleModelMenu";
+        public const string VehiclePUsageTypeMenu = "VehiclePUsageTypeMenu";
+        public const string VehicleUsageTypeMenu = "VehicleUsageTypeMenu";
     }
 
     /// <summary>
@@ -26,5 +43,69 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     internal static class CommonTexts
     {
         internal static string OptionPleaseSelect => string.Empty;
+    }
+
+    /// <summary>
+    /// Texts of the sale product qualify view and its driver rows, whose resource file is not in the
+    /// source: empty, but for the date separator its date box types and the formats it fills.
+    /// </summary>
+    internal static class StringResources
+    {
+        internal static string DriverStep => "{0}";
+    }
+
+    internal static class Decisionmate
+    {
+        internal static string RegexSeparator() => "-";
+        internal static string RegexEmpty() => string.Empty;
+        internal static string RegexCompanyMessage() => "{0}";
+        internal static string RegexExcluded() => "\0";
+        internal static string RegexStatement1() => "{0}";
+        internal static string RegexStatement2() => "{0}";
+        internal static string RegexStatement3() => "{0}";
+        internal static string MessageSeparator() => ", ";
+        internal static string RegexMessage() => "{0}";
+    }
+
+    internal static class AppResourceTranslation
+    {
+        internal static string Val_PleaseReviewFixFinanceAmount => string.Empty;
+        internal static string Val_NotAcknowledgeDisclaimer => string.Empty;
+        internal static string Val_QuestionRequired => string.Empty;
+        internal static string Cap_CreditCard => string.Empty;
+        // The command that tells the wizard the step is done; its own name.
+        internal static string Cmd_NextStep => "Cmd_NextStep";
+    }
+
+    internal static class CommonStrings
+    {
+        internal static string Cap_Confirm => string.Empty;
+        internal static string FormatCurrency2 => "N2";
+        internal static string DefaultCurrency => string.Empty;
+        internal static string FormatDateTimeOffsetRef => "yyyy-MM-dd";
+    }
+
+    internal static class StringMaintenanceSales
+    {
+        internal static string InstalmentInvalid_Msg => "{0} {1}";
+        internal static string LblInstalment => "{0:N2}";
+    }
+
+    internal static class StringProductQuote
+    {
+        internal static string PayByCard_Selected => string.Empty;
+    }
+
+    /// <summary>
+    /// The extra questions that the qualify view asks, by the field type their dealerzone question
+    /// carries (the business rules give the add-on questions these types).
+    /// </summary>
+    internal static class PassengerQualificationQuestion
+    {
+        internal const FormFieldType HireRewardOption = FormFieldType.CheckBoxHirevehicle;
+        internal const FormFieldType RoadsideAssistance = FormFieldType.Sale_Product_Option_RoadsideAssistance;
+        internal const FormFieldType AdditionalTowingCapacity = FormFieldType.CheckBoxAdditionalTowingAllowance;
+        internal const FormFieldType ConsumableCoverRequired = FormFieldType.CheckBoxConsumableCover;
+        internal const FormFieldType DiagnosticRequired = FormFieldType.CheckBoxDiagnosticCover;
     }
 }
