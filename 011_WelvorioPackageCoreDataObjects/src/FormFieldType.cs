@@ -358,7 +358,10 @@ namespace Welvorio.Package.Core.DataObjects
         PurchaseVehicleTurbo = Vehicle_Turbo,
         PurchaseVehicleVIN = Vehicle_VIN,
         PurchaseVehicleYear = Vehicle_ManuYear,
+        // The qualify form's (015) names.
+        FinInstallment = Sale_Finance_Installment,
         // Qualify view fields that no code above holds.
+        CreditInvestigationAuthorizedFlag = 50501000,
         Insurance_ItemValueCalcButton = 50210000,
         ProductMedroamPercentChanged = 40409000,
         PurchaseAdditionalRequirements = 50500000

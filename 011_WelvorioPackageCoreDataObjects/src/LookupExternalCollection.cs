@@ -262,7 +262,14 @@ namespace Welvorio.Package.Core.DataObjects
         SourceVehicleModel = VehicleModel,
         SourceVehicleVariant = VehicleVariant,
         VehicleModelVariant = VehicleVariant,
-        SuburbType = LocationCity
+        SuburbType = LocationCity,
+        // The qualify form's (015) names.
+        PostalCity = LocationCity,
+        VehicleMake = VehicleManufacturer,
+        VehicleColor = VehicleColorExterior,
+        VehicleTransmissionType = VehicleTransmission,
+        VehicleTurboType = VehicleTurbo,
+        VehicleDriveSystemType = VehicleDriveSystem
     }
 
 

@@ -1171,7 +1171,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 // on the config object that is reused for validation below.
                                 configForm.RelatedProductRefEnums = configForm.RelatedProductRefEnums.Where(p => p == financeProduct.Product.ProductRefEnum).ToList();
 
-#if FORM_PassengerSaleProductQualify
                                 var productQualify = new PassengerSaleProductQualify(this.CurrentUserContext, financeProduct, WorkflowAction.Qualify, configForm)
                                 {
                                     DisableRegisterSaleProduct = true,
@@ -1189,7 +1188,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 {
                                     return;
                                 }
-#endif
                             }
                             else
                             {
@@ -1363,7 +1361,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             newDO.ProductRefEnum = financeFAOProduct.Product.ProductRefEnum;
                         }
 
-#if FORM_PassengerSaleProductQualify
                         var productQualify = new PassengerSaleProductQualify(this.CurrentUserContext, financeFAOProduct, WorkflowAction.Qualify, configForm)
                         {
                             DisableRegisterSaleProduct = true,
@@ -1377,7 +1374,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             bf.SaveSale(currentDO, newDO);
                             this.Rebind(newDO);
                         }
-#endif
                     }
                 }
                 else if (e.Command == ResourceStrings.CommandFinanceApplicationAll)
@@ -2259,7 +2255,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         product.SaleTaxStatusEnum = saleProductDeal.SaleTaxStatusEnum;
                     }
 
-#if FORM_PassengerSaleProductQualify
                     PassengerSaleProductQualify viewSaleProductQualify = null;
 
                     if (this.QualifyFinanceProduct(product, configForm, ref viewSaleProductQualify))
@@ -2274,7 +2269,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     {
                         this.ShowMessage(ResourceStrings.MessageBoxTitleConfirm, ResourceStrings.PromptFinanceQuoteSelect, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-#endif
                 }
             }
 
@@ -2282,7 +2276,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             return false;
         }
 
-#if FORM_PassengerSaleProductQualify
         /// <summary>
         /// Unwraps the activation steps for performing a finance quote.
         /// </summary>
@@ -2354,7 +2347,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 return false;
             }
         }
-#endif
 
         /// <summary>
         /// Saves the customers and vehicles of a sale.

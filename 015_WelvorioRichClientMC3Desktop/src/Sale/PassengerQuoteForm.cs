@@ -978,7 +978,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 configForm.RelatedProductRefEnums = configForm.RelatedProductRefEnums.Where(product => product == tempPrequalifySaleProduct.Product.ProductRefEnum).ToList<ProductRefEnum>();
 
                                 // Qualify the selected product
-#if FORM_PassengerSaleProductQualify
                                 PassengerSaleProductQualify appSaleProduct = new PassengerSaleProductQualify(this.CurrentUserContext, tempPrequalifySaleProduct, WorkflowAction.Quote, configForm);
                                 // The qualify screen is shown for quoting only, so registering the
                                 // product from it is disabled.
@@ -993,7 +992,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                     // Cancelling qualification abandons the add entirely.
                                     return;
                                 }
-#endif
                             } // No Acknowledge UI
                             else
                             {
@@ -1209,7 +1207,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 tempPrequalifySaleProduct.Product.ProductRefEnum;
                         }
 
-#if FORM_PassengerSaleProductQualify
                         PassengerSaleProductQualify appSaleProduct 
                             = new PassengerSaleProductQualify(this.CurrentUserContext, 
                             tempPrequalifySaleProduct, 
@@ -1226,7 +1223,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
                             this.Rebind(dataObjectCurrent);   
                         }
-#endif
                     }
                 }
                 #endregion
@@ -1389,7 +1385,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     // Pre-Populate Vehicle Requirements Configurations
                     DOConfigForm configForm = bfDealerzone.GetValidationRequirements(saleProduct, WorkflowAction.Quote);
 
-#if FORM_PassengerSaleProductQualify
                     PassengerSaleProductQualify productPreQualifyScreen = null;
                     // A true result means the user cancelled, or a referral came back without a
                     // policy id. The caller then does not keep the product.
@@ -1406,13 +1401,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.ShowMessage(Constants.MessageConfirmationCaption, Constants.MessageVehicleProductQuoted,
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-#endif
                 }
             }
             return false;
         }
 
-#if FORM_PassengerSaleProductQualify
         /// <summary>
         /// The return value is true when the product should be dropped and false when it should be
         /// kept. The ref parameter hands the last qualify screen back so the caller can read its
@@ -1482,7 +1475,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 productPreQualifyScreen.CommandInvoked -= new CommandInvokedEventHandler(OnPrequalifyRequest);
             }
         }
-#endif
 
         /// <summary>
         /// This routine is call when the sale product screen is processing requests made by the user.

@@ -1588,7 +1588,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
               configFormContract.RelatedProductRefEnums = configFormContract.RelatedProductRefEnums.Where(productRef => productRef == newSaleProductIns.Product.ProductRefEnum).ToList();
 
               // Product Submission
-#if FORM_PassengerSaleProductQualify
               var vehicleSaleProductInsuranceForm = new PassengerSaleProductQualify(CurrentUserContext, newSaleProductIns, WorkflowAction.Submit, configFormContract);
               // The qualify form must not register the product itself. It only collects data,
               // which is then rebound and saved here.
@@ -1603,7 +1602,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
               {
                 return;
               }
-#endif
             }
             else
             {
@@ -1800,7 +1798,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           }
 
           // This is a precheck form, so set it up appropriately.
-#if FORM_PassengerSaleProductQualify
           var formProductInsurance = new PassengerSaleProductQualify(CurrentUserContext, productInsNew, WorkflowAction.Submit, drConfigForm);
           formProductInsurance.DisableRegisterSaleProduct = true;
           // As a precheck, the form neither registers a product nor stops on validation errors.
@@ -1814,7 +1811,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // Rebind on already saved data
             Rebind(currentSale);
           }
-#endif
         }
         return;
       }
@@ -3081,7 +3077,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           }
 
           // Pre quote something
-#if FORM_PassengerSaleProductQualify
           PassengerSaleProductQualify formSaleProductQualify = null;
           if (mfShowSaleProductQte(saleProduct, configFormContract, ref formSaleProductQualify))
           {
@@ -3093,14 +3088,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           {
             ShowMessage(MessageText.lblSaleCaption, MessageText.msgSaleProductQuoteInformationPolicy, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           }
-#endif
         }
       }
 
       return false;
     }
 
-#if FORM_PassengerSaleProductQualify
     // Quote
     private bool mfShowSaleProductQte(DOSaleProduct bfSaleProduct, DOConfigForm configFormContract, ref PassengerSaleProductQualify formSaleProductQualify)
     {
@@ -3159,7 +3152,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         formSaleProductQualify.CommandInvoked -= new CommandInvokedEventHandler(mfOnContractSaleCommand);
       }
     }
-#endif
 
     // A save from the qualify form disables the quote step
     private void mfOnContractSaleCommand(object sender, CommandEventArgs e)

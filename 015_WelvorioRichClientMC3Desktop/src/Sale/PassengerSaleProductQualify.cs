@@ -26,6 +26,7 @@ using LookupColor = Welvorio.RichClient.MC3Desktop.Administration.LookupColor.Ed
 using Transmission = Welvorio.RichClient.MC3Desktop.Administration.Transmission.EditTransmissionDialog;
 using DriveSystem = Welvorio.RichClient.MC3Desktop.Administration.DriveSystem.EditDriveSystemDialog;
 using Company = Welvorio.RichClient.MC3Desktop.Contact.CompanyForm;
+using Resources = Welvorio.RichClient.MC3Desktop.Resources;
 
 
 public class PassengerSaleProductQualify : AppFormBase
@@ -266,9 +267,9 @@ public class PassengerSaleProductQualify : AppFormBase
                     var bfVehicle = GetBFVehicle(CurrentUserContext);
                     // When this workflow completed, we save the vehicle information before close this form 
                     // SCR#6268 If persist the PST configuration vehicle after the create sale product operation. 
-                    foreach (var vehicle in saleProduct.Sale.SaleVehicles )
+                    foreach (DOSaleVehicle vehicle in saleProduct.Sale.SaleVehicles )
                     {
-                        bfVehicle.SaveVehicle(originalDataObject: null, vehicle.Vehicle);
+                        bfVehicle.SaveVehicle(null, vehicle.Vehicle);
                     }
                 }
             }
@@ -407,7 +408,7 @@ public class PassengerSaleProductQualify : AppFormBase
                 return;
 
             var findVehicle =
-                saleProduct.Sale.SaleVehicles.GetFirstItem(p => p.VehicleId == saleProduct.VehicleId);
+                saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(p => p.VehicleId == saleProduct.VehicleId);
 
             // When the product's VehicleId matches no sale vehicle, the sale's primary vehicle
             // supplies the vehicle class for new lookups.
@@ -426,7 +427,7 @@ public class PassengerSaleProductQualify : AppFormBase
                 {
                     // The new lookup is saved only after the dialog returns OK. On cancel the
                     // created object is simply dropped.
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetPostalCity(LookupExternal);
                 }
@@ -442,7 +443,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveCountry(originalDataObject: null, returnDataObject: country);
+                    bfEnvironment.SaveCountry(null, country);
 
                     this.tcPassengerSaleProductQualify.SetPostalCountry(country);
                 }
@@ -460,7 +461,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetVehicleManufacturer(LookupExternal);
                 }
@@ -490,7 +491,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetVehicleModel(LookupExternal);
                 }
@@ -518,7 +519,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetVehicleVariant(LookupExternal);
                 }
@@ -535,7 +536,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetExtColor1(LookupExternal);
                 }
@@ -552,7 +553,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetEngineType1(LookupExternal);
                 }
@@ -569,7 +570,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetFuelType1(LookupExternal);
                 }
@@ -587,7 +588,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetTransmission(LookupExternal);
                 }
@@ -604,7 +605,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetTurbo(LookupExternal);
                 }
@@ -622,7 +623,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetDriveSystem(LookupExternal);
                 }

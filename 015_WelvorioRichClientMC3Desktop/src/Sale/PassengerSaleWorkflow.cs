@@ -6,9 +6,7 @@ using Welvorio.RichClient.MC3Controls;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Controls.Dialog;
-#if FORM_WizardSaleProduct
 using Welvorio.RichClient.MC3Desktop.Administration.SaleProduct;
-#endif
 using GarveRo.Core.DataObjects;
 using GarveRo.Core.Common.Exceptions;
 using Welvorio.Package.Core.DataObjects;
@@ -354,7 +352,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 // extra fields again.
                 if (dataObjects.Count(c => ((DOSaleProduct)c).WorkflowStatusEnum == WorkflowStatus.Referred) != dataObjects.Count)
                 {
-#if FORM_WizardSaleProduct
                     WizardSaleProduct wzdSalePrdRegistration = new WizardSaleProduct(CurrentUserContext, dataObjects, validationRequirements);
                     wzdSalePrdRegistration.CurrentDataObject = CurrentDataObject;
                     // The wizard can submit a lead from inside its steps; this handler records
@@ -364,7 +361,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     {
                         return true;
                     }
-#endif
                 }
                 else 
                 {

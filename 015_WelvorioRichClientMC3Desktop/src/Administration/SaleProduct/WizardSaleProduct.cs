@@ -8,15 +8,14 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SaleProduct
 	using Welvorio.Utilities.BusinessUtilities.Session;
 	using Welvorio.RichClient.MC3Controls.View.Administration;
 	using System.ComponentModel;
-	using Welvorio.Utilities.Common.TranslateProperties;
 	using GarveRo.Core.DataObjects;
 	using System.Windows.Forms;
 	using Welvorio.Package.Core.DataObjects;
 	using Welvorio.Package.Core.BusinessFacade;
 	using Welvorio.RichClient.MC3Controls.Wizard;
 	using Welvorio.Utilities.Common.Constants;
-	using Welvorio.Utilities.Common.Logging;
 	using Welvorio.Utilities.BusinessUtilities.Events;
+	using Welvorio.RichClient.MC3Desktop.Administration.UserRole;
 
 	#endregion
 
@@ -50,6 +49,15 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SaleProduct
 		/// <summary> 
 		/// Clean up any resources being used.
 		/// </summary>
+		/// <summary>
+		/// The sale the products belong to; the sale workflow hands it on when it opens the wizard.
+		/// </summary>
+		public new DOBase CurrentDataObject
+		{
+			get { return base.CurrentDataObject; }
+			set { base.CurrentDataObject = value; }
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
@@ -117,5 +125,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SaleProduct
 		{
 		}
 		#endregion
+	}
+
+	/// <summary>The wizard's form name; its own.</summary>
+	internal static class WizardId
+	{
+		public const string SaleProduct = "WizardSaleProduct";
 	}
 }

@@ -148,5 +148,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
         public static string WA_Close => string.Empty;
         public static string WA_Save => string.Empty;
         public static string WT_ConstructionTypes_Edit => string.Empty;
+        public static string Administration_EditSaleProduct => string.Empty;
     }
 }
