@@ -424,11 +424,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						if (string.IsNullOrWhiteSpace(CurrentSaleVehicle?.AltVariant))
 						{
 							// The vehicle's variant is only selected if it is a branch of the
-							// selected model, so a variant from another model is left unselected.
-							// The selected model is assumed to be a lookup item here; with no
-							// selection this dereference fails.
+							// selected model, so a variant from another model (or with no model) is
+							// left unselected.
 							var doLookupExternal = FldVehicleModel.SelectedValue as DOLookupExternal;
-							var doBranch = doLookupExternal.Branches.GetFirstItem<DOLookupExternal>(delegate(DOLookupExternal doBranchLookup)
+							var doBranch = doLookupExternal?.Branches.GetFirstItem<DOLookupExternal>(delegate(DOLookupExternal doBranchLookup)
 							{
 								return doVehicle.VariantId == doBranchLookup.Id;
 							});

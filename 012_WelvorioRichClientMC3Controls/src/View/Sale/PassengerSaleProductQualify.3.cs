@@ -590,10 +590,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				// are configured. They go to CurrentSaleVehicle, not to the sale vehicle found
 				// above.
 				var altModel = (DOLookupExternal)FldVehicleModel.SelectedValue;
-				CurrentSaleVehicle.AltModel = altModel.Caption;
+				CurrentSaleVehicle.AltModel = altModel?.Caption;
 
 				var altVariant = (DOLookupExternal)FldVehicleTrim.SelectedValue;
-				CurrentSaleVehicle.AltVariant = altVariant.Caption;
+				CurrentSaleVehicle.AltVariant = altVariant?.Caption;
 
 				if (CurrentValidationReqs.HasConfigField(FormFieldType.PurchasePolicyAgeArranged))
 				{

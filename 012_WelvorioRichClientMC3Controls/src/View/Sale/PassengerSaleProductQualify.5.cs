@@ -361,7 +361,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					}
 				}
 				this.FldVehicleModel.SetItems(searchResults);
-				this.FldVehicleModel.SelectedIndex = 0;
+				// The blank lookup is not in the cache by its empty id, so a make or model with no
+				// branches leaves the list empty and nothing to select.
+				if (searchResults.Count > 0)
+				{
+					this.FldVehicleModel.SelectedIndex = 0;
+				}
 			}
 		}
 
@@ -386,7 +391,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					}
 				}
 				this.FldVehicleTrim.SetItems(searchResults);
-				this.FldVehicleTrim.SelectedIndex = 0;
+				// The blank lookup is not in the cache by its empty id, so a make or model with no
+				// branches leaves the list empty and nothing to select.
+				if (searchResults.Count > 0)
+				{
+					this.FldVehicleTrim.SelectedIndex = 0;
+				}
 			}			
 		}
 

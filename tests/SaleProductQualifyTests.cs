@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Sale;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The sale product qualify step as the sale form opens it: Home opens a sale with a vehicle, the
+	/// sale form's insurance precheck builds the qualify form on the rules' insurance requirements, and
+	/// its view shows the fields the rules ask for, filled from the product's vehicle.
+	/// </summary>
+	public class SaleProductQualifyTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=SaleProductQualifyTests";
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+					yield return grandChild;
+			}
+		}
+
+		[Fact]
+		public void QualifyStepShowsTheRequiredVehicleYear()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i24 " + suffix, LegalReference = "i24 " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i24" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, Active = true };
+			user.SecurityScopeIds = new[] { dealership.ContactId };
+			database.Save(null, user);
+			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, ManuYear = 2005, Active = true };
+			database.Save(null, vehicle);
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 24001, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i24 sale" };
+			database.Save(null, sale);
+			var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana", Name = "i24 customer", Active = true };
+			database.Save(null, customer);
+			database.Save(null, new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = customer.ContactId });
+			database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = SaleVehicleType.Sale });
+			TestState.InvalidateCaches();
+
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			var company = new BFCompany(userContext);
+			userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);
+
+			using (var home = new Home(userContext))
+			{
+				home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+					.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, sale.SaleId) });
+				PassengerSaleForm saleForm = Application.OpenForms.OfType<PassengerSaleForm>().Single();
+				try
+				{
+					var openedSale = (DOSale)saleForm.CurrentDataObject;
+					var saleVehicle = openedSale.SaleVehicles.GetFirstItem<DOSaleVehicle>(row => row.VehicleId == vehicle.VehicleId);
+					// As the precheck builds it: a new insurance product of the vehicle, on the rules'
+					// insurance requirements, registering nothing itself.
+					var requirements = new BFDealerzone(userContext).GetValidationRequirements(ProductClass.Insurance);
+					var product = new DOSaleProduct { VehicleId = saleVehicle.VehicleId, Sale = openedSale, Product = new DOProduct { ProductClass = ProductClass.Insurance } };
+					using (var qualify = new PassengerSaleProductQualify(userContext, product, WorkflowAction.Submit, requirements) { DisableRegisterSaleProduct = true, BypassValidationErrors = true })
+					{
+						qualify.Show();
+						AppDecimalBox year = AllControls(qualify).OfType<AppDecimalBox>().Single(box => box.Name == "FldVehicleYear");
+						Assert.True(year.Parent.Visible);
+						Assert.Equal(2005m, year.Value);
+					}
+				}
+				finally
+				{
+					saleForm.Close();
+					saleForm.Dispose();
+				}
+			}
+		}
+	}
+}
