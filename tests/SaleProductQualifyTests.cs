@@ -22,7 +22,7 @@ namespace Dealership.Tests
 	/// <summary>
 	/// The sale product qualify step as the sale form opens it: Home opens a sale with a vehicle, the
 	/// sale form's insurance precheck builds the qualify form on the rules' insurance requirements, and
-	/// its view shows the fields the rules ask for, filled from the product's vehicle.
+	/// what is typed in the fields its view shows for them is saved with the product's vehicle.
 	/// </summary>
 	public class SaleProductQualifyTests
 	{
@@ -39,7 +39,7 @@ namespace Dealership.Tests
 		}
 
 		[Fact]
-		public void QualifyStepShowsTheRequiredVehicleYear()
+		public void QualifyStepSavesTheTypedVehicleYear()
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 			string suffix = Guid.NewGuid().ToString("N");
@@ -84,7 +84,10 @@ namespace Dealership.Tests
 						AppDecimalBox year = AllControls(qualify).OfType<AppDecimalBox>().Single(box => box.Name == "FldVehicleYear");
 						Assert.True(year.Parent.Visible);
 						Assert.Equal(2005m, year.Value);
+						year.Value = 2011m;
+						qualify.Save();
 					}
+					Assert.Equal(2011, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, false).ManuYear);
 				}
 				finally
 				{

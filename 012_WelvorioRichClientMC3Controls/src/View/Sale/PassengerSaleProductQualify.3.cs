@@ -211,10 +211,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (manuId != vehicle.ManuId)
 					{
 						vehicle.VehicleModel = (DOLookupExternal)FldVehicleModel.SelectedValue;
-						vehicle.ModelId = vehicle.VehicleModel.Id;
+						vehicle.ModelId = vehicle.VehicleModel?.Id ?? Guid.Empty;
 
 						vehicle.VehicleVariant = (DOLookupExternal)FldVehicleTrim.SelectedValue;
-						vehicle.VariantId = vehicle.VehicleVariant.Id;
+						vehicle.VariantId = vehicle.VehicleVariant?.Id ?? Guid.Empty;
 					}
 				}
 
