@@ -206,7 +206,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					// manufacturer actually changed; otherwise the stored model and variant stay
 					// as they were.
 					var manuId = vehicle.ManuId;
-					vehicle.ManuId = vehicle.VehicleManufacturer.Id;
+					vehicle.ManuId = vehicle.VehicleManufacturer?.Id ?? Guid.Empty;
 
 					if (manuId != vehicle.ManuId)
 					{
