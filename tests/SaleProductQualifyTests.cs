@@ -38,8 +38,8 @@ namespace Dealership.Tests
 			}
 		}
 
-		[Fact]
-		public void QualifyStepSavesTheTypedVehicleYear()
+		// A dealership user's session and a sale of theirs with a customer and a vehicle of 2005.
+		private static ApplicationUserContext SaleWithVehicle(out Guid saleId, out Guid vehicleId)
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 			string suffix = Guid.NewGuid().ToString("N");
@@ -65,15 +65,30 @@ namespace Dealership.Tests
 			userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
 			userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);
 
+			saleId = sale.SaleId;
+			vehicleId = vehicle.VehicleId;
+			return userContext;
+		}
+
+		// The sale as Home opens it in the sale form.
+		private static PassengerSaleForm OpenSale(Home home, Guid saleId)
+		{
+			home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+				.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, saleId) });
+			return Application.OpenForms.OfType<PassengerSaleForm>().Single();
+		}
+
+		[Fact]
+		public void QualifyStepSavesTheTypedVehicleYear()
+		{
+			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
 			using (var home = new Home(userContext))
 			{
-				home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
-					.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, sale.SaleId) });
-				PassengerSaleForm saleForm = Application.OpenForms.OfType<PassengerSaleForm>().Single();
+				PassengerSaleForm saleForm = OpenSale(home, saleId);
 				try
 				{
 					var openedSale = (DOSale)saleForm.CurrentDataObject;
-					var saleVehicle = openedSale.SaleVehicles.GetFirstItem<DOSaleVehicle>(row => row.VehicleId == vehicle.VehicleId);
+					var saleVehicle = openedSale.SaleVehicles.GetFirstItem<DOSaleVehicle>(row => row.VehicleId == vehicleId);
 					// As the precheck builds it: a new insurance product of the vehicle, on the rules'
 					// insurance requirements, registering nothing itself.
 					var requirements = new BFDealerzone(userContext).GetValidationRequirements(ProductClass.Insurance);
@@ -87,7 +102,40 @@ namespace Dealership.Tests
 						year.Value = 2011m;
 						qualify.Save();
 					}
-					Assert.Equal(2011, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, false).ManuYear);
+					Assert.Equal(2011, new BFVehicle(userContext).SelectVehicle(vehicleId, false).ManuYear);
+				}
+				finally
+				{
+					saleForm.Close();
+					saleForm.Dispose();
+				}
+			}
+		}
+
+		// The sale workflow's registration opens the sale product wizard on the products and their
+		// merged requirements; its step is the qualify view, and its forward button saves the typed
+		// vehicle year before registering.
+		[Fact]
+		public void SaleProductWizardSavesTheTypedVehicleYear()
+		{
+			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm saleForm = OpenSale(home, saleId);
+				try
+				{
+					var openedSale = (DOSale)saleForm.CurrentDataObject;
+					var products = new DOBaseCollection { new DOSaleProduct { VehicleId = vehicleId, Sale = openedSale, Product = new DOProduct { ProductClass = ProductClass.Insurance } } };
+					var requirements = new BFDealerzone(userContext).GetValidationRequirements(ProductClass.Insurance);
+					using (var wizard = new Welvorio.RichClient.MC3Desktop.Administration.SaleProduct.WizardSaleProduct(userContext, products, requirements))
+					{
+						wizard.Show();
+						AppDecimalBox year = AllControls(wizard).OfType<AppDecimalBox>().Single(box => box.Name == "FldVehicleYear");
+						Assert.Equal(2005m, year.Value);
+						year.Value = 2013m;
+						AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+					}
+					Assert.Equal(2013, new BFVehicle(userContext).SelectVehicle(vehicleId, false).ManuYear);
 				}
 				finally
 				{

@@ -89,6 +89,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             // throws here.
             var saleProduct = WizContext.Entities[WizContext.CurrentStepId];
             _saleProductQualify.ParentWizContext = WizContext;
+            // The view asks for the fields the wizard was opened with.
+            _saleProductQualify.CurrentValidationReqs = WizContext.ConfigForm;
             _saleProductQualify.Bind(saleProduct);
         }
 
