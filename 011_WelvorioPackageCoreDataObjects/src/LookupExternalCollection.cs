@@ -255,21 +255,7 @@ namespace Welvorio.Package.Core.DataObjects
         // Collections that the vehicle form (015 VehicleFormBase) adds entries to and no other member holds.
         VehicleTrim = 14401,
         SteeringLocation = 14402,
-        EngineLayout = 14403,
-        // The sale product qualify view's (012) names for the vehicle and city collections.
-        ExtColor = VehicleColorExterior,
-        Make = VehicleManufacturer,
-        SourceVehicleModel = VehicleModel,
-        SourceVehicleVariant = VehicleVariant,
-        VehicleModelVariant = VehicleVariant,
-        SuburbType = LocationCity,
-        // The qualify form's (015) names.
-        PostalCity = LocationCity,
-        VehicleMake = VehicleManufacturer,
-        VehicleColor = VehicleColorExterior,
-        VehicleTransmissionType = VehicleTransmission,
-        VehicleTurboType = VehicleTurbo,
-        VehicleDriveSystemType = VehicleDriveSystem
+        EngineLayout = 14403
     }
 
 

@@ -318,10 +318,6 @@ namespace Welvorio.Package.Core.DataObjects
         PostMoneyOutAccount = SaleMoneyOutValue,
         FinanceAdminFeePeriod = TimePeriod,
         // The campaign types that the extension settings (012 ExtensionParams) offer (i16d).
-        CampaignTypes = 1640001,
-        // The sale product qualify view's (012) names.
-        FinSecurityType = FinanceSecurityType,
-        OdometerStatusEnum = VehicleOdometerStatus,
-        VehiclePrevOwner = VehiclePrevOwnerType
+        CampaignTypes = 1640001
     }
 }

@@ -127,9 +127,6 @@ namespace Welvorio.Package.Core.DataObjects
         // Member that the product family list step (015 Administration/ProductFamily) names.
         FeeEnterprise = 15600,
         // Member that the sale product wizard's step (012 WizardStepSaleProductEdit) names.
-        OtherCoverInsuranceProduct = 15601,
-        // The qualify form's (015) names for the add-on and the core insurance products.
-        Vas = AddOnProduct,
-        Core = Insurance
+        OtherCoverInsuranceProduct = 15601
     }
 }

@@ -8,8 +8,6 @@ namespace Welvorio.Package.Core.DataObjects
         None = 0,
         Financed = 100,
         Cash = 200,
-        Giveaway = 300,
-        // The sale product qualify view's (012) name for no payment type.
-        Undefined = None
+        Giveaway = 300
     }
 }

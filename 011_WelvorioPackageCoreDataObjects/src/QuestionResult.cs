@@ -17,9 +17,8 @@ public enum QuestionResult
     // Members that the business rules (010) name.
     NotDefined,
     NotSet
-    // Members that the sale product qualify view (012) names: Unknown is its bind part's name for DontKnow.
+    // Members that the sale product qualify view (012) names.
     ,DontKnow
-    ,Unknown = DontKnow
     ,QuestionAnswered
     ,QuestionNotAnswered
 }

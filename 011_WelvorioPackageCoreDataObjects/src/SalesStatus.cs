@@ -25,7 +25,4 @@ public enum SalesStatus
     // Supplier kinds that the sale product and trade-in views (012) name.
     Potential = 1 << 15,
     InStock = 1 << 16
-    // The sale product qualify view's (012) names for the finance and insurance suppliers.
-    ,Financier = Finance
-    ,Insurer = Insurance
 }

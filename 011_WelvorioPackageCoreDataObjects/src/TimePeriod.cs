@@ -18,10 +18,5 @@ namespace Welvorio.Package.Core.DataObjects
         Yearly,
         // Members that the administration views (012) name.
         Quarter
-        ,
-        // The sale product qualify view's (012) names for the payment frequencies.
-        PerWeeker = Week,
-        PerFortnighter = Fortnight,
-        PerMonth = Month
     }
 }

@@ -32,8 +32,6 @@ namespace Welvorio.Package.Core.DataObjects
 		Refer = 15502,
 		Register = 15503,
 		// The action the sale product qualify view (012) asks requirements for when none are given.
-		AddInsuranceProduct = 15504,
-		// The qualify form's (015) name for a referral.
-		Referral = Refer
+		AddInsuranceProduct = 15504
 	}
 }

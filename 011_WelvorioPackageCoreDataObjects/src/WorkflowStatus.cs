@@ -34,8 +34,6 @@ namespace Welvorio.Package.Core.DataObjects
 		Referred = 15504,
 		Registered = 15505,
 		Revoked = 15506,
-		Sold = 15507,
-		// The sale product qualify view's (012) name.
-		Completed = Complete
+		Sold = 15507
 	}
 }

@@ -80,10 +80,10 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 switch (saleProduct.Product.ProductClass)
                 {
-                    case ProductClass.Vas:
+                    case ProductClass.AddOnProduct:
                         productType = Resources.ProductVAS;
                         break;
-                    case ProductClass.Core:
+                    case ProductClass.Insurance:
                         productType = saleProduct.Product.Caption;
                         break;
                     case ProductClass.Warranty:
@@ -176,7 +176,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                     // The first registration uses the workflow this dialog was opened with. A
                     // referral, if accepted, triggers a second call below with
-                    // WorkflowAction.Referral.
+                    // WorkflowAction.Refer.
                     QuoteResult = bfDealerzone.RegisterSaleProduct(saleProduct, this.ResolveWorkflowToApply());
                     if (QuoteResult != null)
                     {
@@ -199,7 +199,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                             // This replaces QuoteResult, so the GeneralMessage check below reads
                             // the referral response, not the first one.
-                            QuoteResult = bfDealerzone.RegisterSaleProduct(saleProduct, WorkflowAction.Referral);
+                            QuoteResult = bfDealerzone.RegisterSaleProduct(saleProduct, WorkflowAction.Refer);
                         }
 
                         // This check runs on whichever quote result came back last, whether or not
@@ -419,7 +419,7 @@ public class PassengerSaleProductQualify : AppFormBase
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 // Postal cities are not tied to a vehicle, so VehicleClass.None is used.
                 var LookupExternal =
-                    bfEnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.PostalCity);
+                    bfEnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.LocationCity);
 
                 var dialog = new EditLookupExternalDialog(this.CurrentUserContext, LookupExternal);
 
@@ -455,7 +455,7 @@ public class PassengerSaleProductQualify : AppFormBase
             {
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
-                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleMake);
+                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer);
 
                 var dialog = new Manufacturer(this.CurrentUserContext, LookupExternal);
 
@@ -530,7 +530,7 @@ public class PassengerSaleProductQualify : AppFormBase
             {
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
-                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColor);
+                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior);
 
                 var dialog = new LookupColor(this.CurrentUserContext, LookupExternal);
 
@@ -582,7 +582,7 @@ public class PassengerSaleProductQualify : AppFormBase
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
                     bfEnvironment.CreateLookupExternal(vehicle.VehicleClass,
-                        LookupExternalCollection.VehicleTransmissionType);
+                        LookupExternalCollection.VehicleTransmission);
 
                 var dialog = new Transmission(this.CurrentUserContext, LookupExternal);
 
@@ -599,7 +599,7 @@ public class PassengerSaleProductQualify : AppFormBase
             {
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
-                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTurboType);
+                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTurbo);
 
                 var dialog = new EditLookupExternalDialog(this.CurrentUserContext, LookupExternal);
 
@@ -617,7 +617,7 @@ public class PassengerSaleProductQualify : AppFormBase
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
                     bfEnvironment.CreateLookupExternal(vehicle.VehicleClass,
-                        LookupExternalCollection.VehicleDriveSystemType);
+                        LookupExternalCollection.VehicleDriveSystem);
 
                 var dialog = new DriveSystem(this.CurrentUserContext, LookupExternal);
 

@@ -143,7 +143,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 						InsFlagHasExclusionsY.Value = doVehicle.InsuranceFlagsHasExclusions == QuestionResult.Yes;
 						InsFlagHasExclusionsN.Value = doVehicle.InsuranceFlagsHasExclusions == QuestionResult.No;
-						InsFlagHasExclusionsIAF.Value = doVehicle.InsuranceFlagsHasExclusions == QuestionResult.Unknown;
+						InsFlagHasExclusionsIAF.Value = doVehicle.InsuranceFlagsHasExclusions == QuestionResult.DontKnow;
 						
 						InsuranceExclusionsPanel.Visible = true;
 						// Each exclusion is shown on its own line in one text field.
@@ -404,7 +404,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsVehModMade))
 					{
 						AttributesPanel.Visible = true;
-						FldVehicleMake.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.Make, doVehicle.ManuId, true));
+						FldVehicleMake.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer, doVehicle.ManuId, true));
 						FldVehicleMake.SelectedGuid = doVehicle.ManuId;
 						// The model list is bound before a model is selected, and the trim list
 						// before a trim, since selection only works against items already loaded.
@@ -481,7 +481,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsVehColor))
 					{
 						AttributesColorPanel.Visible = true;
-						FldVehicleColor.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.ExtColor, doVehicle.ExtColor1Id, true));
+						FldVehicleColor.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, doVehicle.ExtColor1Id, true));
 						FldVehicleColor.SelectedGuid = doVehicle.ExtColor1Id;
 					}
 					else
@@ -592,7 +592,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsVehPrevOwnerType))
 					{
 						AttributesPreviousOwnerPanel.Visible = true;
-						FldVehiclePreviousOwnerType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehiclePrevOwner, doVehicle.PrevOwnerTypeId, true));
+						FldVehiclePreviousOwnerType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehiclePrevOwnerType, doVehicle.PrevOwnerTypeId, true));
 						FldVehiclePreviousOwnerType.SelectedGuid = doVehicle.PrevOwnerTypeId;
 						FldVehiclePreviousOwnerCountry.SetItems(bfEnvironment.SelectCountries(doVehicle.PrevCountryId, true));
 						FldVehiclePreviousOwnerCountry.SelectedGuid = doVehicle.PrevCountryId;
@@ -607,7 +607,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						FldIsVehicleModifiedPanel.Visible = true;
 						FldIsVehicleModifiedY.Value = doVehicle.InsuranceFlagsHasModifications == QuestionResult.Yes;
 						FldIsVehicleModifiedN.Value = doVehicle.InsuranceFlagsHasModifications == QuestionResult.No;
-						FldIsVehicleModifiedNot.Value = doVehicle.InsuranceFlagsHasModifications == QuestionResult.Unknown;
+						FldIsVehicleModifiedNot.Value = doVehicle.InsuranceFlagsHasModifications == QuestionResult.DontKnow;
 					}
 					else
 					{
@@ -618,27 +618,27 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					{
 						InsuranceModificationPanel.Visible = true;
 						InsFlagHasCertifiedSuspensionY.Value = doVehicle.InsuranceFlagsHasCertifiedSuspension == QuestionResult.Yes;
-						InsFlagHasCertifiedSuspensionIAF.Value = doVehicle.InsuranceFlagsHasCertifiedSuspension == QuestionResult.Unknown;
+						InsFlagHasCertifiedSuspensionIAF.Value = doVehicle.InsuranceFlagsHasCertifiedSuspension == QuestionResult.DontKnow;
 						InsFlagHasCertifiedSuspensionNo.Value = doVehicle.InsuranceFlagsHasCertifiedSuspension == QuestionResult.No;
 
 						InsFlagHasExternalVentedAfterMarketAirFilterPodY.Value = doVehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod == QuestionResult.Yes;
-						InsFlagHasExternalVentedAfterMarketAirFilterPodIAF.Value = doVehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod == QuestionResult.Unknown;
+						InsFlagHasExternalVentedAfterMarketAirFilterPodIAF.Value = doVehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod == QuestionResult.DontKnow;
 						InsFlagHasExternalVentedAfterMarketAirFilterPodNo.Value = doVehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod == QuestionResult.No;
 
 						InsFlagHasIntercoolerUpgradeY.Value = doVehicle.InsuranceFlagsHasIntercoolerUpgrade == QuestionResult.Yes;
-						InsFlagHasIntercoolerUpgradeIAF.Value = doVehicle.InsuranceFlagsHasIntercoolerUpgrade == QuestionResult.Unknown;
+						InsFlagHasIntercoolerUpgradeIAF.Value = doVehicle.InsuranceFlagsHasIntercoolerUpgrade == QuestionResult.DontKnow;
 						InsFlagHasIntercoolerUpgradeNo.Value = doVehicle.InsuranceFlagsHasIntercoolerUpgrade == QuestionResult.No;
 
 						InsFlagHasPerformanceEnhancingComputerOrChipUpgradeY.Value = doVehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade == QuestionResult.Yes;
-						InsFlagHasPerformanceEnhancingComputerOrChipUpgradeIAF.Value = doVehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade == QuestionResult.Unknown;
+						InsFlagHasPerformanceEnhancingComputerOrChipUpgradeIAF.Value = doVehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade == QuestionResult.DontKnow;
 						InsFlagHasPerformanceEnhancingComputerOrChipUpgradeNo.Value = doVehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade == QuestionResult.No;
 
 						InsFlagHasBlowoffValveY.Value = doVehicle.InsuranceFlagsHasBlowoffValve == QuestionResult.Yes;
-						InsFlagHasBlowoffValveIAF.Value = doVehicle.InsuranceFlagsHasBlowoffValve == QuestionResult.Unknown;
+						InsFlagHasBlowoffValveIAF.Value = doVehicle.InsuranceFlagsHasBlowoffValve == QuestionResult.DontKnow;
 						InsFlagHasBlowoffValveNo.Value = doVehicle.InsuranceFlagsHasBlowoffValve == QuestionResult.No;
 
 						InsFlagHasExhaustModsSensorsIntactY.Value = doVehicle.InsuranceFlagsHasExhaustModsSensorsIntact == QuestionResult.Yes;
-						InsFlagHasExhaustModsSensorsIntactIAF.Value = doVehicle.InsuranceFlagsHasExhaustModsSensorsIntact == QuestionResult.Unknown;
+						InsFlagHasExhaustModsSensorsIntactIAF.Value = doVehicle.InsuranceFlagsHasExhaustModsSensorsIntact == QuestionResult.DontKnow;
 						InsFlagHasExhaustModsSensorsIntactNo.Value = doVehicle.InsuranceFlagsHasExhaustModsSensorsIntact == QuestionResult.No;
 					}
 					else
@@ -742,7 +742,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsCompany))
 					{
 						AVehiclePolicyInsurerPanel.Visible = true;
-						FldVehiclePolicyInsurer.SetItems(bfCompany.SelectSuppliers(SalesStatus.Insurer, saleProduct.Sale.InsCompanyId, true));
+						FldVehiclePolicyInsurer.SetItems(bfCompany.SelectSuppliers(SalesStatus.Insurance, saleProduct.Sale.InsCompanyId, true));
 						FldVehiclePolicyInsurer.SelectedGuid = saleProduct.Sale.InsCompanyId;
 					}
 					else
@@ -755,7 +755,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						FIRelatedFinancierPanel.Visible = true;
 						// SaleFinance is dereferenced unguarded here and in the finance sections
 						// below, so those fields need a finance record on the sale.
-						FldFinancier.SetItems(bfCompany.SelectSuppliers(SalesStatus.Financier, saleProduct.Sale.SaleFinance.FinCompanyId, true));
+						FldFinancier.SetItems(bfCompany.SelectSuppliers(SalesStatus.Finance, saleProduct.Sale.SaleFinance.FinCompanyId, true));
 						FldFinancier.SelectedGuid = saleProduct.Sale.SaleFinance.FinCompanyId;
 					}
 					else
@@ -829,7 +829,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsSecurityType))
 					{
 						SecurityTypePanel.Visible = true;
-						FldSecurityType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.FinSecurityType, Guid.Empty, true));
+						FldSecurityType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.FinanceSecurityType, Guid.Empty, true));
 						FldSecurityType.SelectedMember = (int)saleProduct.FinSecurityType;
 					}
 					else
@@ -874,7 +874,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						FldPaymentType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ProductPaymentType, Guid.Empty, true));
 						// When installments are required and no payment type has been chosen, the
 						// list defaults to member 100 instead of Undefined.
-						if (CurrentValidationReqs.HasConfigField(FormFieldType.InsScheduleInst) && saleProduct.InsPaymentType == ProductPaymentType.Undefined)
+						if (CurrentValidationReqs.HasConfigField(FormFieldType.InsScheduleInst) && saleProduct.InsPaymentType == ProductPaymentType.None)
 						{
 							FldPaymentType.SelectedMember = 100;
 						}
@@ -970,7 +970,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						InsuranceIsVehicleInVehicleStockYesCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == QuestionResult.Yes;
 						InsuranceIsVehicleInVehicleStockNoCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == QuestionResult.No;
 						// A missing MBI record or unanswered question shows as Don't know.
-						InsuranceIsVehicleInVehicleStockDontKnowCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == QuestionResult.Unknown || saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == null;
+						InsuranceIsVehicleInVehicleStockDontKnowCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == QuestionResult.DontKnow || saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == null;
 
 						// The reason box is only editable, and only filled, when the answer is No;
 						// the stored reason is not loaded otherwise.
@@ -995,7 +995,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						IsPolicyPreSaleArrangedPanel.Visible = true;
 						InsuranceIsPolicyPreSaleArrangedYesCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == QuestionResult.Yes;
 						InsuranceIsPolicyPreSaleArrangedNoCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == QuestionResult.No;
-						InsuranceIsPolicyPreSaleArrangedDontKnowCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == QuestionResult.Unknown || saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == null;
+						InsuranceIsPolicyPreSaleArrangedDontKnowCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == QuestionResult.DontKnow || saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == null;
 
 						
 						if (InsuranceIsPolicyPreSaleArrangedNoCheckBox.Value == false)
@@ -1059,7 +1059,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 					// A completed sale is locked and the method returns here, so the contract
 					// reference check below only runs for sales not yet completed.
-					if (saleProduct.WorkflowStatusEnum == WorkflowStatus.Completed)
+					if (saleProduct.WorkflowStatusEnum == WorkflowStatus.Complete)
 					{
 						InsFlagIsCustomerDisclaimerYes.Enabled = false;
 						IndividualDetailsPanel.Enabled = false;

@@ -151,7 +151,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 txtSuburb.Value = dataObject.MviFields.PaymentCustomerPostalAddressSuburb;
                 // The city list is loaded for the vehicle class, using the billing city id. The id
                 // is then selected so the combo shows it.
-                cmbCity.SetItems(bfEnvironment.SelectLookupExternalCollection(currentVehicle.VehicleClass, LookupExternalCollection.SuburbType, dataObject.MviFields.PaymentCustomerPostalAddressCityId, true));
+                cmbCity.SetItems(bfEnvironment.SelectLookupExternalCollection(currentVehicle.VehicleClass, LookupExternalCollection.LocationCity, dataObject.MviFields.PaymentCustomerPostalAddressCityId, true));
                 cmbCity.SelectedGuid = dataObject.MviFields.PaymentCustomerPostalAddressCityId;
                 txtPostalCode.Value = dataObject.MviFields.PaymentCustomerPostalAddressPostCode;
             }
@@ -712,7 +712,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                             }
                             else
                             {
-                                variant = bfEnv.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleModelVariant);
+                                variant = bfEnv.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleVariant);
                                 variant.ParentId = model.Id;
                                 variant.Name = newFrm.SelectedVariant.Caption;
                             }

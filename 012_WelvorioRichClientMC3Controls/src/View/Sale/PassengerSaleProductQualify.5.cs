@@ -355,7 +355,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					var altModel = searchResults.GetFirstItem<DOLookupExternal>(i => string.IsNullOrWhiteSpace(this.CurrentSaleVehicle?.AltModel) == false && i.Name == this.CurrentSaleVehicle?.AltModel);
 					if (altModel == null)
 					{
-						altModel = this.GetBFEnvironment(this.CurrentUserContext).CreateLookupExternal(this.CurrentSaleVehicle.Vehicle.VehicleClass, LookupExternalCollection.SourceVehicleModel);
+						altModel = this.GetBFEnvironment(this.CurrentUserContext).CreateLookupExternal(this.CurrentSaleVehicle.Vehicle.VehicleClass, LookupExternalCollection.VehicleModel);
 						altModel.Name = this.CurrentSaleVehicle.AltModel;
 						searchResults.Add(altModel);
 					}
@@ -385,7 +385,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					var altModel = searchResults.GetFirstItem<DOLookupExternal>(i => string.IsNullOrWhiteSpace(this.CurrentSaleVehicle?.AltVariant) == false && i.Name == this.CurrentSaleVehicle?.AltVariant);
 					if (altModel == null)
 					{
-						altModel = this.GetBFEnvironment(this.CurrentUserContext).CreateLookupExternal(this.CurrentSaleVehicle.Vehicle.VehicleClass, LookupExternalCollection.SourceVehicleVariant);
+						altModel = this.GetBFEnvironment(this.CurrentUserContext).CreateLookupExternal(this.CurrentSaleVehicle.Vehicle.VehicleClass, LookupExternalCollection.VehicleVariant);
 						altModel.Name = this.CurrentSaleVehicle.AltVariant;
 						searchResults.Add(altModel);
 					}
@@ -445,7 +445,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     // Only weekly, fortnightly and monthly periods are offered. Copy() is taken
                     // before the names are changed, so the credit-card suffix is appended to that
                     // copy.
-                    var paymentFrequencies = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.TimePeriod, Guid.Empty, true).GetItems<DOLookupInternal>(e => e.Member == (int)TimePeriod.PerWeeker || e.Member == (int)TimePeriod.PerFortnighter || e.Member == (int)TimePeriod.PerMonth).Copy();
+                    var paymentFrequencies = bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.TimePeriod, Guid.Empty, true).GetItems<DOLookupInternal>(e => e.Member == (int)TimePeriod.Week || e.Member == (int)TimePeriod.Fortnight || e.Member == (int)TimePeriod.Month).Copy();
 					foreach (DOLookupInternal paymentFrequency in paymentFrequencies)
 					{
 						paymentFrequency.Name += AppResourceTranslation.Cap_CreditCard;
@@ -485,11 +485,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			{
 				switch ((TimePeriod) ((DOLookupInternal) this.cmbPaymentFrequency.SelectedValue).Member)
 				{
-					case TimePeriod.PerWeeker:
-					case TimePeriod.PerFortnighter:
+					case TimePeriod.Week:
+					case TimePeriod.Fortnight:
 						this.cmbPaymentDay.SetItems(this.mvvmDTIDDO.Weekdays);
 						break;
-					case TimePeriod.PerMonth:
+					case TimePeriod.Month:
 						this.cmbPaymentDay.SetItems(this.mvvmDTIDDO.MonthlyDays);
 						break;
 				}
@@ -510,7 +510,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				// weekday. Monthly and any other frequency clear and disable the date combo.
 				switch ((TimePeriod) ((DOLookupInternal) this.cmbPaymentFrequency.SelectedValue).Member)
 				{
-					case TimePeriod.PerWeeker:
+					case TimePeriod.Week:
 					{
 						// FirstOrDefault gives null when no entry matches the selected weekday,
 						// and the next line then reads Dates from it.
@@ -530,7 +530,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						}
 						break;
 					}
-					case TimePeriod.PerFortnighter:
+					case TimePeriod.Fortnight:
 					{
 						var paymentDate = this.mvvmDTIDDO.FortnightlyDates.FirstOrDefault(d => d.Weekday == ((DOLookupInternal)this.cmbPaymentDay.SelectedValue).Member);
 						this.cmbPaymentDate.SetItems(paymentDate.Dates);
