@@ -17,4 +17,8 @@ public enum QuestionResult
     // Members that the business rules (010) name.
     NotDefined,
     NotSet
+    // Members that the sale product qualify view (012) names.
+    ,DontKnow
+    ,QuestionAnswered
+    ,QuestionNotAnswered
 }

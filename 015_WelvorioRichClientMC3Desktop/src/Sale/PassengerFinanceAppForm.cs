@@ -1167,7 +1167,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 // on the config object that is reused for validation below.
                                 configForm.RelatedProductRefEnums = configForm.RelatedProductRefEnums.Where(p => p == financeProduct.Product.ProductRefEnum).ToList();
 
-#if FORM_PassengerSaleProductQualify
                                 var productQualify = new PassengerSaleProductQualify(this.CurrentUserContext, financeProduct, WorkflowAction.Qualify, configForm)
                                 {
                                     DisableRegisterSaleProduct = true,
@@ -1185,7 +1184,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                                 {
                                     return;
                                 }
-#endif
                             }
                             else
                             {
@@ -1359,7 +1357,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             newDO.ProductRefEnum = financeFAOProduct.Product.ProductRefEnum;
                         }
 
-#if FORM_PassengerSaleProductQualify
                         var productQualify = new PassengerSaleProductQualify(this.CurrentUserContext, financeFAOProduct, WorkflowAction.Qualify, configForm)
                         {
                             DisableRegisterSaleProduct = true,
@@ -1373,7 +1370,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             bf.SaveSale(currentDO, newDO);
                             this.Rebind(newDO);
                         }
-#endif
                     }
                 }
                 else if (e.Command == ResourceStrings.CommandFinanceApplicationAll)
@@ -2233,7 +2229,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         product.SaleTaxStatusEnum = saleProductDeal.SaleTaxStatusEnum;
                     }
 
-#if FORM_PassengerSaleProductQualify
                     PassengerSaleProductQualify viewSaleProductQualify = null;
 
                     if (this.QualifyFinanceProduct(product, configForm, ref viewSaleProductQualify))
@@ -2248,7 +2243,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     {
                         this.ShowMessage(ResourceStrings.MessageBoxTitleConfirm, ResourceStrings.PromptFinanceQuoteSelect, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-#endif
                 }
             }
 
@@ -2256,7 +2250,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             return false;
         }
 
-#if FORM_PassengerSaleProductQualify
         /// <summary>
         /// Unwraps the activation steps for performing a finance quote.
         /// </summary>
@@ -2328,7 +2321,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 return false;
             }
         }
-#endif
 
         /// <summary>
         /// Saves the customers and vehicles of a sale.

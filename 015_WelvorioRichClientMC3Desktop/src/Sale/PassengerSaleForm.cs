@@ -1584,7 +1584,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
               configFormContract.RelatedProductRefEnums = configFormContract.RelatedProductRefEnums.Where(productRef => productRef == newSaleProductIns.Product.ProductRefEnum).ToList();
 
               // Product Submission
-#if FORM_PassengerSaleProductQualify
               var vehicleSaleProductInsuranceForm = new PassengerSaleProductQualify(CurrentUserContext, newSaleProductIns, WorkflowAction.Submit, configFormContract);
               // The qualify form must not register the product itself. It only collects data,
               // which is then rebound and saved here.
@@ -1599,7 +1598,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
               {
                 return;
               }
-#endif
             }
             else
             {
@@ -1796,7 +1794,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           }
 
           // This is a precheck form, so set it up appropriately.
-#if FORM_PassengerSaleProductQualify
           var formProductInsurance = new PassengerSaleProductQualify(CurrentUserContext, productInsNew, WorkflowAction.Submit, drConfigForm);
           formProductInsurance.DisableRegisterSaleProduct = true;
           // As a precheck, the form neither registers a product nor stops on validation errors.
@@ -1810,7 +1807,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // Rebind on already saved data
             Rebind(currentSale);
           }
-#endif
         }
         return;
       }
@@ -3041,7 +3037,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           }
 
           // Pre quote something
-#if FORM_PassengerSaleProductQualify
           PassengerSaleProductQualify formSaleProductQualify = null;
           if (mfShowSaleProductQte(saleProduct, configFormContract, ref formSaleProductQualify))
           {
@@ -3053,14 +3048,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
           {
             ShowMessage(MessageText.lblSaleCaption, MessageText.msgSaleProductQuoteInformationPolicy, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           }
-#endif
         }
       }
 
       return false;
     }
 
-#if FORM_PassengerSaleProductQualify
     // Quote
     private bool mfShowSaleProductQte(DOSaleProduct bfSaleProduct, DOConfigForm configFormContract, ref PassengerSaleProductQualify formSaleProductQualify)
     {
@@ -3119,7 +3112,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         formSaleProductQualify.CommandInvoked -= new CommandInvokedEventHandler(mfOnContractSaleCommand);
       }
     }
-#endif
 
     // A save from the qualify form disables the quote step
     private void mfOnContractSaleCommand(object sender, CommandEventArgs e)

@@ -26,6 +26,7 @@ using LookupColor = Welvorio.RichClient.MC3Desktop.Administration.LookupColor.Ed
 using Transmission = Welvorio.RichClient.MC3Desktop.Administration.Transmission.EditTransmissionDialog;
 using DriveSystem = Welvorio.RichClient.MC3Desktop.Administration.DriveSystem.EditDriveSystemDialog;
 using Company = Welvorio.RichClient.MC3Desktop.Contact.CompanyForm;
+using Resources = Welvorio.RichClient.MC3Desktop.Resources;
 
 
 public class PassengerSaleProductQualify : AppFormBase
@@ -79,10 +80,10 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 switch (saleProduct.Product.ProductClass)
                 {
-                    case ProductClass.Vas:
+                    case ProductClass.AddOnProduct:
                         productType = Resources.ProductVAS;
                         break;
-                    case ProductClass.Core:
+                    case ProductClass.Insurance:
                         productType = saleProduct.Product.Caption;
                         break;
                     case ProductClass.Warranty:
@@ -175,7 +176,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                     // The first registration uses the workflow this dialog was opened with. A
                     // referral, if accepted, triggers a second call below with
-                    // WorkflowAction.Referral.
+                    // WorkflowAction.Refer.
                     QuoteResult = bfDealerzone.RegisterSaleProduct(saleProduct, this.ResolveWorkflowToApply());
                     if (QuoteResult != null)
                     {
@@ -198,7 +199,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                             // This replaces QuoteResult, so the GeneralMessage check below reads
                             // the referral response, not the first one.
-                            QuoteResult = bfDealerzone.RegisterSaleProduct(saleProduct, WorkflowAction.Referral);
+                            QuoteResult = bfDealerzone.RegisterSaleProduct(saleProduct, WorkflowAction.Refer);
                         }
 
                         // This check runs on whichever quote result came back last, whether or not
@@ -266,9 +267,9 @@ public class PassengerSaleProductQualify : AppFormBase
                     var bfVehicle = GetBFVehicle(CurrentUserContext);
                     // When this workflow completed, we save the vehicle information before close this form 
                     // SCR#6268 If persist the PST configuration vehicle after the create sale product operation. 
-                    foreach (var vehicle in saleProduct.Sale.SaleVehicles )
+                    foreach (DOSaleVehicle vehicle in saleProduct.Sale.SaleVehicles )
                     {
-                        bfVehicle.SaveVehicle(originalDataObject: null, vehicle.Vehicle);
+                        bfVehicle.SaveVehicle(null, vehicle.Vehicle);
                     }
                 }
             }
@@ -407,7 +408,7 @@ public class PassengerSaleProductQualify : AppFormBase
                 return;
 
             var findVehicle =
-                saleProduct.Sale.SaleVehicles.GetFirstItem(p => p.VehicleId == saleProduct.VehicleId);
+                saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(p => p.VehicleId == saleProduct.VehicleId);
 
             // When the product's VehicleId matches no sale vehicle, the sale's primary vehicle
             // supplies the vehicle class for new lookups.
@@ -418,7 +419,7 @@ public class PassengerSaleProductQualify : AppFormBase
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 // Postal cities are not tied to a vehicle, so VehicleClass.None is used.
                 var LookupExternal =
-                    bfEnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.PostalCity);
+                    bfEnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.LocationCity);
 
                 var dialog = new EditLookupExternalDialog(this.CurrentUserContext, LookupExternal);
 
@@ -426,7 +427,7 @@ public class PassengerSaleProductQualify : AppFormBase
                 {
                     // The new lookup is saved only after the dialog returns OK. On cancel the
                     // created object is simply dropped.
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetPostalCity(LookupExternal);
                 }
@@ -442,7 +443,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveCountry(originalDataObject: null, returnDataObject: country);
+                    bfEnvironment.SaveCountry(null, country);
 
                     this.tcPassengerSaleProductQualify.SetPostalCountry(country);
                 }
@@ -454,13 +455,13 @@ public class PassengerSaleProductQualify : AppFormBase
             {
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
-                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleMake);
+                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer);
 
                 var dialog = new Manufacturer(this.CurrentUserContext, LookupExternal);
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetVehicleManufacturer(LookupExternal);
                 }
@@ -490,7 +491,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetVehicleModel(LookupExternal);
                 }
@@ -518,7 +519,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetVehicleVariant(LookupExternal);
                 }
@@ -529,13 +530,13 @@ public class PassengerSaleProductQualify : AppFormBase
             {
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
-                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColor);
+                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior);
 
                 var dialog = new LookupColor(this.CurrentUserContext, LookupExternal);
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetExtColor1(LookupExternal);
                 }
@@ -552,7 +553,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetEngineType1(LookupExternal);
                 }
@@ -569,7 +570,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetFuelType1(LookupExternal);
                 }
@@ -581,13 +582,13 @@ public class PassengerSaleProductQualify : AppFormBase
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
                     bfEnvironment.CreateLookupExternal(vehicle.VehicleClass,
-                        LookupExternalCollection.VehicleTransmissionType);
+                        LookupExternalCollection.VehicleTransmission);
 
                 var dialog = new Transmission(this.CurrentUserContext, LookupExternal);
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetTransmission(LookupExternal);
                 }
@@ -598,13 +599,13 @@ public class PassengerSaleProductQualify : AppFormBase
             {
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
-                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTurboType);
+                    bfEnvironment.CreateLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehicleTurbo);
 
                 var dialog = new EditLookupExternalDialog(this.CurrentUserContext, LookupExternal);
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetTurbo(LookupExternal);
                 }
@@ -616,13 +617,13 @@ public class PassengerSaleProductQualify : AppFormBase
                 var bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
                 var LookupExternal =
                     bfEnvironment.CreateLookupExternal(vehicle.VehicleClass,
-                        LookupExternalCollection.VehicleDriveSystemType);
+                        LookupExternalCollection.VehicleDriveSystem);
 
                 var dialog = new DriveSystem(this.CurrentUserContext, LookupExternal);
 
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    bfEnvironment.SaveLookupExternal(originalDataObject: null, returnDataObject: LookupExternal);
+                    bfEnvironment.SaveLookupExternal(null, LookupExternal);
 
                     this.tcPassengerSaleProductQualify.SetDriveSystem(LookupExternal);
                 }

@@ -14,6 +14,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules.DealerzoneService;
 using DOBase = GarveRo.Core.DataObjects.DOBase;
+using DOLookupExternal = Welvorio.Package.Core.DataObjects.DOLookupExternal;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 
@@ -68,7 +69,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					// CurrentSaleVehicle can still be null when no row references that vehicle.
 					CurrentSaleVehicle = saleProduct.Sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(delegate(DOSaleVehicle doSaleVehicle)
 					{
-						return doSaleVehicle.VehicleScope == SaleVehicleScope.Policyholder;
+						return doSaleVehicle.SaleVehicleType == SaleVehicleType.Sale;
 					});
 
 					// doVehicle is dereferenced unguarded in later sections (exclusions, address
@@ -142,7 +143,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 						InsFlagHasExclusionsY.Value = doVehicle.InsuranceFlagsHasExclusions == QuestionResult.Yes;
 						InsFlagHasExclusionsN.Value = doVehicle.InsuranceFlagsHasExclusions == QuestionResult.No;
-						InsFlagHasExclusionsIAF.Value = doVehicle.InsuranceFlagsHasExclusions == QuestionResult.Unknown;
+						InsFlagHasExclusionsIAF.Value = doVehicle.InsuranceFlagsHasExclusions == QuestionResult.DontKnow;
 						
 						InsuranceExclusionsPanel.Visible = true;
 						// Each exclusion is shown on its own line in one text field.
@@ -403,11 +404,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsVehModMade))
 					{
 						AttributesPanel.Visible = true;
-						FldVehicleMake.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.Make, doVehicle.ManuId, true));
+						FldVehicleMake.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleManufacturer, doVehicle.ManuId, true));
 						FldVehicleMake.SelectedGuid = doVehicle.ManuId;
 						// The model list is bound before a model is selected, and the trim list
 						// before a trim, since selection only works against items already loaded.
-						DataBindModelForVehiclePolicy(doVehicle.ModelId);
+						ReloadVariantModelMakeCombos(doVehicle.ModelId);
 						// An alternative model name on the sale vehicle overrides the vehicle's
 						// catalogued model; the same applies to the variant below.
 						if (string.IsNullOrWhiteSpace(CurrentSaleVehicle?.AltModel))
@@ -419,17 +420,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 							var tempLook = FldVehicleModel.GetItem(CurrentSaleVehicle?.AltModel);
 							FldVehicleModel.SelectedValue = tempLook;
 						}
-						DataBindTrim(doVehicle.VariantId);			
+						ReloadVariantCombo(doVehicle.VariantId);			
 						if (string.IsNullOrWhiteSpace(CurrentSaleVehicle?.AltVariant))
 						{
 							// The vehicle's variant is only selected if it is a branch of the
-							// selected model, so a variant from another model is left unselected.
-							// The selected model is assumed to be a lookup item here; with no
-							// selection this dereference fails.
+							// selected model, so a variant from another model (or with no model) is
+							// left unselected.
 							var doLookupExternal = FldVehicleModel.SelectedValue as DOLookupExternal;
-							var doBranch = doLookupExternal.Branches.GetFirstItem<DOLookupExternal>(delegate(DOLookupExternal doBranchLookup)
+							var doBranch = doLookupExternal?.Branches.GetFirstItem<DOLookupExternal>(delegate(DOLookupExternal doBranchLookup)
 							{
-								return doVehicle.VariantId == doBranchLookup.Guid;
+								return doVehicle.VariantId == doBranchLookup.Id;
 							});
 
 							if (doBranch != null)
@@ -481,7 +481,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsVehColor))
 					{
 						AttributesColorPanel.Visible = true;
-						FldVehicleColor.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.ExtColor, doVehicle.ExtColor1Id, true));
+						FldVehicleColor.SetItems(bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleColorExterior, doVehicle.ExtColor1Id, true));
 						FldVehicleColor.SelectedGuid = doVehicle.ExtColor1Id;
 					}
 					else
@@ -520,7 +520,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						// list.
 						var itemCollection = bfEnvironment.SelectLookupExternalCollection(doVehicle.VehicleClass, LookupExternalCollection.VehicleFuelType, doVehicle.FuelType1Id, true).GetItems<DOLookupExternal>(delegate(DOLookupExternal doLookExt)
 						{
-							return doLookExt.IsActive == true;
+							return doLookExt.Active == true;
 						});
 						FldVehicleFuelType.SetItems(itemCollection);
 
@@ -592,7 +592,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsVehPrevOwnerType))
 					{
 						AttributesPreviousOwnerPanel.Visible = true;
-						FldVehiclePreviousOwnerType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehiclePrevOwner, doVehicle.PrevOwnerTypeId, true));
+						FldVehiclePreviousOwnerType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.VehiclePrevOwnerType, doVehicle.PrevOwnerTypeId, true));
 						FldVehiclePreviousOwnerType.SelectedGuid = doVehicle.PrevOwnerTypeId;
 						FldVehiclePreviousOwnerCountry.SetItems(bfEnvironment.SelectCountries(doVehicle.PrevCountryId, true));
 						FldVehiclePreviousOwnerCountry.SelectedGuid = doVehicle.PrevCountryId;
@@ -607,7 +607,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						FldIsVehicleModifiedPanel.Visible = true;
 						FldIsVehicleModifiedY.Value = doVehicle.InsuranceFlagsHasModifications == QuestionResult.Yes;
 						FldIsVehicleModifiedN.Value = doVehicle.InsuranceFlagsHasModifications == QuestionResult.No;
-						FldIsVehicleModifiedNot.Value = doVehicle.InsuranceFlagsHasModifications == QuestionResult.Unknown;
+						FldIsVehicleModifiedNot.Value = doVehicle.InsuranceFlagsHasModifications == QuestionResult.DontKnow;
 					}
 					else
 					{
@@ -618,27 +618,27 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					{
 						InsuranceModificationPanel.Visible = true;
 						InsFlagHasCertifiedSuspensionY.Value = doVehicle.InsuranceFlagsHasCertifiedSuspension == QuestionResult.Yes;
-						InsFlagHasCertifiedSuspensionIAF.Value = doVehicle.InsuranceFlagsHasCertifiedSuspension == QuestionResult.Unknown;
+						InsFlagHasCertifiedSuspensionIAF.Value = doVehicle.InsuranceFlagsHasCertifiedSuspension == QuestionResult.DontKnow;
 						InsFlagHasCertifiedSuspensionNo.Value = doVehicle.InsuranceFlagsHasCertifiedSuspension == QuestionResult.No;
 
 						InsFlagHasExternalVentedAfterMarketAirFilterPodY.Value = doVehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod == QuestionResult.Yes;
-						InsFlagHasExternalVentedAfterMarketAirFilterPodIAF.Value = doVehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod == QuestionResult.Unknown;
+						InsFlagHasExternalVentedAfterMarketAirFilterPodIAF.Value = doVehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod == QuestionResult.DontKnow;
 						InsFlagHasExternalVentedAfterMarketAirFilterPodNo.Value = doVehicle.InsuranceFlagsHasExternalVentedAfterMarketAirFilterPod == QuestionResult.No;
 
 						InsFlagHasIntercoolerUpgradeY.Value = doVehicle.InsuranceFlagsHasIntercoolerUpgrade == QuestionResult.Yes;
-						InsFlagHasIntercoolerUpgradeIAF.Value = doVehicle.InsuranceFlagsHasIntercoolerUpgrade == QuestionResult.Unknown;
+						InsFlagHasIntercoolerUpgradeIAF.Value = doVehicle.InsuranceFlagsHasIntercoolerUpgrade == QuestionResult.DontKnow;
 						InsFlagHasIntercoolerUpgradeNo.Value = doVehicle.InsuranceFlagsHasIntercoolerUpgrade == QuestionResult.No;
 
 						InsFlagHasPerformanceEnhancingComputerOrChipUpgradeY.Value = doVehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade == QuestionResult.Yes;
-						InsFlagHasPerformanceEnhancingComputerOrChipUpgradeIAF.Value = doVehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade == QuestionResult.Unknown;
+						InsFlagHasPerformanceEnhancingComputerOrChipUpgradeIAF.Value = doVehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade == QuestionResult.DontKnow;
 						InsFlagHasPerformanceEnhancingComputerOrChipUpgradeNo.Value = doVehicle.InsuranceFlagsHasPerformanceEnhancingComputerOrChipUpgrade == QuestionResult.No;
 
 						InsFlagHasBlowoffValveY.Value = doVehicle.InsuranceFlagsHasBlowoffValve == QuestionResult.Yes;
-						InsFlagHasBlowoffValveIAF.Value = doVehicle.InsuranceFlagsHasBlowoffValve == QuestionResult.Unknown;
+						InsFlagHasBlowoffValveIAF.Value = doVehicle.InsuranceFlagsHasBlowoffValve == QuestionResult.DontKnow;
 						InsFlagHasBlowoffValveNo.Value = doVehicle.InsuranceFlagsHasBlowoffValve == QuestionResult.No;
 
 						InsFlagHasExhaustModsSensorsIntactY.Value = doVehicle.InsuranceFlagsHasExhaustModsSensorsIntact == QuestionResult.Yes;
-						InsFlagHasExhaustModsSensorsIntactIAF.Value = doVehicle.InsuranceFlagsHasExhaustModsSensorsIntact == QuestionResult.Unknown;
+						InsFlagHasExhaustModsSensorsIntactIAF.Value = doVehicle.InsuranceFlagsHasExhaustModsSensorsIntact == QuestionResult.DontKnow;
 						InsFlagHasExhaustModsSensorsIntactNo.Value = doVehicle.InsuranceFlagsHasExhaustModsSensorsIntact == QuestionResult.No;
 					}
 					else
@@ -742,7 +742,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsCompany))
 					{
 						AVehiclePolicyInsurerPanel.Visible = true;
-						FldVehiclePolicyInsurer.SetItems(bfCompany.SelectSuppliers(SalesStatus.Insurer, saleProduct.Sale.InsCompanyId, true));
+						FldVehiclePolicyInsurer.SetItems(bfCompany.SelectSuppliers(SalesStatus.Insurance, saleProduct.Sale.InsCompanyId, true));
 						FldVehiclePolicyInsurer.SelectedGuid = saleProduct.Sale.InsCompanyId;
 					}
 					else
@@ -755,7 +755,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						FIRelatedFinancierPanel.Visible = true;
 						// SaleFinance is dereferenced unguarded here and in the finance sections
 						// below, so those fields need a finance record on the sale.
-						FldFinancier.SetItems(bfCompany.SelectSuppliers(SalesStatus.Financier, saleProduct.Sale.SaleFinance.FinCompanyId, true));
+						FldFinancier.SetItems(bfCompany.SelectSuppliers(SalesStatus.Finance, saleProduct.Sale.SaleFinance.FinCompanyId, true));
 						FldFinancier.SelectedGuid = saleProduct.Sale.SaleFinance.FinCompanyId;
 					}
 					else
@@ -795,10 +795,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsScheduleInst))
 					{
 						FinancePaymentScheduleRefreshPanel.Visible = true;
-						FldFinancePaymentSchedule.SetImage(Resources.ClientImages.IconUpdate);
+						FldFinancePaymentSchedule.SetImage(Welvorio.Utilities.Common.Resources.ClientImages.IconUpdate);
 						// The installment is recalculated before it is displayed, so the field
 						// shows the value computed from current data.
-						AttemptCalculateCreditTerm(saleProduct);
+						CalculateTradeSummary(saleProduct);
 						FldFinInstallment.Value = saleProduct.FinInstallment;
 					}
 					else
@@ -829,7 +829,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsSecurityType))
 					{
 						SecurityTypePanel.Visible = true;
-						FldSecurityType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.FinSecurityType, Guid.Empty, true));
+						FldSecurityType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.FinanceSecurityType, Guid.Empty, true));
 						FldSecurityType.SelectedMember = (int)saleProduct.FinSecurityType;
 					}
 					else
@@ -851,7 +851,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					{
 						// The purchase amount is kept in a field for later use, while the
 						// acquisition price control shows the sale amount and its tax values.
-						totalPurchasePrice = saleProduct.PurAmount;
+						qualifyAmount = saleProduct.PurAmount;
 
 						AcquisitionPricePanel.Initialize(CurrentUserContext);
 						AcquisitionPricePanel.CurrencyId = saleProduct.SaleCurrencyId;
@@ -874,7 +874,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						FldPaymentType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ProductPaymentType, Guid.Empty, true));
 						// When installments are required and no payment type has been chosen, the
 						// list defaults to member 100 instead of Undefined.
-						if (CurrentValidationReqs.HasConfigField(FormFieldType.InsScheduleInst) && saleProduct.InsPaymentType == ProductPaymentType.Undefined)
+						if (CurrentValidationReqs.HasConfigField(FormFieldType.InsScheduleInst) && saleProduct.InsPaymentType == ProductPaymentType.None)
 						{
 							FldPaymentType.SelectedMember = 100;
 						}
@@ -915,7 +915,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 								// Each saved entry is a flags value of answers for question i; it
 								// is split into its set members with the zero member dropped. The
 								// flags array must have an entry for every question shown.
-								appComboBoxMulti.SelectedMembers = ((ProductOrderMviMciAnswers)saleProduct.MviGeneralQuestionAnswersMemberFlags[i]).GetAllSelectedItems<ProductOrderMviMciAnswers>().Cast<int>().Where(delegate(int arg) { return arg != 0; }).ToArray();
+								appComboBoxMulti.SelectedMembers = ((ProductOrderMviMciAnswers)saleProduct.MviGeneralQuestionAnswersMemberFlags[i]).GetFlags<ProductOrderMviMciAnswers>().Cast<int>().Where(delegate(int arg) { return arg != 0; }).ToArray();
 							}
 						}
 					}
@@ -970,7 +970,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						InsuranceIsVehicleInVehicleStockYesCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == QuestionResult.Yes;
 						InsuranceIsVehicleInVehicleStockNoCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == QuestionResult.No;
 						// A missing MBI record or unanswered question shows as Don't know.
-						InsuranceIsVehicleInVehicleStockDontKnowCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == QuestionResult.Unknown || saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == null;
+						InsuranceIsVehicleInVehicleStockDontKnowCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == QuestionResult.DontKnow || saleProduct?.CustomFieldsMbi?.IsVehicleInVehicleStock == null;
 
 						// The reason box is only editable, and only filled, when the answer is No;
 						// the stored reason is not loaded otherwise.
@@ -995,7 +995,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						IsPolicyPreSaleArrangedPanel.Visible = true;
 						InsuranceIsPolicyPreSaleArrangedYesCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == QuestionResult.Yes;
 						InsuranceIsPolicyPreSaleArrangedNoCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == QuestionResult.No;
-						InsuranceIsPolicyPreSaleArrangedDontKnowCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == QuestionResult.Unknown || saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == null;
+						InsuranceIsPolicyPreSaleArrangedDontKnowCheckBox.Value = saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == QuestionResult.DontKnow || saleProduct?.CustomFieldsMbi?.IsPolicySaleTimeArranged == null;
 
 						
 						if (InsuranceIsPolicyPreSaleArrangedNoCheckBox.Value == false)
@@ -1018,7 +1018,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsVehUsage))
 					{
-						this.DataBindVehicleRatingInformationPanel(saleProduct, bfDealerzone, bfEnvironment, doVehicle);
+						this.BindDrivers(saleProduct, bfDealerzone, bfEnvironment, doVehicle);
 					}
 					else
 					{
@@ -1028,7 +1028,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (CurrentValidationReqs.HasConfigField(FormFieldType.InsPayMethod))
 					{
 						ProductPaymentMethodDetailsPanel.Visible = true;
-						this.DataBindProductPaymentMethodAttributes(saleProduct, bfDealerzone, bfEnvironment, doVehicle);
+						this.ReLoadStaticContent(saleProduct, bfDealerzone, bfEnvironment, doVehicle);
 						var paymentFrequency = saleProduct.MviFields.PaymentFrequency;
 						// Only monthly payments get a day-of-month list; daily, weekly and other
 						// frequencies leave the payment date items as they were.
@@ -1038,7 +1038,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 							case TimePeriod.Week:
 								break;
 							case TimePeriod.Month:
-								PaymentDatePanel.SetItems(DataBoundItems.MonthlyDays);
+								PaymentDatePanel.SetItems(mvvmDTIDDO.MonthlyDays);
 								break;
 							default:
 								break;
@@ -1055,11 +1055,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					// The closed vehicle panel is hidden first; the bind call after it decides
 					// whether to show it.
 					ClosedVehicleInformationPanel.Visible = false;
-					DataBindClosedVehicleInformation(saleProduct);
+					BindQualificationQuestions(saleProduct);
 
 					// A completed sale is locked and the method returns here, so the contract
 					// reference check below only runs for sales not yet completed.
-					if (saleProduct.WorkflowStatusEnum == WorkflowStatus.Completed)
+					if (saleProduct.WorkflowStatusEnum == WorkflowStatus.Complete)
 					{
 						InsFlagIsCustomerDisclaimerYes.Enabled = false;
 						IndividualDetailsPanel.Enabled = false;

@@ -148,5 +148,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
         public static string WA_Close => "WA close";
         public static string WA_Save => "WA save";
         public static string WT_ConstructionTypes_Edit => "WT construction types edit";
+        public static string Administration_EditSaleProduct => "Edit sale product";
     }
 }

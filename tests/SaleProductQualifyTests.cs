@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Sale;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The sale product qualify step as the sale form opens it: Home opens a sale with a vehicle, the
+	/// sale form's insurance precheck builds the qualify form on the rules' insurance requirements, and
+	/// what is typed in the fields its view shows for them is saved with the product's vehicle.
+	/// </summary>
+	public class SaleProductQualifyTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=SaleProductQualifyTests";
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+					yield return grandChild;
+			}
+		}
+
+		// A dealership user's session and a sale of theirs with a customer and a vehicle of 2005.
+		private static ApplicationUserContext SaleWithVehicle(out Guid saleId, out Guid vehicleId)
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i24 " + suffix, LegalReference = "i24 " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i24" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, Active = true };
+			user.SecurityScopeIds = new[] { dealership.ContactId };
+			database.Save(null, user);
+			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, ManuYear = 2005, Active = true };
+			database.Save(null, vehicle);
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 24001, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i24 sale" };
+			database.Save(null, sale);
+			var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana", Name = "i24 customer", Active = true };
+			database.Save(null, customer);
+			database.Save(null, new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = customer.ContactId });
+			database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = SaleVehicleType.Sale });
+			TestState.InvalidateCaches();
+
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			var company = new BFCompany(userContext);
+			userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);
+
+			saleId = sale.SaleId;
+			vehicleId = vehicle.VehicleId;
+			return userContext;
+		}
+
+		// The sale as Home opens it in the sale form.
+		private static PassengerSaleForm OpenSale(Home home, Guid saleId)
+		{
+			home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+				.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, saleId) });
+			return Application.OpenForms.OfType<PassengerSaleForm>().Single();
+		}
+
+		[Fact]
+		public void QualifyStepSavesTheTypedVehicleYear()
+		{
+			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm saleForm = OpenSale(home, saleId);
+				try
+				{
+					var openedSale = (DOSale)saleForm.CurrentDataObject;
+					var saleVehicle = openedSale.SaleVehicles.GetFirstItem<DOSaleVehicle>(row => row.VehicleId == vehicleId);
+					// As the precheck builds it: a new insurance product of the vehicle, on the rules'
+					// insurance requirements, registering nothing itself.
+					var requirements = new BFDealerzone(userContext).GetValidationRequirements(ProductClass.Insurance);
+					var product = new DOSaleProduct { VehicleId = saleVehicle.VehicleId, Sale = openedSale, Product = new DOProduct { ProductClass = ProductClass.Insurance } };
+					using (var qualify = new PassengerSaleProductQualify(userContext, product, WorkflowAction.Submit, requirements) { DisableRegisterSaleProduct = true, BypassValidationErrors = true })
+					{
+						qualify.Show();
+						AppDecimalBox year = AllControls(qualify).OfType<AppDecimalBox>().Single(box => box.Name == "FldVehicleYear");
+						Assert.True(year.Parent.Visible);
+						Assert.Equal(2005m, year.Value);
+						year.Value = 2011m;
+						qualify.Save();
+					}
+					Assert.Equal(2011, new BFVehicle(userContext).SelectVehicle(vehicleId, false).ManuYear);
+				}
+				finally
+				{
+					saleForm.Close();
+					saleForm.Dispose();
+				}
+			}
+		}
+
+		// The sale workflow's registration opens the sale product wizard on the products and their
+		// merged requirements; its step is the qualify view, and its forward button saves the typed
+		// vehicle year before registering.
+		[Fact]
+		public void SaleProductWizardSavesTheTypedVehicleYear()
+		{
+			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm saleForm = OpenSale(home, saleId);
+				try
+				{
+					var openedSale = (DOSale)saleForm.CurrentDataObject;
+					var products = new DOBaseCollection { new DOSaleProduct { VehicleId = vehicleId, Sale = openedSale, Product = new DOProduct { ProductClass = ProductClass.Insurance } } };
+					var requirements = new BFDealerzone(userContext).GetValidationRequirements(ProductClass.Insurance);
+					using (var wizard = new Welvorio.RichClient.MC3Desktop.Administration.SaleProduct.WizardSaleProduct(userContext, products, requirements))
+					{
+						wizard.Show();
+						AppDecimalBox year = AllControls(wizard).OfType<AppDecimalBox>().Single(box => box.Name == "FldVehicleYear");
+						Assert.Equal(2005m, year.Value);
+						year.Value = 2013m;
+						AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+					}
+					Assert.Equal(2013, new BFVehicle(userContext).SelectVehicle(vehicleId, false).ManuYear);
+				}
+				finally
+				{
+					saleForm.Close();
+					saleForm.Dispose();
+				}
+			}
+		}
+	}
+}
