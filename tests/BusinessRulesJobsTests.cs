@@ -155,7 +155,8 @@ namespace Dealership.Tests
 
 			System.Xml.XmlDocument stock = new System.Xml.XmlDocument();
 			stock.Load(stockFile);
-			Assert.Equal(2, stock.SelectNodes("/VehicleFile/Vehicle").Count);
+			// Each of the spec's vehicles once (vehicles flagged for all exports, such as new ones, come too).
+			Assert.Equal(2, stock.SelectNodes(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}' or Identification/@Id='{1}']", first.Id, second.Id)).Count);
 			Assert.Equal("AC1" + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Identification/@VIN", first.Id)).Value);
 			Assert.Equal("AC2" + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Identification/@VIN", second.Id)).Value);
 		}
