@@ -27,7 +27,8 @@ namespace Welvorio.Package.Core.DataObjects
         ClaimReimbursement = 256,
         IndividualDealer = 512,
         SellersOrganization = 1024,
-        BusinessUnitContact = 2048,
+        // The users wizard adds its users under this name; they are the staff users the lists and the login read.
+        BusinessUnitContact = Employee,
         Passenger = 4096,
         Contact = 8192,
         OrphanedContact = 16384,

@@ -1,12 +1,11 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the hidden strings that the business rules name as BRSQLServerDynamicRoutines; none
-    /// is decoded here, each is empty.
+    /// The stored procedures of the parts inbox, by the names the business rules give them (db/schema.sql).
     /// </summary>
     internal static class BRSQLServerDynamicRoutines
     {
-        internal static string SearchPartUsages => string.Empty;
-        internal static string SearchParts => string.Empty;
+        internal static string SearchPartUsages => "SearchPartUsages";
+        internal static string SearchParts => "SearchParts";
     }
 }

@@ -92,7 +92,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string CommandLabelName => string.Empty;
         internal static string DropDownAction => string.Empty;
         internal static string DropDownLabel => string.Empty;
-        internal const string EquipmentPlanViewCommandEquipmentOptions = "EquipmentPlanViewCommandEquipmentOptions";
+        internal const string EquipmentPlanViewCommandEquipmentOptions = "LAUNCH_VEHICLE";
         internal static string EquipmentPlanViewOptionsAction => string.Empty;
         internal static string GeneralFieldUserName => string.Empty;
         internal static string TaskPlanPageDefinitionAssignee => string.Empty;

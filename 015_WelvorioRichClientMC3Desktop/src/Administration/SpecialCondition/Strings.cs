@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition
 	internal static class Strings
 	{
 		public const string STEP_TITLE_SPECIAL_CONDITION_LIST = "";
-		public const string VIEWGROUP_LOOKUP = "";
+		public const string VIEWGROUP_LOOKUP = Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminLookupExternalBasic;
 		public const string BUTTON_CAPTION_CANCEL = "";
 		public const string QUESTION_DELETE_FORMAT = "";
 		public const string CAPTION_PLEASE_CONFIRM = "";
