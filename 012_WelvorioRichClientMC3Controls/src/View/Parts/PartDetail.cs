@@ -386,6 +386,53 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
         }
         #endregion Component Designer generated code
 
+        /// <summary>
+        /// Loads the lists (dealerships, preferred suppliers, part categories, tax statuses) before
+        /// the part's values, which select in them, then the stocktake and quantity labels. A tax
+        /// status the part has none of shows the base one, as Fill reads both.
+        /// </summary>
+        public override void Bind(DOBase doBase)
+        {
+            DOPart part = doBase as DOPart;
+            if (part != null)
+            {
+                try
+                {
+                    IsBinding = true;
+                    DOPart = part;
+                    BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
+                    BFCompany bfCompany = GetBFCompany(CurrentUserContext);
+                    dealershipCombo.SetItems(bfCompany.SelectDealerships(part.DealershipId, true));
+                    dealershipCombo.SelectedGuid = part.DealershipId;
+                    supplierCombo.SetItems(bfCompany.SelectSuppliers(SalesStatus.None, part.PrefSupplierId, true));
+                    supplierCombo.SelectedGuid = part.PrefSupplierId;
+                    categoryCombo.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.Unspecified, LookupExternalCollection.VehiclePartsCategory, part.CategoryId, true));
+                    categoryCombo.SelectedGuid = part.CategoryId;
+                    Guid baseTaxStatusId = bfEnvironment.SelectConfigGeneral().BaseTaxStatusId;
+                    cmbPurchaseTaxStatus.SetItems(bfEnvironment.SelectTaxStatus(Guid.Empty, false));
+                    cmbPurchaseTaxStatus.SelectedGuid = bfEnvironment.SelectTaxStatus(part.PurTaxStatusEnum)?.Id ?? baseTaxStatusId;
+                    cmbSaleTaxStatus.SetItems(bfEnvironment.SelectTaxStatus(Guid.Empty, false));
+                    cmbSaleTaxStatus.SelectedGuid = bfEnvironment.SelectTaxStatus(part.SaleTaxStatusEnum)?.Id ?? baseTaxStatusId;
+                    nameTextBox.Value = part.Name;
+                    descriptionTextBox.Value = part.Description;
+                    locationTextBox.Value = part.Location;
+                    commentTextBox.Value = part.Comment;
+                    stockCodeTextBox.Value = part.SupplierCode;
+                    referenceTextBox.Value = part.Reference;
+                    purchaseAmountDecimalBox.Value = part.PurAmount;
+                    saleAmountDecimalBox.Value = part.SaleAmount;
+                    nonDiminishingCheckBox.Value = part.PartGeneralFlagsNonDiminishing;
+                    reorderQtyDecimalBox.Value = part.ReorderQty;
+                    PartStocktakeUpdate(part);
+                    PartUsageUpdate(part);
+                }
+                finally
+                {
+                    IsBinding = false;
+                }
+            }
+        }
+
         public override void Fill(DOBase doBase)
         {
             // Any object that is not a DOPart is ignored, so Fill writes nothing for it.
