@@ -418,22 +418,19 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// The first entry of the scope collection that the user holds; null when none.
+		/// The first entry of the scope collection that the user holds; when none (or no user), the
+		/// collection's empty entry (no id, member 0), as its callers read the result's id and member.
 		/// </summary>
 		public DOLookupInternal FindSecurityScope(DOContactBase user, LookupInternalCollection lookupInternalCollection)
 		{
-			if (user == null)
-			{
-				return null;
-			}
 			foreach (DOLookupInternal scope in BREnvironment.SelectLookupInternalCollectionAdmin(lookupInternalCollection))
 			{
-				if (user.HasSecurityScope(lookupInternalCollection, scope.LookupInternalId))
+				if (user != null && user.HasSecurityScope(lookupInternalCollection, scope.LookupInternalId))
 				{
 					return scope;
 				}
 			}
-			return null;
+			return new DOLookupInternal { LookupInternalId = Guid.Empty, Collection = lookupInternalCollection };
 		}
 
 		#endregion

@@ -71,9 +71,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             this.buttonClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.buttonClose.Location = new System.Drawing.Point(358, 3);
             this.buttonClose.Size = new System.Drawing.Size(104, 28);
+            // The panel is given its size before the right-anchored button goes in, or the button keeps
+            // its distance from the panel's default right edge and ends up out of view.
+            this.panelButtons.Size = new System.Drawing.Size(465, 35);
             this.panelButtons.Controls.Add(this.buttonClose);
             this.panelButtons.Dock = DockStyle.Bottom;
-            this.panelButtons.Size = new System.Drawing.Size(465, 35);
             this.CancelButton = this.buttonClose;
             this.ClientSize = new System.Drawing.Size(471, 240);
             this.Controls.Add(this.panelButtons);

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Parts;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.User;
+using Welvorio.RichClient.MC3Desktop.Parts;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The administration windows of Home's tool strips (issue 27), through the forms Home opens.
+	/// </summary>
+	public class AdministrationToolStripTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		private static T Named<T>(Control parent, string name) where T : Control
+		{
+			return AllControls(parent).OfType<T>().First(control => control.Name == name);
+		}
+
+		// Add User: the wizard's new user (Add, the user's details, then Next through more details,
+		// roles and rights, which saves) is a user of the users list; given a password by the
+		// password dialog, it logs in.
+		[Fact]
+		public void UserAddedThroughTheWizardIsListedAndCanLogIn()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
+			string username = "tessa" + Guid.NewGuid().ToString("N");
+			using (var wizard = new WizardUser(context, VehicleClass.None))
+			{
+				wizard.Show();
+				Named<Button>(wizard, "btnAdd").PerformClick();
+				Named<AppTextBox>(wizard, "FirstName").Value = "Tessa";
+				Named<AppTextBox>(wizard, "LastName").Value = "Tester";
+				Named<AppTextBox>(wizard, "Username").Value = username;
+				Named<AppTextBox>(wizard, "Email").Value = "tessa@example.com";
+				for (int step = 0; step < 4; step++)
+				{
+					Named<Button>(wizard, "btnNext").PerformClick();
+				}
+			}
+
+			BFCompany company = new BFCompany(context);
+			DOContact user = company.SelectUsersAdmin(false).Cast<DOContact>().Single(contact => contact.Username == username);
+			Assert.Equal(ContactType.User, user.ContactType);
+			using (var dialog = new ChangePasswordDialog(context, user))
+			{
+				dialog.Show();
+				Named<AppTextBox>(dialog, "currentPassword").Value = "Tessa-pass1";
+				Named<AppTextBox>(dialog, "confirmPassword").Value = "Tessa-pass1";
+				Named<Button>(dialog, "btnOk").PerformClick();
+			}
+			company.SaveContact(null, user);
+
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(username, "Tessa-pass1", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			Assert.Equal(user.Id, session.OwnerId);
+		}
+
+		// Open Parts Inbox: a saved part of the inbox's dealership is found by its name, with the
+		// quantity of its stocktake.
+		[Fact]
+		public void PartsInboxListsASavedPart()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
+			using (var form = new PartInboxForm(context, new DOContact()))
+			{
+				form.Show();
+				PartInboxSearch search = AllControls(form).OfType<PartInboxSearch>().Single();
+				BFPart parts = new BFPart(context);
+				DOPart part = parts.CreatePart();
+				part.PartId = Guid.NewGuid();
+				part.Name = "i27 oil filter " + part.PartId.ToString("N");
+				part.Active = true;
+				part.DealershipId = Named<AppComboBox>(search, "cboSupplier").SelectedGuid;
+				DOPartStocktake stocktake = parts.CreatePartStocktake(part);
+				stocktake.StockQty = 12m;
+				part.PartStocktakes.Add(stocktake);
+				part.StockQty = stocktake.StockQty;
+				part.StockDate = stocktake.StockDate;
+				parts.SavePart(null, part);
+
+				Named<AppTextBox>(search, "txtPartNumber").Value = part.Name;
+				Named<Button>(search, "btnSearch").PerformClick();
+
+				ViewContainer results = AllControls(search).OfType<ViewContainer>().Single();
+				DOPartResult listed = (DOPartResult)results.GetObjects().Get(part.Id);
+				Assert.Equal(12m, listed.QuantityOnHand);
+			}
+		}
+	}
+}
