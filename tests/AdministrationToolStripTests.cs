@@ -4,8 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Administration;
@@ -13,6 +15,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Parts;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.User;
+using Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate;
 using Welvorio.RichClient.MC3Desktop.Parts;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -110,6 +113,33 @@ namespace Dealership.Tests
 				ViewContainer results = AllControls(search).OfType<ViewContainer>().Single();
 				DOPartResult listed = (DOPartResult)results.GetObjects().Get(part.Id);
 				Assert.Equal(12m, listed.QuantityOnHand);
+			}
+		}
+
+		// Add Vehicle Template: the edit step offers the vehicle classes, and a template named there
+		// and given its vehicle (the options button's vehicle form makes it; here one saved ahead,
+		// as that form's stock number needs the configuration counters) is saved by the step's Save
+		// and listed by the list step.
+		[Fact]
+		public void VehicleTemplateIsSavedAndListed()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
+			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), RecordType = VehicleRecordType.Template, VehicleClass = VehicleClass.PassengerVehicle, Active = true };
+			new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null).Save(null, vehicle);
+			string name = "i27 template " + vehicle.VehicleId.ToString("N");
+			using (var wizard = new WizardVehicleTemplate(context, VehicleClass.None))
+			{
+				wizard.Show();
+				Named<Button>(wizard, "btnAdd").PerformClick();
+				var view = AllControls(wizard).OfType<Welvorio.RichClient.MC3Controls.View.Administration.VehicleTemplate>().Single();
+				Assert.True(((AppComboBox)view.GetType().GetField("vehicleTypeComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).CountItems() > 0);
+				AllControls(wizard).OfType<AppTextBox>().First().Value = name;
+				var wizardContext = (WizardContextVehicleTemplate)typeof(AppWizardBase<DOVehicleTemplate>).GetProperty("WizContext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+				wizardContext.CurrentEntity.Vehicle = new BFVehicle(context).SelectVehicle(vehicle.VehicleId, true);
+				Named<Button>(wizard, "btnNext").PerformClick();
+
+				ViewContainer list = AllControls(wizard).OfType<ViewContainer>().Single();
+				Assert.Contains(list.GetObjects().Cast<DOVehicleTemplate>(), template => template.Name == name && template.VehicleId == vehicle.VehicleId);
 			}
 		}
 	}
