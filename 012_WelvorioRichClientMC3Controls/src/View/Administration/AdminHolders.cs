@@ -58,7 +58,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string DescriptionUseFormat => string.Empty;
         internal static string DisableMultiFactorAuthentication => string.Empty;
         internal static string DisableMultiFactorAuthenticationNotice => string.Empty;
-        internal static string EmailRequired => string.Empty;
+        internal static string EmailRequired => "A primary e-mail address is required.";
         internal static string FirstName => string.Empty;
         internal static string GenerateNewForEmail => string.Empty;
         internal static string IdNumber => string.Empty;
@@ -83,7 +83,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string RevokeMfaTitle => string.Empty;
         internal static string Type => string.Empty;
         internal static string Username => string.Empty;
-        internal static string UsersForcedMfaRequireEmail => string.Empty;
+        internal static string UsersForcedMfaRequireEmail => "Users must sign in with multi-factor authentication, which needs a primary e-mail address.";
     }
 
     /// <summary>Holder of the vehicle template and task plan views' captions and control names; none is decoded, each is empty.</summary>

@@ -340,6 +340,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 accept.DialogResult = DialogResult.None;
                 accept.Click += AcceptButton_Click;
             }
+            Button cancel = CancelButton as Button;
+            if (cancel != null)
+            {
+                cancel.Click += CancelButton_Click;
+            }
+        }
+
+        /// <summary>
+        /// A launched (modeless) form closes by its cancel button (and so by Escape) too; a dialog
+        /// closes by the button's DialogResult.
+        /// </summary>
+        private void CancelButton_Click(object sender, EventArgs e)
+        {
+            if (!Modal && !IsDisposed)
+                Close();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
