@@ -351,6 +351,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         /// A launched (modeless) form closes by its cancel button (and so by Escape) too; a dialog
         /// closes by the button's DialogResult.
         /// </summary>
+        /// <summary>
+        /// The forms this one launched (owns) close with it, as WinForms closes owned forms with
+        /// their owner (Mono leaves them open).
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form owned in OwnedForms)
+                owned.Close();
+            base.OnFormClosed(e);
+        }
+
         private void CancelButton_Click(object sender, EventArgs e)
         {
             if (!Modal && !IsDisposed)
