@@ -72,7 +72,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string MultiFactorAuthenticationEnabled => string.Empty;
         internal static string Phone => string.Empty;
         internal static string PrimaryEmailChangeToSendMfaMessage => string.Empty;
-        internal static string PrimaryEmailMissingFailureMessage => string.Empty;
+        internal static string PrimaryEmailMissingFailureMessage => "Enter the user's primary e-mail address before requiring multi-factor sign-in.";
         internal static string RegisterNewAccount => string.Empty;
         internal static string RequireMultiFactorAuthentication => string.Empty;
         internal static string RequireMultiFactorAuthenticationAdminOnly => string.Empty;
