@@ -58,7 +58,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string DescriptionUseFormat => "Description use format";
         internal static string DisableMultiFactorAuthentication => "Disable multi factor authentication";
         internal static string DisableMultiFactorAuthenticationNotice => "Disable multi factor authentication notice";
-        internal static string EmailRequired => "Email required";
+        internal static string EmailRequired => "A primary e-mail address is required.";
         internal static string FirstName => "First name";
         internal static string GenerateNewForEmail => "Generate new for email";
         internal static string IdNumber => "Number";
@@ -72,7 +72,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string MultiFactorAuthenticationEnabled => "Multi factor authentication enabled";
         internal static string Phone => "Phone";
         internal static string PrimaryEmailChangeToSendMfaMessage => "Primary email change to send mfa message";
-        internal static string PrimaryEmailMissingFailureMessage => "Primary email missing failure message";
+        internal static string PrimaryEmailMissingFailureMessage => "Enter the user's primary e-mail address before requiring multi-factor sign-in.";
         internal static string RegisterNewAccount => "Register new account";
         internal static string RequireMultiFactorAuthentication => "Require multi factor authentication";
         internal static string RequireMultiFactorAuthenticationAdminOnly => "Require multi factor authentication admin only";
@@ -83,7 +83,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string RevokeMfaTitle => "Revoke mfa";
         internal static string Type => "Type";
         internal static string Username => "Username";
-        internal static string UsersForcedMfaRequireEmail => "Users forced mfa require email";
+        internal static string UsersForcedMfaRequireEmail => "Users must sign in with multi-factor authentication, which needs a primary e-mail address.";
     }
 
     /// <summary>Holder of the vehicle template and task plan views' captions and control names; each holds what its name says.</summary>
@@ -92,7 +92,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string CommandLabelName => "optionsLabel";
         internal static string DropDownAction => "purchaseTypePanel";
         internal static string DropDownLabel => "purchaseTypeLabel";
-        internal const string EquipmentPlanViewCommandEquipmentOptions = "EquipmentPlanViewCommandEquipmentOptions";
+        internal const string EquipmentPlanViewCommandEquipmentOptions = "LAUNCH_VEHICLE";
         internal static string EquipmentPlanViewOptionsAction => "Equipment plan view options action";
         internal static string GeneralFieldUserName => "General field user name";
         internal static string TaskPlanPageDefinitionAssignee => "Task plan page definition assignee";

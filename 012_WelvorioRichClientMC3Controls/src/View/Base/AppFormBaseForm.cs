@@ -345,6 +345,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 cancel.Click += CancelButton_Click;
         }
 
+        /// <summary>
+        /// The forms this one launched (owns) close with it, as WinForms closes owned forms with
+        /// their owner (Mono leaves them open).
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            foreach (Form owned in OwnedForms)
+                owned.Close();
+            base.OnFormClosed(e);
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
@@ -363,7 +374,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         /// </summary>
         private void CancelButton_Click(object sender, EventArgs e)
         {
-            if (!Modal)
+            if (!Modal && !IsDisposed)
                 Close();
         }
 

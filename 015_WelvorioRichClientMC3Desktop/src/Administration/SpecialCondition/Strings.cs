@@ -6,7 +6,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition
 	internal static class Strings
 	{
 		public const string STEP_TITLE_SPECIAL_CONDITION_LIST = "Step title special condition list";
-		public const string VIEWGROUP_LOOKUP = "Viewgroup lookup";
+		public const string VIEWGROUP_LOOKUP = Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminLookupExternalBasic;
 		public const string BUTTON_CAPTION_CANCEL = "Button caption cancel";
 		public const string QUESTION_DELETE_FORMAT = "Delete {0}";
 		public const string CAPTION_PLEASE_CONFIRM = "Please confirm";
