@@ -103,7 +103,9 @@ create procedure bspNotificationSearch(in ownerId varchar(36), in currentDate da
 create procedure bspTaskSearch(in ownerId varchar(36), in taskTypeId varchar(36), in taskStatusId varchar(36), in query varchar(4000), in startDate datetime, in endDate datetime, in vehicleId varchar(36), in saleId varchar(36), in customerId varchar(36), in assigneeId varchar(36), in reminderPeriod int)
   select * from Task where Deleted = 0 and (taskTypeId = '00000000-0000-0000-0000-000000000000' or Task.TaskTypeId = taskTypeId) and (taskStatusId = '00000000-0000-0000-0000-000000000000' or Task.TaskStatusId = taskStatusId) and (query is null or query = '' or Name like concat('%', query, '%') or Description like concat('%', query, '%')) and (reminderPeriod = 1209601 and StartDate >= startDate and StartDate <= endDate or reminderPeriod <> 1209601 and ReminderSecs >= 0 and date_sub(StartDate, interval ReminderSecs second) <= endDate) and (vehicleId = '00000000-0000-0000-0000-000000000000' or Vehicle1Id = vehicleId or Vehicle2Id = vehicleId) and (saleId = '00000000-0000-0000-0000-000000000000' or Sale1Id = saleId or Sale2Id = saleId) and (customerId = '00000000-0000-0000-0000-000000000000' or Contact1Id = customerId or Contact2Id = customerId) and (assigneeId = '00000000-0000-0000-0000-000000000000' or Task.AssigneeId = assigneeId) order by StartDate;
 -- issue 12 (i12b): the vehicle search (BRVehicle.SearchVehicles, the Vehicles tab): the vehicles of a dealership (an empty
--- id is any) and of a party (the owner or the buyer of their sale), whose stock no, registration, VIN/chassis, name or
+-- id is any) and of a party (the owner or the buyer of their sale; for view 1410, PartyVehicleSales, the vehicles sold
+-- to the party, a customer of their sale, and 1420, PartyVehiclePurchases, those bought from it, a customer of the sale
+-- that took them in), whose stock no, registration, VIN/chassis, name or
 -- description holds the query (searchField 100 its id, or one of the ids the query joins, 1000 the stock no, 2000 the registration, 3000 the VIN or chassis,
 -- any other all of them); soldState 20 those without a sale, 30 those with one, 40 the inactive ones (the others all
 -- active ones); view 1000000 (NoVehicles) none; purchased between the two dates; with the sale columns of the vehicle's
@@ -114,7 +116,8 @@ create procedure usp_SearchVehicles(in ownerId varchar(36), in vehicleView int, 
     from Vehicle v left join (select sv.VehicleId, sv.SalePriceTaxStatusEnum, sv.SalePriceAmount, sv.SalePriceTaxAmount, sv.DisableAmpdCorrespond, s.SaleDate, s.SalesPersonId, s.SaleStatusEnum, s.CompanyId, row_number() over (partition by sv.VehicleId order by s.SaleDate desc) as SaleNo from SaleVehicle sv inner join Sale s on s.SaleId = sv.SaleId where sv.SaleVehicleType = 0 and s.Deleted = 0) ls on ls.VehicleId = v.VehicleId and ls.SaleNo = 1
     where v.Deleted = 0 and vehicleView <> 1000000
       and (dealershipId = '00000000-0000-0000-0000-000000000000' or v.CompanyId = dealershipId)
-      and (partyId = '00000000-0000-0000-0000-000000000000' or v.CompanyId = partyId or ls.CompanyId = partyId)
+      and (partyId = '00000000-0000-0000-0000-000000000000' or vehicleView not in (1410, 1420) and (v.CompanyId = partyId or ls.CompanyId = partyId)
+        or vehicleView in (1410, 1420) and exists (select 1 from SaleVehicle sv inner join Sale s on s.SaleId = sv.SaleId inner join SaleCustomer sc on sc.SaleId = s.SaleId where sv.VehicleId = v.VehicleId and sv.SaleVehicleType = case vehicleView when 1410 then 0 else 1 end and sv.Deleted = 0 and s.Deleted = 0 and sc.Deleted = 0 and (sc.ContactId = partyId or sc.CompanyId = partyId)))
       and (query is null or query = '' or searchField = 100 and instr(query, v.VehicleId) > 0 or searchField = 1000 and cast(v.StockNo as char) = query or searchField = 2000 and v.RegNo like concat('%', query, '%') or searchField = 3000 and (v.VIN like concat('%', query, '%') or v.ChassisNo like concat('%', query, '%')) or searchField not in (100, 1000, 2000, 3000) and (cast(v.StockNo as char) = query or v.RegNo like concat('%', query, '%') or v.VIN like concat('%', query, '%') or v.ChassisNo like concat('%', query, '%') or v.Name like concat('%', query, '%') or v.Description like concat('%', query, '%')))
       and (soldState = 40 and v.Active = 0 or soldState <> 40 and v.Active = 1 and (soldState = 20 and ls.VehicleId is null or soldState = 30 and ls.VehicleId is not null or soldState not in (20, 30)))
       and v.PurchaseDate >= asFrom and date(v.PurchaseDate) <= asAt) x
@@ -215,3 +218,83 @@ create procedure SelectVehicleAdvertsSpend(in ownerId varchar(36), in fromDate d
     from VehicleAdvertTran
     where Deleted = 0 and StartDate >= fromDate and StartDate < date_add(toDate, interval 1 day) and find_in_set(cast(VehicleAdvertId as char), advertIds) > 0
     group by VehicleAdvertId) t on t.VehicleAdvertId = a.VehicleAdvertId;
+-- issue 26: the opportunity searches (BRTrade.SearchOpportunities: the Opportunities tab and a contact's opportunities;
+-- SearchOpportunitiesLight; FetchOpportCustomerIndex), under the names the rules call (quoted by the stand-in). OpportResult
+-- adds to each opportunity its customer's name and its latest activity and that activity's vehicle. Status -1 (All) is
+-- any, 21 (Active) and 22 (AnyOpen) the open ones (0); views 200 and 220 (My…) the user's own; the query is the buyer
+-- (opportunity) number, a name or the customer's name (searchField 100: the query holds the opportunity ids); an empty id is any.
+create view OpportResult as
+  select o.*, coalesce((select c.Name from Contact c where c.ContactId = o.CustomerId), (select c.Name from Company c where c.ContactId = o.CustomerId), '') as CustomerName,
+    cast(coalesce(la.OpportActivityId, '00000000-0000-0000-0000-000000000000') as uuid) as LastActivityId, coalesce(la.ActivityType, 0) as LastActivityType, coalesce(la.ActivityNo, 0) as LastActivityNo, coalesce(la.StartDate, cast('1900-01-01' as datetime)) as LastActivityStartDate,
+    cast(coalesce(la.SalesPersonId, '00000000-0000-0000-0000-000000000000') as uuid) as LastActivitySalesPersonId,
+    cast(coalesce(v.VehicleId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleId, coalesce(v.StockNo, 0) as LastVehicleStockNo, coalesce(v.RegNo, '') as LastVehicleRegNo, coalesce(v.ManuYear, 0) as LastVehicleManuYear,
+    cast(coalesce(v.ManuId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleManuId, cast(coalesce(v.ModelId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleModelId, cast(coalesce(v.VariantId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleVariantId,
+    cast(coalesce(v.VehicleStatusId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleStatusId, coalesce(v.RetailPriceAmount, 0) as LastVehicleRetailPriceAmount, coalesce(v.OdoReading, 0) as LastVehicleOdoReading, v.FuelType1Id as LastVehicleFuelTypeId, v.TransmissionId as LastVehicleTransmissionId
+  from Opport o
+  left join (select a.*, row_number() over (partition by a.OpportId order by a.StartDate desc) as ActNo from OpportActivity a where a.Deleted = 0) la on la.OpportId = o.OpportId and la.ActNo = 1
+  left join Vehicle v on v.VehicleId = la.VehicleId
+  where o.Deleted = 0;
+create procedure `spOpportunitySearch?`(in ownerId varchar(36), in opportView int, in query varchar(4000), in searchField int, in openStartDate datetime, in openEndDate datetime, in closedStartDate datetime, in closedEndDate datetime, in statusEnum int, in customerId varchar(36), in assigneeId varchar(36), in dealershipId varchar(36), in lastActStartDate datetime, in lastActEndDate datetime, in pageIndex int, in pageSize int)
+  select * from (select r.*, row_number() over (order by r.OpenDate desc, r.OpportNo desc) as RowNo, cast(cast(count(*) over () as char(9)) as signed) as RowCnt from OpportResult r
+    where (statusEnum = -1 or statusEnum in (21, 22) and r.StatusEnum = 0 or r.StatusEnum = statusEnum)
+      and (opportView not in (200, 220) or r.SalesPersonId = ownerId)
+      and (customerId = '00000000-0000-0000-0000-000000000000' or r.CustomerId = customerId)
+      and (assigneeId = '00000000-0000-0000-0000-000000000000' or r.SalesPersonId = assigneeId)
+      and (dealershipId = '00000000-0000-0000-0000-000000000000' or r.CompanyId = dealershipId)
+      and r.OpenDate >= openStartDate and r.OpenDate <= openEndDate and r.ClosedDate >= closedStartDate and r.ClosedDate <= closedEndDate
+      and (r.LastActivityStartDate <= '1900-01-01' or r.LastActivityStartDate >= lastActStartDate and r.LastActivityStartDate <= lastActEndDate)
+      and (query is null or query = '' or searchField = 100 and instr(query, cast(r.OpportId as char)) > 0 or searchField <> 100 and (cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or r.CustomerName like concat('%', query, '%')))) x
+  where RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
+-- The light search orders by orderBy (OpportSortBy: 0 number, 100 open date, 200 sales person, 300 next action date,
+-- 400 last action date, 500 closed date; orderByDesc the other way) and keeps those whose progress holds all of progressFlags.
+create procedure `spOpportunitySearchLight?`(in ownerId varchar(36), in query varchar(4000), in openStartDate datetime, in openEndDate datetime, in closedStartDate datetime, in closedEndDate datetime, in statusEnum int, in customerId varchar(36), in assigneeId varchar(36), in dealershipId varchar(36), in vehicleId varchar(36), in lastActStartDate datetime, in lastActEndDate datetime, in orderBy int, in orderByDesc int, in pageIndex int, in pageSize int, in progressFlags int)
+  select * from (select r.*, row_number() over (order by case when orderByDesc = 0 then case orderBy when 100 then r.OpenDate when 300 then r.NextActDate when 400 then r.LastActivityStartDate when 500 then r.ClosedDate else null end end, case when orderByDesc = 0 then case orderBy when 200 then cast(r.SalesPersonId as char) when 0 then lpad(r.OpportNo, 10, '0') end end,
+        case when orderByDesc <> 0 then case orderBy when 100 then r.OpenDate when 300 then r.NextActDate when 400 then r.LastActivityStartDate when 500 then r.ClosedDate else null end end desc, case when orderByDesc <> 0 then case orderBy when 200 then cast(r.SalesPersonId as char) when 0 then lpad(r.OpportNo, 10, '0') end end desc) as RowNo,
+      cast(cast(count(*) over () as char(9)) as signed) as RowCnt,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.ClosedReasonId), '') as ReasonCaption, coalesce((select l.Name from LookupInternal l where l.Collection = 8010 and l.Member = r.OriginEnum), '') as OpportOriginCaption,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.ReferralMethodId), '') as ReferralMethodCaption, coalesce(c.PrimaryEmail, '') as CustomerEmail, coalesce(nullif(c.Mobile, ''), c.Phone, '') as CustomerPhone,
+      coalesce((select u.Name from Contact u where u.ContactId = r.SalesPersonId), '') as OpportunitySalesPersonName,
+      cast(coalesce(na.SalesPersonId, '00000000-0000-0000-0000-000000000000') as uuid) as NextActivitySalesPersonId, coalesce((select u.Name from Contact u where u.ContactId = na.SalesPersonId), '') as NextActivitySalesPersonName,
+      coalesce((select u.Name from Contact u where u.ContactId = r.LastActivitySalesPersonId), '') as LastActivitySalesPersonName, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.NextActId), '') as NextActCaption,
+      cast(coalesce(na.OpportActivityId, '00000000-0000-0000-0000-000000000000') as uuid) as NextActivityId, coalesce(na.ActivityType, 0) as NextActivityType,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleManuId), '') as LastVehicleManufacturerCaption, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleModelId), '') as LastVehicleModelCaption,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleVariantId), '') as LastVehicleVariantCaption, cast('00000000-0000-0000-0000-000000000000' as uuid) as LastVehicleThumbnailId, cast('1900-01-01' as datetime) as LastVehicleThumbnailModified, '' as LastVehicleThumbnailUrl,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleStatusId), '') as LastVehicleStatusCaption, cast(0 as decimal(18,4)) as LastVehicleRetailSpecialPriceAmount,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleFuelTypeId), '') as LastVehicleFuelTypeCaption, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleTransmissionId), '') as LastVehicleTransmissionCaption
+    from OpportResult r left join Contact c on c.ContactId = r.CustomerId
+      left join (select a.*, row_number() over (partition by a.OpportId order by a.StartDate) as ActNo from OpportActivity a where a.Deleted = 0 and a.StatusEnum = 0 and a.CompletedDate <= '1900-01-01') na on na.OpportId = r.OpportId and na.ActNo = 1
+    where (statusEnum = -1 or statusEnum in (21, 22) and r.StatusEnum = 0 or r.StatusEnum = statusEnum)
+      and (customerId = '00000000-0000-0000-0000-000000000000' or r.CustomerId = customerId)
+      and (assigneeId = '00000000-0000-0000-0000-000000000000' or r.SalesPersonId = assigneeId)
+      and (dealershipId = '00000000-0000-0000-0000-000000000000' or r.CompanyId = dealershipId)
+      and (vehicleId = '00000000-0000-0000-0000-000000000000' or exists (select 1 from OpportActivity a where a.OpportId = r.OpportId and a.Deleted = 0 and a.VehicleId = vehicleId))
+      and r.OpenDate >= openStartDate and r.OpenDate <= openEndDate and r.ClosedDate >= closedStartDate and r.ClosedDate <= closedEndDate
+      and (r.LastActivityStartDate <= '1900-01-01' or r.LastActivityStartDate >= lastActStartDate and r.LastActivityStartDate <= lastActEndDate)
+      and r.ProgressEnum & progressFlags = progressFlags
+      and (query is null or query = '' or cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or r.CustomerName like concat('%', query, '%'))) x
+  where RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
+-- The customers of the opportunities the light search finds, once each, by name (ItemId the customer, IndexName its name).
+create procedure `spFetchOpportCustomerIndex?`(in ownerId varchar(36), in query varchar(4000), in openStartDate datetime, in openEndDate datetime, in closedStartDate datetime, in closedEndDate datetime, in statusEnum int, in customerId varchar(36), in assigneeId varchar(36), in dealershipId varchar(36), in vehicleId varchar(36), in lastActStartDate datetime, in lastActEndDate datetime, in orderBy int, in orderByDesc int, in pageIndex int, in pageSize int)
+  select * from (select c.ContactId as ItemId, c.Name as IndexName, c.Name, c.Reference, c.Comment, c.Description, c.CreatedDate, c.CreatedBy, c.ModifiedDate, c.ModifiedBy, c.Active, c.Deleted, c.`Lock`, c.Version, row_number() over (order by c.Name) as RowNo
+    from (select ContactId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version from Contact union all select ContactId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version from Company) c
+    where c.ContactId in (select r.CustomerId
+    from OpportResult r
+    where (statusEnum = -1 or statusEnum in (21, 22) and r.StatusEnum = 0 or r.StatusEnum = statusEnum)
+      and (customerId = '00000000-0000-0000-0000-000000000000' or r.CustomerId = customerId)
+      and (assigneeId = '00000000-0000-0000-0000-000000000000' or r.SalesPersonId = assigneeId)
+      and (dealershipId = '00000000-0000-0000-0000-000000000000' or r.CompanyId = dealershipId)
+      and (vehicleId = '00000000-0000-0000-0000-000000000000' or exists (select 1 from OpportActivity a where a.OpportId = r.OpportId and a.Deleted = 0 and a.VehicleId = vehicleId))
+      and r.OpenDate >= openStartDate and r.OpenDate <= openEndDate and r.ClosedDate >= closedStartDate and r.ClosedDate <= closedEndDate
+      and (query is null or query = '' or cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or r.CustomerName like concat('%', query, '%')))) y
+  where RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
+-- issue 26: the contact search (BRCompany.SearchContacts: the Contacts tab, the contact search, the suppliers and importers
+-- that look a party up): the contacts of contactType and the companies of companyType (OrphanedContact, 16384, those
+-- under no company, of any type) whose name (byName 0: or email, mobile or phone) is like the pattern; activeStatus -1 all,
+-- else those whose Active is it; as DOContactResult rows, by name.
+create procedure SearchContacts(in byName int, in pattern varchar(4000), in contactType int, in companyType int, in activeStatus int)
+  select * from (select ContactId, ContactType, ParentId, SalesStatus, AccountOwnerId, FirstName, LastName, MiddleName, PreferredName, Username, Phone, DirectDial, Mobile, PrimaryEmail, BirthDate, PhysicalCityId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version, contactType as SearchType from Contact
+    union all select ContactId, ContactType, ParentId, SalesStatus, AccountOwnerId, FirstName, LastName, MiddleName, PreferredName, Username, Phone, DirectDial, Mobile, PrimaryEmail, BirthDate, PhysicalCityId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version, companyType as SearchType from Company) c
+  where c.Deleted = 0 and (activeStatus = -1 or c.Active = activeStatus)
+    and ((c.ContactType & c.SearchType) <> 0 or c.SearchType = 16384 and c.ParentId = '00000000-0000-0000-0000-000000000000')
+    and (c.Name like pattern or byName = 0 and (c.PrimaryEmail like pattern or c.Mobile like pattern or c.Phone like pattern))
+  order by c.Name;

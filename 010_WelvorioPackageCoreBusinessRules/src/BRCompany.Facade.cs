@@ -21,8 +21,6 @@ namespace Welvorio.Package.Core.BusinessRules
 		#region Fields
 
 		private const string FilterSearch = "(Name like {0} or PrimaryEmail like {0} or Mobile like {0} or Phone like {0}) and (ContactType & {1}) != 0";
-		private const string FilterSearchByName = "Name like {0} and (ContactType & {1}) != 0";
-		private const string FilterActive = " and Active = {0}";
 		private const string MfaIssuer = "Welvorio";
 
 		/// <summary>
@@ -178,19 +176,20 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Contacts of contactType and companies of companyType whose name (or, outside the ByName
-		/// view, email or phone) contains the query.
+		/// Contacts of contactType and companies of companyType (OrphanedContact: those under no
+		/// company) whose name (or, outside the ByName view, email or phone) contains the query, as
+		/// the DOContactResult rows that the contact lists and the callers read.
 		/// </summary>
 		public DOBaseCollection SearchContacts(ContactView view, string query, ContactType contactType, ContactType companyType, ActiveStatus activeStatus)
 		{
-			string filter = view == ContactView.ByName ? FilterSearchByName : FilterSearch;
-			if (activeStatus != ActiveStatus.All)
-			{
-				filter += string.Format(FilterActive, activeStatus == ActiveStatus.Active ? 1 : 0);
-			}
+			int active = activeStatus == ActiveStatus.All ? -1 : activeStatus == ActiveStatus.Active ? 1 : 0;
 			string like = "%" + (query ?? string.Empty).Trim() + "%";
-			DOBaseCollection contacts = DACompany.SelectWhere(typeof(DOContact), filter, like, (int)contactType);
-			contacts.Add(DACompany.SelectWhere(typeof(DOCompany), filter, like, (int)companyType));
+			DOBaseCollection contacts = DACompany.ExecuteProcedureCollection(typeof(DOContactResult), "SearchContacts", view == ContactView.ByName ? 1 : 0, like, (int)contactType, (int)companyType, active);
+			foreach (DOContactResult contact in contacts)
+			{
+				contact.AccountOwner = SelectUser(contact.AccountOwnerId);
+				contact.PhysicalCity = BREnvironment.SelectLookupExternal(contact.PhysicalCityId);
+			}
 			return contacts;
 		}
 

@@ -1,7 +1,7 @@
 // Stand-in for SQL Server (stubs/TdsServer): turns the T-SQL that the program sends into what
 // MariaDB takes under sql_mode=MSSQL. Only what MariaDB doesn't take itself is translated: the
 // column types uniqueidentifier, nvarchar(max), varbinary(max), bit and float; declare, SET ROWCOUNT and
-// SELECT @v = ... of the paging batch; exec; the sysobjects, sysforeignkeys, syscolumns and
+// SELECT @v = ... of the paging batch; exec (the procedure name quoted); the sysobjects, sysforeignkeys, syscolumns and
 // sysindexes look-ups; dbo. prefixes, object_name(), GETDATE(), ISNULL(a,b) and TOP n.
 using System;
 using System.Collections.Generic;
@@ -146,7 +146,10 @@ namespace TdsServer
 			match = Regex.Match(sql, @"^exec(?:ute)?\s+([^\s(]+)\s*(.*)$", Options);
 			if (match.Success)
 			{
-				sql = "call " + match.Groups[1].Value + "(" + match.Groups[2].Value + ")";
+				// The name is quoted: SQL Server takes names such as spOpportunitySearch?, where
+				// MariaDB's client reads the ? as a parameter marker.
+				string name = Regex.Replace(match.Groups[1].Value, @"^(?:\[dbo\]|dbo)\s*\.\s*", string.Empty, Options);
+				sql = "call `" + name.Trim('[', ']').Replace("`", "``") + "`(" + match.Groups[2].Value + ")";
 			}
 
 			// [dbo].[sysobjects] and the like become derived tables over information_schema, named by
