@@ -223,45 +223,48 @@ create procedure SelectVehicleAdvertsSpend(in ownerId varchar(36), in fromDate d
 -- adds to each opportunity its customer's name and its latest activity and that activity's vehicle. Status -1 (All) is
 -- any, 21 (Active) and 22 (AnyOpen) the open ones (0); views 200 and 220 (My…) the user's own; the query is the buyer
 -- (opportunity) number, a name or the customer's name (searchField 100: the query holds the opportunity ids); an empty id is any.
+-- (Joined to Opport rather than read through the view alone: columns read through a view in a derived table lose their
+-- char(36) and bit types, which the data objects read as Guid and bool.)
 create view OpportResult as
-  select o.*, coalesce((select c.Name from Contact c where c.ContactId = o.CustomerId), (select c.Name from Company c where c.ContactId = o.CustomerId), '') as CustomerName,
+  select o.OpportId as ResultOpportId,
+    coalesce((select c.Name from Contact c where c.ContactId = o.CustomerId), (select c.Name from Company c where c.ContactId = o.CustomerId), '') as CustomerName,
     cast(coalesce(la.OpportActivityId, '00000000-0000-0000-0000-000000000000') as uuid) as LastActivityId, coalesce(la.ActivityType, 0) as LastActivityType, coalesce(la.ActivityNo, 0) as LastActivityNo, coalesce(la.StartDate, cast('1900-01-01' as datetime)) as LastActivityStartDate,
     cast(coalesce(la.SalesPersonId, '00000000-0000-0000-0000-000000000000') as uuid) as LastActivitySalesPersonId,
     cast(coalesce(v.VehicleId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleId, coalesce(v.StockNo, 0) as LastVehicleStockNo, coalesce(v.RegNo, '') as LastVehicleRegNo, coalesce(v.ManuYear, 0) as LastVehicleManuYear,
     cast(coalesce(v.ManuId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleManuId, cast(coalesce(v.ModelId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleModelId, cast(coalesce(v.VariantId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleVariantId,
     cast(coalesce(v.VehicleStatusId, '00000000-0000-0000-0000-000000000000') as uuid) as LastVehicleStatusId, coalesce(v.RetailPriceAmount, 0) as LastVehicleRetailPriceAmount, coalesce(v.OdoReading, 0) as LastVehicleOdoReading, v.FuelType1Id as LastVehicleFuelTypeId, v.TransmissionId as LastVehicleTransmissionId
   from Opport o
-  left join (select a.*, row_number() over (partition by a.OpportId order by a.StartDate desc) as ActNo from OpportActivity a where a.Deleted = 0) la on la.OpportId = o.OpportId and la.ActNo = 1
+  left join OpportActivity la on la.OpportActivityId = (select a.OpportActivityId from OpportActivity a where a.OpportId = o.OpportId and a.Deleted = 0 order by a.StartDate desc limit 1)
   left join Vehicle v on v.VehicleId = la.VehicleId
   where o.Deleted = 0;
 create procedure `spOpportunitySearch?`(in ownerId varchar(36), in opportView int, in query varchar(4000), in searchField int, in openStartDate datetime, in openEndDate datetime, in closedStartDate datetime, in closedEndDate datetime, in statusEnum int, in customerId varchar(36), in assigneeId varchar(36), in dealershipId varchar(36), in lastActStartDate datetime, in lastActEndDate datetime, in pageIndex int, in pageSize int)
-  select * from (select r.*, row_number() over (order by r.OpenDate desc, r.OpportNo desc) as RowNo, cast(cast(count(*) over () as char(9)) as signed) as RowCnt from OpportResult r
+  select * from (select r.*, q.*, row_number() over (order by r.OpenDate desc, r.OpportNo desc) as RowNo, cast(cast(count(*) over () as char(9)) as signed) as RowCnt from Opport r inner join OpportResult q on q.ResultOpportId = r.OpportId
     where (statusEnum = -1 or statusEnum in (21, 22) and r.StatusEnum = 0 or r.StatusEnum = statusEnum)
       and (opportView not in (200, 220) or r.SalesPersonId = ownerId)
       and (customerId = '00000000-0000-0000-0000-000000000000' or r.CustomerId = customerId)
       and (assigneeId = '00000000-0000-0000-0000-000000000000' or r.SalesPersonId = assigneeId)
       and (dealershipId = '00000000-0000-0000-0000-000000000000' or r.CompanyId = dealershipId)
       and r.OpenDate >= openStartDate and r.OpenDate <= openEndDate and r.ClosedDate >= closedStartDate and r.ClosedDate <= closedEndDate
-      and (r.LastActivityStartDate <= '1900-01-01' or r.LastActivityStartDate >= lastActStartDate and r.LastActivityStartDate <= lastActEndDate)
-      and (query is null or query = '' or searchField = 100 and instr(query, cast(r.OpportId as char)) > 0 or searchField <> 100 and (cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or r.CustomerName like concat('%', query, '%')))) x
+      and (q.LastActivityStartDate <= '1900-01-01' or q.LastActivityStartDate >= lastActStartDate and q.LastActivityStartDate <= lastActEndDate)
+      and (query is null or query = '' or searchField = 100 and instr(query, cast(r.OpportId as char)) > 0 or searchField <> 100 and (cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or q.CustomerName like concat('%', query, '%')))) x
   where RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
 -- The light search orders by orderBy (OpportSortBy: 0 number, 100 open date, 200 sales person, 300 next action date,
 -- 400 last action date, 500 closed date; orderByDesc the other way) and keeps those whose progress holds all of progressFlags.
 create procedure `spOpportunitySearchLight?`(in ownerId varchar(36), in query varchar(4000), in openStartDate datetime, in openEndDate datetime, in closedStartDate datetime, in closedEndDate datetime, in statusEnum int, in customerId varchar(36), in assigneeId varchar(36), in dealershipId varchar(36), in vehicleId varchar(36), in lastActStartDate datetime, in lastActEndDate datetime, in orderBy int, in orderByDesc int, in pageIndex int, in pageSize int, in progressFlags int)
-  select * from (select r.*, row_number() over (order by case when orderByDesc = 0 then case orderBy when 100 then r.OpenDate when 300 then r.NextActDate when 400 then r.LastActivityStartDate when 500 then r.ClosedDate else null end end, case when orderByDesc = 0 then case orderBy when 200 then cast(r.SalesPersonId as char) when 0 then lpad(r.OpportNo, 10, '0') end end,
-        case when orderByDesc <> 0 then case orderBy when 100 then r.OpenDate when 300 then r.NextActDate when 400 then r.LastActivityStartDate when 500 then r.ClosedDate else null end end desc, case when orderByDesc <> 0 then case orderBy when 200 then cast(r.SalesPersonId as char) when 0 then lpad(r.OpportNo, 10, '0') end end desc) as RowNo,
+  select * from (select r.*, q.*, row_number() over (order by case when orderByDesc = 0 then case orderBy when 100 then r.OpenDate when 300 then r.NextActDate when 400 then q.LastActivityStartDate when 500 then r.ClosedDate else null end end, case when orderByDesc = 0 then case orderBy when 200 then cast(r.SalesPersonId as char) when 0 then lpad(r.OpportNo, 10, '0') end end,
+        case when orderByDesc <> 0 then case orderBy when 100 then r.OpenDate when 300 then r.NextActDate when 400 then q.LastActivityStartDate when 500 then r.ClosedDate else null end end desc, case when orderByDesc <> 0 then case orderBy when 200 then cast(r.SalesPersonId as char) when 0 then lpad(r.OpportNo, 10, '0') end end desc) as RowNo,
       cast(cast(count(*) over () as char(9)) as signed) as RowCnt,
       coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.ClosedReasonId), '') as ReasonCaption, coalesce((select l.Name from LookupInternal l where l.Collection = 8010 and l.Member = r.OriginEnum), '') as OpportOriginCaption,
       coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.ReferralMethodId), '') as ReferralMethodCaption, coalesce(c.PrimaryEmail, '') as CustomerEmail, coalesce(nullif(c.Mobile, ''), c.Phone, '') as CustomerPhone,
       coalesce((select u.Name from Contact u where u.ContactId = r.SalesPersonId), '') as OpportunitySalesPersonName,
       cast(coalesce(na.SalesPersonId, '00000000-0000-0000-0000-000000000000') as uuid) as NextActivitySalesPersonId, coalesce((select u.Name from Contact u where u.ContactId = na.SalesPersonId), '') as NextActivitySalesPersonName,
-      coalesce((select u.Name from Contact u where u.ContactId = r.LastActivitySalesPersonId), '') as LastActivitySalesPersonName, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.NextActId), '') as NextActCaption,
+      coalesce((select u.Name from Contact u where u.ContactId = q.LastActivitySalesPersonId), '') as LastActivitySalesPersonName, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.NextActId), '') as NextActCaption,
       cast(coalesce(na.OpportActivityId, '00000000-0000-0000-0000-000000000000') as uuid) as NextActivityId, coalesce(na.ActivityType, 0) as NextActivityType,
-      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleManuId), '') as LastVehicleManufacturerCaption, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleModelId), '') as LastVehicleModelCaption,
-      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleVariantId), '') as LastVehicleVariantCaption, cast('00000000-0000-0000-0000-000000000000' as uuid) as LastVehicleThumbnailId, cast('1900-01-01' as datetime) as LastVehicleThumbnailModified, '' as LastVehicleThumbnailUrl,
-      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleStatusId), '') as LastVehicleStatusCaption, cast(0 as decimal(18,4)) as LastVehicleRetailSpecialPriceAmount,
-      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleFuelTypeId), '') as LastVehicleFuelTypeCaption, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = r.LastVehicleTransmissionId), '') as LastVehicleTransmissionCaption
-    from OpportResult r left join Contact c on c.ContactId = r.CustomerId
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = q.LastVehicleManuId), '') as LastVehicleManufacturerCaption, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = q.LastVehicleModelId), '') as LastVehicleModelCaption,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = q.LastVehicleVariantId), '') as LastVehicleVariantCaption, cast('00000000-0000-0000-0000-000000000000' as uuid) as LastVehicleThumbnailId, cast('1900-01-01' as datetime) as LastVehicleThumbnailModified, '' as LastVehicleThumbnailUrl,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = q.LastVehicleStatusId), '') as LastVehicleStatusCaption, cast(0 as decimal(18,4)) as LastVehicleRetailSpecialPriceAmount,
+      coalesce((select l.Name from LookupExternal l where l.LookupExternalId = q.LastVehicleFuelTypeId), '') as LastVehicleFuelTypeCaption, coalesce((select l.Name from LookupExternal l where l.LookupExternalId = q.LastVehicleTransmissionId), '') as LastVehicleTransmissionCaption
+    from Opport r inner join OpportResult q on q.ResultOpportId = r.OpportId left join Contact c on c.ContactId = r.CustomerId
       left join (select a.*, row_number() over (partition by a.OpportId order by a.StartDate) as ActNo from OpportActivity a where a.Deleted = 0 and a.StatusEnum = 0 and a.CompletedDate <= '1900-01-01') na on na.OpportId = r.OpportId and na.ActNo = 1
     where (statusEnum = -1 or statusEnum in (21, 22) and r.StatusEnum = 0 or r.StatusEnum = statusEnum)
       and (customerId = '00000000-0000-0000-0000-000000000000' or r.CustomerId = customerId)
@@ -269,32 +272,36 @@ create procedure `spOpportunitySearchLight?`(in ownerId varchar(36), in query va
       and (dealershipId = '00000000-0000-0000-0000-000000000000' or r.CompanyId = dealershipId)
       and (vehicleId = '00000000-0000-0000-0000-000000000000' or exists (select 1 from OpportActivity a where a.OpportId = r.OpportId and a.Deleted = 0 and a.VehicleId = vehicleId))
       and r.OpenDate >= openStartDate and r.OpenDate <= openEndDate and r.ClosedDate >= closedStartDate and r.ClosedDate <= closedEndDate
-      and (r.LastActivityStartDate <= '1900-01-01' or r.LastActivityStartDate >= lastActStartDate and r.LastActivityStartDate <= lastActEndDate)
+      and (q.LastActivityStartDate <= '1900-01-01' or q.LastActivityStartDate >= lastActStartDate and q.LastActivityStartDate <= lastActEndDate)
       and r.ProgressEnum & progressFlags = progressFlags
-      and (query is null or query = '' or cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or r.CustomerName like concat('%', query, '%'))) x
+      and (query is null or query = '' or cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or q.CustomerName like concat('%', query, '%'))) x
   where RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
 -- The customers of the opportunities the light search finds, once each, by name (ItemId the customer, IndexName its name).
 create procedure `spFetchOpportCustomerIndex?`(in ownerId varchar(36), in query varchar(4000), in openStartDate datetime, in openEndDate datetime, in closedStartDate datetime, in closedEndDate datetime, in statusEnum int, in customerId varchar(36), in assigneeId varchar(36), in dealershipId varchar(36), in vehicleId varchar(36), in lastActStartDate datetime, in lastActEndDate datetime, in orderBy int, in orderByDesc int, in pageIndex int, in pageSize int)
-  select * from (select c.ContactId as ItemId, c.Name as IndexName, c.Name, c.Reference, c.Comment, c.Description, c.CreatedDate, c.CreatedBy, c.ModifiedDate, c.ModifiedBy, c.Active, c.Deleted, c.`Lock`, c.Version, row_number() over (order by c.Name) as RowNo
-    from (select ContactId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version from Contact union all select ContactId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version from Company) c
-    where c.ContactId in (select r.CustomerId
-    from OpportResult r
+  select * from (select r.CustomerId as ItemId, q.CustomerName as IndexName, q.CustomerName as Name, r.Reference, r.Comment, r.Description, r.CreatedDate, r.CreatedBy, r.ModifiedDate, r.ModifiedBy, r.Active, r.Deleted, r.`Lock`, r.Version,
+      dense_rank() over (order by q.CustomerName, r.CustomerId) as RowNo, row_number() over (partition by r.CustomerId order by r.OpenDate desc) as CustNo
+    from Opport r inner join OpportResult q on q.ResultOpportId = r.OpportId
     where (statusEnum = -1 or statusEnum in (21, 22) and r.StatusEnum = 0 or r.StatusEnum = statusEnum)
       and (customerId = '00000000-0000-0000-0000-000000000000' or r.CustomerId = customerId)
       and (assigneeId = '00000000-0000-0000-0000-000000000000' or r.SalesPersonId = assigneeId)
       and (dealershipId = '00000000-0000-0000-0000-000000000000' or r.CompanyId = dealershipId)
       and (vehicleId = '00000000-0000-0000-0000-000000000000' or exists (select 1 from OpportActivity a where a.OpportId = r.OpportId and a.Deleted = 0 and a.VehicleId = vehicleId))
       and r.OpenDate >= openStartDate and r.OpenDate <= openEndDate and r.ClosedDate >= closedStartDate and r.ClosedDate <= closedEndDate
-      and (query is null or query = '' or cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or r.CustomerName like concat('%', query, '%')))) y
-  where RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
+      and (query is null or query = '' or cast(r.OpportNo as char) = query or r.Name like concat('%', query, '%') or q.CustomerName like concat('%', query, '%'))) y
+  where CustNo = 1 and RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
 -- issue 26: the contact search (BRCompany.SearchContacts: the Contacts tab, the contact search, the suppliers and importers
--- that look a party up): the contacts of contactType and the companies of companyType (OrphanedContact, 16384, those
--- under no company, of any type) whose name (byName 0: or email, mobile or phone) is like the pattern; activeStatus -1 all,
--- else those whose Active is it; as DOContactResult rows, by name.
-create procedure SearchContacts(in byName int, in pattern varchar(4000), in contactType int, in companyType int, in activeStatus int)
-  select * from (select ContactId, ContactType, ParentId, SalesStatus, AccountOwnerId, FirstName, LastName, MiddleName, PreferredName, Username, Phone, DirectDial, Mobile, PrimaryEmail, BirthDate, PhysicalCityId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version, contactType as SearchType from Contact
-    union all select ContactId, ContactType, ParentId, SalesStatus, AccountOwnerId, FirstName, LastName, MiddleName, PreferredName, Username, Phone, DirectDial, Mobile, PrimaryEmail, BirthDate, PhysicalCityId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version, companyType as SearchType from Company) c
+-- that look a party up): SearchContacts the contacts of a type, SearchCompanies the companies of a type (OrphanedContact,
+-- 16384, those under no company, of any type) whose name (byName 0: or email, mobile or phone) is like the pattern;
+-- activeStatus -1 all, else those whose Active is it; as DOContactResult rows, by name.
+create procedure SearchContacts(in byName int, in pattern varchar(4000), in contactType int, in activeStatus int)
+  select ContactId, ContactType, ParentId, SalesStatus, AccountOwnerId, FirstName, Name as LastName, MiddleName, PreferredName, Username, Phone, DirectDial, Mobile, PrimaryEmail, BirthDate, PhysicalCityId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version from Contact c
   where c.Deleted = 0 and (activeStatus = -1 or c.Active = activeStatus)
-    and ((c.ContactType & c.SearchType) <> 0 or c.SearchType = 16384 and c.ParentId = '00000000-0000-0000-0000-000000000000')
+    and ((c.ContactType & contactType) <> 0 or contactType = 16384 and c.ParentId = '00000000-0000-0000-0000-000000000000')
+    and (c.Name like pattern or byName = 0 and (c.PrimaryEmail like pattern or c.Mobile like pattern or c.Phone like pattern))
+  order by c.Name;
+create procedure SearchCompanies(in byName int, in pattern varchar(4000), in companyType int, in activeStatus int)
+  select ContactId, ContactType, ParentId, SalesStatus, AccountOwnerId, FirstName, Name as LastName, MiddleName, PreferredName, Username, Phone, DirectDial, Mobile, PrimaryEmail, BirthDate, PhysicalCityId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version from Company c
+  where c.Deleted = 0 and (activeStatus = -1 or c.Active = activeStatus)
+    and ((c.ContactType & companyType) <> 0 or companyType = 16384 and c.ParentId = '00000000-0000-0000-0000-000000000000')
     and (c.Name like pattern or byName = 0 and (c.PrimaryEmail like pattern or c.Mobile like pattern or c.Phone like pattern))
   order by c.Name;

@@ -184,7 +184,9 @@ namespace Welvorio.Package.Core.BusinessRules
 		{
 			int active = activeStatus == ActiveStatus.All ? -1 : activeStatus == ActiveStatus.Active ? 1 : 0;
 			string like = "%" + (query ?? string.Empty).Trim() + "%";
-			DOBaseCollection contacts = DACompany.ExecuteProcedureCollection(typeof(DOContactResult), "SearchContacts", view == ContactView.ByName ? 1 : 0, like, (int)contactType, (int)companyType, active);
+			int byName = view == ContactView.ByName ? 1 : 0;
+			DOBaseCollection contacts = DACompany.ExecuteProcedureCollection(typeof(DOContactResult), "SearchContacts", byName, like, (int)contactType, active);
+			contacts.Add(DACompany.ExecuteProcedureCollection(typeof(DOContactResult), "SearchCompanies", byName, like, (int)companyType, active));
 			foreach (DOContactResult contact in contacts)
 			{
 				contact.AccountOwner = SelectUser(contact.AccountOwnerId);

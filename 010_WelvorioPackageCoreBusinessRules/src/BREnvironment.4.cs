@@ -259,8 +259,18 @@ namespace Welvorio.Package.Core.BusinessRules
 				navigationView = this.SelectNavigationView(viewDefinitionId);
 				navigationView.Key = target;
 			}
-			else if(viewDefinitionSource == ViewDefinitionSource.ClassCode)
+			else if(viewDefinitionSource != ViewDefinitionSource.Database && viewDefinitionSource != ViewDefinitionSource.Constant)
 			{
+				// The other sources name layouts that program code defines: the class-code form itself,
+				// or a layout that ViewDefinitions holds under the name (a list whose name is hidden, under its source).
+				if(target == null || target.IndexOf(';') < 0)
+				{
+					target = Welvorio.Utilities.Common.Constants.ViewDefinitions.Find(target) ?? Welvorio.Utilities.Common.Constants.ViewDefinitions.Find(viewDefinitionSource.ToString());
+					if(target == null)
+					{
+						return null;
+					}
+				}
 				//--class methods on target ';' delimited
 				String[] classCode = target.Split(';');
 				

@@ -38,8 +38,6 @@ namespace Welvorio.Package.Core.DataObjects
 		ApplicationView = 109,
 		// Member that the sales tab (012 TabSales) names.
 		View = 114,
-		// Member that the contacts tab (012 TabContacts) names.
-		ContactList = 115,
 		// Member that the email wizard (015) names.
 		BackOffice = 116,
 		// Members that the lookup wizards (015) name.

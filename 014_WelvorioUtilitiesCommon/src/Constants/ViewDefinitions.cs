@@ -11,7 +11,7 @@ namespace Welvorio.Utilities.Common.Constants
   /// field out of view. Icon:Default:Heading draws an icon column, and Default names an icon or is
   /// None or empty.
   /// </summary>
-  public class ViewDefinitions
+  public partial class ViewDefinitions
   {
     #region Admin
 

@@ -289,14 +289,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
       public override void RefreshView( CollectionBase list, string parameters, CollectionBase persistenceList )
       {
          // A view defined in the database loads its own data from the parameters and ignores the
-         // passed lists; a view defined in program code shows the list it is given. Any other
-         // source leaves the view as it was.
+         // passed lists; a view defined in program code (class code, or a layout that
+         // ViewDefinitions names) shows the list it is given. A constant source leaves the view as it was.
          if( this.ViewSource == ViewDefinitionSource.Database )
          {
             this.LoadViewData( parameters );
             this.ApplyViewData();
          }
-         else if( this.ViewSource == ViewDefinitionSource.ClassCode )
+         else if( this.ViewSource != ViewDefinitionSource.Constant )
          {
             this.Objects = list;
             // Persistence is null whenever the persistence list is not a DOBaseCollection, and

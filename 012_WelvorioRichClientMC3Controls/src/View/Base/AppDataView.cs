@@ -19,6 +19,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     public class AppDataView : UserControl
     {
         private const string IdColumn = "__Id";
+        private const string TipColumn = "__ToolTip:";
 
         private readonly DataGridView grid;
         private DataTable table;
@@ -51,6 +52,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             grid.Sorted += (s, e) => DataGridViewSorted?.Invoke();
             grid.DataError += (s, e) => e.ThrowException = false;
+            grid.CellToolTipTextNeeded += OnCellToolTipTextNeeded;
             Controls.Add(grid);
         }
 
@@ -93,6 +95,44 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             get { return NavigationView != null && NavigationView.ColumnNamesArray != null ? NavigationView.ColumnNamesArray : new string[0]; }
         }
 
+        /// <summary>
+        /// A caption as 014's ViewDefinitions write it: Hidden::Field keeps the column out of view,
+        /// Mask:Field:Heading[:ToolTip:TipField] shows Field's text under Heading (with TipField's
+        /// text as the cell's tip), Icon:Default:Heading shows the row's icon under Heading; any
+        /// other caption is the heading itself.
+        /// </summary>
+        private static string ParseCaption(string caption, ref string source, out string tip, out bool hidden, out bool icon)
+        {
+            string[] parts = caption.Split(':');
+            tip = null;
+            hidden = parts.Length >= 3 && parts[0] == "Hidden";
+            icon = parts.Length >= 3 && parts[0] == "Icon";
+            if (parts.Length >= 3 && parts[0] == "Mask")
+            {
+                source = parts[1];
+                if (parts.Length >= 5 && parts[3] == "ToolTip")
+                    tip = parts[4];
+            }
+            return hidden || icon || parts.Length >= 3 && parts[0] == "Mask" ? parts[2] : caption;
+        }
+
+        private static PropertyInfo FindProperty(List<object> items, string name)
+        {
+            foreach (object item in items)
+            {
+                PropertyInfo property = item.GetType().GetProperty(name);
+                if (property != null)
+                    return property;
+            }
+            return null;
+        }
+
+        private static object ReadProperty(object item, string name)
+        {
+            PropertyInfo property = name != null ? item.GetType().GetProperty(name) : null;
+            return property != null ? property.GetValue(item, null) : null;
+        }
+
         private void Rebuild()
         {
             string[] names = ColumnNames;
@@ -104,29 +144,38 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         items.Add(item);
 
             DataTable newTable = new DataTable();
+            string[] sources = new string[names.Length];
+            string[] tips = new string[names.Length];
+            List<string> hiddenColumns = new List<string>();
+            List<string> iconColumns = new List<string>();
             for (int i = 0; i < names.Length; i++)
             {
-                PropertyInfo property = null;
-                foreach (object item in items)
-                {
-                    property = item.GetType().GetProperty(names[i]);
-                    if (property != null)
-                        break;
-                }
-                Type type = property != null ? (Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType) : typeof(string);
+                bool hidden, icon;
+                sources[i] = names[i];
+                string caption = ParseCaption(captions != null && i < captions.Length ? captions[i] : names[i], ref sources[i], out tips[i], out hidden, out icon);
+                PropertyInfo property = FindProperty(items, sources[i]);
+                Type type = icon ? typeof(System.Drawing.Image) : property != null ? (Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType) : typeof(string);
                 DataColumn column = newTable.Columns.Add(names[i], type);
-                column.Caption = captions != null && i < captions.Length ? captions[i] : names[i];
+                column.Caption = caption;
+                if (hidden)
+                    hiddenColumns.Add(names[i]);
+                if (icon)
+                    iconColumns.Add(names[i]);
             }
             newTable.Columns.Add(IdColumn, typeof(Guid));
+            for (int i = 0; i < names.Length; i++)
+                if (tips[i] != null)
+                    newTable.Columns.Add(TipColumn + names[i], typeof(string));
 
             foreach (object item in items)
             {
                 DataRow row = newTable.NewRow();
                 for (int i = 0; i < names.Length; i++)
                 {
-                    PropertyInfo property = item.GetType().GetProperty(names[i]);
-                    object value = property != null ? property.GetValue(item, null) : null;
+                    object value = ReadProperty(item, sources[i]);
                     row[i] = value != null && newTable.Columns[i].DataType.IsInstanceOfType(value) ? value : (object)DBNull.Value;
+                    if (tips[i] != null)
+                        row[TipColumn + names[i]] = Convert.ToString(ReadProperty(item, tips[i]));
                 }
                 DOBase dataObject = item as DOBase;
                 row[IdColumn] = dataObject != null ? dataObject.Id : Guid.Empty;
@@ -142,8 +191,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 column.SortMode = sortMode;
                 column.HeaderText = table.Columns[column.DataPropertyName].Caption;
                 column.ReadOnly = editable == null || Array.IndexOf(editable, column.DataPropertyName) < 0;
+                column.Visible = !hiddenColumns.Contains(column.DataPropertyName) && !column.DataPropertyName.StartsWith(TipColumn, StringComparison.Ordinal);
+                // An icon without art of its own stays blank (not the grid's missing-image cross).
+                if (iconColumns.Contains(column.DataPropertyName))
+                    column.DefaultCellStyle.NullValue = null;
             }
             grid.Columns[IdColumn].Visible = false;
+        }
+
+        private void OnCellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
+        {
+            if (table == null || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            string tipColumn = TipColumn + grid.Columns[e.ColumnIndex].DataPropertyName;
+            DataRowView row = grid.Rows[e.RowIndex].DataBoundItem as DataRowView;
+            if (row != null && table.Columns.Contains(tipColumn))
+                e.ToolTipText = Convert.ToString(row[tipColumn]);
         }
 
         private Guid RowId(DataGridViewRow row)

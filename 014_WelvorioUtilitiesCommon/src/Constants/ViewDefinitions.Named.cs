@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+
+namespace Welvorio.Utilities.Common.Constants
+{
+  /// <summary>
+  /// The layouts that lists name instead of giving their class-code form (BREnvironment.BuildNavigationDefinition
+  /// finds them here). A list whose name is a hidden string (empty) is found under its ViewDefinitionSource member.
+  /// </summary>
+  public partial class ViewDefinitions
+  {
+    private static readonly Dictionary<string, string> Named = new Dictionary<string, string>
+    {
+      { "BasicCountry", AdminCountry },
+      { "Workflow.Reminder", TaskReminders },
+      // The dealership wizard's list (ViewDefinitionSource.RdoAdministration).
+      { "RdoAdministration", AdminDealership },
+      // The external lookup wizard's list (ViewDefinitionSource.ApplicationView): makes, contact types, delivery items, lead lookups.
+      { "ApplicationView", AdminLookupExternalBasic },
+      // The report wizard's list (ViewDefinitionSource.None).
+      { "None", AdminReport },
+    };
+
+    /// <summary>The class-code layout named name; null for none.</summary>
+    public static string Find(string name)
+    {
+      string code;
+      return name != null && Named.TryGetValue(name, out code) ? code : null;
+    }
+  }
+}
