@@ -20,6 +20,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     {
         private const string IdColumn = "__Id";
         private const string TipColumn = "__ToolTip:";
+        private List<string> hiddenColumns = new List<string>();
+        private List<string> iconColumns = new List<string>();
 
         private readonly DataGridView grid;
         private DataTable table;
@@ -53,6 +55,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             grid.Sorted += (s, e) => DataGridViewSorted?.Invoke();
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.CellToolTipTextNeeded += OnCellToolTipTextNeeded;
+            grid.DataBindingComplete += (s, e) => ApplyColumns();
             Controls.Add(grid);
         }
 
@@ -183,20 +186,33 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             }
 
             table = newTable;
+            this.hiddenColumns = hiddenColumns;
+            this.iconColumns = iconColumns;
             grid.DataSource = table;
+            ApplyColumns();
+        }
 
+        /// <summary>
+        /// Headings, sorting, editing and visibility of the bound columns; run again when the
+        /// binding completes (the grid may make its columns only once it is shown).
+        /// </summary>
+        private void ApplyColumns()
+        {
+            if (table == null)
+                return;
             string[] editable = NavigationView != null ? NavigationView.ColumnNamesArrayEditable : null;
             foreach (DataGridViewColumn column in grid.Columns)
             {
+                if (!table.Columns.Contains(column.DataPropertyName))
+                    continue;
                 column.SortMode = sortMode;
                 column.HeaderText = table.Columns[column.DataPropertyName].Caption;
                 column.ReadOnly = editable == null || Array.IndexOf(editable, column.DataPropertyName) < 0;
-                column.Visible = !hiddenColumns.Contains(column.DataPropertyName) && !column.DataPropertyName.StartsWith(TipColumn, StringComparison.Ordinal);
+                column.Visible = column.DataPropertyName != IdColumn && !hiddenColumns.Contains(column.DataPropertyName) && !column.DataPropertyName.StartsWith(TipColumn, StringComparison.Ordinal);
                 // An icon without art of its own stays blank (not the grid's missing-image cross).
                 if (iconColumns.Contains(column.DataPropertyName))
                     column.DefaultCellStyle.NullValue = null;
             }
-            grid.Columns[IdColumn].Visible = false;
         }
 
         private void OnCellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
