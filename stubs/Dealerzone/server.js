@@ -1,7 +1,7 @@
 // Stand-in for the Dealerzone SOAP service that 010's DealerzoneServiceClient calls (WSHttpBinding with
 // transport security: SOAP 1.2 with WS-Addressing over https), on 127.0.0.1. Its certificate is made
 // by stubs/start.sh (in STUBS_CERT_DIR) and trusted for Mono. Only the calls the program's account
-// look-up and lists make: HelloWorld (the connectivity probe), Login_2 (a token for an account of
+// look-up and lists make: HelloWorld (the connectivity probe), Login and Login_2 (a token for an account of
 // config.json), GetCountries (the countries it holds) and GetMc3AccountData (the sign-in look-up at the
 // start: a known account's encryption key and its connection string encrypted with that key, as the
 // program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
@@ -85,16 +85,28 @@ function storageOperation(kind) {
   };
 }
 
+// A token for an account of config.json (user name and password as given), or null.
+function signIn(args) {
+  const user = config.accounts.find(a => a.username === args.userName && a.password === args.password);
+  if (!user) return null;
+  const token = crypto.randomBytes(24).toString('hex');
+  const expires = new Date(Date.now() + config.tokenMinutes * 60000);
+  tokens.set(token, { username: user.username, expires });
+  return { token, expires };
+}
+
 const operations = {
   HelloWorld: (req, res) => reply(res, 'HelloWorld', '<HelloWorldResult>Hello World</HelloWorldResult>'),
+  Login: (req, res, args) => {
+    const grant = signIn(args);
+    if (!grant) return fault(res, 'Invalid username or password');
+    reply(res, 'Login', '<LoginResult>' + grant.token + '</LoginResult>');
+  },
   Login_2: (req, res, args) => {
-    const user = config.accounts.find(a => a.username === args.userName && a.password === args.password);
-    if (!user) return fault(res, 'Invalid username or password');
-    const token = crypto.randomBytes(24).toString('hex');
-    const expires = new Date(Date.now() + config.tokenMinutes * 60000);
-    tokens.set(token, { username: user.username, expires });
-    reply(res, 'Login_2', '<Login_2Result xmlns:b="' + dtos + '.Authentication"><b:ExpiryDate>' + expires.toISOString()
-      + '</b:ExpiryDate><b:Token>' + token + '</b:Token></Login_2Result>');
+    const grant = signIn(args);
+    if (!grant) return fault(res, 'Invalid username or password');
+    reply(res, 'Login_2', '<Login_2Result xmlns:b="' + dtos + '.Authentication"><b:ExpiryDate>' + grant.expires.toISOString()
+      + '</b:ExpiryDate><b:Token>' + grant.token + '</b:Token></Login_2Result>');
   },
   GetCountries: (req, res) => {
     const ns = 'http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.General';
