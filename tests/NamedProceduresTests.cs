@@ -32,9 +32,11 @@ namespace Dealership.Tests
         {
             TestState.EnsureTaxStatus(TaxStatusEnum.None);
             BFVehicle bfVehicle = new BFVehicle(UserContext());
-            DOVehicle first = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, Guid.Empty);
+            // In the seed's dealership, Seed Motors, as the dealership dialog gives it.
+            Guid dealershipId = new Guid("5eed0000-0000-4000-8000-000000000010");
+            DOVehicle first = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, dealershipId);
             bfVehicle.SaveVehicle(null, first);
-            DOVehicle second = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, Guid.Empty);
+            DOVehicle second = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, dealershipId);
             bfVehicle.SaveVehicle(null, second);
 
             Assert.True(second.StockNo > first.StockNo);
