@@ -42,6 +42,9 @@ namespace Dealership.Tests
             Assert.True(second.StockNo > first.StockNo);
             Assert.Equal(first.StockNo, bfVehicle.SelectVehicle(first.VehicleId, false).StockNo);
             Assert.Equal(second.StockNo, bfVehicle.SelectVehicle(second.VehicleId, false).StockNo);
+            // New vehicles are flagged for every export; these two, with no colour, are taken out of the listing feeds
+            // that other tests run on the shared database.
+            Scalar("update Vehicle set Deleted = 1 where VehicleId in (@p0, @p1)", first.VehicleId, second.VehicleId);
         }
 
         /// <summary>
