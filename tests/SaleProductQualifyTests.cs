@@ -70,6 +70,25 @@ namespace Dealership.Tests
 			return userContext;
 		}
 
+		// The dealership's Dealerzone insurance product as the product refresh stores it: a product of
+		// its provider's insurance reference, with that provider as its preferred supplier.
+		private static DOProduct DealerzoneInsuranceProduct(ApplicationUserContext userContext)
+		{
+			var company = new BFCompany(userContext);
+			DOCompany supplier = company.CreateCompany(ContactType.Supplier);
+			supplier.SalesStatus = SalesStatus.SupplierChoice;
+			supplier.Name = "SurePath";
+			company.SaveContactBase(null, supplier);
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.Insurance, ProductSubClass.None);
+			product.ProductRefEnum = ProductRefEnum.InterAutosureInsurance;
+			product.PrefSupplierId = supplier.ContactId;
+			product.Name = "CCI";
+			product.Reference = "Comprehensive car insurance";
+			trade.SaveProduct(null, product);
+			return product;
+		}
+
 		// The sale as Home opens it in the sale form.
 		private static PassengerSaleForm OpenSale(Home home, Guid saleId)
 		{
@@ -114,7 +133,7 @@ namespace Dealership.Tests
 
 		// The sale workflow's registration opens the sale product wizard on the products and their
 		// merged requirements; its step is the qualify view, and its forward button saves the typed
-		// vehicle year before registering.
+		// vehicle year, then registers the dealership's Dealerzone product and closes.
 		[Fact]
 		public void SaleProductWizardSavesTheTypedVehicleYear()
 		{
@@ -125,7 +144,7 @@ namespace Dealership.Tests
 				try
 				{
 					var openedSale = (DOSale)saleForm.CurrentDataObject;
-					var products = new DOBaseCollection { new DOSaleProduct { VehicleId = vehicleId, Sale = openedSale, Product = new DOProduct { ProductClass = ProductClass.Insurance } } };
+					var products = new DOBaseCollection { new DOSaleProduct { VehicleId = vehicleId, Sale = openedSale, Product = DealerzoneInsuranceProduct(userContext) } };
 					var requirements = new BFDealerzone(userContext).GetValidationRequirements(ProductClass.Insurance);
 					using (var wizard = new Welvorio.RichClient.MC3Desktop.Administration.SaleProduct.WizardSaleProduct(userContext, products, requirements))
 					{
@@ -134,6 +153,7 @@ namespace Dealership.Tests
 						Assert.Equal(2005m, year.Value);
 						year.Value = 2013m;
 						AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+						Assert.Equal(DialogResult.OK, wizard.DialogResult);
 					}
 					Assert.Equal(2013, new BFVehicle(userContext).SelectVehicle(vehicleId, false).ManuYear);
 				}

@@ -622,7 +622,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public string GetInsurancePrefix()
 		{
-			return "Dealerzone ";
+			return "Inter";
 		}
 
 		private string GetSupplierName(L.ProductOrderProvider provider)
