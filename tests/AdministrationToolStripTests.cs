@@ -80,7 +80,11 @@ namespace Dealership.Tests
 			}
 			company.SaveContact(null, user);
 
-			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(username, "Tessa-pass1", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			// The start's login: the Elbelio stand-in's account 1001, then the stored hash.
+			BFCompany login = new BFCompany(new ApplicationUserContext("key", ConnectionString));
+			Guid client = Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop;
+			Assert.ThrowsAny<Exception>(() => login.Login(username, "wrong", "domain", "person", "machine", UserInterface.ElbeLioDesktop, client, 1001, "device-1", null, false, MfaType.Undefined, Guid.Empty));
+			UserSessionContextBase session = login.Login(username, "Tessa-pass1", "domain", "person", "machine", UserInterface.ElbeLioDesktop, client, 1001, "device-1", null, false, MfaType.Undefined, Guid.Empty);
 			Assert.Equal(user.Id, session.OwnerId);
 		}
 

@@ -3,7 +3,9 @@
 // an authentication code), RefreshTokenAuth (checks code, verifier, client secret and account, issues
 // refresh and access tokens), AccessTokenAuth (new access token for a known refresh token), Ping and
 // AuthenticatedPing (count of pings; a bearer token, where sent, must be one it issued).
-// Its clients, accounts and port are in config.json beside it.
+// Its clients, accounts and port are in config.json beside it. A user it lists must give its password;
+// the account's other users are those the program made in the account's database, which this stand-in
+// can't see: it signs them in, and the program's own login (BRCompany.Login) checks their stored hash.
 'use strict';
 const http = require('http');
 const crypto = require('crypto');
@@ -63,9 +65,10 @@ const routes = {
     const verifier = crypto.createHash('sha256').update(body.codeVerifier || '', 'utf8').digest('base64');
     if (verifier !== issued.challenge) return fail(res, 403, 'Code verifier does not match the challenge');
     const account = config.accounts.find(a =>
-      (a.customerNumber === body.customerNumber || (a.customerAccountKey && a.customerAccountKey === body.customerAccountKey))
-      && a.username === body.username && a.password === body.password);
-    if (!account) return fail(res, 403, 'Credentials failed');
+      a.customerNumber === body.customerNumber || (a.customerAccountKey && a.customerAccountKey === body.customerAccountKey));
+    if (!account || !body.username || (account.username === body.username && account.password !== body.password)) {
+      return fail(res, 403, 'Credentials failed');
+    }
     const refresh = token();
     const refreshExpires = minutes(config.refreshTokenDays * 1440);
     refreshTokens.set(refresh, { clientId: body.clientId, account, expires: refreshExpires });
