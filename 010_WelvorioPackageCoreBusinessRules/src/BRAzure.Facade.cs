@@ -97,13 +97,13 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Starts the upload of the file; the blob travels as the async state for UploadDocumentEnd.
+		/// Starts the upload of the file; the document (its blob path) travels as the async state, which the callback reads and hands to UploadDocumentEnd.
 		/// </summary>
 		public ICancellableAsyncResult UploadDocumentBegin(string directoryReference, string sourceFilePath, DocumentCategory fileCategory, string fileDesc, string createdBy, AsyncCallback asyncCallback)
 		{
 			CloudBlockBlob blob = Container.GetBlockBlobReference(directoryReference + "/" + Path.GetFileName(sourceFilePath));
 			SetMetadata(blob, fileCategory, fileDesc, createdBy);
-			return blob.BeginUploadFromFile(sourceFilePath, asyncCallback, blob);
+			return blob.BeginUploadFromFile(sourceFilePath, asyncCallback, new DOCloudDocument { BlobFilePath = Path.GetFileName(sourceFilePath) });
 		}
 
 		/// <summary>
@@ -111,8 +111,9 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// </summary>
 		public void UploadDocumentEnd(string directoryReference, DOCloudDocument doc, ICancellableAsyncResult cancellableAsyncResult)
 		{
-			CloudBlockBlob blob = (CloudBlockBlob)cancellableAsyncResult.AsyncState;
+			CloudBlockBlob blob = Container.GetBlockBlobReference(directoryReference + "/" + doc.BlobFilePath);
 			blob.EndUploadFromFile(cancellableAsyncResult);
+			blob.FetchAttributes();
 			FillCloudDocument(doc, blob, directoryReference);
 		}
 
@@ -122,21 +123,22 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Sizes target to the document and starts reading into it; the blob travels as the async
-		/// state for DownloadDocumentEnd.
+		/// Sizes target to the document and starts reading into it; the document (its blob path)
+		/// travels as the async state, which the callback reads and hands to DownloadDocumentEnd.
 		/// </summary>
 		public ICancellableAsyncResult DownloadDocumentBegin(string directoryReference, string blobFilePath, ref byte[] target, AsyncCallback asyncCallback)
 		{
 			CloudBlockBlob blob = Container.GetBlockBlobReference(directoryReference + "/" + blobFilePath);
 			blob.FetchAttributes();
 			target = new byte[blob.Properties.Length];
-			return blob.BeginDownloadToByteArray(target, 0, asyncCallback, blob);
+			return blob.BeginDownloadToByteArray(target, 0, asyncCallback, new DOCloudDocument { BlobFilePath = blobFilePath });
 		}
 
 		public void DownloadDocumentEnd(string directoryReference, DOCloudDocument doc, ICancellableAsyncResult cancellableAsyncResult)
 		{
-			CloudBlockBlob blob = (CloudBlockBlob)cancellableAsyncResult.AsyncState;
+			CloudBlockBlob blob = Container.GetBlockBlobReference(directoryReference + "/" + doc.BlobFilePath);
 			blob.EndDownloadToByteArray(cancellableAsyncResult);
+			blob.FetchAttributes();
 			FillCloudDocument(doc, blob, directoryReference);
 		}
 
@@ -153,7 +155,9 @@ namespace Welvorio.Package.Core.BusinessRules
 		private void SetMetadata(CloudBlockBlob blob, DocumentCategory fileCategory, string fileDesc, string createdBy)
 		{
 			blob.Metadata["FileCategory"] = ((int)fileCategory).ToString();
-			blob.Metadata["FileDesc"] = Uri.EscapeDataString(fileDesc ?? string.Empty);
+			// The storage client refuses an empty metadata value, so an empty description is left out.
+			blob.Metadata.Remove("FileDesc");
+			if (!string.IsNullOrEmpty(fileDesc)) blob.Metadata["FileDesc"] = Uri.EscapeDataString(fileDesc);
 			blob.Metadata["CreatedBy"] = string.IsNullOrEmpty(createdBy) ? CurrentUserSession.OwnerId.ToString() : createdBy;
 		}
 

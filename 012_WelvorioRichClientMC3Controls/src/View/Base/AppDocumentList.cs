@@ -1636,7 +1636,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 					flags += Shell32.SHGFI_SMALLICON;
 				}
 
-				Shell32.SHGetFileInfo(name, Shell32.FILE_ATTRIBUTE_NORMAL, ref fileInfo, (uint)Marshal.SizeOf(fileInfo), flags);
+				try
+				{
+					Shell32.SHGetFileInfo(name, Shell32.FILE_ATTRIBUTE_NORMAL, ref fileInfo, (uint)Marshal.SizeOf(fileInfo), flags);
+				}
+				catch (DllNotFoundException)
+				{
+					// Mono off Windows has no Shell32: the document gets the plain application icon.
+					return SystemIcons.Application;
+				}
 
 				// The icon is cloned so it owns its own copy. The shell handle can then be
 				// released with DestroyIcon without invalidating the returned Icon.
