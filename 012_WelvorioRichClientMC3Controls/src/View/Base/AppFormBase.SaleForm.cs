@@ -38,7 +38,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         /// <summary>
         /// Opens the e-mail dialog addressed to emailAddress with the report run for dataObject
-        /// attached as a PDF, as CommandReportLaunch opens it.
+        /// attached as a PDF, run with the parameters CommandReportLaunch gives it.
         /// </summary>
         public void CommandReportEmail(DOReportSpec reportSpec, DOBase dataObject, string emailAddress)
         {
