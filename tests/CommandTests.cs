@@ -7,8 +7,10 @@ using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Report;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Desktop;
+using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -51,6 +53,24 @@ namespace Dealership.Tests
 
 				Form launched = home.OwnedForms.Single();
 				Assert.IsType<TaskForm>(launched);
+				launched.Dispose();
+			}
+		}
+
+		// A print command (Constants.CommandReportCin with a vehicle's id) finds its seeded report spec
+		// (ExternalConstants.ReportSpecId_CIN) and shows it in the report viewer, owned by Home.
+		[Fact]
+		public void PrintCommandShowsItsReportInTheReportViewer()
+		{
+			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			userContext.OwnerContact = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Active = true };
+
+			using (var home = new Home { CurrentUserContext = userContext })
+			{
+				typeof(Home).GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandReportCin, Guid.NewGuid()) });
+
+				Form launched = home.OwnedForms.Single();
+				Assert.IsType<ReportForm>(launched);
 				launched.Dispose();
 			}
 		}

@@ -102,6 +102,19 @@ namespace Dealership.Tests
 			Assert.Equal("Your vehicle is ready.", ((string)received["text"]).Trim());
 		}
 
+		// Storage on, with no container kept in the general configuration (saved over the settings read afresh).
+		private static BREnvironment StorageOn(ApplicationUserContext session)
+		{
+			EnsureConfigGeneral(Database());
+			BREnvironment environment = new BREnvironment(session);
+			environment.ReloadConfigContainer();
+			DOConfigContainer settings = environment.SelectConfigContainer();
+			settings.ConfigGeneral.StorageEnable = true;
+			settings.ConfigGeneral.StorageToken = string.Empty;
+			environment.SaveConfigContainer(null, settings, false);
+			return environment;
+		}
+
 		// Azure blob storage: with storage on and no container kept in the general configuration (saved
 		// over the settings read afresh), BRAzure asks the Dealerzone service for the account's container,
 		// keeps its address, and a vehicle's image is uploaded there and listed back with its category
@@ -110,13 +123,7 @@ namespace Dealership.Tests
 		public void VehicleImageIsUploadedToBlobStorageAndListedBack()
 		{
 			ApplicationUserContext session = SessionWithDealerzoneLogin();
-			EnsureConfigGeneral(Database());
-			BREnvironment environment = new BREnvironment(session);
-			environment.ReloadConfigContainer();
-			DOConfigContainer settings = environment.SelectConfigContainer();
-			settings.ConfigGeneral.StorageEnable = true;
-			settings.ConfigGeneral.StorageToken = string.Empty;
-			environment.SaveConfigContainer(null, settings, false);
+			BREnvironment environment = StorageOn(session);
 			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid() };
 			byte[] image = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4 };
 
@@ -129,6 +136,31 @@ namespace Dealership.Tests
 			Assert.Equal(image.Length, listed.Length);
 			Assert.Equal(image, azure.DownloadDocument(vehicle, "front.jpg").FileContent);
 			Assert.StartsWith("http://127.0.0.1:10000/devstoreaccount1/dz1001-private?", environment.SelectConfigContainer().ConfigGeneral.StorageToken);
+		}
+
+		// A record's documents (012 AppDocumentList): the list uploads through UploadDocumentBegin, reads the
+		// document from the async state in its callback and hands it to UploadDocumentEnd; a file without a
+		// description is uploaded and listed back too.
+		[Fact]
+		public void DocumentListUploadIsListedBack()
+		{
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
+			StorageOn(session);
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+			System.IO.File.WriteAllText(file, "contract");
+			BFAzure azure = new BFAzure(session);
+			string directory = azure.GetDirectoryReference(new DOVehicle { VehicleId = Guid.NewGuid() });
+			DOCloudDocument uploaded = null;
+			var completed = new ManualResetEventSlim();
+
+			ICancellableAsyncResult upload = azure.UploadDocumentBegin(directory, file, DocumentCategory.None, string.Empty, "dealer", status => { uploaded = status.AsyncState as DOCloudDocument; completed.Set(); });
+			Assert.True(completed.Wait(30000));
+			azure.UploadDocumentEnd(directory, uploaded, upload);
+
+			Assert.Equal(System.IO.Path.GetFileName(file), uploaded.BlobFilePath);
+			DOCloudDocument listed = Assert.Single(azure.ListDocuments(directory));
+			Assert.Equal(8, listed.Length);
+			Assert.Equal("dealer", listed.CreatedBy);
 		}
 
 		// Elbelio API: the sign-in as the API sign-in dialog makes it (the desktop's client id, no
