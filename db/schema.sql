@@ -420,3 +420,11 @@ create procedure SearchCompanies(in byName int, in pattern varchar(4000), in com
     and ((c.ContactType & companyType) <> 0 or companyType = 16384 and c.ParentId = '00000000-0000-0000-0000-000000000000')
     and (c.Name like pattern or byName = 0 and (c.PrimaryEmail like pattern or c.Mobile like pattern or c.Phone like pattern))
   order by c.Name;
+-- issue 28: the workflow's task queries (BRWorkflow's auto tasks, the minute timer's first step) read tblTask: the tasks
+-- with the names they use (TaskName, LookupId, OwnerId the assignee, InActive, InTrash; no run timeout is kept, so
+-- RunTimeout never passes), and blaBusDate, the business date of a time (the time itself: the data access gives it in
+-- the business's zone). WelvorioSplitValsToGuids, a table function, the SQL Server stand-in reads as json_table.
+create view tblTask as
+  select t.*, t.TaskId as LookupId, t.Name as TaskName, t.AssigneeId as OwnerId, 1 - t.Active as InActive, t.Deleted as InTrash, cast('9999-12-31' as datetime) as RunTimeout
+  from Task t;
+create function blaBusDate(d datetime) returns datetime return d;

@@ -9,9 +9,12 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -160,8 +163,22 @@ namespace Dealership.Tests
 				form.Save();
 			}
 			Assert.NotNull(bfWorkflow.SelectTask(task.Id, false));
-			// Due now, it is among the reminders the minute timer hands to the reminder dialog.
-			Assert.Contains(task.Id, bfWorkflow.SelectReminderTasksDue(true).Ids);
+			// Due now, it is listed by the reminder dialog that Home's minute tick opens once the
+			// auto tasks (the workflow's queries over tblTask) have run.
+			using (var home = new Home(userContext))
+			{
+				Invoke(home, "TimerMinuteCallback", (object)null);
+				ReminderDialog dialog = Application.OpenForms.OfType<ReminderDialog>().Single();
+				try
+				{
+					Assert.Contains(task.Id, Field<ViewContainer>(dialog, "_viewContainerU1").GetIds());
+				}
+				finally
+				{
+					dialog.Close();
+					dialog.Dispose();
+				}
+			}
 		}
 	}
 }

@@ -14,6 +14,7 @@ using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataObjects;
 using System.Globalization;
+using System.Linq;
 
 namespace GarveRo.Core.DataAccess
 {
@@ -392,8 +393,71 @@ namespace GarveRo.Core.DataAccess
         /// <returns>Collection of filtered DataObject.</returns>
         public DOBaseCollection SelectWhere(Type dataObjectType, string whereCondition, params object[] args)
         {
+            if (Regex.IsMatch(whereCondition, WholeQueryPattern, RegexOptions.IgnoreCase))
+            {
+                return InternalSelectWhere(dataObjectType, this.BindNamedQuery(whereCondition, args));
+            }
             string[] encArgs = this.CurrentConnectionAdapter.Encode(args);
             return InternalSelectWhere(dataObjectType, string.Format(CultureInfo.InvariantCulture, whereCondition, encArgs));
+        }
+
+        private const string WholeQueryPattern = @"^\s*select\b";
+
+        /// <summary>
+        /// A whole query with @names (the workflow's) binds its arguments in the callers' order: each
+        /// takes the first name left that fits it. A list takes the name of ids (as one comma list) or
+        /// the numbered names (an item each), an id a name ending in Id, a date one holding Date, any
+        /// other value the first other name.
+        /// </summary>
+        private string BindNamedQuery(string query, object[] args)
+        {
+            List<string> names = new List<string>();
+            foreach (Match match in Regex.Matches(query, @"@(\w+)"))
+            {
+                if (!names.Exists(name => string.Equals(name, match.Groups[1].Value, StringComparison.OrdinalIgnoreCase)))
+                {
+                    names.Add(match.Groups[1].Value);
+                }
+            }
+            Func<string, bool> isList = name => name.EndsWith("Ids", StringComparison.OrdinalIgnoreCase) || Regex.IsMatch(name, @"\d$");
+            Func<string, bool> isId = name => name.EndsWith("Id", StringComparison.OrdinalIgnoreCase);
+            Func<string, bool> isDate = name => name.IndexOf("Date", StringComparison.OrdinalIgnoreCase) >= 0;
+            foreach (object arg in args)
+            {
+                Array list = (arg is Array && !(arg is byte[])) ? (Array)arg : null;
+                Predicate<string> fits = list != null ? (Predicate<string>)(name => isList(name))
+                    : arg is Guid ? (Predicate<string>)(name => isId(name))
+                    : arg is DateTime ? (Predicate<string>)(name => isDate(name))
+                    : name => !isList(name) && !isId(name) && !isDate(name);
+                string found = names.Find(fits);
+                if (found == null)
+                {
+                    continue;
+                }
+                if (list == null || found.EndsWith("Ids", StringComparison.OrdinalIgnoreCase))
+                {
+                    object value = list == null ? arg : string.Join(",", list.Cast<object>());
+                    query = this.BindName(query, found, value);
+                    names.Remove(found);
+                    continue;
+                }
+                foreach (object item in list)
+                {
+                    found = names.Find(fits);
+                    if (found != null)
+                    {
+                        query = this.BindName(query, found, item);
+                        names.Remove(found);
+                    }
+                }
+            }
+            return query;
+        }
+
+        private string BindName(string query, string name, object value)
+        {
+            string literal = this.CurrentConnectionAdapter.Encode(value)[0];
+            return Regex.Replace(query, "@" + name + @"\b", match => literal, RegexOptions.IgnoreCase);
         }
 
         private DOBaseCollection InternalSelectWhere(Type dataObjectType, string query)
@@ -423,6 +487,10 @@ namespace GarveRo.Core.DataAccess
         /// <returns>Single object.</returns>
         public DOBase SelectWhereSingleObject(Type dataObjectType, string whereCondition, params object[] args)
         {
+            if (Regex.IsMatch(whereCondition, WholeQueryPattern, RegexOptions.IgnoreCase))
+            {
+                return this.InternalSelectWhereSingleObject(dataObjectType, this.BindNamedQuery(whereCondition, args));
+            }
             string[] encArgs = this.CurrentConnectionAdapter.Encode(args);
             return this.InternalSelectWhereSingleObject(dataObjectType, string.Format(CultureInfo.InvariantCulture, whereCondition, encArgs));
         }

@@ -168,6 +168,10 @@ namespace TdsServer
 			sql = Regex.Replace(sql, @"\bobject_name\s*\(([^()]*)\)", "$1", Options);
 			sql = Regex.Replace(sql, @"(?:\[dbo\]|\bdbo)\s*\.\s*(?=[\[\w])", string.Empty, Options);
 			sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "now(3)", Options);
+			// The schema's table function WelvorioSplitValsToGuids(list, ',') (its literals held out as above): its rows (Val),
+			// which MariaDB reads through json_table.
+			sql = Regex.Replace(sql, @"\bWelvorioSplitValsToGuids\s*\((N?\u0001\d+\u0002|[^,()]+),\s*\u0001\d+\u0002\s*\)", m =>
+				"json_table(concat('[\"', replace(" + m.Groups[1].Value + ", ',', '\",\"'), '\"]'), '$[*]' columns (Val char(36) path '$')) as SplitVals", Options);
 			sql = Regex.Replace(sql, @"\bisnull\s*\(", "ifnull(", Options);
 			sql = Regex.Replace(sql, @"\bcharindex\s*\(", "locate(", Options);
 			sql = Regex.Replace(sql, @"(?<![\w.])len\s*\(", "char_length(", Options);

@@ -119,6 +119,11 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 
 		public string GetQuerySelectWhere(Type dataObjectType, string whereCondition)
 		{
+			// A whole query (the workflow's, its @names bound by DABase) runs as it is.
+			if (System.Text.RegularExpressions.Regex.IsMatch(whereCondition, @"^\s*select\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+			{
+				return whereCondition;
+			}
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
 			string fieldNamesString = string.Join(BracketQuoteComma, schema.GetFieldNameArrayIncludingId());
 			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.SelectAllWherePattern, fieldNamesString, schema.TableName, whereCondition);
