@@ -153,7 +153,9 @@ namespace Welvorio.Package.Core.BusinessRules
 		private void SetMetadata(CloudBlockBlob blob, DocumentCategory fileCategory, string fileDesc, string createdBy)
 		{
 			blob.Metadata["FileCategory"] = ((int)fileCategory).ToString();
-			blob.Metadata["FileDesc"] = Uri.EscapeDataString(fileDesc ?? string.Empty);
+			// Storage refuses an empty metadata value (a vehicle image has no description): none is read as empty.
+			if (!string.IsNullOrEmpty(fileDesc))
+				blob.Metadata["FileDesc"] = Uri.EscapeDataString(fileDesc);
 			blob.Metadata["CreatedBy"] = string.IsNullOrEmpty(createdBy) ? CurrentUserSession.OwnerId.ToString() : createdBy;
 		}
 
