@@ -130,10 +130,17 @@ namespace Dealership.Tests
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
 			{
 				var timer = new Timer { Interval = 200 };
+				PassengerVehicleExpenseDetailForm seen = null;
 				timer.Tick += (sender, e) =>
 				{
+					// Filled on the tick after the one that first sees the dialog: by then its load (which binds the
+					// expense into its fields) has run.
 					var detail = Application.OpenForms.OfType<PassengerVehicleExpenseDetailForm>().FirstOrDefault();
-					if (detail == null) return;
+					if (detail == null || detail != seen)
+					{
+						seen = detail;
+						return;
+					}
 					timer.Stop();
 					Field<AppTextBox>(Field<PassengerVehicleExpenseDetail>(detail, "vehicleExpenseDetail"), "TxtDescription").Value = "Towing to yard";
 					Invoke(detail, "OnFormAccept");
