@@ -401,7 +401,7 @@ namespace GarveRo.Core.DataAccess
             return InternalSelectWhere(dataObjectType, string.Format(CultureInfo.InvariantCulture, whereCondition, encArgs));
         }
 
-        private const string WholeQueryPattern = @"^\s*select\b";
+        internal const string WholeQueryPattern = @"^\s*select\b";
 
         /// <summary>
         /// A whole query with @names (the workflow's) binds its arguments in the callers' order: each

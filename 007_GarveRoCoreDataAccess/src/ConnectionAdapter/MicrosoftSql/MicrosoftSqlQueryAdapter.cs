@@ -120,7 +120,7 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 		public string GetQuerySelectWhere(Type dataObjectType, string whereCondition)
 		{
 			// A whole query (the workflow's, its @names bound by DABase) runs as it is.
-			if (System.Text.RegularExpressions.Regex.IsMatch(whereCondition, @"^\s*select\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+			if (System.Text.RegularExpressions.Regex.IsMatch(whereCondition, DABase.WholeQueryPattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase))
 			{
 				return whereCondition;
 			}
