@@ -2,7 +2,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 {
     /// <summary>
     /// Holder of the sale forms' texts, whose resource file is not in the source: texts hold what their names say;
-    /// the command names compared by PassengerSaleWorkflow are their own names.
+    /// the command names compared by PassengerSaleWorkflow are their own names, but for the register command: it is the
+    /// command a workflow row's Approve raises (012 ClientCommandManager), the one that row sends for a pending product.
     /// </summary>
     internal static class Strings
     {
@@ -27,7 +28,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string PassengerSaleWorkflow_PrintCommand = "PassengerSaleWorkflow_PrintCommand";
         internal static string PassengerSaleWorkflow_PrintCommand_NotSupportedMessage => "Print command not supported message";
         internal const string PassengerSaleWorkflow_SaleProductCancelCommand = "PassengerSaleWorkflow_SaleProductCancelCommand";
-        internal const string PassengerSaleWorkflow_SaleProductRegisterCommand = "PassengerSaleWorkflow_SaleProductRegisterCommand";
+        internal const string PassengerSaleWorkflow_SaleProductRegisterCommand = "ClientCommand_Generic_SaleProduct_Approve";
         internal static string PassengerSaleWorkflow_WindowsAppForm_PassengerSaleWorkflow => "Windows app form passenger sale workflow";
         internal static string Ptype => "Ptype";
         internal static string RegisterSale => "Register sale";
