@@ -128,13 +128,13 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// The active products of the class whose caption, name, reference or variant holds every
+		/// The active products of the class (of any class for None or Undefined, the sale forms' general search) whose caption, name, reference or variant holds every
 		/// word of the query (any product for an empty query), with their related records loaded.
 		/// </summary>
 		public DOBaseCollection SearchProducts(ProductClass productClass, string query)
 		{
 			string[] words = (query ?? string.Empty).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-			DOBaseCollection products = this.SelectAllProducts().GetItems<DOProduct>(o => o.ProductClass == productClass && o.Active
+			DOBaseCollection products = this.SelectAllProducts().GetItems<DOProduct>(o => (o.ProductClass == productClass || productClass == ProductClass.None || productClass == ProductClass.Undefined) && o.Active
 				&& Array.TrueForAll(words, w => w.ContainsString(o.FullCaption, o.Name, o.Reference, o.ProductVariant)));
 			foreach (DOProduct product in products)
 				this.PopulateProduct(product);

@@ -90,8 +90,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdSaleProductEdit = "LauCmdSaleProductEdit";
         internal const string LauCmdSaleProductNew = "LauCmdSaleProductNew";
         internal const string LauCmdSaleProductNewProduct = "LauCmdSaleProductNewProduct";
-        internal const string LauCmdSaleProductRemove = "LauCmdSaleProductRemove";
-        internal const string LauCmdSaleProductSearch = "LauCmdSaleProductSearch";
+        // The products view (012 PassengerSaleProducts) raises its Add and Remove buttons' captions.
+        internal const string LauCmdSaleProductRemove = "Remove";
+        internal const string LauCmdSaleProductSearch = "Add";
         internal const string LauCmdSaleReload = "LauCmdSaleReload";
         internal const string LauCmdSaleVehicleAgricultural = "LauCmdSaleVehicleAgricultural";
         internal const string LauCmdSaleVehicleCar = "LauCmdSaleVehicleCar";
