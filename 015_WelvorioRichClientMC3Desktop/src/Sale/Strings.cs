@@ -2,8 +2,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 {
     /// <summary>
     /// Holder of the sale forms' texts, whose resource file is not in the source: texts hold what their names say;
-    /// the command names compared by PassengerSaleWorkflow are their own names, but for the register command: it is the
-    /// command a workflow row's Approve raises (012 ClientCommandManager), the one that row sends for a pending product.
+    /// the command names compared by PassengerSaleWorkflow are their own names, but for the register and print commands:
+    /// those a workflow row raises (012 ClientCommandManager; Approve, the one it sends for a pending product, and Print,
+    /// also the combined row's).
     /// </summary>
     internal static class Strings
     {
@@ -25,7 +26,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string PassengerSaleWorkflow_FinanceApplicationSubmit = "PassengerSaleWorkflow_FinanceApplicationSubmit";
         internal static string PassengerSaleWorkflow_PrintAdhesiveMessageBox_Print_Error_Message => "Print adhesive message box print error message {0}";
         internal static string PassengerSaleWorkflow_PrintAdhesiveMessageBox_Print_Error_Title => "Print adhesive message box print error";
-        internal const string PassengerSaleWorkflow_PrintCommand = "PassengerSaleWorkflow_PrintCommand";
+        internal const string PassengerSaleWorkflow_PrintCommand = "WorkflowItemPrintDocumentClicked";
         internal static string PassengerSaleWorkflow_PrintCommand_NotSupportedMessage => "Print command not supported message";
         internal const string PassengerSaleWorkflow_SaleProductCancelCommand = "PassengerSaleWorkflow_SaleProductCancelCommand";
         internal const string PassengerSaleWorkflow_SaleProductRegisterCommand = "ClientCommand_Generic_SaleProduct_Approve";
