@@ -38,7 +38,7 @@ namespace Dealership.Tests
 			}
 		}
 
-		// A dealership user's session and a sale of theirs with a customer and a vehicle of 2005.
+		// A dealership user's session (an administrator, as the seeded dealer: the sale form shows its tabs by right) and a sale of theirs with a customer and a vehicle of 2005.
 		private static ApplicationUserContext SaleWithVehicle(out Guid saleId, out Guid vehicleId)
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
@@ -46,7 +46,7 @@ namespace Dealership.Tests
 			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i24 " + suffix, LegalReference = "i24 " + suffix, Active = true };
 			dealership.ParentId = dealership.ContactId;
 			database.Save(null, dealership);
-			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i24" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, Active = true };
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i24" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, IsSysAdmin = true, Active = true };
 			user.SecurityScopeIds = new[] { dealership.ContactId };
 			database.Save(null, user);
 			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, ManuYear = 2005, Active = true };
@@ -95,6 +95,52 @@ namespace Dealership.Tests
 			home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
 				.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, saleId) });
 			return Application.OpenForms.OfType<PassengerSaleForm>().Single();
+		}
+
+		// The sale form's Products tab: Add opens the product search on every active product, and the
+		// product picked there is added to the sale, ready for its workflow.
+		[Fact]
+		public void SaleProductsAddAddsTheProductPickedInTheSearch()
+		{
+			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.AddOnProduct, ProductSubClass.AddOns);
+			product.ProductRefEnum = ProductRefEnum.ExtendedWarranty;
+			product.Name = "k24w " + Guid.NewGuid().ToString("N");
+			product.Reference = product.Name;
+			product.Active = true;
+			trade.SaveProduct(null, product);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm saleForm = OpenSale(home, saleId);
+				try
+				{
+					var pick = new Timer { Interval = 100 };
+					pick.Tick += (sender, e) =>
+					{
+						Form search = Application.OpenForms.OfType<Welvorio.RichClient.MC3Controls.Dialog.ProductSearchDialog>().FirstOrDefault();
+						if (search == null)
+							return;
+						pick.Stop();
+						AllControls(search).OfType<TextBox>().Single().Text = product.Name;
+						AllControls(search).OfType<Button>().Single(button => button.Text == "Select All").PerformClick();
+						AllControls(search).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+					};
+					pick.Start();
+					AppButton add = AllControls(saleForm).OfType<AppButton>().Single(button => button.Name == "appButtonAdd");
+					TabPage products = AllControls(saleForm).OfType<TabPage>().Single(page => AllControls(page).Contains(add));
+					((TabControl)products.Parent).SelectedTab = products;
+					add.PerformClick();
+					pick.Stop();
+					var sale = (DOSale)saleForm.CurrentDataObject;
+					Assert.Contains(sale.SaleProducts.Cast<DOSaleProduct>(), saleProduct => saleProduct.ProductId == product.ProductId);
+				}
+				finally
+				{
+					saleForm.Close();
+					saleForm.Dispose();
+				}
+			}
 		}
 
 		[Fact]
