@@ -54,12 +54,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdFinanceCompanyChanged = "LauCmdFinanceCompanyChanged";
         internal const string LauCmdFinanceCompanyNew = "LauCmdFinanceCompanyNew";
         internal const string LauCmdFinanceCompanyRemove = "LauCmdFinanceCompanyRemove";
-        internal const string LauCmdGapNew = "LauCmdGapNew";
-        internal const string LauCmdGapRemove = "LauCmdGapRemove";
+        internal const string LauCmdGapNew = "EquityInsuranceEdit";
+        internal const string LauCmdGapRemove = "EquityInsuranceClear";
         internal const string LauCmdHomeInvoke = "LauCmdHomeInvoke";
         internal const string LauCmdInsuranceCompanyNew = "LauCmdInsuranceCompanyNew";
-        internal const string LauCmdPaymentInsuranceNew = "LauCmdPaymentInsuranceNew";
-        internal const string LauCmdPaymentInsuranceRemove = "LauCmdPaymentInsuranceRemove";
+        internal const string LauCmdPaymentInsuranceNew = "PaymentInsuranceEdit";
+        internal const string LauCmdPaymentInsuranceRemove = "PaymentInsuranceClear";
         internal const string LauCmdPurchaseVehicleAgricultural = "LauCmdPurchaseVehicleAgricultural";
         internal const string LauCmdPurchaseVehicleCar = "LauCmdPurchaseVehicleCar";
         internal const string LauCmdPurchaseVehicleCommercial = "LauCmdPurchaseVehicleCommercial";
