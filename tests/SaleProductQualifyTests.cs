@@ -38,7 +38,8 @@ namespace Dealership.Tests
 			}
 		}
 
-		// A dealership user's session and a sale of theirs with a customer and a vehicle of 2005.
+		// A dealership user's session (a system administrator: the sale form shows them every tab) and a sale
+		// of theirs with a customer and a vehicle of 2005.
 		private static ApplicationUserContext SaleWithVehicle(out Guid saleId, out Guid vehicleId)
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
@@ -46,7 +47,7 @@ namespace Dealership.Tests
 			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i24 " + suffix, LegalReference = "i24 " + suffix, Active = true };
 			dealership.ParentId = dealership.ContactId;
 			database.Save(null, dealership);
-			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i24" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, Active = true };
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i24" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, IsSysAdmin = true, Active = true };
 			user.SecurityScopeIds = new[] { dealership.ContactId };
 			database.Save(null, user);
 			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, ManuYear = 2005, Active = true };
@@ -122,6 +123,64 @@ namespace Dealership.Tests
 						qualify.Save();
 					}
 					Assert.Equal(2011, new BFVehicle(userContext).SelectVehicle(vehicleId, false).ManuYear);
+				}
+				finally
+				{
+					saleForm.Close();
+					saleForm.Dispose();
+				}
+			}
+		}
+
+		// The Payments tab's Equity Insurance button (the insurance view's EquityInsuranceEdit, the sale
+		// form's GAP command) offers the dealership's Dealerzone GAP products; with the seeded post-sale
+		// protection extension active, the one picked opens the qualify step, whose OK adds it to the sale.
+		[Fact]
+		public void EquityInsuranceButtonOpensTheQualifyStepOfThePickedGapProduct()
+		{
+			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
+			var trade = new BFTrade(userContext);
+			DOProduct gap = trade.CreateProduct(ProductClass.Gap, ProductSubClass.None);
+			gap.ProductRefEnum = ProductRefEnum.InterAutosureGAP;
+			gap.Name = "GAP";
+			gap.Reference = "k24q GAP " + Guid.NewGuid().ToString("N");
+			trade.SaveProduct(null, gap);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm saleForm = OpenSale(home, saleId);
+				try
+				{
+					DOSaleProduct qualified = null;
+					Form seen = null;
+					var timer = new Timer { Interval = 200 };
+					timer.Tick += (sender, e) =>
+					{
+						// Each dialog is answered on the tick after the one that first sees it (its load has run).
+						Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => !(form is Home) && !(form is PassengerSaleForm));
+						if (dialog == null || dialog != seen)
+						{
+							seen = dialog;
+							return;
+						}
+						seen = null;
+						if (dialog is Welvorio.RichClient.MC3Controls.Dialog.GeneralSearchDialog)
+						{
+							AllControls(dialog).OfType<TextBox>().First().Text = gap.Reference;
+							AllControls(dialog).OfType<ListBox>().Single().SetSelected(0, true);
+						}
+						else if (dialog is PassengerSaleProductQualify)
+						{
+							qualified = (DOSaleProduct)((PassengerSaleProductQualify)dialog).CurrentDataObject;
+						}
+						// The search's and the qualify step's OK, the pre-quote question's Yes, the policy message's OK.
+						((Button)dialog.AcceptButton).PerformClick();
+					};
+					timer.Start();
+					var insurance = AllControls(saleForm).OfType<Welvorio.RichClient.MC3Controls.View.Sale.PassengerQuoteProductInsurance>().Single();
+					insurance.GetType().GetMethod("btnEquityInsuranceEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(insurance, new object[] { insurance, EventArgs.Empty });
+					timer.Dispose();
+					Assert.Equal(gap.ProductId, qualified.ProductId);
+					Assert.Equal(gap.ProductId, ((DOSale)saleForm.CurrentDataObject).GetSaleProduct(ProductClass.Gap).ProductId);
 				}
 				finally
 				{

@@ -310,7 +310,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         protected override void OnTextBoxValidating(CancelEventArgs e)
         {
             // The typed text is parsed back into currency, tax status and amount, then reformatted
-            // for display; validation is never cancelled here.
+            // for display; validation is never cancelled here. Mono validates every nested control when
+            // a form closes, so a box its view never initialized (no user context) is passed over, as
+            // InitializeEdit passes it over.
+            if (this.CurrentUserContext == null)
+            {
+                return;
+            }
+
             this.ParseCurrencyTax(base.Value);
 
             // re-initialize display
