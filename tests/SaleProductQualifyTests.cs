@@ -177,6 +177,64 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The Payments tab's Equity Insurance button (the insurance view's EquityInsuranceEdit, the sale
+		// form's GAP command) offers the dealership's Dealerzone GAP products; with the seeded post-sale
+		// protection extension active, the one picked opens the qualify step, whose OK adds it to the sale.
+		[Fact]
+		public void EquityInsuranceButtonOpensTheQualifyStepOfThePickedGapProduct()
+		{
+			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
+			var trade = new BFTrade(userContext);
+			DOProduct gap = trade.CreateProduct(ProductClass.Gap, ProductSubClass.None);
+			gap.ProductRefEnum = ProductRefEnum.InterAutosureGAP;
+			gap.Name = "GAP";
+			gap.Reference = "k24q GAP " + Guid.NewGuid().ToString("N");
+			trade.SaveProduct(null, gap);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm saleForm = OpenSale(home, saleId);
+				try
+				{
+					DOSaleProduct qualified = null;
+					Form seen = null;
+					var timer = new Timer { Interval = 200 };
+					timer.Tick += (sender, e) =>
+					{
+						// Each dialog is answered on the tick after the one that first sees it (its load has run).
+						Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => !(form is Home) && !(form is PassengerSaleForm));
+						if (dialog == null || dialog != seen)
+						{
+							seen = dialog;
+							return;
+						}
+						seen = null;
+						if (dialog is Welvorio.RichClient.MC3Controls.Dialog.GeneralSearchDialog)
+						{
+							AllControls(dialog).OfType<TextBox>().First().Text = gap.Reference;
+							AllControls(dialog).OfType<ListBox>().Single().SetSelected(0, true);
+						}
+						else if (dialog is PassengerSaleProductQualify)
+						{
+							qualified = (DOSaleProduct)((PassengerSaleProductQualify)dialog).CurrentDataObject;
+						}
+						// The search's and the qualify step's OK, the pre-quote question's Yes, the policy message's OK.
+						((Button)dialog.AcceptButton).PerformClick();
+					};
+					timer.Start();
+					var insurance = AllControls(saleForm).OfType<Welvorio.RichClient.MC3Controls.View.Sale.PassengerQuoteProductInsurance>().Single();
+					insurance.GetType().GetMethod("btnEquityInsuranceEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(insurance, new object[] { insurance, EventArgs.Empty });
+					timer.Dispose();
+					Assert.Equal(gap.ProductId, qualified.ProductId);
+					Assert.Equal(gap.ProductId, ((DOSale)saleForm.CurrentDataObject).GetSaleProduct(ProductClass.Gap).ProductId);
+				}
+				finally
+				{
+					saleForm.Close();
+					saleForm.Dispose();
+				}
+			}
+		}
+
 		// The sale workflow's registration opens the sale product wizard on the products and their
 		// merged requirements; its step is the qualify view, and its forward button saves the typed
 		// vehicle year, then registers the dealership's Dealerzone product and closes.
