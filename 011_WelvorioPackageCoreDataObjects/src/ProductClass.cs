@@ -43,8 +43,9 @@ namespace Welvorio.Package.Core.DataObjects
         Fee_LicenceREG,
         Fee_Receivables_ROAD,
         FinanceProduct,
-        GAP,
-        Insurance,
+        // Guaranteed asset protection: the equity insurance class (DOSale's "GAP or DIFF"); the next member keeps its value.
+        GAP = EquityInsurance,
+        Insurance = 134,
         Inventory,
         LoanProtection,
         MaintenancePlan,
