@@ -273,7 +273,7 @@ namespace Welvorio.Package.Core.BusinessFacade
 			// The business-rule task is awaited rather than returned, so this Task completes only
 			// after it does. Any exception from it surfaces when the caller awaits this method.
 			// includeFullImages exists only on this async form.
-			await this.BRVehicleVehicle.PopulateVehicleImagesAsync(vehicle, generateDynamicImages, includeFullImages);
+			await this.BRVehicleVehicle.PopulateVehicleImagesAsync(vehicle, includeFullImages: includeFullImages, generateDynamicImages: generateDynamicImages);
 		}
 
 		/// <summary>

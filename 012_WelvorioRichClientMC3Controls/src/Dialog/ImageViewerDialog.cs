@@ -19,15 +19,18 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             Text = dataObject != null ? dataObject.Caption : string.Empty;
             ClientSize = new Size(800, 600);
             StartPosition = FormStartPosition.CenterParent;
-            picture.Image = image;
+            Image = image;
             Controls.Add(picture);
+            var btnClose = new Button { Text = "Close", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+            Controls.Add(btnClose);
+            CancelButton = btnClose;
         }
 
-        /// <summary>The image shown.</summary>
+        /// <summary>The image shown, as a copy: Mono's picture box draws nothing of a JPEG read as it is.</summary>
         protected Image Image
         {
             get { return picture.Image; }
-            set { picture.Image = value; }
+            set { picture.Image = value != null ? new Bitmap(value) : null; }
         }
     }
 }
