@@ -11,17 +11,20 @@ namespace Welvorio.Package.Core.BusinessRules
         #region Vehicle attachments (public container)
 
         /// <summary>
-        /// The bytes of the attachment's public blob; null when it has no URL or the blob does not exist.
+        /// The bytes of the attachment's public blob, read with the public container's access signature
+        /// (as its delete is: storage need not serve the container anonymously); null when it has no URL
+        /// or the blob does not exist. The synchronous form waits on a pool thread's download: one that
+        /// resumed on the calling form's thread would wait for that thread, which is waiting.
         /// </summary>
         public byte[] DownloadVehicleAttachment(DOVehicleAttachment vehicleAttachment)
         {
-            return DownloadVehicleAttachmentAsync(vehicleAttachment).GetAwaiter().GetResult();
+            return Task.Run(() => DownloadVehicleAttachmentAsync(vehicleAttachment)).GetAwaiter().GetResult();
         }
 
         public async Task<byte[]> DownloadVehicleAttachmentAsync(DOVehicleAttachment vehicleAttachment)
         {
             if (string.IsNullOrWhiteSpace(vehicleAttachment?.AttachmentUrl)) return null;
-            var blob = new CloudBlockBlob(new Uri(vehicleAttachment.AttachmentUrl));
+            var blob = new CloudBlockBlob(new Uri(vehicleAttachment.AttachmentUrl), ContainerPublic.ServiceClient.Credentials);
             if (!await blob.ExistsAsync()) return null;
             using (var stream = new MemoryStream())
             {
