@@ -29,7 +29,7 @@ namespace Dealership.Tests
 
 		// A session whose user keeps a Dealerzone login, through which the rules reach the public
 		// storage container (the Dealerzone stand-in hands out its address in the storage stand-in).
-		private static ApplicationUserContext SessionWithDealerzoneLogin()
+		internal static ApplicationUserContext SessionWithDealerzoneLogin()
 		{
 			ApplicationUserContext session = Session();
 			DOContact user = new DOContact

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -47,6 +50,9 @@ namespace Dealership.Tests
 			dealership.ParentId = dealership.ContactId;
 			database.Save(null, dealership);
 			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "faults" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Faults", IsSysAdmin = true, Active = true };
+			// The Dealerzone stand-in's login, through which the rules reach the storage containers.
+			user.DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", "key");
+			user.DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", "key");
 			database.Save(null, user);
 			TestState.InvalidateCaches();
 			TestState.EnsureTaxStatus(TaxStatusEnum.None);
@@ -154,6 +160,52 @@ namespace Dealership.Tests
 			}
 			DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
 			Assert.Contains(saved.GetVehicleExpenses(VehicleExpenseType.StandardExpense).Cast<DOVehicleExp>(), expense => expense.Description == "Towing to yard");
+		}
+
+		// The Attachments tab, as its selection loads it (InitializeViewAttachments), waited for.
+		private static void ShowAttachments(VehicleFormBase form)
+		{
+			var loading = (System.Threading.Tasks.Task)typeof(VehicleFormBase).GetMethod("InitializeViewAttachments", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form.CurrentDataObject });
+			while (!loading.IsCompleted)
+			{
+				Application.DoEvents();
+			}
+			loading.GetAwaiter().GetResult();
+		}
+
+		// Attachments › Import: an image imported into the form's list and saved with the vehicle
+		// (storage on: uploaded to the public container) is listed again, with its picture, when the
+		// form is opened anew.
+		[Fact]
+		public void ImageImportedThroughTheFormIsThereAfterTheFormReopens()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			string file = Path.Combine(Path.GetTempPath(), "k28-" + Guid.NewGuid().ToString("N") + ".png");
+			using (var photo = new Bitmap(400, 300))
+			{
+				photo.Save(file, ImageFormat.Png);
+			}
+			try
+			{
+				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+				{
+					ShowAttachments(form);
+					typeof(AppAttachmentList).GetMethod("ImportFile", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(Field<AppAttachmentList>(form, "viewAttachments"), new object[] { file });
+					form.Save();
+				}
+				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
+				{
+					ShowAttachments(form);
+					var image = Assert.IsType<DOVehicleAttachment>(Assert.Single(((DOVehicle)form.CurrentDataObject).VehicleImages));
+					Assert.NotEmpty(image.Attachment);
+				}
+			}
+			finally
+			{
+				File.Delete(file);
+				TestState.ClearAmbientTransaction();
+			}
 		}
 
 		// New Task (the Vehicles tile's quick actions) makes a ClientTask: a general task, which its

@@ -166,7 +166,8 @@ namespace Dealership.Tests
                 Scalar("insert into ConfigImage (ConfigImageId, DefImageFormat, DefImageExt, DefThumbWidth, DefThumbHeight, DefFullWidth, DefFullHeight, VehImageLimit, CreatedBy, ModifiedBy, Name, Reference, Comment, Description, CreatedDate, ModifiedDate, Active, Deleted, [Lock], [Version]) values (@p0, @p1, '.jpg', 120, 90, 800, 600, 50, @p2, @p2, '', '', '', '', @p3, @p3, 1, 0, 0, 0)",
                     new Guid("14141414-0000-4000-8000-00000000c1a9"), ImageFormat.Jpeg.Guid, Guid.Empty, new DateTime(2000, 1, 1));
             }
-            ApplicationUserContext userContext = UserContext();
+            // Storage on (the seed's): its user keeps the Dealerzone login that hands out the public container.
+            ApplicationUserContext userContext = ListingAgentsTests.SessionWithDealerzoneLogin();
             BFVehicle bfVehicle = new BFVehicle(userContext);
             DOVehicle vehicle = SavedStockVehicle(bfVehicle);
             // The vehicle form loads the images before it shows the list (InitializeViewAttachments).
@@ -204,11 +205,13 @@ namespace Dealership.Tests
                 File.Delete(file);
             }
             bfVehicle.SaveVehicle(original, vehicle);
+            TestState.ClearAmbientTransaction();
 
             DOVehicle saved = bfVehicle.SelectVehicle(vehicle.VehicleId, false);
             bfVehicle.PopulateVehicleImages(saved);
             var image = Assert.IsType<DOVehicleAttachment>(Assert.Single(saved.VehicleImages));
-            Assert.Equal(Path.GetFileNameWithoutExtension(file) + ".jpg", image.FileName);
+            // Kept in storage, its name is cut at the extension (BRVehicle.TrimAttachmentFileName).
+            Assert.StartsWith(Path.GetFileNameWithoutExtension(file), image.FileName);
             Assert.NotEmpty(image.Attachment);
         }
 
