@@ -8,6 +8,7 @@
 #   10106 Dealerzone SOAP service (https, with a certificate made here once and trusted for Mono)
 #   10107 TelvaRex (API and public ratings)
 #   10108 Dolphin Shipping (a vehicle supplier feed)
+#   10109 MOT fuel label service (SOAP, https, with the Dealerzone stand-in's certificate)
 # The stand-ins of our own (stubs/<Service>/server.js) keep their port and accounts in config.json.
 # The SQL Server stand-in has its own start.sh in stubs/TdsServer.
 set -euo pipefail
@@ -20,7 +21,7 @@ if ! command -v node >/dev/null || ! command -v npm >/dev/null; then
 fi
 [ -d "$here/node_modules/azurite" ] && [ -d "$here/node_modules/maildev" ] || (cd "$here" && npm ci --no-audit --no-fund >"$run/npm.log" 2>&1)
 
-# The Dealerzone client takes https only: a certificate for 127.0.0.1, made once per user (kept in
+# The Dealerzone and MOT fuel clients take https only: a certificate for 127.0.0.1, made once per user (kept in
 # STUBS_CERT_DIR, default ~/.config/dealership-stubs, with a subject of its own) and added then to the
 # user's Mono trust store (cert-sync), so that the program's own certificate checks accept it.
 export STUBS_CERT_DIR=${STUBS_CERT_DIR:-${HOME:-/root}/.config/dealership-stubs}
@@ -47,7 +48,7 @@ start azurite-queue 10001 "$here/node_modules/.bin/azurite-queue" --queueHost 12
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
 start maildev 25 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 25 --web-ip 127.0.0.1 --web 10080 \
   --mail-directory "$run/maildev"
-for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108; do
+for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108 MotFuel:10109; do
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
 done
 for entry in "${started[@]}"; do
@@ -56,4 +57,4 @@ for entry in "${started[@]}"; do
     sleep 1
   done
 done
-echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108"
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108, MOT fuel 10109 (https)"
