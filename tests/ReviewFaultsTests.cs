@@ -49,6 +49,7 @@ namespace Dealership.Tests
 			{ typeof(TaskStatus), new[] { "Complete" } },
 			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
 			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale" } },
+			{ typeof(VehicleDuplicateDetectionMethod), new[] { "None", "OnInsert", "OnInsertAndUpdate" } },
 		};
 
 		[Fact]

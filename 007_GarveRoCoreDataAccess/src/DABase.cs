@@ -398,6 +398,8 @@ namespace GarveRo.Core.DataAccess
                 return InternalSelectWhere(dataObjectType, this.BindNamedQuery(whereCondition, args));
             }
             string[] encArgs = this.CurrentConnectionAdapter.Encode(args);
+            // A condition may name its arguments @0, @1… (the duplicate vehicle search) as well as {0}, {1}….
+            whereCondition = Regex.Replace(whereCondition, @"@(\d+)\b", "{$1}");
             return InternalSelectWhere(dataObjectType, string.Format(CultureInfo.InvariantCulture, whereCondition, encArgs));
         }
 

@@ -8,9 +8,9 @@ namespace Welvorio.Package.Core.DataObjects
         Never = 0,
         WhenVehicleFirstAdded = 100,
         Always = 200,
-        // Members that the business rules (010) name.
-        None,
-        OnInsert,
-        OnInsertAndUpdate
+        // The business rules' (010) names of the methods above.
+        None = Never,
+        OnInsert = WhenVehicleFirstAdded,
+        OnInsertAndUpdate = Always
     }
 }
