@@ -156,6 +156,35 @@ namespace Dealership.Tests
 			Assert.Contains(saved.GetVehicleExpenses(VehicleExpenseType.StandardExpense).Cast<DOVehicleExp>(), expense => expense.Description == "Towing to yard");
 		}
 
+		// Leaving a changed Reg No looks the vehicle up at the MOT fuel label service (its stand-in, where
+		// MotFuelAddress points; with none, "System error." was shown) and shows no message.
+		[Fact]
+		public void LeavingTheRegNoShowsNoError()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			{
+				var shown = new System.Collections.Generic.List<string>();
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form message in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+					{
+						shown.Add(message.Text);
+						message.Close();
+					}
+				};
+				timer.Start();
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				AppTextBox regNo = Field<AppTextBox>(basics, "txtRegNo");
+				regNo.Value = "ABC123";
+				Invoke(basics, "txtRegNo_Leave", regNo, EventArgs.Empty);
+				timer.Dispose();
+				Assert.Empty(shown);
+				Assert.Equal("Toyota", ((DOVehicle)form.CurrentDataObject).GetFuelSaverResult().Make);
+			}
+		}
+
 		// New Task (the Vehicles tile's quick actions) makes a ClientTask: a general task, which its
 		// maker may edit, so the task form saves it.
 		[Fact]
