@@ -64,6 +64,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             base.OnEnabledChanged(e);
             UpdateDisplay();
         }
+
+        /// <summary>
+        /// A Leave handler's exception (a duplicate vehicle's warning) goes to the program's
+        /// Application.ThreadException report, as it does where Windows raises Leave in a window
+        /// procedure; Mono raises Leave for the Tab key outside one, where it ended the program.
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            try
+            {
+                base.OnLeave(e);
+            }
+            catch (Exception exception)
+            {
+                Application.OnThreadException(exception);
+            }
+        }
     }
 
     /// <summary>Caption label placed beside an editor.</summary>
