@@ -185,6 +185,22 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A Reg No another vehicle has is warned of when the field is left, as the configuration's
+		// default duplicate detection (Always) says: the rules name its methods otherwise, and the
+		// search's @0 was left unbound.
+		[Fact]
+		public void RegNoAnotherVehicleHasIsWarnedOf()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle other = StockVehicle(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			{
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				var thrown = Assert.Throws<TargetInvocationException>(() => Invoke(basics, "PerformFuelSaverValidation", other.RegNo, "Reg No"));
+				Assert.Contains("matches the one you just entered", thrown.InnerException.Message);
+			}
+		}
+
 		// New Task (the Vehicles tile's quick actions) makes a ClientTask: a general task, which its
 		// maker may edit, so the task form saves it.
 		[Fact]
