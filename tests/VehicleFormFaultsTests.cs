@@ -208,6 +208,51 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Leaving a changed Reg No looks the vehicle up at the MOT fuel label service (its stand-in, where
+		// MotFuelAddress points; with none, "System error." was shown) and shows no message.
+		[Fact]
+		public void LeavingTheRegNoShowsNoError()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			{
+				var shown = new System.Collections.Generic.List<string>();
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form message in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+					{
+						shown.Add(message.Text);
+						message.Close();
+					}
+				};
+				timer.Start();
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				AppTextBox regNo = Field<AppTextBox>(basics, "txtRegNo");
+				regNo.Value = "ABC123";
+				Invoke(basics, "txtRegNo_Leave", regNo, EventArgs.Empty);
+				timer.Dispose();
+				Assert.Empty(shown);
+				Assert.Equal("Toyota", ((DOVehicle)form.CurrentDataObject).GetFuelSaverResult().Make);
+			}
+		}
+
+		// A Reg No another vehicle has is warned of when the field is left, as the configuration's
+		// default duplicate detection (Always) says: the rules name its methods otherwise, and the
+		// search's @0 was left unbound.
+		[Fact]
+		public void RegNoAnotherVehicleHasIsWarnedOf()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle other = StockVehicle(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			{
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				var thrown = Assert.Throws<TargetInvocationException>(() => Invoke(basics, "PerformFuelSaverValidation", other.RegNo, "Reg No"));
+				Assert.Contains("matches the one you just entered", thrown.InnerException.Message);
+			}
+		}
+
 		// New Task (the Vehicles tile's quick actions) makes a ClientTask: a general task, which its
 		// maker may edit, so the task form saves it.
 		[Fact]
