@@ -196,6 +196,7 @@ namespace Dealership.Tests
 				try
 				{
 					DOSaleProduct qualified = null;
+					int shownAnswers = -1;
 					Form seen = null;
 					var timer = new Timer { Interval = 200 };
 					timer.Tick += (sender, e) =>
@@ -216,6 +217,7 @@ namespace Dealership.Tests
 						else if (dialog is PassengerSaleProductQualify)
 						{
 							qualified = (DOSaleProduct)((PassengerSaleProductQualify)dialog).CurrentDataObject;
+							shownAnswers = AllControls(dialog).OfType<AppRadioButton>().Count(answer => answer.Visible);
 						}
 						// The search's and the qualify step's OK, the pre-quote question's Yes, the policy message's OK.
 						((Button)dialog.AcceptButton).PerformClick();
@@ -225,6 +227,8 @@ namespace Dealership.Tests
 					insurance.GetType().GetMethod("btnEquityInsuranceEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(insurance, new object[] { insurance, EventArgs.Empty });
 					timer.Dispose();
 					Assert.Equal(gap.ProductId, qualified.ProductId);
+					// The rules ask that step for no fields, so none of its questions shows.
+					Assert.Equal(0, shownAnswers);
 					Assert.Equal(gap.ProductId, ((DOSale)saleForm.CurrentDataObject).GetSaleProduct(ProductClass.Gap).ProductId);
 				}
 				finally
