@@ -89,6 +89,28 @@ namespace Dealership.Tests
 			return product;
 		}
 
+		// Answers each dialog over the sale form with its accept button, after handing it to look, on the tick
+		// after the one that first sees it (its load has run).
+		private static Timer AnswerDialogs(Action<Form> look)
+		{
+			Form seen = null;
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (sender, e) =>
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => !(form is Home) && !(form is PassengerSaleForm));
+				if (dialog == null || dialog != seen)
+				{
+					seen = dialog;
+					return;
+				}
+				seen = null;
+				look(dialog);
+				((Button)dialog.AcceptButton).PerformClick();
+			};
+			timer.Start();
+			return timer;
+		}
+
 		// The sale as Home opens it in the sale form.
 		private static PassengerSaleForm OpenSale(Home home, Guid saleId)
 		{
@@ -177,6 +199,45 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The sale vehicle row's insurance Check (the sale form's precheck, on the row's vehicle) opens the
+		// qualify step on the rules' insurance fields, and the year typed there is saved with the vehicle.
+		[Fact]
+		public void SaleVehicleRowPrecheckOpensTheQualifyStepAndSavesTheTypedYear()
+		{
+			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm saleForm = OpenSale(home, saleId);
+				try
+				{
+					bool yearShown = false;
+					Timer timer = AnswerDialogs(dialog =>
+					{
+						if (dialog is PassengerSaleProductQualify)
+						{
+							AppDecimalBox year = AllControls(dialog).OfType<AppDecimalBox>().Single(box => box.Name == "FldVehicleYear");
+							yearShown = year.Parent.Visible && year.Value == 2005m;
+							year.Value = 2011m;
+						}
+					});
+					var row = AllControls(saleForm).OfType<Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale>().Single();
+					TabPage vehicles = AllControls(saleForm).OfType<TabPage>().Single(page => AllControls(page).Contains(row));
+					((TabControl)vehicles.Parent).SelectedTab = vehicles;
+					AppButton check = AllControls(row).OfType<AppButton>().Single(button => button.Name == Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.InsurancePreCheck);
+					// After the qualify step's OK the precheck saves the sale, which the licence check refuses.
+					Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => check.PerformClick());
+					timer.Dispose();
+					Assert.True(yearShown);
+					Assert.Equal(2011, new BFVehicle(userContext).SelectVehicle(vehicleId, false).ManuYear);
+				}
+				finally
+				{
+					saleForm.Close();
+					saleForm.Dispose();
+				}
+			}
+		}
+
 		// The Payments tab's Equity Insurance button (the insurance view's EquityInsuranceEdit, the sale
 		// form's GAP command) offers the dealership's Dealerzone GAP products; with the seeded post-sale
 		// protection extension active, the one picked opens the qualify step, whose OK adds it to the sale.
@@ -197,18 +258,9 @@ namespace Dealership.Tests
 				{
 					DOSaleProduct qualified = null;
 					int shownAnswers = -1;
-					Form seen = null;
-					var timer = new Timer { Interval = 200 };
-					timer.Tick += (sender, e) =>
+					// The search's and the qualify step's OK, the pre-quote question's Yes, the policy message's OK.
+					Timer timer = AnswerDialogs(dialog =>
 					{
-						// Each dialog is answered on the tick after the one that first sees it (its load has run).
-						Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => !(form is Home) && !(form is PassengerSaleForm));
-						if (dialog == null || dialog != seen)
-						{
-							seen = dialog;
-							return;
-						}
-						seen = null;
 						if (dialog is Welvorio.RichClient.MC3Controls.Dialog.GeneralSearchDialog)
 						{
 							AllControls(dialog).OfType<TextBox>().First().Text = gap.Reference;
@@ -219,10 +271,7 @@ namespace Dealership.Tests
 							qualified = (DOSaleProduct)((PassengerSaleProductQualify)dialog).CurrentDataObject;
 							shownAnswers = AllControls(dialog).OfType<AppRadioButton>().Count(answer => answer.Visible);
 						}
-						// The search's and the qualify step's OK, the pre-quote question's Yes, the policy message's OK.
-						((Button)dialog.AcceptButton).PerformClick();
-					};
-					timer.Start();
+					});
 					var insurance = AllControls(saleForm).OfType<Welvorio.RichClient.MC3Controls.View.Sale.PassengerQuoteProductInsurance>().Single();
 					insurance.GetType().GetMethod("btnEquityInsuranceEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(insurance, new object[] { insurance, EventArgs.Empty });
 					timer.Dispose();

@@ -195,7 +195,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			{
 				DOSaleVehicle doSaleVehicle = (DOSaleVehicle)saleVehicles[i];
 				// The flag is true only for the last row. An empty collection creates no rows.
-				PassengerSaleAdminVehicleSale passengerSaleVehicle = new PassengerSaleAdminVehicleSale(i == saleVehicles.Count - 1);
+				PassengerSaleVehicleSale passengerSaleVehicle = new PassengerSaleVehicleSale(i == saleVehicles.Count - 1);
 				passengerSaleVehicle.CurrentUserContext = this.CurrentUserContext;
 				// IsBinding stays set while the row binds. The ValueChanged and CommandInvoked
 				// handlers are attached only after binding, so binding does not trigger a price
@@ -252,7 +252,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			{
 				// Only sale rows are searched, never purchase rows. A null product, or no row with
 				// a matching vehicle id, leaves everything unchanged.
-				PassengerSaleAdminVehicleSale psv = FindPassengerVehicle(saleProduct.VehicleId);
+				PassengerSaleVehicleSale psv = FindPassengerVehicle(saleProduct.VehicleId);
 				if (psv != null)
 				{
 					// Toggle this so the Command don't get invoked due to the bind 
@@ -272,7 +272,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		}
 		public void BindSaleProduct(Guid vehicleId, ProductClass productClass)
 		{
-			PassengerSaleAdminVehicleSale psv = FindPassengerVehicle(vehicleId);
+			PassengerSaleVehicleSale psv = FindPassengerVehicle(vehicleId);
 			if (psv != null)
 			{
 				// Toggle this so the Command don't get invoked due to the bind 
@@ -294,11 +294,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		/// This returns the first sale row whose vehicle id matches, or null. Rows without a bound
 		/// SaleVehicle are skipped.
 		/// </summary>
-		private PassengerSaleAdminVehicleSale FindPassengerVehicle(Guid vehicleId)
+		private PassengerSaleVehicleSale FindPassengerVehicle(Guid vehicleId)
 		{
 			foreach (Control c in gbSaleVehicleSaleCol.Controls)
 			{
-				PassengerSaleAdminVehicleSale pv = c as PassengerSaleAdminVehicleSale;
+				PassengerSaleVehicleSale pv = c as PassengerSaleVehicleSale;
 				if (pv != null && pv.SaleVehicle != null && pv.SaleVehicle.VehicleId == vehicleId)
 				{
 					return pv;
@@ -315,7 +315,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		{
 			foreach (Control c in gbSaleVehicleSaleCol.Controls)
 			{
-				PassengerSaleAdminVehicleSale psv = c as PassengerSaleAdminVehicleSale;
+				PassengerSaleVehicleSale psv = c as PassengerSaleVehicleSale;
 				if (psv != null)
 				{
 					psv.Fill(psv.SaleVehicle);
@@ -342,7 +342,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 			foreach (Control c in gbSaleVehicleSaleCol.Controls)
 			{
-				PassengerSaleAdminVehicleSale svPass = c as PassengerSaleAdminVehicleSale;
+				PassengerSaleVehicleSale svPass = c as PassengerSaleVehicleSale;
 				if (svPass != null && svPass.Selected)
 					selectedDetails.Add(svPass.SaleVehicle);
 			}
