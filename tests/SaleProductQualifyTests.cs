@@ -165,40 +165,6 @@ namespace Dealership.Tests
 			}
 		}
 
-		[Fact]
-		public void QualifyStepSavesTheTypedVehicleYear()
-		{
-			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
-			using (var home = new Home(userContext))
-			{
-				PassengerSaleForm saleForm = OpenSale(home, saleId);
-				try
-				{
-					var openedSale = (DOSale)saleForm.CurrentDataObject;
-					var saleVehicle = openedSale.SaleVehicles.GetFirstItem<DOSaleVehicle>(row => row.VehicleId == vehicleId);
-					// As the precheck builds it: a new insurance product of the vehicle, on the rules'
-					// insurance requirements, registering nothing itself.
-					var requirements = new BFDealerzone(userContext).GetValidationRequirements(ProductClass.Insurance);
-					var product = new DOSaleProduct { VehicleId = saleVehicle.VehicleId, Sale = openedSale, Product = new DOProduct { ProductClass = ProductClass.Insurance } };
-					using (var qualify = new PassengerSaleProductQualify(userContext, product, WorkflowAction.Submit, requirements) { DisableRegisterSaleProduct = true, BypassValidationErrors = true })
-					{
-						qualify.Show();
-						AppDecimalBox year = AllControls(qualify).OfType<AppDecimalBox>().Single(box => box.Name == "FldVehicleYear");
-						Assert.True(year.Parent.Visible);
-						Assert.Equal(2005m, year.Value);
-						year.Value = 2011m;
-						qualify.Save();
-					}
-					Assert.Equal(2011, new BFVehicle(userContext).SelectVehicle(vehicleId, false).ManuYear);
-				}
-				finally
-				{
-					saleForm.Close();
-					saleForm.Dispose();
-				}
-			}
-		}
-
 		// The sale vehicle row's insurance Check (the sale form's precheck, on the row's vehicle) opens the
 		// qualify step on the rules' insurance fields, and the year typed there is saved with the vehicle.
 		[Fact]
