@@ -1192,7 +1192,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.panelQualifyFields.Controls.Add(this.gbxDisclaimers);
             this.panelQualifyFields.Controls.Add(this.gbxEngineGroup);
             this.panelQualifyFields.Controls.Add(this.gbxVehicleGroup);
-            this.panelQualifyFields.Controls.Add(this.lblRepaymentMonth);
+            this.FinancePaymentScheduleRefreshPanel.Controls.Add(this.lblRepaymentMonth);
             this.panelQualifyFields.Controls.Add(this.lblSliderPercentageCaption);
             this.panelQualifyFields.Controls.Add(this.pnlAddress);
             this.panelQualifyFields.Controls.Add(this.pnlCreditCheck);
@@ -1217,6 +1217,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.GeneralQuestionsPanel.Controls.Add(this.mvvmComboBoxMultiQualifyAmountOfGlassProtection);
             this.mvvmComboBoxMultiQualifyFinanceLeaseCashAdvance = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBoxMulti { Name = "mvvmComboBoxMultiQualifyFinanceLeaseCashAdvance", Width = 400 };
             this.GeneralQuestionsPanel.Controls.Add(this.mvvmComboBoxMultiQualifyFinanceLeaseCashAdvance);
+            // Controls that only event handlers which no part wires, or uncalled methods, read (the
+            // focus, group-box sizing and a tag aside) stand in the view unshown: no code shows them
+            // for a field. The trade summary's month caption is set when the payment schedule shows.
+            foreach (System.Windows.Forms.Control unshown in new System.Windows.Forms.Control[] {
+                this.txtDirectDebitAccNo, this.cmbVehicleManufacturer, this.txtQuestion2Reason, this.txtPreviousPolicyNumberVeh,
+                this.txtPreviousPolicyNumber, this.txtMemberName, this.pnlDrivers, this.lblMemberNumber, this.label45, this.groupBox24,
+                this.cmbVehicleModel, this.cmbInsuranceCompany, this.cmbFinanceCompany, this.txtVehicleId, this.fdw, this.fdv, this.fdu,
+                this.fdt, this.fds, this.fdr, this.cmbVehiclePUsage, this.cmbVehicleModelVariant, this.cmbVehicleColour,
+                this.cmbVehicleBodyStyle, this.cmbPolicyUsage, this.cmbDriverLicenceType, this.chkVehicleOtherVouchers,
+                this.chkMviFields_QuestionNoticeSold, this.chkMemberDiscount, this.chkDriverOtherVouchers, this.chkDirectDebit,
+                this.btnDriverAdd, this.cmbDrivingSystem, this.cmbEngine, this.cmbFinCompany, this.cmbFuelTypes, this.cmbInsCompany,
+                this.cmbPostalCountry, this.cmbPostalCounty, this.cmbPrimaryColour, this.cmbTransmissionType, this.cmbTurbo,
+                this.cmbVehicleMake, this.cmbVehicleVariant, this.numPolicyPrice, this.lblPolicyPriceDefault, this.sliPercentageToFix,
+                this.lblSliderPercentageCaption, this.cmbVehicleClass, this.gbxAddress, this.gbxCreditCheck, this.gbxDealOptions,
+                this.gbxDisclaimers, this.gbxEngineGroup, this.gbxVehicleGroup, this.pnlAddress, this.pnlCreditCheck,
+                this.pnlDealOptions, this.pnlEngine, this.pnlMakeAndColor, this.pnlScrollableDisclaimers, this.txtfinInstalment })
+                unshown.Visible = false;
             this.Controls.Add(this.panelQualifyFields);
             this.Name = "PassengerSaleProductQualify";
             this.Size = new System.Drawing.Size(640, 560);
