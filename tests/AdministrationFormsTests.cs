@@ -133,6 +133,39 @@ namespace Dealership.Tests
             }
         }
 
+        // The vehicle lookups form's car Fuel Type button opens the fuel type wizard, whose list step
+        // names its layout "FuelTypes": the grid shows a saved car fuel type under its Name column.
+        [Fact]
+        public void VehicleLookupsFormFuelTypeListShowsASavedFuelType()
+        {
+            var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            var environment = new BFEnvironment(userContext);
+            DOLookupExternal fuelType = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleFuelType);
+            fuelType.Name = "i24c fuel " + Guid.NewGuid().ToString("N");
+            environment.SaveLookupExternal(null, fuelType);
+            TestState.InvalidateCaches();
+            var shown = new List<string>();
+            using (var form = new Welvorio.RichClient.MC3Desktop.Administration.Options.LookupsVehicleForm(userContext))
+            {
+                form.Show();
+                var readList = new Timer { Interval = 100 };
+                readList.Tick += (sender, e) =>
+                {
+                    var list = Application.OpenForms.OfType<Welvorio.RichClient.MC3Desktop.Administration.FuelType.WizardFuelType>().FirstOrDefault();
+                    if (list == null)
+                        return;
+                    readList.Stop();
+                    DataGridView grid = AllControls(list).OfType<DataGridView>().Single();
+                    shown.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells["Name"].Value)));
+                    list.BeginInvoke((Action)list.Close);
+                };
+                readList.Start();
+                AllControls(form).OfType<Button>().Single(button => button.Name == "btnCarFuelType").PerformClick();
+                readList.Stop();
+            }
+            Assert.Contains(fuelType.Name, shown);
+        }
+
         // Home's Manage Vehicle Assignments opens the vehicle lookups form; its powersport
         // Transmission button opens the transmission list, whose Add opens the transmission dialog,
         // and OK saves the entry. A timer on the dialogs' message loops drives them (the click that

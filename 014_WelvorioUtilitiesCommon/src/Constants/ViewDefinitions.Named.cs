@@ -18,6 +18,28 @@ namespace Welvorio.Utilities.Common.Constants
       { "ApplicationView", AdminLookupExternalBasic },
       // The report wizard's list (ViewDefinitionSource.None).
       { "None", AdminReport },
+      // The body style, task plan and drive system wizards' lists (Machine, VehicleClass, ViewDefinition).
+      { "Machine", AdminBodyStyle },
+      { "VehicleClass", AdminTaskPlan },
+      { "ViewDefinition", AdminDriveSystem },
+      // The other administration lists, by the names their steps give.
+      { "FuelTypes", AdminFuelType },
+      { "EngineType", AdminEngineType },
+      { "InteriorTrimList", AdminInteriorTrim },
+      { "VehicleConstructionType", AdminConstructionType },
+      { "UserRoles", AdminUserRole },
+      { "Image Overlay", AdminImageOverlay },
+      { "Export Text List", AdminExportText },
+      { "Vehicle.FuelSaverMessage.List", AdminFuelSaverText },
+      { "Vehicle.CustomScript.List", AdminCustomScripts },
+      { "LookupExternalPoster", AdminVehiclePoster },
+      { "BasicLookupExternalSmsText", AdminSmsText },
+      { "WIZARD_STEP_EMAIL_LIST", AdminEmail },
+      { "DOReportSpec", AdminLetter },
+      { "ConfigCustomFieldItem", AdminCustomFields },
+      { "ImportPurchasedVehicles", VehicleImportHolds },
+      { "Welvorio.RichClient.MC3Controls.BusinessRules.AppViewsSales_dll, AppViewsSales", SearchMoneyOutstanding },
+      { "Welvorio.RichClient.MC3Controls.View.Search.VehicleEmailTextSearch.xml", SearchEmailText },
     };
 
     /// <summary>The class-code layout named name; null for none.</summary>

@@ -57,12 +57,12 @@ namespace Welvorio.RichClient.MC3Desktop
     }
 
     /// <summary>
-    /// Names of a resource file that is not in the source: the list name holds what its name says; the commands,
+    /// Names of a resource file that is not in the source: the list name is the advert spec list's layout (014 ViewDefinitions); the commands,
     /// which the advert spec list compares, return their own names.
     /// </summary>
     internal static class ResourceForm
     {
-        internal static string _ListFormNameAdvertSpec => "List form name advert spec";
+        internal static string _ListFormNameAdvertSpec => Welvorio.Utilities.Common.Constants.ViewDefinitions.AdminAdvertSpec;
         internal static string _CommandAddView => "_CommandAddView";
         internal static string _CommandEditView => "_CommandEditView";
         internal static string _CommandDeleteView => "_CommandDeleteView";

@@ -24,7 +24,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         internal static string UserProductNewInsurance => "User product new insurance";
         internal static string UserProductNewSearchResult => "User product new search result";
         internal static string UserProductNewVehicle => "User product new vehicle";
-        internal static string UserProductSaleView => "User product sale view";
+        // The sale products list's layout (014 ViewDefinitions).
+        internal static string UserProductSaleView => Welvorio.Utilities.Common.Constants.ViewDefinitions.SaleProducts;
         internal static string ViewComments => "View comments";
         internal static string appButtonAdd => "appButtonAdd";
         internal static string appButtonRemove => "appButtonRemove";
