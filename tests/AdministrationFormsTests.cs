@@ -166,6 +166,25 @@ namespace Dealership.Tests
             Assert.Contains(fuelType.Name, shown);
         }
 
+        // Home's image overlays command opens the image overlay wizard, whose list reads the overlays
+        // ordered by collection and sequence: a saved overlay is listed under its Name column.
+        [Fact]
+        public void ImageOverlayWizardListsASavedOverlay()
+        {
+            var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            var environment = new BFEnvironment(userContext);
+            DOLookupExtImage overlay = environment.CreateLookupExtImage(LookupExtImageCollection.ImageOverlay);
+            overlay.Name = "i24d overlay " + Guid.NewGuid().ToString("N");
+            environment.SaveLookupExtImage(null, overlay);
+            TestState.InvalidateCaches();
+            using (var wizard = new Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay.WizardImageOverlay(userContext, VehicleClass.PassengerVehicle))
+            {
+                wizard.Show();
+                DataGridView grid = AllControls(wizard).OfType<DataGridView>().Single();
+                Assert.Contains(overlay.Name, grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells["Name"].Value)));
+            }
+        }
+
         // Home's Manage Vehicle Assignments opens the vehicle lookups form; its powersport
         // Transmission button opens the transmission list, whose Add opens the transmission dialog,
         // and OK saves the entry. A timer on the dialogs' message loops drives them (the click that
