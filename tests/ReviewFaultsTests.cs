@@ -42,13 +42,13 @@ namespace Dealership.Tests
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
 			{ typeof(ReportSpecType), new[] { "EmailData", "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef" } },
-			{ typeof(TaxStatusEnum), new[] { "NoTax", "IncludingTax", "TradingStandardInclusive", "Fee", "Undefined" } },
+			{ typeof(TaxStatusEnum), new[] { "NoTax", "NonTaxable", "IncludingTax", "TradingStandardInclusive", "Fee", "Undefined" } },
 			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop" } },
 			{ typeof(TaskPriority), new[] { "Normal" } },
 			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },
 			{ typeof(TaskStatus), new[] { "Complete" } },
 			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
-			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale" } },
+			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale", "ImportCost1", "ImportCost2", "ImportCost3", "ImportCost4", "ImportCost5", "LocalCost1", "LocalCost2", "LocalCost3", "LocalCost4", "LocalCost5", "LocalCostTax", "Other" } },
 			{ typeof(VehicleDuplicateDetectionMethod), new[] { "None", "OnInsert", "OnInsertAndUpdate" } },
 		};
 

@@ -108,6 +108,22 @@ namespace Dealership.Tests
         }
 
         /// <summary>
+        /// Home's profit calculator opens on the seeded configuration (it shows the profit as an untaxed
+        /// amount): a domestic cost of 5,000 (a standard expense, which the rules' summary counts as its
+        /// Other) against an expected price of 8,000, both net, is a profit of NZD 3,000.
+        /// </summary>
+        [Fact]
+        public void ProfitCalculatorShowsThePriceLessTheCosts()
+        {
+            using (var form = new VehicleProfitCalculatorForm(UserContext(), new DOContact()))
+            {
+                Field<AppCurrencyTaxBox>(form, "TextBoxDomesticPurchaseCost").Value = 5000m;
+                Field<AppCurrencyTaxBox>(form, "TextBoxExpense").Value = 8000m;
+                Assert.Equal("NZD 3,000.00", Field<AppLabel>(form, "LabelProf").Caption.Trim());
+            }
+        }
+
+        /// <summary>
         /// A stock vehicle's "new expense": the vehicle form creates the expense, the expense detail view
         /// takes the entries, and the vehicle is saved with it; read back, the vehicle holds the expense
         /// as entered.

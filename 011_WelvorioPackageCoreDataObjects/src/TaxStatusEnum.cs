@@ -46,10 +46,11 @@ namespace Welvorio.Package.Core.DataObjects
         InclusiveStatutory,
         Net_TaxFull,
         // The untaxed status that the rules give a sale's finance profit and a priced wholesale
-        // vehicle: zero-rated, a numeric amount with no tax. The next member keeps its value.
+        // vehicle: zero-rated, a numeric amount with no tax. The members after keep their values.
         NoTax = Zero,
-        NonTaxable = 2039,
-        NoneShowTax,
+        // Untaxed as well: the profit calculator shows its profit as a non-taxable amount.
+        NonTaxable = Zero,
+        NoneShowTax = 2040,
         Not_Applicable,
         OneOverElevenVAT,
         TaxExclusive,
