@@ -49,38 +49,13 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// The tax statuses that the calculator offers (net, exempt, inclusive), each once with an id of
-        /// this test's own, and the dealership's base tax status set to net for the test.
-        /// </summary>
-        private static Guid UseNetBaseTaxStatus()
-        {
-            var statuses = new[] { (TaxStatusEnum.Exclusive, new Guid("14141414-0000-4000-8000-000000001011")), (TaxStatusEnum.Exempt, new Guid("14141414-0000-4000-8000-000000001021")), (TaxStatusEnum.Inclusive, new Guid("14141414-0000-4000-8000-000000001010")) };
-            foreach (var (taxStatus, id) in statuses)
-            {
-                if (Scalar("select count(*) from TaxStatus where TaxStatusEnum = @p0", (int)taxStatus).ToString() == "0")
-                {
-                    Scalar("insert into TaxStatus (TaxStatusId, TaxStatusEnum, Code, CreatedBy, ModifiedBy, Name, Reference, Comment, Description, CreatedDate, ModifiedDate, Active, Deleted, [Lock], [Version]) values (@p0, @p1, @p2, @p3, @p3, @p2, '', '', '', @p4, @p4, 1, 0, 0, 0)",
-                        id, (int)taxStatus, taxStatus.ToString(), Guid.Empty, new DateTime(2000, 1, 1));
-                }
-            }
-            TestState.InvalidateCaches();
-            Guid previous = (Guid)Scalar("select BaseTaxStatusId from ConfigGeneral");
-            DOTaxStatus net = new BFEnvironment(UserContext()).SelectTaxStatus(TaxStatusEnum.Exclusive);
-            Scalar("update ConfigGeneral set BaseTaxStatusId = @p0", net.TaxStatusId);
-            new BFEnvironment(UserContext()).InvalidateCache();
-            return previous;
-        }
-
-        /// <summary>
-        /// Home's "vehicle taxes and fees" command opens the cost calculator for the user's own contact;
-        /// the total of the costs entered, in the base currency and one tax status, is their sum.
+        /// Home's "vehicle taxes and fees" command opens the cost calculator for the user's own contact,
+        /// on the seeded configuration (its base tax status is one the calculator offers); the total of
+        /// the costs entered, in the base currency and one tax status, is their sum.
         /// </summary>
         [Fact]
         public void CostCalculatorTotalsTheCostsInTheDisplayCurrency()
         {
-            Guid previousBaseTaxStatus = UseNetBaseTaxStatus();
-            try
-            {
             ApplicationUserContext userContext = UserContext();
             using (var form = new VehicleCostCalculatorForm(userContext, new DOContact()))
             {
@@ -98,12 +73,6 @@ namespace Dealership.Tests
                 MethodInfo total = typeof(VehicleCostCalculatorForm).GetMethod("CalculateExtrasOtherCost", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.Equal(11750m, (decimal)total.Invoke(form, new object[] { true }));
                 Assert.Equal(10750m, (decimal)total.Invoke(form, new object[] { false }));
-            }
-            }
-            finally
-            {
-                Scalar("update ConfigGeneral set BaseTaxStatusId = @p0", previousBaseTaxStatus);
-                new BFEnvironment(UserContext()).InvalidateCache();
             }
         }
 
