@@ -22,7 +22,7 @@ namespace Welvorio.Utilities.Common.Constants
       { "Machine", AdminBodyStyle },
       { "VehicleClass", AdminTaskPlan },
       { "ViewDefinition", AdminDriveSystem },
-      // The other administration lists, by the names their steps give.
+      // The other lists, by the names their steps and views give.
       { "FuelTypes", AdminFuelType },
       { "EngineType", AdminEngineType },
       { "InteriorTrimList", AdminInteriorTrim },
