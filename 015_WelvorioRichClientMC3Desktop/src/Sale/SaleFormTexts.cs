@@ -98,7 +98,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdSaleVehicleCar = "LauCmdSaleVehicleCar";
         internal const string LauCmdSaleVehicleCommercial = "LauCmdSaleVehicleCommercial";
         internal const string LauCmdSaleVehicleDealf = Commands.AddVehicle;
-        internal const string LauCmdSaleVehicleEdit = "LauCmdSaleVehicleEdit";
+        // A sale vehicle row's commands (012 PassengerSaleVehicleSale) are the row's names.
+        internal const string LauCmdSaleVehicleEdit = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.SaleVehicleEdit;
         internal const string LauCmdSaleVehicleMarine = Commands.AddBoat;
         internal const string LauCmdSaleVehiclePowerSport = Commands.AddMotorcycleAndTrailerVehicle;
         internal const string LauCmdSaleVehicleRemove = Commands.DeleteVehicle;
@@ -106,16 +107,16 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdSaleVehicleTrailer = Commands.AddTrailer;
         internal const string LauCmdSave = "LauCmdSave";
         internal const string LauCmdTasks = "LauCmdTasks";
-        internal const string LauCmdVehicleAccessoryNew = "LauCmdVehicleAccessoryNew";
-        internal const string LauCmdVehicleAccessoryRemove = "LauCmdVehicleAccessoryRemove";
-        internal const string LauCmdVehicleInsuranceNew = "LauCmdVehicleInsuranceNew";
-        internal const string LauCmdVehicleInsurancePreCheck = "LauCmdVehicleInsurancePreCheck";
-        internal const string LauCmdVehicleInsuranceRemove = "LauCmdVehicleInsuranceRemove";
-        internal const string LauCmdVehicleMbiNew = "LauCmdVehicleMbiNew";
-        internal const string LauCmdVehicleMbiQuote = "LauCmdVehicleMbiQuote";
-        internal const string LauCmdVehicleMbiRemove = "LauCmdVehicleMbiRemove";
-        internal const string LauCmdVehicleServiceNew = "LauCmdVehicleServiceNew";
-        internal const string LauCmdVehicleServiceRemove = "LauCmdVehicleServiceRemove";
+        internal const string LauCmdVehicleAccessoryNew = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.AccessoryNew;
+        internal const string LauCmdVehicleAccessoryRemove = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.AccessoryRemove;
+        internal const string LauCmdVehicleInsuranceNew = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.InsuranceNew;
+        internal const string LauCmdVehicleInsurancePreCheck = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.InsurancePreCheck;
+        internal const string LauCmdVehicleInsuranceRemove = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.InsuranceRemove;
+        internal const string LauCmdVehicleMbiNew = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.MbiNew;
+        internal const string LauCmdVehicleMbiQuote = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.MbiQuote;
+        internal const string LauCmdVehicleMbiRemove = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.MbiRemove;
+        internal const string LauCmdVehicleServiceNew = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.ServiceNew;
+        internal const string LauCmdVehicleServiceRemove = Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehicleSale.ServiceRemove;
         internal const string LauCmdVehicleTemplatePrefix = "VehicleId|";
         internal const string LauCmdViewDocs = "LauCmdViewDocs";
         internal const string LauCmdViewTasks = "LauCmdViewTasks";
