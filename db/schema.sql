@@ -109,14 +109,15 @@ create procedure bspTaskSearch(in ownerId varchar(36), in taskTypeId varchar(36)
 -- to the party, a customer of their sale, and 1420, PartyVehiclePurchases, those bought from it, a customer of the sale
 -- that took them in), whose stock no, registration, VIN/chassis, name or
 -- description holds the query (searchField 100 its id, or one of the ids the query joins, 1000 the stock no, 2000 the registration, 3000 the VIN or chassis,
--- any other all of them); soldState 20 those without a sale, 30 those with one, 40 the inactive ones (the others all
+-- any other all of them); stock vehicles only (RecordType 0; any type when searchField 100 gives their ids: templates,
+-- 10, are the vehicle templates' own); soldState 20 those without a sale, 30 those with one, 40 the inactive ones (the others all
 -- active ones); view 1000000 (NoVehicles) none; purchased between the two dates; with the sale columns of the vehicle's
 -- latest sale (type 0, the vehicle sold; an unsold vehicle shows its retail price) and its attachment count; one page of pageSize rows, RowCnt the count of all
 -- (the counts cast through char(9) to come back as int, as SQL Server's count does; MariaDB's count is a bigint).
 create procedure usp_SearchVehicles(in ownerId varchar(36), in vehicleView int, in query varchar(4000), in searchField int, in partyId varchar(36), in dealershipId varchar(36), in soldState int, in asFrom datetime, in asAt datetime, in orderBy int, in pageIndex int, in pageSize int)
   select * from (select v.*, coalesce(ls.SaleDate, cast('1900-01-01' as datetime)) as SaleDate, cast(coalesce(ls.SalesPersonId, '00000000-0000-0000-0000-000000000000') as uuid) as SalesPersonId, coalesce(ls.SaleStatusEnum, 0) as SaleStatusEnum, coalesce(ls.SalePriceTaxStatusEnum, v.RetailPriceTaxStatusEnum) as SalePriceTaxStatusEnum, coalesce(ls.SalePriceAmount, v.RetailPriceAmount) as SalePriceAmount, coalesce(ls.SalePriceTaxAmount, v.RetailPriceTaxAmount) as SalePriceTaxAmount, ls.DisableAmpdCorrespond, cast(cast((select count(*) from VehicleAttachment va where va.VehicleId = v.VehicleId and va.Deleted = 0) as char(9)) as signed) as AttachmentCount, row_number() over (order by v.StockNo) as RowNo, cast(cast(count(*) over () as char(9)) as signed) as RowCnt
     from Vehicle v left join (select sv.VehicleId, sv.SalePriceTaxStatusEnum, sv.SalePriceAmount, sv.SalePriceTaxAmount, sv.DisableAmpdCorrespond, s.SaleDate, s.SalesPersonId, s.SaleStatusEnum, s.CompanyId, row_number() over (partition by sv.VehicleId order by s.SaleDate desc) as SaleNo from SaleVehicle sv inner join Sale s on s.SaleId = sv.SaleId where sv.SaleVehicleType = 0 and s.Deleted = 0) ls on ls.VehicleId = v.VehicleId and ls.SaleNo = 1
-    where v.Deleted = 0 and vehicleView <> 1000000
+    where v.Deleted = 0 and vehicleView <> 1000000 and (searchField = 100 or v.RecordType = 0)
       and (dealershipId = '00000000-0000-0000-0000-000000000000' or v.CompanyId = dealershipId)
       and (partyId = '00000000-0000-0000-0000-000000000000' or vehicleView not in (1410, 1420) and (v.CompanyId = partyId or ls.CompanyId = partyId)
         or vehicleView in (1410, 1420) and exists (select 1 from SaleVehicle sv inner join Sale s on s.SaleId = sv.SaleId inner join SaleCustomer sc on sc.SaleId = s.SaleId where sv.VehicleId = v.VehicleId and sv.SaleVehicleType = case vehicleView when 1410 then 0 else 1 end and sv.Deleted = 0 and s.Deleted = 0 and sc.Deleted = 0 and (sc.ContactId = partyId or sc.CompanyId = partyId)))

@@ -37,7 +37,7 @@ namespace Dealership.Tests
 		// Members declared as another member's name, on purpose the same stored value.
 		private static readonly Dictionary<Type, string[]> Aliases = new Dictionary<Type, string[]>
 		{
-			{ typeof(LookupInternalCollection), new[] { "DesignerFieldReference", "CorrespondPref", "OpportunityOriginEnumeration", "PribeLiaListingType", "PribeLiaListingMode", "PribeLiaPackageTypes", "SaleFinTermPeriod", "PostMoneyOutAccount", "FinanceAdminFeePeriod" } },
+			{ typeof(LookupInternalCollection), new[] { "DesignerFieldReference", "CorrespondPref", "OpportunityOriginEnumeration", "PribeLiaListingType", "PribeLiaListingMode", "PribeLiaPackageTypes", "SaleFinTermPeriod", "PostMoneyOutAccount", "FinanceAdminFeePeriod", "VehiclePurchaseTypes" } },
 			{ typeof(LookupExternalCollection), new[] { "ContactGroup", "OpportunityClosedReasonLost", "OpportunityClosedReasonWon", "Opportunity_NextAct", "OpportunityReferralMethodEnumeration", "TMVehicleLimits", "PriceMyTradeIssue", "VehicleReferralMethod", "AdvertText", "SmsText", "ExtendedReferralMethod", "SpecialCondition", "Color", "Color2", "FrameColors", "MotorHomeInteriorColor", "WheelComposition", "Drivetrain", "CarDriveSystem", "PowerSportDriveSystem" } },
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
@@ -47,7 +47,7 @@ namespace Dealership.Tests
 			{ typeof(TaskPriority), new[] { "Normal" } },
 			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },
 			{ typeof(TaskStatus), new[] { "Complete" } },
-			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
+			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate", "Stock" } },
 			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale", "ImportCost1", "ImportCost2", "ImportCost3", "ImportCost4", "ImportCost5", "LocalCost1", "LocalCost2", "LocalCost3", "LocalCost4", "LocalCost5", "LocalCostTax", "Other" } },
 			{ typeof(VehicleDuplicateDetectionMethod), new[] { "None", "OnInsert", "OnInsertAndUpdate" } },
 		};

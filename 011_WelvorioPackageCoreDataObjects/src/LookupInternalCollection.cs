@@ -255,8 +255,9 @@ namespace Welvorio.Package.Core.DataObjects
         VehTrans,
         Vehicle,
         VehicleDescriptionParserFailure,
-        VehiclePurchaseTypes,
-        VehicleSaleStatus,
+        // The vehicle purchase types (the on-behalf purchase reads its new type here).
+        VehiclePurchaseTypes = VehiclePurchaseType,
+        VehicleSaleStatus = 20028,
         VehicleTransmission,
         vehicleFuelTypeWeight,
         vehicleTransmissionType,

@@ -43,14 +43,16 @@ namespace Welvorio.Package.Core.DataObjects
         EntireVehicle = 1000001,
         Undefined = None,
         Class1 = None,
-        // Members that the vehicle tab (012 TabVehicles) names.
-        Retail = 1000101,
-        Wholesale,
-        Used_WorkingFurther,
-        ServeOutLease,
-        RentalLease,
-        BackDeck,
-        Auction,
+        // Members that the vehicle tab (012 TabVehicles) names: each is the class that the tab's
+        // command of that name makes (its new-vehicle items, Home's passenger, goods and motorcycle
+        // commands), so that the tab's New opens the configured default class.
+        Retail = PassengerVehicle,
+        Wholesale = GoodsVehicle,
+        Used_WorkingFurther = PassengerVehicle,
+        ServeOutLease = PassengerVehicle,
+        RentalLease = GoodsVehicle,
+        BackDeck = GoodsVehicle,
+        Auction = Motorcycle,
         // Other names that Home's (015) new-vehicle commands give the passenger and goods classes, so that
         // the vehicle they create opens in its class form.
         PassengerNew = PassengerVehicle,

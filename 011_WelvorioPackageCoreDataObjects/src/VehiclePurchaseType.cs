@@ -22,10 +22,12 @@ namespace Welvorio.Package.Core.DataObjects
 		Finance,
 		ImportCarDownloaded,
 		Normal,
-		OnBehalfConsignor,
-		OnBehalfPrincipal,
-		OnBehalfWithFee,
-		OnBehalfWithoutFee,
+		// The on-behalf vehicle (the vehicle form offers its purchase and return) is the one the
+		// purchase rules take as with a fee and the return rules as the consignor's.
+		OnBehalfConsignor = OnBehalf,
+		OnBehalfPrincipal = 1000006,
+		OnBehalfWithFee = OnBehalf,
+		OnBehalfWithoutFee = 1000008,
 		SpecialPurchase,
 		Standard,
 		Stock,

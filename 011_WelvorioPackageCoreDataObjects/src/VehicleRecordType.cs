@@ -11,9 +11,9 @@ namespace Welvorio.Package.Core.DataObjects
 		/// </summary>
 		None				= 0,
 		Template			= 10,
-		// Members that the business rules (010) name: a normal vehicle is the default, a vehicle
-		// template the template above.
-		Stock,
+		// Members that the business rules (010) name: a stock (normal) vehicle is the default, a
+		// vehicle template the template above.
+		Stock = None,
 		VehicleNormal = None,
 		VehicleTemplate = Template,
 		// Member that the client's expense payment view (012) names.

@@ -16,8 +16,8 @@ namespace Welvorio.Package.Core.DataObjects
         public static string PartUsages_EntityType_PartStocktake => "Part usages entity type part stocktake";
         public static string PartUsages_EntityType_SaleProduct => "Part usages entity type sale product";
         public static string PartUsages_EntityType_VehicleExpense => "Part usages entity type vehicle expense";
-        public static string Parts_General_PartNonDiminishingGreenChecked => "Parts general part non diminishing green checked";
-        public static string Parts_General_PartNonDiminishingGreenUnchecked => "Parts general part non diminishing green unchecked";
+        public static string Parts_General_PartNonDiminishingGreenChecked => "Yes";
+        public static string Parts_General_PartNonDiminishingGreenUnchecked => "No";
 
 
         public static class CleanVehicleInd

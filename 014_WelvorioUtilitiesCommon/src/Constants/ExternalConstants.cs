@@ -175,17 +175,19 @@ namespace Welvorio.Utilities.Common.Constants
         public const string TransferLocationAddress_IntegrationFtp2 = "";
         // Command names that the vehicle tab (012 TabVehicles) raises; each is its own name or the
         // ViewCommands value that the host compares, the prefixes are followed by the template or
-        // report id.
+        // report id. The seven new-vehicle commands are Home's seven (015 Constants.CommandStockNew*),
+        // one each: retail, wholesale and auction the passenger, goods and motorcycle ones of
+        // ViewCommands, the others Home's passenger and goods new and used.
         public const string ReportSpecCommand_Prefix = "ReportSpecCommand_";
         public const string TabVehiclesCommand_CopyReportToVehicle = "TabVehiclesCommand_CopyReportToVehicle";
-        public const string TabVehiclesCommand_ShowVehicleAuction = "TabVehiclesCommand_ShowVehicleAuction";
+        public const string TabVehiclesCommand_ShowVehicleAuction = ViewCommands.MotorcycleAdd;
         public const string TabVehiclesCommand_ShowVehicleBackDeck = "TabVehiclesCommand_ShowVehicleBackDeck";
         public const string TabVehiclesCommand_ShowVehicleFTC = "TabVehiclesCommand_ShowVehicleFTC";
         public const string TabVehiclesCommand_ShowVehicleRentalLease = "TabVehiclesCommand_ShowVehicleRentalLease";
         public const string TabVehiclesCommand_ShowVehicleRetail = ViewCommands.VehiclePassengerAdd;
         public const string TabVehiclesCommand_ShowVehicleRetailV314 = "TabVehiclesCommand_ShowVehicleRetailV314";
         public const string TabVehiclesCommand_ShowVehicleUsedWorkingFurther = "TabVehiclesCommand_ShowVehicleUsedWorkingFurther";
-        public const string TabVehiclesCommand_ShowVehicleWholesale = "TabVehiclesCommand_ShowVehicleWholesale";
+        public const string TabVehiclesCommand_ShowVehicleWholesale = ViewCommands.VehicleGoodsAdd;
         public const string VehicleTemplateCommand_Prefix = "VehicleTemplateCommand_";
 
         // Names that the purchase order search (012) uses: the keys its search-field and status

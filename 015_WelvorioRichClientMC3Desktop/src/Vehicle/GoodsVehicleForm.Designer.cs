@@ -468,7 +468,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
       this.vwCustomFields.Size = new System.Drawing.Size(1058, 595);
       this.vwCustomFields.TabIndex = 7;
       this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
-      this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(1078, 739);
       this.Controls.Add((System.Windows.Forms.Control) this.pnlContentCanvas);
       this.MinimumSize = new System.Drawing.Size(1094, 800);

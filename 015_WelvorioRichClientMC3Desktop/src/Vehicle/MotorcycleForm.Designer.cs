@@ -596,7 +596,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             // MotorcycleForm
             // 
             this.AutoScaleDimensions = new SizeF(7F, 15F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1078, 739);
             this.Controls.Add(this.pnlMain);
             this.MinimumSize = new Size(1094, 800);

@@ -10,7 +10,8 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
     {
         internal static string MenuActivities => "Activities";
         internal static string MenuCleanVehicleAmounts => "Clean vehicle amounts";
-        internal static string MenuCreateInvoice => "Create invoice";
+        // The tool item of this caption opens the vehicle summary sheet (VehicleReportSummary).
+        internal static string MenuCreateInvoice => "Summary sheet";
         internal static string MenuDealerzone => "Dealerzone";
         internal static string MenuDigitalCarSign => "Digital car sign";
         internal static string MenuDigitalCarSignCarAllianceV1 => "Digital car sign car alliance v 1";

@@ -4,7 +4,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 {
     /// <summary>
     /// Menu and tool strip lookups the form and view bases share. An item added for a command
-    /// carries the command as its Name.
+    /// carries the command as its Name, or, an AppMenuItem, as its Command.
     /// </summary>
     internal static class MenuItems
     {
@@ -19,7 +19,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 return null;
             foreach (ToolStripItem item in items)
             {
-                if (item.Name == command)
+                if (item.Name == command || (item as AppMenuItem)?.Command == command)
                     return item;
                 var dropDown = item as ToolStripDropDownItem;
                 if (dropDown != null && dropDown.HasDropDownItems)

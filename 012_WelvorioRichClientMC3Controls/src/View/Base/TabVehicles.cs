@@ -478,6 +478,7 @@ namespace  Welvorio.RichClient.MC3Controls.View.Base
         /// </summary>
         private void CommandMenuCreated(ContextMenuStrip menu, Guid[] selectedIds, Guid viewId)
         {
+            LoadRowMenu(menu);
             BFVehicle bfv = GetBFVehicle(CurrentUserContext);
             DOVehicleResult dr = mViewVehicles.GetHighlightedObject() as DOVehicleResult;
 
@@ -657,6 +658,41 @@ namespace  Welvorio.RichClient.MC3Controls.View.Base
             }
             // Runs last so it sees every visibility and enabled change made above.
             ReviewToolStrip(menu);
+        }
+
+        /// <summary>
+        /// The row menu's items that CommandMenuCreated reads and adjusts: first the new vehicle
+        /// drop-down (the toolbar's New items and commands), then the row's Edit, Deactivate, Delete
+        /// and Revert, and the Show drop-down of the toolbar's reports. The grid hands over an empty menu.
+        /// </summary>
+        private void LoadRowMenu(ContextMenuStrip menu)
+        {
+            AppMenuItem addVehicle = new AppMenuItem(tsbtnNewVehicleRetailCar.Text, tsbtnNewVehicleRetailCar.Image);
+            addVehicle.Name = CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_NEW_VEHICLE_BASE;
+            addVehicle.DropDownItems.Add(new AppMenuItem(tsbtnNewVehicleWholesaleTruck.Text, ExternalConstants.TabVehiclesCommand_ShowVehicleRetail, tsbtnNewVehicleWholesaleTruck.Image));
+            addVehicle.DropDownItems.Add(new AppMenuItem(tsbtnNewVehicleWholesaleAuction.Text, ExternalConstants.TabVehiclesCommand_ShowVehicleWholesale, tsbtnNewVehicleWholesaleAuction.Image));
+            addVehicle.DropDownItems.Add(new AppMenuItem(tsbtnNewVehicleWholesaleBackDeck.Text, ExternalConstants.TabVehiclesCommand_ShowVehicleAuction, tsbtnNewVehicleWholesaleBackDeck.Image));
+            addVehicle.DropDownItems.Add(new AppMenuItem(tsbtnNewVehicleRetailTruck.Text, ExternalConstants.TabVehiclesCommand_ShowVehicleBackDeck, tsbtnNewVehicleRetailTruck.Image));
+            addVehicle.DropDownItems.Add(new AppMenuItem(tsbtnNewVehicleWholesaleLongterm.Text, ExternalConstants.TabVehiclesCommand_ShowVehicleRentalLease, tsbtnNewVehicleWholesaleLongterm.Image));
+            addVehicle.DropDownItems.Add(new AppMenuItem(tsbtnNewVehicleRetailUsedWF.Text, ExternalConstants.TabVehiclesCommand_ShowVehicleUsedWorkingFurther, tsbtnNewVehicleRetailUsedWF.Image));
+            addVehicle.DropDownItems.Add(new AppMenuItem(tsbtnNewVehicleWholesaleserveOutLease.Text, ExternalConstants.TabVehiclesCommand_ShowVehicleRetailV314, tsbtnNewVehicleWholesaleserveOutLease.Image));
+            menu.Items.Add(addVehicle);
+            menu.Items.Add(new AppMenuSeparator());
+            menu.Items.Add(new AppMenuItem("Edit", CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_EDIT));
+            menu.Items.Add(new AppMenuItem("Deactivate", CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_DEACTIVATE));
+            menu.Items.Add(new AppMenuItem("Delete", ViewCommands.VehicleDelete));
+            menu.Items.Add(new AppMenuItem("Revert", ViewCommands.VehicleCopy));
+            menu.Items.Add(new AppMenuSeparator());
+            AppMenuItem show = new AppMenuItem(CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW, ClientImages.IconReport);
+            show.DropDownItems.Add(new AppMenuItem(mtShowCIN.Text, CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_CIN));
+            show.DropDownItems.Add(new AppMenuItem(mtShowVehicleSummarySheet_MR1B.Text, CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_INFO_SHEET));
+            show.DropDownItems.Add(new AppMenuItem(mtShowTelvaRexVehicle.Text, CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_TELVAREX_VEHICLE));
+            show.DropDownItems.Add(new AppMenuItem(mtShowFuelSaver.Text, CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_FUEL_SAVER));
+            show.DropDownItems.Add(new AppMenuItem(mtShowFuelAndSafetyLabel.Text, CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_FUEL_ELEC_LABEL));
+            show.DropDownItems.Add(new AppMenuItem(mtsbShowPaymentSheet.Text, CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_PAYMENT_SHEET));
+            show.DropDownItems.Add(new AppMenuItem(mtShowMR1B_TextOnly.Text, CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_MR1B_TEXT));
+            show.DropDownItems.Add(new AppMenuItem(mtShowBuyAtGateAgreement.Text, CtlMessages.TAB_VEHICLES_POPUP_MENU_ITEM_SHOW_BUY_AT_GATE_AGREEMENT));
+            menu.Items.Add(show);
         }
 
         /// <summary>

@@ -1,0 +1,213 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The Vehicles tab as Home opens it (issue 34): its New and New items reach Home's new-vehicle
+	/// branch, its row menu the row's branches; the vehicle search lists stock only; the motorcycle
+	/// form keeps its buttons' height; on-behalf purchase and return act on the on-behalf vehicle.
+	/// </summary>
+	public class VehiclesTabTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		// The seeded dealer, logged in as Home's user is.
+		private static ApplicationUserContext Dealer()
+		{
+			TestState.InvalidateCaches();
+			TestState.EnsureTaxStatus(TaxStatusEnum.None);
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login("dealer", "dealer-password", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
+			return userContext;
+		}
+
+		// Answers the dialogs that Home shows modally on the way: the dealership choice (when the
+		// database holds more than one) with its first, the reason dialog with reason.
+		private static System.Windows.Forms.Timer AnswerDialogs(string reason)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (sender, e) =>
+			{
+				foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+				{
+					var text = open as CustomTextDialog;
+					if (text != null)
+						text.TextValue = reason;
+					if ((open is DealershipDialog || text != null) && open.Visible)
+						((Button)open.AcceptButton).PerformClick();
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		// Home with its Vehicles tab open (HomeTabInitialize, as the tab strip's Vehicles does).
+		private static TabVehicles OpenVehiclesTab(Home home)
+		{
+			typeof(Home).GetMethod("HomeTabInitialize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { new TabChangedEventArgs(TabHeaderEnum.Vehicles, null, string.Empty) });
+			return Field<Panel>(home, "panelContent").Controls.OfType<TabVehicles>().Single();
+		}
+
+		/// <summary>
+		/// The tab's New opens a new vehicle of the configured default class (the seed's passenger
+		/// vehicle) in its form; its Auction item, a motorcycle in the motorcycle form.
+		/// </summary>
+		[Fact]
+		public void NewAndItsItemsOpenTheirClassForms()
+		{
+			ApplicationUserContext userContext = Dealer();
+			using (var home = new Home { CurrentUserContext = userContext })
+			using (System.Windows.Forms.Timer timer = AnswerDialogs(null))
+			{
+				TabVehicles tab = OpenVehiclesTab(home);
+				Field<ToolStripSplitButton>(tab, "tsbtnNewVehicleRetailCar").PerformButtonClick();
+				Form passenger = home.OwnedForms.Single();
+				Assert.IsType<PassengerVehicleForm>(passenger);
+				passenger.Dispose();
+
+				Field<ToolStripMenuItem>(tab, "tsbtnNewVehicleWholesaleBackDeck").PerformClick();
+				Form motorcycle = home.OwnedForms.Single(form => !form.IsDisposed);
+				Assert.IsType<MotorcycleForm>(motorcycle);
+				Assert.Equal(VehicleClass.Motorcycle, ((DOVehicle)((VehicleFormBase)motorcycle).CurrentDataObject).VehicleClass);
+				motorcycle.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// A row's menu (as the grid asks the tab for it on a right-click) holds Deactivate; clicked,
+		/// Home asks for the reason and deactivates the vehicle, logging the reason.
+		/// </summary>
+		[Fact]
+		public void RowMenuDeactivatesTheVehicleWithAReason()
+		{
+			ApplicationUserContext userContext = Dealer();
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
+			bfVehicle.InitializeVehicle(vehicle);
+			bfVehicle.SaveVehicle(null, vehicle);
+			string reason = "i34 sold privately " + Guid.NewGuid().ToString("N");
+
+			SynchronizationContext previous = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			try
+			{
+				using (var home = new Home { CurrentUserContext = userContext })
+				using (System.Windows.Forms.Timer timer = AnswerDialogs(reason))
+				{
+					TabVehicles tab = OpenVehiclesTab(home);
+					var grid = Field<ViewContainer>(tab, "mViewVehicles");
+					grid.RefreshView(bfVehicle.SearchVehicles(VehicleView.Main, vehicle.VehicleId.ToString(), VehicleSearchField.VehicleId, Guid.Empty, Guid.Empty, VehicleSoldState.All));
+					grid.SetHighlightedItem(vehicle.VehicleId);
+					var menu = new ContextMenuStrip();
+					typeof(ViewContainer).GetMethod("OnDataGridMenuCreated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new[] { vehicle.VehicleId }, menu });
+					var hook = typeof(ViewContainer).GetMethod("OnMenuItemSelected", BindingFlags.NonPublic | BindingFlags.Instance);
+					AppMenuItem deactivate = menu.Items.OfType<AppMenuItem>().Single(item => item.Command == ViewCommands.VehicleDeactivate);
+					hook.Invoke(grid, new object[] { new[] { vehicle.VehicleId }, deactivate.Command });
+				}
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(previous);
+			}
+
+			Assert.False(bfVehicle.SelectVehicle(vehicle.VehicleId, false).Active);
+			using (var connection = new SqlConnection(ConnectionString))
+			using (var command = new SqlCommand("select count(*) from SystemEvent where Reference = @p0 and Description like @p1", connection))
+			{
+				command.Parameters.AddWithValue("@p0", vehicle.StockNo.ToString());
+				command.Parameters.AddWithValue("@p1", "%" + reason);
+				connection.Open();
+				Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
+			}
+		}
+
+		/// <summary>
+		/// A vehicle template (Add Vehicle Template's) is no stock: the stock search lists the stock
+		/// vehicle and not the template.
+		/// </summary>
+		[Fact]
+		public void StockSearchLeavesOutVehicleTemplates()
+		{
+			ApplicationUserContext userContext = Dealer();
+			var bfVehicle = new BFVehicle(userContext);
+			string name = "i34 " + Guid.NewGuid().ToString("N");
+			var stock = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 3400000 + new Random().Next(100000), Name = name, PurchaseDate = DateTime.Today, Active = true };
+			var template = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.Template, StockNo = stock.StockNo + 1, Name = name, PurchaseDate = DateTime.Today, Active = true };
+			bfVehicle.SaveVehicle(null, stock);
+			bfVehicle.SaveVehicle(null, template);
+
+			DOBaseCollection found = bfVehicle.SearchVehicles(VehicleView.Main, name, VehicleSearchField.None, Guid.Empty, Guid.Empty, VehicleSoldState.All);
+
+			Assert.Contains(stock.VehicleId, found.Ids);
+			Assert.DoesNotContain(template.VehicleId, found.Ids);
+		}
+
+		/// <summary>
+		/// The motorcycle form's buttons keep the height they are laid out in, as the passenger
+		/// form's do (a lower button shows no caption under Mono).
+		/// </summary>
+		[Fact]
+		public void MotorcycleFormKeepsItsButtonsHeight()
+		{
+			ApplicationUserContext userContext = Dealer();
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.Motorcycle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
+			bfVehicle.InitializeVehicle(vehicle);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				var basics = Field<MotorcycleBasics>(form, "viewMotorcycleBasics");
+				Assert.Equal("Generate Stock No.", Field<AppButton>(basics, "btnGenerateStockNo2").Text);
+				Assert.Equal(22, Field<AppButton>(basics, "btnGenerateStockNo2").Height);
+			}
+		}
+
+		/// <summary>
+		/// An on-behalf vehicle (purchase type OnBehalf, for which the vehicle form offers them): its
+		/// purchase makes it the dealership's stock (Standard), its return deactivates it.
+		/// </summary>
+		[Fact]
+		public void OnBehalfVehicleIsPurchasedOrReturned()
+		{
+			ApplicationUserContext userContext = Dealer();
+			var bfVehicle = new BFVehicle(userContext);
+			var bfEnvironment = new BFEnvironment(userContext);
+			DOVehicle purchased = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.OnBehalf, userContext.OwnerCompanyId);
+			bfVehicle.InitializeVehicle(purchased);
+			bfVehicle.SaveVehicle(null, purchased);
+			DOVehicle returned = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.OnBehalf, userContext.OwnerCompanyId);
+			bfVehicle.InitializeVehicle(returned);
+			bfVehicle.SaveVehicle(null, returned);
+
+			bfVehicle.OnBehalfVehiclePurchase(null, bfVehicle.SelectVehicle(purchased.VehicleId, true));
+			bfVehicle.OnBehalfVehicleReturn(null, bfVehicle.SelectVehicle(returned.VehicleId, true));
+
+			Assert.Equal(bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Standard).LookupInternalId, bfVehicle.SelectVehicle(purchased.VehicleId, false).PurchaseTypeId);
+			Assert.False(bfVehicle.SelectVehicle(returned.VehicleId, false).Active);
+		}
+	}
+}
