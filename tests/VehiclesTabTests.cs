@@ -155,13 +155,13 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = Dealer();
 			var bfVehicle = new BFVehicle(userContext);
-			string name = "i34 " + Guid.NewGuid().ToString("N");
-			var stock = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 3400000 + new Random().Next(100000), Name = name, PurchaseDate = DateTime.Today, Active = true };
-			var template = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.Template, StockNo = stock.StockNo + 1, Name = name, PurchaseDate = DateTime.Today, Active = true };
+			string regNo = "I34" + new string(Guid.NewGuid().ToString("N").Select(c => (char)('A' + c % 26)).Take(5).ToArray());
+			var stock = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 3400000 + new Random().Next(100000), RegNo = regNo, PurchaseDate = DateTime.Today, Active = true };
+			var template = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.Template, StockNo = stock.StockNo + 1, RegNo = regNo, PurchaseDate = DateTime.Today, Active = true };
 			bfVehicle.SaveVehicle(null, stock);
 			bfVehicle.SaveVehicle(null, template);
 
-			DOBaseCollection found = bfVehicle.SearchVehicles(VehicleView.Main, name, VehicleSearchField.None, Guid.Empty, Guid.Empty, VehicleSoldState.All);
+			DOBaseCollection found = bfVehicle.SearchVehicles(VehicleView.Main, regNo, VehicleSearchField.AllFields, Guid.Empty, Guid.Empty, VehicleSoldState.All);
 
 			Assert.Contains(stock.VehicleId, found.Ids);
 			Assert.DoesNotContain(template.VehicleId, found.Ids);
