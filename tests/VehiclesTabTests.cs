@@ -206,7 +206,10 @@ namespace Dealership.Tests
 			bfVehicle.OnBehalfVehiclePurchase(null, bfVehicle.SelectVehicle(purchased.VehicleId, true));
 			bfVehicle.OnBehalfVehicleReturn(null, bfVehicle.SelectVehicle(returned.VehicleId, true));
 
-			Assert.Equal(bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Standard).LookupInternalId, bfVehicle.SelectVehicle(purchased.VehicleId, false).PurchaseTypeId);
+			DOVehicle stock = bfVehicle.SelectVehicle(purchased.VehicleId, false);
+			// The purchased vehicle, active stock that every export takes, leaves the exports of later tests.
+			bfVehicle.SetActiveVehicle(stock, false);
+			Assert.Equal(bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Standard).LookupInternalId, stock.PurchaseTypeId);
 			Assert.False(bfVehicle.SelectVehicle(returned.VehicleId, false).Active);
 		}
 	}
