@@ -80,7 +80,8 @@ namespace Dealership.Tests
 			DOLookupExternal colour = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.VehicleColorExterior, Name = "Blue " + tag, Active = true };
 			database.Save(null, colour);
 			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "FB1" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), CompanyId = dealership.Id, OdoUnitId = kilometer.Id, OdoReading = 12000, ExtColor1Id = colour.Id, Active = true };
-			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.Car, VIN = "FB2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), CompanyId = dealership.Id, OdoUnitId = kilometer.Id, OdoReading = 34000, ExtColor1Id = colour.Id, Active = true };
+			// The second has no exterior colour.
+			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.Car, VIN = "FB2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), CompanyId = dealership.Id, OdoUnitId = kilometer.Id, OdoReading = 34000, Active = true };
 			database.Save(null, first);
 			database.Save(null, second);
 			TestState.InvalidateCaches();

@@ -43,7 +43,7 @@ namespace Dealership.Tests
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
 			{ typeof(ReportSpecType), new[] { "EmailData", "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef" } },
 			{ typeof(TaxStatusEnum), new[] { "NoTax", "NonTaxable", "IncludingTax", "TradingStandardInclusive", "Fee", "Undefined" } },
-			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop" } },
+			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop", "ServerTaskPlan" } },
 			{ typeof(TaskPriority), new[] { "Normal" } },
 			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },
 			{ typeof(TaskStatus), new[] { "Complete" } },

@@ -37,7 +37,7 @@ namespace Welvorio.Package.Core.DataObjects
         MarketingCreditCodeSms,
         PrintJob,
         SaleTelvaRexSurvey,
-        ServerTaskPlan,
+        ServerTaskPlan = RunExport,
         SynchronizeWorkshop = SyncWorkshop,
         VehicleWanted = 1000027
     }

@@ -666,7 +666,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                 outputItem.address = string.Empty;
             }
 
-            outputItem.color = vehicle.ExtColor1.Name;
+            outputItem.color = vehicle.ExtColor1 != null ? vehicle.ExtColor1.Name : string.Empty;
 
             var sellingPriceExTax = string.Empty;
             var sellingPrice = false;

@@ -66,6 +66,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         private DOExportSpec _originalExportSpec;
         private DOExportSpec _currentExportSpec;
         private Thread _thread = null;
+        private bool _binding;
 
         #endregion Data Members
 
@@ -153,6 +154,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
             this.tabControl.Size = new System.Drawing.Size(588, 558);
             this.tabControl.TabIndex = 0;
             this.tabControl.SelectedIndexChanged += new EventHandler(tabControl_SelectedIndexChanged);
+            this.exportPersistTypeEditor.ValueChanged += new EventHandler(exportPersistTypeEditor_ValueChanged);
             // 
             // tabPageExportDefinition
             // 
@@ -467,6 +469,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
             DOExportSpec record = dataObject as DOExportSpec;
             if (record != null)
             {
+                _binding = true;
                 this.CurrentExportSpec = record;
                 this.OriginalExportSpec = (DOExportSpec)record.Copy();
 
@@ -510,57 +513,77 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
 
                 exportPersistTypeEditor.SelectedGuid = record.PersistTypeId;
 
-                // All delivery controls are hidden first, so at most one is visible. A persist
-                // type that matches no branch, other than Windows output, leaves them all hidden
-                // and the options control at its current size.
-                exportFtpDefinitionControl.Visible = false;
-                pribeLiaAdminControl.Visible = false;
-                storageAdminControl.Visible = false;
-                dealerBaseAdminControl.Visible = false;
-                if (record.PersistType.Member == (int)ExportPersistType.FTP)
-                {
-                    exportFtpDefinitionControl.Visible = true;
-                    exportFtpDefinitionControl.Initialize(this.CurrentUserContext);
-                    exportFtpDefinitionControl.Bind(record);
-                    // The options control height is set for each delivery type so it fits under
-                    // the delivery control that is shown. It is 200 for FTP, storage and Windows
-                    // output, and 178 where the delivery control takes more room.
-                    fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 200);
-                }
-                else if (record.PersistType.Member == (int)ExportPersistType.PribeLiaListing || record.PersistType.Member == (int)ExportPersistType.PribeLiaRecruitment)
-                {
-                    pribeLiaAdminControl.Visible = true;
-                    pribeLiaAdminControl.Initialize(this.CurrentUserContext);
-                    pribeLiaAdminControl.Bind(record);
-                    // The marketplace control is given 160 pixels, more than its designer height
-                    // of 120, which is why the options control below it gets the smaller 178.
-                    pribeLiaAdminControl.Size = new Size(pribeLiaAdminControl.Width, 160);
-                    fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 178);
-                }
-                else if (record.PersistType.Member == (int)ExportPersistType.ExportStorage)
-                {
-                    storageAdminControl.Visible = true;
-                    storageAdminControl.Initialize(CurrentUserContext);
-                    storageAdminControl.Bind(record);
-                    fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 200);
-                }
-                else if (record.PersistType.Member == (int)ExportPersistType.DealerbaseFTP || record.PersistType.Member == (int)ExportPersistType.DealerbaseWebService)
-                {
-                    dealerBaseAdminControl.Visible = true;
-                    dealerBaseAdminControl.Initialize(CurrentUserContext);
-                    dealerBaseAdminControl.Bind(record);
-                    fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 178);
-                }
-                else if (record.PersistType.Member == (int)ExportPersistType.OutputWindows)
-                {
-                    fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 200);
-                }
+                BindPersistType(record);
                 // The options control is always initialized and bound, whatever the delivery type.
                 fieldsOptionsAdminControl.Initialize(this.CurrentUserContext);
                 fieldsOptionsAdminControl.Bind(record);
+                _binding = false;
             }
         }
 
+        /// <summary>
+        /// Shows the delivery control of the spec's persist type (the command type), bound to the
+        /// spec.
+        /// </summary>
+        private void BindPersistType(DOExportSpec record)
+        {
+            // All delivery controls are hidden first, so at most one is visible. A persist
+            // type that matches no branch, other than Windows output, leaves them all hidden
+            // and the options control at its current size.
+            exportFtpDefinitionControl.Visible = false;
+            pribeLiaAdminControl.Visible = false;
+            storageAdminControl.Visible = false;
+            dealerBaseAdminControl.Visible = false;
+            if (record.PersistType.Member == (int)ExportPersistType.FTP)
+            {
+                exportFtpDefinitionControl.Visible = true;
+                exportFtpDefinitionControl.Initialize(this.CurrentUserContext);
+                exportFtpDefinitionControl.Bind(record);
+                // The options control height is set for each delivery type so it fits under
+                // the delivery control that is shown. It is 200 for FTP, storage and Windows
+                // output, and 178 where the delivery control takes more room.
+                fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 200);
+            }
+            else if (record.PersistType.Member == (int)ExportPersistType.PribeLiaListing || record.PersistType.Member == (int)ExportPersistType.PribeLiaRecruitment)
+            {
+                pribeLiaAdminControl.Visible = true;
+                pribeLiaAdminControl.Initialize(this.CurrentUserContext);
+                pribeLiaAdminControl.Bind(record);
+                // The marketplace control is given 160 pixels, more than its designer height
+                // of 120, which is why the options control below it gets the smaller 178.
+                pribeLiaAdminControl.Size = new Size(pribeLiaAdminControl.Width, 160);
+                fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 178);
+            }
+            else if (record.PersistType.Member == (int)ExportPersistType.ExportStorage)
+            {
+                storageAdminControl.Visible = true;
+                storageAdminControl.Initialize(CurrentUserContext);
+                storageAdminControl.Bind(record);
+                fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 200);
+            }
+            else if (record.PersistType.Member == (int)ExportPersistType.DealerbaseFTP || record.PersistType.Member == (int)ExportPersistType.DealerbaseWebService)
+            {
+                dealerBaseAdminControl.Visible = true;
+                dealerBaseAdminControl.Initialize(CurrentUserContext);
+                dealerBaseAdminControl.Bind(record);
+                fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 178);
+            }
+            else if (record.PersistType.Member == (int)ExportPersistType.OutputWindows)
+            {
+                fieldsOptionsAdminControl.Size = new Size(fieldsOptionsAdminControl.Width, 200);
+            }
+        }
+
+        /// <summary>
+        /// A changed command type shows its own delivery control at once.
+        /// </summary>
+        private void exportPersistTypeEditor_ValueChanged(object sender, EventArgs e)
+        {
+            if (_binding || CurrentExportSpec == null) { return; }
+            CurrentExportSpec.PersistTypeId = exportPersistTypeEditor.SelectedGuid;
+            CurrentExportSpec.PersistType = (exportPersistTypeEditor.SelectedValue as DOLookupInternal) ?? new DOLookupInternal { Id = Guid.Empty };
+            BindPersistType(CurrentExportSpec);
+        }
 
         /// <summary>
         /// Only the export date is copied onto the current spec. The caption is read from the spec
@@ -774,11 +797,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                 record.Name = exportNameEditor.Value;
                 record.ShortDesc = exportSynopsysEditor.Value;
                 record.FormatTypeId = exportSpecFormatEditor.SelectedGuid;
+                record.FormatType = (exportSpecFormatEditor.SelectedValue as DOLookupInternal) ?? new DOLookupInternal { Id = Guid.Empty };
                 record.DataFilterId = exportFilterEditor.SelectedGuid;
 
                 this.specDefinitionControl.Fill(record);
 
                 record.PersistTypeId = exportPersistTypeEditor.SelectedGuid;
+                record.PersistType = (exportPersistTypeEditor.SelectedValue as DOLookupInternal) ?? new DOLookupInternal { Id = Guid.Empty };
 
                 // Only the delivery control for the chosen persist type writes its settings into
                 // the record.

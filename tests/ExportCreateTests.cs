@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Export;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The Export tab's spec editor and its "Create new export" item (issue 37), on the stand-in database.
+	/// </summary>
+	public class ExportCreateTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
+
+		private static DAWorkflow Database()
+		{
+			return new DAWorkflow(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+		}
+
+		private static DOLookupInternal PersistType(ExportPersistType member)
+		{
+			return new BFEnvironment(new ApplicationUserContext("key", ConnectionString)).SelectLookupInternal(LookupInternalCollection.ExportPersistType, (int)member);
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		// The spec editor: a changed command type shows its fields at once, and Save's Fill keeps the
+		// new type on the spec that the tab holds.
+		[Fact]
+		public void ChangedCommandTypeShowsItsFieldsAndIsKeptOnTheSpec()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
+			DOExportSpec saved = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i37b command type", PersistTypeId = PersistType(ExportPersistType.OutputWindows).LookupInternalId, Active = true };
+			new BFInterface(userContext).SaveExportSpec(null, saved);
+			DOExportSpec spec = new BFInterface(userContext).SelectExportSpec(saved.ExportSpecId);
+			using (Form host = new Form())
+			{
+				ExportParamStandard editor = new ExportParamStandard(userContext, spec);
+				host.Controls.Add(editor);
+				editor.Bind(spec);
+				host.Show();
+				Field<TabControl>(editor, "tabControl").SelectedTab = Field<TabPage>(editor, "tabPageProcessDefinition");
+				Assert.False(Field<Control>(editor, "exportFtpDefinitionControl").Visible);
+
+				Field<AppComboBox>(editor, "exportPersistTypeEditor").SelectedGuid = PersistType(ExportPersistType.FTP).LookupInternalId;
+				Assert.True(Field<Control>(editor, "exportFtpDefinitionControl").Visible);
+
+				editor.Fill(spec);
+				Assert.Equal((int)ExportPersistType.FTP, spec.PersistType.Member);
+			}
+		}
+
+		// Create new export: a server task is queued for an FTP spec the user may use.
+		[Fact]
+		public void CreateNewExportQueuesAServerExportRun()
+		{
+			DOExportSpec spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i37b server run", PersistTypeId = PersistType(ExportPersistType.FTP).LookupInternalId, Active = true };
+			spec.PersistTypeFTPServer = "ftp.example.test";
+			spec.PersistTypeFTPUsername = "i37b";
+			spec.PersistTypeFTPPassword = "i37b-password";
+			new BFInterface(new ApplicationUserContext("key", ConnectionString)).SaveExportSpec(null, spec);
+			DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i37b" + Guid.NewGuid().ToString("N"), SecurityRights = spec.ExportSpecId.ToString(), Active = true };
+			Database().Save(null, user);
+			TestState.InvalidateCaches();
+			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
+			userContext.OwnerId = user.ContactId;
+
+			using (Form host = new Form())
+			{
+				TabExport tab = new TabExport();
+				host.Controls.Add(tab);
+				tab.Initialize(userContext);
+				tab.Bind(null);
+				ExportHeaderItem newExport = Field<Panel>(tab, "pnlExportHeaderItemHolder").Controls.OfType<ExportHeaderItem>().Single();
+				// Its confirmation is closed as it shows.
+				var answer = new Timer { Interval = 200 };
+				answer.Tick += (s, e) =>
+				{
+					foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList())
+						open.Close();
+				};
+				answer.Start();
+				try
+				{
+					typeof(TabExport).GetMethod("NewExportHeaderItem_Selected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { newExport, new Welvorio.Utilities.BusinessUtilities.Events.DataObjectEventArgs(newExport.ExportSpec) });
+				}
+				finally
+				{
+					answer.Stop();
+				}
+			}
+
+			DOBaseCollection plans = Database().SelectWhere(typeof(DOTaskPlan), "CustomField1 = {0}", spec.ExportSpecId.ToString());
+			DOTaskPlan plan = Assert.Single(plans.OfType<DOTaskPlan>());
+			Assert.Single(Database().SelectWhere(typeof(DOTask), "TaskPlanId = {0}", plan.TaskPlanId));
+		}
+	}
+}
