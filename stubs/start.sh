@@ -9,6 +9,7 @@
 #   10107 TelvaRex (API and public ratings)
 #   10108 Dolphin Shipping (a vehicle supplier feed)
 #   10109 MOT fuel label service (SOAP, https, with the Dealerzone stand-in's certificate)
+#   10111 Dealerbase listing API (sign-in and the signed-in dealer's vehicles)
 # The stand-ins of our own (stubs/<Service>/server.js) keep their port and accounts in config.json.
 # The SQL Server stand-in has its own start.sh in stubs/TdsServer.
 set -euo pipefail
@@ -51,10 +52,11 @@ start maildev 25 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 25 --we
 for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108 MotFuel:10109; do
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
 done
+start Dealerbase 10111 node "$here/Dealerbase/server.js"
 for entry in "${started[@]}"; do
   for i in $(seq 30); do
     (exec 3<>/dev/tcp/127.0.0.1/"${entry##*:}") 2>/dev/null && break
     sleep 1
   done
 done
-echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108, MOT fuel 10109 (https)"
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108, MOT fuel 10109 (https), Dealerbase 10111"

@@ -107,5 +107,18 @@ namespace Dealership.Tests
 			DOTaskPlan plan = Assert.Single(plans.OfType<DOTaskPlan>());
 			Assert.Single(Database().SelectWhere(typeof(DOTask), "TaskPlanId = {0}", plan.TaskPlanId));
 		}
+
+		// Create on the seeded Dealerbase spec: the agent signs Seed Motors in at the Dealerbase stand-in with the
+		// seed's user; past the sign-in it stops where it sets the bearer header, whose name is a hidden string.
+		[Fact]
+		public void DealerbaseCreateSignsInAtTheStandIn()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
+			BFInterface exports = new BFInterface(userContext);
+			DOExportSpec spec = exports.SelectExportSpec(ExtenSpecKey.ListingAgent_Dealerbase);
+			Exception stopped = Record.Exception(() => exports.RunExport(spec, (sender, progress) => { }));
+			Assert.IsType<ArgumentException>(stopped);
+			Assert.Contains("DealerbaseApiClientEx.UpdateHeader", stopped.StackTrace);
+		}
 	}
 }
