@@ -50,6 +50,7 @@ namespace Dealership.Tests
 			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
 			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale", "ImportCost1", "ImportCost2", "ImportCost3", "ImportCost4", "ImportCost5", "LocalCost1", "LocalCost2", "LocalCost3", "LocalCost4", "LocalCost5", "LocalCostTax", "Other" } },
 			{ typeof(VehicleDuplicateDetectionMethod), new[] { "None", "OnInsert", "OnInsertAndUpdate" } },
+			{ typeof(ExtenSpecKey), new[] { "NotSet", "Unknown", "Default", "AccPackageXeroAPI", "XeroAPI", "XeroAPI2", "DorsaFen", "FinCentralEnabled", "BdcFinanceSupportSettingGroup", "BdcTotal360SettingGroup", "VehTotal360Dealer" } },
 		};
 
 		[Fact]

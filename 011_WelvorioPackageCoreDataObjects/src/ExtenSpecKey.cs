@@ -3,7 +3,9 @@ namespace Welvorio.Package.Core.DataObjects
     /// <summary>
     /// Key of an extension spec row. Template600100, VehListAutobase and the keys that
     /// ExtensionFactory maps carry the numbers that callers pass as plain ints; NotSet, Unknown
-    /// and Default mean no provider.
+    /// and Default mean no provider. Names of one extension share its key: DorsaFen, FinCentralEnabled
+    /// and BdcFinanceSupportSettingGroup are FinSupDorsaFen (their readers read its FinSupFinCentral
+    /// settings), VehTotal360Dealer and BdcTotal360SettingGroup are VehTotal360 (its refresh token).
     /// </summary>
     public enum ExtenSpecKey
     {
@@ -22,10 +24,10 @@ namespace Welvorio.Package.Core.DataObjects
         AutoTraderImport,
         AutobaseAPI,
         AutobaseDataSyncExport,
-        BdcFinanceSupportSettingGroup,
-        BdcInsuranceSupportSettingGroup,
-        BdcTotal360SettingGroup,
-        BilluptoDeliverAdminFeeWeb,
+        BdcFinanceSupportSettingGroup = FinSupDorsaFen,
+        BdcInsuranceSupportSettingGroup = 504009,
+        BdcTotal360SettingGroup = VehTotal360,
+        BilluptoDeliverAdminFeeWeb = 504011,
         CampaignSupplier,
         CarTrawlerImport,
         CaroneoImport,
@@ -40,16 +42,16 @@ namespace Welvorio.Package.Core.DataObjects
         DealerzoneEmailSearchSender,
         DealerzoneExport,
         DealerzoneExportSpec,
-        DorsaFen,
-        DvlaFinanceApplicationUI,
+        DorsaFen = FinSupDorsaFen,
+        DvlaFinanceApplicationUI = 504027,
         EbayMotorsImport,
         ElbeLioVX,
         Elbelio,
         EtlDealerzoneOut,
         EtlMotorWebOut = 200100,
         F24Import,
-        FinCentralEnabled,
-        FinSupDorsaFen,
+        FinCentralEnabled = FinSupDorsaFen,
+        FinSupDorsaFen = 200103,
         FinanceWithdrawReasons,
         GapSupplier,
         GenMycng,
@@ -134,8 +136,8 @@ namespace Welvorio.Package.Core.DataObjects
         VehSupWorldNavi = 100500,
         VehTelvaRex,
         VehTotal360,
-        VehTotal360Dealer,
-        VehWorkshopSAM,
+        VehTotal360Dealer = VehTotal360,
+        VehWorkshopSAM = 100504,
         WarrantySupplier,
         Workshiplink,
         YearlyLimitSupplier,
