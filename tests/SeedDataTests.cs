@@ -1,0 +1,133 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Sale;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Jobs that stopped on data a new database lacked (issue 33): the extension rows, the internal
+	/// lookup lists, the blobs the program writes empty and the enum members joined to the first
+	/// commit's.
+	/// </summary>
+	public class SeedDataTests
+	{
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static object Invoke(object owner, string name, params object[] args)
+		{
+			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+		}
+
+		/// <summary>A system administrator of a dealership of the test's own, logged in; the seed's configuration.</summary>
+		private static ApplicationUserContext LogIn()
+		{
+			var database = Database();
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Seed " + suffix, LegalReference = "Seed " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "seed" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seed", IsSysAdmin = true, Active = true };
+			user.SecurityScopeIds = new[] { dealership.ContactId };
+			database.Save(null, user);
+			TestState.InvalidateCaches();
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
+			return userContext;
+		}
+
+		// The sale form's finance drop-down asks whether the DorsaFen extension is active (the seed's
+		// row, inactive: no stand-in serves DorsaFen), so its file submenu (contact, on behalf) is hidden.
+		[Fact]
+		public void SaleFinanceDropDownOpensOnTheSeededDorsaFenExtension()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 33001, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i33 sale" };
+			Database().Save(null, sale);
+			using (var home = new Home(userContext))
+			{
+				home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+					.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, sale.SaleId) });
+				PassengerSaleForm form = Application.OpenForms.OfType<PassengerSaleForm>().Single();
+				try
+				{
+					ToolStripDropDownButton finance = AllControls(form).OfType<ToolStrip>().SelectMany(strip => strip.Items.OfType<ToolStripDropDownButton>())
+						.Single(button => button.Name == "Mfk tool tab fin central");
+					Invoke(form, "mfOnFinCentralDropDownOpening", finance, EventArgs.Empty);
+					Assert.False(finance.DropDownItems.Cast<ToolStripItem>().Single(item => item.Name == "Mfk accidental fin central file").Available);
+				}
+				finally
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+
+		// The DorsaFen tab reads whether the finance extension is enabled (inactive: the default
+		// provider's landing page) as Home's OpenTab binds it.
+		[Fact]
+		public async Task DorsaFenTabBindsOnTheSeededFinanceExtension()
+		{
+			using (var tab = new TabDorsaFen())
+			{
+				tab.Initialize(LogIn());
+				await tab.BindAsync(null);
+				Assert.False(new BFInterface(LogIn()).SelectExtensionSpec(ExtenSpecKey.FinCentralEnabled).Active);
+			}
+		}
+
+		// Home's finance command opens the quick finance form on a new finance application; its OK
+		// builds the finance rules, which read the Dealbuilder export spec's proxy setting, and is
+		// refused there: the form submits to a provider (PrimeFinance) that the rules don't send to.
+		[Fact]
+		public void QuickFinanceFormOkMeetsTheFinanceRulesProviderCheck()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOSale finApp = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, new BFCompany(userContext).CreateContact(ContactType.Private), null);
+			using (var form = new DorsaFenQuickForm(userContext, finApp))
+			{
+				form.Show();
+				NotImplementedException refused = Assert.Throws<NotImplementedException>(() => form.Save());
+				Assert.Contains("DorsaFen", refused.Message);
+				form.Close();
+			}
+		}
+	}
+}
