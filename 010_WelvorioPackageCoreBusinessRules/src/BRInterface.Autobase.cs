@@ -128,14 +128,15 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// A client signed in as the dealer (its Autobase username and password); the app's client
+		/// A client signed in as the dealer (its Autobase username and password, stored encrypted
+		/// with the session's key as the dealership's Autobase id form keeps them); the app's client
 		/// id and secret are the system settings.
 		/// </summary>
 		private PribeLiaClient CreateAutobaseClient(DOContactExtDealership dealership)
 		{
 			DOConfigContainer config = BREnvironment.SelectConfigContainer();
 			PribeLiaClient client = new PribeLiaClient(config.AccessKeyPribeLiaClientId, config.AccessKeyPribeLiaClientSecret, null);
-			client.Login(dealership.TMUsername, dealership.TMPassword);
+			client.Login(Welvorio.Utilities.Common.Cryptography.Hashing.Decrypt(dealership.TMUsername, CurrentUserSession.EncryptionKey), Welvorio.Utilities.Common.Cryptography.Hashing.Decrypt(dealership.TMPassword, CurrentUserSession.EncryptionKey));
 			return client;
 		}
 	}

@@ -16,13 +16,15 @@ namespace Welvorio.Package.Core.DataObjects
         Torque_Package = 70,
         Turbo_Package = 80,
         ShowroomTopPicks = 90,
-        AutotraderHomepageFeature = 100,
-        FeaturedListing = 110,
-        SuperListing = 120,
+        // Members that the Autobase dialogs (012) name; those that name a product above are that
+        // product (the featured, super featured and top picks listings).
+        AutotraderHomepageFeature = ShowroomTopPicks,
+        FeaturedListing = Featured,
+        SuperListing = Super_Featured,
         TMGold = 130,
         TMPlatinum = 140,
         TMPremium = 150,
-        TMSuperFeatured = 160,
-        TMTopPicks = 170
+        TMSuperFeatured = Super_Featured,
+        TMTopPicks = ShowroomTopPicks
     }
 }

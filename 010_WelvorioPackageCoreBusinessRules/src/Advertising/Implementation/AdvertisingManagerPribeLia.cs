@@ -42,7 +42,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         {
             var config = CurrentBREnvironment.SelectConfigContainer();
             var client = new PribeLiaClient(config.AccessKeyPribeLiaClientId, config.AccessKeyPribeLiaClientSecret, null);
-            client.Login(dealership.TMUsername, dealership.TMPassword);
+            client.Login(Welvorio.Utilities.Common.Cryptography.Hashing.Decrypt(dealership.TMUsername, CurrentUserSession.EncryptionKey), Welvorio.Utilities.Common.Cryptography.Hashing.Decrypt(dealership.TMPassword, CurrentUserSession.EncryptionKey));
             return client;
         }
 
