@@ -5,7 +5,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Contact;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -29,6 +33,11 @@ namespace Dealership.Tests
 					yield return grandChild;
 				}
 			}
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 
 		// The Autobase dialog's top picks button opens the listing dialog on Seed Motors: it signs the seed's
@@ -67,6 +76,36 @@ namespace Dealership.Tests
 				Assert.True(topPicks.Visible);
 			}
 			Assert.Empty(errors);
+		}
+
+		// Advert inbox (Home's advert inbox command): a saved advert of a publication is found by its name
+		// under that publication.
+		[Fact]
+		public void AdvertInboxListsASavedAdvertOfItsPublication()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			userContext.OwnerContact = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Active = true };
+			string tag = Guid.NewGuid().ToString("N");
+			BFInterface adverts = new BFInterface(userContext);
+			DOAdvertSpec publication = adverts.CreateAdvertSpec();
+			publication.Name = "i37b publication " + tag;
+			adverts.SaveAdvertSpec(null, publication);
+			DOAdvert advert = adverts.CreateAdvert(publication);
+			advert.Name = "i37b advert " + tag;
+			adverts.SaveAdvert(null, advert);
+
+			using (var home = new Home { CurrentUserContext = userContext })
+			{
+				typeof(Home).GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandAdministrationAdvertInbox) });
+				AdvertInboxForm inbox = home.OwnedForms.OfType<AdvertInboxForm>().Single();
+				Field<AppTextBox>(inbox, "textSearch").Value = tag;
+				Field<AppComboBox>(inbox, "comboPublication").SelectedGuid = publication.AdvertSpecId;
+				Field<AppButton>(inbox, "buttonSearch").PerformClick();
+
+				ViewContainer list = AllControls(inbox).OfType<ViewContainer>().Single();
+				Assert.Equal(advert.Id, Assert.Single(list.GetObjects().Cast<DOAdvert>()).Id);
+				inbox.Dispose();
+			}
 		}
 	}
 }
