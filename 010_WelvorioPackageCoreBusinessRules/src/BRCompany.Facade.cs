@@ -139,7 +139,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Deletes the contact or company with its extensions in one transaction.
+		/// Deletes the contact or company with its extensions and relations in one transaction.
 		/// </summary>
 		private void DeleteContactBase(DOContactBase contactBase)
 		{
@@ -159,6 +159,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				{
 					DACompany.Delete(contactBase.ContactExtFin);
 				}
+				DACompany.Delete(contactBase.ContactRelations);
 				DACompany.Delete(contactBase);
 				DACompany.CommitTransaction(transaction);
 				InvalidateCache();

@@ -74,7 +74,8 @@ namespace Welvorio.Package.Core.DataObjects
         ProductServe,
         Price,
         Stock,
-        None,
+        // Home's "other" activity: the note the contact form also calls Other.
+        None = Note,
         // Members that the sale views (012 PassengerSaleVehicles) and the signing dialog name.
         InyptApprovedNotificationSent = 15500,
         DelvOut = 15501,

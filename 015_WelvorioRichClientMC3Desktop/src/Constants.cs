@@ -48,7 +48,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandActionEmail = ViewCommands.OpportunityOutgoingEmailAdd;
         public const string CommandActionMeeting = "CommandActionMeeting";
         public const string CommandActionModify = ViewCommands.OpportunityActivityEdit;
-        public const string CommandActionOther = "CommandActionOther";
+        public const string CommandActionOther = ViewCommands.OpportunityNoteAdd;
         public const string CommandActionPhone = "CommandActionPhone";
         public const string CommandActionPrice = "CommandActionPrice";
         public const string CommandActionProductCreate = "CommandActionProductCreate";
@@ -151,7 +151,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandToolExpenseInvoice = ViewCommands.ToolsBulkExpenseEntry;
         public const string CommandToolMoneyOutstanding = ViewCommands.ToolsMoneyOutstanding;
         public const string CommandToolNotificationClearAttention = "CommandToolNotificationClearAttention";
-        public const string CommandToolNotificationUpdateConfiguration = "CommandToolNotificationUpdateConfiguration";
+        public const string CommandToolNotificationUpdateConfiguration = ViewCommands.ToolsDocumentBrowser;
         public const string CommandToolProfitCalculator = ViewCommands.ToolsVehicleProfitCalculator;
         public const string CommandToolPurchasedVehicleImport = ViewCommands.ToolsImportPurchasedVehicles;
         public const string CommandToolTaskViewer = ViewCommands.ToolsTaskViewer;

@@ -1,3 +1,4 @@
+using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.Utilities.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Desktop.Contact
@@ -5,18 +6,19 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
     // The contact and company forms name their texts and commands through resource holders whose
     // resource files are not in the source. Texts hold what their names say; a command is the ViewCommands name of the
     // command the hosted views (contact basics, party sales, vehicles, opportunities) raise, else its
-    // own name.
+    // own name; the contact form's quote, finance calculator, next action and e-mail activity are the opportunity
+    // list's (OpportunitySearch) split menu items of that sense (Deliver proposal, Workup, Next action, Email).
 
     /// <summary>Texts and commands of the contact form (ContactForm).</summary>
     internal static class AppResources
     {
         internal const string ContactSaveCommand = ViewCommands.ContactSave;
-        internal const string SpouseCreateCommand = ViewCommands.ContactSpouseAdd;
-        internal const string SpouseChangeCommand = ViewCommands.ContactSpouseFind;
+        internal const string SpouseCreateCommand = ViewCommands.ContactSpouseFind;
+        internal const string SpouseChangeCommand = ViewCommands.ContactSpouseAdd;
         internal const string SpouseRemoveCommand = ViewCommands.ContactSpouseRemove;
         internal const string SpouseEditCommand = ViewCommands.ContactSpouseEdit;
-        internal const string EmployerCreateCommand = ViewCommands.ContactEmployerAdd;
-        internal const string EmployerChangeCommand = ViewCommands.ContactEmployerFind;
+        internal const string EmployerCreateCommand = ViewCommands.ContactEmployerFind;
+        internal const string EmployerChangeCommand = ViewCommands.ContactEmployerAdd;
         internal const string EmployerRemoveCommand = ViewCommands.ContactEmployerRemove;
         internal const string EmployerEditCommand = ViewCommands.ContactEmployerEdit;
         internal const string LookupExternalCreateCommand = ViewCommands.ContactReferralMethodAddNew;
@@ -31,9 +33,9 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         internal const string ContactPrintDeliveryChecklistReportCommand = ViewCommands.ReportDeliveryChecklist;
         internal const string ContactFinanceOptionPreApprovalCommand = ViewCommands.ContactExtensionFinance;
         internal const string VehicleCreateCommand = ViewCommands.VehicleEdit;
-        internal const string QuoteCreateCommand = ViewCommands.OpportunityQuoteAdd;
+        internal const string QuoteCreateCommand = CommandConstants.ViewDeliverProposal;
         internal const string AppOptionFinanceCommand = ViewCommands.OpportunityFinanceAppAdd;
-        internal const string FinanceCalcCreateCommand = ViewCommands.OpportunityFinanceCalcAdd;
+        internal const string FinanceCalcCreateCommand = CommandConstants.ViewWorkupOpportunity;
         internal const string ContactActivityAfterCallCommand = "ContactActivityAfterCallCommand";
         internal const string ContactActivityAfterDeliveryCommand = "ContactActivityAfterDeliveryCommand";
         internal const string ContactActivityAfterEmailCommand = "ContactActivityAfterEmailCommand";
@@ -42,9 +44,9 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         internal const string ContactActivityAfterVisitCommand = "ContactActivityAfterVisitCommand";
         internal const string ContactActivityDuringCallCommand = "ContactActivityDuringCallCommand";
         internal const string ContactActivityDuringVisitCommand = "ContactActivityDuringVisitCommand";
-        internal const string ContactActivityOutboundAfterCallCommand = "ContactActivityOutboundAfterCallCommand";
+        internal const string ContactActivityOutboundAfterCallCommand = CommandConstants.ViewNextAction;
         internal const string ContactActivityOutboundAfterDeliveryCommand = "ContactActivityOutboundAfterDeliveryCommand";
-        internal const string ContactActivityOutboundAfterEmailCommand = "ContactActivityOutboundAfterEmailCommand";
+        internal const string ContactActivityOutboundAfterEmailCommand = CommandConstants.ViewEmailOpportunity;
         internal const string OpportunityCreateCommand = ViewCommands.OpportunityEdit;
         internal const string OpportunityAttributeFollowUpLateCommand = "OpportunityAttributeFollowUpLate";
         internal const string OpportunityAttributeNoCustomerContactCommand = "OpportunityAttributeNoCustomerContact";

@@ -23,8 +23,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public const string CrmGotoEmails = "CrmGotoEmails";
         public const string CrmGotoText = "CrmGotoText";
         public const string CrmNewAppointment = "CrmNewAppointment";
-        public const string CrmNewCustomerNote = "CrmNewCustomerNote";
-        public const string CrmNewDocument = "CrmNewDocument";
+        public const string CrmNewCustomerNote = ViewCommands.OpportunityNoteAdd;
+        public const string CrmNewDocument = ViewCommands.ToolsDocumentBrowser;
         public const string CrmNewTask = ViewCommands.TaskAddGeneralTask;
         public const string CrmSendEmail = ViewCommands.OpportunityOutgoingEmailAdd;
         public const string CrmSendText = "CrmSendText";

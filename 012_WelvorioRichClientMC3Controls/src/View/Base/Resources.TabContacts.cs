@@ -28,7 +28,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal const string CommandCreateOppQuote = "CommandCreateOppQuote";
         internal const string CommandCreateOppService = "CommandCreateOppService";
         internal const string CommandCreateOppSold = "CommandCreateOppSold";
-        internal const string CommandDeactivate = "CommandDeactivate";
+        internal const string CommandDeactivate = ViewCommands.ContactDeactivate;
         internal const string CommandDeleteContact = ViewCommands.ContactDelete;
         internal const string CommandEditContact = ViewCommands.ContactEdit;
         internal const string CommandEditMessage = "CommandEditMessage";
@@ -91,6 +91,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal const string Menu_Action_AddMessage = "Add message";
         internal const string Menu_Action_AddPhone = "Add phone";
         internal const string Menu_Action_Delete = "Delete";
+        internal const string Menu_Action_Deactivate = "Deactivate";
+        internal const string Menu_Action_Merge = "Merge";
         internal const string Menu_Action_Edit = "Edit";
         internal const string Menu_Action_EditMessage = "Edit message";
         internal const string Menu_Action_EditPhone = "Edit phone";

@@ -345,6 +345,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         private void viewContainer_ContextMenuOpening(ContextMenuStrip cms, Guid[] selectedIds, Guid lookupKey)
         {
+            // The row menu holds the items read below, each named by its command.
+            AddMenuItems(cms.Items, Resources.Menu_Action_Add, Resources.CommandAddContact, Resources.Menu_Action_Edit, Resources.CommandEditContact,
+                Resources.Menu_Action_Delete, Resources.CommandDeleteContact, Resources.Menu_Action_Deactivate, Resources.CommandDeactivate,
+                Resources.Menu_Action_Print, Resources.CommandPrintContact, Resources.Menu_Action_Merge, Resources.CommandMergeContacts);
+            cms.Items.Add(new AppMenuSeparator());
+            AddMenuItems(cms.Items, Resources.Menu_Action_AddPhone, Resources.CommandAddPhone, Resources.Menu_Action_EditPhone, Resources.CommandEditPhone,
+                Resources.Menu_Action_AddMessage, Resources.CommandAddMessage, Resources.Menu_Action_EditMessage, Resources.CommandEditMessage,
+                Resources.Menu_Action_RemoveMessage, Resources.CommandRemoveMessage);
+            cms.Items.Add(new AppMenuSeparator());
+            AddMenuItems(cms.Items, Resources.Menu_Action__CreateOppLead, Resources.CommandCreateOppLead, Resources.Menu_Action__CreateOppQuote, Resources.CommandCreateOppQuote,
+                Resources.Menu_Action__CreateOppProspect, Resources.CommandCreateOppProspect, Resources.Menu_Action__CreateOppSold, Resources.CommandCreateOppSold,
+                Resources.Menu_Action__CreateOppDelivery, Resources.CommandCreateOppDeliveryToday, Resources.Menu_Action__CreateOppFollowUp, Resources.CommandCreateOppFollowUp,
+                Resources.Menu_Action__CreateOppLost, Resources.CommandCreateOppLost, Resources.Menu_Action__CreateOppService, Resources.CommandCreateOppService,
+                Resources.Menu_Action__CreateOppCustom, Resources.CommandCreateOppCustom);
+
             if (selectedIds != null && selectedIds.Length > 0)
             {
                 // Assumes a highlighted DOContactResult exists whenever ids are selected. The cast
@@ -412,6 +427,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             }
         }
 
+        /// <summary>Adds an item per caption and command pair, named by its command.</summary>
+        private static void AddMenuItems(ToolStripItemCollection items, params string[] captionsAndCommands)
+        {
+            for (int i = 0; i < captionsAndCommands.Length; i += 2)
+                items.Add(new AppMenuItem(captionsAndCommands[i], captionsAndCommands[i + 1]) { Name = captionsAndCommands[i + 1] });
+        }
+
         private void mnuNew_Click(object sender, EventArgs e)
         {
             var args = new CommandEventArgs(Resources.CommandAddContact);
@@ -426,19 +448,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         private void mnuEdit_Click(object sender, EventArgs e)
         {
-            var args = new CommandEventArgs(Resources.CommandEditContact);
+            var args = new CommandEventArgs(Resources.CommandEditContact, _viewContainer.GetHighlightedId());
             OnCommandInvoked(this, args);
         }
 
         private void mnuDelete_Click(object sender, EventArgs e)
         {
-            var args = new CommandEventArgs(Resources.CommandDeleteContact);
+            var args = new CommandEventArgs(Resources.CommandDeleteContact, _viewContainer.GetHighlightedId());
             OnCommandInvoked(this, args);
         }
 
         private void mnuPrint_Click(object sender, EventArgs e)
         {
-            var args = new CommandEventArgs(Resources.CommandPrintContact);
+            var args = new CommandEventArgs(Resources.CommandPrintContact, _viewContainer.GetHighlightedId());
             OnCommandInvoked(this, args);
         }
 

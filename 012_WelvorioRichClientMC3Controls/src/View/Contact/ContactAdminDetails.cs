@@ -386,18 +386,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
       // radioButtonActive
       this.radioButtonActive.Location = new System.Drawing.Point(3, 2);
       this.radioButtonActive.Name = "radioButtonActive";
+      this.radioButtonActive.Caption = "Active";
       this.radioButtonActive.Size = new System.Drawing.Size(80, 17);
       this.radioButtonActive.TabIndex = 0;
 
       // radioButtonInactive
       this.radioButtonInactive.Location = new System.Drawing.Point(89, 2);
       this.radioButtonInactive.Name = "radioButtonInactive";
+      this.radioButtonInactive.Caption = "Inactive";
       this.radioButtonInactive.Size = new System.Drawing.Size(80, 17);
       this.radioButtonInactive.TabIndex = 1;
 
       // labelActive
       this.labelActive.Location = new System.Drawing.Point(20, 28);
       this.labelActive.Name = "labelActive";
+      this.labelActive.Text = "Active";
       this.labelActive.Padding = new Padding(0, 2, 0, 0);
       this.labelActive.Size = new System.Drawing.Size(105, 20);
       this.labelActive.TabIndex = 0;

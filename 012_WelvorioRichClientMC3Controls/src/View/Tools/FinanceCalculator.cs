@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
@@ -9,13 +10,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     /// <summary>
     /// Finance calculator view, written from FinanceCalculatorForm (its layout view is in no file): the
     /// applicants, the vehicle price, the deposit (cash and trade-in) and the finance terms of an
-    /// opportunity's finance calculation, with the amount to finance and the monthly repayment.
+    /// opportunity's finance calculation (rate, term and its period), with the amount to finance and the
+    /// monthly repayment, worked out again by the rules whenever an entry changes.
     /// View names the layout the form chose (motor or marine); both show these fields. ControlSize is
     /// the size the layout needs.
     /// </summary>
     public class FinanceCalculator : AppViewBase
     {
-        private static readonly Size LayoutSize = new Size(520, 300);
+        private static readonly Size LayoutSize = new Size(520, 360);
 
         private DOOpportunityActivityFinanceCalc calc;
         private string view;
@@ -27,6 +29,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
         private AppDecimalBox decTradeIn;
         private AppDecimalBox decTradeInEncumbrance;
         private AppDecimalBox decInterestRate;
+        private AppDecimalBox decInterestCount;
+        private AppComboBox cboInterestPeriod;
         private AppLabel lblPurchaseAmount;
         private AppLabel lblRepayment;
 
@@ -72,6 +76,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             }
         }
 
+        /// <summary>The term's periods are the time period lookups.</summary>
+        public override void Initialize(Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext userContext)
+        {
+            base.Initialize(userContext);
+            this.cboInterestPeriod.SetItems(GetBFEnvironment(userContext).SelectLookupInternalCollection(LookupInternalCollection.TimePeriod, Guid.Empty, false));
+        }
+
         public override void Bind(DOBase doBase)
         {
             DOOpportunityActivityFinanceCalc financeCalc = doBase as DOOpportunityActivityFinanceCalc;
@@ -88,6 +99,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     this.decTradeIn.Value = financeCalc.TradeInAmount;
                     this.decTradeInEncumbrance.Value = financeCalc.TradeInEncumbrance;
                     this.decInterestRate.Value = financeCalc.InterestRate;
+                    this.decInterestCount.Value = financeCalc.InterestCount;
+                    this.cboInterestPeriod.SelectedGuid = financeCalc.InterestPeriodId;
                     this.lblPurchaseAmount.Caption = financeCalc.SummaryPurchaseAmount.ToString("N2");
                     this.lblRepayment.Caption = financeCalc.RepaymentMonth.ToString("N2");
                 }
@@ -115,7 +128,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 financeCalc.TradeInAmount = this.decTradeIn.Value;
                 financeCalc.TradeInEncumbrance = this.decTradeInEncumbrance.Value;
                 financeCalc.InterestRate = this.decInterestRate.Value;
+                financeCalc.InterestCount = (int)this.decInterestCount.Value;
+                financeCalc.InterestPeriodId = this.cboInterestPeriod.SelectedGuid;
             }
+        }
+
+        /// <summary>A changed entry works the calculation out again (the rules' CalculateFinanceCalc) and shows its results.</summary>
+        private void OnValueChanged(object sender, EventArgs e)
+        {
+            if (this.IsBinding || this.calc == null)
+                return;
+            this.Fill(this.calc);
+            GetBFTrade(CurrentUserContext).CalculateFinanceCalc(this.calc);
+            this.lblPurchaseAmount.Caption = this.calc.SummaryPurchaseAmount.ToString("N2");
+            this.lblRepayment.Caption = this.calc.RepaymentMonth.ToString("N2");
         }
 
         private void InitializeComponent()
@@ -128,12 +154,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             this.decTradeIn = new AppDecimalBox();
             this.decTradeInEncumbrance = new AppDecimalBox();
             this.decInterestRate = new AppDecimalBox();
+            this.decInterestCount = new AppDecimalBox();
+            this.cboInterestPeriod = new AppComboBox();
             this.lblPurchaseAmount = new AppLabel();
             this.lblRepayment = new AppLabel();
             this.grpCalc.SuspendLayout();
             this.SuspendLayout();
-            Control[] rows = { this.lblApplicant1, this.lblApplicant2, this.decVehicleAmount, this.decCashPayment, this.decTradeIn, this.decTradeInEncumbrance, this.decInterestRate, this.lblPurchaseAmount, this.lblRepayment };
-            string[] captions = { "Applicant 1", "Applicant 2", "Vehicle Price", "Cash Deposit", "Trade-in", "Trade-in Owing", "Interest Rate %", "Amount to Finance", "Monthly Repayment" };
+            Control[] rows = { this.lblApplicant1, this.lblApplicant2, this.decVehicleAmount, this.decCashPayment, this.decTradeIn, this.decTradeInEncumbrance, this.decInterestRate, this.decInterestCount, this.cboInterestPeriod, this.lblPurchaseAmount, this.lblRepayment };
+            string[] captions = { "Applicant 1", "Applicant 2", "Vehicle Price", "Cash Deposit", "Trade-in", "Trade-in Owing", "Interest Rate %", "Term", "Term Period", "Amount to Finance", "Monthly Repayment" };
             for (int i = 0; i < rows.Length; i++)
             {
                 rows[i].Location = new Point(12, 24 + i * 27);
@@ -141,8 +169,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 rows[i].TabIndex = i;
                 if (rows[i] is AppLabel label)
                     label.Caption = captions[i];
+                else if (rows[i] is AppComboBox combo)
+                {
+                    combo.Caption = captions[i];
+                    combo.ValueChanged += this.OnValueChanged;
+                }
                 else
+                {
                     ((AppTextBox)rows[i]).Caption = captions[i];
+                    ((AppTextBox)rows[i]).ValueChanged += this.OnValueChanged;
+                }
                 this.grpCalc.Controls.Add(rows[i]);
             }
             this.grpCalc.Dock = DockStyle.Fill;
