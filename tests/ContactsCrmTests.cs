@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Cryptography;
 using GarveRo.Core.Common.Session;
@@ -9,13 +10,19 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Controls.View.Tools;
+using Welvorio.RichClient.MC3Desktop;
 using Welvorio.RichClient.MC3Desktop.Contact;
 using Welvorio.RichClient.MC3Desktop.Opportunity;
 using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Dealership.Tests
 {
@@ -31,6 +38,11 @@ namespace Dealership.Tests
 			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 
+		private static object Invoke(object owner, string name, params object[] args)
+		{
+			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
 		/// <summary>A system administrator of a dealership of the test's own, logged in; the seed's configuration.</summary>
 		private static ApplicationUserContext LogIn()
 		{
@@ -40,6 +52,9 @@ namespace Dealership.Tests
 			dealership.ParentId = dealership.ContactId;
 			database.Save(null, dealership);
 			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "crm" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Crm", IsSysAdmin = true, Active = true };
+			// The Dealerzone stand-in's login, which the document browser signs in with.
+			user.DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", "key");
+			user.DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", "key");
 			database.Save(null, user);
 			TestState.InvalidateCaches();
 			TestState.EnsureTaxStatus(TaxStatusEnum.None);
@@ -60,7 +75,7 @@ namespace Dealership.Tests
 			return company.SelectContact(contact.Id);
 		}
 
-		// Runs action while a timer waits for a form of type TForm, hands it to seen and closes it.
+		// Runs action while a timer notes the form of type TForm it opens and closes the modal forms.
 		private static TForm Opened<TForm>(Action action) where TForm : Form
 		{
 			TForm found = null;
@@ -100,6 +115,154 @@ namespace Dealership.Tests
 				Assert.IsType<OpportunityOutgoingEmailForm>(activity);
 				Assert.Equal(contact.Id, ((DOOpportunityActivity)activity.CurrentDataObject).CustomerId);
 				Assert.NotNull(Opened<FinanceCalculatorForm>(() => Field<ToolStripMenuItem>(search, "mnuViewWorkupOpportunity").PerformClick()));
+			}
+		}
+	
+		// Contact form › Employer › Add opens a new company (its form's OK links it), and the employer the
+		// contact is saved with is there when the contact is opened again.
+		[Fact]
+		public void EmployerAddedFromTheContactFormIsThereOnReopening()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact contact = SavedContact(userContext);
+			string name = "i35 employer " + Guid.NewGuid().ToString("N");
+			using (var form = new ContactForm(userContext, contact))
+			{
+				form.Show();
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					CompanyForm companyForm = Application.OpenForms.OfType<CompanyForm>().FirstOrDefault();
+					if (companyForm == null)
+					{
+						// Any other dialog (a search) is not the new company's form.
+						foreach (Form other in Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToList())
+							other.Close();
+						return;
+					}
+					timer.Stop();
+					var company = (DOCompany)companyForm.CurrentDataObject;
+					company.Name = name;
+					companyForm.Rebind(company);
+					Invoke(companyForm, "OnFormAccept");
+				};
+				timer.Start();
+				Field<ToolStripMenuItem>(Field<ContactBasics>(form, "ucBasics"), "miAddEmployer").PerformClick();
+				timer.Dispose();
+				form.Save();
+			}
+			DOContactBase reopened = new BFCompany(userContext).SelectContactBase(contact.Id, true);
+			Assert.NotNull(reopened.Employer);
+			Assert.Equal(name, reopened.Employer.Name);
+		}
+
+		// Contacts tab: Add › Edit opens the highlighted contact in Home, and the row menu's Deactivate disables it.
+		[Fact]
+		public void ContactsTabEditsAndDisablesTheSelectedContact()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact contact = SavedContact(userContext);
+			SynchronizationContext previous = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			try
+			{
+				using (var home = new Home { CurrentUserContext = userContext })
+				using (var form = new Form())
+				using (var tab = new TabContacts())
+				{
+					form.Controls.Add(tab);
+					tab.Initialize(userContext);
+					tab.Bind(null);
+					tab.CommandInvoked += (sender, e) => Invoke(home, "InvokeCommand", sender, e);
+					Field<AppTextBox>(tab, "_txtSearch").Value = contact.Name;
+					Invoke(tab, "btnSearch_Click", null, EventArgs.Empty);
+					var grid = Field<ViewContainer>(tab, "_viewContainer");
+					DateTime until = DateTime.Now.AddSeconds(60);
+					while (!grid.HasItem(contact.Id) && DateTime.Now < until)
+					{
+						Application.DoEvents();
+						Thread.Sleep(50);
+					}
+					grid.SetHighlightedItem(contact.Id);
+
+					Field<ToolStripMenuItem>(tab, "_mnuEdit").PerformClick();
+					ContactForm opened = home.OwnedForms.OfType<ContactForm>().Single();
+					Assert.Equal(contact.Id, opened.CurrentDataObject.Id);
+					opened.Dispose();
+
+					var menu = new ContextMenuStrip();
+					Invoke(tab, "viewContainer_ContextMenuOpening", menu, new[] { contact.Id }, contact.Id);
+					var deactivate = (AppMenuItem)menu.Items.Find(ViewCommands.ContactDeactivate, false).Single();
+					Invoke(grid, "OnMenuItemSelected", new[] { contact.Id }, deactivate.Command);
+				}
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(previous);
+			}
+			Assert.False(new BFCompany(userContext).SelectContact(contact.Id).Active);
+		}
+
+		// The tab strip's quick actions New Document and New Customer Note open the document browser and a note.
+		[Fact]
+		public void QuickActionsOpenTheDocumentBrowserAndANote()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (var home = new Home { CurrentUserContext = userContext })
+			{
+				var strip = Field<TabHeaderStrip>(home, "mainTabHeaderPanel");
+				Field<ToolStripMenuItem>(strip, "mnuNewCustomerNote").PerformClick();
+				Assert.IsType<OpportunityNoteForm>(home.OwnedForms.Single());
+				home.OwnedForms.Single().Dispose();
+				try
+				{
+					// The document browser signs in at the Dealerzone stand-in first.
+					Field<ToolStripMenuItem>(strip, "mnuNewDocument").PerformClick();
+					Assert.IsType<DocumentBrowserForm>(home.OwnedForms.Single());
+					home.OwnedForms.Single().Dispose();
+				}
+				finally
+				{
+					TestState.ClearAmbientTransaction();
+				}
+			}
+		}
+
+		// Vehicle form › Activities: the activity history lists the vehicle's activities in its layout's columns.
+		[Fact]
+		public void ActivityHistoryListsTheVehiclesActivitiesInItsColumns()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact customer = SavedContact(userContext);
+			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId };
+			var activity = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, VehicleId = vehicle.Id, CompanyId = userContext.OwnerCompanyId, Name = "Price asked", StartDate = DateTime.Today, Active = true };
+			SaleTabsTests.Database().Save(null, activity);
+			using (var form = new OpportunityActivitiesForm(userContext, vehicle))
+			{
+				var grid = Field<AppDataView>(Field<ViewContainer>(Field<Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityActivitySearch>(form, "m_cOpportunityActivitySearch"), "vcrSearchResults"), "grdView").GetViewState();
+				DataGridViewColumn title = grid.Columns.Cast<DataGridViewColumn>().Single(column => column.HeaderText == "Title");
+				Assert.Contains("Price asked", (string)grid.Rows[0].Cells[title.Index].FormattedValue);
+			}
+		}
+
+		// Finance calculator: the amount to finance follows the deposit and the repayment the interest rate.
+		[Fact]
+		public void FinanceCalculatorResultFollowsItsInputs()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact customer = SavedContact(userContext);
+			DOOpportunityActivityFinanceCalc calc = new BFTrade(userContext).CreateFinanceCalc(customer, null);
+			using (var form = new FinanceCalculatorForm(userContext, calc))
+			{
+				var view = Field<FinanceCalculator>(form, "financeCalc");
+				Field<AppDecimalBox>(view, "decVehicleAmount").Value = 10000m;
+				Field<AppDecimalBox>(view, "decCashPayment").Value = 2000m;
+				Assert.Equal(8000m.ToString("N2"), Field<AppLabel>(view, "lblPurchaseAmount").Caption);
+				Field<AppComboBox>(view, "cboInterestPeriod").SelectedGuid = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.TimePeriod, (int)TimePeriod.Month).Id;
+				Field<AppDecimalBox>(view, "decInterestCount").Value = 12m;
+				string interestFree = Field<AppLabel>(view, "lblRepayment").Caption;
+				Field<AppDecimalBox>(view, "decInterestRate").Value = 12m;
+				Assert.NotEqual(interestFree, Field<AppLabel>(view, "lblRepayment").Caption);
 			}
 		}
 	}

@@ -109,6 +109,9 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             // Called after every item's enabled state is set, so the strip is reviewed with the
             // final permissions.
             base.ReviewToolStrip(m_tsOpportunityActivities);
+
+            // The activity list shows the vehicle's activities in its layout's columns.
+            m_cOpportunityActivitySearch.Bind(dataObject);
         }
 
         #endregion
