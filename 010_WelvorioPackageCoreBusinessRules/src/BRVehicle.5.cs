@@ -604,7 +604,11 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// </summary>
 		public DOBaseCollection SelectVehiclePrices(DOVehicle vehicle)
 		{
-			return this.DAVehicle.SelectWhere(typeof(DOVehiclePriceHis), DOVehiclePriceHis.FilterVehicle, vehicle.VehicleId);
+			DOBaseCollection vehiclePrices = this.DAVehicle.SelectWhere(typeof(DOVehiclePriceHis), DOVehiclePriceHis.FilterVehicle, vehicle.VehicleId);
+			DOConfigGeneral configGeneral = this.BREnvironment.SelectConfigGeneral();
+			foreach (DOVehiclePriceHis vehiclePrice in vehiclePrices)
+				this.PopulateVehiclePriceHistory(vehiclePrice, configGeneral);
+			return vehiclePrices;
 		}
 
         /// <summary>

@@ -61,7 +61,16 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// </summary>
 		public DOBaseCollection SelectVehicleStatuses(DOVehicle vehicle)
 		{
-			return DAVehicle.SelectWhere(typeof(DOVehicleStatusHis), DOVehicleStatusHis.FilterVehicle, vehicle.Id);
+			DOBaseCollection vehicleStatuses = DAVehicle.SelectWhere(typeof(DOVehicleStatusHis), DOVehicleStatusHis.FilterVehicle, vehicle.Id);
+			// The status, its supplier and who made the row, as the status history list shows them.
+			foreach (DOVehicleStatusHis vehicleStatus in vehicleStatuses)
+			{
+				vehicleStatus.VehicleStatus = BREnvironment.SelectLookupInternal(vehicleStatus.VehicleStatusId);
+				if (vehicleStatus.VehicleStatusSupId != Guid.Empty)
+					vehicleStatus.VehicleStatusSup = BRCompany.SelectContactBase(vehicleStatus.VehicleStatusSupId, false);
+				vehicleStatus.CreatedByContact = BRCompany.SelectContact(vehicleStatus.CreatedBy, false);
+			}
+			return vehicleStatuses;
 		}
 
 		public DOBaseCollection SelectVehicleCompanies(DateTime startDateTime, DateTime endDateTime)

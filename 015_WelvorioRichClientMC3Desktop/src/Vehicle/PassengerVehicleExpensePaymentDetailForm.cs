@@ -12,7 +12,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
     /// commands): shows the payment in the payment detail view and, on OK, writes the entries back
     /// into it. The expense form adds a new payment to the expense and saves it with the vehicle.
     /// </summary>
-    public class PassengerVehicleExpensePaymentDetailForm : AppEditibleFormBase
+    public class PassengerVehicleExpensePaymentDetailForm : AppFormBase
     {
         private PassengerVehicleExpensePaymentDetail paymentDetail;
         private Panel bottomPanel;
@@ -79,7 +79,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             this.bottomPanel.TabIndex = 1;
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
-            this.ClientSize = new System.Drawing.Size(524, 300);
+            this.ClientSize = new System.Drawing.Size(524, 485);
             this.Controls.Add(this.paymentDetail);
             this.Controls.Add(this.bottomPanel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -635,7 +635,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // 
             // lblGrossCaption
             // 
-            this.lblGrossCaption.Caption = "Gross";
+            this.lblGrossCaption.Caption = "Appraised By";
             this.lblGrossCaption.ImageSize = new System.Drawing.Size(0, 0);
             this.lblGrossCaption.Location = new System.Drawing.Point(3, 24);
             this.lblGrossCaption.Name = "ctlGrossCaption";
@@ -656,7 +656,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // 
             // lblGrossTaxCaption
             // 
-            this.lblGrossTaxCaption.Caption = "Gross Tax";
+            this.lblGrossTaxCaption.Caption = "Appraisal";
             this.lblGrossTaxCaption.ImageSize = new System.Drawing.Size(0, 0);
             this.lblGrossTaxCaption.Location = new System.Drawing.Point(3, 4);
             this.lblGrossTaxCaption.Name = "ctlGrossTaxCaption";

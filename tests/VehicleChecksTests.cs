@@ -1,0 +1,132 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Faults found using the vehicle form's expenses, history lists and vehicle checks (issue 34): a
+	/// stock vehicle of a dealership of the test's own, whose user has the Dealerzone stand-in's login.
+	/// </summary>
+	public class VehicleChecksTests
+	{
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static ApplicationUserContext LogIn()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Checks " + suffix, LegalReference = "Checks " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "checks" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Checker", IsSysAdmin = true, Active = true };
+			user.DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", "key");
+			user.DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", "key");
+			database.Save(null, user);
+			TestState.InvalidateCaches();
+			TestState.EnsureTaxStatus(TaxStatusEnum.None);
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
+			return userContext;
+		}
+
+		private static DOVehicle StockVehicle(ApplicationUserContext userContext, string regNo)
+		{
+			var bfEnvironment = new BFEnvironment(userContext);
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 3400000 + new Random().Next(100000), RegNo = regNo, RetailPriceAmount = 15000m, Active = true };
+			vehicle.VehicleStatusId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.OnYard).LookupInternalId;
+			vehicle.PurchaseTypeId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Trade).LookupInternalId;
+			new BFVehicle(userContext).SaveVehicle(null, vehicle);
+			return new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+		}
+
+		// The expense form's Add Payment dialog: its amount box shows above its one row of buttons
+		// (the form was lower than its view, under a second set of base buttons), and OK writes the
+		// amount and reference into the payment, which the vehicle's save stores.
+		[Fact]
+		public void ExpensePaymentEnteredInItsDialogIsSavedWithItsAmount()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicle vehicle = StockVehicle(userContext, "I34PAY");
+			DOVehicle original = (DOVehicle)vehicle.Copy();
+			DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+			expense.ExpenseAmount = 480m;
+			DOVehicleExpPayment payment = bfVehicle.CreateVehicleExpensePayment(expense);
+			using (var dialog = new PassengerVehicleExpensePaymentDetailForm(userContext, payment))
+			{
+				dialog.Show();
+				var view = dialog.Controls.OfType<PassengerVehicleExpensePaymentDetail>().Single();
+				var amount = Field<AppDecimalBox>(view, "_paymentTotalAmountDecimalBox");
+				Assert.True(dialog.RectangleToClient(amount.RectangleToScreen(amount.ClientRectangle)).Bottom <= view.Bottom);
+				Assert.Single(dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<AppButton>(), button => button.Caption == "OK");
+				amount.Value = 480m;
+				Field<AppTextBox>(view, "_referenceNumberTextBox").Value = "I34-PAY-1";
+				((Button)dialog.AcceptButton).PerformClick();
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+			}
+			expense.VehicleExpensePayments.Add(payment);
+			vehicle.VehicleExpenses.Add(expense);
+			bfVehicle.SaveVehicle(original, vehicle);
+
+			DOVehicleExp saved = bfVehicle.SelectVehicleExpenses(bfVehicle.SelectVehicle(vehicle.VehicleId, false), true).Cast<DOVehicleExp>().Single(e => e.VehicleExpId == expense.VehicleExpId);
+			DOVehicleExpPayment savedPayment = saved.VehicleExpensePayments.Cast<DOVehicleExpPayment>().Single();
+			Assert.Equal(480m, savedPayment.PaymentAmount);
+			Assert.Equal("I34-PAY-1", savedPayment.Reference);
+		}
+
+		// The vehicle form's price and status history tabs: a changed price is listed with its amount
+		// and who changed it, and a status with its name (the lists' rows held none of the fields
+		// their layouts show).
+		[Fact]
+		public void PriceAndStatusHistoryListTheChangedPriceAndTheStatus()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicle vehicle = StockVehicle(userContext, "I34HIS");
+			DOVehicle original = (DOVehicle)vehicle.Copy();
+			vehicle.RetailPriceTaxStatusEnum = new BFEnvironment(userContext).SelectConfigGeneral().BaseTaxStatus.TaxStatusEnum;
+			vehicle.RetailPriceAmount = 17250m;
+			bfVehicle.SaveVehicle(original, vehicle);
+			vehicle = bfVehicle.SelectVehicle(vehicle.VehicleId, true);
+
+			using (var form = new Form())
+			{
+				var prices = new PassengerVehiclePrices();
+				var statuses = new PassengerVehicleStatuses();
+				form.Controls.Add(prices);
+				form.Controls.Add(statuses);
+				form.Show();
+				prices.Initialize(userContext);
+				statuses.Initialize(userContext);
+				prices.Bind(vehicle);
+				statuses.Bind(vehicle);
+				ViewContainer priceList = Field<ViewContainer>(prices, "viewContainer");
+				ViewContainer statusList = Field<ViewContainer>(statuses, "_viewContainer");
+				Assert.NotEmpty(priceList.SearchObjects("17,250"));
+				Assert.NotEmpty(priceList.SearchObjects("Checker"));
+				string onYard = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.OnYard).Caption;
+				Assert.NotEmpty(statusList.SearchObjects(onYard));
+			}
+		}
+	}
+}
