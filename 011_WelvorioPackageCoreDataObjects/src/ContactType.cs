@@ -30,7 +30,8 @@ namespace Welvorio.Package.Core.DataObjects
         // The users wizard adds its users under this name; they are the staff users the lists and the login read.
         BusinessUnitContact = Employee,
         Passenger = 4096,
-        Contact = 8192,
+        // Home's new supplier, bank and finance companies (CreateForm) are made under this name; they are the suppliers the lists read.
+        Contact = Supplier,
         OrphanedContact = 16384,
         Person = 32768,
         Individual = Person,

@@ -92,7 +92,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             listBox.Items.Clear();
             foreach (DOBase item in objects)
             {
-                string text = item.Caption ?? string.Empty;
+                string text = ItemText(item);
                 if (search.Length == 0 || text.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     shown.Add(item);
@@ -100,6 +100,12 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
                 }
             }
             listBox.EndUpdate();
+        }
+
+        /// <summary>The text a row shows and the search matches: the object's caption.</summary>
+        protected virtual string ItemText(DOBase item)
+        {
+            return item.Caption ?? string.Empty;
         }
 
         private void Accept()

@@ -26,6 +26,18 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             get { return SelectedIds; }
         }
 
+        /// <summary>
+        /// A vehicle's row: its stock number, VIN and year, make and model (the vehicle's own
+        /// caption is a hidden format, so empty).
+        /// </summary>
+        protected override string ItemText(GarveRo.Core.DataObjects.DOBase item)
+        {
+            DOVehicle vehicle = item as DOVehicle;
+            if (vehicle == null)
+                return base.ItemText(item);
+            return string.Join("  ", new string[] { vehicle.StockNo.ToString(), vehicle.VIN, vehicle.YearManuModelCaption }).Trim();
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             SetObjects(new BFVehicle(CurrentUserContext).SearchVehicles(VehicleView.None, SearchQuery ?? string.Empty, VehicleSearchField.AllFields, Guid.Empty, Guid.Empty, SearchSoldState));

@@ -22,7 +22,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public const string NewPerson = "NewPerson";
         public const string NewProcess = "NewProcess";
         public const string NewProduct = "NewProduct";
-        public const string NewPurchaseSupplierCompany = "NewPurchaseSupplierCompany";
+        // The purchase order raises its new supplier under 014's name.
+        public const string NewPurchaseSupplierCompany = Welvorio.Utilities.Common.Constants.CommonConstants.commCreateFormSupplier;
         public const string NewVehicle = "NewVehicle";
         public const string SetPriceListInfo = "SetPriceListInfo";
     }

@@ -314,7 +314,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			base.Initialize(userContext);
 
 			// Init the main quote container display
-			ppltStandard.InitializeView(userContext, ViewDefinitionSource.Database, "loSaleCustomerPassenger", null);
+			ppltStandard.InitializeView(userContext, ViewDefinitionSource.ClassCode, Welvorio.Utilities.Common.Constants.ViewDefinitions.SaleContacts, null);
 		}
 
 		public override void Bind(DOBase doBase)
@@ -493,6 +493,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 		private void ppltStandard_CommandMenuCreated(ContextMenuStrip menuCommands, System.Guid[] selectedDataObjectIds, System.Guid activeDataObjectId)
 		{
+			// The sale's customer commands the sale and quote forms handle (edit and remove on the
+			// rows the menu was opened on).
+			menuCommands.Items.Add(new AppMenuItem("Find Customer...", ViewCommands.SaleCustomerFind));
+			menuCommands.Items.Add(new AppMenuItem("New Person...", ViewCommands.SaleCustomerContactAdd));
+			menuCommands.Items.Add(new AppMenuItem("New Company...", ViewCommands.SaleCustomerCompanyAdd));
+			if (activeDataObjectId != Guid.Empty)
+			{
+				menuCommands.Items.Add(new AppMenuItem("Edit Customer...", ViewCommands.SaleCustomerEdit));
+				menuCommands.Items.Add(new AppMenuItem("Remove Customer", ViewCommands.SaleCustomerRemove));
+			}
+
 			// Reset these menu items to their rights, then ReviewToolStrip will determine if they are disabled or not.
 			SetMenuItemEnabled(menuCommands.Items, ViewCommands.QuoteLogCall, SecurityRight.iCallLog_R_Base);
 			SetMenuItemEnabled(menuCommands.Items, ViewCommands.SaleQuoteCallLogBasicSearch, SecurityRight.iCallLog_R_Base);
@@ -502,7 +513,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			ReviewToolStrip(menuCommands);
 
 			//Lets evaluate the application status of DorsaFen to decide whether or not to enable the Buttons
-			if ((DorsaFenApplicationStatusType)Sale.ExternalSystemProviderType == DorsaFenApplicationStatusType.Unknown)
+			// (as in Bind: a DorsaFen sale whose finance application is pending, which Bind marks by
+			// disabling the action buttons)
+			if (Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen && !btnSend.Enabled)
 			{
 				// Disable all the commands
 				foreach (ToolStripItem item in menuCommands.Items)

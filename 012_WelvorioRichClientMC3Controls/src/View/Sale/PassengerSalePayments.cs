@@ -6,6 +6,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
@@ -97,6 +98,26 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			OnCommandInvoked(sender, e);
 		}
 
+		/// <summary>The payment commands the sale form handles (all but New on the highlighted payment).</summary>
+		private void PaymentsMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			ContextMenuStrip menu = (ContextMenuStrip)sender;
+			menu.Items.Clear();
+			menu.Items.Add(new AppMenuItem("New Payment...", ViewCommands.SalePaymentAdd));
+			if (lvPayments.SelectedItems.Count > 0)
+			{
+				menu.Items.Add(new AppMenuItem("Edit Payment...", ViewCommands.SalePaymentEdit));
+				menu.Items.Add(new AppMenuItem("Remove Payment", ViewCommands.SalePaymentRemove));
+				menu.Items.Add(new AppMenuItem("Print Receipt...", ViewCommands.SalePaymentPrintReceipt));
+				menu.Items.Add(new AppMenuItem("Email Receipt...", ViewCommands.SalePaymentEmailReceipt));
+			}
+			foreach (AppMenuItem item in menu.Items)
+			{
+				item.Click += (s, a) => OnCommandInvoked(this, new CommandEventArgs(((AppMenuItem)s).Command));
+			}
+			e.Cancel = false;
+		}
+
 		private void InitializeComponent()
 		{
 			this.vwFinance = new PassengerQuotePayments();
@@ -118,6 +139,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.lvPayments.Columns.Add("Method", 150);
 			this.lvPayments.Columns.Add("Checked", 200);
 			this.lvPayments.Name = "lvPayments";
+			this.lvPayments.ContextMenuStrip = new ContextMenuStrip();
+			this.lvPayments.ContextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.PaymentsMenu_Opening);
 			this.BackColor = Color.White;
 			this.Controls.Add(this.lvPayments);
 			this.Controls.Add(this.vwInsurance);
