@@ -29,7 +29,8 @@ namespace Welvorio.Package.Core.DataObjects
         SellersOrganization = 1024,
         // The users wizard adds its users under this name; they are the staff users the lists and the login read.
         BusinessUnitContact = Employee,
-        Passenger = 4096,
+        // The passenger sale's customers (its customer search): the private and business contacts Home makes.
+        Passenger = Person | Company,
         // Home's new supplier, bank and finance companies (CreateForm) are made under this name; they are the suppliers the lists read.
         Contact = Supplier,
         OrphanedContact = 16384,

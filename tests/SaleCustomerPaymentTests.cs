@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Sale;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Sale;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The sale form as Home opens it: its customer list's menu picks a contact, its vehicle picker
+	/// shows the vehicles by stock number, and its finance view's initial payment changes its totals.
+	/// </summary>
+	public class SaleCustomerPaymentTests
+	{
+		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=SaleCustomerPaymentTests";
+
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+					yield return grandChild;
+			}
+		}
+
+		// A dealership administrator's session, a sale of theirs, a private contact (as Home's new
+		// contact makes it) and an in-stock vehicle.
+		private static ApplicationUserContext Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle)
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i36 " + suffix, LegalReference = "i36 " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i36" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, IsSysAdmin = true, Active = true };
+			user.SecurityScopeIds = new[] { dealership.ContactId };
+			database.Save(null, user);
+			vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VIN = "I36VIN" + suffix.Substring(0, 8), VehicleClass = VehicleClass.Car, ManuYear = 2011, CompanyId = dealership.ContactId, Active = true };
+			database.Save(null, vehicle);
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 36001, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i36 sale" };
+			database.Save(null, sale);
+			customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana", Name = "i36 customer " + suffix, Active = true };
+			database.Save(null, customer);
+			TestState.InvalidateCaches();
+
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			var company = new BFCompany(userContext);
+			userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);
+			saleId = sale.SaleId;
+			return userContext;
+		}
+
+		private static PassengerSaleForm OpenSale(Home home, Guid saleId)
+		{
+			home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+				.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, saleId) });
+			return Application.OpenForms.OfType<PassengerSaleForm>().Single();
+		}
+
+		// Looks at the first search dialog of type T that opens, then picks its rows matching text with OK.
+		private static Timer Pick<T>(string text, Action<ListBox> look) where T : Form
+		{
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += (sender, e) =>
+			{
+				T search = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (search == null)
+					return;
+				timer.Stop();
+				look(AllControls(search).OfType<ListBox>().Single());
+				AllControls(search).OfType<TextBox>().Single().Text = text;
+				AllControls(search).OfType<Button>().Single(button => button.Text == "Select All").PerformClick();
+				AllControls(search).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+			};
+			timer.Start();
+			return timer;
+		}
+
+		// Basics' customer list: its menu's Find Customer picks the contact, which the list then shows.
+		[Fact]
+		public void CustomerListMenuFindAddsThePickedContact()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm form = OpenSale(home, saleId);
+				try
+				{
+					ViewContainer list = AllControls(form).OfType<PassengerQuoteBasics>().Single().Controls.Cast<Control>().SelectMany(AllControls).OfType<ViewContainer>().Single();
+					var menu = new ContextMenuStrip();
+					typeof(ViewContainer).GetMethod("OnDataGridMenuCreated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Guid[0], menu });
+					AppMenuItem find = menu.Items.OfType<AppMenuItem>().Single(item => item.Text == "Find Customer...");
+					Timer pick = Pick<ContactSearchDialog>(customer.Name, rows => { });
+					typeof(ViewContainer).GetMethod("OnMenuItemSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Guid[0], find.Command });
+					pick.Stop();
+
+					var sale = (DOSale)form.CurrentDataObject;
+					Assert.True(sale.SaleCustomersContains(customer.ContactId));
+					DataGridView grid = AllControls(list).OfType<DataGridView>().Single();
+					Assert.Equal(1, grid.Rows.Count);
+					Assert.Contains(grid.Rows[0].Cells.Cast<DataGridViewCell>(), cell => (cell.Value as string ?? string.Empty).Contains(customer.Name));
+				}
+				finally
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+
+		// The Vehicles tab's add: the picker lists the in-stock vehicle by its stock number and VIN, and the picked one joins the sale.
+		[Fact]
+		public void VehiclePickerShowsStockNumberAndAddsThePickedVehicle()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm form = OpenSale(home, saleId);
+				try
+				{
+					var shown = new List<string>();
+					Timer pick = Pick<VehicleSearchDialog>(vehicle.VIN, rows => shown.AddRange(rows.Items.Cast<string>()));
+					typeof(PassengerSaleForm).GetMethod("vwVehicles_CommandInvoked", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(form, new object[] { form, new CommandEventArgs(Commands.AddVehicle) });
+					pick.Stop();
+
+					Assert.Contains(shown, row => row.StartsWith(vehicle.StockNo + "  " + vehicle.VIN));
+					Assert.True(((DOSale)form.CurrentDataObject).SaleVehiclesContains(vehicle.VehicleId));
+				}
+				finally
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+
+		// The Payments tab's finance view: an initial payment of 2000 changes the sale's totals.
+		[Fact]
+		public void InitialPaymentChangesTheSaleTotals()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm form = OpenSale(home, saleId);
+				try
+				{
+					var sale = (DOSale)form.CurrentDataObject;
+					decimal before = sale.SummaryBalanceUnallocated;
+					AppDecimalBox initialPayment = AllControls(form).OfType<PassengerQuotePayments>().Single().Controls.Cast<Control>().SelectMany(AllControls).OfType<AppDecimalBox>().Single(box => box.Name == "ndcPayment1Amount");
+					initialPayment.Value = 2000m;
+
+					Assert.Equal(2000m, sale.Payment1Amount);
+					Assert.NotEqual(before, sale.SummaryBalanceUnallocated);
+				}
+				finally
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+	}
+}
