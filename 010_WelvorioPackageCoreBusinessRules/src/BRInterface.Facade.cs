@@ -231,7 +231,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				accounts = new DOBaseCollection();
 				DOExtenSpec extenSpec = SelectExtensionSpec(ExtenSpecKey.XeroAPI2);
-				if (extenSpec != null)
+				if (extenSpec != null && extenSpec.Active)
 				{
 					Xero.NetStandard.OAuth2.Model.Accounting.Accounts xeroAccounts = new AccountingApi().GetAccountsAsync(extenSpec.AccPacParamXeroAPI2AccessToken, extenSpec.AccPacParamXeroTenantId.ToString()).GetAwaiter().GetResult();
 					foreach (Xero.NetStandard.OAuth2.Model.Accounting.Account xeroAccount in xeroAccounts._Accounts)
