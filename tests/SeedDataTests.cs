@@ -12,6 +12,7 @@ using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Opportunity;
 using Welvorio.RichClient.MC3Desktop.Sale;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -127,6 +128,87 @@ namespace Dealership.Tests
 				NotImplementedException refused = Assert.Throws<NotImplementedException>(() => form.Save());
 				Assert.Contains("DorsaFen", refused.Message);
 				form.Close();
+			}
+		}
+		// The user wizard's rights step lists the rights (the SecurityRights list, one row per right).
+		[Fact]
+		public void UserRightsStepListsTheRights()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Administration.UserRights())
+			{
+				view.Initialize(userContext);
+				view.Bind(new BFCompany(userContext).SelectContact(userContext.OwnerId));
+				TreeView tree = AllControls(view).OfType<TreeView>().Single();
+				Assert.Contains(tree.Nodes.Cast<TreeNode>(), node => node.Text == SecurityRight.Admin.ToString());
+			}
+		}
+
+		// The reminder dialog's Snooze For… offers the task reminder periods (TaskReminder is the
+		// first commit's TaskReminderPeriod).
+		[Fact]
+		public void ReminderDialogOffersSnoozePeriods()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (var dialog = new Welvorio.RichClient.MC3Desktop.Tools.ReminderDialog(userContext, (DOContact)new BFCompany(userContext).SelectContact(userContext.OwnerId)))
+			{
+				AppComboBox snooze = Field<AppComboBox>(dialog, "_comboBoxSnoozeFor");
+				Assert.Contains(Enumerable.Range(0, snooze.CountItems()).Select(i => snooze.GetItem(i)).OfType<DOLookupInternal>(), item => item.Member == (int)TaskReminderPeriod.Minutes5);
+			}
+		}
+
+		// An e-mail activity opened as Home opens it: its customer menu's Existing fills the new
+		// opportunity from the view, its origin from the opportunity origins list, then opens the
+		// customer search (closed here).
+		[Fact]
+		public void EmailActivityTakesTheOriginWhenItsCustomerIsPicked()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOOpportunityActivity activity = new BFTrade(userContext).CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, null, null);
+			using (var form = new OpportunityOutgoingEmailForm(userContext, activity))
+			{
+				form.Show();
+				var basics = AllControls(form).OfType<Welvorio.RichClient.MC3Controls.View.Opportunity.ActivityBasics>().Single();
+				var closeSearch = new Timer { Interval = 100 };
+				closeSearch.Tick += (sender, e) =>
+				{
+					Form search = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Modal);
+					if (search != null)
+					{
+						closeSearch.Stop();
+						search.BeginInvoke((Action)search.Close);
+					}
+				};
+				closeSearch.Start();
+				try
+				{
+					Invoke(basics, "mnuCustExisting_Click", basics, EventArgs.Empty);
+				}
+				finally
+				{
+					closeSearch.Stop();
+				}
+				Assert.NotNull(Field<DOOpportunity>(basics, "_DOOpportunity").OpportOrigin);
+				form.Close();
+			}
+		}
+
+		// Manage Vehicle Assignments' fuel type and transmission views offer the program's fuel and
+		// transmission types (EZFuelType, L2020 are VehicleFuelType, VehicleTransmissionType).
+		[Fact]
+		public void FuelAndTransmissionTypeViewsOfferTheTypes()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var environment = new BFEnvironment(userContext);
+			using (var fuel = new Welvorio.RichClient.MC3Controls.View.Administration.VehicleFuelType())
+			using (var transmission = new Welvorio.RichClient.MC3Controls.View.Administration.VehicleTransmission())
+			{
+				fuel.Initialize(userContext);
+				fuel.Bind(environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleFuelType));
+				transmission.Initialize(userContext);
+				transmission.Bind(environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleTransmission));
+				Assert.True(Field<AppComboBox>(fuel, "appComboBox1").CountItems() > 0);
+				Assert.True(Field<AppComboBox>(transmission, "comboBoxTransmissionTypeCode").CountItems() > 0);
 			}
 		}
 	}
