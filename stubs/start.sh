@@ -9,6 +9,7 @@
 #   10107 TelvaRex (API and public ratings)
 #   10108 Dolphin Shipping (a vehicle supplier feed)
 #   10109 MOT fuel label service (SOAP, https, with the Dealerzone stand-in's certificate)
+#   10110 MotorWeb vehicle information (the program first looks for a client certificate in the user's store)
 # The stand-ins of our own (stubs/<Service>/server.js) keep their port and accounts in config.json.
 # The SQL Server stand-in has its own start.sh in stubs/TdsServer.
 set -euo pipefail
@@ -33,6 +34,16 @@ if [ ! -f "$STUBS_CERT_DIR/cert.pem" ]; then
   cert-sync --user "$STUBS_CERT_DIR/cert.pem" >/dev/null
 fi
 
+# MotorWeb's look-up first looks for the dealer's client certificate in the user's certificate store, which
+# Mono keeps as files (the store a plain X509Store opens is ~/.config/.mono/certs/MY): one for the stand-in,
+# made once beside the other and put there.
+mono_my=${HOME:-/root}/.config/.mono/certs/MY
+if [ ! -f "$mono_my/motorweb-client.cer" ]; then
+  [ -f "$STUBS_CERT_DIR/motorweb-client.cer" ] || openssl req -x509 -newkey rsa:2048 -nodes -keyout "$STUBS_CERT_DIR/motorweb-client-key.pem" \
+    -outform DER -out "$STUBS_CERT_DIR/motorweb-client.cer" -days 3650 -subj "/O=Dealership stand-in/CN=MotorWeb stand-in client" >/dev/null 2>&1
+  mkdir -p "$mono_my" && cp "$STUBS_CERT_DIR/motorweb-client.cer" "$mono_my/"
+fi
+
 started=()
 # start NAME PORT COMMAND...: runs COMMAND unless something already listens on PORT.
 start() {
@@ -48,7 +59,7 @@ start azurite-queue 10001 "$here/node_modules/.bin/azurite-queue" --queueHost 12
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
 start maildev 25 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 25 --web-ip 127.0.0.1 --web 10080 \
   --mail-directory "$run/maildev"
-for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108 MotFuel:10109; do
+for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108 MotFuel:10109 MotorWeb:10110; do
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
 done
 for entry in "${started[@]}"; do
@@ -57,4 +68,4 @@ for entry in "${started[@]}"; do
     sleep 1
   done
 done
-echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108, MOT fuel 10109 (https)"
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108, MOT fuel 10109 (https), MotorWeb 10110"

@@ -37,7 +37,7 @@ namespace Dealership.Tests
 		// Members declared as another member's name, on purpose the same stored value.
 		private static readonly Dictionary<Type, string[]> Aliases = new Dictionary<Type, string[]>
 		{
-			{ typeof(LookupInternalCollection), new[] { "DesignerFieldReference", "CorrespondPref", "OpportunityOriginEnumeration", "PribeLiaListingType", "PribeLiaListingMode", "PribeLiaPackageTypes", "SaleFinTermPeriod", "PostMoneyOutAccount", "FinanceAdminFeePeriod" } },
+			{ typeof(LookupInternalCollection), new[] { "DesignerFieldReference", "CorrespondPref", "OpportunityOriginEnumeration", "PribeLiaListingType", "PribeLiaListingMode", "PribeLiaPackageTypes", "SaleFinTermPeriod", "PostMoneyOutAccount", "FinanceAdminFeePeriod", "CarcheckEngineUnit", "CarcheckOdoStatus", "CarcheckOdoUnit" } },
 			{ typeof(LookupExternalCollection), new[] { "ContactGroup", "OpportunityClosedReasonLost", "OpportunityClosedReasonWon", "Opportunity_NextAct", "OpportunityReferralMethodEnumeration", "TMVehicleLimits", "PriceMyTradeIssue", "VehicleReferralMethod", "AdvertText", "SmsText", "ExtendedReferralMethod", "SpecialCondition", "Color", "Color2", "FrameColors", "MotorHomeInteriorColor", "WheelComposition", "Drivetrain", "CarDriveSystem", "PowerSportDriveSystem" } },
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },

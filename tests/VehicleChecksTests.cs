@@ -12,6 +12,7 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -127,6 +128,81 @@ namespace Dealership.Tests
 				string onYard = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.OnYard).Caption;
 				Assert.NotEmpty(statusList.SearchObjects(onYard));
 			}
+		}
+		// The vehicle form's Dealerzone check: the check dialog shows the vehicle the stand-in knows
+		// and its prices; a basic check bought there is found again as the vehicle's check, and the
+		// form's load (DownloadCheck) fills the vehicle from it.
+		[Fact]
+		public void HistoryCheckBoughtForTheVehicleFillsIt()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext, "DZC123");
+			var bfDealerzone = new BFDealerzone(userContext);
+			DOLookupExternal basic = bfDealerzone.GetVehicleCheckPricing().Cast<DOLookupExternal>().Single(price => price.Code == "Basic");
+			bfDealerzone.GenerateVehicleCheckReport(basic, vehicle);
+			string reportReference;
+			using (var dialog = new DealerzoneVehicleCheckForm(userContext, vehicle, false, true, true))
+			{
+				dialog.Show();
+				Assert.Contains("Mazda Axela", Field<AppLabel>(dialog, "lRego").Caption);
+				reportReference = dialog.ReportReference;
+			}
+			Assert.False(string.IsNullOrEmpty(reportReference));
+			bfDealerzone.DownloadCheck(reportReference, vehicle);
+			Assert.Equal("JM0BL10F100123456", vehicle.VIN);
+			Assert.Equal(2011, vehicle.ManuYear);
+			Assert.Equal(1998, vehicle.EngineSize);
+			TestState.ClearAmbientTransaction();
+		}
+
+		// Purchase › Trade › Trade Acquisition: the dialog offers the stand-in's MR13C product for the
+		// vehicle; lodged, the acquisition is found for the vehicle, and its reversal (the reversal
+		// dialog's reasons) takes it back.
+		[Fact]
+		public void TraderAcquisitionIsLodgedAndReversed()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext, "DZT456");
+			var bfDealerzone = new BFDealerzone(userContext);
+			DOLookupExternal product;
+			using (var dialog = new DealerzoneTraderAcquisitionForm(userContext, vehicle, false, true, true))
+			{
+				dialog.Show();
+				AppButton reverse = Field<AppButton>(dialog, "ReverseButton");
+				Assert.True(reverse.Visible);
+				product = (DOLookupExternal)reverse.Tag;
+			}
+			Assert.Contains("DZT456", bfDealerzone.GenerateVehicleCheckReport(product, vehicle).TemporaryFieldString1);
+			DOLookupExternal acquisition = bfDealerzone.FindExistingTraderAcquisition(vehicle);
+			Assert.NotNull(acquisition);
+			int reason;
+			using (var reversal = new DealerzoneTraderAcquisitionReversalForm(userContext, vehicle))
+			{
+				reversal.Show();
+				reason = bfDealerzone.GetTraderAcquisitionReversalTypes().Cast<DOLookupInternal>().First().Member;
+			}
+			bfDealerzone.PerformTraderAcquisitionReversal(acquisition.Reference, reason, string.Empty);
+			Assert.Null(bfDealerzone.FindExistingTraderAcquisition(vehicle));
+			TestState.ClearAmbientTransaction();
+		}
+
+		// The vehicle form's MotorWeb load (its extension row set up if the database has none): the
+		// MotorWeb stand-in's record of the registration fills the vehicle.
+		[Fact]
+		public void MotorWebLoadFillsTheVehicle()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext, "MWB123");
+			var bfInterface = new BFInterface(userContext);
+			if (bfInterface.SelectExtensionSpec(ExtenSpecKey.EtlMotorWebOut) == null)
+			{
+				DOLookupInternal other = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.ExtensionType, (int)ExtenSpecType.Other);
+				bfInterface.SaveExtensionSpec(null, new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.EtlMotorWebOut, ExtenTypeId = other.LookupInternalId, Name = "MotorWeb", Active = true });
+			}
+			bfInterface.RunExtensionSpec(ExtenSpecKey.EtlMotorWebOut, ExtenServiceType.VehicleAutoEdition, vehicle);
+			Assert.Equal("JTDBR32E520012345", vehicle.VIN);
+			Assert.Equal(2017, vehicle.ManuYear);
+			Assert.Equal(121030, vehicle.OdoReading);
 		}
 	}
 }

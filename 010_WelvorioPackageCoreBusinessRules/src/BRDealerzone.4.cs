@@ -803,9 +803,10 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
-        /// Text of the child element of that name, or defaultValue when the node or the child is absent.
+        /// Text of the child element of that name, or defaultValue (else empty, as the callers read
+        /// it) when the node or the child is absent.
         /// </summary>
-        private static string GetTextFromXmlElement(XmlNode node, string elementName, string defaultValue = null)
+        private static string GetTextFromXmlElement(XmlNode node, string elementName, string defaultValue = "")
         {
             XmlNode child = node?.SelectSingleNode(elementName);
             return child != null ? child.InnerText : defaultValue;

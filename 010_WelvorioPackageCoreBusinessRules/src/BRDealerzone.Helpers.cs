@@ -133,18 +133,20 @@ namespace Welvorio.Package.Core.BusinessRules
             public const int FinanceCo = 20;
         }
 
+        /// <summary>Odometer statuses (VehicleOdometerStatus): a reading the report flags is inaccurate.</summary>
         private static class OdoStatus
         {
-            public const int Unknown = 0;
-            public const int Low = 10;
-            public const int High = 20;
+            public const int Unknown = (int)VehicleOdometerStatus.NotAccuratelyDetermined;
+            public const int Low = (int)VehicleOdometerStatus.Accurrate;
+            public const int High = (int)VehicleOdometerStatus.Inaccurate;
         }
 
+        /// <summary>Odometer units (VehicleOdometerUnit) and the engine size unit (VehicleEngineSizeUnit).</summary>
         private static class Units
         {
-            public const int Kilometre = 10;
-            public const int Miles = 20;
-            public const int Cubic_Centimetre = 30;
+            public const int Kilometre = (int)VehicleOdometerUnit.Kilometer;
+            public const int Miles = (int)VehicleOdometerUnit.Mile;
+            public const int Cubic_Centimetre = (int)VehicleEngineSizeUnit.CublicCentimeter;
         }
 
         private static class PurchaseTypes

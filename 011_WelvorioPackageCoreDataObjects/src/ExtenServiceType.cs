@@ -30,9 +30,11 @@ namespace Welvorio.Package.Core.DataObjects
         SearchVehicleImpHolds,
         SubscriptionProcessing,
         Upload,
-        VehicleAutoEdition,
-        VehicleDirect,
         VehicleSupplierImportPurchasedVehicles,
-        ViewExport
+        ViewExport,
+        // The vehicle form's MotorWeb load and restore: the vehicle information extensions' retrieve
+        // (the record copied onto the vehicle) and query of the remote site (its web page).
+        VehicleAutoEdition = RetrieveSelect,
+        VehicleDirect = QueryRemoteSite
     }
 }

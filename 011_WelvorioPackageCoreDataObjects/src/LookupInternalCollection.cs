@@ -229,10 +229,12 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the business rules (010) name.
         AdvertDemographicMisc = 20001,
         Any,
-        CarcheckEngineUnit,
-        CarcheckOdoStatus,
-        CarcheckOdoUnit,
-        CarcheckVehicleOwnerType,
+        // The vehicle check import's engine size unit, odometer status and odometer unit are the
+        // vehicle's own lists.
+        CarcheckEngineUnit = VehicleEngineSizeUnit,
+        CarcheckOdoStatus = VehicleOdometerStatus,
+        CarcheckOdoUnit = VehicleOdometerUnit,
+        CarcheckVehicleOwnerType = 20006,
         ClassificationSeriesBuildConfiguration,
         ClassificationSeriesTransmission,
         ColourTrimandTexureMaterial,

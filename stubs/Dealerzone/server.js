@@ -6,7 +6,8 @@
 // start: a known account's encryption key and its connection string encrypted with that key, as the
 // program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
 // CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
-// Azurite, made on first request, as its address with an access signature). An unknown account, a wrong
+// Azurite, made on first request, as its address with an access signature), and the vehicle checks and
+// trader acquisitions of checks.js. An unknown account, a wrong
 // password or a missing token is refused with a SOAP fault.
 'use strict';
 const http = require('http');
@@ -128,6 +129,11 @@ const operations = {
       + escape(found.encryptionKey) + '</b:EncryptionKey></GetMc3AccountDataResult>');
   }
 };
+
+// The vehicle checks and trader acquisitions (checks.js), for the signed-in account of the request's token.
+Object.assign(operations, require('./checks.js')({ reply, fault, escape,
+  grantOf: req => { const grant = tokens.get(req.headers['token'] || ''); return grant && grant.expires > new Date() ? grant : null; },
+  accountOf: grant => config.accounts.find(a => a.username === grant.username) }));
 
 const certDir = process.env.STUBS_CERT_DIR;
 https.createServer({ key: fs.readFileSync(path.join(certDir, 'key.pem')), cert: fs.readFileSync(path.join(certDir, 'cert.pem')) }, (req, res) => {

@@ -77,7 +77,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 				else if (extenServiceType == ExtenServiceType.RetrieveSelect)
 				{
 					//Construct the uri string
-					string uriString = string.Format(CurrentBRGeneral.GetString("uriVehInfMotorWebDownload"), regNoVIN);
+					string uriString = string.Format(Server.ServerSettings.GetServiceAddress("MotorWebDownloadAddress", CurrentBRGeneral.GetString("uriVehInfMotorWebDownload")), regNoVIN);
 					RunDownload(result, uriString, vehicle);
 				}
 			}
