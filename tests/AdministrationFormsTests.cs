@@ -14,6 +14,8 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
 using Welvorio.RichClient.MC3Desktop.Administration.Transmission;
+using Welvorio.RichClient.MC3Desktop.Administration.User;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -88,6 +90,70 @@ namespace Dealership.Tests
             Assert.False(saved.IsSameAddress);
             Assert.Equal("PO Box 4411", saved.PostalAddress1);
             Assert.Equal("1140", saved.PostalPostCode);
+        }
+
+        // The dealership wizard's edit step (Edit on a dealership) leaves Next enabled and goes on
+        // to the addresses; on the extension step the accounting config form's OK keeps a typed
+        // reply-to address on the dealership, Update saves it, and the form opened again shows it.
+        [Fact]
+        public void DealershipWizardEditGoesOnAndTheExtensionStepSavesAnAccountingSetting()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
+            dealership.Name = "i37 Motors " + Guid.NewGuid().ToString("N");
+            bfCompany.SaveCompany(null, dealership);
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None);
+            var disabled = new List<AppWizardButton>();
+            wizardContext.WizardButtonSetEnabled += (sender, e) => { if (!e.Enabled) disabled.Add(e.WizardButton); };
+            wizardContext.CurrentEntity = bfCompany.SelectCompany(dealership.Id);
+            wizardContext.CurrentOperationId = (int)WizardContextDealership.OperationId.Edit;
+
+            using (var edit = new WizardStepDealershipEdit(context, wizardContext))
+            {
+                edit.WizardOpened(AppWizardButton.None);
+                Assert.DoesNotContain(AppWizardButton.Next, disabled);
+                Assert.Equal((int)WizardContextDealership.StepId.EntityPhysicalAddress, edit.Next());
+            }
+            using (var extension = new WizardStepDealershipExtension(context, wizardContext))
+            {
+                extension.WizardOpened(AppWizardButton.Next);
+                using (var form = new ContactExtensionDealershipAccConfigForm(context, wizardContext.CurrentEntity.ContactExtDealership))
+                {
+                    AppTextBox replyTo = Field<AppTextBox>(Field<ContactExtensionDealershipAccConfig>(form, "appContactExtensionDealershipAccConfig1"), "ReplyToEmailOverrideTextBox");
+                    replyTo.Value = "accounts@i37motors.example";
+                    form.Save();
+                }
+                Assert.Equal(0, extension.Next());
+            }
+
+            DOCompany saved = bfCompany.SelectCompany(dealership.Id);
+            using (var form = new ContactExtensionDealershipAccConfigForm(context, saved.ContactExtDealership))
+            {
+                AppTextBox replyTo = Field<AppTextBox>(Field<ContactExtensionDealershipAccConfig>(form, "appContactExtensionDealershipAccConfig1"), "ReplyToEmailOverrideTextBox");
+                Assert.Equal("accounts@i37motors.example", replyTo.Value);
+            }
+        }
+
+        // Add User (Home's add user → WizardUser): a new user saved with no name and no user name is
+        // refused on the rights step's Save with the contact check's messages, and is not stored.
+        [Fact]
+        public void UserWizardRefusesAnEmptyUserWithTheChecksMessage()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            var wizardContext = new WizardContextUser(context, VehicleClass.None);
+            wizardContext.CurrentEntity = bfCompany.CreateContact(ContactType.BusinessUnitContact);
+            wizardContext.CurrentOperationId = (int)WizardContextUser.OperationId.Add;
+
+            using (var rights = new WizardStepUserRights(context, wizardContext))
+            {
+                rights.WizardOpened(AppWizardButton.Next);
+                var refused = Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => rights.Next());
+                Assert.Contains("The name cannot be blank.", refused.Message);
+                Assert.Contains("The username cannot be blank.", refused.Message);
+            }
+            Assert.Null(bfCompany.SelectContact(wizardContext.CurrentEntity.Id));
         }
 
         // Run a catalogue report (Home's Reports tab → TabReports): a vehicle report definition

@@ -326,17 +326,30 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         protected override void UpdateDisplay()
         {
-            if (textBox == null)
+            // A DisplayUpdated handler that sets ValidationStatus (the reply-to override's) updates
+            // the display again from inside this one; that inner update is passed over, as it
+            // recursed until the stack overflowed and the program ended.
+            if (textBox == null || updatingDisplay)
                 return;
-            bool isEmpty = textBox.Text.Length == 0;
-            Color color = GetColor(isEmpty);
-            if (readOnlyDisabled)
-                color = SystemColors.Control;
-            else if (!isEmpty && IsInvalid())
-                color = Color.MistyRose;
-            textBox.BackColor = color;
-            watermarkLabel.BackColor = color;
+            updatingDisplay = true;
+            try
+            {
+                bool isEmpty = textBox.Text.Length == 0;
+                Color color = GetColor(isEmpty);
+                if (readOnlyDisabled)
+                    color = SystemColors.Control;
+                else if (!isEmpty && IsInvalid())
+                    color = Color.MistyRose;
+                textBox.BackColor = color;
+                watermarkLabel.BackColor = color;
+            }
+            finally
+            {
+                updatingDisplay = false;
+            }
         }
+
+        private bool updatingDisplay;
 
         private bool IsInvalid()
         {

@@ -103,9 +103,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Dealership
         // ---------------------------------------------------------------------
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            // Next starts disabled each time the step opens; whatever enables it again is not in
-            // this class.
-            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
+            // Back is disabled each time the step opens, as on the other edit steps; Next goes on
+            // to the address steps.
+            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
             // The view is initialized with the user context before it is bound, so Bind runs on a
             // set-up view.
             viewDealership.Initialize(CurrentUserContext);
