@@ -82,6 +82,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.User
 			BFCompany bfCompany = base.GetBFCompany(this.CurrentUserContext); ;
 			this.viewApp.Fill(this.WizContext.CurrentEntity);
 
+      // A non-empty message means the user failed validation, and nothing is saved.
+      string errorMessage = bfCompany.ValidateContact(this.WizContext.CurrentEntity);
+      if (errorMessage.Length > 0)
+        throw new GarveRo.Core.Common.Exceptions.ValidationException(errorMessage);
+
       // This is the only save in the edit flow; data from the edit, details and roles steps is
       // written here in one call.
       bfCompany.SaveContact(null, this.WizContext.CurrentEntity);
