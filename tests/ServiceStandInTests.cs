@@ -179,6 +179,19 @@ namespace Dealership.Tests
 				1001, "dealer", "wrong", "device-1", string.Empty, MfaType.Undefined, false));
 		}
 
+		// Login › Forgot password?: the reset request as SecurityDialog sends it (anonymous, a fresh
+		// challenge, the account number and username) is taken; an unknown account is refused.
+		[Fact]
+		public void ElbelioPasswordResetRequestIsTakenForTheAccountsUser()
+		{
+			var anonymous = new ApplicationUserContext(string.Empty, string.Empty, UserInterface.ElbeLioDesktop);
+
+			new BFElbelioAPI(anonymous).ResetPasswordRequest(1001, "dealer");
+
+			Exception refused = Assert.ThrowsAny<Exception>(() => new BFElbelioAPI(anonymous).ResetPasswordRequest(999999, "dealer"));
+			Assert.Contains("999999", refused.Message);
+		}
+
 		// Currency converter: the rates of the currencies marked for automatic update, against the
 		// base currency, come back from the converter (the general configuration is read afresh, as
 		// the rules cache it) and are saved.

@@ -1,8 +1,9 @@
 // Stand-in for the Elbelio REST API (010's Elbelio.Api.Client.ElbelioAPIClient over 016's ElbelioAPI),
-// on 127.0.0.1. Only the calls the program's sign-in and ping make: Authorize (PKCE challenge, issues
-// an authentication code), RefreshTokenAuth (checks code, verifier, client secret and account, issues
-// refresh and access tokens), AccessTokenAuth (new access token for a known refresh token), Ping and
-// AuthenticatedPing (count of pings; a bearer token, where sent, must be one it issued).
+// on 127.0.0.1. Only the calls the program's sign-in, ping and Forgot password make: Authorize (PKCE
+// challenge, issues an authentication code), RefreshTokenAuth (checks code, verifier, client secret and
+// account, issues refresh and access tokens), AccessTokenAuth (new access token for a known refresh
+// token), Ping and AuthenticatedPing (count of pings; a bearer token, where sent, must be one it issued),
+// and PasswordResetRequest (checks code, verifier and account, issues a reset code).
 // Its clients, accounts and port are in config.json beside it. A user it lists must give its password;
 // the account's other users are those the program made in the account's database, which this stand-in
 // can't see: it signs them in, and the program's own login (BRCompany.Login) checks their stored hash.
@@ -14,6 +15,7 @@ const config = require('./config.json');
 const codes = new Map();          // authentication code -> { clientId, challenge }
 const refreshTokens = new Map();  // refresh token -> { clientId, account, expires }
 const accessTokens = new Map();   // access token -> expires
+const resets = new Map();         // password reset code -> { account, username, expires }
 let pings = 0;
 
 function token() { return crypto.randomBytes(24).toString('hex'); }
@@ -80,6 +82,23 @@ const routes = {
       return send(res, 400, { error: 'invalid_grant' });
     }
     send(res, 200, issueAccess(grant.clientId, grant.account, body.refreshToken));
+  },
+  // Anonymous, like the sign-in: a fresh challenge's code and verifier, and the account's number. The
+  // account's user gets a reset code, kept for the run (the stand-in sends no mail; it logs the code).
+  'POST PasswordResetRequest': (req, res, body) => {
+    const issued = codes.get(body.authenticationCode);
+    codes.delete(body.authenticationCode);
+    if (!issued || issued.clientId !== body.clientId) return fail(res, 403, 'Unknown authentication code');
+    const verifier = crypto.createHash('sha256').update(body.codeVerifier || '', 'utf8').digest('base64');
+    if (verifier !== issued.challenge) return fail(res, 403, 'Code verifier does not match the challenge');
+    const account = config.accounts.find(a => a.customerNumber === body.customerNumber);
+    if (!account) return fail(res, 404, 'Unknown account ' + body.customerNumber);
+    if (!body.username) return fail(res, 400, 'A username is required');
+    const resetCode = token();
+    resets.set(resetCode, { account: account.customerNumber, username: body.username, expires: minutes(config.resetCodeMinutes) });
+    console.log('Password reset requested for ' + body.username + ' of account ' + account.customerNumber + ': code ' + resetCode);
+    res.writeHead(200, { 'Content-Length': 0 });
+    res.end();
   },
   'GET Ping': (req, res) => {
     if (bearerValid(req) === false) return fail(res, 401, 'Access token not valid');
