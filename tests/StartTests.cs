@@ -109,5 +109,36 @@ namespace Dealership.Tests
 				TestState.RestoreSingleRow(database, version, replaced);
 			}
 		}
+
+		// The forced password change as the start makes it (Program.cs, a user flagged to reset): the
+		// change dialog's OK hashes the typed password onto the user, and the user saved with its flag
+		// cleared is stored so.
+		[Fact]
+		public void ForcedPasswordChangeIsSavedWithTheFlagCleared()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "reset" + Guid.NewGuid().ToString("N"), Password = Hashing.ComputeHash("Old-S3cret"), Name = "Reset", Active = true };
+			user.SecurityFlagsMustResetPassword = true;
+			database.Save(null, user);
+			var context = new ApplicationUserContext("key", ConnectionString);
+			var company = new BFCompany(context);
+			DOContact owner = company.SelectContact(user.Id);
+			Assert.True(owner.SecurityFlagsMustResetPassword);
+
+			var contactClone = (DOContact)owner.Copy();
+			using (var dialog = new ChangePasswordDialog(context, owner))
+			{
+				Field<AppTextBox>(dialog, "currentPassword").Value = "New-S3cret";
+				Field<AppTextBox>(dialog, "confirmPassword").Value = "New-S3cret";
+				typeof(ChangePasswordDialog).GetMethod("OnFormAccept", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+			}
+			owner.SecurityFlagsMustResetPassword = false;
+			company.SaveContactBase(contactClone, owner);
+
+			DOContact saved = company.SelectContact(user.Id);
+			Assert.False(saved.SecurityFlagsMustResetPassword);
+			Assert.Equal(Hashing.ComputeHash("New-S3cret"), saved.Password);
+		}
 	}
 }

@@ -155,6 +155,9 @@ namespace App.Resources {
 						Bootstrapper.userContext.OwnerCompany = contactBusiness.SelectCompany(Bootstrapper.userContext.OwnerCompanyId);
 
 						if (securityDialog.DialogUserContext.OwnerContact.SecurityFlagsMustResetPassword) {
+							// The splash goes before the change is asked for, as Home_Load closes it
+							// before Home shows.
+							SplashDialog.CloseSplash();
 							MessageBox.Show(StringTable.LoginBlockedPasswordChangeMessage, StringTable.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
 							// The copy is taken before the dialog changes the contact, so
 							// SaveContactBase receives both the old and the new state.
