@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Desktop;
