@@ -142,7 +142,8 @@ namespace Welvorio.Package.Core.DataObjects
         Workshiplink,
         YearlyLimitSupplier,
         FiscallyScoreCard,
-        AccPackageXeroAPI = AccPackXeroAPI,
+        // The dealership accounting settings create this one as the OAuth2 (tenant) Xero package, AccPackageXeroAPI2.
+        AccPackageXeroAPI = AccPackXeroAPI2,
         XeroAPI = AccPackXeroAPI,
         XeroAPI2 = AccPackXeroAPI2,
         // The purchased vehicles processors, which the import view (012 ImportPurchasedVehicles) names.
