@@ -108,5 +108,39 @@ namespace Dealership.Tests
 				inbox.Dispose();
 			}
 		}
+
+		// Advert specifications (Home's configure adverts command): Add, a name, then Finish saves the spec,
+		// and the wizard's list shows it.
+		[Fact]
+		public void AdvertSpecWizardSavesAndListsASpec()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			userContext.OwnerContact = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Active = true };
+			string name = "i37b spec " + Guid.NewGuid().ToString("N");
+			List<DOAdvertSpec> listed = null;
+			using (var home = new Home { CurrentUserContext = userContext })
+			{
+				// The wizard is Home's dialog: a timer on its message loop fills it in, then notes its list and closes it.
+				var drive = new Timer { Interval = 300 };
+				drive.Tick += (s, e) =>
+				{
+					Form wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Owner == home);
+					if (wizard == null)
+					{
+						return;
+					}
+					drive.Stop();
+					AllControls(wizard).OfType<Button>().First(button => button.Name == "btnAdd").PerformClick();
+					AllControls(wizard).OfType<AppTextBox>().First(box => box.Name == "tbName").Value = name;
+					AllControls(wizard).OfType<Button>().First(button => button.Name == "btnNext").PerformClick();
+					listed = AllControls(wizard).OfType<ViewContainer>().Single().GetObjects().Cast<DOAdvertSpec>().ToList();
+					wizard.Close();
+				};
+				drive.Start();
+				typeof(Home).GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandAdministrationConfigureAdverts) });
+				drive.Stop();
+			}
+			Assert.Contains(listed, spec => spec.Name == name);
+		}
 	}
 }
