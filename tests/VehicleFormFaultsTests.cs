@@ -173,6 +173,31 @@ namespace Dealership.Tests
 			loading.GetAwaiter().GetResult();
 		}
 
+		// Photo360 on the vehicle form: with the Total360 extension on and the Dealerzone account holding
+		// Total360, the Attachments tab lists the vehicle's stored 360° photo.
+		[Fact]
+		public void VehicleFormListsTheVehiclesTotal360Photo()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicleAttrib photo = bfVehicle.CreateVehicleAtribute(vehicle, VehicleAttributeType.Total360Image1, Guid.Empty);
+			bfVehicle.SaveVehicleAttribute(null, photo);
+			try
+			{
+				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, bfVehicle.SelectVehicle(vehicle.VehicleId, true)))
+				{
+					ShowAttachments(form);
+					var images = (PassengerVehicleImages)typeof(VehicleFormBase).GetProperty("ViewImages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+					Assert.Equal(photo.Id, Assert.Single(Field<ListBox>(images, "lstTotal360").Items.Cast<DOVehicleAttrib>()).Id);
+				}
+			}
+			finally
+			{
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
 		// Attachments › Import: an image imported into the form's list and saved with the vehicle
 		// (storage on: uploaded to the public container) is listed again, with its picture, when the
 		// form is opened anew.

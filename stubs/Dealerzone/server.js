@@ -2,7 +2,8 @@
 // transport security: SOAP 1.2 with WS-Addressing over https), on 127.0.0.1. Its certificate is made
 // by stubs/start.sh (in STUBS_CERT_DIR) and trusted for Mono. Only the calls the program's account
 // look-up and lists make: HelloWorld (the connectivity probe), Login and Login_2 (a token for an account of
-// config.json), GetCountries (the countries it holds) and GetMc3AccountData (the sign-in look-up at the
+// config.json), GetCountries (the countries it holds), GetAccountSettings (the signed-in account's settings of
+// config.json, such as HasTotal360) and GetMc3AccountData (the sign-in look-up at the
 // start: a known account's encryption key and its connection string encrypted with that key, as the
 // program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
 // CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
@@ -119,6 +120,15 @@ const operations = {
   CreateStorageAccountPublic: storageOperation('public'),
   CreateStorageAccountMarketing: storageOperation('marketing'),
   CreateStorageAccountSignature: storageOperation('signature'),
+  GetAccountSettings: (req, res) => {
+    const grant = tokens.get(req.headers['token'] || '');
+    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const found = config.accounts.find(a => a.username === grant.username);
+    // The account's settings of config.json, in the data contract's (alphabetical) member order; no dealerships.
+    const settings = Object.assign({ DealershipSettings: '' }, found.settings || {});
+    reply(res, 'GetAccountSettings', '<GetAccountSettingsResult xmlns:b="' + dtos + '">' + Object.keys(settings).sort().map(name =>
+      '<b:' + name + '>' + escape(String(settings[name])) + '</b:' + name + '>').join('') + '</GetAccountSettingsResult>');
+  },
   GetMc3AccountData: (req, res, args) => {
     const grant = tokens.get(req.headers['token'] || '');
     if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
