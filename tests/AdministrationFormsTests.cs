@@ -142,6 +142,8 @@ namespace Dealership.Tests
             var environment = new BFEnvironment(userContext);
             DOLookupExternal fuelType = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleFuelType);
             fuelType.Name = "i24c fuel " + Guid.NewGuid().ToString("N");
+            // Its type, as the fuel type view writes it (the rules refuse a fuel type of no type).
+            fuelType.Code = ((int)Welvorio.Package.Core.DataObjects.VehicleFuelType.Petrol).ToString();
             environment.SaveLookupExternal(null, fuelType);
             TestState.InvalidateCaches();
             var shown = new List<string>();
@@ -207,6 +209,8 @@ namespace Dealership.Tests
                     if (editor != null)
                     {
                         AllControls(editor).OfType<AppTextBox>().Single(box => box.Name == "textBoxTransmissionType").Value = name;
+                        // Its type (the rules refuse a transmission of no type).
+                        AllControls(editor).OfType<AppComboBox>().Single(box => box.Name == "comboBoxTransmissionTypeCode").SelectedMember = (int)VehicleTransmissionType.Automatic;
                         AllControls(editor).OfType<Button>().Single(button => button.Name == "okButton").PerformClick();
                     }
                     else if (list != null && !added)

@@ -38,7 +38,7 @@ namespace Dealership.Tests
 		private static readonly Dictionary<Type, string[]> Aliases = new Dictionary<Type, string[]>
 		{
 			{ typeof(LookupInternalCollection), new[] { "DesignerFieldReference", "CorrespondPref", "OpportunityOriginEnumeration", "PribeLiaListingType", "PribeLiaListingMode", "PribeLiaPackageTypes", "SaleFinTermPeriod", "PostMoneyOutAccount", "FinanceAdminFeePeriod", "TaskReminder", "OpportOrigin", "EZDriveType", "EZEngineType", "EZFuelType", "EZInteriorTrim", "EZSeatMaterial", "EZTyreCondition", "EZWheelComposition", "L2010", "L2020", "ExportVehicleFields", "FieldDataType", "ImageResizeMode", "Priority", "SystemEventCategories", "Tenancy", "VehiclePurchaseTypes", "Manufacturer", "VehTrans", "VehicleTransmission", "vehicleTransmissionType", "OpenHours", "Status", "VehicleSaleStatus", "CarCheckOdometerImportType", "TaskGenerationSchedule", "ContactGroup" } },
-			{ typeof(LookupExternalCollection), new[] { "ContactGroup", "OpportunityClosedReasonLost", "OpportunityClosedReasonWon", "Opportunity_NextAct", "OpportunityReferralMethodEnumeration", "TMVehicleLimits", "PriceMyTradeIssue", "VehicleReferralMethod", "AdvertText", "SmsText", "ExtendedReferralMethod", "SpecialCondition", "Color", "Color2", "FrameColors", "MotorHomeInteriorColor", "WheelComposition", "Drivetrain", "CarDriveSystem", "PowerSportDriveSystem" } },
+			{ typeof(LookupExternalCollection), new[] { "ContactGroup", "UserRole", "OpportunityClosedReasonLost", "OpportunityClosedReasonWon", "Opportunity_NextAct", "OpportunityReferralMethodEnumeration", "TMVehicleLimits", "PriceMyTradeIssue", "VehicleReferralMethod", "AdvertText", "SmsText", "ExtendedReferralMethod", "SpecialCondition", "Color", "Color2", "FrameColors", "MotorHomeInteriorColor", "WheelComposition", "Drivetrain", "CarDriveSystem", "PowerSportDriveSystem" } },
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
 			{ typeof(ReportSpecType), new[] { "EmailData", "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef" } },
@@ -50,6 +50,11 @@ namespace Dealership.Tests
 			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
 			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale", "ImportCost1", "ImportCost2", "ImportCost3", "ImportCost4", "ImportCost5", "LocalCost1", "LocalCost2", "LocalCost3", "LocalCost4", "LocalCost5", "LocalCostTax", "Other" } },
 			{ typeof(VehicleDuplicateDetectionMethod), new[] { "None", "OnInsert", "OnInsertAndUpdate" } },
+			{ typeof(ProductClass), new[] { "None", "NotSet", "Undefined", "Unspecified", "GAP", "Gap", "Maintenance", "MechanicalBreakdown", "WarrantyExtended", "DocumentSignatureRequest" } },
+			{ typeof(ReportSpecFunction), new[] { "NotSet", "Unknown" } },
+			{ typeof(VehicleTransmissionType), new[] { "NotSet", "Unknown" } },
+			{ typeof(VehicleEngineType), new[] { "Unknown" } },
+			{ typeof(VehicleFuelType), new[] { "Unknown" } },
 			{ typeof(ExtenSpecKey), new[] { "NotSet", "Unknown", "Default", "AccPackageXeroAPI", "XeroAPI", "XeroAPI2", "DorsaFen", "FinCentralEnabled", "BdcFinanceSupportSettingGroup", "BdcTotal360SettingGroup", "VehTotal360Dealer" } },
 		};
 

@@ -203,6 +203,8 @@ namespace Welvorio.Package.Core.DataObjects
         PribeLiaPremiumType,
         VehicleSpec,
         ContactGroup = ContactGroups,
+        // The role editor's list: the contact groups that a user's roles step and the roles dialog offer.
+        UserRole = ContactGroups,
         OpportunityClosedReasonLost = OpportunityReasonsLost,
         OpportunityClosedReasonWon = OpportunityReasonsWon,
         Opportunity_NextAct = OpportunityNextAction,

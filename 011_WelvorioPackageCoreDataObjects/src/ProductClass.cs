@@ -51,9 +51,10 @@ namespace Welvorio.Package.Core.DataObjects
         MaintenancePlan,
         Miscellaneous,
         No,
-        None,
-        NotSet,
-        Payment,
+        // A product with no class is General's (the sale's Products tab lists those); the next member keeps its value.
+        None = General,
+        NotSet = General,
+        Payment = 142,
         Product,
         ProtectionEquity,
         ProtectionInsurance,
@@ -94,8 +95,8 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the contact views (012) name.
         EWarranty,
         // Members that Home (015) names.
-        Undefined,
-        Retail,
+        Undefined = General,
+        Retail = 180,
         RetailFamily,
         Wholesale,
         Finance,

@@ -68,7 +68,7 @@ public enum ReportSpecFunction
 
     #endregion
 
-    // Members that the business rules (010) name.
-    ,NotSet
-    ,Unknown
+    // Members that the business rules (010) name: a spec with no function, as None.
+    ,NotSet = None
+    ,Unknown = None
 }

@@ -17,8 +17,9 @@ namespace Welvorio.Package.Core.DataObjects
         OTHER,
         ROTARY31,
         Ty30,
-        Unknown,
-        FuelCell,
+        // No type, as None (a code that names none parses to it); the next member keeps its value.
+        Unknown = None,
+        FuelCell = 1000007,
         Turbo,
         TurboDiesel,
         LPG,

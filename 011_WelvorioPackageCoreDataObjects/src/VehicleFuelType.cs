@@ -21,8 +21,9 @@ namespace Welvorio.Package.Core.DataObjects
         NotApplicable,
         OTHER,
         Petrol10,
-        Unknown,
-        Unleaded,
+        // No type, as None (a code that names none parses to it); the next member keeps its value.
+        Unknown = None,
+        Unleaded = 1000011,
         ULP91,
         ULP95,
         ULP98,

@@ -17,11 +17,12 @@ namespace Welvorio.Package.Core.DataObjects
 		Dual_Clutch,
 		Manual10,
 		MultipleGear,
-		NotSet,
-		OTHER,
+		// No type, as None (a code that names none parses to it); the next member keeps its value.
+		NotSet = None,
+		OTHER = 1000008,
 		Sports_Automatic,
 		Tiptronic30,
-		Unknown,
-		SemiAutomatic,
+		Unknown = None,
+		SemiAutomatic = 1000012,
 	}
 }

@@ -285,8 +285,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				appTextBoxInsCoverDesc.Value = doSale.InsCoverDesc;
 				appDateTimeBoxInsExpiryDate.Value = doSale.InsExpiryDate;
 
-				// ProductClass.None is passed to list the sale's products of every class in one
-				// grid.
+				// ProductClass.None, a product with no class (General), lists the sale's general
+				// products: those added on this tab.
 				DOBaseCollection dobSaleProducts = doSale.GetSaleProducts(ProductClass.None);
 				appViewContainerProducts.RefreshView(dobSaleProducts);
 

@@ -164,7 +164,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
 
 			// Loads the admin view of user roles for the wizard's current vehicle class; it is
 			// called again after each change that should show in the list.
-			vizList1.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.UserRoles));
+			vizList1.RefreshView(bfEnvironment.SelectLookupExternalCollectionAdmin(WizContext.CurrentVehicleClass, LookupExternalCollection.UserRole));
 		}
 
 		/// <summary>
@@ -176,7 +176,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
 
 			// A new entry is created for the current vehicle class and made the current entity
 			// before navigating, because the edit step reads WizContext.CurrentEntity.
-			WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.UserRoles);
+			WizContext.CurrentEntity = bfEnvironment.CreateLookupExternal(WizContext.CurrentVehicleClass, LookupExternalCollection.UserRole);
 			// The operation id is set before navigation so the edit step can tell an add from an
 			// edit.
 			WizContext.CurrentOperationId = (int)WizardContextUserRole.OperationId.Add;
