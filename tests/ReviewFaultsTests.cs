@@ -37,13 +37,13 @@ namespace Dealership.Tests
 		// Members declared as another member's name, on purpose the same stored value.
 		private static readonly Dictionary<Type, string[]> Aliases = new Dictionary<Type, string[]>
 		{
-			{ typeof(LookupInternalCollection), new[] { "DesignerFieldReference", "CorrespondPref", "OpportunityOriginEnumeration", "PribeLiaListingType", "PribeLiaListingMode", "PribeLiaPackageTypes", "SaleFinTermPeriod", "PostMoneyOutAccount", "FinanceAdminFeePeriod", "TaskReminder", "OpportOrigin", "EZDriveType", "EZEngineType", "EZFuelType", "EZInteriorTrim", "EZSeatMaterial", "EZTyreCondition", "EZWheelComposition", "L2010", "L2020", "ExportVehicleFields", "FieldDataType", "ImageResizeMode", "Priority", "SystemEventCategories", "Tenancy", "VehiclePurchaseTypes", "Manufacturer", "VehTrans", "VehicleTransmission", "vehicleTransmissionType", "OpenHours", "Status", "VehicleSaleStatus", "CarCheckOdometerImportType", "TaskGenerationSchedule", "ContactGroup" } },
+			{ typeof(LookupInternalCollection), new[] { "DesignerFieldReference", "CorrespondPref", "OpportunityOriginEnumeration", "PribeLiaListingType", "PribeLiaListingMode", "PribeLiaPackageTypes", "SaleFinTermPeriod", "PostMoneyOutAccount", "FinanceAdminFeePeriod", "TaskReminder", "OpportOrigin", "EZDriveType", "EZEngineType", "EZFuelType", "EZInteriorTrim", "EZSeatMaterial", "EZTyreCondition", "EZWheelComposition", "L2010", "L2020", "ExportVehicleFields", "FieldDataType", "ImageResizeMode", "Priority", "SystemEventCategories", "Tenancy", "VehiclePurchaseTypes", "Manufacturer", "VehTrans", "VehicleTransmission", "vehicleTransmissionType", "OpenHours", "Status", "VehicleSaleStatus", "CarCheckOdometerImportType", "TaskGenerationSchedule", "ContactGroup", "CarcheckEngineUnit", "CarcheckOdoStatus", "CarcheckOdoUnit" } },
 			{ typeof(LookupExternalCollection), new[] { "ContactGroup", "UserRole", "OpportunityClosedReasonLost", "OpportunityClosedReasonWon", "Opportunity_NextAct", "OpportunityReferralMethodEnumeration", "TMVehicleLimits", "PriceMyTradeIssue", "VehicleReferralMethod", "AdvertText", "SmsText", "ExtendedReferralMethod", "SpecialCondition", "Color", "Color2", "FrameColors", "MotorHomeInteriorColor", "WheelComposition", "Drivetrain", "CarDriveSystem", "PowerSportDriveSystem" } },
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
 			{ typeof(ReportSpecType), new[] { "EmailData", "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef" } },
 			{ typeof(TaxStatusEnum), new[] { "NoTax", "NonTaxable", "IncludingTax", "TradingStandardInclusive", "Fee", "Undefined" } },
-			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop" } },
+			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop", "ServerTaskPlan" } },
 			{ typeof(TaskPriority), new[] { "Normal" } },
 			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },
 			{ typeof(TaskStatus), new[] { "Complete" } },
