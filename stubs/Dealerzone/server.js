@@ -149,4 +149,5 @@ https.createServer({ key: fs.readFileSync(path.join(certDir, 'key.pem')), cert: 
     for (const m of body.matchAll(/<(\w+)(?:\s[^>]*)?>([^<]*)<\/\1>/g)) args[m[1]] = unescape(m[2]);
     operations[operation](req, res, args);
   });
-}).listen(config.port, '127.0.0.1');
+// Idle connections stay open for the client to reuse (Mono's client hung on one the server had timed out).
+}).listen(config.port, '127.0.0.1').keepAliveTimeout = 0;
