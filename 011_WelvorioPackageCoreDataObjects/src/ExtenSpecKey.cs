@@ -142,7 +142,9 @@ namespace Welvorio.Package.Core.DataObjects
         Workshiplink,
         YearlyLimitSupplier,
         FiscallyScoreCard,
-        AccPackageXeroAPI = AccPackXeroAPI,
+        // The dealership's accounting config (012 ContactExtensionDealershipAccConfig) makes this
+        // key's extension as the Xero API 2 package it casts to.
+        AccPackageXeroAPI = AccPackXeroAPI2,
         XeroAPI = AccPackXeroAPI,
         XeroAPI2 = AccPackXeroAPI2,
         // The purchased vehicles processors, which the import view (012 ImportPurchasedVehicles) names.
