@@ -1978,9 +1978,6 @@ insert into [ExportSpec] ([ExportSpecId],[ShortDesc],[SpecProviderId],[PersistTy
 -- issue 35: the dealer's e-mail address, the reply-to address that an e-mail activity to a customer with an e-mail address
 -- offers first (OutgoingEmailBasics picks the first of the user's and the configuration's outgoing address).
 update [dbo].[Contact] set [PrimaryEmail] = N'dealer@seedmotors.example' where [ContactId] = '5eed0000-0000-4000-8000-000000000011';
--- issue 37 (exports): Seed Motors' Dealerbase user name and password (seedmotors, seedmotors-password: the Dealerbase
--- stand-in's user), encrypted with the README start's key (Cipherkey=key) as the Dealerbase listing agent decrypts them.
-update [dbo].[ContactExtDealership] set [TMUsername] = N'dlYEB6YP/VrrrJBcJSq/AQlosE6dYvNk', [TMPassword] = N'dlYEB6YP/VrrrJBcJSq/AVTb1u27b0qRyYvfPLm+oUOD+ppKZGXz6Q==' where [ContactExtDealershipId] = '16500000-0000-4000-8000-000000000010';
 
 -- issue 33: the internal lookup lists that views read and that held no row, one row per member of the enum each names
 -- (Member = the value, Name = the first name of it, in declaration order): the user rights (SecurityRights 140, SecurityRight),
@@ -2375,3 +2372,11 @@ insert into [dbo].[LookupInternal] ([LookupInternalId],[ParentId],[Collection],[
 -- issue 37 (admin): Seed Motors' extension images as the program writes an unset image (an empty one, 0x; its saves
 -- can't write a NULL image), so the dealership wizard's save of Seed Motors can update its extension.
 update [dbo].[ContactExtDealership] set [FinanceImage] = 0x, [InsuranceImage] = 0x, [SignatureImage] = 0x where [ContactExtDealershipId] = '16500000-0000-4000-8000-000000000010';
+-- issue 37 (exports): Seed Motors' Dealerbase and Autobase user (ContactExtDealership TMUsername, TMPassword: DEALER1,
+-- dealer-password, the user of the Dealerbase stand-in and the dealer of the PribeLia stand-in), encrypted with the README
+-- start's key (Cipherkey=key) as the Dealerbase listing agent and the dealership's Autobase id form read them, and the app's
+-- PribeLia client id and secret (SystemSettings 3010, codes 20074 and 20075: the PribeLia stand-in's client) with which the
+-- Autobase client signs the dealer in.
+update [dbo].[ContactExtDealership] set [TMUsername] = N't5jHbAMgcXzSyPYZcqNwPQ==', [TMPassword] = N'pkBhsu9LYaxVxwdwNVyj/Il28MIOJ3S/aMjpRk87WZc=' where [ContactExtDealershipId] = '16500000-0000-4000-8000-000000000010';
+insert into [dbo].[LookupExternal] ([LookupExternalId],[ParentId],[Collection],[VehicleClass],[Code],[CustomField1],[CustomField2],[Sequence],[CreatedBy],[ModifiedBy],[Name],[Reference],[Comment],[Description],[CreatedDate],[ModifiedDate],[Active],[Deleted],[Lock],[Version]) values ('37b00000-0000-4000-8000-000000020074','00000000-0000-0000-0000-000000000000',3010,0,N'20074',N'',N'',0,'00000000-0000-0000-0000-000000000000','00000000-0000-0000-0000-000000000000',N'AccessKeyPribeLiaClientId',N'local-client',N'',N'','1900-01-01 00:00:00','1900-01-01 00:00:00',1,0,0,0);
+insert into [dbo].[LookupExternal] ([LookupExternalId],[ParentId],[Collection],[VehicleClass],[Code],[CustomField1],[CustomField2],[Sequence],[CreatedBy],[ModifiedBy],[Name],[Reference],[Comment],[Description],[CreatedDate],[ModifiedDate],[Active],[Deleted],[Lock],[Version]) values ('37b00000-0000-4000-8000-000000020075','00000000-0000-0000-0000-000000000000',3010,0,N'20075',N'',N'',0,'00000000-0000-0000-0000-000000000000','00000000-0000-0000-0000-000000000000',N'AccessKeyPribeLiaClientSecret',N'local-client-secret',N'',N'','1900-01-01 00:00:00','1900-01-01 00:00:00',1,0,0,0);

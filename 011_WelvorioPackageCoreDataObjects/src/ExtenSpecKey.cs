@@ -142,8 +142,7 @@ namespace Welvorio.Package.Core.DataObjects
         Workshiplink,
         YearlyLimitSupplier,
         FiscallyScoreCard,
-        // The dealership's accounting config (012 ContactExtensionDealershipAccConfig) makes this
-        // key's extension as the Xero API 2 package it casts to.
+        // The dealership accounting settings create this one as the OAuth2 (tenant) Xero package, AccPackageXeroAPI2.
         AccPackageXeroAPI = AccPackXeroAPI2,
         XeroAPI = AccPackXeroAPI,
         XeroAPI2 = AccPackXeroAPI2,
