@@ -173,8 +173,8 @@ namespace Dealership.Tests
 			loading.GetAwaiter().GetResult();
 		}
 
-		// Photo360 on the vehicle form: with the Total360 extension on and the Dealerzone account holding
-		// Total360, the Attachments tab lists the vehicle's stored 360° photo.
+		// Photo360 on the vehicle form: with the Total360 extension turned on (Manage Extensions) and the
+		// Dealerzone account holding Total360, the Attachments tab lists the vehicle's stored 360° photo.
 		[Fact]
 		public void VehicleFormListsTheVehiclesTotal360Photo()
 		{
@@ -183,6 +183,11 @@ namespace Dealership.Tests
 			var bfVehicle = new BFVehicle(userContext);
 			DOVehicleAttrib photo = bfVehicle.CreateVehicleAtribute(vehicle, VehicleAttributeType.Total360Image1, Guid.Empty);
 			bfVehicle.SaveVehicleAttribute(null, photo);
+			var extensions = new BFInterface(userContext);
+			DOExtenSpec total360 = extensions.SelectExtensionSpec(ExtenSpecKey.VehTotal360Dealer);
+			bool wasActive = total360.Active;
+			total360.Active = true;
+			extensions.SaveExtensionSpec(null, total360);
 			try
 			{
 				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, bfVehicle.SelectVehicle(vehicle.VehicleId, true)))
@@ -195,6 +200,9 @@ namespace Dealership.Tests
 			finally
 			{
 				TestState.ClearAmbientTransaction();
+				total360.Active = wasActive;
+				extensions.SaveExtensionSpec(null, total360);
+				TestState.InvalidateCaches();
 			}
 		}
 
