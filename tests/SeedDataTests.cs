@@ -211,5 +211,111 @@ namespace Dealership.Tests
 				Assert.True(Field<AppComboBox>(transmission, "comboBoxTransmissionTypeCode").CountItems() > 0);
 			}
 		}
+		// The user's own profile (Home's user label) saved with a changed phone number: the seeded
+		// dealer's row, whose logo the seed writes empty as the program does (a NULL one failed the update).
+		[Fact]
+		public void ProfileOkSavesAChangedPhoneNumberOfTheSeededDealer()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var company = new BFCompany(userContext);
+			DOContact dealer = company.SelectContact(new Guid("5eed0000-0000-4000-8000-000000000011"));
+			string phone = "09 " + new Random().Next(1000000, 9999999);
+			using (var form = new Welvorio.RichClient.MC3Desktop.Administration.User.UserFormHome(userContext, dealer))
+			{
+				form.Show();
+				AllControls(form).OfType<AppTextBox>().Single(box => box.Name == "txtPhone").Value = phone;
+				form.Save();
+				form.Close();
+			}
+			TestState.InvalidateCaches();
+			Assert.Equal(phone, new BFCompany(userContext).SelectContact(dealer.Id).Phone);
+		}
+
+		// Add Report's save (a report of no function) leaves the seeded report specs active.
+		[Fact]
+		public void AddReportSavesAReportAndTheSeededSpecsStayActive()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var environment = new BFEnvironment(userContext);
+			DOReportSpec report = environment.CreateReport(ReportSpecType.Normal);
+			report.Name = "i33 report " + Guid.NewGuid().ToString("N");
+			report.Active = true;
+			environment.SaveReportSpec(null, report);
+			TestState.InvalidateCaches();
+			environment = new BFEnvironment(userContext);
+			Assert.NotNull(environment.SelectReportSpec(report.Id));
+			Assert.True(environment.SelectReportSpec(Welvorio.Utilities.Common.Constants.ExternalConstants.ReportSpecId_PlainTextTemplate).Active);
+		}
+
+		// The vehicle form's Buy-at-gate agreement shows its purchase costs including GST (the
+		// Inclusive tax status, which FMSTGST10 names).
+		[Fact]
+		public void BuyAtGateAgreementOpensWithItsPurchaseCosts()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 3300000 + new Random().Next(100000), Active = true };
+			new BFVehicle(userContext).SaveVehicle(null, vehicle);
+			using (var dialog = new Welvorio.RichClient.MC3Controls.Dialog.BuyAtGateDialog(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
+			{
+				dialog.Show();
+				Assert.Contains("[GST:", Field<AppLabel>(dialog, "lblVendor").Caption);
+				dialog.Close();
+			}
+		}
+
+		// The sale's Products tab lists a product added to the sale (a product of no class, General).
+		[Fact]
+		public void SaleProductsTabListsAProductAddedToTheSale()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.None, ProductSubClass.None);
+			product.Name = "i33 product " + Guid.NewGuid().ToString("N");
+			product.Active = true;
+			trade.SaveProduct(null, product);
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 33002, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i33 products" };
+			Database().Save(null, sale);
+			var saleProduct = new DOSaleProduct { SaleProductId = Guid.NewGuid(), SaleId = sale.SaleId, ProductId = product.ProductId, ProductClass = product.ProductClass, Name = product.Name, Active = true };
+			Database().Save(null, saleProduct);
+			TestState.InvalidateCaches();
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleProducts())
+			{
+				view.Initialize(userContext);
+				view.Bind(trade.SelectSale(sale.SaleId, true));
+				Assert.Contains(saleProduct.Id, Field<Welvorio.RichClient.MC3Controls.View.Administration.ViewContainer>(view, "appViewContainerProducts").GetIds());
+			}
+		}
+
+		// A role made in the role editor (Manage Contact Assignments › user roles) is offered by the
+		// roles dialog that Home opens for a user without roles.
+		[Fact]
+		public void RolesDialogOffersARoleMadeInTheRoleEditor()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var environment = new BFEnvironment(userContext);
+			DOLookupExternal role = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.UserRole);
+			role.Name = "i33 role " + Guid.NewGuid().ToString("N");
+			role.Active = true;
+			environment.SaveLookupExternal(null, role);
+			TestState.InvalidateCaches();
+			using (var dialog = new Welvorio.RichClient.MC3Controls.Dialog.UserRolesDialog(userContext, userContext.OwnerContact))
+			{
+				dialog.Show();
+				var roles = Field<Welvorio.RichClient.MC3Controls.View.Administration.UserRoles>(dialog, "userRoles");
+				Assert.Contains(role.Id, Field<AppCheckedListBox>(roles, "mileGroup").Items.Cast<DOBase>().Select(item => item.Id));
+				dialog.Close();
+			}
+		}
+
+		// The rules refuse a transmission whose code names no type (Unknown is None, what such a
+		// code parses to).
+		[Fact]
+		public void TransmissionOfNoTypeIsRefused()
+		{
+			var environment = new BFEnvironment(LogIn());
+			DOLookupExternal transmission = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleTransmission);
+			transmission.Name = "i33 transmission " + Guid.NewGuid().ToString("N");
+			Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => environment.SaveLookupExternal(null, transmission));
+		}
 	}
 }

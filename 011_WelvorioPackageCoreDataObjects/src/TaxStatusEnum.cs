@@ -80,10 +80,11 @@ namespace Welvorio.Package.Core.DataObjects
         UnitExempt,
         Manual,
         ManualRate,
-        // Member that the buy-at-gate dialog (012) names.
-        FMSTGST10,
+        // Member that the buy-at-gate dialog (012) names: its summary's purchase costs including GST ("Inc GST"),
+        // the Inclusive status. The next member keeps its value.
+        FMSTGST10 = Inclusive,
         // Members that the currency tax box (012) names.
-        RECORDING,
+        RECORDING = 2070,
         CANADIAN_GST_17,
         CANADIAN_HST_15,
         CANADIAN_PST_7,

@@ -35,7 +35,7 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class BRAPIMessages
     {
-        internal static string InvalidUsernameorPassword => string.Empty;
+        internal static string InvalidUsernameorPassword => "Invalid username or password.";
         internal static string VerifyMfaCode_NotSupportUser => "Verify mfa code not support user";
     }
 

@@ -179,17 +179,17 @@ namespace Welvorio.Package.Core.DataObjects
 
         public static class ResourcesDealerzone
         {
-            public static string GetMsgBdmInvalidPlateOrVin(params object[] args) => string.Empty;
-            public static string GetTxtBackgroundCheckDescription(params object[] args) => string.Empty;
-            public static string GetTxtBasicVehicleCheckDescription(params object[] args) => string.Empty;
-            public static string GetTxtFullVehicleCheckDescription(params object[] args) => string.Empty;
-            public static string GetTxtPlateExistingCheckFormat(params object[] args) => string.Empty;
-            public static string GetTxtTraderMR13CCheckDescription(params object[] args) => string.Empty;
+            public static string GetMsgBdmInvalidPlateOrVin(params object[] args) => "The plate or VIN is not valid.";
+            public static string GetTxtBackgroundCheckDescription(params object[] args) => "Background check";
+            public static string GetTxtBasicVehicleCheckDescription(params object[] args) => "Basic vehicle check";
+            public static string GetTxtFullVehicleCheckDescription(params object[] args) => "Full vehicle check";
+            public static string GetTxtPlateExistingCheckFormat(params object[] args) => "{0}: {1}";
+            public static string GetTxtTraderMR13CCheckDescription(params object[] args) => "Trader MR13C check";
         }
 
         public static class ResourcesGeneral
         {
-            public static string GetKms(params object[] args) => string.Empty;
+            public static string GetKms(params object[] args) => "Kms";
         }
 
         public static class v9K

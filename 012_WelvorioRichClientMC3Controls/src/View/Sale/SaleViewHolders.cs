@@ -67,21 +67,28 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         internal static string RegexMessage() => "{0}";
     }
 
+    /// <summary>
+    /// Messages and captions of the qualify view, in plain words from their names (the credit card
+    /// caption is the suffix its payment frequencies take).
+    /// </summary>
     internal static class AppResourceTranslation
     {
-        internal static string Val_PleaseReviewFixFinanceAmount => string.Empty;
-        internal static string Val_NotAcknowledgeDisclaimer => string.Empty;
-        internal static string Val_QuestionRequired => string.Empty;
-        internal static string Cap_CreditCard => string.Empty;
+        internal static string Val_PleaseReviewFixFinanceAmount => "Please review and fix the finance amount.";
+        internal static string Val_NotAcknowledgeDisclaimer => "The disclaimer has not been acknowledged.";
+        internal static string Val_QuestionRequired => "Please answer the required questions:";
+        internal static string Cap_CreditCard => " (credit card)";
         // The command that tells the wizard the step is done; its own name.
         internal static string Cmd_NextStep => "Cmd_NextStep";
     }
 
+    /// <summary>
+    /// The qualify view's confirm caption, amount format and the amount shown when none formats.
+    /// </summary>
     internal static class CommonStrings
     {
-        internal static string Cap_Confirm => string.Empty;
+        internal static string Cap_Confirm => "Confirm";
         internal static string FormatCurrency2 => "N2";
-        internal static string DefaultCurrency => string.Empty;
+        internal static string DefaultCurrency => "0.00";
         internal static string FormatDateTimeOffsetRef => "yyyy-MM-dd";
     }
 
@@ -91,9 +98,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         internal static string LblInstalment => "{0:N2}";
     }
 
+    /// <summary>
+    /// The payment type's name by which the qualify view tells a card payment.
+    /// </summary>
     internal static class StringProductQuote
     {
-        internal static string PayByCard_Selected => string.Empty;
+        internal static string PayByCard_Selected => "Pay by card";
     }
 
     /// <summary>
