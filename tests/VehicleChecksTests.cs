@@ -164,6 +164,9 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext, "DZT456");
 			var bfDealerzone = new BFDealerzone(userContext);
+			// The stand-in keeps its acquisitions for the run: one an earlier run left is reversed first.
+			for (DOLookupExternal left = bfDealerzone.FindExistingTraderAcquisition(vehicle); left != null; left = bfDealerzone.FindExistingTraderAcquisition(vehicle))
+				bfDealerzone.PerformTraderAcquisitionReversal(left.Reference, 10, string.Empty);
 			DOLookupExternal product;
 			using (var dialog = new DealerzoneTraderAcquisitionForm(userContext, vehicle, false, true, true))
 			{
