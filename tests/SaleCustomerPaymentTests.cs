@@ -42,7 +42,7 @@ namespace Dealership.Tests
 
 		// A dealership administrator's session, a sale of theirs, a private contact (as Home's new
 		// contact makes it) and an in-stock vehicle.
-		private static ApplicationUserContext Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle)
+		internal static ApplicationUserContext Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle)
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 			string suffix = Guid.NewGuid().ToString("N");

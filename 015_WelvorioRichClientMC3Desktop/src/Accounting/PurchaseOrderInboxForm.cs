@@ -93,6 +93,8 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
 			try
 			{
 				Cursor.Current = Cursors.WaitCursor;
+				// The search takes the form's vehicle or supplier (its new orders' and its filter).
+				PurchaseOrderInboxControl.Bind(dataObject);
                 PurchaseOrderInboxControl.PopulateForm();
 			}
 			finally
