@@ -15,6 +15,8 @@ using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
 using Welvorio.RichClient.MC3Desktop.Administration.Transmission;
 using Welvorio.RichClient.MC3Desktop.Administration.User;
+using Welvorio.RichClient.MC3Desktop.Administration.Report;
+using Welvorio.Utilities.Common.Constants;
 using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -190,6 +192,58 @@ namespace Dealership.Tests
                     tab.Bind(null);
 
                     ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == spec.Id);
+                    Assert.Same(Field<TabPage>(tab, "page_vehicleLevel"), header.Parent);
+                }
+            }
+            finally
+            {
+                TestState.RestoreSingleRow(database, config, replaced);
+            }
+        }
+
+        // Add Report (Home's add report → WizardReport): a report of a catalogue type (stock), made
+        // as the list step's Add makes it and saved by the edit step's Save, is listed by the Reports
+        // tab on that type's page, and the seeded specs stay active.
+        [Fact]
+        public void ReportMadeWithAddReportOfACatalogueTypeIsListedByTheReportsTab()
+        {
+            var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+            var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+            var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+            database.Save(null, currency);
+            database.Save(null, taxStatus);
+            var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+            DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+            try
+            {
+                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i37" + Guid.NewGuid().ToString("N"), Name = "i37 admin", IsSysAdmin = true, Active = true };
+                database.Save(null, admin);
+                TestState.InvalidateCaches();
+                ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+                context.OwnerId = admin.Id;
+                context.OwnerContact = new BFCompany(context).SelectContact(admin.Id);
+                BFEnvironment environment = new BFEnvironment(context);
+                var wizardContext = new WizardContextReport(context, VehicleClass.None);
+                wizardContext.CurrentEntity = environment.CreateReport(ReportSpecType.Normal);
+                wizardContext.CurrentOperationId = (int)WizardContextReport.OperationId.Add;
+                using (var edit = new WizardStepReportEdit(context, wizardContext))
+                {
+                    edit.WizardOpened(AppWizardButton.Next);
+                    ReportDetails details = Field<ReportDetails>(edit, "reportDetails");
+                    Field<AppTextBox>(details, "_name").Value = "i37 stock report " + Guid.NewGuid().ToString("N");
+                    Field<AppComboBox>(details, "_type").SelectedMember = (int)ReportSpecType.VehicleDef;
+                    Assert.Equal((int)WizardContextReport.StepId.EntityList, edit.Next());
+                }
+                Assert.True(environment.SelectReportSpec(ExternalConstants.ReportSpecId_CINTextOnly).Active);
+
+                using (var form = new Form())
+                {
+                    var tab = new TabReports();
+                    form.Controls.Add(tab);
+                    tab.Initialize(context);
+                    tab.Bind(null);
+
+                    ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == wizardContext.CurrentEntity.Id);
                     Assert.Same(Field<TabPage>(tab, "page_vehicleLevel"), header.Parent);
                 }
             }

@@ -129,6 +129,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         _tab.Controls.Remove(page);
                     }
                 }
+
+                // Under Mono, removing the selected first page leaves the page after it selected
+                // but not shown (an empty tab), so the first page left is selected anew.
+                if (_tab.TabCount > 0)
+                {
+                    _tab.SelectedIndex = -1;
+                    _tab.SelectedIndex = 0;
+                }
             }
             finally
             {
