@@ -47,7 +47,7 @@ namespace Dealership.Tests
 			{ typeof(TaskPriority), new[] { "Normal" } },
 			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },
 			{ typeof(TaskStatus), new[] { "Complete" } },
-			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate" } },
+			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate", "Stock" } },
 			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale", "ImportCost1", "ImportCost2", "ImportCost3", "ImportCost4", "ImportCost5", "LocalCost1", "LocalCost2", "LocalCost3", "LocalCost4", "LocalCost5", "LocalCostTax", "Other" } },
 			{ typeof(VehicleDuplicateDetectionMethod), new[] { "None", "OnInsert", "OnInsertAndUpdate" } },
 			{ typeof(ProductClass), new[] { "None", "NotSet", "Undefined", "Unspecified", "GAP", "Gap", "Maintenance", "MechanicalBreakdown", "WarrantyExtended", "DocumentSignatureRequest" } },
