@@ -14,6 +14,10 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
 using Welvorio.RichClient.MC3Desktop.Administration.Transmission;
+using Welvorio.RichClient.MC3Desktop.Administration.User;
+using Welvorio.RichClient.MC3Desktop.Administration.Report;
+using Welvorio.Utilities.Common.Constants;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -90,6 +94,70 @@ namespace Dealership.Tests
             Assert.Equal("1140", saved.PostalPostCode);
         }
 
+        // The dealership wizard's edit step (Edit on a dealership) leaves Next enabled and goes on
+        // to the addresses; on the extension step the accounting config form's OK keeps a typed
+        // reply-to address on the dealership, Update saves it, and the form opened again shows it.
+        [Fact]
+        public void DealershipWizardEditGoesOnAndTheExtensionStepSavesAnAccountingSetting()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
+            dealership.Name = "i37 Motors " + Guid.NewGuid().ToString("N");
+            bfCompany.SaveCompany(null, dealership);
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None);
+            var disabled = new List<AppWizardButton>();
+            wizardContext.WizardButtonSetEnabled += (sender, e) => { if (!e.Enabled) disabled.Add(e.WizardButton); };
+            wizardContext.CurrentEntity = bfCompany.SelectCompany(dealership.Id);
+            wizardContext.CurrentOperationId = (int)WizardContextDealership.OperationId.Edit;
+
+            using (var edit = new WizardStepDealershipEdit(context, wizardContext))
+            {
+                edit.WizardOpened(AppWizardButton.None);
+                Assert.DoesNotContain(AppWizardButton.Next, disabled);
+                Assert.Equal((int)WizardContextDealership.StepId.EntityPhysicalAddress, edit.Next());
+            }
+            using (var extension = new WizardStepDealershipExtension(context, wizardContext))
+            {
+                extension.WizardOpened(AppWizardButton.Next);
+                using (var form = new ContactExtensionDealershipAccConfigForm(context, wizardContext.CurrentEntity.ContactExtDealership))
+                {
+                    AppTextBox replyTo = Field<AppTextBox>(Field<ContactExtensionDealershipAccConfig>(form, "appContactExtensionDealershipAccConfig1"), "ReplyToEmailOverrideTextBox");
+                    replyTo.Value = "accounts@i37motors.example";
+                    form.Save();
+                }
+                Assert.Equal(0, extension.Next());
+            }
+
+            DOCompany saved = bfCompany.SelectCompany(dealership.Id);
+            using (var form = new ContactExtensionDealershipAccConfigForm(context, saved.ContactExtDealership))
+            {
+                AppTextBox replyTo = Field<AppTextBox>(Field<ContactExtensionDealershipAccConfig>(form, "appContactExtensionDealershipAccConfig1"), "ReplyToEmailOverrideTextBox");
+                Assert.Equal("accounts@i37motors.example", replyTo.Value);
+            }
+        }
+
+        // Add User (Home's add user → WizardUser): a new user saved with no name and no user name is
+        // refused on the rights step's Save with the contact check's messages, and is not stored.
+        [Fact]
+        public void UserWizardRefusesAnEmptyUserWithTheChecksMessage()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            var wizardContext = new WizardContextUser(context, VehicleClass.None);
+            wizardContext.CurrentEntity = bfCompany.CreateContact(ContactType.BusinessUnitContact);
+            wizardContext.CurrentOperationId = (int)WizardContextUser.OperationId.Add;
+
+            using (var rights = new WizardStepUserRights(context, wizardContext))
+            {
+                rights.WizardOpened(AppWizardButton.Next);
+                var refused = Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => rights.Next());
+                Assert.Contains("The name cannot be blank.", refused.Message);
+                Assert.Contains("The username cannot be blank.", refused.Message);
+            }
+            Assert.Null(bfCompany.SelectContact(wizardContext.CurrentEntity.Id));
+        }
+
         // Run a catalogue report (Home's Reports tab → TabReports): a vehicle report definition
         // is listed by the tab, as a header on its vehicle reports page, for a user with the
         // right to it (a system administrator). The tab reads the licence (the general
@@ -133,6 +201,58 @@ namespace Dealership.Tests
             }
         }
 
+        // Add Report (Home's add report → WizardReport): a report of a catalogue type (stock), made
+        // as the list step's Add makes it and saved by the edit step's Save, is listed by the Reports
+        // tab on that type's page, and the seeded specs stay active.
+        [Fact]
+        public void ReportMadeWithAddReportOfACatalogueTypeIsListedByTheReportsTab()
+        {
+            var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+            var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+            var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+            database.Save(null, currency);
+            database.Save(null, taxStatus);
+            var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+            DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+            try
+            {
+                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i37" + Guid.NewGuid().ToString("N"), Name = "i37 admin", IsSysAdmin = true, Active = true };
+                database.Save(null, admin);
+                TestState.InvalidateCaches();
+                ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+                context.OwnerId = admin.Id;
+                context.OwnerContact = new BFCompany(context).SelectContact(admin.Id);
+                BFEnvironment environment = new BFEnvironment(context);
+                var wizardContext = new WizardContextReport(context, VehicleClass.None);
+                wizardContext.CurrentEntity = environment.CreateReport(ReportSpecType.Normal);
+                wizardContext.CurrentOperationId = (int)WizardContextReport.OperationId.Add;
+                using (var edit = new WizardStepReportEdit(context, wizardContext))
+                {
+                    edit.WizardOpened(AppWizardButton.Next);
+                    ReportDetails details = Field<ReportDetails>(edit, "reportDetails");
+                    Field<AppTextBox>(details, "_name").Value = "i37 stock report " + Guid.NewGuid().ToString("N");
+                    Field<AppComboBox>(details, "_type").SelectedMember = (int)ReportSpecType.VehicleDef;
+                    Assert.Equal((int)WizardContextReport.StepId.EntityList, edit.Next());
+                }
+                Assert.True(environment.SelectReportSpec(ExternalConstants.ReportSpecId_CINTextOnly).Active);
+
+                using (var form = new Form())
+                {
+                    var tab = new TabReports();
+                    form.Controls.Add(tab);
+                    tab.Initialize(context);
+                    tab.Bind(null);
+
+                    ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == wizardContext.CurrentEntity.Id);
+                    Assert.Same(Field<TabPage>(tab, "page_vehicleLevel"), header.Parent);
+                }
+            }
+            finally
+            {
+                TestState.RestoreSingleRow(database, config, replaced);
+            }
+        }
+
         // The vehicle lookups form's car Fuel Type button opens the fuel type wizard, whose list step
         // names its layout "FuelTypes": the grid shows a saved car fuel type under its Name column.
         [Fact]
@@ -142,6 +262,8 @@ namespace Dealership.Tests
             var environment = new BFEnvironment(userContext);
             DOLookupExternal fuelType = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleFuelType);
             fuelType.Name = "i24c fuel " + Guid.NewGuid().ToString("N");
+            // Its type, as the fuel type view writes it (the rules refuse a fuel type of no type).
+            fuelType.Code = ((int)Welvorio.Package.Core.DataObjects.VehicleFuelType.Petrol).ToString();
             environment.SaveLookupExternal(null, fuelType);
             TestState.InvalidateCaches();
             var shown = new List<string>();
@@ -207,6 +329,8 @@ namespace Dealership.Tests
                     if (editor != null)
                     {
                         AllControls(editor).OfType<AppTextBox>().Single(box => box.Name == "textBoxTransmissionType").Value = name;
+                        // Its type (the rules refuse a transmission of no type).
+                        AllControls(editor).OfType<AppComboBox>().Single(box => box.Name == "comboBoxTransmissionTypeCode").SelectedMember = (int)VehicleTransmissionType.Automatic;
                         AllControls(editor).OfType<Button>().Single(button => button.Name == "okButton").PerformClick();
                     }
                     else if (list != null && !added)

@@ -2,11 +2,13 @@
 // transport security: SOAP 1.2 with WS-Addressing over https), on 127.0.0.1. Its certificate is made
 // by stubs/start.sh (in STUBS_CERT_DIR) and trusted for Mono. Only the calls the program's account
 // look-up and lists make: HelloWorld (the connectivity probe), Login and Login_2 (a token for an account of
-// config.json), GetCountries (the countries it holds) and GetMc3AccountData (the sign-in look-up at the
+// config.json), GetCountries (the countries it holds), GetAccountSettings (the signed-in account's settings of
+// config.json, such as HasTotal360) and GetMc3AccountData (the sign-in look-up at the
 // start: a known account's encryption key and its connection string encrypted with that key, as the
 // program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
 // CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
-// Azurite, made on first request, as its address with an access signature). An unknown account, a wrong
+// Azurite, made on first request, as its address with an access signature), and the vehicle checks and
+// trader acquisitions of checks.js. An unknown account, a wrong
 // password or a missing token is refused with a SOAP fault.
 'use strict';
 const http = require('http');
@@ -118,6 +120,15 @@ const operations = {
   CreateStorageAccountPublic: storageOperation('public'),
   CreateStorageAccountMarketing: storageOperation('marketing'),
   CreateStorageAccountSignature: storageOperation('signature'),
+  GetAccountSettings: (req, res) => {
+    const grant = tokens.get(req.headers['token'] || '');
+    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const found = config.accounts.find(a => a.username === grant.username);
+    // The account's settings of config.json, in the data contract's (alphabetical) member order; no dealerships.
+    const settings = Object.assign({ DealershipSettings: '' }, found.settings || {});
+    reply(res, 'GetAccountSettings', '<GetAccountSettingsResult xmlns:b="' + dtos + '">' + Object.keys(settings).sort().map(name =>
+      '<b:' + name + '>' + escape(String(settings[name])) + '</b:' + name + '>').join('') + '</GetAccountSettingsResult>');
+  },
   GetMc3AccountData: (req, res, args) => {
     const grant = tokens.get(req.headers['token'] || '');
     if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
@@ -128,6 +139,11 @@ const operations = {
       + escape(found.encryptionKey) + '</b:EncryptionKey></GetMc3AccountDataResult>');
   }
 };
+
+// The vehicle checks and trader acquisitions (checks.js), for the signed-in account of the request's token.
+Object.assign(operations, require('./checks.js')({ reply, fault, escape,
+  grantOf: req => { const grant = tokens.get(req.headers['token'] || ''); return grant && grant.expires > new Date() ? grant : null; },
+  accountOf: grant => config.accounts.find(a => a.username === grant.username) }));
 
 const certDir = process.env.STUBS_CERT_DIR;
 https.createServer({ key: fs.readFileSync(path.join(certDir, 'key.pem')), cert: fs.readFileSync(path.join(certDir, 'cert.pem')) }, (req, res) => {
@@ -143,4 +159,5 @@ https.createServer({ key: fs.readFileSync(path.join(certDir, 'key.pem')), cert: 
     for (const m of body.matchAll(/<(\w+)(?:\s[^>]*)?>([^<]*)<\/\1>/g)) args[m[1]] = unescape(m[2]);
     operations[operation](req, res, args);
   });
-}).listen(config.port, '127.0.0.1');
+// Idle connections stay open for the client to reuse (Mono's client hung on one the server had timed out).
+}).listen(config.port, '127.0.0.1').keepAliveTimeout = 0;

@@ -1,0 +1,321 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Cryptography;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Opportunity;
+using Welvorio.RichClient.MC3Desktop.Sale;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Jobs that stopped on data a new database lacked (issue 33): the extension rows, the internal
+	/// lookup lists, the blobs the program writes empty and the enum members joined to the first
+	/// commit's.
+	/// </summary>
+	public class SeedDataTests
+	{
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static object Invoke(object owner, string name, params object[] args)
+		{
+			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+		}
+
+		/// <summary>A system administrator of a dealership of the test's own, logged in; the seed's configuration.</summary>
+		private static ApplicationUserContext LogIn()
+		{
+			var database = Database();
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Seed " + suffix, LegalReference = "Seed " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "seed" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seed", IsSysAdmin = true, Active = true };
+			user.SecurityScopeIds = new[] { dealership.ContactId };
+			database.Save(null, user);
+			TestState.InvalidateCaches();
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
+			return userContext;
+		}
+
+		// The sale form's finance drop-down asks whether the DorsaFen extension is active (the seed's
+		// row, inactive: no stand-in serves DorsaFen), so its file submenu (contact, on behalf) is hidden.
+		[Fact]
+		public void SaleFinanceDropDownOpensOnTheSeededDorsaFenExtension()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 33001, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i33 sale" };
+			Database().Save(null, sale);
+			using (var home = new Home(userContext))
+			{
+				home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+					.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, sale.SaleId) });
+				PassengerSaleForm form = Application.OpenForms.OfType<PassengerSaleForm>().Single();
+				try
+				{
+					ToolStripDropDownButton finance = AllControls(form).OfType<ToolStrip>().SelectMany(strip => strip.Items.OfType<ToolStripDropDownButton>())
+						.Single(button => button.Name == "Mfk tool tab fin central");
+					Invoke(form, "mfOnFinCentralDropDownOpening", finance, EventArgs.Empty);
+					Assert.False(finance.DropDownItems.Cast<ToolStripItem>().Single(item => item.Name == "Mfk accidental fin central file").Available);
+				}
+				finally
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+
+		// The DorsaFen tab reads whether the finance extension is enabled (inactive: the default
+		// provider's landing page) as Home's OpenTab binds it.
+		[Fact]
+		public async Task DorsaFenTabBindsOnTheSeededFinanceExtension()
+		{
+			using (var tab = new TabDorsaFen())
+			{
+				tab.Initialize(LogIn());
+				await tab.BindAsync(null);
+				Assert.False(new BFInterface(LogIn()).SelectExtensionSpec(ExtenSpecKey.FinCentralEnabled).Active);
+			}
+		}
+
+		// Home's finance command opens the quick finance form on a new finance application; its OK
+		// builds the finance rules, which read the Dealbuilder export spec's proxy setting, and is
+		// refused there: the form submits to a provider (PrimeFinance) that the rules don't send to.
+		[Fact]
+		public void QuickFinanceFormOkMeetsTheFinanceRulesProviderCheck()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOSale finApp = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, new BFCompany(userContext).CreateContact(ContactType.Private), null);
+			using (var form = new DorsaFenQuickForm(userContext, finApp))
+			{
+				form.Show();
+				NotImplementedException refused = Assert.Throws<NotImplementedException>(() => form.Save());
+				Assert.Contains("DorsaFen", refused.Message);
+				form.Close();
+			}
+		}
+		// The user wizard's rights step lists the rights (the SecurityRights list, one row per right).
+		[Fact]
+		public void UserRightsStepListsTheRights()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Administration.UserRights())
+			{
+				view.Initialize(userContext);
+				view.Bind(new BFCompany(userContext).SelectContact(userContext.OwnerId));
+				TreeView tree = AllControls(view).OfType<TreeView>().Single();
+				Assert.Contains(tree.Nodes.Cast<TreeNode>(), node => node.Text == SecurityRight.Admin.ToString());
+			}
+		}
+
+		// The reminder dialog's Snooze For… offers the task reminder periods (TaskReminder is the
+		// first commit's TaskReminderPeriod).
+		[Fact]
+		public void ReminderDialogOffersSnoozePeriods()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (var dialog = new Welvorio.RichClient.MC3Desktop.Tools.ReminderDialog(userContext, (DOContact)new BFCompany(userContext).SelectContact(userContext.OwnerId)))
+			{
+				AppComboBox snooze = Field<AppComboBox>(dialog, "_comboBoxSnoozeFor");
+				Assert.Contains(Enumerable.Range(0, snooze.CountItems()).Select(i => snooze.GetItem(i)).OfType<DOLookupInternal>(), item => item.Member == (int)TaskReminderPeriod.Minutes5);
+			}
+		}
+
+		// An e-mail activity opened as Home opens it: its customer menu's Existing fills the new
+		// opportunity from the view, its origin from the opportunity origins list, then opens the
+		// customer search (closed here).
+		[Fact]
+		public void EmailActivityTakesTheOriginWhenItsCustomerIsPicked()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOOpportunityActivity activity = new BFTrade(userContext).CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, null, null);
+			using (var form = new OpportunityOutgoingEmailForm(userContext, activity))
+			{
+				form.Show();
+				var basics = AllControls(form).OfType<Welvorio.RichClient.MC3Controls.View.Opportunity.ActivityBasics>().Single();
+				var closeSearch = new Timer { Interval = 100 };
+				closeSearch.Tick += (sender, e) =>
+				{
+					Form search = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Modal);
+					if (search != null)
+					{
+						closeSearch.Stop();
+						search.BeginInvoke((Action)search.Close);
+					}
+				};
+				closeSearch.Start();
+				try
+				{
+					Invoke(basics, "mnuCustExisting_Click", basics, EventArgs.Empty);
+				}
+				finally
+				{
+					closeSearch.Stop();
+				}
+				Assert.NotNull(Field<DOOpportunity>(basics, "_DOOpportunity").OpportOrigin);
+				form.Close();
+			}
+		}
+
+		// Manage Vehicle Assignments' fuel type and transmission views offer the program's fuel and
+		// transmission types (EZFuelType, L2020 are VehicleFuelType, VehicleTransmissionType).
+		[Fact]
+		public void FuelAndTransmissionTypeViewsOfferTheTypes()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var environment = new BFEnvironment(userContext);
+			using (var fuel = new Welvorio.RichClient.MC3Controls.View.Administration.VehicleFuelType())
+			using (var transmission = new Welvorio.RichClient.MC3Controls.View.Administration.VehicleTransmission())
+			{
+				fuel.Initialize(userContext);
+				fuel.Bind(environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleFuelType));
+				transmission.Initialize(userContext);
+				transmission.Bind(environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleTransmission));
+				Assert.True(Field<AppComboBox>(fuel, "appComboBox1").CountItems() > 0);
+				Assert.True(Field<AppComboBox>(transmission, "comboBoxTransmissionTypeCode").CountItems() > 0);
+			}
+		}
+		// The user's own profile (Home's user label) saved with a changed phone number: the seeded
+		// dealer's row, whose logo the seed writes empty as the program does (a NULL one failed the update).
+		[Fact]
+		public void ProfileOkSavesAChangedPhoneNumberOfTheSeededDealer()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var company = new BFCompany(userContext);
+			DOContact dealer = company.SelectContact(new Guid("5eed0000-0000-4000-8000-000000000011"));
+			string phone = "09 " + new Random().Next(1000000, 9999999);
+			using (var form = new Welvorio.RichClient.MC3Desktop.Administration.User.UserFormHome(userContext, dealer))
+			{
+				form.Show();
+				AllControls(form).OfType<AppTextBox>().Single(box => box.Name == "txtPhone").Value = phone;
+				form.Save();
+				form.Close();
+			}
+			TestState.InvalidateCaches();
+			Assert.Equal(phone, new BFCompany(userContext).SelectContact(dealer.Id).Phone);
+		}
+
+		// Add Report's save (a report of no function) leaves the seeded report specs active.
+		[Fact]
+		public void AddReportSavesAReportAndTheSeededSpecsStayActive()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var environment = new BFEnvironment(userContext);
+			DOReportSpec report = environment.CreateReport(ReportSpecType.Normal);
+			report.Name = "i33 report " + Guid.NewGuid().ToString("N");
+			report.Active = true;
+			environment.SaveReportSpec(null, report);
+			TestState.InvalidateCaches();
+			environment = new BFEnvironment(userContext);
+			Assert.NotNull(environment.SelectReportSpec(report.Id));
+			Assert.True(environment.SelectReportSpec(Welvorio.Utilities.Common.Constants.ExternalConstants.ReportSpecId_PlainTextTemplate).Active);
+		}
+
+		// The vehicle form's Buy-at-gate agreement shows its purchase costs including GST (the
+		// Inclusive tax status, which FMSTGST10 names).
+		[Fact]
+		public void BuyAtGateAgreementOpensWithItsPurchaseCosts()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 3300000 + new Random().Next(100000), Active = true };
+			new BFVehicle(userContext).SaveVehicle(null, vehicle);
+			using (var dialog = new Welvorio.RichClient.MC3Controls.Dialog.BuyAtGateDialog(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
+			{
+				dialog.Show();
+				Assert.Contains("[GST:", Field<AppLabel>(dialog, "lblVendor").Caption);
+				dialog.Close();
+			}
+		}
+
+		// The sale's Products tab lists a product added to the sale (a product of no class, General).
+		[Fact]
+		public void SaleProductsTabListsAProductAddedToTheSale()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.None, ProductSubClass.None);
+			product.Name = "i33 product " + Guid.NewGuid().ToString("N");
+			product.Active = true;
+			trade.SaveProduct(null, product);
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 33002, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i33 products" };
+			Database().Save(null, sale);
+			var saleProduct = new DOSaleProduct { SaleProductId = Guid.NewGuid(), SaleId = sale.SaleId, ProductId = product.ProductId, ProductClass = product.ProductClass, Name = product.Name, Active = true };
+			Database().Save(null, saleProduct);
+			TestState.InvalidateCaches();
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleProducts())
+			{
+				view.Initialize(userContext);
+				view.Bind(trade.SelectSale(sale.SaleId, true));
+				Assert.Contains(saleProduct.Id, Field<Welvorio.RichClient.MC3Controls.View.Administration.ViewContainer>(view, "appViewContainerProducts").GetIds());
+			}
+		}
+
+		// A role made in the role editor (Manage Contact Assignments › user roles) is offered by the
+		// roles dialog that Home opens for a user without roles.
+		[Fact]
+		public void RolesDialogOffersARoleMadeInTheRoleEditor()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var environment = new BFEnvironment(userContext);
+			DOLookupExternal role = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.UserRole);
+			role.Name = "i33 role " + Guid.NewGuid().ToString("N");
+			role.Active = true;
+			environment.SaveLookupExternal(null, role);
+			TestState.InvalidateCaches();
+			using (var dialog = new Welvorio.RichClient.MC3Controls.Dialog.UserRolesDialog(userContext, userContext.OwnerContact))
+			{
+				dialog.Show();
+				var roles = Field<Welvorio.RichClient.MC3Controls.View.Administration.UserRoles>(dialog, "userRoles");
+				Assert.Contains(role.Id, Field<AppCheckedListBox>(roles, "mileGroup").Items.Cast<DOBase>().Select(item => item.Id));
+				dialog.Close();
+			}
+		}
+
+		// The rules refuse a transmission whose code names no type (Unknown is None, what such a
+		// code parses to).
+		[Fact]
+		public void TransmissionOfNoTypeIsRefused()
+		{
+			var environment = new BFEnvironment(LogIn());
+			DOLookupExternal transmission = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleTransmission);
+			transmission.Name = "i33 transmission " + Guid.NewGuid().ToString("N");
+			Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => environment.SaveLookupExternal(null, transmission));
+		}
+	}
+}
