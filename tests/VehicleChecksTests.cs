@@ -135,24 +135,30 @@ namespace Dealership.Tests
 		[Fact]
 		public void HistoryCheckBoughtForTheVehicleFillsIt()
 		{
-			ApplicationUserContext userContext = LogIn();
-			DOVehicle vehicle = StockVehicle(userContext, "DZC123");
-			var bfDealerzone = new BFDealerzone(userContext);
-			DOLookupExternal basic = bfDealerzone.GetVehicleCheckPricing().Cast<DOLookupExternal>().Single(price => price.Code == "Basic");
-			bfDealerzone.GenerateVehicleCheckReport(basic, vehicle);
-			string reportReference;
-			using (var dialog = new DealerzoneVehicleCheckForm(userContext, vehicle, false, true, true))
+			try
 			{
-				dialog.Show();
-				Assert.Contains("Mazda Axela", Field<AppLabel>(dialog, "lRego").Caption);
-				reportReference = dialog.ReportReference;
+				ApplicationUserContext userContext = LogIn();
+				DOVehicle vehicle = StockVehicle(userContext, "DZC123");
+				var bfDealerzone = new BFDealerzone(userContext);
+				DOLookupExternal basic = bfDealerzone.GetVehicleCheckPricing().Cast<DOLookupExternal>().Single(price => price.Code == "Basic");
+				bfDealerzone.GenerateVehicleCheckReport(basic, vehicle);
+				string reportReference;
+				using (var dialog = new DealerzoneVehicleCheckForm(userContext, vehicle, false, true, true))
+				{
+					dialog.Show();
+					Assert.Contains("Mazda Axela", Field<AppLabel>(dialog, "lRego").Caption);
+					reportReference = dialog.ReportReference;
+				}
+				Assert.False(string.IsNullOrEmpty(reportReference));
+				bfDealerzone.DownloadCheck(reportReference, vehicle);
+				Assert.Equal("JM0BL10F100123456", vehicle.VIN);
+				Assert.Equal(2011, vehicle.ManuYear);
+				Assert.Equal(1998, vehicle.EngineSize);
 			}
-			Assert.False(string.IsNullOrEmpty(reportReference));
-			bfDealerzone.DownloadCheck(reportReference, vehicle);
-			Assert.Equal("JM0BL10F100123456", vehicle.VIN);
-			Assert.Equal(2011, vehicle.ManuYear);
-			Assert.Equal(1998, vehicle.EngineSize);
-			TestState.ClearAmbientTransaction();
+			finally
+			{
+				TestState.ClearAmbientTransaction();
+			}
 		}
 
 		// Purchase › Trade › Trade Acquisition: the dialog offers the stand-in's MR13C product for the
@@ -161,32 +167,38 @@ namespace Dealership.Tests
 		[Fact]
 		public void TraderAcquisitionIsLodgedAndReversed()
 		{
-			ApplicationUserContext userContext = LogIn();
-			DOVehicle vehicle = StockVehicle(userContext, "DZT456");
-			var bfDealerzone = new BFDealerzone(userContext);
-			// The stand-in keeps its acquisitions for the run: one an earlier run left is reversed first.
-			for (DOLookupExternal left = bfDealerzone.FindExistingTraderAcquisition(vehicle); left != null; left = bfDealerzone.FindExistingTraderAcquisition(vehicle))
-				bfDealerzone.PerformTraderAcquisitionReversal(left.Reference, 10, string.Empty);
-			DOLookupExternal product;
-			using (var dialog = new DealerzoneTraderAcquisitionForm(userContext, vehicle, false, true, true))
+			try
 			{
-				dialog.Show();
-				AppButton reverse = Field<AppButton>(dialog, "ReverseButton");
-				Assert.True(reverse.Visible);
-				product = (DOLookupExternal)reverse.Tag;
+				ApplicationUserContext userContext = LogIn();
+				DOVehicle vehicle = StockVehicle(userContext, "DZT456");
+				var bfDealerzone = new BFDealerzone(userContext);
+				// The stand-in keeps its acquisitions for the run: one an earlier run left is reversed first.
+				for (DOLookupExternal left = bfDealerzone.FindExistingTraderAcquisition(vehicle); left != null; left = bfDealerzone.FindExistingTraderAcquisition(vehicle))
+					bfDealerzone.PerformTraderAcquisitionReversal(left.Reference, 10, string.Empty);
+				DOLookupExternal product;
+				using (var dialog = new DealerzoneTraderAcquisitionForm(userContext, vehicle, false, true, true))
+				{
+					dialog.Show();
+					AppButton reverse = Field<AppButton>(dialog, "ReverseButton");
+					Assert.True(reverse.Visible);
+					product = (DOLookupExternal)reverse.Tag;
+				}
+				Assert.Contains("DZT456", bfDealerzone.GenerateVehicleCheckReport(product, vehicle).TemporaryFieldString1);
+				DOLookupExternal acquisition = bfDealerzone.FindExistingTraderAcquisition(vehicle);
+				Assert.NotNull(acquisition);
+				int reason;
+				using (var reversal = new DealerzoneTraderAcquisitionReversalForm(userContext, vehicle))
+				{
+					reversal.Show();
+					reason = bfDealerzone.GetTraderAcquisitionReversalTypes().Cast<DOLookupInternal>().First().Member;
+				}
+				bfDealerzone.PerformTraderAcquisitionReversal(acquisition.Reference, reason, string.Empty);
+				Assert.Null(bfDealerzone.FindExistingTraderAcquisition(vehicle));
 			}
-			Assert.Contains("DZT456", bfDealerzone.GenerateVehicleCheckReport(product, vehicle).TemporaryFieldString1);
-			DOLookupExternal acquisition = bfDealerzone.FindExistingTraderAcquisition(vehicle);
-			Assert.NotNull(acquisition);
-			int reason;
-			using (var reversal = new DealerzoneTraderAcquisitionReversalForm(userContext, vehicle))
+			finally
 			{
-				reversal.Show();
-				reason = bfDealerzone.GetTraderAcquisitionReversalTypes().Cast<DOLookupInternal>().First().Member;
+				TestState.ClearAmbientTransaction();
 			}
-			bfDealerzone.PerformTraderAcquisitionReversal(acquisition.Reference, reason, string.Empty);
-			Assert.Null(bfDealerzone.FindExistingTraderAcquisition(vehicle));
-			TestState.ClearAmbientTransaction();
 		}
 
 		// The vehicle form's MotorWeb load (its extension row set up if the database has none): the
