@@ -179,5 +179,50 @@ namespace Dealership.Tests
 				}
 			}
 		}
+		// The vehicle form's Activities, Passenger Quote: the quote shows its vehicle, and its vehicle
+		// view's Add opens the vehicle picker.
+		[Fact]
+		public void QuoteFromVehicleActivitiesShowsItsVehicleAndItsAddOpensThePicker()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			vehicle = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			var shownVehicles = new List<Guid>();
+			bool pickerOpened = false;
+			var timer = new Timer { Interval = 150 };
+			timer.Tick += (sender, e) =>
+			{
+				VehicleSearchDialog picker = Application.OpenForms.OfType<VehicleSearchDialog>().FirstOrDefault();
+				if (picker != null)
+				{
+					pickerOpened = true;
+					picker.Close();
+					return;
+				}
+				PassengerQuoteForm quote = Application.OpenForms.OfType<PassengerQuoteForm>().FirstOrDefault();
+				if (quote == null || !quote.Visible)
+					return;
+				if (pickerOpened)
+				{
+					timer.Stop();
+					quote.Close();
+					return;
+				}
+				PassengerQuoteVehicles vehicles = AllControls(quote).OfType<PassengerQuoteVehicles>().Single();
+				shownVehicles.AddRange(AllControls(vehicles).OfType<PassengerSaleAdminVehicleSale>().Select(row => row.SaleVehicle.VehicleId));
+				AppButton add = AllControls(vehicles).OfType<AppButton>().Single(button => button.Name == "abtnPassengerQuoteVehicleMenu");
+				quote.BeginInvoke((Action)(() => add.PerformClick()));
+			};
+			using (var activities = new Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivitiesForm(userContext, vehicle))
+			{
+				activities.Show();
+				timer.Start();
+				typeof(Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivitiesForm).GetMethod("m_miActivityPassengerQuote_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(activities, new object[] { activities, EventArgs.Empty });
+				timer.Stop();
+				activities.Close();
+			}
+
+			Assert.Equal(new[] { vehicle.VehicleId }, shownVehicles);
+			Assert.True(pickerOpened);
+		}
 	}
 }

@@ -7,18 +7,21 @@ public enum SaleVehicleType
     /// </summary>
     Sale = 0,
     Purchase = 1,
-    // Members that the business rules (010) name.
-    Buy,
-    Incoming,
+    // Members that the business rules (010) name. Their CreateSale/CreateSaleVehicle name the line the
+    // customer buys (priced at retail) Buy and the one they sell in (the trade-in check) Sell: the sale's
+    // Sale and Purchase lines. The members after them keep their values.
+    Buy = Sale,
+    Incoming = 3,
     Matched,
     Normal,
-    Sell,
-    SpecialPurchase,
+    Sell = Purchase,
+    SpecialPurchase = 7,
     Trade,
     Vehicle,
     Sold = Sale,
     // Members that the sale forms (015 Sale) name.
     Exchange = Trade,
-    Inventory = 15500,
+    // The quote form's stock vehicle line: the sale line.
+    Inventory = Sale,
     Part = 15501
 }
