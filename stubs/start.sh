@@ -11,6 +11,7 @@
 #   10109 MOT fuel label service (SOAP, https, with the Dealerzone stand-in's certificate)
 #   10110 MotorWeb vehicle information (the program first looks for a client certificate in the user's store)
 #   10111 Dealerbase listing API (sign-in and the signed-in dealer's vehicles)
+#   10112 DorsaFen finance API (finance applications: submitted, withdrawn)
 # The stand-ins of our own (stubs/<Service>/server.js) keep their port and accounts in config.json.
 # The SQL Server stand-in has its own start.sh in stubs/TdsServer.
 set -euo pipefail
@@ -64,10 +65,11 @@ for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:101
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
 done
 start Dealerbase 10111 node "$here/Dealerbase/server.js"
+start DorsaFen 10112 node "$here/DorsaFen/server.js"
 for entry in "${started[@]}"; do
   for i in $(seq 30); do
     (exec 3<>/dev/tcp/127.0.0.1/"${entry##*:}") 2>/dev/null && break
     sleep 1
   done
 done
-echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108, MOT fuel 10109 (https), MotorWeb 10110, Dealerbase 10111"
+echo "Web service stand-ins on 127.0.0.1: blob 10000, SMTP 25 (mail API 10080), Elbelio 10101, currency 10102, BrinoTra 10103, Photo360 10104, PribeLia 10105, Dealerzone 10106 (https), TelvaRex 10107, Dolphin Shipping 10108, MOT fuel 10109 (https), MotorWeb 10110, Dealerbase 10111, DorsaFen 10112"

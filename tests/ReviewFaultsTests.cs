@@ -55,7 +55,7 @@ namespace Dealership.Tests
 			{ typeof(VehicleTransmissionType), new[] { "NotSet", "Unknown" } },
 			{ typeof(VehicleEngineType), new[] { "Unknown" } },
 			{ typeof(VehicleFuelType), new[] { "Unknown" } },
-			{ typeof(ExtenSpecKey), new[] { "NotSet", "Unknown", "Default", "AccPackageXeroAPI", "XeroAPI", "XeroAPI2", "DorsaFen", "FinCentralEnabled", "BdcFinanceSupportSettingGroup", "BdcTotal360SettingGroup", "VehTotal360Dealer" } },
+			{ typeof(ExtenSpecKey), new[] { "NotSet", "Unknown", "Default", "AccPackageXeroAPI", "XeroAPI", "XeroAPI2", "DorsaFen", "FinCentralEnabled", "BdcFinanceSupportSettingGroup", "PrimeFinance", "FinanceWithdrawReasons", "BdcTotal360SettingGroup", "VehTotal360Dealer" } },
 		};
 
 		[Fact]

@@ -74,7 +74,7 @@ namespace Dealership.Tests
 		}
 
 		// The sale form's finance drop-down asks whether the DorsaFen extension is active (the seed's
-		// row, inactive: no stand-in serves DorsaFen), so its file submenu (contact, on behalf) is hidden.
+		// row, active: the DorsaFen stand-in serves it), so its file submenu (contact, on behalf) is shown.
 		[Fact]
 		public void SaleFinanceDropDownOpensOnTheSeededDorsaFenExtension()
 		{
@@ -91,7 +91,7 @@ namespace Dealership.Tests
 					ToolStripDropDownButton finance = AllControls(form).OfType<ToolStrip>().SelectMany(strip => strip.Items.OfType<ToolStripDropDownButton>())
 						.Single(button => button.Name == "Mfk tool tab fin central");
 					Invoke(form, "mfOnFinCentralDropDownOpening", finance, EventArgs.Empty);
-					Assert.False(finance.DropDownItems.Cast<ToolStripItem>().Single(item => item.Name == "Mfk accidental fin central file").Available);
+					Assert.True(finance.DropDownItems.Cast<ToolStripItem>().Single(item => item.Name == "Mfk accidental fin central file").Available);
 				}
 				finally
 				{
@@ -101,8 +101,8 @@ namespace Dealership.Tests
 			}
 		}
 
-		// The DorsaFen tab reads whether the finance extension is enabled (inactive: the default
-		// provider's landing page) as Home's OpenTab binds it.
+		// The DorsaFen tab reads whether the finance extension is enabled (active: the DorsaFen
+		// stand-in's) as Home's OpenTab binds it.
 		[Fact]
 		public async Task DorsaFenTabBindsOnTheSeededFinanceExtension()
 		{
@@ -110,25 +110,80 @@ namespace Dealership.Tests
 			{
 				tab.Initialize(LogIn());
 				await tab.BindAsync(null);
-				Assert.False(new BFInterface(LogIn()).SelectExtensionSpec(ExtenSpecKey.FinCentralEnabled).Active);
+				Assert.True(new BFInterface(LogIn()).SelectExtensionSpec(ExtenSpecKey.FinCentralEnabled).Active);
 			}
 		}
 
-		// Home's finance command opens the quick finance form on a new finance application; its OK
-		// builds the finance rules, which read the Dealbuilder export spec's proxy setting, and is
-		// refused there: the form submits to a provider (PrimeFinance) that the rules don't send to.
+		// Home's finance command opens the quick finance form on a new finance application for a new
+		// contact; its OK submits the application (PrimeFinance, the DorsaFen extension's other name)
+		// to DorsaFen, the stand-in, which keeps it: it offers the application's withdraw reasons.
 		[Fact]
-		public void QuickFinanceFormOkMeetsTheFinanceRulesProviderCheck()
+		public void QuickFinanceFormSubmitsTheApplicationToDorsaFen()
 		{
 			ApplicationUserContext userContext = LogIn();
-			DOSale finApp = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, new BFCompany(userContext).CreateContact(ContactType.Private), null);
-			using (var form = new DorsaFenQuickForm(userContext, finApp))
+			DorsaFenQuickForm quick = null;
+			int ticks = 0;
+			var timer = new Timer { Interval = 150 };
+			timer.Tick += (sender, e) =>
 			{
-				form.Show();
-				NotImplementedException refused = Assert.Throws<NotImplementedException>(() => form.Save());
-				Assert.Contains("DorsaFen", refused.Message);
-				form.Close();
+				Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+				if (++ticks > 200 || (quick != null && top != null && !(top is Home) && top != quick))
+				{
+					// The message that follows the submission (or a hang): closed.
+					if (top != null && !(top is Home))
+						top.Close();
+					return;
+				}
+				DorsaFenQuickForm form = Application.OpenForms.OfType<DorsaFenQuickForm>().FirstOrDefault();
+				if (quick != null || form == null || !form.Visible || top != form)
+					return;
+				quick = form;
+				AllControls(form).OfType<AppTextBox>().Single(box => box.Name == "App first name").Value = "Quinn";
+				AllControls(form).OfType<AppTextBox>().Single(box => box.Name == "App name").Value = "Quick " + Guid.NewGuid().ToString("N");
+				// Clicked after this tick, so the timer ticks on in the message's modal loop.
+				form.BeginInvoke((Action)(() => ((Button)form.AcceptButton).PerformClick()));
+			};
+			using (var home = new Home(userContext))
+			{
+				timer.Start();
+				home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+					.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandFinance) });
+				timer.Stop();
 			}
+			Assert.True(ticks <= 200);
+			var sale = (DOSale)quick.CurrentDataObject;
+			Assert.NotEqual(Guid.Empty, sale.ExternalSystemId);
+			Assert.Equal(ExtenSpecKey.DorsaFen, sale.ExternalSystemProviderType);
+			Assert.NotEmpty(new BFDealbuilder(userContext).GetWithdrawReasons(sale, ExtenSpecKey.DorsaFen));
+		}
+
+		// A finance application is withdrawn as the sale form does it: the withdraw dialog lists
+		// DorsaFen's reasons for the application, one is picked and the rules withdraw it there (the
+		// sale's save that unlinks it then meets the licence check); DorsaFen then offers no reasons.
+		[Fact]
+		public void FinanceApplicationIsWithdrawnWithAReasonFromDorsaFen()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var dealbuilder = new BFDealbuilder(userContext);
+			DOContact contact = new BFCompany(userContext).CreateContact(ContactType.Private);
+			contact.FirstName = "Wendy";
+			contact.Name = "Withdraw " + Guid.NewGuid().ToString("N");
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, contact, null);
+			dealbuilder.SubmitToFinanceProvider(sale, ExtenSpecKey.DorsaFen, false);
+			Guid applicationId = sale.ExternalSystemId;
+			using (var dialog = new Welvorio.RichClient.MC3Controls.Dialog.FinanceWithdrawDialog(userContext, sale))
+			{
+				dialog.Show();
+				ComboBox reasons = AllControls(dialog).OfType<ComboBox>().Single();
+				reasons.SelectedItem = reasons.Items.Cast<object>().Single(item => item.ToString() == "Customer chose another lender");
+				((Button)dialog.AcceptButton).PerformClick();
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				var refused = Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => dealbuilder.WithdrawFinanceApplication(sale, ExtenSpecKey.DorsaFen, dialog.Reason, dialog.ReasonOther));
+				Assert.Contains("licence", refused.Message);
+				dialog.Close();
+			}
+			sale.ExternalSystemId = applicationId;
+			Assert.Empty(dealbuilder.GetWithdrawReasons(sale, ExtenSpecKey.DorsaFen));
 		}
 		// The user wizard's rights step lists the rights (the SecurityRights list, one row per right).
 		[Fact]

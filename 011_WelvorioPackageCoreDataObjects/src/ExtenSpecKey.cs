@@ -3,9 +3,11 @@ namespace Welvorio.Package.Core.DataObjects
     /// <summary>
     /// Key of an extension spec row. Template600100, VehListAutobase and the keys that
     /// ExtensionFactory maps carry the numbers that callers pass as plain ints; NotSet, Unknown
-    /// and Default mean no provider. Names of one extension share its key: DorsaFen, FinCentralEnabled
-    /// and BdcFinanceSupportSettingGroup are FinSupDorsaFen (their readers read its FinSupFinCentral
-    /// settings), VehTotal360Dealer and BdcTotal360SettingGroup are VehTotal360 (its refresh token).
+    /// and Default mean no provider. Names of one extension share its key: DorsaFen, FinCentralEnabled,
+    /// BdcFinanceSupportSettingGroup, PrimeFinance (the quick finance form's submission) and
+    /// FinanceWithdrawReasons (the withdraw dialog's reasons) are FinSupDorsaFen (their readers read its
+    /// FinSupFinCentral settings; the finance rules send to DorsaFen only), VehTotal360Dealer and
+    /// BdcTotal360SettingGroup are VehTotal360 (its refresh token).
     /// </summary>
     public enum ExtenSpecKey
     {
@@ -52,8 +54,8 @@ namespace Welvorio.Package.Core.DataObjects
         F24Import,
         FinCentralEnabled = FinSupDorsaFen,
         FinSupDorsaFen = 200103,
-        FinanceWithdrawReasons,
-        GapSupplier,
+        FinanceWithdrawReasons = FinSupDorsaFen,
+        GapSupplier = 200105,
         GenMycng,
         GenPricesfuture,
         GenXmlPribelia_v_1_8,
@@ -82,8 +84,8 @@ namespace Welvorio.Package.Core.DataObjects
         OptimiserFinanceQuote,
         PostSalesProtect,
         PribeLia,
-        PrimeFinance,
-        RedBookAutomotiveImport,
+        PrimeFinance = FinSupDorsaFen,
+        RedBookAutomotiveImport = 602812,
         RedBookOnlineImport,
         RentAnAccessoryImport,
         SelDealerzoneDefaultUrl,
