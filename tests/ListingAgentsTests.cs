@@ -100,7 +100,8 @@ namespace Dealership.Tests
 
 			Assert.Equal(feed.Uri.ToString(), new BFInterface(Session()).SelectExportSpec(exportSpec.Id).PersistTypeStorageDestinationUrl);
 			string[] rows = feed.DownloadText().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-			Assert.Equal(3, rows.Length);
+			// A header and a row per vehicle the spec exports: the test's two and any vehicle flagged for every export.
+			Assert.Equal(1 + new BFInterface(Session()).SelectExportVehicles(exportSpec).Count, rows.Length);
 			Assert.Contains(rows, row => row.Contains("FB1" + tag) && row.StartsWith(first.StockNo + ","));
 			Assert.Contains(rows, row => row.Contains("FB2" + tag) && row.StartsWith(second.StockNo + ","));
 		}
