@@ -46,23 +46,7 @@ namespace Dealership.Tests
 		/// <summary>A system administrator of a dealership of the test's own, logged in; the seed's configuration.</summary>
 		private static ApplicationUserContext LogIn()
 		{
-			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
-			string suffix = Guid.NewGuid().ToString("N");
-			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Crm " + suffix, LegalReference = "Crm " + suffix, Active = true };
-			dealership.ParentId = dealership.ContactId;
-			database.Save(null, dealership);
-			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "crm" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Crm", IsSysAdmin = true, Active = true };
-			// The Dealerzone stand-in's login, which the document browser signs in with.
-			user.DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", "key");
-			user.DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", "key");
-			database.Save(null, user);
-			TestState.InvalidateCaches();
-			TestState.EnsureTaxStatus(TaxStatusEnum.None);
-			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
-			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
-			userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
-			userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
-			return userContext;
+			return TestState.LogInAdministrator("Crm");
 		}
 
 		private static DOContact SavedContact(ApplicationUserContext userContext)

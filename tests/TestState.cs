@@ -1,5 +1,6 @@
 using System;
 using System.Transactions;
+using GarveRo.Core.Common.Cryptography;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
@@ -23,6 +24,29 @@ namespace Dealership.Tests
 		internal static void InvalidateCaches()
 		{
 			new BFEnvironment(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).InvalidateCache();
+		}
+
+		// A system administrator of a dealership of the test's own (both named from name), with the Dealerzone
+		// stand-in's login (through which the rules reach the storage containers), logged in as the program
+		// logs in; the seed's configuration.
+		internal static ApplicationUserContext LogInAdministrator(string name)
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			string suffix = Guid.NewGuid().ToString("N");
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = name + " " + suffix, LegalReference = name + " " + suffix, Active = true };
+			dealership.ParentId = dealership.ContactId;
+			database.Save(null, dealership);
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = name.ToLowerInvariant() + suffix, Password = Hashing.ComputeHash("S3cret"), Name = name, IsSysAdmin = true, Active = true };
+			user.DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", "key");
+			user.DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", "key");
+			database.Save(null, user);
+			InvalidateCaches();
+			EnsureTaxStatus(TaxStatusEnum.None);
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+			userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
+			userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
+			return userContext;
 		}
 
 		// Stores row as the single row that the rules read with "itemid = 1" (the column's default), as

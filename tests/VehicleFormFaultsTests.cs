@@ -44,23 +44,8 @@ namespace Dealership.Tests
 		/// <summary>A system administrator of a dealership of the test's own, logged in; the seed's configuration.</summary>
 		private static ApplicationUserContext LogIn()
 		{
-			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
-			string suffix = Guid.NewGuid().ToString("N");
-			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Faults " + suffix, LegalReference = "Faults " + suffix, Active = true };
-			dealership.ParentId = dealership.ContactId;
-			database.Save(null, dealership);
-			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "faults" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Faults", IsSysAdmin = true, Active = true };
-			// The Dealerzone stand-in's login, through which the rules reach the storage containers.
-			user.DZUsername = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer", "key");
-			user.DZPassword = Welvorio.Utilities.Common.Cryptography.Hashing.Encrypt("dealer-password", "key");
-			database.Save(null, user);
-			TestState.InvalidateCaches();
-			TestState.EnsureTaxStatus(TaxStatusEnum.None);
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Faults");
 			TestState.EnsureTaxStatus(TaxStatusEnum.Gross_TaxFull);
-			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
-			var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
-			userContext.OwnerContact = new BFCompany(userContext).SelectContact(userContext.OwnerId);
-			userContext.OwnerCompany = new BFCompany(userContext).SelectCompany(userContext.OwnerCompanyId);
 			return userContext;
 		}
 
