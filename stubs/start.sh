@@ -61,11 +61,9 @@ start azurite-queue 10001 "$here/node_modules/.bin/azurite-queue" --queueHost 12
   --location "$run/azurite" --silent --skipApiVersionCheck --loose
 start maildev 25 "$here/node_modules/.bin/maildev" --ip 127.0.0.1 --smtp 25 --web-ip 127.0.0.1 --web 10080 \
   --mail-directory "$run/maildev"
-for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108 MotFuel:10109 MotorWeb:10110; do
+for service in Elbelio:10101 CurrencyConverter:10102 BrinoTra:10103 Photo360:10104 PribeLia:10105 Dealerzone:10106 TelvaRex:10107 DolphinShipping:10108 MotFuel:10109 MotorWeb:10110 Dealerbase:10111 DorsaFen:10112; do
   start "${service%%:*}" "${service##*:}" node "$here/${service%%:*}/server.js"
 done
-start Dealerbase 10111 node "$here/Dealerbase/server.js"
-start DorsaFen 10112 node "$here/DorsaFen/server.js"
 for entry in "${started[@]}"; do
   for i in $(seq 30); do
     (exec 3<>/dev/tcp/127.0.0.1/"${entry##*:}") 2>/dev/null && break
