@@ -39,12 +39,13 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Takes the financier's terms off the sale's finance when it is the sale's finance company.
+		/// Takes the financier's terms off the sale's finance when it is the sale's finance company;
+		/// a company without a finance extension (or none), which the forms pass as null, off any.
 		/// </summary>
 		public void RemoveSaleFinance(DOSale sale, DOContactExtFin contactExtFin)
 		{
 			DOSaleFinance finance = sale.SaleFinance;
-			if (finance == null || finance.FinCompanyId != contactExtFin.ContactId)
+			if (finance == null || (contactExtFin != null && finance.FinCompanyId != contactExtFin.ContactId))
 			{
 				return;
 			}

@@ -45,8 +45,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdDigSignRequestNewPerson = "LauCmdDigSignRequestNewPerson";
         internal const string LauCmdDigSignRequestRevoke = "LauCmdDigSignRequestRevoke";
         internal const string LauCmdFcAccFileSubmit = "CreateFinanceApplication";
-        internal const string LauCmdFcAccFileSubmitContact = "LauCmdFcAccFileSubmitContact";
-        internal const string LauCmdFcAccFileSubmitOnBehalf = "LauCmdFcAccFileSubmitOnBehalf";
+        internal const string LauCmdFcAccFileSubmitContact = Commands.FinanceApplicationContact;
+        internal const string LauCmdFcAccFileSubmitOnBehalf = Commands.FinanceApplicationOnBehalf;
         internal const string LauCmdFcAccFileWithdraw = "LauCmdFcAccFileWithdraw";
         internal const string LauCmdFcAccFileWithdrawProvider = "LauCmdFcAccFileWithdrawProvider";
         internal const string LauCmdFinAppStatus = "LauCmdFinAppStatus";

@@ -14,7 +14,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static Bitmap AddMessage_16px => null;
         internal static Bitmap AddPhone_16px => null;
         internal static Bitmap Add_16px => null;
-        internal const string CommandActivate = "CommandActivate";
+        internal const string CommandActivate = "Activate";
         internal const string CommandActivateHelpText = ViewCommands.ContactActivate;
         internal const string CommandAddContact = ViewCommands.CustomerContactAdd;
         internal const string CommandAddMessage = "CommandAddMessage";
