@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Sale;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Contact;
+using Welvorio.RichClient.MC3Desktop.Sale;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// The sale form's finance company and finance application (issue 41), the quote's vehicle menu and
+	/// the Contacts tab's row menu for an inactive contact, as a user reaches them.
+	/// </summary>
+	public class SaleFinanceQuoteTests
+	{
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+					yield return grandChild;
+			}
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		// The sale as the Sales tab opens it, on its Payments tab.
+		private static PassengerSaleForm OpenSalePayments(Home home, Guid saleId)
+		{
+			home.GetType().GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(CommandEventArgs) }, null)
+				.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandTradeOpen, saleId) });
+			PassengerSaleForm form = Application.OpenForms.OfType<PassengerSaleForm>().Single();
+			Field<TabControl>(form, "tabMain").SelectedTab = Field<TabPage>(form, "tpgPayments");
+			return form;
+		}
+
+		// Answers each message box that opens with answer and keeps its text in shown.
+		private static Timer Answer(DialogResult answer, List<string> shown)
+		{
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += (sender, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
+				if (box == null)
+					return;
+				shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+				box.DialogResult = answer;
+			};
+			timer.Start();
+			return timer;
+		}
+
+		// Payments: a finance company made through the company list's Add New (no finance extension),
+		// then Finance Company Defaults, answered Yes: the company and its terms are taken off the sale.
+		[Fact]
+		public void FinanceCompanyDefaultsTakesOffANewFinanceCompany()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			string name = "i41 financier " + Guid.NewGuid().ToString("N");
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm form = OpenSalePayments(home, saleId);
+				var shown = new List<string>();
+				var company = new Timer { Interval = 100 };
+				company.Tick += (sender, e) =>
+				{
+					CompanyForm made = Application.OpenForms.OfType<CompanyForm>().FirstOrDefault(open => open.Visible);
+					if (made == null)
+						return;
+					company.Stop();
+					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "companyNameTextBox").Value = name;
+					AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+				};
+				try
+				{
+					PassengerQuotePayments finance = AllControls(form).OfType<PassengerQuotePayments>().Single();
+					var sale = (DOSale)form.CurrentDataObject;
+					company.Start();
+					Timer answer = Answer(DialogResult.Yes, shown);
+					finance.GetType().GetMethod("cmbCompany_AddNewSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(finance, new object[] { finance, EventArgs.Empty });
+					Guid financier = sale.SaleFinance.FinCompanyId;
+					sale.SaleFinance.FinTermRate = 9.5m;
+					finance.Bind(sale);
+					Field<Button>(finance, "btnLoadFinanceCompanyDefaults").PerformClick();
+					answer.Stop();
+
+					Assert.Equal(name, new BFCompany(userContext).SelectContactBase(financier, true).Name);
+					Assert.Equal(new[] { "Finance company apply defaults " + name, "Finance company remove" }, shown);
+					Assert.Equal(Guid.Empty, sale.SaleFinance.FinCompanyId);
+					Assert.Equal(0m, sale.SaleFinance.FinTermRate);
+				}
+				finally
+				{
+					company.Stop();
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+
+		// The rules take a financier's terms off only when it is the sale's finance company.
+		[Fact]
+		public void RemoveSaleFinanceKeepsTheTermsOfAnotherCompanysSale()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOSale sale = trade.SelectSale(saleId, true);
+			sale.SaleFinance.FinCompanyId = Guid.NewGuid();
+			sale.SaleFinance.FinTermRate = 9.5m;
+
+			trade.RemoveSaleFinance(sale, new DOContactExtFin { ContactId = Guid.NewGuid() });
+
+			Assert.Equal(9.5m, sale.SaleFinance.FinTermRate);
+		}
+
+		// Payments: Finance Application reaches the sale form's finance application, which asks for the
+		// finance amount first.
+		[Fact]
+		public void FinanceApplicationAsksForTheFinanceAmount()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm form = OpenSalePayments(home, saleId);
+				var shown = new List<string>();
+				try
+				{
+					PassengerQuotePayments finance = AllControls(form).OfType<PassengerQuotePayments>().Single();
+					Timer answer = Answer(DialogResult.OK, shown);
+					Field<Button>(finance, "btnCreateFinanceApplication").PerformClick();
+					answer.Stop();
+
+					Assert.Equal(new[] { "Finance application amount missing" }, shown);
+				}
+				finally
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+
+		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
+		[Fact]
+		public void QuoteVehicleMenuAddVehicleOpensThePicker()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			bool pickerOpened = false;
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += (sender, e) =>
+			{
+				VehicleSearchDialog picker = Application.OpenForms.OfType<VehicleSearchDialog>().FirstOrDefault(open => open.Visible);
+				if (picker == null)
+					return;
+				pickerOpened = true;
+				picker.Close();
+			};
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				timer.Start();
+				Field<ToolStripMenuItem>(AllControls(quote).OfType<PassengerQuoteVehicles>().Single(), "tsmiAddPassengerSaleVehicle").PerformClick();
+				timer.Stop();
+				quote.Close();
+			}
+
+			Assert.True(pickerOpened);
+		}
+
+		// Contacts tab: the row menu of an inactive contact offers Activate in Deactivate's place.
+		[Fact]
+		public void ContactsRowMenuReadsActivateForAnInactiveContact()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Activate");
+			var companies = new BFCompany(userContext);
+			DOContact contact = companies.CreateContact(ContactType.Private);
+			contact.FirstName = "Ana";
+			contact.Name = "i41" + Guid.NewGuid().ToString("N");
+			contact.Active = false;
+			companies.SaveContactBase(null, contact);
+			SynchronizationContext previous = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			try
+			{
+				using (var form = new Form())
+				using (var tab = new TabContacts())
+				{
+					form.Controls.Add(tab);
+					tab.Initialize(userContext);
+					tab.Bind(null);
+					Field<AppTextBox>(tab, "_txtSearch").Value = contact.Name;
+					tab.GetType().GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
+					var grid = Field<ViewContainer>(tab, "_viewContainer");
+					DateTime until = DateTime.Now.AddSeconds(60);
+					while (!grid.HasItem(contact.Id) && DateTime.Now < until)
+					{
+						Application.DoEvents();
+						Thread.Sleep(50);
+					}
+					grid.SetHighlightedItem(contact.Id);
+
+					var menu = new ContextMenuStrip();
+					tab.GetType().GetMethod("viewContainer_ContextMenuOpening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { menu, new[] { contact.Id }, contact.Id });
+
+					Assert.Equal("Activate", menu.Items.OfType<AppMenuItem>().Single(item => item.Command == ViewCommands.ContactActivate).Text);
+				}
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(previous);
+			}
+		}
+	}
+}
