@@ -113,8 +113,8 @@ namespace Dealership.Tests
             EnsureConfigGeneral(database);
             Guid contactId = Guid.NewGuid();
             string name = "i16import" + contactId.ToString("N");
-            string file = Path.Combine(Path.GetTempPath(), name + ".csv");
-            File.WriteAllText(file, "ContactId,Name,Active\r\n" + contactId + "," + name + ",True\r\n");
+            string file = Path.Combine(Path.GetTempPath(), name + ".json");
+            File.WriteAllText(file, "[{\"ContactId\": \"" + contactId + "\", \"Name\": \"" + name + "\", \"Active\": true}]");
             try
             {
                 using (var form = new DataImportForm(UserContext(), new DOContact()))
@@ -152,7 +152,7 @@ namespace Dealership.Tests
             string name = "i16export" + Guid.NewGuid().ToString("N");
             DOContact contact = new DOContact { ContactId = Guid.NewGuid(), Name = name, Active = true };
             database.Save(null, contact);
-            string file = Path.Combine(Path.GetTempPath(), name + ".csv");
+            string file = Path.Combine(Path.GetTempPath(), name + ".json");
             try
             {
                 using (var form = new DataExportForm(UserContext(), new DOContact()))
@@ -160,9 +160,8 @@ namespace Dealership.Tests
                     typeof(DataExportForm).GetMethod("Export", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(form, new object[] { file, EntityType.entMailCentral, ActiveStatus.Active });
                 }
-                string[] lines = File.ReadAllLines(file);
-                Assert.Contains("ContactId", lines[0]);
-                Assert.Single(lines, line => line.Contains(contact.Id.ToString()) && line.Contains(name));
+                Newtonsoft.Json.Linq.JArray rows = Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(file));
+                Assert.Single(rows, row => (string)row["ContactId"] == contact.Id.ToString() && (string)row["Name"] == name);
             }
             finally
             {

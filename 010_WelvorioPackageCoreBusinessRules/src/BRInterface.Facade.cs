@@ -5,15 +5,17 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using ExcelDataReader;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessRules.Extensions;
 using Welvorio.Package.Core.BusinessRules.Import;
-using Welvorio.Utilities.Common.Csv;
 using Welvorio.Utilities.Common.Events;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects.PribeLia;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xero.NetStandard.OAuth2.Api;
 
 namespace Welvorio.Package.Core.BusinessRules
@@ -457,8 +459,9 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		/// <summary>
 		/// Writes the rows of the entity's data object, all of them or the active or inactive ones
-		/// (entityFilter is an ActiveStatus), as CSV: a header of the table's field names, then one
-		/// record per row, each value in invariant form, so that RunLocalImport reads it back.
+		/// (entityFilter is an ActiveStatus), as JSON: an array of one object per row whose property
+		/// names are the table's field names (dates, ids, enums and binary data in invariant text or
+		/// numbers), so that RunLocalImport reads it back.
 		/// </summary>
 		public byte[] RunLocalExport(EntityType entityType, int entityFilter, ProgressEventHandler progressEventHandler)
 		{
@@ -467,22 +470,33 @@ namespace Welvorio.Package.Core.BusinessRules
 				? DAInterface.Select(dataType)
 				: DAInterface.SelectWhere(dataType, "Active = {0}", entityFilter == (int)ActiveStatus.Active);
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataType);
+			string[] fieldNames = schema.GetFieldNameArrayIncludingId();
 			PropertyInfo[] fields = schema.GetFieldInfoArrayIncludingId();
 
-			StringBuilder csv = new StringBuilder();
-			csv.Append(string.Join(",", schema.GetFieldNameArrayIncludingId().Select(QuoteLocalValue))).Append("\r\n");
+			JArray rows = new JArray();
 			int index = 0;
 			foreach (DOBase item in items)
 			{
 				ReportLocalProgress(progressEventHandler, index++, items.Count, "Exporting");
-				csv.Append(string.Join(",", fields.Select(field => QuoteLocalValue(FormatLocalValue(field.GetValue(item, null)))))).Append("\r\n");
+				JObject row = new JObject();
+				for (int f = 0; f < fields.Length; f++)
+				{
+					object value = fields[f].GetValue(item, null);
+					row.Add(fieldNames[f], value == null ? JValue.CreateNull()
+						: value is Enum ? new JValue(Convert.ToInt64(value, CultureInfo.InvariantCulture))
+						: value is DateTime || value is byte[] || value is Guid ? new JValue(FormatLocalValue(value))
+						: new JValue(value));
+				}
+				rows.Add(row);
 			}
-			return Encoding.UTF8.GetBytes(csv.ToString());
+			return Encoding.UTF8.GetBytes(rows.ToString(Formatting.Indented));
 		}
 
 		/// <summary>
-		/// Reads a CSV file of RunLocalExport's form into the entity's data object: a record whose id
-		/// is stored updates that row, any other is added. Returns a line for each column that is
+		/// Reads a file of the data import's kinds into the entity's data object: an .xlsx workbook
+		/// (its first sheet: a header row of field names, then a row per record) or JSON (an array of
+		/// objects, or one, whose property names are the fields; RunLocalExport's form). A record whose
+		/// id is stored updates that row, any other is added. Returns a line for each column that is
 		/// not a field of the entity (those are not imported); empty when every column maps.
 		/// </summary>
 		public string RunLocalImport(EntityType entityType, byte[] fileBytes, ProgressEventHandler progressEventHandler)
@@ -492,11 +506,11 @@ namespace Welvorio.Package.Core.BusinessRules
 			string[] fieldNames = schema.GetFieldNameArrayIncludingId();
 			PropertyInfo[] fields = schema.GetFieldInfoArrayIncludingId();
 
-			CachedCsvReader reader = new CachedCsvReader(new StringReader(Encoding.UTF8.GetString(fileBytes).TrimStart('\uFEFF')), true);
-			string[] headers = reader.GetFieldHeaders();
+			List<string> headers = new List<string>();
+			List<object[]> records = IsZipFile(fileBytes) ? ReadLocalWorkbook(fileBytes, headers) : ReadLocalJson(fileBytes, headers);
 			StringBuilder messages = new StringBuilder();
-			PropertyInfo[] columns = new PropertyInfo[headers.Length];
-			for (int c = 0; c < headers.Length; c++)
+			PropertyInfo[] columns = new PropertyInfo[headers.Count];
+			for (int c = 0; c < headers.Count; c++)
 			{
 				int f = Array.FindIndex(fieldNames, name => name.Equals(headers[c], StringComparison.InvariantCultureIgnoreCase));
 				if (f < 0)
@@ -510,14 +524,14 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 
 			List<DOBase> items = new List<DOBase>();
-			while (reader.ReadNextRecord())
+			foreach (object[] record in records)
 			{
 				DOBase item = (DOBase)Activator.CreateInstance(dataType);
 				for (int c = 0; c < columns.Length; c++)
 				{
-					if (columns[c] != null)
+					if (columns[c] != null && record[c] != null)
 					{
-						columns[c].SetValue(item, ParseLocalValue(columns[c].PropertyType, reader[c]), null);
+						columns[c].SetValue(item, ToLocalValue(columns[c].PropertyType, record[c]), null);
 					}
 				}
 				items.Add(item);
@@ -544,6 +558,87 @@ namespace Welvorio.Package.Core.BusinessRules
 				}
 			}
 			return messages.ToString();
+		}
+
+		/// <summary>An .xlsx workbook is a zip package (its first bytes "PK\x03\x04").</summary>
+		private static bool IsZipFile(byte[] fileBytes)
+		{
+			return fileBytes.Length >= 4 && fileBytes[0] == 0x50 && fileBytes[1] == 0x4B && fileBytes[2] == 0x03 && fileBytes[3] == 0x04;
+		}
+
+		/// <summary>
+		/// The first sheet of the workbook: its first row the headers, each later row that is not
+		/// empty a record of the cells' values (text, number, true/false, date or null).
+		/// </summary>
+		private static List<object[]> ReadLocalWorkbook(byte[] fileBytes, List<string> headers)
+		{
+			List<object[]> records = new List<object[]>();
+			using (IExcelDataReader reader = ExcelReaderFactory.CreateOpenXmlReader(new MemoryStream(fileBytes)))
+			{
+				if (!reader.Read())
+				{
+					return records;
+				}
+				for (int c = 0; c < reader.FieldCount; c++)
+				{
+					headers.Add(Convert.ToString(reader.GetValue(c), CultureInfo.InvariantCulture) ?? string.Empty);
+				}
+				while (reader.Read())
+				{
+					object[] record = new object[headers.Count];
+					for (int c = 0; c < headers.Count && c < reader.FieldCount; c++)
+					{
+						record[c] = reader.GetValue(c);
+					}
+					if (record.Any(value => value != null))
+					{
+						records.Add(record);
+					}
+				}
+			}
+			return records;
+		}
+
+		/// <summary>
+		/// The objects of a JSON array (or one object): the headers are their property names in the
+		/// order first met, each record the values of those properties (null where one is missing).
+		/// </summary>
+		private static List<object[]> ReadLocalJson(byte[] fileBytes, List<string> headers)
+		{
+			JToken root;
+			using (JsonTextReader reader = new JsonTextReader(new StringReader(Encoding.UTF8.GetString(fileBytes).TrimStart('\uFEFF'))))
+			{
+				reader.DateParseHandling = DateParseHandling.None;
+				reader.FloatParseHandling = FloatParseHandling.Decimal;
+				root = JToken.ReadFrom(reader);
+			}
+			JObject[] objects = root is JObject ? new[] { (JObject)root } : root.Children().OfType<JObject>().ToArray();
+			foreach (JProperty property in objects.SelectMany(item => item.Properties()))
+			{
+				if (!headers.Contains(property.Name))
+				{
+					headers.Add(property.Name);
+				}
+			}
+			return objects.Select(item => headers.Select(header => item[header] is JValue ? ((JValue)item[header]).Value : null).ToArray()).ToList();
+		}
+
+		/// <summary>
+		/// A cell's or property's value as the field's type: text as FormatLocalValue writes it, a
+		/// number, true/false or date converted. (An empty cell or a null leaves the field as a new
+		/// record has it.)
+		/// </summary>
+		private static object ToLocalValue(Type type, object value)
+		{
+			if (value is string)
+			{
+				return ParseLocalValue(type, (string)value);
+			}
+			if (type.IsEnum)
+			{
+				return Enum.ToObject(type, Convert.ToInt64(value, CultureInfo.InvariantCulture));
+			}
+			return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -614,18 +709,13 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 			if (type == typeof(DateTime))
 			{
-				return DateTime.ParseExact(text, "yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
+				return DateTime.Parse(text, CultureInfo.InvariantCulture);
 			}
 			if (type.IsEnum)
 			{
 				return Enum.ToObject(type, long.Parse(text, CultureInfo.InvariantCulture));
 			}
 			return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
-		}
-
-		private static string QuoteLocalValue(string value)
-		{
-			return "\"" + value.Replace("\"", "\"\"") + "\"";
 		}
 
 		private void ReportLocalProgress(ProgressEventHandler progressEventHandler, int index, int count, string action)

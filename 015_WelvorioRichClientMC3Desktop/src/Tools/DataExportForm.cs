@@ -12,7 +12,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
     /// <summary>
     /// The data export that Home's data export command opens (the counterpart of DataImportForm):
-    /// the data set or mail list, all or only active or inactive records, written to a file that
+    /// the data set or mail list, all or only active or inactive records, written to a JSON file that
     /// the data import reads back (BFInterface.RunLocalExport).
     /// </summary>
     public class DataExportForm : AppFormBase
@@ -78,7 +78,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
         private void buttonExport_Click(object sender, EventArgs e)
         {
-            SaveFileDialog sfd = new SaveFileDialog { Filter = "Export files (csv)|*.csv" };
+            SaveFileDialog sfd = new SaveFileDialog { Filter = "Export files (json)|*.json" };
             if (sfd.ShowDialog(this) == DialogResult.OK)
             {
                 DOLookupInternal filter = comboFilter.SelectedValue as DOLookupInternal;
