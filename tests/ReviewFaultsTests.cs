@@ -55,6 +55,7 @@ namespace Dealership.Tests
 			{ typeof(VehicleTransmissionType), new[] { "NotSet", "Unknown" } },
 			{ typeof(VehicleEngineType), new[] { "Unknown" } },
 			{ typeof(VehicleFuelType), new[] { "Unknown" } },
+			{ typeof(SaleFinanceProfitMode), new[] { "Admin", "CostEstimate", "CostReferralFee", "CostRegistration", "Finance" } },
 			{ typeof(ExtenSpecKey), new[] { "NotSet", "Unknown", "Default", "AccPackageXeroAPI", "XeroAPI", "XeroAPI2", "DorsaFen", "FinCentralEnabled", "BdcFinanceSupportSettingGroup", "PrimeFinance", "FinanceWithdrawReasons", "BdcTotal360SettingGroup", "VehTotal360Dealer" } },
 		};
 

@@ -401,17 +401,17 @@ namespace Welvorio.Package.Core.BusinessRules
                 // Check the email address is in valid format
                 if (isValid)
                 {
-                    String domainName = @"(?(domain)[^;<@]+\.[a-z]{2,})";
-                    String ipv4address = @"(?(domain)[^;<@]+\.[a-z]{2,}|\[(\d{1,3}\.){3}\d{1,3}\])";
-                    String userName = @"(?(domain)[^;<@]+|\""[^;]+\"")";
-                    String userNameOrDomainName = @"(?(domain)[^\.;<@]+(\.[^\.;<@]+)*|[^;<@]+)";
+                    String domainName = @"(?:[^;<@]+\.[a-z]{2,})";
+                    String ipv4address = @"(?:[^;<@]+\.[a-z]{2,}|\[(\d{1,3}\.){3}\d{1,3}\])";
+                    String userName = @"(?:[^;<@]+|\""[^;]+\"")";
+                    String userNameOrDomainName = @"(?:[^\.;<@]+(\.[^\.;<@]+)*|[^;<@]+)";
 
                     try
                     {
                         // The address passes if it is either a plain user@domain with a top-level
                         // domain of at least two letters, or a display name followed by an address
                         // in angle brackets. The match ignores case.
-                        isValid = System.Text.RegularExpressions.Regex.IsMatch(trimmedEmailAddress, @"^" + userName + @"@" + domainName + @"$|" + userNameOrDomainName + @"<" + ipv4address + @">$", System.Text.RegularExpressions.RegexOptions.IgnoreCase, TimeSpan.FromMilliseconds(250));
+                        isValid = System.Text.RegularExpressions.Regex.IsMatch(trimmedEmailAddress, @"^" + userName + @"@" + domainName + @"$|" + userNameOrDomainName + @"<" + userName + @"@" + ipv4address + @">$", System.Text.RegularExpressions.RegexOptions.IgnoreCase, TimeSpan.FromMilliseconds(250));
                     }
                     catch (System.Text.RegularExpressions.RegexMatchTimeoutException)
                     {

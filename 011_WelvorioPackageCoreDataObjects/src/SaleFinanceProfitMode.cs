@@ -13,20 +13,20 @@ public enum SaleFinanceProfitMode
     ,EquityInsurance = 32
     ,ReferralFee = 64
     ,All = InterestRate | EstFee | SecRegFee | AdminFee | PaymentInsurance | EquityInsurance | ReferralFee,
-    // Members that the business rules (010) name.
-    Admin,
-    CostEstimate,
-    CostReferralFee,
-    CostRegistration,
-    Finance,
-    // Members that the administration views (012) name.
-    BiweeklyLease,
-    Expense,
-    RetailDiscount,
-    RetailDiscountMargin,
-    TotalLeaseAsSalesDeduction,
-    Volume,
-    WeeklyLease,
+    // Members that the business rules (010) name: the flags above under other names.
+    Admin = AdminFee,
+    CostEstimate = EstFee,
+    CostReferralFee = ReferralFee,
+    CostRegistration = SecRegFee,
+    Finance = InterestRate,
+    // Members that the administration views (012) name: a bit each, clear of the lock flags.
+    BiweeklyLease = 1 << 7,
+    Expense = 1 << 8,
+    RetailDiscount = 1 << 9,
+    RetailDiscountMargin = 1 << 10,
+    TotalLeaseAsSalesDeduction = 1 << 11,
+    Volume = 1 << 12,
+    WeeklyLease = 1 << 13,
     // Lock flags that the sale admin view (012 PassengerSaleAdmin) names.
     CostInfoFeeLocked = 1 << 20,
     ProfitCpbFeeLocked = 1 << 21,
