@@ -431,3 +431,9 @@ create view tblTask as
   select t.*, t.TaskId as LookupId, t.Name as TaskName, t.AssigneeId as OwnerId, 1 - t.Active as InActive, t.Deleted as InTrash, cast('9999-12-31' as datetime) as RunTimeout
   from Task t;
 create function blaBusDate(d datetime) returns datetime return d;
+-- issue 41: the first commit's latest-opportunity query (BRTrade.SelectLatestOpportunity, reached by the finance calculator's,
+-- the activities' and the sale's saves) reads OPPORT under its own column names: ID_CUSTOMER the customer, STATUS_ENUM the
+-- status, ID_DEALSHIP the dealership, OPENED the open date.
+create view OPPORT as
+  select o.*, o.CustomerId as ID_CUSTOMER, o.StatusEnum as STATUS_ENUM, o.CompanyId as ID_DEALSHIP, o.OpenDate as OPENED
+  from Opport o;

@@ -393,6 +393,11 @@ namespace GarveRo.Core.DataAccess
         /// <returns>Collection of filtered DataObject.</returns>
         public DOBaseCollection SelectWhere(Type dataObjectType, string whereCondition, params object[] args)
         {
+            string bound = this.BindPlaceholders(whereCondition, args);
+            if (bound != whereCondition)
+            {
+                return InternalSelectWhere(dataObjectType, bound);
+            }
             if (Regex.IsMatch(whereCondition, WholeQueryPattern, RegexOptions.IgnoreCase))
             {
                 return InternalSelectWhere(dataObjectType, this.BindNamedQuery(whereCondition, args));
@@ -404,6 +409,18 @@ namespace GarveRo.Core.DataAccess
         }
 
         internal const string WholeQueryPattern = @"^\s*select\b";
+
+        /// <summary>
+        /// A condition or whole query may hold its arguments as ? placeholders (outside quoted literals), bound in
+        /// the callers' order: a list (IN (?)) as its items joined by commas.
+        /// </summary>
+        private string BindPlaceholders(string query, object[] args)
+        {
+            int index = 0;
+            return Regex.Replace(query, @"'[^']*'|\?", match => match.Value != "?" || index >= args.Length ? match.Value
+                : args[index] is Array && !(args[index] is byte[]) ? string.Join(",", this.CurrentConnectionAdapter.Encode(((Array)args[index++]).Cast<object>().ToArray()))
+                : this.CurrentConnectionAdapter.Encode(args[index++])[0]);
+        }
 
         /// <summary>
         /// A whole query with @names (the workflow's) binds its arguments in the callers' order: each
@@ -489,6 +506,11 @@ namespace GarveRo.Core.DataAccess
         /// <returns>Single object.</returns>
         public DOBase SelectWhereSingleObject(Type dataObjectType, string whereCondition, params object[] args)
         {
+            string bound = this.BindPlaceholders(whereCondition, args);
+            if (bound != whereCondition)
+            {
+                return this.InternalSelectWhereSingleObject(dataObjectType, bound);
+            }
             if (Regex.IsMatch(whereCondition, WholeQueryPattern, RegexOptions.IgnoreCase))
             {
                 return this.InternalSelectWhereSingleObject(dataObjectType, this.BindNamedQuery(whereCondition, args));

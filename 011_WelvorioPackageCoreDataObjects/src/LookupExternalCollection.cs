@@ -197,8 +197,9 @@ namespace Welvorio.Package.Core.DataObjects
         transmissionType,
         variant,
         ContactEmailNotification,
-        FollowupVehicleStatusEnumeration,
-        OpportunityClosedReason,
+        // The activity views' next action list: the list the activity forms' add-new saves into.
+        FollowupVehicleStatusEnumeration = OpportunityNextAction,
+        OpportunityClosedReason = 20000119,
         PribeLiaPackageType,
         PribeLiaPremiumType,
         VehicleSpec,

@@ -1,0 +1,162 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Exceptions;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
+using GarveRo.Core.DataObjects;
+using Newtonsoft.Json.Linq;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Opportunity;
+using Welvorio.RichClient.MC3Desktop.Opportunity;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Activities and the finance calculator (issue 41): the calculator's save finds the customer's latest open
+	/// opportunity through the first commit's ? query, an outgoing e-mail activity's mail goes out through the seed's
+	/// mail server, and the activity forms' Next Action list holds what its Add New saves.
+	/// </summary>
+	public class ActivitiesFinanceCalcTests
+	{
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static DAEnvironment Database()
+		{
+			return new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+		}
+
+		private static DOContact SavedContact(ApplicationUserContext userContext)
+		{
+			var company = new BFCompany(userContext);
+			DOContact contact = company.CreateContact(ContactType.Private);
+			contact.FirstName = "Mere";
+			contact.Name = "i41" + Guid.NewGuid().ToString("N");
+			contact.PrimaryEmail = contact.Name + "@example.com";
+			company.SaveContactBase(null, contact);
+			return company.SelectContact(contact.Id);
+		}
+
+		// Calculator Save (contact form › Opportunities › Workup): the save looks up the customer's latest open
+		// opportunity, finds none and makes one, whose save meets the licence check.
+		[Fact]
+		public void FinanceCalculatorSaveGoesOnToTheLicenceCheck()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Calc");
+			var trade = new BFTrade(userContext);
+			DOOpportunityActivityFinanceCalc calc = trade.CreateFinanceCalc(SavedContact(userContext), null);
+			calc.Vehicle1Amount = 25000m;
+			var refused = Assert.Throws<ValidationException>(() => trade.SaveFinanceCalc(null, calc));
+			Assert.Contains("licence", refused.Message);
+		}
+
+		// The latest opportunity query binds its ? placeholders in order (customer, status, dealership) and takes
+		// the newest open one of the dealership.
+		[Fact]
+		public void LatestOpportunityIsTheCustomersNewestOpenOneOfTheDealership()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Calc");
+			Guid customer = SavedContact(userContext).Id, dealership = userContext.OwnerCompanyId;
+			DAEnvironment database = Database();
+			Func<OpportunityStatus, Guid, int, DOOpportunity> saved = (status, company, year) =>
+			{
+				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer, StatusEnum = status, CompanyId = company, OpenDate = new DateTime(year, 1, 1), Active = true };
+				database.Save(null, opportunity);
+				return opportunity;
+			};
+			saved(OpportunityStatus.Open, dealership, 2020);
+			DOOpportunity latest = saved(OpportunityStatus.Open, dealership, 2021);
+			saved(OpportunityStatus.Open, Guid.NewGuid(), 2022);
+			saved(OpportunityStatus.Won, dealership, 2023);
+
+			Assert.Equal(latest.Id, new BFTrade(userContext).SelectLatestOpportunity(customer, OpportunityStatus.Open, dealership).Id);
+		}
+
+		// A list argument binds an IN (?) as its items, and the placeholders after it take the arguments after it.
+		[Fact]
+		public void ListPlaceholderTakesItsItemsAndTheNextPlaceholderTheNextArgument()
+		{
+			DAEnvironment database = Database();
+			Guid customer = Guid.NewGuid();
+			var first = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer, Active = true };
+			var second = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer, Active = true };
+			database.Save(null, first);
+			database.Save(null, second);
+
+			DOBaseCollection found = database.SelectWhere(typeof(DOOpportunity), "[OpportId] IN (?) AND [CustomerId] = ?", new[] { first.OpportId, second.OpportId, Guid.NewGuid() }, customer);
+			Assert.Equal(new[] { first.Id, second.Id }.OrderBy(id => id), found.Ids.Cast<Guid>().OrderBy(id => id));
+		}
+
+		// Outgoing e-mail activity with Send Email ticked: its save sends the mail through the configuration's
+		// server (MailDev lists it) before the activity's save meets the licence check.
+		[Fact]
+		public void OutgoingEmailActivityMailIsListedByTheMailStandIn()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Mail");
+			DOContact customer = SavedContact(userContext);
+			DOOpportunityActivity activity = new BFTrade(userContext).CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, customer, null);
+			string subject = "i41 finance options " + Guid.NewGuid().ToString("N");
+			using (var form = (OpportunityOutgoingEmailForm)OpportunityActivityFormBase.CreateOpportunityActivityForm(userContext, activity))
+			{
+				form.Show();
+				var view = Field<OutgoingEmailBasics>(form, "outgoingEmailBasics");
+				Field<AppTextBox>(view, "tbxSubject").Value = subject;
+				Field<AppTextBox>(view, "tbxBody").Value = "Kia ora, the finance options we talked about.";
+				view.SendEmail = true;
+				view.Fill(form.CurrentDataObject);
+				var refused = Assert.Throws<TargetInvocationException>(() => typeof(OpportunityActivityFormBase).GetMethod("Persist", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form.OriginalDataObject, form.CurrentDataObject }));
+				Assert.Contains("licence", refused.InnerException.Message);
+			}
+			using (var web = new WebClient())
+			{
+				JToken mail = JArray.Parse(web.DownloadString("http://127.0.0.1:10080/api/email")).FirstOrDefault(m => (string)m["subject"] == subject);
+				Assert.NotNull(mail);
+				Assert.Equal(customer.PrimaryEmail, (string)mail["to"][0]["address"]);
+			}
+		}
+
+		// Next Action › <Add New...> in an activity form: the entry saved through its dialog is in the list.
+		[Fact]
+		public void NextActionListsTheEntryAddedThroughItsAddNew()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Next");
+			DOOpportunityActivity activity = new BFTrade(userContext).CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, SavedContact(userContext), null);
+			string name = "i41 next action " + Guid.NewGuid().ToString("N");
+			using (var form = OpportunityActivityFormBase.CreateOpportunityActivityForm(userContext, activity))
+			{
+				form.Show();
+				var view = Field<ActivityBasics>(form, "activityBasics");
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					EditLookupExternalDialog dialog = Application.OpenForms.OfType<EditLookupExternalDialog>().FirstOrDefault();
+					if (dialog != null)
+					{
+						timer.Stop();
+						Field<AppTextBox>(Field<LookupExternalBasic>(dialog, "entityData"), "name").Value = name;
+						Field<AppButton>(dialog, "btnSave").PerformClick();
+					}
+				};
+				timer.Start();
+				typeof(ActivityBasics).GetMethod("cboNextAction_AddNewSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
+				timer.Dispose();
+
+				var items = Field<ComboBox>(Field<AppComboBox>(view, "cboNextAction"), "m_comboBox").Items.Cast<DOBase>();
+				Assert.Contains(items, item => item.ToString() == name);
+			}
+		}
+	}
+}
