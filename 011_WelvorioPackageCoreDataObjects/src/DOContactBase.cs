@@ -2259,7 +2259,8 @@ namespace Welvorio.Package.Core.DataObjects
 				guidStrings[i] = guidArray[i].ToString();
 			}
 
-			return string.Join(ez.aH(), guidStrings);
+			// Joined by the comma that StringToGuidArray splits on.
+			return string.Join(",", guidStrings);
 		}
 
 		#endregion

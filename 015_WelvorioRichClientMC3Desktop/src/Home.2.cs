@@ -315,9 +315,9 @@ namespace Welvorio.RichClient.MC3Desktop
 			// Application.Exit only posts the shutdown. Execution carries on to the next line, so
 			// the new instance starts while this one is closing.
 			Application.Exit();
-			// CodeBase is the entry assembly's location as a file URI. Process.Start hands it to
-			// the shell to launch.
-			Process.Start(Assembly.GetEntryAssembly().CodeBase);
+			// The entry assembly's path (its CodeBase, a file URI, is no file Mono's Process.Start
+			// finds). Process.Start hands it to the shell to launch.
+			Process.Start(Assembly.GetEntryAssembly().Location);
 		}
 
 		private void ExitLabel_MouseEnter(object sender, EventArgs e)

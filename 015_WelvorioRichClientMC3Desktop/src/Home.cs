@@ -112,13 +112,21 @@ namespace Welvorio.RichClient.MC3Desktop
             return (string.Format(ApplicationConstants.TITLE_HOME, ApplicationConstants.PRODUCT_NAME, CurrentUserContext.OwnerCompany.Name));
         }
 
+        private bool m_exiting;
+
         /// <summary>
         /// Closing the home window ends the whole application. Passing e lets Application.Exit
-        /// cancel the close if another open form refuses to close.
+        /// cancel the close if another open form refuses to close. Mono's Application.Exit raises
+        /// this form's closing again: that inner call is passed over, or it recurses until the
+        /// stack overflows.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            Application.Exit(e);
+            if (m_exiting)
+                return;
+            m_exiting = true;
+            try { Application.Exit(e); }
+            finally { m_exiting = false; }
         }
 
         /// <summary>

@@ -419,11 +419,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             OnValueChanged(this, EventArgs.Empty);
         }
 
+        private bool entering;
+
         private void AppTreeView_Enter(object sender, EventArgs e)
         {
             // Entering the wrapper hands focus to the inner tree so that keyboard input reaches
-            // it.
-            this.tv.Select();
+            // it. Mono raises Enter again from within Select, before the focus has moved: that
+            // inner Enter is passed over, or it recurses until the stack overflows.
+            if (entering)
+                return;
+            entering = true;
+            try { this.tv.Select(); }
+            finally { entering = false; }
         }
 
         private void AppTreeView_Load(object sender, EventArgs e)

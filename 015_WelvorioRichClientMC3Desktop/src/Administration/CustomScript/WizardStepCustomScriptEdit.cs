@@ -91,9 +91,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.CustomScript
         // ---------------------------------------------------------------------
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            // Next starts disabled each time the step opens; enabling it is left to the bound view
-            // or the base classes.
-            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
+            // Back is disabled each time the step opens, as on the other edit steps; Next saves.
+            WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
             // Back is relabelled as Close; this class does not override Back.
             WizContext.OnWizardButtonSetCaption(AppWizardButton.Back, UiCommon.ButtonClose);
             viewConfigCustomScript.Initialize(CurrentUserContext);

@@ -114,8 +114,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Manufacturer
 		/// <param name="vizWizardButton">Which button was used to Open the page.</param>        
 		public override void WizardOpened(AppWizardButton vizWizardButton)
 		{
-			//control which buttons are visible on the wz for this step
-			this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
+			//control which buttons are visible on the wz for this step: Back is disabled, as on the
+			// other edit steps (this step has no Back of its own); Next saves
+			this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
 
 			this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Back, abw.ado.QY());
 

@@ -80,7 +80,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Model
 
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
-            base.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Next, false);
+            // Back is disabled, as on the other edit steps (this step has no Back of its own); Next saves.
+            base.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
             base.WizContext.OnWizardButtonSetCaption(AppWizardButton.Back, StringTable.CachedString1712());
             // Hide both first so an editor left visible for an earlier entity does not stay shown.
             // An entity of another collection then shows neither.
