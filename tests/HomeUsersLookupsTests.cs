@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Administration.Manufacturer;
+using Welvorio.RichClient.MC3Desktop.Administration.Model;
+using Welvorio.RichClient.MC3Desktop.Administration.User;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Home, users and the make and model lookups (issue 40, items 1, 2 and 5), through the forms
+	/// Home opens.
+	/// </summary>
+	public class HomeUsersLookupsTests
+	{
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		private static T Named<T>(Control parent, string name) where T : Control
+		{
+			return AllControls(parent).OfType<T>().First(control => control.Name == name);
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		// Add User: on the rights step the tree takes the focus as a click on a right gives it (under
+		// Mono its Enter handler's Select raised Enter again, until the stack overflowed and the program
+		// ended); two rights ticked there are saved with the user, who is listed, and are shown ticked
+		// when the user is opened again (their ids were stored run together, which the rights step
+		// could not read back).
+		[Fact]
+		public void RightsTickedInAddUserAreSavedListedAndShownAgain()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			string username = "rights" + Guid.NewGuid().ToString("N");
+			Guid[] ticked;
+			using (var wizard = new WizardUser(context, VehicleClass.None))
+			{
+				wizard.Show();
+				Named<Button>(wizard, "btnAdd").PerformClick();
+				Named<AppTextBox>(wizard, "FirstName").Value = "Tessa";
+				Named<AppTextBox>(wizard, "LastName").Value = "Rights";
+				Named<AppTextBox>(wizard, "Username").Value = username;
+				for (int step = 0; step < 3; step++)
+				{
+					Named<Button>(wizard, "btnNext").PerformClick();
+				}
+				AppTreeView rights = AllControls(wizard).OfType<AppTreeView>().Single();
+				TreeView inner = AllControls(rights).OfType<TreeView>().Single();
+				inner.Focus();
+				TreeNode[] nodes = inner.Nodes.Cast<TreeNode>().Where(node => node.Text == "AdminCurrency" || node.Text == "AdminCountryMan").ToArray();
+				foreach (TreeNode node in nodes)
+				{
+					node.Checked = true;
+				}
+				ticked = nodes.Select(node => ((DOBase)node.Tag).Id).ToArray();
+				Named<Button>(wizard, "btnNext").PerformClick();
+
+				Assert.Contains(AllControls(wizard).OfType<ViewContainer>().Single().GetObjects().Cast<DOContact>(), user => user.Username == username);
+			}
+
+			DOContact saved = new BFCompany(context).SelectUsersAdmin(false).Cast<DOContact>().Single(user => user.Username == username);
+			var wizardContext = new WizardContextUser(context, VehicleClass.None);
+			wizardContext.CurrentEntity = saved;
+			wizardContext.CurrentOperationId = (int)WizardContextUser.OperationId.Edit;
+			using (var step = new WizardStepUserRights(context, wizardContext))
+			{
+				step.WizardOpened(AppWizardButton.Next);
+				Assert.Equal(ticked.OrderBy(id => id), AllControls(step).OfType<AppTreeView>().Single().CheckedObjectIds.OrderBy(id => id));
+			}
+		}
+
+		// Closing Home, as its close box, Exit and Restart do, closes it: under Mono the
+		// Application.Exit it calls raised Home's closing again, until the stack overflowed, and Home
+		// stayed open.
+		[Fact]
+		public void ClosingHomeClosesIt()
+		{
+			var home = new Home(TestState.LogInAdministrator("Home"));
+			// Shown without its Load handler (the roles dialog and the session timers of a login).
+			home.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), home, "Home_Load");
+			home.Show();
+			home.Close();
+			// Takes up the quit message that Application.Exit posts.
+			Application.DoEvents();
+
+			Assert.True(home.IsDisposed);
+		}
+
+		// Manage Vehicle Assignments › Car › Manufacturer, then Model: a make added through the
+		// manufacturer wizard and a model added under it through the model wizard (their edit steps
+		// disabled Next, which nothing enabled again, so neither could be saved) are picked on a new
+		// vehicle's form, which saves them; opened again, the form shows them.
+		[Fact]
+		public void MakeAndModelAddedThroughTheirWizardsArePickedOnASavedVehicle()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Lookups");
+			// The lookups' none entry (db/seed.sql), which the vehicle form's model list starts with,
+			// on a database made before it was seeded.
+			using (var connection = new SqlConnection(SqlStandInTests.ConnectionString))
+			{
+				connection.Open();
+				var none = new SqlCommand("insert into LookupExternal (LookupExternalId, ParentId, Collection, VehicleClass, Code, CustomField1, CustomField2, Sequence, CreatedBy, ModifiedBy, Name, Reference, Comment, Description, CreatedDate, ModifiedDate, Active, Deleted, [Lock], [Version]) select @p0, @p0, @p1, 0, '', '', '', 0, @p0, @p0, '', '', '', '', @p2, @p2, 1, 0, 0, 0 where not exists (select 1 from LookupExternal where LookupExternalId = @p0)", connection);
+				none.Parameters.AddWithValue("@p0", Guid.Empty);
+				none.Parameters.AddWithValue("@p1", (int)LookupExternalCollection.CommonLookups);
+				none.Parameters.AddWithValue("@p2", new DateTime(1900, 1, 1));
+				none.ExecuteNonQuery();
+			}
+			TestState.InvalidateCaches();
+			string makeName = "Kestrel " + Guid.NewGuid().ToString("N");
+			using (var wizard = new WizardManufacturer(context, VehicleClass.Car))
+			{
+				wizard.Show();
+				Named<Button>(wizard, "btnAdd").PerformClick();
+				Named<AppTextBox>(wizard, "textBoxManufacturer").Value = makeName;
+				Named<Button>(wizard, "btnNext").PerformClick();
+			}
+			var environment = new BFEnvironment(context);
+			DOLookupExternal make = environment.SelectLookupExternalCollectionAdmin(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer).Cast<DOLookupExternal>().Single(lookup => lookup.Name == makeName);
+			using (var wizard = new WizardModel(context, VehicleClass.Car))
+			{
+				wizard.Show();
+				TreeAction tree = AllControls(wizard).OfType<TreeAction>().Single();
+				tree.SelectedObject = make;
+				tree.AddButton.PerformClick();
+				Named<AppTextBox>(wizard, "textBoxModel").Value = "Glider";
+				Named<Button>(wizard, "btnNext").PerformClick();
+			}
+			DOLookupExternal model = ((DOLookupExternal)environment.SelectLookupExternal(make.Id)).Branches.Cast<DOLookupExternal>().Single(lookup => lookup.Name == "Glider");
+
+			DOVehicle vehicle = new BFVehicle(context).CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, context.OwnerCompanyId);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
+			{
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				Field<AppComboBox>(basics, "cboManuId").SelectedGuid = make.Id;
+				Field<AppComboBox>(basics, "cboModelId").SelectedGuid = model.Id;
+				form.Save();
+			}
+
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, new BFVehicle(context).SelectVehicle(vehicle.VehicleId, false)))
+			{
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				Assert.Equal(make.Id, Field<AppComboBox>(basics, "cboManuId").SelectedGuid);
+				Assert.Equal(model.Id, Field<AppComboBox>(basics, "cboModelId").SelectedGuid);
+			}
+		}
+	}
+}
