@@ -116,7 +116,9 @@ namespace Dealership.Tests
 		// Manage Vehicle Assignments › Car › Manufacturer, then Model: a make added through the
 		// manufacturer wizard and a model added under it through the model wizard (their edit steps
 		// disabled Next, which nothing enabled again, so neither could be saved) are picked on a new
-		// vehicle's form, which saves them; opened again, the form shows them.
+		// vehicle's form (whose model list starts with the lookups' none entry: without it the form
+		// stopped at "SelectedIndex" once a make had a model), which saves them; opened again, the
+		// form shows them.
 		[Fact]
 		public void MakeAndModelAddedThroughTheirWizardsArePickedOnASavedVehicle()
 		{

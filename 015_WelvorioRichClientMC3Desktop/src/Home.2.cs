@@ -315,8 +315,7 @@ namespace Welvorio.RichClient.MC3Desktop
 			// Application.Exit only posts the shutdown. Execution carries on to the next line, so
 			// the new instance starts while this one is closing.
 			Application.Exit();
-			// The entry assembly's path (its CodeBase, a file URI, is no file Mono's Process.Start
-			// finds). Process.Start hands it to the shell to launch.
+			// The entry assembly's file path. Process.Start hands it to the shell to launch.
 			Process.Start(Assembly.GetEntryAssembly().Location);
 		}
 
