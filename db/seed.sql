@@ -2378,3 +2378,7 @@ insert into [dbo].[Contact] ([ContactId],[ContactType],[ParentId],[IsPrimaryCont
 -- issue 41 (activities): the general configuration's outgoing mail goes to the mail stand-in on this machine (MailDev,
 -- SMTP on 127.0.0.1:25), from a sender address of Seed Motors, as the configuration form's mail settings write them.
 update [dbo].[ConfigGeneral] set [OutgoingMailServer] = N'127.0.0.1', [OutgoingMailFrom] = N'sales@seedmotors.example' where [ConfigGeneralId] = '5eed0000-0000-4000-8000-000000000004';
+-- issue 40 (Home, users and lookups): the lookups' none entry (empty id), the blank entry of every lookup list
+-- (CommonLookups, which BREnvironment's filter puts in each list and takes out where no none is asked for): the vehicle
+-- forms' model and variant lists start with it (SelectLookupExternal(Guid.Empty)), as a make's models are listed.
+insert into [dbo].[LookupExternal] ([LookupExternalId],[ParentId],[Collection],[VehicleClass],[Code],[CustomField1],[CustomField2],[Sequence],[CreatedBy],[ModifiedBy],[Name],[Reference],[Comment],[Description],[CreatedDate],[ModifiedDate],[Active],[Deleted],[Lock],[Version]) values ('00000000-0000-0000-0000-000000000000','00000000-0000-0000-0000-000000000000',20000034,0,N'',N'',N'',0,'00000000-0000-0000-0000-000000000000','00000000-0000-0000-0000-000000000000',N'',N'',N'',N'','1900-01-01 00:00:00','1900-01-01 00:00:00',1,0,0,0);
