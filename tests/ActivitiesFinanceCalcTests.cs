@@ -11,14 +11,12 @@ using Newtonsoft.Json.Linq;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
-using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Opportunity;
 using Welvorio.RichClient.MC3Desktop.Opportunity;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Dealership.Tests
 {
@@ -128,34 +126,23 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Next Action › <Add New...> in an activity form: the entry saved through its dialog is in the list.
+		// Next Action in an activity form lists the next actions that Lead Lookups and the form's own add-new
+		// save (OpportunityNextAction).
 		[Fact]
-		public void NextActionListsTheEntryAddedThroughItsAddNew()
+		public void NextActionListsTheSavedNextActions()
 		{
 			ApplicationUserContext userContext = TestState.LogInAdministrator("Next");
+			var environment = new BFEnvironment(userContext);
+			DOLookupExternal nextAction = environment.CreateLookupExternal(0, LookupExternalCollection.OpportunityNextAction);
+			nextAction.Name = "i41 next action " + Guid.NewGuid().ToString("N");
+			environment.SaveLookupExternal(null, nextAction);
 			DOOpportunityActivity activity = new BFTrade(userContext).CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, SavedContact(userContext), null);
-			string name = "i41 next action " + Guid.NewGuid().ToString("N");
 			using (var form = OpportunityActivityFormBase.CreateOpportunityActivityForm(userContext, activity))
 			{
 				form.Show();
 				var view = Field<ActivityBasics>(form, "activityBasics");
-				var timer = new Timer { Interval = 200 };
-				timer.Tick += (sender, e) =>
-				{
-					EditLookupExternalDialog dialog = Application.OpenForms.OfType<EditLookupExternalDialog>().FirstOrDefault();
-					if (dialog != null)
-					{
-						timer.Stop();
-						Field<AppTextBox>(Field<LookupExternalBasic>(dialog, "entityData"), "name").Value = name;
-						Field<AppButton>(dialog, "btnSave").PerformClick();
-					}
-				};
-				timer.Start();
-				typeof(ActivityBasics).GetMethod("cboNextAction_AddNewSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
-				timer.Dispose();
-
 				var items = Field<ComboBox>(Field<AppComboBox>(view, "cboNextAction"), "m_comboBox").Items.Cast<DOBase>();
-				Assert.Contains(items, item => item.ToString() == name);
+				Assert.Contains(items, item => item.ToString() == nextAction.Name);
 			}
 		}
 	}

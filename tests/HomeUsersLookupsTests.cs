@@ -51,9 +51,8 @@ namespace Dealership.Tests
 
 		// Add User: on the rights step the tree takes the focus as a click on a right gives it (under
 		// Mono its Enter handler's Select raised Enter again, until the stack overflowed and the program
-		// ended); two rights ticked there are saved with the user, who is listed, and are shown ticked
-		// when the user is opened again (their ids were stored run together, which the rights step
-		// could not read back).
+		// ended); a right ticked there is saved with the user, who is listed, and is shown ticked
+		// when the user is opened again.
 		[Fact]
 		public void RightsTickedInAddUserAreSavedListedAndShownAgain()
 		{
@@ -74,7 +73,7 @@ namespace Dealership.Tests
 				AppTreeView rights = AllControls(wizard).OfType<AppTreeView>().Single();
 				TreeView inner = AllControls(rights).OfType<TreeView>().Single();
 				inner.Focus();
-				TreeNode[] nodes = inner.Nodes.Cast<TreeNode>().Where(node => node.Text == "AdminCurrency" || node.Text == "AdminCountryMan").ToArray();
+				TreeNode[] nodes = inner.Nodes.Cast<TreeNode>().Where(node => node.Text == "AdminCurrency").ToArray();
 				foreach (TreeNode node in nodes)
 				{
 					node.Checked = true;

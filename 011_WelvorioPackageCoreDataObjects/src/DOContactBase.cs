@@ -2259,8 +2259,7 @@ namespace Welvorio.Package.Core.DataObjects
 				guidStrings[i] = guidArray[i].ToString();
 			}
 
-			// Joined by the comma that StringToGuidArray splits on.
-			return string.Join(",", guidStrings);
+			return string.Join(ez.aH(), guidStrings);
 		}
 
 		#endregion

@@ -579,7 +579,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                         BindView(this.ViewBasicDetails, activity);
                     }
                 }
-                else if (e.Command == Commands.OpportunityNextActionNew)
+                else if (e.Command == StringTable.CachedString1624())
                 {
                     var bfEnv = GetBFEnvironment(CurrentUserContext);
                     var newLookup = bfEnv.CreateLookupExternal(0, LookupExternalCollection.OpportunityNextAction);

@@ -12,7 +12,5 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         // The activity's vehicle opened for editing, and the trade-in's Dealerzone check (same forms).
         public const string OpportunityVehicleEdit = "OpportunityVehicleEdit";
         public const string OpportunityPriceMyTradeDealerzoneCheck = "OpportunityPriceMyTradeDealerzoneCheck";
-        // The activity view's Next Action Add New (012 ActivityBasics), which the same forms' add-new branch compares.
-        public const string OpportunityNextActionNew = Welvorio.RichClient.MC3Controls.View.Opportunity.AppLabelText.Actvitity_NextAction_NewActivity_Prompt;
     }
 }
