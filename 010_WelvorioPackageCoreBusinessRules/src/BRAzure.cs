@@ -120,7 +120,9 @@ namespace Welvorio.Package.Core.BusinessRules
             var prefix = directoryReference + "/";
             foreach (var blob in Container.ListBlobs(prefix, true, BlobListingDetails.Metadata).OfType<CloudBlockBlob>())
             {
-                result.Add(ToCloudDocument(blob, blob.Name.Substring(prefix.Length)));
+                var doc = ToCloudDocument(blob, blob.Name.Substring(prefix.Length));
+                doc.LengthCaption = GetFileLengthCaption(doc.Length);
+                result.Add(doc);
             }
             return result;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using GarveRo.Core.BusinessRules;
 using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;
@@ -225,8 +226,13 @@ namespace Welvorio.Package.Core.BusinessRules
 
             EndpointAddress endpointAddress = new EndpointAddress(baseUrl);
 
+            // A connection per call: on a kept-alive one Mono's HttpWebRequest may hand the request
+            // stream back at once, so WCF asks for the response on the calling (screen) thread; Mono
+            // resumes it on that thread's SynchronizationContext, which WCF blocks while it waits.
+            CustomBinding callBinding = new CustomBinding(binding);
+            callBinding.Elements.Find<HttpsTransportBindingElement>().KeepAliveEnabled = false;
             DealerzoneServiceClient serviceClient =
-            new DealerzoneServiceClient(binding, endpointAddress);
+            new DealerzoneServiceClient(callBinding, endpointAddress);
 
             return serviceClient;
         }

@@ -1618,6 +1618,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                         // Copies the control values, including any VIN accepted in the prompt
                         // above, into the vehicle before listeners react to the update command.
                         Fill(GetVehicle());
+                        BindFuelSaver();
 
                         CommandEventArgs commandEventArgs = new CommandEventArgs(Commands.FuelSaverDataUpdated);
 
