@@ -654,6 +654,8 @@ namespace Welvorio.Package.Core.DataObjects
 			}
 		}
 
+		// A copy takes a list of its own (a report viewer runs a copy of the spec the rules cache).
+		[ReflectionHint(Copy = true)]
 		public DOBaseCollection ReportArguments
 		{
 			get
@@ -665,6 +667,7 @@ namespace Welvorio.Package.Core.DataObjects
 
 				return _reportArguments;
 			}
+			set { _reportArguments = value; }
 		}
 
 		public string FileSize

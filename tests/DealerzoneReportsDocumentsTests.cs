@@ -1,0 +1,139 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Report;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Faults found using the Dealerzone calls, the report viewer, the document browser and the fuel
+	/// label (issue 42): stock vehicles of a dealership of the test's own, whose user has the
+	/// Dealerzone stand-in's login.
+	/// </summary>
+	public class DealerzoneReportsDocumentsTests
+	{
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static DOVehicle StockVehicle(ApplicationUserContext userContext, string regNo)
+		{
+			var bfEnvironment = new BFEnvironment(userContext);
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 4200000 + new Random().Next(100000), RegNo = regNo, RetailPriceAmount = 15000m, Active = true };
+			vehicle.VehicleStatusId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.OnYard).LookupInternalId;
+			vehicle.PurchaseTypeId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Trade).LookupInternalId;
+			new BFVehicle(userContext).SaveVehicle(null, vehicle);
+			return new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+		}
+
+		// Dealerzone calls in a row on the screen's thread (its WinForms context): the history check
+		// dialog opened again and again answers each time, and the trader acquisition dialog after it.
+		// On a kept-alive connection Mono's HttpWebRequest resumed the call on that context, which WCF
+		// blocks while it waits: the call hung until the binding's five-minute timeout.
+		[Fact]
+		public void DealerzoneCallsInARowAnswerOnTheScreensThread()
+		{
+			SynchronizationContext context = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			try
+			{
+				ApplicationUserContext userContext = TestState.LogInAdministrator("Dealerzone");
+				DOVehicle vehicle = StockVehicle(userContext, "DZC123");
+				for (int check = 0; check < 3; check++)
+				{
+					using (var dialog = new DealerzoneVehicleCheckForm(userContext, vehicle, false, true, true))
+					{
+						dialog.Show();
+						Assert.Contains("Mazda Axela", Field<AppLabel>(dialog, "lRego").Caption);
+					}
+				}
+				using (var dialog = new DealerzoneTraderAcquisitionForm(userContext, vehicle, false, true, true))
+				{
+					dialog.Show();
+					Assert.True(Field<AppButton>(dialog, "ReverseButton").Visible);
+				}
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(context);
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
+		// Show › TelvaRex Vehicle Report of two vehicles opens a viewer for each, each running the report
+		// on its own vehicle: the viewer was keyed by the report spec, so the second print brought the
+		// first vehicle's viewer forward, and the spec the rules cache carried the last print's vehicle.
+		[Fact]
+		public void TelvaRexReportOfTwoVehiclesOpensAViewerForEach()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Reports");
+			DOVehicle first = StockVehicle(userContext, "I42RPA");
+			DOVehicle second = StockVehicle(userContext, "I42RPB");
+			using (var home = new Home { CurrentUserContext = userContext })
+			{
+				MethodInfo invokeCommand = typeof(Home).GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (DOVehicle vehicle in new[] { first, second })
+				{
+					invokeCommand.Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandReportTelvaRexVehicle, vehicle.VehicleId) });
+				}
+
+				ReportForm[] viewers = home.OwnedForms.OfType<ReportForm>().ToArray();
+				Assert.Equal(new[] { first.VehicleId, second.VehicleId }, viewers.Select(viewer => ((DOReportSpec)viewer.CurrentDataObject).ReportArguments.Cast<DOReportParam>().Select(argument => argument.ParamValue).OfType<DOVehicle>().Single().VehicleId));
+				foreach (ReportForm viewer in viewers)
+				{
+					viewer.Dispose();
+				}
+			}
+		}
+
+		// The document browser lists a record's document with its size (BRAzure's listing left
+		// LengthCaption, the Size column's text, unset).
+		[Fact]
+		public void DocumentBrowserListsADocumentWithItsSize()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Documents");
+			DOVehicle vehicle = StockVehicle(userContext, "I42DOC");
+			new BFAzure(userContext).UploadDocument(vehicle, "service-invoice.txt", new byte[3 * 1024], DocumentCategory.None, "Service invoice");
+			using (var browser = new DocumentBrowserForm(userContext, vehicle))
+			{
+				var list = Field<ListView>(Field<AppDocumentList>(browser, "DocumentList"), "AppDocumentList_ListView");
+				ListViewItem listed = Assert.Single(list.Items.Cast<ListViewItem>());
+				Assert.Equal("Service invoice", listed.SubItems[0].Text);
+				Assert.Equal("3 KB", listed.SubItems[3].Text);
+			}
+		}
+
+		// Leaving a Reg No that the MOT fuel label service knows fills the passenger form's fuel label at
+		// once (the form raised FuelSaverDataUpdated, which nothing handles, and bound the label only
+		// when opened again).
+		[Fact]
+		public void RegNoTheFuelLabelServiceKnowsFillsTheLabelAtOnce()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("FuelLabel");
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext, "I42FUE")))
+			{
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				AppTextBox regNo = Field<AppTextBox>(basics, "txtRegNo");
+				regNo.Value = "ABC123";
+				// Leaving the Reg No looks it up (then warns of another vehicle with that Reg No, as
+				// one saved by another test or by hand may have).
+				basics.GetType().GetMethod("SavePossibleVINRego", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(basics, new object[] { true });
+				Assert.Equal("3.8 litres per 100km", Field<AppLabel>(basics, "lblFuelSaverLabel").Caption);
+			}
+		}
+	}
+}
