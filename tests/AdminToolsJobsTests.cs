@@ -117,20 +117,7 @@ namespace Dealership.Tests
             File.WriteAllText(file, "[{\"ContactId\": \"" + contactId + "\", \"Name\": \"" + name + "\", \"Active\": true}]");
             try
             {
-                using (var form = new DataImportForm(UserContext(), new DOContact()))
-                {
-                    form.Show();
-                    typeof(DataImportForm).GetMethod("StartImport", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(EntityType) }, null)
-                        .Invoke(form, new object[] { file, EntityType.entMailCentral });
-                    DateTime until = DateTime.Now.AddSeconds(30);
-                    while (form.ImportThread.IsAlive && DateTime.Now < until)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(20);
-                    }
-                    Application.DoEvents();
-                    Assert.False(form.ImportThread.IsAlive);
-                }
+                DataImportExportTests.ImportThroughForm(file, EntityType.entMailCentral);
 
                 DOContact imported = (DOContact)database.SelectById(typeof(DOContact), contactId);
                 Assert.NotNull(imported);

@@ -38,13 +38,13 @@ namespace Dealership.Tests
 		}
 
 		// The form's own import of the file (its worker thread), as its Import Data button starts it.
-		private static void ImportThroughForm(string file)
+		internal static void ImportThroughForm(string file, EntityType entityType = EntityType.entElbeLioDataSet)
 		{
 			using (var form = new DataImportForm(UserContext(), new DOContact()))
 			{
 				form.Show();
 				typeof(DataImportForm).GetMethod("StartImport", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string), typeof(EntityType) }, null)
-					.Invoke(form, new object[] { file, EntityType.entElbeLioDataSet });
+					.Invoke(form, new object[] { file, entityType });
 				DateTime until = DateTime.Now.AddSeconds(30);
 				while (form.ImportThread.IsAlive && DateTime.Now < until)
 				{
