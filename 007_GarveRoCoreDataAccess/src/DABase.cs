@@ -416,6 +416,10 @@ namespace GarveRo.Core.DataAccess
         /// </summary>
         private string BindPlaceholders(string query, object[] args)
         {
+            if (query.IndexOf('?') < 0)
+            {
+                return query;
+            }
             int index = 0;
             return Regex.Replace(query, @"'[^']*'|\?", match => match.Value != "?" || index >= args.Length ? match.Value
                 : args[index] is Array && !(args[index] is byte[]) ? string.Join(",", this.CurrentConnectionAdapter.Encode(((Array)args[index++]).Cast<object>().ToArray()))
