@@ -283,7 +283,7 @@ namespace Dealership.Tests
 			Assert.Contains(countries.Cast<DODealerzoneCountry>(), c => c.CountryId == 2 && c.Name == "Australia");
 		}
 
-		// Dealerzone account look-up: the user's stored Dealerzone login signs in, and a known account
+		// Dealerzone account look-up (through the client that needs no sign-in): a known account
 		// gives its encryption key and connection string; an unknown account is refused.
 		[Fact]
 		public void DealerzoneAccountLookupGivesTheConnectionData()

@@ -363,7 +363,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             try
             {
-                DTOMc3AccountData accountData = this.Service.GetMc3AccountData(customerNo, username, password);
+                DTOMc3AccountData accountData = this.ClientService.GetMc3AccountData(customerNo, username, password);
                 encryptionKey = accountData.EncryptionKey;
                 string privateToken = accountData.EncryptedConnectionString;
                 //Decrypt the connection string

@@ -4,8 +4,8 @@
 // look-up and lists make: HelloWorld (the connectivity probe), Login and Login_2 (a token for an account of
 // config.json), GetCountries (the countries it holds), GetAccountSettings (the signed-in account's settings of
 // config.json, such as HasTotal360) and GetMc3AccountData (the sign-in look-up at the
-// start: a known account's encryption key and its connection string encrypted with that key, as the
-// program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
+// start, without a token: a known account's encryption key and its connection string encrypted with that key,
+// as the program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
 // CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
 // Azurite, made on first request, as its address with an access signature), and the vehicle checks and
 // trader acquisitions of checks.js. An unknown account, a wrong
@@ -130,8 +130,6 @@ const operations = {
       '<b:' + name + '>' + escape(String(settings[name])) + '</b:' + name + '>').join('') + '</GetAccountSettingsResult>');
   },
   GetMc3AccountData: (req, res, args) => {
-    const grant = tokens.get(req.headers['token'] || '');
-    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
     const found = account(args.username, args.password);
     if (!found || String(found.customerNumber) !== args.customerNumber) return fault(res, 'Unknown account');
     reply(res, 'GetMc3AccountData', '<GetMc3AccountDataResult xmlns:b="' + dtos + '"><b:EncryptedConnectionString>'

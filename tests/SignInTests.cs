@@ -1,0 +1,40 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Welvorio.RichClient.MC3Controls.Dialog;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Sign-in by account number: the login with an account number and no connection string (the start with
+	/// AccountNo= alone, or the connection dialog's Dealer Login) finds the account's database through the
+	/// Dealerzone stand-in without a stored Dealerzone login, then logs in there.
+	/// </summary>
+	public class SignInTests : IDisposable
+	{
+		public void Dispose()
+		{
+			TestState.ClearAmbientTransaction();
+		}
+
+		[Fact]
+		public void LoginByAccountNumberFindsTheDatabaseAndRefusesAWrongPassword()
+		{
+			MethodInfo authenticate = typeof(SecurityDialog).GetMethod("Authenticate", BindingFlags.NonPublic | BindingFlags.Instance);
+			using (var dialog = new SecurityDialog("dealer", "wrong-password") { AccountNo = 1001 })
+			{
+				Assert.Throws<TargetInvocationException>(() => authenticate.Invoke(dialog, null));
+				Assert.Null(dialog.CurrentUserContext);
+			}
+			TestState.ClearAmbientTransaction();
+			using (var dialog = new SecurityDialog("dealer", "dealer-password") { AccountNo = 1001 })
+			{
+				authenticate.Invoke(dialog, null);
+				Assert.Contains("Initial Catalog=Dealership", dialog.ConnectionString);
+				Assert.NotNull(dialog.CurrentUserContext);
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+			}
+		}
+	}
+}
