@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarveRo.Core.Common.Exceptions;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog.Country;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Tools;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Administration.User;
+using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Texts that showed a member's name instead of what it says (issue 45, item 4): the Countries
+	/// list's Frequently Used column, a task's title in the reminder and the user form's e-mail check.
+	/// </summary>
+	public class TextsTests
+	{
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		// The text in column of the grid's row whose key column holds text.
+		private static string Cell(Control parent, string key, string text, string column)
+		{
+			DataGridView grid = AllControls(parent).OfType<DataGridView>().Single();
+			return Convert.ToString(grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToString(row.Cells[key].Value).Contains(text)).Cells[column].Value);
+		}
+
+		// Home's Add Country: the list reads Yes for a frequently used country (Sequence 0), else No.
+		[Fact]
+		public void CountriesListReadsYesForAFrequentlyUsedCountryElseNo()
+		{
+			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var environment = new BFEnvironment(userContext);
+			string name = "texts " + Guid.NewGuid().ToString("N");
+			foreach (int sequence in new[] { 0, 1 })
+			{
+				DOCountry country = environment.CreateCountry();
+				country.Name = name + sequence;
+				country.Sequence = sequence;
+				country.Active = true;
+				environment.SaveCountry(null, country);
+			}
+			TestState.InvalidateCaches();
+			using (var wizard = new WizardCountry(userContext, VehicleClass.None))
+			{
+				wizard.Show();
+				Assert.Equal("Yes", Cell(wizard, "Name", name + 0, "FrequentlyUsedCaption"));
+				Assert.Equal("No", Cell(wizard, "Name", name + 1, "FrequentlyUsedCaption"));
+			}
+		}
+
+		// A task saved through the task form is listed by the reminder dialog Home's minute tick
+		// opens, titled by its type and name.
+		[Fact]
+		public void ReminderShowsTheTasksTypeAndName()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Texts");
+			var bfWorkflow = new BFWorkflow(userContext);
+			DOTask task = bfWorkflow.CreateTask(TaskType.ClientTask, TaskStatus.Pending, TaskPriority.Normal);
+			task.Name = "Call " + Guid.NewGuid().ToString("N");
+			using (var form = new TaskForm(userContext, task))
+			{
+				form.Save();
+			}
+			using (var home = new Home(userContext))
+			{
+				typeof(Home).GetMethod("TimerMinuteCallback", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { null });
+				ReminderDialog dialog = Application.OpenForms.OfType<ReminderDialog>().Single();
+				try
+				{
+					Assert.Equal(task.TaskTypeCaption + ": " + task.Name, Cell(dialog, "Caption", task.Name, "Caption"));
+				}
+				finally
+				{
+					dialog.Close();
+					dialog.Dispose();
+				}
+			}
+		}
+
+		// Add User's edit step refuses an e-mail address that is not one with a sentence naming it.
+		[Fact]
+		public void UserFormRefusesAnInvalidEmailWithASentence()
+		{
+			var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var wizardContext = new WizardContextUser(context, VehicleClass.None);
+			wizardContext.CurrentEntity = new BFCompany(context).CreateContact(ContactType.BusinessUnitContact);
+			wizardContext.CurrentOperationId = (int)WizardContextUser.OperationId.Add;
+			using (var form = new Form())
+			using (var edit = new WizardStepUserEdit(context, wizardContext))
+			{
+				form.Controls.Add(edit);
+				edit.WizardOpened(AppWizardButton.Next);
+				AllControls(edit).OfType<AppTextBox>().First(box => box.Name == "Email").Value = "nope";
+				var refused = Assert.Throws<ValidationException>(() => edit.Next());
+				Assert.Equal("Invalid e-mail address: nope. Use the format name@example.com.", refused.Message);
+			}
+		}
+	}
+}
