@@ -171,7 +171,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             //=======================
             // labelAutobaseData
             //=======================
-            this.labelAutobaseData.Caption = "Autobase:";
+            this.labelAutobaseData.Caption = "Delivery:";
             this.labelAutobaseData.ImageSize = new System.Drawing.Size(0, 0);
             this.labelAutobaseData.Location = new System.Drawing.Point(3, 199);
             this.labelAutobaseData.Name = "labelAutobaseDataConfig";
@@ -191,7 +191,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             //=======================
             // labelCarcheck
             //=======================
-            this.labelCarcheck.Caption = "MyCarcheck:";
+            this.labelCarcheck.Caption = "Autobase:";
             this.labelCarcheck.ImageSize = new System.Drawing.Size(0, 0);
             this.labelCarcheck.Location = new System.Drawing.Point(3, 171);
             this.labelCarcheck.Name = "labelCarcheckDataConfig";
@@ -251,7 +251,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             //=======================
             // labelCleanVehicle
             //=======================
-            this.labelCleanVehicle.Caption = "Website:";
+            this.labelCleanVehicle.Caption = "CleanVehicle:";
             this.labelCleanVehicle.ImageSize = new System.Drawing.Size(0, 0);
             this.labelCleanVehicle.Location = new System.Drawing.Point(3, 115);
             this.labelCleanVehicle.Name = "labelCleanVehicleDataConfig";
@@ -282,7 +282,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             //=======================
             // labelDeliveryVehicle
             //=======================
-            this.labelDeliveryVehicle.Caption = "TelvaRex:";
+            this.labelDeliveryVehicle.Caption = "Website:";
             this.labelDeliveryVehicle.ImageSize = new System.Drawing.Size(0, 0);
             this.labelDeliveryVehicle.Location = new System.Drawing.Point(3, 255);
             this.labelDeliveryVehicle.Name = "labelDeliveryVehicleDataConfig";
@@ -312,7 +312,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             //=======================
             // labelWebsite
             //=======================
-            this.labelWebsite.Caption = "Delivery:";
+            this.labelWebsite.Caption = "MyCarcheck:";
             this.labelWebsite.ImageSize = new System.Drawing.Size(0, 0);
             this.labelWebsite.Location = new System.Drawing.Point(3, 87);
             this.labelWebsite.Name = "labelDeliveryData";
@@ -352,7 +352,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             //=======================
             // labelDelivery
             //=======================
-            this.labelDelivery.Caption = "CleanVehicle:";
+            this.labelDelivery.Caption = "TelvaRex:";
             this.labelDelivery.ImageSize = new System.Drawing.Size(0, 0);
             this.labelDelivery.Location = new System.Drawing.Point(3, 59);
             this.labelDelivery.Name = "labelDeliveryDataConfig";

@@ -1,0 +1,94 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Report;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
+using Welvorio.Utilities.BusinessUtilities.Events;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
+using Xunit;
+using Constants = Welvorio.RichClient.MC3Desktop.Constants;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Dealership.Tests
+{
+	/// <summary>Report viewers of a vehicle and the dealership wizard's extension rows (issue 45).</summary>
+	public class ViewersExtensionRowsTests
+	{
+		private static Guid StockVehicle(ApplicationUserContext userContext, string regNo)
+		{
+			var bfEnvironment = new BFEnvironment(userContext);
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 4500000 + new Random().Next(100000), RegNo = regNo, RetailPriceAmount = 15000m, Active = true };
+			vehicle.VehicleStatusId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.OnYard).LookupInternalId;
+			vehicle.PurchaseTypeId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Trade).LookupInternalId;
+			new BFVehicle(userContext).SaveVehicle(null, vehicle);
+			return vehicle.VehicleId;
+		}
+
+		// CIN and TelvaRex of one vehicle and CIN of a second open a viewer each, and CIN of the first
+		// again brings its viewer forward: the viewer was keyed by the vehicle alone, so TelvaRex
+		// brought the CIN viewer forward.
+		[Fact]
+		public void EachReportOfEachVehicleHasItsViewer()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Viewers");
+			Guid first = StockVehicle(userContext, "I45VWA"), second = StockVehicle(userContext, "I45VWB");
+			Guid cin = new BFEnvironment(userContext).SelectReportSpec(ExternalConstants.ReportSpecId_CIN).Id;
+			Guid telvaRex = new BFEnvironment(userContext).SelectReportSpec(ExternalConstants.ReportSpecId_TelvaRexVehicleReport).Id;
+			using (var home = new Home { CurrentUserContext = userContext })
+			{
+				MethodInfo invokeCommand = typeof(Home).GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (var print in new[] { (Constants.CommandReportCin, first), (Constants.CommandReportTelvaRexVehicle, first), (Constants.CommandReportCin, second), (Constants.CommandReportCin, first) })
+				{
+					invokeCommand.Invoke(home, new object[] { home, new CommandEventArgs(print.Item1, print.Item2) });
+				}
+
+				ReportForm[] viewers = home.OwnedForms.OfType<ReportForm>().ToArray();
+				Assert.Equal(new[] { (cin, first), (telvaRex, first), (cin, second) }, viewers.Select(viewer => (viewer.CurrentDataObject.Id, ((DOReportSpec)viewer.CurrentDataObject).ReportArguments.Cast<DOReportParam>().Select(argument => argument.ParamValue).OfType<DOVehicle>().Single().VehicleId)));
+				foreach (ReportForm viewer in viewers)
+				{
+					viewer.Dispose();
+				}
+			}
+		}
+
+		// Dealership wizard › extension step: each enabled row's Edit opens the dialog its caption names
+		// (six were wired to other rows' handlers: the Autobase dialog opened from "MyCarcheck:"…).
+		[Fact]
+		public void EachExtensionRowsEditOpensItsCaptionsDialog()
+		{
+			var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var wizardContext = new WizardContextDealership(context, VehicleClass.None);
+			wizardContext.CurrentEntity = new BFCompany(context).CreateCompany(ContactType.Dealership);
+			using (var host = new Form())
+			using (var step = new WizardStepDealershipExtension(context, wizardContext))
+			{
+				host.Controls.Add(step);
+				host.Show();
+				step.WizardOpened(AppWizardButton.Next);
+				var view = (DealershipExtension)step.GetType().GetField("dealershipExtension1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(step);
+				AppButton[] edits = view.Controls.OfType<AppButton>().Where(edit => edit.Enabled).ToArray();
+				Assert.Equal(9, edits.Length);
+				foreach (AppButton edit in edits)
+				{
+					string caption = view.Controls.OfType<AppLabel>().Where(label => label.Top == edit.Top).OrderBy(label => label.Left).First().Caption;
+					Form dialog = null;
+					using (var close = new Timer { Interval = 100 })
+					{
+						close.Tick += (sender, e) => { dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal); dialog?.Close(); };
+						close.Start();
+						edit.PerformClick();
+					}
+					Assert.Contains(dialog.GetType().Name.Replace("ContactExtensionDealership", "").Replace("ConfigForm", ""), caption);
+				}
+			}
+		}
+	}
+}
