@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
+using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.BodyStyle;
+using Welvorio.RichClient.MC3Desktop.Administration.Model;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.Utilities.BusinessUtilities.Session;
+using Xunit;
+
+namespace Dealership.Tests
+{
+	/// <summary>
+	/// Lookups that a form's Add New saves and other forms list (issue 46, item 1): the added
+	/// collection names (011 LookupExternalCollection: Model, BodyStyle, VehicleExpenseCategory…) are
+	/// the first commit's collections.
+	/// </summary>
+	public class LookupCollectionsTests
+	{
+		private static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static void Invoke(object owner, string name, params object[] args)
+		{
+			owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
+		// Picks <Add New...> on a list (its handler, named addNew, on view): the dialog of type T it
+		// opens gets name in its text box named box (on the tick after its load bound it) and its OK.
+		private static void AddNew<T>(object view, string addNew, string box, string name) where T : Form
+		{
+			var timer = new Timer { Interval = 200 };
+			T seen = null;
+			timer.Tick += (sender, e) =>
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (dialog == null || dialog != seen)
+				{
+					seen = dialog;
+					return;
+				}
+				timer.Stop();
+				AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == box).Value = name;
+				Invoke(dialog, "OnFormAccept");
+			};
+			timer.Start();
+			Invoke(view, addNew, view, EventArgs.Empty);
+			timer.Dispose();
+		}
+
+		private static ApplicationUserContext LogIn(out DOVehicle vehicle)
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Lookups46");
+			vehicle = new BFVehicle(context).CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, context.OwnerCompanyId);
+			return context;
+		}
+
+		// Basics › Model › <Add New...> under a make: the model is saved where the model wizard
+		// (Manage Vehicle Assignments › Car › Model) reads it, whose Edit shows it; the vehicle form
+		// opened again shows it picked.
+		[Fact]
+		public void ModelAddedOnTheVehicleFormIsEditedInTheModelWizard()
+		{
+			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
+			var environment = new BFEnvironment(context);
+			DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer);
+			make.Name = "Make46 " + Guid.NewGuid().ToString("N");
+			environment.SaveLookupExternal(null, make);
+			string modelName = "Model46 " + Guid.NewGuid().ToString("N");
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
+			{
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				Field<AppComboBox>(basics, "cboManuId").SelectedGuid = make.Id;
+				AddNew<EditModelDialog>(basics, "cboModelId_AddNewSelected", "textBoxModel", modelName);
+				form.Save();
+			}
+			DOLookupExternal model = ((DOLookupExternal)environment.SelectLookupExternal(make.Id)).Branches.Cast<DOLookupExternal>().Single(lookup => lookup.Name == modelName);
+
+			using (var wizard = new WizardModel(context, VehicleClass.Car))
+			{
+				wizard.Show();
+				TreeAction tree = AllControls(wizard).OfType<TreeAction>().Single();
+				tree.SelectedObject = model;
+				tree.EditButton.PerformClick();
+				// The edit step's model page (shown for a model only) holds its name.
+				Assert.Equal(modelName, AllControls(wizard).OfType<AppTextBox>().Single(text => text.Name == "textBoxModel" && text.Visible).Value);
+			}
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, new BFVehicle(context).SelectVehicle(vehicle.VehicleId, false)))
+			{
+				Assert.Equal(model.Id, Field<AppComboBox>(Field<PassengerVehicleBasics>(form, "viewBasicDetails"), "cboModelId").SelectedGuid);
+			}
+		}
+
+		// Basics › Body Style › <Add New...>: the body style is listed by the body style wizard
+		// (Manage Vehicle Assignments › Car › Body Style) and by the vehicle form opened again.
+		[Fact]
+		public void BodyStyleAddedOnTheVehicleFormIsListedInItsWizardAndOnReopen()
+		{
+			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
+			string styleName = "Body46 " + Guid.NewGuid().ToString("N");
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
+			{
+				AddNew<EditBodyStyleDialog>(Field<PassengerVehicleBasics>(form, "viewBasicDetails"), "cboBodyStyleId_AddNewSelected", "Name", styleName);
+				form.Save();
+			}
+			vehicle = new BFVehicle(context).SelectVehicle(vehicle.VehicleId, false);
+
+			using (var wizard = new WizardBodyStyle(context, VehicleClass.Car))
+			{
+				wizard.Show();
+				Assert.Contains(vehicle.BodyStyleId, AllControls(wizard).OfType<ViewContainer>().Single().GetObjects().Cast<DOLookupExternal>().Select(style => style.Id));
+			}
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
+			{
+				AppComboBox styles = Field<AppComboBox>(Field<PassengerVehicleBasics>(form, "viewBasicDetails"), "cboBodyStyleId");
+				Assert.Equal(styleName, ((DOLookupExternal)styles.SelectedValue).Name);
+			}
+		}
+
+		// Expenses › New Expense › Category › <Add New...>: the category is listed by the next
+		// expense's form.
+		[Fact]
+		public void ExpenseCategoryAddedOnTheExpenseFormIsListedThereAgain()
+		{
+			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
+			var bfVehicle = new BFVehicle(context);
+			DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+			using (var form = new PassengerVehicleExpenseDetailForm(context, expense, false))
+			{
+				form.Show();
+				AddNew<EditLookupExternalDialog>(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), "CmbCategory_AddNewSelected", "Name", "Category46");
+			}
+			Assert.NotEqual(Guid.Empty, expense.CategoryId);
+
+			using (var form = new PassengerVehicleExpenseDetailForm(context, bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense), false))
+			{
+				form.Show();
+				Assert.True(Field<AppComboBox>(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), "CmbCategory").Contains(expense.CategoryId));
+			}
+		}
+	}
+}
