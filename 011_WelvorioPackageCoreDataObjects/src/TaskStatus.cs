@@ -12,8 +12,8 @@ namespace Welvorio.Package.Core.DataObjects
         Abandon,
         Abstract,
         Complete = Completed,
-        Due = 3004,
-        Executing,
+        Due = Pending,
+        Executing = 3005,
         NotDue,
         Ready,
         Scheduled
