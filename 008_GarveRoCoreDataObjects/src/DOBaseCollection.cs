@@ -35,7 +35,8 @@ namespace GarveRo.Core.DataObjects
 		}
 
 		/// <summary>
-		/// The first object with the given Id, or null when none has it.
+		/// The first object with the given Id, or else the first branch with it at any depth of a
+		/// tree here, or null when none has it.
 		/// </summary>
 		public DOBase Get(Guid id)
 		{
@@ -43,6 +44,13 @@ namespace GarveRo.Core.DataObjects
 			{
 				if (dataObject.Id == id)
 					return dataObject;
+			}
+
+			foreach (DOBase dataObject in this.List)
+			{
+				DOBase branch = dataObject is IDOTree ? ((IDOTree)dataObject).Branches.Get(id) : null;
+				if (branch != null)
+					return branch;
 			}
 
 			return null;
