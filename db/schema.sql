@@ -107,8 +107,8 @@ create procedure bspTaskSearch(in ownerId varchar(36), in taskTypeId varchar(36)
 -- issue 12 (i12b): the vehicle search (BRVehicle.SearchVehicles, the Vehicles tab): the vehicles of a dealership (an empty
 -- id is any) and of a party (the owner or the buyer of their sale; for view 1410, PartyVehicleSales, the vehicles sold
 -- to the party, a customer of their sale, and 1420, PartyVehiclePurchases, those bought from it, a customer of the sale
--- that took them in), whose stock no, registration, VIN/chassis, name or
--- description holds the query (searchField 100 its id, or one of the ids the query joins, 1000 the stock no, 2000 the registration, 3000 the VIN or chassis,
+-- that took them in), whose stock no, registration, VIN/chassis, name,
+-- description or make's or model's name holds the query (searchField 100 its id, or one of the ids the query joins, 1000 the stock no, 2000 the registration, 3000 the VIN or chassis,
 -- any other all of them); stock vehicles only (RecordType 0; any type when searchField 100 gives their ids: templates,
 -- 10, are the vehicle templates' own); soldState 20 those without a sale, 30 those with one, 40 the inactive ones (the others all
 -- active ones); view 1000000 (NoVehicles) none; purchased between the two dates; with the sale columns of the vehicle's
@@ -121,7 +121,7 @@ create procedure usp_SearchVehicles(in ownerId varchar(36), in vehicleView int, 
       and (dealershipId = '00000000-0000-0000-0000-000000000000' or v.CompanyId = dealershipId)
       and (partyId = '00000000-0000-0000-0000-000000000000' or vehicleView not in (1410, 1420) and (v.CompanyId = partyId or ls.CompanyId = partyId)
         or vehicleView in (1410, 1420) and exists (select 1 from SaleVehicle sv inner join Sale s on s.SaleId = sv.SaleId inner join SaleCustomer sc on sc.SaleId = s.SaleId where sv.VehicleId = v.VehicleId and sv.SaleVehicleType = case vehicleView when 1410 then 0 else 1 end and sv.Deleted = 0 and s.Deleted = 0 and sc.Deleted = 0 and (sc.ContactId = partyId or sc.CompanyId = partyId)))
-      and (query is null or query = '' or searchField = 100 and instr(query, v.VehicleId) > 0 or searchField = 1000 and cast(v.StockNo as char) = query or searchField = 2000 and v.RegNo like concat('%', query, '%') or searchField = 3000 and (v.VIN like concat('%', query, '%') or v.ChassisNo like concat('%', query, '%')) or searchField not in (100, 1000, 2000, 3000) and (cast(v.StockNo as char) = query or v.RegNo like concat('%', query, '%') or v.VIN like concat('%', query, '%') or v.ChassisNo like concat('%', query, '%') or v.Name like concat('%', query, '%') or v.Description like concat('%', query, '%')))
+      and (query is null or query = '' or searchField = 100 and instr(query, v.VehicleId) > 0 or searchField = 1000 and cast(v.StockNo as char) = query or searchField = 2000 and v.RegNo like concat('%', query, '%') or searchField = 3000 and (v.VIN like concat('%', query, '%') or v.ChassisNo like concat('%', query, '%')) or searchField not in (100, 1000, 2000, 3000) and (cast(v.StockNo as char) = query or v.RegNo like concat('%', query, '%') or v.VIN like concat('%', query, '%') or v.ChassisNo like concat('%', query, '%') or v.Name like concat('%', query, '%') or v.Description like concat('%', query, '%') or exists (select 1 from LookupExternal le where le.LookupExternalId in (v.ManuId, v.ModelId) and le.Deleted = 0 and le.Name like concat('%', query, '%'))))
       and (soldState = 40 and v.Active = 0 or soldState <> 40 and v.Active = 1 and (soldState = 20 and ls.VehicleId is null or soldState = 30 and ls.VehicleId is not null or soldState not in (20, 30)))
       and v.PurchaseDate >= asFrom and date(v.PurchaseDate) <= asAt) x
   where RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
