@@ -67,6 +67,8 @@ namespace Dealership.Tests
 					form.Controls.Add(tab);
 					tab.Initialize(userContext);
 					tab.Bind(null);
+					// The user picks the vehicle's dealership (the list holds the other tests' too) and searches.
+					Field<AppComboBox>(tab, "cboDealership").SelectedGuid = userContext.OwnerCompanyId;
 					Field<AppTextBox>(tab, "ctlSearchText").Value = make.Name;
 					Call(tab, "cbtnSearch_Click", null, EventArgs.Empty);
 					var grid = Field<ViewContainer>(tab, "mViewVehicles");
