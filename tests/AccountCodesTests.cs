@@ -8,6 +8,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop.Administration.Options;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -17,11 +18,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class AccountCodesTests
 	{
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
 		// An account code typed into a category's dialog (as the account codes form opens it on the
 		// configuration's own categories) is saved with the configuration, and the accounting export
 		// reads it from its category list.

@@ -17,6 +17,7 @@ using Welvorio.RichClient.MC3Controls.View.Opportunity;
 using Welvorio.RichClient.MC3Desktop.Opportunity;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -27,11 +28,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class ActivitiesFinanceCalcTests
 	{
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
 		private static DAEnvironment Database()
 		{
 			return new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);

@@ -19,6 +19,7 @@ using Welvorio.RichClient.MC3Desktop.Administration.TaskPlan;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -37,23 +38,6 @@ namespace Dealership.Tests
         private static ApplicationUserContext UserContext()
         {
             return new ApplicationUserContext("key", ConnectionString);
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in AllControls(child))
-                {
-                    yield return grandChild;
-                }
-            }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         // A lookup row saved through the rules, so that their lookup cache reloads.

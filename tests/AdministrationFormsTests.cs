@@ -20,6 +20,7 @@ using Welvorio.Utilities.Common.Constants;
 using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -29,23 +30,6 @@ namespace Dealership.Tests
     /// </summary>
     public class AdministrationFormsTests
     {
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in AllControls(child))
-                {
-                    yield return grandChild;
-                }
-            }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         // Dealerships and their settings (Home's add dealer group → WizardDealership): a new
         // dealership's physical and postal addresses, typed into the wizard's address steps, are
         // saved by its last (extension) step and read back from the database.

@@ -19,6 +19,7 @@ using Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate;
 using Welvorio.RichClient.MC3Desktop.Parts;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -28,18 +29,6 @@ namespace Dealership.Tests
 	public class AdministrationToolStripTests
 	{
 		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
-
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-				{
-					yield return grandChild;
-				}
-			}
-		}
 
 		private static T Named<T>(Control parent, string name) where T : Control
 		{

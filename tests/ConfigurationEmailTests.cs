@@ -6,6 +6,7 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -17,11 +18,6 @@ namespace Dealership.Tests
 		private static ApplicationUserContext UserContext()
 		{
 			return new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 
 		// Saves the configuration as the configuration form does, after change, and reads it afresh.

@@ -23,6 +23,7 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -33,16 +34,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class ContactsCrmTests
 	{
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
-		private static object Invoke(object owner, string name, params object[] args)
-		{
-			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-		}
-
 		/// <summary>A system administrator of a dealership of the test's own, logged in; the seed's configuration.</summary>
 		private static ApplicationUserContext LogIn()
 		{

@@ -15,6 +15,7 @@ using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -25,11 +26,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class DealerzoneReportsDocumentsTests
 	{
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
 		private static DOVehicle StockVehicle(ApplicationUserContext userContext, string regNo)
 		{
 			var bfEnvironment = new BFEnvironment(userContext);

@@ -12,6 +12,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Export;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -30,11 +31,6 @@ namespace Dealership.Tests
 		private static DOLookupInternal PersistType(ExportPersistType member)
 		{
 			return new BFEnvironment(new ApplicationUserContext("key", ConnectionString)).SelectLookupInternal(LookupInternalCollection.ExportPersistType, (int)member);
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 
 		// The spec editor: a changed command type shows its fields at once, and Save's Fill keeps the

@@ -16,6 +16,7 @@ using Welvorio.RichClient.MC3Controls.View.Extensions;
 using Welvorio.RichClient.MC3Desktop.Administration.Extensions;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -35,23 +36,6 @@ namespace Dealership.Tests
         private static ApplicationUserContext UserContext()
         {
             return new ApplicationUserContext("key", ConnectionString);
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in AllControls(child))
-                {
-                    yield return grandChild;
-                }
-            }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         // Export tab (miExport_Click): the tab lists the export specs that the user holds a right

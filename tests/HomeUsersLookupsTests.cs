@@ -18,6 +18,7 @@ using Welvorio.RichClient.MC3Desktop.Administration.User;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -27,26 +28,9 @@ namespace Dealership.Tests
 	/// </summary>
 	public class HomeUsersLookupsTests
 	{
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-				{
-					yield return grandChild;
-				}
-			}
-		}
-
 		private static T Named<T>(Control parent, string name) where T : Control
 		{
 			return AllControls(parent).OfType<T>().First(control => control.Name == name);
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 
 		// Add User: on the rights step the tree takes the focus as a click on a right gives it (under

@@ -13,6 +13,7 @@ using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -23,23 +24,6 @@ namespace Dealership.Tests
 	public class ListingJobsTests
 	{
 		private static readonly Guid SeedMotors = new Guid("5eed0000-0000-4000-8000-000000000010");
-
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-				{
-					yield return grandChild;
-				}
-			}
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
 
 		// The Autobase dialog's top picks button opens the listing dialog on Seed Motors: it signs the seed's
 		// dealer in at PribeLia (its stored user name and password, encrypted) with the app's client, shows

@@ -15,6 +15,7 @@ using Welvorio.RichClient.MC3Desktop.Administration.Model;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -25,28 +26,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class LookupCollectionsTests
 	{
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-				{
-					yield return grandChild;
-				}
-			}
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
-		private static void Invoke(object owner, string name, params object[] args)
-		{
-			owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-		}
-
 		// Picks <Add New...> on a list (its handler, named addNew, on view): the dialog of type T it
 		// opens gets name in its text box named box (on the tick after its load bound it) and its OK.
 		private static void AddNew<T>(object view, string addNew, string box, string name) where T : Form

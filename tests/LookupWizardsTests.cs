@@ -12,6 +12,7 @@ using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.ExportText;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -22,18 +23,6 @@ namespace Dealership.Tests
 	public class LookupWizardsTests
 	{
 		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
-
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-				{
-					yield return grandChild;
-				}
-			}
-		}
 
 		[Fact]
 		public void ExportTextWizardSavesANewExportText()

@@ -13,6 +13,7 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Desktop.Accounting;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -98,18 +99,6 @@ namespace Dealership.Tests
                 DOAccPurchaseOrderResult listed = Assert.IsType<DOAccPurchaseOrderResult>(results.GetObjects().Get(order.Id));
                 Assert.True(listed.OrderNo > 0);
                 Assert.Equal(supplier.Name, listed.SupplierCaption);
-            }
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in AllControls(child))
-                {
-                    yield return grandChild;
-                }
             }
         }
 

@@ -14,6 +14,7 @@ using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.ProductFamily;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -107,16 +108,5 @@ namespace Dealership.Tests
 			Assert.Equal(7m, saved.SaleAmount);
 		}
 
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-				{
-					yield return grandChild;
-				}
-			}
-		}
 	}
 }

@@ -18,6 +18,7 @@ using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.Currency;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -86,18 +87,6 @@ namespace Dealership.Tests
 
 			Assert.Contains(lookup.Id, environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.CalendarColor).Ids);
 			Assert.DoesNotContain(lookup.Id, environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.AccExportCategoryInternal).Ids);
-		}
-
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-				{
-					yield return grandChild;
-				}
-			}
 		}
 
 		// Takes one SMTP message on 127.0.0.2 at the port SmtpClient uses (the config's, else 25) and gives its envelope

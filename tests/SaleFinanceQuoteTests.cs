@@ -19,6 +19,7 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -36,11 +37,6 @@ namespace Dealership.Tests
 				foreach (Control grandChild in AllControls(child))
 					yield return grandChild;
 			}
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 		}
 
 		// The sale as the Sales tab opens it, on its Payments tab.

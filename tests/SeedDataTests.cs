@@ -17,6 +17,7 @@ using Welvorio.RichClient.MC3Desktop.Sale;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -27,16 +28,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class SeedDataTests
 	{
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
-		private static object Invoke(object owner, string name, params object[] args)
-		{
-			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-		}
-
 		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
 		{
 			foreach (Control child in parent.Controls)

@@ -14,6 +14,7 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -25,11 +26,6 @@ namespace Dealership.Tests
 	{
 		// A connection string of its own keeps the rules' caches (keyed by it) apart from other tests'.
 		private static readonly string ConnectionString = SqlStandInTests.ConnectionString + ";Application Name=TabViewsTests";
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
 
 		[Fact]
 		public void VehiclesTabListsASavedStockVehicle()

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Transactions;
 using GarveRo.Core.Common.Cryptography;
 using GarveRo.Core.Common.Session;
@@ -8,6 +10,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Control = System.Windows.Forms.Control;
 
 namespace Dealership.Tests
 {
@@ -18,6 +21,30 @@ namespace Dealership.Tests
 	/// </summary>
 	internal static class TestState
 	{
+		// A form's or view's controls at any depth, and a control's private field and method by name: how
+		// the tests reach what a user clicks and types into.
+		internal static IEnumerable<Control> AllControls(Control parent)
+		{
+			foreach (Control child in parent.Controls)
+			{
+				yield return child;
+				foreach (Control grandChild in AllControls(child))
+				{
+					yield return grandChild;
+				}
+			}
+		}
+
+		internal static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		internal static object Invoke(object owner, string name, params object[] args)
+		{
+			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
 		// The rules keep lookups, currencies, tax statuses and the configuration rows in static caches
 		// (BRBase, for every session of the process); rows that a test writes past the rules are seen
 		// only once these are dropped.

@@ -15,6 +15,7 @@ using Welvorio.RichClient.MC3Desktop.Administration.User;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -24,18 +25,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class TextsTests
 	{
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control child in parent.Controls)
-			{
-				yield return child;
-				foreach (Control grandChild in AllControls(child))
-				{
-					yield return grandChild;
-				}
-			}
-		}
-
 		// The text in column of the grid's row whose key column holds text.
 		private static string Cell(Control parent, string key, string text, string column)
 		{

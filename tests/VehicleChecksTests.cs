@@ -16,6 +16,7 @@ using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -25,11 +26,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class VehicleChecksTests
 	{
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
 		private static ApplicationUserContext LogIn()
 		{
 			return TestState.LogInAdministrator("Checker");

@@ -22,6 +22,7 @@ using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -31,16 +32,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class VehicleFormFaultsTests
 	{
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
-		private static void Invoke(object owner, string name, params object[] args)
-		{
-			owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-		}
-
 		/// <summary>A system administrator of a dealership of the test's own, logged in; the seed's configuration.</summary>
 		private static ApplicationUserContext LogIn()
 		{

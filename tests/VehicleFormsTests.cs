@@ -13,6 +13,7 @@ using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -21,11 +22,6 @@ namespace Dealership.Tests
     /// </summary>
     public class VehicleFormsTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         /// <summary>
         /// A new passenger vehicle opened in the form that VehicleFormBase.CreateVehicleForm picks for
         /// its class, its registration and VIN typed into the basics tab, saved with the form's Save

@@ -14,6 +14,7 @@ using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -23,11 +24,6 @@ namespace Dealership.Tests
     public class VehicleJobsTests
     {
         private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
 
         private static ApplicationUserContext UserContext()
         {

@@ -15,6 +15,7 @@ using Welvorio.RichClient.MC3Controls.View.Export;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -24,16 +25,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class VehicleMakeModelSearchTests
 	{
-		private static object Call(object owner, string name, params object[] args)
-		{
-			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-		}
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
-
 		// A vehicle of a make and its model (a branch of the make, as the vehicle form's Add New saves
 		// them): the Vehicles tab's search on All Fields for the make lists it, its Make/Model with the model.
 		[Fact]
@@ -70,7 +61,7 @@ namespace Dealership.Tests
 					// The user picks the vehicle's dealership (the list holds the other tests' too) and searches.
 					Field<AppComboBox>(tab, "cboDealership").SelectedGuid = userContext.OwnerCompanyId;
 					Field<AppTextBox>(tab, "ctlSearchText").Value = make.Name;
-					Call(tab, "cbtnSearch_Click", null, EventArgs.Empty);
+					Invoke(tab, "cbtnSearch_Click", null, EventArgs.Empty);
 					var grid = Field<ViewContainer>(tab, "mViewVehicles");
 					DateTime until = DateTime.Now.AddSeconds(60);
 					while (!grid.HasItem(vehicle.VehicleId) && DateTime.Now < until)
@@ -114,8 +105,8 @@ namespace Dealership.Tests
 				// Its confirmation is closed as it shows.
 				answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != host).ToList().ForEach(f => f.Close());
 				answer.Start();
-				Call(tab, "NewExportHeaderItem_Selected", create, new DataObjectEventArgs(create.ExportSpec));
-				Call(tab, "NewExportHeaderItem_Selected", create, new DataObjectEventArgs(create.ExportSpec));
+				Invoke(tab, "NewExportHeaderItem_Selected", create, new DataObjectEventArgs(create.ExportSpec));
+				Invoke(tab, "NewExportHeaderItem_Selected", create, new DataObjectEventArgs(create.ExportSpec));
 			}
 
 			DOTaskPlan plan = database.SelectWhere(typeof(DOTaskPlan), "CustomField1 = {0}", spec.ExportSpecId.ToString()).OfType<DOTaskPlan>().Single();

@@ -13,6 +13,7 @@ using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -22,11 +23,6 @@ namespace Dealership.Tests
     public class VehicleToolsTests
     {
         private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
 
         /// <summary>
         /// Home's expense invoice command opens the recon expense invoice form. A line given a stock

@@ -17,6 +17,7 @@ using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -28,11 +29,6 @@ namespace Dealership.Tests
 	public class VehiclesTabTests
 	{
 		private static readonly string ConnectionString = SqlStandInTests.ConnectionString;
-
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-		}
 
 		// The seeded dealer, logged in as Home's user is.
 		private static ApplicationUserContext Dealer()
