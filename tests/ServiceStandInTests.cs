@@ -293,7 +293,7 @@ namespace Dealership.Tests
 
 			new BFDealerzone(session).GetAccountData(1001, "dealer", passwordHash, out string encryptionKey, out string connectionString);
 
-			Assert.Equal("local-encryption-key", encryptionKey);
+			Assert.Equal("key", encryptionKey);
 			Assert.Equal("Data Source=127.0.0.1,14330;Initial Catalog=Dealership;User ID=dealership;Password=dealership;Encrypt=False", connectionString);
 			Assert.ThrowsAny<Exception>(() => new BFDealerzone(session).GetAccountData(1002, "dealer", passwordHash, out encryptionKey, out connectionString));
 		}

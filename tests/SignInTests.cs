@@ -1,6 +1,9 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.Utilities.Common.Cryptography;
 using Welvorio.RichClient.MC3Controls.Dialog;
 using Xunit;
 
@@ -9,7 +12,7 @@ namespace Dealership.Tests
 	/// <summary>
 	/// Sign-in by account number: the login with an account number and no connection string (the start with
 	/// AccountNo= alone, or the connection dialog's Dealer Login) finds the account's database through the
-	/// Dealerzone stand-in without a stored Dealerzone login, then logs in there.
+	/// Dealerzone stand-in without a stored Dealerzone login, then logs in there with the key it hands out.
 	/// </summary>
 	public class SignInTests : IDisposable
 	{
@@ -24,7 +27,7 @@ namespace Dealership.Tests
 			MethodInfo authenticate = typeof(SecurityDialog).GetMethod("Authenticate", BindingFlags.NonPublic | BindingFlags.Instance);
 			using (var dialog = new SecurityDialog("dealer", "wrong-password") { AccountNo = 1001 })
 			{
-				Assert.Throws<TargetInvocationException>(() => authenticate.Invoke(dialog, null));
+				Assert.Contains("password is incorrect", Assert.Throws<TargetInvocationException>(() => authenticate.Invoke(dialog, null)).InnerException.Message);
 				Assert.Null(dialog.CurrentUserContext);
 			}
 			TestState.ClearAmbientTransaction();
@@ -34,6 +37,9 @@ namespace Dealership.Tests
 				Assert.Contains("Initial Catalog=Dealership", dialog.ConnectionString);
 				Assert.NotNull(dialog.CurrentUserContext);
 				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				// The account's key reads the seed's secrets, as the extension step's Autobase row reads its ID.
+				var dealership = (DOContactBase)new BFCompany(dialog.CurrentUserContext).SelectDealershipsAdmin().Get(dialog.CurrentUserContext.OwnerCompanyId);
+				Assert.Equal("DEALER1", Hashing.Decrypt(dealership.ContactExtDealership.TMUsername, dialog.EncryptionKey));
 			}
 		}
 	}

@@ -1,11 +1,13 @@
 using System;
 using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Controls.View.Report;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop;
@@ -14,6 +16,7 @@ using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Welvorio.Utilities.Common.Constants;
 using Xunit;
+using static Dealership.Tests.TestState;
 using Constants = Welvorio.RichClient.MC3Desktop.Constants;
 using Timer = System.Windows.Forms.Timer;
 
@@ -59,10 +62,8 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Dealership wizard › extension step: each enabled row's Edit opens the dialog its caption names
-		// (six were wired to other rows' handlers: the Autobase dialog opened from "MyCarcheck:"…).
-		[Fact]
-		public void EachExtensionRowsEditOpensItsCaptionsDialog()
+		// The dealership wizard's extension step (as Administration's dealership wizard shows it) of a new dealership.
+		private static void InExtensionStep(Action<DealershipExtension> use)
 		{
 			var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
 			var wizardContext = new WizardContextDealership(context, VehicleClass.None);
@@ -73,12 +74,26 @@ namespace Dealership.Tests
 				host.Controls.Add(step);
 				host.Show();
 				step.WizardOpened(AppWizardButton.Next);
-				var view = (DealershipExtension)step.GetType().GetField("dealershipExtension1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(step);
+				use(Field<DealershipExtension>(step, "dealershipExtension1"));
+			}
+		}
+
+		private static string Caption(DealershipExtension view, AppButton edit)
+		{
+			return view.Controls.OfType<AppLabel>().Where(label => label.Top == edit.Top).OrderBy(label => label.Left).First().Caption;
+		}
+
+		// Dealership wizard › extension step: each enabled row's Edit opens the dialog its caption names
+		// (six were wired to other rows' handlers: the Autobase dialog opened from "MyCarcheck:"…).
+		[Fact]
+		public void EachExtensionRowsEditOpensItsCaptionsDialog()
+		{
+			InExtensionStep(view =>
+			{
 				AppButton[] edits = view.Controls.OfType<AppButton>().Where(edit => edit.Enabled).ToArray();
 				Assert.Equal(9, edits.Length);
 				foreach (AppButton edit in edits)
 				{
-					string caption = view.Controls.OfType<AppLabel>().Where(label => label.Top == edit.Top).OrderBy(label => label.Left).First().Caption;
 					Form dialog = null;
 					using (var close = new Timer { Interval = 100 })
 					{
@@ -86,9 +101,47 @@ namespace Dealership.Tests
 						close.Start();
 						edit.PerformClick();
 					}
-					Assert.Contains(dialog.GetType().Name.Replace("ContactExtensionDealership", "").Replace("ConfigForm", ""), caption);
+					Assert.Contains(dialog.GetType().Name.Replace("ContactExtensionDealership", "").Replace("ConfigForm", ""), Caption(view, edit));
 				}
-			}
+			});
+		}
+
+		// The Autobase dialog's Update… opens the Autobase ID form at its designed size (under Mono its
+		// AutoSize with GrowAndShrink over docked children shrank it to about 6×39 pixels).
+		[Fact]
+		public void AutobaseIdFormOpensAtItsDesignedSize()
+		{
+			Size size = Size.Empty;
+			InExtensionStep(view =>
+			{
+				AppButton edit = view.Controls.OfType<AppButton>().Where(button => button.Enabled).First(button => Caption(view, button).StartsWith("Autobase"));
+				bool updated = false;
+				using (var click = new Timer { Interval = 100 })
+				{
+					click.Tick += (sender, e) =>
+					{
+						Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal);
+						if (dialog is ContactExtensionDealershipAutobaseIdConfigForm)
+						{
+							size = dialog.Size;
+							dialog.Close();
+						}
+						else if (dialog != null && !updated)
+						{
+							updated = true;
+							AppButton update = AllControls(dialog).OfType<AppButton>().Single(button => button.Name == "btnCreate");
+							dialog.BeginInvoke(new Action(update.PerformClick));
+						}
+						else if (!size.IsEmpty)
+						{
+							dialog?.Close();
+						}
+					};
+					click.Start();
+					edit.PerformClick();
+				}
+			});
+			Assert.True(size.Width >= 407 && size.Height >= 121, size.ToString());
 		}
 	}
 }

@@ -49,8 +49,8 @@ function encrypt(text, key) {
   return Buffer.concat([cipher.update(Buffer.from(text, 'utf16le')), cipher.final()]).toString('base64');
 }
 
-function account(username, passwordHash) {
-  return config.accounts.find(a => a.username === username && a.passwordHash === passwordHash);
+function account(customerNumber, username) {
+  return config.accounts.find(a => String(a.customerNumber) === customerNumber && a.username === username);
 }
 
 // Blob storage of an account (Azurite, stubs/start.sh): a container per account and kind, made on first
@@ -130,8 +130,9 @@ const operations = {
       '<b:' + name + '>' + escape(String(settings[name])) + '</b:' + name + '>').join('') + '</GetAccountSettingsResult>');
   },
   GetMc3AccountData: (req, res, args) => {
-    const found = account(args.username, args.password);
-    if (!found || String(found.customerNumber) !== args.customerNumber) return fault(res, 'Unknown account');
+    const found = account(args.customerNumber, args.username);
+    if (!found) return fault(res, 'Unknown account');
+    if (found.passwordHash !== args.password) return fault(res, 'The password is incorrect.');
     reply(res, 'GetMc3AccountData', '<GetMc3AccountDataResult xmlns:b="' + dtos + '"><b:EncryptedConnectionString>'
       + encrypt(found.connectionString, found.encryptionKey) + '</b:EncryptedConnectionString><b:EncryptionKey>'
       + escape(found.encryptionKey) + '</b:EncryptionKey></GetMc3AccountDataResult>');

@@ -197,7 +197,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             AcceptButton = buttonOk;
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            AutoSize = true;
             AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             CancelButton = buttonCancel;
             ClientSize = new System.Drawing.Size(407, 121);
