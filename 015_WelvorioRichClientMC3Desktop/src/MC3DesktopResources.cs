@@ -1,7 +1,7 @@
 namespace Welvorio.RichClient.MC3Desktop
 {
 	/// <summary>
-	/// Resource string holder for the desktop's administration wizards; each text holds what its name says, and
+	/// Resource string holder for the desktop's administration wizards; each text holds what its callers show, and
 	/// the captions that the list steps also compare as command names, which return their own name.
 	/// </summary>
 	public static class MC3DesktopResources
@@ -9,11 +9,11 @@ namespace Welvorio.RichClient.MC3Desktop
 		public static class Common
 		{
 			public static string GLOBAL_ADD { get { return "GLOBAL_ADD"; } }
-			public static string GLOBAL_CLOSE { get { return "Global close"; } }
+			public static string GLOBAL_CLOSE { get { return "Close"; } }
 			public static string GLOBAL_DELETE { get { return "GLOBAL_DELETE"; } }
 			public static string GLOBAL_EDIT { get { return "GLOBAL_EDIT"; } }
-			public static string GLOBAL_FINISH { get { return "Global finish"; } }
-			public static string GLOBAL_WARNING_TITLE { get { return "Global warning"; } }
+			public static string GLOBAL_FINISH { get { return "Finish"; } }
+			public static string GLOBAL_WARNING_TITLE { get { return "Warning"; } }
 		}
 
 		public static class Administration
@@ -22,17 +22,17 @@ namespace Welvorio.RichClient.MC3Desktop
 			{
 				public static class EditTyreConditionDialog
 				{
-					public static string AppFormCaption { get { return "App form"; } }
+					public static string AppFormCaption { get { return "Tyre condition"; } }
 				}
 
 				public static class WizardStepTyreConditionEdit
 				{
-					public static string AppWizardStepTitle { get { return "App wizard step"; } }
+					public static string AppWizardStepTitle { get { return "Tyre condition"; } }
 				}
 
 				public static class WizardStepTyreConditionList
 				{
-					public static string AppMessageDelete { get { return "App message delete {0}"; } }
+					public static string AppMessageDelete { get { return "Delete the tyre condition {0}?"; } }
 					public static string AppWizardStepTitle { get { return "App wizard step"; } }
 				}
 			}
@@ -41,12 +41,12 @@ namespace Welvorio.RichClient.MC3Desktop
 			{
 				public static class WizardStepWheelCompositionEdit
 				{
-					public static string AppWizardStepTitle { get { return "App wizard step"; } }
+					public static string AppWizardStepTitle { get { return "Wheel composition"; } }
 				}
 
 				public static class WizardStepWheelCompositionList
 				{
-					public static string AppMessageDelete { get { return "App message delete {0}"; } }
+					public static string AppMessageDelete { get { return "Delete the wheel composition {0}?"; } }
 					public static string AppWizardStepTitle { get { return "App wizard step"; } }
 				}
 			}

@@ -1,39 +1,39 @@
 namespace Welvorio.RichClient.MC3Desktop
 {
     /// <summary>
-    /// Texts of the administration wizards' resource files, which are not in the source: each holds what its name says.
+    /// Texts of the administration wizards' resource files, which are not in the source: each text holds what its callers show.
     /// </summary>
     internal static class AdministrationResources
     {
         internal static string Z65054 => string.Empty;
         // The dealership wizard's texts (Administration/Dealership).
-        internal static string WizardCaptionDealership => "Wizard caption dealership";
-        internal static string WizardStepDealershipEditTextAdd => "Wizard step dealership edit text add";
-        internal static string WizardStepDealershipEditTextEdit => "Wizard step dealership edit text edit";
-        internal static string WizardStepDealershipEditTitle => "Wizard step dealership edit";
+        internal static string WizardCaptionDealership => "Dealerships";
+        internal static string WizardStepDealershipEditTextAdd => "Enter the new dealership's details.";
+        internal static string WizardStepDealershipEditTextEdit => "Change the dealership's details.";
+        internal static string WizardStepDealershipEditTitle => "Dealership details";
         internal static string DisplayMemberName => "Display member name";
-        internal static string MessageConfirmDeleteDealership => "Confirm delete dealership {0}";
+        internal static string MessageConfirmDeleteDealership => "Delete the dealership {0}?";
     }
 
-    /// <summary>Common button texts of a resource file that is not in the source: each holds what its name says.</summary>
+    /// <summary>Common button texts of a resource file that is not in the source: each text holds what its callers show.</summary>
     internal static class UiCommon
     {
-        internal static string ButtonClose => "Button close";
+        internal static string ButtonClose => "Close";
     }
 }
 
 namespace Welvorio.RichClient.MC3Desktop
 {
-    /// <summary>Texts of the body style wizard's resource file, which is not in the source: each holds what its name says.</summary>
+    /// <summary>Texts of the body style wizard's resource file, which is not in the source: each text holds what its callers show.</summary>
     internal static class ResourceAdmin
     {
-        internal static string _TitleOptionBodyStyle => "Title option body style";
+        internal static string _TitleOptionBodyStyle => "Body style";
         internal static string _AppWizardBodyStyleOptionName => "App wizard body style option name";
         internal static string _VehicleDetailsName => "Vehicle details name";
         internal static string _WizardStepBodyStyleEditName => "Wizard step body style edit name";
     }
 
-    /// <summary>Command texts of a resource file that is not in the source: each holds what its name says.</summary>
+    /// <summary>Command texts of a resource file that is not in the source: each text holds what its callers show.</summary>
     internal static class ResourceBF
     {
         internal static string _CommandFinish => "Finish";
@@ -42,14 +42,14 @@ namespace Welvorio.RichClient.MC3Desktop
 
 namespace Welvorio.RichClient.MC3Desktop
 {
-    /// <summary>Texts of the advert spec wizard's resource file, which is not in the source: each holds what its name says.</summary>
+    /// <summary>Texts of the advert spec wizard's resource file, which is not in the source: each text holds what its callers show.</summary>
     internal static class ResourceDesktop
     {
         internal static string _AppWizardAdvertSpecName => "App wizard advert spec name";
-        internal static string _MessageAdvertSpecDelete => "Advert spec delete {0}";
+        internal static string _MessageAdvertSpecDelete => "Delete the advert spec {0}?";
         internal static string _QuestionDeleteTitle => "Delete";
-        internal static string _StepTaskAddEditAdvertSpec => "Step task add edit advert spec";
-        internal static string _TitleCaptionAdvertSpec => "Title caption advert spec";
+        internal static string _StepTaskAddEditAdvertSpec => "Advert spec details";
+        internal static string _TitleCaptionAdvertSpec => "Advert specs";
         internal static string _ViewAdvertSpecDetailsName => "_ViewAdvertSpecDetails";
         internal static string _ViewAdvertSpecListName => "_ViewList";
         internal static string _WizardStepAdvertSpecEditName => "Wizard step advert spec edit name";

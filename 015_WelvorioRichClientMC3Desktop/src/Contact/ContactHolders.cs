@@ -4,7 +4,7 @@ using Welvorio.Utilities.Common.Constants;
 namespace Welvorio.RichClient.MC3Desktop.Contact
 {
     // The contact and company forms name their texts and commands through resource holders whose
-    // resource files are not in the source. Texts hold what their names say; a command is the ViewCommands name of the
+    // resource files are not in the source. Texts hold what their callers show; a command is the ViewCommands name of the
     // command the hosted views (contact basics, party sales, vehicles, opportunities) raise, else its
     // own name; the contact form's quote, finance calculator, next action and e-mail activity are the opportunity
     // list's (OpportunitySearch) split menu items of that sense (Deliver proposal, Workup, Next action, Email).
@@ -53,15 +53,15 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         internal const string ContactTaskManagerOptionCommand = ViewCommands.ToolsTaskViewer;
         internal const string ContactDocumentOptionCommand = ViewCommands.ToolsDocumentBrowser;
 
-        internal static string LabelSaveCaption => "Label save";
-        internal static string ToolbarTaskManagerCaption => "Toolbar task manager";
-        internal static string ToolbarDocumentCaption => "Toolbar document";
+        internal static string LabelSaveCaption => "Save";
+        internal static string ToolbarTaskManagerCaption => "Task manager";
+        internal static string ToolbarDocumentCaption => "Documents";
         internal static string MenuFile => "File";
-        internal static string MessageContactUpdateSpouse => "Contact update spouse {0} {1}";
-        internal static string MessageContactUpdateTitle => "Contact update";
-        internal static string StatusObjectSaved => "Status object saved";
-        internal static string DialogDeleteRecordCaption => "Dialog delete record";
-        internal static string DialogDeleteRecordText => "Dialog delete record";
+        internal static string MessageContactUpdateSpouse => "The contact details of {0} now differ from those of the spouse {1}. Update the spouse's contact details too?";
+        internal static string MessageContactUpdateTitle => "Update spouse";
+        internal static string StatusObjectSaved => "Saved";
+        internal static string DialogDeleteRecordCaption => "Delete sale";
+        internal static string DialogDeleteRecordText => "Reason for deleting the sale:";
     }
 
     /// <summary>Texts and commands of the company form (CompanyForm).</summary>
@@ -107,9 +107,9 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         internal static string MenuSave => "Save";
         internal static string MenuFile => "File";
         internal static string TaskManager => "Task manager";
-        internal static string DocumentMenuTitle => "Document menu";
-        internal static string StatusSummarySaved => "Status summary saved";
-        internal static string DialogTitleEnterReason => "Dialog title enter reason";
-        internal static string DialogLabelEnterReason => "Dialog label enter reason";
+        internal static string DocumentMenuTitle => "Documents";
+        internal static string StatusSummarySaved => "Saved";
+        internal static string DialogTitleEnterReason => "Delete sale";
+        internal static string DialogLabelEnterReason => "Reason for deleting the sale:";
     }
 }

@@ -3,7 +3,7 @@ using Welvorio.Package.Core.DataObjects;
 namespace Welvorio.RichClient.MC3Desktop.Vehicle
 {
     // The text holders that the vehicle forms (VehicleFormBase and the class forms) name. Their
-    // resource files are not in the source, so every text holds what its name says; names that a form gives its
+    // resource files are not in the source, so every text holds what its callers show; names that a form gives its
     // controls or compares as menu commands are their own names.
 
     internal static class UIMenus
@@ -14,22 +14,22 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
         internal static string MenuCreateInvoice => "Summary sheet";
         internal static string MenuDealerzone => "Dealerzone";
         internal static string MenuDigitalCarSign => "Digital car sign";
-        internal static string MenuDigitalCarSignCarAllianceV1 => "Digital car sign car alliance v 1";
-        internal static string MenuDigitalCarSignNewRequest => "Digital car sign new request";
+        internal static string MenuDigitalCarSignCarAllianceV1 => "Car Alliance V1";
+        internal static string MenuDigitalCarSignNewRequest => "New signing request";
         internal static string MenuExportedItems => "Exported items";
         internal static string MenuFile => "File";
         internal static string MenuInbox => "Inbox";
         internal static string MenuInsights => "Insights";
-        internal static string MenuLoadCheck => "Load check";
-        internal static string MenuLoadMotorWeb => "Load motor web";
-        internal static string MenuOnBehalfAgreement => "On behalf agreement";
+        internal static string MenuLoadCheck => "Load vehicle check";
+        internal static string MenuLoadMotorWeb => "Load from MotorWeb";
+        internal static string MenuOnBehalfAgreement => "On-behalf agreement";
         internal static string MenuOnBehalfOf => "On behalf of";
-        internal static string MenuOnBehalfPurchase => "On behalf purchase";
-        internal static string MenuOnBehalfReturn => "On behalf return";
+        internal static string MenuOnBehalfPurchase => "Purchase on behalf";
+        internal static string MenuOnBehalfReturn => "Return on behalf";
         internal static string MenuProfit => "Profit";
         internal static string MenuReports => "Reports";
-        internal static string MenuRestoreCheck => "Restore check";
-        internal static string MenuRestoreMotorWeb => "Restore motor web";
+        internal static string MenuRestoreCheck => "Restore vehicle check";
+        internal static string MenuRestoreMotorWeb => "Restore MotorWeb data";
         internal static string MenuSave => "Save";
         internal static string MenuSellVehicle => "Sell vehicle";
         internal static string MenuTasks => "Tasks";
@@ -40,49 +40,49 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
     internal static class UIResources
     {
-        internal static string AttachmentCommandDocumentUploadSucceed => "Attachment command document upload succeed {0}";
-        internal static string AttachmentUnlinkDeleteQuestion => "Attachment unlink delete question {0}";
-        internal static string AttachmentUnlinkDeleteQuestions => "Attachment unlink delete questions {0}";
-        internal static string AttachmentUnlinkDeleteSucceed => "Attachment unlink delete succeed {0}";
-        internal static string CarCheckLoadErrorMessageText => "Car check load error message";
-        internal static string CarCheckLoadSuccessMessageText => "Car check load success message";
-        internal static string CarCheckUnableToPerformReversal => "Car check unable to perform reversal";
-        internal static string DigitalCarSignCreateQuestionContinueRequest => "Digital car sign create question continue request";
-        internal static string DigitalCarSignCreateQuestionResendCode => "Digital car sign create question resend code";
-        internal static string DigitalCarSignCreateResendCodeCompleted => "Digital car sign create resend code completed";
-        internal static string DigitalCarSignCreateSendCodeCompleted => "Digital car sign create send code completed";
-        internal static string DigitalCarSignRevokeQuestionRequestRevoke => "Digital car sign revoke question request revoke {0}";
-        internal static string DigitalCarSignRevokeRequestReason => "Digital car sign revoke request reason";
-        internal static string DigitalCarSignRevokeRequestRevokeCompleted => "Digital car sign revoke request revoke completed";
-        internal static string DigitalCarSignSaveChangesFirst => "Digital car sign save changes first";
-        internal static string ErrorSelectManufacturer => "Error select manufacturer";
-        internal static string ErrorSelectModel => "Error select model";
-        internal static string RoadUserEnable => "Road user enable";
-        internal static string VehicleOnBehalfPurchaseQuestion => "Vehicle on behalf purchase question {0}";
-        internal static string VehicleOnBehalfReturnQuestion => "Vehicle on behalf return question {0}";
+        internal static string AttachmentCommandDocumentUploadSucceed => "{0} document(s) uploaded";
+        internal static string AttachmentUnlinkDeleteQuestion => "Remove the attachment {0}?";
+        internal static string AttachmentUnlinkDeleteQuestions => "Remove the {0} selected attachments?";
+        internal static string AttachmentUnlinkDeleteSucceed => "{0} attachment(s) removed";
+        internal static string CarCheckLoadErrorMessageText => "Some items could not be loaded: ";
+        internal static string CarCheckLoadSuccessMessageText => "All items were loaded.";
+        internal static string CarCheckUnableToPerformReversal => "This vehicle has no trader acquisition to reverse.";
+        internal static string DigitalCarSignCreateQuestionContinueRequest => "This vehicle already has a completed signing request. Create a new one?";
+        internal static string DigitalCarSignCreateQuestionResendCode => "A signing request has already been sent for this vehicle. Send its code again?";
+        internal static string DigitalCarSignCreateResendCodeCompleted => "The signing code was sent again.";
+        internal static string DigitalCarSignCreateSendCodeCompleted => "The signing request was sent.";
+        internal static string DigitalCarSignRevokeQuestionRequestRevoke => "Revoke the signing request {0}?";
+        internal static string DigitalCarSignRevokeRequestReason => "Reason for revoking the request:";
+        internal static string DigitalCarSignRevokeRequestRevokeCompleted => "The signing request was revoked.";
+        internal static string DigitalCarSignSaveChangesFirst => "Save the vehicle's changes first.";
+        internal static string ErrorSelectManufacturer => "Select a manufacturer first.";
+        internal static string ErrorSelectModel => "Select a model first.";
+        internal static string RoadUserEnable => "Apply road user charges to this vehicle?";
+        internal static string VehicleOnBehalfPurchaseQuestion => "Purchase {0} on behalf?";
+        internal static string VehicleOnBehalfReturnQuestion => "Return {0} on behalf?";
     }
 
     internal static class MessageBoxTitleResources
     {
         internal static string Question => "Question";
         internal static string Success => "Success";
-        internal static string UnableToLoadReport => "Unable to load report";
+        internal static string UnableToLoadReport => "Report unavailable";
     }
 
     internal static class ReportResources
     {
-        internal static string BuyAtGateAgreementUK_Name => "Buy at gate agreement UK";
-        internal static string FuelAndSafetyLabelUK_Name => "Fuel and safety label UK";
-        internal static string FuelSaverZAF_Name => "Fuel saver ZAF";
-        internal static string MR1BZAF_Name => "Mr 1 bzaf";
-        internal static string TelvaRexVehicleReport_Name => "Telva rex vehicle report";
-        internal static string VehicleFinancialDetailsZAF_Name => "Vehicle financial details ZAF";
-        internal static string VehicleStockIDCard_Name => "Vehicle stock ID card";
+        internal static string BuyAtGateAgreementUK_Name => "Buy at gate agreement";
+        internal static string FuelAndSafetyLabelUK_Name => "Fuel and safety label";
+        internal static string FuelSaverZAF_Name => "Fuel saver";
+        internal static string MR1BZAF_Name => "MR1B";
+        internal static string TelvaRexVehicleReport_Name => "TelvaRex vehicle report";
+        internal static string VehicleFinancialDetailsZAF_Name => "Vehicle financial details";
+        internal static string VehicleStockIDCard_Name => "Stock ID card";
     }
 
     internal static class ClientResources
     {
-        internal static string AccountingCreateNewPOQuestion => "Accounting create new PO question";
+        internal static string AccountingCreateNewPOQuestion => "Create a new purchase order for this expense?";
         internal static string Documents => "Documents";
         internal static string Reports => "Reports";
         internal static string Utilities => "Utilities";
@@ -90,31 +90,31 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
     internal static class StatusBarResources
     {
-        internal static string SaveSuccess => "Save success";
-        internal static string VehicleOnRoadUser => "Vehicle on road user";
+        internal static string SaveSuccess => "Saved";
+        internal static string VehicleOnRoadUser => "Road user charges";
     }
 
     internal static class VehicleResources
     {
-        internal static string FuelSaverDateMissing => "Fuel saver date missing";
-        internal static string PassengerVehicleOdoRUCConditionWarningMessage => "Passenger vehicle odo RUC condition warning message";
-        internal static string SystemEventVehicleCreated => "System event vehicle created {0}";
+        internal static string FuelSaverDateMissing => "Enter the vehicle's fuel saver date first.";
+        internal static string PassengerVehicleOdoRUCConditionWarningMessage => "The odometer reading is past the road user charges end reading.";
+        internal static string SystemEventVehicleCreated => "Vehicle {0} created";
     }
 
     internal static class ExceptionResources
     {
-        internal static string CreateFormVehicleClassFail => "Create form vehicle class fail";
-        internal static string ExceptionRefreshDataErrorTitle => "Exception refresh data error";
+        internal static string CreateFormVehicleClassFail => "There is no form for this vehicle class.";
+        internal static string ExceptionRefreshDataErrorTitle => "Error";
     }
 
     internal static class MessageBoxTextResources
     {
-        internal static string ReportNotFoundErrorText => "Report not found error";
+        internal static string ReportNotFoundErrorText => "The report was not found.";
     }
 
     internal static class DealerzoneResources
     {
-        internal static string MotorWebLoadMessageText => "Motor web load message";
+        internal static string MotorWebLoadMessageText => "Load this vehicle's details from MotorWeb?";
     }
 
     internal static class ResourceMessages
@@ -129,14 +129,14 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
     internal static class ExportCriterionResources
     {
-        internal static string ExportCriterion => "Export criterion";
+        internal static string ExportCriterion => "Export criteria";
     }
 
     /// <summary>Control names and texts of the motorcycle form.</summary>
     internal static class SalesDesktopStrings
     {
         internal const string MotorcycleFormName = "MotorcycleForm";
-        internal static string MotorcycleFormText => "Motorcycle form";
+        internal static string MotorcycleFormText => "Motorcycle";
         internal static string MultiplePrintMenuText => "Multiple print menu";
         internal const string PanelExpensesSummaryName = "PanelExpensesSummary";
         internal const string PanelMainName = "PanelMain";

@@ -2,20 +2,20 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Dealership
 {
 	/// <summary>
 	/// Texts and names of the dealership wizard's steps; the resource file that holds them is not
-	/// in the source, so they hold what their names say.
+	/// in the source, so they hold what their callers show.
 	/// </summary>
 	internal static class Strings
 	{
 		public const string SURNAME_NAME = "dealershipContactDetails1";
 		public const string DEALERSHIP_CONTACTDETAILS_WIZARDSTEP_NAME = "Dealership contactdetails wizardstep";
-		public const string STEP_TITLE_DEALERSHIP_CONTACTDETAILS = "Step title dealership contactdetails";
-		public const string STEP_TITLE_DEALERSHIP_EXTENSION_VIEW = "Step title dealership extension view";
-		public const string STEP_TITLE_DEALERSHIP_FINANCE_INSURANCEDETAILS = "Step title dealership finance insurancedetails";
-		public const string STEP_TITLE_DEALERSHIP_FININSDISPLAY = "Step title dealership fininsdisplay";
-		public const string STEP_TITLE_DEALERSHIP_PHYSICALADDRESS = "Step title dealership physicaladdress";
-		public const string STEP_TITLE_DEALERSHIP_POSTALADDRESS = "Step title dealership postaladdress";
-		public const string STEP_TITLE_DEALERSHIP_WORKSHOPCONTACTDETAILS = "Step title dealership workshopcontactdetails";
-		public const string BUTTON_CAPTION_UPDATE = "Button caption update";
+		public const string STEP_TITLE_DEALERSHIP_CONTACTDETAILS = "Contact details";
+		public const string STEP_TITLE_DEALERSHIP_EXTENSION_VIEW = "Extensions";
+		public const string STEP_TITLE_DEALERSHIP_FINANCE_INSURANCEDETAILS = "Finance and insurance details";
+		public const string STEP_TITLE_DEALERSHIP_FININSDISPLAY = "Finance and insurance display";
+		public const string STEP_TITLE_DEALERSHIP_PHYSICALADDRESS = "Physical address";
+		public const string STEP_TITLE_DEALERSHIP_POSTALADDRESS = "Postal address";
+		public const string STEP_TITLE_DEALERSHIP_WORKSHOPCONTACTDETAILS = "Workshop contact details";
+		public const string BUTTON_CAPTION_UPDATE = "Update";
 	}
 
 	/// <summary>The dealership list's commands, which its step compares; each is its own name.</summary>

@@ -32,10 +32,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
         public static readonly string ClickDelete = ViewCommandHelper.TargetObjectRowDeleteCommand(NavigationContainerTargetObject.ProductFamily, NavigationContainerTargetObjectContext.None);
     }
 
-    /// <summary>Holder of the product family wizard's titles, whose resource file is not in the source; each holds what its name says.</summary>
+    /// <summary>Holder of the product family wizard's titles, whose resource file is not in the source; each text holds what its callers show.</summary>
     internal static class Global
     {
-        public static string MCProductFamily => "MC product family";
-        public static string MCPreAssembly => "MC pre assembly";
+        public static string MCProductFamily => "Breakdown insurance";
+        public static string MCPreAssembly => "Payment insurance";
     }
 }

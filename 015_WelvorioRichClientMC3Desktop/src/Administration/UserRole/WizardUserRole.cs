@@ -139,15 +139,15 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.UserRole
         public static readonly string Delete = ViewCommandHelper.TargetObjectRowDeleteCommand(NavigationContainerTargetObject.LookupExternal, NavigationContainerTargetObjectContext.None);
     }
 
-    /// <summary>Texts of the user role list, whose resource file is not in the source: each holds what its name says.</summary>
+    /// <summary>Texts of the user role list, whose resource file is not in the source: each text holds what its callers show.</summary>
     internal static class DisplayText
     {
-        public static string Management_UserRoleList_EditCaption => "User role list edit";
-        public static string Management_UserRoleList_DeleteConfirmationText => "User role list delete confirmation {0}";
-        public static string Management_UserRoleList_DeleteConfirmationCaption => "User role list delete confirmation";
-        public static string WA_Close => "WA close";
-        public static string WA_Save => "WA save";
-        public static string WT_ConstructionTypes_Edit => "WT construction types edit";
+        public static string Management_UserRoleList_EditCaption => "User roles";
+        public static string Management_UserRoleList_DeleteConfirmationText => "Delete {0}?";
+        public static string Management_UserRoleList_DeleteConfirmationCaption => "Confirm delete";
+        public static string WA_Close => "Close";
+        public static string WA_Save => "Save";
+        public static string WT_ConstructionTypes_Edit => "Construction types";
         public static string Administration_EditSaleProduct => "Edit sale product";
     }
 }
