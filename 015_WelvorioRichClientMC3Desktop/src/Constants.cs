@@ -5,7 +5,7 @@ namespace Welvorio.RichClient.MC3Desktop
     /// <summary>
     /// Holder of the desktop's command names (the values of 014's ViewCommands where it has the
     /// command, so that a view's command meets Home's branch; else each its own name) and texts
-    /// (what their names say). Shadows 011's Constants for this part.
+    /// (what their callers show). Shadows 011's Constants for this part.
     /// </summary>
     public static class Constants
     {
@@ -163,24 +163,24 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandTradeNew = ViewCommands.SaleAdd;
         public const string CommandTradeOpen = ViewCommands.SaleEdit;
         public const string CommandViewSetActiveTabHeader = ViewCommands.TabView_Open;
-        public const string MessageCertegyDMSGlobalCaption = "Certegy DMS global";
-        public const string MessageCertegyDMSNeedsSaved = "Certegy DMS needs saved";
-        public const string MessageCertegyDMSNotQuickchange = "Certegy DMS not quickchange";
-        public const string MessageCompanyLinkPersonSpouse = "Company link person spouse {0}";
+        public const string MessageCertegyDMSGlobalCaption = "Transfer";
+        public const string MessageCertegyDMSNeedsSaved = "Save the quote before transferring it.";
+        public const string MessageCertegyDMSNotQuickchange = "This quote can only be transferred from the window that opened it.";
+        public const string MessageCompanyLinkPersonSpouse = "Add the spouse {0} to the sale as well?";
         public const string MessageConfirmationCaption = "Confirmation";
         public const string MessageErrorCaption = "Error";
-        public const string MessageSaleVehicleInventoryCaption = "Sale vehicle inventory";
-        public const string MessageSaleVehicleInventoryCopy = "Sale vehicle inventory copy {0}";
-        public const string MessageVehicleProductQuoted = "Vehicle product quoted";
-        public const string MessageVehicleProtectionTabCustomerRequired = "Vehicle protection tab customer required";
-        public const string MessageVehicleProtectionTabVehicleRequired = "Vehicle protection tab vehicle required";
-        public const string MessageVehicleValidateExtended = "Vehicle validate extended {0}";
-        public const string PageWebsearchDealerzoneCaption = "Websearch dealerzone";
-        public const string PageWorkspaceWelcomeCaption = "Workspace welcome";
-        public const string QuestionVehicleProductAdd = "Vehicle product add";
-        public const string QuestionVehicleValidateExtended = "Vehicle validate extended {0}";
+        public const string MessageSaleVehicleInventoryCaption = "Sold vehicle";
+        public const string MessageSaleVehicleInventoryCopy = "{0} has already been sold. Add a copy of it as a trade-in?";
+        public const string MessageVehicleProductQuoted = "The product has been quoted.";
+        public const string MessageVehicleProtectionTabCustomerRequired = "The sale needs a customer.";
+        public const string MessageVehicleProtectionTabVehicleRequired = "The sale needs a vehicle.";
+        public const string MessageVehicleValidateExtended = "The vehicle does not meet the provider's requirements:\r\n{0}";
+        public const string PageWebsearchDealerzoneCaption = "Dealerzone web search";
+        public const string PageWorkspaceWelcomeCaption = "Home";
+        public const string QuestionVehicleProductAdd = "The product has no purchase or sale amount. Quote it again?";
+        public const string QuestionVehicleValidateExtended = "The vehicle does not meet the provider's requirements:\r\n{0}\r\n\r\nContinue anyway?";
         public const string UrlSystemHelpApplicationAbout = "Url system help application about {0} {1} {2} {3} {4}";
-        public const string ValidationSaleProductExtraMode = "Validation sale product extra mode";
-        public const string ValidationSaleProductSoldCannotAdd = "Validation sale product sold cannot add";
+        public const string ValidationSaleProductExtraMode = "This product type cannot be added here.";
+        public const string ValidationSaleProductSoldCannotAdd = "This vehicle's product of this type has already been sold and cannot be replaced.";
     }
 }

@@ -2,7 +2,7 @@ namespace Welvorio.RichClient.MC3Desktop
 {
 	/// <summary>
 	/// The desktop's texts that the product wizard and dialog read by name; the resource file that
-	/// holds them is not in the source, so they hold what their names say.
+	/// holds them is not in the source, so they hold what their callers show.
 	/// </summary>
 	internal static partial class Resources
 	{
@@ -12,7 +12,7 @@ namespace Welvorio.RichClient.MC3Desktop
 		public const string SERVICE = "Service";
 		public const string CAPTION_OK = "OK";
 		public const string CAPTION_CANCEL = "Cancel";
-		public const string TITLE_EDIT_PRODUCT = "Title edit product";
+		public const string TITLE_EDIT_PRODUCT = "Product";
 		// The message box caption of the dealership list (Administration/Dealership).
 		public const string MessageBoxCaptionApplication = "Application";
 		// The sale product qualify form's (Sale/PassengerSaleProductQualify) texts and its commands, each its own name.
@@ -31,29 +31,29 @@ namespace Welvorio.RichClient.MC3Desktop
 		public const string AddVehicleVariantCommand = "AddVehicleVariantCommand";
 		public const string Cancel = "Cancel";
 		public const string Caption = " - ";
-		public const string CloseWindow = "Close window";
-		public const string ConfirmProceedWithReferral = "Confirm proceed with referral";
-		public const string DTI_GeneralMessage = "DTI general message";
-		public const string DifferentRegularPaymentAmountBetweenDealAndDTIThresholdMessage = "Different regular payment amount between deal and DTI threshold: {0}, {1}";
+		public const string CloseWindow = "Close";
+		public const string ConfirmProceedWithReferral = "Refer the quote to the provider?";
+		public const string DTI_GeneralMessage = "Message from the provider";
+		public const string DifferentRegularPaymentAmountBetweenDealAndDTIThresholdMessage = "The regular payment of {0:#,##0.00} differs by 10% or more from the deal's monthly repayment of {1:#,##0.00}. Continue?";
 		public const string DiscardChangesQuestion = "Discard changes?";
-		public const string Msg_ProductQuoteIsConsentRequired = "Product quote is consent required";
-		public const string MustSelectMake = "Must select make";
-		public const string MustSelectModel = "Must select model";
+		public const string Msg_ProductQuoteIsConsentRequired = "The customer's consent must be acknowledged before the product is quoted.";
+		public const string MustSelectMake = "Select a make first.";
+		public const string MustSelectModel = "Select a model first.";
 		public const string NotSpecified = "Not specified";
-		public const string PSTLobHint = "PST lob hint";
-		public const string ProductFinance = "Product finance";
-		public const string ProductQualifyCaption = "Product qualify";
-		public const string ProductQualifyDialogCaption = "Product qualify dialog";
-		public const string ProductQualifyFormText = "Product qualify form";
-		public const string ProductQualifyTopHint = "Product qualify top hint";
-		public const string ProductQuoteInsufficientParameters = "Product quote insufficient parameters";
-		public const string ProductQuoteValidationException = "Product quote validation exception";
-		public const string ProductQuoteValidationExceptionDesc = "Product quote validation exception desc";
-		public const string ProductVAS = "Product VAS";
-		public const string ProductWarranty = "Product warranty";
-		public const string QualifyPrompt = "Qualify prompt";
+		public const string PSTLobHint = "This product is shown for reference only; it cannot be registered here.";
+		public const string ProductFinance = "Finance";
+		public const string ProductQualifyCaption = "Qualify product";
+		public const string ProductQualifyDialogCaption = "Qualify";
+		public const string ProductQualifyFormText = "Qualify product";
+		public const string ProductQualifyTopHint = "Enter the details the provider needs to quote this product.";
+		public const string ProductQuoteInsufficientParameters = "The product was not quoted. Correct the regular payment and try again.";
+		public const string ProductQuoteValidationException = "The vehicle does not meet the provider's requirements";
+		public const string ProductQuoteValidationExceptionDesc = "Correct the vehicle's details and try again.";
+		public const string ProductVAS = "Value-added product";
+		public const string ProductWarranty = "Warranty";
+		public const string QualifyPrompt = "Enter the details the provider needs, then click Qualify.";
 		public const string Question = "Question";
-		public const string ReferalQustion = "Referal question";
+		public const string ReferalQustion = "Referral needed";
 		public const string ValidateCommand = "ValidateCommand";
 		public const string Warning = "Warning";
 	}

@@ -1,7 +1,7 @@
 namespace Welvorio.RichClient.MC3Desktop
 {
     /// <summary>
-    /// Holder of the desktop forms' captions and messages (what their names say) and of the command names they
+    /// Holder of the desktop forms' captions and messages (what their callers show) and of the command names they
     /// send and compare (each its own name).
     /// </summary>
     public static class StringTokens
@@ -13,20 +13,20 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CMD_SALE_VIEW = "CMD_SALE_VIEW";
         public const string CMD_VEHICLE_VIEW = "CMD_VEHICLE_VIEW";
         public const string CMD_WORKSPACE_SELECTION_CHANGED = "CMD_WORKSPACE_SELECTION_CHANGED";
-        public const string ERROR_T = "Error t";
-        public const string FC_QUICK_ERROR_URL_VALIDATE = "FC quick error URL validate";
-        public const string FC_QUICK_FORM_HD_TITLE_BEG = "FC quick form hd title beg";
-        public const string FC_QUICK_FORM_HD_TITLE_END = "FC quick form hd title end";
-        public const string FC_QUICK_FORM_HD_TITLE_FULL = "FC quick form hd title full";
-        public const string FC_QUICK_FORM_HD_TITLE_QUICK = "FC quick form hd title quick";
-        public const string FC_QUICK_LOOKUP_EXTERNAL_DESC = "FC quick lookup external desc";
-        public const string FC_QUICK_LOOKUP_EXTERNAL_NAME = "FC quick lookup external";
-        public const string MONEY_OUTSTANDING_FORM_CAPTION = "Money outstanding form";
-        public const string MONEY_OUTSTANDING_FORM_OUTSTANDING = "Money outstanding form outstanding {0}";
+        public const string ERROR_T = "Error";
+        public const string FC_QUICK_ERROR_URL_VALIDATE = "The finance provider's link is not valid.";
+        public const string FC_QUICK_FORM_HD_TITLE_BEG = "Finance ";
+        public const string FC_QUICK_FORM_HD_TITLE_END = " application";
+        public const string FC_QUICK_FORM_HD_TITLE_FULL = "full";
+        public const string FC_QUICK_FORM_HD_TITLE_QUICK = "quick";
+        public const string FC_QUICK_LOOKUP_EXTERNAL_DESC = "Open this link in your browser:";
+        public const string FC_QUICK_LOOKUP_EXTERNAL_NAME = "Finance application link";
+        public const string MONEY_OUTSTANDING_FORM_CAPTION = "Money outstanding";
+        public const string MONEY_OUTSTANDING_FORM_OUTSTANDING = "Outstanding: {0}";
         public const string MONEY_OUTSTANDING_FORM_REF = "Money outstanding form ref";
-        public const string MONEY_OUTSTANDING_FORM_WARN = "Money outstanding form warn {0}";
-        public const string MY_TASKS_FORM_CAPTION = "My tasks form";
-        public const string TASK_VIEWER_FORM_TASKS = "Task viewer form tasks {0}";
-        public const string WARNING_T = "Warning t";
+        public const string MONEY_OUTSTANDING_FORM_WARN = "Mark the {0} selected payments as received?";
+        public const string MY_TASKS_FORM_CAPTION = "My tasks";
+        public const string TASK_VIEWER_FORM_TASKS = "Tasks - {0}";
+        public const string WARNING_T = "Warning";
     }
 }

@@ -8,7 +8,7 @@ using Resources;
 namespace Welvorio.RichClient.MC3Desktop.Opportunity
 {
     // The opportunity form and its activity forms name their texts, images and commands through
-    // resource holders whose resource files are not in the source. Texts hold what their names say; images are those
+    // resource holders whose resource files are not in the source. Texts hold what their callers show; images are those
     // of ClientImages that carry the same name; a command is the name of the command the hosted views
     // raise (the activities view's CommandInvokedEventArgs, the basics and progress views' names,
     // ViewCommands), else its own name.
@@ -61,17 +61,17 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         internal const string Command_ActivityResultDelete = ViewCommands.OpportunityActivityDelete;
         internal const string Command_ActivityResultPrint = CommandInvokedEventArgs.OpportunityActivityPrintSelectedCommand;
 
-        internal static string ToolTip_SaveChanges => "Tool tip save changes";
-        internal static string ToolTip_DocumentBrowser => "Tool tip document browser";
-        internal static string Form_MenuBar_File => "Bar file";
+        internal static string ToolTip_SaveChanges => "Save changes";
+        internal static string ToolTip_DocumentBrowser => "Documents";
+        internal static string Form_MenuBar_File => "File";
         internal static string Msg_Saved => "Saved";
-        internal static string Msg_OpportWinActv => "Opport win actv";
+        internal static string Msg_OpportWinActv => "Mark this opportunity as won?";
         internal static string Msg_CaptionQuestionMsg => "Question";
         internal static string Msg_CaptionAccessDenied => "Access denied";
-        internal static string Msg_CaptionNotSecure => "Not secure";
-        internal static string Msg_AccessDenied_ReportOppActivities => "Access denied report opp activities";
-        internal static string ValidationException_ClosingOpportunityMsg => "Validation exception closing opportunity";
-        internal static string CustomTextDialog_LabelSaleDeleteReason => "Label sale delete reason";
+        internal static string Msg_CaptionNotSecure => "You do not have the right to do this.";
+        internal static string Msg_AccessDenied_ReportOppActivities => "You do not have the right to print this report.";
+        internal static string ValidationException_ClosingOpportunityMsg => "Choose a closed reason before closing the opportunity.";
+        internal static string CustomTextDialog_LabelSaleDeleteReason => "Reason for deleting the sale:";
         internal static string CustomTextDialog_CaptionSaleDeleteReason => "Sale delete reason";
     }
 
@@ -79,25 +79,25 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
     internal static class Strings
     {
         internal static string OpportunityActivities => "Opportunity activities";
-        internal static string MessageNoPrintTitle => "No print";
-        internal static string MessageNoPrintText => "No print";
-        internal static string ButtonAddActivity => "Button add activity";
-        internal static string ButtonPrint => "Button print";
-        internal static string ButtonClose => "Button close";
-        internal static string MenuActivityEnquiry => "Activity enquiry";
-        internal static string MenuActivityTestDrive => "Activity test drive";
-        internal static string MenuActivityPriceMyTrade => "Activity price my trade";
-        internal static string MenuActivityFeedback => "Activity feedback";
-        internal static string MenuActivityFinanceCalculation => "Activity finance calculation";
-        internal static string MenuActivityPassengerQuote => "Activity passenger quote";
-        internal static string MenuActivityPassengerFinanceApplication => "Activity passenger finance application";
-        internal static string MenuActivityFollowUp => "Activity follow up";
-        internal static string MenuActivityGeneralNote => "Activity general note";
-        internal static string MenuActivityOutgoingEmail => "Activity outgoing email";
-        internal static string MenuActivityIncomingEmail => "Activity incoming email";
-        internal static string MenuActivityOutgoingSMS => "Activity outgoing SMS";
-        internal static string MenuActivityIncomingSMS => "Activity incoming SMS";
-        internal static string MenuActivityVehicleWanted => "Activity vehicle wanted";
+        internal static string MessageNoPrintTitle => "Cannot print";
+        internal static string MessageNoPrintText => "Select an activity to print.";
+        internal static string ButtonAddActivity => "Add activity";
+        internal static string ButtonPrint => "Print";
+        internal static string ButtonClose => "Close";
+        internal static string MenuActivityEnquiry => "Enquiry";
+        internal static string MenuActivityTestDrive => "Test drive";
+        internal static string MenuActivityPriceMyTrade => "Price my trade";
+        internal static string MenuActivityFeedback => "Feedback";
+        internal static string MenuActivityFinanceCalculation => "Finance calculation";
+        internal static string MenuActivityPassengerQuote => "Quote";
+        internal static string MenuActivityPassengerFinanceApplication => "Finance application";
+        internal static string MenuActivityFollowUp => "Follow up";
+        internal static string MenuActivityGeneralNote => "General note";
+        internal static string MenuActivityOutgoingEmail => "Outgoing e-mail";
+        internal static string MenuActivityIncomingEmail => "Incoming e-mail";
+        internal static string MenuActivityOutgoingSMS => "Outgoing SMS";
+        internal static string MenuActivityIncomingSMS => "Incoming SMS";
+        internal static string MenuActivityVehicleWanted => "Vehicle wanted";
         internal static string ActivityResultPassengerSale => "Activity result passenger sale";
         internal static string ActivitiyResultPassengerFinApp => "Activitiy result passenger fin app";
         internal static string ActivityResultPassengerQuote => "Activity result passenger quote";
@@ -162,19 +162,19 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
     internal static class CommonUIStrings
     {
         internal static string ConfirmationTitle => "Confirmation";
-        internal static string OpportunityForm_DigSignCancel => "Dig sign cancel";
-        internal static string OpportunityForm_DigSignReason => "Dig sign reason";
-        internal static string OpportunityForm_DigSignResendActiveConfirm => "Dig sign resend active confirm {0}";
-        internal static string OpportunityForm_DigSignResendConfirm => "Dig sign resend confirm";
-        internal static string OpportunityForm_DigSignResendIncomplete => "Dig sign resend incomplete";
-        internal static string OpportunityForm_MenuDigSign => "Dig sign";
-        internal static string OpportunityForm_MenuDigSignCancelSend => "Dig sign cancel send";
-        internal static string OpportunityForm_MenuDigSignConfirm => "Dig sign confirm";
-        internal static string OpportunityForm_MenuDigSignOpen => "Dig sign open";
-        internal static string OpportunityForm_MenuDigSignResent => "Dig sign resent";
+        internal static string OpportunityForm_DigSignCancel => "Cancel signing request";
+        internal static string OpportunityForm_DigSignReason => "Reason for cancelling:";
+        internal static string OpportunityForm_DigSignResendActiveConfirm => "Cancel the signing request {0}?";
+        internal static string OpportunityForm_DigSignResendConfirm => "This activity already has a completed signing request. Create a new one?";
+        internal static string OpportunityForm_DigSignResendIncomplete => "A signing request has already been sent. Send it again?";
+        internal static string OpportunityForm_MenuDigSign => "Digital signing";
+        internal static string OpportunityForm_MenuDigSignCancelSend => "The signing request was cancelled.";
+        internal static string OpportunityForm_MenuDigSignConfirm => "The signing request was sent.";
+        internal static string OpportunityForm_MenuDigSignOpen => "Open signing request";
+        internal static string OpportunityForm_MenuDigSignResent => "The signing request was sent again.";
         internal static string OpportunityForm_MenuFile => "File";
         internal static string OpportunityForm_MenuSave => "Save";
-        internal static string SaveSuccessfulStatus => "Save successful status";
+        internal static string SaveSuccessfulStatus => "Saved";
     }
 
     /// <summary>Commands of the trade-in activity form (OpportunityPriceMyTradeForm).</summary>
@@ -191,6 +191,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
     /// <summary>Texts of the trade-in activity form.</summary>
     internal static class LocalStrings
     {
-        internal static string AttachmentImageCaption => "Attachment image {0}";
+        internal static string AttachmentImageCaption => "Image {0}";
     }
 }

@@ -3,28 +3,28 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     using Welvorio.RichClient.MC3Controls.View.Base;
 
     /// <summary>
-    /// Texts and commands of the sale form (PassengerSaleForm): its captions (what their names say) and the commands it compares (LauCmd… and the report and special-condition Cmd…, each its own name, or the name the hosted view raises for the same job: the notes view's "Split" inserts a special condition at the caret). The resource file is not in the source.
+    /// Texts and commands of the sale form (PassengerSaleForm): its captions (what their callers show) and the commands it compares (LauCmd… and the report and special-condition Cmd…, each its own name, or the name the hosted view raises for the same job: the notes view's "Split" inserts a special condition at the caret). The resource file is not in the source.
     /// </summary>
     internal static class CommandText
     {
-        internal const string CmdAccExport = "Acc export";
-        internal const string CmdDigSign = "Dig sign";
-        internal const string CmdDigSignRequestCancel = "Dig sign request cancel";
-        internal const string CmdDigSignRequestCurrent = "Dig sign request current";
+        internal const string CmdAccExport = "Export to accounting";
+        internal const string CmdDigSign = "Digital signing";
+        internal const string CmdDigSignRequestCancel = "Cancel signing request";
+        internal const string CmdDigSignRequestCurrent = "Current signing request";
         internal const string CmdDigSignRequestNew = "tmpMenuItem1";
-        internal const string CmdDigSignRequestNew1 = "Dig sign request new 1";
-        internal const string CmdDigSignRequestNewComp = "Dig sign request new comp";
-        internal const string CmdDigSignRequestNewPerson = "Dig sign request new person";
-        internal const string CmdFcAccFileSubmit = "Fc acc file submit";
-        internal const string CmdFcAccFileSubmitContact = "Fc acc file submit contact";
-        internal const string CmdFcAccFileSubmitOnBehalf = "Fc acc file submit on behalf";
-        internal const string CmdFcAccFileWithdraw = "Fc acc file withdraw";
-        internal const string CmdFcAccFileWithdrawProvider = "Fc acc file withdraw provider";
-        internal const string CmdFinAppStatus = "Fin app status";
+        internal const string CmdDigSignRequestNew1 = "New signing request";
+        internal const string CmdDigSignRequestNewComp = "For a company";
+        internal const string CmdDigSignRequestNewPerson = "For a person";
+        internal const string CmdFcAccFileSubmit = "Submit finance application";
+        internal const string CmdFcAccFileSubmitContact = "Submit for the customer";
+        internal const string CmdFcAccFileSubmitOnBehalf = "Submit on the customer's behalf";
+        internal const string CmdFcAccFileWithdraw = "Withdraw finance application";
+        internal const string CmdFcAccFileWithdrawProvider = "Withdraw from the provider";
+        internal const string CmdFinAppStatus = "Finance application status";
         internal const string CmdReport = "Report";
         internal const string CmdReportDeliveryChecklist = "CmdReportDeliveryChecklist";
         internal const string CmdReportMR13BTextOnly = "CmdReportMR13BTextOnly";
-        internal const string CmdReportOther = "Report other";
+        internal const string CmdReportOther = "Other reports";
         internal const string CmdReportSaleCIN = "CmdReportSaleCIN";
         internal const string CmdReportSaleWorkflowDocuments = "CmdReportSaleWorkflowDocuments";
         internal const string CmdReportVosa = "CmdReportVosa";
@@ -33,8 +33,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CmdSaleSpeCondNew = "CmdSaleSpeCondNew";
         internal const string CmdSave = "Save";
         internal const string CmdTasks = "Tasks";
-        internal const string CmdViewDocs = "View docs";
-        internal const string CmdViewTasks = "View tasks";
+        internal const string CmdViewDocs = "Documents";
+        internal const string CmdViewTasks = "Tasks";
         internal const string CmdWorkflow = "Workflow";
         internal const string LauCmdAccExport = "LauCmdAccExport";
         internal const string LauCmdDigSignRequestCurrent = "LauCmdDigSignRequestCurrent";
@@ -127,11 +127,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     }
 
     /// <summary>
-    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their names say) and the commands it compares (Command…, each its own name, or the name the sale summary raises for the same job). The resource file is not in the source.
+    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their callers show) and the commands it compares (Command…, each its own name, or the name the sale summary raises for the same job). The resource file is not in the source.
     /// </summary>
     internal static class ResourceStrings
     {
-        internal const string AccessUpdateRecordUserMessage = "Access update record user message";
+        internal const string AccessUpdateRecordUserMessage = "You may view this sale but not change it.";
         internal const string CommandAddCommercialVehicle = "CommandAddCommercialVehicle";
         internal const string CommandAddCompanyExisting = "CommandAddCompanyExisting";
         internal const string CommandAddCompanyNew = "CommandAddCompanyNew";
@@ -154,16 +154,16 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddVehiclePart = "CommandAddVehiclePart";
         internal const string CommandAddWeightedFinanceProduct = "CommandAddWeightedFinanceProduct";
         internal const string CommandCalculateInsurance = "CommandCalculateInsurance";
-        internal const string CommandCaptionDorsaFenApproved = "Dorsa fen approved";
-        internal const string CommandCaptionDorsaFenConnect = "Dorsa fen connect";
-        internal const string CommandCaptionDorsaFenContact = "Dorsa fen contact";
-        internal const string CommandCaptionDorsaFenLinks = "Dorsa fen links";
-        internal const string CommandCaptionDorsaFenOnBehalf = "Dorsa fen on behalf";
-        internal const string CommandCaptionDorsaFenWithdrawn = "Dorsa fen withdrawn";
+        internal const string CommandCaptionDorsaFenApproved = "Approved";
+        internal const string CommandCaptionDorsaFenConnect = "Connect";
+        internal const string CommandCaptionDorsaFenContact = "For the customer";
+        internal const string CommandCaptionDorsaFenLinks = "Links";
+        internal const string CommandCaptionDorsaFenOnBehalf = "On the customer's behalf";
+        internal const string CommandCaptionDorsaFenWithdrawn = "Withdrawn";
         internal const string CommandCaptionEditSale = "Edit sale";
-        internal const string CommandCaptionEditSaleAdmin = "Edit sale admin";
+        internal const string CommandCaptionEditSaleAdmin = "Edit sale (admin)";
         internal const string CommandCaptionFinanceApplication = "Finance application";
-        internal const string CommandCaptionFinanceApplicationAll = "Finance application all";
+        internal const string CommandCaptionFinanceApplicationAll = "All finance applications";
         internal const string CommandCaptionMenuFile = "File";
         internal const string CommandCaptionReportPreview = "Report preview";
         internal const string CommandCaptionSave = "Save";
@@ -200,153 +200,153 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandReportPreview = "CommandReportPreview";
         internal const string CommandSaleProductWarranty = "CommandSaleProductWarranty";
         internal const string CommandSave = "CommandSave";
-        internal const string JointProductMessage = "Joint product message";
-        internal const string MessageBoxContinueCalculationWithQuote = "Continue calculation with quote";
-        internal const string MessageBoxFinanceApplicationShare = "Finance application share";
-        internal const string MessageBoxMessageFinanceAppOnlyNotification = "Finance app only notification";
-        internal const string MessageBoxMessageFinanceApplicationContact = "Finance application contact";
-        internal const string MessageBoxMessageFinanceApplicationOnBehalf = "Finance application on behalf";
-        internal const string MessageBoxMessageSaveSectionNotification = "Save section notification";
-        internal const string MessageBoxMessageTtocNotification = "Ttoc notification";
-        internal const string MessageBoxTitleConfirm = "Title confirm";
-        internal const string MessageBoxTitleConfirm1 = "Title confirm 1";
-        internal const string MessageBoxTitleError = "Title error";
-        internal const string MessageBoxTitleFinanceApplication = "Title finance application";
-        internal const string MessageBoxTitleInformation = "Title information";
-        internal const string MessageBoxTitleOnBehalf = "Title on behalf";
-        internal const string MessageBoxTitleQuestion = "Title question";
-        internal const string MessageBoxTitleSubmitFinance = "Title submit finance";
-        internal const string MessageBoxValidationCQCMessage = "Validation CQC message {0}";
-        internal const string MessageBoxValidationCQCProductMessage = "Validation CQC product message {0}";
-        internal const string PromptCompanyAlreadyLinked = "Company already linked {0}";
-        internal const string PromptCompanyUnlink = "Company unlink";
-        internal const string PromptContactListInsurancePrice = "Contact list insurance price {0}";
-        internal const string PromptDuplicateSalesSource = "Duplicate sales source {0}";
-        internal const string PromptFinanceCannotWithdrawProvider = "Finance cannot withdraw provider";
-        internal const string PromptFinanceQuoteSelect = "Finance quote select";
-        internal const string PromptFinanceTitleError = "Finance title error";
-        internal const string PromptFinanceWithdraw = "Finance withdraw";
-        internal const string PromptLinkPassenger = "Link passenger {0}";
-        internal const string PromptReferralId = "Referral id";
+        internal const string JointProductMessage = "A joint product needs both customers.";
+        internal const string MessageBoxContinueCalculationWithQuote = "Continue the calculation with this quote?";
+        internal const string MessageBoxFinanceApplicationShare = "Share the finance application ";
+        internal const string MessageBoxMessageFinanceAppOnlyNotification = " Only the finance application is sent; no valuation is included.";
+        internal const string MessageBoxMessageFinanceApplicationContact = "with the customer?";
+        internal const string MessageBoxMessageFinanceApplicationOnBehalf = "on the customer's behalf?";
+        internal const string MessageBoxMessageSaveSectionNotification = "The sale will be saved first.";
+        internal const string MessageBoxMessageTtocNotification = "The customer must accept the terms and conditions. Continue?";
+        internal const string MessageBoxTitleConfirm = "Confirm";
+        internal const string MessageBoxTitleConfirm1 = "Confirm";
+        internal const string MessageBoxTitleError = "Error";
+        internal const string MessageBoxTitleFinanceApplication = "Finance application";
+        internal const string MessageBoxTitleInformation = "Information";
+        internal const string MessageBoxTitleOnBehalf = "On behalf";
+        internal const string MessageBoxTitleQuestion = "Question";
+        internal const string MessageBoxTitleSubmitFinance = "Submit finance";
+        internal const string MessageBoxValidationCQCMessage = "The vehicle does not meet the provider's requirements:\r\n{0}\r\n\r\nContinue anyway?";
+        internal const string MessageBoxValidationCQCProductMessage = "The product does not meet the provider's requirements:\r\n{0}\r\n\r\nContinue anyway?";
+        internal const string PromptCompanyAlreadyLinked = "{0} is already linked to this sale. Link it again?";
+        internal const string PromptCompanyUnlink = "Remove the company from this sale?";
+        internal const string PromptContactListInsurancePrice = "Ask the insurer for the price of {0}.";
+        internal const string PromptDuplicateSalesSource = "{0} is already in this sale. Add it again as an exchange?";
+        internal const string PromptFinanceCannotWithdrawProvider = "The finance application cannot be withdrawn from the provider.";
+        internal const string PromptFinanceQuoteSelect = "Select a finance quote.";
+        internal const string PromptFinanceTitleError = "Finance error";
+        internal const string PromptFinanceWithdraw = "Withdraw the finance application?";
+        internal const string PromptLinkPassenger = "Add the spouse {0} to the sale as well?";
+        internal const string PromptReferralId = "Referral ID: ";
         internal const string PromptReferralTitle = "Referral";
-        internal const string PromptSaleBalanceUnallocated = "Sale balance unallocated {0} {1}";
-        internal const string PromptSaleProductExisting = "Sale product existing";
-        internal const string PromptSaleRequiredField1 = "Sale required field 1";
-        internal const string PromptSaleRequiredField2 = "Sale required field 2";
-        internal const string PromptSavePriorToSubmitFinance = "Save prior to submit finance";
-        internal const string PromptSubmitBalanceUnallocated = "Submit balance unallocated {0} {1}";
-        internal const string PromptSubmitCancelledGeneric = "Submit cancelled generic";
-        internal const string PromptSubmitFinanceMain = "Submit finance main";
-        internal const string PromptSubmitFinanceValidation = "Submit finance validation";
-        internal const string PromptSubmitNoFinanceAmount = "Submit no finance amount";
-        internal const string UnallocatedCustomerOverpay = "Unallocated customer overpay";
-        internal const string UserAborted = "User aborted";
-        internal const string ValidationProductQuoted = "Validation product quoted";
+        internal const string PromptSaleBalanceUnallocated = "The sale has {0} {1:#,##0.00} unallocated. ";
+        internal const string PromptSaleProductExisting = "The sale already has this product.";
+        internal const string PromptSaleRequiredField1 = "The sale needs a customer.";
+        internal const string PromptSaleRequiredField2 = "The sale needs a vehicle.";
+        internal const string PromptSavePriorToSubmitFinance = "Save the sale before submitting it for finance.";
+        internal const string PromptSubmitBalanceUnallocated = "The sale has {0} {1:#,##0.00} unallocated.";
+        internal const string PromptSubmitCancelledGeneric = "The submission was cancelled.";
+        internal const string PromptSubmitFinanceMain = "The sale cannot be submitted for finance.";
+        internal const string PromptSubmitFinanceValidation = "The finance application cannot be submitted:";
+        internal const string PromptSubmitNoFinanceAmount = "Enter the amount to finance first.";
+        internal const string UnallocatedCustomerOverpay = "The customer has overpaid. Save anyway?";
+        internal const string UserAborted = "Cancelled by the user.";
+        internal const string ValidationProductQuoted = "The product has already been quoted.";
     }
 
     /// <summary>
-    /// Texts and commands of the sale form's messages (what their names say). The resource file is not in the source.
+    /// Texts and commands of the sale form's messages (what their callers show). The resource file is not in the source.
     /// </summary>
     internal static class MessageText
     {
-        internal const string MsgAmountUnallocatedOneWarning = "Amount unallocated one warning {0} {1}";
-        internal const string MsgAmountUnallocatedThreeWarning = "Amount unallocated three warning";
-        internal const string MsgAmountUnallocatedTwoWarning = "Amount unallocated two warning";
-        internal const string MsgDealServiceRemove = "Deal service remove";
-        internal const string MsgDealServiceReplace = "Deal service replace";
-        internal const string MsgDocumentSignatureMissing = "Document signature missing";
-        internal const string MsgPrimaryCustomerNameOrEmailWarning = "Primary customer name or email warning";
-        internal const string MsgProductCannotRemoveVehicle = "Product cannot remove vehicle";
-        internal const string MsgProductCannotRemoveVehicle1 = "Product cannot remove vehicle 1 {0}";
-        internal const string MsgProductRequiresCustomer = "Product requires customer";
-        internal const string MsgProductRequiresVehicle = "Product requires vehicle";
-        internal const string MsgSaveComplete = "Save complete";
-        internal const string MsgSecondaryCustomerSigning = "Secondary customer signing";
-        internal const string MsgSecuritServiceUnavailable = "Securit service unavailable";
-        internal const string MsgSessionDealTypeChangeOneOk = "Session deal type change one ok";
-        internal const string MsgSessionDealTypeChangeTwoOk = "Session deal type change two ok";
-        internal const string MsgSigningDealTypeChangeWholesale = "Signing deal type change wholesale";
-        internal const string MsgVehiclesCountSession = "Vehicles count session";
-        internal const string lblAmountUnallocated = "Amount unallocated";
-        internal const string lblAuditDateNew = "Audit date new";
+        internal const string MsgAmountUnallocatedOneWarning = "The sale has {0} {1:#,##0.00} unallocated. ";
+        internal const string MsgAmountUnallocatedThreeWarning = "Continue anyway?";
+        internal const string MsgAmountUnallocatedTwoWarning = "Allocate the sale's balance first.";
+        internal const string MsgDealServiceRemove = "This service cannot be removed from the deal.";
+        internal const string MsgDealServiceReplace = "This service cannot be replaced in the deal.";
+        internal const string MsgDocumentSignatureMissing = "The documents have not been signed yet.";
+        internal const string MsgPrimaryCustomerNameOrEmailWarning = "The primary customer needs a name and an e-mail address.";
+        internal const string MsgProductCannotRemoveVehicle = "The vehicle cannot be removed; these products are locked:\r\n";
+        internal const string MsgProductCannotRemoveVehicle1 = "{0}\r\n";
+        internal const string MsgProductRequiresCustomer = "The product needs a customer.";
+        internal const string MsgProductRequiresVehicle = "The product needs a vehicle.";
+        internal const string MsgSaveComplete = "Saved";
+        internal const string MsgSecondaryCustomerSigning = "The second customer must sign as well. Continue?";
+        internal const string MsgSecuritServiceUnavailable = "The security service is not available.";
+        internal const string MsgSessionDealTypeChangeOneOk = "Changing the deal type resets the sale's products. Continue?";
+        internal const string MsgSessionDealTypeChangeTwoOk = "Changing the deal type again resets the sale's products. Continue?";
+        internal const string MsgSigningDealTypeChangeWholesale = "A wholesale deal cannot be signed digitally. Change the deal type?";
+        internal const string MsgVehiclesCountSession = "The sale needs exactly one vehicle.";
+        internal const string lblAmountUnallocated = "Unallocated amount";
+        internal const string lblAuditDateNew = "Closing date";
         internal const string lblFinanceApplication = "Finance application";
-        internal const string lblFinanceApplicationOpen = "Finance application open";
-        internal const string lblFinanceApplicationWithdraw = "Finance application withdraw";
+        internal const string lblFinanceApplicationOpen = "Open finance application";
+        internal const string lblFinanceApplicationWithdraw = "Withdraw finance application";
         internal const string lblFinanceCompanyDefaults = "Finance company defaults";
         internal const string lblReportMissing = "Report missing";
         internal const string lblSaleCaption = "Sale";
-        internal const string lblSaleRetrieveTradeFromOpport = "Sale retrieve trade from opport";
-        internal const string lblSaleSoldTradeInSaleEmbed = "Sale sold trade in sale embed";
-        internal const string lblSaleTransCaption = "Sale trans";
-        internal const string lblSaleTransReferredTitle = "Sale trans referred";
-        internal const string lblSaleWorkflowStatusOop = "Sale workflow status oop";
-        internal const string lblSignatureReset = "Signature reset";
-        internal const string msgClosingDateMissingExportToAccounting = "Closing date missing export to accounting";
-        internal const string msgClosingDateMissingExportToAccountingBatch = "Closing date missing export to accounting batch";
-        internal const string msgFinanceApplicationAmountMissing = "Finance application amount missing";
-        internal const string msgFinanceApplicationContact = "Finance application contact";
-        internal const string msgFinanceApplicationDisconnect = "Finance application disconnect";
-        internal const string msgFinanceApplicationIssuesIntro = "Finance application issues intro";
-        internal const string msgFinanceApplicationIssuesOutro = "Finance application issues outro";
-        internal const string msgFinanceApplicationOnBehalf = "Finance application on behalf";
-        internal const string msgFinanceApplicationOpen1 = "Finance application open 1";
-        internal const string msgFinanceApplicationOpen2 = "Finance application open 2";
-        internal const string msgFinanceApplicationProductLocked = "Finance application product locked";
-        internal const string msgFinanceApplicationResubmit = "Finance application resubmit";
-        internal const string msgFinanceApplicationSubmitPrefix = "Finance application submit prefix";
-        internal const string msgFinanceApplicationSubmitSuffix = "Finance application submit suffix";
-        internal const string msgFinanceApplicationUnallocated = "Finance application unallocated {0} {1}";
-        internal const string msgFinanceApplicationWithdrawProvider = "Finance application withdraw provider";
-        internal const string msgFinanceCompanyApplyDefaults = "Finance company apply defaults {0}";
-        internal const string msgFinanceCompanyDefaultsPrompt = "Finance company defaults prompt {0}";
-        internal const string msgFinanceCompanyRemove = "Finance company remove";
-        internal const string msgPaymentJointProtectionOk = "Payment joint protection ok";
-        internal const string msgProductInformationMissing = "Product information missing";
-        internal const string msgReportMissing = "Report missing";
-        internal const string msgRevokeSignatureSaleTypeResetText = "Revoke signature sale type reset";
-        internal const string msgSaleIncludeSpouseTrans = "Sale include spouse trans {0}";
-        internal const string msgSaleProductCompletePreQuote = "Sale product complete pre quote";
-        internal const string msgSaleProductQuoteInformationPolicy = "Sale product quote information policy";
-        internal const string msgSaleProductVehicleQualify = "Sale product vehicle qualify {0}";
-        internal const string msgSaleProductVehicleRetry = "Sale product vehicle retry {0}";
-        internal const string msgSaleRemoveVehicleEmbed1 = "Sale remove vehicle embed 1 {0}";
-        internal const string msgSaleRetrieveTradeFromOpport = "Sale retrieve trade from opport";
-        internal const string msgSaleSigningRequestCreated = "Sale signing request created";
-        internal const string msgSaleSoldTradeInSaleEmbed1 = "Sale sold trade in sale embed 1 {0}";
-        internal const string msgSaleTransReferredReference = "Sale trans referred reference";
-        internal const string msgSaleWorkflowIncompleteReport = "Sale workflow incomplete report";
-        internal const string msgSignatureCancelReason = "Signature cancel reason";
-        internal const string msgSignatureOverrideOK = "Signature override OK";
-        internal const string msgSignatureRevoke1 = "Signature revoke 1 {0}";
-        internal const string msgSignatureRevoke2 = "Signature revoke 2";
-        internal const string msgSigningRequestRevokedReasonSaleType = "Signing request revoked reason sale type";
+        internal const string lblSaleRetrieveTradeFromOpport = "Trade-in";
+        internal const string lblSaleSoldTradeInSaleEmbed = "Sold vehicle";
+        internal const string lblSaleTransCaption = "Sale";
+        internal const string lblSaleTransReferredTitle = "Referral";
+        internal const string lblSaleWorkflowStatusOop = "Workflow incomplete";
+        internal const string lblSignatureReset = "Reset signature";
+        internal const string msgClosingDateMissingExportToAccounting = "The sale has no closing date, so it cannot be exported to accounting.";
+        internal const string msgClosingDateMissingExportToAccountingBatch = "Set today as the closing date?";
+        internal const string msgFinanceApplicationAmountMissing = "Enter the amount to finance first.";
+        internal const string msgFinanceApplicationContact = "for the customer";
+        internal const string msgFinanceApplicationDisconnect = "Disconnect the finance application from this sale?";
+        internal const string msgFinanceApplicationIssuesIntro = "The finance application cannot be submitted:";
+        internal const string msgFinanceApplicationIssuesOutro = "Correct these and try again.";
+        internal const string msgFinanceApplicationOnBehalf = "on the customer's behalf";
+        internal const string msgFinanceApplicationOpen1 = "The finance application was submitted.";
+        internal const string msgFinanceApplicationOpen2 = "Open it now?";
+        internal const string msgFinanceApplicationProductLocked = "A product of the sale is locked.";
+        internal const string msgFinanceApplicationResubmit = "Submit the finance application again?";
+        internal const string msgFinanceApplicationSubmitPrefix = "Submit the finance application ";
+        internal const string msgFinanceApplicationSubmitSuffix = "?";
+        internal const string msgFinanceApplicationUnallocated = "The sale has {0} {1:#,##0.00} unallocated.";
+        internal const string msgFinanceApplicationWithdrawProvider = "The finance application cannot be withdrawn from the provider.";
+        internal const string msgFinanceCompanyApplyDefaults = "Apply the defaults of {0} to the sale?";
+        internal const string msgFinanceCompanyDefaultsPrompt = "The finance company's defaults were applied to {0}.";
+        internal const string msgFinanceCompanyRemove = "Remove the finance company from the sale?";
+        internal const string msgPaymentJointProtectionOk = "Joint payment protection needs both customers.";
+        internal const string msgProductInformationMissing = "Enter the product's details first.";
+        internal const string msgReportMissing = "The report was not found.";
+        internal const string msgRevokeSignatureSaleTypeResetText = "Changing the sale type revokes the signing request. Continue?";
+        internal const string msgSaleIncludeSpouseTrans = "Add the spouse {0} to the sale as well?";
+        internal const string msgSaleProductCompletePreQuote = "Complete the product's pre-quote now?";
+        internal const string msgSaleProductQuoteInformationPolicy = "The quote is for information only; it is not a policy.";
+        internal const string msgSaleProductVehicleQualify = "The vehicle does not meet the provider's requirements:\r\n{0}\r\n\r\nQualify it anyway?";
+        internal const string msgSaleProductVehicleRetry = "The vehicle does not meet the provider's requirements:\r\n{0}\r\n\r\nTry again?";
+        internal const string msgSaleRemoveVehicleEmbed1 = "Remove {0} from the sale?";
+        internal const string msgSaleRetrieveTradeFromOpport = "The opportunity has no trade-in to retrieve.";
+        internal const string msgSaleSigningRequestCreated = "The signing request was created.";
+        internal const string msgSaleSoldTradeInSaleEmbed1 = "{0} has already been sold. Add it anyway?";
+        internal const string msgSaleTransReferredReference = "Referral reference: ";
+        internal const string msgSaleWorkflowIncompleteReport = "The sale's workflow is incomplete. Print anyway?";
+        internal const string msgSignatureCancelReason = "Reason for cancelling:";
+        internal const string msgSignatureOverrideOK = "The sale already has a completed signing request. Create a new one?";
+        internal const string msgSignatureRevoke1 = "Revoke the signing request {0}?";
+        internal const string msgSignatureRevoke2 = "The signing request was revoked.";
+        internal const string msgSigningRequestRevokedReasonSaleType = "The sale type was changed.";
     }
 
     /// <summary>
-    /// Texts of the sale form's menus (what their names say). The resource file is not in the source.
+    /// Texts of the sale form's menus (what their callers show). The resource file is not in the source.
     /// </summary>
     internal static class MenuText
     {
-        internal const string MfkAccidentalFinCentralFile = "Mfk accidental fin central file";
-        internal const string MfkToolTabFinCentral = "Mfk tool tab fin central";
-        internal const string MmReportDeliveryChecklist = "Mm report delivery checklist";
-        internal const string MmReportMR13BTextOnly = "Mm report MR 13 b text only";
-        internal const string MmReportSaleCIN = "Mm report sale CIN";
-        internal const string MmReportSaleWorkflowDocuments = "Mm report sale workflow documents";
-        internal const string MmReportWholesaleInvoice = "Mm report wholesale invoice";
-        internal const string MmToolbar = "Mm toolbar";
-        internal const string MmTools = "Mm tools";
+        internal const string MfkAccidentalFinCentralFile = "Finance central file";
+        internal const string MfkToolTabFinCentral = "Finance central";
+        internal const string MmReportDeliveryChecklist = "Delivery checklist";
+        internal const string MmReportMR13BTextOnly = "MR13B (text only)";
+        internal const string MmReportSaleCIN = "Sale CIN";
+        internal const string MmReportSaleWorkflowDocuments = "Workflow documents";
+        internal const string MmReportWholesaleInvoice = "Wholesale invoice";
+        internal const string MmToolbar = "Toolbar";
+        internal const string MmTools = "Tools";
     }
 
     /// <summary>
-    /// Texts and commands of the sale form's labels and tab captions (what their names say). The resource file is not in the source.
+    /// Texts and commands of the sale form's labels and tab captions (what their callers show). The resource file is not in the source.
     /// </summary>
     internal static class LabelText
     {
-        internal const string SaleFormTitle = "Sale form";
+        internal const string SaleFormTitle = "Sale";
         internal const string SaleStatus = "Sale status";
         internal const string SaleType = "Sale type";
-        internal const string SelectTradeAppraisal = "Select trade appraisal";
+        internal const string SelectTradeAppraisal = "Select a trade appraisal";
         internal const string TabBasics = "Basics";
         internal const string TabDelivery = "Delivery";
         internal const string TabFields = "Fields";
@@ -357,17 +357,17 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     }
 
     /// <summary>
-    /// Texts and commands of the quote form's (PassengerQuoteForm) messages (what their names say). The resource file is not in the source.
+    /// Texts and commands of the quote form's (PassengerQuoteForm) messages (what their callers show). The resource file is not in the source.
     /// </summary>
     internal static class StringResources
     {
-        internal const string FriendlyName_Saved = "Friendly name saved";
-        internal const string MessageCommandComplete = "Complete {0}";
+        internal const string FriendlyName_Saved = "Saved";
+        internal const string MessageCommandComplete = "{0} is complete.";
         internal const string MessageCommandCompleteCaption = "Complete";
         internal const string MessageReferralCaption = "Referral";
-        internal const string MessageSelectFinanceCompanyConfirmation = "Select finance company confirmation {0}";
-        internal const string MessageSelectNoFinanceCompanyConfirmation = "Select no finance company confirmation";
-        internal const string ReferralNumber = "Referral number";
+        internal const string MessageSelectFinanceCompanyConfirmation = "Select {0} as the finance company?";
+        internal const string MessageSelectNoFinanceCompanyConfirmation = "Remove the finance company?";
+        internal const string ReferralNumber = "Referral number: ";
     }
 
     /// <summary>
@@ -381,11 +381,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
     /// <summary>
     /// The message of the sale form's refusal when the user's security scope lacks the sale's
-    /// dealership (what their names say: the resource file is not in the source).
+    /// dealership (what their callers show: the resource file is not in the source).
     /// </summary>
     internal static class SecurityMessages
     {
-        internal const string DefaultMissingRight = "Default missing right";
+        internal const string DefaultMissingRight = "You do not have the right to open this sale.";
     }
 
     /// <summary>

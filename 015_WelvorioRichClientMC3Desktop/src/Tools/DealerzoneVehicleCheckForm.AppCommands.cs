@@ -2,7 +2,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 {
     /// <summary>
     /// Commands and texts of the vehicle check form. Its texts come from a resource file that is not
-    /// in the source, so they hold what their names say; the report it downloads is an HTML page.
+    /// in the source, so they hold what their callers show; the report it downloads is an HTML page.
     /// </summary>
     internal static class AppCommands
     {
@@ -11,10 +11,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         internal const string Spaces3 = "   ";
         internal const string ReportMimeType = "text/html";
         internal static string CarCheckTrainingNeeded => "Car check training needed";
-        internal static string CheckVehicleYesOrNo => "Check vehicle yes or no";
-        internal static string ConfirmPurchaseCheckYesOrNo => "Confirm purchase check yes or no {0} {1}";
-        internal static string NoExistingCheckOnVehicle => "No existing check on vehicle";
-        internal static string RegularCheckComment => "Regular check comment";
-        internal static string SelectedRegistrationRemoved => "Selected registration removed";
+        internal static string CheckVehicleYesOrNo => "Vehicle check";
+        internal static string ConfirmPurchaseCheckYesOrNo => "Buy the vehicle check {0} ({1})?";
+        internal static string NoExistingCheckOnVehicle => "This vehicle has no check yet.";
+        internal static string RegularCheckComment => "Regular check: ";
+        internal static string SelectedRegistrationRemoved => " (registration removed)";
     }
 }

@@ -1,24 +1,24 @@
 namespace Resources
 {
     /// <summary>
-    /// Holder of the desktop's strings: a named member returns what its name says; the nameless
+    /// Holder of the desktop's strings: a named member returns what its callers show; the nameless
     /// accessors (CachedStringNNNN(), the two-letter members) read an encoded table and stay empty.
     /// </summary>
     public static class StringTable
     {
-        public static string ConnectionStringManagerFailToAccessServer => "Connection string manager fail to access server {0}";
+        public static string ConnectionStringManagerFailToAccessServer => "The server could not be reached: {0}\r\n\r\nChange the connection settings?";
         public static string ExceptionNameRegexPattern => "(?<=[a-z])([A-Z])";
         public static string ExceptionNameRegexReplacement => " $1";
-        public static string ExceptionTitleConnection => "Exception title connection";
-        public static string LoginBlockedPasswordChangeMessage => "Login blocked password change message";
-        public static string LoginPasswordChangedMessage => "Login password changed message";
-        public static string LoginUnableToChangePasswordMessage => "Login unable to change password message";
-        public static string MessageTitle => "Title";
-        public static string NoLogCredentials => "No log credentials";
-        public static string TitleAuthorizations => "Title authorizations";
+        public static string ExceptionTitleConnection => "Connection error";
+        public static string LoginBlockedPasswordChangeMessage => "Your password must be changed before you can log in.";
+        public static string LoginPasswordChangedMessage => "Your password has been changed.";
+        public static string LoginUnableToChangePasswordMessage => "The password was not changed. The application will close.";
+        public static string MessageTitle => "Change password";
+        public static string NoLogCredentials => "Your web service credentials were refused. Enter them again.";
+        public static string TitleAuthorizations => "Authorization";
         public static string UpdatePublishedIssueUrlFormat => "Update published issue url {0} {1} {2} {3} {4}";
-        public static string UpdatePublishedMessage => "Update published message";
-        public static string ValidationExceptionTitle => "Validation exception";
+        public static string UpdatePublishedMessage => "An update of this program has been published. Open the update page?";
+        public static string ValidationExceptionTitle => "Validation";
         public static string CachedString1158() => "";
         public static string CachedString1243() => "";
         public static string CachedString1244() => "";
