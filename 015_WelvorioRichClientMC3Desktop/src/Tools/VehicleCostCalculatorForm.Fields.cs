@@ -10,7 +10,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     // that key in one user variable named after the form.
     public partial class VehicleCostCalculatorForm
     {
-        private const string Captions_Blank = "Captions blank";
+        private const string Captions_Blank = "";
         private const string Captions_Close = "Close";
         private const string Captions_Costs = "Costs";
         private const string Captions_Currency = "Currency";

@@ -4,7 +4,7 @@ using Welvorio.RichClient.MC3Controls.View.Tools;
 namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
 {
     // Holders of the recon expense invoice form's (VehicleExpenseInvoiceForm) texts, images and
-    // commands. The resource files are not in the source: texts hold what their names say and images are null; the
+    // commands. The resource files are not in the source: texts hold what their callers show and images are null; the
     // commands are those its views raise.
 
     /// <summary>Texts and images of the recon expense invoice form.</summary>
@@ -12,12 +12,12 @@ namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
     {
         private VehicleExpenseInvoice() { }
 
-        internal static string VehicleExpenseInvoiceSaved => "Vehicle expense invoice saved";
-        internal static string ResetPrompt => "Reset prompt";
-        internal static string SaveInvoiceWithVehiclesPrompt => "Save invoice with vehicles prompt {0}";
-        internal static string Reset_options => "Reset options";
-        internal static string Save_and_add_more_options => "Save and add more options";
-        internal static string Add_multiple => "Add multiple";
+        internal static string VehicleExpenseInvoiceSaved => "Invoice saved";
+        internal static string ResetPrompt => "Clear the invoice and start again?";
+        internal static string SaveInvoiceWithVehiclesPrompt => "Save the invoice with its {0} vehicle expenses?";
+        internal static string Reset_options => "Reset";
+        internal static string Save_and_add_more_options => "Save and add more";
+        internal static string Add_multiple => "Add multiple vehicles";
         internal static Image save_darkgreen_up => null;
         internal static Image save_darkgreen_down => null;
         internal static Image save_darkgreen_hover => null;
@@ -33,7 +33,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
     /// <summary>Texts of the vehicle expenses.</summary>
     internal static class VehicleExpense
     {
-        internal static string VehicleExpenseSavedCount => "Vehicle expense saved count {0}";
+        internal static string VehicleExpenseSavedCount => "{0} vehicle expenses saved.";
     }
 
     /// <summary>Texts the application's forms share.</summary>
@@ -41,7 +41,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools.Resources
     {
         internal static string Confirm => "Confirm";
         internal static string Cancel => "Cancel";
-        internal static string Requisition_SaveAndClose => "Requisition save and close";
+        internal static string Requisition_SaveAndClose => "Save and close";
     }
 
     /// <summary>Commands that the recon expense invoice's views raise.</summary>

@@ -3,7 +3,7 @@ using Welvorio.RichClient.MC3Controls.View.Tools;
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
     // The names that the expense invoice entry form (VehicleExpenseInvoiceForm2) adds to the tool
-    // forms' holders. Message texts come from resource files that are not in the source, so they hold what their names say; the caption is the form's own.
+    // forms' holders. Message texts come from resource files that are not in the source, so they hold what their callers show; the caption is the form's own.
 
     internal static partial class FormTitles
     {
@@ -13,10 +13,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     internal static partial class MessageConst
     {
         public static string SavedTitle => "Saved";
-        public static string SavedText => "Saved {0}";
+        public static string SavedText => "{0} vehicle expenses saved.";
         public static string ConfirmationTitle => "Confirmation";
-        public static string ConfirmationNoSaveText => "Confirmation no save";
-        public static string SaveConfirmationText => "Save confirmation {0}";
+        public static string ConfirmationNoSaveText => "Close without saving the expenses?";
+        public static string SaveConfirmationText => "Save the {0} vehicle expenses?";
     }
 
     internal static partial class CommandConst

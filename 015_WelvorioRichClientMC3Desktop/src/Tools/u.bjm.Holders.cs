@@ -5,7 +5,7 @@ using Welvorio.Utilities.Common.Constants;
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
     // The names that the purchased vehicles import form (ImportPurchasedVehiclesForm, u.bjm.cs)
-    // reads from holders of its own. Texts come from resource files that are not in the source, so they hold what their names say; commands are those its list view raises, or its own names.
+    // reads from holders of its own. Texts come from resource files that are not in the source, so they hold what their callers show; commands are those its list view raises, or its own names.
 
     public partial class ImportPurchasedVehiclesForm
     {
@@ -26,13 +26,13 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     internal static class ApplicationText
     {
         internal static string ConfirmCaption => "Confirm";
-        internal static string ConfirmImportAllVehicles => "Confirm import all vehicles {0}";
+        internal static string ConfirmImportAllVehicles => "Import all {0} vehicles?";
         internal static string NotifyCaption => "Notify";
-        internal static string UserCancelOperation => "User cancel operation";
-        internal static string VehicleMatchNoneForChassisNo => "Vehicle match none for chassis no {0}";
-        internal static string VehicleMatchMultipleForChassisNo => "Vehicle match multiple for chassis no {0} {1}";
-        internal static string AddVehicleToMarket => "Add vehicle to market";
-        internal static string AddVehicleToMarketT => "Add vehicle to market t {0} {1}";
+        internal static string UserCancelOperation => "The operation was cancelled.";
+        internal static string VehicleMatchNoneForChassisNo => "No vehicle has the chassis number {0}.";
+        internal static string VehicleMatchMultipleForChassisNo => "{0} vehicles have this chassis number: {1}";
+        internal static string AddVehicleToMarket => "Vehicle added to market";
+        internal static string AddVehicleToMarketT => "Import {0} added to the market as stock number {1}";
     }
 }
 
