@@ -100,7 +100,7 @@ namespace Dealership.Tests
 					answer.Stop();
 
 					Assert.Equal(name, new BFCompany(userContext).SelectContactBase(financier, true).Name);
-					Assert.Equal(new[] { "Finance company apply defaults " + name, "Finance company remove" }, shown);
+					Assert.Equal(new[] { "Apply the defaults of " + name + " to the sale?", "Remove the finance company from the sale?" }, shown);
 					Assert.Equal(Guid.Empty, sale.SaleFinance.FinCompanyId);
 					Assert.Equal(0m, sale.SaleFinance.FinTermRate);
 				}
@@ -145,7 +145,7 @@ namespace Dealership.Tests
 					Field<Button>(finance, "btnCreateFinanceApplication").PerformClick();
 					answer.Stop();
 
-					Assert.Equal(new[] { "Finance application amount missing" }, shown);
+					Assert.Equal(new[] { "Enter the amount to finance first." }, shown);
 				}
 				finally
 				{

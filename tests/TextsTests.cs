@@ -11,6 +11,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
 using Welvorio.RichClient.MC3Desktop.Administration.User;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -20,8 +21,9 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Texts that showed a member's name instead of what it says (issue 45, item 4): the Countries
-	/// list's Frequently Used column, a task's title in the reminder and the user form's e-mail check.
+	/// Texts that showed a member's name instead of what it says (issue 45, item 4; issue 50): the Countries
+	/// list's Frequently Used column, a task's title in the reminder, the user form's e-mail check and
+	/// the dealership wizard's step titles and Update button.
 	/// </summary>
 	public class TextsTests
 	{
@@ -82,6 +84,25 @@ namespace Dealership.Tests
 					dialog.Close();
 					dialog.Dispose();
 				}
+			}
+		}
+
+		// Home's dealership wizard (WizardDealership): the list step is titled Dealerships, and its last
+		// (extension) step Extensions with Next captioned Update.
+		[Fact]
+		public void DealershipWizardReadsItsStepTitlesAndUpdateButton()
+		{
+			var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			using (var wizard = new WizardDealership(context, VehicleClass.None))
+			{
+				wizard.Show();
+				Assert.Equal("Dealerships", wizard.Title);
+				var wizardContext = (WizardContextDealership)typeof(AppWizardBase<DOCompany>)
+					.GetProperty("WizContext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+				wizardContext.CurrentEntity = new BFCompany(context).CreateCompany(ContactType.Dealership);
+				wizardContext.OnNavigateWizardStep((int)WizardContextDealership.StepId.EntityDealershipExtension);
+				Assert.Equal("Extensions", wizard.Title);
+				Assert.Equal("Update", AllControls(wizard).OfType<AppButton>().Single(button => button.Name == "btnNext").Caption);
 			}
 		}
 

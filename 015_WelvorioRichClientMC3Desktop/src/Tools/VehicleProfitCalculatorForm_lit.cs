@@ -8,9 +8,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     internal static string CVF => "Cvf";
     internal static string Close => "Close";
     internal static string Cost => "Cost";
-    internal static string Cost_of_Purchase__Domestic_ => "Cost of purchase domestic";
-    internal static string Cost_of_Purchase__Import_ => "Cost of purchase import";
-    internal static string Cost_of_Purchase__Overseas_ => "Cost of purchase overseas";
+    internal static string Cost_of_Purchase__Domestic_ => "Cost of purchase (domestic)";
+    internal static string Cost_of_Purchase__Import_ => "Cost of purchase (import)";
+    internal static string Cost_of_Purchase__Overseas_ => "Cost of purchase (overseas)";
     internal static string Costs_amount_ => "Costs amount";
     internal static string Expected_expense_amount_ => "Expected expense amount";
     internal static string Gross_profit_ => "Gross profit";

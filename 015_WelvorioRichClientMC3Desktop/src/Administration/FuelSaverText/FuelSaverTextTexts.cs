@@ -8,7 +8,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.FuelSaverText
     /// </summary>
     internal static class FuelSaverTextTexts
     {
-        public static string CaptionButtonCancel => "Button cancel";
+        public static string CaptionButtonCancel => "Save";
         public static string CaptionButtonClose => ApplicationUserContext.LocalizationDictionary.CaptionClose;
         public static string CaptionConfirm => ApplicationUserContext.LocalizationDictionary.CaptionConfirmDelete;
         public static string CaptionConfirmDelete => ApplicationUserContext.LocalizationDictionary.DeleteCaption;
