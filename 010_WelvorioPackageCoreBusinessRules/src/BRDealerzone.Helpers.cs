@@ -169,10 +169,10 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         private static class Local
         {
-            public static string CODE006 => "Code 006";
-            public static string CODE008 => "Code 008: {0}";
-            public static string CODE010 => "Code 010";
-            public static string ERR013 => "Err 013: {0}";
+            public static string CODE006 => "The vehicle is marked as having a security interest, but the report shows no financial interest.";
+            public static string CODE008 => "The report's fuel type {0} is not known.";
+            public static string CODE010 => "The report names no supplier (neither an employer nor a source company).";
+            public static string ERR013 => "The report's drive system {0} is not known.";
         }
 
         /// <summary>

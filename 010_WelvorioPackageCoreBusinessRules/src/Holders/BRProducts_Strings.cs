@@ -5,10 +5,10 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class BRProducts_Strings
     {
-        internal static string SaleProductPricePrompt1 => "Sale product price prompt 1: {0}";
-        internal static string SaleProductPricePrompt3 => "Sale product price prompt 3: {0}";
-        internal static string SaleProductPricePrompt4 => "Sale product price prompt 4: {0}";
-        internal static string SaleProductPricePrompt5 => "Sale product price prompt 5: {0}";
-        internal static string SaleProductPricePrompt6 => "Sale product price prompt 6: {0}";
+        internal static string SaleProductPricePrompt1 => "The vehicle insurance of {0:N2} was not added: the sale has no vehicle or the product is not set up.\r\n";
+        internal static string SaleProductPricePrompt3 => "The breakdown insurance of {0:N2} was not added: the sale has no vehicle or the product is not set up.\r\n";
+        internal static string SaleProductPricePrompt4 => "The payment insurance of {0:N2} was not added: the product is not set up.\r\n";
+        internal static string SaleProductPricePrompt5 => "The equity insurance of {0:N2} was not added: the product is not set up.\r\n";
+        internal static string SaleProductPricePrompt6 => "The service plan of {0:N2} was not added: the sale has no vehicle or the product is not set up.\r\n";
     }
 }

@@ -5,8 +5,8 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class BRSales_Strings
     {
-        internal static string SaleTradeInAmountWarning => "Sale trade in amount warning: {0}";
-        internal static string SaleTradeInEncumbranceWarning => "Sale trade in encumbrance warning: {0}";
-        internal static string SaleVehiclePricePrompt => "Sale vehicle price prompt: {0}";
+        internal static string SaleTradeInAmountWarning => "The trade-in amount of {0:N2} was not applied as a payment: enter the trade-in on the sale.\r\n";
+        internal static string SaleTradeInEncumbranceWarning => "The trade-in encumbrance of {0:N2} was not applied as a payment: enter it with the trade-in on the sale.\r\n";
+        internal static string SaleVehiclePricePrompt => "A vehicle price of {0:N2} was not added: the vehicle is not in stock.\r\n";
     }
 }

@@ -5,6 +5,6 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class BRTrade_Strings
     {
-        internal static string TradeFinanceCalcExtraName => "Trade finance calc extra name";
+        internal static string TradeFinanceCalcExtraName => "Extras";
     }
 }

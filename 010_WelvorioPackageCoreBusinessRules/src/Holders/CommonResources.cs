@@ -5,14 +5,14 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class CommonResources
     {
-        internal static string AccAuditMismatch => "Acc audit mismatch: {0}";
-        internal static string AccAuditMismatchChangeV2 => "Acc audit mismatch change v 2: {0}";
-        internal static string AccAuditMismatchChanged => "Acc audit mismatch changed: {0}, {1}";
-        internal static string AccAuditMismatchDeleted => "Acc audit mismatch deleted: {0}";
-        internal static string AccountingEntryEndPeriodValidation => "Accounting entry end period validation: {0}";
-        internal static string AccountingEntryPeriodValidation => "Accounting entry period validation: {0}, {1}";
-        internal static string AccountingEntryStartPeriodValidation => "Accounting entry start period validation: {0}";
-        internal static string ExportItemTypeInvalid => "Export item type invalid";
+        internal static string AccAuditMismatch => "Export item added: {0:N2}";
+        internal static string AccAuditMismatchChangeV2 => "Export item changed: {0:N2}";
+        internal static string AccAuditMismatchChanged => "The accounting audit changed from {0} to {1}.";
+        internal static string AccAuditMismatchDeleted => "Export item deleted: {0:N2}";
+        internal static string AccountingEntryEndPeriodValidation => "The date must be on or before {0:d}, the end of the open accounting period.";
+        internal static string AccountingEntryPeriodValidation => "The date must be in the open accounting period, from {0:d} to {1:d}.";
+        internal static string AccountingEntryStartPeriodValidation => "The date must be on or after {0:d}, the start of the open accounting period.";
+        internal static string ExportItemTypeInvalid => "The export item's type is not supported.";
         internal static string InvoiceDiscount => "Invoice discount";
     }
 }

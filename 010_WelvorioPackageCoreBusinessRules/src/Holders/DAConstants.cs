@@ -5,6 +5,6 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class DAConstants
     {
-        internal static string NullString => "Null string";
+        internal static string NullString => "";
     }
 }

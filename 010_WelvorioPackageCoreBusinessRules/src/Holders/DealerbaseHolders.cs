@@ -12,35 +12,35 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
         /// </summary>
         internal static class strings
         {
-            internal static string ComparingMessageStock => "Comparing message stock: {0}, {1}, {2}";
-            internal static string CompletingDataExportSession => "Completing data export session";
-            internal static string DataSourceSpecContext => "Data source spec context: {0}";
-            internal static string DeactivationOfListing => "Deactivation of listing: ";
-            internal static string DealerbaseErrorDetails => "Dealerbase error details: ";
-            internal static string DeletionOfFailedo => "Deletion of failedo: {0}";
+            internal static string ComparingMessageStock => "Comparing image {0} of {1} (position {2})...";
+            internal static string CompletingDataExportSession => "Completing the export...";
+            internal static string DataSourceSpecContext => "Provider: {0}\r\n";
+            internal static string DeactivationOfListing => "The listing of stock number ";
+            internal static string DealerbaseErrorDetails => " could not be deactivated. Dealerbase said: ";
+            internal static string DeletionOfFailedo => "The listing of stock number {0} could not be deleted.";
             internal static string Documents => "Documents";
-            internal static string ExportingCINMessageStock => "Exporting CIN message stock: {0}, {1}";
-            internal static string ExportingImageMessageStock => "Exporting image message stock: {0}, {1}, {2}";
-            internal static string ExportingImagesMessage => "Exporting images message";
-            internal static string ExportingReportMessageStock => "Exporting report message stock: {0}";
-            internal static string ExportingSummarySheetMessageStock => "Exporting summary sheet message stock: {0}, {1}";
-            internal static string FileCountsCreate => "File counts create: {0}";
-            internal static string FileCountsDelete => "File counts delete: {0}";
-            internal static string FlagIgnoreSpecialPricing => "Flag ignore special pricing: {0}";
-            internal static string IndexingForExportMessageStock => "Indexing for export message stock";
-            internal static string IndexingForImageExportMessageStock => "Indexing for image export message stock";
-            internal static string IndexingMessageDocument => "Indexing message document: {0}, {1}";
-            internal static string ListingRemovalCount => "Listing removal count: {0}";
-            internal static string ListingValidationFailuresCsv => "Listing validation failures csv: {0}";
-            internal static string LoadExportDataMessageMetas => "Load export data message metas";
-            internal static string NoImagesForExportMessageStock => "No images for export message stock: {0}";
-            internal static string PartnersVehiclesLogged => "Partners vehicles logged: {0}";
-            internal static string PendingExportVehicleSelectionComplete => "Pending export vehicle selection complete";
-            internal static string PersistType => "Persist type: {0}";
-            internal static string PreparingExportData => "Preparing export data";
-            internal static string RemovingInvalidListingMessageStock => "Removing invalid listing message stock: {0}, {1}";
-            internal static string StartOfExport => "Start of export: {0}";
-            internal static string VehiclesSelectedForExportCollection => "Vehicles selected for export collection: {0}";
+            internal static string ExportingCINMessageStock => "Exporting the certificate of inspection of vehicle {0} of {1}...";
+            internal static string ExportingImageMessageStock => "Exporting image {0} of {1} (position {2})...";
+            internal static string ExportingImagesMessage => "Exporting the images...";
+            internal static string ExportingReportMessageStock => "Exporting {0}...";
+            internal static string ExportingSummarySheetMessageStock => "Exporting the summary sheet of vehicle {0} of {1}...";
+            internal static string FileCountsCreate => "Vehicles exported: {0}\r\n";
+            internal static string FileCountsDelete => "Listings deleted: {0}\r\n";
+            internal static string FlagIgnoreSpecialPricing => "Ignore special prices: {0}\r\n";
+            internal static string IndexingForExportMessageStock => "Indexing the vehicles for export...";
+            internal static string IndexingForImageExportMessageStock => "Indexing the images for export...";
+            internal static string IndexingMessageDocument => "Indexing vehicle {0} of {1}...";
+            internal static string ListingRemovalCount => "Listings removed: {0}\r\n";
+            internal static string ListingValidationFailuresCsv => "Listing validation failures: {0}\r\n";
+            internal static string LoadExportDataMessageMetas => "Loading the image details...";
+            internal static string NoImagesForExportMessageStock => "Stock number {0} has no images to export.";
+            internal static string PartnersVehiclesLogged => "{0}: vehicles exported to Dealerbase";
+            internal static string PendingExportVehicleSelectionComplete => "The vehicles for export are selected.";
+            internal static string PersistType => "Output: {0}\r\n";
+            internal static string PreparingExportData => "Preparing the export data...";
+            internal static string RemovingInvalidListingMessageStock => "Removing listing {0} of {1}...";
+            internal static string StartOfExport => "Export started: {0}\r\n";
+            internal static string VehiclesSelectedForExportCollection => "Vehicles selected for export: {0}\r\n";
         }
 
         /// <summary>
@@ -62,13 +62,13 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
     /// </summary>
     internal static class AppResources
     {
-        internal static string DealerbaseCompaniesConfigurationError => "Dealerbase companies configuration error";
-        internal static string DealerbaseListingAgentNotSet => "Dealerbase listing agent not set: {0}";
-        internal static string DealerbaseUploadImageFailed => "Dealerbase upload image failed: {0}, {1}";
-        internal static string DealerbaseVehicleExportCriteriaNotSatisfied => "Dealerbase vehicle export criteria not satisfied";
-        internal static string DealerbaseVehicleExportError => "Dealerbase vehicle export error";
-        internal static string DealerbaseVehicleExportFailed => "Dealerbase vehicle export failed";
-        internal static string DealerbaseVehicleListingChangeStatusFailed => "Dealerbase vehicle listing change status failed: {0}, {1}";
+        internal static string DealerbaseCompaniesConfigurationError => "No Dealerbase company is set up for this export.";
+        internal static string DealerbaseListingAgentNotSet => "The Dealerbase listing agent is not set up ({0}).";
+        internal static string DealerbaseUploadImageFailed => "Image {0} could not be uploaded: {1}";
+        internal static string DealerbaseVehicleExportCriteriaNotSatisfied => "The vehicle does not meet the export criteria.";
+        internal static string DealerbaseVehicleExportError => "Dealerbase export";
+        internal static string DealerbaseVehicleExportFailed => "The vehicle could not be exported to Dealerbase.";
+        internal static string DealerbaseVehicleListingChangeStatusFailed => "The listing of stock number {1} could not be set to {0}.";
     }
 
     /// <summary>
@@ -76,9 +76,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
     /// </summary>
     internal static class translate
     {
-        internal static string Could_not_obtain_list_of_live_vehicles_from_DealerBase => "Could not obtain list of live vehicles from dealer base: ";
-        internal static string Draft_to_drive_without_listing_id => "Draft to drive without listing id";
-        internal static string Request_failed__params => "Request failed params";
+        internal static string Could_not_obtain_list_of_live_vehicles_from_DealerBase => "Could not get the list of live vehicles from Dealerbase: ";
+        internal static string Draft_to_drive_without_listing_id => "Dealerbase returned no listing for the vehicle.";
+        internal static string Request_failed__params => "The request to Dealerbase failed.";
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ namespace Welvorio.Package.Core.BusinessRules
         internal static string Currency => nameof(Currency);
         internal static string ExportSpec => nameof(ExportSpec);
         internal static string LookupInternal => nameof(LookupInternal);
-        internal static string RebuildingCachedItem => "Rebuilding cached item: {0}, {1}, {2}";
+        internal static string RebuildingCachedItem => "Reloading {0} ({1} of {2})...";
         internal static string ReportSpec => nameof(ReportSpec);
         internal static string VehicleClass => nameof(VehicleClass);
         internal static string VehicleTemplate => nameof(VehicleTemplate);

@@ -10,15 +10,15 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
         public const string FacebookResponseId = "id";
         public const string FacebookRequestGetPages = "Facebook request get pages: {0}";
 
-        public const string FacebookExceptionMissingPageId = "Facebook exception missing page id: {0}";
-        public const string FacebookExceptionMissingCatalogId = "Facebook exception missing catalog id: {0}";
+        public const string FacebookExceptionMissingPageId = "The Facebook page ID of {0} is not set.";
+        public const string FacebookExceptionMissingCatalogId = "The Facebook catalogue of {0} cannot be found: its Facebook page ID is not set.";
 
-        public const string FacebookTextPrice = "Facebook text price: ";
-        public const string FacebookTextPriceNone = "Facebook text price none";
-        public const string FacebookTextNowOnSale = "Facebook text now on sale: {0}";
-        public const string FacebookTextJustArrived = "Facebook text just arrived: {0}";
-        public const string FacebookTextAvalaibleNow = "Facebook text avalaible now: {0}";
-        public const string FacebookTextComingSoon = "Facebook text coming soon: {0}";
-        public const string AdvertHeader4 = "Advert header 4: {0}, {1}, {2}";
+        public const string FacebookTextPrice = "Price: ";
+        public const string FacebookTextPriceNone = "Price on request";
+        public const string FacebookTextNowOnSale = "Now on sale at {0}!";
+        public const string FacebookTextJustArrived = "Just arrived at {0}!";
+        public const string FacebookTextAvalaibleNow = "Available now at {0}!";
+        public const string FacebookTextComingSoon = "Coming soon to {0}!";
+        public const string AdvertHeader4 = "{0} {1}: {2}";
     }
 }

@@ -6,7 +6,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
     internal static class TextConstantsRegion
     {
         public const string DehumanizedString = "Dehumanized string: {0}, {1}, {2}";
-        public const string FacebookCantGetAccountWideReports = "Facebook cant get account wide reports";
-        public const string FacebookFirstSlideNoActionException = "Facebook first slide no action exception: {0}, {1}";
+        public const string FacebookCantGetAccountWideReports = "Facebook gives no account-wide reports; the reports are read per advert.";
+        public const string FacebookFirstSlideNoActionException = "The first slide of advert {0} (vehicle {1}) has no image.";
     }
 }

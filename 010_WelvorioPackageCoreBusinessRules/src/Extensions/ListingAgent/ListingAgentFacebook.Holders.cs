@@ -59,7 +59,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
     internal static class CurrentBRExportFeedFormat
     {
         internal const string ProgressStockNoFormat = "{0} {1} / {2}";
-        internal const string UploadOutputToStorage = "Upload";
+        internal const string UploadOutputToStorage = "Uploading the feed...";
         internal const string AutomotiveAvailabilityDisplayName = "available";
         internal const string CheapestDisplayName = "Cheapest";
         internal const string PriceDroppedDisplayName = "PriceDropped";

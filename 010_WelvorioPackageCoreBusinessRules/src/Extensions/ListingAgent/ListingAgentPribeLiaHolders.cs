@@ -5,24 +5,24 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
     /// </summary>
     internal static class ResourceUtilities
     {
-        internal static string DataObjectNotFound => "Data object not found";
-        internal static string ExtenSpecNotFound => "Exten spec not found: {0}";
+        internal static string DataObjectNotFound => "The export specification could not be found.";
+        internal static string ExtenSpecNotFound => "The PribeLia extension is not set up for {0}.";
         internal static string PribeLiaCertificate => "Pribe lia certificate: {0}";
         internal static string PribeLiaCertificateBack => "Pribe lia certificate back: {0}";
-        internal static string PribeLiaExportItemNotAvailable => "Pribe lia export item not available";
-        internal static string PribeLiaInvalidAdvertPrice => "Pribe lia invalid advert price";
-        internal static string PribeLiaInvalidCreate => "Pribe lia invalid create";
-        internal static string PribeLiaInvalidExportCategory => "Pribe lia invalid export category";
-        internal static string PribeLiaInvalidFuelType => "Pribe lia invalid fuel type";
-        internal static string PribeLiaInvalidListingId => "Pribe lia invalid listing id";
-        internal static string PribeLiaInvalidManuYear => "Pribe lia invalid manu year";
-        internal static string PribeLiaInvalidModel => "Pribe lia invalid model";
-        internal static string PribeLiaInvalidOdometer => "Pribe lia invalid odometer";
-        internal static string PribeLiaInvalidPribeLiaListingId => "Pribe lia invalid pribe lia listing id";
-        internal static string PribeLiaInvalidTransmission => "Pribe lia invalid transmission";
-        internal static string PribeLiaInvalidVehicleClass => "Pribe lia invalid vehicle class";
+        internal static string PribeLiaExportItemNotAvailable => "The vehicle of this export item is no longer available.";
+        internal static string PribeLiaInvalidAdvertPrice => "The vehicle needs a retail price above zero to be listed.";
+        internal static string PribeLiaInvalidCreate => "The vehicle is already listed on PribeLia; change or relist it instead.";
+        internal static string PribeLiaInvalidExportCategory => "Select a PribeLia category for the vehicle.";
+        internal static string PribeLiaInvalidFuelType => "Select the vehicle's fuel type.";
+        internal static string PribeLiaInvalidListingId => "The PribeLia listing ID {0} is not valid.";
+        internal static string PribeLiaInvalidManuYear => "Enter the vehicle's manufacture year.";
+        internal static string PribeLiaInvalidModel => "Select the vehicle's model.";
+        internal static string PribeLiaInvalidOdometer => "Enter the vehicle's odometer reading.";
+        internal static string PribeLiaInvalidPribeLiaListingId => "The vehicle has no PribeLia listing ID; list it first.";
+        internal static string PribeLiaInvalidTransmission => "Select the vehicle's transmission.";
+        internal static string PribeLiaInvalidVehicleClass => "A vehicle of class {0} cannot be listed on PribeLia.";
         internal static string PribeLiaSummarySheet => "Pribe lia summary sheet: {0}";
-        internal static string ToolProgressTemplate => "Tool progress template: {0}, {1}";
+        internal static string ToolProgressTemplate => "Updating vehicle {0} of {1}...";
         internal static string UpdateCompleted => "Update completed";
     }
 }

@@ -149,7 +149,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         internal static string VehSupAfcExportNode1 => "Veh sup afc export node 1";
         internal static string VehSupAfcExportNodeRoot => "Veh sup afc export node root";
         internal static string VehSupAfcExportSymbolPoundSign => "Veh sup afc export symbol pound sign";
-        internal static string VehSupAfcMessageInfoCorruptData => "Veh sup afc message info corrupt data";
+        internal static string VehSupAfcMessageInfoCorruptData => "The supplier's vehicle list could not be read: the file is not in the expected format.";
         internal static string VehSupAfcUrl => string.Empty;
         internal static string VehSupAfcUrlFilter => "Veh sup afc url filter";
     }
@@ -219,7 +219,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         internal static string VehSupIBCJapanStockDetailsXmlDocument => "Veh sup IBC japan stock details xml document";
         internal static string VehSupIBCJapanStockReferenceNode => "VehSupIBCJapanStockReferenceNode";
         internal static string VehSupIBCJapanVehicleFile => "Veh sup IBC japan vehicle file: {0}";
-        internal static string VehSupUnrecognizedXmlDocument => "Veh sup unrecognized xml document";
+        internal static string VehSupUnrecognizedXmlDocument => "The supplier's stock file could not be read: its XML document type is not recognised.";
     }
 
     /// <summary>
@@ -291,7 +291,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         {
             internal static string ApiValueFalse => "false";
             internal static string ApiValueNull => "null";
-            internal static string DiagnosticAccessInvalid => "Diagnostic access invalid";
+            internal static string DiagnosticAccessInvalid => "The supplier refused access: check the user name and password.";
             internal static string ElementMessage => "Message";
             internal static string ElementUnits => "Units";
             internal static string GetListingsUrlTemplateAutohub => string.Empty;
