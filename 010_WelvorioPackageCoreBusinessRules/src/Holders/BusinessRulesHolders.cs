@@ -6,57 +6,57 @@ namespace Welvorio.Package.Core.BusinessRules
     internal static class GeneralMessages
     {
         internal static string Break => "<br/>";
-        internal static string CleanExportBlobsEventDescription => "Clean export blobs event description: ";
-        internal static string CleanExportBlobsEventFiles => "Clean export blobs event files: ";
-        internal static string CleanExportBlobsEventTitle => "Clean export blobs event title";
-        internal static string DoServerJobsAdvertisingException => "Do server jobs advertising exception: {0}";
-        internal static string DoServerJobsGeneralQueueRunTasksException => "Do server jobs general queue run tasks exception: {0}, {1}";
-        internal static string DoServerJobsMarketingGenerationCriteriaException => "Do server jobs marketing generation criteria exception: {0}";
-        internal static string DoServerQueueProcessMessagePayloadTypeInvalid => "Do server queue process message payload type invalid: ";
-        internal static string From => "From: ";
+        internal static string CleanExportBlobsEventDescription => "Export images no longer needed were removed for the export ";
+        internal static string CleanExportBlobsEventFiles => ". Files: ";
+        internal static string CleanExportBlobsEventTitle => "Export images removed";
+        internal static string DoServerJobsAdvertisingException => "The advertising jobs failed: {0}\r\n";
+        internal static string DoServerJobsGeneralQueueRunTasksException => "Task {0} failed: {1}\r\n";
+        internal static string DoServerJobsMarketingGenerationCriteriaException => "The marketing tasks could not be generated: {0}\r\n";
+        internal static string DoServerQueueProcessMessagePayloadTypeInvalid => "No processor handles this queue item's type: ";
+        internal static string From => " from ";
         internal static string ListSeparator => ", ";
         internal static string NotAvailable => "Not available";
-        internal static string NotificationMatningVehiclesMatchingOldStockMulti => "Notification matning vehicles matching old stock multi: {0}";
-        internal static string NotificationMatningVehiclesMatchingOldStockSingle => "Notification matning vehicles matching old stock single: {0}";
-        internal static string NotificationMatningVehiclesMultiTile => "Notification matning vehicles multi tile: {0}";
-        internal static string NotificationMatningVehiclesMultiToWantedSubject => "Notification matning vehicles multi to wanted subject: ";
-        internal static string NotificationMatningVehiclesSingular => "Notification matning vehicles singular";
-        internal static string NotificationMatningVehiclesTableBreak => "Notification matning vehicles table break";
-        internal static string NotificationMatningVehiclesToWantedFooterBarry => "Notification matning vehicles to wanted footer barry: {0}";
-        internal static string NotificationMatningVehiclesToWantedMultiTitle => "Notification matning vehicles to wanted multi title: {0}, {1}, {2}";
-        internal static string NotificationMatningVehiclesToWantedSubject => "Notification matning vehicles to wanted subject: ";
-        internal static string NotificationMatningVehiclesToWantedSubjectBarry => "Notification matning vehicles to wanted subject barry";
-        internal static string PackageServerServerError => "Package server server error: {0}";
-        internal static string PackageServerServerHandledException => "Package server server handled exception: {0}, {1}";
-        internal static string PackageServerServerWarningPlaceholder => "Package server server warning placeholder";
-        internal static string ServerErrorTaskNeverCompletedMessage => "Server error task never completed message: {0}";
+        internal static string NotificationMatningVehiclesMatchingOldStockMulti => "{0} vehicles already in stock also match:";
+        internal static string NotificationMatningVehiclesMatchingOldStockSingle => "{0} vehicle already in stock also matches:";
+        internal static string NotificationMatningVehiclesMultiTile => "New matching vehicles: {0}";
+        internal static string NotificationMatningVehiclesMultiToWantedSubject => "Vehicles matching the needs of ";
+        internal static string NotificationMatningVehiclesSingular => "matching ";
+        internal static string NotificationMatningVehiclesTableBreak => "<hr/>";
+        internal static string NotificationMatningVehiclesToWantedFooterBarry => "Open opportunity {0} to follow up.";
+        internal static string NotificationMatningVehiclesToWantedMultiTitle => "{0} vehicle(s) in stock match the needs of {1} (activity {2}).";
+        internal static string NotificationMatningVehiclesToWantedSubject => "A vehicle matching the needs of ";
+        internal static string NotificationMatningVehiclesToWantedSubjectBarry => "{0} new {2}vehicle{1} for {3} (activity {4})";
+        internal static string PackageServerServerError => "The server jobs failed: {0}\r\n";
+        internal static string PackageServerServerHandledException => "{0}\r\n{1}\r\n";
+        internal static string PackageServerServerWarningPlaceholder => "Task {0} is due.\r\n";
+        internal static string ServerErrorTaskNeverCompletedMessage => "Task {0} never completed and was abandoned.";
         internal static string ServerUserEmailAddress => "Server user email address: {0}";
         internal static string ServerUserFirstName => "Server user first name";
         internal static string ServerUserLastName => "Server user last name";
-        internal static string VehicleWantedColour => "Vehicle wanted colour: ";
-        internal static string VehicleWantedEngineSize => "Vehicle wanted engine size: {0}, {1}";
-        internal static string VehicleWantedEngineSizeFrom => "Vehicle wanted engine size from: {0}";
-        internal static string VehicleWantedEngineSizeLabel => "Vehicle wanted engine size label: ";
-        internal static string VehicleWantedEngineSizeTo => "Vehicle wanted engine size to: {0}";
-        internal static string VehicleWantedFuelType => "Vehicle wanted fuel type: ";
-        internal static string VehicleWantedHeading => "Vehicle wanted heading";
-        internal static string VehicleWantedMake => "Vehicle wanted make: ";
-        internal static string VehicleWantedModel => "Vehicle wanted model: ";
-        internal static string VehicleWantedOdo => "Vehicle wanted odo: {0}, {1}";
-        internal static string VehicleWantedOdoFrom => "Vehicle wanted odo from: {0}";
-        internal static string VehicleWantedOdoLabel => "Vehicle wanted odo label: ";
-        internal static string VehicleWantedOdoTo => "Vehicle wanted odo to: {0}";
-        internal static string VehicleWantedPrice => "Vehicle wanted price: {0}, {1}";
-        internal static string VehicleWantedPriceFrom => "Vehicle wanted price from: {0}";
-        internal static string VehicleWantedPriceLabel => "Vehicle wanted price label: ";
-        internal static string VehicleWantedPriceTo => "Vehicle wanted price to: {0}";
-        internal static string VehicleWantedSeats => "Vehicle wanted seats: ";
-        internal static string VehicleWantedTransmission => "Vehicle wanted transmission: ";
-        internal static string VehicleWantedVariant => "Vehicle wanted variant: ";
-        internal static string VehicleWantedYear => "Vehicle wanted year: ";
-        internal static string VehicleWantedYears => "Vehicle wanted years: {0}, {1}";
-        internal static string VehicleWantedYearsFrom => "Vehicle wanted years from: {0}";
-        internal static string VehicleWantedYearsTo => "Vehicle wanted years to: {0}";
+        internal static string VehicleWantedColour => "Colour: ";
+        internal static string VehicleWantedEngineSize => "{0} to {1} cc";
+        internal static string VehicleWantedEngineSizeFrom => "from {0} cc";
+        internal static string VehicleWantedEngineSizeLabel => "Engine size: ";
+        internal static string VehicleWantedEngineSizeTo => "up to {0} cc";
+        internal static string VehicleWantedFuelType => "Fuel type: ";
+        internal static string VehicleWantedHeading => " is looking for:";
+        internal static string VehicleWantedMake => "Make: ";
+        internal static string VehicleWantedModel => "Model: ";
+        internal static string VehicleWantedOdo => "{0:#,##0} to {1:#,##0} km";
+        internal static string VehicleWantedOdoFrom => "from {0:#,##0} km";
+        internal static string VehicleWantedOdoLabel => "Odometer: ";
+        internal static string VehicleWantedOdoTo => "up to {0:#,##0} km";
+        internal static string VehicleWantedPrice => "${0:#,##0} to ${1:#,##0}";
+        internal static string VehicleWantedPriceFrom => "from ${0:#,##0}";
+        internal static string VehicleWantedPriceLabel => "Price: ";
+        internal static string VehicleWantedPriceTo => "up to ${0:#,##0}";
+        internal static string VehicleWantedSeats => "Seats: ";
+        internal static string VehicleWantedTransmission => "Transmission: ";
+        internal static string VehicleWantedVariant => "Variant: ";
+        internal static string VehicleWantedYear => "Year: ";
+        internal static string VehicleWantedYears => "{0} to {1}";
+        internal static string VehicleWantedYearsFrom => "{0} or newer";
+        internal static string VehicleWantedYearsTo => "{0} or older";
     }
 
     /// <summary>
@@ -68,42 +68,42 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             internal static class BRVehicle
             {
-                internal static string SaveVehicleAdvertsDescription => "Save vehicle adverts description: {0}";
-                internal static string SaveVehicleAdvertsNewAdverts => "Save vehicle adverts new adverts: {0}";
-                internal static string SaveVehicleAdvertsOldAdverts => "Save vehicle adverts old adverts: {0}";
-                internal static string SaveVehicleAdvertsVehicle => "Save vehicle adverts vehicle: {0}";
-                internal static string VehicleAdvertBestProspectMandatory => "Vehicle advert best prospect mandatory";
-                internal static string VehicleAdvertFacebookCostPerClickMandatory => "Vehicle advert facebook cost per click mandatory";
-                internal static string VehicleAdvertFacebookMandatory => "Vehicle advert facebook mandatory";
-                internal static string VehicleAdvertFacebookMinimumMonthlyBudget => "Vehicle advert facebook minimum monthly budget: {0}";
-                internal static string VehicleAdvertGoogleCostPerClickMandatory => "Vehicle advert google cost per click mandatory";
-                internal static string VehicleAdvertGoogleMandatory => "Vehicle advert google mandatory";
-                internal static string VehicleAdvertGoogleMinimumMonthlyBudget => "Vehicle advert google minimum monthly budget: {0}";
+                internal static string SaveVehicleAdvertsDescription => "Adverts of {0} changed";
+                internal static string SaveVehicleAdvertsNewAdverts => "New adverts: {0}\r\n";
+                internal static string SaveVehicleAdvertsOldAdverts => "Old adverts: {0}\r\n";
+                internal static string SaveVehicleAdvertsVehicle => "Vehicle: {0}\r\n";
+                internal static string VehicleAdvertBestProspectMandatory => "Set up the best prospect advert first.";
+                internal static string VehicleAdvertFacebookCostPerClickMandatory => "Enter a Facebook cost per click above zero.";
+                internal static string VehicleAdvertFacebookMandatory => "Set up the Facebook advert first.";
+                internal static string VehicleAdvertFacebookMinimumMonthlyBudget => "The Facebook monthly budget must be at least {0:N2}.";
+                internal static string VehicleAdvertGoogleCostPerClickMandatory => "Enter a Google cost per click above zero.";
+                internal static string VehicleAdvertGoogleMandatory => "Set up the Google advert first.";
+                internal static string VehicleAdvertGoogleMinimumMonthlyBudget => "The Google monthly budget must be at least {0:N2}.";
             }
         }
         internal static class CoreDataObjects
         {
             internal static class VehicleAdvertAgeGroup
             {
-                internal static string Age18_24 => "Age 18 24";
-                internal static string Age18_34 => "Age 18 34";
-                internal static string Age18_44 => "Age 18 44";
-                internal static string Age18_54 => "Age 18 54";
-                internal static string Age18_64 => "Age 18 64";
-                internal static string Age25_34 => "Age 25 34";
-                internal static string Age25_44 => "Age 25 44";
-                internal static string Age25_54 => "Age 25 54";
-                internal static string Age25_64 => "Age 25 64";
-                internal static string Age35Plus => "Age 35 plus";
-                internal static string Age35_44 => "Age 35 44";
-                internal static string Age35_54 => "Age 35 54";
-                internal static string Age35_64 => "Age 35 64";
-                internal static string Age45Plus => "Age 45 plus";
-                internal static string Age45_54 => "Age 45 54";
-                internal static string Age45_64 => "Age 45 64";
-                internal static string Age55Plus => "Age 55 plus";
-                internal static string Age55_64 => "Age 55 64";
-                internal static string Age65Plus => "Age 65 plus";
+                internal static string Age18_24 => "18-24";
+                internal static string Age18_34 => "18-34";
+                internal static string Age18_44 => "18-44";
+                internal static string Age18_54 => "18-54";
+                internal static string Age18_64 => "18-64";
+                internal static string Age25_34 => "25-34";
+                internal static string Age25_44 => "25-44";
+                internal static string Age25_54 => "25-54";
+                internal static string Age25_64 => "25-64";
+                internal static string Age35Plus => "35+";
+                internal static string Age35_44 => "35-44";
+                internal static string Age35_54 => "35-54";
+                internal static string Age35_64 => "35-64";
+                internal static string Age45Plus => "45+";
+                internal static string Age45_54 => "45-54";
+                internal static string Age45_64 => "45-64";
+                internal static string Age55Plus => "55+";
+                internal static string Age55_64 => "55-64";
+                internal static string Age65Plus => "65+";
                 internal static string AllAges => "All ages";
                 internal static string NotSet => "Not set";
             }
@@ -119,22 +119,22 @@ namespace Welvorio.Package.Core.BusinessRules
                 internal static string CameraGear => "Camera gear";
                 internal static string Cars => "Cars";
                 internal static string Cricket => "Cricket";
-                internal static string Excersing => "Excersing";
+                internal static string Excersing => "Exercise";
                 internal static string Football => "Football";
                 internal static string GardenMaintenance => "Garden maintenance";
                 internal static string Gardening => "Gardening";
                 internal static string Golf => "Golf";
-                internal static string Healthy => "Healthy";
+                internal static string Healthy => "Healthy living";
                 internal static string Military => "Military";
                 internal static string MotorSports => "Motor sports";
                 internal static string NoInterests => "No interests";
                 internal static string OutdoorActivity => "Outdoor activity";
-                internal static string PettingOwningAnimals => "Petting owning animals";
+                internal static string PettingOwningAnimals => "Pets and animals";
                 internal static string Photography => "Photography";
                 internal static string PopMusic => "Pop music";
                 internal static string Radio => "Radio";
                 internal static string Rugby => "Rugby";
-                internal static string SportsWithBalls => "Sports with balls";
+                internal static string SportsWithBalls => "Ball sports";
                 internal static string TV => "TV";
             }
         }
@@ -155,33 +155,33 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class LibText
     {
-        internal static string Comment_p0 => "Comment p 0: {0}";
-        internal static string CommissionOn_p0_p1 => "Commission on p 0 p 1: {0}, {1}";
-        internal static string CommissionPurchaseOn_p0_p1 => "Commission purchase on p 0 p 1: {0}, {1}";
-        internal static string CostOfEsablishmentFee => "Cost of esablishment fee";
+        internal static string Comment_p0 => " ({0})";
+        internal static string CommissionOn_p0_p1 => "{0} commission: {1}";
+        internal static string CommissionPurchaseOn_p0_p1 => "{0} purchase: {1}";
+        internal static string CostOfEsablishmentFee => "Cost of establishment fee";
         internal static string CostOfReferralFee => "Cost of referral fee";
-        internal static string CustomerEsablishmentFee => "Customer esablishment fee";
+        internal static string CustomerEsablishmentFee => "Customer establishment fee";
         internal static string CustomerReferralFee => "Customer referral fee";
         internal static string CustomerSecurityRegistrationFee => "Customer security registration fee";
-        internal static string DataTypeDOChannelCommission => "Data type DO channel commission";
+        internal static string DataTypeDOChannelCommission => "Channel commission";
         internal static string Empty => "";
-        internal static string LenderEsablishmentFee => "Lender esablishment fee";
+        internal static string LenderEsablishmentFee => "Lender establishment fee";
         internal static string LenderReferralFee => "Lender referral fee";
         internal static string LenderSecurityRegistrationFee => "Lender security registration fee";
-        internal static string ProfitAdminFee => "Profit admin fee";
-        internal static string ProfitFinanceTermsMarkup => "Profit finance terms markup";
-        internal static string QTYMultiplier_p0 => "QTY multiplier p 0: {0}";
-        internal static string SaleOf_p0_p1_p2 => "Sale of p 0 p 1 p 2: {0}, {1}, {2}";
-        internal static string Sale_p0_p1 => "Sale p 0 p 1: {0}, {1}";
+        internal static string ProfitAdminFee => "Admin fee profit";
+        internal static string ProfitFinanceTermsMarkup => "Finance terms markup";
+        internal static string QTYMultiplier_p0 => "x {0}";
+        internal static string SaleOf_p0_p1_p2 => "{0} sale: {1} ({2})";
+        internal static string Sale_p0_p1 => "{0} - sale {1}";
         internal static string SecurityRegistrationFee => "Security registration fee";
         internal static string Space => " ";
-        internal static string TypeProductConstruction => "Type product construction";
-        internal static string TypeProductCreditProtection => "Type product credit protection";
-        internal static string TypeProductExtra => "Type product extra";
-        internal static string TypeProductFact => "Type product fact";
-        internal static string TypeProductMaintenancePlan => "Type product maintenance plan";
-        internal static string TypeProductRepairs => "Type product repairs";
-        internal static string TypeProductWarranty => "Type product warranty";
+        internal static string TypeProductConstruction => "Construction";
+        internal static string TypeProductCreditProtection => "Credit protection";
+        internal static string TypeProductExtra => "Extra";
+        internal static string TypeProductFact => "Fact";
+        internal static string TypeProductMaintenancePlan => "Maintenance plan";
+        internal static string TypeProductRepairs => "Repairs";
+        internal static string TypeProductWarranty => "Warranty";
     }
 
     /// <summary>
@@ -189,51 +189,51 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class MessageProperty
     {
-        internal static string ErrorReleatedSalesExist => "Error releated sales exist";
-        internal static string ErrorReleatedSalesExistItem => "Error releated sales exist item";
-        internal static string ErrorSaleHasIncompleteESignOrAppTracker => "Error sale has incomplete e sign or app tracker";
+        internal static string ErrorReleatedSalesExist => "The sale cannot be deleted while it has scheme warranty or licence fee products:";
+        internal static string ErrorReleatedSalesExistItem => "\r\n{0} ({1})";
+        internal static string ErrorSaleHasIncompleteESignOrAppTracker => "The sale cannot be deleted while it has incomplete signing requests.";
         internal static string FormatCurrency_2FDNoBlank => "#,##0.00";
-        internal static string LabelAdditionalCost => "Label additional cost";
-        internal static string LabelAmount => "Label amount";
-        internal static string LabelBranch => "Label branch";
-        internal static string LabelComment_SaleCountOut_Opportunity => "Label comment sale count out opportunity";
-        internal static string LabelCommissionToPay => "Label commission to pay";
-        internal static string LabelCostEstimate => "Label cost estimate";
-        internal static string LabelCustomer => "Label customer";
-        internal static string LabelDate => "Label date";
-        internal static string LabelDealer => "Label dealer";
-        internal static string LabelDiscountApplied => "Label discount applied";
-        internal static string LabelFinanceCompany => "Label finance company";
-        internal static string LabelHowIsTheVehicleCovered => "Label how is the vehicle covered";
-        internal static string LabelInsurance => "Label insurance";
-        internal static string LabelInsuranceCompany => "Label insurance company";
-        internal static string LabelInsuranceCustomer => "Label insurance customer";
-        internal static string LabelInsuranceFee => "Label insurance fee";
-        internal static string LabelInsurancePolicyNo => "Label insurance policy no";
-        internal static string LabelNo => "Label no";
-        internal static string LabelPayment1 => "Label payment 1";
-        internal static string LabelPayment2 => "Label payment 2";
-        internal static string LabelPayment3 => "Label payment 3";
-        internal static string LabelRODCharged => "Label ROD charged";
-        internal static string LabelRebateApplied => "Label rebate applied";
-        internal static string LabelReceipts => "Label receipts";
-        internal static string LabelReference => "Label reference";
-        internal static string LabelReferralMethod => "Label referral method";
-        internal static string LabelRegFee_Sentence => "Label reg fee sentence";
-        internal static string LabelSaleCustomField => "Label sale custom field";
-        internal static string LabelSalePerson_Sentence => "Label sale person sentence";
-        internal static string LabelSaleProduct => "Label sale product";
-        internal static string LabelSaleReasonDeletion => "Label sale reason deletion";
-        internal static string LabelSaleStatus => "Label sale status";
-        internal static string LabelSaleType => "Label sale type";
-        internal static string LabelSalesManager => "Label sales manager";
-        internal static string LabelSchemeWarrant => "Label scheme warrant";
-        internal static string LabelSettlementDate => "Label settlement date";
-        internal static string LabelTerm => "Label term";
-        internal static string LabelVehicle => "Label vehicle";
-        internal static string LabelVehiclePrice => "Label vehicle price";
-        internal static string LabelVehicleTradeAmount_Combined => "Label vehicle trade amount combined";
-        internal static string MessageSaleReasonDeletion => "Message sale reason deletion";
+        internal static string LabelAdditionalCost => "Additional cost: {0} {1:N2}\r\n";
+        internal static string LabelAmount => "Amount financed: {0:N2}\r\n";
+        internal static string LabelBranch => "Branch: {0}\r\n";
+        internal static string LabelComment_SaleCountOut_Opportunity => "{0}Sale moved to opportunity {1}: {2}";
+        internal static string LabelCommissionToPay => "Commission to pay: {0:N2} ({1})\r\n";
+        internal static string LabelCostEstimate => "Establishment fee: {0:N2}\r\n";
+        internal static string LabelCustomer => "Customer: {0}\r\n";
+        internal static string LabelDate => "Date: {0:d}\r\n";
+        internal static string LabelDealer => "Dealer";
+        internal static string LabelDiscountApplied => "Discount applied: {0} {1:N2}\r\n";
+        internal static string LabelFinanceCompany => "Finance company: {0}\r\n";
+        internal static string LabelHowIsTheVehicleCovered => "How the vehicle is covered: {0}\r\n";
+        internal static string LabelInsurance => "Insurance arranged by: {0}\r\n";
+        internal static string LabelInsuranceCompany => "Insurance company: {0}\r\n";
+        internal static string LabelInsuranceCustomer => "Customer";
+        internal static string LabelInsuranceFee => "Licence fee: {0} {1:N2}\r\n";
+        internal static string LabelInsurancePolicyNo => "Policy number: {0}\r\n";
+        internal static string LabelNo => "Sale number: {0}\r\n";
+        internal static string LabelPayment1 => "Payment 1: {0:N2}\r\n";
+        internal static string LabelPayment2 => "Payment 2: {0:N2}\r\n";
+        internal static string LabelPayment3 => "Payment 3: {0:N2}\r\n";
+        internal static string LabelRODCharged => "Road costs charged: {0} {1:N2}\r\n";
+        internal static string LabelRebateApplied => "Rebate applied: {0} {1:N2}\r\n";
+        internal static string LabelReceipts => "Receipt: {0:N2} on {1:d} by {2}, reference {3} {4}\r\n";
+        internal static string LabelReference => "Reference: {0}\r\n";
+        internal static string LabelReferralMethod => "Referral method: {0}\r\n";
+        internal static string LabelRegFee_Sentence => "Referral fee: {0:N2}\r\n";
+        internal static string LabelSaleCustomField => "{0}: {1}\r\n";
+        internal static string LabelSalePerson_Sentence => "Salesperson: {0}\r\n";
+        internal static string LabelSaleProduct => "Product: {0} from {1}, {2:N2}\r\n";
+        internal static string LabelSaleReasonDeletion => "Sale {0} deleted";
+        internal static string LabelSaleStatus => "Sale status: {0}\r\n";
+        internal static string LabelSaleType => "Sale type: {0}\r\n";
+        internal static string LabelSalesManager => "Sales manager: {0}\r\n";
+        internal static string LabelSchemeWarrant => "Scheme warranty: {0}, benefit {1:N2}, joint {2}, price {3:N2}\r\n";
+        internal static string LabelSettlementDate => "Settlement date: {0:d}\r\n";
+        internal static string LabelTerm => "Term: {0} {1} at {2}%\r\n";
+        internal static string LabelVehicle => "Vehicle: {0}\r\n";
+        internal static string LabelVehiclePrice => "Vehicle price: {0} {1:N2}\r\n";
+        internal static string LabelVehicleTradeAmount_Combined => "Trade-in: {0}, price {1:N2}, fee {2:N2} {3}\r\n";
+        internal static string MessageSaleReasonDeletion => "Reason: {0}\r\n\r\n{1}";
     }
 
     /// <summary>
@@ -241,23 +241,23 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class ExceptionMessages
     {
-        internal static string DigitalSigningActivityRequestName => "Digital signing activity request name: {0}";
-        internal static string DigitalSigningActivityRequestTypeNotImplemented => "Digital signing activity request type not implemented";
-        internal static string DigitalSigningGivenNameAndEmailRequired => "Digital signing given name and email required";
-        internal static string DigitalSigningInvalidEmail => "Digital signing invalid email";
-        internal static string DigitalSigningInvalidSupplierEmail => "Digital signing invalid supplier email";
-        internal static string DigitalSigningPurchaseRequestName => "Digital signing purchase request name: {0}";
-        internal static string DigitalSigningRequestCreationNote => "Digital signing request creation note: ";
-        internal static string DigitalSigningRequestEditNote => "Digital signing request edit note: ";
-        internal static string DigitalSigningRequestNoVehicle => "Digital signing request no vehicle";
-        internal static string DigitalSigningSaleRequestName => "Digital signing sale request name: {0}";
-        internal static string DigitalSigningSalespersonRequired => "Digital signing salesperson required";
-        internal static string DigitalSigningSupplierRequired => "Digital signing supplier required";
-        internal static string JetSignMissingVariableData => "Jet sign missing variable data";
-        internal static string JetSignMissingVehicleVariableData => "Jet sign missing vehicle variable data";
-        internal static string SigningNoSupplierDetails => "Signing no supplier details";
-        internal static string SigningNotAuthorisedForThisDocument => "Signing not authorised for this document";
-        internal static string SigningPurchaseCostRequired => "Signing purchase cost required";
+        internal static string DigitalSigningActivityRequestName => "Test drive {0}";
+        internal static string DigitalSigningActivityRequestTypeNotImplemented => "A {0} activity cannot be signed; only a test drive can.";
+        internal static string DigitalSigningGivenNameAndEmailRequired => "The customer needs a given name and an e-mail address to sign.";
+        internal static string DigitalSigningInvalidEmail => "The customer's e-mail address is not valid.";
+        internal static string DigitalSigningInvalidSupplierEmail => "The supplier's e-mail address is not valid.";
+        internal static string DigitalSigningPurchaseRequestName => "Purchase of stock number {0}";
+        internal static string DigitalSigningRequestCreationNote => "Created ";
+        internal static string DigitalSigningRequestEditNote => "\r\nSent again ";
+        internal static string DigitalSigningRequestNoVehicle => "No vehicle";
+        internal static string DigitalSigningSaleRequestName => "Sale {0}";
+        internal static string DigitalSigningSalespersonRequired => "Select a salesperson for the sale before it is sent for signing.";
+        internal static string DigitalSigningSupplierRequired => "The purchase needs a supplier with an e-mail address before it is sent for signing.";
+        internal static string JetSignMissingVariableData => "The test drive needs a dealership, vehicle, customer and salesperson before it can be signed.";
+        internal static string JetSignMissingVehicleVariableData => "The vehicle needs a dealership and a supplier before its purchase can be signed.";
+        internal static string SigningNoSupplierDetails => "The vehicle has no purchase cost expense, so it has no supplier to sign.";
+        internal static string SigningNotAuthorisedForThisDocument => "This document cannot be sent for signing.";
+        internal static string SigningPurchaseCostRequired => "Enter the vehicle's purchase cost before it is sent for signing.";
     }
 
     /// <summary>
@@ -266,16 +266,16 @@ namespace Welvorio.Package.Core.BusinessRules
     internal static class BRGlobal
     {
         internal static string DefaultFieldSeperator => ",";
-        internal static string MBIValidationExcess => "MBI validation excess";
-        internal static string MBIValidationModelYear => "MBI validation model year";
-        internal static string MBIValidationOdometerReading => "MBI validation odometer reading";
-        internal static string MBIValidationPolicyPeriod => "MBI validation policy period";
-        internal static string PolicySchedulePart1 => "Policy schedule part 1";
-        internal static string PolicySchedulePart2 => "Policy schedule part 2";
-        internal static string PolicySchedulePart3 => "Policy schedule part 3";
+        internal static string MBIValidationExcess => "The insurer does not offer this excess.";
+        internal static string MBIValidationModelYear => "The insurer does not cover this model year.";
+        internal static string MBIValidationOdometerReading => "The odometer reading is above the insurer's limit.";
+        internal static string MBIValidationPolicyPeriod => "The insurer does not offer this policy period.";
+        internal static string PolicySchedulePart1 => " policy schedule";
+        internal static string PolicySchedulePart2 => "s";
+        internal static string PolicySchedulePart3 => ", contract ";
         internal static string PolicyScheduleTemplateNameSuffix => "Policy schedule template name suffix";
         internal static string QuoteTemplateNameSuffix => "Quote template name suffix";
-        internal static string QuoteValidationDescColumnsRequired => "Quote validation desc columns required";
+        internal static string QuoteValidationDescColumnsRequired => "The insurer does not list this make, model and variant.";
         internal static string TaxInvoiceTemplateNameSuffix => "Tax invoice template name suffix";
     }
 
@@ -285,19 +285,19 @@ namespace Welvorio.Package.Core.BusinessRules
     internal static class Dictionary
     {
         internal static string FORMAT_COMMAL_NUMBERS => "#,##0.00";
-        internal static string LBL_AMOUNT_COST => "Lbl amount cost: ";
-        internal static string LBL_AMOUNT_PROFIT => "Lbl amount profit: ";
-        internal static string LBL_AMOUNT_SALE => "Lbl amount sale: ";
+        internal static string LBL_AMOUNT_COST => "Cost: ";
+        internal static string LBL_AMOUNT_PROFIT => "Profit: ";
+        internal static string LBL_AMOUNT_SALE => "Sale: ";
         internal static string LBL_CLOSE_BRACKET => ")";
-        internal static string LBL_EXCLUDED => "Lbl excluded";
-        internal static string LBL_INVENTORY => "Lbl inventory";
-        internal static string LBL_MSC_TAG_X => "Lbl msc tag x";
-        internal static string LBL_N_A => "Lbl n a";
+        internal static string LBL_EXCLUDED => "Clean vehicle fee excluded";
+        internal static string LBL_INVENTORY => "Stock vehicle";
+        internal static string LBL_MSC_TAG_X => "* ";
+        internal static string LBL_N_A => "N/A";
         internal static string LBL_PLUS => " + ";
-        internal static string LBL_TRADE => "Lbl trade";
-        internal static string LBL_UNASSIGNED => "Lbl unassigned";
-        internal static string LBL_VEHICLE => "Lbl vehicle: ";
-        internal static string MSG_SALE_BALANCE_UNALLOCATED => "Msg sale balance unallocated: {0}, {1}";
+        internal static string LBL_TRADE => "Trade-in vehicle";
+        internal static string LBL_UNASSIGNED => "Unassigned";
+        internal static string LBL_VEHICLE => "----------------------------------------";
+        internal static string MSG_SALE_BALANCE_UNALLOCATED => "The sale has an unallocated balance of {0} {1:N2}.";
     }
 
     /// <summary>
@@ -305,10 +305,10 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class Const
     {
-        internal static string eCRLF_common => "E CRLF common";
-        internal static string eCR_common => "E CR common";
+        internal static string eCRLF_common => "\r\n";
+        internal static string eCR_common => "\r";
         internal static string eFM_common => "E FM common";
-        internal static string eLF_common => "E LF common";
+        internal static string eLF_common => "\n";
         internal static int eZeroLength_common => 0;
         internal static int eZero_common => 0;
     }
@@ -344,17 +344,17 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             internal static class GeneralPublic
             {
-                internal static string AuctionSheetDocumentDescription => "Auction sheet document description";
+                internal static string AuctionSheetDocumentDescription => "Auction sheet";
                 internal static string CustomFieldNameVehicleDeliveryNote => "Custom field name vehicle delivery note";
-                internal static string ImportQueueFeatureCommentStart => "Import queue feature comment start: ";
-                internal static string ImportQueueFeatureDescriptionStart => "Import queue feature description start: ";
-                internal static string ImportQueueFeatureEnd => "Import queue feature end";
-                internal static string ImportQueueFeatureRefStart => "Import queue feature ref start: ";
-                internal static string ImportQueueFeaturesStart => "Import queue features start";
-                internal static string ImportQueueFeaturesStartItem => "Import queue features start item: ";
-                internal static string ImportQueueFeaturesStartTable => "Import queue features start table: ";
-                internal static string ImportQueuePurchaseDesc => "Import queue purchase desc: {0}, {1}";
-                internal static string InitialRegImageDocumentDescription => "Initial reg image document description";
+                internal static string ImportQueueFeatureCommentStart => "Comment: ";
+                internal static string ImportQueueFeatureDescriptionStart => "Description: ";
+                internal static string ImportQueueFeatureEnd => "";
+                internal static string ImportQueueFeatureRefStart => "Reference: ";
+                internal static string ImportQueueFeaturesStart => "Supplier details:";
+                internal static string ImportQueueFeaturesStartItem => "Features:\r\n";
+                internal static string ImportQueueFeaturesStartTable => "\r\n";
+                internal static string ImportQueuePurchaseDesc => "Imported from {0} on {1:g}";
+                internal static string InitialRegImageDocumentDescription => "Initial registration image";
             }
         }
     }

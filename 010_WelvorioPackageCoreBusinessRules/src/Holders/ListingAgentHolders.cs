@@ -5,24 +5,24 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
     /// </summary>
     internal static class Translation
     {
-        internal static string ExtensionSpecNotFound => "Extension spec not found: {0}";
+        internal static string ExtensionSpecNotFound => "The listing agent extension is not set up for {0}.";
         internal static string ManufacturerCsvFile => "Manufacturer.csv";
         internal static string Space => " ";
         internal static string TransmissionCsvFile => "Transmission.csv";
         internal static string UsingBusinessRulesEmbeddedFiles => "Using business rules embedded files: ";
-        internal static string ValidationBodyStyleNotSpecified => "Validation body style not specified: {0}";
-        internal static string ValidationDescriptionTooLong => "Validation description too long: ";
-        internal static string ValidationManuYearInvalid => "Validation manu year invalid: {0}";
-        internal static string ValidationManufacturerNotSpecified => "Validation manufacturer not specified: {0}";
-        internal static string ValidationMissingBodyStyle => "Validation missing body style: ";
-        internal static string ValidationMissingCompliance => "Validation missing compliance: ";
-        internal static string ValidationMissingManufacturer => "Validation missing manufacturer: ";
-        internal static string ValidationMissingModel => "Validation missing model: ";
-        internal static string ValidationMissingTransmission => "Validation missing transmission: ";
-        internal static string ValidationModelNotSpecified => "Validation model not specified: {0}";
-        internal static string ValidationNoAttachments => "Validation no attachments: ";
-        internal static string ValidationPriceNotValid => "Validation price not valid: ";
-        internal static string ValidationTransmissionNotSpecified => "Validation transmission not specified: {0}";
+        internal static string ValidationBodyStyleNotSpecified => "The body style {0} cannot be listed.";
+        internal static string ValidationDescriptionTooLong => "The description is too long (at most 2,499 characters).";
+        internal static string ValidationManuYearInvalid => "The manufacture year must be between 1886 and {0}.";
+        internal static string ValidationManufacturerNotSpecified => "The make {0} cannot be listed.";
+        internal static string ValidationMissingBodyStyle => "Select a body style.";
+        internal static string ValidationMissingCompliance => "Enter a registration number, VIN or chassis number.";
+        internal static string ValidationMissingManufacturer => "Select a make.";
+        internal static string ValidationMissingModel => "Select a model.";
+        internal static string ValidationMissingTransmission => "Select a transmission.";
+        internal static string ValidationModelNotSpecified => "The model {0} cannot be listed.";
+        internal static string ValidationNoAttachments => "Add at least one photo.";
+        internal static string ValidationPriceNotValid => "Enter a retail price.";
+        internal static string ValidationTransmissionNotSpecified => "The transmission {0} cannot be listed.";
         internal static string VehicleTypeBodyStyleMappingCsvFile => "VehicleTypeBodyStyleMapping.csv";
     }
 }

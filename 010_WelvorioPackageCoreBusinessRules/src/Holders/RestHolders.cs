@@ -6,9 +6,9 @@ namespace Welvorio.Package.Core.BusinessRules
     internal static class DataObjectCaptions
     {
         internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CIN => "DO trade dorsa fen quote proposal caption CIN: ";
-        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CINVOSA => "DO trade dorsa fen quote proposal caption CINVOSA";
-        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CreditApplication => "DO trade dorsa fen quote proposal caption credit application";
-        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_PWI => "DO trade dorsa fen quote proposal caption PWI";
+        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CINVOSA => "vehicle reports (CIN and VOSA)";
+        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_CreditApplication => "credit application";
+        internal static string DOTrade_DorsaFen_QuoteProposal_Caption_PWI => "product warranty information";
         internal static string DOTrade_DorsaFen_QuoteProposal_Prefix => "DO trade dorsa fen quote proposal prefix";
         internal static string DorsaFenSale_IdentificationType_License => "Dorsa fen sale identification type license";
         internal static string DorsaFenVehicle_FuelType_Petrol => "Dorsa fen vehicle fuel type petrol";
@@ -25,8 +25,8 @@ namespace Welvorio.Package.Core.BusinessRules
     internal static class BRAPIKeys
     {
         internal static string ApiHttpResponseExceptionCode => "Api http response exception code";
-        internal static string DealerzoneServicePricingComment => "Dealerzone service pricing comment: {0}";
-        internal static string MethodAccessException => "Method access exception: ";
+        internal static string DealerzoneServicePricingComment => "Price: {0}";
+        internal static string MethodAccessException => "The Elbelio API is not available to this interface: ";
         internal static string Version => "Version";
     }
 
@@ -36,7 +36,7 @@ namespace Welvorio.Package.Core.BusinessRules
     internal static class BRAPIMessages
     {
         internal static string InvalidUsernameorPassword => "Invalid username or password.";
-        internal static string VerifyMfaCode_NotSupportUser => "Verify mfa code not support user";
+        internal static string VerifyMfaCode_NotSupportUser => "Only a support user can verify an MFA code here.";
     }
 
     /// <summary>

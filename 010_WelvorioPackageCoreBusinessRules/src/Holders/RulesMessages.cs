@@ -5,12 +5,12 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class RulesMessages
     {
-        internal static string SaleInvoiceCustomerIdEmptyException => "Sale invoice customer id empty exception";
-        internal static string SalePaymentAmountNotEnoughException => "Sale payment amount not enough exception: {0}";
-        internal static string SalePaymentAmountNotPositiveException => "Sale payment amount not positive exception";
-        internal static string VehicleExpAccPurchaseOrderCurrencyNotBaseCurrencyException => "Vehicle exp acc purchase order currency not base currency exception";
-        internal static string VehicleExpAccPurchaseOrderSourceTypeExistsException => "Vehicle exp acc purchase order source type exists exception: {0}";
-        internal static string VehicleExpAccPurchaseOrderSourceTypeExistsExceptionOrigin => "Vehicle exp acc purchase order source type exists exception origin";
-        internal static string VehicleExpAccPurchaseOrderVehicleIdEmptyException => "Vehicle exp acc purchase order vehicle id empty exception";
+        internal static string SaleInvoiceCustomerIdEmptyException => "Select a customer for the invoice.";
+        internal static string SalePaymentAmountNotEnoughException => "The payment is more than the amount outstanding; enter at most {0:N2}.";
+        internal static string SalePaymentAmountNotPositiveException => "Enter a payment amount above zero.";
+        internal static string VehicleExpAccPurchaseOrderCurrencyNotBaseCurrencyException => "Only an expense in the base currency (exchange rate 1) can become a purchase order.";
+        internal static string VehicleExpAccPurchaseOrderSourceTypeExistsException => "The expense already comes from {0}, so no purchase order can be made for it.";
+        internal static string VehicleExpAccPurchaseOrderSourceTypeExistsExceptionOrigin => "another document";
+        internal static string VehicleExpAccPurchaseOrderVehicleIdEmptyException => "The expense has no vehicle, so no purchase order can be made for it.";
     }
 }

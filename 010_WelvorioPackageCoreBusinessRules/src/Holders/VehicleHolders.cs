@@ -24,8 +24,8 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class StringTable
     {
-        internal static string ValidationVehicleTemplateMustContainVehicle => "Validation vehicle template must contain vehicle";
-        internal static string VehicleExpenseReferenceLoadingFee => "Vehicle expense reference loading fee";
+        internal static string ValidationVehicleTemplateMustContainVehicle => "The vehicle template must contain a vehicle.";
+        internal static string VehicleExpenseReferenceLoadingFee => "Loading fee";
     }
 
     /// <summary>
@@ -33,11 +33,11 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     internal static class Frwk
     {
-        internal static string ConsignorDisplay => "Consignor display";
-        internal static string NameNullCaption => "Name null caption";
-        internal static string PrincipalDisplay => "Principal display";
-        internal static string VehicleOnBehalfReturnedMessageCaption => "Vehicle on behalf returned message caption: {0}";
-        internal static string VehicleOnBehalfStatusConfirmCaption => "Vehicle on behalf status confirm caption: {0}";
+        internal static string ConsignorDisplay => "consignor";
+        internal static string NameNullCaption => "(None)";
+        internal static string PrincipalDisplay => "principal";
+        internal static string VehicleOnBehalfReturnedMessageCaption => "The vehicle was returned to its {0} and is now inactive.";
+        internal static string VehicleOnBehalfStatusConfirmCaption => "Vehicle {0} returned";
     }
 
     /// <summary>
