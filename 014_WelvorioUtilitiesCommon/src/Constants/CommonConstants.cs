@@ -2,8 +2,8 @@ namespace Welvorio.Utilities.Common.Constants
 {
     /// <summary>
     /// Holder of the purchase order form's commands, texts and formats, whose source is not in the
-    /// source. The commands it compares carry their own names; the texts are plain words
-    /// from their names; the formats are the plain date and currency ones.
+    /// source. The commands it compares carry their own names; the texts are the words the
+    /// form shows; the formats are the plain date and currency ones.
     /// </summary>
     public static partial class CommonConstants
     {
@@ -27,17 +27,17 @@ namespace Welvorio.Utilities.Common.Constants
         public const string FormatMoneyWCurr = "C";
 
         // Texts
-        public const string toolSave = "Tool save";
-        public const string menuFiles = "Menu files";
-        public const string commStateSaved = "Comm state saved";
-        public const string commEmailSendPurchaseOrder = "Comm email send purchase order";
-        public const string commEmailSendPurchaseOrderConfirm = "Comm email send purchase order confirm";
-        public const string commMessageErrPurchaseOrderAttachedToVecExp = "Comm message err purchase order attached to vec exp: ";
-        public const string commMessageErrPurchaseOrderSave = "Comm message err purchase order save: ";
-        public const string commMessageErrTitleReport = "Comm message err title report";
-        public const string commMessageErrVeicleReadOnly = "Comm message err veicle read only: ";
-        public const string commMessageTextErrReportMfpOrderFormPrint = "Comm message text err report mfp order form print";
-        public const string commMessageTitleErrPurchaseOrderSave = "Comm message title err purchase order save";
+        public const string toolSave = "Save";
+        public const string menuFiles = "Files";
+        public const string commStateSaved = "Saved";
+        public const string commEmailSendPurchaseOrder = "E-mail purchase order";
+        public const string commEmailSendPurchaseOrderConfirm = "The purchase order has been sent.";
+        public const string commMessageErrPurchaseOrderAttachedToVecExp = "The purchase order is attached to a vehicle expense.";
+        public const string commMessageErrPurchaseOrderSave = "The purchase order could not be saved: ";
+        public const string commMessageErrTitleReport = "Print purchase order";
+        public const string commMessageErrVeicleReadOnly = "The vehicle is read-only.";
+        public const string commMessageTextErrReportMfpOrderFormPrint = "Only an approved purchase order can be printed.";
+        public const string commMessageTitleErrPurchaseOrderSave = "Save purchase order";
 
         // The line ending put between appended comments (the opportunity activity forms).
         public static readonly string LineEnding = System.Environment.NewLine;
