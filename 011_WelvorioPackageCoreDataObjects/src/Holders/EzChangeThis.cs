@@ -5,13 +5,13 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     internal static class EzChangeThis
     {
-        internal static string sMsgCustomer => "S msg customer";
-        internal static string sMsgDriver => "S msg driver";
-        internal static string sMsgLicense => "S msg license";
-        internal static string sMsgManager => "S msg manager";
-        internal static string sMsgSale => "S msg sale";
-        internal static string sMsgSelling => "S msg selling";
-        internal static string sMsgTestDrive => "S msg test drive";
+        internal static string sMsgCustomer => "Customer";
+        internal static string sMsgDriver => "Driver";
+        internal static string sMsgLicense => "licence";
+        internal static string sMsgManager => "Manager";
+        internal static string sMsgSale => "Sale";
+        internal static string sMsgSelling => "Seller";
+        internal static string sMsgTestDrive => "Test drive";
         internal static string sMsgUnknownTerminal => "S msg unknown terminal";
     }
 }

@@ -8,11 +8,11 @@ namespace Welvorio.Package.Core.DataObjects
         internal static class Resources
         {
             internal static string Default => "Default";
-            internal static string Elbelio__Express => "Elbelio express";
-            internal static string Elbelio__Solo => "Elbelio solo";
-            internal static string Elbelio__Standard__1 => "Elbelio standard 1";
-            internal static string Elbelio__Standard__100 => "Elbelio standard 100";
-            internal static string Elbelio__Standard__Indefinite_ => "Elbelio standard indefinite";
+            internal static string Elbelio__Express => "Elbelio Express";
+            internal static string Elbelio__Solo => "Elbelio Solo";
+            internal static string Elbelio__Standard__1 => "Elbelio Standard (1 dealership)";
+            internal static string Elbelio__Standard__100 => "Elbelio Standard (100 dealerships)";
+            internal static string Elbelio__Standard__Indefinite_ => "Elbelio Standard (unlimited dealerships)";
             internal static string Error => "Error";
             internal static string Inactive => "Inactive";
             internal static string Invoice_0 => "Invoice {0}";

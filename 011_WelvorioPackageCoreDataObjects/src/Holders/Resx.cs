@@ -5,9 +5,9 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     internal static class Resx
     {
-        internal static string IdDelimiter => "Id delimiter: ";
+        internal static string IdDelimiter => ", ";
         internal static string NewObjectCaptionFormat => "New";
-        internal static string NewString => "New string";
-        internal static string OppActivityFormCaptionFormat => "Opp activity form caption: {0}";
+        internal static string NewString => "New ";
+        internal static string OppActivityFormCaptionFormat => "Finance Calculator, {0}";
     }
 }

@@ -5,7 +5,7 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     internal static class SaleFinance
     {
-        internal static string DataCaption => "Data caption";
-        internal static string OperatorNameForContact => "Operator name for contact: {0}, {1}";
+        internal static string DataCaption => "Finance application";
+        internal static string OperatorNameForContact => ": {0} {1}";
     }
 }

@@ -5,13 +5,13 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     internal static class StringConstants
     {
-        internal static string CommonWordComma => "Common word comma";
-        internal static string IntegrationWordFinAppNumber => "Integration word fin app number: {0}";
-        internal static string IntegrationWordNewFinApp => "Integration word new fin app";
-        internal static string SalesModuleWordNewQuote => "Sales module word new quote";
-        internal static string SalesModuleWordNewSale => "Sales module word new sale";
-        internal static string SalesModuleWordQuoteNumber => "Sales module word quote number: {0}";
-        internal static string SalesModuleWordSale => "Sales module word sale: ";
-        internal static string SalesModuleWordSaleNumber => "Sales module word sale number: {0}";
+        internal static string CommonWordComma => ", ";
+        internal static string IntegrationWordFinAppNumber => "Finance application {0}";
+        internal static string IntegrationWordNewFinApp => "New finance application";
+        internal static string SalesModuleWordNewQuote => "New quote";
+        internal static string SalesModuleWordNewSale => "New sale";
+        internal static string SalesModuleWordQuoteNumber => "Quote {0}";
+        internal static string SalesModuleWordSale => "Sale ";
+        internal static string SalesModuleWordSaleNumber => "Sale {0}";
     }
 }

@@ -5,7 +5,7 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     internal static class Term
     {
-        internal static string LicenseVersion => "License version: ";
-        internal static string OperatorLicenseVersionSeparator => "Operator license version separator";
+        internal static string LicenseVersion => "version ";
+        internal static string OperatorLicenseVersionSeparator => ", ";
     }
 }

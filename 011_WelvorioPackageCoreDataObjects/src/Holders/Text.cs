@@ -21,8 +21,8 @@ namespace Welvorio.Package.Core.DataObjects
         internal static string ICON_VEHICLE_PHOTO => "Icon vehicle photo: {0}";
         internal static string ICON_VEHICLE_PHOTO_NONE => "Icon vehicle photo none";
         internal static string ICON_VEHICLE_PHOTO_OVERLAY => "Icon vehicle photo overlay: {0}";
-        internal static string KBYTES => "Kbytes: {0}";
-        internal static string MBYTES => "Mbytes: {0}";
+        internal static string KBYTES => "{0} KB";
+        internal static string MBYTES => "{0} MB";
         internal static string NA => "NA";
         internal static string NONE => "NONE";
         internal static string YES => "YES";

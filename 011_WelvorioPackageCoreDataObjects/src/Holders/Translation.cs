@@ -5,12 +5,12 @@ namespace Welvorio.Package.Core.DataObjects
     /// </summary>
     internal static class Translation
     {
-        internal static string ADVERT => "Advert: ";
+        internal static string ADVERT => "Advert";
         internal static string COLON => ": ";
-        internal static string LESS_THAN_100_IMP => "Less than 100 imp";
-        internal static string LETTER_K => "Letter k";
+        internal static string LESS_THAN_100_IMP => "< 100";
+        internal static string LETTER_K => "k";
         internal static string NONE => "NONE";
-        internal static string ONE_DEC_PLACE_STRING_FORMAT => "One dec place string format";
-        internal static string STATS => "Stats: ";
+        internal static string ONE_DEC_PLACE_STRING_FORMAT => "0.0";
+        internal static string STATS => "Stats";
     }
 }

@@ -7,21 +7,21 @@ namespace GarveRo.Resources
     {
         internal static class Current
         {
-            internal static string EnquiryText => "Enquiry text";
-            internal static string FeedbackText => "Feedback text";
-            internal static string FinanceAppText => "Finance app text";
-            internal static string FinanceCalcText => "Finance calc text";
-            internal static string FollowUpText => "Follow up text";
-            internal static string IncomingEmailText => "Incoming email text";
-            internal static string IncomingSMSText => "Incoming SMS text";
-            internal static string NoteText => "Note text";
-            internal static string OutgoingEmailText => "Outgoing email text";
-            internal static string OutgoingSMSText => "Outgoing SMS text";
-            internal static string PriceMyTradeText => "Price my trade text";
-            internal static string QuoteText => "Quote text";
-            internal static string SaleText => "Sale text";
-            internal static string TestDriveText => "Test drive text";
-            internal static string VehicleWantedText => "Vehicle wanted text";
+            internal static string EnquiryText => "Enquiry";
+            internal static string FeedbackText => "Feedback";
+            internal static string FinanceAppText => "Finance Application";
+            internal static string FinanceCalcText => "Finance Calculator";
+            internal static string FollowUpText => "Follow Up";
+            internal static string IncomingEmailText => "Incoming Email";
+            internal static string IncomingSMSText => "Incoming SMS";
+            internal static string NoteText => "Note";
+            internal static string OutgoingEmailText => "Outgoing Email";
+            internal static string OutgoingSMSText => "Outgoing SMS";
+            internal static string PriceMyTradeText => "Price My Trade";
+            internal static string QuoteText => "Quote";
+            internal static string SaleText => "Sale";
+            internal static string TestDriveText => "Test Drive";
+            internal static string VehicleWantedText => "Vehicle Wanted";
         }
     }
 }
