@@ -50,6 +50,8 @@ namespace Dealership.Tests
                 Field<AppTextBox>(view, "_PhysicalAddress2Control").Value = "12 Harbour Road";
                 Field<AppTextBox>(view, "_PhysicalSuburbControl").Value = "Northcote";
                 Field<AppTextBox>(view, "_PhysicalPostCodeControl").Value = "0627";
+                Assert.Equal("Country:", Field<AppComboBox>(view, "_PhysicalCountrySelector").Caption);
+                Assert.Equal("City:", Field<AppComboBox>(view, "_PhysicalCitySelector").Caption);
 
                 // Not the same as the postal address, so the postal step comes next.
                 Assert.Equal((int)WizardContextDealership.StepId.EntityPostalAddress, physical.Next());
@@ -60,6 +62,8 @@ namespace Dealership.Tests
                 PostalAddress view = Field<PostalAddress>(postal, "postalAddress1");
                 Field<AppTextBox>(view, "_PostalAddress2Control").Value = "PO Box 4411";
                 Field<AppTextBox>(view, "_PostalPostCodeControl").Value = "1140";
+                Assert.Equal("Country:", Field<AppComboBox>(view, "_PostalCountrySelector").Caption);
+                Assert.Equal("City:", Field<AppComboBox>(view, "_PostalCitySelector").Caption);
 
                 Assert.Equal((int)WizardContextDealership.StepId.EntityContactDetails, postal.Next());
             }
@@ -118,6 +122,44 @@ namespace Dealership.Tests
             {
                 AppTextBox replyTo = Field<AppTextBox>(Field<ContactExtensionDealershipAccConfig>(form, "appContactExtensionDealershipAccConfig1"), "ReplyToEmailOverrideTextBox");
                 Assert.Equal("accounts@i37motors.example", replyTo.Value);
+            }
+        }
+
+        // The dealership wizard's finance step on the seeded dealership (Edit on Seed Motors): its period
+        // lists offer Month, Year and Quarter and its deposit list the rate methods; a period chosen there
+        // is saved by Update (the extension step) and shown again when the dealership is opened again.
+        [Fact]
+        public void DealershipWizardFinanceStepShowsAChosenPeriodAgain()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            Guid seedMotors = new Guid("5eed0000-0000-4000-8000-000000000010");
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None);
+            wizardContext.CurrentEntity = bfCompany.SelectCompany(seedMotors);
+            wizardContext.CurrentOperationId = (int)WizardContextDealership.OperationId.Edit;
+            int chosen;
+            using (var finance = new WizardStepDealershipFinInsDetails(context, wizardContext))
+            {
+                finance.WizardOpened(AppWizardButton.Next);
+                DealershipFinInsDetails view = Field<DealershipFinInsDetails>(finance, "dealershipFinInsDetails1");
+                AppComboBox period = Field<AppComboBox>(view, "cmbbMonthOrYear");
+                Assert.Equal(new[] { (int)TimePeriod.Month, (int)TimePeriod.Year, (int)TimePeriod.Quarter }, Enumerable.Range(0, period.CountItems()).Select(i => ((DOLookupInternal)period.GetItem(i)).Member).ToArray());
+                Assert.Equal(2, Field<AppComboBox>(view, "cboDepositRateMethod").CountItems());
+                chosen = period.SelectedMember == (int)TimePeriod.Quarter ? (int)TimePeriod.Year : (int)TimePeriod.Quarter;
+                period.SelectedMember = chosen;
+                Assert.Equal((int)WizardContextDealership.StepId.EntityFinInsDisplay, finance.Next());
+            }
+            using (var extension = new WizardStepDealershipExtension(context, wizardContext))
+            {
+                extension.WizardOpened(AppWizardButton.Next);
+                Assert.Equal(0, extension.Next());
+            }
+
+            wizardContext.CurrentEntity = bfCompany.SelectCompany(seedMotors);
+            using (var finance = new WizardStepDealershipFinInsDetails(context, wizardContext))
+            {
+                finance.WizardOpened(AppWizardButton.Next);
+                Assert.Equal(chosen, Field<AppComboBox>(Field<DealershipFinInsDetails>(finance, "dealershipFinInsDetails1"), "cmbbMonthOrYear").SelectedMember);
             }
         }
 

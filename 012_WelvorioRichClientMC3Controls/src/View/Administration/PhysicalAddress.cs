@@ -96,7 +96,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 			// 
 			// _PhysicalCountrySelector
 			// 
-			this._PhysicalCountrySelector.Caption = "City:";
+			this._PhysicalCountrySelector.Caption = "Country:";
 			this._PhysicalCountrySelector.DropDownWidth = 280;
 			this._PhysicalCountrySelector.IncludeAddNew = true;
 			this._PhysicalCountrySelector.Location = new System.Drawing.Point(3, 153);
@@ -136,7 +136,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 			// 
 			// _PhysicalCitySelector
 			// 
-			this._PhysicalCitySelector.Caption = "Country:";
+			this._PhysicalCitySelector.Caption = "City:";
 			this._PhysicalCitySelector.DropDownWidth = 280;
 			this._PhysicalCitySelector.IncludeAddNew = true;
 			this._PhysicalCitySelector.Location = new System.Drawing.Point(3, 93);

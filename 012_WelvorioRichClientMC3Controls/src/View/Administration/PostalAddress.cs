@@ -88,7 +88,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 			// 
 			// _PostalCountrySelector
 			// 
-			this._PostalCountrySelector.Caption = "City:";
+			this._PostalCountrySelector.Caption = "Country:";
 			this._PostalCountrySelector.DropDownWidth = 280;
 			this._PostalCountrySelector.IncludeAddNew = true;
 			this._PostalCountrySelector.Location = new System.Drawing.Point(3, 153);
@@ -120,7 +120,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 			// 
 			// _PostalCitySelector
 			// 
-			this._PostalCitySelector.Caption = "Country:";
+			this._PostalCitySelector.Caption = "City:";
 			this._PostalCitySelector.DropDownWidth = 280;
 			this._PostalCitySelector.IncludeAddNew = true;
 			this._PostalCitySelector.Location = new System.Drawing.Point(3, 93);
