@@ -8,7 +8,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         internal static class ContactExtensionDealershipDealbuilderConfig
         {
             internal static string BEAMCamera => "BEAM camera";
-            internal static string BEAMCameraAudience => "BEAM camera audience";
+            internal static string BEAMCameraAudience => "BEAM camera";
             internal static string CarBreakdown => "Car breakdown";
             internal static string CboInsuranceBreakdownSupplier => "cboInsuranceBreakdownSupplier";
             internal static string CboInsuranceEquitySupplier => "cboInsuranceEquitySupplier";
@@ -21,7 +21,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             internal static string Ellipse => "Ellipse";
             internal static string EquityProtection => "Equity protection";
             internal static string FusionAudioPackage => "Fusion audio package";
-            internal static string FusionAudioPackageAudience => "Fusion audio package audience";
+            internal static string FusionAudioPackageAudience => "Fusion audio package";
             internal static string GroupBox515 => "groupBox5";
             internal static string GroupBox616 => "groupBox6";
             internal static string LblL8CatalogAudioProductCaptionUI => "lblL8CatalogAudioProductCaptionUI";
@@ -46,18 +46,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             internal static string LblL8CatalogTowbarUI => "lblL8CatalogTowbarUI";
             internal static string Name => "Name";
             internal static string NoProductsSelected => "No products selected";
-            internal static string OneProductSelected => "One product selected";
+            internal static string OneProductSelected => "1 product selected";
             internal static string PaintProtection => "Paint protection";
-            internal static string PaintProtectionAudience => "Paint protection audience";
+            internal static string PaintProtectionAudience => "Paint protection";
             internal static string PaymentProtection => "Payment protection";
             internal static string Product => "Product";
-            internal static string ProductCatalogGroup => "Product catalog group";
-            internal static string ProductsSelectedFormat => "Products selected {0}";
-            internal static string SuppliersGroup => "Suppliers group";
+            internal static string ProductCatalogGroup => "Product catalog";
+            internal static string ProductsSelectedFormat => "{0} products selected";
+            internal static string SuppliersGroup => "Suppliers";
             internal static string TintProtection => "Tint protection";
-            internal static string TintProtectionAudience => "Tint protection audience";
+            internal static string TintProtectionAudience => "Tint protection";
             internal static string Towbar => "Towbar";
-            internal static string TowbarAudience => "Towbar audience";
+            internal static string TowbarAudience => "Towbar";
         }
 
         internal static class ContactExtensionDealershipWebsiteConfigForm
@@ -70,7 +70,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             internal static string OK => "OK";
             internal static string Panel1 => "panel1";
             internal static string PanelFill => "panelFill";
-            internal static string Text => "Text";
+            internal static string Text => "Website configuration";
         }
     }
 }
