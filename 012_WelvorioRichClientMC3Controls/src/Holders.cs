@@ -44,7 +44,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
     {
         internal static class LayoutManager
         {
-            internal static string Action_LaunchDesigner => "Action launch designer";
+            internal static string Action_LaunchDesigner => "Launch designer";
             internal static string Action_ShowMoreThenLess => "Action show more then less";
             internal static string Caption_QuoteReferralNotice => "Quote referral notice";
             internal static string Caption_WarrantyRules => "Warranty rules";
@@ -63,9 +63,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             internal static string Field_WorkshopPostCode => "Workshop post code";
             internal static string Field_WorkshopSuburb => "Workshop suburb";
             internal static string Field_WorkshopWebsite => "Workshop website";
-            internal static string Format_NEXT => "Format NEXT";
-            internal static string Message_ConfirmProceed => "Confirm proceed";
-            internal static string Transaction_FileSize => "Transaction file size";
+            internal static string Format_NEXT => "Next";
+            internal static string Message_ConfirmProceed => "Do you want to continue?";
+            internal static string Transaction_FileSize => "File size";
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Welvorio.Package.Core.ControlsStrings
         {
             internal static class Contact
             {
-                internal static string NotFound => "Not found";
+                internal static string NotFound => "The contact was not found.";
             }
         }
     }

@@ -5,6 +5,6 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
     /// </summary>
     internal static class Messages
     {
-        internal static string ConfirmDelete => "Confirm delete {0}";
+        internal static string ConfirmDelete => "Do you want to delete {0}?";
     }
 }

@@ -24,11 +24,11 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap SaleProductBtn_Hover => null;
         internal static Bitmap SaleProductBtn_Normal => null;
         internal static Bitmap Button_Blue_Auto_Select_Off => null;
-        internal static string AppViewSaleWorkflowFinanceLoanStatus => "App view sale workflow finance loan status";
-        internal static string AppViewSaleWorkflowFinanceLoanProcess => "App view sale workflow finance loan process";
-        internal static string AppViewSaleWorkflowFinanceLoanRefresh => "App view sale workflow finance loan refresh";
-        internal static string AppCommonSaleWorkflowMessage => "App common sale workflow message {0}";
-        internal static string AppCommonSaleStatusChangeSaveMessage => "App common sale status change save message {0} {1} {2}";
+        internal static string AppViewSaleWorkflowFinanceLoanStatus => "Loan status";
+        internal static string AppViewSaleWorkflowFinanceLoanProcess => "Process";
+        internal static string AppViewSaleWorkflowFinanceLoanRefresh => "Refresh";
+        internal static string AppCommonSaleWorkflowMessage => "Sale {0} finance workflow";
+        internal static string AppCommonSaleStatusChangeSaveMessage => "{0}: the finance status is now {1}. {2}";
         internal static string IconNameFinanceApplicationCreate => "IconNameFinanceApplicationCreate";
         internal static Bitmap cnu_ClickedButtonGrey => null;
         internal static Bitmap cnu_DisableButtonGrey => null;
@@ -59,9 +59,9 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap ApplyPriceDisabled => null;
         internal static Bitmap ApplyPriceFocused => null;
         internal static Bitmap ApplyPriceHover => null;
-        internal static string Messages_ConfirmCommon_LblNewValues => "Messages confirm common new values";
-        internal static string PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation => "Replace detail confirm yes no information";
-        internal static string PassengerSaleProduct_ReplaceAmounts_LblInformation => "Replace amounts information";
+        internal static string Messages_ConfirmCommon_LblNewValues => "New values";
+        internal static string PassengerSaleProduct_ReplaceDetailConfirmYesNo_LblInformation => "Replace the product's details with the selected part's details?";
+        internal static string PassengerSaleProduct_ReplaceAmounts_LblInformation => "The quantity has changed. Replace the amounts with the part's amounts?";
         internal static string PassengerSaleProduct_SupplierIncludeSelected_AppCommandEventHandler => View.Base.Commands.InsertContact;
         internal static string PassengerSaleProduct_CategoryIncludeSelected_AppCommandEventHandler => View.Base.Commands.AddLookupExternal;
     }

@@ -14,13 +14,13 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap GenericDropDownButtonDisabled => null;
         internal static Bitmap GenericDropDownButtonFocused => null;
         internal static Bitmap GenericDropDownButtonHover => null;
-        internal static string ConfirmHasVehicleReplaced => "Confirm has vehicle replaced";
-        internal static string ConfirmUpdateFuelSaverVIN => "Confirm update fuel saver VIN {0} {1}";
-        internal static string EmailSentMessage => "Email sent message";
-        internal static string SmsSentMessage => "Sms sent message";
-        internal static string TitleFuelSaver => "Title fuel saver";
-        internal static string TitleInformation => "Title information";
-        internal static string TitlePossibleRegoIncorrect => "Title possible rego incorrect";
+        internal static string ConfirmHasVehicleReplaced => "Has the vehicle been replaced?";
+        internal static string ConfirmUpdateFuelSaverVIN => "The fuel saver lookup returned the VIN {0}. Replace {1}";
+        internal static string EmailSentMessage => "The e-mail has been sent.";
+        internal static string SmsSentMessage => "The SMS has been sent.";
+        internal static string TitleFuelSaver => "Fuel saver";
+        internal static string TitleInformation => "Information";
+        internal static string TitlePossibleRegoIncorrect => "The registration may be incorrect";
         internal static Bitmap Apply => null;
         internal static Bitmap ArrowDown => null;
         internal static Bitmap ArrowDownDisabled => null;
@@ -32,10 +32,10 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap ToolbarSplitButtonHover => null;
         internal static Bitmap ToolbarSplitButtonNormal => null;
         internal static Bitmap ToolbarSplitButtonPressed => null;
-        internal static string VehicleCleanCarDetailFormCaption => "Vehicle clean car detail form";
-        internal static string VehicleCleanCarDetailFormSaveButtonCaption => "Vehicle clean car detail form save";
-        internal static string VehicleCleanCarDetailFormCancelButtonCaption => "Vehicle clean car detail form cancel";
-        internal static string ExpensesSummarySoldProfitCaption => "Expenses summary sold profit";
-        internal static string ExpensesSummaryUnsoldProfitCaption => "Expenses summary unsold profit";
+        internal static string VehicleCleanCarDetailFormCaption => "Clean car details";
+        internal static string VehicleCleanCarDetailFormSaveButtonCaption => "Save";
+        internal static string VehicleCleanCarDetailFormCancelButtonCaption => "Cancel";
+        internal static string ExpensesSummarySoldProfitCaption => "Profit";
+        internal static string ExpensesSummaryUnsoldProfitCaption => "Expected profit";
     }
 }

@@ -8,7 +8,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         internal static string Cancel => "Cancel";
         internal static string Close => "Close";
         internal static string ConfirmDeletion => "Confirm deletion";
-        internal static string MessageDeleteType => "Delete type {0}";
+        internal static string MessageDeleteType => "Do you want to delete {0}?";
         internal static string DefineAdvertText => "Define advert";
         internal static string OK => "OK";
         internal static string Ok => "OK";
