@@ -16,9 +16,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         internal const string AccPurchaseOrderMenuEmail = "AccPurchaseOrderMenuEmail";
         internal const string AccPurchaseOrderMenuApprove = "AccPurchaseOrderMenuApprove";
         internal const string AccPurchaseOrderMenuCancel = "AccPurchaseOrderMenuCancel";
-        internal const string AccPurchaseOrderTitle = "Acc purchase order";
-        internal const string AppTitleInvalidPONo = "App title invalid PO no";
-        internal const string AppTarget = "App target";
-        internal const string DialogEmailDispatchedMessage = "Dialog email dispatched message";
+        internal const string AccPurchaseOrderTitle = "Purchase order";
+        internal const string AppTitleInvalidPONo = "Invalid invoice numbers";
+        internal const string AppTarget = "Purchase orders";
+        internal const string DialogEmailDispatchedMessage = "The e-mail has been sent.";
     }
 }

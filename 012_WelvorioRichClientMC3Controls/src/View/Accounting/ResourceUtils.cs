@@ -17,7 +17,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         internal static string CommandDelete() => Commands.Delete;
         internal static string CommandPrintTooltip() => "Print";
         internal static string MenuFile() => "File";
-        internal static string StatusSaved() => "Status saved";
+        internal static string StatusSaved() => "Saved";
         internal static string SaleOrders() => "Sale orders";
     }
 
@@ -25,8 +25,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
     internal static class LocalizedStrings
     {
         internal static string SearchSaleOrder => "Search sale order";
-        internal static string LabelTotalIncl => "Label total incl {0} {1}";
-        internal static string LabelTotalTax => "Label total tax {0}";
+        internal static string LabelTotalIncl => "Total incl. tax ({0}): {1:N2}";
+        internal static string LabelTotalTax => "Tax: {0:N2}";
     }
 
     /// <summary>Holder of the payment list's view name; it holds what its name says.</summary>

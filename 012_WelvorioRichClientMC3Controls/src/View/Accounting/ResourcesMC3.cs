@@ -14,11 +14,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         internal const string ViewAccount = "ViewAccount";
         internal const string ReloadItems = "ReloadItems";
         internal static string ExportView => "Export view";
-        internal static string ExcludeAccExportItemsMsg => "Exclude acc export items {0}";
-        internal static string ExcludeAccExportItemsSharedMsg => "Exclude acc export items shared {0}";
-        internal static string ExcludeAccExportItemContinue => "Exclude acc export item continue";
-        internal static string ExcludeAccExportItemsMsgTitle => "Exclude acc export items";
-        internal static string AccExportItemBatchPicklist => "Acc export item batch picklist {0} {1}";
+        internal static string ExcludeAccExportItemsMsg => "{0} selected item(s) will be excluded from the export.";
+        internal static string ExcludeAccExportItemsSharedMsg => " {0} more item(s) of the same sale will be excluded with them.";
+        internal static string ExcludeAccExportItemContinue => "\r\n\r\nDo you want to continue?";
+        internal static string ExcludeAccExportItemsMsgTitle => "Exclude items";
+        internal static string AccExportItemBatchPicklist => "{0} by {1}";
         internal static string Unknown => "Unknown";
     }
 }

@@ -9,17 +9,17 @@ namespace Welvorio.RichClient.MC3Controls
     internal static partial class TextStrings
     {
         internal static string ID_IDC_INFO_1 => "1";
-        internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_HDR => "Currencyexchangerate code";
+        internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_HDR => "Exchange rate";
         internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_HDR_1 => "Currencyexchangerate code";
         internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_LABEL => "Currencyexchangerate code";
-        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFOTEXT_RATE => "Currency code rate";
+        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFOTEXT_RATE => "Rate against the base currency";
         internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR => "Currency code";
         internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR_1 => "Currency code";
-        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_RATE => "Currency code rate";
+        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_RATE => "Exchange rate";
         internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_SCREEN => "Currency code";
         internal static string ID_MC3_CONTROLS_CURRENCYEXCHANGERATE => "Currencyexchangerate";
         internal static string ID_MC3_CONTROLS_DM_CURRENCY_1 => "Dm currency";
-        internal static string ID_MC3_CONTROLS_DM_CURRENCY_2 => "Dm currency";
+        internal static string ID_MC3_CONTROLS_DM_CURRENCY_2 => "Update the rate automatically";
         internal static string ID_MC3_CONTROLS_GLOBAL_CODE => "Code";
         internal static string ID_MC3_CONTROLS_GLOBAL_CODE_2 => "Code";
         internal static string ID_MC3_CONTROLS_GLOBAL_HEADER_NAME => "Name";
@@ -54,18 +54,18 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string BtnResetPassword => "button1";
         internal static string Dealership => "Dealership";
         internal static string Department => "Department";
-        internal static string DescriptionTwoDigitCode => "Description two digit code";
+        internal static string DescriptionTwoDigitCode => "Two-digit code";
         internal static string DescriptionUseFormat => ". Use the format name@example.com.";
-        internal static string DisableMultiFactorAuthentication => "Disable multi factor authentication";
+        internal static string DisableMultiFactorAuthentication => "Disable multi-factor authentication";
         internal static string DisableMultiFactorAuthenticationNotice => "Disabling removes the user's multi-factor authentication set-up.";
         internal static string EmailRequired => "A primary e-mail address is required.";
         internal static string FirstName => "First name";
-        internal static string GenerateNewForEmail => "Generate new for email";
+        internal static string GenerateNewForEmail => "Generate new";
         internal static string IdNumber => "Number";
         internal static string InvalidEmailAddress => "Invalid e-mail address: ";
         internal static string InvalidMfaCode => "Invalid MFA code";
         internal static string InvalidMfaCodeMessage => "The code was not confirmed, so multi-factor authentication stays required.";
-        internal static string IsSupportLogin => "Is support login";
+        internal static string IsSupportLogin => "Support login";
         internal static string LastName => "Last name";
         internal static string MfaRequiredWithoutEmailMessage => "This user must sign in with multi-factor authentication, which needs a primary e-mail address.";
         internal static string MiddleName => "Middle name";
@@ -74,13 +74,13 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string PrimaryEmailChangeToSendMfaMessage => "Confirm your multi-factor code to change the primary e-mail address.";
         internal static string PrimaryEmailMissingFailureMessage => "Enter the user's primary e-mail address before requiring multi-factor sign-in.";
         internal static string RegisterNewAccount => "Register new account";
-        internal static string RequireMultiFactorAuthentication => "Require multi factor authentication";
+        internal static string RequireMultiFactorAuthentication => "Require multi-factor authentication";
         internal static string RequireMultiFactorAuthenticationAdminOnly => "Only a support login can require multi-factor authentication for this user.";
         internal static string RequireMultiFactorAuthenticationNotice => "The user sets up multi-factor authentication at the next login.";
-        internal static string RequireResetPasswordAtNextLogin => "Require reset password at next login";
+        internal static string RequireResetPasswordAtNextLogin => "Require a password reset at the next login";
         internal static string ResetPassword => "Reset password";
-        internal static string RevokeMfaMessage => "Remove this user's multi-factor authentication set-up?";
-        internal static string RevokeMfaTitle => "Revoke mfa";
+        internal static string RevokeMfaMessage => "Revoke multi-factor authentication";
+        internal static string RevokeMfaTitle => "Remove this user's multi-factor authentication set-up?";
         internal static string Type => "Type";
         internal static string Username => "Username";
         internal static string UsersForcedMfaRequireEmail => "Users must sign in with multi-factor authentication, which needs a primary e-mail address.";
@@ -93,32 +93,32 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string DropDownAction => "purchaseTypePanel";
         internal static string DropDownLabel => "purchaseTypeLabel";
         internal const string EquipmentPlanViewCommandEquipmentOptions = "LAUNCH_VEHICLE";
-        internal static string EquipmentPlanViewOptionsAction => "Equipment plan view options action";
-        internal static string GeneralFieldUserName => "General field user name";
-        internal static string TaskPlanPageDefinitionAssignee => "Task plan page definition assignee";
+        internal static string EquipmentPlanViewOptionsAction => "Purchase type";
+        internal static string GeneralFieldUserName => "(none)";
+        internal static string TaskPlanPageDefinitionAssignee => "Assignee";
         internal static string TaskPlanPageDefinitionAssigneeControlName => "assigneeComboBox";
-        internal static string TaskPlanPageDefinitionAssigneeRole => "Task plan page definition assignee role";
+        internal static string TaskPlanPageDefinitionAssigneeRole => "Assignee role";
         internal static string TaskPlanPageDefinitionAssigneeRoleControlName => "assigneeRoleComboBox";
-        internal static string TaskPlanPageDefinitionAutoComplete => "Task plan page definition auto complete";
+        internal static string TaskPlanPageDefinitionAutoComplete => "Complete automatically";
         internal static string TaskPlanPageDefinitionAutoCompleteControlName => "autoCompleteCheckBox";
         internal static string TaskPlanPageDefinitionFinish => "Task plan page definition finish";
-        internal static string TaskPlanPageDefinitionReminder => "Task plan page definition reminder";
+        internal static string TaskPlanPageDefinitionReminder => "Reminder";
         internal static string TaskPlanPageDefinitionReminderControlName => "reminderComboBox";
-        internal static string VehicleTemplateViewDealershipCaption => "Vehicle template view dealership";
+        internal static string VehicleTemplateViewDealershipCaption => "Dealership";
         internal static string VehicleTemplateViewDealershipControlName => "dealershipComboBox";
-        internal static string VehicleTemplateViewDefaultCheckCaption => "Vehicle template view default check";
+        internal static string VehicleTemplateViewDefaultCheckCaption => "Default";
         internal static string VehicleTemplateViewDefaultControlName => "defaultCheckBox";
-        internal static string VehicleTemplateViewDemoRadioCaption => "Vehicle template view demo radio";
+        internal static string VehicleTemplateViewDemoRadioCaption => "Demo";
         internal static string VehicleTemplateViewDemoRadioControlName => "demoRadioButton";
         internal static string VehicleTemplateViewEditButtonControlName => "optionsEditButton";
         internal static string VehicleTemplateViewName => "Vehicle template view name";
-        internal static string VehicleTemplateViewNameCaption => "Vehicle template view name";
+        internal static string VehicleTemplateViewNameCaption => "Name";
         internal static string VehicleTemplateViewNameControlName => "nameTextBox";
-        internal static string VehicleTemplateViewNewRadioCaption => "Vehicle template view new radio";
+        internal static string VehicleTemplateViewNewRadioCaption => "New";
         internal static string VehicleTemplateViewNewRadioControlName => "newRadioButton";
-        internal static string VehicleTemplateViewOptionsCaption => "Vehicle template view options";
-        internal static string VehicleTemplateViewOptionsEditButtonCaption => "Vehicle template view options edit";
-        internal static string VehicleTemplateViewVehicleTypeCaption => "Vehicle template view vehicle type";
+        internal static string VehicleTemplateViewOptionsCaption => "Options";
+        internal static string VehicleTemplateViewOptionsEditButtonCaption => "Edit";
+        internal static string VehicleTemplateViewVehicleTypeCaption => "Vehicle type";
         internal static string VehicleTemplateViewVehicleTypeControlName => "vehicleTypeComboBox";
     }
 
@@ -128,7 +128,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal const string Command_ReconcileStepsHelp = "Command_ReconcileStepsHelp";
         internal const string Command_VehicleTradeExtractFormatEdit = "Command_VehicleTradeExtractFormatEdit";
         internal static string ViewName_AccountingActivity => "Accounting activity";
-        internal static string ViewName_DescriptionSplitFee_Mode => "Description split fee mode";
+        internal static string ViewName_DescriptionSplitFee_Mode => "How the finance fee is split in the extract";
         internal static string ViewName_PurchaseInvoiceDue => "Purchase invoice due";
         internal static string ViewName_PurchaseInvoiceSplitTaxLocation => "Purchase invoice split tax location";
         internal static string ViewName_PurchaseOrderDefaultStatus => "subtitleLabel";
@@ -140,7 +140,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string ViewName_ValueHideNull => "Value hide null";
         internal static string ViewName_ValueShowNull => "Value show null";
         internal static string ViewName_VehicleTradeMode => "Vehicle trade mode";
-        internal static string ViewName_VehicleTradeMode_Extract => "Vehicle trade mode extract";
+        internal static string ViewName_VehicleTradeMode_Extract => "Vehicle trade extract format";
         internal static string ViewName_VehicleTradeMode_Extract_Edit => "vehicleTradeExtractFormatEdit";
         internal static string View_AccountingActivity => "Accounting activity";
         internal static string View_AccountingActivityEnd => "Accounting activity end";
@@ -150,8 +150,8 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string View_PurchaseInvoiceDue => "dueDateComboBox";
         internal static string View_PurchaseInvoiceSplitTaxLocation => "purchaseInvoiceSplitComboBox";
         internal static string View_PurchaseOrderDefaultStatus => "Purchase order default status";
-        internal static string View_ValueHideNull => "Value hide null";
-        internal static string View_ValueShowNull => "Value show null";
+        internal static string View_ValueHideNull => "Hide empty values";
+        internal static string View_ValueShowNull => "Show empty values";
         internal static string View_VehicleTradeMode_Extract => "vehicleTradeExtractFormatLabel";
         internal static string View_VehicleTradeMode_Extract_Edit => "Edit";
     }
@@ -159,41 +159,41 @@ namespace Welvorio.RichClient.MC3Controls
     /// <summary>Holder of the sale product configuration view's captions; each holds what its name says.</summary>
     internal static partial class ResourcesText
     {
-        internal static string ConfigProductTyreStewardshipFee => "Config product tyre stewardship fee";
-        internal static string ConfigProductsSwitchError => "Config products switch error";
-        internal static string CurrencyAmountPlusGST => "Currency amount plus GST {0}";
-        internal static string CurrencyAmountPlusGSTPerTyre => "Currency amount plus GST per tyre {0}";
+        internal static string ConfigProductTyreStewardshipFee => "No tyre stewardship fee product";
+        internal static string ConfigProductsSwitchError => "Unknown product command.";
+        internal static string CurrencyAmountPlusGST => "{0} plus GST";
+        internal static string CurrencyAmountPlusGSTPerTyre => "${0:#,##0.00} plus GST per tyre";
         internal static string Unset => "Unset";
     }
 
     /// <summary>Holder of the letter and email views' messages; each holds what its name says.</summary>
     internal static partial class StringResources
     {
-        internal static string ApplicationError => "Application error";
-        internal static string NoLetterheadToSave => "No letterhead to save";
+        internal static string ApplicationError => "Error";
+        internal static string NoLetterheadToSave => "There is no letterhead to save.";
     }
 
     /// <summary>Holder of the security and user views' messages; each holds what its name says.</summary>
     internal static partial class UserMessage
     {
-        internal static string AdministratorMFADisableQuestion => "Administrator MFA disable question";
-        internal static string AdministratorMFADisabledSelf => "Administrator MFA disabled self";
-        internal static string AdministratorMFAEnableQuestion => "Administrator MFA enable question";
-        internal static string AdministratorMFAEnabledWarning => "Administrator MFA enabled warning";
-        internal static string AdministratorMFAEnabledWarningTitle => "Administrator MFA enabled warning";
-        internal static string CaptionAdministratorMFADisabledSelf => "Administrator MFA disabled self";
-        internal static string ConfirmationYesNo => "Confirmation yes no";
-        internal static string InformationMfaQuestionReq => "Information mfa question req";
-        internal static string InformationMfaQuestionReqLabel => "Information mfa question req";
-        internal static string InformationMfaQuestionReqList => "Information mfa question req list";
-        internal static string NotificationSecurityConfigMfaAvail => "Notification security config mfa avail";
-        internal static string NotificationSecurityConfigMfaAvailShort => "Notification security config mfa avail short";
-        internal static string NotificationSecurityConfigMfaNotAvail => "Notification security config mfa not avail";
-        internal static string NotificationSecurityConfigMfaNotAvailShort => "Notification security config mfa not avail short";
-        internal static string NotificationSecurityConfigMfaNotReq => "Notification security config mfa not req";
-        internal static string NotificationSecurityConfigMfaNotReqShort => "Notification security config mfa not req short";
-        internal static string NotificationSecurityConfigMfaReq => "Notification security config mfa req";
-        internal static string NotificationSecurityConfigMfaReqShort => "Notification security config mfa req short";
+        internal static string AdministratorMFADisableQuestion => "Stop requiring multi-factor authentication for all users?";
+        internal static string AdministratorMFADisabledSelf => "Multi-factor authentication";
+        internal static string AdministratorMFAEnableQuestion => "Require multi-factor authentication for all users? Each user sets it up at the next login.";
+        internal static string AdministratorMFAEnabledWarning => "Multi-factor authentication";
+        internal static string AdministratorMFAEnabledWarningTitle => "Set up multi-factor authentication for your own login before requiring it for all users.";
+        internal static string CaptionAdministratorMFADisabledSelf => "Your multi-factor code was not confirmed, so the multi-factor settings stay as they were.";
+        internal static string ConfirmationYesNo => "Confirm";
+        internal static string InformationMfaQuestionReq => "Multi-factor authentication";
+        internal static string InformationMfaQuestionReqLabel => "Multi-factor authentication needs a primary e-mail address, and these users have none. Add their addresses first.";
+        internal static string InformationMfaQuestionReqList => "Users without a primary e-mail address:";
+        internal static string NotificationSecurityConfigMfaAvail => "Multi-factor authentication offered";
+        internal static string NotificationSecurityConfigMfaAvailShort => "Multi-factor authentication is offered to all users.";
+        internal static string NotificationSecurityConfigMfaNotAvail => "Multi-factor authentication no longer offered";
+        internal static string NotificationSecurityConfigMfaNotAvailShort => "Multi-factor authentication is no longer offered to users.";
+        internal static string NotificationSecurityConfigMfaNotReq => "Multi-factor authentication no longer required";
+        internal static string NotificationSecurityConfigMfaNotReqShort => "Users no longer need multi-factor authentication to sign in.";
+        internal static string NotificationSecurityConfigMfaReq => "Multi-factor authentication required";
+        internal static string NotificationSecurityConfigMfaReqShort => "All users must sign in with multi-factor authentication.";
     }
 
     /// <summary>Holder of the text lookup; the text of an id is the id.</summary>
@@ -239,8 +239,8 @@ namespace Welvorio.RichClient.MC3Controls
     /// <summary>Holder of the currency views' format texts; each holds what its name says.</summary>
     internal static partial class EnterpriseConstants
     {
-        internal static string SERIALID_BaseCurrency => "SERIALID base currency {0}";
-        internal static string SERIALID_RateDescription => "SERIALID rate description {0} {1}";
+        internal static string SERIALID_BaseCurrency => "Exchange rate to {0}";
+        internal static string SERIALID_RateDescription => "Rate from {0} to {1}";
     }
 
     /// <summary>Command identifiers that the configuration and product views send to their host.</summary>
