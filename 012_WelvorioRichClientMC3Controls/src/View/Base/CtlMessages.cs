@@ -10,14 +10,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     internal static class CtlMessages
     {
         internal const string LICENSE_WARNING = "License warning";
-        internal const string LICENSE_WARNING_ADDITIONAL_WAIT = "License warning additional wait {0} {1} {2}";
+        internal const string LICENSE_WARNING_ADDITIONAL_WAIT = "{0}\r\n\r\nPlease wait {1} min {2} s.";
         internal const string TAB_VEHICLES_COMMAND_ACTIVATE = ViewCommands.VehicleActivate;
         internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_AGREEMENT = ViewCommands.ReportOnBehalf;
         internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_PURCHASE = ViewCommands.VehicleOnBehalfPurchase;
         internal const string TAB_VEHICLES_COMMAND_SHOW_ON_BEHALF_RETURN = ViewCommands.VehicleOnBehalfReturn;
         internal const string TAB_VEHICLES_DEFAULT_LOCATION = "Default location";
         internal const string TAB_VEHICLES_NO_VEHICLE_SELECTED = "No vehicle selected";
-        internal const string TAB_VEHICLES_NO_VEHICLE_SELECTED_MESSAGE = "No vehicle selected message";
+        internal const string TAB_VEHICLES_NO_VEHICLE_SELECTED_MESSAGE = "Select a vehicle first.";
         internal const string TAB_VEHICLES_POPUP_CONTEXT_MENU_EXPORT_PROVENCAR = "TAB_VEHICLES_POPUP_CONTEXT_MENU_EXPORT_PROVENCAR";
         internal const string TAB_VEHICLES_POPUP_CONTEXT_MENU_ITEM_EXPORT_MERCHANDISING = "TAB_VEHICLES_POPUP_CONTEXT_MENU_ITEM_EXPORT_MERCHANDISING";
         internal const string TAB_VEHICLES_POPUP_MENU_ITEM_ACTIVATE = "Activate";

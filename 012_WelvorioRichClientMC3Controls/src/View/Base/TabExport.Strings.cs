@@ -8,9 +8,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     internal static class ApplicationIni
     {
         internal static string CreateNewExportCaption() => "Create new export";
-        internal static string CreateNewExportDescription() => "Create new export description";
-        internal static string ExportCreatingTitle() => "Export creating";
-        internal static string ExportCreatingMsg() => "Export creating";
+        internal static string CreateNewExportDescription() => "Queues every listed export on the server";
+        internal static string ExportCreatingTitle() => "Create new export";
+        internal static string ExportCreatingMsg() => "The exports have been queued on the server.";
         internal static string InventoryViewAllCaption() => "InventoryViewAll";
     }
 }

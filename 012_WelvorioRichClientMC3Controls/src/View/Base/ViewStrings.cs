@@ -48,10 +48,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static string lnDeleteText() => "Delete";
         internal static string lnFontDialogImage() => "fontDialogToolStripButton.Image";
         internal static string lnFontDialogName() => "fontDialogToolStripButton";
-        internal static string lnFontDialogToolTip() => "Font dialog";
+        internal static string lnFontDialogToolTip() => "Font";
         internal static string lnFontFamily() => "Microsoft Sans Serif";
         internal static string lnFontFamilyComboName() => "fontFamilyComboBox";
-        internal static string lnFontSize() => "Font size";
+        internal static string lnFontSize() => "9";
         internal static string lnFontSizeComboName() => "fontSizeComboBox";
         internal static string lnFontSizeOption1() => "8";
         internal static string lnFontSizeOption10() => "22";
@@ -74,7 +74,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static string lnFormatItalic() => "italic";
         internal static string lnFormatMenuImage() => "formatContextMenuStrip.Image";
         internal static string lnFormatMenuName() => "formatContextMenuStrip";
-        internal static string lnFormatMenuText() => "Format menu";
+        internal static string lnFormatMenuText() => "Format";
         internal static string lnFormatUnIndent() => "unIndent";
         internal static string lnFormatUnderline() => "underline";
         internal static string lnIndentImage() => "indentStripButton.Image";
@@ -104,10 +104,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static string lnLeftAlignToolTip() => "Left align";
         internal static string lnLeftJustifyImage() => "leftJustifyContextMenuStrip.Image";
         internal static string lnLeftJustifyName() => "leftJustifyContextMenuStrip";
-        internal static string lnLogDialogError() => "Log dialog error";
+        internal static string lnLogDialogError() => "The image could not be inserted.";
         internal static string lnLogDialogExtension() => "Log dialog extension";
         internal static string lnLogDialogFilter() => "Log files (*.log)|*.log|All files (*.*)|*.*";
-        internal static string lnLogDialogTitle() => "Log dialog";
+        internal static string lnLogDialogTitle() => "Insert image";
         internal static string lnPanelScrollName() => "panelScroll";
         internal static string lnPasteImage() => "pasteContextMenuStrip.Image";
         internal static string lnPasteName() => "pasteContextMenuStrip";
@@ -156,6 +156,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal static string lnUnindentMenuName() => "unindentContextMenuStrip";
         internal static string lnUnindentName() => "unIndentStripButton";
         internal static string lnUnindentText() => "Unindent";
-        internal static string ltWindowTitle() => "Lt window";
+        internal static string ltWindowTitle() => "Text editor";
     }
 }

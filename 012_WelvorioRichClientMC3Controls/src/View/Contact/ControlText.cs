@@ -5,10 +5,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
     /// </summary>
     internal static class ControlText
     {
-        internal static string AdvertCompanyRequestStatusActive => "Advert company request status active";
-        internal static string AdvertCompanyRequestStatusBlocked => "Advert company request status blocked";
-        internal static string AdvertCompanyRequestStatusRequest => "Advert company request status request";
-        internal static string AdvertDemoInterestNone => "Advert demo interest none";
-        internal static string AdvertDemoLocationAll => "Advert demo location all";
+        internal static string AdvertCompanyRequestStatusActive => "Active";
+        internal static string AdvertCompanyRequestStatusBlocked => "Blocked";
+        internal static string AdvertCompanyRequestStatusRequest => "Requested";
+        internal static string AdvertDemoInterestNone => "No interests selected";
+        internal static string AdvertDemoLocationAll => "All locations";
     }
 }

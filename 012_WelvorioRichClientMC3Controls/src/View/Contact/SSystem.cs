@@ -7,18 +7,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
     {
         internal static class SSystemLanguage
         {
-            internal static string FormatCountLimit => "Format count limit {0}";
+            internal static string FormatCountLimit => "{0} listings";
             internal static string FormatDecimalPale => "0.00";
             internal static string LabelIncGSTPrice => "Inc GST price: ";
-            internal static string LabelUnlimited => "Label unlimited";
-            internal static string LabelWarningLimitNotSame => "Label warning limit not same";
-            internal static string LabelWarningUnitPriceInformationNotVailable => "Label warning unit price information not vailable";
-            internal static string MessageFormatAutobaseListingConfig => "Format autobase listing config {0} {1} {2}";
-            internal static string MessageWarningApplyLimit => "Warning apply limit";
-            internal static string MessageWarningContinue => "Warning continue";
+            internal static string LabelUnlimited => "Unlimited";
+            internal static string LabelWarningLimitNotSame => "The limit differs from the product's limit.";
+            internal static string LabelWarningUnitPriceInformationNotVailable => "Unit price not available";
+            internal static string MessageFormatAutobaseListingConfig => "{0} listing{1} will be charged at {2}.";
+            internal static string MessageWarningApplyLimit => "Apply limit";
+            internal static string MessageWarningContinue => "Do you want to continue?";
             internal static string StringSuffixEach => " each";
-            internal static string StringSuffixMultipleItem => "String suffix multiple item";
-            internal static string StringVlaidationSelectOption => "String vlaidation select option";
+            internal static string StringSuffixMultipleItem => "s";
+            internal static string StringVlaidationSelectOption => "Select an option.";
         }
     }
 }

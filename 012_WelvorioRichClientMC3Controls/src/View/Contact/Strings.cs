@@ -50,7 +50,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         internal static string Telephone => "Telephone";
         internal static string Undefined => "Undefined";
         internal static string Unknown => "Unknown";
-        internal static string We_found_recordings_for_the_values_you_entered___Click_OK_if_you_are_certain_you_need_to_create_a_new_record__otherwise__please_use_the_search_r => "We found recordings for the values you entered click OK if you are certain you need to create a new record otherwise please use the search r {0} {1} {2} {3}";
+        internal static string We_found_recordings_for_the_values_you_entered___Click_OK_if_you_are_certain_you_need_to_create_a_new_record__otherwise__please_use_the_search_r => "We found {0} record{1} that match{2} the {3} you entered. Click OK if you are certain you need to create a new record; otherwise, please use the search.";
         internal static string s_ => "s";
     }
 }

@@ -6,8 +6,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
     /// </summary>
     internal static class StringTable
     {
-        internal static string UserInterfaceQuestionExitWhileExporting => "User interface question exit while exporting";
-        internal static string Application => "Application";
+        internal static string UserInterfaceQuestionExitWhileExporting => "An export is still running";
+        internal static string Application => "Stop the export and close?";
         internal static string MessageReadyToExecute => "Ready to execute";
     }
 
@@ -21,32 +21,32 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
 
     internal static class LocalizationResources
     {
-        internal static string ExportParams_AdditionalDescriptionButton => "Export params additional description";
-        internal static string ExportParams_AdminOptions => "Export params admin options";
-        internal static string ExportParams_AltMachine => "Export params alt machine";
-        internal static string ExportParams_AltStockNo => "Export params alt stock no";
+        internal static string ExportParams_AdditionalDescriptionButton => "Additional description";
+        internal static string ExportParams_AdminOptions => "Admin options";
+        internal static string ExportParams_AltMachine => "Alternative machine";
+        internal static string ExportParams_AltStockNo => "Alternative stock number";
         internal static string ExportParams_CancelButton => "Cancel";
-        internal static string ExportParams_CompletionUri => "Export params completion uri";
-        internal static string ExportParams_Days => "Export params days";
-        internal static string ExportParams_DynamicMessageAvailablePlaceholders => "Export params dynamic message available placeholders";
-        internal static string ExportParams_ExportScriptPostSelectVehicles => "Export params export script post select vehicles";
-        internal static string ExportParams_ExportScriptsAdditionalDescription => "Export params export scripts additional description";
-        internal static string ExportParams_HideFeatures => "Export params hide features";
-        internal static string ExportParams_HideTagline => "Export params hide tagline";
-        internal static string ExportParams_IncludeInProgressSales => "Export params include in progress sales";
-        internal static string ExportParams_IncludeOverlays => "Export params include overlays";
-        internal static string ExportParams_IncludeSoldVehicles => "Export params include sold vehicles";
-        internal static string ExportParams_IncludeSpecialPrice => "Export params include special price";
-        internal static string ExportParams_IncludeVehiclePhotos => "Export params include vehicle photos";
-        internal static string ExportParams_NumberCaption => "Export params number";
+        internal static string ExportParams_CompletionUri => "Completion URI";
+        internal static string ExportParams_Days => "days";
+        internal static string ExportParams_DynamicMessageAvailablePlaceholders => "Edit the additional description; placeholders are filled in for each vehicle:";
+        internal static string ExportParams_ExportScriptPostSelectVehicles => "Edit the script that runs after the vehicles are selected:";
+        internal static string ExportParams_ExportScriptsAdditionalDescription => "Additional description";
+        internal static string ExportParams_HideFeatures => "Hide features";
+        internal static string ExportParams_HideTagline => "Hide tagline";
+        internal static string ExportParams_IncludeInProgressSales => "Include sales in progress";
+        internal static string ExportParams_IncludeOverlays => "Include overlays";
+        internal static string ExportParams_IncludeSoldVehicles => "Include vehicles sold in the last";
+        internal static string ExportParams_IncludeSpecialPrice => "Include special price";
+        internal static string ExportParams_IncludeVehiclePhotos => "Include vehicle photos";
+        internal static string ExportParams_NumberCaption => "Number";
         internal static string ExportParams_OKButton => "OK";
         internal static string ExportParams_PribeLiaSettingsForm => "PribeLia Settings";
-        internal static string ExportParams_ScriptingButton => "Export params scripting";
-        internal static string ExportParams_SummaryReport => "Export params summary report";
-        internal static string ExportParams_VehicleLimit => "Export params vehicle limit";
-        internal static string ExportParams_VehicleUriFormat => "Export params vehicle uri format";
-        internal static string ExportParams_Vehicles => "Export params vehicles";
-        internal static string ExportParams_Vin => "Export params vin";
-        internal static string ExportSpec_Form => "Export spec form";
+        internal static string ExportParams_ScriptingButton => "Scripting";
+        internal static string ExportParams_SummaryReport => "Summary report";
+        internal static string ExportParams_VehicleLimit => "Limit to";
+        internal static string ExportParams_VehicleUriFormat => "Vehicle URI format";
+        internal static string ExportParams_Vehicles => "vehicles";
+        internal static string ExportParams_Vin => "VIN";
+        internal static string ExportSpec_Form => "Export script";
     }
 }

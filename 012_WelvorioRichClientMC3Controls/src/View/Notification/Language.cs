@@ -20,7 +20,7 @@ namespace Welvorio.RichClient.MC3Controls.Language
         internal static class NotificationForm
         {
             internal static string FRM_CAPTION => "Notifications";
-            internal static string LBL_MESSAGE => "Message {0} {1}";
+            internal static string LBL_MESSAGE => "{0} ({1})";
             internal static string QUE_EXCLUDE_NOTIFICATIONS => "Exclude notifications";
             internal static string QUE_EXCLUDE_NOTIFICATIONS_TYPE => "Exclude notifications of type {0}?";
             internal const string PROTOCOL_NOTIFICATION_EXCLUDETYPE = "notification-excludetype:";

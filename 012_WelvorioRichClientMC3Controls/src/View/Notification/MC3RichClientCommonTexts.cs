@@ -4,5 +4,5 @@
 /// </summary>
 internal static class MC3RichClientCommonTexts
 {
-    internal static string LBL_TEXT_BUTTON_CANCEL => "Button cancel";
+    internal static string LBL_TEXT_BUTTON_CANCEL => "Cancel";
 }

@@ -7,7 +7,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
     {
         internal const string APPCAPTION_MyTrade = "APPCAPTION_MyTrade";
         internal const string COMMAND_VALUE_BASICS = "COMMAND_VALUE_BASICS";
-        internal static string GENERIC_ESTIMATED => "Generic estimated";
-        internal static string GENERIC_NA => "Generic na";
+        internal static string GENERIC_ESTIMATED => "Estimated";
+        internal static string GENERIC_NA => "N/A";
     }
 }

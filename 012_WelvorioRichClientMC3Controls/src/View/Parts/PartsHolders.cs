@@ -30,24 +30,24 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
     /// <summary>Texts of the part form and the parts inbox.</summary>
     internal static class MenuTextApp
     {
-        internal static string AppCommand_ActionComplete => "Action complete";
-        internal static string AppCommand_MenuItemSave => "Item save";
-        internal static string AppStandard_Menu => "App standard menu";
+        internal static string AppCommand_ActionComplete => "Saved";
+        internal static string AppCommand_MenuItemSave => "Save";
+        internal static string AppStandard_Menu => "File";
         internal static string AppMessage_ConfirmDelete => "Confirm delete";
-        internal static string AppMessage_DeleteItem => "Delete item {0}";
-        internal static string PartListMenuItem_Activate => "Part list menu item activate";
+        internal static string AppMessage_DeleteItem => "Delete {0}?";
+        internal static string PartListMenuItem_Activate => "Activate";
     }
 
     /// <summary>Texts of the part detail view.</summary>
     internal static class Messages
     {
-        internal static string QTY_HELD_MSG => "Qty held {0} {1}";
-        internal static string STOCKTAKE_QTY_MSG => "Stocktake qty {0} {1} {2}";
+        internal static string QTY_HELD_MSG => "{0} unit{1} held";
+        internal static string STOCKTAKE_QTY_MSG => "{0} unit{1} counted on {2:d}";
     }
 
     internal static class UIConstants
     {
-        internal static string NA_LABEL => "Na";
+        internal static string NA_LABEL => "N/A";
         internal static string NONE_LABEL => "None";
         internal static string PLURAL_ENDING => "s";
     }

@@ -45,11 +45,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
         public string Any => "Any";
         public string Dealership => "Dealership";
         public string Dealerships => "Dealerships";
-        public string LabelBusinessManager => "Label business manager";
-        public string LabelDealership => "Label dealership";
-        public string LabelFinancier => "Label financier";
+        public string LabelBusinessManager => "Business manager";
+        public string LabelDealership => "Dealership";
+        public string LabelFinancier => "Financier";
         public string LabelPrefix => "Label prefix";
-        public string LabelSortBy => "Label sort by";
+        public string LabelSortBy => "Sort by";
         public string LabelValue => "Label";
         public string Multiple => "Multiple";
     }

@@ -42,7 +42,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     /// </summary>
     internal static class CommonTexts
     {
-        internal static string OptionPleaseSelect => "Option please select";
+        internal static string OptionPleaseSelect => "Please select";
     }
 
     /// <summary>

@@ -14,11 +14,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     /// <summary>Texts of the expense invoice line.</summary>
     internal static class AppResources
     {
-        internal static string WarningVehicleReadOnlyTitle => "Warning vehicle read only";
-        internal static string WarningVehicleReadOnly => "Warning vehicle read only";
-        internal static string WarningVehicleNotFoundTitle => "Warning vehicle not found";
-        internal static string WarningVehicleNotFound => "Warning vehicle not found";
-        internal static string VehicleSoldonX => "Vehicle soldon x {0}";
+        internal static string WarningVehicleReadOnlyTitle => "Vehicle read only";
+        internal static string WarningVehicleReadOnly => "This vehicle is read only; no expense can be added to it.";
+        internal static string WarningVehicleNotFoundTitle => "Vehicle not found";
+        internal static string WarningVehicleNotFound => "No vehicle was found with this stock number.";
+        internal static string VehicleSoldonX => "Sold on {0:d}";
     }
 
     /// <summary>Message names of the expense invoice lines.</summary>
@@ -42,6 +42,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     /// <summary>Formats of the expense invoice lines.</summary>
     internal static class limMC3Values
     {
-        internal static string Text_LocalCurrencyFormat => "Local currency {0}";
+        internal static string Text_LocalCurrencyFormat => "Tax in local currency: {0:N2}";
     }
 }

@@ -25,11 +25,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     /// <summary>Texts of the recon expense invoice line.</summary>
     internal static class Language
     {
-        internal static string StringInvalidVehicle => "String invalid vehicle";
-        internal static string StringInvalidVehicleCannotHaveExpense => "String invalid vehicle cannot have expense";
-        internal static string StringNotFound => "String not found";
-        internal static string StringNoVehicleFound => "String no vehicle found";
-        internal static string StringGenericSoldToWithStartMark => "String generic sold to with start mark {0}";
-        internal static string StringMissing => "String missing";
+        internal static string StringInvalidVehicle => "Invalid vehicle";
+        internal static string StringInvalidVehicleCannotHaveExpense => "This vehicle cannot have expenses.";
+        internal static string StringNotFound => "Not found";
+        internal static string StringNoVehicleFound => "No vehicle was found.";
+        internal static string StringGenericSoldToWithStartMark => "* Sold on {0:d}";
+        internal static string StringMissing => "Missing";
     }
 }

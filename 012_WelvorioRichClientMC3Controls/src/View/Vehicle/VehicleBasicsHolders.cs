@@ -25,8 +25,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
     /// <summary>Texts of the boat basics tab.</summary>
     internal static class LibText
     {
-        internal static string EmailSentSuccessfully => "Email sent successfully";
-        internal static string LocalUofAWithMetres => "Local uof a with metres {0}";
+        internal static string EmailSentSuccessfully => "The e-mail has been sent.";
+        internal static string LocalUofAWithMetres => "{0:0.##} ft";
         internal static string MessageSentSuccessfully => "Sent successfully";
         internal static string SuccessCaption => "Success";
     }
@@ -165,16 +165,16 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string MeasurementDay => " day";
         internal static string Empty => string.Empty;
         internal static string Plural => "s";
-        internal static string TitleWarning => "Title warning";
-        internal static string NewVehicleImportedAsDamagedQuestion => "New vehicle imported as damaged question";
+        internal static string TitleWarning => "Warning";
+        internal static string NewVehicleImportedAsDamagedQuestion => "Mark this vehicle as new? Choose No if it was imported as damaged.";
         internal static string ValidationWarning => "Validation warning";
-        internal static string TradeAcquisition => "Trade acquisition";
-        internal static string TradeReadyForSale => "Trade ready for sale";
-        internal static string TradeNoLongerApplies => "Trade no longer applies";
-        internal static string TaxAmount => "Tax amount {0}";
-        internal static string Writeback => "Writeback {0} {1}";
+        internal static string TradeAcquisition => "Trade acquisition completed";
+        internal static string TradeReadyForSale => "Trade acquisition: ready for sale";
+        internal static string TradeNoLongerApplies => "Trade acquisition no longer applies";
+        internal static string TaxAmount => " (tax {0:N2})";
+        internal static string Writeback => "\r\nWriteback: {0} {1:N2}";
         internal static string TradedAgainstSale => "Traded against sale {0}";
-        internal static string TypeChangedVehicleImportQuestion => "Type changed vehicle import question";
+        internal static string TypeChangedVehicleImportQuestion => "The new purchase type changes whether the vehicle is imported, and its costs will be recalculated. Continue?";
     }
 
     /// <summary>

@@ -6,12 +6,12 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
     /// </summary>
     internal static class Res
     {
-        internal static string WebsitePerformance_ComboCaption_28Days => "Combo caption 28 days";
+        internal static string WebsitePerformance_ComboCaption_28Days => "28 days";
         internal static string WebsitePerformance_ComboCaption_7Days => "Combo caption 7 days";
-        internal static string WebsitePerformance_ComboCaption_LeadCount => "Combo caption lead count";
+        internal static string WebsitePerformance_ComboCaption_LeadCount => "Leads";
         internal static string WebsitePerformance_ComboCaption_MeasurementPeriodFormat => "dd MMM yyyy";
-        internal static string WebsitePerformance_ComboCaption_SearchRefers => "Combo caption search refers";
-        internal static string WebsitePerformance_ComboCaption_WebsiteEnquiries => "Combo caption website enquiries";
+        internal static string WebsitePerformance_ComboCaption_SearchRefers => "Search referrals";
+        internal static string WebsitePerformance_ComboCaption_WebsiteEnquiries => "Website enquiries";
         internal static string WebsitePerformance_GroupByWeek => "group";
         internal static string WebsitePerformance_GuiLabelColorFormat => "Gui label color format";
         internal static string WebsitePerformance_GuiLabelFormat => ": ";
@@ -22,7 +22,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         internal static string WebsitePerformance_SeriesNameFormat => "Series name {0}";
         internal static string WebsitePerformance_SeriesName_AdViews => "Series name ad views";
         internal static string WebsitePerformance_SeriesName_WebsiteEnquiries => "Series name website enquiries";
-        internal static string WebsitePerformance_label_NoRefers => "Label no refers";
+        internal static string WebsitePerformance_label_NoRefers => "No referrals";
         internal static string Welvorio_UxDateFormat => "dd/MM/yyyy";
     }
 }
