@@ -7,15 +7,19 @@ using GarveRo.Core.Common.Exceptions;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog.Country;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop;
 using Welvorio.RichClient.MC3Desktop.Administration.User;
 using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
+using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 using static Dealership.Tests.TestState;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Dealership.Tests
 {
@@ -54,6 +58,33 @@ namespace Dealership.Tests
 				Assert.Equal("Yes", Cell(wizard, "Name", name + 0, "FrequentlyUsedCaption"));
 				Assert.Equal("No", Cell(wizard, "Name", name + 1, "FrequentlyUsedCaption"));
 			}
+		}
+
+		// Vehicle form › Mechanical › Turbo › <Add New...>: the add dialog reads a title and Save
+		// and Close, not its holder's member names.
+		[Fact]
+		public void LookupAddDialogReadsATitleSaveAndClose()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Texts50");
+			DOVehicle vehicle = new BFVehicle(context).CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, context.OwnerCompanyId);
+			string texts = null;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
+			using (var timer = new Timer { Interval = 100 })
+			{
+				form.Show();
+				timer.Tick += (sender, e) =>
+				{
+					EditLookupExternalDialog dialog = Application.OpenForms.OfType<EditLookupExternalDialog>().FirstOrDefault();
+					if (dialog == null)
+						return;
+					timer.Stop();
+					texts = string.Join("|", Field<AppLabel>(dialog, "lblTitle").Caption.Trim(), Field<AppButton>(dialog, "btnSave").Caption, Field<AppButton>(dialog, "btnClose").Caption);
+					dialog.Close();
+				};
+				timer.Start();
+				Invoke(form, "InvokeCommandBase", form, new CommandEventArgs(UIMenuItems.TurboNew));
+			}
+			Assert.Equal("List entry|Save|Close", texts);
 		}
 
 		// A task saved through the task form is listed by the reminder dialog Home's minute tick

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Controls.View.Report;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop;
@@ -60,7 +62,8 @@ namespace Dealership.Tests
 		}
 
 		// Dealership wizard › extension step: each enabled row's Edit opens the dialog its caption names
-		// (six were wired to other rows' handlers: the Autobase dialog opened from "MyCarcheck:"…).
+		// (six were wired to other rows' handlers: the Autobase dialog opened from "MyCarcheck:"…);
+		// the Website and TelvaRex dialogs are titled by what they configure (issue 50).
 		[Fact]
 		public void EachExtensionRowsEditOpensItsCaptionsDialog()
 		{
@@ -75,6 +78,7 @@ namespace Dealership.Tests
 				step.WizardOpened(AppWizardButton.Next);
 				var view = (DealershipExtension)step.GetType().GetField("dealershipExtension1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(step);
 				AppButton[] edits = view.Controls.OfType<AppButton>().Where(edit => edit.Enabled).ToArray();
+				var titles = new Dictionary<string, string>();
 				Assert.Equal(9, edits.Length);
 				foreach (AppButton edit in edits)
 				{
@@ -87,6 +91,14 @@ namespace Dealership.Tests
 						edit.PerformClick();
 					}
 					Assert.Contains(dialog.GetType().Name.Replace("ContactExtensionDealership", "").Replace("ConfigForm", ""), caption);
+					titles[dialog.GetType().Name] = dialog.Text;
+				}
+				Assert.Equal("Website configuration", titles["ContactExtensionDealershipWebsiteConfigForm"]);
+				// The TelvaRex dialog, whose row is off for a new dealership, as its Edit opens it.
+				using (var telvaRex = new ContactExtensionDealershipTelvaRexConfigForm(context, wizardContext.CurrentEntity.ContactExtDealership))
+				{
+					telvaRex.Show();
+					Assert.Equal("TelvaRex configuration", telvaRex.Text);
 				}
 			}
 		}
