@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Reflection;
@@ -84,13 +85,15 @@ namespace Dealership.Tests
 		}
 
 		// Dealership wizard › extension step: each enabled row's Edit opens the dialog its caption names
-		// (six were wired to other rows' handlers: the Autobase dialog opened from "MyCarcheck:"…).
+		// (six were wired to other rows' handlers: the Autobase dialog opened from "MyCarcheck:"…);
+		// the Website and TelvaRex dialogs are titled by what they configure.
 		[Fact]
 		public void EachExtensionRowsEditOpensItsCaptionsDialog()
 		{
 			InExtensionStep(view =>
 			{
 				AppButton[] edits = view.Controls.OfType<AppButton>().Where(edit => edit.Enabled).ToArray();
+				var titles = new Dictionary<string, string>();
 				Assert.Equal(9, edits.Length);
 				foreach (AppButton edit in edits)
 				{
@@ -102,6 +105,15 @@ namespace Dealership.Tests
 						edit.PerformClick();
 					}
 					Assert.Contains(dialog.GetType().Name.Replace("ContactExtensionDealership", "").Replace("ConfigForm", ""), Caption(view, edit));
+					titles[dialog.GetType().Name] = dialog.Text;
+				}
+				Assert.Equal("Website configuration", titles["ContactExtensionDealershipWebsiteConfigForm"]);
+				// The TelvaRex dialog, whose row is off for a new dealership, as its Edit opens it.
+				var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+				using (var telvaRex = new ContactExtensionDealershipTelvaRexConfigForm(context, new BFCompany(context).CreateCompany(ContactType.Dealership).ContactExtDealership))
+				{
+					telvaRex.Show();
+					Assert.Equal("TelvaRex configuration", telvaRex.Text);
 				}
 			});
 		}
