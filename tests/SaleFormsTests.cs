@@ -50,10 +50,8 @@ namespace Dealership.Tests
 				database.Save(null, user);
 				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15501, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i15e sale" };
 				database.Save(null, sale);
-				// Its finance in monthly terms, as the rules' lookup list holds them (saved through the
-				// rules so that their lookup cache reloads): the sale's summary prices the finance term.
-				DOLookupInternal month = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.SaleFinTermPeriod, Member = (int)TimePeriod.Month, Name = "Month" };
-				new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, month);
+				// Its finance in monthly terms, the seeded period list's Month: the sale's summary prices the finance term.
+				DOLookupInternal month = new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SelectLookupInternal(LookupInternalCollection.SaleFinTermPeriod, (int)TimePeriod.Month);
 				database.Save(null, new DOSaleFinance { SaleFinanceId = Guid.NewGuid(), SaleId = sale.SaleId, FinTermPeriodId = month.Id, AdminFeePeriodId = month.Id });
 				TestState.InvalidateCaches();
 

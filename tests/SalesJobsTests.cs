@@ -142,10 +142,8 @@ namespace Dealership.Tests
 			SaveConfigGeneral(15m);
 			ApplicationUserContext context = Context();
 			DOSale quote = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Quote };
-			// Monthly finance terms, as the rules' lookup list holds them; saved through the rules so
-			// that their lookup cache reloads.
-			DOLookupInternal month = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.SaleFinTermPeriod, Member = (int)TimePeriod.Month, Name = "Month" };
-			new BREnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, month);
+			// Monthly finance terms, the seeded period list's Month.
+			DOLookupInternal month = new BREnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown)).SelectLookupInternal(LookupInternalCollection.SaleFinTermPeriod, (int)TimePeriod.Month);
 			quote.SaleFinance = new DOSaleFinance { SaleId = quote.SaleId, FinTermPeriodId = month.Id, AdminFeePeriodId = month.Id };
 			quote.SaleVehicles.Add(new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleVehicleType = SaleVehicleType.Sale, SalePriceTaxStatusEnum = TaxStatusEnum.IncludingTax, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
 			quote.SaleProducts.Add(new DOSaleProduct { SaleProductId = Guid.NewGuid(), ProductClass = ProductClass.Product, SaleTaxStatusEnum = TaxStatusEnum.IncludingTax, SaleAmount = 230m, SaleTaxAmount = 30m });
