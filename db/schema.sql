@@ -325,9 +325,15 @@ create view PartUsageRow as
   union all select t.PartStocktakeId, t.PartId, t.PartId, 9, t.StockDate, t.StockQty, t.Name, t.CreatedBy, t.ModifiedBy, t.Name, t.Reference, t.Comment, t.Description, t.CreatedDate, t.ModifiedDate, t.Active, t.Deleted, t.Version from PartStocktake t where t.Deleted = 0
   union all select i.AccPurchaseInvoiceItemId, i.PartId, i.AccPurchaseInvoiceId, 10, h.InvoiceDate, i.UnitQty, h.Name, i.CreatedBy, i.ModifiedBy, i.Name, i.Reference, i.Comment, i.Description, i.CreatedDate, i.ModifiedDate, i.Active, i.Deleted, i.Version from AccPurchaseInvoiceItem i inner join AccPurchaseInvoice h on h.AccPurchaseInvoiceId = i.AccPurchaseInvoiceId where i.Deleted = 0 and h.Deleted = 0
   union all select i.AccSaleInvoiceItemId, i.PartId, i.AccSaleInvoiceId, 11, h.InvoiceDate, -i.UnitQty, h.Name, i.CreatedBy, i.ModifiedBy, i.Name, i.Reference, i.Comment, i.Description, i.CreatedDate, i.ModifiedDate, i.Active, i.Deleted, i.Version from AccSaleInvoiceItem i inner join AccSaleInvoice h on h.AccSaleInvoiceId = i.AccSaleInvoiceId where i.Deleted = 0 and h.Deleted = 0;
--- A part's usages, oldest first.
+-- A part's usages, oldest first; through a table that declares Active and Deleted, as the union turns their tinyint(1),
+-- which the data objects read as bool, into tinyint(4).
 create procedure SearchPartUsages(in ownerId varchar(36), in partId varchar(36))
-  select u.*, cast(cast(0 as char(9)) as signed) as [Lock] from PartUsageRow u where u.PartId = partId order by u.UsageDate;
+begin
+  create or replace temporary table PartUsageList (Active tinyint(1) not null, Deleted tinyint(1) not null)
+    select u.*, cast(cast(0 as char(9)) as signed) as [Lock] from PartUsageRow u where u.PartId = partId;
+  select * from PartUsageList order by UsageDate;
+  drop temporary table PartUsageList;
+end;
 -- The parts of a dealership and a preferred supplier (an empty id is any) whose name, reference or supplier code holds the
 -- query, the inactive ones too where asked, with the quantity on hand: the last stocktake's and the usages since.
 create procedure SearchParts(in ownerId varchar(36), in dealershipId varchar(36), in supplierId varchar(36), in query varchar(4000), in includeInactive int)

@@ -78,9 +78,9 @@ namespace Dealership.Tests
 		}
 
 		// Open Parts Inbox: a saved part of the inbox's dealership is found by its name, with the
-		// quantity of its stocktake.
+		// quantity of its stocktake, and a double-click on its row opens it in the part form.
 		[Fact]
-		public void PartsInboxListsASavedPart()
+		public void PartsInboxListsASavedPartAndOpensIt()
 		{
 			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
 			using (var form = new PartInboxForm(context, new DOContact()))
@@ -106,6 +106,22 @@ namespace Dealership.Tests
 				ViewContainer results = AllControls(search).OfType<ViewContainer>().Single();
 				DOPartResult listed = (DOPartResult)results.GetObjects().Get(part.Id);
 				Assert.Equal(12m, listed.QuantityOnHand);
+
+				DOPart opened = null;
+				var timer = new Timer { Interval = 100 };
+				timer.Tick += (sender, e) =>
+				{
+					PartForm partForm = Application.OpenForms.OfType<PartForm>().FirstOrDefault(open => open.Visible);
+					if (partForm == null)
+						return;
+					timer.Stop();
+					opened = (DOPart)partForm.CurrentDataObject;
+					partForm.DialogResult = DialogResult.Cancel;
+				};
+				timer.Start();
+				Invoke(AllControls(results).OfType<DataGridView>().Single(), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+				timer.Dispose();
+				Assert.Equal(part.Name, opened?.Name);
 			}
 		}
 

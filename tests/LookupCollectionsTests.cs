@@ -11,6 +11,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.BodyStyle;
+using Welvorio.RichClient.MC3Desktop.Administration.FuelType;
 using Welvorio.RichClient.MC3Desktop.Administration.Model;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -26,9 +27,9 @@ namespace Dealership.Tests
 	/// </summary>
 	public class LookupCollectionsTests
 	{
-		// Picks <Add New...> on a list (its handler, named addNew, on view): the dialog of type T it
-		// opens gets name in its text box named box (on the tick after its load bound it) and its OK.
-		private static void AddNew<T>(object view, string addNew, string box, string name) where T : Form
+		// Runs open; the dialog of type T it opens is handed to answer on the tick after its load
+		// bound it.
+		private static void WhileOpen<T>(Action open, Action<T> answer) where T : Form
 		{
 			var timer = new Timer { Interval = 200 };
 			T seen = null;
@@ -41,12 +42,22 @@ namespace Dealership.Tests
 					return;
 				}
 				timer.Stop();
-				AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == box).Value = name;
-				Invoke(dialog, "OnFormAccept");
+				answer(dialog);
 			};
 			timer.Start();
-			Invoke(view, addNew, view, EventArgs.Empty);
+			open();
 			timer.Dispose();
+		}
+
+		// Picks <Add New...> on a list (its handler, named addNew, on view): the dialog of type T it
+		// opens gets name in its text box named box and its OK.
+		private static void AddNew<T>(object view, string addNew, string box, string name) where T : Form
+		{
+			WhileOpen<T>(() => Invoke(view, addNew, view, EventArgs.Empty), dialog =>
+			{
+				AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == box).Value = name;
+				Invoke(dialog, "OnFormAccept");
+			});
 		}
 
 		private static ApplicationUserContext LogIn(out DOVehicle vehicle)
@@ -90,6 +101,69 @@ namespace Dealership.Tests
 			{
 				Assert.Equal(model.Id, Field<AppComboBox>(Field<PassengerVehicleBasics>(form, "viewBasicDetails"), "cboModelId").SelectedGuid);
 			}
+		}
+
+		// Basics › Variant › <Add New...> under a make and its model: the variant dialog shows the
+		// make in its Manufacturer box and the model in its Model box.
+		[Fact]
+		public void VariantDialogShowsTheMakeAndModelInTheirBoxes()
+		{
+			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
+			var environment = new BFEnvironment(context);
+			DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer);
+			make.Name = "Make49 " + Guid.NewGuid().ToString("N");
+			environment.SaveLookupExternal(null, make);
+			DOLookupExternal model = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleModel, make);
+			model.Name = "Model49 " + Guid.NewGuid().ToString("N");
+			environment.SaveLookupExternal(null, model);
+			string shownMake = null, shownModel = null;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
+			{
+				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+				Field<AppComboBox>(basics, "cboManuId").SelectedGuid = make.Id;
+				Field<AppComboBox>(basics, "cboModelId").SelectedGuid = model.Id;
+				WhileOpen<EditVariantDialog>(() => Invoke(basics, "cboVariantId_AddNewSelected", basics, EventArgs.Empty), dialog =>
+				{
+					var variant = Field<VehicleVariant>(dialog, "_vehicleVariant1");
+					shownMake = Field<AppTextBox>(variant, "textBoxManufacturer").Value;
+					shownModel = Field<AppTextBox>(variant, "textBoxModel").Value;
+					Field<AppTextBox>(variant, "textBoxVariant").Value = "Variant49";
+					Invoke(dialog, "OnFormAccept");
+				});
+			}
+			Assert.Equal(make.Name, shownMake);
+			Assert.Equal(model.Name, shownModel);
+		}
+
+		// Mechanical › Fuel Type › <Add New...> with the type None: the rules' refusal reaches the
+		// program's error report (Application.ThreadException, which shows its message).
+		[Fact]
+		public void FuelTypeOfTypeNoneIsRefusedWithTheRulesMessage()
+		{
+			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
+			Guid none = new BFEnvironment(context).SelectLookupInternal(LookupInternalCollection.EZFuelType, 0).LookupInternalId;
+			var reported = new List<string>();
+			System.Threading.ThreadExceptionEventHandler report = (sender, e) => reported.Add(e.Exception.Message);
+			Application.ThreadException += report;
+			try
+			{
+				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
+				{
+					AppComboBox fuelTypes = Field<AppComboBox>(Field<PassengerVehicleMechanical>(form, "viewMechanical"), "cmbFuelType1");
+					WhileOpen<EditFuelTypeDialog>(() => Invoke(fuelTypes, "OnAddNewSelected", fuelTypes, EventArgs.Empty), dialog =>
+					{
+						var fuelType = Field<AppViewBase>(dialog, "fuelTypeEdit");
+						Field<AppTextBox>(fuelType, "appTextBox1").Value = "Fuel49";
+						Field<AppComboBox>(fuelType, "appComboBox1").SelectedGuid = none;
+						Invoke(dialog, "OnFormAccept");
+					});
+				}
+			}
+			finally
+			{
+				Application.ThreadException -= report;
+			}
+			Assert.Equal(new[] { "Fuel type not recognised, enter a valid type e.g. \"DI\" for Diesel." }, reported);
 		}
 
 		// Basics › Body Style › <Add New...>: the body style is listed by the body style wizard

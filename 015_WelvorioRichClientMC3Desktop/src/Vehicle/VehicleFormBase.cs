@@ -554,11 +554,25 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
         }
 
         /// <summary>
-        /// async void: exceptions after the first await are not returned to the caller but raised
-        /// on the synchronisation context. Commands are ignored when the current object is not a
-        /// vehicle.
+        /// Runs the command; its exception (a quick-add the rules refuse) goes to the program's
+        /// Application.ThreadException report, which Mono does not raise for an async void's.
         /// </summary>
         protected async void InvokeCommandBase(object sender, CommandEventArgs e)
+        {
+            try
+            {
+                await this.InvokeVehicleCommand(sender, e);
+            }
+            catch (Exception exception)
+            {
+                Application.OnThreadException(exception);
+            }
+        }
+
+        /// <summary>
+        /// Commands are ignored when the current object is not a vehicle.
+        /// </summary>
+        private async Task InvokeVehicleCommand(object sender, CommandEventArgs e)
         {
             var vehicle = this.CurrentDataObject as DOVehicle;
             if (vehicle != null)

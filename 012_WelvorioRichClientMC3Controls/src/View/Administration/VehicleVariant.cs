@@ -94,8 +94,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
 
         /// <summary>
-        /// A variant's Tree parent is shown in the manufacturer box, and that parent's own Tree in
-        /// the model box; each level is skipped when its parent is missing.
+        /// A variant's Tree parent (its model) is shown in the model box, and that parent's own Tree
+        /// (the make) in the manufacturer box; each level is skipped when its parent is missing.
         /// </summary>
         public override void Bind(DOBase doBase)
         {
@@ -107,13 +107,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 // whatever was shown before.
                 if (doLookupExternal.Tree != null)
                 {
-                    textBoxManufacturer.Value = doLookupExternal.Tree.Name;
+                    textBoxModel.Value = doLookupExternal.Tree.Name;
                     // The second level is read only when the parent is itself a DOLookupExternal;
-                    // otherwise the model box is not updated.
+                    // otherwise the manufacturer box is not updated.
                     DOLookupExternal doModel = doLookupExternal.Tree as DOLookupExternal;
                     if (doModel != null && doModel.Tree != null)
                     {
-                        textBoxModel.Value = doModel.Tree.Name;
+                        textBoxManufacturer.Value = doModel.Tree.Name;
                     }
 
                 }

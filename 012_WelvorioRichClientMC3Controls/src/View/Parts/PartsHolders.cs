@@ -1,3 +1,6 @@
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+
 namespace Welvorio.RichClient.MC3Controls.View.Parts
 {
     // The parts views (PartDetail, PartForm, PartInboxSearch, PartSearch, PartUsageHistory) name their
@@ -5,7 +8,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
     // detail's commands are those the part form handles; texts come from resource files that are not
     // in the source, so they hold what their names say.
 
-    /// <summary>Commands of the part form and the parts inbox.</summary>
+    /// <summary>Commands of the part form and the parts inbox; Open is the command the parts list
+    /// raises when a row is opened.</summary>
     internal static class CommandNames
     {
         internal const string Save = "PartSave";
@@ -13,7 +17,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
         internal const string PartCategorySelect = "PartCategorySelect";
         internal const string PartStocktakeCreate = "PartStocktakeCreate";
         internal const string New = "PartNew";
-        internal const string Open = "PartOpen";
+        internal static readonly string Open = ViewCommandHelper.TargetObjectRowSelectCommand(NavigationContainerTargetObject.Part, NavigationContainerTargetObjectContext.None);
         internal const string Delete = "PartDelete";
         internal const string Activate = "PartActivate";
         internal const string Deactivate = "PartDeactivate";
