@@ -67,6 +67,14 @@ namespace Dealership.Tests
 			return context;
 		}
 
+		private static DOLookupExternal SaveMake(BFEnvironment environment, string prefix)
+		{
+			DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer);
+			make.Name = prefix + " " + Guid.NewGuid().ToString("N");
+			environment.SaveLookupExternal(null, make);
+			return make;
+		}
+
 		// Basics › Model › <Add New...> under a make: the model is saved where the model wizard
 		// (Manage Vehicle Assignments › Car › Model) reads it, whose Edit shows it; the vehicle form
 		// opened again shows it picked.
@@ -75,9 +83,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
 			var environment = new BFEnvironment(context);
-			DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer);
-			make.Name = "Make46 " + Guid.NewGuid().ToString("N");
-			environment.SaveLookupExternal(null, make);
+			DOLookupExternal make = SaveMake(environment, "Make46");
 			string modelName = "Model46 " + Guid.NewGuid().ToString("N");
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
 			{
@@ -110,9 +116,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
 			var environment = new BFEnvironment(context);
-			DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer);
-			make.Name = "Make49 " + Guid.NewGuid().ToString("N");
-			environment.SaveLookupExternal(null, make);
+			DOLookupExternal make = SaveMake(environment, "Make49");
 			DOLookupExternal model = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleModel, make);
 			model.Name = "Model49 " + Guid.NewGuid().ToString("N");
 			environment.SaveLookupExternal(null, model);
