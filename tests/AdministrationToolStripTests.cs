@@ -108,19 +108,11 @@ namespace Dealership.Tests
 				Assert.Equal(12m, listed.QuantityOnHand);
 
 				DOPart opened = null;
-				var timer = new Timer { Interval = 100 };
-				timer.Tick += (sender, e) =>
+				WhileOpen<PartForm>(() => Invoke(AllControls(results).OfType<DataGridView>().Single(), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0)), partForm =>
 				{
-					PartForm partForm = Application.OpenForms.OfType<PartForm>().FirstOrDefault(open => open.Visible);
-					if (partForm == null)
-						return;
-					timer.Stop();
 					opened = (DOPart)partForm.CurrentDataObject;
 					partForm.DialogResult = DialogResult.Cancel;
-				};
-				timer.Start();
-				Invoke(AllControls(results).OfType<DataGridView>().Single(), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
-				timer.Dispose();
+				});
 				Assert.Equal(part.Name, opened?.Name);
 			}
 		}

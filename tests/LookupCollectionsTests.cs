@@ -27,28 +27,6 @@ namespace Dealership.Tests
 	/// </summary>
 	public class LookupCollectionsTests
 	{
-		// Runs open; the dialog of type T it opens is handed to answer on the tick after its load
-		// bound it.
-		private static void WhileOpen<T>(Action open, Action<T> answer) where T : Form
-		{
-			var timer = new Timer { Interval = 200 };
-			T seen = null;
-			timer.Tick += (sender, e) =>
-			{
-				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-				if (dialog == null || dialog != seen)
-				{
-					seen = dialog;
-					return;
-				}
-				timer.Stop();
-				answer(dialog);
-			};
-			timer.Start();
-			open();
-			timer.Dispose();
-		}
-
 		// Picks <Add New...> on a list (its handler, named addNew, on view): the dialog of type T it
 		// opens gets name in its text box named box and its OK.
 		private static void AddNew<T>(object view, string addNew, string box, string name) where T : Form

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Transactions;
 using GarveRo.Core.Common.Cryptography;
@@ -10,7 +11,10 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Application = System.Windows.Forms.Application;
 using Control = System.Windows.Forms.Control;
+using Form = System.Windows.Forms.Form;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Dealership.Tests
 {
@@ -43,6 +47,28 @@ namespace Dealership.Tests
 		internal static object Invoke(object owner, string name, params object[] args)
 		{
 			return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+		}
+
+		// Runs open; the dialog of type T it opens is handed to answer on the tick after its load
+		// bound it.
+		internal static void WhileOpen<T>(Action open, Action<T> answer) where T : Form
+		{
+			var timer = new Timer { Interval = 200 };
+			T seen = null;
+			timer.Tick += (sender, e) =>
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (dialog == null || dialog != seen)
+				{
+					seen = dialog;
+					return;
+				}
+				timer.Stop();
+				answer(dialog);
+			};
+			timer.Start();
+			open();
+			timer.Dispose();
 		}
 
 		// The rules keep lookups, currencies, tax statuses and the configuration rows in static caches
