@@ -96,6 +96,58 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Home › Reports › the seeded salesperson's stock list (a stock report: the Inventory page) ›
+		// Search runs it in the report viewer with no message (no seeded spec was of a type the tab
+		// lists, and one saved through Add Report has no layout: "Root element is missing.").
+		[Fact]
+		public void SeededReportRunsFromTheReportsTabIntoTheViewer()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportsTab");
+			SynchronizationContext context = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			var shown = new System.Collections.Generic.List<string>();
+			var answer = new System.Windows.Forms.Timer { Interval = 100 };
+			answer.Tick += (sender, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
+				if (box == null)
+					return;
+				shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+				box.DialogResult = DialogResult.OK;
+			};
+			try
+			{
+				using (var home = new Home { CurrentUserContext = userContext })
+				{
+					Invoke(home, "HomeTabInitialize", new TabChangedEventArgs(TabHeaderEnum.Reports, null, string.Empty));
+					TabReports tab = Field<Panel>(home, "panelContent").Controls.OfType<TabReports>().Single();
+					ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == Welvorio.Utilities.Common.Constants.ExternalConstants.ReportSpecId_SalespersonStockList);
+					Assert.Same(Field<TabPage>(tab, "page_vehicleLevel"), header.Parent);
+					answer.Start();
+					Invoke(header, "OnClick", EventArgs.Empty);
+					Invoke(tab, "_buttonSearch_Click", null, EventArgs.Empty);
+
+					ReportForm viewer = home.OwnedForms.OfType<ReportForm>().Single();
+					var view = Field<GrapeCity.ActiveReports.Viewer.Win.Viewer>(Field<ReportDocument>(viewer, "reportDocument"), "reportViewer");
+					object blank = view.Document;
+					DateTime until = DateTime.Now.AddSeconds(60);
+					while (view.Document == blank && shown.Count == 0 && DateTime.Now < until)
+					{
+						Application.DoEvents();
+						Thread.Sleep(50);
+					}
+					Assert.Empty(shown);
+					Assert.NotSame(blank, view.Document);
+					viewer.Dispose();
+				}
+			}
+			finally
+			{
+				answer.Dispose();
+				SynchronizationContext.SetSynchronizationContext(context);
+			}
+		}
+
 		// The document browser lists a record's document with its size (BRAzure's listing left
 		// LengthCaption, the Size column's text, unset).
 		[Fact]
