@@ -220,7 +220,8 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Finance calculator: the amount to finance follows the deposit and the repayment the interest rate.
+		// Finance calculator: the amount to finance (under its caption) follows the deposit and the repayment the
+		// interest rate.
 		[Fact]
 		public void FinanceCalculatorResultFollowsItsInputs()
 		{
@@ -232,12 +233,13 @@ namespace Dealership.Tests
 				var view = Field<FinanceCalculator>(form, "financeCalc");
 				Field<AppDecimalBox>(view, "decVehicleAmount").Value = 10000m;
 				Field<AppDecimalBox>(view, "decCashPayment").Value = 2000m;
-				Assert.Equal(8000m.ToString("N2"), Field<AppLabel>(view, "lblPurchaseAmount").Caption);
+				AppTextBox purchaseAmount = Field<AppTextBox>(view, "txtPurchaseAmount");
+				Assert.Equal(new[] { "Amount to Finance", 8000m.ToString("N2") }, new[] { purchaseAmount.Caption, purchaseAmount.Value });
 				Field<AppComboBox>(view, "cboInterestPeriod").SelectedGuid = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.TimePeriod, (int)TimePeriod.Month).Id;
 				Field<AppDecimalBox>(view, "decInterestCount").Value = 12m;
-				string interestFree = Field<AppLabel>(view, "lblRepayment").Caption;
+				string interestFree = Field<AppTextBox>(view, "txtRepayment").Value;
 				Field<AppDecimalBox>(view, "decInterestRate").Value = 12m;
-				Assert.NotEqual(interestFree, Field<AppLabel>(view, "lblRepayment").Caption);
+				Assert.NotEqual(interestFree, Field<AppTextBox>(view, "txtRepayment").Value);
 			}
 		}
 	}

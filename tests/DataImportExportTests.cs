@@ -12,6 +12,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -38,7 +39,7 @@ namespace Dealership.Tests
 		}
 
 		// The form's own import of the file (its worker thread), as its Import Data button starts it.
-		internal static void ImportThroughForm(string file, EntityType entityType = EntityType.entElbeLioDataSet)
+		internal static void ImportThroughForm(string file, EntityType entityType = EntityType.entElbeLioDataSet, Action whileOpen = null)
 		{
 			using (var form = new DataImportForm(UserContext(), new DOContact()))
 			{
@@ -53,6 +54,7 @@ namespace Dealership.Tests
 				}
 				Application.DoEvents();
 				Assert.False(form.ImportThread.IsAlive);
+				whileOpen?.Invoke();
 			}
 		}
 
@@ -215,6 +217,32 @@ namespace Dealership.Tests
 			DOVehicle imported = VehiclesOfVin(database, vin).Single();
 			Assert.Equal(2015, imported.ManuYear);
 			database.Delete(imported);
+		}
+
+		// The import's messages (a column that is no field) open in the message dialog, whose button reads Close.
+		[Fact]
+		public void ImportMessagesCloseWithACloseButton()
+		{
+			DAVehicle database = Database();
+			string vin = "CL1" + Guid.NewGuid().ToString("N").Substring(0, 10);
+			string file = Path.Combine(Path.GetTempPath(), vin + ".json");
+			File.WriteAllText(file, "[{\"VIN\": \"" + vin + "\", \"Paint Colour\": \"Red\"}]");
+			string button = null;
+			try
+			{
+				ImportThroughForm(file, whileOpen: () =>
+				{
+					CustomMessageDialog dialog = Application.OpenForms.OfType<CustomMessageDialog>().Single();
+					button = ((Button)dialog.AcceptButton).Text;
+					dialog.Close();
+				});
+				Assert.Equal("Close", button);
+				database.Delete(VehiclesOfVin(database, vin).Single());
+			}
+			finally
+			{
+				File.Delete(file);
+			}
 		}
 	}
 }

@@ -7,8 +7,8 @@ using Welvorio.Utilities.BusinessUtilities.Session;
 namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
-    /// Shows messages one under another: the descriptor's Name is the caption, its Description the
-    /// close button's text. A host keeps one open and adds further messages to it.
+    /// Shows messages one under another, with the descriptor's Name as the caption and a Close
+    /// button. A host keeps one open and adds further messages to it.
     /// </summary>
     public class CustomMessageDialog : AppFormBase
     {
@@ -17,7 +17,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
         public CustomMessageDialog(ApplicationUserContext userContext, DOLookupExternal descriptor) : base(userContext, descriptor)
         {
             // As the accept button it closes the form through AppFormBase's accept handling.
-            var btnClose = new Button { Text = descriptor.Description, Dock = DockStyle.Bottom };
+            var btnClose = new Button { Text = Resources.GlobalResources.WizardButtonCloseLanguageStringValue, Dock = DockStyle.Bottom };
             this.Text = descriptor.Name;
             this.Controls.Add(this.txtMessages);
             this.Controls.Add(btnClose);

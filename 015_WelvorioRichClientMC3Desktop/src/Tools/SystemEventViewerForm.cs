@@ -145,7 +145,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 				{
 					if (e.Command == CommandConst.ViewContent)
 					{
-						// Description fills the dialog's button text and Name its title.
+						// Name fills the dialog's title.
 						DOLookupExternal doLookup = new DOLookupExternal()
 						{
 							Name = FormTitles.Content,

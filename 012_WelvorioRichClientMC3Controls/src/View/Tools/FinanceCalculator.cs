@@ -31,8 +31,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
         private AppDecimalBox decInterestRate;
         private AppDecimalBox decInterestCount;
         private AppComboBox cboInterestPeriod;
-        private AppLabel lblPurchaseAmount;
-        private AppLabel lblRepayment;
+        private AppTextBox txtPurchaseAmount;
+        private AppTextBox txtRepayment;
 
         public FinanceCalculator()
         {
@@ -101,8 +101,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     this.decInterestRate.Value = financeCalc.InterestRate;
                     this.decInterestCount.Value = financeCalc.InterestCount;
                     this.cboInterestPeriod.SelectedGuid = financeCalc.InterestPeriodId;
-                    this.lblPurchaseAmount.Caption = financeCalc.SummaryPurchaseAmount.ToString("N2");
-                    this.lblRepayment.Caption = financeCalc.RepaymentMonth.ToString("N2");
+                    this.txtPurchaseAmount.Value = financeCalc.SummaryPurchaseAmount.ToString("N2");
+                    this.txtRepayment.Value = financeCalc.RepaymentMonth.ToString("N2");
                 }
                 finally
                 {
@@ -140,8 +140,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 return;
             this.Fill(this.calc);
             GetBFTrade(CurrentUserContext).CalculateFinanceCalc(this.calc);
-            this.lblPurchaseAmount.Caption = this.calc.SummaryPurchaseAmount.ToString("N2");
-            this.lblRepayment.Caption = this.calc.RepaymentMonth.ToString("N2");
+            this.txtPurchaseAmount.Value = this.calc.SummaryPurchaseAmount.ToString("N2");
+            this.txtRepayment.Value = this.calc.RepaymentMonth.ToString("N2");
         }
 
         private void InitializeComponent()
@@ -156,11 +156,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             this.decInterestRate = new AppDecimalBox();
             this.decInterestCount = new AppDecimalBox();
             this.cboInterestPeriod = new AppComboBox();
-            this.lblPurchaseAmount = new AppLabel();
-            this.lblRepayment = new AppLabel();
+            this.txtPurchaseAmount = new AppTextBox { ReadOnlyDisabled = true };
+            this.txtRepayment = new AppTextBox { ReadOnlyDisabled = true };
             this.grpCalc.SuspendLayout();
             this.SuspendLayout();
-            Control[] rows = { this.lblApplicant1, this.lblApplicant2, this.decVehicleAmount, this.decCashPayment, this.decTradeIn, this.decTradeInEncumbrance, this.decInterestRate, this.decInterestCount, this.cboInterestPeriod, this.lblPurchaseAmount, this.lblRepayment };
+            Control[] rows = { this.lblApplicant1, this.lblApplicant2, this.decVehicleAmount, this.decCashPayment, this.decTradeIn, this.decTradeInEncumbrance, this.decInterestRate, this.decInterestCount, this.cboInterestPeriod, this.txtPurchaseAmount, this.txtRepayment };
             string[] captions = { "Applicant 1", "Applicant 2", "Vehicle Price", "Cash Deposit", "Trade-in", "Trade-in Owing", "Interest Rate %", "Term", "Term Period", "Amount to Finance", "Monthly Repayment" };
             for (int i = 0; i < rows.Length; i++)
             {
@@ -177,7 +177,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 else
                 {
                     ((AppTextBox)rows[i]).Caption = captions[i];
-                    ((AppTextBox)rows[i]).ValueChanged += this.OnValueChanged;
+                    if (rows[i] is AppDecimalBox)
+                        ((AppTextBox)rows[i]).ValueChanged += this.OnValueChanged;
                 }
                 this.grpCalc.Controls.Add(rows[i]);
             }
