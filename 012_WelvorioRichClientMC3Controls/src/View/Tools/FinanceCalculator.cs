@@ -22,8 +22,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
         private DOOpportunityActivityFinanceCalc calc;
         private string view;
         private AppGroupBox grpCalc;
-        private AppLabel lblApplicant1;
-        private AppLabel lblApplicant2;
+        private AppTextBox txtApplicant1;
+        private AppTextBox txtApplicant2;
         private AppDecimalBox decVehicleAmount;
         private AppDecimalBox decCashPayment;
         private AppDecimalBox decTradeIn;
@@ -63,7 +63,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     this.calc.App1CustomerId = customer.ContactId;
                     this.calc.App1Name = customer.Caption;
                 }
-                this.lblApplicant1.Caption = customer.Caption;
+                this.txtApplicant1.Value = customer.Caption;
             }
             else if (applicant == 2)
             {
@@ -72,7 +72,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     this.calc.App2CustomerId = customer.ContactId;
                     this.calc.App2Name = customer.Caption;
                 }
-                this.lblApplicant2.Caption = customer.Caption;
+                this.txtApplicant2.Value = customer.Caption;
             }
         }
 
@@ -92,8 +92,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 {
                     this.IsBinding = true;
                     this.calc = financeCalc;
-                    this.lblApplicant1.Caption = financeCalc.App1Name;
-                    this.lblApplicant2.Caption = financeCalc.App2Name;
+                    this.txtApplicant1.Value = financeCalc.App1Name;
+                    this.txtApplicant2.Value = financeCalc.App2Name;
                     this.decVehicleAmount.Value = financeCalc.Vehicle1Amount;
                     this.decCashPayment.Value = financeCalc.CashPaymentAmount;
                     this.decTradeIn.Value = financeCalc.TradeInAmount;
@@ -147,8 +147,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
         private void InitializeComponent()
         {
             this.grpCalc = new AppGroupBox();
-            this.lblApplicant1 = new AppLabel();
-            this.lblApplicant2 = new AppLabel();
+            this.txtApplicant1 = new AppTextBox { ReadOnlyDisabled = true };
+            this.txtApplicant2 = new AppTextBox { ReadOnlyDisabled = true };
             this.decVehicleAmount = new AppDecimalBox();
             this.decCashPayment = new AppDecimalBox();
             this.decTradeIn = new AppDecimalBox();
@@ -160,16 +160,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             this.txtRepayment = new AppTextBox { ReadOnlyDisabled = true };
             this.grpCalc.SuspendLayout();
             this.SuspendLayout();
-            Control[] rows = { this.lblApplicant1, this.lblApplicant2, this.decVehicleAmount, this.decCashPayment, this.decTradeIn, this.decTradeInEncumbrance, this.decInterestRate, this.decInterestCount, this.cboInterestPeriod, this.txtPurchaseAmount, this.txtRepayment };
+            Control[] rows = { this.txtApplicant1, this.txtApplicant2, this.decVehicleAmount, this.decCashPayment, this.decTradeIn, this.decTradeInEncumbrance, this.decInterestRate, this.decInterestCount, this.cboInterestPeriod, this.txtPurchaseAmount, this.txtRepayment };
             string[] captions = { "Applicant 1", "Applicant 2", "Vehicle Price", "Cash Deposit", "Trade-in", "Trade-in Owing", "Interest Rate %", "Term", "Term Period", "Amount to Finance", "Monthly Repayment" };
             for (int i = 0; i < rows.Length; i++)
             {
                 rows[i].Location = new Point(12, 24 + i * 27);
                 rows[i].Size = new Size(400, 21);
                 rows[i].TabIndex = i;
-                if (rows[i] is AppLabel label)
-                    label.Caption = captions[i];
-                else if (rows[i] is AppComboBox combo)
+                if (rows[i] is AppComboBox combo)
                 {
                     combo.Caption = captions[i];
                     combo.ValueChanged += this.OnValueChanged;
