@@ -1,10 +1,13 @@
 using System;
+using System.Linq;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop.VehicleInsights;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -67,6 +70,32 @@ namespace Dealership.Tests
             Assert.Equal(12.5m, container.VehicleAdvertGoogle.TotalSpend);
             Assert.Equal(3, container.VehicleAdvertGoogle.TotalClicks);
             Assert.Equal(40, container.VehicleAdvertGoogle.TotalImpressions);
+        }
+
+        // Vehicle insights: the Google panel captions its advert's status, budget, this month's
+        // spend, results and cost a click after its own labels.
+        [Fact]
+        public void VehicleInsightsGooglePanelCaptionsTheAdvert()
+        {
+            DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), CompanyId = Guid.NewGuid() };
+            Database().Save(null, new DOContactExtDealership { ContactExtDealershipId = Guid.NewGuid(), ContactId = vehicle.CompanyId });
+            DOVehicleAdvert google = new DOVehicleAdvert { VehicleAdvertId = Guid.NewGuid(), VehicleId = vehicle.VehicleId, AdvertChannelType = AdvertChannelType.Google, CurrentStatus = AdvertStatus.Published, MonthlyBudget = 300m, CostPerClickAmount = 1.5m };
+            Database().Save(null, google);
+            DateTime monthStart = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            Database().Save(null, new DOVehicleAdvertTran { VehicleAdvertTranId = Guid.NewGuid(), VehicleAdvertId = google.VehicleAdvertId, StartDate = monthStart, EndDate = monthStart, AmountSpent = 12.5m, ClickCount = 5, ImpressionCount = 40 });
+            var userContext = new ApplicationUserContext("key", ConnectionString);
+            DOVehicleAdvertContainer container = new BFVehicle(userContext).SelectVehicleAdvertContainer(vehicle, true);
+
+            using (var form = new VehicleInsightsForm(userContext, container))
+            {
+                var panel = form.Controls.Find("viewGoogleAdvert", true).Single();
+                Func<string, string> caption = name => ((AppLabel)panel.Controls.Find(name, true).Single()).Caption;
+                Assert.Equal("Published", caption("lblStatus"));
+                Assert.Equal("$300.00 a month, $1.50 a click", caption("lblBudget"));
+                Assert.Equal("$12.50 this month", caption("lblSpend"));
+                Assert.Equal("5 clicks, 40 impressions", caption("lblStatus1"));
+                Assert.Equal("$2.50 a click", caption("lblCosts"));
+            }
         }
     }
 }

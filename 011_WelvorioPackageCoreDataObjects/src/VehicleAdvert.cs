@@ -22,8 +22,38 @@ namespace Welvorio.Package.Core.DataObjects
         /// </summary>
         public const decimal EffectiveMonthDays = 24m;
 
-        // Hidden resource lookup: no text is decoded, so each key gives an empty string.
-        private static string _Res(string key) => string.Empty;
+        // The advert's captions and messages by their keys (the panels show the budget, spend,
+        // results and costs captions after their own labels); any other key gives an empty string.
+        private static string _Res(string key) => key switch
+        {
+            "DOVehicleAdvert.Caption.None" => "None",
+            "DOVehicleAdvert.Caption.Google" => "Google",
+            "DOVehicleAdvert.Caption.Facebook" => "Facebook",
+            "DOVehicleAdvert.Caption.PribeLia" => "PribeLia",
+            "DOVehicleAdvert.Caption.Needacar" => "Needacar",
+            "DOVehicleAdvert.RequestedUserStatusCaption.Publish" => "Publish requested",
+            "DOVehicleAdvert.RequestedUserStatusCaption.Pause" => "Pause requested",
+            "DOVehicleAdvert.RequestedUserStatusCaption.Resume" => "Resume requested",
+            "DOVehicleAdvert.CurrentStatusCaption.None" => "Not published",
+            "DOVehicleAdvert.CurrentStatusCaption.Paused" => "Paused",
+            "DOVehicleAdvert.CurrentStatusCaption.PausedByWelvorioAction" => "Paused automatically",
+            "DOVehicleAdvert.CurrentStatusCaption.Published" => "Published",
+            "DOVehicleAdvert.CurrentStatusCaption.Publishing" => "Publishing",
+            "DOVehicleAdvert.CurrentStatusCaption.Removed" => "Removed",
+            "DOVehicleAdvert.CurrentStatusCaption.Pausing" => "Pausing",
+            "DOVehicleAdvert.CurrentStatusCaption.Resuming" => "Resuming",
+            "DOVehicleAdvert.StatusCaption.Unknown" => "Unknown",
+            "DOVehicleAdvert.StatusCaption.NotPublishable" => "Not publishable (vehicle sold)",
+            "DOVehicleAdvert.StatusCaption.NotPublishing" => "Not publishing",
+            "DOVehicleAdvert.StatusCaption.Separator" => " - {0}",
+            "DOVehicleAdvert.BudgetCaption" => "${0:#,##0.00} a month, ${1:#,##0.00} a click",
+            "DOVehicleAdvert.SpendCaption" => "${0:#,##0.00} this month",
+            "DOVehicleAdvert.ResultsCaption" => "{0:#,##0} clicks, {1:#,##0} impressions",
+            "DOVehicleAdvert.CostsCaption" => "${0:#,##0.00} a click",
+            "DOVehicleAdvert.CostsCaption.Unknown" => "Unknown (no clicks yet)",
+            "IsTotalSpendWithinVehicleBudget.NotOtherPaidMarketingChannels" => "Only the Google and Facebook channels have a budget and a campaign length.",
+            _ => string.Empty
+        };
 
         /// <summary>
         /// These are format templates for filter text. Callers supply the placeholders, and values

@@ -142,7 +142,16 @@ namespace Welvorio.Package.Core.DataObjects
         public static string VehicleOdometerHistory => "Vehicle odometer history";
 
         // Members that the business rules (010) name.
-        public static string GetPackageString(params object[] args) => string.Empty;
+        // GetPackageString: the trade rules' messages ({0} of ErrorCreateTradein2 the sale number)
+        // and the clean vehicle fee product's reference, by the key they pass; any other key is empty.
+        public static string GetPackageString(params object[] args) => (args.Length > 0 ? args[0] as string : null) switch
+        {
+            "TradeModule.Error.ErrorCreateSaleVehicle" => "The sale vehicle could not be created: the vehicle is already sold.",
+            "TradeModule.Error.ErrorCreateTradein" => "The trade-in could not be created: an imported vehicle cannot be traded in.",
+            "TradeModule.Error.ErrorCreateTradein2" => "The trade-in could not be created: the vehicle is already traded in on sale {0}.",
+            "TradeModule.Product.VehicleCleanFee.Reference" => "Clean vehicle fee",
+            _ => string.Empty
+        };
         public static string SaleFinanceOtherAllowOther1Label => "Other";
         public static string ValidationOpportunitySaveFailedCustomer => "The opportunity could not be saved: it has no customer.";
         public static string ValidationOpportunitySaveFailedType => "The opportunity could not be saved: this type of record does not make an opportunity.";
