@@ -182,23 +182,39 @@ namespace Dealership.Tests
 			}
 		}
 
-		// The vehicle form's MotorWeb load (its extension row set up if the database has none): the
-		// MotorWeb stand-in's record of the registration fills the vehicle.
-		[Fact]
-		public void MotorWebLoadFillsTheVehicle()
+		// The MotorWeb extension's row, set up if the database has none.
+		private static BFInterface MotorWeb(ApplicationUserContext userContext)
 		{
-			ApplicationUserContext userContext = LogIn();
-			DOVehicle vehicle = StockVehicle(userContext, "MWB123");
 			var bfInterface = new BFInterface(userContext);
 			if (bfInterface.SelectExtensionSpec(ExtenSpecKey.EtlMotorWebOut) == null)
 			{
 				DOLookupInternal other = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.ExtensionType, (int)ExtenSpecType.Other);
 				bfInterface.SaveExtensionSpec(null, new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.EtlMotorWebOut, ExtenTypeId = other.LookupInternalId, Name = "MotorWeb", Active = true });
 			}
-			bfInterface.RunExtensionSpec(ExtenSpecKey.EtlMotorWebOut, ExtenServiceType.VehicleAutoEdition, vehicle);
+			return bfInterface;
+		}
+
+		// The vehicle form's MotorWeb load: the MotorWeb stand-in's record of the registration fills the vehicle.
+		[Fact]
+		public void MotorWebLoadFillsTheVehicle()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext, "MWB123");
+			MotorWeb(userContext).RunExtensionSpec(ExtenSpecKey.EtlMotorWebOut, ExtenServiceType.VehicleAutoEdition, vehicle);
 			Assert.Equal("JTDBR32E520012345", vehicle.VIN);
 			Assert.Equal(2017, vehicle.ManuYear);
 			Assert.Equal(121030, vehicle.OdoReading);
+		}
+
+		// The vehicle form's MotorWeb load of a vehicle with no registration and no VIN is refused
+		// with a message that says what to enter (issue 54).
+		[Fact]
+		public void MotorWebWithNoRegistrationOrVinSaysWhatToEnter()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext, string.Empty);
+			var refused = Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => MotorWeb(userContext).RunExtensionSpec(ExtenSpecKey.EtlMotorWebOut, ExtenServiceType.VehicleAutoEdition, vehicle));
+			Assert.Equal("Enter the vehicle's registration number or VIN.", refused.Message);
 		}
 	}
 }

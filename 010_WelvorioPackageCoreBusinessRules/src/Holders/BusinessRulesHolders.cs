@@ -376,10 +376,26 @@ namespace Welvorio.Package.Core.BusinessRules
     }
 
     /// <summary>
-    /// Holder of the named strings that the business rules name as LDA, each under its working value.
+    /// Holder of the sale rules' messages that the business rules name as LDA: the first argument is the
+    /// message's key, the others fill its placeholders in order; an unknown key gives an empty string.
     /// </summary>
     internal static class LDA
     {
-        internal static string Localize(params object[] args) => string.Empty;
+        internal static string Localize(params object[] args)
+        {
+            string text = args.Length == 0 ? null : (args[0] as string) switch
+            {
+                "VEHICLE_READ_ONLY_EXCEPTION1" => "Vehicle {0} is read-only, so it cannot be removed from the sale.",
+                "VEHICLE_NOT_DELETESALE" => "Vehicle {0} cannot be deleted while it is on sale {1}.",
+                "OTHER_DELSALE_SPC" => "Removed from special purchase sale {0}",
+                "VEHICLE_ALREADY_ADDED" => "Vehicle {0} is already on a sale.",
+                _ => null,
+            };
+            if (text == null)
+                return string.Empty;
+            object[] values = new object[args.Length - 1];
+            System.Array.Copy(args, 1, values, 0, values.Length);
+            return string.Format(text, values);
+        }
     }
 }

@@ -1,11 +1,23 @@
 namespace Welvorio.Package.Core.BusinessRules
 {
     /// <summary>
-    /// Holder of the named texts that the vehicle rules name through ApplicationText.GetText, each under its working value.
+    /// Holder of the named texts that the vehicle rules name through ApplicationText.GetText, each under its working
+    /// value: the retail price's drill-in titles, its marketing extras, and the marketing price's format (amount,
+    /// the no-GST suffix, then the extras).
     /// </summary>
     internal static class ApplicationText
     {
-        internal static string GetText(ApplicationTextEnum text) => string.Empty;
+        internal static string GetText(ApplicationTextEnum text) => text switch
+        {
+            ApplicationTextEnum.CurrencyCodeFormatText => "${0:#,##0}{1}{2}",
+            ApplicationTextEnum.CurrencyNoGSTAbbreviated4 => " excl. GST",
+            ApplicationTextEnum.VehicleCleanVehicleFeeDisplay => "plus clean vehicle fee",
+            ApplicationTextEnum.VehicleCleanVehicleFeeTitle => "Includes the clean vehicle fee",
+            ApplicationTextEnum.VehicleOnRoadCostsDisplay => "plus on-road costs",
+            ApplicationTextEnum.VehicleOnRoadCostsTitle => "Plus on-road costs",
+            ApplicationTextEnum.VehicleSpecialPriceTitle => "Special price",
+            _ => string.Empty,
+        };
     }
 
     internal enum ApplicationTextEnum

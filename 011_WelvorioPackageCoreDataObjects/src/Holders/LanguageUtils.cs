@@ -1,11 +1,10 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the hidden strings that DOProduct.V.cs name; none is decoded
-    /// here, each is empty.
+    /// Holder of the number format that DOProduct.V.cs shows a product's excess and claim limit amounts in.
     /// </summary>
     internal static class LanguageUtils
     {
-        internal static string CurrencyFormat(params object[] args) => string.Empty;
+        internal static string CurrencyFormat(params object[] args) => "#,##0.00";
     }
 }

@@ -1,11 +1,18 @@
 namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 {
     /// <summary>
-    /// Holder of the hidden strings that the vehicle information extensions look up by name through
-    /// CurrentBRGeneral.GetString; none is decoded here, each is empty.
+    /// Holder of the strings that the vehicle information extensions look up by name through
+    /// CurrentBRGeneral.GetString: the MotorWeb messages under their working texts; the web
+    /// addresses and the certificate issuer name, and any other name, are empty.
     /// </summary>
     internal static class CurrentBRGeneral
     {
-        internal static string GetString(string name) => string.Empty;
+        internal static string GetString(string name) => name switch
+        {
+            "msgVehInfServUnavailVehRegVIN" => "Enter the vehicle's registration number or VIN.",
+            "msgMotorWebGovtCertMissing" => "The MotorWeb government certificate is not installed on this computer.",
+            "msgMotorWebVehicleDetUnavailable" => "MotorWeb has no details for this vehicle.",
+            _ => string.Empty,
+        };
     }
 }
