@@ -319,8 +319,9 @@ create procedure spVehicleAdvertUpd(in pVehicleAdvertId varchar(36), in pVehicle
 -- issue 27 (i27): the parts inbox (BRPart.SearchParts and SearchPartUsage). PartUsageRow: the stock movements of each part,
 -- UsageEntityType the EntityType of the row they come from: 7 a vehicle expense, 8 a sale product (both take their
 -- quantity away), 9 a stocktake (the quantity counted), 10 a purchase invoice item (adds), 11 a sale invoice item (takes away).
+-- UsageDesc a vehicle expense's Description (the text its form writes), the others' Name.
 create view PartUsageRow as
-  select e.VehicleExpId as PartUsageId, e.PartId, e.VehicleId as ParentId, 7 as UsageEntityType, e.ExpenseDate as UsageDate, -e.PartQty as UsageQty, e.Name as UsageDesc, e.CreatedBy, e.ModifiedBy, e.Name, e.Reference, e.Comment, e.Description, e.CreatedDate, e.ModifiedDate, e.Active, e.Deleted, e.Version from VehicleExp e where e.Deleted = 0
+  select e.VehicleExpId as PartUsageId, e.PartId, e.VehicleId as ParentId, 7 as UsageEntityType, e.ExpenseDate as UsageDate, -e.PartQty as UsageQty, e.Description as UsageDesc, e.CreatedBy, e.ModifiedBy, e.Name, e.Reference, e.Comment, e.Description, e.CreatedDate, e.ModifiedDate, e.Active, e.Deleted, e.Version from VehicleExp e where e.Deleted = 0
   union all select sp.SaleProductId, sp.PartId, sp.SaleId, 8, s.SaleDate, -sp.PartQty, sp.Name, sp.CreatedBy, sp.ModifiedBy, sp.Name, sp.Reference, sp.Comment, sp.Description, sp.CreatedDate, sp.ModifiedDate, sp.Active, sp.Deleted, sp.Version from SaleProduct sp inner join Sale s on s.SaleId = sp.SaleId where sp.Deleted = 0 and s.Deleted = 0
   union all select t.PartStocktakeId, t.PartId, t.PartId, 9, t.StockDate, t.StockQty, t.Name, t.CreatedBy, t.ModifiedBy, t.Name, t.Reference, t.Comment, t.Description, t.CreatedDate, t.ModifiedDate, t.Active, t.Deleted, t.Version from PartStocktake t where t.Deleted = 0
   union all select i.AccPurchaseInvoiceItemId, i.PartId, i.AccPurchaseInvoiceId, 10, h.InvoiceDate, i.UnitQty, h.Name, i.CreatedBy, i.ModifiedBy, i.Name, i.Reference, i.Comment, i.Description, i.CreatedDate, i.ModifiedDate, i.Active, i.Deleted, i.Version from AccPurchaseInvoiceItem i inner join AccPurchaseInvoice h on h.AccPurchaseInvoiceId = i.AccPurchaseInvoiceId where i.Deleted = 0 and h.Deleted = 0
@@ -335,10 +336,11 @@ begin
   drop temporary table PartUsageList;
 end;
 -- The parts of a dealership and a preferred supplier (an empty id is any) whose name, reference or supplier code holds the
--- query, the inactive ones too where asked, with the quantity on hand: the last stocktake's and the usages since.
+-- query, the inactive ones too where asked, not the none part (empty id), with the quantity on hand: the last stocktake's
+-- and the usages since.
 create procedure SearchParts(in ownerId varchar(36), in dealershipId varchar(36), in supplierId varchar(36), in query varchar(4000), in includeInactive int)
   select p.*, p.StockQty + coalesce((select sum(u.UsageQty) from PartUsageRow u where u.PartId = p.PartId and u.UsageEntityType <> 9 and u.UsageDate >= p.StockDate), 0) as QuantityOnHand
-  from Part p where p.Deleted = 0 and (includeInactive <> 0 or p.Active = 1)
+  from Part p where p.Deleted = 0 and p.PartId <> '00000000-0000-0000-0000-000000000000' and (includeInactive <> 0 or p.Active = 1)
     and (dealershipId = '00000000-0000-0000-0000-000000000000' or p.DealershipId = dealershipId) and (supplierId = '00000000-0000-0000-0000-000000000000' or p.PrefSupplierId = supplierId)
     and (query is null or query = '' or p.Name like concat('%', query, '%') or p.Reference like concat('%', query, '%') or p.SupplierCode like concat('%', query, '%'))
   order by p.Name;

@@ -163,6 +163,49 @@ namespace Dealership.Tests
             }
         }
 
+        // Edit › Update on a dealership with no country stored, its address steps untouched: the country
+        // lists start with the none country (empty id, seeded), so the stored countries stay empty
+        // rather than taking the first country listed.
+        [Fact]
+        public void DealershipWizardUpdateKeepsAnEmptyCountry()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            BFEnvironment bfEnvironment = new BFEnvironment(context);
+            DOCountry country = bfEnvironment.CreateCountry();
+            country.CountryId = Guid.NewGuid();
+            country.Name = "i53 Country " + country.CountryId.ToString("N");
+            country.Active = true;
+            bfEnvironment.SaveCountry(null, country);
+            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
+            dealership.Name = "i53 Motors " + Guid.NewGuid().ToString("N");
+            bfCompany.SaveCompany(null, dealership);
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None);
+            wizardContext.CurrentEntity = bfCompany.SelectCompany(dealership.Id);
+            wizardContext.CurrentOperationId = (int)WizardContextDealership.OperationId.Edit;
+
+            using (var physical = new WizardStepDealershipPhysicalAddress(context, wizardContext))
+            {
+                physical.WizardOpened(AppWizardButton.Next);
+                Assert.Equal(Guid.Empty, ((DOBase)Field<AppComboBox>(Field<PhysicalAddress>(physical, "physicalAddress1"), "_PhysicalCountrySelector").GetItem(0)).Id);
+                physical.Next();
+            }
+            using (var postal = new WizardStepDealershipPostalAddress(context, wizardContext))
+            {
+                postal.WizardOpened(AppWizardButton.Next);
+                postal.Next();
+            }
+            using (var extension = new WizardStepDealershipExtension(context, wizardContext))
+            {
+                extension.WizardOpened(AppWizardButton.Next);
+                Assert.Equal(0, extension.Next());
+            }
+
+            DOCompany saved = bfCompany.SelectCompany(dealership.Id);
+            Assert.Equal(Guid.Empty, saved.PhysicalCountryId);
+            Assert.Equal(Guid.Empty, saved.PostalCountryId);
+        }
+
         // Add User (Home's add user → WizardUser): a new user saved with no name and no user name is
         // refused on the rights step's Save with the contact check's messages, and is not stored.
         [Fact]

@@ -78,7 +78,9 @@ namespace Dealership.Tests
 		}
 
 		// Open Parts Inbox: a saved part of the inbox's dealership is found by its name, with the
-		// quantity of its stocktake, and a double-click on its row opens it in the part form.
+		// quantity of its stocktake, and a double-click on its row opens it in the part form, whose
+		// stocktake line shows the quantity with two places and its date; a search of any dealership
+		// leaves out the none part (empty id, seeded).
 		[Fact]
 		public void PartsInboxListsASavedPartAndOpensIt()
 		{
@@ -106,15 +108,47 @@ namespace Dealership.Tests
 				ViewContainer results = AllControls(search).OfType<ViewContainer>().Single();
 				DOPartResult listed = (DOPartResult)results.GetObjects().Get(part.Id);
 				Assert.Equal(12m, listed.QuantityOnHand);
+				Assert.Null(parts.SearchParts(Guid.Empty, Guid.Empty, string.Empty, true).Get(Guid.Empty));
 
 				DOPart opened = null;
+				string stocktakeLine = null;
 				WhileOpen<PartForm>(() => Invoke(AllControls(results).OfType<DataGridView>().Single(), "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0)), partForm =>
 				{
 					opened = (DOPart)partForm.CurrentDataObject;
+					stocktakeLine = Field<AppLabel>(Field<PartDetail>(partForm, "partDetail"), "lblStockTake").Caption;
 					partForm.DialogResult = DialogResult.Cancel;
 				});
 				Assert.Equal(part.Name, opened?.Name);
+				Assert.Equal(string.Format("{0:F2} units counted on {1:d}", 12m, opened.StockDate), stocktakeLine);
 			}
+		}
+
+		// A part's usage history: a vehicle expense of the part is listed with the text its expense
+		// form writes (the expense's Description).
+		[Fact]
+		public void PartUsageHistoryShowsAVehicleExpensesDescription()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Usage");
+			BFPart parts = new BFPart(context);
+			DOPart part = parts.CreatePart();
+			part.PartId = Guid.NewGuid();
+			part.Name = "i53 spark plug " + part.PartId.ToString("N");
+			part.Active = true;
+			parts.SavePart(null, part);
+			BFVehicle vehicles = new BFVehicle(context);
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, CompanyId = context.OwnerCompanyId, StockNo = 5300000 + new Random().Next(100000), Active = true };
+			vehicles.SaveVehicle(null, vehicle);
+			DOVehicle original = vehicles.SelectVehicle(vehicle.VehicleId, true);
+			vehicle = (DOVehicle)original.Copy();
+			DOVehicleExp expense = vehicles.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+			expense.PartId = part.PartId;
+			expense.PartQty = 2m;
+			expense.Description = "Plugs replaced before sale";
+			vehicle.VehicleExpenses.Add(expense);
+			vehicles.SaveVehicle(original, vehicle);
+
+			DOPartUsage usage = Assert.Single(parts.SearchPartUsage(part.PartId).Cast<DOPartUsage>());
+			Assert.Equal("Plugs replaced before sale", usage.UsageDesc);
 		}
 
 		// Add Vehicle Template: the edit step offers the vehicle classes, and a template named there

@@ -110,5 +110,32 @@ namespace Dealership.Tests
                 TestState.RestoreSingleRow(database, config, replaced);
             }
         }
+
+        /// <summary>
+        /// Expenses › New Expense with a part stored: the expense form's part list starts with the none
+        /// part (empty id, seeded), so a new expense shows no part and is filled with none.
+        /// </summary>
+        [Fact]
+        public void NewExpenseStartsWithNoPart()
+        {
+            ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
+            var bfPart = new BFPart(userContext);
+            DOPart part = bfPart.CreatePart();
+            part.PartId = Guid.NewGuid();
+            part.Name = "i53 wiper " + part.PartId.ToString("N");
+            part.Active = true;
+            bfPart.SavePart(null, part);
+            var bfVehicle = new BFVehicle(userContext);
+            DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
+            DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+            using (var form = new PassengerVehicleExpenseDetailForm(userContext, expense, false))
+            {
+                form.Show();
+                var detail = Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail");
+                Assert.Equal(Guid.Empty, Field<AppComboBox>(detail, "CmbPart").SelectedGuid);
+                detail.Fill(expense);
+            }
+            Assert.Equal(Guid.Empty, expense.PartId);
+        }
     }
 }

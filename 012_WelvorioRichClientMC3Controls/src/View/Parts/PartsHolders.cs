@@ -42,11 +42,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
         internal static string PartListMenuItem_Activate => "Activate";
     }
 
-    /// <summary>Texts of the part detail view.</summary>
+    /// <summary>Texts of the part detail view; a quantity with the two places the quantity boxes
+    /// (AppDecimalBox) show, not the stored decimal(18,4)'s four.</summary>
     internal static class Messages
     {
-        internal static string QTY_HELD_MSG => "{0} unit{1} held";
-        internal static string STOCKTAKE_QTY_MSG => "{0} unit{1} counted on {2:d}";
+        internal static string QTY_HELD_MSG => "{0:F2} unit{1} held";
+        internal static string STOCKTAKE_QTY_MSG => "{0:F2} unit{1} counted on {2:d}";
     }
 
     internal static class UIConstants
