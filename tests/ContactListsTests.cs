@@ -15,8 +15,9 @@ namespace Dealership.Tests
 	/// </summary>
 	public class ContactListsTests
 	{
-		// Browse contacts (Home's Contacts tab): the user searches for a customer's name and the tab's grid
-		// lists it (the grid's layout is the contacts list's, ViewDefinitions.MainContact).
+		// Browse contacts (Home's Contacts tab): the user searches customers and suppliers (Both) for a
+		// customer's name and the tab's grid lists it under its own type (the grid's layout is the contacts
+		// list's, ViewDefinitions.MainContact).
 		[Fact]
 		public void ContactsTabFindListsASavedContact()
 		{
@@ -33,7 +34,7 @@ namespace Dealership.Tests
 					form.Controls.Add(tab);
 					tab.Initialize(userContext);
 					tab.Bind(null);
-					SaleTabsTests.Field<AppComboBox>(tab, "_cboType").SelectedGuid = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.ContactType, (int)ContactType.Customer).Id;
+					SaleTabsTests.Field<AppComboBox>(tab, "_cboType").SelectedGuid = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.ContactType, (int)ContactType.Both).Id;
 					SaleTabsTests.Field<AppTextBox>(tab, "_txtSearch").Value = name;
 					typeof(TabContacts).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
 					var grid = SaleTabsTests.Field<ViewContainer>(tab, "_viewContainer");
@@ -44,6 +45,8 @@ namespace Dealership.Tests
 						Thread.Sleep(50);
 					}
 					Assert.True(grid.HasItem(contact.ContactId));
+					var view = SaleTabsTests.Field<AppDataView>(grid, "grdView");
+					Assert.Equal(ContactType.Customer, (ContactType)view.GetViewState().Rows[Array.IndexOf(view.GetRows(), contact.ContactId)].Cells["ContactType"].Value);
 				}
 			});
 		}

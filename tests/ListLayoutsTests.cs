@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -36,6 +37,42 @@ namespace Dealership.Tests
 				DOBaseCollection found = new BFTrade(userContext).SearchOpportunities(OpportunityView.AllOpenOpportunities, opportunity.OpportNo.ToString(), OpportunityStatus.All, Guid.Empty, Guid.Empty, dealershipId);
 				DOOpportunityResult row = (DOOpportunityResult)found.Get(opportunity.OpportId);
 				Assert.Equal(customer.Name, row.CustomerName);
+			});
+		}
+
+		// The Opportunities tab's Find draws an open opportunity whose next action is ten days overdue in
+		// its DisplayColor (red), and shows neither the layout's key (Id) nor its DisplayColor as a column.
+		[Fact]
+		public void OpportunitiesTabDrawsAnOverdueOpportunityInItsColourWithNoKeyOrColourColumn()
+		{
+			SaleTabsTests.AsDealershipUser((userContext, dealershipId) =>
+			{
+				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "i53 " + Guid.NewGuid().ToString("N"), Active = true };
+				SaleTabsTests.Database().Save(null, customer);
+				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), OpportNo = new Random().Next(5300000, 5399999), CustomerId = customer.ContactId, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, OpenDate = DateTime.Today.AddDays(-20), NextActDate = DateTime.Now.AddDays(-10), StatusEnum = OpportunityStatus.Open, Name = "i53 opportunity", Active = true };
+				SaleTabsTests.Database().Save(null, opportunity);
+
+				using (var form = new Form())
+				using (var tab = new TabOpportunities())
+				{
+					form.Controls.Add(tab);
+					tab.Initialize(userContext);
+					tab.Bind(null);
+					SaleTabsTests.Field<AppComboBox>(tab, "_cmbDealer").SelectedGuid = dealershipId;
+					typeof(TabOpportunities).GetMethod("_btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
+					var list = SaleTabsTests.Field<ViewContainer>(tab, "_viewContainer");
+					DateTime until = DateTime.Now.AddSeconds(60);
+					while (!list.HasItem(opportunity.OpportId) && DateTime.Now < until)
+					{
+						Application.DoEvents();
+						Thread.Sleep(50);
+					}
+					var view = SaleTabsTests.Field<AppDataView>(list, "grdView");
+					DataGridView grid = view.GetViewState();
+					Assert.False(grid.Columns["Id"].Visible);
+					Assert.False(grid.Columns["DisplayColor"].Visible);
+					Assert.Equal(Color.Red.ToArgb(), grid.Rows[Array.IndexOf(view.GetRows(), opportunity.OpportId)].DefaultCellStyle.BackColor.ToArgb());
+				}
 			});
 		}
 

@@ -276,8 +276,11 @@ namespace Dealership.Tests
 				form.Save();
 			}
 			Assert.NotNull(bfWorkflow.SelectTask(task.Id, false));
+			DOTask later = bfWorkflow.CreateTask(TaskType.ClientTask, TaskStatus.Pending, TaskPriority.Normal);
+			later.StartDate = later.StartDate.AddDays(3);
+			bfWorkflow.SaveTask(null, later);
 			// Due now, it is listed by the reminder dialog that Home's minute tick opens once the
-			// auto tasks (the workflow's queries over tblTask) have run.
+			// auto tasks (the workflow's queries over tblTask) have run; one due in three days is not.
 			using (var home = new Home(userContext))
 			{
 				Invoke(home, "TimerMinuteCallback", (object)null);
@@ -285,6 +288,7 @@ namespace Dealership.Tests
 				try
 				{
 					Assert.Contains(task.Id, Field<ViewContainer>(dialog, "_viewContainerU1").GetIds());
+					Assert.DoesNotContain(later.Id, Field<ViewContainer>(dialog, "_viewContainerU1").GetIds());
 				}
 				finally
 				{

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
@@ -14,12 +15,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// Grid of a list view (ViewContainer): one row per data object of SourceList and one column
     /// per name of the navigation view, each read from the object's property of that name. The
     /// row's object id is kept in a hidden last column, so a grid column index is the index of
-    /// its name in NavigationView.ColumnNamesArray.
+    /// its name in NavigationView.ColumnNamesArray. The layout's key field and the object's display
+    /// state (DisplayColor, DisplayOptions) are the row's, not columns: they stay hidden, and a row
+    /// whose DisplayColor names a colour is drawn in it.
     /// </summary>
     public class AppDataView : UserControl
     {
         private const string IdColumn = "__Id";
         private const string TipColumn = "__ToolTip:";
+        private const string ColorColumn = nameof(DOBase.DisplayColor);
         private List<string> hiddenColumns = new List<string>();
         private List<string> iconColumns = new List<string>();
 
@@ -52,7 +56,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             grid.MouseUp += OnGridMouseUp;
             grid.CellValueChanged += OnGridCellValueChanged;
             grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-            grid.Sorted += (s, e) => DataGridViewSorted?.Invoke();
+            grid.Sorted += (s, e) => { ColorRows(); DataGridViewSorted?.Invoke(); };
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.CellToolTipTextNeeded += OnCellToolTipTextNeeded;
             grid.DataBindingComplete += (s, e) => ApplyColumns();
@@ -140,6 +144,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         {
             string[] names = ColumnNames;
             string[] captions = NavigationView != null ? NavigationView.ColumnCaptionsArray : null;
+            string keyField = NavigationView != null ? NavigationView.TargetObjectId : null;
             List<object> items = new List<object>();
             if (sourceList != null)
                 foreach (object item in sourceList)
@@ -160,7 +165,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 Type type = icon ? typeof(System.Drawing.Image) : property != null ? (Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType) : typeof(string);
                 DataColumn column = newTable.Columns.Add(names[i], type);
                 column.Caption = caption;
-                if (hidden)
+                if (hidden || names[i] == keyField || names[i] == ColorColumn || names[i] == nameof(DOBase.DisplayOptions))
                     hiddenColumns.Add(names[i]);
                 if (icon)
                     iconColumns.Add(names[i]);
@@ -212,6 +217,30 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 // An icon without art of its own stays blank (not the grid's missing-image cross).
                 if (iconColumns.Contains(column.DataPropertyName))
                     column.DefaultCellStyle.NullValue = null;
+            }
+            ColorRows();
+        }
+
+        /// <summary>
+        /// Draws each row in the colour its object is listed in (DisplayColor: a colour name or
+        /// #RRGGBB); none when empty or unknown. Run again once a sort has remade the rows.
+        /// </summary>
+        private void ColorRows()
+        {
+            if (table == null || !table.Columns.Contains(ColorColumn))
+                return;
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                DataRowView item = row.DataBoundItem as DataRowView;
+                string color = item != null ? Convert.ToString(item[ColorColumn]) : null;
+                try
+                {
+                    row.DefaultCellStyle.BackColor = string.IsNullOrEmpty(color) ? Color.Empty : ColorTranslator.FromHtml(color);
+                }
+                catch (Exception)
+                {
+                    row.DefaultCellStyle.BackColor = Color.Empty;
+                }
             }
         }
 
