@@ -163,6 +163,38 @@ namespace Dealership.Tests
             }
         }
 
+        // A cancelled dealership edit (Edit on the list, a tick set on the edit step, Next, Cancel) is not
+        // kept: the next Edit shows the stored value and its untouched Update leaves it stored as it was.
+        [Fact]
+        public void DealershipWizardCancelledEditIsNotSavedByTheNextUpdate()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
+            dealership.Name = "i53 Motors " + Guid.NewGuid().ToString("N");
+            bfCompany.SaveCompany(null, dealership);
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None);
+            using (var list = new WizardStepDealershipList(context, wizardContext))
+            using (var edit = new WizardStepDealershipEdit(context, wizardContext))
+            using (var extension = new WizardStepDealershipExtension(context, wizardContext))
+            {
+                Invoke(list, "OpenEntity", bfCompany.SelectDealershipsAdmin().Get(dealership.Id));
+                edit.WizardOpened(AppWizardButton.None);
+                AppCheckBox service = Field<AppCheckBox>(Field<Control>(edit, "viewDealership"), "hasServiceDepartmentCheckBox");
+                service.Value = true;
+                edit.Next();
+
+                Invoke(list, "OpenEntity", bfCompany.SelectDealershipsAdmin().Get(dealership.Id));
+                edit.WizardOpened(AppWizardButton.None);
+                Assert.False(service.Value);
+                edit.Next();
+                extension.WizardOpened(AppWizardButton.Next);
+                Assert.Equal(0, extension.Next());
+            }
+
+            Assert.False(bfCompany.SelectCompany(dealership.Id).SalesStatusHasServiceDepartment);
+        }
+
         // Add User (Home's add user → WizardUser): a new user saved with no name and no user name is
         // refused on the rights step's Save with the contact check's messages, and is not stored.
         [Fact]

@@ -165,7 +165,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Dealership
         // ---------------------------------------------------------------------
         private void OpenEntity(DOCompany dataObject)
         {
-            WizContext.CurrentEntity = dataObject;
+            // The steps edit a fresh instance read from the database, not the cached list row, so
+            // a cancelled edit leaves nothing behind for the next Edit or Update.
+            WizContext.CurrentEntity = GetBFCompany(CurrentUserContext).SelectCompany(dataObject.Id);
             WizContext.CurrentOperationId = (Int32)WizardContextDealership.OperationId.Edit;
             WizContext.OnNavigateWizardStep((Int32)WizardContextDealership.StepId.EntityEdit);
         }
