@@ -30,6 +30,15 @@ namespace Dealership.Tests
     /// </summary>
     public class AdministrationFormsTests
     {
+        // A dealership of its own (a fresh id in its name), saved, for a test to open in the wizard.
+        private static DOCompany SaveDealership(BFCompany bfCompany, string name)
+        {
+            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
+            dealership.Name = name + " " + Guid.NewGuid().ToString("N");
+            bfCompany.SaveCompany(null, dealership);
+            return dealership;
+        }
+
         // Dealerships and their settings (Home's add dealer group → WizardDealership): a new
         // dealership's physical and postal addresses, typed into the wizard's address steps, are
         // saved by its last (extension) step and read back from the database.
@@ -90,9 +99,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             BFCompany bfCompany = new BFCompany(context);
-            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
-            dealership.Name = "i37 Motors " + Guid.NewGuid().ToString("N");
-            bfCompany.SaveCompany(null, dealership);
+            DOCompany dealership = SaveDealership(bfCompany, "i37 Motors");
             var wizardContext = new WizardContextDealership(context, VehicleClass.None);
             var disabled = new List<AppWizardButton>();
             wizardContext.WizardButtonSetEnabled += (sender, e) => { if (!e.Enabled) disabled.Add(e.WizardButton); };
@@ -177,9 +184,7 @@ namespace Dealership.Tests
             country.Name = "i53 Country " + country.CountryId.ToString("N");
             country.Active = true;
             bfEnvironment.SaveCountry(null, country);
-            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
-            dealership.Name = "i53 Motors " + Guid.NewGuid().ToString("N");
-            bfCompany.SaveCompany(null, dealership);
+            DOCompany dealership = SaveDealership(bfCompany, "i53 Motors");
             var wizardContext = new WizardContextDealership(context, VehicleClass.None);
             wizardContext.CurrentEntity = bfCompany.SelectCompany(dealership.Id);
             wizardContext.CurrentOperationId = (int)WizardContextDealership.OperationId.Edit;
@@ -213,9 +218,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             BFCompany bfCompany = new BFCompany(context);
-            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
-            dealership.Name = "i53 Motors " + Guid.NewGuid().ToString("N");
-            bfCompany.SaveCompany(null, dealership);
+            DOCompany dealership = SaveDealership(bfCompany, "i53 Motors");
             var wizardContext = new WizardContextDealership(context, VehicleClass.None);
             using (var list = new WizardStepDealershipList(context, wizardContext))
             using (var edit = new WizardStepDealershipEdit(context, wizardContext))

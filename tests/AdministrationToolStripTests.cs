@@ -130,11 +130,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = TestState.LogInAdministrator("Usage");
 			BFPart parts = new BFPart(context);
-			DOPart part = parts.CreatePart();
-			part.PartId = Guid.NewGuid();
-			part.Name = "i53 spark plug " + part.PartId.ToString("N");
-			part.Active = true;
-			parts.SavePart(null, part);
+			DOPart part = TestState.SavePart(parts, "i53 spark plug");
 			BFVehicle vehicles = new BFVehicle(context);
 			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, CompanyId = context.OwnerCompanyId, StockNo = 5300000 + new Random().Next(100000), Active = true };
 			vehicles.SaveVehicle(null, vehicle);

@@ -106,15 +106,7 @@ namespace Dealership.Tests
 			SynchronizationContext context = SynchronizationContext.Current;
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			var shown = new System.Collections.Generic.List<string>();
-			var answer = new System.Windows.Forms.Timer { Interval = 100 };
-			answer.Tick += (sender, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
-				if (box == null)
-					return;
-				shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-				box.DialogResult = DialogResult.OK;
-			};
+			System.Windows.Forms.Timer answer = null;
 			try
 			{
 				using (var home = new Home { CurrentUserContext = userContext })
@@ -123,7 +115,7 @@ namespace Dealership.Tests
 					TabReports tab = Field<Panel>(home, "panelContent").Controls.OfType<TabReports>().Single();
 					ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == Welvorio.Utilities.Common.Constants.ExternalConstants.ReportSpecId_SalespersonStockList);
 					Assert.Same(Field<TabPage>(tab, "page_vehicleLevel"), header.Parent);
-					answer.Start();
+					answer = Answer(DialogResult.OK, shown);
 					Invoke(header, "OnClick", EventArgs.Empty);
 					Invoke(tab, "_buttonSearch_Click", null, EventArgs.Empty);
 
@@ -143,7 +135,7 @@ namespace Dealership.Tests
 			}
 			finally
 			{
-				answer.Dispose();
+				answer?.Dispose();
 				SynchronizationContext.SetSynchronizationContext(context);
 			}
 		}

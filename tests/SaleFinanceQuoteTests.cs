@@ -49,22 +49,6 @@ namespace Dealership.Tests
 			return form;
 		}
 
-		// Answers each message box that opens with answer and keeps its text in shown.
-		private static Timer Answer(DialogResult answer, List<string> shown)
-		{
-			var timer = new Timer { Interval = 100 };
-			timer.Tick += (sender, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
-				if (box == null)
-					return;
-				shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-				box.DialogResult = answer;
-			};
-			timer.Start();
-			return timer;
-		}
-
 		// Payments: a finance company made through the company list's Add New (no finance extension),
 		// then Finance Company Defaults, answered Yes: the company and its terms are taken off the sale.
 		[Fact]

@@ -71,6 +71,22 @@ namespace Dealership.Tests
 			timer.Dispose();
 		}
 
+		// Answers each message box that opens with answer and keeps its text in shown.
+		internal static Timer Answer(System.Windows.Forms.DialogResult answer, List<string> shown)
+		{
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += (sender, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
+				if (box == null)
+					return;
+				shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+				box.DialogResult = answer;
+			};
+			timer.Start();
+			return timer;
+		}
+
 		// The rules keep lookups, currencies, tax statuses and the configuration rows in static caches
 		// (BRBase, for every session of the process); rows that a test writes past the rules are seen
 		// only once these are dropped.
@@ -140,6 +156,17 @@ namespace Dealership.Tests
 				database.Save(null, new DOTaxStatus { TaxStatusId = Guid.NewGuid(), TaxStatusEnum = status, Name = status.ToString(), Active = true });
 			}
 			InvalidateCaches();
+		}
+
+		// An active part of its own (a fresh id in its name), saved: what the parts tests list and use.
+		internal static DOPart SavePart(BFPart parts, string name)
+		{
+			DOPart part = parts.CreatePart();
+			part.PartId = Guid.NewGuid();
+			part.Name = name + " " + part.PartId.ToString("N");
+			part.Active = true;
+			parts.SavePart(null, part);
+			return part;
 		}
 
 		// Mono's WCF (the Dealerzone client's WSHttpBinding) opens a transaction scope with its channel

@@ -120,11 +120,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
             var bfPart = new BFPart(userContext);
-            DOPart part = bfPart.CreatePart();
-            part.PartId = Guid.NewGuid();
-            part.Name = "i53 wiper " + part.PartId.ToString("N");
-            part.Active = true;
-            bfPart.SavePart(null, part);
+            DOPart part = TestState.SavePart(bfPart, "i53 wiper");
             var bfVehicle = new BFVehicle(userContext);
             DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
             DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
