@@ -111,26 +111,14 @@ namespace Dealership.Tests
 			DOVehicle vehicle = StockVehicle(userContext);
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
 			{
-				var timer = new Timer { Interval = 200 };
-				PassengerVehicleExpenseDetailForm seen = null;
-				timer.Tick += (sender, e) =>
-				{
-					// Filled on the tick after the one that first sees the dialog: by then its load (which binds the
-					// expense into its fields) has run.
-					var detail = Application.OpenForms.OfType<PassengerVehicleExpenseDetailForm>().FirstOrDefault();
-					if (detail == null || detail != seen)
-					{
-						seen = detail;
-						return;
-					}
-					timer.Stop();
-					Field<AppTextBox>(Field<PassengerVehicleExpenseDetail>(detail, "vehicleExpenseDetail"), "TxtDescription").Value = "Towing to yard";
-					Invoke(detail, "OnFormAccept");
-				};
-				timer.Start();
 				var expenses = Field<PassengerVehicleExpenses>(form, "viewExpenses");
-				Invoke(expenses, "ViewContainer_CommandInvoked", expenses, new CommandEventArgs(UIMenuItems.VehicleExpenseNew));
-				timer.Dispose();
+				WhileOpen<PassengerVehicleExpenseDetailForm>(
+					() => Invoke(expenses, "ViewContainer_CommandInvoked", expenses, new CommandEventArgs(UIMenuItems.VehicleExpenseNew)),
+					detail =>
+					{
+						Field<AppTextBox>(Field<PassengerVehicleExpenseDetail>(detail, "vehicleExpenseDetail"), "TxtDescription").Value = "Towing to yard";
+						Invoke(detail, "OnFormAccept");
+					});
 				Assert.Contains(((DOVehicle)form.CurrentDataObject).GetVehicleExpenses(VehicleExpenseType.StandardExpense).Cast<DOVehicleExp>(), expense => expense.Description == "Towing to yard");
 				form.Save();
 			}
