@@ -10,6 +10,7 @@ namespace Welvorio.Utilities.Common.Thread
     public class DebounceDispatcher
     {
         private DispatcherTimer _timer;
+        private System.Windows.Forms.Timer _formsTimer;
         /// <summary>
         /// Starts a year in the past, so the first Throttle call waits the full interval.
         /// </summary>
@@ -25,14 +26,15 @@ namespace Welvorio.Utilities.Common.Thread
         /// </summary>
         public void Debounce(int interval, Action<object> action, object param = null, DispatcherPriority priority = DispatcherPriority.ApplicationIdle, System.Windows.Threading.Dispatcher disp = null)
         {
-            _timer?.Stop();
-            _timer = null;
+            Stop();
 
             if (disp == null)
             {
-                // Falls back to the calling thread's dispatcher, so calls made off the UI thread
+                // Runs on the calling thread: a Windows Forms timer, which its message loop pumps (a
+                // dispatcher of its own is pumped by nothing under Mono), so calls made off the UI thread
                 // need an explicit dispatcher.
-                disp = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+                StartOnCallingThread(interval, action, param);
+                return;
             }
 
             // Timer code proper
@@ -57,13 +59,7 @@ namespace Welvorio.Utilities.Common.Thread
         public void Throttle(int interval, Action<object> action, object param = null, DispatcherPriority priority = DispatcherPriority.ApplicationIdle, System.Windows.Threading.Dispatcher disp = null)
         {
             // kill pending timer and pending ticks
-            _timer?.Stop();
-            _timer = null;
-
-            if (disp == null)
-            {
-                disp = System.Windows.Threading.Dispatcher.CurrentDispatcher;
-            }
+            Stop();
 
             var curDateTime = DateTime.UtcNow;
 
@@ -72,6 +68,15 @@ namespace Welvorio.Utilities.Common.Thread
             if ((curDateTime.Subtract(_lastMinuteFetched)).TotalMilliseconds < interval)
             {
                 interval -= (int)(curDateTime.Subtract(_lastMinuteFetched)).TotalMilliseconds;
+            }
+
+            // This is the time of the call, not of the last execution.
+            _lastMinuteFetched = curDateTime;
+
+            if (disp == null)
+            {
+                StartOnCallingThread(interval, action, param);
+                return;
             }
 
             _timer = new System.Windows.Threading.DispatcherTimer(TimeSpan.FromMilliseconds(interval), priority, delegate
@@ -88,9 +93,32 @@ namespace Welvorio.Utilities.Common.Thread
                 , disp);
 
             _timer.Start();
+        }
 
-            // This is the time of the call, not of the last execution.
-            _lastMinuteFetched = curDateTime;
+        private void Stop()
+        {
+            _timer?.Stop();
+            _timer = null;
+            _formsTimer?.Dispose();
+            _formsTimer = null;
+        }
+
+        private void StartOnCallingThread(int interval, Action<object> action, object param)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = Math.Max(1, interval) };
+            timer.Tick += delegate
+                {
+                    // Skips a tick of a timer that a later call has replaced.
+                    if (_formsTimer != timer)
+                    {
+                        return;
+                    }
+
+                    Stop();
+                    action.Invoke(param);
+                };
+            _formsTimer = timer;
+            timer.Start();
         }
     }
 }
