@@ -89,7 +89,8 @@ namespace Dealership.Tests
         }
 
         // Data import (CommandToolDataImport): the mail list import of a small file adds its contact
-        // through the form's own import thread.
+        // through the form's own import thread; the file gives no type, so it is a private person, as
+        // Home's new contact (type 0 would list it among the users).
         [Fact]
         public void DataImportFormImportsTheMailListFile()
         {
@@ -106,6 +107,7 @@ namespace Dealership.Tests
                 DOContact imported = (DOContact)database.SelectById(typeof(DOContact), contactId);
                 Assert.NotNull(imported);
                 Assert.Equal(name, imported.Name);
+                Assert.Equal(ContactType.Private, imported.ContactType);
             }
             finally
             {

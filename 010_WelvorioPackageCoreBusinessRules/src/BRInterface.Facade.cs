@@ -496,7 +496,8 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// Reads a file of the data import's kinds into the entity's data object: an .xlsx workbook
 		/// (its first sheet: a header row of field names, then a row per record) or JSON (an array of
 		/// objects, or one, whose property names are the fields; RunLocalExport's form). A record whose
-		/// id is stored updates that row, any other is added. Returns a line for each column that is
+		/// id is stored updates that row, any other is added (a contact as Home's new one, a private person,
+		/// where the file gives no type). Returns a line for each column that is
 		/// not a field of the entity (those are not imported); empty when every column maps.
 		/// </summary>
 		public string RunLocalImport(EntityType entityType, byte[] fileBytes, ProgressEventHandler progressEventHandler)
@@ -526,7 +527,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			List<DOBase> items = new List<DOBase>();
 			foreach (object[] record in records)
 			{
-				DOBase item = (DOBase)Activator.CreateInstance(dataType);
+				DOBase item = dataType == typeof(DOContact) ? new BRCompany(CurrentUserSession, CurrentConnectionAdapter).CreateContact(ContactType.Private) : (DOBase)Activator.CreateInstance(dataType);
 				for (int c = 0; c < columns.Length; c++)
 				{
 					if (columns[c] != null && record[c] != null)
