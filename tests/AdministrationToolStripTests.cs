@@ -124,15 +124,23 @@ namespace Dealership.Tests
 		}
 
 		// A part's usage history: a vehicle expense of the part is listed with the text its expense
-		// form writes (the expense's Description).
+		// form writes (the expense's Description), a stocktake with its form's comment; an approved
+		// purchase order's expense (an estimate) is no movement: 3 counted, 2 used, 4 ordered leave 1.
 		[Fact]
 		public void PartUsageHistoryShowsAVehicleExpensesDescription()
 		{
 			ApplicationUserContext context = TestState.LogInAdministrator("Usage");
 			BFPart parts = new BFPart(context);
 			DOPart part = TestState.SavePart(parts, "i53 spark plug");
+			DOPart counted = (DOPart)part.Copy();
+			DOPartStocktake stocktake = parts.CreatePartStocktake(counted);
+			stocktake.StockQty = counted.StockQty = 3m;
+			stocktake.StockDate = counted.StockDate = DateTime.Today.AddDays(-1);
+			stocktake.Comment = "Counted on the shelf";
+			counted.PartStocktakes.Add(stocktake);
+			parts.SavePart(part, counted);
 			BFVehicle vehicles = new BFVehicle(context);
-			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, CompanyId = context.OwnerCompanyId, StockNo = 5300000 + new Random().Next(100000), Active = true };
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, CompanyId = context.OwnerCompanyId, StockNo = 5300000 + new Random().Next(100000), PurchaseDate = DateTime.Today, Active = true };
 			vehicles.SaveVehicle(null, vehicle);
 			DOVehicle original = vehicles.SelectVehicle(vehicle.VehicleId, true);
 			vehicle = (DOVehicle)original.Copy();
@@ -142,9 +150,15 @@ namespace Dealership.Tests
 			expense.Description = "Plugs replaced before sale";
 			vehicle.VehicleExpenses.Add(expense);
 			vehicles.SaveVehicle(original, vehicle);
+			BFAccounting accounting = new BFAccounting(context);
+			DOAccPurchaseOrder order = accounting.CreatePurchaseOrder(vehicles.SelectVehicle(vehicle.VehicleId, true), new DOCompany { ContactId = Guid.NewGuid() }, true);
+			order.PartId = part.PartId;
+			order.PartQty = 4m;
+			order.OrderStatus = PurchaseOrderStatus.Approved;
+			accounting.SavePurchaseOrder(null, order, null);
 
-			DOPartUsage usage = Assert.Single(parts.SearchPartUsage(part.PartId).Cast<DOPartUsage>());
-			Assert.Equal("Plugs replaced before sale", usage.UsageDesc);
+			Assert.Equal(new[] { "Counted on the shelf", "Plugs replaced before sale" }, parts.SearchPartUsage(part.PartId).Cast<DOPartUsage>().Select(usage => usage.UsageDesc));
+			Assert.Equal(1m, ((DOPartResult)parts.SearchParts(Guid.Empty, Guid.Empty, part.Name, true).Get(part.Id)).QuantityOnHand);
 		}
 
 		// Add Vehicle Template: the edit step offers the vehicle classes, and a template named there
