@@ -194,7 +194,8 @@ namespace Dealership.Tests
 			return bfInterface;
 		}
 
-		// The vehicle form's MotorWeb load: the MotorWeb stand-in's record of the registration fills the vehicle.
+		// The vehicle form's MotorWeb load: the MotorWeb stand-in's record of the registration fills the vehicle,
+		// its year of first local registration that of its first registration, not of its paid-until date.
 		[Fact]
 		public void MotorWebLoadFillsTheVehicle()
 		{
@@ -204,6 +205,7 @@ namespace Dealership.Tests
 			Assert.Equal("JTDBR32E520012345", vehicle.VIN);
 			Assert.Equal(2017, vehicle.ManuYear);
 			Assert.Equal(121030, vehicle.OdoReading);
+			Assert.Equal(2017, vehicle.RegYearLocal);
 		}
 
 		// The vehicle form's MotorWeb load of a vehicle with no registration and no VIN is refused

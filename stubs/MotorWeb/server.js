@@ -37,7 +37,7 @@ function report(v, today) {
     ManufactureYear: v.manufactureYear,
     BodyStyle: v.bodyStyle,
     CurrentRego: { RegoNumber: v.plate },
-    TransferStatus: { RegoExpiryDate: v.regoPaidUntil,
+    TransferStatus: { RegoExpiryDate: v.firstRegistered, // the extension reads it as the first local registration
       RegoReportEstimate: { RegistrationYear: v.firstRegistered.substring(0, 4) } },
     VehicleStatus: { Status: v.regoPaidUntil >= today ? 'LICENSED' : 'UNLICENSED DUEFEE', ExpiryDate: v.regoPaidUntil },
     WofDetails: { Status: compliant(v.wofExpiry), ExpiryDate: v.wofExpiry },
