@@ -241,6 +241,40 @@ namespace Dealership.Tests
             Assert.False(bfCompany.SelectCompany(dealership.Id).SalesStatusHasServiceDepartment);
         }
 
+        // A cancelled user edit (Edit on the list, a job title typed on the edit step, Next, Cancel) is not
+        // kept: the next Edit shows the stored job title and its untouched Save leaves it stored as it was.
+        [Fact]
+        public void UserWizardCancelledEditIsNotSavedByTheNextSave()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            DOContact user = bfCompany.CreateContact(ContactType.User);
+            user.Name = "i58 user";
+            user.Username = "i58" + Guid.NewGuid().ToString("N");
+            bfCompany.SaveContact(null, user);
+            var wizardContext = new WizardContextUser(context, VehicleClass.None);
+            MethodInfo onClickEdit = typeof(WizardStepUserList).GetMethod("OnClickEdit", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DOContact) }, null);
+            using (var list = new WizardStepUserList(context, wizardContext))
+            using (var edit = new WizardStepUserEdit(context, wizardContext))
+            using (var rights = new WizardStepUserRights(context, wizardContext))
+            {
+                onClickEdit.Invoke(list, new object[] { bfCompany.SelectUsersAdmin().Get(user.Id) });
+                edit.WizardOpened(AppWizardButton.None);
+                AppTextBox jobTitle = Field<AppTextBox>(Field<Control>(edit, "viewApp"), "jobTitle");
+                jobTitle.Value = "Cancelled title";
+                edit.Next();
+
+                onClickEdit.Invoke(list, new object[] { bfCompany.SelectUsersAdmin().Get(user.Id) });
+                edit.WizardOpened(AppWizardButton.None);
+                Assert.Equal("", jobTitle.Value);
+                edit.Next();
+                rights.WizardOpened(AppWizardButton.Next);
+                Assert.Equal(0, rights.Next());
+            }
+
+            Assert.Equal("", bfCompany.SelectContact(user.Id).JobTitle);
+        }
+
         // Add User (Home's add user → WizardUser): a new user saved with no name and no user name is
         // refused on the rights step's Save with the contact check's messages, and is not stored.
         [Fact]

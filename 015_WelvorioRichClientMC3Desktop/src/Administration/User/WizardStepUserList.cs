@@ -147,7 +147,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.User
 
     private void OnClickEdit(DOContact doContact)
     {
-      WizContext.CurrentEntity = doContact;
+      // The steps edit a fresh instance read from the database, not the cached list row, so a
+      // cancelled edit leaves nothing behind for the next Edit or Save.
+      WizContext.CurrentEntity = GetBFCompany(this.CurrentUserContext).SelectContact(doContact.Id);
 
       WizContext.CurrentOperationId = (int)WizardContextUser.OperationId.Edit;
       WizContext.OnNavigateWizardStep((int)WizardContextUser.StepId.EntityEdit);
