@@ -189,5 +189,24 @@ namespace Dealership.Tests
 				Assert.Equal(vehicle.OdometerCaption, grid.Rows[0].Cells["OdoReading"].Value as string ?? string.Empty);
 			}
 		}
+
+		// An open task's CompletedDate is the data layer's MaximumDate (BRWorkflow's save): the task viewer's
+		// list shows it blank, as AppDateTimeBox does, and a real date as a date.
+		[Fact]
+		public void TaskViewerShowsAnOpenTasksCompletedDateBlank()
+		{
+			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var task = new DOTask { StartDate = new DateTime(2024, 3, 5), CompletedDate = GarveRo.Core.Common.Constants.GeneralConstants.MaximumDate };
+			using (var form = new Form())
+			using (var view = new AppDataView())
+			{
+				form.Controls.Add(view);
+				view.NavigationView = new BFEnvironment(userContext).BuildNavigationDefinition(ViewDefinitionSource.ClassCode, ViewDefinitions.TaskSearch, null);
+				view.SourceList = new DOBaseCollection { task };
+				DataGridViewRow row = view.GetViewState().Rows[0];
+				Assert.Equal(string.Empty, row.Cells["CompletedDate"].FormattedValue);
+				Assert.NotEqual(string.Empty, row.Cells["StartDate"].FormattedValue);
+			}
+		}
 	}
 }

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using GarveRo.Core.Common.Constants;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -60,6 +61,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.CellToolTipTextNeeded += OnCellToolTipTextNeeded;
             grid.DataBindingComplete += (s, e) => ApplyColumns();
+            // A date at the data layer's bounds is no date (not sold, not completed): blank, as AppDateTimeBox shows it.
+            grid.CellFormatting += (s, e) => { if (e.Value is DateTime && ((DateTime)e.Value == GeneralConstants.MinimumDate || (DateTime)e.Value == GeneralConstants.MaximumDate)) { e.Value = string.Empty; e.FormattingApplied = true; } };
             Controls.Add(grid);
         }
 
