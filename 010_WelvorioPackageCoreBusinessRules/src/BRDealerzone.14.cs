@@ -364,7 +364,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 
 			product.PeriodCount = PeriodCount;
-			product.PeriodEnum = TimePeriod.Months;
+			product.PeriodEnum = TimePeriod.Month;
 			product.ExcessAmount = ExcessAmount;
 			product.BenefitFrom = BenefitFrom;
 			// A single benefit value: from and to are equal and the step is zero.

@@ -583,7 +583,7 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 financeCalc.RepaymentWeek = repaymentAmount;
             }
-            else if (intPeriod == TimePeriod.BiWeekly)
+            else if (intPeriod == TimePeriod.Fortnight)
             {
                 financeCalc.RepaymentWeek = repaymentAmount / 2;
             }

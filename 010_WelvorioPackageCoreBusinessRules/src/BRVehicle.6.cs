@@ -397,7 +397,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			vehicleExpense.ExchangeRate = 1;
 			vehicleExpense.SaleOrderTaxStatusEnum = generalConfig.BaseTaxStatus.TaxStatusEnum;
 			vehicleExpense.SaleOrderTaxRate = generalConfig.BaseTaxRate;
-			vehicleExpense.RecurPeriod = TimePeriod.Yearly;
+			vehicleExpense.RecurPeriod = TimePeriod.Year;
 			return vehicleExpense;
 		}
 

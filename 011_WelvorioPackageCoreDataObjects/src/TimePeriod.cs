@@ -10,13 +10,10 @@ namespace Welvorio.Package.Core.DataObjects
         Fortnight = 1014,
         Month = 1020,
         Year = 1030,
-        // Members that the business rules (010) name.
-        BiWeekly,
-        Hour,
-        Months,
-        None,
-        Yearly,
+        // Members that the business rules (010) name (the values they have been stored with).
+        Hour = 1032,
+        None = 1034,
         // Members that the administration views (012) name.
-        Quarter
+        Quarter = 1036
     }
 }

@@ -298,8 +298,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             chkRecurInternal.Value = ( doVehicleExp.RecurPeriodCount > 0 );
             nudRecurPeriodCount.Value = ( decimal )doVehicleExp.RecurPeriodCount;
 
-            // The period choices are limited to the lookup entries between Months and Years.
-            cmbRecurPeriod.SetItems( bfEnvironment.FilterLookupInternalCollection( bfEnvironment.SelectLookupInternalCollection( LookupInternalCollection.TimePeriod, Guid.Empty, false ), new[] { ( int )TimePeriod.Months, ( int )TimePeriod.Year } ) );
+            // The period choices are limited to the lookup entries Month and Year.
+            cmbRecurPeriod.SetItems( bfEnvironment.FilterLookupInternalCollection( bfEnvironment.SelectLookupInternalCollection( LookupInternalCollection.TimePeriod, Guid.Empty, false ), new[] { ( int )TimePeriod.Month, ( int )TimePeriod.Year } ) );
             cmbRecurPeriod.SelectedMember = ( int )doVehicleExp.RecurPeriod;
 
             UpdateRecurringTimePeriodControls();
