@@ -220,8 +220,8 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Finance calculator: the amount to finance (under its caption) follows the deposit and the repayment the
-		// interest rate.
+		// Finance calculator: it opens with no price and offers the periods the rules repay in; the amount to finance
+		// (under its caption) follows the deposit and a fortnightly term's repayment the interest rate.
 		[Fact]
 		public void FinanceCalculatorResultFollowsItsInputs()
 		{
@@ -231,11 +231,14 @@ namespace Dealership.Tests
 			using (var form = new FinanceCalculatorForm(userContext, calc))
 			{
 				var view = Field<FinanceCalculator>(form, "financeCalc");
+				AppComboBox period = Field<AppComboBox>(view, "cboInterestPeriod");
+				Assert.Equal("", ((AppTextBox)Field<AppDecimalBox>(view, "decVehicleAmount")).Value);
+				Assert.Equal(new[] { (int)TimePeriod.Week, (int)TimePeriod.Fortnight, (int)TimePeriod.Month }, Enumerable.Range(0, period.CountItems()).Select(i => ((DOLookupInternal)period.GetItem(i)).Member));
 				Field<AppDecimalBox>(view, "decVehicleAmount").Value = 10000m;
 				Field<AppDecimalBox>(view, "decCashPayment").Value = 2000m;
 				AppTextBox purchaseAmount = Field<AppTextBox>(view, "txtPurchaseAmount");
 				Assert.Equal(new[] { "Amount to Finance", 8000m.ToString("N2") }, new[] { purchaseAmount.Caption, purchaseAmount.Value });
-				Field<AppComboBox>(view, "cboInterestPeriod").SelectedGuid = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.TimePeriod, (int)TimePeriod.Month).Id;
+				period.SelectedMember = (int)TimePeriod.Fortnight;
 				Field<AppDecimalBox>(view, "decInterestCount").Value = 12m;
 				string interestFree = Field<AppTextBox>(view, "txtRepayment").Value;
 				Field<AppDecimalBox>(view, "decInterestRate").Value = 12m;

@@ -76,11 +76,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             }
         }
 
-        /// <summary>The term's periods are the time period lookups.</summary>
+        /// <summary>The term's periods are the time periods the rules work a repayment out for: week, fortnight and month.</summary>
         public override void Initialize(Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext userContext)
         {
             base.Initialize(userContext);
-            this.cboInterestPeriod.SetItems(GetBFEnvironment(userContext).SelectLookupInternalCollection(LookupInternalCollection.TimePeriod, Guid.Empty, false));
+            var bfEnvironment = GetBFEnvironment(userContext);
+            this.cboInterestPeriod.SetItems(bfEnvironment.FilterLookupInternalCollection(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.TimePeriod, Guid.Empty, false), new[] { (int)TimePeriod.Week, (int)TimePeriod.Fortnight, (int)TimePeriod.Month }));
         }
 
         public override void Bind(DOBase doBase)
@@ -149,7 +150,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             this.grpCalc = new AppGroupBox();
             this.txtApplicant1 = new AppTextBox { ReadOnlyDisabled = true };
             this.txtApplicant2 = new AppTextBox { ReadOnlyDisabled = true };
-            this.decVehicleAmount = new AppDecimalBox();
+            this.decVehicleAmount = new AppDecimalBox { BlankValue = -1 };
             this.decCashPayment = new AppDecimalBox();
             this.decTradeIn = new AppDecimalBox();
             this.decTradeInEncumbrance = new AppDecimalBox();
