@@ -1,10 +1,13 @@
 // Stand-in for the Elbelio REST API (010's Elbelio.Api.Client.ElbelioAPIClient over 016's ElbelioAPI),
-// on 127.0.0.1. Only the calls the program's sign-in, ping and Forgot password make: Authorize (PKCE
-// challenge, issues an authentication code), RefreshTokenAuth (checks code, verifier, client secret and
-// account, issues refresh and access tokens), AccessTokenAuth (new access token for a known refresh
-// token), Ping and AuthenticatedPing (count of pings; a bearer token, where sent, must be one it issued),
-// and PasswordResetRequest (checks code, verifier and account, issues a reset code).
-// Its clients, accounts and port are in config.json beside it. A user it lists must give its password;
+// on 127.0.0.1. Only the calls the program's sign-in, ping, Forgot password and address and company boxes
+// make: Authorize (PKCE challenge, issues an authentication code), RefreshTokenAuth (checks code, verifier,
+// client secret and account, issues refresh and access tokens), AccessTokenAuth (new access token for a
+// known refresh token), Ping and AuthenticatedPing (count of pings; a bearer token, where sent, must be one
+// it issued), PasswordResetRequest (checks code, verifier and account, issues a reset code), and, for a
+// valid bearer token, the search-as-you-type GetAddressAutocomplete and GetCompanyAutocomplete (the
+// addresses and companies in which each typed word begins a word) and GetCompanyDetails (by NZBN).
+// Its clients, accounts, port, addresses and companies (their addresses by place in the addresses) are in
+// config.json beside it. A user it lists must give its password;
 // the account's other users are those the program made in the account's database, which this stand-in
 // can't see: it signs them in, and the program's own login (BRCompany.Login) checks their stored hash.
 'use strict';
@@ -42,6 +45,19 @@ function bearerValid(req) {
   if (!header) return null;
   const expires = accessTokens.get(header.replace(/^Bearer /, ''));
   return !!expires && expires > new Date();
+}
+
+// An address as the API gives it (DTOAddress), with its one-line form.
+function address(a) {
+  return Object.assign({ formatted: a.street_number + ' ' + a.street + ', ' + a.locality + ', ' + a.city + ' ' + a.postcode }, a);
+}
+// The entries of list whose text (of text(entry)) has a word beginning with each word of query.
+function matching(list, query, text) {
+  const typed = (query || '').toLowerCase().split(/[\s,]+/).filter(w => w);
+  return list.filter(entry => {
+    const words = text(entry).toLowerCase().split(/[\s,]+/);
+    return typed.length > 0 && typed.every(t => words.some(w => w.startsWith(t)));
+  });
 }
 
 function issueAccess(clientId, account, refresh) {
@@ -107,6 +123,21 @@ const routes = {
   'GET AuthenticatedPing': (req, res) => {
     if (!bearerValid(req)) return fail(res, 401, 'Access token not valid');
     send(res, 200, ++pings);
+  },
+  'GET GetAddressAutocomplete': (req, res, body, query) => {
+    if (!bearerValid(req)) return fail(res, 401, 'Access token not valid');
+    send(res, 200, matching(config.addresses.map(address), query.get('query'), a => a.formatted));
+  },
+  'GET GetCompanyAutocomplete': (req, res, body, query) => {
+    if (!bearerValid(req)) return fail(res, 401, 'Access token not valid');
+    send(res, 200, matching(config.companies, query.get('query'), c => c.name).map(c => ({ id: c.id, name: c.name, nzbn: c.nzbn })));
+  },
+  'GET GetCompanyDetails': (req, res, body, query, nzbn) => {
+    if (!bearerValid(req)) return fail(res, 401, 'Access token not valid');
+    const company = config.companies.find(c => c.nzbn === nzbn);
+    if (!company) return fail(res, 404, 'No company with NZBN ' + nzbn);
+    send(res, 200, Object.assign({}, company, {
+      physicalAddress: address(config.addresses[company.physicalAddress]), postalAddress: address(config.addresses[company.postalAddress]) }));
   }
 };
 
@@ -114,10 +145,12 @@ http.createServer((req, res) => {
   let text = '';
   req.on('data', chunk => text += chunk);
   req.on('end', () => {
-    const path = new URL('http://127.0.0.1' + req.url).pathname;
-    const route = routes[req.method + ' ' + (path.startsWith(config.basePath) ? path.substring(config.basePath.length) : '')];
+    const url = new URL('http://127.0.0.1' + req.url);
+    // An operation's name, then its route's one parameter, if any (GetCompanyDetails/{nzbn}).
+    const [name, param] = (url.pathname.startsWith(config.basePath) ? url.pathname.substring(config.basePath.length) : '').split('/');
+    const route = routes[req.method + ' ' + name];
     if (!route) return fail(res, 404, 'No such operation');
-    try { route(req, res, parse(req, text)); }
+    try { route(req, res, parse(req, text), url.searchParams, param && decodeURIComponent(param)); }
     catch (e) { fail(res, 400, e.message); }
   });
 }).listen(config.port, '127.0.0.1');
