@@ -881,6 +881,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     Name = results.Name,
                     NZBN = results.Nzbn,
                     TradingName = results.Name,
+                    EmailAddress = results.EmailAddress,
                     Phone = results.Phone,
                     Website = results.Website,
                     TaxNumber = results.TaxNumber
