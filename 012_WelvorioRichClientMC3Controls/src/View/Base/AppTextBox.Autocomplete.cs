@@ -18,6 +18,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         private ToolStripDropDown autocompleteDropDown;
         private ListBox autocompleteList;
         private DOBaseCollection autocompleteSource;
+        private bool autocompleteWanted;
 
         /// <summary>Raised when the user picks a suggestion; DataObject is the picked row.</summary>
         public event CommandInvokedEventHandler AutocompleteRowsSelected;
@@ -42,7 +43,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         autocompleteList.Items.Add(new AutocompleteRow(item, GetAutocompleteText(item)));
                 if (autocompleteList.Items.Count == 0)
                     autocompleteDropDown.Close();
-                else if (autocompleteDropDown.Visible)
+                else if (autocompleteWanted)
                     ShowAutocomplete();
             }
         }
@@ -54,6 +55,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             get { return autocompleteDropDown != null && autocompleteDropDown.Visible; }
             set
             {
+                autocompleteWanted = value;
                 if (value)
                 {
                     if (autocompleteDropDown == null)
@@ -82,11 +84,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         private void ShowAutocomplete()
         {
+            if (!autocompleteDropDown.Visible)
+                autocompleteDropDown.Show(textBox, 0, textBox.Height);
             int rows = Math.Min(autocompleteList.Items.Count, 8);
             autocompleteList.Size = new System.Drawing.Size(textBox.Width, autocompleteList.ItemHeight * rows + 4);
             autocompleteDropDown.Items[0].Size = autocompleteList.Size;
-            if (!autocompleteDropDown.Visible)
-                autocompleteDropDown.Show(textBox, 0, textBox.Height);
             textBox.Focus();
         }
 
