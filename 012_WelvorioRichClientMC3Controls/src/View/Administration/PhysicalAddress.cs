@@ -241,10 +241,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                _PhysicalCountrySelector.SelectedGuid = doItem.PhysicalCountryId;
                _IsSameAddressControl.Value = doItem.IsSameAddress;
 
-               // The Latitude box shows PhysicalLong and the Longitude box shows PhysicalLat. Fill
-               // and OnRowSelected use the same pairing, so stored values round-trip unchanged.
-               _Latitude.Value = doItem.PhysicalLong.ToString();
-               _Longitude.Value = doItem.PhysicalLat.ToString();
+               _Latitude.Value = doItem.PhysicalLat.ToString();
+               _Longitude.Value = doItem.PhysicalLong.ToString();
                _PlaceID.Value = doItem.PlaceID;
 
                var navDef = bfEnvironment.BuildNavigationDefinition(ViewDefinitionSource.Display, NavigationCode.CompanyEditorView, null);
@@ -276,8 +274,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
             // decimal.Parse throws a FormatException when a coordinate box is empty or not a
             // number, and it reads the text with the current culture.
-            doItem.PhysicalLong = decimal.Parse(_Latitude.Value);
-            doItem.PhysicalLat = decimal.Parse(_Longitude.Value);
+            doItem.PhysicalLong = decimal.Parse(_Longitude.Value);
+            doItem.PhysicalLat = decimal.Parse(_Latitude.Value);
             doItem.PlaceID = _PlaceID.Value;
          }
       }
@@ -388,8 +386,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                IsBinding = true;
                PopulateAddress(address, _PhysicalAddress2Control, _PhysicalSuburbControl,
                   _PhysicalCitySelector, _PhysicalPostCodeControl, _PhysicalCountrySelector);
-               _Latitude.Value = address.Longitude.ToString();
-               _Longitude.Value = address.Latitude.ToString();
+               _Latitude.Value = address.Latitude.ToString();
+               _Longitude.Value = address.Longitude.ToString();
                // Item is updated only when the selection differs, to avoid needless writes to the
                // contact.
                if (Item.PhysicalCityId != _PhysicalCitySelector.SelectedGuid)
