@@ -23,15 +23,7 @@ namespace Dealership.Tests
 	/// </summary>
 	public class AddressCompanyAutocompleteTests
 	{
-		// An administrator signed in at the Elbelio stand-in as the start's login signs in; the box's list
-		// once its debounced look-up has run on the UI thread's messages.
-		private static ApplicationUserContext SignedIn()
-		{
-			ApplicationUserContext context = LogInAdministrator("Autocomplete");
-			new BFElbelioAPI(context).SetupRefreshToken(Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop, 1001, "dealer", "dealer-password", "device-1", string.Empty, MfaType.Undefined, false);
-			return context;
-		}
-
+		// The box's list once its debounced look-up has run on the UI thread's messages.
 		private static DOBase[] Typed(AppTextBox box, string text)
 		{
 			box.Value = text;
@@ -53,7 +45,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void DealershipPhysicalAddressListsTheTypedAddressesMatches()
 		{
-			ApplicationUserContext context = SignedIn();
+			ApplicationUserContext context = LogInAdministrator("Autocomplete");
 			var wizardContext = new WizardContextDealership(context, VehicleClass.None);
 			wizardContext.CurrentEntity = new BFCompany(context).CreateCompany(ContactType.Dealership);
 			using (var step = new WizardStepDealershipPhysicalAddress(context, wizardContext))
@@ -73,7 +65,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void CompanyNameListsTheTypedNamesMatches()
 		{
-			ApplicationUserContext context = SignedIn();
+			ApplicationUserContext context = LogInAdministrator("Autocomplete");
 			using (var form = new CompanyForm(context, new BFCompany(context).CreateCompany(ContactType.Business)))
 			{
 				form.Show();

@@ -56,7 +56,7 @@ namespace Dealership.Tests
 				TestState.InvalidateCaches();
 
 				UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", ConnectionString)).Login(user.Username, "S3cret", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
-				var userContext = new ApplicationUserContext(session, UserInterface.ElbeLioDesktop);
+				var userContext = TestState.SignedIn(new ApplicationUserContext(session, UserInterface.ElbeLioDesktop));
 				var company = new BFCompany(userContext);
 				userContext.OwnerContact = company.SelectContact(userContext.OwnerId);
 				userContext.OwnerCompany = company.SelectCompany(userContext.OwnerCompanyId);

@@ -92,7 +92,15 @@ namespace Dealership.Tests
 		// only once these are dropped.
 		internal static void InvalidateCaches()
 		{
-			new BFEnvironment(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).InvalidateCache();
+			new BFEnvironment(SignedIn(new ApplicationUserContext("key", SqlStandInTests.ConnectionString))).InvalidateCache();
+		}
+
+		// Signed in at the Elbelio stand-in as the start signs in after its login (Program's APIAuthDialog);
+		// the address and company boxes' look-ups ask it (cached by the session's connection string).
+		internal static ApplicationUserContext SignedIn(ApplicationUserContext context)
+		{
+			new BFElbelioAPI(context).SetupRefreshToken(Welvorio.Utilities.Common.Constants.GeneralConstants.ClientId_ElbelioDesktop, 1001, "dealer", "dealer-password", "device-1", string.Empty, MfaType.Undefined, false);
+			return context;
 		}
 
 		// A system administrator of a dealership of the test's own (both named from name), with the Dealerzone

@@ -115,6 +115,12 @@ namespace Welvorio.Utilities.Common.Thread
                     }
 
                     Stop();
+                    // A view closed meanwhile takes no change.
+                    if ((action.Target as System.Windows.Forms.Control)?.IsDisposed == true)
+                    {
+                        return;
+                    }
+
                     action.Invoke(param);
                 };
             _formsTimer = timer;
