@@ -71,6 +71,16 @@ namespace Dealership.Tests
 			timer.Dispose();
 		}
 
+		// Pumps the thread's messages (a debounced change's timer, a message box) until done, for at most 10 s.
+		internal static void PumpUntil(Func<bool> done)
+		{
+			DateTime until = DateTime.Now.AddSeconds(10);
+			while (!done() && DateTime.Now < until)
+			{
+				Application.DoEvents();
+			}
+		}
+
 		// Answers each message box that opens with answer and keeps its text in shown.
 		internal static Timer Answer(System.Windows.Forms.DialogResult answer, List<string> shown)
 		{

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Reflection;
+using System.Windows.Forms;
 using GarveRo.Core.Common.Cryptography;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
@@ -132,6 +134,75 @@ namespace Dealership.Tests
                 detail.Fill(expense);
             }
             Assert.Equal(Guid.Empty, expense.PartId);
+        }
+
+        /// <summary>
+        /// A part's quantity typed on an expense (issue 57): after its 750 ms pause the form asks
+        /// whether to reprice and, answered Yes, the amount is the part's price times the quantity.
+        /// </summary>
+        [Fact]
+        public void ExpensePartQuantityRepricesAfterItsPause()
+        {
+            OnNewExpense((detail, parts, shown) =>
+            {
+                Field<AppComboBox>(detail, "CmbPart").SelectedGuid = parts[0].PartId;
+                Field<AppDecimalBox>(detail, "CurRate").Value = 4;
+                var amount = Field<AppCurrencyTaxBox>(detail, "CurrencyField");
+                Assert.Equal(12.50m, amount.Value);
+                PumpUntil(() => amount.Value != 12.50m);
+                Assert.Single(shown);
+                Assert.Equal(50m, amount.Value);
+            });
+        }
+
+        /// <summary>
+        /// The expense's part list stepped with the arrow keys (issue 57, 012 AppComboBox): the change is
+        /// reported once, 600 ms after the last step, and the part stepped to fills the expense then.
+        /// </summary>
+        [Fact]
+        public void ExpensePartSteppedWithArrowKeysFillsAfterItsPause()
+        {
+            OnNewExpense((detail, parts, shown) =>
+            {
+                var part = Field<AppComboBox>(detail, "CmbPart");
+                part.SelectedGuid = parts[0].PartId;
+                var amount = Field<AppCurrencyTaxBox>(detail, "CurrencyField");
+                // The arrow keys as the message loop hands them to the box.
+                var box = Field<Control>(part, "m_comboBox");
+                foreach (Keys key in new[] { Keys.Down, Keys.Up, Keys.Down })
+                {
+                    Invoke(box, "WndProc", Message.Create(box.Handle, 0x0100, (IntPtr)key, IntPtr.Zero));
+                }
+                Assert.Equal(parts[1].PartId, part.SelectedGuid);
+                Assert.Equal(12.50m, amount.Value);
+                PumpUntil(() => amount.Value != 12.50m);
+                Assert.Single(shown);
+                Assert.Equal(8m, amount.Value);
+            });
+        }
+
+        // A new expense of a new vehicle in its form, shown, with two parts priced 12.50 and 8.00 that
+        // its part list holds side by side; its message boxes are answered Yes and their texts kept.
+        private static void OnNewExpense(Action<PassengerVehicleExpenseDetail, DOPart[], List<string>> use)
+        {
+            ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
+            var bfPart = new BFPart(userContext);
+            string name = "i57 " + Guid.NewGuid().ToString("N");
+            DOPart[] parts = { TestState.SavePart(bfPart, name + " a"), TestState.SavePart(bfPart, name + " b") };
+            parts[0].PurAmount = 12.50m;
+            parts[1].PurAmount = 8m;
+            bfPart.SavePart(null, parts[0]);
+            bfPart.SavePart(null, parts[1]);
+            var bfVehicle = new BFVehicle(userContext);
+            DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
+            DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+            var shown = new List<string>();
+            using (var form = new PassengerVehicleExpenseDetailForm(userContext, expense, false))
+            using (TestState.Answer(DialogResult.Yes, shown))
+            {
+                form.Show();
+                use(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), parts, shown);
+            }
         }
     }
 }

@@ -127,8 +127,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             this.m_comboBox.SelectedValueChanged += new System.EventHandler(this.m_comboBox_SelectedValueChanged);
             this.m_comboBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.m_comboBox_KeyPress);
             this.m_comboBox.Click += new System.EventHandler(this.m_comboBox_Click);
-            this.m_comboBox.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.m_comboBox_MouseWheel);
-            this.m_comboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_comboBox_KeyDown);
+            this.m_comboBox.MouseWheelFirst += new System.Windows.Forms.MouseEventHandler(this.m_comboBox_MouseWheel);
+            this.m_comboBox.KeyDownFirst += new System.Windows.Forms.KeyEventHandler(this.m_comboBox_KeyDown);
             // 
             // m_controlButton
             // 

@@ -91,6 +91,24 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// <summary>Combo box that draws its DOBase items, in italics where their DisplayOptions ask for it.</summary>
     public class AppComboBoxControl : ComboBox
     {
+        // Mono's ComboBox steps its selection for an arrow key or the wheel in KeyDown and MouseWheel
+        // handlers of its own, which run before any other; these are raised before the selection
+        // moves, as Windows raises KeyDown and MouseWheel.
+        internal event KeyEventHandler KeyDownFirst;
+        internal event MouseEventHandler MouseWheelFirst;
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            KeyDownFirst?.Invoke(this, e);
+            base.OnKeyDown(e);
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            MouseWheelFirst?.Invoke(this, e);
+            base.OnMouseWheel(e);
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
