@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -11,6 +12,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop;
 using Welvorio.RichClient.MC3Desktop.Sale;
 using Welvorio.Utilities.BusinessUtilities.Events;
@@ -84,6 +86,36 @@ namespace Dealership.Tests
 			finally
 			{
 				TestState.RestoreSingleRow(database, config, replaced);
+			}
+		}
+
+		// Sale › Products › Edit (issue 57): the sale product dialog shows the sale product (its view was
+		// never bound, so its part list was empty) and a quantity typed for its part reprices the purchase
+		// price after the 750 ms pause, answered Yes.
+		[Fact]
+		public void SaleProductQuantityRepricesAfterItsPause()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var parts = new BFPart(userContext);
+			DOPart part = TestState.SavePart(parts, "i57 mats");
+			part.PurAmount = 12.50m;
+			parts.SavePart(null, part);
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
+			product.Name = "i57 mats";
+			trade.SaveProduct(null, product);
+			var shown = new List<string>();
+			using (var form = new PassengerSaleProduct(userContext, trade.CreateSaleProduct(trade.SelectSale(saleId, true), product.ProductId)))
+			using (TestState.Answer(DialogResult.Yes, shown))
+			{
+				form.Show();
+				var view = TestState.Field<Control>(form, "vwPassengerSaleProduct");
+				TestState.Field<AppComboBox>(view, "cboPart").SelectedGuid = part.PartId;
+				TestState.Field<AppDecimalBox>(view, "decQuantity").Value = 3;
+				var purchase = TestState.Field<AppCurrencyTaxBox>(view, "ctePurchasePrice");
+				TestState.PumpUntil(() => purchase.Value != 12.50m);
+				Assert.Single(shown);
+				Assert.Equal(37.50m, purchase.Value);
 			}
 		}
 	}

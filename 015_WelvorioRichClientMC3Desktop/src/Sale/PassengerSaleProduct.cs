@@ -49,6 +49,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         #region Binding the data object
         protected override void BindFormData(GarveRo.Core.DataObjects.DOBase dataObject)
         {
+            base.BindFormData(dataObject);
             Welvorio.Package.Core.DataObjects.DOSaleProduct saleProduct = dataObject as Welvorio.Package.Core.DataObjects.DOSaleProduct;
             if (saleProduct != null)
             {
@@ -191,7 +192,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.Caption = "Save && Close";
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(450, 3);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(93, 28);
@@ -201,7 +202,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // 
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCancel.Caption = "Cancel";
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(350, 3);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(93, 28);
@@ -218,10 +219,10 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // 
             // PassengerSaleProduct
             // 
-            this.AcceptButton = this.btnCancel;
+            this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.btnOK;
+            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(564, 441);
             this.Controls.Add(this.vwPassengerSaleProduct);
             this.Controls.Add(this.panel1);
