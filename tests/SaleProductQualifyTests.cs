@@ -120,7 +120,7 @@ namespace Dealership.Tests
 		}
 
 		// The sale form's Products tab: Add opens the product search on every active product, and the
-		// product picked there is added to the sale, ready for its workflow.
+		// product picked there is added to the sale, ready for its workflow; the list's menu opens.
 		[Fact]
 		public void SaleProductsAddAddsTheProductPickedInTheSearch()
 		{
@@ -156,6 +156,10 @@ namespace Dealership.Tests
 					pick.Stop();
 					var sale = (DOSale)saleForm.CurrentDataObject;
 					Assert.Contains(sale.SaleProducts.Cast<DOSaleProduct>(), saleProduct => saleProduct.ProductId == product.ProductId);
+					// The list's right-click menu opens on this sale of no finance company (DorsaFen): its status
+					// rule read that company's status, which such a sale has none of.
+					Control list = AllControls(saleForm).Single(control => control.Name == "appViewContainerProducts");
+					list.GetType().GetMethod("OnDataGridMenuCreated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Guid[0], new ContextMenuStrip() });
 				}
 				finally
 				{

@@ -337,8 +337,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
 		private void appView_ContextMenuCreated(ContextMenuStrip contextMenuStrip)
 		{
-			// Applies the same status rule to the grid's context menu. Every item is disabled
-			// except View Comments and items that open a submenu.
+			// Applies the same status rule to the grid's context menu, for a DorsaFen sale as Bind
+			// does. Every item is disabled except View Comments and items that open a submenu.
+			if (DOSale.ExternalSystemProviderType != ExtenSpecKey.DorsaFen)
+				return;
 			DorsaFenApplicationStatusType linkedStatus = (DorsaFenApplicationStatusType)Convert.ToInt32(DOSale.ExternalSystemStatus.Code);
 			if (!DOSale.IsFinCentralWithdrawnDeclined(linkedStatus))
 			{
@@ -348,7 +350,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (toolStripitem is AppMenuItem)
 					{
 						AppMenuItem appMenuItem = (AppMenuItem)toolStripitem;
-						if (appMenuItem.Command == pStrings.ViewComments || appMenuItem.HasDropDown)
+						if (appMenuItem.Command == pStrings.ViewComments || appMenuItem.HasDropDownItems)
 							appMenuItem.Enabled = true;
 					}
 				}
