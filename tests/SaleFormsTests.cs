@@ -12,6 +12,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop;
 using Welvorio.RichClient.MC3Desktop.Sale;
@@ -89,9 +90,10 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Sale › Products › Edit (issue 57): the sale product dialog shows the sale product (its view was
-		// never bound, so its part list was empty) and a quantity typed for its part reprices the purchase
-		// price after the 750 ms pause, answered Yes.
+		// Sale › Products, a product's row double-clicked (issue 57): the sale product dialog opens on it (the
+		// form waited for a command the list never raises) and shows it (its view was never bound); a quantity
+		// typed for its part reprices the purchase price after the 750 ms pause, answered Yes, and Save & Close
+		// keeps it (the dialog's two buttons were swapped).
 		[Fact]
 		public void SaleProductQuantityRepricesAfterItsPause()
 		{
@@ -104,19 +106,26 @@ namespace Dealership.Tests
 			DOProduct product = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
 			product.Name = "i57 mats";
 			trade.SaveProduct(null, product);
-			var shown = new List<string>();
-			using (var form = new PassengerSaleProduct(userContext, trade.CreateSaleProduct(trade.SelectSale(saleId, true), product.ProductId)))
-			using (TestState.Answer(DialogResult.Yes, shown))
+			DOSale sale = trade.SelectSale(saleId, true);
+			DOSaleProduct saleProduct = trade.CreateSaleProduct(sale, product.ProductId);
+			sale.AddSaleProduct(saleProduct);
+			using (var form = new PassengerSaleForm(userContext, sale))
+			using (TestState.Answer(DialogResult.Yes, new List<string>()))
 			{
 				form.Show();
-				var view = TestState.Field<Control>(form, "vwPassengerSaleProduct");
-				TestState.Field<AppComboBox>(view, "cboPart").SelectedGuid = part.PartId;
-				TestState.Field<AppDecimalBox>(view, "decQuantity").Value = 3;
-				var purchase = TestState.Field<AppCurrencyTaxBox>(view, "ctePurchasePrice");
-				TestState.PumpUntil(() => purchase.Value != 12.50m);
-				Assert.Single(shown);
-				Assert.Equal(37.50m, purchase.Value);
+				var list = (ViewContainer)TestState.AllControls(form).Single(control => control.Name == "appViewContainerProducts");
+				list.SetHighlightedItem(saleProduct.Id);
+				TestState.WhileOpen<PassengerSaleProduct>(() => TestState.Invoke(list, "OnRowsSelected", new object[] { new[] { saleProduct.Id } }), dialog =>
+				{
+					var view = TestState.Field<Control>(dialog, "vwPassengerSaleProduct");
+					TestState.Field<AppComboBox>(view, "cboPart").SelectedGuid = part.PartId;
+					TestState.Field<AppDecimalBox>(view, "decQuantity").Value = 3;
+					var purchase = TestState.Field<AppCurrencyTaxBox>(view, "ctePurchasePrice");
+					TestState.PumpUntil(() => purchase.Value == 37.50m);
+					TestState.Field<Button>(dialog, "btnOK").PerformClick();
+				});
 			}
+			Assert.Equal(37.50m, saleProduct.PurAmount);
 		}
 	}
 }

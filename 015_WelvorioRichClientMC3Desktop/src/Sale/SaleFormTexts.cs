@@ -89,7 +89,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdSalePaymentReceipt = Welvorio.Utilities.Common.Constants.ViewCommands.SalePaymentPrintReceipt;
         internal const string LauCmdSalePaymentReceiptEmail = Welvorio.Utilities.Common.Constants.ViewCommands.SalePaymentEmailReceipt;
         internal const string LauCmdSalePaymentRemove = Welvorio.Utilities.Common.Constants.ViewCommands.SalePaymentRemove;
-        internal const string LauCmdSaleProductEdit = "LauCmdSaleProductEdit";
+        // The products view's list raises its row-select command for a double-clicked row.
+        internal static readonly string LauCmdSaleProductEdit = Welvorio.RichClient.MC3Controls.View.Administration.ViewCommandHelper.TargetObjectRowSelectCommand(Welvorio.Package.Core.DataObjects.NavigationContainerTargetObject.SaleProduct, Welvorio.Package.Core.DataObjects.NavigationContainerTargetObjectContext.None);
         internal const string LauCmdSaleProductNew = "LauCmdSaleProductNew";
         internal const string LauCmdSaleProductNewProduct = "LauCmdSaleProductNewProduct";
         // The products view (012 PassengerSaleProducts) raises its Add and Remove buttons' captions.
