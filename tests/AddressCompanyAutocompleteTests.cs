@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
@@ -27,8 +26,7 @@ namespace Dealership.Tests
 		private static DOBase[] Typed(AppTextBox box, string text)
 		{
 			box.Value = text;
-			for (DateTime until = DateTime.Now.AddSeconds(10); !box.AutocompleteVisible && DateTime.Now < until; Thread.Sleep(20))
-				Application.DoEvents();
+			PumpUntil(() => box.AutocompleteVisible);
 			Assert.True(box.AutocompleteVisible);
 			return box.AutocompleteSource.Cast<DOBase>().ToArray();
 		}
