@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
@@ -38,12 +37,7 @@ namespace Dealership.Tests
 					SaleTabsTests.Field<AppTextBox>(tab, "_txtSearch").Value = name;
 					typeof(TabContacts).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
 					var grid = SaleTabsTests.Field<ViewContainer>(tab, "_viewContainer");
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (!grid.HasItem(contact.ContactId) && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					TestState.PumpUntil(() => grid.HasItem(contact.ContactId), 60);
 					Assert.True(grid.HasItem(contact.ContactId));
 					var view = SaleTabsTests.Field<AppDataView>(grid, "grdView");
 					Assert.Equal(ContactType.Customer, (ContactType)view.GetViewState().Rows[Array.IndexOf(view.GetRows(), contact.ContactId)].Cells["ContactType"].Value);

@@ -152,12 +152,7 @@ namespace Dealership.Tests
 					Field<AppTextBox>(tab, "_txtSearch").Value = contact.Name;
 					Invoke(tab, "btnSearch_Click", null, EventArgs.Empty);
 					var grid = Field<ViewContainer>(tab, "_viewContainer");
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (!grid.HasItem(contact.Id) && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					PumpUntil(() => grid.HasItem(contact.Id), 60);
 					grid.SetHighlightedItem(contact.Id);
 
 					Field<ToolStripMenuItem>(tab, "_mnuEdit").PerformClick();

@@ -122,12 +122,7 @@ namespace Dealership.Tests
 					ReportForm viewer = home.OwnedForms.OfType<ReportForm>().Single();
 					var view = Field<GrapeCity.ActiveReports.Viewer.Win.Viewer>(Field<ReportDocument>(viewer, "reportDocument"), "reportViewer");
 					object blank = view.Document;
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (view.Document == blank && shown.Count == 0 && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					PumpUntil(() => view.Document != blank || shown.Count > 0, 60);
 					Assert.Empty(shown);
 					Assert.NotSame(blank, view.Document);
 					viewer.Dispose();

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
@@ -61,12 +60,7 @@ namespace Dealership.Tests
 					SaleTabsTests.Field<AppComboBox>(tab, "_cmbDealer").SelectedGuid = dealershipId;
 					typeof(TabOpportunities).GetMethod("_btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
 					var list = SaleTabsTests.Field<ViewContainer>(tab, "_viewContainer");
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (!list.HasItem(opportunity.OpportId) && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					TestState.PumpUntil(() => list.HasItem(opportunity.OpportId), 60);
 					var view = SaleTabsTests.Field<AppDataView>(list, "grdView");
 					DataGridView grid = view.GetViewState();
 					Assert.False(grid.Columns["Id"].Visible);
@@ -101,12 +95,7 @@ namespace Dealership.Tests
 					SaleTabsTests.Field<AppTextBox>(tab, "_txtSearch").Value = contact.Name;
 					typeof(TabContacts).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
 					var grid = SaleTabsTests.Field<ViewContainer>(tab, "_viewContainer");
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (!grid.HasItem(contact.ContactId) && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					TestState.PumpUntil(() => grid.HasItem(contact.ContactId), 60);
 					grid.SetHighlightedItem(contact.ContactId);
 					Assert.Equal(contact.FirstName, ((DOContactResult)grid.GetHighlightedObject()).FirstName);
 

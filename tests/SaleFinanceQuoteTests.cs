@@ -191,12 +191,7 @@ namespace Dealership.Tests
 					Field<AppTextBox>(tab, "_txtSearch").Value = contact.Name;
 					tab.GetType().GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
 					var grid = Field<ViewContainer>(tab, "_viewContainer");
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (!grid.HasItem(contact.Id) && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					PumpUntil(() => grid.HasItem(contact.Id), 60);
 					grid.SetHighlightedItem(contact.Id);
 
 					var menu = new ContextMenuStrip();

@@ -108,12 +108,7 @@ namespace Dealership.Tests
 					Field<AppTextBox>(tab, "appTextBoxSearchValue").Value = saleNo.ToString();
 					typeof(TabSales).GetMethod("appButtonFind_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
 					var grid = Field<ViewContainer>(tab, "viewContainer");
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (!grid.HasItem(sale.SaleId) && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					TestState.PumpUntil(() => grid.HasItem(sale.SaleId), 60);
 					Assert.True(grid.HasItem(sale.SaleId));
 				}
 			});

@@ -74,12 +74,7 @@ namespace Dealership.Tests
 					Field<AppComboBox>(tab, "cboDealership").SelectedGuid = dealership.ContactId;
 					typeof(TabVehicles).GetMethod("cbtnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { null, EventArgs.Empty });
 					var grid = Field<ViewContainer>(tab, "mViewVehicles");
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (!grid.HasItem(vehicle.VehicleId) && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					PumpUntil(() => grid.HasItem(vehicle.VehicleId), 60);
 					Assert.True(grid.HasItem(vehicle.VehicleId));
 				}
 			}

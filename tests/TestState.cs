@@ -71,13 +71,15 @@ namespace Dealership.Tests
 			timer.Dispose();
 		}
 
-		// Pumps the thread's messages (a debounced change's timer, a message box) until done, for at most 10 s.
-		internal static void PumpUntil(Func<bool> done)
+		// Pumps the thread's messages (a debounced change's timer, a message box, a list's search) until done,
+		// for at most the given seconds.
+		internal static void PumpUntil(Func<bool> done, int seconds = 10)
 		{
-			DateTime until = DateTime.Now.AddSeconds(10);
+			DateTime until = DateTime.Now.AddSeconds(seconds);
 			while (!done() && DateTime.Now < until)
 			{
 				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
 			}
 		}
 

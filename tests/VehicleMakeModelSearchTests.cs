@@ -63,12 +63,7 @@ namespace Dealership.Tests
 					Field<AppTextBox>(tab, "ctlSearchText").Value = make.Name;
 					Invoke(tab, "cbtnSearch_Click", null, EventArgs.Empty);
 					var grid = Field<ViewContainer>(tab, "mViewVehicles");
-					DateTime until = DateTime.Now.AddSeconds(60);
-					while (!grid.HasItem(vehicle.VehicleId) && DateTime.Now < until)
-					{
-						Application.DoEvents();
-						Thread.Sleep(50);
-					}
+					PumpUntil(() => grid.HasItem(vehicle.VehicleId), 60);
 					Assert.True(grid.HasItem(vehicle.VehicleId));
 					Assert.Equal(make.Name + model.Name, ((DOVehicle)grid.GetObject(vehicle.VehicleId)).ManuModelCaption);
 				}
