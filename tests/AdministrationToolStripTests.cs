@@ -123,6 +123,35 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The parts inbox's List All: the typed search is emptied and every part is listed (a part of no
+		// dealership, whose name is not the one typed, too), and no new part's form opens.
+		[Fact]
+		public void PartsInboxListAllListsEveryPart()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
+			using (var form = new PartInboxForm(context, new DOContact()))
+			{
+				form.Show();
+				PartInboxSearch search = AllControls(form).OfType<PartInboxSearch>().Single();
+				DOPart part = TestState.SavePart(new BFPart(context), "i61 brake pad");
+				AppTextBox partNumber = Named<AppTextBox>(search, "txtPartNumber");
+				partNumber.Value = "no such part " + Guid.NewGuid().ToString("N");
+				Named<Button>(search, "btnSearch").PerformClick();
+				ViewContainer results = AllControls(search).OfType<ViewContainer>().Single();
+				Assert.Null(results.GetObjects().Get(part.Id));
+
+				bool partFormOpened = false;
+				WhileOpen<PartForm>(() => Named<Button>(search, "btnList").PerformClick(), partForm =>
+				{
+					partFormOpened = true;
+					partForm.DialogResult = DialogResult.Cancel;
+				});
+				Assert.False(partFormOpened);
+				Assert.Equal(string.Empty, partNumber.Value);
+				Assert.NotNull(results.GetObjects().Get(part.Id));
+			}
+		}
+
 		// A part's usage history: a vehicle expense of the part is listed with the text its expense
 		// form writes (the expense's Description), a stocktake with its form's comment; an approved
 		// purchase order's expense (an estimate) is no movement: 3 counted, 2 used, 4 ordered leave 1.

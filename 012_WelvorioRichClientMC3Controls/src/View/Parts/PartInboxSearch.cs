@@ -351,13 +351,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
         }
 
         /// <summary>
-        /// The List All button sends the New command, which creates a new part instead of listing
-        /// all parts.
+        /// The List All button clears the search fields and lists all parts, of any dealership and
+        /// inactive ones too.
         /// </summary>
         private void btnList_Click(object sender, System.EventArgs e)
         {
-            CommandEventArgs createFormCommandArgs = new CommandEventArgs(CommandNames.New);
-            ProcessCommand(this, createFormCommandArgs);
+            btnClear_Click(sender, e);
+            vcResults.RefreshView(GetBFPart(this.CurrentUserContext).SearchParts(System.Guid.Empty, System.Guid.Empty, string.Empty, true));
         }
 
         private void btnCancel_Click(object sender, System.EventArgs e)
