@@ -739,7 +739,7 @@ DateTime: {2}",
             catch (Exception ex)
             {
                 response += string.Format(GeneralMessages.DoServerJobsGeneralQueueRunTasksException,
-                    GetExceptionDetails(ex));
+                    TaskClass.Marketing, GetExceptionDetails(ex));
             }
             finally
             {
