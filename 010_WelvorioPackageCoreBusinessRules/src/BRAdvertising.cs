@@ -368,7 +368,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						var messageSubject = string.Format(Constants.ADVERTISING_ERROR_NO_SETTING_SUBJECT_FORMAT, dealership.Reference);
 						var recipientAddresses = new[] { Constants.EmailConstants.Support_Email_Address };
 
-						BRMarketing.SendEmail(subject, ccAddresses, bccAddresses, messageBody, messageSubject, recipientAddresses);
+						BRMarketing.SendEmail(subject, ccAddresses, bccAddresses, messageSubject, messageBody, recipientAddresses);
 					}
 				}
 			}
@@ -506,7 +506,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						var messageSubject = string.Format(Constants.ADVERTISING_ERROR_NO_SETTING_SUBJECT_FORMAT, dealership.Reference);
 						var recipientAddresses = new[] { Constants.EmailConstants.Support_Email_Address };
 
-						BRMarketing.SendEmail(subject, ccAddresses, bccAddresses, messageBody, messageSubject, recipientAddresses);
+						BRMarketing.SendEmail(subject, ccAddresses, bccAddresses, messageSubject, messageBody, recipientAddresses);
 					}
 				}
 			}
@@ -647,7 +647,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						var messageSubject = string.Format(Constants.ADVERTISING_ERROR_NO_SETTING_SUBJECT_FORMAT, dealership.Reference);
 						var recipientAddresses = new[] { Constants.EmailConstants.Support_Email_Address };
 
-						BRMarketing.SendEmail(subject, ccAddresses, bccAddresses, messageBody, messageSubject, recipientAddresses);
+						BRMarketing.SendEmail(subject, ccAddresses, bccAddresses, messageSubject, messageBody, recipientAddresses);
 					}
 				}
 				#endregion
