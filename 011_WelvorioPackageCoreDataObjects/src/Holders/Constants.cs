@@ -26,7 +26,7 @@ namespace Welvorio.Package.Core.DataObjects
             public static string NotEligible => "Not eligible";
             public static string Range => "Range";
             public static string Rebate => "Rebate";
-            public static string RebateKeyword => "Rebate keyword";
+            public static string RebateKeyword => "rebate";
             public static string RebateSingle => "Rebate single";
             public static string Single => "Single";
         }
