@@ -170,6 +170,23 @@ namespace Dealership.Tests
             }
         }
 
+        // A new dealership (Add Dealer Group › New) in the wizard's finance step: its interest and admin
+        // fee periods are Month, one of the periods the step offers, rather than none it can show.
+        [Fact]
+        public void DealershipWizardFinanceStepOfANewDealershipShowsMonth()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None);
+            wizardContext.CurrentEntity = new BFCompany(context).CreateCompany(ContactType.Dealership);
+            using (var finance = new WizardStepDealershipFinInsDetails(context, wizardContext))
+            {
+                finance.WizardOpened(AppWizardButton.Next);
+                DealershipFinInsDetails view = Field<DealershipFinInsDetails>(finance, "dealershipFinInsDetails1");
+                Assert.Equal((int)TimePeriod.Month, Field<AppComboBox>(view, "cmbbMonthOrYear").SelectedMember);
+                Assert.Equal((int)TimePeriod.Month, Field<AppComboBox>(view, "cmbOnInterest").SelectedMember);
+            }
+        }
+
         // Edit › Update on a dealership with no country stored, its address steps untouched: the country
         // lists start with the none country (empty id, seeded), so the stored countries stay empty
         // rather than taking the first country listed.
