@@ -124,7 +124,7 @@ namespace Dealership.Tests
 		}
 
 		// The parts inbox's List All: the typed search is emptied and every part is listed (a part of no
-		// dealership, whose name is not the one typed, too), and no new part's form opens.
+		// dealership, whose name is not the one typed, too), and no new part's form opens: the results' menu's New opens it.
 		[Fact]
 		public void PartsInboxListAllListsEveryPart()
 		{
@@ -149,6 +149,17 @@ namespace Dealership.Tests
 				Assert.False(partFormOpened);
 				Assert.Equal(string.Empty, partNumber.Value);
 				Assert.NotNull(results.GetObjects().Get(part.Id));
+
+				// The results' menu raises New, which opens a new part's form.
+				var menu = new ContextMenuStrip();
+				Invoke(results, "OnDataGridMenuCreated", new Guid[0], menu);
+				string command = menu.Items.OfType<AppMenuItem>().First().Command;
+				WhileOpen<PartForm>(() => Invoke(results, "OnMenuItemSelected", new Guid[0], command), partForm =>
+				{
+					partFormOpened = true;
+					partForm.DialogResult = DialogResult.Cancel;
+				});
+				Assert.True(partFormOpened);
 			}
 		}
 

@@ -376,6 +376,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
         /// </summary>
         private void OnCommandMenuCreated(ContextMenuStrip contextMenu, System.Guid[] selectedIds, System.Guid highlightedId)
         {
+            // The commands ProcessCommandInternal takes: New (List All no longer raises it), then the highlighted row's.
+            contextMenu.Items.AddRange(new ToolStripItem[] { new AppMenuItem(MenuTextApp.PartListMenuItem_New, CommandNames.New), new AppMenuItem(MenuTextApp.PartListMenuItem_Open, CommandNames.Open),
+                new AppMenuItem(MenuTextApp.PartListMenuItem_Delete, CommandNames.Delete), new AppMenuItem(MenuTextApp.PartListMenuItem_Deactivate, CommandNames.Deactivate) });
             if ((selectedIds != null) && (selectedIds.Length > 0))
             {
                 // The cast assumes every highlighted row is a DOPartResult whenever selectedIds is

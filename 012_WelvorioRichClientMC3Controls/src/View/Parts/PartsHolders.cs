@@ -40,6 +40,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
         internal static string AppMessage_ConfirmDelete => "Confirm delete";
         internal static string AppMessage_DeleteItem => "Delete {0}?";
         internal static string PartListMenuItem_Activate => "Activate";
+        internal static string PartListMenuItem_New => "New";
+        internal static string PartListMenuItem_Open => "Open";
+        internal static string PartListMenuItem_Delete => "Delete";
+        internal static string PartListMenuItem_Deactivate => "Deactivate";
     }
 
     /// <summary>Texts of the part detail view; a quantity with the two places the quantity boxes
