@@ -134,7 +134,7 @@ namespace Dealership.Tests
 			Assert.Empty(Database().SelectWhere(typeof(DOOpportunity), "CustomerId = {0}", customer.Id));
 		}
 
-		// Quote totals (the quote form's summary): one vehicle and one accessory, both
+		// Quote totals (the quote form's summary): one vehicle and one general product (the Products line), both
 		// tax-inclusive, shown without tax.
 		[Fact]
 		public void QuoteSummaryAddsTheVehicleAndProductLines()
@@ -146,7 +146,7 @@ namespace Dealership.Tests
 			DOLookupInternal month = new BREnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown)).SelectLookupInternal(LookupInternalCollection.SaleFinTermPeriod, (int)TimePeriod.Month);
 			quote.SaleFinance = new DOSaleFinance { SaleId = quote.SaleId, FinTermPeriodId = month.Id, AdminFeePeriodId = month.Id };
 			quote.SaleVehicles.Add(new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleVehicleType = SaleVehicleType.Sale, SalePriceTaxStatusEnum = TaxStatusEnum.IncludingTax, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
-			quote.SaleProducts.Add(new DOSaleProduct { SaleProductId = Guid.NewGuid(), ProductClass = ProductClass.Product, SaleTaxStatusEnum = TaxStatusEnum.IncludingTax, SaleAmount = 230m, SaleTaxAmount = 30m });
+			quote.SaleProducts.Add(new DOSaleProduct { SaleProductId = Guid.NewGuid(), ProductClass = ProductClass.General, SaleTaxStatusEnum = TaxStatusEnum.IncludingTax, SaleAmount = 230m, SaleTaxAmount = 30m });
 
 			DOCurrency baseCurrency = new BFEnvironment(context).SelectConfigGeneral().BaseCurrency;
 			new BFTrade(context).CalculateSummary(quote, baseCurrency, TaxStatusEnum.ExcludingTax);

@@ -511,7 +511,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             newFinanceCalc.VehicleInsId = saleProduct.ProductId;
                         }
                         // Break Ins.
-                        DOBaseCollection saleProductsB = rawSale.GetSaleProducts(ProductClass.Breakdown);
+                        DOBaseCollection saleProductsB = rawSale.GetSaleProducts(ProductClass.BreakdownInsurance);
                         foreach (DOSaleProduct saleProduct in saleProductsB)
                         {
                             newFinanceCalc.BreakdownInsCost = saleProduct.SaleAmount;
@@ -552,9 +552,9 @@ namespace Welvorio.Package.Core.BusinessRules
 
                         // Extra.
                         newFinanceCalc.CostExtraAmount = 0M;
-                        // Miscellaneous products are summed into a single extra amount, starting
+                        // General products are summed into a single extra amount, starting
                         // from zero. For example, products of 100 and 250 give 350.
-                        DOBaseCollection saleProducts6 = rawSale.GetSaleProducts(ProductClass.Miscellaneous);
+                        DOBaseCollection saleProducts6 = rawSale.GetSaleProducts(ProductClass.General);
                         foreach (DOSaleProduct saleProduct in saleProducts6)
                         {
                             newFinanceCalc.CostExtraAmount = newFinanceCalc.CostExtraAmount + saleProduct.SaleAmount;

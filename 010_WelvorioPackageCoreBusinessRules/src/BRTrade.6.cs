@@ -291,7 +291,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 // A product whose class is not listed here is left out of every summary total.
                 // Commission is added only for the vehicle, payment and equity insurance classes.
-                if (saleProduct.ProductClass == ProductClass.Product)
+                if (saleProduct.ProductClass == ProductClass.General)
                 {
                     sale.SummaryProductAmount += saleAmount;
                     sale.SummaryProductTaxAmount += saleTaxAmount;
@@ -341,14 +341,14 @@ namespace Welvorio.Package.Core.BusinessRules
                     sale.SummaryEquityInsuranceCommissionAmount += commissionAmount;
                     sale.SummaryEquityInsuranceCommissionTaxAmount += commissionTaxAmount;
                 }
-                else if (saleProduct.ProductClass == ProductClass.ServicePlan)
+                else if (saleProduct.ProductClass == ProductClass.VehicleServicePlan)
                 {
                     sale.SummaryVehicleServicePlanAmount += saleAmount;
                     sale.SummaryVehicleServicePlanTaxAmount += saleTaxAmount;
                     sale.SummaryVehicleServicePlanPurchaseAmount += purchaseAmount;
                     sale.SummaryVehicleServicePlanPurchaseTaxAmount += purchaseTaxAmount;
                 }
-                else if (saleProduct.ProductClass == ProductClass.SaleVehicleClean)
+                else if (saleProduct.ProductClass == ProductClass.CleanVehicleFee)
                 {
                     sale.SummaryCleanVehicleAmount += saleAmount;
                     sale.SummaryCleanVehicleTaxAmount += saleTaxAmount;

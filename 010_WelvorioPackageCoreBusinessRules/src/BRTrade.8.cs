@@ -70,7 +70,7 @@ namespace Welvorio.Package.Core.BusinessRules
             decimal saleProductAmount = 0;
             decimal saleProductTaxAmount = 0;
 
-            DOSaleProduct saleProduct = sale.GetSaleProduct(ProductClass.Vehicle);
+            DOSaleProduct saleProduct = sale.GetSaleProduct(ProductClass.VehicleInsurance);
 
             if (saleProduct != null && saleProduct.Id != Guid.Empty)
             {
@@ -83,7 +83,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 financeCalc.VehicleInsId = saleProduct.ProductId;
             }
 
-            saleProduct = sale.GetSaleProduct(ProductClass.Break);
+            saleProduct = sale.GetSaleProduct(ProductClass.BreakdownInsurance);
 
             if (saleProduct != null && saleProduct.Id != Guid.Empty)
             {
@@ -94,7 +94,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 financeCalc.BreakdownInsId = saleProduct.ProductId;
             }
 
-            saleProduct = sale.GetSaleProduct(ProductClass.ServicePlan);
+            saleProduct = sale.GetSaleProduct(ProductClass.VehicleServicePlan);
 
             if (saleProduct != null && saleProduct.Id != Guid.Empty)
             {
@@ -105,7 +105,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 financeCalc.VehicleServicePlanId = saleProduct.ProductId;
             }
 
-            saleProduct = sale.GetSaleProduct(ProductClass.Equity);
+            saleProduct = sale.GetSaleProduct(ProductClass.EquityInsurance);
 
             if (saleProduct != null && saleProduct.Id != Guid.Empty)
             {               
@@ -116,7 +116,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 financeCalc.EquityInsId = saleProduct.ProductId;
             }
 
-            saleProduct = sale.GetSaleProduct(ProductClass.Payment);
+            saleProduct = sale.GetSaleProduct(ProductClass.PaymentInsurance);
 
             if (saleProduct != null && saleProduct.Id != Guid.Empty)
             {
@@ -133,7 +133,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 financeCalc.PaymentInsIsJoint = saleProduct.IsJoint;
             }
 
-            saleProduct = sale.GetSaleProduct(ProductClass.Clean);
+            saleProduct = sale.GetSaleProduct(ProductClass.CleanVehicleFee);
 
             if (saleProduct != null && saleProduct.Id != Guid.Empty)
             {
@@ -143,7 +143,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 financeCalc.CostCleanVehicleFee = saleProductAmount;
             }
 
-            saleProduct = sale.GetSaleProduct(ProductClass.TyreStewardshipFee);
+            saleProduct = sale.GetSaleProduct(ProductClass.VehicleTyreStewardshipFee);
 
             if (saleProduct != null && saleProduct.Id != Guid.Empty)
             {

@@ -295,14 +295,14 @@ namespace Welvorio.Package.Core.BusinessRules
     /// </summary>
     private DOSaleProduct CreateCleanVehicleSaleProduct(DOSale sale, DOVehicle vehicle, DOConfigContainer configContainer, decimal amount, bool isFeeSalePriceIncluded)
     {
-      DOSaleProduct saleProduct = sale.GetSaleProduct(ProductClass.VehicleCleanFee, vehicle.VehicleId);
+      DOSaleProduct saleProduct = sale.GetSaleProduct(ProductClass.CleanVehicleFee, vehicle.VehicleId);
       if (saleProduct == null)
       {
         saleProduct = this.CreateSaleProduct(sale, Guid.Empty);
         saleProduct.CustomFieldsCleanVehicle.IsIncludedInSalePrice = vehicle.AdminFlagsIsCleanVehicleFeeInclusive;
       }
 
-      saleProduct.ProductClass = ProductClass.VehicleCleanFee;
+      saleProduct.ProductClass = ProductClass.CleanVehicleFee;
       saleProduct.SaleTaxStatusEnum = TaxStatusEnum.NonTaxable;
       saleProduct.SaleTaxRate = configContainer.ConfigGeneral.BaseTaxRate;
       // The argument always overrides the vehicle default set just above for new lines.

@@ -3079,7 +3079,7 @@ ORDER BY   StartDate, TaskName ASC
                         // The expiry is the sale date plus the period of the service plan product,
                         // and PrimarySaleVehicle must be loaded. Example: 3 Fortnight adds 42
                         // days, and 12 Month adds a year. A period not listed here adds nothing.
-                        DOSaleProduct saleProduct = doSale.GetSaleProduct(ProductClass.ServicePlan, doSale.PrimarySaleVehicle.VehicleId);
+                        DOSaleProduct saleProduct = doSale.GetSaleProduct(ProductClass.VehicleServicePlan, doSale.PrimarySaleVehicle.VehicleId);
                         if (saleProduct != null)
                         {
                             switch (saleProduct.PeriodEnum)

@@ -278,10 +278,10 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 }
                 else if (eventArgs.Command == Constants.CommandInsurancePaymentCalculate) // Insurance PNC Calculation
                 {
-                    // The insurance price is only recalculated when a Payment-class product exists
+                    // The insurance price is only recalculated when a payment insurance product exists
                     // and its product says it has a calculated sale price. The summary is rebound
                     // either way.
-                    DOSaleProduct insuranceProduct = sale.GetSaleProduct(ProductClass.Payment);
+                    DOSaleProduct insuranceProduct = sale.GetSaleProduct(ProductClass.PaymentInsurance);
                     if (insuranceProduct != null && insuranceProduct.Product.HasCalculatedSalePrice )
                     {
                         base.GetBFTrade(base.CurrentUserContext).CalculatePaymentInsurance(sale);
@@ -593,7 +593,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
                                     // Products before the finance change
                                     Guid[] preInsuranceProductIds = new DOBaseCollection { sale.GetSaleProducts(ProductClass.Protection), sale.GetSaleProducts(ProductClass.Maintenance), sale.GetSaleProducts(ProductClass.Service) }.GetIds<DOSaleProduct>(SaleProduct => SaleProduct.ProductId);
-                                    DOSaleProduct insurance = sale.GetSaleProduct(ProductClass.Payment);
+                                    DOSaleProduct insurance = sale.GetSaleProduct(ProductClass.PaymentInsurance);
                                     Guid preInsuranceProductId = insurance != null ? insurance.ProductId : Guid.Empty;
                                     DOSaleProduct docu = sale.GetSaleProduct(ProductClass.DocumentaryFee);
                                     Guid preInsuranceDocId = docu != null ? docu.ProductId : Guid.Empty;
@@ -602,7 +602,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
                                     // Products after the finance change
                                     Guid[] postInsuranceProductIds = new DOBaseCollection { sale.GetSaleProducts(ProductClass.Protection), sale.GetSaleProducts(ProductClass.Maintenance), sale.GetSaleProducts(ProductClass.Service) }.GetIds<DOSaleProduct>(SaleProduct => SaleProduct.ProductId);
-                                    DOSaleProduct postInsurance = sale.GetSaleProduct(ProductClass.Payment);
+                                    DOSaleProduct postInsurance = sale.GetSaleProduct(ProductClass.PaymentInsurance);
                                     Guid postInsuranceProductId = postInsurance != null ? postInsurance.ProductId : Guid.Empty;
                                     DOSaleProduct postDocu = sale.GetSaleProduct(ProductClass.DocumentaryFee);
                                     Guid postDocuProductId = postDocu != null ? postDocu.ProductId : Guid.Empty;
@@ -711,12 +711,12 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     BFTrade trade = this.GetBFTrade(this.CurrentUserContext);
 
                     ProductClass productClass = ProductClass.Undefined;
-                    // The barcode command works on the Payment product and the shield-request
+                    // The barcode command works on the payment insurance product and the shield-request
                     // command works on the DocumentaryFee product. Any other command leaves the
                     // class Undefined.
                     if (eventArgs.Command == Constants.ButtonMCBarcode)
                     {
-                        productClass = ProductClass.Payment;
+                        productClass = ProductClass.PaymentInsurance;
                     }
                     else if (eventArgs.Command == Constants.ButtonSaleProductShieldRequestSent)
                     {
@@ -785,7 +785,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     ProductClass productClass = ProductClass.Undefined;
                     if (eventArgs.Command == Constants.ButtonMCBarcodeDelete)
                     {
-                        productClass = ProductClass.Payment;
+                        productClass = ProductClass.PaymentInsurance;
                     }
                     else if (eventArgs.Command == Constants.ButtonSaleProductShieldRequestSentDelete)
                     {

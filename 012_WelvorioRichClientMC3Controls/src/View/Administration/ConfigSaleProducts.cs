@@ -148,7 +148,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     BindProduct(ProductClass.BreakdownInsurance, breakdownInsuranceId);
                     BindProduct(ProductClass.EquityInsurance, equityInsuranceId);
                     BindProduct(ProductClass.PaymentInsurance, paymentInsuranceId);
-                    BindProduct(ProductClass.TyreStewardshipFee, tyreStewardshipFeeId);
+                    BindProduct(ProductClass.VehicleTyreStewardshipFee, tyreStewardshipFeeId);
 
                     // Trial licences get the whole panel disabled after binding, so it stays
                     // read-only but still displays the current defaults.
@@ -356,7 +356,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 }
                 else if (ccea.Command == ConfigProductsHelper.COMMAND_PICKTYRESTEWARDSHIPFEE)
                 {
-                    ProductClassIn = ProductClass.TyreStewardshipFee;
+                    ProductClassIn = ProductClass.VehicleTyreStewardshipFee;
                 }
                 else if (ccea.Command == ConfigProductsHelper.COMMAND_PICKEQUITYINSURANCE)
                 {
@@ -401,7 +401,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 }
                 else if (ccea.Command == ConfigProductsHelper.COMMAND_CLEARTYRESTEWARDSHIPFEE)
                 {
-                    ProductClassIn = ProductClass.TyreStewardshipFee;
+                    ProductClassIn = ProductClass.VehicleTyreStewardshipFee;
                 }
                 else if (ccea.Command == ConfigProductsHelper.COMMAND_CLEAREQUITYINSURANCE)
                 {
@@ -475,7 +475,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
                 this.BindCalcPRice(doProduct, this.PaymentInsuranceBenefitValue, this.PaymentInsuranceIsJoint);
             }
-            else if (productClass == ProductClass.TyreStewardshipFee)
+            else if (productClass == ProductClass.VehicleTyreStewardshipFee)
             {
                 this.TyreStewardshipFeeId = doProduct.Id;
 
