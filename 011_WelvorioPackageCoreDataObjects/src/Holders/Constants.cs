@@ -24,11 +24,11 @@ namespace Welvorio.Package.Core.DataObjects
         {
             public static string NoFeeOrRebate => "No fee or rebate";
             public static string NotEligible => "Not eligible";
-            public static string Range => "Range";
+            public static string Range => "Fee range";
             public static string Rebate => "Rebate";
             public static string RebateKeyword => "rebate";
             public static string RebateSingle => "Rebate single";
-            public static string Single => "Single";
+            public static string Single => "Fee single";
         }
 
         public static class FuelSaverResultConstants
