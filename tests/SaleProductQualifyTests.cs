@@ -10,6 +10,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Desktop;
 using Welvorio.RichClient.MC3Desktop.Sale;
@@ -105,7 +106,8 @@ namespace Dealership.Tests
 				}
 				seen = null;
 				look(dialog);
-				((Button)dialog.AcceptButton).PerformClick();
+				// The product search's accept button is its view's Search (Enter searches); its OK accepts.
+				(dialog is Welvorio.RichClient.MC3Controls.Dialog.ProductSearchDialog ? AllControls(dialog).OfType<Button>().Single(button => button.Name == "okButton") : (Button)dialog.AcceptButton).PerformClick();
 			};
 			timer.Start();
 			return timer;
@@ -119,46 +121,48 @@ namespace Dealership.Tests
 			return Application.OpenForms.OfType<PassengerSaleForm>().Single();
 		}
 
-		// The sale form's Products tab: Add opens the product search on every active product, and the
-		// product picked there is added to the sale, ready for its workflow; the list's menu opens.
+		// The sale form's Products tab: Add opens the product search view (issue 61: it listed captions) on the
+		// general products, a word typed and searched narrows it, and the product picked there with OK is added
+		// to the sale and listed on the tab; the list's menu opens.
 		[Fact]
 		public void SaleProductsAddAddsTheProductPickedInTheSearch()
 		{
 			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
 			var trade = new BFTrade(userContext);
-			DOProduct product = trade.CreateProduct(ProductClass.AddOnProduct, ProductSubClass.AddOns);
-			product.ProductRefEnum = ProductRefEnum.ExtendedWarranty;
-			product.Name = "k24w " + Guid.NewGuid().ToString("N");
-			product.Reference = product.Name;
-			product.Active = true;
+			DOProduct product = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
+			product.Reference = "k61" + Guid.NewGuid().ToString("N");
 			trade.SaveProduct(null, product);
 			using (var home = new Home(userContext))
 			{
 				PassengerSaleForm saleForm = OpenSale(home, saleId);
 				try
 				{
-					var pick = new Timer { Interval = 100 };
-					pick.Tick += (sender, e) =>
-					{
-						Form search = Application.OpenForms.OfType<Welvorio.RichClient.MC3Controls.Dialog.ProductSearchDialog>().FirstOrDefault();
-						if (search == null)
-							return;
-						pick.Stop();
-						AllControls(search).OfType<TextBox>().Single().Text = product.Name;
-						AllControls(search).OfType<Button>().Single(button => button.Text == "Select All").PerformClick();
-						AllControls(search).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
-					};
-					pick.Start();
+					Guid[] listed = null, narrowed = null;
 					AppButton add = AllControls(saleForm).OfType<AppButton>().Single(button => button.Name == "appButtonAdd");
 					TabPage products = AllControls(saleForm).OfType<TabPage>().Single(page => AllControls(page).Contains(add));
 					((TabControl)products.Parent).SelectedTab = products;
-					add.PerformClick();
-					pick.Stop();
+					TestState.WhileOpen<Welvorio.RichClient.MC3Controls.Dialog.ProductSearchDialog>(add.PerformClick, search =>
+					{
+						var view = AllControls(search).OfType<Welvorio.RichClient.MC3Controls.View.Sale.ProductSearch>().Single();
+						var results = TestState.Field<ViewContainer>(view, "appViewContainerSearch");
+						Func<Guid[]> rows = () => TestState.Field<AppDataView>(results, "grdView").GetRows();
+						TestState.PumpUntil(() => rows().Contains(product.ProductId));
+						listed = rows();
+						TestState.Field<AppTextBox>(view, "appTextBoxSearch").Value = product.Reference;
+						TestState.Field<AppButton>(view, "appButtonSearch").PerformClick();
+						TestState.PumpUntil(() => rows().Length == 1);
+						narrowed = rows();
+						results.SetHighlightedItem(product.ProductId);
+						AllControls(search).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+					});
+					Assert.Contains(product.ProductId, listed);
+					Assert.Equal(new[] { product.ProductId }, narrowed);
 					var sale = (DOSale)saleForm.CurrentDataObject;
-					Assert.Contains(sale.SaleProducts.Cast<DOSaleProduct>(), saleProduct => saleProduct.ProductId == product.ProductId);
+					DOSaleProduct added = sale.SaleProducts.Cast<DOSaleProduct>().Single(saleProduct => saleProduct.ProductId == product.ProductId);
+					Control list = AllControls(saleForm).Single(control => control.Name == "appViewContainerProducts");
+					Assert.Contains(added.Id, TestState.Field<AppDataView>(list, "grdView").GetRows());
 					// The list's right-click menu opens on this sale of no finance company (DorsaFen): its status
 					// rule read that company's status, which such a sale has none of.
-					Control list = AllControls(saleForm).Single(control => control.Name == "appViewContainerProducts");
 					list.GetType().GetMethod("OnDataGridMenuCreated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Guid[0], new ContextMenuStrip() });
 				}
 				finally
@@ -231,10 +235,14 @@ namespace Dealership.Tests
 					// The search's and the qualify step's OK, the pre-quote question's Yes, the policy message's OK.
 					Timer timer = AnswerDialogs(dialog =>
 					{
-						if (dialog is Welvorio.RichClient.MC3Controls.Dialog.GeneralSearchDialog)
+						if (dialog is Welvorio.RichClient.MC3Controls.Dialog.ProductSearchDialog)
 						{
-							AllControls(dialog).OfType<TextBox>().First().Text = gap.Reference;
-							AllControls(dialog).OfType<ListBox>().Single().SetSelected(0, true);
+							var view = AllControls(dialog).OfType<Welvorio.RichClient.MC3Controls.View.Sale.ProductSearch>().Single();
+							var results = TestState.Field<ViewContainer>(view, "appViewContainerSearch");
+							TestState.Field<AppTextBox>(view, "appTextBoxSearch").Value = gap.Reference;
+							TestState.Field<AppButton>(view, "appButtonSearch").PerformClick();
+							TestState.PumpUntil(() => TestState.Field<AppDataView>(results, "grdView").GetRows().SequenceEqual(new[] { gap.ProductId }));
+							results.SetHighlightedItem(gap.ProductId);
 						}
 						else if (dialog is PassengerSaleProductQualify)
 						{

@@ -363,5 +363,17 @@ namespace Dealership.Tests
 			transmission.Name = "i33 transmission " + Guid.NewGuid().ToString("N");
 			Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => environment.SaveLookupExternal(null, transmission));
 		}
+
+		// A sale's line of no product (the sale form's New, the quote and finance forms' free lines, the rules'
+		// extra amounts) is made on the seeded none product (empty id; issue 61: none was read), in the base currency.
+		[Fact]
+		public void SaleProductOfNoProductIsMadeOnTheNoneProduct()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var trade = new BFTrade(userContext);
+			DOSaleProduct line = trade.CreateSaleProduct(trade.CreateSale(SaleRecordType.Invoice), Guid.Empty);
+			Assert.Equal(Guid.Empty, line.ProductId);
+			Assert.Equal(new BFEnvironment(userContext).SelectConfigGeneral().BaseCurrencyId, line.PurCurrencyId);
+		}
 	}
 }

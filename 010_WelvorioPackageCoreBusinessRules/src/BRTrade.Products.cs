@@ -118,23 +118,25 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Loads the preferred supplier, category and part.
+		/// Loads the preferred supplier, category and part, and the sale price's display (as a sale product's).
 		/// </summary>
 		public void PopulateProduct(DOProduct product)
 		{
 			product.PrefSupplier = product.PrefSupplierId != Guid.Empty ? this.ContactRules.SelectSupplier(product.PrefSupplierId) : null;
 			product.Category = this.GeneralRules().SelectLookupExternal(product.CategoryId);
 			product.Part = product.PartId != Guid.Empty ? this.BRProducts.SelectPart(product.PartId) : null;
+			product.SaleCurrencyDisplay = BR.GetCurrencyTaxDisplay(BR.SelectCurrency(product.SaleCurrencyId), product.SaleTaxStatusEnum, product.SaleAmount, CurrencyTaxDisplayOptions.Standard);
 		}
 
 		/// <summary>
-		/// The active products of the class (of any class for None or Undefined, the sale forms' general search) whose caption, name, reference or variant holds every
+		/// The active products of the class (None and Undefined are General's, the sale forms' general search), not the none
+		/// product (empty id), whose caption, name, reference or variant holds every
 		/// word of the query (any product for an empty query), with their related records loaded.
 		/// </summary>
 		public DOBaseCollection SearchProducts(ProductClass productClass, string query)
 		{
 			string[] words = (query ?? string.Empty).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-			DOBaseCollection products = this.SelectAllProducts().GetItems<DOProduct>(o => (o.ProductClass == productClass || productClass == ProductClass.None || productClass == ProductClass.Undefined) && o.Active
+			DOBaseCollection products = this.SelectAllProducts().GetItems<DOProduct>(o => o.ProductClass == productClass && o.ProductId != Guid.Empty && o.Active
 				&& Array.TrueForAll(words, w => w.ContainsString(o.FullCaption, o.Name, o.Reference, o.ProductVariant)));
 			foreach (DOProduct product in products)
 				this.PopulateProduct(product);

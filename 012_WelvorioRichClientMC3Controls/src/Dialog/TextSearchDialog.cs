@@ -21,6 +21,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
     {
         private readonly AppViewBase searchView;
         private readonly Func<DOBaseCollection> highlightedObjects;
+        private readonly AppButton okButton;
 
         public TextSearchDialog()
         {
@@ -34,7 +35,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             SelectedObjects = new DOBaseCollection();
 
             Panel buttonPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(790, 42), Name = "buttonPanel" };
-            AppButton okButton = new AppButton { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(610, 8), Size = new Size(80, 26), Name = "okButton" };
+            okButton = new AppButton { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(610, 8), Size = new Size(80, 26), Name = "okButton" };
             AppButton cancelButton = new AppButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(700, 8), Size = new Size(80, 26), Name = "cancelButton" };
             if (addCommand != null)
             {
@@ -65,9 +66,16 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 
         public DOBaseCollection SelectedObjects { get; private set; }
 
+        /// <summary>
+        /// A view that takes Enter for its own search button (ProductSearch sets the form's
+        /// AcceptButton when initialized) keeps it; OK then accepts by its click, as elsewhere.
+        /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            IButtonControl viewButton = AcceptButton;
+            AcceptButton = okButton;
             base.OnLoad(e);
+            AcceptButton = viewButton;
             this.searchView.StartLoading();
         }
 

@@ -21,8 +21,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         internal static string Remove => "Remove";
         internal static string Search => "Search";
         internal static string SupplierNewShortName => "Supplier new short name";
-        internal static string UserProductNewInsurance => "User product new insurance";
-        internal static string UserProductNewSearchResult => "User product new search result";
+        // The product search's layouts (014 ViewDefinitions): the insurance class's, with the validation icon, and every other class's.
+        internal static string UserProductNewInsurance => Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchDialogProductBreakdownInsurance;
+        internal static string UserProductNewSearchResult => Welvorio.Utilities.Common.Constants.ViewDefinitions.SearchDialogProduct;
         internal static string UserProductNewVehicle => "User product new vehicle";
         // The sale products list's layout (014 ViewDefinitions).
         internal static string UserProductSaleView => Welvorio.Utilities.Common.Constants.ViewDefinitions.SaleProducts;
