@@ -181,6 +181,42 @@ namespace Dealership.Tests
             });
         }
 
+        /// <summary>
+        /// A vehicle's model stepped with the Down key and its form cancelled within the 600 ms pause
+        /// (issue 61): the step (onto the make's &lt;Add New...&gt;, whose dialog the form would open over
+        /// itself) is dropped with the closed form, and no error reaches the program's report.
+        /// </summary>
+        [Fact]
+        public void ModelSteppedAndFormCancelledWithinThePauseTakesNoChange()
+        {
+            ApplicationUserContext context = TestState.LogInAdministrator("Vehicles61");
+            var environment = new BFEnvironment(context);
+            DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer);
+            make.Name = "Make61 " + Guid.NewGuid().ToString("N");
+            environment.SaveLookupExternal(null, make);
+            DOVehicle vehicle = new BFVehicle(context).CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, context.OwnerCompanyId);
+            var reported = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler report = (sender, e) => reported.Add(e.Exception);
+            Application.ThreadException += report;
+            try
+            {
+                VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle);
+                form.Show();
+                var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
+                Field<AppComboBox>(basics, "cboManuId").SelectedGuid = make.Id;
+                var box = Field<Control>(Field<AppComboBox>(basics, "cboModelId"), "m_comboBox");
+                Invoke(box, "WndProc", Message.Create(box.Handle, 0x0100, (IntPtr)Keys.Down, IntPtr.Zero));
+                ((Button)form.CancelButton).PerformClick();
+                Assert.True(form.IsDisposed);
+                PumpUntil(() => reported.Count > 0, 2);
+            }
+            finally
+            {
+                Application.ThreadException -= report;
+            }
+            Assert.Empty(reported);
+        }
+
         // A new expense of a new vehicle in its form, shown, with two parts priced 12.50 and 8.00 that
         // its part list holds side by side; its message boxes are answered Yes and their texts kept.
         private static void OnNewExpense(Action<PassengerVehicleExpenseDetail, DOPart[], List<string>> use)

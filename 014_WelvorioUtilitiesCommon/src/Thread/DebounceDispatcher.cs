@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Threading;
 
 namespace Welvorio.Utilities.Common.Thread
@@ -115,8 +116,10 @@ namespace Welvorio.Utilities.Common.Thread
                     }
 
                     Stop();
-                    // A view closed meanwhile takes no change.
-                    if ((action.Target as System.Windows.Forms.Control)?.IsDisposed == true)
+                    // A view closed meanwhile takes no change: the action's own control, or for a lambda
+                    // the control its closure holds (an AppComboBox's, which captures this and its event).
+                    var view = action.Target as System.Windows.Forms.Control ?? action.Target?.GetType().GetFields().Select(field => field.GetValue(action.Target)).OfType<System.Windows.Forms.Control>().FirstOrDefault();
+                    if (view?.IsDisposed == true)
                     {
                         return;
                     }
