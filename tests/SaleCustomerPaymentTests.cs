@@ -95,7 +95,8 @@ namespace Dealership.Tests
 			return timer;
 		}
 
-		// Basics' customer list: its menu's Find Customer picks the contact, which the list then shows.
+		// Basics' customer list: its menu's Find Customer searches the contact search view by the contact's name
+		// and picks it, which the list then shows.
 		[Fact]
 		public void CustomerListMenuFindAddsThePickedContact()
 		{
@@ -109,9 +110,9 @@ namespace Dealership.Tests
 					var menu = new ContextMenuStrip();
 					typeof(ViewContainer).GetMethod("OnDataGridMenuCreated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Guid[0], menu });
 					AppMenuItem find = menu.Items.OfType<AppMenuItem>().Single(item => item.Text == "Find Customer...");
-					Timer pick = Pick<ContactSearchDialog>(customer.Name, rows => { });
-					typeof(ViewContainer).GetMethod("OnMenuItemSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Guid[0], find.Command });
-					pick.Stop();
+					TestState.WhileOpen<ContactSearchDialog>(
+						() => typeof(ViewContainer).GetMethod("OnMenuItemSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Guid[0], find.Command }),
+						search => TestState.SearchAndPick(search, customer.Name, customer.ContactId));
 
 					var sale = (DOSale)form.CurrentDataObject;
 					Assert.True(sale.SaleCustomersContains(customer.ContactId));

@@ -83,6 +83,19 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A search dialog's view searched as a user searches it (the text typed into its box, then Enter: the
+		// view's search button, the dialog's AcceptButton) until its list shows the one row id; that row picked with OK.
+		internal static void SearchAndPick(Form dialog, string text, Guid id)
+		{
+			AllControls(dialog).OfType<Welvorio.RichClient.MC3Controls.View.Base.AppTextBox>().Single().Value = text;
+			((System.Windows.Forms.Button)dialog.AcceptButton).PerformClick();
+			var results = AllControls(dialog).OfType<Welvorio.RichClient.MC3Controls.View.Administration.ViewContainer>().Single();
+			PumpUntil(() => results.GetIds().SequenceEqual(new[] { id }), 30);
+			Xunit.Assert.Equal(new[] { id }, results.GetIds());
+			results.SetHighlightedItem(id);
+			AllControls(dialog).OfType<System.Windows.Forms.Button>().Single(button => button.Text == "OK").PerformClick();
+		}
+
 		// Answers each message box that opens with answer and keeps its text in shown.
 		internal static Timer Answer(System.Windows.Forms.DialogResult answer, List<string> shown)
 		{

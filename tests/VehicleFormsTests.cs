@@ -10,6 +10,7 @@ using Welvorio.Package.Core.DataAccess;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
@@ -178,6 +179,22 @@ namespace Dealership.Tests
                 PumpUntil(() => amount.Value != 12.50m);
                 Assert.Single(shown);
                 Assert.Equal(8m, amount.Value);
+            });
+        }
+
+        /// <summary>
+        /// The expense's part list's &lt;Search...&gt; (issue 61): the part search view, searched by the second
+        /// part's name, and the part picked there with OK is the expense's part.
+        /// </summary>
+        [Fact]
+        public void ExpensePartSearchPicksThePartSearchedFor()
+        {
+            OnNewExpense((detail, parts, shown) =>
+            {
+                var part = Field<AppComboBox>(detail, "CmbPart");
+                var box = Field<ComboBox>(part, "m_comboBox");
+                WhileOpen<PartSearchDialog>(() => box.SelectedIndex = box.Items.Count - 1, search => SearchAndPick(search, parts[1].Name, parts[1].PartId));
+                Assert.Equal(parts[1].PartId, part.SelectedGuid);
             });
         }
 

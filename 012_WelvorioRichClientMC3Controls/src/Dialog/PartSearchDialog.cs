@@ -1,22 +1,37 @@
 using System;
-using Welvorio.Package.Core.BusinessFacade;
+using GarveRo.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Parts;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
 namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
-    /// Picks one or more active parts; SelectedPartIds holds their ids.
+    /// Picks one or more active parts in the part search view (PartSearch, searched by a typed part
+    /// number); SelectedPartIds holds their ids on OK.
     /// </summary>
-    public class PartSearchDialog : GeneralSearchDialog
+    public class PartSearchDialog : TextSearchDialog
     {
+        private readonly PartSearch searchView;
+
         public PartSearchDialog(ApplicationUserContext userContext)
-            : base(userContext, null, "Parts", new BFPart(userContext).SearchParts(Guid.Empty, Guid.Empty, string.Empty, false))
+            : this(userContext, new PartSearch())
         {
         }
 
-        public Guid[] SelectedPartIds
+        private PartSearchDialog(ApplicationUserContext userContext, PartSearch searchView)
+            : base(userContext, null, "Parts", searchView, () => null, null)
         {
-            get { return SelectedIds; }
+            this.searchView = searchView;
+            SelectedPartIds = new Guid[0];
+        }
+
+        public Guid[] SelectedPartIds { get; private set; }
+
+        /// <summary>Takes the highlighted parts' ids.</summary>
+        protected override void FillFormData(DOBase dataObject)
+        {
+            base.FillFormData(dataObject);
+            SelectedPartIds = this.searchView.SelectedPartIds;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
     /// The text search dialogs (the vehicle form's export and offer texts, the advert spec's advert
-    /// texts, the sale form's special conditions): one of the search views of View/Sale, loaded when
+    /// texts, the sale form's special conditions; the contact and part searches): a search view, loaded when
     /// the dialog opens, with OK and Cancel, and Add where the caller gives a new-text command. OK, or
     /// opening a row, returns the highlighted texts in SelectedObjects. Add raises CommandInvoked with
     /// the caller's new-text command and then loads the list again; the view's other commands go to
@@ -21,6 +21,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
     {
         private readonly AppViewBase searchView;
         private readonly Func<DOBaseCollection> highlightedObjects;
+        private readonly AppButton okButton;
 
         public TextSearchDialog()
         {
@@ -34,7 +35,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
             SelectedObjects = new DOBaseCollection();
 
             Panel buttonPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(790, 42), Name = "buttonPanel" };
-            AppButton okButton = new AppButton { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(610, 8), Size = new Size(80, 26), Name = "okButton" };
+            okButton = new AppButton { Text = "OK", Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(610, 8), Size = new Size(80, 26), Name = "okButton" };
             AppButton cancelButton = new AppButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(700, 8), Size = new Size(80, 26), Name = "cancelButton" };
             if (addCommand != null)
             {
@@ -67,7 +68,12 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 
         protected override void OnLoad(EventArgs e)
         {
+            // A view that made its search button the form's AcceptButton (Enter searches: the contact
+            // and part searches) keeps it; OK still accepts.
+            IButtonControl enterButton = AcceptButton;
+            AcceptButton = okButton;
             base.OnLoad(e);
+            AcceptButton = enterButton;
             this.searchView.StartLoading();
         }
 

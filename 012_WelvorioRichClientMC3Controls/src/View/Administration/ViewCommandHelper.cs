@@ -18,6 +18,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             // The account code categories (and their items) are opened for edit by the account codes form.
             if (targetObject == NavigationContainerTargetObject.LookupExternal && targetObjectContext == NavigationContainerTargetObjectContext.AccExportCategory)
                 return ViewCommands.AccountingExportCategoryEdit;
+            // The contact search dialog's rows are picked (the dialog's OK), not opened.
+            if (targetObject == NavigationContainerTargetObject.Contact && targetObjectContext == NavigationContainerTargetObjectContext.SearchDialog)
+                return RowSelectCommandPrefix + targetObject;
             switch (targetObject)
             {
                 case NavigationContainerTargetObject.Vehicle: return ViewCommands.VehicleEdit;

@@ -114,7 +114,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             //
             // checkBoxIsSameAsPhysicalAddress
             //
-            checkBoxIsSameAsPhysicalAddress.Caption = "Gleich mit physischer Anschrift";
+            checkBoxIsSameAsPhysicalAddress.Caption = "Same as Physical Address";
             checkBoxIsSameAsPhysicalAddress.Location = new System.Drawing.Point(20, 210);
             checkBoxIsSameAsPhysicalAddress.Name = nameof(checkBoxIsSameAsPhysicalAddress);
             checkBoxIsSameAsPhysicalAddress.Size = new System.Drawing.Size(340, 21);
@@ -146,7 +146,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             //
             // textBoxPhysicalAddress1
             //
-            textBoxPhysicalAddress1.Caption = "Strasse/Nr 1";
+            textBoxPhysicalAddress1.Caption = "Address 1";
             textBoxPhysicalAddress1.Location = new System.Drawing.Point(20, 30);
             textBoxPhysicalAddress1.Name = nameof(textBoxPhysicalAddress1);
             textBoxPhysicalAddress1.Size = new System.Drawing.Size(340, 24);
@@ -156,7 +156,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             //
             // textBoxPhysicalAddress2
             //
-            textBoxPhysicalAddress2.Caption = "Strasse/Nr 2";
+            textBoxPhysicalAddress2.Caption = "Address 2";
             textBoxPhysicalAddress2.Location = new System.Drawing.Point(20, 60);
             textBoxPhysicalAddress2.Name = nameof(textBoxPhysicalAddress2);
             textBoxPhysicalAddress2.Size = new System.Drawing.Size(340, 24);
@@ -184,7 +184,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             groupBoxPostal.Size = new System.Drawing.Size(475, 296);
             groupBoxPostal.TabIndex = 0;
             groupBoxPostal.TabStop = false;
-            groupBoxPostal.Text = "Post";
+            groupBoxPostal.Text = "Postal";
             //
             // comboBoxPostalCity
             //
@@ -208,7 +208,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             //
             // textBoxPostalAddress1
             //
-            textBoxPostalAddress1.Caption = "Strasse/Nr 1";
+            textBoxPostalAddress1.Caption = "Address 1";
             textBoxPostalAddress1.Location = new System.Drawing.Point(20, 30);
             textBoxPostalAddress1.Name = nameof(textBoxPostalAddress1);
             textBoxPostalAddress1.Size = new System.Drawing.Size(340, 24);
@@ -218,7 +218,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             //
             // textBoxPostalAddress2
             //
-            textBoxPostalAddress2.Caption = "Strasse/Nr 2";
+            textBoxPostalAddress2.Caption = "Address 2";
             textBoxPostalAddress2.Location = new System.Drawing.Point(20, 60);
             textBoxPostalAddress2.Name = nameof(textBoxPostalAddress2);
             textBoxPostalAddress2.Size = new System.Drawing.Size(340, 24);
