@@ -11,7 +11,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
     /// The text search dialogs (the vehicle form's export and offer texts, the advert spec's advert
-    /// texts, the sale form's special conditions): one of the search views of View/Sale, loaded when
+    /// texts, the sale form's special conditions; the contact and part searches): a search view, loaded when
     /// the dialog opens, with OK and Cancel, and Add where the caller gives a new-text command. OK, or
     /// opening a row, returns the highlighted texts in SelectedObjects. Add raises CommandInvoked with
     /// the caller's new-text command and then loads the list again; the view's other commands go to
@@ -68,7 +68,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 
         /// <summary>
         /// A view that takes Enter for its own search button (ProductSearch sets the form's
-        /// AcceptButton when initialized) keeps it; OK then accepts by its click, as elsewhere.
+        /// AcceptButton when initialized, as do the contact and part searches) keeps it; OK then accepts by its click.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
