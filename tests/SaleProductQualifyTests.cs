@@ -106,8 +106,9 @@ namespace Dealership.Tests
 				}
 				seen = null;
 				look(dialog);
-				// The product search's accept button is its view's Search (Enter searches); its OK accepts.
-				(dialog is Welvorio.RichClient.MC3Controls.Dialog.ProductSearchDialog ? AllControls(dialog).OfType<Button>().Single(button => button.Name == "okButton") : (Button)dialog.AcceptButton).PerformClick();
+				// The product search picks with its own OK (TestState.SearchAndPick); the others accept.
+				if (!(dialog is Welvorio.RichClient.MC3Controls.Dialog.ProductSearchDialog))
+					((Button)dialog.AcceptButton).PerformClick();
 			};
 			timer.Start();
 			return timer;
@@ -137,7 +138,7 @@ namespace Dealership.Tests
 				PassengerSaleForm saleForm = OpenSale(home, saleId);
 				try
 				{
-					Guid[] listed = null, narrowed = null;
+					Guid[] listed = null;
 					AppButton add = AllControls(saleForm).OfType<AppButton>().Single(button => button.Name == "appButtonAdd");
 					TabPage products = AllControls(saleForm).OfType<TabPage>().Single(page => AllControls(page).Contains(add));
 					((TabControl)products.Parent).SelectedTab = products;
@@ -148,15 +149,9 @@ namespace Dealership.Tests
 						Func<Guid[]> rows = () => TestState.Field<AppDataView>(results, "grdView").GetRows();
 						TestState.PumpUntil(() => rows().Contains(product.ProductId));
 						listed = rows();
-						TestState.Field<AppTextBox>(view, "appTextBoxSearch").Value = product.Reference;
-						TestState.Field<AppButton>(view, "appButtonSearch").PerformClick();
-						TestState.PumpUntil(() => rows().Length == 1);
-						narrowed = rows();
-						results.SetHighlightedItem(product.ProductId);
-						AllControls(search).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+						TestState.SearchAndPick(search, product.Reference, product.ProductId);
 					});
 					Assert.Contains(product.ProductId, listed);
-					Assert.Equal(new[] { product.ProductId }, narrowed);
 					var sale = (DOSale)saleForm.CurrentDataObject;
 					DOSaleProduct added = sale.SaleProducts.Cast<DOSaleProduct>().Single(saleProduct => saleProduct.ProductId == product.ProductId);
 					Control list = AllControls(saleForm).Single(control => control.Name == "appViewContainerProducts");
@@ -237,12 +232,7 @@ namespace Dealership.Tests
 					{
 						if (dialog is Welvorio.RichClient.MC3Controls.Dialog.ProductSearchDialog)
 						{
-							var view = AllControls(dialog).OfType<Welvorio.RichClient.MC3Controls.View.Sale.ProductSearch>().Single();
-							var results = TestState.Field<ViewContainer>(view, "appViewContainerSearch");
-							TestState.Field<AppTextBox>(view, "appTextBoxSearch").Value = gap.Reference;
-							TestState.Field<AppButton>(view, "appButtonSearch").PerformClick();
-							TestState.PumpUntil(() => TestState.Field<AppDataView>(results, "grdView").GetRows().SequenceEqual(new[] { gap.ProductId }));
-							results.SetHighlightedItem(gap.ProductId);
+							TestState.SearchAndPick(dialog, gap.Reference, gap.ProductId);
 						}
 						else if (dialog is PassengerSaleProductQualify)
 						{
