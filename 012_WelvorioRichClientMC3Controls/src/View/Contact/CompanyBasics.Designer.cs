@@ -771,7 +771,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         {
             if (results.Count > 0)
             {
-                var stringBuilder = new System.Text.StringBuilder(string.Format("{0} {1}{2} {3}:", results.Count, results.Count > 1 ? "alerts" : "alert", results.Count == 1 ? "" : string.Empty, message)).AppendLine().AppendLine();
+                var stringBuilder = new System.Text.StringBuilder(string.Format("{0} {1}{2} {3}:", results.Count, results.Count > 1 ? "alerts" : "alert", results.Count == 1 ? "" : string.Empty, string.Format(message, results.Count))).AppendLine().AppendLine();
 
                 foreach (DOContactBase item in results.Take(25))
                 {
