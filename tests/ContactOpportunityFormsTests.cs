@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Desktop.Contact;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -52,6 +56,36 @@ namespace Dealership.Tests
 			Assert.NotNull(found.Get(business.Id));
 		}
 	
+		// A phone another company has is warned of once when the company form's Phone box is left for its Email
+		// box (AppTextBox selects its inner box on Enter, after which Mono raised Phone's Leave again), and the
+		// focus move ends in the Email box.
+		[Fact]
+		public void PhoneAnotherCompanyHasIsWarnedOfOnceOnLeavingIt()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Company");
+			BFCompany company = new BFCompany(context);
+			DOCompany other = company.CreateCompany(ContactType.Business);
+			other.Name = "i15d" + Guid.NewGuid().ToString("N");
+			other.Phone = "09" + new Random().Next(1000000, 9999999);
+			company.SaveContactBase(null, other);
+			var shown = new List<string>();
+			using (var form = new CompanyForm(context, company.CreateCompany(ContactType.Business)))
+			using (TestState.Answer(DialogResult.OK, shown))
+			{
+				form.Show();
+				var basics = TestState.Field<CompanyBasics>(form, "companyBasics");
+				AppTextBox phone = TestState.Field<AppTextBox>(basics, "phoneTextBox");
+				AppTextBox email = TestState.Field<AppTextBox>(basics, "emailTextBox");
+				TestState.Field<TextBox>(phone, "textBox").Select();
+				phone.Value = other.Phone;
+				TestState.Field<TextBox>(email, "textBox").Select();
+				TestState.PumpUntil(() => shown.Count > 1, 2);
+				Assert.Contains(other.Name, Assert.Single(shown));
+				Assert.Same(email, basics.ActiveControl);
+				Assert.Same(TestState.Field<TextBox>(email, "textBox"), email.ActiveControl);
+			}
+		}
+
 		// A finance company's terms (CompanyForm's finance command: ContactExtensionFinanceForm): the dialog shows the
 		// terms and OK writes them back into the extension, which the company's save stores.
 		[Fact]

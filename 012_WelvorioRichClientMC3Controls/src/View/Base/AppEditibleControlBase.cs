@@ -12,6 +12,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     public class AppEditibleControlBase : UserControl
     {
         private ControlValidationStatus validationStatus = ControlValidationStatus.None;
+        private bool entered;
 
         public event EventHandler ValueChanged;
 
@@ -65,13 +66,26 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             UpdateDisplay();
         }
 
+        protected override void OnEnter(EventArgs e)
+        {
+            entered = true;
+            base.OnEnter(e);
+        }
+
         /// <summary>
+        /// Leave is raised once per Enter, as under Windows: Mono walks Leave from the form's chain of
+        /// active controls, which it updates only after the Enter events, so a focus move made meanwhile
+        /// (AppTextBox selecting its inner box on Enter) left this control again and its handler's
+        /// message (a phone another company has) showed again.
         /// A Leave handler's exception (a duplicate vehicle's warning) goes to the program's
         /// Application.ThreadException report, as it does where Windows raises Leave in a window
         /// procedure; Mono raises Leave for the Tab key outside one, where it ended the program.
         /// </summary>
         protected override void OnLeave(EventArgs e)
         {
+            if (!entered)
+                return;
+            entered = false;
             try
             {
                 base.OnLeave(e);
