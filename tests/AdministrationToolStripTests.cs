@@ -123,6 +123,34 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The parts inbox list's menu, Configure Font...: the rows and column headers show in the font picked
+		// in the font dialog.
+		[Fact]
+		public void PartsInboxConfigureFontShowsTheListInThePickedFont()
+		{
+			using (var form = new PartInboxForm(new ApplicationUserContext("key", ConnectionString), new DOContact()))
+			{
+				form.Show();
+				ViewContainer results = AllControls(form).OfType<ViewContainer>().Single();
+				System.Drawing.Font picked = new System.Drawing.Font(results.Font.FontFamily, 14, System.Drawing.FontStyle.Bold);
+				var timer = new Timer { Interval = 200 };
+				timer.Tick += (sender, e) =>
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "DialogForm" && open.Visible);
+					if (dialog == null)
+						return;
+					timer.Stop();
+					((FontDialog)dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Font = picked;
+					AllControls(dialog).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+				};
+				timer.Start();
+				Invoke(results, "OnMenuItemSelected", new Guid[0], AppMenuItem.ListMenuCommand_ConfigureFont);
+				timer.Dispose();
+				DataGridView grid = AllControls(results).OfType<DataGridView>().Single();
+				Assert.Equal(new[] { picked, picked }, new[] { grid.DefaultCellStyle.Font, grid.ColumnHeadersDefaultCellStyle.Font });
+			}
+		}
+
 		// The parts inbox's List All: the typed search is emptied and every part is listed (a part of no
 		// dealership, whose name is not the one typed, too), and no new part's form opens: the results' menu's New opens it.
 		[Fact]

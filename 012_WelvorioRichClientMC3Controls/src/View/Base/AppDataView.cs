@@ -63,6 +63,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             grid.DataBindingComplete += (s, e) => ApplyColumns();
             // A date at the data layer's bounds is no date (not sold, not completed): blank, as AppDateTimeBox shows it.
             grid.CellFormatting += (s, e) => { if (e.Value is DateTime && ((DateTime)e.Value == GeneralConstants.MinimumDate || (DateTime)e.Value == GeneralConstants.MaximumDate)) { e.Value = string.Empty; e.FormattingApplied = true; } };
+            // The cells and headers take the list's font (Configure Font), as under Windows; Mono's grid keeps the one it was made with.
+            FontChanged += (s, e) => grid.DefaultCellStyle.Font = grid.ColumnHeadersDefaultCellStyle.Font = Font;
             Controls.Add(grid);
         }
 
