@@ -126,6 +126,34 @@ namespace Dealership.Tests
 			Assert.Contains(saved.GetVehicleExpenses(VehicleExpenseType.StandardExpense).Cast<DOVehicleExp>(), expense => expense.Description == "Towing to yard");
 		}
 
+		// Expenses tab › New Expense in the seed's base tax status, excluding tax at 15%: 400 typed in
+		// the amount box (parsed as the box is left) carries 60 tax, and the balance owing is 460.
+		[Fact]
+		public void ExpenseTypedExcludingTaxCarriesItsTax()
+		{
+			ApplicationUserContext userContext = LogIn();
+			AppCurrencyTaxBox amount = null;
+			decimal balance = 0m;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			{
+				var expenses = Field<PassengerVehicleExpenses>(form, "viewExpenses");
+				WhileOpen<PassengerVehicleExpenseDetailForm>(
+					() => Invoke(expenses, "ViewContainer_CommandInvoked", expenses, new CommandEventArgs(UIMenuItems.VehicleExpenseNew)),
+					detail =>
+					{
+						var view = Field<PassengerVehicleExpenseDetail>(detail, "vehicleExpenseDetail");
+						amount = Field<AppCurrencyTaxBox>(view, "CurrencyField");
+						((AppTextBox)amount).Value = "400";
+						Invoke(amount, "OnTextBoxValidating", new System.ComponentModel.CancelEventArgs());
+						balance = Field<AppDecimalBox>(view, "BalanceAmountField").Value;
+						detail.Close();
+					});
+			}
+			Assert.Equal(TaxStatusEnum.Exclusive, amount.TaxStatusEnum);
+			Assert.Equal(60m, amount.TaxAmount);
+			Assert.Equal(460m, balance);
+		}
+
 		// The Attachments tab, as its selection loads it (InitializeViewAttachments), waited for.
 		private static void ShowAttachments(VehicleFormBase form)
 		{

@@ -26,8 +26,9 @@ namespace Welvorio.Package.Core.DataObjects
         BaseNoTax,
         ExcInc,
         Excluded,
-        ExcludingTax,
-        ExcludingTaxIn,
+        // Tax excluded: the Exclusive status above (a numeric amount). The next member keeps its value.
+        ExcludingTax = Exclusive,
+        ExcludingTaxIn = 2021,
         ExclusiveComparative,
         ExclusiveStatutory,
         GST,
