@@ -180,6 +180,34 @@ namespace Dealership.Tests
 				}
 			}
 		}
+
+		// The Vehicles tab's price and the Writebacks tab's writeback: the summary's Vehicles and Writebacks
+		// lines show them and the writebacks row the new price (the form compared neither view's command).
+		[Fact]
+		public void VehiclePriceAndWritebackChangeTheSummary()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOSale sale = trade.SelectSale(saleId, true);
+			DOSaleVehicle saleVehicle = trade.CreateSaleVehicle(sale, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true), SaleVehicleType.Sale);
+			saleVehicle.SalePriceTaxStatusEnum = TaxStatusEnum.Zero;
+			sale.SaleVehicles.Add(saleVehicle);
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				TestState.Field<AppCurrencyTaxBox>(AllControls(form).OfType<PassengerSaleVehicleSale>().Single(), "salePriceEditor").Value = 25000m;
+				PassengerSaleVehicleWriteback writeback = AllControls(form).OfType<PassengerSaleVehicleWriteback>().Single();
+				Assert.Contains(25000m.ToString("N2"), TestState.Field<AppLabel>(writeback, "labelSalePrice").Caption);
+				TestState.Field<AppCurrencyTaxBox>(writeback, "textBoxWritebackAmount").Value = 500m;
+
+				string[] lines = AllControls(AllControls(form).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
+				Assert.NotEqual(0m, sale.SummarySaleAmount);
+				Assert.NotEqual(0m, sale.SummarySaleWritebackAmount);
+				Assert.Equal(sale.SummarySaleAmount.ToString("N2"), lines[Array.IndexOf(lines, "Vehicles") + 1]);
+				Assert.Equal(sale.SummarySaleWritebackAmount.ToString("N2"), lines[Array.IndexOf(lines, "Writebacks") + 1]);
+			}
+		}
+
 		// The vehicle form's Activities, Passenger Quote: the quote shows its vehicle, and its vehicle
 		// view's Add opens the vehicle picker.
 		[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -87,7 +88,8 @@ namespace Dealership.Tests
 		}
 
 		// Browse sales (Home's Sales tab): the user searches for a sale's number in the dealership's sales
-		// and the tab's grid lists it (the grid's layout is the sales list's, ViewDefinitions.MainSale).
+		// and the tab's grid lists it (the grid's layout is the sales list's, ViewDefinitions.MainSale),
+		// with its salesperson (the search left the results' salesperson unread).
 		[Fact]
 		public void SalesTabFindListsASavedSale()
 		{
@@ -110,6 +112,7 @@ namespace Dealership.Tests
 					var grid = Field<ViewContainer>(tab, "viewContainer");
 					TestState.PumpUntil(() => grid.HasItem(sale.SaleId), 60);
 					Assert.True(grid.HasItem(sale.SaleId));
+					Assert.Contains(TestState.AllControls(grid).OfType<DataGridView>().Single().Rows[0].Cells.Cast<DataGridViewCell>(), cell => Equals(cell.Value, "Seller"));
 				}
 			});
 		}

@@ -833,7 +833,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         return;
       }
 
-      if (args.Command == CommandText.LauCmdRecalculateTax || args.Command == CommandText.LauCmdFinanceChanged)
+      if (args.Command == CommandText.LauCmdRecalculateTax || args.Command == CommandText.LauCmdFinanceChanged || args.Command == CommandText.LauCmdWritebackChanged)
       {
         // Payment insurance is recalculated only when its product has a calculated sale price.
         var saleProduct = sale.GetSaleProduct(ProductClass.PaymentInsurance);
@@ -860,6 +860,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       if (args.Command == CommandText.LauCmdRecalculateChg)
       {
         mfRefreshUi(sale, this.vwPayments);
+        mfHandleSaleFormCommand(sender, new CommandEventArgs(CommandText.LauCmdRecalculateTax));
         return;
       }
 

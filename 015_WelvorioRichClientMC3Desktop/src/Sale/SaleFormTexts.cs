@@ -74,8 +74,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdRecalculateTax = "PassengerSaleSummaryMode_ComboBoxChanged_AppCommandEventHandler";
         // The finance view (012 PassengerQuotePayments) raises this for a changed amount or term; the form recalculates as for LauCmdRecalculateTax.
         internal const string LauCmdFinanceChanged = "PropertyChanged";
+        // The writebacks view (012 PassengerSaleWritebacks) raises this for a changed writeback; the form recalculates as for LauCmdRecalculateTax.
+        internal const string LauCmdWritebackChanged = "CommandRecalculateVehicles";
         internal const string LauCmdReferralMethodNew = "LauCmdReferralMethodNew";
-        internal const string LauCmdRefreshWritebacks = "LauCmdRefreshWritebacks";
+        // The vehicles view raises this for a changed price; the writebacks view shows each vehicle's price.
+        internal const string LauCmdRefreshWritebacks = Commands.CalculatePrice;
         internal const string LauCmdReportsPrefix = "LauCmdReportsPrefix";
         internal const string LauCmdSaleCustomerEdit = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerEdit;
         internal const string LauCmdSaleCustomerNewCompany = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerCompanyAdd;
