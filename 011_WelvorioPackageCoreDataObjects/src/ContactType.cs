@@ -7,7 +7,6 @@ namespace Welvorio.Package.Core.DataObjects
     public enum ContactType
     {
         Undefined = 0,
-        Unknown = Undefined,
         Employee = 1,
         User = Employee,
         Customer = 2,

@@ -633,7 +633,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
             GetBFTrade(CurrentUserContext);
 
             var dlgContactSearch = new ContactSearchDialog(CurrentUserContext,
-                currentContact.ContactType, ContactType.Unknown);
+                currentContact.ContactType, ContactType.Undefined);
             DialogResult result = dlgContactSearch.ShowDialog(this);
             if (result == DialogResult.OK
                 && dlgContactSearch.SelectedCustomerIds.Length > 0)
@@ -709,7 +709,7 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
             GetBFTrade(CurrentUserContext);
 
             var dlgCompanySearch = new ContactSearchDialog(CurrentUserContext,
-                ContactType.Unknown, currentContact.ContactType);
+                ContactType.Undefined, currentContact.ContactType);
             DialogResult result = dlgCompanySearch.ShowDialog(this);
             if (result == DialogResult.OK
                 && dlgCompanySearch.SelectedCustomerIds.Length > 0)
