@@ -15,6 +15,7 @@ using Welvorio.RichClient.MC3Desktop;
 using Welvorio.RichClient.MC3Desktop.Administration.Manufacturer;
 using Welvorio.RichClient.MC3Desktop.Administration.Model;
 using Welvorio.RichClient.MC3Desktop.Administration.User;
+using Welvorio.RichClient.MC3Desktop.Administration.UserRole;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -153,6 +154,48 @@ namespace Dealership.Tests
 				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
 				Assert.Equal(make.Id, Field<AppComboBox>(basics, "cboManuId").SelectedGuid);
 				Assert.Equal(model.Id, Field<AppComboBox>(basics, "cboModelId").SelectedGuid);
+			}
+		}
+
+		// Manage Contact Assignments › Responsible for Task (the user role wizard): a role saved with
+		// two notification groups ticked is opened again with those two ticked. The seeded group list
+		// held All (-1) and the members added for the rules, whose bits the groups share, and the
+		// role editor ticks every group whose bits the role's meet; BusinessManager and VehicleXchange
+		// made AllGroups (65540), which the editor showed as its All box ticked.
+		[Fact]
+		public void RoleIsOpenedAgainWithTheNotificationGroupsItWasSavedWith()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			// A database made before the seed left those rows out.
+			using (var connection = new SqlConnection(SqlStandInTests.ConnectionString))
+			{
+				connection.Open();
+				var rows = new SqlCommand("delete from LookupInternal where Collection = @p0 and Member in (-1, 65537, 65538, 65539, 65540)", connection);
+				rows.Parameters.AddWithValue("@p0", (int)LookupInternalCollection.NotificationGroup);
+				rows.ExecuteNonQuery();
+			}
+			TestState.InvalidateCaches();
+			string name = "role " + Guid.NewGuid().ToString("N");
+			string[] ticked = { "BusinessManager", "VehicleXchange" };
+			using (var wizard = new WizardUserRole(context, VehicleClass.None))
+			{
+				wizard.Show();
+				Named<Button>(wizard, "btnAdd").PerformClick();
+				Named<AppTextBox>(wizard, "mileName").Value = name;
+				var groups = Named<AppCheckedListBox>(wizard, "mileNotificationGroup");
+				for (int i = 0; i < groups.Items.Count; i++)
+				{
+					groups.SetItemChecked(i, ticked.Contains(((DOLookupInternal)groups.Items[i]).Name));
+				}
+				Named<Button>(wizard, "btnNext").PerformClick();
+			}
+
+			var wizardContext = new WizardContextUserRole(context, VehicleClass.None);
+			wizardContext.CurrentEntity = new BFEnvironment(context).SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.UserRole).Cast<DOLookupExternal>().Single(role => role.Name == name);
+			using (var step = new WizardStepUserRoleEdit(context, wizardContext))
+			{
+				step.WizardOpened(AppWizardButton.Next);
+				Assert.Equal(ticked, Named<AppCheckedListBox>(step, "mileNotificationGroup").SelectedValues.Cast<DOLookupInternal>().Select(group => group.Name).OrderBy(group => group));
 			}
 		}
 	}

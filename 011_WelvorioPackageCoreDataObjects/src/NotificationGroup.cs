@@ -39,7 +39,7 @@ namespace Welvorio.Package.Core.DataObjects
         Opportunity,
         StockFeed,
         Unknown,
-        // Members that the administration views (012) name.
-        AllGroups
+        // Members that the administration views (012) name: the role editor's All box, every group.
+        AllGroups = All
     }
 }
