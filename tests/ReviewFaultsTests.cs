@@ -182,7 +182,7 @@ namespace Dealership.Tests
 		}
 
 		// Administration, currencies: the edit step, reached from the list as its Edit button does,
-		// saves the edited rate through the wizard's forward button.
+		// saves the edited rate, with the six places its box edits, through the wizard's forward button.
 		[Fact]
 		public void CurrencyWizardEditStepSavesTheEditedCurrency()
 		{
@@ -206,13 +206,13 @@ namespace Dealership.Tests
 
 				AppDecimalBox rate = AllControls(wizard).OfType<AppDecimalBox>().Single();
 				Assert.Equal(1.5m, rate.Value);
-				rate.Value = 2.25m;
+				rate.Value = 0.588235m;
 				AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
 
 				Assert.Single(AllControls(wizard).OfType<ListAction>());
 			}
 			DOCurrency saved = (DOCurrency)database.SelectWhereSingleObject(typeof(DOCurrency), "currencyid = {0}", currency.Id);
-			Assert.Equal(2.25m, saved.ExchangeRate);
+			Assert.Equal(0.588235m, saved.ExchangeRate);
 			}
 			finally
 			{
