@@ -217,7 +217,7 @@ namespace Dealership.Tests
 			// The exchange rate form then saves the rate it was given.
 			usd.ExchangeRate = retrieved.ExchangeRate;
 			new BFEnvironment(Session()).SaveCurrency(null, usd);
-			Assert.Equal(0.5882m, database.SelectWhere(typeof(DOCurrency), "CurrencyId = {0}", usd.CurrencyId).Cast<DOCurrency>().Single().ExchangeRate);
+			Assert.Equal(0.588235m, database.SelectWhere(typeof(DOCurrency), "CurrencyId = {0}", usd.CurrencyId).Cast<DOCurrency>().Single().ExchangeRate);
 		}
 
 		// PribeLia: the dealer signs in, a product is put on a listing, and the dealer's listings read
