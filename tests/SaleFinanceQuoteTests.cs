@@ -167,6 +167,37 @@ namespace Dealership.Tests
 			Assert.True(pickerOpened);
 		}
 
+		// A contact's Deliver proposal, Products: the finance company list's Add New makes a company that
+		// the quote offers as its finance company; Finance Company Defaults, answered Yes, takes it off.
+		[Fact]
+		public void QuoteFinanceCompanyAddNewAndRemove()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			string name = "quote financier " + Guid.NewGuid().ToString("N");
+			var shown = new List<string>();
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				Field<TabControl>(quote, "tabMain").SelectedTab = Field<TabPage>(quote, "tabPageProducts");
+				PassengerQuotePayments finance = AllControls(quote).OfType<PassengerQuotePayments>().Single();
+				Timer answer = Answer(DialogResult.Yes, shown);
+				WhileOpen<CompanyForm>(() => Invoke(finance, "cmbCompany_AddNewSelected", finance, EventArgs.Empty), made =>
+				{
+					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "companyNameTextBox").Value = name;
+					AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+				});
+				Guid financier = sale.SaleFinance.FinCompanyId;
+				Field<Button>(finance, "btnLoadFinanceCompanyDefaults").PerformClick();
+				answer.Stop();
+				quote.Close();
+
+				Assert.Equal(name, new BFCompany(userContext).SelectContactBase(financier, true).Name);
+				Assert.Equal(new[] { "Select " + name + " as the finance company?", "Remove the finance company?" }, shown);
+				Assert.Equal(Guid.Empty, sale.SaleFinance.FinCompanyId);
+			}
+		}
+
 		// Contacts tab: the row menu of an inactive contact offers Activate in Deactivate's place.
 		[Fact]
 		public void ContactsRowMenuReadsActivateForAnInactiveContact()

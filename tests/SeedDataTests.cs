@@ -106,8 +106,8 @@ namespace Dealership.Tests
 		}
 
 		// Home's finance command opens the quick finance form on a new finance application for a new
-		// contact; its OK submits the application (PrimeFinance, the DorsaFen extension's other name)
-		// to DorsaFen, the stand-in, which keeps it: it offers the application's withdraw reasons.
+		// contact, with the user's dealership; its OK submits the application (PrimeFinance, the DorsaFen
+		// extension's other name) to DorsaFen, the stand-in, which keeps it: it offers the application's withdraw reasons.
 		[Fact]
 		public void QuickFinanceFormSubmitsTheApplicationToDorsaFen()
 		{
@@ -145,6 +145,7 @@ namespace Dealership.Tests
 			var sale = (DOSale)quick.CurrentDataObject;
 			Assert.NotEqual(Guid.Empty, sale.ExternalSystemId);
 			Assert.Equal(ExtenSpecKey.DorsaFen, sale.ExternalSystemProviderType);
+			Assert.Equal(userContext.OwnerCompanyId, sale.CompanyId);
 			Assert.NotEmpty(new BFDealbuilder(userContext).GetWithdrawReasons(sale, ExtenSpecKey.DorsaFen));
 		}
 

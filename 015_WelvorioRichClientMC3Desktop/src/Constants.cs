@@ -21,7 +21,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string ButtonProductLevel4WarrantyRemove = "Button product level 4 warranty remove";
         public const string ButtonReferralMethodAdd = "Button referral method add";
         public const string ButtonRegiserSalePayment = "Button regiser sale payment";
-        public const string ButtonSaleCompanyCreate = "Button sale company create";
+        public const string ButtonSaleCompanyCreate = "AppSelectCompanyBase";
         public const string ButtonSaleContactCreate = ViewCommands.SaleCustomerContactAdd;
         public const string ButtonSaleCustomerCompanyCreate = ViewCommands.SaleCustomerCompanyAdd;
         public const string ButtonSaleCustomerEdit = ViewCommands.SaleCustomerEdit;
@@ -70,7 +70,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandAdministrationPricingWholesaler = "CommandAdministrationPricingWholesaler";
         public const string CommandAdministrationProductEmails = ViewCommands.ToolsEmails;
         public const string CommandAdministrationScheduleTasks = ViewCommands.ToolsTaskPlanner;
-        public const string CommandCompanyFind = "CommandCompanyFind";
+        public const string CommandCompanyFind = "CostEstSupplierChanged";
         public const string CommandContactDelete = ViewCommands.ContactDelete;
         public const string CommandContactDisable = ViewCommands.ContactDeactivate;
         public const string CommandContactEnable = ViewCommands.ContactActivate;
@@ -116,7 +116,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandReportSummarySheet = ViewCommands.ReportVehicleSummarySheet;
         public const string CommandReportTelvaRexVehicle = ViewCommands.ReportTelvaRexVehicleReport;
         public const string CommandReportVosa = ViewCommands.ReportVOSA;
-        public const string CommandSaleCompanyDelete = "CommandSaleCompanyDelete";
+        public const string CommandSaleCompanyDelete = "LoadFinanceCompanyDefaults";
         public const string CommandSaleFinanceApplicationQuickQuote = "CommandSaleFinanceApplicationQuickQuote";
         public const string CommandSaleOpen = "CommandSaleOpen";
         public const string CommandSaleProductCatalogCreate = "CommandSaleProductCatalogCreate";

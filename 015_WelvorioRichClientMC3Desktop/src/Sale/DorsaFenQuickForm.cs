@@ -139,6 +139,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
         protected override void BindFormData(DOBase dataObject)
         {
+            base.BindFormData(dataObject);
         }
 
         /// <summary>
