@@ -142,6 +142,44 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The check dialog's Update Check shows the vehicle's check in the report window, which loads
+		// the downloaded document (it was flagged "text/html", so the window ran an empty spec: "Value
+		// cannot be null. Parameter name: stream").
+		[Fact]
+		public void HistoryCheckShownInTheReportWindowWithNoMessage()
+		{
+			System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			var shown = new System.Collections.Generic.List<string>();
+			Timer answer = null;
+			try
+			{
+				ApplicationUserContext userContext = LogIn();
+				DOVehicle vehicle = StockVehicle(userContext, "DZC123");
+				var bfDealerzone = new BFDealerzone(userContext);
+				bfDealerzone.GenerateVehicleCheckReport(bfDealerzone.GetVehicleCheckPricing().Cast<DOLookupExternal>().Single(price => price.Code == "Basic"), vehicle);
+				using (var dialog = new DealerzoneVehicleCheckForm(userContext, vehicle, false, true, true))
+				{
+					dialog.Show();
+					answer = Answer(DialogResult.OK, shown);
+					Invoke(dialog, "bUpdateReport_Click", null, EventArgs.Empty);
+					var viewer = Application.OpenForms.OfType<Welvorio.RichClient.MC3Controls.View.Report.ReportForm>().Single();
+					var view = Field<GrapeCity.ActiveReports.Viewer.Win.Viewer>(Field<Welvorio.RichClient.MC3Controls.View.Report.ReportDocument>(viewer, "reportDocument"), "reportViewer");
+					object blank = view.Document;
+					PumpUntil(() => view.Document != blank || shown.Count > 0, 60);
+					viewer.Dispose();
+					Assert.Empty(shown);
+					Assert.NotSame(blank, view.Document);
+				}
+			}
+			finally
+			{
+				answer?.Dispose();
+				System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
 		// Purchase › Trade › Trade Acquisition: the dialog offers the stand-in's MR13C product for the
 		// vehicle; lodged, the acquisition is found for the vehicle, and its reversal (the reversal
 		// dialog's reasons) takes it back.
