@@ -10,8 +10,10 @@ using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Accounting;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.ProductFamily;
+using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 using static Dealership.Tests.TestState;
@@ -62,6 +64,34 @@ namespace Dealership.Tests
 			Assert.Equal(supplier.ContactId, saved.SupplierId);
 			Assert.Equal(part.PartId, saved.PartId);
 			Assert.Equal(mark, saved.Description);
+		}
+
+		// Vehicle form › Transfer › Inbox › New: the vehicle's order, saved by its form (approved, the
+		// seed setting no approval step), is an estimate expense of the vehicle that the vehicle
+		// form's Expenses tab lists (the order's expense type, Others, had a value of its own, which
+		// the tab's standard and after-sale expenses left out).
+		[Fact]
+		public void VehiclesApprovedOrderIsListedInItsExpenses()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("Orders");
+			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
+			string mark = "i61po" + Guid.NewGuid().ToString("N");
+			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + mark, Active = true };
+			Database().Save(null, supplier);
+			DOAccPurchaseOrder order = new BFAccounting(userContext).CreatePurchaseOrder(vehicle, supplier);
+			order.Description = mark;
+			using (var form = new PurchaseOrderForm(userContext, order))
+			{
+				form.Show();
+				form.Save();
+			}
+
+			DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, saved))
+			{
+				DataGridView grid = AllControls(Field<PassengerVehicleExpenses>(form, "viewExpenses")).OfType<DataGridView>().Single();
+				Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), row => row.Cells.Cast<DataGridViewCell>().Any(cell => (cell.Value as string) == mark));
+			}
 		}
 
 		// A product family for payment insurance, added from the family list, gets a product through

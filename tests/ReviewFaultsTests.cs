@@ -49,7 +49,7 @@ namespace Dealership.Tests
 			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },
 			{ typeof(TaskStatus), new[] { "Complete", "Due" } },
 			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate", "Stock" } },
-			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale", "ImportCost1", "ImportCost2", "ImportCost3", "ImportCost4", "ImportCost5", "LocalCost1", "LocalCost2", "LocalCost3", "LocalCost4", "LocalCost5", "LocalCostTax", "Other" } },
+			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale", "ImportCost1", "ImportCost2", "ImportCost3", "ImportCost4", "ImportCost5", "LocalCost1", "LocalCost2", "LocalCost3", "LocalCost4", "LocalCost5", "LocalCostTax", "Other", "Others" } },
 			{ typeof(VehicleDuplicateDetectionMethod), new[] { "None", "OnInsert", "OnInsertAndUpdate" } },
 			{ typeof(ProductClass), new[] { "None", "NotSet", "Undefined", "Unspecified", "GAP", "Gap", "Maintenance", "WarrantyExtended", "DocumentSignatureRequest" } },
 			{ typeof(ReportSpecFunction), new[] { "NotSet", "Unknown" } },

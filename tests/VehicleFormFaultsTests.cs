@@ -41,7 +41,7 @@ namespace Dealership.Tests
 		}
 
 		/// <summary>A saved stock vehicle (status OnYard, a registration, a price), read as the Vehicles tab opens it.</summary>
-		private static DOVehicle StockVehicle(ApplicationUserContext userContext)
+		internal static DOVehicle StockVehicle(ApplicationUserContext userContext)
 		{
 			var bfEnvironment = new BFEnvironment(userContext);
 			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 2800000 + new Random().Next(100000), RegNo = "TST" + new Random().Next(1000), RetailPriceAmount = 15000m, Active = true };

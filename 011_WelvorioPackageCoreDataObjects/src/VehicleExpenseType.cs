@@ -44,7 +44,8 @@ namespace Welvorio.Package.Core.DataObjects
         FreightIn,
         // The rules' five import and six local purchase cost lines (their summary's import and local
         // purchase costs) are the import and local members above, in order; the rules' Other is the
-        // standard expense (their summary's standard expenses). The members after keep their values.
+        // standard expense (their summary's standard expenses), and so is Others, a purchase order's
+        // expense (the vehicle's expenses list shows it). The members after keep their values.
         ImportCost1 = ImportVehicleCost,
         ImportCost2 = ImportAgentFee,
         ImportCost3 = ImportFreight,
@@ -74,8 +75,8 @@ namespace Welvorio.Package.Core.DataObjects
         None,
         OriginalPurchase,
         Other = StandardExpense,
-        Others = 2098,
-        Prepare,
+        Others = StandardExpense,
+        Prepare = 2099,
         PurchaseAdjustment,
         PurchaseCost,
         PurchaseOthers,
