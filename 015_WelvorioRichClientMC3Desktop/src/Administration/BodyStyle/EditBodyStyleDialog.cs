@@ -114,7 +114,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.BodyStyle
             // AppButtonCancel
             // 
             this.AppButtonCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.AppButtonCancel.Caption = "取消";
+            this.AppButtonCancel.Caption = "Cancel";
             this.AppButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.AppButtonCancel.Location = new System.Drawing.Point(532, 14);
             this.AppButtonCancel.Name = "_appButtonCancel";
@@ -124,7 +124,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.BodyStyle
             // AppButtonOk
             // 
             this.AppButtonOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.AppButtonOk.Caption = "接受";
+            this.AppButtonOk.Caption = "Accept";
             this.AppButtonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.AppButtonOk.Location = new System.Drawing.Point(441, 14);
             this.AppButtonOk.Name = "_appButtonOk";
@@ -195,7 +195,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.BodyStyle
             // 
             // _LabelTitle
             // 
-            this._LabelTitle.Caption = "输入车身类型";
+            this._LabelTitle.Caption = "Enter body style";
             this._LabelTitle.Dock = System.Windows.Forms.DockStyle.Fill;
             this._LabelTitle.Location = new System.Drawing.Point(20, 10);
             this._LabelTitle.Name = "_labelTitle";
