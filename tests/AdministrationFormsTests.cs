@@ -13,6 +13,7 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.Dealership;
+using Welvorio.RichClient.MC3Desktop.Administration.Letter;
 using Welvorio.RichClient.MC3Desktop.Administration.Transmission;
 using Welvorio.RichClient.MC3Desktop.Administration.User;
 using Welvorio.RichClient.MC3Desktop.Administration.Report;
@@ -502,6 +503,34 @@ namespace Dealership.Tests
 
             var listed = new BFEnvironment(userContext).SelectLookupExternalCollectionAdmin(VehicleClass.PowerSport, LookupExternalCollection.VehicleTransmission);
             Assert.Contains(listed.Cast<DOLookupExternal>(), lookup => lookup.Name == name);
+        }
+
+        // Letter templates (Home's letters command → WizardLetter): a letter typed in the edit step's designer is
+        // saved as its rich text (a T-SQL string keeps its backslashes) and the designer shows that text again.
+        [Fact]
+        public void LetterWizardSavesTheDesignedLetter()
+        {
+            var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            var environment = new BFEnvironment(userContext);
+            var wizardContext = new WizardContextLetter(userContext, VehicleClass.PassengerVehicle);
+            DOReportSpec letter = environment.CreateReport(ReportSpecType.Letter);
+            wizardContext.CurrentEntity = letter;
+            using (var edit = new WizardStepLetterEdit(userContext, wizardContext))
+            {
+                edit.WizardOpened(AppWizardButton.Next);
+                Control view = Field<Control>(edit, "viewLetter");
+                Field<AppTextBox>(view, "txtLetterName").Value = "Welcome " + Guid.NewGuid().ToString("N");
+                WhileOpen<LetterDesignerForm>(() => Invoke(view, "btnDesignLetter_Click", view, EventArgs.Empty), designer =>
+                {
+                    AllControls(designer).OfType<RichTextBox>().Single().Text = "Dear customer, thank you for visiting.";
+                    designer.DialogResult = DialogResult.OK;
+                });
+                edit.Next();
+            }
+            using (var designer = new LetterDesignerForm(userContext, environment.SelectReportSpec(letter.Id).Comment, false))
+            {
+                Assert.Equal("Dear customer, thank you for visiting.", AllControls(designer).OfType<RichTextBox>().Single().Text.TrimEnd());
+            }
         }
     }
 }

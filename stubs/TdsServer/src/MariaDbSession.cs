@@ -27,9 +27,10 @@ namespace TdsServer
 			builder.IgnoreCommandTransaction = true;
 			builder.GuidFormat = MySqlGuidFormat.Char36;
 			builder.DefaultCommandTimeout = 0;
+			builder.NoBackslashEscapes = true;
 			connection = new MySqlConnection(builder.ConnectionString);
 			connection.Open();
-			Run("set session sql_mode = 'MSSQL'");
+			Run("set session sql_mode = 'MSSQL,NO_BACKSLASH_ESCAPES'");
 		}
 
 		public string Database
