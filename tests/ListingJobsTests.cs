@@ -94,7 +94,7 @@ namespace Dealership.Tests
 		}
 
 		// Advert specifications (Home's configure adverts command): Add, a name, then Finish saves the spec,
-		// and the wizard's list shows it.
+		// and the wizard's list shows it with its edit and print templates.
 		[Fact]
 		public void AdvertSpecWizardSavesAndListsASpec()
 		{
@@ -124,7 +124,7 @@ namespace Dealership.Tests
 				typeof(Home).GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { home, new CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandAdministrationConfigureAdverts) });
 				drive.Stop();
 			}
-			Assert.Contains(listed, spec => spec.Name == name);
+			Assert.Contains(listed, spec => spec.Name == name && spec.EditTemplateCaption == "None" && spec.PrintTemplateCaption == "None");
 		}
 	}
 }

@@ -35,7 +35,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOAdvertSpec SelectAdvertSpec(Guid id)
 		{
-			return (DOAdvertSpec)DAInterface.SelectById(typeof(DOAdvertSpec), id);
+			return PopulateAdvertSpec((DOAdvertSpec)DAInterface.SelectById(typeof(DOAdvertSpec), id));
 		}
 
 		/// <summary>
@@ -44,7 +44,24 @@ namespace Welvorio.Package.Core.BusinessRules
 		public DOBaseCollection SelectAdvertSpecs(Guid includeId, bool includeInactive)
 		{
 			DOBaseCollection advertSpecs = DAInterface.SelectOrderBy(typeof(DOAdvertSpec), "Name");
+			foreach (DOAdvertSpec advertSpec in advertSpecs)
+			{
+				PopulateAdvertSpec(advertSpec);
+			}
 			return includeInactive ? advertSpecs : advertSpecs.GetActiveItems(includeId);
+		}
+
+		/// <summary>
+		/// The spec's edit and print templates as their lookups (the spec list's captions, the advert items' pages).
+		/// </summary>
+		private DOAdvertSpec PopulateAdvertSpec(DOAdvertSpec advertSpec)
+		{
+			if (advertSpec != null)
+			{
+				advertSpec.EditTemplateLookup = BREnvironment.SelectLookupInternal(LookupInternalCollection.AdvertEditTemplate, (int)advertSpec.EditTemplate);
+				advertSpec.PrintTemplateLookup = BREnvironment.SelectLookupInternal(LookupInternalCollection.AdvertPrintTemplate, (int)advertSpec.PrintTemplate);
+			}
+			return advertSpec;
 		}
 
 		public void SaveAdvertSpec(DOAdvertSpec oldObject, DOAdvertSpec newObject)
