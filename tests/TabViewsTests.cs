@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -87,6 +88,34 @@ namespace Dealership.Tests
 			{
 				TestState.RestoreSingleRow(database, config, replaced);
 			}
+		}
+
+		// Notification inbox: Home's tab shows a notification of the user, and opening it (Home's go-to command,
+		// its form closed with Cancel) marks it read and keeps it listed.
+		[Fact]
+		public void HomeTabShowsANotificationWhichOpeningMarksRead()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("Inbox");
+			var workflow = new BFWorkflow(userContext);
+			string title = "Inbox " + Guid.NewGuid().ToString("N");
+			workflow.SaveNotification(title, "Seed Motors", string.Empty, "Service due", null, NotificationContentType.Html, "<p>Book it in</p>", NotificationGroup.Opportunity, new[] { userContext.OwnerId }, Guid.Empty, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(7), new DONotification.Action[0], 0, string.Empty, false);
+			DONotification notification = workflow.SearchNotifications().Cast<DONotification>().Single(item => item.Name == title);
+
+			using (var form = new Form())
+			using (var tab = new TabHome())
+			{
+				form.Controls.Add(tab);
+				tab.Initialize(userContext);
+				tab.Bind((DOBase)null);
+				Control item = AllControls(Field<Panel>(tab, "rightPanel")).Single(control => control.GetType().Name == "NotificationHeaderItem");
+				Assert.True(item.Height > 0);
+			}
+			using (var home = new Welvorio.RichClient.MC3Desktop.Home { CurrentUserContext = userContext })
+			{
+				WhileOpen<Welvorio.RichClient.MC3Controls.View.Notification.NotificationForm>(() => Invoke(home, "InvokeCommand", home, new Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandNotificationGoto) { DataObject = notification }), viewer => viewer.DialogResult = DialogResult.Cancel);
+			}
+			DONotification listed = workflow.SearchNotifications().Cast<DONotification>().Single(item => item.Name == title);
+			Assert.True(listed.IsReadBy(userContext.OwnerId));
 		}
 	}
 }

@@ -11,12 +11,13 @@ namespace Welvorio.Package.Core.DataObjects
         DismissCategory = 0x10,
         Help = 0x20,
         Action = 0x40,
-        // Members that the business rules (010) name.
-        ActionInvokeAction,
-        ActionMarkAsClosed,
-        ActionMarkAsRead,
-        // Members that Home (015) names.
-        Snoozed,
-        UnRead
+        // The business rules' (010) names of the commands above, which they test bit by bit: a read notification
+        // is expanded, a closed one dismissed (Home dismisses on Ignore and Abort), an actioned one's action run.
+        ActionInvokeAction = Action,
+        ActionMarkAsClosed = Dismiss,
+        ActionMarkAsRead = Expand,
+        // Members that Home (015) names, on bits of their own.
+        Snoozed = 0x80,
+        UnRead = 0x100
     }
 }

@@ -357,6 +357,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
             NotificationListItem1.ShortDesc = "";
             NotificationListItem1.Signature = "";
             NotificationListItem1.Size = new Size(300, 209);
+            NotificationListItem1.PaintSize = new Size(300, 209);
             NotificationListItem1.TabIndex = 0;
             NotificationListItem1.Title = "";
             NotificationListItem1.Click += new EventHandler(NotificationItem_Click);
