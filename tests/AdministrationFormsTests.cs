@@ -511,10 +511,7 @@ namespace Dealership.Tests
         public void LetterWizardSavesTheDesignedLetter()
         {
             var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
-            var environment = new BFEnvironment(userContext);
-            var wizardContext = new WizardContextLetter(userContext, VehicleClass.PassengerVehicle);
-            DOReportSpec letter = environment.CreateReport(ReportSpecType.Letter);
-            wizardContext.CurrentEntity = letter;
+            var wizardContext = new WizardContextLetter(userContext, VehicleClass.PassengerVehicle) { CurrentEntity = new BFEnvironment(userContext).CreateReport(ReportSpecType.Letter) };
             using (var edit = new WizardStepLetterEdit(userContext, wizardContext))
             {
                 edit.WizardOpened(AppWizardButton.Next);
@@ -527,7 +524,7 @@ namespace Dealership.Tests
                 });
                 edit.Next();
             }
-            using (var designer = new LetterDesignerForm(userContext, environment.SelectReportSpec(letter.Id).Comment, false))
+            using (var designer = new LetterDesignerForm(userContext, new BFEnvironment(userContext).SelectReportSpec(wizardContext.CurrentEntity.Id).Comment, false))
             {
                 Assert.Equal("Dear customer, thank you for visiting.", AllControls(designer).OfType<RichTextBox>().Single().Text.TrimEnd());
             }
