@@ -113,6 +113,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DorsaFenQuickForm quick = null;
+			Form message = null;
 			int ticks = 0;
 			var timer = new Timer { Interval = 150 };
 			timer.Tick += (sender, e) =>
@@ -122,7 +123,7 @@ namespace Dealership.Tests
 				{
 					// The message that follows the submission (or a hang): closed.
 					if (top != null && !(top is Home))
-						top.Close();
+						(message = top).Close();
 					return;
 				}
 				DorsaFenQuickForm form = Application.OpenForms.OfType<DorsaFenQuickForm>().FirstOrDefault();
@@ -145,6 +146,8 @@ namespace Dealership.Tests
 			var sale = (DOSale)quick.CurrentDataObject;
 			Assert.NotEqual(Guid.Empty, sale.ExternalSystemId);
 			Assert.Equal(ExtenSpecKey.DorsaFen, sale.ExternalSystemProviderType);
+			// The message that follows shows the application's link, DorsaFen's address for it.
+			Assert.Contains("http://127.0.0.1:10112/app/applications/" + sale.ExternalSystemId, AllControls(message).OfType<TextBox>().Single().Text);
 			Assert.Equal(userContext.OwnerCompanyId, sale.CompanyId);
 			Assert.NotEmpty(new BFDealbuilder(userContext).GetWithdrawReasons(sale, ExtenSpecKey.DorsaFen));
 		}

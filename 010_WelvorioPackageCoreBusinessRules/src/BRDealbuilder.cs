@@ -420,7 +420,8 @@ namespace Welvorio.Package.Core.BusinessRules
         /// Sends the sale to DorsaFen as a new pre-filled application: the customer, the primary
         /// sale vehicle, the active protection products (insurance as MVI, payment as PPI, equity as
         /// GAP, loan protection as LPI, incl. tax) and the finance amount and term. The sale is then
-        /// linked to the application; with saveSale that link is saved.
+        /// linked to the application; with saveSale that link is saved, without it (the quick finance
+        /// form) the sale's friendly id carries the application's address from DorsaFen's reply.
         /// </summary>
         public void SubmitToFinanceProvider(DOSale sale, ExtenSpecKey finProvider, bool saveSale)
         {
@@ -473,7 +474,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             DOSale saleCopy = (DOSale)sale.Copy();
             sale.ExternalSystemId = result.ApplicationId;
-            sale.FriendlyExternalSystemId = result.ApplicationId.ToString();
+            sale.FriendlyExternalSystemId = saveSale ? result.ApplicationId.ToString() : result.FinAppUrl;
             sale.ExternalSystemProviderType = finProvider;
             if (saveSale)
             {
