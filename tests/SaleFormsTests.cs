@@ -130,7 +130,7 @@ namespace Dealership.Tests
 
 		// The product search offers the class asked for (issue 61): ProductClass.None, the sale's Products tab's,
 		// gives the general products, not a product of another class with the same word nor the none product
-		// (empty id); the add-on class its add-on.
+		// (empty id); the add-on class its add-on. A word of the description, which the rows show, finds it too (issue 64).
 		[Fact]
 		public void ProductSearchOffersTheClassAskedFor()
 		{
@@ -138,11 +138,12 @@ namespace Dealership.Tests
 			string word = "i61" + Guid.NewGuid().ToString("N");
 			DOProduct general = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
 			general.Reference = word + " mats";
+			general.Description = "Floor mats, set of four";
 			trade.SaveProduct(null, general);
 			DOProduct addOn = trade.CreateProduct(ProductClass.AddOnProduct, ProductSubClass.AddOns);
 			addOn.Reference = word + " warranty";
 			trade.SaveProduct(null, addOn);
-			Assert.Equal(new[] { general.ProductId }, trade.SearchProducts(ProductClass.None, null, null, word).Ids);
+			Assert.Equal(new[] { general.ProductId }, trade.SearchProducts(ProductClass.None, null, null, word + " floor").Ids);
 			Assert.Equal(new[] { addOn.ProductId }, trade.SearchProducts(ProductClass.AddOnProduct, null, null, word).Ids);
 			Assert.DoesNotContain(Guid.Empty, trade.SearchProducts(ProductClass.None, null, null, string.Empty).Ids);
 		}

@@ -130,14 +130,14 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		/// <summary>
 		/// The active products of the class (None and Undefined are General's, the sale forms' general search), not the none
-		/// product (empty id), whose caption, name, reference or variant holds every
+		/// product (empty id), whose caption, name, reference, description or variant holds every
 		/// word of the query (any product for an empty query), with their related records loaded.
 		/// </summary>
 		public DOBaseCollection SearchProducts(ProductClass productClass, string query)
 		{
 			string[] words = (query ?? string.Empty).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			DOBaseCollection products = this.SelectAllProducts().GetItems<DOProduct>(o => o.ProductClass == productClass && o.ProductId != Guid.Empty && o.Active
-				&& Array.TrueForAll(words, w => w.ContainsString(o.FullCaption, o.Name, o.Reference, o.ProductVariant)));
+				&& Array.TrueForAll(words, w => w.ContainsString(o.FullCaption, o.Name, o.Reference, o.Description, o.ProductVariant)));
 			foreach (DOProduct product in products)
 				this.PopulateProduct(product);
 			return products;
