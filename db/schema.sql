@@ -418,13 +418,13 @@ create procedure `spFetchOpportCustomerIndex?`(in ownerId varchar(36), in query 
   where CustNo = 1 and RowNo > (pageIndex - 1) * pageSize and RowNo <= pageIndex * pageSize order by RowNo;
 -- issue 26: the contact search (BRCompany.SearchContacts: the Contacts tab, the contact search, the suppliers and importers
 -- that look a party up): SearchContacts the contacts of a type, SearchCompanies the companies of a type (OrphanedContact,
--- 16384, those under no company, of any type) whose name (byName 0: or email, mobile or phone) is like the pattern;
+-- 16384, those under no company, of any type) whose name (a contact's: or first name; byName 0: or email, mobile or phone) is like the pattern;
 -- activeStatus -1 all, else those whose Active is it; not the none contact (empty id); as DOContactResult rows, by name.
 create procedure SearchContacts(in byName int, in pattern varchar(4000), in contactType int, in activeStatus int)
   select ContactId, c.ContactType, ParentId, SalesStatus, AccountOwnerId, FirstName, Name as LastName, MiddleName, PreferredName, Username, Phone, DirectDial, Mobile, PrimaryEmail, BirthDate, PhysicalCityId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version from Contact c
   where c.Deleted = 0 and c.ContactId <> '00000000-0000-0000-0000-000000000000' and (activeStatus = -1 or c.Active = activeStatus)
     and ((c.ContactType & contactType) <> 0 or contactType = 16384 and c.ParentId = '00000000-0000-0000-0000-000000000000')
-    and (c.Name like pattern or byName = 0 and (c.PrimaryEmail like pattern or c.Mobile like pattern or c.Phone like pattern))
+    and (c.Name like pattern or c.FirstName like pattern or byName = 0 and (c.PrimaryEmail like pattern or c.Mobile like pattern or c.Phone like pattern))
   order by c.Name;
 create procedure SearchCompanies(in byName int, in pattern varchar(4000), in companyType int, in activeStatus int)
   select ContactId, ContactType, ParentId, SalesStatus, AccountOwnerId, FirstName, Name as LastName, MiddleName, PreferredName, Username, Phone, DirectDial, Mobile, PrimaryEmail, BirthDate, PhysicalCityId, Name, Reference, Comment, Description, CreatedDate, CreatedBy, ModifiedDate, ModifiedBy, Active, Deleted, `Lock`, Version from Company c

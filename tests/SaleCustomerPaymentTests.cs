@@ -56,7 +56,7 @@ namespace Dealership.Tests
 			database.Save(null, vehicle);
 			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 36001, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i36 sale" };
 			database.Save(null, sale);
-			customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana", Name = "i36 customer " + suffix, Active = true };
+			customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana" + suffix, Name = "i36 customer " + suffix, Active = true };
 			database.Save(null, customer);
 			TestState.InvalidateCaches();
 
@@ -95,12 +95,13 @@ namespace Dealership.Tests
 			return timer;
 		}
 
-		// Basics' customer list: its menu's Find Customer searches the contact search view by the contact's name
-		// and picks it, which the list then shows.
+		// Basics' customer list: its menu's Find Customer searches the contact search view by the contact's first name
+		// (not its namesake's) and picks it, which the list then shows.
 		[Fact]
 		public void CustomerListMenuFindAddsThePickedContact()
 		{
 			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			SaleTabsTests.Database().Save(null, new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = customer.ParentId, FirstName = "Rena", Name = customer.Name, Active = true });
 			using (var home = new Home(userContext))
 			{
 				PassengerSaleForm form = OpenSale(home, saleId);
@@ -112,7 +113,7 @@ namespace Dealership.Tests
 					AppMenuItem find = menu.Items.OfType<AppMenuItem>().Single(item => item.Text == "Find Customer...");
 					TestState.WhileOpen<ContactSearchDialog>(
 						() => typeof(ViewContainer).GetMethod("OnMenuItemSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new Guid[0], find.Command }),
-						search => TestState.SearchAndPick(search, customer.Name, customer.ContactId));
+						search => TestState.SearchAndPick(search, customer.FirstName, customer.ContactId));
 
 					var sale = (DOSale)form.CurrentDataObject;
 					Assert.True(sale.SaleCustomersContains(customer.ContactId));
