@@ -116,5 +116,42 @@ namespace Dealership.Tests
 			Assert.IsType<ArgumentException>(stopped);
 			Assert.Contains("DealerbaseApiClientEx.UpdateHeader", stopped.StackTrace);
 		}
+
+		// Create on a spec that fails at once (the seeded Dealerzone spec, which no listing agent runs): the
+		// monitor shows the failure in a box of the screen's thread, whose OK closes it, and the run ends (shown
+		// from the run's thread before the monitor had its window, the box and the monitor were made there: the
+		// monitor stayed blank and the box took no click).
+		[Fact]
+		public void FailedCreateShowsItsErrorOnTheScreensThread()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
+			DOExportSpec spec = new BFInterface(userContext).SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec);
+			var boxThreads = new System.Collections.Generic.List<bool>();
+			using (Form host = new Form())
+			using (var answer = new Timer { Interval = 100 })
+			{
+				answer.Tick += (s, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().ToList().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
+					if (box == null)
+						return;
+					boxThreads.Add(box.InvokeRequired);
+					box.DialogResult = DialogResult.OK;
+				};
+				// The tab's Create fills the spec from its editor, then opens the monitor on it.
+				ExportParamStandard editor = new ExportParamStandard(userContext, spec);
+				host.Controls.Add(editor);
+				editor.Bind(spec);
+				editor.Fill(spec);
+				answer.Start();
+				using (ExportMonitorForm monitor = new ExportMonitorForm(userContext, spec))
+				{
+					monitor.Show();
+					PumpUntil(() => boxThreads.Count > 0 && !monitor.IsAlive, 30);
+					Assert.Equal(new[] { false }, boxThreads);
+					Assert.False(monitor.IsAlive);
+				}
+			}
+		}
 	}
 }

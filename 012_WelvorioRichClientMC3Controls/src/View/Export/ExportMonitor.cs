@@ -40,6 +40,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
     private System.ComponentModel.IContainer components;
     private DOExportSpec _exportSpec;
     private Thread _exportThread;
+    private SynchronizationContext _screenContext;
 
     public ExportMonitor()
     {
@@ -313,6 +314,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         }
       }
 
+      // The screen's thread, on which the worker shows a failure.
+      _screenContext = SynchronizationContext.Current;
       ExportThread = new Thread(new ParameterizedThreadStart(Thread_Proc));
       // The worker runs in a single-threaded apartment and receives the spec as its argument
       // rather than reading the field itself.
@@ -439,7 +442,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
       }
       catch (Exception exc)
       {
-        ShowMessage(exc);
+        // Shown from this thread, a failure raised before the monitor had its window made that
+        // window here (Mono): the monitor stayed blank and its box took no click.
+        _screenContext.Send(state => ShowMessage(exc), null);
       }
     }
   }
