@@ -17,7 +17,7 @@ namespace Dealership.Tests
 	{
 		// The Contacts tab as Home shows it: the user picks the type, searches the contact's name and the grid
 		// lists it; the Type cell's value and text.
-		private static Tuple<ContactType, string> TypeListed(ApplicationUserContext userContext, ContactType type, DOContact contact)
+		private static Tuple<ContactType, string> TypeListed(ApplicationUserContext userContext, ContactType type, DOContactBase contact)
 		{
 			using (var form = new Form())
 			using (var tab = new TabContacts())
@@ -68,6 +68,26 @@ namespace Dealership.Tests
 				Tuple<ContactType, string> type = TypeListed(userContext, ContactType.Passenger, contact);
 				Assert.Equal(ContactType.Private, type.Item1);
 				Assert.Contains(type.Item2, Enum.GetNames(typeof(ContactType)));
+			});
+		}
+
+		// Browse contacts: the Type column names a type as the type list (the filter) does, not by whichever of
+		// ContactType's aliases Mono's text picks: the signed-in user an Employee, a supplier Home makes (under
+		// ContactType.Contact) a Supplier, a company a Company.
+		[Fact]
+		public void ContactsTabTypeColumnNamesTypesAsItsFilter()
+		{
+			SaleTabsTests.AsDealershipUser((userContext, dealershipId) =>
+			{
+				Assert.Equal("Employee", TypeListed(userContext, ContactType.Employee, userContext.OwnerContact).Item2);
+				foreach (ContactType made in new[] { ContactType.Contact, ContactType.Company })
+				{
+					DOCompany company = new BFCompany(userContext).CreateCompany(made);
+					company.ParentId = dealershipId;
+					company.Name = "h5 " + Guid.NewGuid().ToString("N");
+					SaleTabsTests.Database().Save(null, company);
+					Assert.Equal(made == ContactType.Company ? "Company" : "Supplier", TypeListed(userContext, made, company).Item2);
+				}
 			});
 		}
 	}

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Constants;
 using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
@@ -63,6 +64,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             grid.DataBindingComplete += (s, e) => ApplyColumns();
             // A date at the data layer's bounds is no date (not sold, not completed): blank, as AppDateTimeBox shows it.
             grid.CellFormatting += (s, e) => { if (e.Value is DateTime && ((DateTime)e.Value == GeneralConstants.MinimumDate || (DateTime)e.Value == GeneralConstants.MaximumDate)) { e.Value = string.Empty; e.FormattingApplied = true; } };
+            // A contact's type (kept by the table as its number) reads as the type lists (the Contacts tab's filter) name it, not as whichever of its aliases Mono's enum text picks.
+            grid.CellFormatting += (s, e) => { if (e.ColumnIndex >= 0 && e.Value is int && grid.Columns[e.ColumnIndex].ValueType == typeof(ContactType)) { e.Value = ContactTypeCaption((ContactType)e.Value); e.FormattingApplied = true; } };
             // The cells and headers take the list's font (Configure Font), as under Windows; Mono's grid keeps the one it was made with.
             FontChanged += (s, e) => grid.DefaultCellStyle.Font = grid.ColumnHeadersDefaultCellStyle.Font = Font;
             Controls.Add(grid);
@@ -137,6 +140,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                     return property;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The name of a contact type's row in the ContactType lookup; a combination without a row of its own (a
+        /// Customer that is also Private) reads the names of its types' rows: "Customer, Person".
+        /// </summary>
+        private string ContactTypeCaption(ContactType type)
+        {
+            BFEnvironment env = new BFEnvironment(CurrentUserContext);
+            DOLookupInternal row = env.SelectLookupInternal(LookupInternalCollection.ContactType, (int)type);
+            if (row != null || ((int)type & ((int)type - 1)) == 0)
+                return row != null ? row.Caption : type.ToString();
+            List<string> names = new List<string>();
+            for (int bit = 1; bit > 0; bit <<= 1)
+                if (((int)type & bit) != 0)
+                    names.Add(ContactTypeCaption((ContactType)bit));
+            return string.Join(", ", names);
         }
 
         private static object ReadProperty(object item, string name)
