@@ -219,6 +219,25 @@ namespace Dealership.Tests
         }
 
         /// <summary>
+        /// An expense's part quantity typed and its dialog, shown with ShowDialog as the vehicle form
+        /// shows it, closed with OK within the 750 ms pause (issue 64): the closed dialog is only
+        /// hidden, and its change is dropped as well: no repricing question follows.
+        /// </summary>
+        [Fact]
+        public void ExpenseQuantityTypedAndDialogClosedWithinThePauseTakesNoChange()
+        {
+            List<string> asked = null;
+            OnNewExpense((detail, parts, shown) =>
+            {
+                asked = shown;
+                Field<AppComboBox>(detail, "CmbPart").SelectedGuid = parts[0].PartId;
+                Field<AppDecimalBox>(detail, "CurRate").Value = 4;
+                detail.FindForm().AcceptButton.PerformClick();
+            }, true);
+            Assert.Empty(asked);
+        }
+
+        /// <summary>
         /// The expense's part list's &lt;Search...&gt; (issue 61): the part search view, searched by the second
         /// part's name, and the part picked there with OK is the expense's part.
         /// </summary>
@@ -236,7 +255,8 @@ namespace Dealership.Tests
 
         // A new expense of a new vehicle in its form, shown, with two parts priced 12.50 and 8.00 that
         // its part list holds side by side; its message boxes are answered Yes and their texts kept.
-        private static void OnNewExpense(Action<PassengerVehicleExpenseDetail, DOPart[], List<string>> use)
+        // Modal, it is shown with ShowDialog, used while open, and its pause passes after it closes.
+        private static void OnNewExpense(Action<PassengerVehicleExpenseDetail, DOPart[], List<string>> use, bool modal = false)
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
             var bfPart = new BFPart(userContext);
@@ -253,6 +273,12 @@ namespace Dealership.Tests
             using (var form = new PassengerVehicleExpenseDetailForm(userContext, expense, false))
             using (TestState.Answer(DialogResult.Yes, shown))
             {
+                if (modal)
+                {
+                    WhileOpen<PassengerVehicleExpenseDetailForm>(() => form.ShowDialog(), _ => use(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), parts, shown));
+                    PumpUntil(() => shown.Count > 0, 2);
+                    return;
+                }
                 form.Show();
                 use(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), parts, shown);
             }

@@ -106,6 +106,13 @@ namespace Welvorio.Utilities.Common.Thread
 
         private void StartOnCallingThread(int interval, Action<object> action, object param)
         {
+            // A view closed meanwhile takes no change: the action's own control, or for a lambda
+            // the control its closure holds (an AppComboBox's, which captures this and its event); so
+            // too a view whose form, shown at the call, is hidden since (a dialog that ShowDialog showed
+            // is only hidden when it closes).
+            var view = action.Target as System.Windows.Forms.Control ?? action.Target?.GetType().GetFields().Select(field => field.GetValue(action.Target)).OfType<System.Windows.Forms.Control>().FirstOrDefault();
+            var form = view?.FindForm();
+            bool shown = form?.Visible == true;
             var timer = new System.Windows.Forms.Timer { Interval = Math.Max(1, interval) };
             timer.Tick += delegate
                 {
@@ -116,10 +123,7 @@ namespace Welvorio.Utilities.Common.Thread
                     }
 
                     Stop();
-                    // A view closed meanwhile takes no change: the action's own control, or for a lambda
-                    // the control its closure holds (an AppComboBox's, which captures this and its event).
-                    var view = action.Target as System.Windows.Forms.Control ?? action.Target?.GetType().GetFields().Select(field => field.GetValue(action.Target)).OfType<System.Windows.Forms.Control>().FirstOrDefault();
-                    if (view?.IsDisposed == true)
+                    if (view?.IsDisposed == true || shown && !form.Visible)
                     {
                         return;
                     }
