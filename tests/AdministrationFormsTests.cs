@@ -444,6 +444,36 @@ namespace Dealership.Tests
             Assert.Contains(fuelType.Name, shown);
         }
 
+        // Manage Vehicle Assignments' manufacturer, seat material, tyre condition and wheel composition
+        // lists find their layouts (the manufacturer's, whose name is hidden, under its source): each
+        // shows a saved entry under its Name column (they drew no columns, so nothing saved was shown).
+        [Fact]
+        public void VehicleLookupListsShowASavedEntry()
+        {
+            var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            var environment = new BFEnvironment(userContext);
+            var lists = new Dictionary<LookupExternalCollection, Func<Form>>
+            {
+                { LookupExternalCollection.VehicleManufacturer, () => new Welvorio.RichClient.MC3Desktop.Administration.Manufacturer.WizardManufacturer(userContext, VehicleClass.PowerSport) },
+                { LookupExternalCollection.VehicleSeatMaterial, () => new Welvorio.RichClient.MC3Desktop.Administration.SeatMaterial.WizardSeatMaterial(userContext, VehicleClass.PowerSport) },
+                { LookupExternalCollection.VehicleTyreCondition, () => new Welvorio.RichClient.MC3Desktop.Administration.TyreCondition.WizardTyreCondition(userContext, VehicleClass.PowerSport) },
+                { LookupExternalCollection.VehicleWheelComposition, () => new Welvorio.RichClient.MC3Desktop.Administration.WheelComposition.WizardWheelComposition(userContext, VehicleClass.PowerSport) },
+            };
+            foreach (var list in lists)
+            {
+                DOLookupExternal entry = environment.CreateLookupExternal(VehicleClass.PowerSport, list.Key);
+                entry.Name = list.Key + " " + Guid.NewGuid().ToString("N");
+                environment.SaveLookupExternal(null, entry);
+                TestState.InvalidateCaches();
+                using (Form wizard = list.Value())
+                {
+                    wizard.Show();
+                    DataGridView grid = AllControls(wizard).OfType<DataGridView>().Single();
+                    Assert.Contains(entry.Name, grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells["Name"].Value)));
+                }
+            }
+        }
+
         // Home's image overlays command opens the image overlay wizard, whose list reads the overlays
         // ordered by collection and sequence: a saved overlay is listed under its Name column.
         [Fact]

@@ -33,7 +33,7 @@ namespace Welvorio.RichClient.MC3Desktop
 				public static class WizardStepTyreConditionList
 				{
 					public static string AppMessageDelete { get { return "Delete the tyre condition {0}?"; } }
-					public static string AppWizardStepTitle { get { return "App wizard step"; } }
+					public static string AppWizardStepTitle { get { return "Tyre conditions"; } }
 				}
 			}
 
@@ -47,7 +47,7 @@ namespace Welvorio.RichClient.MC3Desktop
 				public static class WizardStepWheelCompositionList
 				{
 					public static string AppMessageDelete { get { return "Delete the wheel composition {0}?"; } }
-					public static string AppWizardStepTitle { get { return "App wizard step"; } }
+					public static string AppWizardStepTitle { get { return "Wheel compositions"; } }
 				}
 			}
 		}

@@ -22,12 +22,17 @@ namespace Welvorio.Utilities.Common.Constants
       { "Machine", AdminBodyStyle },
       { "VehicleClass", AdminTaskPlan },
       { "ViewDefinition", AdminDriveSystem },
+      // The manufacturer wizard's list (ViewDefinitionSource.ClassCode).
+      { "ClassCode", AdminManufacturer },
       // The other lists, by the names their steps and views give.
       { "FuelTypes", AdminFuelType },
       { "EngineType", AdminEngineType },
       { "InteriorTrimList", AdminInteriorTrim },
       { "VehicleConstructionType", AdminConstructionType },
       { "UserRoles", AdminUserRole },
+      { "Quit application", AdminSeatMaterial },
+      { "Tyre conditions", AdminTyreCondition },
+      { "Wheel compositions", AdminWheelComposition },
       { "Image Overlay", AdminImageOverlay },
       { "Export Text List", AdminExportText },
       { "Vehicle.FuelSaverMessage.List", AdminFuelSaverText },
