@@ -117,5 +117,30 @@ namespace Dealership.Tests
 			DONotification listed = workflow.SearchNotifications().Cast<DONotification>().Single(item => item.Name == title);
 			Assert.True(listed.IsReadBy(userContext.OwnerId));
 		}
+
+		// Notifications bound while Home's tab is hidden (another tab open) and shown on coming back: each header item,
+		// docked to the panel's width, takes only its height from its paint (it took the paint's width too, which the
+		// docking undid, and each undoing resized it again: Home hung). A resize counter stops such a loop by throwing.
+		[Fact]
+		public void ShownHomeTabSizesANotificationOnce()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("Inbox");
+			for (int i = 0; i < 4; i++)
+				new BFWorkflow(userContext).SaveNotification("Inbox " + Guid.NewGuid().ToString("N"), "Seed Motors", string.Empty, "Service due", null, NotificationContentType.Html, "<p>Book it in</p>", NotificationGroup.Opportunity, new[] { userContext.OwnerId }, Guid.Empty, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(7), new DONotification.Action[0], 0, string.Empty, false);
+			using (var form = new Form { Width = 900, Height = 600 })
+			using (var tab = new TabHome { Dock = DockStyle.Fill })
+			{
+				form.Controls.Add(tab);
+				form.Show();
+				tab.Initialize(userContext);
+				int resizes = 0;
+				Field<Panel>(tab, "rightPanel").ControlAdded += (sender, e) => e.Control.SizeChanged += (s, a) => { if (++resizes > 50) throw new InvalidOperationException("resized without end"); };
+				tab.Visible = false;
+				tab.Bind((DOBase)null);
+				tab.Visible = true;
+				Application.DoEvents();
+				Assert.Contains(AllControls(Field<Panel>(tab, "rightPanel")), control => control.GetType().Name == "NotificationHeaderItem" && control.Height > 0);
+			}
+		}
 	}
 }

@@ -79,7 +79,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
 
     public void RefreshSize()
     {
-      this.Size = this.NotificationListItem1.PaintSize;
+      // Only the height: the item is docked, so its width is the panel's.
+      this.Height = this.NotificationListItem1.PaintSize.Height;
     }
 
     public override void Bind(DOBase doBase)
