@@ -94,6 +94,33 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Vehicle form › Transfer › Inbox › New › Email: the new order's e-mail opens, its subject
+		// naming the order's dealership (the header wrote only the dealership's id, so the mail's
+		// text met no dealership: NullReferenceException).
+		[Fact]
+		public void NewVehicleOrdersEmailNamesItsDealership()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("OrderMail");
+			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
+			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + Guid.NewGuid().ToString("N"), Active = true };
+			Database().Save(null, supplier);
+			DOAccPurchaseOrder order = new BFAccounting(userContext).CreatePurchaseOrder(vehicle, supplier);
+			// Seed Motors, whose accounting settings the e-mail's reply-to reads.
+			order.DealershipId = new Guid("5eed0000-0000-4000-8000-000000000010");
+			string subject = null;
+			using (var form = new PurchaseOrderForm(userContext, order))
+			{
+				form.Show();
+				WhileOpen<Welvorio.RichClient.MC3Controls.Dialog.EmailMessageDialog>(() => Invoke(form, "uxEmailButton_Click", form, EventArgs.Empty), dialog =>
+				{
+					subject = Field<TextBox>(dialog, "txtSubject").Text;
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+			}
+			DOContactBase dealership = (DOContactBase)new BFCompany(userContext).SelectDealerships(Guid.Empty, false).Get(order.DealershipId);
+			Assert.Equal("Purchase Order " + order.OrderNo + ", " + dealership.LegalName, subject);
+		}
+
 		// A product family for payment insurance, added from the family list, gets a product through
 		// the edit step's add button and the payment insurance dialog, and the step's forward button
 		// saves it: the product reads back with the family's reference and the dialog's values.

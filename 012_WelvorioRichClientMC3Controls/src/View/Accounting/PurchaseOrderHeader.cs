@@ -306,6 +306,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                 order.OrderDate = this.pOrderDate.Value;
                 order.CategoryId = this.pCategory.SelectedGuid;
                 order.DealershipId = this.pDealership.SelectedGuid;
+                order.Dealership = (DOContactBase)this.pDealership.SelectedValue;
                 order.Reference = this.pReference.Value;
                 order.Description = this.pDescription.Value;
                 order.OrderTaxStatusEnum = this.pAmount.TaxStatusEnum;
