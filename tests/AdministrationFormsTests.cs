@@ -474,6 +474,36 @@ namespace Dealership.Tests
             }
         }
 
+        // Manage Vehicle Assignments' Powersport and Trailer groups each have a Tyre Condition button
+        // (their handlers had none), opening the tyre condition list of its class with a saved entry listed.
+        [Fact]
+        public void VehicleLookupsFormTyreConditionButtonsOpenTheirLists()
+        {
+            var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            var environment = new BFEnvironment(userContext);
+            var buttons = new Dictionary<string, VehicleClass> { { "btnTyreConditionPS", VehicleClass.PowerSport }, { "btnTrailerTyreConditionPS", VehicleClass.Trailer } };
+            using (var form = new Welvorio.RichClient.MC3Desktop.Administration.Options.LookupsVehicleForm(userContext))
+            {
+                form.Show();
+                foreach (var button in buttons)
+                {
+                    DOLookupExternal entry = environment.CreateLookupExternal(button.Value, LookupExternalCollection.VehicleTyreCondition);
+                    entry.Name = button.Key + " " + Guid.NewGuid().ToString("N");
+                    environment.SaveLookupExternal(null, entry);
+                    TestState.InvalidateCaches();
+                    var shown = new List<string>();
+                    WhileOpen<Welvorio.RichClient.MC3Desktop.Administration.TyreCondition.WizardTyreCondition>(
+                        () => AllControls(form).OfType<Button>().Single(b => b.Name == button.Key).PerformClick(),
+                        list =>
+                        {
+                            shown.AddRange(AllControls(list).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells["Name"].Value)));
+                            list.Close();
+                        });
+                    Assert.Contains(entry.Name, shown);
+                }
+            }
+        }
+
         // Home's image overlays command opens the image overlay wizard, whose list reads the overlays
         // ordered by collection and sequence: a saved overlay is listed under its Name column.
         [Fact]

@@ -7,7 +7,7 @@ namespace Welvorio.RichClient.MC3Desktop
 	public static class GlobalTextsAdmin
 	{
 		public static string Delete() { return "Delete"; }
-		public static string DeleteConfirmMessage() { return "Delete confirm message {0}"; }
+		public static string DeleteConfirmMessage() { return "Delete {0}?"; }
 		public static string Done() { return "Done"; }
 		public static string Edit() { return "Edit"; }
 		public static string ToolbarUploadCommand() { return "ToolbarUploadCommand"; }

@@ -10,8 +10,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 	/// The vehicle lookup lists that Home's Manage Vehicle Assignments opens: a menu of the car,
 	/// powersports and shared lists, and a group of buttons for each vehicle class, each opening
 	/// the editor of one list. A handler whose list the program has no use of gets no button, nor
-	/// do the Camperized group, whose lists are the motorhome's, and the tyre condition lists, whose
-	/// list step reads its layout from its step title. Closing raises the change notification.
+	/// does the Camperized group, whose lists are the motorhome's. Closing raises the change notification.
 	/// </summary>
 	public partial class LookupsVehicleForm
 	{
@@ -111,6 +110,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 				"btnCarFrameColor", "Interior Colour", (EventHandler)this.btnCarFrameColor_Click,
 				"btnCarSU_WHEEL_COMP_IDCC", "Wheel Composition", (EventHandler)this.btnCarSU_WHEEL_COMP_IDCC_Click,
 				"btnWheelCompositionPS", "Wheel Comp. Wizard", (EventHandler)this.btnWheelCompositionPS_Click,
+				"btnTyreConditionPS", "Tyre Condition", (EventHandler)this.btnTyreConditionPS_Click,
 				"btnInteriorTrimPS", "Interior Trim", (EventHandler)this.btnInteriorTrimPS_Click,
 				"btnSeatMaterialPS", "Seat Material", (EventHandler)this.btnSeatMaterialPS_Click,
 				"btnCarEngineTypePower", "Engine Type", (EventHandler)this.btnCarEngineTypePower_Click,
@@ -122,6 +122,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 				"btt_TrailerMODEL", "Model", (EventHandler)this.btt_TrailerMODEL_Click,
 				"btnTrailerBODYSTYLE", "Body Style", (EventHandler)this.btnTrailerBODYSTYLE_Click,
 				"btnTrailerFramecolor", "Frame Colour", (EventHandler)this.btnTrailerFramecolor_Click,
+				"btnTrailerTyreConditionPS", "Tyre Condition", (EventHandler)this.btnTrailerTyreConditionPS_Click,
 				"btnTrailerEngineType", "Engine Type", (EventHandler)this.btnTrailerEngineType_Click,
 				"btnTrailerFUELTYPE", "Fuel Type", (EventHandler)this.btnTrailerFUELTYPE_Click,
 				"btnTrailerTransmission", "Transmission", (EventHandler)this.btnTrailerTransmission_Click,
