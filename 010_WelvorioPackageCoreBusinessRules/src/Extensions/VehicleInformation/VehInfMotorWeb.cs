@@ -71,7 +71,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 				{
 					// The identifier is escaped here because it becomes part of the opened web
 					// address.
-					string uriString = string.Format(CurrentBRGeneral.GetString("uriVehInfMotorWebWebsite"), Uri.EscapeDataString(regNoVIN));
+					string uriString = string.Format(Server.ServerSettings.GetServiceAddress("MotorWebWebsiteAddress", CurrentBRGeneral.GetString("uriVehInfMotorWebWebsite")), Uri.EscapeDataString(regNoVIN));
 					Process.Start(uriString);
 				}
 				else if (extenServiceType == ExtenServiceType.RetrieveSelect)
