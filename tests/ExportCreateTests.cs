@@ -104,6 +104,25 @@ namespace Dealership.Tests
 			Assert.Single(Database().SelectWhere(typeof(DOTask), "TaskPlanId = {0}", plan.TaskPlanId));
 		}
 
+		// The seeded Export tab lists the Facebook export and not the Dealerzone spec, which no listing agent runs;
+		// the Dealerzone client still reads that spec's proxy setting (the countries come through it).
+		[Fact]
+		public void ExportTabListsNoDealerzoneSpecWhichTheDealerzoneClientStillReads()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("i67 exports");
+			using (Form host = new Form())
+			{
+				TabExport tab = new TabExport();
+				host.Controls.Add(tab);
+				tab.Initialize(userContext);
+				tab.Bind(null);
+				string[] listed = Field<TabPage>(tab, "tbExportTypes").Controls.OfType<ExportHeaderItem>().Select(item => item.ExportSpec.Name).ToArray();
+				Assert.Contains("Facebook", listed);
+				Assert.DoesNotContain("Dealerzone", listed);
+			}
+			Assert.NotEmpty(new BFDealerzone(userContext).GetCountries());
+		}
+
 		// Create on the seeded Dealerbase spec: the agent signs Seed Motors in at the Dealerbase stand-in with the
 		// seed's user; past the sign-in it stops where it sets the bearer header, whose name is a hidden string.
 		[Fact]
