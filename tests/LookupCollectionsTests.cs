@@ -13,6 +13,7 @@ using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.BodyStyle;
 using Welvorio.RichClient.MC3Desktop.Administration.FuelType;
 using Welvorio.RichClient.MC3Desktop.Administration.Model;
+using Welvorio.RichClient.MC3Desktop.Contact;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -194,6 +195,31 @@ namespace Dealership.Tests
 				form.Show();
 				Assert.True(Field<AppComboBox>(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), "CmbCategory").Contains(expense.CategoryId));
 			}
+		}
+
+		// Expenses › New Expense › Supplier › <Add New...> (issue 67, item 1): the expense opened again
+		// shows the company made there, and the next expense's supplier list offers it.
+		[Fact]
+		public void ExpenseSupplierAddedOnTheExpenseFormIsListedThereAgain()
+		{
+			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
+			var bfVehicle = new BFVehicle(context);
+			DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+			// The expense whose supplier is added, the same opened again, a second expense.
+			foreach (DOVehicleExp opened in new[] { expense, expense, bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense) })
+			{
+				Guid supplier = expense.SupplierId;
+				using (var form = new PassengerVehicleExpenseDetailForm(context, opened, false))
+				{
+					form.Show();
+					var detail = Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail");
+					if (supplier == Guid.Empty)
+						AddNew<CompanyForm>(detail, "CmbVendor_AddNewSelected", "companyNameTextBox", "Supplier67 " + Guid.NewGuid().ToString("N"));
+					else
+						Assert.True(Field<AppComboBox>(detail, "CmbSupplier").Contains(supplier));
+				}
+			}
+			Assert.NotEqual(Guid.Empty, expense.SupplierId);
 		}
 	}
 }

@@ -295,7 +295,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                 {
                     // A supplier created from here is marked as a child contact flagged for
                     // reconditioning sales before the contact dialog opens.
-                    DOCompany simpleSupplier = GetBFCompany( CurrentUserContext ).CreateCompany( ContactType.Company );
+                    DOCompany simpleSupplier = GetBFCompany( CurrentUserContext ).CreateCompany( ContactType.Supplier );
                     simpleSupplier.SalesStatusReconditioning = true;
                     simpleSupplier.IsChildContact = true;
 
