@@ -136,5 +136,24 @@ namespace Dealership.Tests
 			Assert.False(saved.SecurityFlagsMustResetPassword);
 			Assert.Equal(Hashing.ComputeHash("New-S3cret"), saved.Password);
 		}
+
+		// The change dialog as the start shows it names what it asks for (it showed its fields' names:
+		// "currentPassword" for the new password, "btnOk", and "ChangePasswordDialog.Text" as its title).
+		[Fact]
+		public void ForcedPasswordChangeDialogShowsItsCaptions()
+		{
+			var context = new ApplicationUserContext("key", ConnectionString);
+			var owner = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "reset", Name = "Reset" };
+			var shown = new string[4];
+			using (var dialog = new ChangePasswordDialog(context, owner))
+			{
+				WhileOpen<ChangePasswordDialog>(() => dialog.ShowDialog(), open =>
+				{
+					shown = new[] { open.Text, Field<AppTextBox>(open, "currentPassword").Caption, Field<AppTextBox>(open, "confirmPassword").Caption, ((Button)open.AcceptButton).Text };
+					open.Close();
+				});
+			}
+			Assert.Equal(new[] { "Change password", "New password", "Confirm password", "OK" }, shown);
+		}
 	}
 }

@@ -62,7 +62,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog {
 			// 
 			// btnCancel2
 			// 
-			btnCancel2.Caption = $"{nameof(btnCancel)}";
+			btnCancel2.Caption = "Cancel";
 			btnCancel2.DialogResult =  System.Windows.Forms.DialogResult.Cancel ;
 			btnCancel2.Location =  new System.Drawing.Point(180, 75) ;
             btnCancel2.Name = nameof(btnCancel2);
@@ -71,7 +71,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog {
 			// 
 			// confirmPassword
 			// 
-			confirmPassword.Caption = $"{nameof(confirmPassword)}";
+			confirmPassword.Caption = "Confirm password";
 			confirmPassword.CaptionWidth = 144;
 			confirmPassword.Location =  new System.Drawing.Point(12, 44) ;
             confirmPassword.Name = nameof(confirmPassword);
@@ -82,7 +82,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog {
 			// 
 			// btnOk
 			// 
-			btnOk.Caption = $"{nameof(btnOk)}";
+			btnOk.Caption = "OK";
 			btnOk.Location =  new System.Drawing.Point(77, 75) ;
             btnOk.Name = nameof(btnOk);
 			btnOk.Size =  new System.Drawing.Size(96, 26) ;
@@ -90,7 +90,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog {
 			// 
 			// currentPassword
 			// 
-			currentPassword.Caption = $"{nameof(currentPassword)}";
+			currentPassword.Caption = "New password";
 			currentPassword.CaptionWidth = 144;
 			currentPassword.Location =  new System.Drawing.Point(12, 12) ;
             currentPassword.Name = nameof(currentPassword);
@@ -101,7 +101,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog {
 			// 
 			// btnCancel
 			// 
-			btnCancel.Caption = $"{nameof(btnCancel)}";
+			btnCancel.Caption = "Cancel";
 			btnCancel.DialogResult =  System.Windows.Forms.DialogResult.Cancel ;
 			btnCancel.Location =  new System.Drawing.Point(179, 75) ;
             btnCancel.Name = nameof(btnCancel);
@@ -123,14 +123,14 @@ namespace Welvorio.RichClient.MC3Controls.Dialog {
 			Name = $"{nameof(ChangePasswordDialog)}";
 			RightToLeft = System.Windows.Forms.RightToLeft.No;
 			StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			Text = $"{nameof(ChangePasswordDialog)}.Text";
+			Text = "Change password";
 			panelChangePassword.ResumeLayout(false);
 			ResumeLayout(false);
 			
 		}
 
 		protected override string GetFormCaption(DOBase dataObject) {
-			return $"{nameof(ChangePasswordDialog)}.Text";
+			return "Change password";
 		}
 
 		protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e) {
