@@ -246,6 +246,18 @@ namespace Dealership.Tests
 			Assert.Equal(2017, vehicle.RegYearLocal);
 		}
 
+		// The items the MotorWeb load could not match (a make, body style… the database lacks) are listed by
+		// the vehicle form in their words, not by their keys ("VehInfMotorWeb_ManufacturerNotLocated").
+		[Fact]
+		public void MotorWebLoadNamesTheItemsItCouldNotMatch()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext, "MWD456");
+			var unmatched = MotorWeb(userContext).RunExtensionSpec(ExtenSpecKey.EtlMotorWebOut, ExtenServiceType.VehicleAutoEdition, vehicle).Cast<DOLookupExternal>().ToList();
+			Assert.NotEmpty(unmatched);
+			Assert.All(unmatched, item => Assert.StartsWith("Unable to locate ", item.Description));
+		}
+
 		// The vehicle form's MotorWeb load of a vehicle with no registration and no VIN is refused
 		// with a message that says what to enter (issue 54).
 		[Fact]

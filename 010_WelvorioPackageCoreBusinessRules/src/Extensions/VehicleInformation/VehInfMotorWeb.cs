@@ -613,9 +613,9 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 		/// <returns>The DO lookup representing the result</returns>
 		private DOLookupExternal GetError(string key)
 		{
-			// Only Description is set, and it holds a resource key rather than display text.
+			// Only Description is set: the key's text, which the vehicle form lists.
 			DOLookupExternal lookup = new DOLookupExternal();
-			lookup.Description = key;
+			lookup.Description = CurrentBRGeneral.GetString(key);
 			return lookup;
 		}
 	}
