@@ -102,6 +102,24 @@ namespace Dealership.Tests
 			Assert.Equal(250m, saved.GetVehicleExpense(VehicleExpenseType.Title_Guarantee).BaseAmount);
 		}
 
+		// Purchase › Launch Costs: the dialog's Total (and the Purchase tab's purchase costs) counts
+		// the title guarantee as it counts the purchase price (it counted the price alone).
+		[Fact]
+		public void PurchaseCostsTotalCountsEveryLocalCost()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, (DOVehicle)form.CurrentDataObject))
+			{
+				var view = dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single();
+				Field<AppCurrencyTaxBox>(view, "wctxLocalDetails1").Value = 250m;
+				string priceAlone = Field<AppLabel>(view, "lblCostsLocalHdr").Caption;
+				Field<AppCurrencyTaxBox>(view, "wctxLocalDetails1").Value = 0m;
+				Field<AppCurrencyTaxBox>(view, "wctxLocalDetails2").Value = 250m;
+				Assert.Equal(priceAlone, Field<AppLabel>(view, "lblCostsLocalHdr").Caption);
+			}
+		}
+
 		// Expenses tab › New Expense (the grid's menu): the form's VehicleExpenseNew path opens the
 		// expense detail dialog; its OK lists the expense, and the vehicle's save keeps it.
 		[Fact]

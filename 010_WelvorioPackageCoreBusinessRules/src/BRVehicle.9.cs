@@ -610,6 +610,9 @@ namespace Welvorio.Package.Core.BusinessRules
                     case VehicleExpenseType.LocalCost4:
                     case VehicleExpenseType.LocalCost5:
                     case VehicleExpenseType.LocalCostTax:
+                    case VehicleExpenseType.Title_Guarantee:
+                    case VehicleExpenseType.HandlingFee_Local:
+                    case VehicleExpenseType.SecurityFee_Local:
                         vehicle.SummaryGrossTotalCostsAmount += grossAmount;
                         vehicle.SummaryGrossTotalCostsTaxAmount += grossTaxAmount;
 
@@ -671,6 +674,9 @@ namespace Welvorio.Package.Core.BusinessRules
                     case VehicleExpenseType.LocalCost4:
                     case VehicleExpenseType.LocalCost5:
                     case VehicleExpenseType.LocalCostTax:
+                    case VehicleExpenseType.Title_Guarantee:
+                    case VehicleExpenseType.HandlingFee_Local:
+                    case VehicleExpenseType.SecurityFee_Local:
                         vehicle.SummaryPurchaseCostsLocalAmount += taxAmount;
                         vehicle.SummaryPurchaseCostsLocalTaxAmount += taxTaxAmount;
                         break;
