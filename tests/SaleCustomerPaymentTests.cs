@@ -209,6 +209,26 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The Payments tab's equity insurance: the price typed for the sale's GAP product (the seeded Autosure GAP)
+		// shows on the summary's Equity insurance line (the form compared no name the insurance panel raised).
+		[Fact]
+		public void EquityInsurancePriceChangesTheSummary()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOSale sale = trade.SelectSale(saleId, true);
+			sale.AddSaleProduct(trade.CreateSaleProduct(sale, new Guid("5eed0000-0000-4000-8000-000000240002")));
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				TestState.Field<AppCurrencyTaxBox>(AllControls(form).OfType<PassengerQuoteProductInsurance>().Single(), "txtEquityInsurancePriceX").Value = 800m;
+
+				string[] lines = AllControls(AllControls(form).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
+				Assert.NotEqual(0m, sale.SummaryEquityInsuranceAmount);
+				Assert.Equal(sale.SummaryEquityInsuranceAmount.ToString("N2"), lines[Array.IndexOf(lines, "Equity insurance") + 1]);
+			}
+		}
+
 		// The vehicle form's Activities, Passenger Quote: the quote shows its vehicle, and its vehicle
 		// view's Add opens the vehicle picker.
 		[Fact]

@@ -833,7 +833,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         return;
       }
 
-      if (args.Command == CommandText.LauCmdRecalculateTax || args.Command == CommandText.LauCmdFinanceChanged || args.Command == CommandText.LauCmdWritebackChanged)
+      if (args.Command == CommandText.LauCmdRecalculateTax || args.Command == CommandText.LauCmdFinanceChanged || args.Command == CommandText.LauCmdWritebackChanged || args.Command == CommandText.LauCmdInsurancePriceChanged)
       {
         // Payment insurance is recalculated only when its product has a calculated sale price.
         var saleProduct = sale.GetSaleProduct(ProductClass.PaymentInsurance);
