@@ -11,6 +11,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
@@ -226,6 +227,28 @@ namespace Dealership.Tests
 				string[] lines = AllControls(AllControls(form).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
 				Assert.NotEqual(0m, sale.SummaryEquityInsuranceAmount);
 				Assert.Equal(sale.SummaryEquityInsuranceAmount.ToString("N2"), lines[Array.IndexOf(lines, "Equity insurance") + 1]);
+			}
+		}
+
+		// Basics' Referral list: <Add New...> opens the lookup dialog, and the method named there is saved
+		// and becomes the sale's referral method (the form compared a name the basics view never raised).
+		[Fact]
+		public void ReferralAddNewGivesTheSaleTheNewMethod()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
+			string name = "referral " + Guid.NewGuid().ToString("N");
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				PassengerQuoteBasics basics = AllControls(form).OfType<PassengerQuoteBasics>().Single();
+				TestState.WhileOpen<EditLookupExternalDialog>(() => TestState.Invoke(basics, "cboReferralMethod_AddNewSelected", basics, EventArgs.Empty), dialog =>
+				{
+					AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == "Name").Value = name;
+					TestState.Invoke(dialog, "OnFormAccept");
+				});
+
+				Assert.Equal(name, new BFEnvironment(userContext).SelectLookupExternal(sale.ReferralMethodId).Name);
 			}
 		}
 

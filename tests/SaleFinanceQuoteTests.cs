@@ -8,6 +8,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
@@ -165,6 +166,27 @@ namespace Dealership.Tests
 			}
 
 			Assert.True(pickerOpened);
+		}
+
+		// A contact's Deliver proposal: the referral list's <Add New...> names a method that becomes the quote's.
+		[Fact]
+		public void QuoteReferralAddNewGivesTheQuoteTheNewMethod()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			string name = "quote referral " + Guid.NewGuid().ToString("N");
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				PassengerQuoteBasics basics = AllControls(quote).OfType<PassengerQuoteBasics>().Single();
+				WhileOpen<EditLookupExternalDialog>(() => Invoke(basics, "cboReferralMethod_AddNewSelected", basics, EventArgs.Empty), dialog =>
+				{
+					AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == "Name").Value = name;
+					Invoke(dialog, "OnFormAccept");
+				});
+
+				Assert.Equal(name, new BFEnvironment(userContext).SelectLookupExternal(sale.ReferralMethodId).Name);
+			}
 		}
 
 		// A contact's Deliver proposal, Products: the finance company list's Add New makes a company that

@@ -19,7 +19,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string ButtonProductLevel4ProtectionRemove = "Button product level 4 protection remove";
         public const string ButtonProductLevel4WarrantyAdd = "Button product level 4 warranty add";
         public const string ButtonProductLevel4WarrantyRemove = "Button product level 4 warranty remove";
-        public const string ButtonReferralMethodAdd = "Button referral method add";
+        public const string ButtonReferralMethodAdd = ViewCommands.LookupExternalAddLookupCommand;
         public const string ButtonRegiserSalePayment = "Button regiser sale payment";
         public const string ButtonSaleCompanyCreate = "AppSelectCompanyBase";
         public const string ButtonSaleContactCreate = ViewCommands.SaleCustomerContactAdd;

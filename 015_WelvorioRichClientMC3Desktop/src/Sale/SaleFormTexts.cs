@@ -78,7 +78,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdWritebackChanged = "CommandRecalculateVehicles";
         // The payments view's insurance panel (012 PassengerQuoteProductInsurance) raises this for a changed insurance price; the form recalculates as for LauCmdRecalculateTax.
         internal const string LauCmdInsurancePriceChanged = Welvorio.RichClient.MC3Controls.View.Sale.SalePriceBinder.CommandUpdateEncashmentAmount;
-        internal const string LauCmdReferralMethodNew = "LauCmdReferralMethodNew";
+        internal const string LauCmdReferralMethodNew = Welvorio.Utilities.Common.Constants.ViewCommands.LookupExternalAddLookupCommand;
         // The vehicles view raises this for a changed price; the writebacks view shows each vehicle's price.
         internal const string LauCmdRefreshWritebacks = Commands.CalculatePrice;
         internal const string LauCmdReportsPrefix = "LauCmdReportsPrefix";
