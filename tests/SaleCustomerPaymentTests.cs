@@ -130,6 +130,33 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Basics' Find Customer: a customer as the sale's New Person makes it (ContactType.Customer) is found
+		// again by its first name (the search asked for Home's private and business contacts only).
+		[Fact]
+		public void FindCustomerFindsACustomerTheSaleMade()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var made = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Customer, ParentId = customer.ParentId, FirstName = "Hemi" + Guid.NewGuid().ToString("N"), Name = "i36 made", Active = true };
+			SaleTabsTests.Database().Save(null, made);
+			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
+			Guid[] found = null;
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				TestState.WhileOpen<ContactSearchDialog>(() => TestState.Invoke(form, "CreateSaleCustomers", sale), search =>
+				{
+					AllControls(search).OfType<AppTextBox>().Single().Value = made.FirstName;
+					((Button)search.AcceptButton).PerformClick();
+					ViewContainer results = AllControls(search).OfType<ViewContainer>().Single();
+					TestState.PumpUntil(() => results.GetIds().SequenceEqual(new[] { made.ContactId }), 15);
+					found = results.GetIds();
+					search.Close();
+				});
+			}
+
+			Assert.Equal(new[] { made.ContactId }, found);
+		}
+
 		// The Vehicles tab's add: the picker lists the in-stock vehicle by its stock number and VIN, and the picked one joins the sale.
 		[Fact]
 		public void VehiclePickerShowsStockNumberAndAddsThePickedVehicle()

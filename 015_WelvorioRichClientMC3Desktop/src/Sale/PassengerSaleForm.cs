@@ -2779,7 +2779,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
       var bfTrade = GetBFTrade(CurrentUserContext);
 
-      var frmSearch = new ContactSearchDialog(CurrentUserContext, ContactType.Passenger, ContactType.Passenger);
+      var frmSearch = new ContactSearchDialog(CurrentUserContext, ContactType.Passenger | ContactType.Customer, ContactType.Passenger);
       frmSearch.CanAddContact = true;
       frmSearch.CanAddContactType = ContactType.Customer;
       frmSearch.CreateFormCommandInvoked += new CreateFormCommandInvokedEventHandler(mfOnCreateContactForm);
