@@ -11,6 +11,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Sale;
@@ -129,6 +130,33 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Basics' Find Customer: a customer as the sale's New Person makes it (ContactType.Customer) is found
+		// again by its first name (the search asked for Home's private and business contacts only).
+		[Fact]
+		public void FindCustomerFindsACustomerTheSaleMade()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var made = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Customer, ParentId = customer.ParentId, FirstName = "Hemi" + Guid.NewGuid().ToString("N"), Name = "i36 made", Active = true };
+			SaleTabsTests.Database().Save(null, made);
+			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
+			Guid[] found = null;
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				TestState.WhileOpen<ContactSearchDialog>(() => TestState.Invoke(form, "CreateSaleCustomers", sale), search =>
+				{
+					AllControls(search).OfType<AppTextBox>().Single().Value = made.FirstName;
+					((Button)search.AcceptButton).PerformClick();
+					ViewContainer results = AllControls(search).OfType<ViewContainer>().Single();
+					TestState.PumpUntil(() => results.GetIds().SequenceEqual(new[] { made.ContactId }), 15);
+					found = results.GetIds();
+					search.Close();
+				});
+			}
+
+			Assert.Equal(new[] { made.ContactId }, found);
+		}
+
 		// The Vehicles tab's add: the picker lists the in-stock vehicle by its stock number and VIN, and the picked one joins the sale.
 		[Fact]
 		public void VehiclePickerShowsStockNumberAndAddsThePickedVehicle()
@@ -206,6 +234,48 @@ namespace Dealership.Tests
 				Assert.NotEqual(0m, sale.SummarySaleWritebackAmount);
 				Assert.Equal(sale.SummarySaleAmount.ToString("N2"), lines[Array.IndexOf(lines, "Vehicles") + 1]);
 				Assert.Equal(sale.SummarySaleWritebackAmount.ToString("N2"), lines[Array.IndexOf(lines, "Writebacks") + 1]);
+			}
+		}
+
+		// The Payments tab's equity insurance: the price typed for the sale's GAP product (the seeded Autosure GAP)
+		// shows on the summary's Equity insurance line (the form compared no name the insurance panel raised).
+		[Fact]
+		public void EquityInsurancePriceChangesTheSummary()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOSale sale = trade.SelectSale(saleId, true);
+			sale.AddSaleProduct(trade.CreateSaleProduct(sale, new Guid("5eed0000-0000-4000-8000-000000240002")));
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				TestState.Field<AppCurrencyTaxBox>(AllControls(form).OfType<PassengerQuoteProductInsurance>().Single(), "txtEquityInsurancePriceX").Value = 800m;
+
+				string[] lines = AllControls(AllControls(form).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
+				Assert.NotEqual(0m, sale.SummaryEquityInsuranceAmount);
+				Assert.Equal(sale.SummaryEquityInsuranceAmount.ToString("N2"), lines[Array.IndexOf(lines, "Equity insurance") + 1]);
+			}
+		}
+
+		// Basics' Referral list: <Add New...> opens the lookup dialog, and the method named there is saved
+		// and becomes the sale's referral method (the form compared a name the basics view never raised).
+		[Fact]
+		public void ReferralAddNewGivesTheSaleTheNewMethod()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
+			string name = "referral " + Guid.NewGuid().ToString("N");
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				PassengerQuoteBasics basics = AllControls(form).OfType<PassengerQuoteBasics>().Single();
+				TestState.WhileOpen<EditLookupExternalDialog>(() => TestState.Invoke(basics, "cboReferralMethod_AddNewSelected", basics, EventArgs.Empty), dialog =>
+				{
+					AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == "Name").Value = name;
+					TestState.Invoke(dialog, "OnFormAccept");
+				});
+
+				Assert.Equal(name, new BFEnvironment(userContext).SelectLookupExternal(sale.ReferralMethodId).Name);
 			}
 		}
 

@@ -833,7 +833,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         return;
       }
 
-      if (args.Command == CommandText.LauCmdRecalculateTax || args.Command == CommandText.LauCmdFinanceChanged || args.Command == CommandText.LauCmdWritebackChanged)
+      if (args.Command == CommandText.LauCmdRecalculateTax || args.Command == CommandText.LauCmdFinanceChanged || args.Command == CommandText.LauCmdWritebackChanged || args.Command == CommandText.LauCmdInsurancePriceChanged)
       {
         // Payment insurance is recalculated only when its product has a calculated sale price.
         var saleProduct = sale.GetSaleProduct(ProductClass.PaymentInsurance);
@@ -2779,7 +2779,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
       var bfTrade = GetBFTrade(CurrentUserContext);
 
-      var frmSearch = new ContactSearchDialog(CurrentUserContext, ContactType.Passenger, ContactType.Passenger);
+      var frmSearch = new ContactSearchDialog(CurrentUserContext, ContactType.Passenger | ContactType.Customer, ContactType.Passenger);
       frmSearch.CanAddContact = true;
       frmSearch.CanAddContactType = ContactType.Customer;
       frmSearch.CreateFormCommandInvoked += new CreateFormCommandInvokedEventHandler(mfOnCreateContactForm);
