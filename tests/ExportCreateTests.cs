@@ -120,7 +120,14 @@ namespace Dealership.Tests
 				Assert.Contains("Facebook", listed);
 				Assert.DoesNotContain("Dealerzone", listed);
 			}
-			Assert.NotEmpty(new BFDealerzone(userContext).GetCountries());
+			try
+			{
+				Assert.NotEmpty(new BFDealerzone(userContext).GetCountries());
+			}
+			finally
+			{
+				TestState.ClearAmbientTransaction();
+			}
 		}
 
 		// Create on the seeded Dealerbase spec: the agent signs Seed Motors in at the Dealerbase stand-in with the
