@@ -191,6 +191,35 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A part's Supplier <Add New...>: the inbox's part form asks Home for a new supplier's form, whose
+		// saved supplier becomes the part's preferred supplier.
+		[Fact]
+		public void PartSupplierAddNewOpensANewSuppliersForm()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("PartSupplier");
+			string name = "h2 parts supplier " + Guid.NewGuid().ToString("N");
+			Guid supplierId = Guid.Empty;
+			using (var form = new PartInboxForm(context, new DOContact()))
+			{
+				form.Show();
+				ViewContainer results = AllControls(form).OfType<ViewContainer>().Single();
+				var menu = new ContextMenuStrip();
+				Invoke(results, "OnDataGridMenuCreated", new Guid[0], menu);
+				WhileOpen<PartForm>(() => Invoke(results, "OnMenuItemSelected", new Guid[0], menu.Items.OfType<AppMenuItem>().First().Command), partForm =>
+				{
+					ComboBox list = AllControls(Named<AppComboBox>(partForm, "cmbSupplier")).OfType<ComboBox>().Single();
+					WhileOpen<Welvorio.RichClient.MC3Desktop.Contact.CompanyForm>(() => list.SelectedItem = list.Items.Cast<object>().Single(item => item.ToString() == "<Add New...>"), company =>
+					{
+						Named<AppTextBox>(company, "companyNameTextBox").Value = name;
+						((Button)company.AcceptButton).PerformClick();
+					});
+					supplierId = ((DOPart)partForm.CurrentDataObject).PrefSupplierId;
+					partForm.DialogResult = DialogResult.Cancel;
+				});
+			}
+			Assert.Equal(name, new BFCompany(context).SelectSuppliers(SalesStatus.All, Guid.Empty, false).Get(supplierId)?.Name);
+		}
+
 		// A part's usage history: a vehicle expense of the part is listed with the text its expense
 		// form writes (the expense's Description), a stocktake with its form's comment; an approved
 		// purchase order's expense (an estimate) is no movement: 3 counted, 2 used, 4 ordered leave 1.
