@@ -158,7 +158,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
                 }
                 else if (e.Command == CommandNames.PartSupplierSelect)
                 {
-                    CommandEventArgs createFormCommandArgs = new CommandEventArgs(AppCommand.NewPurchaseSupplierCompany);
+                    CommandEventArgs createFormCommandArgs = new CommandEventArgs(CommandNames.PartSupplierSelect);
                     AppFormBase supplierForm = OnCreateFormCommandInvoked(this, createFormCommandArgs);
                     if (supplierForm != null)
                     {

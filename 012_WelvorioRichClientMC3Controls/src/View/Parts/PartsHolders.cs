@@ -13,7 +13,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
     internal static class CommandNames
     {
         internal const string Save = "PartSave";
-        internal const string PartSupplierSelect = "PartSupplierSelect";
+        // The part form asks Home for a new supplier's form under this name, as the purchase order form does.
+        internal const string PartSupplierSelect = Welvorio.Utilities.Common.Constants.CommonConstants.commCreateFormSupplier;
         internal const string PartCategorySelect = "PartCategorySelect";
         internal const string PartStocktakeCreate = "PartStocktakeCreate";
         internal const string New = "PartNew";
