@@ -133,6 +133,35 @@ namespace Dealership.Tests
             }
         }
 
+        // The extension step's Delivery Edit: a delivery range typed into its dialog and kept with
+        // the dialog's Ok is saved by Update (its Ok was the dialog's cancel button, its Cancel kept).
+        [Fact]
+        public void DealershipWizardDeliveryOkKeepsTheTypedRange()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            DOCompany dealership = SaveDealership(bfCompany, "h3 Motors");
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None) { CurrentEntity = bfCompany.SelectCompany(dealership.Id) };
+
+            using (var extension = new WizardStepDealershipExtension(context, wizardContext))
+            {
+                extension.WizardOpened(AppWizardButton.Next);
+                DealershipExtension view = Field<DealershipExtension>(extension, "dealershipExtension1");
+                WhileOpen<ContactExtensionDealershipDeliveryConfigForm>(() => Invoke(view, "buttonDelivery_Click", view, EventArgs.Empty), form =>
+                {
+                    var config = Field<ContactExtensionDealershipDeliveryConfig>(form, "selectionModule");
+                    Field<AppDecimalBox>(config, "deliveryFromBox").Value = 3;
+                    Field<AppDecimalBox>(config, "deliveryToBox").Value = 7;
+                    AllControls(form).OfType<Button>().Single(button => button.Text == "Ok").PerformClick();
+                });
+                Assert.Equal(0, extension.Next());
+            }
+
+            DOCompany saved = bfCompany.SelectCompany(dealership.Id);
+            Assert.Equal(3, saved.ContactExtDealership.DeliveryFrom);
+            Assert.Equal(7, saved.ContactExtDealership.DeliveryTo);
+        }
+
         // The dealership wizard's finance step on the seeded dealership (Edit on Seed Motors): its period
         // lists offer Month, Year and Quarter and its deposit list the rate methods; a period chosen there
         // is saved by Update (the extension step) and shown again when the dealership is opened again.
