@@ -126,7 +126,8 @@ namespace Dealership.Tests
 		}
 
 		// Export to the Acme listing site: the agent writes its stock file from the vehicles of the
-		// database that carry the export spec, one Vehicle element each.
+		// database that carry the export spec, one Vehicle element each, with the export description
+		// of the vehicle form's Export tab.
 		[Fact]
 		public void AcmeListingAgentWritesBothVehiclesOfTheSpecIntoItsStockFile()
 		{
@@ -143,7 +144,7 @@ namespace Dealership.Tests
 				database.Save(null, new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.VehTotal360Dealer, Active = false });
 			}
 			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
-			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "AC1" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
+			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "AC1" + tag, Description = "One owner " + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
 			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.Car, VIN = "AC2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
 			database.Save(null, first);
 			database.Save(null, second);
@@ -159,6 +160,7 @@ namespace Dealership.Tests
 			Assert.Equal(2, stock.SelectNodes(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}' or Identification/@Id='{1}']", first.Id, second.Id)).Count);
 			Assert.Equal("AC1" + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Identification/@VIN", first.Id)).Value);
 			Assert.Equal("AC2" + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Identification/@VIN", second.Id)).Value);
+			Assert.Equal("One owner " + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Description", first.Id)).InnerText);
 		}
 	}
 }

@@ -153,7 +153,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				identification.SetAttribute("VIN", vehicle.VIN);
 				identification.SetAttribute("RegNo", vehicle.RegNo);
 				AppendFeedElement(vehicleNode, "VehicleClass", vehicle.VehicleClass.ToString());
-				AppendFeedElement(vehicleNode, "Description", vehicle.MediumDesc);
+				AppendFeedElement(vehicleNode, "Description", vehicle.Description);
 				AppendFeedElement(vehicleNode, "Year", vehicle.ManuYear.ToString(CultureInfo.InvariantCulture));
 				AppendFeedElement(vehicleNode, "Odometer", vehicle.OdoReading.ToString(CultureInfo.InvariantCulture));
 				AppendFeedElement(vehicleNode, "Price", vehicle.RetailPriceAmount.ToString(CultureInfo.InvariantCulture));
