@@ -145,7 +145,7 @@ namespace Dealership.Tests
 			}
 			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
 			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "AC1" + tag, Description = "One owner " + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
-			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.Car, VIN = "AC2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
+			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.GoodsVehicle, VIN = "AC2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
 			database.Save(null, first);
 			database.Save(null, second);
 			TestState.InvalidateCaches();
@@ -161,6 +161,9 @@ namespace Dealership.Tests
 			Assert.Equal("AC1" + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Identification/@VIN", first.Id)).Value);
 			Assert.Equal("AC2" + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Identification/@VIN", second.Id)).Value);
 			Assert.Equal("One owner " + tag, stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/Description", first.Id)).InnerText);
+			// Each vehicle's class by its own name, not by another name of its value.
+			Assert.Equal("PassengerVehicle", stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/VehicleClass", first.Id)).InnerText);
+			Assert.Equal("GoodsVehicle", stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/VehicleClass", second.Id)).InnerText);
 		}
 	}
 }

@@ -152,7 +152,8 @@ namespace Welvorio.Package.Core.BusinessRules
 				identification.SetAttribute("StockNo", vehicle.StockNo.ToString(CultureInfo.InvariantCulture));
 				identification.SetAttribute("VIN", vehicle.VIN);
 				identification.SetAttribute("RegNo", vehicle.RegNo);
-				AppendFeedElement(vehicleNode, "VehicleClass", vehicle.VehicleClass.ToString());
+				// The class by its own name, the first member declared with its value (ToString may give any other name of it).
+				AppendFeedElement(vehicleNode, "VehicleClass", typeof(VehicleClass).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).FirstOrDefault(field => vehicle.VehicleClass.Equals(field.GetValue(null)))?.Name ?? vehicle.VehicleClass.ToString());
 				AppendFeedElement(vehicleNode, "Description", vehicle.Description);
 				AppendFeedElement(vehicleNode, "Year", vehicle.ManuYear.ToString(CultureInfo.InvariantCulture));
 				AppendFeedElement(vehicleNode, "Odometer", vehicle.OdoReading.ToString(CultureInfo.InvariantCulture));
