@@ -118,6 +118,24 @@ namespace Dealership.Tests
 			Assert.True(listed.IsReadBy(userContext.OwnerId));
 		}
 
+		// Home's minute refresh (a notification saved while Home stays open) hands the user's notifications to the
+		// tab strip, whose Home item badges the unread ones for the signed-in user (the item had no user context: the
+		// refresh threw, and Home and its badge showed the notification only after another tab and Home again).
+		[Fact]
+		public void HomeMinuteRefreshBadgesANewNotificationOnTheHomeItem()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("Inbox");
+			var workflow = new BFWorkflow(userContext);
+			// Saved first: on a form's thread the save's queued push (sync over async) would wait for that thread.
+			workflow.SaveNotification("Inbox " + Guid.NewGuid().ToString("N"), "Seed Motors", string.Empty, "Service due", null, NotificationContentType.Html, "<p>Book it in</p>", NotificationGroup.Opportunity, new[] { userContext.OwnerId }, Guid.Empty, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(7), new DONotification.Action[0], 0, string.Empty, false);
+			using (var home = new Welvorio.RichClient.MC3Desktop.Home(userContext))
+			{
+				Invoke(home, "BindReminders", workflow.SearchNotifications());
+				var item = Field<TabHeaderItem>(Field<TabHeaderStrip>(home, "mainTabHeaderPanel"), "miHome");
+				Assert.NotNull(Field<Panel>(item, "pnlGreenCircle").BackgroundImage);
+			}
+		}
+
 		// Notifications bound while Home's tab is hidden (another tab open) and shown on coming back: each header item,
 		// docked to the panel's width, takes only its height from its paint (it took the paint's width too, which the
 		// docking undid, and each undoing resized it again: Home hung). A resize counter stops such a loop by throwing.

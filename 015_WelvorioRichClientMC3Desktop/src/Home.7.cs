@@ -151,11 +151,12 @@ namespace Welvorio.RichClient.MC3Desktop {
 
 		/// <summary>
 		/// The tab strip reads the user's rights and the company's settings when Home binds it, so
-		/// it gets the user context first.
+		/// it gets the user context first; so do its items (the Home item counts the user's unread notifications).
 		/// </summary>
 		protected override void Initialize(Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext userContext) {
 			base.Initialize(userContext);
 			mainTabHeaderPanel.Initialize(userContext);
+			foreach (Control item in mainTabHeaderPanel.Controls) (item as AppViewBase)?.Initialize(userContext);
 		}
 
 		/// <summary>
