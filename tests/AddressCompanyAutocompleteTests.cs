@@ -75,5 +75,20 @@ namespace Dealership.Tests
 				Assert.Equal("sales@harbourcitymotors.example", Field<AppTextBox>(basics, "emailTextBox").Value);
 			}
 		}
+
+		// The suggestion list, which is no child of its box (a drop-down of its own), goes with the box's form: left
+		// over, it was disposed by the finalizer's thread (Mono's control host disposes its control there), its window
+		// off the screen's thread.
+		[Fact]
+		public void ClosedCompanyFormTakesItsNameSuggestionsWithIt()
+		{
+			ApplicationUserContext context = LogInAdministrator("Autocomplete");
+			var form = new CompanyForm(context, new BFCompany(context).CreateCompany(ContactType.Business));
+			form.Show();
+			AppTextBox name = Field<AppTextBox>(Field<CompanyBasics>(form, "companyBasics"), "companyNameTextBox");
+			Assert.NotEmpty(Typed(name, "harbour"));
+			form.Close();
+			Assert.True(Field<ListBox>(name, "autocompleteList").IsDisposed);
+		}
 	}
 }

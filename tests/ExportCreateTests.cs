@@ -59,6 +59,28 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The spec editor's vehicle summary, worked out on a thread of its own, stops when the editor goes (as Home's
+		// tab switch disposes it), as it stops for a newer summary: it ran on and, its labels gone, failed on its own
+		// thread at a message box for the disposed view (with the view still there but without a window, the box
+		// opened on that thread and stood unanswered over later windows).
+		[Fact]
+		public void DisposedSpecEditorStopsItsVehicleSummary()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
+			DOExportSpec spec = new BFInterface(userContext).SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec);
+			System.Threading.Thread worker;
+			using (Form host = new Form())
+			{
+				ExportParamStandard editor = new ExportParamStandard(userContext, spec);
+				host.Controls.Add(editor);
+				host.Show();
+				editor.Bind(spec);
+				worker = Field<System.Threading.Thread>(editor, "_thread");
+			}
+			Assert.True(worker.Join(30000));
+			Assert.NotEqual(0, (int)(worker.ThreadState & (System.Threading.ThreadState.Aborted | System.Threading.ThreadState.AbortRequested)));
+		}
+
 		// Create new export: a server task is queued for an FTP spec the user may use.
 		[Fact]
 		public void CreateNewExportQueuesAServerExportRun()

@@ -82,6 +82,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             autocompleteDropDown.Items.Add(new ToolStripControlHost(autocompleteList) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false });
         }
 
+        /// <summary>The drop-down is no child of the box, so it goes with the box here.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && autocompleteDropDown != null)
+                autocompleteDropDown.Dispose();
+            base.Dispose(disposing);
+        }
+
         private void ShowAutocomplete()
         {
             if (!autocompleteDropDown.Visible)

@@ -596,6 +596,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         }
 
         /// <summary>
+        /// A summary worker still running stops with the view, as it stops for a newer one: past the
+        /// view it would post to labels that are gone.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _thread != null && _thread.IsAlive)
+                _thread.Abort();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// This can be called again at any time, for example after the vehicle selection has been
         /// edited. Each call restarts the summary work.
         /// </summary>
