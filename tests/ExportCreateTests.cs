@@ -33,6 +33,14 @@ namespace Dealership.Tests
 			return new BFEnvironment(new ApplicationUserContext("key", ConnectionString)).SelectLookupInternal(LookupInternalCollection.ExportPersistType, (int)member);
 		}
 
+		// The editor's Bind counts the spec's vehicles on a thread of its own (BindExportVehicles), which
+		// reads the dealerships into the shared cache; left running past the test, it stored a list read
+		// before the next test saved its dealership (the Facebook feed then met a vehicle with no Company).
+		private static void AwaitVehicleSummary(ExportParamStandard editor)
+		{
+			PumpUntil(() => !Field<System.Threading.Thread>(editor, "_thread").IsAlive, 30);
+		}
+
 		// The spec editor: a changed command type shows its fields at once, and Save's Fill keeps the
 		// new type on the spec that the tab holds.
 		[Fact]
@@ -56,6 +64,7 @@ namespace Dealership.Tests
 
 				editor.Fill(spec);
 				Assert.Equal((int)ExportPersistType.FTP, spec.PersistType.Member);
+				AwaitVehicleSummary(editor);
 			}
 		}
 
@@ -177,6 +186,7 @@ namespace Dealership.Tests
 					Assert.Equal(new[] { false }, boxThreads);
 					Assert.False(monitor.IsAlive);
 				}
+				AwaitVehicleSummary(editor);
 			}
 		}
 	}
