@@ -246,6 +246,22 @@ namespace Dealership.Tests
 			Assert.Equal(2017, vehicle.RegYearLocal);
 		}
 
+		// Purchase › Launch Costs after the MotorWeb load (issue 70): the original owner the load makes the
+		// vehicle cost's supplier, a person, is listed and shown as its vendor (the list held suppliers only).
+		[Fact]
+		public void LaunchCostsAfterTheMotorWebLoadShowTheOwnerAsVendor()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext, "MWB123");
+			vehicle.PurchaseType = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Wholesale);
+			vehicle.PurchaseTypeId = vehicle.PurchaseType.LookupInternalId;
+			MotorWeb(userContext).RunExtensionSpec(ExtenSpecKey.EtlMotorWebOut, ExtenServiceType.VehicleAutoEdition, vehicle);
+			Guid owner = vehicle.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost).SupplierId;
+			Assert.NotEqual(Guid.Empty, owner);
+			using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, vehicle))
+				Assert.Equal(owner, Field<AppComboBox>(dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single(), "eboLocalVendor1").SelectedGuid);
+		}
+
 		// The items the MotorWeb load could not match (a make, body style… the database lacks) are listed by
 		// the vehicle form in their words, not by their keys ("VehInfMotorWeb_ManufacturerNotLocated").
 		[Fact]

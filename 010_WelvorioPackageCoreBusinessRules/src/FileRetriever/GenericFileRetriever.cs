@@ -327,6 +327,9 @@ namespace Welvorio.Package.Core.BusinessRules.FileRetriever
                     Stream resStream = webResponse.GetResponseStream();
 
                     stream = CopyStream(resStream);
+                    // Closed once read, so its connection goes back to the host's few (Mono's third
+                    // request to a host otherwise waits for ever).
+                    webResponse.Close();
 
                     statusCode = FileRetrieverStatus.Success;
                 }
@@ -348,6 +351,7 @@ namespace Welvorio.Package.Core.BusinessRules.FileRetriever
                     Stream webStream = ex.Response.GetResponseStream();
 
                     stream = CopyStream(webStream);
+                    webResponse.Close();
 
                     statusCode = FileRetrieverStatus.Error;
                 }
