@@ -102,6 +102,26 @@ namespace Dealership.Tests
 			Assert.Equal(250m, saved.GetVehicleExpense(VehicleExpenseType.Title_Guarantee).BaseAmount);
 		}
 
+		// Purchase › Launch Costs: a value changed, then Cancel (issue 70): the vehicle keeps what it had
+		// (the view wrote each change into it), so the vehicle form's save stores the old value.
+		[Fact]
+		public void PurchaseCostChangedInItsDialogAndCancelledIsNotSaved()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, (DOVehicle)form.CurrentDataObject))
+				{
+					dialog.Show();
+					Field<AppCurrencyTaxBox>(dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single(), "wctxLocalDetails4").Value = 75m;
+					((Button)dialog.CancelButton).PerformClick();
+				}
+				form.Save();
+			}
+			Assert.Equal(0m, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true).GetVehicleExpense(VehicleExpenseType.SecurityFee_Local).BaseAmount);
+		}
+
 		// Purchase › Launch Costs: the dialog's Total (and the Purchase tab's purchase costs) counts
 		// the title guarantee as it counts the purchase price (it counted the price alone).
 		[Fact]

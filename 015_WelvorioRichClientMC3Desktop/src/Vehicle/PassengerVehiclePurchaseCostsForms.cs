@@ -11,7 +11,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
     /// The purchase costs of an imported vehicle (the vehicle form's purchase costs command): on OK
     /// the entries are in the vehicle. A cost's detail button opens that expense's detail form.
     /// </summary>
-    public class PassengerVehiclePurchaseCostsImportForm : VehicleViewDialog
+    public class PassengerVehiclePurchaseCostsImportForm : PurchaseCostsDialog
     {
         public PassengerVehiclePurchaseCostsImportForm(ApplicationUserContext userContext, DOVehicle vehicle)
             : this(userContext, vehicle, new PassengerVehiclePurchaseCostsImport())
@@ -19,7 +19,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
         }
 
         private PassengerVehiclePurchaseCostsImportForm(ApplicationUserContext userContext, DOVehicle vehicle, AppViewBase view)
-            : base(userContext, vehicle, view, "Purchase Costs", true)
+            : base(userContext, vehicle, view)
         {
             ClientSize = new System.Drawing.Size(900, 640);
             view.CommandInvoked += (sender, e) => PurchaseCostsCommand.OpenExpense(this, userContext, vehicle, e, "VehicleExpense");
@@ -30,7 +30,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
     /// The purchase costs of a locally bought vehicle (the vehicle form's purchase costs command):
     /// on OK the entries are in the vehicle. A cost's detail button opens that expense's detail form.
     /// </summary>
-    public class PassengerVehiclePurchaseCostsLocalForm : VehicleViewDialog
+    public class PassengerVehiclePurchaseCostsLocalForm : PurchaseCostsDialog
     {
         public PassengerVehiclePurchaseCostsLocalForm(ApplicationUserContext userContext, DOVehicle vehicle)
             : this(userContext, vehicle, new PassengerVehiclePurchaseCostsLocal())
@@ -38,10 +38,31 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
         }
 
         private PassengerVehiclePurchaseCostsLocalForm(ApplicationUserContext userContext, DOVehicle vehicle, AppViewBase view)
-            : base(userContext, vehicle, view, "Purchase Costs", true)
+            : base(userContext, vehicle, view)
         {
             ClientSize = new System.Drawing.Size(800, 360);
             view.CommandInvoked += (sender, e) => PurchaseCostsCommand.OpenExpense(this, userContext, vehicle, e, "AopdAccounting_ApprovalExpand");
+        }
+    }
+
+    /// <summary>
+    /// A purchase costs dialog: its view writes each entry into the vehicle as it is made, so Cancel
+    /// puts back the expenses (and the import tax flag) the vehicle came in with.
+    /// </summary>
+    public abstract class PurchaseCostsDialog : VehicleViewDialog
+    {
+        protected PurchaseCostsDialog(ApplicationUserContext userContext, DOVehicle vehicle, AppViewBase view)
+            : base(userContext, vehicle, view, "Purchase Costs", true)
+        {
+        }
+
+        protected override void OnFormCancel()
+        {
+            var vehicle = (DOVehicle)CurrentDataObject;
+            var original = (DOVehicle)OriginalDataObject;
+            foreach (DOVehicleExp expense in original.VehicleExpenses)
+                vehicle.VehicleExpenses.Replace(expense);
+            vehicle.PurchaseFlagsAutoCalcImportTax = original.PurchaseFlagsAutoCalcImportTax;
         }
     }
 
