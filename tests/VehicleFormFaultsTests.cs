@@ -79,6 +79,18 @@ namespace Dealership.Tests
 			Assert.Contains(bfVehicle.SelectVehicleStatuses(vehicle).Cast<DOVehicleStatusHis>(), status => status.VehicleStatusId == atSupplier);
 		}
 
+		// A goods vehicle's Basics tab: the deck height box reads Deck Height (it read Tare, as the tare box beside it).
+		[Fact]
+		public void GoodsVehicleDeckHeightBoxIsCaptionedDeckHeight()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.GoodsVehicle;
+			vehicle.DeckHeight = 2.4m;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+				Assert.Equal("Deck Height", AllControls(form).OfType<AppDecimalBox>().Single(box => box.Value == 2.4m).Caption);
+		}
+
 		// Purchase › Launch Costs: the local purchase costs dialog on the vehicle (its amount boxes
 		// looked up the tax statuses without a user context); its OK puts the cost in the vehicle
 		// and the vehicle form's save stores it.

@@ -979,7 +979,7 @@ public class GoodsVehicleBasics : AppViewBase
         // dbxDeckHeight
         // 
         dbxDeckHeight.BlankValue = 0;
-        dbxDeckHeight.Caption = "Tare";
+        dbxDeckHeight.Caption = "Deck Height";
         dbxDeckHeight.CaptionWidth = 100;
         dbxDeckHeight.Location = new Point(193, 56);
         dbxDeckHeight.Name = "dbxDeckHeight";
