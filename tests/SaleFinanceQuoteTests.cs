@@ -220,6 +220,30 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A contact's Deliver proposal, Payments: the equity insurance's Edit opens the product search, as the payment
+		// insurance's does, and the product picked there joins the quote (the form took the Edit, raised without a
+		// vehicle, for a vehicle's protection Add and read a vehicle it had none of: a NullReferenceException).
+		[Fact]
+		public void QuoteEquityInsuranceEditAddsThePickedProduct()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
+			product.Name = "Cover";
+			product.Reference = "quote cover " + Guid.NewGuid().ToString("N");
+			trade.SaveProduct(null, product);
+			DOSale sale = trade.CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				var insurance = AllControls(quote).OfType<PassengerQuoteProductInsurance>().Single();
+				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuEquityInsuranceEditX").PerformClick, search => SearchAndPick(search, product.Reference, product.ProductId));
+				quote.Close();
+
+				Assert.Contains(sale.SaleProducts.Cast<DOSaleProduct>(), saleProduct => saleProduct.ProductId == product.ProductId);
+			}
+		}
+
 		// Contacts tab: the row menu of an inactive contact offers Activate in Deactivate's place.
 		[Fact]
 		public void ContactsRowMenuReadsActivateForAnInactiveContact()

@@ -15,7 +15,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string ButtonProductLevel4ExtendedRemove = "Button product level 4 extended remove";
         public const string ButtonProductLevel4MaintenanceAdd = "Button product level 4 maintenance add";
         public const string ButtonProductLevel4MaintenanceRemove = "Button product level 4 maintenance remove";
-        public const string ButtonProductLevel4ProtectionAdd = "EquityInsuranceEdit";
+        public const string ButtonProductLevel4ProtectionAdd = "Button product level 4 protection add";
         public const string ButtonProductLevel4ProtectionRemove = "Button product level 4 protection remove";
         public const string ButtonProductLevel4WarrantyAdd = "Button product level 4 warranty add";
         public const string ButtonProductLevel4WarrantyRemove = "Button product level 4 warranty remove";
@@ -124,6 +124,8 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandSaleProductCatalogInternalEdit = "CommandSaleProductCatalogInternalEdit";
         public const string CommandSaleProductCatalogSearch = "CommandSaleProductCatalogSearch";
         public const string CommandSaleProductCatalogSearchPayment = "PaymentInsuranceEdit";
+        // The insurance view's equity insurance Edit, raised without a vehicle: the product search, as for payment insurance.
+        public const string CommandSaleProductCatalogSearchEquity = "EquityInsuranceEdit";
         public const string CommandServiceDealerzoneRegistered = "CommandServiceDealerzoneRegistered";
         public const string CommandStockActivate = ViewCommands.VehicleActivate;
         public const string CommandStockCustomReportPrefix = ExternalConstants.ReportSpecCommand_Prefix;

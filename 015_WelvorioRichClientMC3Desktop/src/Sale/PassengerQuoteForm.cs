@@ -491,7 +491,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.BindTabViewOnly(sale, this.salSalesSummary);
                     }
                 }
-                else if (eventArgs.Command == Constants.CommandSaleProductCatalogSearchPayment)
+                else if (eventArgs.Command == Constants.CommandSaleProductCatalogSearchPayment || eventArgs.Command == Constants.CommandSaleProductCatalogSearchEquity)
                 {
                     DialogResult result = this.DialogUISaleProductSearch(sale);
                     if (result == DialogResult.OK)
