@@ -131,6 +131,29 @@ namespace Dealership.Tests
 			Assert.Equal(name, reopened.Employer.Name);
 		}
 
+		// Contact form › Admin: a new contact opens with no correspondence box ticked and no preference; the
+		// no-correspondence box it is saved with is ticked when it is opened again.
+		[Fact]
+		public void NoCorrespondenceTickedOnTheAdminTabIsThereOnReopening()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact contact = SavedContact(userContext);
+			using (var form = new ContactForm(userContext, contact))
+			{
+				form.Show();
+				var admin = Field<ContactAdminDetails>(form, "ucAdmin");
+				Assert.DoesNotContain(Field<Control>(admin, "groupBoxCorrespondence").Controls.OfType<AppCheckBox>(), box => box.Value);
+				Assert.Equal(0, (int)contact.CorrespondPref);
+				Field<AppCheckBox>(admin, "checkBoxNoCorrespondence").Value = true;
+				form.Save();
+			}
+			using (var form = new ContactForm(userContext, new BFCompany(userContext).SelectContact(contact.Id)))
+			{
+				form.Show();
+				Assert.True(Field<AppCheckBox>(Field<ContactAdminDetails>(form, "ucAdmin"), "checkBoxNoCorrespondence").Value);
+			}
+		}
+
 		// Contacts tab: Add › Edit opens the highlighted contact in Home, and the row menu's Deactivate disables it.
 		[Fact]
 		public void ContactsTabEditsAndDisablesTheSelectedContact()

@@ -3,7 +3,7 @@ namespace Welvorio.Package.Core.DataObjects
     [System.Flags]
     public enum CorrespondFlag
     {
-        None = 0,
+        Unspecified = 0,
         Email = 1,
         BulkEmail = 2,
         Tel = 4,
@@ -11,6 +11,7 @@ namespace Welvorio.Package.Core.DataObjects
         SMS = 8,
         Mobile1 = SMS,
         Mail = 16,
-        Postal = Mail
+        Postal = Mail,
+        None = 32
     }
 }
