@@ -253,6 +253,21 @@ namespace Dealership.Tests
             });
         }
 
+        /// <summary>
+        /// The part picked through the expense's &lt;Search...&gt; fills the expense as a part picked in the
+        /// list does: its price is the expense's amount.
+        /// </summary>
+        [Fact]
+        public void ExpensePartSearchFillsTheExpense()
+        {
+            OnNewExpense((detail, parts, shown) =>
+            {
+                var box = Field<ComboBox>(Field<AppComboBox>(detail, "CmbPart"), "m_comboBox");
+                WhileOpen<PartSearchDialog>(() => box.SelectedIndex = box.Items.Count - 1, search => SearchAndPick(search, parts[1].Name, parts[1].PartId));
+                Assert.Equal(8m, Field<AppCurrencyTaxBox>(detail, "CurrencyField").Value);
+            });
+        }
+
         // A new expense of a new vehicle in its form, shown, with two parts priced 12.50 and 8.00 that
         // its part list holds side by side; its message boxes are answered Yes and their texts kept.
         // Modal, it is shown with ShowDialog, used while open, and its pause passes after it closes.

@@ -276,6 +276,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     {
                         // Running search resets the part
                         CmbPart.SelectedGuid = doPart.Id;
+                        // The list's change notice is held while <Search...> is handled, so the part is applied here.
+                        OnCmbPartValueChanged(sender, e);
                     }
                 }
             }
