@@ -268,10 +268,26 @@ namespace Dealership.Tests
             });
         }
 
+        /// <summary>
+        /// A part whose category was added in the part form (its Category list's Add New) fills the expense
+        /// with that category and its price.
+        /// </summary>
+        [Fact]
+        public void ExpensePartWithPartFormCategoryFillsTheExpense()
+        {
+            OnNewExpense((detail, parts, shown) =>
+            {
+                Field<AppComboBox>(detail, "CmbPart").SelectedGuid = parts[1].PartId;
+                Assert.Equal(parts[1].CategoryId, Field<AppComboBox>(detail, "CmbCategory").SelectedGuid);
+                Assert.Equal(8m, Field<AppCurrencyTaxBox>(detail, "CurrencyField").Value);
+            }, false, true);
+        }
+
         // A new expense of a new vehicle in its form, shown, with two parts priced 12.50 and 8.00 that
         // its part list holds side by side; its message boxes are answered Yes and their texts kept.
         // Modal, it is shown with ShowDialog, used while open, and its pause passes after it closes.
-        private static void OnNewExpense(Action<PassengerVehicleExpenseDetail, DOPart[], List<string>> use, bool modal = false)
+        // With category, the second part's category is a new one made as the part form's Add New makes it.
+        private static void OnNewExpense(Action<PassengerVehicleExpenseDetail, DOPart[], List<string>> use, bool modal = false, bool category = false)
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
             var bfPart = new BFPart(userContext);
@@ -279,6 +295,14 @@ namespace Dealership.Tests
             DOPart[] parts = { TestState.SavePart(bfPart, name + " a"), TestState.SavePart(bfPart, name + " b") };
             parts[0].PurAmount = 12.50m;
             parts[1].PurAmount = 8m;
+            if (category)
+            {
+                var environment = new BFEnvironment(userContext);
+                DOLookupExternal partCategory = environment.CreateLookupExternal(VehicleClass.Unspecified, LookupExternalCollection.VehiclePartsCategory);
+                partCategory.Name = name + " category";
+                environment.SaveLookupExternal(null, partCategory);
+                parts[1].CategoryId = partCategory.LookupExternalId;
+            }
             bfPart.SavePart(null, parts[0]);
             bfPart.SavePart(null, parts[1]);
             var bfVehicle = new BFVehicle(userContext);

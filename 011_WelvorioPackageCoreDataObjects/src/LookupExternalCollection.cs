@@ -218,8 +218,9 @@ namespace Welvorio.Package.Core.DataObjects
         Category = 10001002,
         DepartmentsFunctions = 10001003,
         OppLostReason = OpportunityReasonsLost,
-        // Member that the purchase invoice item view (012) names.
-        VehiclePartsCategory = 10003001,
+        // Member that the purchase invoice item view (012) names: a part's category, which the
+        // expense and invoice lines take as their expense category.
+        VehiclePartsCategory = VehicleExpenseCategories,
         // Members that the dialogs (012) name.
         AdvertText = VehicleAdvertText,
         SmsText = VehicleSmsTextLibrary,
