@@ -123,6 +123,19 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The part form's stocktake button (Details...) keeps the height it is laid out in (a lower
+		// button shows no caption under Mono).
+		[Fact]
+		public void PartFormKeepsItsStocktakeButtonsHeight()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
+			using (var form = new PartForm(context, new BFPart(context).CreatePart()))
+			{
+				form.Show();
+				Assert.Equal(22, Field<AppButton>(Field<PartDetail>(form, "partDetail"), "btnAddStockTake").Height);
+			}
+		}
+
 		// The parts inbox list's menu, Configure Font...: the rows and column headers show in the font picked
 		// in the font dialog.
 		[Fact]

@@ -404,7 +404,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
             // PartForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(891, 626);
             this.Controls.Add(this.pnlcontent);
             this.MinimumSize = new System.Drawing.Size(907, 664);
