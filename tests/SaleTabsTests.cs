@@ -179,6 +179,18 @@ namespace Dealership.Tests
 			Assert.StartsWith(11500.5m.ToString("0.00"), environment.GetCurrencyTaxEdit(null, TaxStatusEnum.Inclusive, 11500.5m, 2m));
 		}
 
+		// A sale of the dealership with one passenger vehicle on it, as a line of the given type and price.
+		private static DOSale SaleOfVehicle(ApplicationUserContext userContext, Guid dealershipId, SaleVehicleType type, decimal price, decimal tax, out DOVehicle vehicle)
+		{
+			DAEnvironment database = Database();
+			vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 1570000 + new Random().Next(10000), CompanyId = dealershipId, PurchaseDate = DateTime.Today, Active = true };
+			database.Save(null, vehicle);
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15702, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i15g sale" };
+			database.Save(null, sale);
+			database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = type, SalePriceAmount = price, SalePriceTaxAmount = tax });
+			return sale;
+		}
+
 		// The sale form's admin command opens PassengerSaleAdmin on the sale: a cash sale's finance has no
 		// term or admin fee period (the "none" lookup) and its finance profit is untaxed.
 		[Fact]
@@ -186,18 +198,39 @@ namespace Dealership.Tests
 		{
 			AsDealershipUser((userContext, dealershipId) =>
 			{
-				DAEnvironment database = Database();
-				var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 1570000 + new Random().Next(10000), CompanyId = dealershipId, PurchaseDate = DateTime.Today, Active = true };
-				database.Save(null, vehicle);
-				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15702, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i15g sale" };
-				database.Save(null, sale);
-				database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = SaleVehicleType.Sale, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
+				DOSale sale = SaleOfVehicle(userContext, dealershipId, SaleVehicleType.Sale, 11500m, 1500m, out DOVehicle vehicle);
 
 				DOSale opened = new BFTrade(userContext).SelectSale(sale.SaleId, true);
 				using (var dialog = new PassengerSaleAdmin(userContext, opened))
 				{
 					Assert.Equal(sale.SaleId, dialog.CurrentDataObject.Id);
 				}
+			});
+		}
+
+		// Sale form, Vehicles tab: the trade-in row's stock number opens the trade-in's vehicle form, as the sale
+		// row's does (the row raised a command of its own name that the sale form took nowhere).
+		[Fact]
+		public void TradeInStockNumberOpensItsVehicle()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				DOSale sale = SaleOfVehicle(userContext, dealershipId, SaleVehicleType.Purchase, 3000m, 0m, out DOVehicle vehicle);
+
+				Guid opened = Guid.Empty;
+				using (var form = new PassengerSaleForm(userContext, new BFTrade(userContext).SelectSale(sale.SaleId, true)))
+				{
+					form.Show();
+					var row = TestState.AllControls(form).OfType<Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleVehiclePurchase>().Single();
+					TestState.WhileOpen<Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase>(() => TestState.Invoke(TestState.Field<AppLabel>(row, "stockNoLabel"), "OnClick", EventArgs.Empty), vehicleForm =>
+					{
+						opened = vehicleForm.CurrentDataObject.Id;
+						vehicleForm.Close();
+					});
+					form.Close();
+				}
+
+				Assert.Equal(vehicle.VehicleId, opened);
 			});
 		}
 	}

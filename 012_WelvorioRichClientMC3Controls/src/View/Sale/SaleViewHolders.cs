@@ -4,13 +4,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 {
     /// <summary>
     /// Commands that the sale's trade-in row (PassengerSaleVehiclePurchase) raises; the sale form
-    /// (015) compares them under CommandText. Each is its own name.
+    /// (015) compares them under CommandText. Each is its own name, but ViewVehicle.
     /// </summary>
     public static class CommandNames
     {
         public const string PurchasedCheckUpdateTradeInAndEncumbrance = "PurchasedCheckUpdateTradeInAndEncumbrance";
         public const string FetchFinancialSummary = "FetchFinancialSummary";
-        public const string ViewVehicle = "ViewVehicle";
+        // The trade-in row's stock number opens its vehicle as the sale row's does: the sale form's edit of a sale vehicle.
+        public const string ViewVehicle = PassengerSaleVehicleSale.SaleVehicleEdit;
         // Commands that the sale product qualify view and its driver rows raise.
         public const string DriverDelete = "DriverDelete";
         public const string DriverLicenceTypeMenu = "DriverLicenceTypeMenu";
