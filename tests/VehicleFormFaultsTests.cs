@@ -134,6 +134,45 @@ namespace Dealership.Tests
 			Assert.Equal(0m, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true).GetVehicleExpense(VehicleExpenseType.SecurityFee_Local).BaseAmount);
 		}
 
+		/// <summary>A saved supplier with an e-mail address, as a vehicle's seller.</summary>
+		private static DOCompany Consignor(ApplicationUserContext userContext)
+		{
+			var company = new BFCompany(userContext);
+			DOCompany supplier = company.CreateCompany(ContactType.Supplier);
+			supplier.Name = "Consignor " + Guid.NewGuid().ToString("N");
+			supplier.PrimaryEmail = "consignor@example.com";
+			company.SaveContactBase(null, supplier);
+			return supplier;
+		}
+
+		// Purchase › Launch Costs › the purchase price's "..." (its expense's detail form): the
+		// supplier picked there is kept by the costs' OK (the costs showed the supplier they were
+		// bound with, none, and their OK wrote that back).
+		[Fact]
+		public void PurchaseCostSupplierPickedInItsDetailIsKept()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOCompany supplier = Consignor(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			{
+				var vehicle = (DOVehicle)form.CurrentDataObject;
+				using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, vehicle))
+				{
+					dialog.Show();
+					var view = dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single();
+					WhileOpen<PassengerVehicleExpenseDetailForm>(
+						() => Field<Button>(view, "btnLocalParticipateDetail1").PerformClick(),
+						detail =>
+						{
+							Field<AppComboBox>(Field<PassengerVehicleExpenseDetail>(detail, "vehicleExpenseDetail"), "CmbSupplier").SelectedGuid = supplier.ContactId;
+							Invoke(detail, "OnFormAccept");
+						});
+					((Button)dialog.AcceptButton).PerformClick();
+				}
+				Assert.Equal(supplier.ContactId, vehicle.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost).SupplierId);
+			}
+		}
+
 		// Purchase › Launch Costs: the dialog's Total (and the Purchase tab's purchase costs) counts
 		// the title guarantee as it counts the purchase price (it counted the price alone).
 		[Fact]

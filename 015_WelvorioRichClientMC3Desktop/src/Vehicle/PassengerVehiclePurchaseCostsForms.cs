@@ -70,16 +70,17 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
     {
         /// <summary>
         /// The cost's detail command (each view names its own) carries the expense's id: its detail
-        /// form opens on that expense of the vehicle.
+        /// form opens on that expense of the vehicle; its OK shows what it set (the supplier) in the
+        /// costs, whose own OK writes them into the vehicle again.
         /// </summary>
-        internal static void OpenExpense(Form owner, ApplicationUserContext userContext, DOVehicle vehicle, CommandEventArgs e, string command)
+        internal static void OpenExpense(AppFormBase owner, ApplicationUserContext userContext, DOVehicle vehicle, CommandEventArgs e, string command)
         {
             if (e.Command != command) return;
             var expense = vehicle.VehicleExpenses.Get(e.Id) as DOVehicleExp;
             if (expense == null) return;
             using (var form = new PassengerVehicleExpenseDetailForm(userContext, expense))
             {
-                form.ShowDialog(owner);
+                if (form.ShowDialog(owner) == DialogResult.OK) owner.Rebind();
             }
         }
     }
