@@ -12,6 +12,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
@@ -171,6 +172,36 @@ namespace Dealership.Tests
 				}
 				Assert.Equal(supplier.ContactId, vehicle.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost).SupplierId);
 			}
+		}
+
+		// Digital car sign › Car Alliance V1 › New signing request on a consignment vehicle: the
+		// request made for it opens the signing dialog on the supplier's address (the dialog threw
+		// "Unsupported SaleType: OnConsignment", taking purchase forms only).
+		[Fact]
+		public void ConsignmentVehicleSigningRequestOpensTheSigningDialog()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOCompany supplier = Consignor(userContext);
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.PurchaseTypeId = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.OnConsignment).LookupInternalId;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				var current = (DOVehicle)form.CurrentDataObject;
+				using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, current))
+				{
+					Field<AppCurrencyTaxBox>(dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single(), "wctxLocalDetails1").Value = 9000m;
+					dialog.Save();
+				}
+				current.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost).SupplierId = supplier.ContactId;
+				form.Save();
+			}
+			// As the form's New signing request: the vehicle read again, its buy-at-gate dialog (which
+			// reckons its purchase costs), then the request.
+			DOVehicle consigned = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			new BuyAtGateDialog(userContext, consigned).Dispose();
+			DOSigningRequest request = new BFTrade(userContext).CreateSigningRequest((DOBase)consigned);
+			using (var dialog = new DocumentSigningDialog(userContext, request))
+				Assert.Equal("consignor@example.com", Field<AppLabel>(dialog, "labelRecipient").Caption);
 		}
 
 		// Purchase › Launch Costs: the dialog's Total (and the Purchase tab's purchase costs) counts

@@ -42,8 +42,9 @@ namespace Welvorio.Package.Core.DataObjects
 		// Members that the purchased vehicles import view (012 ImportPurchasedVehicles) names.
 		Unknown = 1401,
 		VIP = 1402,
-		// Member that the signing dialog (012 DocumentSigningDialog) names.
-		PurchaseForm = 15500,
+		// Member that the signing dialog (012 DocumentSigningDialog) names: the purchase whose forms
+		// are signed, the consignment (the vehicle form offers signing for it alone).
+		PurchaseForm = OnConsignment,
 		// Members that the sale forms (015 Sale) name.
 		TradeIn = Trade,
 		Inventory = Stock,
