@@ -285,6 +285,19 @@ namespace Dealership.Tests
 			loading.GetAwaiter().GetResult();
 		}
 
+		// A photo written to file, imported through the vehicle's Attachments tab and saved with it.
+		private static void ImportPhoto(ApplicationUserContext userContext, DOVehicle vehicle, string file)
+		{
+			using (var photo = new Bitmap(400, 300))
+				photo.Save(file, ImageFormat.Png);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				ShowAttachments(form);
+				typeof(AppAttachmentList).GetMethod("ImportFile", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(Field<AppAttachmentList>(form, "viewAttachments"), new object[] { file });
+				form.Save();
+			}
+		}
+
 		// Photo360 on the vehicle form: with the Total360 extension turned on (Manage Extensions) and the
 		// Dealerzone account holding Total360, the Attachments tab lists the vehicle's stored 360° photo.
 		[Fact]
@@ -327,24 +340,43 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
 			string file = Path.Combine(Path.GetTempPath(), "k28-" + Guid.NewGuid().ToString("N") + ".png");
-			using (var photo = new Bitmap(400, 300))
-			{
-				photo.Save(file, ImageFormat.Png);
-			}
 			try
 			{
-				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
-				{
-					ShowAttachments(form);
-					typeof(AppAttachmentList).GetMethod("ImportFile", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(Field<AppAttachmentList>(form, "viewAttachments"), new object[] { file });
-					form.Save();
-				}
+				ImportPhoto(userContext, vehicle, file);
 				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
 				{
 					ShowAttachments(form);
 					var image = Assert.IsType<DOVehicleAttachment>(Assert.Single(((DOVehicle)form.CurrentDataObject).VehicleImages));
 					Assert.NotEmpty(image.Attachment);
 				}
+			}
+			finally
+			{
+				File.Delete(file);
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
+		// Summary tab › the vehicle's picture: its click opens the image viewer (the summary raised
+		// "ViewImage", which the form has no branch for; its image command is VehicleImages).
+		[Fact]
+		public void SummaryPictureClickOpensTheImageViewer()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			string file = Path.Combine(Path.GetTempPath(), "h4-" + Guid.NewGuid().ToString("N") + ".png");
+			try
+			{
+				ImportPhoto(userContext, vehicle, file);
+				bool opened = false;
+				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
+				{
+					var summary = AllControls(form).OfType<PassengerVehicleSummary>().Single();
+					WhileOpen<VehicleImageViewerDialog>(
+						() => { Invoke(summary, "pictureImage_Click", summary, EventArgs.Empty); PumpUntil(() => opened); },
+						viewer => { opened = true; viewer.Close(); });
+				}
+				Assert.True(opened);
 			}
 			finally
 			{
