@@ -12,6 +12,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
@@ -134,6 +135,75 @@ namespace Dealership.Tests
 			Assert.Equal(0m, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true).GetVehicleExpense(VehicleExpenseType.SecurityFee_Local).BaseAmount);
 		}
 
+		/// <summary>A saved supplier with an e-mail address, as a vehicle's seller.</summary>
+		private static DOCompany Consignor(ApplicationUserContext userContext)
+		{
+			var company = new BFCompany(userContext);
+			DOCompany supplier = company.CreateCompany(ContactType.Supplier);
+			supplier.Name = "Consignor " + Guid.NewGuid().ToString("N");
+			supplier.PrimaryEmail = "consignor@example.com";
+			company.SaveContactBase(null, supplier);
+			return supplier;
+		}
+
+		// Purchase › Launch Costs › the purchase price's "..." (its expense's detail form): the
+		// supplier picked there is kept by the costs' OK (the costs showed the supplier they were
+		// bound with, none, and their OK wrote that back).
+		[Fact]
+		public void PurchaseCostSupplierPickedInItsDetailIsKept()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOCompany supplier = Consignor(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			{
+				var vehicle = (DOVehicle)form.CurrentDataObject;
+				using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, vehicle))
+				{
+					dialog.Show();
+					var view = dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single();
+					WhileOpen<PassengerVehicleExpenseDetailForm>(
+						() => Field<Button>(view, "btnLocalParticipateDetail1").PerformClick(),
+						detail =>
+						{
+							Field<AppComboBox>(Field<PassengerVehicleExpenseDetail>(detail, "vehicleExpenseDetail"), "CmbSupplier").SelectedGuid = supplier.ContactId;
+							Invoke(detail, "OnFormAccept");
+						});
+					((Button)dialog.AcceptButton).PerformClick();
+				}
+				Assert.Equal(supplier.ContactId, vehicle.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost).SupplierId);
+			}
+		}
+
+		// Digital car sign › Car Alliance V1 › New signing request on a consignment vehicle: the
+		// request made for it opens the signing dialog on the supplier's address (the dialog threw
+		// "Unsupported SaleType: OnConsignment", taking purchase forms only).
+		[Fact]
+		public void ConsignmentVehicleSigningRequestOpensTheSigningDialog()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOCompany supplier = Consignor(userContext);
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.PurchaseTypeId = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.OnConsignment).LookupInternalId;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				var current = (DOVehicle)form.CurrentDataObject;
+				using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, current))
+				{
+					Field<AppCurrencyTaxBox>(dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single(), "wctxLocalDetails1").Value = 9000m;
+					dialog.Save();
+				}
+				current.GetVehicleExpense(VehicleExpenseType.LocalVehicleCost).SupplierId = supplier.ContactId;
+				form.Save();
+			}
+			// As the form's New signing request: the vehicle read again, its buy-at-gate dialog (which
+			// reckons its purchase costs), then the request.
+			DOVehicle consigned = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			new BuyAtGateDialog(userContext, consigned).Dispose();
+			DOSigningRequest request = new BFTrade(userContext).CreateSigningRequest((DOBase)consigned);
+			using (var dialog = new DocumentSigningDialog(userContext, request))
+				Assert.Equal("consignor@example.com", Field<AppLabel>(dialog, "labelRecipient").Caption);
+		}
+
 		// Purchase › Launch Costs: the dialog's Total (and the Purchase tab's purchase costs) counts
 		// the title guarantee as it counts the purchase price (it counted the price alone).
 		[Fact]
@@ -215,6 +285,19 @@ namespace Dealership.Tests
 			loading.GetAwaiter().GetResult();
 		}
 
+		// A photo written to file, imported through the vehicle's Attachments tab and saved with it.
+		private static void ImportPhoto(ApplicationUserContext userContext, DOVehicle vehicle, string file)
+		{
+			using (var photo = new Bitmap(400, 300))
+				photo.Save(file, ImageFormat.Png);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				ShowAttachments(form);
+				typeof(AppAttachmentList).GetMethod("ImportFile", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(Field<AppAttachmentList>(form, "viewAttachments"), new object[] { file });
+				form.Save();
+			}
+		}
+
 		// Photo360 on the vehicle form: with the Total360 extension turned on (Manage Extensions) and the
 		// Dealerzone account holding Total360, the Attachments tab lists the vehicle's stored 360° photo.
 		[Fact]
@@ -257,24 +340,43 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
 			string file = Path.Combine(Path.GetTempPath(), "k28-" + Guid.NewGuid().ToString("N") + ".png");
-			using (var photo = new Bitmap(400, 300))
-			{
-				photo.Save(file, ImageFormat.Png);
-			}
 			try
 			{
-				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
-				{
-					ShowAttachments(form);
-					typeof(AppAttachmentList).GetMethod("ImportFile", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null).Invoke(Field<AppAttachmentList>(form, "viewAttachments"), new object[] { file });
-					form.Save();
-				}
+				ImportPhoto(userContext, vehicle, file);
 				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
 				{
 					ShowAttachments(form);
 					var image = Assert.IsType<DOVehicleAttachment>(Assert.Single(((DOVehicle)form.CurrentDataObject).VehicleImages));
 					Assert.NotEmpty(image.Attachment);
 				}
+			}
+			finally
+			{
+				File.Delete(file);
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
+		// Summary tab › the vehicle's picture: its click opens the image viewer (the summary raised
+		// "ViewImage", which the form has no branch for; its image command is VehicleImages).
+		[Fact]
+		public void SummaryPictureClickOpensTheImageViewer()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			string file = Path.Combine(Path.GetTempPath(), "h4-" + Guid.NewGuid().ToString("N") + ".png");
+			try
+			{
+				ImportPhoto(userContext, vehicle, file);
+				bool opened = false;
+				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
+				{
+					var summary = AllControls(form).OfType<PassengerVehicleSummary>().Single();
+					WhileOpen<VehicleImageViewerDialog>(
+						() => { Invoke(summary, "pictureImage_Click", summary, EventArgs.Empty); PumpUntil(() => opened); },
+						viewer => { opened = true; viewer.Close(); });
+				}
+				Assert.True(opened);
 			}
 			finally
 			{
