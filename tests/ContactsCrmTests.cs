@@ -238,6 +238,28 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Opportunity form › Activities: an incoming e-mail (as a vehicle's Activities › Incoming e-mail logs it) opens
+		// in its activity form when its row is opened.
+		[Fact]
+		public void OpportunityFormOpensItsIncomingEmailActivity()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact customer = SavedContact(userContext);
+			var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, CompanyId = userContext.OwnerCompanyId, Active = true };
+			var email = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = opportunity.OpportId, ActivityType = OpportunityActivityType.IncomingEmail, CustomerId = customer.Id, CompanyId = userContext.OwnerCompanyId, Name = "Brochure asked", StartDate = DateTime.Today, Active = true };
+			SaleTabsTests.Database().Save(null, opportunity);
+			SaleTabsTests.Database().Save(null, email);
+			using (var form = new OpportunityForm(userContext, new BFTrade(userContext).SelectOpportunity(opportunity.Id, true)))
+			{
+				form.Show();
+				var activities = Field<Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityActivities>(form, "opportunityActivities");
+				Field<ViewContainer>(activities, "_opportunityActivityResultScrollableTable").SetHighlightedItem(email.Id);
+				OpportunityActivityFormBase opened = Opened<OpportunityActivityFormBase>(() => Invoke(form, "opportunityActivities_CommandInvoked", activities, new CommandEventArgs(ViewCommands.OpportunityActivityEdit)));
+				Assert.IsType<OpportunityIncomingEmailForm>(opened);
+				Assert.Equal(email.Id, opened.CurrentDataObject.Id);
+			}
+		}
+
 		// Finance calculator: it opens with no price and offers the periods the rules repay in; the amount to finance
 		// (under its caption) follows the deposit and a fortnightly term's repayment the interest rate.
 		[Fact]
