@@ -181,6 +181,15 @@ namespace Dealership.Tests
 		public void ConsignmentVehicleSigningRequestOpensTheSigningDialog()
 		{
 			ApplicationUserContext userContext = LogIn();
+			DOSigningRequest request = new BFTrade(userContext).CreateSigningRequest((DOBase)ConsignedVehicle(userContext));
+			using (var dialog = new DocumentSigningDialog(userContext, request))
+				Assert.Equal("consignor@example.com", Field<AppLabel>(dialog, "labelRecipient").Caption);
+		}
+
+		// A consignment vehicle (9000 purchase price) whose Launch Costs supplier is a consignor with
+		// an e-mail address, saved through its form; read again, after its buy-at-gate dialog.
+		private static DOVehicle ConsignedVehicle(ApplicationUserContext userContext)
+		{
 			DOCompany supplier = Consignor(userContext);
 			DOVehicle vehicle = StockVehicle(userContext);
 			vehicle.PurchaseTypeId = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.OnConsignment).LookupInternalId;
@@ -199,9 +208,20 @@ namespace Dealership.Tests
 			// reckons its purchase costs), then the request.
 			DOVehicle consigned = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
 			new BuyAtGateDialog(userContext, consigned).Dispose();
-			DOSigningRequest request = new BFTrade(userContext).CreateSigningRequest((DOBase)consigned);
-			using (var dialog = new DocumentSigningDialog(userContext, request))
-				Assert.Equal("consignor@example.com", Field<AppLabel>(dialog, "labelRecipient").Caption);
+			return consigned;
+		}
+
+		// The seed's Seed Motors signs in at the BrinoTra stand-in as the program's signing requests
+		// do (its Reference, the dealership short code, was empty: "Authentication was not successful").
+		[Fact]
+		public void SeedMotorsQueuesASigningRequestAtBrinoTra()
+		{
+			TestState.InvalidateCaches();
+			UserSessionContextBase session = new BFCompany(new ApplicationUserContext("key", SqlStandInTests.ConnectionString)).Login("dealer", "dealer-password", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid());
+			var api = new BFBrinoTraAPI(new ApplicationUserContext(session, UserInterface.ElbeLioDesktop));
+			Guid signingRequestId = Guid.NewGuid();
+			Assert.True(api.QueueSigningRequestSend(signingRequestId, SigningRequestType.VehiclePurchaseForms));
+			Assert.True(api.QueueSigningRequestCheck(signingRequestId, SigningRequestType.VehiclePurchaseForms));
 		}
 
 		// Purchase › Launch Costs: the dialog's Total (and the Purchase tab's purchase costs) counts
