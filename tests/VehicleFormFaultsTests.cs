@@ -211,6 +211,19 @@ namespace Dealership.Tests
 			return consigned;
 		}
 
+		// Digital car sign › View active signing request: the vehicle's document signing form lists
+		// its request (its view was never bound, so the list stayed empty beside an enabled audit trail).
+		[Fact]
+		public void DocumentSigningFormListsTheVehiclesSigningRequest()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = ConsignedVehicle(userContext);
+			var bfTrade = new BFTrade(userContext);
+			bfTrade.SaveSigningRequest(bfTrade.CreateSigningRequest((DOBase)vehicle));
+			using (var form = new DocumentSigningForm(userContext, vehicle))
+				Assert.Single(AllControls(form).OfType<DocumentSigningItem>());
+		}
+
 		// The seed's Seed Motors signs in at the BrinoTra stand-in as the program's signing requests
 		// do (its Reference, the dealership short code, was empty: "Authentication was not successful").
 		[Fact]

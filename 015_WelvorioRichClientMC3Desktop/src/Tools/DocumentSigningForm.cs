@@ -85,6 +85,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             // The contact is taken again at bind time so later lookups use the object currently
             // bound to the form.
             _contact = dataObject;
+            _uxDocumentSigningView.Bind(_contact);
             DOBaseCollection signingRequests = GetBFTrade(CurrentUserContext).GetSigningRequests(_contact, false);
 
             // The audit trail button sits in the _uxResendButton field, so it is enabled only when
