@@ -221,6 +221,23 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A text message activity's save sends the message first, as the activity form calls the rules' SendSMS, through
+		// the Dealerzone service (its stand-in had no SendSms: "No such operation").
+		[Fact]
+		public void TextMessageActivitySendsItsMessageThroughDealerzone()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact contact = SavedContact(userContext);
+			try
+			{
+				new BFEnvironment(userContext).SendSMS("dealer@seedmotors.example", contact.Id, "021 555 0135", "Your car is ready");
+			}
+			finally
+			{
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
 		// Vehicle form › Activities: the activity history lists the vehicle's activities in its layout's columns.
 		[Fact]
 		public void ActivityHistoryListsTheVehiclesActivitiesInItsColumns()

@@ -7,8 +7,9 @@
 // start, without a token: a known account's encryption key and its connection string encrypted with that key,
 // as the program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
 // CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
-// Azurite, made on first request, as its address with an access signature), and the vehicle checks and
-// trader acquisitions of checks.js. An unknown account, a wrong
+// Azurite, made on first request, as its address with an access signature), SendSms (a text message of the
+// signed-in account: its type, mobile number, reply-to address, text, vehicle id and metadata, kept for the run
+// and logged), and the vehicle checks and trader acquisitions of checks.js. An unknown account, a wrong
 // password or a missing token is refused with a SOAP fault.
 'use strict';
 const http = require('http');
@@ -19,6 +20,7 @@ const crypto = require('crypto');
 const config = require('./config.json');
 
 const tokens = new Map();  // token -> { username, expires }
+const messages = [];  // the text messages sent: { account, type, to, replyTo, text, vehicleId, metaData, sent }
 const dtos = 'http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.Dtos';
 
 function escape(text) {
@@ -129,6 +131,20 @@ const operations = {
     reply(res, 'GetAccountSettings', '<GetAccountSettingsResult xmlns:b="' + dtos + '">' + Object.keys(settings).sort().map(name =>
       '<b:' + name + '>' + escape(String(settings[name])) + '</b:' + name + '>').join('') + '</GetAccountSettingsResult>');
   },
+  SendSms: (req, res, args, body) => {
+    const grant = tokens.get(req.headers['token'] || '');
+    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    if (!(args.mobileNumber || '').trim()) return fault(res, 'A mobile number is needed');
+    // The metadata (DTOMetaData entries of a namespace of their own, which the simple parameters leave out).
+    const metaData = {};
+    for (const m of body.matchAll(/<(?:\w+:)?Name>([^<]*)<\/(?:\w+:)?Name><(?:\w+:)?Value>([^<]*)<\/(?:\w+:)?Value>/g)) metaData[unescape(m[1])] = unescape(m[2]);
+    const message = { account: grant.username, type: args.messageType, to: args.mobileNumber.trim(), replyTo: args.dealershipReplyToEmailAddress || '',
+      text: args.smsMessage || '', vehicleId: args.vehicleId, metaData, sent: new Date() };
+    messages.push(message);
+    console.log('SMS ' + messages.length + ' (' + message.type + ') of ' + message.account + ' to ' + message.to + ', replies to ' + (message.replyTo || '(none)')
+      + ', metadata ' + JSON.stringify(metaData) + ': ' + message.text);
+    reply(res, 'SendSms', '');
+  },
   GetMc3AccountData: (req, res, args) => {
     const found = account(args.customerNumber, args.username);
     if (!found) return fault(res, 'Unknown account');
@@ -156,7 +172,7 @@ https.createServer({ key: fs.readFileSync(path.join(certDir, 'key.pem')), cert: 
     const body = (/<s:Body>([\s\S]*)<\/s:Body>/.exec(text) || [])[1] || '';
     const args = {};
     for (const m of body.matchAll(/<(\w+)(?:\s[^>]*)?>([^<]*)<\/\1>/g)) args[m[1]] = unescape(m[2]);
-    operations[operation](req, res, args);
+    operations[operation](req, res, args, body);
   });
 // Idle connections stay open for the client to reuse (Mono's client hung on one the server had timed out).
 }).listen(config.port, '127.0.0.1').keepAliveTimeout = 0;
