@@ -52,6 +52,29 @@ namespace Dealership.Tests
 			return new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
 		}
 
+		// Mechanical › New Reading: the reading saved with the vehicle is listed again by
+		// Mechanical › History once the vehicle is reopened, with its unit and who took it
+		// (the reopened vehicle's readings were read without their unit and maker).
+		[Fact]
+		public void OdometerReadingReopensWithItsUnitAndMaker()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				WhileOpen<PassengerVehicleOdometerDetailForm>(() => Invoke(Field<AppButton>(Field<PassengerVehicleMechanical>(form, "viewMechanical"), "btnAddOdometer"), "OnClick", EventArgs.Empty), dialog =>
+				{
+					AllControls(dialog).OfType<AppDecimalBox>().First().Value = 45678;
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+				});
+				form.Save();
+			}
+			DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			DOVehicleOdoHis reading = saved.VehicleOdometers.Cast<DOVehicleOdoHis>().Single();
+			Assert.Equal("45,678 Kilometer", reading.OdometerCaption);
+			Assert.Equal(userContext.OwnerContact.Caption, reading.CreatedByCaption);
+		}
+
 		// Saved through its form with nothing changed, the vehicle keeps its status (the admin tab
 		// chose the list's first status while it was filled) and its registration (shown disabled
 		// while Modified is unticked); a changed status is written to the status history.

@@ -492,7 +492,10 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private DOBaseCollection SelectVehicleOdometer(DOVehicle vehicle)
         {
-            return this.DAVehicle.SelectWhere<DOVehicleOdoHis>(DOVehicleOdoHis.FilterVehicle, vehicle.VehicleId);
+            DOBaseCollection odometers = this.DAVehicle.SelectWhere<DOVehicleOdoHis>(DOVehicleOdoHis.FilterVehicle, vehicle.VehicleId);
+            foreach (DOVehicleOdoHis odometer in odometers)
+                PopulateVehicleOdometer(odometer);
+            return odometers;
         }
 
         private void PopulateVehicleOdometer(DOVehicleOdoHis vehicleOdometer)
