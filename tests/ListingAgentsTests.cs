@@ -105,5 +105,39 @@ namespace Dealership.Tests
 			Assert.Contains(rows, row => row.Contains("FB1" + tag) && row.StartsWith(first.StockNo + ","));
 			Assert.Contains(rows, row => row.Contains("FB2" + tag) && row.StartsWith(second.StockNo + ","));
 		}
+
+		// The feed's description column is the vehicle's export description (the agent reads it as
+		// the export field 100860 while the vehicle has one).
+		[Fact]
+		public void FacebookFeedDescriptionIsTheVehiclesExportDescription()
+		{
+			DAVehicle database = new DAVehicle(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			if (database.SelectWhere(typeof(DOExtenSpec), "ExtenKey = {0}", (int)ExtenSpecKey.ListingAgentFacebook).Count == 0)
+			{
+				database.Save(null, new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.ListingAgentFacebook, Active = true });
+			}
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
+			DOExportSpec exportSpec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Facebook " + tag, ExtenKey = ExtenSpecKey.ListingAgentFacebook, Active = true, PersistTypeStorageDirectoryPath = "i17d-" + tag, PersistTypeStorageFileName = "feed.csv", PersistTypeStorageVehicleUrl = "http://127.0.0.1/vehicle/{StockNo}" };
+			database.Save(null, exportSpec);
+			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Dealership " + tag, Active = true };
+			database.Save(null, dealership);
+			database.Save(null, new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "FD" + tag, Description = "Clean one owner " + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), CompanyId = dealership.Id, Active = true });
+			TestState.InvalidateCaches();
+
+			ApplicationUserContext session = SessionWithDealerzoneLogin();
+			string[] rows;
+			try
+			{
+				new BFInterface(session).RunExtensionSpec(new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.ListingAgentFacebook }, ExtenServiceType.ExportVehicles, exportSpec);
+				rows = new BRAzure(session).ListCloudBlockBlobsPublic(exportSpec.PersistTypeStorageDirectoryPath).OfType<CloudBlockBlob>().Single(blob => blob.Name.EndsWith("/feed.csv")).DownloadText().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+			}
+			finally
+			{
+				TestState.ClearAmbientTransaction();
+			}
+
+			int column = Array.IndexOf(rows[0].Split(','), "\"description\"");
+			Assert.Equal("Clean one owner " + tag, rows.Single(row => row.Contains("FD" + tag)).Split(',')[column]);
+		}
 	}
 }

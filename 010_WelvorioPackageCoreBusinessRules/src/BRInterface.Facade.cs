@@ -193,6 +193,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				case ExportVehicleField.CarBodytype: return vehicle.BodyStyleCaption;
 				case ExportVehicleField.ChassisNo: return vehicle.ChassisNo;
 				case ExportVehicleField.DealerWebsiteStockCode: return vehicle.StockNo.ToString();
+				case ExportVehicleField.Field_100860:
 				case ExportVehicleField.Description: return vehicle.Description;
 				case ExportVehicleField.Model: return vehicle.ModelCaption;
 				case ExportVehicleField.RegNo: return vehicle.RegNo;
