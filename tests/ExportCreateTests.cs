@@ -41,21 +41,28 @@ namespace Dealership.Tests
 			PumpUntil(() => !Field<System.Threading.Thread>(editor, "_thread").IsAlive, 30);
 		}
 
+		// A spec of the command type, saved, read again and bound in the spec editor shown on host.
+		private static ExportParamStandard BoundEditor(Form host, string name, ExportPersistType persistType, out DOExportSpec spec)
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
+			DOExportSpec saved = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = name, PersistTypeId = PersistType(persistType).LookupInternalId, Active = true };
+			new BFInterface(userContext).SaveExportSpec(null, saved);
+			spec = new BFInterface(userContext).SelectExportSpec(saved.ExportSpecId);
+			ExportParamStandard editor = new ExportParamStandard(userContext, spec);
+			host.Controls.Add(editor);
+			editor.Bind(spec);
+			host.Show();
+			return editor;
+		}
+
 		// The spec editor: a changed command type shows its fields at once, and Save's Fill keeps the
 		// new type on the spec that the tab holds.
 		[Fact]
 		public void ChangedCommandTypeShowsItsFieldsAndIsKeptOnTheSpec()
 		{
-			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
-			DOExportSpec saved = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i37b command type", PersistTypeId = PersistType(ExportPersistType.OutputWindows).LookupInternalId, Active = true };
-			new BFInterface(userContext).SaveExportSpec(null, saved);
-			DOExportSpec spec = new BFInterface(userContext).SelectExportSpec(saved.ExportSpecId);
 			using (Form host = new Form())
 			{
-				ExportParamStandard editor = new ExportParamStandard(userContext, spec);
-				host.Controls.Add(editor);
-				editor.Bind(spec);
-				host.Show();
+				ExportParamStandard editor = BoundEditor(host, "i37b command type", ExportPersistType.OutputWindows, out DOExportSpec spec);
 				Field<TabControl>(editor, "tabControl").SelectedTab = Field<TabPage>(editor, "tabPageProcessDefinition");
 				Assert.False(Field<Control>(editor, "exportFtpDefinitionControl").Visible);
 
@@ -64,6 +71,22 @@ namespace Dealership.Tests
 
 				editor.Fill(spec);
 				Assert.Equal((int)ExportPersistType.FTP, spec.PersistType.Member);
+				AwaitVehicleSummary(editor);
+			}
+		}
+
+		// The spec editor: the user name that the Dealerbase web service command type shows (as the
+		// Dealerbase FTP type does) is kept by Save's Fill.
+		[Fact]
+		public void DealerbaseWebServiceUserNameIsKeptOnTheSpec()
+		{
+			using (Form host = new Form())
+			{
+				ExportParamStandard editor = BoundEditor(host, "h11 dealerbase web service", ExportPersistType.DealerbaseWebService, out DOExportSpec spec);
+				Field<AppTextBox>(Field<Control>(editor, "dealerBaseAdminControl"), "acEUDealerbaseUsername").Value = "dbuser2";
+
+				editor.Fill(spec);
+				Assert.Equal("dbuser2", spec.PersistTypeFTPUsername);
 				AwaitVehicleSummary(editor);
 			}
 		}

@@ -826,7 +826,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                 {
                     this.storageAdminControl.Fill(record);
                 }
-                else if (record.PersistType.Member == (int)ExportPersistType.DealerbaseFTP)
+                else if (record.PersistType.Member == (int)ExportPersistType.DealerbaseFTP || record.PersistType.Member == (int)ExportPersistType.DealerbaseWebService)
                 {
                     this.dealerBaseAdminControl.Fill(record);
                 }
