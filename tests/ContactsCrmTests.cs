@@ -285,5 +285,21 @@ namespace Dealership.Tests
 				Assert.NotEqual(interestFree, Field<AppTextBox>(view, "txtRepayment").Value);
 			}
 		}
+
+		// Contact form › Basics: a new contact's salutation Mrs ticks the gender Female (it ticked Male), and Mr Male.
+		[Fact]
+		public void SalutationTicksTheGenderItNames()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (var form = new ContactForm(userContext, new BFCompany(userContext).CreateContact(ContactType.Private)))
+			{
+				form.Show();
+				var basics = Field<ContactBasics>(form, "ucBasics");
+				Field<AppComboBox>(basics, "cboSalutation").SelectedMember = (int)Salutation.Mrs;
+				Assert.True(Field<AppRadioButton>(basics, "rbFemale").Value);
+				Field<AppComboBox>(basics, "cboSalutation").SelectedMember = (int)Salutation.Mr;
+				Assert.True(Field<AppRadioButton>(basics, "rbMale").Value);
+			}
+		}
 	}
 }

@@ -946,12 +946,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                 DOLookupInternal lookupInternal = this.cboSalutation.SelectedValue as DOLookupInternal;
                 if (lookupInternal != null)
                 {
-                    if (lookupInternal.Member == (int)Salutation.Ms)
+                    if (lookupInternal.Member == (int)Salutation.Ms ||
+                        lookupInternal.Member == (int)Salutation.Mrs ||
+                        lookupInternal.Member == (int)Salutation.Miss)
                     {
                         this.rbFemale.Value = true;
                     }
-                    else if (lookupInternal.Member == (int)Salutation.Mrs ||
-                             lookupInternal.Member == (int)Salutation.Miss ||
+                    else if (lookupInternal.Member == (int)Salutation.Mr ||
                              lookupInternal.Member == (int)Salutation.Dr)
                     {
                         this.rbMale.Value = true;
