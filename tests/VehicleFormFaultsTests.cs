@@ -92,6 +92,29 @@ namespace Dealership.Tests
 				Assert.Equal("Deck Height", AllControls(form).OfType<AppDecimalBox>().Single(box => box.Value == 2.4m).Caption);
 		}
 
+		// A motorcycle's Exterior › Primary Color › <Add New...>: the colour dialog opens and its colour
+		// is the vehicle's after the save (the tab raised "OnExtColor1AddNew", which the form handles not).
+		[Fact]
+		public void MotorcycleColourAddedOnItsExteriorTabIsSaved()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.Motorcycle;
+			string colour = "Colour10 " + Guid.NewGuid().ToString("N");
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				MotorcycleExterior exterior = AllControls(form).OfType<MotorcycleExterior>().Single();
+				WhileOpen<Welvorio.RichClient.MC3Desktop.Administration.LookupColor.EditLookupColorDialog>(() => Invoke(exterior, "OnColor1AddNew", exterior, EventArgs.Empty), dialog =>
+				{
+					AllControls(dialog).OfType<AppTextBox>().Single(box => box.Name == "textBoxColorName").Value = colour;
+					Invoke(dialog, "OnFormAccept");
+				});
+				form.Save();
+			}
+			Guid saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true).ExtColor1Id;
+			Assert.Equal(colour, new BFEnvironment(userContext).SelectLookupExternal(saved)?.Name);
+		}
+
 		// Purchase › Launch Costs: the local purchase costs dialog on the vehicle (its amount boxes
 		// looked up the tax statuses without a user context); its OK puts the cost in the vehicle
 		// and the vehicle form's save stores it.

@@ -264,15 +264,15 @@ public class MotorcycleExterior : AppViewBase
     {
         if (entity is DOVehicle doVehicle)
         {
-            if (command.Equals("OnExtColor1AddNew"))
+            if (command.Equals(UIMenuItems.ExteriorColourNew))
             {
                 cmbColor1.BindItem(doVehicle.ExtColor1);
             }
-            else if (command.Equals("OnExtColor2AddNew"))
+            else if (command.Equals(UIMenuItems.ExteriorColour2New))
             {
                 cmbColor2.BindItem(doVehicle.ExtColor2);
             }
-            else if (command.Equals("OnTyreConditionAddNew"))
+            else if (command.Equals(UIMenuItems.TyreConditionNew))
             {
                 cmbTyreCondition.BindItem(doVehicle.TyreCondition);
             }
@@ -305,7 +305,7 @@ public class MotorcycleExterior : AppViewBase
             // Fill runs before the command is raised, so the host receives the vehicle with the
             // user's unsaved edits and they are not lost when the page is rebound.
             Fill(Vehicle);
-            CommandEventArgs e2 = new CommandEventArgs("OnExtColor1AddNew");
+            CommandEventArgs e2 = new CommandEventArgs(UIMenuItems.ExteriorColourNew);
             OnCommandInvoked(sender, e2);
         }
     }
@@ -315,7 +315,7 @@ public class MotorcycleExterior : AppViewBase
         if (!IsBinding && Vehicle != null)
         {
             Fill(Vehicle);
-            CommandEventArgs e2 = new CommandEventArgs("OnExtColor2AddNew");
+            CommandEventArgs e2 = new CommandEventArgs(UIMenuItems.ExteriorColour2New);
             OnCommandInvoked(sender, e2);
         }
     }
@@ -325,7 +325,7 @@ public class MotorcycleExterior : AppViewBase
         if (!IsBinding && Vehicle != null)
         {
             Fill(Vehicle);
-            CommandEventArgs e2 = new CommandEventArgs("OnTyreConditionAddNew");
+            CommandEventArgs e2 = new CommandEventArgs(UIMenuItems.TyreConditionNew);
             OnCommandInvoked(sender, e2);
         }
     }
