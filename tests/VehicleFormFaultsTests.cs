@@ -92,6 +92,19 @@ namespace Dealership.Tests
 				Assert.Equal("Deck Height", AllControls(form).OfType<AppDecimalBox>().Single(box => box.Value == 2.4m).Caption);
 		}
 
+		// A goods vehicle's Exterior: the tyre configuration is in the box captioned cbTyreConf (it was in
+		// cbWheelConf, whose text the save put in the tyre configuration, which the Dealerbase listing reads).
+		[Fact]
+		public void GoodsVehicleTyreConfigurationIsInItsOwnBox()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.GoodsVehicle;
+			vehicle.TyreConfig = "Dual rear";
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+				Assert.Equal("cbTyreConf", AllControls(form).OfType<AppTextBox>().Single(box => box.Value == "Dual rear").Caption);
+		}
+
 		// A motorcycle's Exterior › Primary Color › <Add New...>: the colour dialog opens and its colour
 		// is the vehicle's after the save (the tab raised "OnExtColor1AddNew", which the form handles not).
 		[Fact]

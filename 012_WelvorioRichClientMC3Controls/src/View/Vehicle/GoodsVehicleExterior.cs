@@ -364,8 +364,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 this.cbSunroof.SelectedGuid = this.DoVehicle.SunroofId;
                 this.cbWheelSize.Value = this.DoVehicle.WheelSize;
                 this.cbWheel.SelectedGuid = this.DoVehicle.WheelCompId;
-                this.cbTyreConf.Value = this.DoVehicle.WheelConfig;
-                this.cbWheelConf.Value = this.DoVehicle.TyreConfig;
+                this.cbTyreConf.Value = this.DoVehicle.TyreConfig;
+                this.cbWheelConf.Value = this.DoVehicle.WheelConfig;
                 this.cbTyreCondition.SelectedGuid = this.DoVehicle.TyreConditionId;
                 this.cbLightFeatures.SelectedGuids = this.DoVehicle.ExteriorFeatureIds;
 
@@ -434,8 +434,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 vehicle.SunroofId = this.cbSunroof.SelectedGuid;
                 vehicle.WheelSize = this.cbWheelSize.Value;
                 vehicle.WheelCompId = this.cbWheel.SelectedGuid;
-                vehicle.WheelConfig = this.cbTyreConf.Value;
-                vehicle.TyreConfig = this.cbWheelConf.Value;
+                vehicle.WheelConfig = this.cbWheelConf.Value;
+                vehicle.TyreConfig = this.cbTyreConf.Value;
                 vehicle.TyreConditionId = this.cbTyreCondition.SelectedGuid;
                 vehicle.ExteriorFeatureIds = this.cbLightFeatures.SelectedGuids;
             }
