@@ -84,12 +84,25 @@ namespace Dealership.Tests
 		[Fact]
 		public void GoodsVehicleDeckHeightBoxIsCaptionedDeckHeight()
 		{
+			Assert.Equal("Deck Height", GoodsVehicleBoxCaption(vehicle => vehicle.DeckHeight = 2.4m, 2.4m));
+		}
+
+		/// <summary>The caption of the goods vehicle form's number box that shows the value set.</summary>
+		private static string GoodsVehicleBoxCaption(Action<DOVehicle> set, decimal value)
+		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
 			vehicle.VehicleClass = VehicleClass.GoodsVehicle;
-			vehicle.DeckHeight = 2.4m;
+			set(vehicle);
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
-				Assert.Equal("Deck Height", AllControls(form).OfType<AppDecimalBox>().Single(box => box.Value == 2.4m).Caption);
+				return AllControls(form).OfType<AppDecimalBox>().Single(box => box.Value == value).Caption;
+		}
+
+		// A goods vehicle's Basics tab: the manufacture year box reads Manu Year (it read "Value").
+		[Fact]
+		public void GoodsVehicleManuYearBoxIsCaptionedManuYear()
+		{
+			Assert.Equal("Manu Year", GoodsVehicleBoxCaption(vehicle => vehicle.ManuYear = 2017, 2017m));
 		}
 
 		// A goods vehicle's Exterior: the tyre configuration is in the box captioned cbTyreConf (it was in

@@ -510,7 +510,7 @@ public class GoodsVehicleBasics : AppViewBase
         // dbxManuYear
         // 
         dbxManuYear.BlankValue = 0;
-        dbxManuYear.Caption = "Value";
+        dbxManuYear.Caption = "Manu Year";
         dbxManuYear.Location = new Point(20, 28);
         dbxManuYear.Name = "dbxManuYear";
         dbxManuYear.Precision = 0;
