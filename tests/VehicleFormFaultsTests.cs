@@ -107,12 +107,61 @@ namespace Dealership.Tests
 		[Fact]
 		public void GoodsVehicleDeckHeightBoxIsCaptionedDeckHeight()
 		{
+			Assert.Equal("Deck Height", GoodsVehicleBoxCaption(vehicle => vehicle.DeckHeight = 2.4m, 2.4m));
+		}
+
+		/// <summary>The caption of the goods vehicle form's number box that shows the value set.</summary>
+		private static string GoodsVehicleBoxCaption(Action<DOVehicle> set, decimal value)
+		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
 			vehicle.VehicleClass = VehicleClass.GoodsVehicle;
-			vehicle.DeckHeight = 2.4m;
+			set(vehicle);
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
-				Assert.Equal("Deck Height", AllControls(form).OfType<AppDecimalBox>().Single(box => box.Value == 2.4m).Caption);
+				return AllControls(form).OfType<AppDecimalBox>().Single(box => box.Value == value).Caption;
+		}
+
+		// A goods vehicle's Basics tab: the manufacture year box reads Manu Year (it read "Value").
+		[Fact]
+		public void GoodsVehicleManuYearBoxIsCaptionedManuYear()
+		{
+			Assert.Equal("Manu Year", GoodsVehicleBoxCaption(vehicle => vehicle.ManuYear = 2017, 2017m));
+		}
+
+		// A goods vehicle's Exterior: the tyre configuration is in the box captioned cbTyreConf (it was in
+		// cbWheelConf, whose text the save put in the tyre configuration, which the Dealerbase listing reads).
+		[Fact]
+		public void GoodsVehicleTyreConfigurationIsInItsOwnBox()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.GoodsVehicle;
+			vehicle.TyreConfig = "Dual rear";
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+				Assert.Equal("cbTyreConf", AllControls(form).OfType<AppTextBox>().Single(box => box.Value == "Dual rear").Caption);
+		}
+
+		// A motorcycle's Exterior › Primary Color › <Add New...>: the colour dialog opens and its colour
+		// is the vehicle's after the save (the tab raised "OnExtColor1AddNew", which the form handles not).
+		[Fact]
+		public void MotorcycleColourAddedOnItsExteriorTabIsSaved()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.Motorcycle;
+			string colour = "Colour10 " + Guid.NewGuid().ToString("N");
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				MotorcycleExterior exterior = AllControls(form).OfType<MotorcycleExterior>().Single();
+				WhileOpen<Welvorio.RichClient.MC3Desktop.Administration.LookupColor.EditLookupColorDialog>(() => Invoke(exterior, "OnColor1AddNew", exterior, EventArgs.Empty), dialog =>
+				{
+					AllControls(dialog).OfType<AppTextBox>().Single(box => box.Name == "textBoxColorName").Value = colour;
+					Invoke(dialog, "OnFormAccept");
+				});
+				form.Save();
+			}
+			Guid saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true).ExtColor1Id;
+			Assert.Equal(colour, new BFEnvironment(userContext).SelectLookupExternal(saved)?.Name);
 		}
 
 		// Purchase › Launch Costs: the local purchase costs dialog on the vehicle (its amount boxes
