@@ -128,11 +128,9 @@ namespace Dealership.Tests
 		// Export to the Acme listing site: the agent writes its stock file from the vehicles of the
 		// database that carry the export spec, one Vehicle element each, with the export description
 		// of the vehicle form's Export tab.
-		[Fact]
-		public void AcmeListingAgentWritesBothVehiclesOfTheSpecIntoItsStockFile()
+		private static DAVehicle AcmeDatabase()
 		{
 			DAVehicle database = new DAVehicle(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
-			DOExportSpec exportSpec = new DOExportSpec { ExportSpecId = Guid.NewGuid() };
 			// The program's status lookup that the export leaves sold vehicles out by.
 			if (database.SelectWhere(typeof(DOLookupInternal), "Collection = {0} and Member = {1}", (int)LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold).Count == 0)
 			{
@@ -143,16 +141,29 @@ namespace Dealership.Tests
 			{
 				database.Save(null, new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.VehTotal360Dealer, Active = false });
 			}
+			return database;
+		}
+
+		private static void RunAcmeExport(DOExportSpec exportSpec)
+		{
+			TestState.InvalidateCaches();
+			new BFInterface(Session()).RunExtensionSpec(new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.Template600100 }, ExtenServiceType.ExportVehicles, exportSpec);
+		}
+
+		[Fact]
+		public void AcmeListingAgentWritesBothVehiclesOfTheSpecIntoItsStockFile()
+		{
+			DAVehicle database = AcmeDatabase();
+			DOExportSpec exportSpec = new DOExportSpec { ExportSpecId = Guid.NewGuid() };
 			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
 			DOVehicle first = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "AC1" + tag, Description = "One owner " + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
 			DOVehicle second = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = first.StockNo + 1, VehicleClass = VehicleClass.GoodsVehicle, VIN = "AC2" + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), Active = true };
 			database.Save(null, first);
 			database.Save(null, second);
-			TestState.InvalidateCaches();
 			string stockFile = Path.Combine(Environment.CurrentDirectory, "stock.xml");
 			File.Delete(stockFile);
 
-			new BFInterface(Session()).RunExtensionSpec(new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.Template600100 }, ExtenServiceType.ExportVehicles, exportSpec);
+			RunAcmeExport(exportSpec);
 
 			System.Xml.XmlDocument stock = new System.Xml.XmlDocument();
 			stock.Load(stockFile);
@@ -164,6 +175,27 @@ namespace Dealership.Tests
 			// Each vehicle's class by its own name, not by another name of its value.
 			Assert.Equal("PassengerVehicle", stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/VehicleClass", first.Id)).InnerText);
 			Assert.Equal("GoodsVehicle", stock.SelectSingleNode(string.Format("/VehicleFile/Vehicle[Identification/@Id='{0}']/VehicleClass", second.Id)).InnerText);
+		}
+
+		// The Acme fixed configuration: each vehicle list with its rows of every class (a passenger
+		// car's make and model, a goods vehicle's colour), under the list's own name.
+		[Fact]
+		public void AcmeConfigFixFileListsTheLookupsOfEveryClassUnderTheirListsOwnNames()
+		{
+			DAVehicle database = AcmeDatabase();
+			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
+			DOLookupExternal make = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.VehicleManufacturer, VehicleClass = VehicleClass.PassengerVehicle, Name = "Make" + tag, Active = true };
+			database.Save(null, make);
+			database.Save(null, new DOLookupExternal { LookupExternalId = Guid.NewGuid(), ParentId = make.Id, Collection = LookupExternalCollection.VehicleModel, VehicleClass = VehicleClass.PassengerVehicle, Name = "Model" + tag, Active = true });
+			database.Save(null, new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.VehicleColorExterior, VehicleClass = VehicleClass.GoodsVehicle, Name = "Colour" + tag, Active = true });
+
+			RunAcmeExport(new DOExportSpec { ExportSpecId = Guid.NewGuid() });
+
+			Newtonsoft.Json.Linq.JObject config = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(Environment.CurrentDirectory, "VendorConfigFix.json")));
+			Assert.Equal(new[] { "VehicleManufacturer", "VehicleModel", "VehicleBodyStyle", "VehicleFuelType", "VehicleTransmission", "VehicleColorExterior" }, System.Linq.Enumerable.Select(config.Properties(), property => property.Name));
+			Assert.Contains(config["VehicleManufacturer"], row => (string)row["Name"] == "Make" + tag);
+			Assert.Contains(config["VehicleModel"], row => (string)row["Name"] == "Model" + tag);
+			Assert.Contains(config["VehicleColorExterior"], row => (string)row["Name"] == "Colour" + tag);
 		}
 	}
 }

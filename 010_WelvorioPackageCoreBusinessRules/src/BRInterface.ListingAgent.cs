@@ -152,8 +152,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				identification.SetAttribute("StockNo", vehicle.StockNo.ToString(CultureInfo.InvariantCulture));
 				identification.SetAttribute("VIN", vehicle.VIN);
 				identification.SetAttribute("RegNo", vehicle.RegNo);
-				// The class by its own name, the first member declared with its value (ToString may give any other name of it).
-				AppendFeedElement(vehicleNode, "VehicleClass", typeof(VehicleClass).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).FirstOrDefault(field => vehicle.VehicleClass.Equals(field.GetValue(null)))?.Name ?? vehicle.VehicleClass.ToString());
+				AppendFeedElement(vehicleNode, "VehicleClass", OwnName(vehicle.VehicleClass));
 				AppendFeedElement(vehicleNode, "Description", vehicle.Description);
 				AppendFeedElement(vehicleNode, "Year", vehicle.ManuYear.ToString(CultureInfo.InvariantCulture));
 				AppendFeedElement(vehicleNode, "Odometer", vehicle.OdoReading.ToString(CultureInfo.InvariantCulture));
@@ -182,7 +181,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			var config = new Dictionary<string, object>();
 			foreach (LookupExternalCollection collection in new[] { LookupExternalCollection.VehicleManufacturer, LookupExternalCollection.VehicleModel, LookupExternalCollection.VehicleBodyStyle, LookupExternalCollection.VehicleFuelType, LookupExternalCollection.VehicleTransmission, LookupExternalCollection.VehicleColorExterior })
 			{
-				config[collection.ToString()] = BREnvironment.SelectLookupExternalCollectionAdmin(VehicleClass.None, collection)
+				config[OwnName(collection)] = BREnvironment.SelectLookupExternalCollectionAdmin(VehicleClass.Any, collection)
 					.OfType<DOLookupExternal>().Select(lookup => new { Id = lookup.Id, Code = lookup.Code, Name = lookup.Name }).ToList();
 			}
 			return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(config, Newtonsoft.Json.Formatting.Indented));
@@ -199,6 +198,12 @@ namespace Welvorio.Package.Core.BusinessRules
 				.Select(dealership => new { Id = dealership.Id, Name = dealership.Name, Reference = dealership.Reference, Phone = dealership.Phone, Email = dealership.PrimaryEmail, Website = dealership.Website, Address = dealership.PhysicalAddress1, Suburb = dealership.PhysicalSuburb, PostCode = dealership.PhysicalPostCode })
 				.ToList();
 			return Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { Dealerships = dealerships }, Newtonsoft.Json.Formatting.Indented));
+		}
+
+		// A value by its own name, the first member declared with it (ToString may give any other name of it).
+		private static string OwnName(Enum value)
+		{
+			return value.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).FirstOrDefault(field => value.Equals(field.GetValue(null)))?.Name ?? value.ToString();
 		}
 
 		private static void AppendFeedElement(XmlNode parent, string name, string value)
