@@ -9,6 +9,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop;
@@ -18,6 +19,7 @@ using Welvorio.RichClient.MC3Desktop.Administration.User;
 using Welvorio.RichClient.MC3Desktop.Administration.UserRole;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
 using Xunit;
 using static Dealership.Tests.TestState;
 
@@ -196,6 +198,42 @@ namespace Dealership.Tests
 			{
 				step.WizardOpened(AppWizardButton.Next);
 				Assert.Equal(ticked, Named<AppCheckedListBox>(step, "mileNotificationGroup").SelectedValues.Cast<DOLookupInternal>().Select(group => group.Name).OrderBy(group => group));
+			}
+		}
+
+		// Users › a user › Edit › Roles › Preferences: the list is the notification categories (the
+		// added ContactEmailNotification read an empty list, 20000117), one per ExternalConstants
+		// group id, seeded; one unticked stays unticked after OK and opening again.
+		[Fact]
+		public void NotificationPreferencesListTheCategoriesAndKeepOneUnticked()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			Guid category = ExternalConstants.NotificationGroupId_ImportPurchasedVehicles;
+			// A database made before the seed held the categories.
+			using (var connection = new SqlConnection(SqlStandInTests.ConnectionString))
+			{
+				connection.Open();
+				var row = new SqlCommand("insert into LookupExternal (LookupExternalId, ParentId, Collection, VehicleClass, Code, CustomField1, CustomField2, Sequence, CreatedBy, ModifiedBy, Name, Reference, Comment, Description, CreatedDate, ModifiedDate, Active, Deleted, [Lock], [Version]) select @p0, @p1, @p2, 0, '', '', '', 0, @p1, @p1, 'ImportPurchasedVehicles', '', '', '', @p3, @p3, 1, 0, 0, 0 where not exists (select 1 from LookupExternal where LookupExternalId = @p0)", connection);
+				row.Parameters.AddWithValue("@p0", category);
+				row.Parameters.AddWithValue("@p1", Guid.Empty);
+				row.Parameters.AddWithValue("@p2", (int)LookupExternalCollection.NotificationCategory);
+				row.Parameters.AddWithValue("@p3", new DateTime(1900, 1, 1));
+				row.ExecuteNonQuery();
+			}
+			TestState.InvalidateCaches();
+			var user = new DOContactExtUser();
+			using (var form = new ContactExtensionNotificationPreferencesForm(context, user))
+			{
+				form.Show();
+				var list = AllControls(form).OfType<AppCheckedListBox>().Single();
+				list.SetItemChecked(list.Items.Cast<DOBase>().ToList().FindIndex(item => item.Id == category), false);
+				Named<AppButton>(form, "App00AcceptButton").PerformClick();
+			}
+			using (var form = new ContactExtensionNotificationPreferencesForm(context, user))
+			{
+				form.Show();
+				var list = AllControls(form).OfType<AppCheckedListBox>().Single();
+				Assert.Equal(new[] { category }, list.DeselectedGuids);
 			}
 		}
 	}

@@ -196,7 +196,8 @@ namespace Welvorio.Package.Core.DataObjects
         model = VehicleModel,
         transmissionType = VehicleTransmission,
         variant = VehicleVariant,
-        ContactEmailNotification = 20000117,
+        // The user's notification preferences list: the notification categories, whose ids the user excludes.
+        ContactEmailNotification = NotificationCategory,
         // The activity views' next action list: the list the activity forms' add-new saves into.
         FollowupVehicleStatusEnumeration = OpportunityNextAction,
         OpportunityClosedReason = OpportunityReasonsOpen,
