@@ -490,6 +490,46 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Vehicle › Summary of a vehicle with two imported pictures, saved and reopened: its picture is loaded
+		// from its address in the public container (refused to an anonymous reader), and a click shows it in
+		// the image viewer (which showed only bytes, and the reopened picture has none), Right the second.
+		[Fact]
+		public void ReopenedVehiclesPictureShowsOnTheSummaryAndInTheViewer()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			string file = Path.Combine(Path.GetTempPath(), "h3-" + Guid.NewGuid().ToString("N") + ".png");
+			try
+			{
+				ImportPhoto(userContext, vehicle, file);
+				ImportPhoto(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true), file);
+				var shown = new System.Collections.Generic.List<Guid>();
+				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
+				{
+					var summary = AllControls(form).OfType<PassengerVehicleSummary>().Single();
+					PictureBox picture = Field<PictureBox>(summary, "pictureImage");
+					PumpUntil(() => picture.Image != picture.InitialImage);
+					Assert.NotSame(picture.ErrorImage, picture.Image);
+					WhileOpen<VehicleImageViewerDialog>(
+						() => { Invoke(summary, "pictureImage_Click", summary, EventArgs.Empty); PumpUntil(() => shown.Count == 2); },
+						viewer =>
+						{
+							PictureBox viewed = AllControls(viewer).OfType<PictureBox>().Single();
+							var right = Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.Right, IntPtr.Zero);
+							for (int step = 0; step < 2; step++, AllControls(viewer).OfType<Button>().Single().PreProcessMessage(ref right))
+								shown.Add(viewed.Image != null ? Field<DOBaseCollection>(viewer, "attachments")[Field<int>(viewer, "index")].Id : Guid.Empty);
+							viewer.Close();
+						});
+				}
+				Assert.Equal(2, shown.Where(id => id != Guid.Empty).Distinct().Count());
+			}
+			finally
+			{
+				File.Delete(file);
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
 		// Leaving a changed Reg No looks the vehicle up at the MOT fuel label service (its stand-in, where
 		// MotFuelAddress points; with none, "System error." was shown) and shows no message.
 		[Fact]

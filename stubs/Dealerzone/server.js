@@ -7,10 +7,10 @@
 // start, without a token: a known account's encryption key and its connection string encrypted with that key,
 // as the program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
 // CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
-// Azurite, made on first request, as its address with an access signature), SendSms (a text message of the
-// signed-in account: its type, mobile number, reply-to address, text, vehicle id and metadata, kept for the run
-// and logged), and the vehicle checks and trader acquisitions of checks.js. An unknown account, a wrong
-// password or a missing token is refused with a SOAP fault.
+// Azurite, made on first request, the public one also at the start, as its address with an access signature),
+// SendSms (a text message of the signed-in account: its type, mobile number, reply-to address, text, vehicle id
+// and metadata, kept for the run and logged), and the vehicle checks and trader acquisitions of checks.js. An
+// unknown account, a wrong password or a missing token is refused with a SOAP fault.
 'use strict';
 const http = require('http');
 const https = require('https');
@@ -56,25 +56,37 @@ function account(customerNumber, username) {
 }
 
 // Blob storage of an account (Azurite, stubs/start.sh): a container per account and kind, made on first
-// request through an account signature, and handed out as the container's address with a container
-// signature, as the program's BRAzure takes it.
+// request with the account key (the public one with public read access to its blobs), and handed out as the
+// container's address with a container signature, as the program's BRAzure takes it.
 function sign(text) {
   return crypto.createHmac('sha256', Buffer.from(config.storage.key, 'base64')).update(text, 'utf8').digest('base64');
 }
 function containerToken(name, callback) {
   const expiry = new Date(Date.now() + config.storage.tokenDays * 86400000).toISOString().replace(/\.\d{3}Z$/, 'Z');
   const version = '2018-03-28';
-  const accountSig = sign([config.storage.account, 'rwdlac', 'b', 'sco', '', expiry, '', '', version, ''].join('\n'));
-  const accountSas = 'sv=' + version + '&ss=b&srt=sco&sp=rwdlac&se=' + encodeURIComponent(expiry) + '&sig=' + encodeURIComponent(accountSig);
   const containerUrl = config.storage.blobEndpoint + '/' + name;
-  const create = http.request(containerUrl + '?restype=container&' + accountSas, { method: 'PUT', headers: { 'x-ms-version': version, 'Content-Length': 0 } }, res => {
-    res.resume();
-    if (res.statusCode !== 201 && res.statusCode !== 409) return callback(new Error('Storage refused the container: ' + res.statusCode));
+  // A PUT of the container (comp '' creates it, 'acl' sets its public access), signed with the account key.
+  const put = (comp, headers, done) => {
+    headers = Object.assign({ 'x-ms-date': new Date().toUTCString(), 'x-ms-version': version }, headers);
+    const signed = ['PUT', '', '', '', '', '', '', '', '', '', '', ''].join('\n') + '\n' + Object.keys(headers).sort().map(key => key + ':' + headers[key] + '\n').join('')
+      + '/' + config.storage.account + new URL(containerUrl).pathname + (comp ? '\ncomp:' + comp : '') + '\nrestype:container';
+    headers.Authorization = 'SharedKey ' + config.storage.account + ':' + sign(signed);
+    headers['Content-Length'] = 0;
+    const request = http.request(containerUrl + '?restype=container' + (comp ? '&comp=' + comp : ''), { method: 'PUT', headers }, res => {
+      res.resume();
+      if (res.statusCode !== 200 && res.statusCode !== 201 && res.statusCode !== 409) return callback(new Error('Storage refused the container: ' + res.statusCode));
+      done();
+    });
+    request.on('error', callback);
+    request.end();
+  };
+  const granted = () => {
     const containerSig = sign(['racwdl', '', expiry, '/blob/' + config.storage.account + '/' + name, '', '', '', version, '', '', '', '', ''].join('\n'));
     callback(null, containerUrl + '?sv=' + version + '&sr=c&sp=racwdl&se=' + encodeURIComponent(expiry) + '&sig=' + encodeURIComponent(containerSig));
-  });
-  create.on('error', callback);
-  create.end();
+  };
+  // The public container's blobs are read by their address without a signature, as the real service's
+  // public container allows: its access is set also when it already exists.
+  put('', {}, () => name.endsWith('-public') ? put('acl', { 'x-ms-blob-public-access': 'blob' }, granted) : granted());
 }
 function storageOperation(kind) {
   return (req, res) => {
@@ -88,6 +100,12 @@ function storageOperation(kind) {
     });
   };
 }
+
+// A database keeps the container address it was handed and asks no more, so each account's public container
+// is also made, or given its access, at the start (once Azurite answers).
+(function publicContainers(tries) {
+  config.accounts.forEach(a => containerToken('dz' + a.customerNumber + '-public', error => error && tries > 0 && setTimeout(() => publicContainers(tries - 1), 1000)));
+})(30);
 
 // A token for an account of config.json (user name and password as given), or null.
 function signIn(args) {

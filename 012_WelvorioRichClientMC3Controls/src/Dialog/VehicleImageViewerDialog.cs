@@ -11,7 +11,8 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
     /// Shows a vehicle image at full size; Left and Right step through the other images of the vehicle.
-    /// An image whose full version is not loaded shows its stored bytes.
+    /// An image whose full version is not loaded shows its stored bytes; a full version with no bytes yet
+    /// takes them from its address, as AppVehicleImageViewer does.
     /// </summary>
     public class VehicleImageViewerDialog : ImageViewerDialog
     {
@@ -29,35 +30,39 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
         }
 
         public VehicleImageViewerDialog(ApplicationUserContext userContext, DOAttachmentBase attachment, DOBaseCollection attachments, Guid overlay1Id, Guid overlay2Id)
-            : base(userContext, attachment, ToImage(attachment))
+            : base(userContext, attachment, null)
         {
+            Image = ToImage(attachment);
             this.attachments = attachments ?? new DOBaseCollection();
             if (!this.attachments.Contains(attachment))
                 this.attachments.Insert(0, attachment);
             index = this.attachments.IndexOf(attachment);
-            KeyPreview = true;
         }
 
         public event AttachmentEventHandler AttachmentCommandInvoked;
 
-        protected override void OnKeyDown(KeyEventArgs e)
+        // The arrows are dialog keys (they move the focus between the dialog's controls), so they are
+        // taken here: they never reach KeyDown.
+        protected override bool ProcessDialogKey(Keys keyData)
         {
-            int step = e.KeyCode == Keys.Right ? 1 : e.KeyCode == Keys.Left ? -1 : 0;
+            int step = keyData == Keys.Right ? 1 : keyData == Keys.Left ? -1 : 0;
             if (step != 0 && attachments.Count > 1)
             {
                 index = (index + step + attachments.Count) % attachments.Count;
                 DOAttachmentBase attachment = (DOAttachmentBase)attachments[index];
                 Text = attachment.Caption;
                 Image = ToImage(attachment);
-                e.Handled = true;
+                return true;
             }
-            base.OnKeyDown(e);
+            return base.ProcessDialogKey(keyData);
         }
 
-        private static Image ToImage(DOAttachmentBase attachment)
+        private Image ToImage(DOAttachmentBase attachment)
         {
             if (attachment == null)
                 return null;
+            if (!string.IsNullOrWhiteSpace(attachment.FullAttachment?.AttachmentUrl) && !(attachment.FullAttachment.ApplicableAttachment?.Length > 0))
+                GetBFVehicle(CurrentUserContext).PopulateVehicleImageAzureBlob(attachment.FullAttachment);
             byte[] bytes = attachment.FullAttachment != null ? attachment.FullAttachment.ApplicableAttachment : null;
             if (bytes == null || bytes.Length == 0)
                 bytes = attachment.ApplicableAttachment;
