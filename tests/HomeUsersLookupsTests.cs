@@ -209,18 +209,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
 			Guid category = ExternalConstants.NotificationGroupId_ImportPurchasedVehicles;
-			// A database made before the seed held the categories.
-			using (var connection = new SqlConnection(SqlStandInTests.ConnectionString))
-			{
-				connection.Open();
-				var row = new SqlCommand("insert into LookupExternal (LookupExternalId, ParentId, Collection, VehicleClass, Code, CustomField1, CustomField2, Sequence, CreatedBy, ModifiedBy, Name, Reference, Comment, Description, CreatedDate, ModifiedDate, Active, Deleted, [Lock], [Version]) select @p0, @p1, @p2, 0, '', '', '', 0, @p1, @p1, 'ImportPurchasedVehicles', '', '', '', @p3, @p3, 1, 0, 0, 0 where not exists (select 1 from LookupExternal where LookupExternalId = @p0)", connection);
-				row.Parameters.AddWithValue("@p0", category);
-				row.Parameters.AddWithValue("@p1", Guid.Empty);
-				row.Parameters.AddWithValue("@p2", (int)LookupExternalCollection.NotificationCategory);
-				row.Parameters.AddWithValue("@p3", new DateTime(1900, 1, 1));
-				row.ExecuteNonQuery();
-			}
-			TestState.InvalidateCaches();
+			EnsureNotificationCategory(category, "ImportPurchasedVehicles");
 			var user = new DOContactExtUser();
 			using (var form = new ContactExtensionNotificationPreferencesForm(context, user))
 			{

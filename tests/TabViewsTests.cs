@@ -118,6 +118,33 @@ namespace Dealership.Tests
 			Assert.True(listed.IsReadBy(userContext.OwnerId));
 		}
 
+		// A notification of the user's opened from Home's inbox: Exclude › Always exclude all notifications › Yes keeps
+		// its category among the user's excluded ones (the form took the user from the cached users, read without
+		// their user extension, and saved nothing).
+		[Fact]
+		public void HomeNotificationExcludeAllKeepsItsCategoryExcluded()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("Exclude");
+			Guid category = Welvorio.Utilities.Common.Constants.ExternalConstants.NotificationGroupId_VX;
+			EnsureNotificationCategory(category, "VX");
+			var company = new BFCompany(userContext);
+			DOContact user = company.SelectContact(userContext.OwnerId);
+			company.CreateContactExtUser(user);
+			company.SaveContact(null, user);
+			var workflow = new BFWorkflow(userContext);
+			string title = "Exclude " + Guid.NewGuid().ToString("N");
+			workflow.SaveNotification(title, "Seed Motors", string.Empty, "Service due", null, NotificationContentType.Html, "<p>Book it in</p>", NotificationGroup.Opportunity, new[] { userContext.OwnerId }, category, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(7), new DONotification.Action[0], 0, string.Empty, false);
+			DONotification notification = workflow.SearchNotifications().Cast<DONotification>().Single(item => item.Name == title);
+			var shown = new System.Collections.Generic.List<string>();
+			using (var home = new Welvorio.RichClient.MC3Desktop.Home { CurrentUserContext = userContext })
+			using (Answer(DialogResult.Yes, shown))
+			{
+				WhileOpen<Welvorio.RichClient.MC3Controls.View.Notification.NotificationForm>(() => Invoke(home, "InvokeCommand", home, new Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandNotificationGoto) { DataObject = notification }), viewer => Field<ToolStripMenuItem>(viewer, "uxExcludeFromAllTypes").PerformClick());
+			}
+			Assert.Equal(new[] { "Exclude notifications of type VX?" }, shown);
+			Assert.Equal(new[] { category }, company.SelectContact(userContext.OwnerId).ContactExtUser.ExclNotificationIds);
+		}
+
 		// Home's minute refresh (a notification saved while Home stays open) hands the user's notifications to the
 		// tab strip, whose Home item badges the unread ones for the signed-in user (the item had no user context: the
 		// refresh threw, and Home and its badge showed the notification only after another tab and Home again).

@@ -191,6 +191,18 @@ namespace Dealership.Tests
 			InvalidateCaches();
 		}
 
+		// A notification category (named by its ExternalConstants constant), which a database made before the
+		// seed held them has no row for.
+		internal static void EnsureNotificationCategory(Guid id, string name)
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			if (database.SelectById(typeof(DOLookupExternal), id) == null)
+			{
+				database.Save(null, new DOLookupExternal { LookupExternalId = id, Collection = LookupExternalCollection.NotificationCategory, Name = name, Active = true });
+			}
+			InvalidateCaches();
+		}
+
 		// An active part of its own (a fresh id in its name), saved: what the parts tests list and use.
 		internal static DOPart SavePart(BFPart parts, string name)
 		{
