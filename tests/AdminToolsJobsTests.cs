@@ -190,5 +190,27 @@ namespace Dealership.Tests
             Assert.Equal(new[] { TimeSpan.FromHours(8), TimeSpan.FromHours(12.5) }, times.ToArray());
             Assert.Equal(900, saved.ReminderSecs);
         }
+
+        // Scheduled task plans: the edit step's Action list offers the actions the wizard's steps take;
+        // Send Email picked there goes on from the schedule step to the send-email step.
+        [Fact]
+        public void TaskPlanEditStepOffersSendEmailWhichTheScheduleStepGoesOnWith()
+        {
+            ApplicationUserContext context = UserContext();
+            var wizardContext = new WizardContextTaskPlan(context, VehicleClass.None) { CurrentEntity = new BFWorkflow(context).CreateTaskPlan() };
+            using (var edit = new WizardStepTaskPlanEdit(context, wizardContext))
+            {
+                edit.WizardOpened(AppWizardButton.Next);
+                TaskPlan view = Field<TaskPlan>(edit, "taskPlan");
+                Field<AppTextBox>(view, "txtName").Value = "h5 plan " + Guid.NewGuid().ToString("N");
+                Field<AppComboBox>(view, "cbcContactMth").SelectedMember = (int)TaskPlanAction.SendEmail;
+                edit.Next();
+            }
+            using (var schedule = new WizardStepTaskPlanSchedule(context, wizardContext))
+            {
+                schedule.WizardOpened(AppWizardButton.Next);
+                Assert.Equal((int)WizardContextTaskPlan.StepId.TaskPlanSendEmail, schedule.Next());
+            }
+        }
     }
 }

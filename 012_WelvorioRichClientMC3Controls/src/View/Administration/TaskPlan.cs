@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
@@ -140,14 +140,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
                     DOBaseCollection plan = new DOBaseCollection();
                     // The Standard edition offers only the work order and financing actions; other
-                    // editions add no action, marketing tab and note.
+                    // editions the actions the wizard's steps take (general task, e-mail, letter,
+                    // export, script).
                     if (CachedLicense.ElbelioEdition == ElbelioEdition.Standard)
                     {
                         plan.Add(bfEnv.SelectLookupInternalCollection(LookupInternalCollection.TaskPlanAction, Guid.Empty, false).GetItems<DOLookupInternal>(c => c.Member == (int)TaskPlanAction.CreateWorkOrder || c.Member == (int)TaskPlanAction.ApplyForFinancing));
                     }
                     else
                     {
-                        plan.Add(bfEnv.SelectLookupInternalCollection(LookupInternalCollection.TaskPlanAction, Guid.Empty, false).GetItems<DOLookupInternal>(c => c.Member == (int)TaskPlanAction.NoAction || c.Member == (int)TaskPlanAction.OpenMarketingTab || c.Member == (int)TaskPlanAction.CreateNote || c.Member == (int)TaskPlanAction.CreateWorkOrder || c.Member == (int)TaskPlanAction.ApplyForFinancing));
+                        plan.Add(bfEnv.SelectLookupInternalCollection(LookupInternalCollection.TaskPlanAction, Guid.Empty, false).GetItems<DOLookupInternal>(c => c.Member == (int)TaskPlanAction.CreateGeneralTask || c.Member == (int)TaskPlanAction.SendEmail || c.Member == (int)TaskPlanAction.PrintLetter || c.Member == (int)TaskPlanAction.RunExport || c.Member == (int)TaskPlanAction.ExecuteScript));
                     }
                     cbcContactMth.SetItems(plan);
                     // A stored action outside the list offered for this edition has no matching
