@@ -191,6 +191,18 @@ namespace Dealership.Tests
             Assert.Equal(900, saved.ReminderSecs);
         }
 
+        // Scheduled task plans: the wizard closes from its list (its close button, the window's close).
+        [Fact]
+        public void TaskPlanWizardClosesFromItsList()
+        {
+            using (var wizard = new WizardTaskPlan(UserContext(), VehicleClass.PassengerVehicle))
+            {
+                wizard.Show();
+                wizard.Close();
+                Assert.False(wizard.Visible);
+            }
+        }
+
         // Scheduled task plans: the edit step's Action list offers the actions the wizard's steps take;
         // Send Email picked there goes on from the schedule step to the send-email step.
         [Fact]

@@ -62,7 +62,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
 
         public override int Close(CancelEventArgs e)
         {
-            return 0;
+            return -1;
         }
 
         private void HandleListActionClickAdd()
