@@ -48,5 +48,26 @@ namespace Dealership.Tests
 			Assert.Equal(ProductClass.Retail, saved.ProductClass);
 		}
 
+		// The edit step's Retail Price is the product's sale amount (the list's Sale Price), its Purchase Price the purchase amount.
+		[Fact]
+		public void ProductWizardSavesTheRetailPriceAsTheSaleAmount()
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			string reference = "Product h5 " + Guid.NewGuid().ToString("N");
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			using (var wizard = new AppWizardBase<DOProduct>(userContext, new WizardContextProduct(userContext, VehicleClass.PassengerVehicle, ProductClass.Retail)))
+			{
+				wizard.Show();
+				AllControls(AllControls(wizard).OfType<ListAction>().Single()).OfType<Button>().Single(button => button.Name == "btnAdd").PerformClick();
+				AllControls(wizard).OfType<AppTextBox>().Single(box => box.Name == "txtReference").Value = reference;
+				AllControls(wizard).OfType<AppCurrencyTaxBox>().Single(box => box.Caption == "Retail Price").ParseCurrencyTax("123.45");
+				AllControls(wizard).OfType<AppCurrencyTaxBox>().Single(box => box.Caption == "Purchase Price").ParseCurrencyTax("100");
+				AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+			}
+			DOProduct saved = (DOProduct)database.SelectWhereSingleObject(typeof(DOProduct), "reference = {0}", reference);
+			Assert.Equal(123.45m, saved.SaleAmount);
+			Assert.Equal(100m, saved.PurAmount);
+		}
+
 	}
 }

@@ -125,7 +125,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
       // 
       // numPurchasePrice
       // 
-      numPurchasePrice.Caption = "Purchase Price";
+      numPurchasePrice.Caption = "Retail Price";
       numPurchasePrice.Location = new System.Drawing.Point(3, 245);
       numPurchasePrice.LockCurrency = true;
       numPurchasePrice.Name = "numPurchasePrice";
@@ -135,7 +135,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
       // 
       // numRetailPrice
       // 
-      numRetailPrice.Caption = "Retail Price";
+      numRetailPrice.Caption = "Purchase Price";
       numRetailPrice.Location = new System.Drawing.Point(3, 217);
       numRetailPrice.LockCurrency = true;
       numRetailPrice.Name = "numRetailPrice";
