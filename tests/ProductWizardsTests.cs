@@ -69,5 +69,26 @@ namespace Dealership.Tests
 			Assert.Equal(100m, saved.PurAmount);
 		}
 
+		// The product wizard's list shows a product's Purchase Cost and Sale Price.
+		[Fact]
+		public void ProductWizardListShowsAProductsPurchaseCostAndSalePrice()
+		{
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			var trade = new Welvorio.Package.Core.BusinessFacade.BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.Wholesale, ProductSubClass.None);
+			product.Reference = "Product h5 " + Guid.NewGuid().ToString("N");
+			product.PurAmount = 20m;
+			product.SaleAmount = 45m;
+			product.PurTaxStatusEnum = product.SaleTaxStatusEnum = TaxStatusEnum.Exclusive;
+			trade.SaveProduct(null, product);
+			using (var wizard = new AppWizardBase<DOProduct>(userContext, new WizardContextProduct(userContext, VehicleClass.PassengerVehicle, ProductClass.Wholesale)))
+			{
+				wizard.Show();
+				DOProduct listed = AllControls(wizard).OfType<Welvorio.RichClient.MC3Controls.View.Administration.ViewContainer>().Single().GetObjects().Cast<DOProduct>().Single(row => row.Reference == product.Reference);
+				Assert.Contains("20.00", listed.PurCurrencyDisplay);
+				Assert.Contains("45.00", listed.SaleCurrencyDisplay);
+			}
+		}
+
 	}
 }

@@ -46,11 +46,15 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// The products of the class and sub class, active and inactive.
+		/// The products of the class and sub class, active and inactive, with their related records
+		/// and price displays loaded (the product wizard's list shows them).
 		/// </summary>
 		public DOBaseCollection SelectProductsAdmin(ProductClass productClass, ProductSubClass productSubClass)
 		{
-			return this.SelectAllProducts().GetItems(o => ((DOProduct)o).ProductClass == productClass && ((DOProduct)o).ProductSubClass == productSubClass);
+			DOBaseCollection products = this.SelectAllProducts().GetItems(o => ((DOProduct)o).ProductClass == productClass && ((DOProduct)o).ProductSubClass == productSubClass);
+			foreach (DOProduct product in products)
+				this.PopulateProduct(product);
+			return products;
 		}
 
 		/// <summary>
@@ -118,13 +122,14 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Loads the preferred supplier, category and part, and the sale price's display (as a sale product's).
+		/// Loads the preferred supplier, category and part, and the purchase and sale prices' displays (the sale price's as a sale product's).
 		/// </summary>
 		public void PopulateProduct(DOProduct product)
 		{
 			product.PrefSupplier = product.PrefSupplierId != Guid.Empty ? this.ContactRules.SelectSupplier(product.PrefSupplierId) : null;
 			product.Category = this.GeneralRules().SelectLookupExternal(product.CategoryId);
 			product.Part = product.PartId != Guid.Empty ? this.BRProducts.SelectPart(product.PartId) : null;
+			product.PurCurrencyDisplay = BR.GetCurrencyTaxDisplay(BR.SelectCurrency(product.PurCurrencyId), product.PurTaxStatusEnum, product.PurAmount, CurrencyTaxDisplayOptions.Standard);
 			product.SaleCurrencyDisplay = BR.GetCurrencyTaxDisplay(BR.SelectCurrency(product.SaleCurrencyId), product.SaleTaxStatusEnum, product.SaleAmount, CurrencyTaxDisplayOptions.Standard);
 		}
 
