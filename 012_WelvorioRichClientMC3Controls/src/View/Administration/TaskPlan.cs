@@ -1,4 +1,4 @@
-﻿using System;
+using System;
 using GarveRo.Core.Common;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
