@@ -6,6 +6,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog.Country;
+using Welvorio.RichClient.MC3Controls.View.Accounting;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Contact;
@@ -68,6 +69,32 @@ namespace Dealership.Tests
 					Assert.Equal(Color.Red.ToArgb(), grid.Rows[Array.IndexOf(view.GetRows(), opportunity.OpportId)].DefaultCellStyle.BackColor.ToArgb());
 				}
 			});
+		}
+
+		// A sale invoice's Payments tab lists a payment in the payments' layout (date, amount, reference), and the
+		// run export's pending items list shows the export items' columns.
+		[Fact]
+		public void AccountingListsShowTheirOwnColumns()
+		{
+			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var invoice = new DOAccSaleInvoice();
+			invoice.Payments.Add(new DOAccSalePayment { PaymentDate = DateTime.Today, PaymentAmount = 100m, Reference = "i4 receipt" });
+			using (var form = new Form())
+			using (var payments = new SaleInvoicePayments())
+			using (var pending = new AccExportInvoices())
+			{
+				form.Controls.Add(payments);
+				form.Controls.Add(pending);
+				payments.Initialize(userContext);
+				payments.Bind(invoice);
+				pending.Initialize(userContext);
+				ViewContainer pendingList = SaleTabsTests.Field<ViewContainer>(pending, "vctInvoices");
+				pendingList.RefreshView(new DOBaseCollection { new DOAccExportItem { AccExportItemId = Guid.NewGuid(), AccountName = "200", Active = true } });
+				DataGridView grid = SaleTabsTests.Field<AppDataView>(SaleTabsTests.Field<ViewContainer>(payments, "viewContainer"), "grdView").GetViewState();
+				Assert.Equal("Payment Amount", grid.Columns["PaymentAmount"].HeaderText);
+				grid = SaleTabsTests.Field<AppDataView>(pendingList, "grdView").GetViewState();
+				Assert.Equal("Account", grid.Columns["AccountName"].HeaderText);
+			}
 		}
 
 		// A contact saved through the contact form is found by the Contacts tab's Find (any type: the combo's

@@ -45,6 +45,10 @@ namespace Welvorio.Utilities.Common.Constants
       { "ImportPurchasedVehicles", VehicleImportHolds },
       { "Welvorio.RichClient.MC3Controls.BusinessRules.AppViewsSales_dll, AppViewsSales", SearchMoneyOutstanding },
       { "Welvorio.RichClient.MC3Controls.View.Search.VehicleEmailTextSearch.xml", SearchEmailText },
+      // The accounting lists: the run export's pending items, a record's exported items, a sale invoice's payments.
+      { "Export view", AccountingExportItem },
+      { "Accounting exported items", AccountingEntityExportItem },
+      { "Lookups acc sale payments", AccountingSalePayments },
     };
 
     /// <summary>The class-code layout named name; null for none.</summary>
