@@ -33,6 +33,25 @@ namespace Dealership.Tests
 			return new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 		}
 
+		// Sale invoice › Items and Details: Add opens the sale orders to take lines from (it ran Remove, which
+		// drops the ticked lines, while Remove >> opened the sale orders).
+		[Fact]
+		public void SaleInvoiceItemsAddOpensTheSaleOrders()
+		{
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			bool opened = false;
+			using (var form = new Form())
+			using (var items = new SaleInvoiceItems())
+			{
+				form.Controls.Add(items);
+				items.Initialize(userContext);
+				items.Bind(new BFAccounting(userContext).CreateSaleInvoice(null));
+				form.Show();
+				WhileOpen<Welvorio.RichClient.MC3Controls.Dialog.GeneralSearchDialog>(() => Field<AppButton>(items, "buttonAdd").PerformClick(), dialog => { opened = true; dialog.Close(); });
+			}
+			Assert.True(opened);
+		}
+
 		// A purchase order for a supplier and a part, filled in by the purchase order form's header and
 		// saved by the form, is found again by the ids the purchase order search hands on (its view,
 		// print and e-mail commands read the orders so).

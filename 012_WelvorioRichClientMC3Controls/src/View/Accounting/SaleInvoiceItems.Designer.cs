@@ -189,7 +189,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
             buttonRemove.Name = "buttonRemove";
             buttonRemove.Size = new System.Drawing.Size(90, 22);
             buttonRemove.TabIndex = 2;
-            buttonRemove.Click += new System.EventHandler(this.buttonAdd_Click);
+            buttonRemove.Click += new System.EventHandler(this.buttonRemove_Click);
             // 
             // buttonAdd
             // 
@@ -199,7 +199,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
             buttonAdd.Name = "buttonAdd";
             buttonAdd.Size = new System.Drawing.Size(90, 22);
             buttonAdd.TabIndex = 1;
-            buttonAdd.Click += new System.EventHandler(this.buttonRemove_Click);
+            buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
             // 
             // labelTaxRate
             // 
