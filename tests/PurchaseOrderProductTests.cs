@@ -52,6 +52,24 @@ namespace Dealership.Tests
 			Assert.True(opened);
 		}
 
+		// Sale invoice › Items and Details: the customer's physical address shows in the box captioned Physical
+		// (it showed under Postal, and what was typed under Postal was stored as the physical address).
+		[Fact]
+		public void SaleInvoiceShowsThePhysicalAddressUnderPhysical()
+		{
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			DOAccSaleInvoice invoice = new BFAccounting(userContext).CreateSaleInvoice(null);
+			invoice.PhysicalAddress1 = "12 Main St";
+			invoice.PostalAddress1 = "PO Box 5";
+			using (var header = new SaleInvoiceHeader())
+			{
+				header.Initialize(userContext);
+				header.Bind(invoice);
+				GroupBox physical = AllControls(header).OfType<GroupBox>().Single(box => box.Text == "Physical");
+				Assert.Contains(AllControls(physical).OfType<AppTextBox>(), box => box.Value == "12 Main St");
+			}
+		}
+
 		// A purchase order for a supplier and a part, filled in by the purchase order form's header and
 		// saved by the form, is found again by the ids the purchase order search hands on (its view,
 		// print and e-mail commands read the orders so).

@@ -106,7 +106,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
       this.groupBoxPostal.Size = new System.Drawing.Size(260, 304);
       this.groupBoxPostal.TabIndex = 2;
       this.groupBoxPostal.TabStop = false;
-      this.groupBoxPostal.Text = "Postal";
+      this.groupBoxPostal.Text = "Physical";
       // 
       // comboBoxPostalCity
       // 
@@ -189,7 +189,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
       this.groupBoxPhysical.Size = new System.Drawing.Size(260, 304);
       this.groupBoxPhysical.TabIndex = 1;
       this.groupBoxPhysical.TabStop = false;
-      this.groupBoxPhysical.Text = "Physical";
+      this.groupBoxPhysical.Text = "Postal";
       // 
       // comboBoxPhysicalCity
       // 
@@ -458,8 +458,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
           this.comboBoxPostalCity.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.All, LookupExternalCollection.LocationCity, doAccSaleInvoice.PhysicalCityId, true)); ;
           this.comboBoxPostalCountry.SetItems(bfEnvironment.SelectCountries(doAccSaleInvoice.PhysicalCountryId, true));
 
-          // The Physical properties go to the controls in the postal group box and the Postal
-          // properties go to the physical group box. Fill reads them back through the same pairs,
+          // The Physical properties go to the controls of groupBoxPostal, captioned Physical, and the
+          // Postal properties to groupBoxPhysical, captioned Postal. Fill reads them back through the same pairs,
           // so changing a pairing here needs the same change there.
           this.textBoxPostalAddress2.Value = doAccSaleInvoice.PhysicalAddress1;
           this.textBoxPostalSuburb.Value = doAccSaleInvoice.PhysicalAddress2;
