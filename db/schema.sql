@@ -301,7 +301,7 @@ create procedure SearchSaleInvoices(in ownerId varchar(36), in invoiceStatus int
 -- the sold vehicle as the invoice line's origin (DataObjectType.DealSaleVehicle, 7).
 create procedure AccSaleOrderSearch(in ownerId varchar(36), in query varchar(4000), in customerId varchar(36), in dueBefore datetime)
   select * from (select sv.SaleVehicleId as AccSaleOrderId, s.SaleNo as OrderNo, s.SaleDate as OrderDate, s.SaleDate as DueDate, s.CompanyId, s.SalesPersonId,
-      (select c.ContactId from SaleCustomer c where c.SaleId = s.SaleId and c.Deleted = 0 order by c.Sequence limit 1) as CustomerId,
+      cast(coalesce((select c.ContactId from SaleCustomer c where c.SaleId = s.SaleId and c.Deleted = 0 order by c.Sequence limit 1), '00000000-0000-0000-0000-000000000000') as uuid) as CustomerId,
       s.VehicleCustomer as CustomerName, v.Name as VehicleName, v.VehicleStatusId, v.VehicleStatusSupId, v.Active as VehicleActive, s.SaleStatusEnum,
       sv.SalePriceAmount - case when sv.SalePriceTaxStatusEnum in (1010, 1030) then sv.SalePriceTaxAmount else 0 end as ItemTotalExclAmount, sv.SalePriceTaxAmount as ItemTotalTaxAmount,
       7 as OriginType, sv.SaleVehicleId as OriginId,

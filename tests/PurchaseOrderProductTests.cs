@@ -34,11 +34,18 @@ namespace Dealership.Tests
 		}
 
 		// Sale invoice › Items and Details: Add opens the sale orders to take lines from (it ran Remove, which
-		// drops the ticked lines, while Remove >> opened the sale orders).
+		// drops the ticked lines, while Remove >> opened the sale orders), a sold vehicle of a sale with a customer
+		// among them (the search's customer id came as text, which the order's Guid could not take).
 		[Fact]
 		public void SaleInvoiceItemsAddOpensTheSaleOrders()
 		{
 			var userContext = new ApplicationUserContext("key", ConnectionString);
+			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, Active = true };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Sale, SaleDate = DateTime.Today.AddDays(-1), Name = "sale order" };
+			Database().Save(null, vehicle);
+			Database().Save(null, sale);
+			Database().Save(null, new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = Guid.NewGuid() });
+			Database().Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = SaleVehicleType.Sale });
 			bool opened = false;
 			using (var form = new Form())
 			using (var items = new SaleInvoiceItems())
