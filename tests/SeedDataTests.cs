@@ -261,6 +261,21 @@ namespace Dealership.Tests
 				Assert.True(Field<AppComboBox>(transmission, "comboBoxTransmissionTypeCode").CountItems() > 0);
 			}
 		}
+		// The body style editor's Type offers the body styles whose member the rules read back from
+		// the saved Code (VehicleType is VehicleBodyStyle): a Sedan body style reopens as Sedan.
+		[Fact]
+		public void BodyStyleViewOffersTheBodyStyleTypes()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOLookupExternal bodyStyle = new BFEnvironment(userContext).CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleBodyStyle);
+			bodyStyle.Code = ((int)VehicleBodyStyle.Sedan).ToString();
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Administration.VehicleBodyStyle())
+			{
+				view.Initialize(userContext);
+				view.Bind(bodyStyle);
+				Assert.Equal((int)VehicleBodyStyle.Sedan, (Field<AppComboBox>(view, "type").SelectedValue as DOLookupInternal)?.Member);
+			}
+		}
 		// The user's own profile (Home's user label) saved with a changed phone number: the seeded
 		// dealer's row, whose logo the seed writes empty as the program does (a NULL one failed the update).
 		[Fact]

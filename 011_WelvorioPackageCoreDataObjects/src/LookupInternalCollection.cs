@@ -309,7 +309,7 @@ namespace Welvorio.Package.Core.DataObjects
         TaskRole = 9934,
         VehicleAdvertUserInputTypes = 9935,
         VehicleDuplicateDetectionMethod = 9936,
-        VehicleType = 9937,
+        VehicleType = VehicleBodyStyle,
         Wildcard = 9938,
         // Members that the vehicle tab (012 TabVehicles) names.
         Vehicle_SearchSaleState,
