@@ -233,5 +233,35 @@ namespace Dealership.Tests
 				Assert.Equal(vehicle.VehicleId, opened);
 			});
 		}
+
+		// Money outstanding (Home's CommandToolMoneyOutstanding): Record Payment on the sale the user picked opens
+		// that sale's payment dialog (the designer wired it to the settle-all-selected handler, which asked to mark
+		// the selected payments received, as View Deal Jacket opened the payment and the settle button the sale).
+		[Fact]
+		public void MoneyOutstandingRecordPaymentOpensThePickedSalesPayment()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				DOSale sale = SaleOfVehicle(userContext, dealershipId, SaleVehicleType.Sale, 11500m, 1500m, out DOVehicle vehicle);
+
+				Guid paid = Guid.Empty;
+				var shown = new System.Collections.Generic.List<string>();
+				using (System.Windows.Forms.Timer answer = TestState.Answer(DialogResult.No, shown))
+				using (var form = new Welvorio.RichClient.MC3Desktop.Tools.MoneyOutstandingForm(userContext, userContext.OwnerContact))
+				{
+					form.Show();
+					Field<ViewContainer>(Field<Control>(form, "ctlGrid"), "vc").SetHighlightedItem(sale.SaleId);
+					TestState.WhileOpen<PassengerSalePayment>(() => Field<AppButton>(form, "ctlBtnRecordPayment").PerformClick(), dialog =>
+					{
+						paid = ((DOSalePayment)dialog.CurrentDataObject).SaleId;
+						dialog.Close();
+					});
+					form.Close();
+				}
+
+				Assert.Empty(shown);
+				Assert.Equal(sale.SaleId, paid);
+			});
+		}
 	}
 }

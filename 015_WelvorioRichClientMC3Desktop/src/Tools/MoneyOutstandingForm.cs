@@ -268,7 +268,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 			this.ctlBtnRecordPayment.Name = "ctlBtnRecordPayment";
 			this.ctlBtnRecordPayment.Size = new System.Drawing.Size(117, 24);
 			this.ctlBtnRecordPayment.TabIndex = 4;
-			this.ctlBtnRecordPayment.Click += new System.EventHandler(this.btnInvoke_Click);
+			this.ctlBtnRecordPayment.Click += new System.EventHandler(this.btnRecordPayment_Click);
 			// 
 			// ctlBtnViewSale
 			// 
@@ -277,7 +277,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 			this.ctlBtnViewSale.Name = "ctlBtnViewSale";
 			this.ctlBtnViewSale.Size = new System.Drawing.Size(117, 24);
 			this.ctlBtnViewSale.TabIndex = 3;
-			this.ctlBtnViewSale.Click += new System.EventHandler(this.btnRecordPayment_Click);
+			this.ctlBtnViewSale.Click += new System.EventHandler(this.btnViewSale_Click);
 			// 
 			// ctlBtnInvoke
 			// 
@@ -286,7 +286,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 			this.ctlBtnInvoke.Name = "ctlBtnInvoke";
 			this.ctlBtnInvoke.Size = new System.Drawing.Size(140, 24);
 			this.ctlBtnInvoke.TabIndex = 1;
-			this.ctlBtnInvoke.Click += new System.EventHandler(this.btnViewSale_Click);
+			this.ctlBtnInvoke.Click += new System.EventHandler(this.btnInvoke_Click);
 			// 
 			// ctlBtnClose
 			// 
