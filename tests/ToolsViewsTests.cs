@@ -4,6 +4,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
+using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 using static Dealership.Tests.TestState;
 
@@ -28,6 +29,21 @@ namespace Dealership.Tests
 
                 Assert.Equal(new DateTime(2024, 3, 5, 14, 30, 0), task.StartDate);
                 Assert.Equal(900, task.ReminderSecs);
+            }
+        }
+
+        // The purchased vehicles import's quick view shows a hold's year beside Reg. Year and its make
+        // and model beside Manu/Model.
+        [Fact]
+        public void EditPurchasedVehiclesShowsTheYearAndTheMakeUnderTheirCaptions()
+        {
+            using (var view = new EditPurchasedVehicles())
+            {
+                view.Initialize(new ApplicationUserContext("key", SqlStandInTests.ConnectionString));
+                view.Bind(new DOVehicleImpHold { Manu = "Toyota", RegYear = 2016, AuctionSheet = string.Empty, ImageNameCSV = string.Empty });
+
+                Assert.Equal("2016", Field<AppLabel>(view, "txtRegYear").Caption);
+                Assert.StartsWith("Toyota", Field<AppLabel>(view, "txtManuModel").Caption);
             }
         }
     }

@@ -705,8 +705,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             {
                 BFEnvironment env = GetBFEnvironment(CurrentUserContext);
                 txtReference.Caption = me.Reference;
-                txtManuModel.Caption = me.RegYear.ToString();
-                txtRegYear.Caption = me.ManuModelCaption;
+                txtManuModel.Caption = me.ManuModelCaption;
+                txtRegYear.Caption = me.RegYear.ToString();
                 txtExtColor.Caption = me.ExtColorCaption;
                 txtChassisNo.Caption = me.ChassisNo;
                 txtEngineSize.Caption = me.EngineSizeCaption;
