@@ -379,5 +379,26 @@ namespace Dealership.Tests
 			Assert.Equal(Guid.Empty, line.ProductId);
 			Assert.Equal(new BFEnvironment(userContext).SelectConfigGeneral().BaseCurrencyId, line.PurCurrencyId);
 		}
+
+		/// <summary>
+		/// The purchased vehicles import's Create New Vehicles makes a Seed Motors vehicle of a supplier's hold
+		/// (a processor other than the purchased vehicles one: its purchase type Unknown, a seeded lookup row).
+		/// </summary>
+		[Fact]
+		public void PurchasedVehiclesImportCreatesTheVehicleOfASupplierHold()
+		{
+			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			DOExtenSpec supplier = new BFInterface(userContext).SelectExtensionSpecs(false).Cast<DOExtenSpec>().First(spec => spec.Name == "VX");
+			string reference = "H8" + Guid.NewGuid().ToString("N");
+			new BFVehicle(userContext).SaveVehicleImpHold(null, new DOVehicleImpHold { VehicleImpHoldId = Guid.NewGuid(), ExtenSpecId = supplier.Id, ImportStatus = VehicleImpHoldStatus.New, Reference = reference, Active = true });
+			DOBaseCollection imports = new BFVehicle(userContext).SearchVehicleImpHolds(string.Empty, false).GetItems<DOVehicleImpHold>(hold => hold.Reference == reference);
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Tools.ImportPurchasedVehicles())
+			{
+				view.Initialize(userContext);
+				var vehicles = (DOBaseCollection)typeof(Welvorio.RichClient.MC3Controls.View.Tools.ImportPurchasedVehicles).GetMethod("CreateVehiclesFromImports", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(view, new object[] { imports, new BFCompany(userContext).SelectCompany(new Guid("5eed0000-0000-4000-8000-000000000010")), null, VehicleClass.Used });
+				Assert.Equal(VehiclePurchaseType.Unknown, (VehiclePurchaseType)((DOVehicle)vehicles[0]).PurchaseType.Member);
+			}
+		}
 	}
 }
