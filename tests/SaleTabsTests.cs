@@ -117,6 +117,35 @@ namespace Dealership.Tests
 			});
 		}
 
+		// Sales tab › Reports: a sale report made in Add Report with the type SaleMoreReports (the type list's
+		// sale reports) is listed under the tab's Reports (the tab asked for the added UIInbox, 10030).
+		[Fact]
+		public void SalesTabReportsListASaleReport()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				var spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "h10 trade report", SpecType = ReportSpecType.SaleMoreReports, Active = true };
+				Database().Save(null, spec);
+				try
+				{
+					using (var form = new Form())
+					using (var tab = new TabSales())
+					{
+						form.Controls.Add(tab);
+						tab.Initialize(userContext);
+						tab.Bind(null);
+						Assert.Contains(Field<ToolStripDropDownButton>(tab, "toolStripButtonReports").DropDownItems.Cast<ToolStripItem>(), item => item.Text == spec.Name);
+					}
+				}
+				finally
+				{
+					var inactive = (DOReportSpec)spec.Copy();
+					inactive.Active = false;
+					Database().Save(spec, inactive);
+				}
+			});
+		}
+
 		// The opportunity form's activity list (012 OpportunityActivities) shows the activities of the
 		// opportunity it is bound to, in the layout ViewDefinitions.OpportunityActivities.
 		[Fact]

@@ -65,9 +65,8 @@ public enum ReportSpecType
     EmailDesign,
     // Member that the vehicle tab (012 TabVehicles) names: the vehicle reports above.
     Vehicle = VehicleMoreReports,
-    // Member that the sales tab (012 TabSales) names.
-    [EnumMember]
-    UIInbox = 10030,
+    // Member that the sales tab (012 TabSales) names: the sale reports above.
+    UIInbox = SaleMoreReports,
     // Members that the reports tab (012 TabReports) names: its Inventory, Purchases and Sales pages
     // show the stock, purchases and sales groups; ARC, customer and AMPD reports have their own.
     VehicleDef = StockGroup,
@@ -83,6 +82,6 @@ public enum ReportSpecType
     // lists and creates, as against letters and e-mails.
     [EnumMember]
     Normal = 10070,
-    // Members that the sale forms (015 Sale) name.
-    Report = 15500
+    // Member that the sale form (015 PassengerSaleForm) names: the sale reports above.
+    Report = SaleMoreReports
 }
