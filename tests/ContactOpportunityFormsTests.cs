@@ -7,6 +7,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Desktop.Contact;
@@ -83,6 +84,34 @@ namespace Dealership.Tests
 				Assert.Contains(other.Name, Assert.Single(shown));
 				Assert.Same(email, basics.ActiveControl);
 				Assert.Same(TestState.Field<TextBox>(email, "textBox"), email.ActiveControl);
+			}
+		}
+
+		// An employee opened from the company form's Employees list (a row double-clicked: the list's row-select
+		// command) opens that employee's contact form (CompanyForm's employee edit branch).
+		[Fact]
+		public void EmployeeOpenedFromTheCompanysListOpensTheirContactForm()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Company");
+			BFCompany company = new BFCompany(context);
+			DOCompany business = company.CreateCompany(ContactType.Business);
+			DOContact employee = company.CreateContact(ContactType.Business);
+			employee.Name = business.Name = "i15d" + Guid.NewGuid().ToString("N");
+			company.SaveContactBase(null, employee);
+			business.AddEmployee(employee);
+			company.SaveContactBase(null, business);
+			using (var form = new CompanyForm(context, (DOCompany)company.SelectContactBase(business.Id, true)))
+			{
+				form.Show();
+				var employees = TestState.Field<ViewContainer>(TestState.Field<CompanyBasics>(form, "companyBasics"), "employeesViewContainer");
+				TestState.PumpUntil(() => employees.GetIds().Length == 1);
+				Guid opened = Guid.Empty;
+				TestState.WhileOpen<ContactForm>(() => TestState.Invoke(employees, "OnRowsSelected", new object[] { employees.GetIds() }), contact =>
+				{
+					opened = ((DOContact)contact.CurrentDataObject).Id;
+					contact.Close();
+				});
+				Assert.Equal(employee.Id, opened);
 			}
 		}
 

@@ -28,6 +28,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 case NavigationContainerTargetObject.Sale: return ViewCommands.SaleEdit;
                 case NavigationContainerTargetObject.Opportunity: return ViewCommands.OpportunityEdit;
                 case NavigationContainerTargetObject.OpportunityActivity: return ViewCommands.OpportunityActivityEdit;
+                case NavigationContainerTargetObject.CompanyEmployee: return ViewCommands.ContactEmployeeEdit;
             }
             return RowSelectCommandPrefix + targetObject;
         }
