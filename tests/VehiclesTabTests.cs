@@ -95,6 +95,31 @@ namespace Dealership.Tests
 		}
 
 		/// <summary>
+		/// After Go (which puts the Default location entry first in the View list), the view picked
+		/// from the list is the one the tab lists and keeps, not the one above it.
+		/// </summary>
+		[Fact]
+		public void ViewPickedAfterGoStaysPicked()
+		{
+			ApplicationUserContext userContext = Dealer();
+			using (var form = new Form())
+			using (var tab = new TabVehicles { Dock = DockStyle.Fill })
+			{
+				form.Controls.Add(tab);
+				form.Show();
+				tab.Initialize(userContext);
+				tab.Bind((DOBase)null);
+				var views = Field<AppComboBox>(tab, "cboComp");
+				views.SelectedMember = (int)VehicleView.None;
+				Field<AppButton>(tab, "cbtnSearch").PerformClick();
+				var list = Field<ComboBox>(views, "m_comboBox");
+				list.SelectedItem = list.Items.Cast<DOBase>().Single(item => item is DOLookupInternal && ((DOLookupInternal)item).Member == (int)VehicleView.StockPurchase);
+				Assert.Equal((int)VehicleView.StockPurchase, views.SelectedMember);
+				Assert.Equal("StockPurchase", list.Text);
+			}
+		}
+
+		/// <summary>
 		/// A row's menu (as the grid asks the tab for it on a right-click) holds Deactivate; clicked,
 		/// Home asks for the reason and deactivates the vehicle, logging the reason.
 		/// </summary>

@@ -723,7 +723,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         public void RemoveItemAt(int index)
         {
+            int selectedIndex = this.m_comboBox.SelectedIndex;
             this.m_comboBox.Items.RemoveAt(index);
+            // Mono keeps the selected item but shows the one above it (and picks that one again when the
+            // list closes); Windows shows the selected item.
+            if (index < selectedIndex)
+                this.m_comboBox.Text = this.m_comboBox.GetItemText(this.m_comboBox.SelectedItem);
         }
 
         public void RemoveItem(DOBase dataObject)
