@@ -244,6 +244,29 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A contact's Deliver proposal, Products: a payment typed in the finance view changes the summary's Unallocated line.
+		[Fact]
+		public void QuotePaymentChangesTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				Func<string> unallocated = () =>
+				{
+					string[] lines = AllControls(AllControls(quote).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
+					return lines[Array.IndexOf(lines, "Unallocated") + 1];
+				};
+				string before = unallocated();
+				Field<AppDecimalBox>(AllControls(quote).OfType<PassengerQuotePayments>().Single(), "ndcPayment1Amount").Value = 1000m;
+
+				Assert.NotEqual(before, unallocated());
+				Assert.Equal(sale.SummaryBalanceUnallocated.ToString("N2"), unallocated());
+				quote.Close();
+			}
+		}
+
 		// Contacts tab: the row menu of an inactive contact offers Activate in Deactivate's place.
 		[Fact]
 		public void ContactsRowMenuReadsActivateForAnInactiveContact()
