@@ -103,9 +103,9 @@ function storageOperation(kind) {
 
 // A database keeps the container address it was handed and asks no more, so each account's public container
 // is also made, or given its access, at the start (once Azurite answers).
-(function publicContainers(tries) {
-  config.accounts.forEach(a => containerToken('dz' + a.customerNumber + '-public', error => error && tries > 0 && setTimeout(() => publicContainers(tries - 1), 1000)));
-})(30);
+config.accounts.forEach(a => (function publicContainer(tries) {
+  containerToken('dz' + a.customerNumber + '-public', error => error && tries > 0 && setTimeout(() => publicContainer(tries - 1), 1000));
+})(30));
 
 // A token for an account of config.json (user name and password as given), or null.
 function signIn(args) {
