@@ -157,6 +157,33 @@ namespace Dealership.Tests
 			Assert.Equal(new[] { made.ContactId }, found);
 		}
 
+		// A sale linked to a DorsaFen application DorsaFen has given no status yet (its status id empty, as
+		// SaveNewApplication leaves it) opens, and its DorsaFen menu reads the status as NotSet: Submit, no Withdraw.
+		[Fact]
+		public void DorsaFenSaleWithNoStatusOpens()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var linked = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 76004, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i76 DorsaFen sale", ExternalSystemProviderType = ExtenSpecKey.DorsaFen, ExternalSystemId = Guid.NewGuid() };
+			SaleTabsTests.Database().Save(null, linked);
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm form = OpenSale(home, linked.SaleId);
+				try
+				{
+					ToolStripDropDownButton dorsaFen = AllControls(form).OfType<ToolStrip>().SelectMany(strip => strip.Items.OfType<ToolStripDropDownButton>()).Single(button => button.Text == "Finance central");
+					TestState.Invoke(form, "mfOnFinCentralDropDownOpening", dorsaFen, EventArgs.Empty);
+					ToolStripItem[] items = dorsaFen.DropDownItems.Cast<ToolStripItem>().ToArray();
+					Assert.True(items.Single(item => item.Text == "Submit finance application").Enabled);
+					Assert.False(items.Single(item => item.Text == "Withdraw finance application").Available);
+				}
+				finally
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+
 		// The Vehicles tab's add: the picker lists the in-stock vehicle by its stock number and VIN, and the picked one joins the sale.
 		[Fact]
 		public void VehiclePickerShowsStockNumberAndAddsThePickedVehicle()

@@ -117,6 +117,13 @@ namespace Welvorio.Package.Core.BusinessRules
 			sale.SaleStatus = BR.SelectLookupInternal(LookupInternalCollection.SaleStatus, (int)sale.SaleStatusEnum);
 			sale.SaleType = BR.SelectLookupInternal(LookupInternalCollection.SaleType, (int)sale.SaleTypeEnum);
 			sale.ExternalSystemStatus = BR.SelectLookupExternal(sale.ExternalSystemStatusId);
+			// A DorsaFen application given no status yet (empty id) reads the lookups' none row, whose Code is empty: the
+			// sale gets a copy with NotSet's code, as SelectLookupExternalEnum reads it, so the sale views read NotSet.
+			if (sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen && sale.ExternalSystemStatusId == Guid.Empty && sale.ExternalSystemStatus != null)
+			{
+				sale.ExternalSystemStatus = (DOLookupExternal)sale.ExternalSystemStatus.Copy();
+				sale.ExternalSystemStatus.Code = ((int)DorsaFenApplicationStatusType.NotSet).ToString();
+			}
 
 			// Set replaces the collection contents, so calling this twice on the same sale does
 			// not duplicate customers, vehicles, products or payments.
