@@ -191,6 +191,30 @@ namespace Dealership.Tests
             Assert.Equal(900, saved.ReminderSecs);
         }
 
+        // Support administration (the About dialog's Credits › WelvorioAdminDialog, Fixes tab): "Merge Possible
+        // Duplicate Companies" asks for a Dealerzone portal e-mail and password and saves them, encrypted, on the
+        // seed's server user (GeneralConstants.ServerUserId).
+        [Fact]
+        public void SupportAdminStoresThePortalLoginOnTheServerUser()
+        {
+            ApplicationUserContext context = UserContext();
+            string email = "h2" + Guid.NewGuid().ToString("N") + "@seedmotors.example";
+            using (var dialog = new Welvorio.RichClient.MC3Desktop.Administration.About.WelvorioAdminDialog(context))
+            {
+                dialog.Show();
+                Field<TabControl>(dialog, "tabControlMain").SelectedTab = Field<TabPage>(dialog, "tabPageFixes");
+                WhileOpen<Welvorio.RichClient.MC3Controls.View.Extensions.DealerzoneUserForm2>(() => Field<AppButton>(dialog, "appButtonRenumberContact").PerformClick(), form =>
+                {
+                    AllControls(form).OfType<AppTextBox>().Single(box => box.Name == "tbDealerzoneEmail").Value = email;
+                    AllControls(form).OfType<AppTextBox>().Single(box => box.Name == "tbDealerzonePassword").Value = "portal-password";
+                    form.AcceptButton.PerformClick();
+                });
+            }
+            DOContact server = (DOContact)Database().SelectById(typeof(DOContact), Welvorio.Utilities.Common.Constants.GeneralConstants.ServerUserId);
+            Assert.Equal(email, Welvorio.Utilities.Common.Cryptography.Hashing.Decrypt(server.DZUsername, context.EncryptionKey));
+            Assert.Equal("portal-password", Welvorio.Utilities.Common.Cryptography.Hashing.Decrypt(server.DZPassword, context.EncryptionKey));
+        }
+
         // Scheduled task plans: the wizard closes from its list (its close button, the window's close).
         [Fact]
         public void TaskPlanWizardClosesFromItsList()

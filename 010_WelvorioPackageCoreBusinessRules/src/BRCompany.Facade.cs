@@ -258,11 +258,16 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// The package keeps no separate server user, so both forms give all users.
+		/// All users, the server user (GeneralConstants.ServerUserId) only when includeServer.
 		/// </summary>
 		public DOBaseCollection SelectUsersAdmin(bool includeServer)
 		{
-			return SelectUsersAdmin();
+			DOBaseCollection users = SelectUsersAdmin();
+			if (!includeServer)
+			{
+				users.Remove(Welvorio.Utilities.Common.Constants.GeneralConstants.ServerUserId);
+			}
+			return users;
 		}
 
 		/// <summary>
