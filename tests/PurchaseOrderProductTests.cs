@@ -138,6 +138,33 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Vehicle form › Expenses › Edit Expense... on an order's expense: the expense opens, its heading naming the
+		// order and who made it (the order was read by "_id IN (<_p1>)", which the database refused: SQL syntax error).
+		[Fact]
+		public void OrdersExpenseOpensHeadedByTheOrder()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("Orders");
+			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
+			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier i76", Active = true };
+			Database().Save(null, supplier);
+			DOAccPurchaseOrder order = new BFAccounting(userContext).CreatePurchaseOrder(vehicle, supplier);
+			using (var form = new PurchaseOrderForm(userContext, order))
+			{
+				form.Show();
+				form.Save();
+			}
+
+			DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			DOVehicleExp expense = saved.VehicleExpenses.Cast<DOVehicleExp>().Single(item => item.SourceId == order.Id);
+			using (var form = new PassengerVehicleExpenseDetailForm(userContext, expense))
+			{
+				form.Show();
+				string heading = AllControls(form).OfType<AppLabel>().Single(label => label.Name == "LblOriginDocHeading").Caption;
+				Assert.StartsWith(order.Caption + " created on: ", heading);
+				Assert.Contains(" by: " + userContext.OwnerContact.Caption, heading);
+			}
+		}
+
 		// Vehicle form › Transfer › Inbox › New › Email: the new order's e-mail opens, its subject
 		// naming the order's dealership (the header wrote only the dealership's id, so the mail's
 		// text met no dealership: NullReferenceException).

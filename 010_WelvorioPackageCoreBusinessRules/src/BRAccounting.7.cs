@@ -370,42 +370,42 @@ public partial class BRAccounting : BRBase
             // The ArrayList holds boxed Guids; ToArray(typeof(Guid)) gives the Guid[] that the IN
             // parameter is bound from.
             var ids = (Guid[])purchaseIds.ToArray(typeof(Guid));
-            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseOrder), "_id IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseOrder), DOAccPurchaseOrder.FilterIds, ids));
         }
         if (purchaseInvoiceItemIds.Count > 0)
         {
             var ids = (Guid[])purchaseInvoiceItemIds.ToArray(typeof(Guid));
-            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseInvoiceItem), "accPurchaseInvoiceItemId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccPurchaseInvoiceItem), DOAccPurchaseInvoiceItem.FilterIds, ids));
         }
         if (saleInvoiceItemIds.Count > 0)
         {
             var ids = (Guid[])saleInvoiceItemIds.ToArray(typeof(Guid));
-            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccSaleInvoiceItem), "accSaleInvoiceItemId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccSaleInvoiceItem), DOAccSaleInvoiceItem.FilterIds, ids));
         }
         if (saleInvoiceIds.Count > 0)
         {
             var ids = (Guid[])saleInvoiceIds.ToArray(typeof(Guid));
-            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccSaleInvoice), "accSaleInvoiceId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOAccSaleInvoice), DOAccSaleInvoice.FilterIds, ids));
         }
         if (financeIds.Count > 0)
         {
             var ids = (Guid[])financeIds.ToArray(typeof(Guid));
-            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleFinance), "saleFinanceId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleFinance), DOSaleFinance.FilterIds, ids));
         }
         if (productIds.Count > 0)
         {
             var ids = (Guid[])productIds.ToArray(typeof(Guid));
-            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleProduct), "saleProductId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleProduct), DOSaleProduct.FilterIds, ids));
         }
         if (vehicleIds.Count > 0)
         {
             var ids = (Guid[])vehicleIds.ToArray(typeof(Guid));
-            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleVehicle), "saleVehicleId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOSaleVehicle), DOSaleVehicle.FilterIds, ids));
         }
         if (vehicleExpenseIds.Count > 0)
         {
             var ids = (Guid[])vehicleExpenseIds.ToArray(typeof(Guid));
-            objects.Add(this.DAAccounting.SelectWhere(typeof(DOVehicleExp), "vehicleExpenseId IN (<_p1>)", ids));
+            objects.Add(this.DAAccounting.SelectWhere(typeof(DOVehicleExp), DOVehicleExp.FilterIds, ids));
         }
 
         return objects;
