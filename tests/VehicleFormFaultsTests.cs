@@ -530,6 +530,41 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Vehicle › Summary › the picture's viewer, Right: the next picture is shown full size (the form reads
+		// its pictures as thumbnails, and the viewer showed the thumbnail of a picture it had no full image for).
+		[Fact]
+		public void ViewerShowsTheSteppedToPictureFullSize()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			string file = Path.Combine(Path.GetTempPath(), "h5-" + Guid.NewGuid().ToString("N") + ".png");
+			try
+			{
+				ImportPhoto(userContext, vehicle, file);
+				ImportPhoto(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true), file);
+				Size shown = Size.Empty;
+				using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true)))
+				{
+					var summary = AllControls(form).OfType<PassengerVehicleSummary>().Single();
+					WhileOpen<VehicleImageViewerDialog>(
+						() => { Invoke(summary, "pictureImage_Click", summary, EventArgs.Empty); PumpUntil(() => shown != Size.Empty); },
+						viewer =>
+						{
+							var right = Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.Right, IntPtr.Zero);
+							AllControls(viewer).OfType<Button>().Single().PreProcessMessage(ref right);
+							shown = AllControls(viewer).OfType<PictureBox>().Single().Image.Size;
+							viewer.Close();
+						});
+				}
+				Assert.Equal(new Size(800, 600), shown); // the import's full image (its thumbnail is 120x90)
+			}
+			finally
+			{
+				File.Delete(file);
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
 		// Leaving a changed Reg No looks the vehicle up at the MOT fuel label service (its stand-in, where
 		// MotFuelAddress points; with none, "System error." was shown) and shows no message.
 		[Fact]

@@ -11,8 +11,9 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 {
     /// <summary>
     /// Shows a vehicle image at full size; Left and Right step through the other images of the vehicle.
-    /// An image whose full version is not loaded shows its stored bytes; a full version with no bytes yet
-    /// takes them from its address, as AppVehicleImageViewer does.
+    /// An image whose full version is not loaded has the host load it (Refresh, as AppAttachmentList asks before
+    /// the viewer opens), else shows its stored bytes; a full version with no bytes yet takes them from its
+    /// address, as AppVehicleImageViewer does.
     /// </summary>
     public class VehicleImageViewerDialog : ImageViewerDialog
     {
@@ -61,6 +62,8 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
         {
             if (attachment == null)
                 return null;
+            if (attachment.FullAttachment == null)
+                AttachmentCommandInvoked?.Invoke(this, new AttachmentEventArgs(AttachmentCommandEnum.Refresh) { Attachment = attachment });
             if (!string.IsNullOrWhiteSpace(attachment.FullAttachment?.AttachmentUrl) && !(attachment.FullAttachment.ApplicableAttachment?.Length > 0))
                 GetBFVehicle(CurrentUserContext).PopulateVehicleImageAzureBlob(attachment.FullAttachment);
             byte[] bytes = attachment.FullAttachment != null ? attachment.FullAttachment.ApplicableAttachment : null;
