@@ -14,6 +14,8 @@ using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Import;
+using Welvorio.RichClient.MC3Desktop.Administration.About;
 using Welvorio.RichClient.MC3Controls.Wizard;
 using Welvorio.RichClient.MC3Desktop.Administration.TaskPlan;
 using Welvorio.RichClient.MC3Desktop.Tools;
@@ -140,6 +142,33 @@ namespace Dealership.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        // Support admin dialog (About › Credits), Migrate: a vehicle CSV file typed into the files box,
+        // Yes to the question; the monitor's import saves both of the file's vehicles to the dealership.
+        [Fact]
+        public void AdminDialogMigrateSavesTheCsvFilesVehicles()
+        {
+            ApplicationUserContext context = LogInAdministrator("Migrate");
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 12);
+            string file = Path.Combine(Path.GetTempPath(), "migrate" + tag + ".csv");
+            File.WriteAllText(file, "VIN,Manufacturer,Model,ManufactureYear\r\nMG1" + tag + ",Toyota,Corolla,2015\r\nMG2" + tag + ",Mazda,Demio,2017\r\n");
+            var shown = new List<string>();
+            using (Answer(DialogResult.Yes, shown))
+            using (var dialog = new WelvorioAdminDialog(context))
+            {
+                dialog.Show();
+                Field<AppTextBox>(dialog, "appTextBoxMigrationFile").Value = file + Environment.NewLine;
+                Field<AppButton>(dialog, "appButtonMigrate").PerformClick();
+                ImportMonitorForm monitor = Application.OpenForms.OfType<ImportMonitorForm>().Single();
+                PumpUntil(() => Field<AppButton>(monitor, "btnCancel").Caption == "Close" || shown.Count > 1, 60);
+                monitor.Close();
+                monitor.Dispose();
+            }
+            File.Delete(file);
+            DOBaseCollection vehicles = Database().SelectWhere(typeof(DOVehicle), "VIN like {0}", "MG_" + tag);
+            Assert.Equal(new[] { 2015, 2017 }, vehicles.Cast<DOVehicle>().OrderBy(vehicle => vehicle.VIN).Select(vehicle => vehicle.ManuYear).ToArray());
+            Assert.All(vehicles.Cast<DOVehicle>(), vehicle => Assert.Equal(context.OwnerCompanyId, vehicle.CompanyId));
         }
 
         // Scheduled task plans (CommandAdministrationScheduleTasks): a weekly send-email plan on

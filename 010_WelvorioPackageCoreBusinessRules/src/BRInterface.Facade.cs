@@ -380,11 +380,13 @@ namespace Welvorio.Package.Core.BusinessRules
 		#region Import
 
 		/// <summary>
-		/// A new import spec (import specs are not stored) for the caller to fill.
+		/// A new import spec (import specs are not stored) with every stage that RunImport runs
+		/// enabled (pre-config, vehicles, sales, post-config), for the caller to give the target
+		/// dealership and sources.
 		/// </summary>
 		public DOImportSpec SelectImportSpec()
 		{
-			return new DOImportSpec();
+			return new DOImportSpec { EnablePreConfig = true, EnableVehicle = true, EnableSale = true, EnablePostConfig = true };
 		}
 
 		/// <summary>
