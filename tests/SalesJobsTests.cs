@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using System.Windows.Forms;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
@@ -9,6 +11,8 @@ using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Accounting;
+using Welvorio.RichClient.MC3Desktop.Accounting;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -197,6 +201,23 @@ namespace Dealership.Tests
 			Assert.Contains("Vehicle purchase", payables);
 			Assert.Contains("100.00", payables);
 			Assert.NotNull(Database().SelectById(typeof(DOAccExportItem), item.Id));
+		}
+
+		// Accounting export (Home: CommandOperationsAccountingRunExport): its export button (View Account) pressed
+		// before any items are listed reaches the run's own checks (no accounting export extension: its error box);
+		// the pending list's cache of hidden items was still null there: NullReferenceException.
+		[Fact]
+		public void RunExportButtonBeforeAnyListReachesTheRunsChecks()
+		{
+			ApplicationUserContext context = Context();
+			var shown = new List<string>();
+			using (var form = new AccountingRunExport(context, new DOContact()))
+			using (TestState.Answer(DialogResult.OK, shown))
+			{
+				form.Show();
+				TestState.Invoke(TestState.Field<AccExportInvoices>(form, "_AccExportInvoices"), "btnViewAccount_Click", null, EventArgs.Empty);
+				Assert.Single(shown);
+			}
 		}
 
 		// Take payments on outstanding sales (Home: CommandToolMoneyOutstanding, MoneyOutstandingForm's

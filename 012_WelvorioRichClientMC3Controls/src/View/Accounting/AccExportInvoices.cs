@@ -305,6 +305,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
             this.vctInvoices.InitializeView(userContext, ViewDefinitionSource.File,
                 ResourcesMC3.ExportView,
                 null);
+            // The list starts empty, so the buttons that hand on its items work before any load.
+            this.CurrentDataObjects = new DOBaseCollection();
         }
         #endregion
 
