@@ -246,6 +246,29 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Purchase › Launch Costs › a cost's supplier list › <Add New...>: the supplier saved in the
+		// company form it opens becomes the cost's supplier (nothing opened: no one took the command).
+		[Fact]
+		public void PurchaseCostSupplierAddedNewIsTheCostsSupplier()
+		{
+			ApplicationUserContext userContext = LogIn();
+			string name = "Launch supplier " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext)))
+			{
+				var vehicle = (DOVehicle)form.CurrentDataObject;
+				using (var dialog = new PassengerVehiclePurchaseCostsLocalForm(userContext, vehicle))
+				{
+					var view = dialog.Controls.OfType<PassengerVehiclePurchaseCostsLocal>().Single();
+					WhileOpen<Welvorio.RichClient.MC3Desktop.Contact.CompanyForm>(() => Invoke(view, "eboLocalVendor2_AddNewSelected", view, EventArgs.Empty), made =>
+					{
+						AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "companyNameTextBox").Value = name;
+						AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+					});
+					Assert.Equal(name, vehicle.GetVehicleExpense(VehicleExpenseType.Title_Guarantee).Supplier?.Name);
+				}
+			}
+		}
+
 		// Digital car sign › Car Alliance V1 › New signing request on a consignment vehicle: the
 		// request made for it opens the signing dialog on the supplier's address (the dialog threw
 		// "Unsupported SaleType: OnConsignment", taking purchase forms only).
