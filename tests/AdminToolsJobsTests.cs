@@ -171,6 +171,40 @@ namespace Dealership.Tests
             Assert.All(vehicles.Cast<DOVehicle>(), vehicle => Assert.Equal(context.OwnerCompanyId, vehicle.CompanyId));
         }
 
+        // Support admin dialog (About › Credits), Import › Browse ...: the file picker lists the CSV files that
+        // Migrate imports; the one picked with Open is added to the files box.
+        [Fact]
+        public void AdminDialogBrowseListsAndAddsTheCsvFile()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "browse" + Guid.NewGuid().ToString("N"));
+            string file = Path.Combine(folder, "stock.csv");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(file, "VIN,Manufacturer,Model,ManufactureYear\r\n");
+            var listed = new List<string>();
+            using (var dialog = new WelvorioAdminDialog(UserContext()))
+            using (var timer = new Timer { Interval = 300 })
+            {
+                dialog.Show();
+                Field<OpenFileDialog>(dialog, "openFileDialogMigrate").InitialDirectory = folder;
+                timer.Tick += (sender, e) =>
+                {
+                    Form picker = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != dialog && form.Visible);
+                    ListView files = picker == null ? null : AllControls(picker).OfType<ListView>().FirstOrDefault();
+                    if (files == null)
+                        return;
+                    timer.Stop();
+                    listed.AddRange(files.Items.Cast<ListViewItem>().Select(item => item.Text));
+                    files.Items.Cast<ListViewItem>().Where(item => item.Text == "stock.csv").ToList().ForEach(item => item.Selected = true);
+                    AllControls(picker).OfType<Button>().Single(button => button.Text == (listed.Contains("stock.csv") ? "Open" : "Cancel")).PerformClick();
+                };
+                timer.Start();
+                Field<AppButton>(dialog, "appButtonBrowseMigrationFiles").PerformClick();
+                Assert.Equal(new[] { "stock.csv" }, listed.ToArray());
+                Assert.Equal(file + Environment.NewLine, Field<AppTextBox>(dialog, "appTextBoxMigrationFile").Value);
+            }
+            Directory.Delete(folder, true);
+        }
+
         // Scheduled task plans (CommandAdministrationScheduleTasks): a weekly send-email plan on
         // Mondays and Fridays at 08:00 and 12:30 goes on from the schedule step to the send-email
         // step, and the finish step saves it with that schedule.

@@ -246,7 +246,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.About
             // 
             // openFileDialogMigrate
             // 
-            this.openFileDialogMigrate.Filter = "Excel (*.xls)|*.xls";
+            this.openFileDialogMigrate.Filter = "CSV (*.csv)|*.csv";
             this.openFileDialogMigrate.Multiselect = true;
             // 
             // appButtonRefreshFuelSaverLables
