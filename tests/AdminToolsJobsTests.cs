@@ -278,6 +278,36 @@ namespace Dealership.Tests
             Assert.Equal("portal-password", Welvorio.Utilities.Common.Cryptography.Hashing.Decrypt(server.DZPassword, context.EncryptionKey));
         }
 
+        // Support administration, Fixes tab: "Reformat Document Numbers" refreshes the insurance products from the providers'
+        // authorised products at Dealerzone (its stand-in served none: "No such operation", so every one was deactivated):
+        // the seed's Autosure GAP stays active, with the authorised Protecta MVI, and the other insurance products go inactive.
+        [Fact]
+        public void SupportAdminRefreshKeepsTheSeededGapProductWithTheAuthorisedProducts()
+        {
+            ApplicationUserContext context = UserContext();
+            context.OwnerId = new Guid("5eed0000-0000-4000-8000-000000000011");
+            context.OwnerCompanyId = new Guid("5eed0000-0000-4000-8000-000000000010");
+            var shown = new List<string>();
+            try
+            {
+                using (Answer(DialogResult.OK, shown))
+                using (var dialog = new WelvorioAdminDialog(context))
+                {
+                    dialog.Show();
+                    Field<TabControl>(dialog, "tabControlMain").SelectedTab = Field<TabPage>(dialog, "tabPageFixes");
+                    Field<AppButton>(dialog, "appButtonRenumberDocument").PerformClick();
+                }
+            }
+            finally
+            {
+                ClearAmbientTransaction();
+            }
+            DOProduct[] active = new BFDealerzone(context).GetExistingProducts(false).Cast<DOProduct>().OrderBy(product => product.Name).ToArray();
+            Assert.Equal(new[] { "GAP Autosure GAP", "MVI Protecta Comprehensive" }, active.Select(product => product.Name + " " + product.Reference).ToArray());
+            Assert.Equal(new Guid("5eed0000-0000-4000-8000-000000240002"), active[0].ProductId);
+            Assert.Equal(new[] { "Insurance products refreshed." }, shown.ToArray());
+        }
+
         // Scheduled task plans: the wizard closes from its list (its close button, the window's close).
         [Fact]
         public void TaskPlanWizardClosesFromItsList()

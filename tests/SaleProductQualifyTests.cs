@@ -72,18 +72,14 @@ namespace Dealership.Tests
 		}
 
 		// The dealership's Dealerzone insurance product as the product refresh stores it: a product of
-		// its provider's insurance reference, with that provider as its preferred supplier.
+		// its provider's insurance reference, with that provider (the seed's SurePath, the one supplier of that
+		// name, which the refresh finds by name) as its preferred supplier.
 		private static DOProduct DealerzoneInsuranceProduct(ApplicationUserContext userContext)
 		{
-			var company = new BFCompany(userContext);
-			DOCompany supplier = company.CreateCompany(ContactType.Supplier);
-			supplier.SalesStatus = SalesStatus.SupplierChoice;
-			supplier.Name = "SurePath";
-			company.SaveContactBase(null, supplier);
 			var trade = new BFTrade(userContext);
 			DOProduct product = trade.CreateProduct(ProductClass.Insurance, ProductSubClass.None);
 			product.ProductRefEnum = ProductRefEnum.InterAutosureInsurance;
-			product.PrefSupplierId = supplier.ContactId;
+			product.PrefSupplierId = new Guid("5eed0000-0000-4000-8000-000000240003");
 			product.Name = "CCI";
 			product.Reference = "Comprehensive car insurance";
 			trade.SaveProduct(null, product);

@@ -9,7 +9,8 @@
 // CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
 // Azurite, made on first request, the public one also at the start, as its address with an access signature),
 // SendSms (a text message of the signed-in account: its type, mobile number, reply-to address, text, vehicle id
-// and metadata, kept for the run and logged), and the vehicle checks and trader acquisitions of checks.js. An
+// and metadata, kept for the run and logged), the insurance products a dealership is authorised to sell (per
+// provider, from config.json), and the vehicle checks and trader acquisitions of checks.js. An
 // unknown account, a wrong password or a missing token is refused with a SOAP fault.
 'use strict';
 const http = require('http');
@@ -172,6 +173,39 @@ const operations = {
       + escape(found.encryptionKey) + '</b:EncryptionKey></GetMc3AccountDataResult>');
   }
 };
+
+// The insurance products a dealership of the signed-in account is authorised to sell, per provider
+// (ProductOrderGetAuthorizedProducts, …_V2 and …_V3, which also names the sales person the retail prices are
+// for): the account's authorizedProducts of config.json of the provider asked for, each an order type (GAP or
+// MVI, whose single option the option detail carries) with its options, in the data contracts' member order
+// (the option's base members first); an unknown dealership short code is refused.
+const productOrderNs = 'http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.ProductOrder';
+const optionBase = { IsDorsaFenProduct: false, ProductCode: '', ProductName: '', ProductOptionName: '', SupportsBatchingPolicies: false };
+const priced = { RecommendedRetail: 0, RecommendedRetailTaxStatus: 'None', Wholesale: 0, WholesaleTaxStatus: 'None' };
+const optionTypes = {
+  GAP: { member: 'GAP_Option', fields: Object.assign({ Benefit: 0, BenefitAdditional: 0 }, priced) },
+  MVI: { member: 'MVI_Option', fields: priced }
+};
+function authorizedProducts(operation) {
+  return (req, res, args) => {
+    const grant = tokens.get(req.headers['token'] || '');
+    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const found = config.accounts.find(a => a.username === grant.username);
+    if (found.dealershipShortCode !== args.dealershipShortCode) return fault(res, 'Unknown dealership: ' + (args.dealershipShortCode || ''));
+    const fields = (defaults, values) => Object.keys(defaults).map(name => '<c:' + name + '>' + escape(String(name in values ? values[name] : defaults[name])) + '</c:' + name + '>').join('');
+    const products = (found.authorizedProducts || []).filter(p => p.provider === args.provider).map(p => {
+      const type = optionTypes[p.type];
+      return '<b:DOProductOrderAuthorizedProduct><b:AuthorizedOptions>' + p.options.map(o => '<b:DTOProductOrderOptionDetail><b:' + type.member + '>'
+        + fields(optionBase, o) + fields(type.fields, o) + '</b:' + type.member + '><b:VAPs>' + (o.VAPs || 0) + '</b:VAPs><b:VehicleUsage>'
+        + (o.VehicleUsage || 0) + '</b:VehicleUsage></b:DTOProductOrderOptionDetail>').join('') + '</b:AuthorizedOptions><b:Id>' + p.id
+        + '</b:Id><b:ProductOrderType>' + p.type + '</b:ProductOrderType><b:QuoteReference>' + escape(p.quoteReference || '') + '</b:QuoteReference></b:DOProductOrderAuthorizedProduct>';
+    });
+    console.log(operation + ' of ' + grant.username + ' for ' + args.dealershipShortCode + ', ' + args.provider
+      + (operation.endsWith('_V3') ? ' (sales person ' + [args.salesPersonFirstName, args.salesPersonLastName].filter(n => n).join(' ') + ')' : '') + ': ' + products.length + ' product(s)');
+    reply(res, operation, '<' + operation + 'Result xmlns:b="' + dtos + '" xmlns:c="' + productOrderNs + '">' + products.join('') + '</' + operation + 'Result>');
+  };
+}
+['ProductOrderGetAuthorizedProducts', 'ProductOrderGetAuthorizedProducts_V2', 'ProductOrderGetAuthorizedProducts_V3'].forEach(operation => operations[operation] = authorizedProducts(operation));
 
 // The vehicle checks and trader acquisitions (checks.js), for the signed-in account of the request's token.
 Object.assign(operations, require('./checks.js')({ reply, fault, escape,
