@@ -297,5 +297,19 @@ namespace Dealership.Tests
 				Assert.Contains(list.GetObjects().Cast<DOVehicleTemplate>(), template => template.Name == name && template.VehicleId == vehicle.VehicleId);
 			}
 		}
+
+		// Sale Lookups › Special Conditions › Add: the description's box is as tall as its view
+		// lays it out (Mono's text box took its one-line height back when the step was shown).
+		[Fact]
+		public void SpecialConditionDescriptionBoxShowsItsFullHeight()
+		{
+			using (var wizard = new Welvorio.RichClient.MC3Desktop.Administration.SpecialCondition.WizardSpecialCondition(new ApplicationUserContext("key", ConnectionString), VehicleClass.None))
+			{
+				wizard.Show();
+				Named<Button>(wizard, "btnAdd").PerformClick();
+				AppTextBox description = Named<AppTextBox>(wizard, "_textBoxDescription");
+				Assert.Equal(description.TextBoxHeight, AllControls(description).OfType<TextBox>().Single().Height);
+			}
+		}
 	}
 }

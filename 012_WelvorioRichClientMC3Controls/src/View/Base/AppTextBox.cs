@@ -60,6 +60,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             textBox.Validating += (sender, e) => OnTextBoxValidating(e);
             textBox.Validated += (sender, e) => UpdateDisplay();
             watermarkLabel.Click += (sender, e) => textBox.Focus();
+            // Mono gives a text box made in a shown window its own height back (one line) when its
+            // window is created; docking it again keeps a multiline box as tall as its panel.
+            textBox.HandleCreated += (sender, e) => contentPanel.PerformLayout();
         }
 
         #region Properties
