@@ -91,12 +91,12 @@ namespace Dealership.Tests
 			}
 		}
 
-		// The spec editor's vehicle summary, worked out on a thread of its own, stops when the editor goes (as Home's
-		// tab switch disposes it), as it stops for a newer summary: it ran on and, its labels gone, failed on its own
-		// thread at a message box for the disposed view (with the view still there but without a window, the box
-		// opened on that thread and stood unanswered over later windows).
+		// The spec editor's vehicle summary, worked out on a thread of its own, ends quietly when the editor goes (as
+		// Home's tab switch disposes it): it failed on its own thread at a message box for the disposed view, and then
+		// the view's Dispose aborted it, which, caught in a query, left Mono's pooled connection out of step (a later
+		// reader met the aborted one's rows) and showed its error in a box on that thread.
 		[Fact]
-		public void DisposedSpecEditorStopsItsVehicleSummary()
+		public void DisposedSpecEditorEndsItsVehicleSummaryUnaborted()
 		{
 			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
 			DOExportSpec spec = new BFInterface(userContext).SelectExportSpec(ExtenSpecKey.DealerzoneExportSpec);
@@ -110,7 +110,8 @@ namespace Dealership.Tests
 				worker = Field<System.Threading.Thread>(editor, "_thread");
 			}
 			Assert.True(worker.Join(30000));
-			Assert.NotEqual(0, (int)(worker.ThreadState & (System.Threading.ThreadState.Aborted | System.Threading.ThreadState.AbortRequested)));
+			Assert.Equal(System.Threading.ThreadState.Stopped, worker.ThreadState);
+			Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form.GetType().Name == "MessageBoxForm");
 		}
 
 		// Create new export: a server task is queued for an FTP spec the user may use.

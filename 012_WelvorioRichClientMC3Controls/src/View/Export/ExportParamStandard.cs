@@ -596,17 +596,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
         }
 
         /// <summary>
-        /// A summary worker still running stops with the view, as it stops for a newer one: past the
-        /// view it would post to labels that are gone.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && _thread != null && _thread.IsAlive)
-                _thread.Abort();
-            base.Dispose(disposing);
-        }
-
-        /// <summary>
         /// This can be called again at any time, for example after the vehicle selection has been
         /// edited. Each call restarts the summary work.
         /// </summary>
@@ -763,7 +752,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
             }
             catch (Exception err)
             {
-                ShowMessage(err);
+                // A worker that outlives its view fails posting to the gone labels: it ends quietly.
+                if (!this.Disposing && !this.IsDisposed)
+                {
+                    ShowMessage(err);
+                }
             }
         }
 
