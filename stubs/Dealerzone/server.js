@@ -21,6 +21,8 @@ const crypto = require('crypto');
 const config = require('./config.json');
 
 const tokens = new Map();  // token -> { username, expires }
+// The unexpired grant of a request's token header, or null.
+function grantOf(req) { const grant = tokens.get(req.headers['token'] || ''); return grant && grant.expires > new Date() ? grant : null; }
 const messages = [];  // the text messages sent: { account, type, to, replyTo, text, vehicleId, metaData, sent }
 const dtos = 'http://schemas.datacontract.org/2004/07/DealerNetwork.DataObjects.Dtos';
 
@@ -91,8 +93,8 @@ function containerToken(name, callback) {
 }
 function storageOperation(kind) {
   return (req, res) => {
-    const grant = tokens.get(req.headers['token'] || '');
-    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const grant = grantOf(req);
+    if (!grant) return fault(res, 'Not signed in');
     const found = config.accounts.find(a => a.username === grant.username);
     containerToken('dz' + found.customerNumber + '-' + kind, (error, token) => {
       if (error) return fault(res, error.message);
@@ -142,8 +144,8 @@ const operations = {
   CreateStorageAccountMarketing: storageOperation('marketing'),
   CreateStorageAccountSignature: storageOperation('signature'),
   GetAccountSettings: (req, res) => {
-    const grant = tokens.get(req.headers['token'] || '');
-    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const grant = grantOf(req);
+    if (!grant) return fault(res, 'Not signed in');
     const found = config.accounts.find(a => a.username === grant.username);
     // The account's settings of config.json, in the data contract's (alphabetical) member order; no dealerships.
     const settings = Object.assign({ DealershipSettings: '' }, found.settings || {});
@@ -151,8 +153,8 @@ const operations = {
       '<b:' + name + '>' + escape(String(settings[name])) + '</b:' + name + '>').join('') + '</GetAccountSettingsResult>');
   },
   SendSms: (req, res, args, body) => {
-    const grant = tokens.get(req.headers['token'] || '');
-    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const grant = grantOf(req);
+    if (!grant) return fault(res, 'Not signed in');
     if (!(args.mobileNumber || '').trim()) return fault(res, 'A mobile number is needed');
     // The metadata (DTOMetaData entries of a namespace of their own, which the simple parameters leave out).
     const metaData = {};
@@ -188,8 +190,8 @@ const optionTypes = {
 };
 function authorizedProducts(operation) {
   return (req, res, args) => {
-    const grant = tokens.get(req.headers['token'] || '');
-    if (!grant || grant.expires <= new Date()) return fault(res, 'Not signed in');
+    const grant = grantOf(req);
+    if (!grant) return fault(res, 'Not signed in');
     const found = config.accounts.find(a => a.username === grant.username);
     if (found.dealershipShortCode !== args.dealershipShortCode) return fault(res, 'Unknown dealership: ' + (args.dealershipShortCode || ''));
     const fields = (defaults, values) => Object.keys(defaults).map(name => '<c:' + name + '>' + escape(String(name in values ? values[name] : defaults[name])) + '</c:' + name + '>').join('');
@@ -209,7 +211,7 @@ function authorizedProducts(operation) {
 
 // The vehicle checks and trader acquisitions (checks.js), for the signed-in account of the request's token.
 Object.assign(operations, require('./checks.js')({ reply, fault, escape,
-  grantOf: req => { const grant = tokens.get(req.headers['token'] || ''); return grant && grant.expires > new Date() ? grant : null; },
+  grantOf,
   accountOf: grant => config.accounts.find(a => a.username === grant.username) }));
 
 const certDir = process.env.STUBS_CERT_DIR;
