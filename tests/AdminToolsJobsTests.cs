@@ -171,6 +171,46 @@ namespace Dealership.Tests
             Assert.All(vehicles.Cast<DOVehicle>(), vehicle => Assert.Equal(context.OwnerCompanyId, vehicle.CompanyId));
         }
 
+        // Support admin dialog, Migrate of a long vehicle CSV file, then the monitor closed while its import
+        // runs: the box asks the cancel question as its text under the title "Import in Progress" (the question
+        // stood in the title bar, the title as the text); No keeps the import running to its end.
+        [Fact]
+        public void ClosingTheRunningImportMonitorAsksUnderItsTitle()
+        {
+            ApplicationUserContext context = LogInAdministrator("Cancel");
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 12);
+            string file = Path.Combine(Path.GetTempPath(), "cancel" + tag + ".csv");
+            File.WriteAllText(file, "VIN,Manufacturer,Model,ManufactureYear\r\n" + string.Concat(Enumerable.Range(0, 200).Select(row => "MC" + row + tag + ",Toyota,Corolla,2015\r\n")));
+            var asked = new List<string>();
+            using (var dialog = new WelvorioAdminDialog(context))
+            {
+                dialog.Show();
+                Field<AppTextBox>(dialog, "appTextBoxMigrationFile").Value = file + Environment.NewLine;
+                using (Answer(DialogResult.Yes, new List<string>()))
+                    Field<AppButton>(dialog, "appButtonMigrate").PerformClick();
+                ImportMonitorForm monitor = Application.OpenForms.OfType<ImportMonitorForm>().Single();
+                using (var answer = new Timer { Interval = 100 })
+                {
+                    answer.Tick += (sender, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm" && form.Visible);
+                        if (box == null)
+                            return;
+                        asked.Add(box.Text);
+                        asked.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        box.DialogResult = DialogResult.No;
+                    };
+                    answer.Start();
+                    monitor.Close();
+                    PumpUntil(() => Field<AppButton>(monitor, "btnCancel").Caption == "Close", 120);
+                }
+                monitor.Close();
+                monitor.Dispose();
+            }
+            File.Delete(file);
+            Assert.Equal(new[] { "Import in Progress", "Are you sure you want to cancel the import?  Progress thusfar will not be undone, this action can not be undone." }, asked);
+        }
+
         // Support admin dialog (About › Credits), Import › Browse ...: the file picker lists the CSV files that
         // Migrate imports; the one picked with Open is added to the files box.
         [Fact]

@@ -262,7 +262,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Import
 
       if (this.Thread != null && this.Thread.IsAlive)
       {
-        result = this.ShowMessage("Are you sure you want to cancel the import?  Progress thusfar will not be undone, this action can not be undone.", "Import in Progress", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        result = this.ShowMessage("Import in Progress", "Are you sure you want to cancel the import?  Progress thusfar will not be undone, this action can not be undone.", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         if (result == DialogResult.Yes)
         {
           try
