@@ -237,6 +237,20 @@ namespace Dealership.Tests
 			});
 		}
 
+		// Sale form: Basics' Communications and Delivery's Ready For Purchase keep the height they are laid out in
+		// (a lower button shows no caption under Mono).
+		[Fact]
+		public void SaleFormKeepsItsCommunicationsAndReadyForPurchaseButtonsHeight()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var form = new PassengerSaleForm(userContext, new BFTrade(userContext).SelectSale(saleId, true)))
+			{
+				form.Show();
+				Assert.Equal(22, Field<AppButton>(Field<Control>(form, "vwBasics"), "btnSend").Height);
+				Assert.Equal(22, Field<AppButton>(Field<Control>(form, "vwNotes"), "BtnSplit").Height);
+			}
+		}
+
 		// Sale form, Vehicles tab: the trade-in row's stock number opens the trade-in's vehicle form, as the sale
 		// row's does (the row raised a command of its own name that the sale form took nowhere).
 		[Fact]

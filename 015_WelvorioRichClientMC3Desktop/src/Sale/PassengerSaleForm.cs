@@ -3522,7 +3522,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       // PassengerSaleForm
       //
       this.AutoScaleDimensions = new SizeF(7F, 15F);
-      this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new Size(1148, 771);
       this.Controls.Add(this.pnlMain);
       this.MinimumSize = new Size(1164, 718);
