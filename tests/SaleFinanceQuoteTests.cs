@@ -168,6 +168,20 @@ namespace Dealership.Tests
 			Assert.True(pickerOpened);
 		}
 
+		// A contact's Deliver proposal: Basics' Communications keeps the height it is laid out in (a lower button
+		// shows no caption under Mono).
+		[Fact]
+		public void QuoteKeepsItsCommunicationsButtonHeight()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				Assert.Equal(22, Field<AppButton>(AllControls(quote).OfType<PassengerQuoteBasics>().Single(), "btnSend").Height);
+			}
+		}
+
 		// A contact's Deliver proposal: the referral list's <Add New...> names a method that becomes the quote's.
 		[Fact]
 		public void QuoteReferralAddNewGivesTheQuoteTheNewMethod()

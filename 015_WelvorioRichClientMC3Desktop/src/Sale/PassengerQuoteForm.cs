@@ -2171,7 +2171,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // PassengerQuoteForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1148, 751);
             this.Controls.Add(this.pnlMain);
             this.MinimumSize = new System.Drawing.Size(1164, 790);
