@@ -207,6 +207,30 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The height of the named button in the form of a new vehicle of the class, as the form shows it.
+		private static int ButtonHeightInClassForm(VehicleClass vehicleClass, string button)
+		{
+			ApplicationUserContext userContext = Dealer();
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicle vehicle = bfVehicle.CreateVehicle(vehicleClass, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
+			bfVehicle.InitializeVehicle(vehicle);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				form.Show();
+				return form.Controls.Find(button, true).Single().Height;
+			}
+		}
+
+		/// <summary>
+		/// The motorhome form's stock number button (Show / Change) keeps the height it is laid out in
+		/// (a lower button shows no caption under Mono).
+		/// </summary>
+		[Fact]
+		public void MotorhomeFormKeepsItsButtonsHeight()
+		{
+			Assert.Equal(22, ButtonHeightInClassForm(VehicleClass.Motorhome, "btnShowStockNo"));
+		}
+
 		/// <summary>
 		/// An on-behalf vehicle (purchase type OnBehalf, for which the vehicle form offers them): its
 		/// purchase makes it the dealership's stock (Standard), its return deactivates it.

@@ -649,7 +649,6 @@ public class MotorhomeForm : VehicleFormBase
     // MotorhomeForm
     // 
     this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-    this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
     this.ClientSize = new System.Drawing.Size(1078, 739);
     this.Controls.Add(this.pnlMain);
     this.MinimumSize = new System.Drawing.Size(1094, 800);
