@@ -232,6 +232,15 @@ namespace Dealership.Tests
 		}
 
 		/// <summary>
+		/// The boat form's stock number button (Change) keeps the height it is laid out in.
+		/// </summary>
+		[Fact]
+		public void BoatFormKeepsItsButtonsHeight()
+		{
+			Assert.Equal(22, ButtonHeightInClassForm(VehicleClass.Boat, "m_refreshStock"));
+		}
+
+		/// <summary>
 		/// An on-behalf vehicle (purchase type OnBehalf, for which the vehicle form offers them): its
 		/// purchase makes it the dealership's stock (Standard), its return deactivates it.
 		/// </summary>

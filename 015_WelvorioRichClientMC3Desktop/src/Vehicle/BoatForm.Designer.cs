@@ -388,7 +388,6 @@ partial class BoatForm
         // BoatForm
         // 
         AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-        AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         ClientSize = new System.Drawing.Size(1078, 761);
         Controls.Add(pnlTabControlWrapper);
         MinimumSize = new System.Drawing.Size(1094, 800);
