@@ -241,6 +241,15 @@ namespace Dealership.Tests
 		}
 
 		/// <summary>
+		/// The caravan form's stock number button keeps the height it is laid out in.
+		/// </summary>
+		[Fact]
+		public void CaravanFormKeepsItsButtonsHeight()
+		{
+			Assert.Equal(22, ButtonHeightInClassForm(VehicleClass.Caravan, "btnStockNo"));
+		}
+
+		/// <summary>
 		/// An on-behalf vehicle (purchase type OnBehalf, for which the vehicle form offers them): its
 		/// purchase makes it the dealership's stock (Standard), its return deactivates it.
 		/// </summary>

@@ -732,7 +732,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             // CaravanForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1078, 739);
             this.Controls.Add(this.panel1);
             this.MinimumSize = new System.Drawing.Size(1094, 800);
