@@ -250,6 +250,15 @@ namespace Dealership.Tests
 		}
 
 		/// <summary>
+		/// The machine form's stock number button keeps the height it is laid out in.
+		/// </summary>
+		[Fact]
+		public void MachineFormKeepsItsButtonsHeight()
+		{
+			Assert.Equal(22, ButtonHeightInClassForm(VehicleClass.Machine, "buttonStockNo"));
+		}
+
+		/// <summary>
 		/// An on-behalf vehicle (purchase type OnBehalf, for which the vehicle form offers them): its
 		/// purchase makes it the dealership's stock (Standard), its return deactivates it.
 		/// </summary>

@@ -746,7 +746,6 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 			// MachineForm
 			// 
 			AutoScaleDimensions = new SizeF(7F, 15F);
-			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(1078, 739);
 			Controls.Add(pnlContent);
 			MinimumSize = new Size(1094, 800);
