@@ -14,6 +14,7 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Parts;
 using Welvorio.RichClient.MC3Controls.Wizard;
+using Welvorio.RichClient.MC3Desktop.Administration.Options;
 using Welvorio.RichClient.MC3Desktop.Administration.User;
 using Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate;
 using Welvorio.RichClient.MC3Desktop.Parts;
@@ -133,6 +134,18 @@ namespace Dealership.Tests
 			{
 				form.Show();
 				Assert.Equal(22, Field<AppButton>(Field<PartDetail>(form, "partDetail"), "btnAddStockTake").Height);
+			}
+		}
+
+		// The configuration form's Inventory tab button (Check Now) keeps the height it is laid out in
+		// (a lower button shows no caption under Mono).
+		[Fact]
+		public void ConfigurationFormKeepsItsButtonsHeight()
+		{
+			using (var form = new ConfigurationForm(new ApplicationUserContext("key", ConnectionString)))
+			{
+				form.Show();
+				Assert.Equal(22, Named<AppButton>(form, "cbSilvanus").Height);
 			}
 		}
 

@@ -1277,7 +1277,6 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 			// 
 			this.AcceptButton = this.appButtonSave;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.appButtonCancel;
 			this.ClientSize = new System.Drawing.Size(524, 641);
 			this.Controls.Add(this.tabControl);
