@@ -140,6 +140,20 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A vehicle's Activities › Add activity › Finance application: the form's product extras button
+		// (New) keeps the height it is laid out in (a lower button shows no caption under Mono).
+		[Fact]
+		public void FinanceApplicationFormKeepsItsButtonsHeight()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, null, vehicle);
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				Assert.Equal(22, AllControls(form).OfType<AppButton>().Single(button => button.Name == "_btnNew").Height);
+			}
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()

@@ -2555,7 +2555,6 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             //// PassengerFinanceAppForm
             ////
             this.AutoScaleDimensions = new SizeF(7F, 15F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1150, 768);
             this.Controls.Add(this.pnlBasics);
             this.MinimumSize = new Size(1164, 807);
