@@ -11,6 +11,7 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Desktop.Contact;
+using Welvorio.RichClient.MC3Desktop.Opportunity;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -142,6 +143,20 @@ namespace Dealership.Tests
 			Assert.Equal(9.5m, saved.InterestRate);
 			Assert.Equal(120m, saved.AdminFee);
 			Assert.Equal(1, saved.Sequence);
+		}
+
+		// A vehicle's Activities › Add activity › Price my trade: the PMT tab's Price My Trade button keeps
+		// the height it is laid out in (a lower button shows no caption under Mono).
+		[Fact]
+		public void PriceMyTradeFormKeepsItsButtonsHeight()
+		{
+			var context = new ApplicationUserContext(new BFCompany(Context()).Login("dealer", "dealer-password", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()), UserInterface.ElbeLioDesktop);
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.PriceMyTrade, null, null);
+			using (Form form = OpportunityActivityFormBase.CreateOpportunityActivityForm(context, activity))
+			{
+				form.Show();
+				Assert.Equal(22, form.Controls.Find("btnPriceMyTrade", true)[0].Height);
+			}
 		}
 
 		// The opportunity form's activity list (OpportunityActivities.Bind: BFTrade.SearchOpportunityActivities)

@@ -631,7 +631,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             // OpportunityPriceMyTradeForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1148, 761);
             this.Controls.Add(this.pnlCenter);
             this.MinimumSize = new System.Drawing.Size(1164, 800);
