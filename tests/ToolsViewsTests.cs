@@ -46,5 +46,20 @@ namespace Dealership.Tests
                 Assert.StartsWith("Toyota", Field<AppLabel>(view, "txtManuModel").Caption);
             }
         }
+
+        // The task form's summary captions name the fields beside them: the status list Status:, the
+        // due date Due:, the users Assigned to:, the task's type Type: (the status list showed under
+        // Due:, the date under Status:, the users under Type:).
+        [Fact]
+        public void TaskBasicsCaptionsNameTheirFields()
+        {
+            using (var view = new TaskBasics())
+            {
+                Assert.Equal("Status:", Field<AppComboBox>(view, "_combo0").Caption);
+                Assert.Equal("Due:", Field<AppDateTimeBox>(view, "_combo2").Caption);
+                Assert.Equal("Assigned to:", Field<AppComboBox>(view, "_label6").Caption);
+                Assert.Equal("Type:", Field<AppLabel>(view, "appLabel1").Caption);
+            }
+        }
     }
 }

@@ -268,7 +268,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             // 
             // _label6
             // 
-            this._label6.Caption = "Type:";
+            this._label6.Caption = "Assigned to:";
             this._label6.Location = new System.Drawing.Point(20, 140);
             this._label6.Name = "_label6";
             this._label6.Size = new System.Drawing.Size(340, 22);
@@ -276,7 +276,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             // 
             // _combo2
             // 
-            this._combo2.Caption = "Status:";
+            this._combo2.Caption = "Due:";
             this._combo2.Location = new System.Drawing.Point(20, 112);
             this._combo2.Name = "_combo2";
             this._combo2.Size = new System.Drawing.Size(240, 22);
@@ -284,7 +284,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             // 
             // _combo3
             // 
-            this._combo3.Caption = "Assigned to:";
+            this._combo3.Caption = "Color:";
             this._combo3.Location = new System.Drawing.Point(400, 84);
             this._combo3.Name = "_combo3";
             this._combo3.Size = new System.Drawing.Size(340, 22);
@@ -300,7 +300,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             // 
             // _combo0
             // 
-            this._combo0.Caption = "Due:";
+            this._combo0.Caption = "Status:";
             this._combo0.Location = new System.Drawing.Point(20, 84);
             this._combo0.Name = "_combo0";
             this._combo0.Size = new System.Drawing.Size(340, 22);
@@ -308,7 +308,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             // 
             // appLabel1
             // 
-            this.appLabel1.Caption = "Status:";
+            this.appLabel1.Caption = "Type:";
             this.appLabel1.Location = new System.Drawing.Point(20, 28);
             this.appLabel1.Name = "appLabel1";
             this.appLabel1.Padding = new System.Windows.Forms.Padding(0, 4, 0, 0);
