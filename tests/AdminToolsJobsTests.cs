@@ -341,5 +341,21 @@ namespace Dealership.Tests
                 Assert.Equal((int)WizardContextTaskPlan.StepId.TaskPlanSendEmail, schedule.Next());
             }
         }
+
+        // User preferences (Home's ToolsUserPreferences): the sections group, with its Reset and the
+        // "Show section names on login" box, lies below the fonts group; it filled the whole panel
+        // under the fonts group, which covered its title, Reset and the box.
+        [Fact]
+        public void UserPreferencesSectionsGroupLiesBelowTheFonts()
+        {
+            ApplicationUserContext context = LogInAdministrator("Preferences");
+            using (var form = new UserPreferencesForm(context, context.OwnerContact))
+            {
+                form.Show();
+                Assert.True(Field<Control>(form, "FormGroup").Top >= Field<Control>(form, "SectionsGroup").Bottom);
+                form.Close();
+            }
+        }
+
     }
 }

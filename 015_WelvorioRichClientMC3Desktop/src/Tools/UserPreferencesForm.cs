@@ -282,8 +282,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             CancelButton.Size = new System.Drawing.Size(93, 28);
             CancelButton.TabIndex = 0;
 
-            FormPanel.Controls.Add(SectionsGroup);
             FormPanel.Controls.Add(FormGroup);
+            FormPanel.Controls.Add(SectionsGroup);
             FormPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             FormPanel.Location = new System.Drawing.Point(3, 3);
             FormPanel.Name = CommonText.FormPanelModule;
