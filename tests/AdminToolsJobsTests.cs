@@ -357,5 +357,18 @@ namespace Dealership.Tests
             }
         }
 
+        // User preferences: the group of the section fonts (their Edit buttons and Reset) is titled
+        // Fonts, the group of the sections' Reset and "Show section names on login" Sections (the two
+        // titles were crossed).
+        [Fact]
+        public void UserPreferencesGroupsAreTitledByWhatTheyHold()
+        {
+            ApplicationUserContext context = LogInAdministrator("Preferences");
+            using (var form = new UserPreferencesForm(context, context.OwnerContact))
+            {
+                Assert.Equal("Fonts", Field<Control>(form, "TitleEditButton").Parent.Text);
+                Assert.Equal("Sections", Field<Control>(form, "SectionNamesOnLoginCheckBox").Parent.Text);
+            }
+        }
     }
 }

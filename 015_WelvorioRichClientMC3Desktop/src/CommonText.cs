@@ -7,7 +7,7 @@ namespace Welvorio.RichClient.MC3Desktop
     {
         internal static string AppDocumentListName => "DocumentList";
         internal static string AppGroupBoxName => "FormGroup";
-        internal static string AppGroupBoxText => "Fonts";
+        internal static string AppGroupBoxText => "Sections";
         internal static string BodyEditButtonModule => "BodyEditButton";
         internal static string BodyFontName => nameof(BodyFontName);
         internal static string BodyTitleLabel => "TitleTitleLabel";
@@ -23,7 +23,7 @@ namespace Welvorio.RichClient.MC3Desktop
         internal static string EditButtonCaption => "Edit";
         internal static string FontDisplayFormat => "{0}, {1} {2}";
         internal static string FormGroupModule => "SectionsGroup";
-        internal static string FormGroupText => "Sections";
+        internal static string FormGroupText => "Fonts";
         internal static string FormName => "UserPreferencesForm";
         internal static string FormPanelModule => "FormPanel";
         internal static string ItalicFontDisplay => ", italic";
