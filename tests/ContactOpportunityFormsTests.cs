@@ -171,5 +171,38 @@ namespace Dealership.Tests
 			Assert.NotNull(listed.Get(note.Id));
 			Assert.Null(listed.Get(elsewhere.Id));
 		}
+
+		// The price-my-trade activity's vehicle (PMT tab): the trade's model shows beside Model and its
+		// variant beside Variant (the two captions were crossed).
+		[Fact]
+		public void PriceMyTradeShowsTheModelBesideModelAndTheVariantBesideVariant()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.PriceMyTrade, null, null);
+			activity.PriceMyTradeModel = "Corolla";
+			activity.PriceMyTradeVariant = "GX";
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.PriceMyTradeBasics())
+			{
+				view.Initialize(context);
+				view.Bind(activity);
+				Assert.Equal("Corolla", Boxes(view, "Model"));
+				Assert.Equal("GX", Boxes(view, "Variant"));
+			}
+		}
+
+		// The values of the text boxes captioned caption, joined.
+		private static string Boxes(Control view, string caption)
+		{
+			var values = new List<string>();
+			foreach (Control control in TestState.AllControls(view))
+			{
+				AppTextBox box = control as AppTextBox;
+				if (box != null && box.Caption == caption)
+				{
+					values.Add(box.Value);
+				}
+			}
+			return string.Join(",", values);
+		}
 	}
 }

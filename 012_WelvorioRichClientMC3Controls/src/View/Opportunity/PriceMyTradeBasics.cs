@@ -376,7 +376,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       // 
       // tbxYear
       // 
-      tbxYear.Caption = "Model";
+      tbxYear.Caption = "Variant";
       tbxYear.CaptionWidth = 120;
       tbxYear.Location = new Point(366, 84);
       tbxYear.Name = "tbxYear";
@@ -386,7 +386,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       // 
       // tbxVariant
       // 
-      tbxVariant.Caption = "Variant";
+      tbxVariant.Caption = "Model";
       tbxVariant.CaptionWidth = 120;
       tbxVariant.Location = new Point(20, 84);
       tbxVariant.Name = "tbxVariant";
