@@ -190,6 +190,21 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The price-my-trade activity's fuel type shows beside Fuel Type (its box read Body).
+		[Fact]
+		public void PriceMyTradeShowsTheFuelTypeBesideFuelType()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.PriceMyTrade, null, null);
+			activity.PriceMyTradeFuelType = "Diesel";
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.PriceMyTradeBasics())
+			{
+				view.Initialize(context);
+				view.Bind(activity);
+				Assert.Equal("Diesel", Boxes(view, "Fuel Type"));
+			}
+		}
+
 		// The values of the text boxes captioned caption, joined.
 		private static string Boxes(Control view, string caption)
 		{

@@ -417,7 +417,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       // 
       // tbxFuelType
       // 
-      tbxFuelType.Caption = "Body";
+      tbxFuelType.Caption = "Fuel Type";
       tbxFuelType.CaptionWidth = 120;
       tbxFuelType.Location = new Point(366, 112);
       tbxFuelType.Name = "tbxFuelType";
