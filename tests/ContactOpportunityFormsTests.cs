@@ -205,6 +205,25 @@ namespace Dealership.Tests
 			}
 		}
 
+
+		// The price-my-trade activity's ownership box, ticked for a trade with money owing on it (the
+		// tick opens Amount Owed and Financier), reads "The vehicle is financed" (it read "The vehicle
+		// is not financed").
+		[Fact]
+		public void PriceMyTradeOwingBoxSaysTheVehicleIsFinanced()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.PriceMyTrade, null, null);
+			activity.PriceMyTradeFinanceIsOwing = true;
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.PriceMyTradeBasics())
+			{
+				view.Initialize(context);
+				view.Bind(activity);
+				AppCheckBox owing = TestState.Field<AppCheckBox>(view, "tgsIsOwing");
+				Assert.True(owing.Value);
+				Assert.Equal("The vehicle is financed", owing.Caption);
+			}
+		}
 		// The values of the text boxes captioned caption, joined.
 		private static string Boxes(Control view, string caption)
 		{

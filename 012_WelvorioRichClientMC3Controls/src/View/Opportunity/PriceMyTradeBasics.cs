@@ -119,7 +119,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       // 
       // tgsIsOwing
       // 
-      tgsIsOwing.Caption = "The vehicle is not financed";
+      tgsIsOwing.Caption = "The vehicle is financed";
       tgsIsOwing.Location = new Point(20, 30);
       tgsIsOwing.Name = "tgsIsOwing";
       tgsIsOwing.Size = new Size(260, 19);
