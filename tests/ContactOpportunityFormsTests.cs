@@ -224,6 +224,21 @@ namespace Dealership.Tests
 				Assert.Equal("The vehicle is financed", owing.Caption);
 			}
 		}
+
+		// The incoming SMS activity (a vehicle's Activities > Add activity > Incoming SMS) is titled
+		// Incoming SMS (it read Incoming Email, the incoming e-mail form's title).
+		[Fact]
+		public void IncomingSmsActivityIsTitledIncomingSms()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.IncomingSMS, null, null);
+			using (Form form = Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivityFormBase.CreateOpportunityActivityForm(context, activity))
+			{
+				form.Show();
+				Assert.Equal("Incoming SMS", form.Text);
+				form.Close();
+			}
+		}
 		// The values of the text boxes captioned caption, joined.
 		private static string Boxes(Control view, string caption)
 		{

@@ -217,7 +217,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             this.Controls.Add(this.pnlClient);
             this.MinimumSize = new System.Drawing.Size(580, 620);
             this.Name = "OpportunityIncomingSMSForm";
-            this.Text = "Incoming Email";
+            this.Text = "Incoming SMS";
             this.CommandInvoked += new CommandInvokedEventHandler(this.OpportunityOutgoingSMSForm_CommandInvoked);
             this.Controls.SetChildIndex(this.pnlBottom, 0);
             this.Controls.SetChildIndex(this.pnlClient, 0);
