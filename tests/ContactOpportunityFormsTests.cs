@@ -186,5 +186,87 @@ namespace Dealership.Tests
 			Assert.NotNull(listed.Get(note.Id));
 			Assert.Null(listed.Get(elsewhere.Id));
 		}
+
+		// The price-my-trade activity's vehicle (PMT tab): the trade's model shows beside Model and its
+		// variant beside Variant (the two captions were crossed).
+		[Fact]
+		public void PriceMyTradeShowsTheModelBesideModelAndTheVariantBesideVariant()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.PriceMyTrade, null, null);
+			activity.PriceMyTradeModel = "Corolla";
+			activity.PriceMyTradeVariant = "GX";
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.PriceMyTradeBasics())
+			{
+				view.Initialize(context);
+				view.Bind(activity);
+				Assert.Equal("Corolla", Boxes(view, "Model"));
+				Assert.Equal("GX", Boxes(view, "Variant"));
+			}
+		}
+
+		// The price-my-trade activity's fuel type shows beside Fuel Type (its box read Body).
+		[Fact]
+		public void PriceMyTradeShowsTheFuelTypeBesideFuelType()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.PriceMyTrade, null, null);
+			activity.PriceMyTradeFuelType = "Diesel";
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.PriceMyTradeBasics())
+			{
+				view.Initialize(context);
+				view.Bind(activity);
+				Assert.Equal("Diesel", Boxes(view, "Fuel Type"));
+			}
+		}
+
+
+		// The price-my-trade activity's ownership box, ticked for a trade with money owing on it (the
+		// tick opens Amount Owed and Financier), reads "The vehicle is financed" (it read "The vehicle
+		// is not financed").
+		[Fact]
+		public void PriceMyTradeOwingBoxSaysTheVehicleIsFinanced()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.PriceMyTrade, null, null);
+			activity.PriceMyTradeFinanceIsOwing = true;
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.PriceMyTradeBasics())
+			{
+				view.Initialize(context);
+				view.Bind(activity);
+				AppCheckBox owing = TestState.Field<AppCheckBox>(view, "tgsIsOwing");
+				Assert.True(owing.Value);
+				Assert.Equal("The vehicle is financed", owing.Caption);
+			}
+		}
+
+		// The incoming SMS activity (a vehicle's Activities > Add activity > Incoming SMS) is titled
+		// Incoming SMS (it read Incoming Email, the incoming e-mail form's title).
+		[Fact]
+		public void IncomingSmsActivityIsTitledIncomingSms()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.IncomingSMS, null, null);
+			using (Form form = Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivityFormBase.CreateOpportunityActivityForm(context, activity))
+			{
+				form.Show();
+				Assert.Equal("Incoming SMS", form.Text);
+				form.Close();
+			}
+		}
+		// The values of the text boxes captioned caption, joined.
+		private static string Boxes(Control view, string caption)
+		{
+			var values = new List<string>();
+			foreach (Control control in TestState.AllControls(view))
+			{
+				AppTextBox box = control as AppTextBox;
+				if (box != null && box.Caption == caption)
+				{
+					values.Add(box.Value);
+				}
+			}
+			return string.Join(",", values);
+		}
 	}
 }

@@ -119,7 +119,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       // 
       // tgsIsOwing
       // 
-      tgsIsOwing.Caption = "The vehicle is not financed";
+      tgsIsOwing.Caption = "The vehicle is financed";
       tgsIsOwing.Location = new Point(20, 30);
       tgsIsOwing.Name = "tgsIsOwing";
       tgsIsOwing.Size = new Size(260, 19);
@@ -376,7 +376,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       // 
       // tbxYear
       // 
-      tbxYear.Caption = "Model";
+      tbxYear.Caption = "Variant";
       tbxYear.CaptionWidth = 120;
       tbxYear.Location = new Point(366, 84);
       tbxYear.Name = "tbxYear";
@@ -386,7 +386,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       // 
       // tbxVariant
       // 
-      tbxVariant.Caption = "Variant";
+      tbxVariant.Caption = "Model";
       tbxVariant.CaptionWidth = 120;
       tbxVariant.Location = new Point(20, 84);
       tbxVariant.Name = "tbxVariant";
@@ -417,7 +417,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       // 
       // tbxFuelType
       // 
-      tbxFuelType.Caption = "Body";
+      tbxFuelType.Caption = "Fuel Type";
       tbxFuelType.CaptionWidth = 120;
       tbxFuelType.Location = new Point(366, 112);
       tbxFuelType.Name = "tbxFuelType";
