@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
@@ -12,6 +15,7 @@ using Welvorio.RichClient.MC3Desktop;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Cryptography;
 using Xunit;
 using static Dealership.Tests.TestState;
 
@@ -61,6 +65,37 @@ namespace Dealership.Tests
 				Assert.True(topPicks.Visible);
 			}
 			Assert.Empty(errors);
+		}
+
+		// A dealership of the test's own, inactive so that no other job lists it, whose Autobase account is the
+		// PribeLia stand-in's dealer (user name and password encrypted with the session's key), as the wizard's
+		// extension step hands it to the Autobase dialog.
+		private static DOCompany AutobaseDealership(ApplicationUserContext userContext, bool integrated)
+		{
+			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			DOCompany company = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i79 autobase", Active = false };
+			company.ParentId = company.ContactId;
+			database.Save(null, company);
+			database.Save(null, new DOContactExtDealership { ContactExtDealershipId = Guid.NewGuid(), ContactId = company.ContactId, TMUsername = Hashing.Encrypt("DEALER1", "key"), TMPassword = Hashing.Encrypt("dealer-password", "key"), TMEnableApiIntegration = integrated });
+			TestState.InvalidateCaches();
+			return new BFCompany(userContext).SelectCompany(company.ContactId);
+		}
+
+		// Opening the Autobase dialog of a dealership whose integration is on pulls nothing: its Bind ticked
+		// "Synchronize dealership vehicles" and the box's handler, taking that for the user's tick, ran the
+		// configuration sync (a pull from PribeLia, a save and its box) before the dialog showed.
+		[Fact]
+		public void OpeningTheAutobaseDialogOfAnIntegratedDealershipPullsNothing()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var shown = new List<string>();
+			using (Answer(DialogResult.OK, shown))
+			using (var form = new ContactExtensionDealershipAutobaseConfigForm(userContext, AutobaseDealership(userContext, true)))
+			{
+				form.Show();
+				Application.DoEvents();
+			}
+			Assert.Empty(shown);
 		}
 
 		// Advert inbox (Home's advert inbox command): a saved advert of a publication is found by its name

@@ -402,12 +402,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         /// <param name="doBase">The DOBase object.</param>
         public override void Bind(DOBase doBase)
         {
-            // Binding runs the whole refresh under a wait cursor; the finally block restores the
-            // default cursor even when a lookup or a remote call throws, except for the detail
-            // call below, which is caught locally.
+            // Binding runs the whole refresh under a wait cursor and with IsBinding set, so the sync
+            // checkbox's handler ignores the value Bind gives it; the finally block restores both
+            // even when a lookup or a remote call throws, except for the detail call below, which
+            // is caught locally.
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
+                this.IsBinding = true;
 
                 // Any object that is not a DOContactExtDealership is ignored, so the panel keeps
                 // whatever it showed before.
@@ -534,6 +536,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             }
             finally
             {
+                this.IsBinding = false;
                 Cursor.Current = Cursors.Default;
             }
         }
