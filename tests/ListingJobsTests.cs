@@ -98,6 +98,39 @@ namespace Dealership.Tests
 			Assert.Empty(shown);
 		}
 
+		// The Autobase dialog's Update Account, Account ticked, OK: the pull from PribeLia ends in the box
+		// "Configuration has been synchronized successfully." under the title "Autobase Configuration Sync"
+		// (the sentence stood in the title bar, the title as the text).
+		[Fact]
+		public void AutobaseConfigurationSyncSaysSoUnderItsTitle()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var shown = new List<string>();
+			using (var form = new ContactExtensionDealershipAutobaseConfigForm(userContext, AutobaseDealership(userContext, false)))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				form.Show();
+				answer.Tick += (s, e) =>
+				{
+					Form sync = Application.OpenForms.OfType<ContactExtensionDealershipAutobaseSyncForm>().FirstOrDefault(f => f.Visible);
+					if (sync != null && !Field<AppCheckBox>(sync, "accountCheckBox").Value)
+					{
+						Field<AppCheckBox>(sync, "accountCheckBox").Value = true;
+						sync.BeginInvoke(new Action(((Button)sync.AcceptButton).PerformClick));
+					}
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+					if (box == null)
+						return;
+					shown.Add(box.Text);
+					shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					box.DialogResult = DialogResult.OK;
+				};
+				answer.Start();
+				AllControls(form).OfType<AppButton>().Single(button => button.Name == "btnUpdate").PerformClick();
+			}
+			Assert.Equal(new[] { "Autobase Configuration Sync", "Configuration has been synchronized successfully." }, shown);
+		}
+
 		// Advert inbox (Home's advert inbox command): a saved advert of a publication is found by its name
 		// under that publication.
 		[Fact]

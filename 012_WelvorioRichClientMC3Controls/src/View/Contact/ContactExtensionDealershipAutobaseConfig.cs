@@ -680,7 +680,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                     this.CurrentDealership.ContactExtDealership.TMEnableApiIntegration = true;
 
                     this.Bind(this.CurrentDealership.ContactExtDealership);
-                    this.ShowMessage("Configuration has been synchronized successfully.", "Autobase Configuration Sync", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.ShowMessage("Autobase Configuration Sync", "Configuration has been synchronized successfully.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             finally
