@@ -75,6 +75,33 @@ namespace Dealership.Tests
 			Assert.Equal(userContext.OwnerContact.Caption, reading.CreatedByCaption);
 		}
 
+		// File › Clean vehicle amounts (a vehicle with a clean-car fee): the details showed in a
+		// one-line box captioned "Caption", the fee text and the disclaimer out of view.
+		[Fact]
+		public void CleanCarDetailsShowTheWholeText()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.CleanVehicleInd = "Fee";
+			vehicle.CleanVehicleAmount = 1150m;
+			vehicle.CleanVehicleDisclaimerLong = "Fee set by the scheme for this CO2 rating.";
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				ToolStripItem item = Field<MenuStrip>(form, "mainMenu").Items.OfType<ToolStripMenuItem>().SelectMany(menu => menu.DropDownItems.Cast<ToolStripItem>()).Single(entry => entry.Name == UIMenuItems.VehicleCleanCarDetail);
+				TextBox box = null;
+				bool captioned = true;
+				WhileOpen<VehicleCleanCarDetailForm>(() => item.PerformClick(), dialog =>
+				{
+					box = AllControls(dialog).OfType<TextBox>().Single();
+					captioned = AllControls(dialog).Any(control => control.Visible && control.Text == "Caption");
+					dialog.Close();
+				});
+				Assert.EndsWith(vehicle.CleanVehicleDisclaimerLong, box.Text);
+				Assert.True(box.Height > 10 * box.Font.Height, "the details box is " + box.Height + " px high");
+				Assert.False(captioned);
+			}
+		}
+
 		// Saved through its form with nothing changed, the vehicle keeps its status (the admin tab
 		// chose the list's first status while it was filled) and its registration (shown disabled
 		// while Modified is unticked); a changed status is written to the status history.

@@ -21,6 +21,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             this.txtDetail.Multiline = true;
             this.txtDetail.ReadOnly = true;
             this.txtDetail.Name = "txtDetail";
+            // The box fills the panel: no caption beside it, its text area as tall as the panel.
+            this.txtDetail.ShowCaption = false;
+            this.txtDetail.SizeChanged += (sender, e) => this.txtDetail.TextBoxHeight = this.txtDetail.Height;
             this.Controls.Add(this.txtDetail);
         }
 
