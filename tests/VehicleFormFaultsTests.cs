@@ -102,6 +102,40 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Admin › Transfer moves the vehicle to another dealership and, once saved, Admin ›
+		// Dealerships lists the move (the tab raised neither command, so neither dialog opened).
+		[Fact]
+		public void DealershipTransferIsListedInTheDealershipHistory()
+		{
+			ApplicationUserContext userContext = LogIn();
+			Guid to = Guid.Empty;
+			DOVehicle vehicle = StockVehicle(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				AppButton transfer = AllControls(Field<PassengerVehicleAdmin>(form, "viewAdmin")).OfType<AppButton>().Single(button => button.Caption == "Transfer");
+				WhileOpen<PassengerVehicleCompanyDetailForm>(() => Invoke(transfer, "OnClick", EventArgs.Empty), dialog =>
+				{
+					to = AllControls(dialog).OfType<AppComboBox>().Single().SelectedGuid;
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+				});
+				form.Save();
+			}
+			DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			Assert.Equal(to, saved.CompanyId);
+			Guid[] listed = null;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, saved))
+			{
+				AppButton history = AllControls(Field<PassengerVehicleAdmin>(form, "viewAdmin")).OfType<AppButton>().Single(button => button.Caption == "Dealerships");
+				WhileOpen<PassengerVehicleCompaniesForm>(() => Invoke(history, "OnClick", EventArgs.Empty), dialog =>
+				{
+					listed = AllControls(dialog).OfType<ViewContainer>().Single().GetIds();
+					dialog.Close();
+				});
+			}
+			Assert.Equal(saved.VehicleCompanies.Cast<DOVehicleComHis>().Select(move => move.Id), listed);
+			Assert.Equal(to, saved.VehicleCompanies.Cast<DOVehicleComHis>().Single().ToCompanyId);
+		}
+
 		// Saved through its form with nothing changed, the vehicle keeps its status (the admin tab
 		// chose the list's first status while it was filled) and its registration (shown disabled
 		// while Modified is unticked); a changed status is written to the status history.

@@ -128,6 +128,14 @@ public class PassengerVehicleAdmin : AppViewBase
         var btnStatuses = new AppButton { Caption = "Status History", Location = new Point(260, 260), Name = "btnStatuses", Size = new Size(100, 22), TabIndex = 9 };
         btnStatuses.Click += (sender, e) => RaiseCommand(sender, UIMenuItems.VehicleStatusesHistory);
         grpAdmin.Controls.Add(btnStatuses);
+        // The dealership history and a transfer to another dealership (the form's VehicleCompanies
+        // and VehicleCompanyNew commands).
+        foreach (var (caption, command, left) in new[] { ("Dealerships", UIMenuItems.VehicleCompanies, 154), ("Transfer", UIMenuItems.VehicleCompanyNew, 260) })
+        {
+            var button = new AppButton { Caption = caption, Location = new Point(left, 288), Name = "btn" + caption, Size = new Size(100, 22), TabIndex = left / 100 + 9 };
+            button.Click += (sender, e) => RaiseCommand(sender, command);
+            grpAdmin.Controls.Add(button);
+        }
         AutoScaleDimensions = new SizeF(6f, 13f);
         Controls.Add(grpAdmin);
         Name = "PassengerVehicleAdmin";
