@@ -136,6 +136,26 @@ namespace Dealership.Tests
 			Assert.Equal(to, saved.VehicleCompanies.Cast<DOVehicleComHis>().Single().ToCompanyId);
 		}
 
+		// A transfer saved with the vehicle is read back, with the reopened vehicle, with its
+		// dealerships and who made it: Admin › Dealerships showed its From, To and By empty.
+		[Fact]
+		public void ReopenedTransferCarriesItsDealershipsAndMaker()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicleComHis transfer = bfVehicle.CreateVehicleCompany(vehicle);
+			transfer.ToCompanyId = new Guid("5eed0000-0000-4000-8000-000000000010"); // Seed Motors
+			vehicle.VehicleCompanies.Add(transfer);
+			vehicle.CompanyId = transfer.ToCompanyId;
+			bfVehicle.SaveVehicle((DOVehicle)vehicle.Copy(), vehicle);
+
+			DOVehicleComHis read = bfVehicle.SelectVehicle(vehicle.VehicleId, true).VehicleCompanies.Cast<DOVehicleComHis>().Single();
+			Assert.Equal(userContext.OwnerCompany.Caption, read.FromCompanyCaption);
+			Assert.Equal("Seed Motors", read.ToCompanyCaption);
+			Assert.Equal(userContext.OwnerContact.Caption, read.CreatedByCaption);
+		}
+
 		// Saved through its form with nothing changed, the vehicle keeps its status (the admin tab
 		// chose the list's first status while it was filled) and its registration (shown disabled
 		// while Modified is unticked); a changed status is written to the status history.

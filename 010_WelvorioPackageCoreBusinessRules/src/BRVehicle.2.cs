@@ -487,7 +487,10 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private DOBaseCollection SelectVehicleCompany(DOVehicle vehicle)
         {
-            return this.DAVehicle.SelectWhere<DOVehicleComHis>(DOVehicleComHis.FilterVehicle, vehicle.VehicleId);
+            DOBaseCollection companies = this.DAVehicle.SelectWhere<DOVehicleComHis>(DOVehicleComHis.FilterVehicle, vehicle.VehicleId);
+            foreach (DOVehicleComHis company in companies)
+                PopulateVehicleCompany(company);
+            return companies;
         }
 
         private DOBaseCollection SelectVehicleOdometer(DOVehicle vehicle)

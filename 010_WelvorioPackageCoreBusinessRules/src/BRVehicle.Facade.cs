@@ -79,13 +79,14 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Loads the from and to dealerships of the transfer.
+		/// Loads the from and to dealerships of the transfer and who made it.
 		/// </summary>
 		public void PopulateVehicleCompany(DOVehicleComHis vehicleCompany)
 		{
 			BRCompany company = new BRCompany(CurrentUserSession, CurrentConnectionAdapter);
 			vehicleCompany.FromCompany = company.SelectContactBase(vehicleCompany.FromCompanyId, false);
 			vehicleCompany.ToCompany = company.SelectContactBase(vehicleCompany.ToCompanyId, false);
+			vehicleCompany.CreatedByContact = company.SelectContact(vehicleCompany.CreatedBy, false);
 		}
 
 		/// <summary>
