@@ -75,6 +75,87 @@ namespace Dealership.Tests
 			Assert.Equal(userContext.OwnerContact.Caption, reading.CreatedByCaption);
 		}
 
+		// File › Clean vehicle amounts (a vehicle with a clean-car fee): the details showed in a
+		// one-line box captioned "Caption", the fee text and the disclaimer out of view.
+		[Fact]
+		public void CleanCarDetailsShowTheWholeText()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.CleanVehicleInd = "Fee";
+			vehicle.CleanVehicleAmount = 1150m;
+			vehicle.CleanVehicleDisclaimerLong = "Fee set by the scheme for this CO2 rating.";
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				ToolStripItem item = Field<MenuStrip>(form, "mainMenu").Items.OfType<ToolStripMenuItem>().SelectMany(menu => menu.DropDownItems.Cast<ToolStripItem>()).Single(entry => entry.Name == UIMenuItems.VehicleCleanCarDetail);
+				TextBox box = null;
+				bool captioned = true;
+				WhileOpen<VehicleCleanCarDetailForm>(() => item.PerformClick(), dialog =>
+				{
+					box = AllControls(dialog).OfType<TextBox>().Single();
+					captioned = AllControls(dialog).Any(control => control.Visible && control.Text == "Caption");
+					dialog.Close();
+				});
+				Assert.EndsWith(vehicle.CleanVehicleDisclaimerLong, box.Text);
+				Assert.True(box.Height > 10 * box.Font.Height, "the details box is " + box.Height + " px high");
+				Assert.False(captioned);
+			}
+		}
+
+		// Admin › Transfer moves the vehicle to another dealership and, once saved, Admin ›
+		// Dealerships lists the move (the tab raised neither command, so neither dialog opened).
+		[Fact]
+		public void DealershipTransferIsListedInTheDealershipHistory()
+		{
+			ApplicationUserContext userContext = LogIn();
+			Guid to = Guid.Empty;
+			DOVehicle vehicle = StockVehicle(userContext);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				AppButton transfer = AllControls(Field<PassengerVehicleAdmin>(form, "viewAdmin")).OfType<AppButton>().Single(button => button.Caption == "Transfer");
+				WhileOpen<PassengerVehicleCompanyDetailForm>(() => Invoke(transfer, "OnClick", EventArgs.Empty), dialog =>
+				{
+					to = AllControls(dialog).OfType<AppComboBox>().Single().SelectedGuid;
+					((IButtonControl)dialog.AcceptButton).PerformClick();
+				});
+				form.Save();
+			}
+			DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true);
+			Assert.Equal(to, saved.CompanyId);
+			Guid[] listed = null;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, saved))
+			{
+				AppButton history = AllControls(Field<PassengerVehicleAdmin>(form, "viewAdmin")).OfType<AppButton>().Single(button => button.Caption == "Dealerships");
+				WhileOpen<PassengerVehicleCompaniesForm>(() => Invoke(history, "OnClick", EventArgs.Empty), dialog =>
+				{
+					listed = AllControls(dialog).OfType<ViewContainer>().Single().GetIds();
+					dialog.Close();
+				});
+			}
+			Assert.Equal(saved.VehicleCompanies.Cast<DOVehicleComHis>().Select(move => move.Id), listed);
+			Assert.Equal(to, saved.VehicleCompanies.Cast<DOVehicleComHis>().Single().ToCompanyId);
+		}
+
+		// A transfer saved with the vehicle is read back, with the reopened vehicle, with its
+		// dealerships and who made it: Admin › Dealerships showed its From, To and By empty.
+		[Fact]
+		public void ReopenedTransferCarriesItsDealershipsAndMaker()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicleComHis transfer = bfVehicle.CreateVehicleCompany(vehicle);
+			transfer.ToCompanyId = new Guid("5eed0000-0000-4000-8000-000000000010"); // Seed Motors
+			vehicle.VehicleCompanies.Add(transfer);
+			vehicle.CompanyId = transfer.ToCompanyId;
+			bfVehicle.SaveVehicle((DOVehicle)vehicle.Copy(), vehicle);
+
+			DOVehicleComHis read = bfVehicle.SelectVehicle(vehicle.VehicleId, true).VehicleCompanies.Cast<DOVehicleComHis>().Single();
+			Assert.Equal(userContext.OwnerCompany.Caption, read.FromCompanyCaption);
+			Assert.Equal("Seed Motors", read.ToCompanyCaption);
+			Assert.Equal(userContext.OwnerContact.Caption, read.CreatedByCaption);
+		}
+
 		// Saved through its form with nothing changed, the vehicle keeps its status (the admin tab
 		// chose the list's first status while it was filled) and its registration (shown disabled
 		// while Modified is unticked); a changed status is written to the status history.
