@@ -181,6 +181,26 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Administration, currencies: the edit step shows the currency's name beside "Currency" (it
+		// stood beside "Currency code", while the code is the list's Code column).
+		[Fact]
+		public void CurrencyWizardEditStepCaptionsTheNameAsTheCurrency()
+		{
+			var context = new ApplicationUserContext("key", ConnectionString);
+			DOCurrency currency = new BFEnvironment(context).SelectCurrenciesAdmin().Cast<DOCurrency>().First(item => item.Reference == "AUD");
+			using (var wizard = new WizardCurrency(context, VehicleClass.None))
+			{
+				wizard.Show();
+				ListAction list = AllControls(wizard).OfType<ListAction>().Single();
+				list.SelectedObject = currency;
+				AllControls(list).OfType<Button>().Single(button => button.Name == "btnEdit").PerformClick();
+
+				AppLabel name = AllControls(wizard).OfType<AppLabel>().Single(label => label.Caption == currency.Name);
+				AppLabel caption = AllControls(wizard).OfType<AppLabel>().Single(label => label != name && label.Top == name.Top);
+				Assert.Equal("Currency", caption.Caption);
+			}
+		}
+
 		// Administration, currencies: the edit step, reached from the list as its Edit button does,
 		// saves the edited rate, with the six places its box edits, through the wizard's forward button.
 		[Fact]

@@ -13,7 +13,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_HDR_1 => "Currencyexchangerate code";
         internal static string ID_IDD_CURRENCYEXCHANGERATE_CONTROL_GLOBAL_CODE_CURRCEXCHANGERATE_LABEL => "Currencyexchangerate code";
         internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFOTEXT_RATE => "Rate against the base currency";
-        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR => "Currency code";
+        internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR => "Currency";
         internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_HDR_1 => "Currency code";
         internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_RATE => "Exchange rate";
         internal static string ID_IDD_CURRENCY_CONTROL_GLOBAL_CODE_INFO_SCREEN => "Currency code";
