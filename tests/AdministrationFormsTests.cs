@@ -386,6 +386,55 @@ namespace Dealership.Tests
             }
         }
 
+        // The Reports tab is bound again each time it is opened: a report saved since, of a type
+        // whose page the first bind took out (no AMPD report then), is listed on that page.
+        [Fact]
+        public void ReportsTabBoundAgainListsAReportAddedOnAPageItHadTakenOut()
+        {
+            var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+            var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
+            var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
+            database.Save(null, currency);
+            database.Save(null, taxStatus);
+            var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
+            DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
+            DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "h12 ampd report", Reference = "h12 " + Guid.NewGuid().ToString("N"), SpecType = ReportSpecType.AmpdDef, Active = true };
+            try
+            {
+                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "h12" + Guid.NewGuid().ToString("N"), Name = "h12 admin", IsSysAdmin = true, Active = true };
+                database.Save(null, admin);
+                TestState.InvalidateCaches();
+                ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+                context.OwnerId = admin.Id;
+                context.OwnerContact = new BFCompany(context).SelectContact(admin.Id);
+
+                using (var form = new Form())
+                {
+                    var tab = new TabReports();
+                    form.Controls.Add(tab);
+                    tab.Initialize(context);
+                    tab.Bind(null);
+                    TabPage ampd = Field<TabPage>(tab, "page_adMonitor");
+                    Assert.DoesNotContain(ampd, Field<TabControl>(tab, "_tab").TabPages.Cast<TabPage>());
+
+                    database.Save(null, spec);
+                    TestState.InvalidateCaches();
+                    tab.Bind(null);
+
+                    ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == spec.Id);
+                    Assert.Same(ampd, header.Parent);
+                    Assert.Contains(ampd, Field<TabControl>(tab, "_tab").TabPages.Cast<TabPage>());
+                }
+            }
+            finally
+            {
+                spec.Active = false;
+                database.Save(null, spec);
+                TestState.InvalidateCaches();
+                TestState.RestoreSingleRow(database, config, replaced);
+            }
+        }
+
         // Add Report (Home's add report → WizardReport): a report of a catalogue type (stock), made
         // as the list step's Add makes it and saved by the edit step's Save, is listed by the Reports
         // tab on that type's page, and the seeded specs stay active.

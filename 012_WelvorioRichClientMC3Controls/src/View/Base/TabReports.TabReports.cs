@@ -64,11 +64,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 _tab.Visible = false;
 
                 // Headers and param views from an earlier Bind are removed first, so calling Bind
-                // again does not add them twice.
+                // again does not add them twice. The pages an earlier Bind took out are put back,
+                // in their designer order, so a report added since shows on its page.
                 _detailPage.Controls.Clear();
-                foreach (TabPage tp in _tab.Controls)
+                _tab.Controls.Clear();
+                foreach (TabPage tp in new TabPage[] { page_arcLevel, page_salesLevel, page_vehicleLevel, page_vehicleFinLevel, page_customerLevel, page_adMonitor })
                 {
                     tp.Controls.Clear();
+                    _tab.Controls.Add(tp);
                 }
 
                 // Every spec is fetched, and only those the user has a security right for get a
