@@ -264,6 +264,19 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The Writebacks tab's Sale Writebacks: the column of the sold vehicles' prices is captioned Sale (as the
+		// trade-ins' is Purchase), not Writeback, the caption of the writeback column beside it.
+		[Fact]
+		public void SaleWritebacksPriceColumnIsCaptionedSale()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var form = new PassengerSaleForm(userContext, new BFTrade(userContext).SelectSale(saleId, true)))
+			{
+				form.Show();
+				Assert.Equal("Sale", TestState.Field<AppLabel>(AllControls(form).OfType<PassengerSaleWritebacks>().Single(), "labelSale").Caption);
+			}
+		}
+
 		// The Payments tab's equity insurance: the price typed for the sale's GAP product (the seeded Autosure GAP)
 		// shows on the summary's Equity insurance line (the form compared no name the insurance panel raised).
 		[Fact]

@@ -154,7 +154,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// 
 			this.labelSale.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
 			this.labelSale.BorderStyle = BorderStyle.FixedSingle;
-			this.labelSale.Caption = "Writeback";
+			this.labelSale.Caption = "Sale";
 			this.labelSale.Location = new System.Drawing.Point(317, 30);
 			this.labelSale.Name = "labelSale";
 			this.labelSale.Size = new System.Drawing.Size(171, 24);
