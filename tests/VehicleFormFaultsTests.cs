@@ -222,6 +222,19 @@ namespace Dealership.Tests
 				Assert.Equal("cbTyreConf", AllControls(form).OfType<AppTextBox>().Single(box => box.Value == "Dual rear").Caption);
 		}
 
+		// A boat's Basics tab: the engine number is in the box captioned Engine Number (the box beside the
+		// lookup button, which holds the VIN, read Engine Number, and the engine number's read Chassis/VIN No).
+		[Fact]
+		public void BoatEngineNumberBoxIsCaptionedEngineNumber()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.Boat;
+			vehicle.EngineNo = "ENG4711";
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+				Assert.Equal("Engine Number", AllControls(form).OfType<AppTextBox>().Single(box => box.Value == "ENG4711").Caption);
+		}
+
 		// A motorcycle's Exterior › Primary Color › <Add New...>: the colour dialog opens and its colour
 		// is the vehicle's after the save (the tab raised "OnExtColor1AddNew", which the form handles not).
 		[Fact]

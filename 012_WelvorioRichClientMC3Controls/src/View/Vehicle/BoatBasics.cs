@@ -213,7 +213,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
       // 
       // m_vincode
       // 
-      m_vincode.Caption = "Chassis/VIN No";
+      m_vincode.Caption = "Engine Number";
       m_vincode.Location = new Point(20, 84);
       m_vincode.Name = "m_vincode";
       m_vincode.Size = new Size(340, 22);
@@ -231,7 +231,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
       // 
       // m_engineNo
       // 
-      m_engineNo.Caption = "Engine Number";
+      m_engineNo.Caption = "Chassis/VIN No";
       m_engineNo.Location = new Point(20, 28);
       m_engineNo.Name = "m_engineNo";
       m_engineNo.Size = new Size(310, 22);
