@@ -235,6 +235,18 @@ namespace Dealership.Tests
 				Assert.Equal("Engine Number", AllControls(form).OfType<AppTextBox>().Single(box => box.Value == "ENG4711").Caption);
 		}
 
+		// A boat's Basics tab: the year of make is in the box captioned Manu Year (it read "Wheel Base (mm)").
+		[Fact]
+		public void BoatManuYearBoxIsCaptionedManuYear()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.Boat;
+			vehicle.ManuYear = 2016;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+				Assert.Equal("Manu Year", AllControls(form).OfType<AppDecimalBox>().Single(box => box.Value == 2016m).Caption);
+		}
+
 		// A motorcycle's Exterior › Primary Color › <Add New...>: the colour dialog opens and its colour
 		// is the vehicle's after the save (the tab raised "OnExtColor1AddNew", which the form handles not).
 		[Fact]

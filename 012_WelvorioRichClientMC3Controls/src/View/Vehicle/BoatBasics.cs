@@ -422,7 +422,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
       m_registration.Size = new Size(435, 56);
       m_registration.TabIndex = 1;
       m_registration.TabStop = false;
-      m_registration.Text = "Engine";
+      m_registration.Text = "Year";
       // 
       // m_chassis
       // 
@@ -439,7 +439,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
       // m_wheelBase
       // 
       m_wheelBase.BlankValue = 0;
-      m_wheelBase.Caption = "Wheel Base (mm)";
+      m_wheelBase.Caption = "Manu Year";
       m_wheelBase.Location = new Point(20, 28);
       m_wheelBase.Name = "m_wheelBase";
       m_wheelBase.Precision = 0;
