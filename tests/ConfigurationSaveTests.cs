@@ -1,8 +1,12 @@
 using System.Linq;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop.Administration.Options;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
+using static Dealership.Tests.TestState;
 
 namespace Dealership.Tests
 {
@@ -31,6 +35,37 @@ namespace Dealership.Tests
 
 				environment.ReloadConfigContainer();
 				Assert.Equal(ContactEmailValidationMode.None, environment.SelectConfigContainer(true).ContactEmailValidationMode);
+			}
+			finally
+			{
+				foreach (DOLookupExternal setting in environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettings).Cast<DOLookupExternal>().Where(s => s.Code == code).ToList())
+				{
+					environment.DeleteLookupExternal(setting);
+				}
+				environment.ReloadConfigContainer();
+			}
+		}
+
+		// The opportunity tab's Save Changes: the test drive duration typed there is stored, and the
+		// configuration read afresh holds it (the form itself is not saved).
+		[Fact]
+		public void OpportunityTabSaveChangesStoresTheTab()
+		{
+			var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var environment = new BFEnvironment(context);
+			string code = ((int)SystemSettings.OpportTestDriveDurationMins).ToString();
+			try
+			{
+				using (var form = new ConfigurationForm(context))
+				{
+					form.Show();
+					ConfigOpportunity tab = Field<ConfigOpportunity>(form, "configOpportunity");
+					Field<AppDecimalBox>(tab, "txtTestDriveDuration").Value = 47;
+					Invoke(tab, "OnBtnSaveClick", tab, System.EventArgs.Empty);
+				}
+
+				environment.ReloadConfigContainer();
+				Assert.Equal(47, environment.SelectConfigContainer(true).OpportTestDriveDurationMins);
 			}
 			finally
 			{

@@ -10,6 +10,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 		// The accounting tab's Edit button (012 ConfigAccounting, Command_VehicleTradeExtractFormatEdit): the
 		// only command that tab raises, beside its help button; it opens the account codes the export uses.
 		public const string ConfigTabCommand_AccountCodes = "Command_VehicleTradeExtractFormatEdit";
+		// The opportunity tab's Save Changes button (012 ConfigOpportunity, CommandInterface.ConfigOpportunitySave): it
+		// asks the form to store the configuration.
+		public const string ConfigTabCommand_OpportunitySave = "ConfigOpportunitySave";
 		public const string ConfigTabCommand_AccountScriptPost = "ConfigTabCommand_AccountScriptPost";
 		public const string ConfigTabCommand_CustomFieldContact = "ConfigTabCommand_CustomFieldContact";
 		public const string ConfigTabCommand_CustomFieldOpportunity = "ConfigTabCommand_CustomFieldOpportunity";

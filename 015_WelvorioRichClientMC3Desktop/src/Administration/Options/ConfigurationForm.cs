@@ -297,6 +297,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 						ShowMessage(stringUtilities.GetMessage(StringId.Act3ConfigTax), stringUtilities.GetMessage(StringId.Act3ConfigMailSent), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 				}
+				else if (e.Command == Strings.ConfigTabCommand_OpportunitySave)
+				{
+					Save();
+				}
 				else if (e.Command == Strings.ConfigTabCommand_AccountCodes)
 				{
 					// Edits account codes directly on the live container, and there is no OK
