@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
@@ -47,13 +49,16 @@ namespace Dealership.Tests
 		}
 
 		// The opportunity tab's Save Changes: the test drive duration typed there is stored, and the
-		// configuration read afresh holds it (the form itself is not saved).
+		// configuration read afresh holds it. The form's save stores every tab's settings (the purchase
+		// order default status among them, which later purchase order tests read), so each setting it
+		// added is taken out again.
 		[Fact]
 		public void OpportunityTabSaveChangesStoresTheTab()
 		{
 			var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
 			var environment = new BFEnvironment(context);
-			string code = ((int)SystemSettings.OpportTestDriveDurationMins).ToString();
+			Func<IEnumerable<DOLookupExternal>> settings = () => environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettings).Cast<DOLookupExternal>();
+			var before = new HashSet<Guid>(settings().Select(s => s.Id));
 			try
 			{
 				using (var form = new ConfigurationForm(context))
@@ -69,7 +74,7 @@ namespace Dealership.Tests
 			}
 			finally
 			{
-				foreach (DOLookupExternal setting in environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettings).Cast<DOLookupExternal>().Where(s => s.Code == code).ToList())
+				foreach (DOLookupExternal setting in settings().Where(s => !before.Contains(s.Id)).ToList())
 				{
 					environment.DeleteLookupExternal(setting);
 				}
