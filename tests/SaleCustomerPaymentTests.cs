@@ -237,6 +237,23 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The Payments tab: below the finance and insurance views, the payments list (whose menu holds New Payment...)
+		// has room for its rows at the form's size (the finance view kept its own 501-px height, which filled the page).
+		[Fact]
+		public void PaymentsTabHasRoomForThePaymentsList()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var form = new PassengerSaleForm(userContext, new BFTrade(userContext).SelectSale(saleId, true)))
+			{
+				form.Show();
+				TestState.Field<TabControl>(form, "tabMain").SelectedTab = TestState.Field<TabPage>(form, "tpgPayments");
+				PassengerSalePayments payments = AllControls(form).OfType<PassengerSalePayments>().Single();
+
+				Assert.True(TestState.Field<ListView>(payments, "lvPayments").Height >= 150);
+				Assert.True(AllControls(payments).OfType<GroupBox>().All(group => group.Bottom <= group.Parent.Height));
+			}
+		}
+
 		// The Vehicles tab's price and the Writebacks tab's writeback: the summary's Vehicles and Writebacks
 		// lines show them and the writebacks row the new price (the form compared neither view's command).
 		[Fact]

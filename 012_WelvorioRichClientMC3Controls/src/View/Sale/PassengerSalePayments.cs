@@ -126,6 +126,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.SuspendLayout();
 			this.vwFinance.Dock = DockStyle.Top;
 			this.vwFinance.Name = "vwFinance";
+			// At the height the quote form gives it (its fields end at 194), leaving the rest of the page to the payments list.
+			this.vwFinance.Size = new Size(700, 226);
 			this.vwFinance.CommandInvoked += new CommandInvokedEventHandler(this.View_CommandInvoked);
 			this.vwInsurance.Dock = DockStyle.Top;
 			this.vwInsurance.Name = "vwInsurance";
