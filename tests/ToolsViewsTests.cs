@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using GarveRo.Core.DataObjects;
+using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
@@ -60,6 +61,31 @@ namespace Dealership.Tests
                 Assert.Equal("Assigned to:", Field<AppComboBox>(view, "_label6").Caption);
                 Assert.Equal("Type:", Field<AppLabel>(view, "appLabel1").Caption);
             }
+        }
+
+        // The task form's Color list offers the seeded task colours (TaskColor 4010; it was empty), and a
+        // task saved with one (Blue) is read back with it: its TaskColorId and, as DisplayColor, the
+        // colour's eight hex digits.
+        [Fact]
+        public void TaskFormOffersTheSeededColoursAndASavedTaskKeepsItsColour()
+        {
+            ApplicationUserContext userContext = LogInAdministrator("Tools");
+            var bfWorkflow = new BFWorkflow(userContext);
+            DOTask task = bfWorkflow.CreateTask(TaskType.ClientTask, TaskStatus.Pending, TaskPriority.Normal);
+            task.Name = "Colour " + Guid.NewGuid().ToString("N");
+            var blue = new Guid("82c00000-0000-4000-8000-000000004015");
+            using (var form = new TaskForm(userContext, task))
+            {
+                AppComboBox colors = Field<AppComboBox>(Field<TaskBasics>(form, "_TaskBasics"), "_combo3");
+                Assert.True(colors.Contains(new Guid("82c00000-0000-4000-8000-000000004011")));
+                Assert.True(colors.Contains(blue));
+                colors.SelectedGuid = blue;
+                form.Save();
+            }
+            DOTask saved = bfWorkflow.SelectTask(task.TaskId, false);
+            bfWorkflow.DeleteTask(saved);
+            Assert.Equal(blue, saved.TaskColorId);
+            Assert.Equal("FFB8D8FF", saved.DisplayColor);
         }
     }
 }
