@@ -1,8 +1,11 @@
 using System;
+using System.Drawing;
 using System.Reflection;
+using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -63,6 +66,16 @@ namespace Dealership.Tests
             }
         }
 
+        // The seeded task colour Blue, and a new general task to give a colour.
+        private static readonly Guid Blue = new Guid("82c00000-0000-4000-8000-000000004015");
+
+        private static DOTask NewTask(BFWorkflow bfWorkflow)
+        {
+            DOTask task = bfWorkflow.CreateTask(TaskType.ClientTask, TaskStatus.Pending, TaskPriority.Normal);
+            task.Name = "Colour " + Guid.NewGuid().ToString("N");
+            return task;
+        }
+
         // The task form's Color list offers the seeded task colours (TaskColor 4010; it was empty), and a
         // task saved with one (Blue) is read back with it: its TaskColorId and, as DisplayColor, the
         // colour's eight hex digits.
@@ -71,21 +84,50 @@ namespace Dealership.Tests
         {
             ApplicationUserContext userContext = LogInAdministrator("Tools");
             var bfWorkflow = new BFWorkflow(userContext);
-            DOTask task = bfWorkflow.CreateTask(TaskType.ClientTask, TaskStatus.Pending, TaskPriority.Normal);
-            task.Name = "Colour " + Guid.NewGuid().ToString("N");
-            var blue = new Guid("82c00000-0000-4000-8000-000000004015");
+            DOTask task = NewTask(bfWorkflow);
             using (var form = new TaskForm(userContext, task))
             {
                 AppComboBox colors = Field<AppComboBox>(Field<TaskBasics>(form, "_TaskBasics"), "_combo3");
                 Assert.True(colors.Contains(new Guid("82c00000-0000-4000-8000-000000004011")));
-                Assert.True(colors.Contains(blue));
-                colors.SelectedGuid = blue;
+                Assert.True(colors.Contains(Blue));
+                colors.SelectedGuid = Blue;
                 form.Save();
             }
             DOTask saved = bfWorkflow.SelectTask(task.TaskId, false);
             bfWorkflow.DeleteTask(saved);
-            Assert.Equal(blue, saved.TaskColorId);
+            Assert.Equal(Blue, saved.TaskColorId);
             Assert.Equal("FFB8D8FF", saved.DisplayColor);
+        }
+
+        // The task list (the task viewer's TaskSearch) draws a task saved with a colour (Blue) in it: the
+        // task's DisplayColor, the colour lookup's eight hex digits AARRGGBB (the list drew no colour).
+        [Fact]
+        public void TaskListDrawsAColouredTaskInItsColour()
+        {
+            ApplicationUserContext userContext = LogInAdministrator("Tools");
+            var bfWorkflow = new BFWorkflow(userContext);
+            DOTask task = NewTask(bfWorkflow);
+            task.TaskColorId = Blue;
+            bfWorkflow.SaveTask(null, task);
+            try
+            {
+                using (var form = new Form())
+                using (var search = new TaskSearch())
+                {
+                    form.Controls.Add(search);
+                    search.Initialize(userContext);
+                    search.PopulateForm();
+                    var list = Field<ViewContainer>(search, "vcrTasks");
+                    PumpUntil(() => list.HasItem(task.TaskId));
+                    var view = Field<AppDataView>(list, "grdView");
+                    DataGridView grid = view.GetViewState();
+                    Assert.Equal(Color.FromArgb(0xB8, 0xD8, 0xFF).ToArgb(), grid.Rows[Array.IndexOf(view.GetRows(), task.TaskId)].DefaultCellStyle.BackColor.ToArgb());
+                }
+            }
+            finally
+            {
+                bfWorkflow.DeleteTask(bfWorkflow.SelectTask(task.TaskId, false));
+            }
         }
     }
 }

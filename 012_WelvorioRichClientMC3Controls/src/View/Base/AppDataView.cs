@@ -247,8 +247,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         }
 
         /// <summary>
-        /// Draws each row in the colour its object is listed in (DisplayColor: a colour name or
-        /// #RRGGBB); none when empty or unknown. Run again once a sort has remade the rows.
+        /// Draws each row in the colour its object is listed in (DisplayColor: a colour name, #RRGGBB
+        /// or a colour lookup's eight hex digits AARRGGBB, a task's); none when empty or unknown. Run
+        /// again once a sort has remade the rows.
         /// </summary>
         private void ColorRows()
         {
@@ -258,9 +259,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             {
                 DataRowView item = row.DataBoundItem as DataRowView;
                 string color = item != null ? Convert.ToString(item[ColorColumn]) : null;
+                int argb;
                 try
                 {
-                    row.DefaultCellStyle.BackColor = string.IsNullOrEmpty(color) ? Color.Empty : ColorTranslator.FromHtml(color);
+                    row.DefaultCellStyle.BackColor = string.IsNullOrEmpty(color) ? Color.Empty : color.Length == 8 && int.TryParse(color, System.Globalization.NumberStyles.HexNumber, null, out argb) ? Color.FromArgb(argb) : ColorTranslator.FromHtml(color);
                 }
                 catch (Exception)
                 {
