@@ -98,6 +98,25 @@ namespace Dealership.Tests
 			Assert.Empty(shown);
 		}
 
+		// The Autobase dialog shows its Package and Configuration rows' Update... buttons whole: the dialog
+		// was narrower than the Autobase view and cut them to a sliver at its right edge.
+		[Fact]
+		public void AutobaseDialogShowsItsUpdateButtonsWhole()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			using (Answer(DialogResult.OK, new List<string>()))
+			using (var form = new ContactExtensionDealershipAutobaseConfigForm(userContext, AutobaseDealership(userContext, false)))
+			{
+				form.Show();
+				Application.DoEvents();
+				foreach (string name in new[] { "btnSuperFeatured", "btnTopPicks", "btnVisibility" })
+				{
+					AppButton button = AllControls(form).OfType<AppButton>().Single(b => b.Name == name);
+					Assert.True(form.RectangleToClient(button.RectangleToScreen(button.ClientRectangle)).Right <= form.ClientSize.Width, name);
+				}
+			}
+		}
+
 		// The Autobase dialog's Update Account, Account ticked, OK: the pull from PribeLia ends in the box
 		// "Configuration has been synchronized successfully." under the title "Autobase Configuration Sync"
 		// (the sentence stood in the title bar, the title as the text).

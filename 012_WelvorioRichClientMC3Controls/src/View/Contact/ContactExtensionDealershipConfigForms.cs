@@ -129,6 +129,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             : base(userContext, dealership, view, "Configure Autobase")
         {
             this.autobaseConfig = view;
+            // As wide as the Autobase view (609) and the padding, so its Update... buttons show.
+            this.ClientSize = new Size(621, this.ClientSize.Height);
             InitializeComponentApp();
         }
 
