@@ -84,6 +84,21 @@ namespace Dealership.Tests
 			return view.Controls.OfType<AppLabel>().Where(label => label.Top == edit.Top).OrderBy(label => label.Left).First().Caption;
 		}
 
+		// Dealership wizard › extension step: AdConnect's Edit shows the whole AdConnect view in its dialog, the
+		// right column's lists and the FaceBook group's last rows (the dialog was narrower and lower than the view).
+		[Fact]
+		public void AdConnectDialogShowsItsViewWhole()
+		{
+			var cut = new List<string>();
+			InExtensionStep(view => WhileOpen<ContactExtensionDealershipAdConnectConfigForm>(() => Invoke(view, "buttonAdConnect_Click", view, EventArgs.Empty), form =>
+			{
+				Control config = AllControls(form).OfType<ContactExtensionDealershipAdConnectConfig>().Single();
+				cut.AddRange(AllControls(config).Where(c => c.Visible && !form.ClientRectangle.Contains(form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle)))).Select(c => c.Name));
+				form.Close();
+			}));
+			Assert.Empty(cut);
+		}
+
 		// Dealership wizard › extension step: each enabled row's Edit opens the dialog its caption names
 		// (six were wired to other rows' handlers: the Autobase dialog opened from "MyCarcheck:"…);
 		// the Website and TelvaRex dialogs are titled by what they configure.

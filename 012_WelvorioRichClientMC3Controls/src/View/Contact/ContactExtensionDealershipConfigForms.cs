@@ -98,6 +98,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         public ContactExtensionDealershipAdConnectConfigForm(ApplicationUserContext userContext, DOContactExtDealership contactExtDealership)
             : base(userContext, contactExtDealership, new ContactExtensionDealershipAdConnectConfig(), "Configure AdConnect")
         {
+            // The AdConnect view (790 x 464) with the padding and the OK / Cancel row.
+            this.ClientSize = new Size(802, 511);
             InitializeComponentApp();
         }
     }
