@@ -98,6 +98,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         public ContactExtensionDealershipAdConnectConfigForm(ApplicationUserContext userContext, DOContactExtDealership contactExtDealership)
             : base(userContext, contactExtDealership, new ContactExtensionDealershipAdConnectConfig(), "Configure AdConnect")
         {
+            // The AdConnect view (790 x 464) with the padding and the OK / Cancel row.
+            this.ClientSize = new Size(802, 511);
             InitializeComponentApp();
         }
     }
@@ -129,6 +131,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             : base(userContext, dealership, view, "Configure Autobase")
         {
             this.autobaseConfig = view;
+            // As wide as the Autobase view (609) and the padding, so its Update... buttons show.
+            this.ClientSize = new Size(621, this.ClientSize.Height);
             InitializeComponentApp();
         }
 
