@@ -192,6 +192,38 @@ namespace Dealership.Tests
 			Assert.Equal("Purchase Order " + order.OrderNo + ", " + dealership.LegalName, subject);
 		}
 
+		// Purchase invoice inbox › New › a supplier with an approved order not yet invoiced: the prompt for the
+		// orders to take lines from is titled Purchase Orders, as the invoice lines' Add prompt is (it had no title).
+		[Fact]
+		public void NewInvoicesOrderPromptIsTitledPurchaseOrders()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("InvoiceOrders");
+			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
+			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + Guid.NewGuid().ToString("N"), Active = true };
+			Database().Save(null, supplier);
+			BFAccounting accounting = new BFAccounting(userContext);
+			DOAccPurchaseOrder order = accounting.CreatePurchaseOrder(vehicle, supplier);
+			using (var form = new PurchaseOrderForm(userContext, order))
+			{
+				form.Show();
+				form.Save();
+			}
+			string title = null;
+			using (var form = new PurchaseInvoiceForm(userContext, accounting.CreatePurchaseInvoice(supplier), false))
+			{
+				WhileOpen<Welvorio.RichClient.MC3Controls.Dialog.GeneralSearchDialog>(() =>
+				{
+					form.Show();
+					PumpUntil(() => title != null, 20);
+				}, dialog =>
+				{
+					title = dialog.Text;
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+			}
+			Assert.Equal("Purchase Orders", title);
+		}
+
 		// A product family for payment insurance, added from the family list, gets a product through
 		// the edit step's add button and the payment insurance dialog, and the step's forward button
 		// saves it: the product reads back with the family's reference and the dialog's values.

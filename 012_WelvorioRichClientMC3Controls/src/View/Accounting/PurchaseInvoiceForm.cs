@@ -84,7 +84,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                 DOBaseCollection orders = bfAccounting.SearchPurchaseOrders(invoice.SupplierId);
                 if (orders.Count > 0)
                 {
-                    GeneralSearchDialog orderSearch = new GeneralSearchDialog(CurrentUserContext, (DOBase)null, string.Empty, orders);
+                    GeneralSearchDialog orderSearch = new GeneralSearchDialog(CurrentUserContext, (DOBase)null, "Purchase Orders", orders);
                     if (orderSearch.ShowDialog(this) == DialogResult.OK && orderSearch.SelectedIds.Length > 0)
                     {
                         invoice.InvoiceItems.Add(bfAccounting.CreatePurchaseInvoiceItems(invoice, orders.Get(orderSearch.SelectedIds)));
