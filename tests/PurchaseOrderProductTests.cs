@@ -192,22 +192,30 @@ namespace Dealership.Tests
 			Assert.Equal("Purchase Order " + order.OrderNo + ", " + dealership.LegalName, subject);
 		}
 
+		// A stock vehicle's order of a new supplier, saved by its form (approved, the seed setting no approval step).
+		private static DOAccPurchaseOrder SavedVehicleOrder(ApplicationUserContext userContext, out DOCompany supplier)
+		{
+			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
+			supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + Guid.NewGuid().ToString("N"), Active = true };
+			Database().Save(null, supplier);
+			DOAccPurchaseOrder order = new BFAccounting(userContext).CreatePurchaseOrder(vehicle, supplier);
+			order.OrderAmount = 120;
+			using (var form = new PurchaseOrderForm(userContext, order))
+			{
+				form.Show();
+				form.Save();
+			}
+			return order;
+		}
+
 		// Purchase invoice inbox › New › a supplier with an approved order not yet invoiced: the prompt for the
 		// orders to take lines from is titled Purchase Orders, as the invoice lines' Add prompt is (it had no title).
 		[Fact]
 		public void NewInvoicesOrderPromptIsTitledPurchaseOrders()
 		{
 			ApplicationUserContext userContext = LogInAdministrator("InvoiceOrders");
-			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
-			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + Guid.NewGuid().ToString("N"), Active = true };
-			Database().Save(null, supplier);
 			BFAccounting accounting = new BFAccounting(userContext);
-			DOAccPurchaseOrder order = accounting.CreatePurchaseOrder(vehicle, supplier);
-			using (var form = new PurchaseOrderForm(userContext, order))
-			{
-				form.Show();
-				form.Save();
-			}
+			SavedVehicleOrder(userContext, out DOCompany supplier);
 			string title = null;
 			using (var form = new PurchaseInvoiceForm(userContext, accounting.CreatePurchaseInvoice(supplier), false))
 			{
@@ -222,6 +230,29 @@ namespace Dealership.Tests
 				});
 			}
 			Assert.Equal("Purchase Orders", title);
+		}
+
+		// Vehicle form › Transfer › Inbox › an approved order taken onto a purchase invoice (its expense no longer an
+		// estimate) opened and saved again: the form says the order is attached to a vehicle expense (it looked the
+		// expense up under a source type of its own, which the rules never write, and found none).
+		[Fact]
+		public void InvoicedOrderSavedAgainSaysItIsAttachedToAnExpense()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("InvoicedOrder");
+			BFAccounting accounting = new BFAccounting(userContext);
+			DOAccPurchaseOrder order = SavedVehicleOrder(userContext, out DOCompany supplier);
+			DOAccPurchaseInvoice invoice = accounting.CreatePurchaseInvoice(supplier);
+			invoice.InvoiceItems.Add(accounting.CreatePurchaseInvoiceItems(invoice, accounting.SearchPurchaseOrders(supplier.ContactId)));
+			accounting.SavePurchaseInvoice(null, invoice);
+
+			var shown = new List<string>();
+			using (var form = new PurchaseOrderForm(userContext, accounting.SelectPurchaseOrder(order.Id, true)))
+			using (Answer(DialogResult.OK, shown))
+			{
+				form.Show();
+				form.Save();
+			}
+			Assert.Contains(shown, text => text.Contains(Welvorio.Utilities.Common.Constants.CommonConstants.commMessageErrPurchaseOrderAttachedToVecExp));
 		}
 
 		// A product family for payment insurance, added from the family list, gets a product through

@@ -6,8 +6,9 @@ namespace Welvorio.Package.Core.DataObjects
         Unknown = None,
         VehicleBase,
         VehicleExpense,
-        VehicleExpPurchaseOrder,
-        OwnerVehicleExp,
+        // A purchase order's vehicle expense, which the rules write with the order as its source (PurchaseOrder).
+        VehicleExpPurchaseOrder = PurchaseOrder,
+        OwnerVehicleExp = VehicleExpense + 2,
         OwnerNewPurchaseInvoice,
         OwnerTradePurchaseInvoice,
         DealSaleVehicle,
