@@ -272,6 +272,27 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A contact's Deliver proposal, Basics: Find Customer lists a person as the Contacts tab makes one (ContactType.Person)
+		// and OK adds them as a second customer (the search asked for ContactType.Customer only and listed nobody).
+		[Fact]
+		public void QuoteFindCustomerAddsAContactsTabPerson()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var person = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Person, ParentId = customer.ParentId, FirstName = "Ben" + Guid.NewGuid().ToString("N"), Name = "Tamati", Active = true };
+			SaleTabsTests.Database().Save(null, person);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				PassengerQuoteBasics basics = AllControls(quote).OfType<PassengerQuoteBasics>().Single();
+				WhileOpen<ContactSearchDialog>(() => Invoke(quote, "tabPreFIBasics_CommandInvoked", basics, new CommandEventArgs(ViewCommands.SaleCustomerFind)), search => SearchAndPick(search, person.FirstName, person.ContactId));
+				quote.Close();
+
+				Assert.True(sale.SaleCustomersContains(customer.ContactId));
+				Assert.True(sale.SaleCustomersContains(person.ContactId));
+			}
+		}
+
 		// A contact's Deliver proposal, Products: a payment typed in the finance view changes the summary's Unallocated line.
 		[Fact]
 		public void QuotePaymentChangesTheSummary()

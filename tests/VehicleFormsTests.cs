@@ -138,6 +138,29 @@ namespace Dealership.Tests
         }
 
         /// <summary>
+        /// An expense's Advanced tab, Bill to party's &lt;Search...&gt;: the search lists a person as the Contacts tab makes
+        /// one (ContactType.Person), and the one picked becomes the party (it asked for ContactType.Customer only).
+        /// </summary>
+        [Fact]
+        public void ExpenseBillToPartySearchFindsAContactsTabPerson()
+        {
+            ApplicationUserContext userContext = TestState.LogInAdministrator("Party");
+            var person = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Person, ParentId = userContext.OwnerCompanyId, FirstName = "Ben" + Guid.NewGuid().ToString("N"), Name = "Tamati", Active = true };
+            SaleTabsTests.Database().Save(null, person);
+            var bfVehicle = new BFVehicle(userContext);
+            DOVehicleExp expense = bfVehicle.CreateVehicleExpense(bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId), VehicleExpenseType.StandardExpense);
+            using (var form = new PassengerVehicleExpenseDetailForm(userContext, expense, false))
+            {
+                form.Show();
+                var advanced = Field<PassengerVehicleExpenseAdvanced>(form, "vehicleExpenseAdvanced");
+                var party = Field<AppComboBox>(advanced, "cmbSaleOrderParty");
+                WhileOpen<ContactSearchDialog>(() => Invoke(advanced, "HandleSearchSelected", party, EventArgs.Empty), search => SearchAndPick(search, person.FirstName, person.ContactId));
+
+                Assert.Equal(person.ContactId, party.SelectedGuid);
+            }
+        }
+
+        /// <summary>
         /// A part's quantity typed on an expense (issue 57): after its 750 ms pause the form asks
         /// whether to reprice and, answered Yes, the amount is the part's price times the quantity.
         /// </summary>

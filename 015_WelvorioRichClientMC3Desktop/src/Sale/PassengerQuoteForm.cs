@@ -1705,7 +1705,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
 
             ContactSearchDialog searchSale = new ContactSearchDialog(this.CurrentUserContext,
-                ContactType.Customer, ContactType.Customer);
+                ContactType.Passenger | ContactType.Customer, ContactType.Passenger | ContactType.Customer);
             searchSale.CanAddContact = true;
             // New contacts added from the search default to the Client type.
             searchSale.CanAddContactType = ContactType.Client; // Add Client First

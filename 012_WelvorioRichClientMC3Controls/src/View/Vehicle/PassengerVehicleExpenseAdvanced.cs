@@ -444,8 +444,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
     {
       if( false == this.IsBinding )
       {
-        // Only customers can be searched for and picked.
-        ContactSearchDialog contactSearchDialog = new ContactSearchDialog( base.CurrentUserContext, ContactType.Customer, ContactType.Customer );
+        // Only customers (Home's people and companies among them) can be searched for and picked.
+        ContactSearchDialog contactSearchDialog = new ContactSearchDialog( base.CurrentUserContext, ContactType.Passenger | ContactType.Customer, ContactType.Passenger | ContactType.Customer );
 
         if( ( DialogResult.OK == contactSearchDialog.ShowDialog( this ) ) &&
             ( contactSearchDialog.SelectedCustomerIds.Length > 0 ) )
