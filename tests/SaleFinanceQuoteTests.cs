@@ -293,6 +293,37 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A contact's Deliver proposal, Basics: the Passenger Product Extras' New adds a product, which the list shows, and
+		// Edit edits the highlighted one (the form took the extras' commands under names of its own that nothing raised).
+		[Fact]
+		public void QuoteExtrasNewAddsAProductAndEditEditsIt()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				PassengerQuoteProductExtras extras = AllControls(quote).OfType<PassengerQuoteProductExtras>().Single();
+				Action<string, decimal> price = (button, amount) => WhileOpen<Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleProduct>(Field<AppButton>(extras, button).PerformClick, dialog =>
+				{
+					var view = Field<Control>(dialog, "vwPassengerSaleProduct");
+					Field<AppTextBox>(view, "txtDescription").Value = "Tow bar";
+					Field<AppCurrencyTaxBox>(view, "cteSalePrice").Value = amount;
+					Field<Button>(dialog, "btnOK").PerformClick();
+				});
+				price("_btnNew", 500m);
+				DOSaleProduct added = sale.SaleProducts.Cast<DOSaleProduct>().Single(product => product.Description == "Tow bar");
+				ViewContainer list = Field<ViewContainer>(extras, "_passengerProductExtrasViewContainer");
+				Assert.Equal(new[] { added.Id }, list.GetIds());
+				list.SetHighlightedItem(added.Id);
+				price("_btnEdit", 650m);
+				quote.Close();
+
+				Assert.Equal("Tow bar", added.Description);
+				Assert.Equal(650m, added.SaleAmount);
+			}
+		}
+
 		// A contact's Deliver proposal, Products: a payment typed in the finance view changes the summary's Unallocated line.
 		[Fact]
 		public void QuotePaymentChangesTheSummary()

@@ -121,8 +121,9 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandSaleOpen = "CommandSaleOpen";
         public const string CommandSaleProductCatalogCreate = "CommandSaleProductCatalogCreate";
         public const string CommandSaleProductCatalogInternalDelete = "CommandSaleProductCatalogInternalDelete";
-        public const string CommandSaleProductCatalogInternalEdit = "CommandSaleProductCatalogInternalEdit";
-        public const string CommandSaleProductCatalogSearch = "CommandSaleProductCatalogSearch";
+        // The quote extras view's Edit and New (012 SaleCommand.EditPassengerProductExtra, NewPassengerProductExtra).
+        public const string CommandSaleProductCatalogInternalEdit = "EditPassengerProductExtra";
+        public const string CommandSaleProductCatalogSearch = "NewPassengerProductExtra";
         public const string CommandSaleProductCatalogSearchPayment = "PaymentInsuranceEdit";
         // The insurance view's equity insurance Edit, raised without a vehicle: the product search, as for payment insurance.
         public const string CommandSaleProductCatalogSearchEquity = "EquityInsuranceEdit";

@@ -49,6 +49,8 @@ namespace Welvorio.Utilities.Common.Constants
       { "Export view", AccountingExportItem },
       { "Accounting exported items", AccountingEntityExportItem },
       { "Lookups acc sale payments", AccountingSalePayments },
+      // The quote's Passenger Product Extras (PassengerQuoteProductExtras, under its ViewDefinitionSource member): the sale products list's.
+      { "SalePassengerProductExtras", SaleProducts },
     };
 
     /// <summary>The class-code layout named name; null for none.</summary>

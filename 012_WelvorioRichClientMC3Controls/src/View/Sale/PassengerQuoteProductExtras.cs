@@ -53,7 +53,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				{
 					this.SaleDO = sale;
 
-					DOBaseCollection productExtras = sale.GetSaleProducts(ProductClass.Extra);
+					// The extras New adds are made on the none product or a general one (General's class).
+					DOBaseCollection productExtras = sale.GetSaleProducts(ProductClass.General);
 
 					this._passengerProductExtrasViewContainer.RefreshView(productExtras);
 
