@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
@@ -254,6 +256,55 @@ namespace Dealership.Tests
 				form.Close();
 			}
 		}
+		// An opportunity whose sale has just been made (OpportunityForm.AddActivity, the configuration's
+		// OpportAutoWonOnSaleCreated on) asks "Mark this opportunity as won?" under the title "Question"
+		// (the question stood in the title bar, "Question" as the text).
+		[Fact]
+		public void WinOnSaleQuestionStandsUnderItsTitle()
+		{
+			ApplicationUserContext context = new ApplicationUserContext(new BFCompany(Context()).Login("dealer", "dealer-password", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()), UserInterface.ElbeLioDesktop);
+			DOOpportunity opportunity = SavedOpportunity(context);
+			DOSale sale = new BFTrade(context).CreateSale(SaleRecordType.Sale);
+			sale.ModifiedDate = sale.CreatedDate;
+			DOConfigContainer config = new BFEnvironment(context).SelectConfigContainer();
+			bool autoWon = config.OpportAutoWonOnSaleCreated;
+			var shown = new List<string>();
+			using (var form = new OpportunityForm(context, opportunity))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				answer.Tick += (s, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+					if (box == null)
+						return;
+					shown.Add(box.Text);
+					shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					box.DialogResult = DialogResult.No;
+				};
+				form.Show();
+				answer.Start();
+				try
+				{
+					config.OpportAutoWonOnSaleCreated = true;
+					TestState.Invoke(form, "AddActivity", opportunity, sale, null);
+				}
+				finally
+				{
+					config.OpportAutoWonOnSaleCreated = autoWon;
+				}
+			}
+			Assert.Equal(new[] { "Question", "Mark this opportunity as won?" }, shown);
+		}
+
+		// An opportunity stored without a customer (written straight to the stand-in), read back as the
+		// form opens it.
+		private static DOOpportunity SavedOpportunity(ApplicationUserContext context)
+		{
+			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), Active = true };
+			new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null).Save(null, opportunity);
+			return new BFTrade(context).SelectOpportunity(opportunity.Id, true);
+		}
+
 		// The values of the text boxes captioned caption, joined.
 		private static string Boxes(Control view, string caption)
 		{

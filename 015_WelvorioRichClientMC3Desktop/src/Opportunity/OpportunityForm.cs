@@ -519,7 +519,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 BFEnvironment bfEnv = GetBFEnvironment(CurrentUserContext);
                 if (bfEnv.SelectConfigContainer().OpportAutoWonOnSaleCreated)
                 {
-                    if (this.ShowMessage(LocalizableText.Msg_OpportWinActv, LocalizableText.Msg_CaptionQuestionMsg, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (this.ShowMessage(LocalizableText.Msg_CaptionQuestionMsg, LocalizableText.Msg_OpportWinActv, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // The status and the closed date from the environment's clock change only
                         // in memory. They are saved with the opportunity when the form is next
