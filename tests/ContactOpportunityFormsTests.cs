@@ -296,6 +296,23 @@ namespace Dealership.Tests
 			Assert.Equal(new[] { "Question", "Mark this opportunity as won?" }, shown);
 		}
 
+		// The opportunity form's Status tiles: the estimated value's tile is headed Value (it read
+		// Probability, the heading of the probability tile beside it).
+		[Fact]
+		public void OpportunityValueTileIsHeadedValue()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), EstValue = 15000m };
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityProgress())
+			{
+				view.Initialize(context);
+				view.Bind(opportunity);
+				AppLabel amount = TestState.AllControls(view).OfType<AppLabel>().Single(label => label.Caption.Contains("15,000.00"));
+				AppLabel heading = amount.Parent.Controls.OfType<AppLabel>().Single(label => label != amount);
+				Assert.Equal("Value", heading.Caption);
+			}
+		}
+
 		// An opportunity stored without a customer (written straight to the stand-in), read back as the
 		// form opens it.
 		private static DOOpportunity SavedOpportunity(ApplicationUserContext context)

@@ -177,7 +177,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
             // valueLabel
             // 
             this.valueLabel.BackColor = System.Drawing.Color.Transparent;
-            this.valueLabel.Caption = "Probability";
+            this.valueLabel.Caption = "Value";
             this.valueLabel.Dock = System.Windows.Forms.DockStyle.Top;
             this.valueLabel.Location = new System.Drawing.Point(0, 0);
             this.valueLabel.Name = "valueLabel";
