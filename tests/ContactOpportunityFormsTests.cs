@@ -313,6 +313,24 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The opportunity form's Customer group: the customer's e-mail address stands beside Email (its
+		// caption read Alternative Phone).
+		[Fact]
+		public void OpportunityCustomerEmailStandsBesideEmail()
+		{
+			ApplicationUserContext context = Context();
+			DOContact customer = new BFCompany(context).CreateContact(ContactType.Private);
+			customer.PrimaryEmail = "ana@example.test";
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityBasics())
+			{
+				view.Initialize(context);
+				view.BindCustomer(customer);
+				AppLabel email = TestState.AllControls(view).OfType<AppLabel>().Single(label => label.Caption == customer.PrimaryEmail);
+				AppLabel caption = email.Parent.Controls.OfType<AppLabel>().Single(label => label.Top == email.Top && label.Left < email.Left);
+				Assert.Equal("Email", caption.Caption);
+			}
+		}
+
 		// An opportunity stored without a customer (written straight to the stand-in), read back as the
 		// form opens it.
 		private static DOOpportunity SavedOpportunity(ApplicationUserContext context)

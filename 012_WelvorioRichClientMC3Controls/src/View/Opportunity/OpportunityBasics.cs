@@ -194,7 +194,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 			// 
 			// LBfaxReal
 			// 
-			this.LBfaxReal.Caption = Resources.String("cc2_fieldName_alternativePhone");
+			this.LBfaxReal.Caption = Resources.String("cc2_fieldName_email");
 			this.LBfaxReal.Location = new System.Drawing.Point(20, 116);
 			this.LBfaxReal.Name = "LBfaxReal";
 			this.LBfaxReal.Size = new System.Drawing.Size(100, 17);
