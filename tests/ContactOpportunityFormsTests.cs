@@ -331,6 +331,19 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The opportunity form's Activities buttons (Email, Print) keep the height they are laid out in
+		// (a lower button shows no caption under Mono).
+		[Fact]
+		public void OpportunityFormKeepsItsButtonsHeight()
+		{
+			ApplicationUserContext context = new ApplicationUserContext(new BFCompany(Context()).Login("dealer", "dealer-password", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()), UserInterface.ElbeLioDesktop);
+			using (var form = new OpportunityForm(context, SavedOpportunity(context)))
+			{
+				form.Show();
+				Assert.Equal(22, form.Controls.Find("_opportunityActivityResultEmailButton", true)[0].Height);
+			}
+		}
+
 		// An opportunity stored without a customer (written straight to the stand-in), read back as the
 		// form opens it.
 		private static DOOpportunity SavedOpportunity(ApplicationUserContext context)

@@ -1394,7 +1394,6 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             // OpportunityForm
             // 
             this.AutoScaleDimensions = new SizeF(7F, 15F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(1084, 761);
             this.Controls.Add(this.pnlDisplay);
             this.MinimumSize = new Size(960, 640);
