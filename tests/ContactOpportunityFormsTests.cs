@@ -325,9 +325,7 @@ namespace Dealership.Tests
 			{
 				view.Initialize(context);
 				view.BindCustomer(customer);
-				AppLabel email = TestState.AllControls(view).OfType<AppLabel>().Single(label => label.Caption == customer.PrimaryEmail);
-				AppLabel caption = email.Parent.Controls.OfType<AppLabel>().Single(label => label.Top == email.Top && label.Left < email.Left);
-				Assert.Equal("Email", caption.Caption);
+				Assert.Equal("Email", CaptionBeside(view, customer.PrimaryEmail));
 			}
 		}
 
@@ -344,6 +342,23 @@ namespace Dealership.Tests
 			}
 		}
 
+		// An activity's Customer group (the opportunity form's More › Create Phone Activity, a follow-up):
+		// the customer's name stands beside Customer: (its caption read Store:, the dealership box's caption).
+		[Fact]
+		public void ActivityCustomerStandsBesideCustomer()
+		{
+			ApplicationUserContext context = Context();
+			DOContact customer = new BFCompany(context).CreateContact(ContactType.Private);
+			customer.Name = "Testington";
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.FollowUp, customer, null);
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.ActivityBasics())
+			{
+				view.Initialize(context);
+				view.Bind(activity);
+				Assert.Equal("Customer:", CaptionBeside(view, customer.Caption));
+			}
+		}
+
 		// An opportunity stored without a customer (written straight to the stand-in), read back as the
 		// form opens it.
 		private static DOOpportunity SavedOpportunity(ApplicationUserContext context)
@@ -351,6 +366,13 @@ namespace Dealership.Tests
 			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), Active = true };
 			new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null).Save(null, opportunity);
 			return new BFTrade(context).SelectOpportunity(opportunity.Id, true);
+		}
+
+		// The caption of the label left of the label that shows value.
+		private static string CaptionBeside(Control view, string value)
+		{
+			AppLabel shown = TestState.AllControls(view).OfType<AppLabel>().Single(label => label.Caption == value);
+			return shown.Parent.Controls.OfType<AppLabel>().Single(label => label.Top == shown.Top && label.Left < shown.Left).Caption;
 		}
 
 		// The values of the text boxes captioned caption, joined.
