@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
@@ -254,6 +256,125 @@ namespace Dealership.Tests
 				form.Close();
 			}
 		}
+		// An opportunity whose sale has just been made (OpportunityForm.AddActivity, the configuration's
+		// OpportAutoWonOnSaleCreated on) asks "Mark this opportunity as won?" under the title "Question"
+		// (the question stood in the title bar, "Question" as the text).
+		[Fact]
+		public void WinOnSaleQuestionStandsUnderItsTitle()
+		{
+			ApplicationUserContext context = new ApplicationUserContext(new BFCompany(Context()).Login("dealer", "dealer-password", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()), UserInterface.ElbeLioDesktop);
+			DOOpportunity opportunity = SavedOpportunity(context);
+			DOSale sale = new BFTrade(context).CreateSale(SaleRecordType.Sale);
+			sale.ModifiedDate = sale.CreatedDate;
+			DOConfigContainer config = new BFEnvironment(context).SelectConfigContainer();
+			bool autoWon = config.OpportAutoWonOnSaleCreated;
+			var shown = new List<string>();
+			using (var form = new OpportunityForm(context, opportunity))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				answer.Tick += (s, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+					if (box == null)
+						return;
+					shown.Add(box.Text);
+					shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					box.DialogResult = DialogResult.No;
+				};
+				form.Show();
+				answer.Start();
+				try
+				{
+					config.OpportAutoWonOnSaleCreated = true;
+					TestState.Invoke(form, "AddActivity", opportunity, sale, null);
+				}
+				finally
+				{
+					config.OpportAutoWonOnSaleCreated = autoWon;
+				}
+			}
+			Assert.Equal(new[] { "Question", "Mark this opportunity as won?" }, shown);
+		}
+
+		// The opportunity form's Status tiles: the estimated value's tile is headed Value (it read
+		// Probability, the heading of the probability tile beside it).
+		[Fact]
+		public void OpportunityValueTileIsHeadedValue()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), EstValue = 15000m };
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityProgress())
+			{
+				view.Initialize(context);
+				view.Bind(opportunity);
+				AppLabel amount = TestState.AllControls(view).OfType<AppLabel>().Single(label => label.Caption.Contains("15,000.00"));
+				AppLabel heading = amount.Parent.Controls.OfType<AppLabel>().Single(label => label != amount);
+				Assert.Equal("Value", heading.Caption);
+			}
+		}
+
+		// The opportunity form's Customer group: the customer's e-mail address stands beside Email (its
+		// caption read Alternative Phone).
+		[Fact]
+		public void OpportunityCustomerEmailStandsBesideEmail()
+		{
+			ApplicationUserContext context = Context();
+			DOContact customer = new BFCompany(context).CreateContact(ContactType.Private);
+			customer.PrimaryEmail = "ana@example.test";
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityBasics())
+			{
+				view.Initialize(context);
+				view.BindCustomer(customer);
+				Assert.Equal("Email", CaptionBeside(view, customer.PrimaryEmail));
+			}
+		}
+
+		// The opportunity form's Activities buttons (Email, Print) keep the height they are laid out in
+		// (a lower button shows no caption under Mono).
+		[Fact]
+		public void OpportunityFormKeepsItsButtonsHeight()
+		{
+			ApplicationUserContext context = new ApplicationUserContext(new BFCompany(Context()).Login("dealer", "dealer-password", "domain", "person", "machine", UserInterface.ElbeLioDesktop, Guid.NewGuid()), UserInterface.ElbeLioDesktop);
+			using (var form = new OpportunityForm(context, SavedOpportunity(context)))
+			{
+				form.Show();
+				Assert.Equal(22, form.Controls.Find("_opportunityActivityResultEmailButton", true)[0].Height);
+			}
+		}
+
+		// An activity's Customer group (the opportunity form's More › Create Phone Activity, a follow-up):
+		// the customer's name stands beside Customer: (its caption read Store:, the dealership box's caption).
+		[Fact]
+		public void ActivityCustomerStandsBesideCustomer()
+		{
+			ApplicationUserContext context = Context();
+			DOContact customer = new BFCompany(context).CreateContact(ContactType.Private);
+			customer.Name = "Testington";
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.FollowUp, customer, null);
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.ActivityBasics())
+			{
+				view.Initialize(context);
+				view.Bind(activity);
+				Assert.Equal("Customer:", CaptionBeside(view, customer.Caption));
+			}
+		}
+
+		// An opportunity stored without a customer (written straight to the stand-in), read back as the
+		// form opens it.
+		private static DOOpportunity SavedOpportunity(ApplicationUserContext context)
+		{
+			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), Active = true };
+			new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null).Save(null, opportunity);
+			return new BFTrade(context).SelectOpportunity(opportunity.Id, true);
+		}
+
+		// The caption of the label left of the label that shows value.
+		private static string CaptionBeside(Control view, string value)
+		{
+			AppLabel shown = TestState.AllControls(view).OfType<AppLabel>().Single(label => label.Caption == value);
+			return shown.Parent.Controls.OfType<AppLabel>().Single(label => label.Top == shown.Top && label.Left < shown.Left).Caption;
+		}
+
 		// The values of the text boxes captioned caption, joined.
 		private static string Boxes(Control view, string caption)
 		{
