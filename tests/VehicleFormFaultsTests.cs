@@ -270,6 +270,34 @@ namespace Dealership.Tests
 			Assert.Equal(colour, new BFEnvironment(userContext).SelectLookupExternal(saved)?.Name);
 		}
 
+		// Exterior › Primary Color › <Add New...>, its colour code picked with the code box's button (the colour dialog's
+		// OK: black): the lookup's swatch reads the code as eight hex digits AARRGGBB (the box wrote #000000: no swatch).
+		[Fact]
+		public void ColourPickedInTheColourDialogGivesTheLookupItsSwatch()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.Motorcycle;
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			{
+				MotorcycleExterior exterior = AllControls(form).OfType<MotorcycleExterior>().Single();
+				WhileOpen<Welvorio.RichClient.MC3Desktop.Administration.LookupColor.EditLookupColorDialog>(() => Invoke(exterior, "OnColor1AddNew", exterior, EventArgs.Empty), dialog =>
+				{
+					AllControls(dialog).OfType<AppTextBox>().Single(box => box.Name == "textBoxColorName").Value = "Picked " + Guid.NewGuid().ToString("N");
+					using (var timer = new Timer { Interval = 200 })
+					{
+						timer.Tick += (sender, e) => { timer.Stop(); AllControls(Application.OpenForms.Cast<Form>().Last()).OfType<Button>().First(button => button.Text == "OK").PerformClick(); };
+						timer.Start();
+						Field<Button>(AllControls(dialog).OfType<AppColorDefinitionBox>().Single(), "colorButton").PerformClick();
+					}
+					Invoke(dialog, "OnFormAccept");
+				});
+				form.Save();
+			}
+			DOLookupExternal saved = new BFEnvironment(userContext).SelectLookupExternal(new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, true).ExtColor1Id);
+			Assert.Equal(Color.Black.ToArgb(), saved.ColorFromArgbHex(saved.CustomField1).ToArgb());
+		}
+
 		// Purchase › Launch Costs: the local purchase costs dialog on the vehicle (its amount boxes
 		// looked up the tax statuses without a user context); its OK puts the cost in the vehicle
 		// and the vehicle form's save stores it.

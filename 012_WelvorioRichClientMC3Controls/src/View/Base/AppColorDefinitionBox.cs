@@ -5,8 +5,9 @@ using System.Windows.Forms;
 namespace Welvorio.RichClient.MC3Controls.View.Base
 {
     /// <summary>
-    /// Text box holding a colour code (#RRGGBB or a colour name). The button beside it shows the
-    /// colour and opens a colour dialog that writes the picked colour back as its code.
+    /// Text box holding a colour code (eight hex digits AARRGGBB, as a colour lookup's CustomField1 holds it and
+    /// DOLookupExternal.ColorFromArgbHex reads it; #RRGGBB or a colour name also show). The button beside it shows
+    /// the colour and opens a colour dialog that writes the picked colour back as its code, AARRGGBB.
     /// </summary>
     public class AppColorDefinitionBox : AppTextBox
     {
@@ -31,9 +32,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             color = Color.Empty;
             if (string.IsNullOrWhiteSpace(Value))
                 return false;
+            int argb;
             try
             {
-                color = ColorTranslator.FromHtml(Value.Trim());
+                color = Value.Trim().Length == 8 && int.TryParse(Value.Trim(), System.Globalization.NumberStyles.HexNumber, null, out argb) ? Color.FromArgb(argb) : ColorTranslator.FromHtml(Value.Trim());
                 return true;
             }
             catch (Exception)
@@ -52,7 +54,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 if (TryGetColor(out color))
                     dialog.Color = color;
                 if (dialog.ShowDialog(this) == DialogResult.OK)
-                    Value = ColorTranslator.ToHtml(Color.FromArgb(dialog.Color.R, dialog.Color.G, dialog.Color.B));
+                    Value = Color.FromArgb(dialog.Color.R, dialog.Color.G, dialog.Color.B).ToArgb().ToString("X8");
             }
         }
     }
