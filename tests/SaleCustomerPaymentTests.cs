@@ -78,7 +78,7 @@ namespace Dealership.Tests
 		}
 
 		// Looks at the first search dialog of type T that opens, then picks its rows matching text with OK.
-		private static Timer Pick<T>(string text, Action<ListBox> look) where T : Form
+		internal static Timer Pick<T>(string text, Action<ListBox> look) where T : Form
 		{
 			var timer = new Timer { Interval = 100 };
 			timer.Tick += (sender, e) =>

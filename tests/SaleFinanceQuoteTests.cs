@@ -154,6 +154,40 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A vehicle's Activities › Add activity › Finance application: the vehicles view's Add picks a stock vehicle, and
+		// the product extras' New and the customer list's Find Customer open their searches (the form compared names of
+		// its own, which none of the views raises).
+		[Fact]
+		public void FinanceApplicationViewsCommandsReachTheForm()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, null);
+			var opened = new List<string>();
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				sale = (DOSale)form.CurrentDataObject;
+				Timer pick = SaleCustomerPaymentTests.Pick<VehicleSearchDialog>(vehicle.VIN, rows => { });
+				Field<AppButton>(AllControls(form).OfType<PassengerQuoteVehicles>().Single(), "abtnPassengerQuoteVehicleMenu").PerformClick();
+				pick.Stop();
+				WhileOpen<ProductSearchDialog>(Field<AppButton>(AllControls(form).OfType<PassengerQuoteProductExtras>().Single(), "_btnNew").PerformClick, search =>
+				{
+					opened.Add("products");
+					search.Close();
+				});
+				var customers = Field<ViewContainer>(AllControls(form).OfType<PassengerQuoteBasics>().Single(), "ppltStandard");
+				WhileOpen<ContactSearchDialog>(() => Invoke(customers, "OnMenuItemSelected", new Guid[0], ViewCommands.SaleCustomerFind), search =>
+				{
+					opened.Add("contacts");
+					search.Close();
+				});
+				form.Close();
+			}
+
+			Assert.True(sale.SaleVehiclesContains(vehicle.VehicleId));
+			Assert.Equal(new[] { "products", "contacts" }, opened);
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()

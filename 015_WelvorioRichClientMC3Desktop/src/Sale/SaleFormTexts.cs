@@ -133,17 +133,17 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     }
 
     /// <summary>
-    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their callers show) and the commands it compares (Command…, each its own name, or the name the sale summary raises for the same job). The resource file is not in the source.
+    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their callers show) and the commands it compares (Command…, each its own name, or the name the sale summary, the customer list, the vehicles or the product extras view it hosts raises for the same job). The resource file is not in the source.
     /// </summary>
     internal static class ResourceStrings
     {
         internal const string AccessUpdateRecordUserMessage = "You may view this sale but not change it.";
         internal const string CommandAddCommercialVehicle = "CommandAddCommercialVehicle";
         internal const string CommandAddCompanyExisting = "CommandAddCompanyExisting";
-        internal const string CommandAddCompanyNew = "CommandAddCompanyNew";
-        internal const string CommandAddCustomerNew = "CommandAddCustomerNew";
-        internal const string CommandAddCustomers = "CommandAddCustomers";
-        internal const string CommandAddExtra = "CommandAddExtra";
+        internal const string CommandAddCompanyNew = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerCompanyAdd;
+        internal const string CommandAddCustomerNew = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerContactAdd;
+        internal const string CommandAddCustomers = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerFind;
+        internal const string CommandAddExtra = "NewPassengerProductExtra";
         internal const string CommandAddInsurance = "CommandAddInsurance";
         internal const string CommandAddMotorcycle = "CommandAddMotorcycle";
         internal const string CommandAddNewProductExtra = "CommandAddNewProductExtra";
@@ -153,11 +153,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddPassengerVehicleSearchBlueprint = "CommandAddPassengerVehicleSearchBlueprint";
         internal const string CommandAddProduct = "CommandAddProduct";
         internal const string CommandAddQuadricycle = "CommandAddQuadricycle";
-        internal const string CommandAddSaleVehicle = "CommandAddSaleVehicle";
+        internal const string CommandAddSaleVehicle = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleAdd;
         internal const string CommandAddSceatec = "CommandAddSceatec";
         internal const string CommandAddTruck = "CommandAddTruck";
         internal const string CommandAddUnweightedFinanceProduct = "CommandAddUnweightedFinanceProduct";
-        internal const string CommandAddVehiclePart = "CommandAddVehiclePart";
+        internal const string CommandAddVehiclePart = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleRemove;
         internal const string CommandAddWeightedFinanceProduct = "CommandAddWeightedFinanceProduct";
         internal const string CommandCalculateInsurance = "CommandCalculateInsurance";
         internal const string CommandCaptionDorsaFenApproved = "Approved";
@@ -174,7 +174,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandCaptionReportPreview = "Report preview";
         internal const string CommandCaptionSave = "Save";
         internal const string CommandDeleteProduct = "CommandDeleteProduct";
-        internal const string CommandDeleteSaleCustomer = "CommandDeleteSaleCustomer";
+        internal const string CommandDeleteSaleCustomer = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerRemove;
         internal const string CommandDorsaFenApproved = "CommandDorsaFenApproved";
         internal const string CommandDorsaFenConnect = "CommandDorsaFenConnect";
         internal const string CommandDorsaFenContact = Commands.FinanceApplicationContact;
@@ -183,10 +183,10 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandEditDone = "CommandEditDone";
         internal const string CommandEditFinance = "CommandEditFinance";
         internal const string CommandEditProduct = "CommandEditProduct";
-        internal const string CommandEditProductItem = "CommandEditProductItem";
+        internal const string CommandEditProductItem = "EditPassengerProductExtra";
         internal const string CommandEditSale = "CommandEditSale";
         internal const string CommandEditSaleAdmin = "CommandEditSaleAdmin";
-        internal const string CommandEditSaleCustomer = "CommandEditSaleCustomer";
+        internal const string CommandEditSaleCustomer = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerEdit;
         internal const string CommandEditUnweightedFinanceProduct = "CommandEditUnweightedFinanceProduct";
         internal const string CommandEditVehicle = "CommandEditVehicle";
         internal const string CommandEditWeightedFinanceProduct = "CommandEditWeightedFinanceProduct";
