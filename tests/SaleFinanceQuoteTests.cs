@@ -188,6 +188,24 @@ namespace Dealership.Tests
 			Assert.Equal(new[] { "products", "contacts" }, opened);
 		}
 
+		// The finance application's Find Customer finds a person as the Contacts tab makes them (ContactType.Private;
+		// it searched the finance application's own customers only).
+		[Fact]
+		public void FinanceApplicationFindCustomerFindsAContactsTabPerson()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, null, null);
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				sale = (DOSale)form.CurrentDataObject;
+				WhileOpen<ContactSearchDialog>(() => Invoke(form, "AddExistingSaleCustomers", sale), search => SearchAndPick(search, customer.FirstName, customer.ContactId));
+				form.Close();
+			}
+
+			Assert.True(sale.SaleCustomersContains(customer.ContactId));
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()

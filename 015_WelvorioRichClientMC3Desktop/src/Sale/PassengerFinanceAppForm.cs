@@ -1842,7 +1842,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         {
             var boCompany = this.GetBFCompany(this.CurrentUserContext);
             var boTrade = this.GetBFTrade(this.CurrentUserContext);
-            ContactSearchDialog contactSearch = new ContactSearchDialog(this.CurrentUserContext, ContactType.Customer, ContactType.Customer);
+            ContactSearchDialog contactSearch = new ContactSearchDialog(this.CurrentUserContext, ContactType.Passenger | ContactType.Customer, ContactType.Passenger | ContactType.Customer);
             DialogResult addCustomerStatus = contactSearch.ShowDialog(this);
             if (addCustomerStatus == DialogResult.OK)
             {
