@@ -206,6 +206,28 @@ namespace Dealership.Tests
 			Assert.True(sale.SaleCustomersContains(customer.ContactId));
 		}
 
+		// A vehicle's Activities › Add activity › Finance application: Add Vehicle's stock vehicle is listed under the
+		// vehicle the finance application was made for (it was added as a line of its own type, which the view never lists).
+		[Fact]
+		public void FinanceApplicationAddVehicleListsThePickedVehicle()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			SaleCustomerPaymentTests.Sale(out Guid otherSaleId, out DOContact otherCustomer, out DOVehicle first);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, null, first);
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				var vehicles = AllControls(form).OfType<PassengerQuoteVehicles>().Single();
+				Timer pick = SaleCustomerPaymentTests.Pick<VehicleSearchDialog>(vehicle.VIN, rows => { });
+				Field<AppButton>(vehicles, "abtnPassengerQuoteVehicleMenu").PerformClick();
+				pick.Stop();
+				Guid[] listed = AllControls(vehicles).OfType<PassengerSaleAdminVehicleSale>().Select(row => row.SaleVehicle.VehicleId).ToArray();
+				form.Close();
+
+				Assert.Equal(new[] { first.VehicleId, vehicle.VehicleId }.OrderBy(id => id), listed.OrderBy(id => id));
+			}
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()

@@ -23,5 +23,7 @@ public enum SaleVehicleType
     Exchange = Trade,
     // The quote form's stock vehicle line: the sale line.
     Inventory = Sale,
-    Part = 15501
+    // The finance application form's stock vehicle line (its Add Vehicle and Remove Vehicle): the sale line, which its
+    // vehicle view lists.
+    Part = Sale
 }
