@@ -154,6 +154,16 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The finance application's vehicles view: Add Vehicle, the vehicle picked in the picker.
+		private static PassengerQuoteVehicles AddVehicle(PassengerFinanceAppForm form, DOVehicle vehicle)
+		{
+			var vehicles = AllControls(form).OfType<PassengerQuoteVehicles>().Single();
+			Timer pick = SaleCustomerPaymentTests.Pick<VehicleSearchDialog>(vehicle.VIN, rows => { });
+			Field<AppButton>(vehicles, "abtnPassengerQuoteVehicleMenu").PerformClick();
+			pick.Stop();
+			return vehicles;
+		}
+
 		// A vehicle's Activities › Add activity › Finance application: the vehicles view's Add picks a stock vehicle, and
 		// the product extras' New and the customer list's Find Customer open their searches (the form compared names of
 		// its own, which none of the views raises).
@@ -167,9 +177,7 @@ namespace Dealership.Tests
 			{
 				form.Show();
 				sale = (DOSale)form.CurrentDataObject;
-				Timer pick = SaleCustomerPaymentTests.Pick<VehicleSearchDialog>(vehicle.VIN, rows => { });
-				Field<AppButton>(AllControls(form).OfType<PassengerQuoteVehicles>().Single(), "abtnPassengerQuoteVehicleMenu").PerformClick();
-				pick.Stop();
+				AddVehicle(form, vehicle);
 				WhileOpen<ProductSearchDialog>(Field<AppButton>(AllControls(form).OfType<PassengerQuoteProductExtras>().Single(), "_btnNew").PerformClick, search =>
 				{
 					opened.Add("products");
@@ -217,10 +225,7 @@ namespace Dealership.Tests
 			using (var form = new PassengerFinanceAppForm(userContext, sale))
 			{
 				form.Show();
-				var vehicles = AllControls(form).OfType<PassengerQuoteVehicles>().Single();
-				Timer pick = SaleCustomerPaymentTests.Pick<VehicleSearchDialog>(vehicle.VIN, rows => { });
-				Field<AppButton>(vehicles, "abtnPassengerQuoteVehicleMenu").PerformClick();
-				pick.Stop();
+				PassengerQuoteVehicles vehicles = AddVehicle(form, vehicle);
 				Guid[] listed = AllControls(vehicles).OfType<PassengerSaleAdminVehicleSale>().Select(row => row.SaleVehicle.VehicleId).ToArray();
 				form.Close();
 
