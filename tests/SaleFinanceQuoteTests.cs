@@ -154,6 +154,85 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The finance application's vehicles view: Add Vehicle, the vehicle picked in the picker.
+		private static PassengerQuoteVehicles AddVehicle(PassengerFinanceAppForm form, DOVehicle vehicle)
+		{
+			var vehicles = AllControls(form).OfType<PassengerQuoteVehicles>().Single();
+			Timer pick = SaleCustomerPaymentTests.Pick<VehicleSearchDialog>(vehicle.VIN, rows => { });
+			Field<AppButton>(vehicles, "abtnPassengerQuoteVehicleMenu").PerformClick();
+			pick.Stop();
+			return vehicles;
+		}
+
+		// A vehicle's Activities › Add activity › Finance application: the vehicles view's Add picks a stock vehicle, and
+		// the product extras' New and the customer list's Find Customer open their searches (the form compared names of
+		// its own, which none of the views raises).
+		[Fact]
+		public void FinanceApplicationViewsCommandsReachTheForm()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, null);
+			var opened = new List<string>();
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				sale = (DOSale)form.CurrentDataObject;
+				AddVehicle(form, vehicle);
+				WhileOpen<ProductSearchDialog>(Field<AppButton>(AllControls(form).OfType<PassengerQuoteProductExtras>().Single(), "_btnNew").PerformClick, search =>
+				{
+					opened.Add("products");
+					search.Close();
+				});
+				var customers = Field<ViewContainer>(AllControls(form).OfType<PassengerQuoteBasics>().Single(), "ppltStandard");
+				WhileOpen<ContactSearchDialog>(() => Invoke(customers, "OnMenuItemSelected", new Guid[0], ViewCommands.SaleCustomerFind), search =>
+				{
+					opened.Add("contacts");
+					search.Close();
+				});
+				form.Close();
+			}
+
+			Assert.True(sale.SaleVehiclesContains(vehicle.VehicleId));
+			Assert.Equal(new[] { "products", "contacts" }, opened);
+		}
+
+		// The finance application's Find Customer finds a person as the Contacts tab makes them (ContactType.Private;
+		// it searched the finance application's own customers only).
+		[Fact]
+		public void FinanceApplicationFindCustomerFindsAContactsTabPerson()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, null, null);
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				sale = (DOSale)form.CurrentDataObject;
+				WhileOpen<ContactSearchDialog>(() => Invoke(form, "AddExistingSaleCustomers", sale), search => SearchAndPick(search, customer.FirstName, customer.ContactId));
+				form.Close();
+			}
+
+			Assert.True(sale.SaleCustomersContains(customer.ContactId));
+		}
+
+		// A vehicle's Activities › Add activity › Finance application: Add Vehicle's stock vehicle is listed under the
+		// vehicle the finance application was made for (it was added as a line of its own type, which the view never lists).
+		[Fact]
+		public void FinanceApplicationAddVehicleListsThePickedVehicle()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			SaleCustomerPaymentTests.Sale(out Guid otherSaleId, out DOContact otherCustomer, out DOVehicle first);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, null, first);
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				PassengerQuoteVehicles vehicles = AddVehicle(form, vehicle);
+				Guid[] listed = AllControls(vehicles).OfType<PassengerSaleAdminVehicleSale>().Select(row => row.SaleVehicle.VehicleId).ToArray();
+				form.Close();
+
+				Assert.Equal(new[] { first.VehicleId, vehicle.VehicleId }.OrderBy(id => id), listed.OrderBy(id => id));
+			}
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()
