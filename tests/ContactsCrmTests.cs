@@ -255,6 +255,30 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Vehicle form › Activities: opening an activity's row (the list raises OpportunityActivityEdit) opens that
+		// activity in its own form (it opened the activity's opportunity).
+		[Fact]
+		public void ActivityHistoryOpensTheActivityOfTheOpenedRow()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact customer = SavedContact(userContext);
+			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId };
+			var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, CompanyId = userContext.OwnerCompanyId, Active = true };
+			var note = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = opportunity.OpportId, ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, VehicleId = vehicle.Id, CompanyId = userContext.OwnerCompanyId, Name = "Price asked", StartDate = DateTime.Today, Active = true };
+			SaleTabsTests.Database().Save(null, opportunity);
+			SaleTabsTests.Database().Save(null, note);
+			using (var form = new OpportunityActivitiesForm(userContext, vehicle))
+			{
+				form.Show();
+				var search = Field<Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityActivitySearch>(form, "m_cOpportunityActivitySearch");
+				Field<ViewContainer>(search, "vcrSearchResults").SetHighlightedItem(note.Id);
+				OpportunityActivityFormBase opened = Opened<OpportunityActivityFormBase>(() => Invoke(form, "OnCommandInvoked", search, new CommandEventArgs(ViewCommands.OpportunityActivityEdit)));
+				Assert.IsType<OpportunityNoteForm>(opened);
+				Assert.Equal(note.Id, opened.CurrentDataObject.Id);
+				form.Close();
+			}
+		}
+
 		// Opportunity form › Activities: an incoming e-mail (as a vehicle's Activities › Incoming e-mail logs it) opens
 		// in its activity form when its row is opened.
 		[Fact]

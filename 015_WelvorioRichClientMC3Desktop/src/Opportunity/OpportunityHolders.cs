@@ -135,8 +135,10 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         internal const string ActivityPriceMyTradeIn = ViewCommands.OpportunityPriceMyTradeAdd;
         internal const string ActivityTestDrive = ViewCommands.OpportunityTestDriveAdd;
         internal const string ActivityVehicleWanted = ViewCommands.OpportunityVehicleWantedAdd;
-        internal const string AddOpportunity = ViewCommands.OpportunityEdit;
-        internal const string AddOpportunityActivity = ViewCommands.OpportunityActivityEdit;
+        // The AddOpportunity branch opens the selected activity's own form, the AddOpportunityActivity branch its
+        // opportunity: the list's row (an OpportunityActivity) raises OpportunityActivityEdit.
+        internal const string AddOpportunity = ViewCommands.OpportunityActivityEdit;
+        internal const string AddOpportunityActivity = ViewCommands.OpportunityEdit;
         internal const string Print = ViewCommands.OpportunityActivityPrint;
     }
 
