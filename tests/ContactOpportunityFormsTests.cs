@@ -254,6 +254,23 @@ namespace Dealership.Tests
 				form.Close();
 			}
 		}
+
+		// The vehicle wanted activity's File › Save saves the activity (the save goes on to the licence check), as
+		// the other activity forms' do (it did nothing: the form's commands reached no handler).
+		[Fact]
+		public void VehicleWantedActivityFileSaveSavesTheActivity()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.VehicleWanted, null, null);
+			using (Form form = Welvorio.RichClient.MC3Desktop.Opportunity.OpportunityActivityFormBase.CreateOpportunityActivityForm(context, activity))
+			{
+				form.Show();
+				ToolStripMenuItem file = (ToolStripMenuItem)TestState.Field<MenuStrip>(form, "mainMenu").Items[0];
+				var refused = Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => file.DropDownItems[0].PerformClick());
+				Assert.Contains("licence", refused.Message);
+				form.Close();
+			}
+		}
 		// The values of the text boxes captioned caption, joined.
 		private static string Boxes(Control view, string caption)
 		{

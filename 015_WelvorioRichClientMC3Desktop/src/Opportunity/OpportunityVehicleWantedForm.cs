@@ -193,6 +193,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 			this.Controls.Add(this.panel1);
 			this.Name = "OpportunityVehicleWantedForm";
 			this.Text = "Opportunity Vehicle Wanted";
+			this.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(this.OnInvokeCommand);
 			this.Controls.SetChildIndex(this.pnlBottom, 0);
 			this.Controls.SetChildIndex(this.panel1, 0);
 			this.tabView.ResumeLayout(false);
