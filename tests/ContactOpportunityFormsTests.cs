@@ -271,6 +271,32 @@ namespace Dealership.Tests
 				form.Close();
 			}
 		}
+		// The price-my-trade activity's Dealerzone button beside Registration Number (PMT tab) opens the Dealerzone
+		// vehicle check for the trade's registration (it did nothing: its command reached no branch).
+		[Fact]
+		public void PriceMyTradeDealerzoneButtonOpensTheVehicleCheck()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Pmt");
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.PriceMyTrade, null, null);
+			using (Form form = OpportunityActivityFormBase.CreateOpportunityActivityForm(context, activity))
+			{
+				form.Show();
+				var view = TestState.Field<Welvorio.RichClient.MC3Controls.View.Opportunity.PriceMyTradeBasics>(form, "priceMyTradeBasics");
+				((TabControl)view.Parent.Parent).SelectedTab = (TabPage)view.Parent;
+				TestState.Field<AppTextBox>(view, "tbxRego").Value = "ABC123";
+				bool opened = false;
+				try
+				{
+					TestState.WhileOpen<Welvorio.RichClient.MC3Desktop.Tools.DealerzoneVehicleCheckForm>(() => TestState.Field<AppButton>(view, "bfrmBorder").PerformClick(), check => { opened = true; check.Close(); });
+				}
+				finally
+				{
+					TestState.ClearAmbientTransaction();
+				}
+				Assert.True(opened);
+				form.Close();
+			}
+		}
 		// The values of the text boxes captioned caption, joined.
 		private static string Boxes(Control view, string caption)
 		{

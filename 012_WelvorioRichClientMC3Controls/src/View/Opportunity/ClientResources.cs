@@ -5,7 +5,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
     /// </summary>
     internal static class ClientResources
     {
-        internal const string APPCAPTION_MyTrade = "APPCAPTION_MyTrade";
+        // The Dealerzone buttons beside Registration Number and VIN: the activity forms' Dealerzone check.
+        internal const string APPCAPTION_MyTrade = Base.Commands.OpportunityPriceMyTradeDealerzoneCheck;
         internal const string COMMAND_VALUE_BASICS = "COMMAND_VALUE_BASICS";
         internal static string GENERIC_ESTIMATED => "Estimated";
         internal static string GENERIC_NA => "N/A";
