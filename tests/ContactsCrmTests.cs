@@ -279,6 +279,39 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Opportunity form › Activities: deleting a sale, once confirmed, asks its reason in a dialog titled "Sale delete
+		// reason" (the prompt, "Reason for deleting the sale:", stood in the title bar).
+		[Fact]
+		public void OpportunitySaleDeleteAsksItsReasonUnderItsTitle()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = SavedContact(userContext).Id, CompanyId = userContext.OwnerCompanyId, Active = true };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 35001, RecordType = SaleRecordType.Sale, OpportId = opportunity.OpportId, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i35 sale" };
+			SaleTabsTests.Database().Save(null, opportunity);
+			SaleTabsTests.Database().Save(null, sale);
+			string title = null;
+			using (var form = new OpportunityForm(userContext, new BFTrade(userContext).SelectOpportunity(opportunity.Id, true)))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				form.Show();
+				answer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+					if (box != null)
+						box.DialogResult = DialogResult.Yes;
+					Form reason = Application.OpenForms.OfType<Welvorio.RichClient.MC3Controls.Dialog.CustomTextDialog>().FirstOrDefault(open => open.Visible);
+					if (reason != null)
+					{
+						title = reason.Text;
+						reason.Close();
+					}
+				};
+				answer.Start();
+				Invoke(form, "DeleteActivityResult", form.CurrentDataObject, new DOOpportunityActivity { OpportActivityId = sale.SaleId, ActivityType = OpportunityActivityType.Sale });
+			}
+			Assert.Equal("Sale delete reason", title);
+		}
+
 		// Opportunity form › Activities: an incoming e-mail (as a vehicle's Activities › Incoming e-mail logs it) opens
 		// in its activity form when its row is opened.
 		[Fact]

@@ -877,7 +877,7 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                     // Cancelling the reason dialog aborts the delete.
                     if (this.CommandDeleteSale(sale) == DialogResult.Yes)
                     {
-                        CustomTextDialog reasonForm = new CustomTextDialog(LocalizableText.CustomTextDialog_LabelSaleDeleteReason, LocalizableText.CustomTextDialog_CaptionSaleDeleteReason, string.Empty);
+                        CustomTextDialog reasonForm = new CustomTextDialog(LocalizableText.CustomTextDialog_CaptionSaleDeleteReason, LocalizableText.CustomTextDialog_LabelSaleDeleteReason, string.Empty);
                         if (reasonForm.ShowDialog(this) == DialogResult.OK)
                         {
                             DeleteSaleWithReason(bfTrade, sale, reasonForm.TextValue);
