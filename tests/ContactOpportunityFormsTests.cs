@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
@@ -294,6 +295,29 @@ namespace Dealership.Tests
 					TestState.ClearAmbientTransaction();
 				}
 				Assert.True(opened);
+				form.Close();
+			}
+		}
+		// An activity for a customer (a contact's Opportunities › Email opens one) shows the customer beside
+		// "Customer:" in its Customer group (it stood beside "Store:", the Details group's dealership caption).
+		[Fact]
+		public void ActivityShowsItsCustomerBesideCustomer()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Cust");
+			BFCompany company = new BFCompany(context);
+			DOContact customer = company.CreateContact(ContactType.Private);
+			customer.FirstName = "Ana";
+			customer.Name = "i15d" + Guid.NewGuid().ToString("N");
+			company.SaveContactBase(null, customer);
+			DOOpportunityActivity activity = new BFTrade(context).CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, customer, null);
+			using (Form form = OpportunityActivityFormBase.CreateOpportunityActivityForm(context, activity))
+			{
+				form.Show();
+				var view = TestState.Field<Welvorio.RichClient.MC3Controls.View.Opportunity.ActivityBasics>(form, "activityBasics");
+				AppLabel shown = TestState.Field<AppLabel>(view, "lblCustomer");
+				AppLabel caption = shown.Parent.Controls.OfType<AppLabel>().Single(label => label != shown && label.Top == shown.Top && label.Left < shown.Left);
+				Assert.Equal(customer.Caption, shown.Caption);
+				Assert.Equal("Customer:", caption.Caption);
 				form.Close();
 			}
 		}

@@ -293,7 +293,7 @@ this.lblCustomer.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Even
 // 
 // lblStore
 // 
-this.lblStore.Caption = "Store:";
+this.lblStore.Caption = "Customer:";
 this.lblStore.Location = new System.Drawing.Point(20, 28);
 this.lblStore.Name = "lblStore";
 this.lblStore.Size = new System.Drawing.Size(80, 22);
