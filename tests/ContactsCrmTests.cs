@@ -255,6 +255,63 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Vehicle form › Activities: opening an activity's row (the list raises OpportunityActivityEdit) opens that
+		// activity in its own form (it opened the activity's opportunity).
+		[Fact]
+		public void ActivityHistoryOpensTheActivityOfTheOpenedRow()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact customer = SavedContact(userContext);
+			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId };
+			var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, CompanyId = userContext.OwnerCompanyId, Active = true };
+			var note = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = opportunity.OpportId, ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, VehicleId = vehicle.Id, CompanyId = userContext.OwnerCompanyId, Name = "Price asked", StartDate = DateTime.Today, Active = true };
+			SaleTabsTests.Database().Save(null, opportunity);
+			SaleTabsTests.Database().Save(null, note);
+			using (var form = new OpportunityActivitiesForm(userContext, vehicle))
+			{
+				form.Show();
+				var search = Field<Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityActivitySearch>(form, "m_cOpportunityActivitySearch");
+				Field<ViewContainer>(search, "vcrSearchResults").SetHighlightedItem(note.Id);
+				OpportunityActivityFormBase opened = Opened<OpportunityActivityFormBase>(() => Invoke(form, "OnCommandInvoked", search, new CommandEventArgs(ViewCommands.OpportunityActivityEdit)));
+				Assert.IsType<OpportunityNoteForm>(opened);
+				Assert.Equal(note.Id, opened.CurrentDataObject.Id);
+				form.Close();
+			}
+		}
+
+		// Opportunity form › Activities: deleting a sale, once confirmed, asks its reason in a dialog titled "Sale delete
+		// reason" (the prompt, "Reason for deleting the sale:", stood in the title bar).
+		[Fact]
+		public void OpportunitySaleDeleteAsksItsReasonUnderItsTitle()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = SavedContact(userContext).Id, CompanyId = userContext.OwnerCompanyId, Active = true };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 35001, RecordType = SaleRecordType.Sale, OpportId = opportunity.OpportId, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i35 sale" };
+			SaleTabsTests.Database().Save(null, opportunity);
+			SaleTabsTests.Database().Save(null, sale);
+			string title = null;
+			using (var form = new OpportunityForm(userContext, new BFTrade(userContext).SelectOpportunity(opportunity.Id, true)))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				form.Show();
+				answer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+					if (box != null)
+						box.DialogResult = DialogResult.Yes;
+					Form reason = Application.OpenForms.OfType<Welvorio.RichClient.MC3Controls.Dialog.CustomTextDialog>().FirstOrDefault(open => open.Visible);
+					if (reason != null)
+					{
+						title = reason.Text;
+						reason.Close();
+					}
+				};
+				answer.Start();
+				Invoke(form, "DeleteActivityResult", form.CurrentDataObject, new DOOpportunityActivity { OpportActivityId = sale.SaleId, ActivityType = OpportunityActivityType.Sale });
+			}
+			Assert.Equal("Sale delete reason", title);
+		}
+
 		// Opportunity form › Activities: an incoming e-mail (as a vehicle's Activities › Incoming e-mail logs it) opens
 		// in its activity form when its row is opened.
 		[Fact]
