@@ -233,6 +233,35 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The finance application's vehicles: a click on the added vehicle's row, then the vehicle menu's Remove Vehicle
+		// answered Yes takes that vehicle off (no row counted as selected: a row held the focus nowhere, as its boxes are
+		// disabled, and lost it to the menu's button).
+		[Fact]
+		public void FinanceApplicationRemoveVehicleRemovesTheClickedRow()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			SaleCustomerPaymentTests.Sale(out Guid otherSaleId, out DOContact otherCustomer, out DOVehicle first);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, null, first);
+			var shown = new List<string>();
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				sale = (DOSale)form.CurrentDataObject;
+				PassengerQuoteVehicles vehicles = AddVehicle(form, vehicle);
+				PassengerSaleAdminVehicleSale row = AllControls(vehicles).OfType<PassengerSaleAdminVehicleSale>().Single(added => added.SaleVehicle.VehicleId == vehicle.VehicleId);
+				Invoke(Field<AppLabel>(row, "lblVehicle"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+				Timer answer = Answer(DialogResult.Yes, shown);
+				Field<ToolStripMenuItem>(vehicles, "tsmiRemovePassengerSaleVehicle").PerformClick();
+				answer.Stop();
+				Guid[] listed = AllControls(vehicles).OfType<PassengerSaleAdminVehicleSale>().Select(left => left.SaleVehicle.VehicleId).ToArray();
+				form.Close();
+
+				Assert.Equal(new[] { "Remove the selected item?" }, shown);
+				Assert.Equal(new[] { first.VehicleId }, listed);
+				Assert.False(sale.SaleVehiclesContains(vehicle.VehicleId));
+			}
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()

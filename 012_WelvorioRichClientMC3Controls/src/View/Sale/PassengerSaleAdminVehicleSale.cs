@@ -50,8 +50,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         /// <summary>Raised after an edit of the row's amounts has been recalculated (the sale and quote vehicle lists recalculate the sale).</summary>
         public event EventHandler ValueChanged;
 
-        /// <summary>The row the user is in; the vehicle lists remove the selected rows.</summary>
-        public bool Selected => this.ContainsFocus;
+        /// <summary>The row the user last clicked or went into; it stays selected while the vehicle menu's button has the
+        /// focus. The vehicle lists remove the selected rows.</summary>
+        public bool Selected { get; private set; }
 
         public PassengerSaleAdminVehicleSale()
         {
@@ -59,6 +60,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
             this.btnProductCommission.SetImage(ClientImages.IconSettings);
             this.btnDiscontinuedDetails.SetImage(ClientImages.IconQuote);
+
+            // A click on the row, its labels or borders (its boxes are disabled until a product is bound) selects it.
+            this.Enter += this.SelectRow;
+            this.MouseDown += this.SelectRow;
+            foreach (Control control in this.Controls)
+                control.MouseDown += this.SelectRow;
+        }
+
+        /// <summary>Makes this row the one selected row of its list.</summary>
+        private void SelectRow(object sender, EventArgs e)
+        {
+            foreach (Control row in this.Parent.Controls)
+                if (row is PassengerSaleAdminVehicleSale vehicleRow)
+                    vehicleRow.Selected = vehicleRow == this;
         }
 
         /// <summary>
