@@ -334,6 +334,35 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Opportunity form › Activities: a row deleted in the list (its Delete key) is deleted once confirmed.
+		[Fact]
+		public void OpportunityFormDeletesItsActivityRow()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact customer = SavedContact(userContext);
+			var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, CompanyId = userContext.OwnerCompanyId, Active = true };
+			var note = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = opportunity.OpportId, ActivityType = OpportunityActivityType.Note, CustomerId = customer.Id, CompanyId = userContext.OwnerCompanyId, Name = "Rang back", StartDate = DateTime.Today, Active = true };
+			SaleTabsTests.Database().Save(null, opportunity);
+			SaleTabsTests.Database().Save(null, note);
+			using (var form = new OpportunityForm(userContext, new BFTrade(userContext).SelectOpportunity(opportunity.Id, true)))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				form.Show();
+				answer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+					if (box != null)
+						box.DialogResult = DialogResult.Yes;
+				};
+				answer.Start();
+				var activities = Field<Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityActivities>(form, "opportunityActivities");
+				ViewContainer list = Field<ViewContainer>(activities, "_opportunityActivityResultScrollableTable");
+				list.SetHighlightedItem(note.Id);
+				Invoke(list, "OnRowsDeleted", (object)new[] { note.Id });
+			}
+			Assert.Null(new BFTrade(userContext).SelectOpportunityActivity(note.Id, true));
+		}
+
 		// Finance calculator: it opens with no price and offers the periods the rules repay in; the amount to finance
 		// (under its caption) follows the deposit and a fortnightly term's repayment the interest rate.
 		[Fact]

@@ -40,6 +40,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 case NavigationContainerTargetObject.Vehicle: return ViewCommands.VehicleDelete;
                 case NavigationContainerTargetObject.Contact: return ViewCommands.ContactDelete;
                 case NavigationContainerTargetObject.Sale: return ViewCommands.SaleDelete;
+                case NavigationContainerTargetObject.OpportunityActivity: return ViewCommands.OpportunityActivityDelete;
             }
             return RowDeleteCommandPrefix + targetObject;
         }
