@@ -403,6 +403,13 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The amount the quote's summary shows on the line of a caption.
+		private static string SummaryLine(PassengerQuoteForm quote, string caption)
+		{
+			string[] lines = AllControls(AllControls(quote).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
+			return lines[Array.IndexOf(lines, caption) + 1];
+		}
+
 		// A contact's Deliver proposal, Products: a payment typed in the finance view changes the summary's Unallocated line.
 		[Fact]
 		public void QuotePaymentChangesTheSummary()
@@ -412,17 +419,41 @@ namespace Dealership.Tests
 			using (var quote = new PassengerQuoteForm(userContext, sale))
 			{
 				quote.Show();
-				Func<string> unallocated = () =>
-				{
-					string[] lines = AllControls(AllControls(quote).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
-					return lines[Array.IndexOf(lines, "Unallocated") + 1];
-				};
+				Func<string> unallocated = () => SummaryLine(quote, "Unallocated");
 				string before = unallocated();
 				Field<AppDecimalBox>(AllControls(quote).OfType<PassengerQuotePayments>().Single(), "ndcPayment1Amount").Value = 1000m;
 
 				Assert.NotEqual(before, unallocated());
 				Assert.Equal(sale.SummaryBalanceUnallocated.ToString("N2"), unallocated());
 				quote.Close();
+			}
+		}
+
+		// A contact's Deliver proposal: the summary's Taxes choice (Including tax) reckons the summary's Products line again.
+		[Fact]
+		public void QuoteTaxesChoiceRecalculatesTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				WhileOpen<Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleProduct>(Field<AppButton>(AllControls(quote).OfType<PassengerQuoteProductExtras>().Single(), "_btnNew").PerformClick, dialog =>
+				{
+					Field<AppCurrencyTaxBox>(Field<Control>(dialog, "vwPassengerSaleProduct"), "cteSalePrice").Value = 500m;
+					Field<Button>(dialog, "btnOK").PerformClick();
+				});
+				// its tax, as the dialog reckons it on leaving the box by use (the box set here reckons none)
+				sale.SaleProducts.Cast<DOSaleProduct>().Single().SaleTaxAmount = 75m;
+				string excluding = SummaryLine(quote, "Products");
+				var environment = new BFEnvironment(userContext);
+				DOTaxStatus including = environment.SelectTaxStatusCollection(environment.SelectConfigGeneral().BaseTaxStatusId, TaxStatusEnum.Exclusive, TaxStatusEnum.Inclusive).Cast<DOTaxStatus>().First(status => status.TaxStatusEnum == TaxStatusEnum.Inclusive);
+				Field<AppComboBox>(AllControls(quote).OfType<PassengerSaleSummaryMode>().Single(), "cboSummaryMode").SelectedGuid = including.Id;
+				string after = SummaryLine(quote, "Products");
+				quote.Close();
+
+				Assert.Equal("500.00", excluding);
+				Assert.Equal("575.00", after);
 			}
 		}
 
