@@ -457,6 +457,47 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A contact's Deliver proposal: a vehicle template's item on the vehicles' Apply Price menu opens the vehicle
+		// form on a vehicle made from the template (the form took the item's command under a prefix of its own).
+		[Fact]
+		public void QuoteVehicleTemplateItemOpensTheVehicleForm()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOVehicle templateVehicle = new DOVehicle { VehicleId = Guid.NewGuid(), RecordType = VehicleRecordType.Template, VehicleClass = VehicleClass.PassengerVehicle, Active = true };
+			new Welvorio.Package.Core.DataAccess.DAEnvironment(new GarveRo.Core.Common.Session.UserSessionContextBase("key", SqlStandInTests.ConnectionString, GarveRo.Core.Common.Session.UserInterface.Unknown), new GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql.MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null).Save(null, templateVehicle);
+			var vehicles = new BFVehicle(userContext);
+			DOVehicleTemplate template = vehicles.CreateVehicleTemplate();
+			template.Name = "Quote template " + templateVehicle.VehicleId.ToString("N");
+			template.Active = true;
+			template.VehicleId = templateVehicle.VehicleId;
+			template.Vehicle = vehicles.SelectVehicle(templateVehicle.VehicleId, true);
+			vehicles.SaveVehicleTemplate(null, template);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			// Seed Motors, a dealership with its extension row, as the program's quote has (the vehicle's adverts need it)
+			sale.CompanyId = new Guid("5eed0000-0000-4000-8000-000000000010");
+			bool formOpened = false;
+			try
+			{
+				using (var quote = new PassengerQuoteForm(userContext, sale))
+				{
+					quote.Show();
+					AppMenuItem item = Field<ContextMenuStrip>(AllControls(quote).OfType<PassengerQuoteVehicles>().Single(), "cmsPassengerSaleVehicles").Items.OfType<AppMenuItem>().Single(menu => menu.Command.EndsWith(template.VehicleTemplateId.ToString()));
+					WhileOpen<Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase>(item.PerformClick, form =>
+					{
+						formOpened = true;
+						form.Close();
+					});
+					quote.Close();
+				}
+			}
+			finally
+			{
+				vehicles.DeleteVehicleTemplate(template);
+			}
+
+			Assert.True(formOpened);
+		}
+
 		// Contacts tab: the row menu of an inactive contact offers Activate in Deactivate's place.
 		[Fact]
 		public void ContactsRowMenuReadsActivateForAnInactiveContact()

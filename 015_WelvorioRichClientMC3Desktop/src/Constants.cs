@@ -41,7 +41,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string ButtonSaleVehicleInventoryAdd = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleAdd;
         public const string ButtonSaleVehicleInventoryEdit = "Button sale vehicle inventory edit";
         public const string ButtonSaleVehicleInventoryRemove = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleRemove;
-        public const string ButtonSaleVehicleTemplateAdd = "Button sale vehicle template add";
+        public const string ButtonSaleVehicleTemplateAdd = "AddTemplate";
         public const string ButtonVehicleProtectionaAdd = "Button vehicle protectiona add";
         public const string CommandActionAppointment = Welvorio.RichClient.MC3Controls.View.Base.Commands.CrmNewAppointment;
         public const string CommandActionCalculator = ViewCommands.OpportunityFinanceCalcAdd;
