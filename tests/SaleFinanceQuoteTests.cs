@@ -432,6 +432,13 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The amount the quote's summary shows on the line of a caption.
+		private static string SummaryLine(PassengerQuoteForm quote, string caption)
+		{
+			string[] lines = AllControls(AllControls(quote).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
+			return lines[Array.IndexOf(lines, caption) + 1];
+		}
+
 		// A contact's Deliver proposal, Products: a payment typed in the finance view changes the summary's Unallocated line.
 		[Fact]
 		public void QuotePaymentChangesTheSummary()
@@ -441,11 +448,7 @@ namespace Dealership.Tests
 			using (var quote = new PassengerQuoteForm(userContext, sale))
 			{
 				quote.Show();
-				Func<string> unallocated = () =>
-				{
-					string[] lines = AllControls(AllControls(quote).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
-					return lines[Array.IndexOf(lines, "Unallocated") + 1];
-				};
+				Func<string> unallocated = () => SummaryLine(quote, "Unallocated");
 				string before = unallocated();
 				Field<AppDecimalBox>(AllControls(quote).OfType<PassengerQuotePayments>().Single(), "ndcPayment1Amount").Value = 1000m;
 
@@ -453,6 +456,75 @@ namespace Dealership.Tests
 				Assert.Equal(sale.SummaryBalanceUnallocated.ToString("N2"), unallocated());
 				quote.Close();
 			}
+		}
+
+		// A contact's Deliver proposal: the summary's Taxes choice (Including tax) reckons the summary's Products line again.
+		[Fact]
+		public void QuoteTaxesChoiceRecalculatesTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				WhileOpen<Welvorio.RichClient.MC3Desktop.Sale.PassengerSaleProduct>(Field<AppButton>(AllControls(quote).OfType<PassengerQuoteProductExtras>().Single(), "_btnNew").PerformClick, dialog =>
+				{
+					Field<AppCurrencyTaxBox>(Field<Control>(dialog, "vwPassengerSaleProduct"), "cteSalePrice").Value = 500m;
+					Field<Button>(dialog, "btnOK").PerformClick();
+				});
+				// its tax, as the dialog reckons it on leaving the box by use (the box set here reckons none)
+				sale.SaleProducts.Cast<DOSaleProduct>().Single().SaleTaxAmount = 75m;
+				string excluding = SummaryLine(quote, "Products");
+				var environment = new BFEnvironment(userContext);
+				DOTaxStatus including = environment.SelectTaxStatusCollection(environment.SelectConfigGeneral().BaseTaxStatusId, TaxStatusEnum.Exclusive, TaxStatusEnum.Inclusive).Cast<DOTaxStatus>().First(status => status.TaxStatusEnum == TaxStatusEnum.Inclusive);
+				Field<AppComboBox>(AllControls(quote).OfType<PassengerSaleSummaryMode>().Single(), "cboSummaryMode").SelectedGuid = including.Id;
+				string after = SummaryLine(quote, "Products");
+				quote.Close();
+
+				Assert.Equal("500.00", excluding);
+				Assert.Equal("575.00", after);
+			}
+		}
+
+		// A contact's Deliver proposal: a vehicle template's item on the vehicles' Apply Price menu opens the vehicle
+		// form on a vehicle made from the template (the form took the item's command under a prefix of its own).
+		[Fact]
+		public void QuoteVehicleTemplateItemOpensTheVehicleForm()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOVehicle templateVehicle = new DOVehicle { VehicleId = Guid.NewGuid(), RecordType = VehicleRecordType.Template, VehicleClass = VehicleClass.PassengerVehicle, Active = true };
+			new Welvorio.Package.Core.DataAccess.DAEnvironment(new GarveRo.Core.Common.Session.UserSessionContextBase("key", SqlStandInTests.ConnectionString, GarveRo.Core.Common.Session.UserInterface.Unknown), new GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql.MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null).Save(null, templateVehicle);
+			var vehicles = new BFVehicle(userContext);
+			DOVehicleTemplate template = vehicles.CreateVehicleTemplate();
+			template.Name = "Quote template " + templateVehicle.VehicleId.ToString("N");
+			template.Active = true;
+			template.VehicleId = templateVehicle.VehicleId;
+			template.Vehicle = vehicles.SelectVehicle(templateVehicle.VehicleId, true);
+			vehicles.SaveVehicleTemplate(null, template);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			// Seed Motors, a dealership with its extension row, as the program's quote has (the vehicle's adverts need it)
+			sale.CompanyId = new Guid("5eed0000-0000-4000-8000-000000000010");
+			bool formOpened = false;
+			try
+			{
+				using (var quote = new PassengerQuoteForm(userContext, sale))
+				{
+					quote.Show();
+					AppMenuItem item = Field<ContextMenuStrip>(AllControls(quote).OfType<PassengerQuoteVehicles>().Single(), "cmsPassengerSaleVehicles").Items.OfType<AppMenuItem>().Single(menu => menu.Command.EndsWith(template.VehicleTemplateId.ToString()));
+					WhileOpen<Welvorio.RichClient.MC3Desktop.Vehicle.VehicleFormBase>(item.PerformClick, form =>
+					{
+						formOpened = true;
+						form.Close();
+					});
+					quote.Close();
+				}
+			}
+			finally
+			{
+				vehicles.DeleteVehicleTemplate(template);
+			}
+
+			Assert.True(formOpened);
 		}
 
 		// Contacts tab: the row menu of an inactive contact offers Activate in Deactivate's place.
