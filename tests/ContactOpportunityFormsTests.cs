@@ -313,6 +313,24 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The opportunity form's Status list: Won sets the status that the rules' save closes as won
+		// (SaveOpportunity's Bought branch: a closed date, the won reasons); Bought was a status of its own,
+		// so an opportunity closed as Won was refused as of an unknown status.
+		[Fact]
+		public void OpportunityClosedAsWonIsClosedByTheRulesAsWon()
+		{
+			ApplicationUserContext context = Context();
+			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), StatusEnum = OpportunityStatus.Open };
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityProgress())
+			{
+				view.Initialize(context);
+				view.Bind(opportunity);
+				AppComboBox status = TestState.Field<AppComboBox>(view, "status");
+				status.SelectedIndex = Enumerable.Range(0, status.CountItems()).Single(i => ((DOLookupInternal)status.GetItem(i)).Name == "Won");
+				Assert.Equal(OpportunityStatus.Bought, opportunity.StatusEnum);
+			}
+		}
+
 		// The opportunity form's Customer group: the customer's e-mail address stands beside Email (its
 		// caption read Alternative Phone).
 		[Fact]

@@ -15,14 +15,16 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the business rules (010) name.
         Active,
         AnyOpen,
-        Bought,
-        Contact,
+        Contact = 24,
         NoType,
         SaleInvoiced,
         Unspecified,
         WonAutoClosed,
         OPEN = Open,
         WON = Won,
-        LOST = Lost
+        LOST = Lost,
+        // The rules' won status (BRTrade.SaveOpportunity), declared last so that Mono still names the
+        // value WON (the opportunity form's status tile shows the name).
+        Bought = Won
     }
 }
