@@ -233,6 +233,36 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The customer view's referral list: <Add New...>, the new method named name.
+		private static void AddNewReferral(Form form, string name)
+		{
+			PassengerQuoteBasics basics = AllControls(form).OfType<PassengerQuoteBasics>().Single();
+			WhileOpen<EditLookupExternalDialog>(() => Invoke(basics, "cboReferralMethod_AddNewSelected", basics, EventArgs.Empty), dialog =>
+			{
+				AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == "Name").Value = name;
+				Invoke(dialog, "OnFormAccept");
+			});
+		}
+
+		// A vehicle's Activities › Add activity › Finance application: the referral list's <Add New...> names a method that
+		// becomes the finance application's (the form compared a name of its own, which the customer view never raises).
+		[Fact]
+		public void FinanceApplicationReferralAddNewGivesItTheNewMethod()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, null, vehicle);
+			string name = "finance referral " + Guid.NewGuid().ToString("N");
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				sale = (DOSale)form.CurrentDataObject;
+				AddNewReferral(form, name);
+				form.Close();
+			}
+
+			Assert.Equal(name, new BFEnvironment(userContext).SelectLookupExternal(sale.ReferralMethodId).Name);
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()
@@ -285,12 +315,7 @@ namespace Dealership.Tests
 			using (var quote = new PassengerQuoteForm(userContext, sale))
 			{
 				quote.Show();
-				PassengerQuoteBasics basics = AllControls(quote).OfType<PassengerQuoteBasics>().Single();
-				WhileOpen<EditLookupExternalDialog>(() => Invoke(basics, "cboReferralMethod_AddNewSelected", basics, EventArgs.Empty), dialog =>
-				{
-					AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == "Name").Value = name;
-					Invoke(dialog, "OnFormAccept");
-				});
+				AddNewReferral(quote, name);
 
 				Assert.Equal(name, new BFEnvironment(userContext).SelectLookupExternal(sale.ReferralMethodId).Name);
 			}

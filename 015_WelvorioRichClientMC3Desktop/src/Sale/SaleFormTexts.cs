@@ -133,7 +133,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     }
 
     /// <summary>
-    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their callers show) and the commands it compares (Command…, each its own name, or the name the sale summary, the customer list, the vehicles or the product extras view it hosts raises for the same job). The resource file is not in the source.
+    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their callers show) and the commands it compares (Command…, each its own name, or the name the sale summary, the customer list (its referral list too), the vehicles, the product extras, the finance or the insurance view it hosts raises for the same job). The resource file is not in the source.
     /// </summary>
     internal static class ResourceStrings
     {
@@ -146,7 +146,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddExtra = "NewPassengerProductExtra";
         internal const string CommandAddInsurance = "CommandAddInsurance";
         internal const string CommandAddMotorcycle = "CommandAddMotorcycle";
-        internal const string CommandAddNewProductExtra = "CommandAddNewProductExtra";
+        internal const string CommandAddNewProductExtra = Welvorio.Utilities.Common.Constants.ViewCommands.LookupExternalAddLookupCommand;
         internal const string CommandAddNewProductExtraCompany = "CommandAddNewProductExtraCompany";
         internal const string CommandAddPassengerVehicle = "CommandAddPassengerVehicle";
         internal const string CommandAddPassengerVehicleSearch = "CommandAddPassengerVehicleSearch";
