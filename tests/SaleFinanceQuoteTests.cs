@@ -263,6 +263,55 @@ namespace Dealership.Tests
 			Assert.Equal(name, new BFEnvironment(userContext).SelectLookupExternal(sale.ReferralMethodId).Name);
 		}
 
+		// The finance view's company list: Add New, a company named name, then Finance Company Defaults; every question
+		// answered Yes and kept in shown. Returns the finance company the sale had in between.
+		private static Guid AddNewAndRemoveFinanceCompany(Form form, DOSale sale, string name, List<string> shown)
+		{
+			PassengerQuotePayments finance = AllControls(form).OfType<PassengerQuotePayments>().Single();
+			Timer answer = Answer(DialogResult.Yes, shown);
+			WhileOpen<CompanyForm>(() => Invoke(finance, "cmbCompany_AddNewSelected", finance, EventArgs.Empty), made =>
+			{
+				AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "companyNameTextBox").Value = name;
+				AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+			});
+			Guid financier = sale.SaleFinance.FinCompanyId;
+			Field<Button>(finance, "btnLoadFinanceCompanyDefaults").PerformClick();
+			answer.Stop();
+			return financier;
+		}
+
+		// A finance application (as a vehicle's Activities › Add activity › Finance application makes it) open on its
+		// second tab, the finance and insurance views.
+		private static PassengerFinanceAppForm OpenFinanceDetails(ApplicationUserContext userContext, DOSale sale)
+		{
+			var form = new PassengerFinanceAppForm(userContext, sale);
+			form.Show();
+			Field<TabControl>(form, "tabControl").SelectedTab = Field<TabPage>(form, "tabDetails");
+			return form;
+		}
+
+		// Finance application, second tab: the finance company list's Add New makes a company that the finance application
+		// offers as its finance company; Finance Company Defaults, answered Yes, takes it off (the form compared names of
+		// its own, which the finance view never raises).
+		[Fact]
+		public void FinanceApplicationFinanceCompanyAddNewAndRemove()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			string name = "finance financier " + Guid.NewGuid().ToString("N");
+			var shown = new List<string>();
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				sale = (DOSale)form.CurrentDataObject;
+				Guid financier = AddNewAndRemoveFinanceCompany(form, sale, name, shown);
+				form.Close();
+
+				Assert.Equal(name, new BFCompany(userContext).SelectContactBase(financier, true).Name);
+				Assert.Equal(new[] { name + " is already linked to this sale. Link it again?", "Remove the company from this sale?" }, shown);
+				Assert.Equal(Guid.Empty, sale.SaleFinance.FinCompanyId);
+			}
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()
@@ -334,16 +383,7 @@ namespace Dealership.Tests
 			{
 				quote.Show();
 				Field<TabControl>(quote, "tabMain").SelectedTab = Field<TabPage>(quote, "tabPageProducts");
-				PassengerQuotePayments finance = AllControls(quote).OfType<PassengerQuotePayments>().Single();
-				Timer answer = Answer(DialogResult.Yes, shown);
-				WhileOpen<CompanyForm>(() => Invoke(finance, "cmbCompany_AddNewSelected", finance, EventArgs.Empty), made =>
-				{
-					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "companyNameTextBox").Value = name;
-					AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
-				});
-				Guid financier = sale.SaleFinance.FinCompanyId;
-				Field<Button>(finance, "btnLoadFinanceCompanyDefaults").PerformClick();
-				answer.Stop();
+				Guid financier = AddNewAndRemoveFinanceCompany(quote, sale, name, shown);
 				quote.Close();
 
 				Assert.Equal(name, new BFCompany(userContext).SelectContactBase(financier, true).Name);

@@ -139,7 +139,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     {
         internal const string AccessUpdateRecordUserMessage = "You may view this sale but not change it.";
         internal const string CommandAddCommercialVehicle = "CommandAddCommercialVehicle";
-        internal const string CommandAddCompanyExisting = "CommandAddCompanyExisting";
+        internal const string CommandAddCompanyExisting = "CostEstSupplierChanged";
         internal const string CommandAddCompanyNew = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerCompanyAdd;
         internal const string CommandAddCustomerNew = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerContactAdd;
         internal const string CommandAddCustomers = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerFind;
@@ -147,7 +147,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddInsurance = "CommandAddInsurance";
         internal const string CommandAddMotorcycle = "CommandAddMotorcycle";
         internal const string CommandAddNewProductExtra = Welvorio.Utilities.Common.Constants.ViewCommands.LookupExternalAddLookupCommand;
-        internal const string CommandAddNewProductExtraCompany = "CommandAddNewProductExtraCompany";
+        internal const string CommandAddNewProductExtraCompany = "AppSelectCompanyBase";
         internal const string CommandAddPassengerVehicle = "CommandAddPassengerVehicle";
         internal const string CommandAddPassengerVehicleSearch = "CommandAddPassengerVehicleSearch";
         internal const string CommandAddPassengerVehicleSearchBlueprint = "CommandAddPassengerVehicleSearchBlueprint";
@@ -196,7 +196,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandNavigateResource = "CommandNavigateResource";
         internal const string CommandNotImplemented = "CommandNotImplemented";
         internal const string CommandRefreshFinance = "CommandRefreshFinance";
-        internal const string CommandRemoveCompanyExisting = "CommandRemoveCompanyExisting";
+        internal const string CommandRemoveCompanyExisting = "LoadFinanceCompanyDefaults";
         internal const string CommandRemoveGapProduct = "CommandRemoveGapProduct";
         internal const string CommandRemoveInsurance = "CommandRemoveInsurance";
         internal const string CommandRemoveProduct = "CommandRemoveProduct";
