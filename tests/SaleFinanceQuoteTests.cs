@@ -312,6 +312,48 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Finance application, second tab: the payment protection insurance's and the equity insurance's Edit open the
+		// product search and add the product picked there, and their Clear, answered Yes, takes it off again (the form
+		// compared names of its own, which the insurance view never raises).
+		[Fact]
+		public void FinanceApplicationInsuranceEditAddsAndClearRemoves()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			Func<ProductClass, DOProduct> product = productClass =>
+			{
+				DOProduct made = trade.CreateProduct(productClass, ProductSubClass.None);
+				made.Name = "Cover";
+				made.Reference = "finance cover " + Guid.NewGuid().ToString("N");
+				trade.SaveProduct(null, made);
+				return made;
+			};
+			DOProduct payment = product(ProductClass.Insurance);
+			DOProduct equity = product(ProductClass.Protection);
+			DOSale sale = trade.CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			var shown = new List<string>();
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				sale = (DOSale)form.CurrentDataObject;
+				var insurance = AllControls(form).OfType<PassengerQuoteProductInsurance>().Single();
+				Func<Guid[]> products = () => sale.SaleProducts.Cast<DOSaleProduct>().Select(saleProduct => saleProduct.ProductId).ToArray();
+				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, payment.Reference, payment.ProductId));
+				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuEquityInsuranceEditX").PerformClick, search => SearchAndPick(search, equity.Reference, equity.ProductId));
+				Guid[] added = products();
+				Timer answer = Answer(DialogResult.Yes, shown);
+				Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceClearX").PerformClick();
+				Field<ToolStripMenuItem>(insurance, "mnuEquityInsuranceClearX").PerformClick();
+				answer.Stop();
+				form.Close();
+
+				Assert.Contains(payment.ProductId, added);
+				Assert.Contains(equity.ProductId, added);
+				Assert.Equal(2, shown.Count);
+				Assert.DoesNotContain(payment.ProductId, products());
+				Assert.DoesNotContain(equity.ProductId, products());
+			}
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()

@@ -144,14 +144,14 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddCustomerNew = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerContactAdd;
         internal const string CommandAddCustomers = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerFind;
         internal const string CommandAddExtra = "NewPassengerProductExtra";
-        internal const string CommandAddInsurance = "CommandAddInsurance";
+        internal const string CommandAddInsurance = "PaymentInsuranceEdit";
         internal const string CommandAddMotorcycle = "CommandAddMotorcycle";
         internal const string CommandAddNewProductExtra = Welvorio.Utilities.Common.Constants.ViewCommands.LookupExternalAddLookupCommand;
         internal const string CommandAddNewProductExtraCompany = "AppSelectCompanyBase";
         internal const string CommandAddPassengerVehicle = "CommandAddPassengerVehicle";
         internal const string CommandAddPassengerVehicleSearch = "CommandAddPassengerVehicleSearch";
         internal const string CommandAddPassengerVehicleSearchBlueprint = "CommandAddPassengerVehicleSearchBlueprint";
-        internal const string CommandAddProduct = "CommandAddProduct";
+        internal const string CommandAddProduct = "EquityInsuranceEdit";
         internal const string CommandAddQuadricycle = "CommandAddQuadricycle";
         internal const string CommandAddSaleVehicle = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleAdd;
         internal const string CommandAddSceatec = "CommandAddSceatec";
@@ -198,8 +198,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandRefreshFinance = "CommandRefreshFinance";
         internal const string CommandRemoveCompanyExisting = "LoadFinanceCompanyDefaults";
         internal const string CommandRemoveGapProduct = "CommandRemoveGapProduct";
-        internal const string CommandRemoveInsurance = "CommandRemoveInsurance";
-        internal const string CommandRemoveProduct = "CommandRemoveProduct";
+        internal const string CommandRemoveInsurance = "PaymentInsuranceClear";
+        internal const string CommandRemoveProduct = "EquityInsuranceClear";
         internal const string CommandRemoveUnweightedFinanceProduct = "CommandRemoveUnweightedFinanceProduct";
         internal const string CommandRemoveWarrantyProduct = "CommandRemoveWarrantyProduct";
         internal const string CommandRemoveWeightedFinanceProduct = "CommandRemoveWeightedFinanceProduct";
