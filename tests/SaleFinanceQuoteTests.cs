@@ -354,6 +354,36 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The finance view's Initial Payment, 1000 typed: the summary's Unallocated line changes to the sale's balance.
+		private static void AssertPaymentChangesUnallocated(Form form, DOSale sale)
+		{
+			Func<string> unallocated = () =>
+			{
+				string[] lines = AllControls(AllControls(form).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
+				return lines[Array.IndexOf(lines, "Unallocated") + 1];
+			};
+			string before = unallocated();
+			Field<AppDecimalBox>(AllControls(form).OfType<PassengerQuotePayments>().Single(), "ndcPayment1Amount").Value = 1000m;
+
+			Assert.NotEqual(before, unallocated());
+			Assert.Equal(sale.SummaryBalanceUnallocated.ToString("N2"), unallocated());
+		}
+
+		// Finance application, second tab: a payment typed in the finance view changes the summary's Unallocated line (the
+		// form recalculated under a name of its own, which the finance view never raises).
+		[Fact]
+		public void FinanceApplicationPaymentChangesTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				sale = (DOSale)form.CurrentDataObject;
+				AssertPaymentChangesUnallocated(form, sale);
+				form.Close();
+			}
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()
@@ -519,16 +549,7 @@ namespace Dealership.Tests
 			using (var quote = new PassengerQuoteForm(userContext, sale))
 			{
 				quote.Show();
-				Func<string> unallocated = () =>
-				{
-					string[] lines = AllControls(AllControls(quote).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
-					return lines[Array.IndexOf(lines, "Unallocated") + 1];
-				};
-				string before = unallocated();
-				Field<AppDecimalBox>(AllControls(quote).OfType<PassengerQuotePayments>().Single(), "ndcPayment1Amount").Value = 1000m;
-
-				Assert.NotEqual(before, unallocated());
-				Assert.Equal(sale.SummaryBalanceUnallocated.ToString("N2"), unallocated());
+				AssertPaymentChangesUnallocated(quote, sale);
 				quote.Close();
 			}
 		}

@@ -159,7 +159,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddUnweightedFinanceProduct = "CommandAddUnweightedFinanceProduct";
         internal const string CommandAddVehiclePart = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleRemove;
         internal const string CommandAddWeightedFinanceProduct = "CommandAddWeightedFinanceProduct";
-        internal const string CommandCalculateInsurance = "CommandCalculateInsurance";
+        internal const string CommandCalculateInsurance = "PropertyChanged";
         internal const string CommandCaptionDorsaFenApproved = "Approved";
         internal const string CommandCaptionDorsaFenConnect = "Connect";
         internal const string CommandCaptionDorsaFenContact = "For the customer";
