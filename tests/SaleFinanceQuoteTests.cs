@@ -384,6 +384,24 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A vehicle's Activities › Add activity › Finance application: the summary's Taxes list, changed, gives the summary its
+		// tax mode (the summary mode's command reached no branch of the form).
+		[Fact]
+		public void FinanceApplicationTaxesChangeTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				PassengerSaleSummaryMode mode = AllControls(form).OfType<PassengerSaleSummaryMode>().Single();
+				AppComboBox taxes = Field<AppComboBox>(mode, "cboSummaryMode");
+				taxes.SelectedIndex = taxes.SelectedIndex == 0 ? 1 : 0;
+
+				Assert.Equal(mode.SelectedTaxStatusEnum, AllControls(form).OfType<PassengerSaleSummary>().Single().SelectedTaxStatusEnum);
+				form.Close();
+			}
+		}
+
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()
