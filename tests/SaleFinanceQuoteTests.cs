@@ -262,6 +262,170 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The customer view's referral list: <Add New...>, the new method named name.
+		private static void AddNewReferral(Form form, string name)
+		{
+			PassengerQuoteBasics basics = AllControls(form).OfType<PassengerQuoteBasics>().Single();
+			WhileOpen<EditLookupExternalDialog>(() => Invoke(basics, "cboReferralMethod_AddNewSelected", basics, EventArgs.Empty), dialog =>
+			{
+				AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == "Name").Value = name;
+				Invoke(dialog, "OnFormAccept");
+			});
+		}
+
+		// A vehicle's Activities › Add activity › Finance application: the referral list's <Add New...> names a method that
+		// becomes the finance application's (the form compared a name of its own, which the customer view never raises).
+		[Fact]
+		public void FinanceApplicationReferralAddNewGivesItTheNewMethod()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, null, vehicle);
+			string name = "finance referral " + Guid.NewGuid().ToString("N");
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				sale = (DOSale)form.CurrentDataObject;
+				AddNewReferral(form, name);
+				form.Close();
+			}
+
+			Assert.Equal(name, new BFEnvironment(userContext).SelectLookupExternal(sale.ReferralMethodId).Name);
+		}
+
+		// The finance view's company list: Add New, a company named name, then Finance Company Defaults; every question
+		// answered Yes and kept in shown. Returns the finance company the sale had in between.
+		private static Guid AddNewAndRemoveFinanceCompany(Form form, DOSale sale, string name, List<string> shown)
+		{
+			PassengerQuotePayments finance = AllControls(form).OfType<PassengerQuotePayments>().Single();
+			Timer answer = Answer(DialogResult.Yes, shown);
+			WhileOpen<CompanyForm>(() => Invoke(finance, "cmbCompany_AddNewSelected", finance, EventArgs.Empty), made =>
+			{
+				AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "companyNameTextBox").Value = name;
+				AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+			});
+			Guid financier = sale.SaleFinance.FinCompanyId;
+			Field<Button>(finance, "btnLoadFinanceCompanyDefaults").PerformClick();
+			answer.Stop();
+			return financier;
+		}
+
+		// A finance application (as a vehicle's Activities › Add activity › Finance application makes it) open on its
+		// second tab, the finance and insurance views.
+		private static PassengerFinanceAppForm OpenFinanceDetails(ApplicationUserContext userContext, DOSale sale)
+		{
+			var form = new PassengerFinanceAppForm(userContext, sale);
+			form.Show();
+			Field<TabControl>(form, "tabControl").SelectedTab = Field<TabPage>(form, "tabDetails");
+			return form;
+		}
+
+		// Finance application, second tab: the finance company list's Add New makes a company that the finance application
+		// offers as its finance company; Finance Company Defaults, answered Yes, takes it off (the form compared names of
+		// its own, which the finance view never raises).
+		[Fact]
+		public void FinanceApplicationFinanceCompanyAddNewAndRemove()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			string name = "finance financier " + Guid.NewGuid().ToString("N");
+			var shown = new List<string>();
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				sale = (DOSale)form.CurrentDataObject;
+				Guid financier = AddNewAndRemoveFinanceCompany(form, sale, name, shown);
+				form.Close();
+
+				Assert.Equal(name, new BFCompany(userContext).SelectContactBase(financier, true).Name);
+				Assert.Equal(new[] { name + " is already linked to this sale. Link it again?", "Remove the company from this sale?" }, shown);
+				Assert.Equal(Guid.Empty, sale.SaleFinance.FinCompanyId);
+			}
+		}
+
+		// Finance application, second tab: the payment protection insurance's and the equity insurance's Edit open the
+		// product search and add the product picked there, and their Clear, answered Yes, takes it off again (the form
+		// compared names of its own, which the insurance view never raises).
+		[Fact]
+		public void FinanceApplicationInsuranceEditAddsAndClearRemoves()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			Func<ProductClass, DOProduct> product = productClass =>
+			{
+				DOProduct made = trade.CreateProduct(productClass, ProductSubClass.None);
+				made.Name = "Cover";
+				made.Reference = "finance cover " + Guid.NewGuid().ToString("N");
+				trade.SaveProduct(null, made);
+				return made;
+			};
+			DOProduct payment = product(ProductClass.Insurance);
+			DOProduct equity = product(ProductClass.Protection);
+			DOSale sale = trade.CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			var shown = new List<string>();
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				sale = (DOSale)form.CurrentDataObject;
+				var insurance = AllControls(form).OfType<PassengerQuoteProductInsurance>().Single();
+				Func<Guid[]> products = () => sale.SaleProducts.Cast<DOSaleProduct>().Select(saleProduct => saleProduct.ProductId).ToArray();
+				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, payment.Reference, payment.ProductId));
+				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuEquityInsuranceEditX").PerformClick, search => SearchAndPick(search, equity.Reference, equity.ProductId));
+				Guid[] added = products();
+				Timer answer = Answer(DialogResult.Yes, shown);
+				Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceClearX").PerformClick();
+				Field<ToolStripMenuItem>(insurance, "mnuEquityInsuranceClearX").PerformClick();
+				answer.Stop();
+				form.Close();
+
+				Assert.Contains(payment.ProductId, added);
+				Assert.Contains(equity.ProductId, added);
+				Assert.Equal(2, shown.Count);
+				Assert.DoesNotContain(payment.ProductId, products());
+				Assert.DoesNotContain(equity.ProductId, products());
+			}
+		}
+
+		// The finance view's Initial Payment, 1000 typed: the summary's Unallocated line changes to the sale's balance.
+		private static void AssertPaymentChangesUnallocated(Form form, DOSale sale)
+		{
+			Func<string> unallocated = () => SummaryLine(form, "Unallocated");
+			string before = unallocated();
+			Field<AppDecimalBox>(AllControls(form).OfType<PassengerQuotePayments>().Single(), "ndcPayment1Amount").Value = 1000m;
+
+			Assert.NotEqual(before, unallocated());
+			Assert.Equal(sale.SummaryBalanceUnallocated.ToString("N2"), unallocated());
+		}
+
+		// Finance application, second tab: a payment typed in the finance view changes the summary's Unallocated line (the
+		// form recalculated under a name of its own, which the finance view never raises).
+		[Fact]
+		public void FinanceApplicationPaymentChangesTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				sale = (DOSale)form.CurrentDataObject;
+				AssertPaymentChangesUnallocated(form, sale);
+				form.Close();
+			}
+		}
+
+		// A vehicle's Activities › Add activity › Finance application: the summary's Taxes list, changed, gives the summary its
+		// tax mode (the summary mode's command reached no branch of the form).
+		[Fact]
+		public void FinanceApplicationTaxesChangeTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				PassengerSaleSummaryMode mode = AllControls(form).OfType<PassengerSaleSummaryMode>().Single();
+				AppComboBox taxes = Field<AppComboBox>(mode, "cboSummaryMode");
+				taxes.SelectedIndex = taxes.SelectedIndex == 0 ? 1 : 0;
+
+				Assert.Equal(mode.SelectedTaxStatusEnum, AllControls(form).OfType<PassengerSaleSummary>().Single().SelectedTaxStatusEnum);
+				form.Close();
+			}
+		}
 		// A contact's Deliver proposal: the quote's vehicle menu item Add Vehicle opens the vehicle picker.
 		[Fact]
 		public void QuoteVehicleMenuAddVehicleOpensThePicker()
@@ -314,12 +478,7 @@ namespace Dealership.Tests
 			using (var quote = new PassengerQuoteForm(userContext, sale))
 			{
 				quote.Show();
-				PassengerQuoteBasics basics = AllControls(quote).OfType<PassengerQuoteBasics>().Single();
-				WhileOpen<EditLookupExternalDialog>(() => Invoke(basics, "cboReferralMethod_AddNewSelected", basics, EventArgs.Empty), dialog =>
-				{
-					AllControls(dialog).OfType<AppTextBox>().First(text => text.Name == "Name").Value = name;
-					Invoke(dialog, "OnFormAccept");
-				});
+				AddNewReferral(quote, name);
 
 				Assert.Equal(name, new BFEnvironment(userContext).SelectLookupExternal(sale.ReferralMethodId).Name);
 			}
@@ -338,16 +497,7 @@ namespace Dealership.Tests
 			{
 				quote.Show();
 				Field<TabControl>(quote, "tabMain").SelectedTab = Field<TabPage>(quote, "tabPageProducts");
-				PassengerQuotePayments finance = AllControls(quote).OfType<PassengerQuotePayments>().Single();
-				Timer answer = Answer(DialogResult.Yes, shown);
-				WhileOpen<CompanyForm>(() => Invoke(finance, "cmbCompany_AddNewSelected", finance, EventArgs.Empty), made =>
-				{
-					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "companyNameTextBox").Value = name;
-					AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
-				});
-				Guid financier = sale.SaleFinance.FinCompanyId;
-				Field<Button>(finance, "btnLoadFinanceCompanyDefaults").PerformClick();
-				answer.Stop();
+				Guid financier = AddNewAndRemoveFinanceCompany(quote, sale, name, shown);
 				quote.Close();
 
 				Assert.Equal(name, new BFCompany(userContext).SelectContactBase(financier, true).Name);
@@ -432,10 +582,10 @@ namespace Dealership.Tests
 			}
 		}
 
-		// The amount the quote's summary shows on the line of a caption.
-		private static string SummaryLine(PassengerQuoteForm quote, string caption)
+		// The amount the summary of a quote or finance application shows on the line of a caption.
+		private static string SummaryLine(Form form, string caption)
 		{
-			string[] lines = AllControls(AllControls(quote).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
+			string[] lines = AllControls(AllControls(form).OfType<PassengerSaleSummary>().Single()).Select(label => label.Text).ToArray();
 			return lines[Array.IndexOf(lines, caption) + 1];
 		}
 
@@ -448,12 +598,7 @@ namespace Dealership.Tests
 			using (var quote = new PassengerQuoteForm(userContext, sale))
 			{
 				quote.Show();
-				Func<string> unallocated = () => SummaryLine(quote, "Unallocated");
-				string before = unallocated();
-				Field<AppDecimalBox>(AllControls(quote).OfType<PassengerQuotePayments>().Single(), "ndcPayment1Amount").Value = 1000m;
-
-				Assert.NotEqual(before, unallocated());
-				Assert.Equal(sale.SummaryBalanceUnallocated.ToString("N2"), unallocated());
+				AssertPaymentChangesUnallocated(quote, sale);
 				quote.Close();
 			}
 		}

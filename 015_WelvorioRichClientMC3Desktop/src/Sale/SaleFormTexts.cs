@@ -133,25 +133,25 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     }
 
     /// <summary>
-    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their callers show) and the commands it compares (Command…, each its own name, or the name the sale summary, the customer list, the vehicles or the product extras view it hosts raises for the same job). The resource file is not in the source.
+    /// Texts and commands of the finance application form (PassengerFinanceAppForm): its texts (what their callers show) and the commands it compares (Command…, each its own name, or the name the sale summary, the customer list (its referral list too), the vehicles, the product extras, the finance or the insurance view it hosts raises for the same job). The resource file is not in the source.
     /// </summary>
     internal static class ResourceStrings
     {
         internal const string AccessUpdateRecordUserMessage = "You may view this sale but not change it.";
         internal const string CommandAddCommercialVehicle = "CommandAddCommercialVehicle";
-        internal const string CommandAddCompanyExisting = "CommandAddCompanyExisting";
+        internal const string CommandAddCompanyExisting = "CostEstSupplierChanged";
         internal const string CommandAddCompanyNew = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerCompanyAdd;
         internal const string CommandAddCustomerNew = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerContactAdd;
         internal const string CommandAddCustomers = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerFind;
         internal const string CommandAddExtra = "NewPassengerProductExtra";
-        internal const string CommandAddInsurance = "CommandAddInsurance";
+        internal const string CommandAddInsurance = "PaymentInsuranceEdit";
         internal const string CommandAddMotorcycle = "CommandAddMotorcycle";
-        internal const string CommandAddNewProductExtra = "CommandAddNewProductExtra";
-        internal const string CommandAddNewProductExtraCompany = "CommandAddNewProductExtraCompany";
+        internal const string CommandAddNewProductExtra = Welvorio.Utilities.Common.Constants.ViewCommands.LookupExternalAddLookupCommand;
+        internal const string CommandAddNewProductExtraCompany = "AppSelectCompanyBase";
         internal const string CommandAddPassengerVehicle = "CommandAddPassengerVehicle";
         internal const string CommandAddPassengerVehicleSearch = "CommandAddPassengerVehicleSearch";
         internal const string CommandAddPassengerVehicleSearchBlueprint = "CommandAddPassengerVehicleSearchBlueprint";
-        internal const string CommandAddProduct = "CommandAddProduct";
+        internal const string CommandAddProduct = "EquityInsuranceEdit";
         internal const string CommandAddQuadricycle = "CommandAddQuadricycle";
         internal const string CommandAddSaleVehicle = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleAdd;
         internal const string CommandAddSceatec = "CommandAddSceatec";
@@ -159,7 +159,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddUnweightedFinanceProduct = "CommandAddUnweightedFinanceProduct";
         internal const string CommandAddVehiclePart = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleRemove;
         internal const string CommandAddWeightedFinanceProduct = "CommandAddWeightedFinanceProduct";
-        internal const string CommandCalculateInsurance = "CommandCalculateInsurance";
+        internal const string CommandCalculateInsurance = "PropertyChanged";
         internal const string CommandCaptionDorsaFenApproved = "Approved";
         internal const string CommandCaptionDorsaFenConnect = "Connect";
         internal const string CommandCaptionDorsaFenContact = "For the customer";
@@ -196,10 +196,10 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandNavigateResource = "CommandNavigateResource";
         internal const string CommandNotImplemented = "CommandNotImplemented";
         internal const string CommandRefreshFinance = "CommandRefreshFinance";
-        internal const string CommandRemoveCompanyExisting = "CommandRemoveCompanyExisting";
+        internal const string CommandRemoveCompanyExisting = "LoadFinanceCompanyDefaults";
         internal const string CommandRemoveGapProduct = "CommandRemoveGapProduct";
-        internal const string CommandRemoveInsurance = "CommandRemoveInsurance";
-        internal const string CommandRemoveProduct = "CommandRemoveProduct";
+        internal const string CommandRemoveInsurance = "PaymentInsuranceClear";
+        internal const string CommandRemoveProduct = "EquityInsuranceClear";
         internal const string CommandRemoveUnweightedFinanceProduct = "CommandRemoveUnweightedFinanceProduct";
         internal const string CommandRemoveWarrantyProduct = "CommandRemoveWarrantyProduct";
         internal const string CommandRemoveWeightedFinanceProduct = "CommandRemoveWeightedFinanceProduct";
