@@ -527,6 +527,35 @@ namespace Dealership.Tests
 			Assert.True(formOpened);
 		}
 
+		// A contact's Deliver proposal: the toolbar's Report, Finance Application and Sale items and the bottom
+		// button read captions, not their constants' names; Report opens the report viewer, and the two
+		// transfers of the unsaved quote ask to save it first.
+		[Fact]
+		public void QuoteToolbarItemsReadCaptionsAndReachTheirBranches()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			var shown = new List<string>();
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				ToolStrip tool = Field<ToolStrip>(quote, "mainTool");
+				ToolStripItem[] items = new[] { Welvorio.RichClient.MC3Desktop.Constants.CommandQuoteReport, Welvorio.RichClient.MC3Desktop.Constants.CommandSaleFinanceApplicationQuickQuote, Welvorio.RichClient.MC3Desktop.Constants.CommandSaleOpen }.Select(name => tool.Items[name]).ToArray();
+				Assert.All(items.Select(item => item.Text).Concat(Field<Panel>(quote, "pnlBottom").Controls.OfType<AppButton>().Select(button => button.Caption)), text => Assert.DoesNotContain("Command", text));
+
+				items[0].PerformClick();
+				var viewer = quote.OwnedForms.OfType<Welvorio.RichClient.MC3Controls.View.Report.ReportForm>().Single();
+				viewer.Dispose();
+				using (Timer answer = Answer(DialogResult.OK, shown))
+				{
+					items[1].PerformClick();
+					items[2].PerformClick();
+				}
+			}
+
+			Assert.Equal(new[] { Welvorio.RichClient.MC3Desktop.Constants.MessageCertegyDMSNeedsSaved, Welvorio.RichClient.MC3Desktop.Constants.MessageCertegyDMSNeedsSaved }, shown);
+		}
+
 		// Contacts tab: the row menu of an inactive contact offers Activate in Deactivate's place.
 		[Fact]
 		public void ContactsRowMenuReadsActivateForAnInactiveContact()

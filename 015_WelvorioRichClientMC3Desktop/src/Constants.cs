@@ -4,7 +4,7 @@ namespace Welvorio.RichClient.MC3Desktop
 {
     /// <summary>
     /// Holder of the desktop's command names (the values of 014's ViewCommands where it has the
-    /// command, so that a view's command meets Home's branch; else each its own name) and texts
+    /// command, so that a view's command meets Home's branch; a tool item's, its caption; else each its own name) and texts
     /// (what their callers show). Shadows 011's Constants for this part.
     /// </summary>
     public static class Constants
@@ -100,8 +100,9 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandOpportunityNewPassengerFinanceApp = ViewCommands.OpportunityFinanceAppAdd;
         public const string CommandOpportunityNewPassengerInvoice = ViewCommands.OpportunitySaleAdd;
         public const string CommandOpportunityNewPassengerQuote = ViewCommands.OpportunityQuoteAdd;
-        public const string CommandQuoteReport = "CommandQuoteReport";
-        public const string CommandQuoteSave = "CommandQuoteSave";
+        // The quote's tool items and menu (PassengerQuoteForm) show these as captions and raise them as commands.
+        public const string CommandQuoteReport = "Report";
+        public const string CommandQuoteSave = "Save";
         public const string CommandReportBuyAtGateAgreement = ViewCommands.ReportBuyAtGateAgreement;
         public const string CommandReportCin = ViewCommands.ReportCIN;
         public const string CommandReportConsumerFinanceInfo = ViewCommands.ReportVehicleFinancialDetails;
@@ -117,8 +118,9 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CommandReportTelvaRexVehicle = ViewCommands.ReportTelvaRexVehicleReport;
         public const string CommandReportVosa = ViewCommands.ReportVOSA;
         public const string CommandSaleCompanyDelete = "LoadFinanceCompanyDefaults";
-        public const string CommandSaleFinanceApplicationQuickQuote = "CommandSaleFinanceApplicationQuickQuote";
-        public const string CommandSaleOpen = "CommandSaleOpen";
+        // The quote's transfer items, their captions, matched by prefix: no command of the quote's views starts with them ("Sale" would: SaleCommunication).
+        public const string CommandSaleFinanceApplicationQuickQuote = "Finance Application";
+        public const string CommandSaleOpen = "Open Sale";
         public const string CommandSaleProductCatalogCreate = "CommandSaleProductCatalogCreate";
         public const string CommandSaleProductCatalogInternalDelete = "CommandSaleProductCatalogInternalDelete";
         // The quote extras view's Edit and New (012 SaleCommand.EditPassengerProductExtra, NewPassengerProductExtra).
