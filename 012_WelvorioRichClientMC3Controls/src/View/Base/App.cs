@@ -718,7 +718,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         public void InsertItem(int index, DOBase dataObject)
         {
+            int selectedIndex = this.m_comboBox.SelectedIndex;
             this.m_comboBox.Items.Insert(index, dataObject);
+            // Mono keeps the selected index, so the item now there is selected but the old text stays.
+            if (index <= selectedIndex)
+                this.m_comboBox.Text = this.m_comboBox.GetItemText(this.m_comboBox.SelectedItem);
         }
 
         public void RemoveItemAt(int index)
