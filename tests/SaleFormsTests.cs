@@ -128,6 +128,28 @@ namespace Dealership.Tests
 			Assert.Equal(37.50m, saleProduct.PurAmount);
 		}
 
+		// Sale › Products, the Insurance company list's <Add New...>: the company form opens on a new insurance
+		// supplier, and its OK makes it the sale's insurance company (the form waited for a command the view never raised).
+		[Fact]
+		public void InsuranceCompanyAddNewMakesTheSalesInsuranceCompany()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
+			string name = "h8 insurer " + Guid.NewGuid().ToString("N");
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				var view = TestState.AllControls(form).OfType<Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleProducts>().Single();
+				ComboBox list = TestState.AllControls(TestState.Field<AppComboBox>(view, "appComboBoxInsuranceCompany")).OfType<ComboBox>().Single();
+				TestState.WhileOpen<Welvorio.RichClient.MC3Desktop.Contact.CompanyForm>(() => list.SelectedItem = list.Items.Cast<object>().Single(item => item.ToString() == "<Add New...>"), company =>
+				{
+					TestState.AllControls(company).OfType<AppTextBox>().Single(box => box.Name == "companyNameTextBox").Value = name;
+					((Button)company.AcceptButton).PerformClick();
+				});
+			}
+			Assert.Equal(name, new BFCompany(userContext).SelectContactBase(sale.InsCompanyId, false)?.Name);
+		}
+
 		// The product search offers the class asked for (issue 61): ProductClass.None, the sale's Products tab's,
 		// gives the general products, not a product of another class with the same word nor the none product
 		// (empty id); the add-on class its add-on. A word of the description, which the rows show, finds it too (issue 64).

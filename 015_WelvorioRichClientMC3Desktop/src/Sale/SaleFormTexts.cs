@@ -57,7 +57,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdGapNew = "EquityInsuranceEdit";
         internal const string LauCmdGapRemove = "EquityInsuranceClear";
         internal const string LauCmdHomeInvoke = "LauCmdHomeInvoke";
-        internal const string LauCmdInsuranceCompanyNew = "LauCmdInsuranceCompanyNew";
+        // The products view (012 PassengerSaleProducts) raises this for its Insurance company list's <Add New...>.
+        internal const string LauCmdInsuranceCompanyNew = "Supplier new short name";
         internal const string LauCmdPaymentInsuranceNew = "PaymentInsuranceEdit";
         internal const string LauCmdPaymentInsuranceRemove = "PaymentInsuranceClear";
         internal const string LauCmdPurchaseVehicleAgricultural = "LauCmdPurchaseVehicleAgricultural";
