@@ -150,6 +150,29 @@ namespace Dealership.Tests
 			Assert.Equal(new[] { "Autobase Configuration Sync", "Configuration has been synchronized successfully." }, shown);
 		}
 
+		// Configure Autobase Listings (the Autobase dialog's Visibility Update...) lists the seeded packages of
+		// featured and super featured listings, each a number of listings; the one chosen, confirmed, is added
+		// to the dealership's super featured limit on OK. Both lists were empty (no PribeLiaPackageType or
+		// PribeLiaPremiumType rows), so no listing could be added.
+		[Fact]
+		public void AutobaseListingDialogListsPackagesAndAddsTheChosenOne()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			DOContactExtDealership dealership = AutobaseDealership(userContext, false).ContactExtDealership;
+			using (Answer(DialogResult.Yes, new List<string>()))
+			using (var form = new ContactExtensionDealershipAutobaseListingConfigForm(userContext, dealership, PribeLiaProductType.TMSuperFeatured))
+			{
+				var view = AllControls(form).OfType<ContactExtensionDealershipAutobaseListingConfig>().Single();
+				AppComboBox featured = Field<AppComboBox>(view, "cbAutobaseFeaturedlimit");
+				AppComboBox superFeatured = Field<AppComboBox>(view, "cbAutobaseSuperfeaturedLimit");
+				Assert.Contains(Enumerable.Range(0, featured.CountItems()).Select(featured.GetItem), item => item.Id != Guid.Empty);
+				var package = Enumerable.Range(0, superFeatured.CountItems()).Select(superFeatured.GetItem).Cast<DOLookupExternal>().First(item => item.Id != Guid.Empty);
+				superFeatured.SelectedGuid = package.Id;
+				form.Save();
+				Assert.Equal(int.Parse(package.Code), dealership.TMProductSuperFeaturedLimit);
+			}
+		}
+
 		// Advert inbox (Home's advert inbox command): a saved advert of a publication is found by its name
 		// under that publication.
 		[Fact]
