@@ -173,6 +173,25 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Purchase Autobase Package (the Autobase dialog's Package Update...) lists only the packages an Autobase
+		// product sells, and OK buys each at the PribeLia stand-in; it listed AutoConnect, Dealer and
+		// PremiumDealer too, whose OK said "No Autobase product sells this package".
+		[Fact]
+		public void AutobasePurchaseListsOnlyThePackagesItBuys()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			using (var form = new ContactExtensionDealershipAutobasePurchaseForm(userContext, AutobaseDealership(userContext, false).ContactExtDealership))
+			{
+				ComboBox packages = Field<ComboBox>(form, "packageComboBox");
+				Assert.Equal(new object[] { PribeLiaPackageType.Basic, PribeLiaPackageType.Torque, PribeLiaPackageType.Turbo }, packages.Items.Cast<object>());
+				for (int i = 0; i < packages.Items.Count; i++)
+				{
+					packages.SelectedIndex = i;
+					form.Save();
+				}
+			}
+		}
+
 		// Advert inbox (Home's advert inbox command): a saved advert of a publication is found by its name
 		// under that publication.
 		[Fact]

@@ -52,18 +52,14 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// Buys the package's product for the dealer: one, with no end date.
+		/// Buys the package's product (the PribeLiaProductType named after it with _Package: Basic_Package
+		/// for Basic) for the dealer: one, with no end date.
 		/// </summary>
 		public void UpgradeAutobasePackage(DOContactExtDealership dealership, PribeLiaPackageType package)
 		{
 			PribeLiaProductType product;
-			switch (package)
-			{
-				case PribeLiaPackageType.Basic: product = PribeLiaProductType.Basic_Package; break;
-				case PribeLiaPackageType.Torque: product = PribeLiaProductType.Torque_Package; break;
-				case PribeLiaPackageType.Turbo: product = PribeLiaProductType.Turbo_Package; break;
-				default: throw new ArgumentOutOfRangeException("package", package, "No Autobase product sells this package.");
-			}
+			if (!Enum.TryParse(package + "_Package", out product))
+				throw new ArgumentOutOfRangeException("package", package, "No Autobase product sells this package.");
 			UpgradeAutobasePackage(dealership, product, PribeLiaPackageLengthType.Perpetual, 1);
 		}
 

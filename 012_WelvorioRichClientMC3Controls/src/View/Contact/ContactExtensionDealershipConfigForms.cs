@@ -183,9 +183,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         {
             this.dealership = contactExtDealership;
             this.packageComboBox = packages;
+            // The packages an Autobase product sells (a PribeLiaProductType named after the package
+            // with _Package), as UpgradeAutobasePackage buys them.
             foreach (PribeLiaPackageType package in Enum.GetValues(typeof(PribeLiaPackageType)))
             {
-                if (package > PribeLiaPackageType.None)
+                if (Enum.IsDefined(typeof(PribeLiaProductType), package + "_Package"))
                     packages.Items.Add(package);
             }
             packages.SelectedIndex = 0;
