@@ -130,6 +130,26 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Basics' Find Customer: the picked contact's physical city (its contact form's City) shows under Physical City.
+		[Fact]
+		public void FindCustomerShowsThePickedContactsPhysicalCity()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var city = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.City, Name = "Auckland " + Guid.NewGuid().ToString("N"), Active = true };
+			SaleTabsTests.Database().Save(null, city);
+			var person = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = customer.ParentId, FirstName = "Aroha" + Guid.NewGuid().ToString("N"), Name = "i85 customer", PhysicalCityId = city.LookupExternalId, Active = true };
+			SaleTabsTests.Database().Save(null, person);
+			TestState.InvalidateCaches();
+			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				TestState.WhileOpen<ContactSearchDialog>(() => TestState.Invoke(form, "CreateSaleCustomers", sale), search => TestState.SearchAndPick(search, person.FirstName, person.ContactId));
+			}
+
+			Assert.Equal(city.Name, ((DOSaleCustomer)sale.SaleCustomers[0]).CustomerPhysicalAddressCityCaption);
+		}
+
 		// Basics' Find Customer: a customer as the sale's New Person makes it (ContactType.Customer) is found
 		// again by its first name (the search asked for Home's private and business contacts only).
 		[Fact]
