@@ -12,7 +12,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string CMD_SALE_ADD_PAYMENT = "CMD_SALE_ADD_PAYMENT";
         public const string CMD_SALE_VIEW = "CMD_SALE_VIEW";
         public const string CMD_VEHICLE_VIEW = "CMD_VEHICLE_VIEW";
-        public const string CMD_WORKSPACE_SELECTION_CHANGED = "CMD_WORKSPACE_SELECTION_CHANGED";
+        public const string CMD_WORKSPACE_SELECTION_CHANGED = "Bind_Summary";
         public const string ERROR_T = "Error";
         public const string FC_QUICK_ERROR_URL_VALIDATE = "The finance provider's link is not valid.";
         public const string FC_QUICK_FORM_HD_TITLE_BEG = "Finance ";

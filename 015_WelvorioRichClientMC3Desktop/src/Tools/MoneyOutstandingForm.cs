@@ -198,8 +198,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 			}
 			else if (eventArgs.Command == StringTokens.CMD_WORKSPACE_SELECTION_CHANGED)
 			{
-				// Sum of FinanceOutstanding over the selected rows. An empty selection shows 0.
-				// Two rows owing 100 and 250.75 show 350.75.
+				// Sum of FinanceOutstanding over the rows the list shows (its Bind_Summary). An empty
+				// list shows 0. Two rows owing 100 and 250.75 show 350.75.
 				decimal count = 0;
 
 				foreach (DOSaleResult saleResult in eventArgs.DataObjects)
