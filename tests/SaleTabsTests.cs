@@ -324,5 +324,23 @@ namespace Dealership.Tests
 				}
 			});
 		}
+
+		// Money outstanding: the total beside Close is an amount in two decimals, as the lists show amounts (it read
+		// the database's four places, "Outstanding: 11500.0000").
+		[Fact]
+		public void MoneyOutstandingTotalShowsTwoDecimals()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				SaleOfVehicle(userContext, dealershipId, SaleVehicleType.Sale, 11500.5m, 1500m, out DOVehicle vehicle);
+
+				using (var form = new Welvorio.RichClient.MC3Desktop.Tools.MoneyOutstandingForm(userContext, userContext.OwnerContact))
+				{
+					form.Show();
+					Assert.Equal("Outstanding: " + 11500.5m.ToString("N2"), Field<AppLabel>(form, "ctlOutstandingTotal").Caption);
+					form.Close();
+				}
+			});
+		}
 	}
 }

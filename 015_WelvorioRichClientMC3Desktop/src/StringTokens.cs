@@ -22,7 +22,7 @@ namespace Welvorio.RichClient.MC3Desktop
         public const string FC_QUICK_LOOKUP_EXTERNAL_DESC = "Open this link in your browser:";
         public const string FC_QUICK_LOOKUP_EXTERNAL_NAME = "Finance application link";
         public const string MONEY_OUTSTANDING_FORM_CAPTION = "Money outstanding";
-        public const string MONEY_OUTSTANDING_FORM_OUTSTANDING = "Outstanding: {0}";
+        public const string MONEY_OUTSTANDING_FORM_OUTSTANDING = "Outstanding: {0:N2}";
         public const string MONEY_OUTSTANDING_FORM_REF = "Money outstanding form ref";
         public const string MONEY_OUTSTANDING_FORM_WARN = "Mark the {0} selected payments as received?";
         public const string MY_TASKS_FORM_CAPTION = "My tasks";
