@@ -410,5 +410,17 @@ namespace Dealership.Tests
                 Assert.Equal("Sections", Field<Control>(form, "SectionNamesOnLoginCheckBox").Parent.Text);
             }
         }
+
+        // User preferences: the sections group's description, above its Reset, tells what that Reset
+        // does (it read "Logout"; the form has no logout).
+        [Fact]
+        public void UserPreferencesSectionsDescriptionTellsWhatResetDoes()
+        {
+            ApplicationUserContext context = LogInAdministrator("Preferences");
+            using (var form = new UserPreferencesForm(context, context.OwnerContact))
+            {
+                Assert.Contains("sections", Field<AppLabel>(form, "SectionsDescriptionLabel").Caption);
+            }
+        }
     }
 }

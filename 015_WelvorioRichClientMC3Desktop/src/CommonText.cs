@@ -27,7 +27,7 @@ namespace Welvorio.RichClient.MC3Desktop
         internal static string FormName => "UserPreferencesForm";
         internal static string FormPanelModule => "FormPanel";
         internal static string ItalicFontDisplay => ", italic";
-        internal static string LogoutButtonCaption => "Logout";
+        internal static string LogoutButtonCaption => "Reset puts the sections back to their default layout.";
         internal static string LogoutButtonName => "SectionsDescriptionLabel";
         internal static string ResetButtonCaption => "Reset";
         internal static string ResetButtonName => "ResetButton";
