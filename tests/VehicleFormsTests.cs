@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Cryptography;
@@ -158,6 +159,40 @@ namespace Dealership.Tests
 
                 Assert.Equal(person.ContactId, party.SelectedGuid);
             }
+        }
+
+        /// <summary>
+        /// An expense's Advanced tab, Create internal cost ticked on an expense already on a sales invoice item: the box
+        /// refusing it reads its sentence as its text under the title Warning (the two were passed crossed).
+        /// </summary>
+        [Fact]
+        public void RecurringCostRefusedOnAnInvoicedExpenseSaysSoUnderWarning()
+        {
+            ApplicationUserContext userContext = TestState.LogInAdministrator("Recur");
+            var bfVehicle = new BFVehicle(userContext);
+            DOVehicleExp expense = bfVehicle.CreateVehicleExpense(bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId), VehicleExpenseType.StandardExpense);
+            var titles = new List<string>();
+            var texts = new List<string>();
+            using (var form = new PassengerVehicleExpenseDetailForm(userContext, expense, false))
+            using (var answer = new Timer { Interval = 100 })
+            {
+                form.Show();
+                var advanced = Field<PassengerVehicleExpenseAdvanced>(form, "vehicleExpenseAdvanced");
+                expense.SalesInvoiceItem = new DOAccSaleInvoiceItem();
+                answer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+                    if (box == null)
+                        return;
+                    titles.Add(box.Text);
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = DialogResult.OK;
+                };
+                answer.Start();
+                Field<AppCheckBox>(advanced, "chkRecurInternal").Value = true;
+            }
+            Assert.Equal(new[] { "Warning" }, titles);
+            Assert.StartsWith("The recurring internal cost cannot be logged", Assert.Single(texts));
         }
 
         /// <summary>

@@ -427,7 +427,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
           // second time.
           if( this.chkRecurInternal.Value == true && this.DOVehicleExp.SalesInvoiceItem != null )
           {
-            this.ShowMessage( "The recurring internal cost cannot be logged against a sales invoice item. ", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand );
+            this.ShowMessage( "Warning", "The recurring internal cost cannot be logged against a sales invoice item. ", MessageBoxButtons.OK, MessageBoxIcon.Hand );
             this.chkRecurInternal.Value = false;
           }
 
