@@ -383,6 +383,45 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A sale's Payments tab, Payment Protection Insurance: Edit... lists a payment insurance product and its OK shows it in
+		// the payment row; Clear, answered Yes, takes it off (the sale form added the PaymentInsurance class while the insurance
+		// view read Insurance, a class of its own: the row stayed empty).
+		[Fact]
+		public void SalePaymentInsuranceEditShowsThePickedProductAndClearRemovesIt()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.PaymentInsurance, ProductSubClass.None);
+			product.Name = "PPI";
+			product.Reference = "sale cover " + Guid.NewGuid().ToString("N");
+			trade.SaveProduct(null, product);
+			var shown = new List<string>();
+			using (var home = new Home(userContext))
+			{
+				PassengerSaleForm form = OpenSalePayments(home, saleId);
+				try
+				{
+					var sale = (DOSale)form.CurrentDataObject;
+					sale.SaleCustomers.Add(trade.CreateSaleCustomer(sale, customer.ContactId));
+					var insurance = AllControls(form).OfType<PassengerQuoteProductInsurance>().Single();
+					WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, product.Reference, product.ProductId));
+					string row = Field<AppLabel>(insurance, "lblPaymentInsuranceName").Caption;
+					Timer answer = Answer(DialogResult.Yes, shown);
+					Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceClearX").PerformClick();
+					answer.Stop();
+
+					Assert.Equal(product.Reference, row);
+					Assert.Single(shown);
+					Assert.DoesNotContain(sale.SaleProducts.Cast<DOSaleProduct>(), saleProduct => saleProduct.ProductId == product.ProductId);
+				}
+				finally
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
+		}
+
 		// The finance view's Initial Payment, 1000 typed: the summary's Unallocated line changes to the sale's balance.
 		private static void AssertPaymentChangesUnallocated(Form form, DOSale sale)
 		{

@@ -41,8 +41,9 @@ namespace Welvorio.Package.Core.DataObjects
         FinanceProduct,
         // Guaranteed asset protection: the equity insurance class (DOSale's "GAP or DIFF"); the next member keeps its value.
         GAP = EquityInsurance,
-        Insurance = 134,
-        Inventory,
+        // Payment protection insurance: the payment insurance class (the sale's and quote's Payment Protection Insurance); the next member keeps its value.
+        Insurance = PaymentInsurance,
+        Inventory = 135,
         LoanProtection,
         MaintenancePlan,
         No = 139,

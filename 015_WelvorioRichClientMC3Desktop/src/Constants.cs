@@ -9,8 +9,9 @@ namespace Welvorio.RichClient.MC3Desktop
     /// </summary>
     public static class Constants
     {
-        public const string ButtonMCBarcode = "Button MC barcode";
-        public const string ButtonMCBarcodeDelete = "Button MC barcode delete";
+        // The insurance view's payment protection insurance Edit and Clear (012 PassengerQuoteProductInsurance): the quote's payment insurance search and removal.
+        public const string ButtonMCBarcode = "PaymentInsuranceEdit";
+        public const string ButtonMCBarcodeDelete = "PaymentInsuranceClear";
         public const string ButtonProductLevel4ExtendedAdd = "Button product level 4 extended add";
         public const string ButtonProductLevel4ExtendedRemove = "Button product level 4 extended remove";
         public const string ButtonProductLevel4MaintenanceAdd = "Button product level 4 maintenance add";
@@ -126,8 +127,8 @@ namespace Welvorio.RichClient.MC3Desktop
         // The quote extras view's Edit and New (012 SaleCommand.EditPassengerProductExtra, NewPassengerProductExtra).
         public const string CommandSaleProductCatalogInternalEdit = "EditPassengerProductExtra";
         public const string CommandSaleProductCatalogSearch = "NewPassengerProductExtra";
-        public const string CommandSaleProductCatalogSearchPayment = "PaymentInsuranceEdit";
-        // The insurance view's equity insurance Edit, raised without a vehicle: the product search, as for payment insurance.
+        public const string CommandSaleProductCatalogSearchPayment = "CommandSaleProductCatalogSearchPayment";
+        // The insurance view's equity insurance Edit, raised without a vehicle: the product search.
         public const string CommandSaleProductCatalogSearchEquity = "EquityInsuranceEdit";
         public const string CommandServiceDealerzoneRegistered = "CommandServiceDealerzoneRegistered";
         public const string CommandStockActivate = ViewCommands.VehicleActivate;
