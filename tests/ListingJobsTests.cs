@@ -173,6 +173,26 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Choosing 10 listings in Configure Autobase Listings shows the Dealerzone price of a super featured
+		// listing at that quantity (for a user with the Dealerzone stand-in's login); the stand-in had no
+		// GetPribeLiaProductPrice, so a box "No such operation: .../GetPribeLiaProductPrice" showed and the fee
+		// read "Unit price not available".
+		[Fact]
+		public void AutobaseListingDialogShowsTheChosenPackagesPrice()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("i13 autobase price");
+			var shown = new List<string>();
+			using (Answer(DialogResult.OK, shown))
+			using (var form = new ContactExtensionDealershipAutobaseListingConfigForm(userContext, AutobaseDealership(userContext, false).ContactExtDealership, PribeLiaProductType.TMSuperFeatured))
+			{
+				var view = AllControls(form).OfType<ContactExtensionDealershipAutobaseListingConfig>().Single();
+				AppComboBox superFeatured = Field<AppComboBox>(view, "cbAutobaseSuperfeaturedLimit");
+				superFeatured.SelectedGuid = Enumerable.Range(0, superFeatured.CountItems()).Select(superFeatured.GetItem).Cast<DOLookupExternal>().Single(item => item.Code == "10").Id;
+				Assert.Equal("Inc GST price: 22.00 each", Field<AppLabel>(view, "lblTMSuperFeaturedLimitFee").Caption);
+			}
+			Assert.Empty(shown);
+		}
+
 		// Purchase Autobase Package (the Autobase dialog's Package Update...) lists only the packages an Autobase
 		// product sells, and OK buys each at the PribeLia stand-in; it listed AutoConnect, Dealer and
 		// PremiumDealer too, whose OK said "No Autobase product sells this package".

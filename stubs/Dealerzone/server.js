@@ -8,6 +8,7 @@
 // as the program's Hashing.Decrypt reads it; the password comes hashed as the program sends it) and
 // CreateStorageAccount / …Public / …Marketing / …Signature (the signed-in account's blob container in
 // Azurite, made on first request, the public one also at the start, as its address with an access signature),
+// GetPribeLiaProductPrice (an Autobase product's unit price by quantity, config.json's autobasePrices),
 // SendSms (a text message of the signed-in account: its type, mobile number, reply-to address, text, vehicle id
 // and metadata, kept for the run and logged), the insurance products a dealership is authorised to sell (per
 // provider, from config.json), and the vehicle checks and trader acquisitions of checks.js. An
@@ -151,6 +152,17 @@ const operations = {
     const settings = Object.assign({ DealershipSettings: '' }, found.settings || {});
     reply(res, 'GetAccountSettings', '<GetAccountSettingsResult xmlns:b="' + dtos + '">' + Object.keys(settings).sort().map(name =>
       '<b:' + name + '>' + escape(String(settings[name])) + '</b:' + name + '>').join('') + '</GetAccountSettingsResult>');
+  },
+  // The unit price (GST inclusive, in dollars) of an Autobase (PribeLia) product bought by the quantity, the
+  // listing dialog's fee: config.json's autobasePrices entry of that product with the largest quantity break
+  // up to the quantity asked; an unpriced product or a quantity under the first break is refused.
+  GetPribeLiaProductPrice: (req, res, args) => {
+    if (!grantOf(req)) return fault(res, 'Not signed in');
+    const quantity = parseInt(args.quantity, 10);
+    const price = config.autobasePrices.filter(p => p.product === args.product && p.fromQuantity <= quantity).sort((a, b) => b.fromQuantity - a.fromQuantity)[0];
+    if (!price) return fault(res, 'No price for ' + args.quantity + ' of ' + (args.product || '(no product)'));
+    reply(res, 'GetPribeLiaProductPrice', '<GetPribeLiaProductPriceResult xmlns:b="' + dtos + '.DealerzoneService"><b:Price>' + (price.cents / 100).toFixed(2)
+      + '</b:Price><b:ProductBillingType>None</b:ProductBillingType><b:ProductType>' + escape(args.product) + '</b:ProductType></GetPribeLiaProductPriceResult>');
   },
   SendSms: (req, res, args, body) => {
     const grant = grantOf(req);
