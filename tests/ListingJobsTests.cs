@@ -193,6 +193,34 @@ namespace Dealership.Tests
 			Assert.Empty(shown);
 		}
 
+		// In one wizard session, Synchronize dealership vehicles (the configuration sync, which saves the
+		// dealership and shows it reloaded) and then 10 listings in Configure Autobase Listings (Visibility's
+		// Update..., Yes), Autobase OK and the wizard's Update store the limit; it stayed 0.
+		[Fact]
+		public void AutobaseListingChosenAfterTheSyncIsSavedByTheWizard()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			DOCompany dealership = AutobaseDealership(userContext, false);
+			using (Answer(DialogResult.Yes, new List<string>()))
+			using (var form = new ContactExtensionDealershipAutobaseConfigForm(userContext, dealership))
+			{
+				form.Show();
+				Application.DoEvents();
+				var view = AllControls(form).OfType<ContactExtensionDealershipAutobaseConfig>().Single();
+				Field<AppCheckBox>(view, "chkDeallocate").Value = true;
+				WhileOpen<ContactExtensionDealershipAutobaseListingConfigForm>(() => Field<AppButton>(view, "btnTopPicks").PerformClick(), listing =>
+				{
+					AppComboBox superFeatured = Field<AppComboBox>(AllControls(listing).OfType<ContactExtensionDealershipAutobaseListingConfig>().Single(), "cbAutobaseSuperfeaturedLimit");
+					superFeatured.SelectedGuid = Enumerable.Range(0, superFeatured.CountItems()).Select(superFeatured.GetItem).Cast<DOLookupExternal>().Single(item => item.Code == "10").Id;
+					((Button)listing.AcceptButton).PerformClick();
+				});
+				((Button)form.AcceptButton).PerformClick();
+			}
+			new BFCompany(userContext).SaveCompany(null, dealership);
+			TestState.InvalidateCaches();
+			Assert.Equal(10, new BFCompany(userContext).SelectCompany(dealership.ContactId).ContactExtDealership.TMProductSuperFeaturedLimit);
+		}
+
 		// Purchase Autobase Package (the Autobase dialog's Package Update...) lists only the packages an Autobase
 		// product sells, and OK buys each at the PribeLia stand-in; it listed AutoConnect, Dealer and
 		// PremiumDealer too, whose OK said "No Autobase product sells this package".

@@ -145,7 +145,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
 
         protected override void FillFormData(DOBase dataObject)
         {
-            this.autobaseConfig.Fill(((DOContactBase)dataObject).ContactExtDealership);
+            // The configuration sync shows the dealership reloaded (the view's CurrentDealership), whose
+            // extension the listing dialogs then edit: the dealership takes that extension.
+            DOContactBase dealership = (DOContactBase)dataObject;
+            dealership.ContactExtDealership = this.autobaseConfig.CurrentDealership.ContactExtDealership;
+            this.autobaseConfig.Fill(dealership.ContactExtDealership);
         }
     }
 
