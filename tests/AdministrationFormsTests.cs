@@ -643,6 +643,28 @@ namespace Dealership.Tests
             Assert.Contains(listed.Cast<DOLookupExternal>(), lookup => lookup.Name == name);
         }
 
+        // Letter templates: the letter list's Inactivate makes the highlighted letter inactive (saved), as the
+        // e-mail list's does; before, the button did nothing.
+        [Fact]
+        public void LetterWizardInactivateMakesTheLetterInactive()
+        {
+            var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            var environment = new BFEnvironment(userContext);
+            DOReportSpec letter = environment.CreateReport(ReportSpecType.Letter);
+            letter.Name = "Follow-up " + Guid.NewGuid().ToString("N");
+            environment.SaveReportSpec(null, letter);
+            using (var wizard = new WizardLetter(userContext, VehicleClass.PassengerVehicle))
+            {
+                wizard.Show();
+                DataGridView grid = AllControls(wizard).OfType<DataGridView>().Single();
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(cell => Convert.ToString(cell.Value) == letter.Name));
+                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                Application.DoEvents();
+                AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnActivate").PerformClick();
+            }
+            Assert.False(environment.SelectReportSpec(letter.Id).Active);
+        }
+
         // Letter templates (Home's letters command → WizardLetter): a letter typed in the edit step's designer is
         // saved as its rich text (a T-SQL string keeps its backslashes) and the designer shows that text again.
         [Fact]

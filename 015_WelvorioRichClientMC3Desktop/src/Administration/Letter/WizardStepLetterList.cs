@@ -10,7 +10,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Letter
 {
 	/// <summary>
 	/// List step of the letter wizard (the step WizardContextLetter builds for StepId.EntityList):
-	/// lists the letter report specs and sends add and edit to the edit step.
+	/// lists the letter report specs, sends add and edit to the edit step and (in)activates a letter.
 	/// </summary>
 	public class WizardStepLetterList : AppWizardStepBase<DOReportSpec>
 	{
@@ -30,6 +30,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Letter
 					GetBFEnvironment(CurrentUserContext).DeleteReportSpec(spec);
 				}
 			};
+			// Activate/Inactivate flips the letter's flag and saves it, as the e-mail list does.
+			this.m_viewList.ClickActivate += (s, e) => { if (e.DataObject is DOReportSpec spec) { spec.Active = !spec.Active; GetBFEnvironment(CurrentUserContext).SaveReportSpec(null, spec); } };
 			this.m_viewList.LoadList += (s, e) => RefreshData();
 			this.Controls.Add(this.m_viewList);
 		}
