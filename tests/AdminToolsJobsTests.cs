@@ -360,6 +360,29 @@ namespace Dealership.Tests
             }
         }
 
+        // Scheduled task plans: the send-email step's Email Spec list offers an e-mail made by Home's e-mails
+        // wizard (its Add creates a spec of ReportSpecType.Email), and the picked one is the plan's.
+        [Fact]
+        public void TaskPlanSendEmailStepOffersAnEmailOfTheEmailsWizard()
+        {
+            ApplicationUserContext context = UserContext();
+            var environment = new BFEnvironment(context);
+            DOReportSpec email = environment.CreateReport(ReportSpecType.Email);
+            email.Name = "Service reminder " + Guid.NewGuid().ToString("N");
+            environment.SaveReportSpec(null, email);
+            var wizardContext = new WizardContextTaskPlan(context, VehicleClass.None);
+            DOTaskPlan plan = new BFWorkflow(context).CreateTaskPlan();
+            plan.Action = TaskPlanAction.SendEmail;
+            wizardContext.CurrentEntity = plan;
+            using (var step = new WizardStepTaskPlanSendEmail(context, wizardContext))
+            {
+                step.WizardOpened(AppWizardButton.Next);
+                Field<AppComboBox>(Field<TaskPlanSendEmail>(step, "taskPlanSendEmail"), "cboRecipient").SelectedGuid = email.Id;
+                step.Next();
+            }
+            Assert.Equal(email.Id.ToString(), plan.CustomField1);
+        }
+
         // Scheduled task plans: the edit step's Action list offers the actions the wizard's steps take;
         // Send Email picked there goes on from the schedule step to the send-email step.
         [Fact]

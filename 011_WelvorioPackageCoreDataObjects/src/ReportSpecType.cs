@@ -60,9 +60,10 @@ public enum ReportSpecType
     PROAListLocationRoad,
     TestHarness,
     WebService,
-    // Members that the administration views (012) name.
+    // Member that the administration views (012 TaskPlanSendEmail) name: the e-mail specs that
+    // Home's e-mails wizard (WizardEmail) makes.
     [EnumMember]
-    EmailDesign,
+    EmailDesign = Email,
     // Member that the vehicle tab (012 TabVehicles) names: the vehicle reports above.
     Vehicle = VehicleMoreReports,
     // Member that the sales tab (012 TabSales) names: the sale reports above.
