@@ -90,5 +90,28 @@ namespace Dealership.Tests
 			}
 		}
 
+
+		// The product family wizard (breakdown insurance) shows a family's product with its Purchase Cost and Sale Price.
+		[Fact]
+		public void ProductFamilyWizardShowsAFamilyProductsPurchaseCostAndSalePrice()
+		{
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			var trade = new Welvorio.Package.Core.BusinessFacade.BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.BreakdownInsurance, ProductSubClass.None);
+			product.Reference = "Roadside " + Guid.NewGuid().ToString("N");
+			product.ProductVariant = "Gold";
+			product.PurAmount = 100m;
+			product.SaleAmount = 150m;
+			product.PurTaxStatusEnum = product.SaleTaxStatusEnum = TaxStatusEnum.Exclusive;
+			trade.SaveProduct(null, product);
+			using (var wizard = new Welvorio.RichClient.MC3Desktop.Administration.ProductFamily.WizardProductFamily(userContext, VehicleClass.PassengerVehicle, ProductClass.BreakdownInsurance))
+			{
+				wizard.Show();
+				DOProductFamily family = AllControls(wizard).OfType<Welvorio.RichClient.MC3Controls.View.Administration.ViewContainer>().Single().GetObjects().Cast<DOProductFamily>().Single(row => row.Reference == product.Reference);
+				DOProduct listed = family.Products.Cast<DOProduct>().Single();
+				Assert.Contains("100.00", listed.PurCurrencyDisplay);
+				Assert.Contains("150.00", listed.SaleCurrencyDisplay);
+			}
+		}
 	}
 }

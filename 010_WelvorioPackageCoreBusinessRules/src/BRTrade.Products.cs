@@ -38,11 +38,15 @@ namespace Welvorio.Package.Core.BusinessRules
 		}
 
 		/// <summary>
-		/// The products of the class, of any sub class, active and inactive.
+		/// The products of the class, of any sub class, active and inactive, with their related
+		/// records and price displays loaded (the product family wizard's products show them).
 		/// </summary>
 		public DOBaseCollection SelectProductsAdmin(ProductClass productClass)
 		{
-			return this.SelectAllProducts().GetItems(o => ((DOProduct)o).ProductClass == productClass);
+			DOBaseCollection products = this.SelectAllProducts().GetItems(o => ((DOProduct)o).ProductClass == productClass);
+			foreach (DOProduct product in products)
+				this.PopulateProduct(product);
+			return products;
 		}
 
 		/// <summary>
@@ -193,7 +197,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		public DOBaseCollection SelectProductFamiliesAdmin(ProductClass productClass)
 		{
-			return this.PopulateProductFamily(this.SelectAllProducts().GetItems<DOProduct>(o => o.ProductClass == productClass));
+			return this.PopulateProductFamily(this.SelectProductsAdmin(productClass));
 		}
 
 		public DOBaseCollection SelectProductFamiliesAdmin(ProductClass productClass, ProductSubClass productSubClass)
