@@ -383,6 +383,31 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Finance application, second tab: the payment protection insurance's Edit..., a product picked, shows its price in the
+		// summary's Payment insurance line at once (the form took the insurance view's recalculation, which the sale form takes,
+		// under no name: the line stayed 0.00).
+		[Fact]
+		public void FinanceApplicationPaymentInsuranceEditShowsItsPriceInTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.PaymentInsurance, ProductSubClass.None);
+			product.Name = "PPI";
+			product.Reference = "finance ppi " + Guid.NewGuid().ToString("N");
+			product.SaleAmount = 7m;
+			trade.SaveProduct(null, product);
+			DOSale sale = trade.CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			{
+				var insurance = AllControls(form).OfType<PassengerQuoteProductInsurance>().Single();
+				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, product.Reference, product.ProductId));
+				string line = SummaryLine(form, "Payment insurance");
+				form.Close();
+
+				Assert.Equal("7.00", line);
+			}
+		}
+
 		// A sale's Payments tab, Payment Protection Insurance: Edit... lists a payment insurance product and its OK shows it in
 		// the payment row; Clear, answered Yes, takes it off (the sale form added the PaymentInsurance class while the insurance
 		// view read Insurance, a class of its own: the row stayed empty).
@@ -566,6 +591,32 @@ namespace Dealership.Tests
 				quote.Close();
 
 				Assert.Contains(sale.SaleProducts.Cast<DOSaleProduct>(), saleProduct => saleProduct.ProductId == product.ProductId);
+			}
+		}
+
+		// A contact's Deliver proposal, Payments: the payment protection insurance's Edit..., a product picked, shows its price in
+		// the summary's Payment insurance line at once (the form took the insurance view's recalculation, which the sale form
+		// takes, under no name: the line stayed 0.00).
+		[Fact]
+		public void QuotePaymentInsuranceEditShowsItsPriceInTheSummary()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.PaymentInsurance, ProductSubClass.None);
+			product.Name = "PPI";
+			product.Reference = "quote ppi " + Guid.NewGuid().ToString("N");
+			product.SaleAmount = 7m;
+			trade.SaveProduct(null, product);
+			DOSale sale = trade.CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				var insurance = AllControls(quote).OfType<PassengerQuoteProductInsurance>().Single();
+				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, product.Reference, product.ProductId));
+				string line = SummaryLine(quote, "Payment insurance");
+				quote.Close();
+
+				Assert.Equal("7.00", line);
 			}
 		}
 

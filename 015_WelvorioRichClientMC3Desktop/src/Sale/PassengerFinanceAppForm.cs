@@ -605,7 +605,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.FillAndBindView(currentSale, this.saleSummary);
                     }
                 }
-                else if (e.Command == ResourceStrings.CommandCalculateInsurance || e.Command == CommandText.LauCmdRecalculateTax)
+                else if (e.Command == ResourceStrings.CommandCalculateInsurance || e.Command == CommandText.LauCmdRecalculateTax || e.Command == CommandText.LauCmdInsurancePriceChanged)
                 {
                     // if we don't do this, then there is no easy way to update the UI controls that represent the Payment Insurance
                     DOSaleProduct paymentProduct = currentSale.GetSaleProduct(ProductClass.Protection);

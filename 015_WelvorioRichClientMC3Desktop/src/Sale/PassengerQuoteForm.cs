@@ -276,7 +276,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         this.BindTabViewOnly(sale, this.salSalesSummary);
                     }
                 }
-                else if (eventArgs.Command == Constants.CommandInsurancePaymentCalculate || eventArgs.Command == CommandText.LauCmdFinanceChanged || eventArgs.Command == CommandText.LauCmdRecalculateTax) // Insurance PNC Calculation
+                else if (eventArgs.Command == Constants.CommandInsurancePaymentCalculate || eventArgs.Command == CommandText.LauCmdFinanceChanged || eventArgs.Command == CommandText.LauCmdRecalculateTax || eventArgs.Command == CommandText.LauCmdInsurancePriceChanged) // Insurance PNC Calculation
                 {
                     // The insurance price is only recalculated when a payment insurance product exists
                     // and its product says it has a calculated sale price. The summary is rebound

@@ -77,7 +77,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string LauCmdFinanceChanged = "PropertyChanged";
         // The writebacks view (012 PassengerSaleWritebacks) raises this for a changed writeback; the form recalculates as for LauCmdRecalculateTax.
         internal const string LauCmdWritebackChanged = "CommandRecalculateVehicles";
-        // The payments view's insurance panel (012 PassengerQuoteProductInsurance) raises this for a changed insurance price; the form recalculates as for LauCmdRecalculateTax.
+        // The payments view's insurance panel (012 PassengerQuoteProductInsurance) raises this for a changed insurance price and after its Edit... and Clear; the sale, quote and finance application forms recalculate as for LauCmdRecalculateTax.
         internal const string LauCmdInsurancePriceChanged = Welvorio.RichClient.MC3Controls.View.Sale.SalePriceBinder.CommandUpdateEncashmentAmount;
         internal const string LauCmdReferralMethodNew = Welvorio.Utilities.Common.Constants.ViewCommands.LookupExternalAddLookupCommand;
         // The vehicles view raises this for a changed price; the writebacks view shows each vehicle's price.
