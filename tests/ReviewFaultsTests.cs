@@ -52,7 +52,7 @@ namespace Dealership.Tests
 			{ typeof(VehicleRecordType), new[] { "VehicleNormal", "VehicleTemplate", "Stock" } },
 			{ typeof(VehicleExpenseType), new[] { "AfterSale", "Expense", "RepairEntry", "RepairSale", "ImportCost1", "ImportCost2", "ImportCost3", "ImportCost4", "ImportCost5", "LocalCost1", "LocalCost2", "LocalCost3", "LocalCost4", "LocalCost5", "LocalCostTax", "Other", "Others" } },
 			{ typeof(VehicleDuplicateDetectionMethod), new[] { "None", "OnInsert", "OnInsertAndUpdate" } },
-			{ typeof(ProductClass), new[] { "None", "NotSet", "Undefined", "Unspecified", "GAP", "Gap", "Maintenance", "WarrantyExtended", "DocumentSignatureRequest" } },
+			{ typeof(ProductClass), new[] { "None", "NotSet", "Undefined", "Unspecified", "GAP", "Gap", "Insurance", "Maintenance", "WarrantyExtended", "DocumentSignatureRequest" } },
 			{ typeof(ReportSpecFunction), new[] { "NotSet", "Unknown" } },
 			{ typeof(VehicleTransmissionType), new[] { "NotSet", "Unknown" } },
 			{ typeof(VehicleEngineType), new[] { "Unknown" } },
