@@ -81,5 +81,30 @@ namespace Dealership.Tests
 				environment.ReloadConfigContainer();
 			}
 		}
+
+		// The events tab's Open Data Override (012 ConfigEntityOtherScripts) opens the custom script
+		// wizard, the scripts that override data.
+		[Fact]
+		public void OpenDataOverrideOpensTheCustomScriptWizard()
+		{
+			var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			bool opened = false;
+			try
+			{
+				using (var form = new ConfigurationForm(context))
+				{
+					form.Show();
+					ConfigEntityOtherScripts tab = Field<ConfigEntityOtherScripts>(form, "configEntityOtherScripts");
+					WhileOpen<Welvorio.RichClient.MC3Desktop.Administration.CustomScript.WizardCustomScript>(
+						() => Invoke(tab, "_buttonOpenScriptOverrideEditor_Click", tab, EventArgs.Empty),
+						wizard => { opened = true; wizard.Close(); });
+				}
+			}
+			finally
+			{
+				new BFEnvironment(context).ReloadConfigContainer();
+			}
+			Assert.True(opened);
+		}
 	}
 }

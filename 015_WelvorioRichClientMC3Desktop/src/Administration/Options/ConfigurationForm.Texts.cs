@@ -18,7 +18,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 		public const string ConfigTabCommand_CustomFieldOpportunity = "ConfigTabCommand_CustomFieldOpportunity";
 		public const string ConfigTabCommand_CustomFieldSale = "ConfigTabCommand_CustomFieldSale";
 		public const string ConfigTabCommand_CustomFieldVehicle = "ConfigTabCommand_CustomFieldVehicle";
-		public const string ConfigTabCommand_CustomScripts = "ConfigTabCommand_CustomScripts";
+		// The events tab's Open Data Override button (012 ConfigEntityOtherScripts, Command.OpenScriptOverrideEditor):
+		// it opens the custom script wizard.
+		public const string ConfigTabCommand_CustomScripts = "OpenScriptOverrideEditor";
 		public const string ConfigTabCommand_EventScriptActivityCreated = "ConfigTabCommand_EventScriptActivityCreated";
 		public const string ConfigTabCommand_EventScriptActivitySaved = "ConfigTabCommand_EventScriptActivitySaved";
 		public const string ConfigTabCommand_EventScriptActivitySaving = "ConfigTabCommand_EventScriptActivitySaving";
