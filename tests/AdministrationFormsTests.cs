@@ -20,6 +20,7 @@ using Welvorio.RichClient.MC3Desktop.Administration.Report;
 using Welvorio.Utilities.Common.Constants;
 using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.BusinessUtilities.Events;
 using Xunit;
 using static Dealership.Tests.TestState;
 
@@ -432,6 +433,44 @@ namespace Dealership.Tests
                 database.Save(null, spec);
                 TestState.InvalidateCaches();
                 TestState.RestoreSingleRow(database, config, replaced);
+            }
+        }
+
+        // Run a catalogue report: a report's parameter panel shows again, when the report is picked
+        // anew, the input its last Search saved (the tab saves the detail page's inputs under its
+        // name and the spec's id, and applies them to each panel it builds).
+        [Fact]
+        public void ReportsTabShowsAgainTheParameterInputItsSearchSaved()
+        {
+            var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+            ApplicationUserContext context = LogInAdministrator("h14 reports");
+            DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "h14 stock report", Reference = "h14 " + Guid.NewGuid().ToString("N"), SpecType = ReportSpecType.VehicleDef, Active = true };
+            try
+            {
+                database.Save(null, spec);
+                database.Save(null, new DOReportParamSet { ReportParamSetId = Guid.NewGuid(), ReportSpecId = spec.Id, ParamSetType = ReportParamSetType.BasicTextBox, Sequence = 1, Name = "Salesperson note", Active = true });
+                TestState.InvalidateCaches();
+                var tab = new TabReports();
+                using (var form = new Form { Controls = { tab } })
+                {
+                    tab.Initialize(context);
+                    tab.Bind(null);
+                    AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == spec.Id).IsSelected = true;
+                    ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.IsSelected);
+                    TabPage detail = Field<TabPage>(tab, "_detailPage");
+                    Invoke(tab, "RenderLoadingResults", tab, new ObjectEventArgs(header.ReportSpec));
+                    AllControls(detail).OfType<AppTextBox>().Single().Value = "Aroha's list";
+                    Invoke(tab, "SaveUserVariableFields", detail, tab.Name + spec.Id);
+
+                    Invoke(tab, "RenderLoadingResults", tab, new ObjectEventArgs(header.ReportSpec));
+                    Assert.Equal("Aroha's list", AllControls(detail).OfType<AppTextBox>().Single().Value);
+                }
+            }
+            finally
+            {
+                spec.Active = false;
+                database.Save(null, spec);
+                TestState.InvalidateCaches();
             }
         }
 

@@ -30,9 +30,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
         {
         }
 
-        /// <summary>Panels with saved inputs restore them from fieldDictionary; the rest keep their defaults.</summary>
+        /// <summary>The panel's inputs saved in fieldDictionary (by name) are restored; the rest keep their defaults.</summary>
         public virtual void ApplyUserVariableField(DODictionary fieldDictionary)
         {
+            ApplyUserVariableField(fieldDictionary, this);
         }
     }
 
