@@ -152,6 +152,19 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Print vehicle documents: the vehicle form's first report button, which prints the CIN, reads
+		// CIN (it read Reports, beside the Reports drop-down of the other prints).
+		[Fact]
+		public void VehicleFormCinButtonReadsCin()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("CinButton");
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext, "H14CIN")))
+			{
+				ToolStripItem cin = Field<ToolStrip>(form, "mainTool").Items[UIMenuItems.VehicleReportVIN];
+				Assert.Equal("CIN", cin.Text);
+			}
+		}
+
 		// Leaving a Reg No that the MOT fuel label service knows fills the passenger form's fuel label at
 		// once (the form raised FuelSaverDataUpdated, which nothing handles, and bound the label only
 		// when opened again).

@@ -27,7 +27,8 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
         internal static string MenuOnBehalfPurchase => "Purchase on behalf";
         internal static string MenuOnBehalfReturn => "Return on behalf";
         internal static string MenuProfit => "Profit";
-        internal static string MenuReports => "Reports";
+        // The tool item of this caption prints the vehicle's CIN (VehicleReportVIN), beside the Reports drop-down.
+        internal static string MenuReports => "CIN";
         internal static string MenuRestoreCheck => "Restore vehicle check";
         internal static string MenuRestoreMotorWeb => "Restore MotorWeb data";
         internal static string MenuSave => "Save";
