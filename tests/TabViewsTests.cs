@@ -118,6 +118,25 @@ namespace Dealership.Tests
 			Assert.True(listed.IsReadBy(userContext.OwnerId));
 		}
 
+		// A notification stored with the first commit's EmbeddedHTML (as the server's licence expiry job writes it)
+		// opens from Home's inbox in the notification viewer and is marked read (Home compared only the added Html).
+		[Fact]
+		public void HomeOpensAnEmbeddedHtmlNotificationAndMarksItRead()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("Inbox");
+			var workflow = new BFWorkflow(userContext);
+			string title = "Inbox " + Guid.NewGuid().ToString("N");
+			workflow.SaveNotification(title, "Seed Motors", string.Empty, "Licence expiry", null, NotificationContentType.EmbeddedHTML, "The licence expires soon.", NotificationGroup.Opportunity, new[] { userContext.OwnerId }, Guid.Empty, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(7), new DONotification.Action[0], 0, string.Empty, false);
+			DONotification notification = workflow.SearchNotifications().Cast<DONotification>().Single(item => item.Name == title);
+			bool opened = false;
+			using (var home = new Welvorio.RichClient.MC3Desktop.Home { CurrentUserContext = userContext })
+			{
+				WhileOpen<Welvorio.RichClient.MC3Controls.View.Notification.NotificationForm>(() => Invoke(home, "InvokeCommand", home, new Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs(Welvorio.RichClient.MC3Desktop.Constants.CommandNotificationGoto) { DataObject = notification }), viewer => { opened = true; viewer.DialogResult = DialogResult.Cancel; });
+			}
+			Assert.True(opened);
+			Assert.True(workflow.SearchNotifications().Cast<DONotification>().Single(item => item.Name == title).IsReadBy(userContext.OwnerId));
+		}
+
 		// A notification of the user's opened from Home's inbox: Exclude › Always exclude all notifications › Yes keeps
 		// its category among the user's excluded ones (the form took the user from the cached users, read without
 		// their user extension, and saved nothing).

@@ -10,9 +10,10 @@ namespace Welvorio.Package.Core.DataObjects
         EmbeddedURL = 20,
         DirectURL = 30,
         Pwa = 40,
-        // Members that the business rules (010) name.
-        Html,
-        Text,
+        // Members that the business rules (010) name. Html is the embedded HTML body
+        // (the notification viewer shows Content as HTML), so it is EmbeddedHTML.
+        Html = EmbeddedHTML,
+        Text = Pwa + 2,
         // Members that Home (015) names.
         Command
     }
