@@ -14,8 +14,10 @@ using Welvorio.RichClient.MC3Controls.Dialog;
 using Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic;
 using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.Contact;
 using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Contact;
 using Welvorio.RichClient.MC3Desktop.Sale;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -148,6 +150,30 @@ namespace Dealership.Tests
 			}
 
 			Assert.Equal(city.Name, ((DOSaleCustomer)sale.SaleCustomers[0]).CustomerPhysicalAddressCityCaption);
+		}
+
+		// Basics' New Person: the new contact's physical city (its Addresses City) shows under Physical City.
+		[Fact]
+		public void NewPersonShowsItsPhysicalCity()
+		{
+			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var city = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.City, Name = "Wellington " + Guid.NewGuid().ToString("N"), Active = true };
+			SaleTabsTests.Database().Save(null, city);
+			TestState.InvalidateCaches();
+			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
+			using (var form = new PassengerSaleForm(userContext, sale))
+			{
+				form.Show();
+				TestState.WhileOpen<ContactForm>(() => TestState.Invoke(form, "CreateSaleCustomer", sale), made =>
+				{
+					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "txtFirstName").Value = "Mere";
+					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "txtLastName").Value = "i85 new person";
+					TestState.Field<AppComboBox>(AllControls(made).OfType<PartyAddressDetails>().Single(), "comboBoxPhysicalCity").SelectedGuid = city.LookupExternalId;
+					AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+				});
+			}
+
+			Assert.Equal(city.Name, ((DOSaleCustomer)sale.SaleCustomers[sale.SaleCustomers.Count - 1]).CustomerPhysicalAddressCityCaption);
 		}
 
 		// Basics' Find Customer: a customer as the sale's New Person makes it (ContactType.Customer) is found
