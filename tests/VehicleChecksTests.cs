@@ -220,6 +220,18 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Trade Acquisition refused by the rules (no user registered for MR13C, or a pending registration): the
+		// form tells the refusals apart by the exception's exact message, to offer the sign-up page or show the
+		// notice; the stand-in never refuses, so the exceptions are built as the rules raise them.
+		[Fact]
+		public void TraderAcquisitionRefusalsAreToldApart()
+		{
+			Type texts = typeof(DealerzoneTraderAcquisitionForm).Assembly.GetType("Welvorio.RichClient.MC3Desktop.Tools.StringResources");
+			Func<string, object> text = name => texts.GetProperty(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			Assert.Equal(new Welvorio.Utilities.Common.Exceptions.UserInterfaceException(Strings.ExceptionMr13cNoUserRegistered).Message, text("APIConnectionError"));
+			Assert.Equal(new Welvorio.Utilities.Common.Exceptions.UserInterfaceException(Strings.ExceptionMr13cPendingRegistration).Message, text("APIBusinessError"));
+		}
+
 		// The MotorWeb extension's row, set up if the database has none.
 		private static BFInterface MotorWeb(ApplicationUserContext userContext)
 		{
