@@ -25,8 +25,15 @@ namespace Dealership.Tests
 	/// The listing jobs that the dealership's configuration dialogs reach (issue 37, item 7), on the stand-in
 	/// database and the PribeLia stand-in.
 	/// </summary>
-	public class ListingJobsTests
+	public class ListingJobsTests : IDisposable
 	{
+		// The Autobase listing dialog asks the Dealerzone service for a package's price (Mono's WCF leaves an
+		// ambient transaction on the thread, which later tests' connections would enlist in).
+		public void Dispose()
+		{
+			TestState.ClearAmbientTransaction();
+		}
+
 		private static readonly Guid SeedMotors = new Guid("5eed0000-0000-4000-8000-000000000010");
 
 		// The Autobase dialog's top picks button opens the listing dialog on Seed Motors: it signs the seed's

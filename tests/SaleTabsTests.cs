@@ -307,28 +307,11 @@ namespace Dealership.Tests
 			});
 		}
 
-		// Money outstanding: the label beside Close shows what the listed sales still owe; the list passes its
-		// sales up under the name the form's summary branch compares (it read "Caption").
+		// Money outstanding: the label beside Close shows what the listed sales still owe (the list passes its sales up
+		// under the name the form's summary branch compares; it read "Caption"), in two decimals as the lists show
+		// amounts (it then read the database's four places, "Outstanding: 11500.5000").
 		[Fact]
 		public void MoneyOutstandingShowsTheOutstandingTotal()
-		{
-			AsDealershipUser((userContext, dealershipId) =>
-			{
-				SaleOfVehicle(userContext, dealershipId, SaleVehicleType.Sale, 11500m, 1500m, out DOVehicle vehicle);
-
-				using (var form = new Welvorio.RichClient.MC3Desktop.Tools.MoneyOutstandingForm(userContext, userContext.OwnerContact))
-				{
-					form.Show();
-					Assert.Equal(string.Format(Welvorio.RichClient.MC3Desktop.StringTokens.MONEY_OUTSTANDING_FORM_OUTSTANDING, 11500.0000m), Field<AppLabel>(form, "ctlOutstandingTotal").Caption);
-					form.Close();
-				}
-			});
-		}
-
-		// Money outstanding: the total beside Close is an amount in two decimals, as the lists show amounts (it read
-		// the database's four places, "Outstanding: 11500.0000").
-		[Fact]
-		public void MoneyOutstandingTotalShowsTwoDecimals()
 		{
 			AsDealershipUser((userContext, dealershipId) =>
 			{
