@@ -77,6 +77,24 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Sale invoice › Payments: a part-paid invoice's status reads what is outstanding in two decimals (it read
+		// the amount as stored, "Part paid (187.50000000 outstanding)", there and in the inbox's Status column).
+		[Fact]
+		public void PartPaidInvoiceShowsWhatIsOutstandingInTwoDecimals()
+		{
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			var invoice = new DOAccSaleInvoice { ItemTotalExclAmount = 250.0000m, ItemTotalTaxAmount = 37.5000m };
+			invoice.Payments.Add(new DOAccSalePayment { PaymentDate = DateTime.Today, PaymentAmount = 100.0000m, Reference = "RCPT-7" });
+			using (var form = new Form())
+			using (var payments = new SaleInvoicePayments())
+			{
+				form.Controls.Add(payments);
+				payments.Initialize(userContext);
+				payments.Bind(invoice);
+				Assert.Equal("Part paid (187.50 outstanding)", Field<AppLabel>(payments, "lblStatusCaption").Caption);
+			}
+		}
+
 		// A purchase order for a supplier and a part, filled in by the purchase order form's header and
 		// saved by the form, is found again by the ids the purchase order search hands on (its view,
 		// print and e-mail commands read the orders so).

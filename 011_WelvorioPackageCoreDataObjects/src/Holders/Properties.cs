@@ -17,7 +17,7 @@ namespace Welvorio.Package.Core.DataObjects
             internal static string Inactive => "Inactive";
             internal static string Invoice_0 => "Invoice {0}";
             internal static string Paid => "Paid";
-            internal static string PartPaidX => "Part paid ({0} outstanding)";
+            internal static string PartPaidX => "Part paid ({0:N2} outstanding)";
             internal static string Unpaid => "Unpaid";
             internal static string ____ => "";
         }
