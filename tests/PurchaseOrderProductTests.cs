@@ -95,6 +95,27 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Sale invoice › Payments: a payment double-clicked in the list opens in its payment form (the form
+		// compared the list's row command under a name nothing raised, so a payment could not be edited).
+		[Fact]
+		public void PaymentDoubleClickedOpensItsPaymentForm()
+		{
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			DOAccSaleInvoice invoice = new BFAccounting(userContext).CreateSaleInvoice(null);
+			invoice.CustomerId = Guid.NewGuid();
+			var payment = new DOAccSalePayment { AccSalePaymentId = Guid.NewGuid(), PaymentDate = DateTime.Today, PaymentAmount = 100m, Reference = "RCPT-8" };
+			invoice.Payments.Add(payment);
+			string opened = null;
+			using (var form = new SaleInvoiceForm(userContext, invoice, false))
+			{
+				form.Show();
+				var payments = Field<SaleInvoicePayments>(form, "salePaymentsControl");
+				payments.Bind(invoice);
+				WhileOpen<SalePaymentForm>(() => Invoke(Field<Welvorio.RichClient.MC3Controls.View.Administration.ViewContainer>(payments, "viewContainer"), "OnRowsSelected", (object)new[] { payment.Id }), dialog => { opened = ((DOAccSalePayment)dialog.CurrentDataObject).Reference; dialog.Close(); });
+			}
+			Assert.Equal("RCPT-8", opened);
+		}
+
 		// A purchase order for a supplier and a part, filled in by the purchase order form's header and
 		// saved by the form, is found again by the ids the purchase order search hands on (its view,
 		// print and e-mail commands read the orders so).

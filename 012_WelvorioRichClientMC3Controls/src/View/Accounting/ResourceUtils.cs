@@ -1,3 +1,5 @@
+using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 
 namespace Welvorio.RichClient.MC3Controls.View.Accounting
@@ -5,14 +7,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
     /// <summary>
     /// Holder of the sale invoice form's texts, whose resource file is not in the source. The
     /// command names it compares carry their own names (the payment list's are the payment
-    /// list's commands); the texts hold what their names say.
+    /// list's commands: its buttons' and its row double-click's); the texts hold what their names say.
     /// </summary>
     internal static class ResourceUtils
     {
         internal static string CommandSave() => "SaleInvoiceSave";
         internal static string CommandPreview() => "SaleInvoicePreview";
         internal static string CommandCreate() => Commands.Add;
-        internal static string CommandEdit() => "SaleInvoicePaymentEdit";
+        internal static string CommandEdit() => ViewCommandHelper.TargetObjectRowSelectCommand(NavigationContainerTargetObject.AccSalePayment, NavigationContainerTargetObjectContext.None);
         internal static string CommandReceipt() => Commands.Print;
         internal static string CommandDelete() => Commands.Delete;
         internal static string CommandPrintTooltip() => "Print";
