@@ -116,6 +116,21 @@ namespace Dealership.Tests
 			Assert.Equal("RCPT-8", opened);
 		}
 
+		// Sale invoice › File: the menu's save item reads Save (it read its command's name, "SaleInvoiceSave").
+		[Fact]
+		public void SaleInvoiceFileMenuReadsSave()
+		{
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			DOAccSaleInvoice invoice = new BFAccounting(userContext).CreateSaleInvoice(null);
+			invoice.CustomerId = Guid.NewGuid();
+			using (var form = new SaleInvoiceForm(userContext, invoice, false))
+			{
+				form.Show();
+				ToolStripMenuItem file = (ToolStripMenuItem)Field<MenuStrip>(form, "mainMenu").Items[0];
+				Assert.Equal("Save", file.DropDownItems[0].Text);
+			}
+		}
+
 		// A purchase order for a supplier and a part, filled in by the purchase order form's header and
 		// saved by the form, is found again by the ids the purchase order search hands on (its view,
 		// print and e-mail commands read the orders so).

@@ -6,12 +6,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 {
     /// <summary>
     /// Holder of the sale invoice form's texts, whose resource file is not in the source. The
-    /// command names it compares carry their own names (the payment list's are the payment
+    /// command names it compares carry their own names (Save is also the File menu item's caption; the payment list's are the payment
     /// list's commands: its buttons' and its row double-click's); the texts hold what their names say.
     /// </summary>
     internal static class ResourceUtils
     {
-        internal static string CommandSave() => "SaleInvoiceSave";
+        internal static string CommandSave() => "Save";
         internal static string CommandPreview() => "SaleInvoicePreview";
         internal static string CommandCreate() => Commands.Add;
         internal static string CommandEdit() => ViewCommandHelper.TargetObjectRowSelectCommand(NavigationContainerTargetObject.AccSalePayment, NavigationContainerTargetObjectContext.None);
