@@ -508,6 +508,40 @@ namespace Dealership.Tests
 			Assert.Contains(saved.GetVehicleExpenses(VehicleExpenseType.StandardExpense).Cast<DOVehicleExp>(), expense => expense.Description == "Towing to yard");
 		}
 
+		// Expenses tab: an expense row double-clicked opens the expense in its detail dialog, and the
+		// Delete key asks and takes it off the list (the list raised its rows' prefixed commands,
+		// ViewRowSelect_/ViewRowDelete_VehicleExpense, which the form does not compare).
+		[Fact]
+		public void ExpenseRowOpensOnDoubleClickAndGoesOnDelete()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			DOVehicleExp expense = new BFVehicle(userContext).CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
+			expense.Description = "Windscreen chip";
+			vehicle.VehicleExpenses.Add(expense);
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				ViewContainer list = Field<ViewContainer>(Field<PassengerVehicleExpenses>(form, "viewExpenses"), "viewContainer");
+				Guid opened = Guid.Empty;
+				WhileOpen<PassengerVehicleExpenseDetailForm>(() => Invoke(list, "OnRowsSelected", (object)new[] { expense.Id }), detail =>
+				{
+					opened = detail.CurrentDataObject.Id;
+					detail.Close();
+				});
+				Assert.Equal(expense.Id, opened);
+				answer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+					if (box != null)
+						box.DialogResult = DialogResult.Yes;
+				};
+				answer.Start();
+				Invoke(list, "OnRowsDeleted", (object)new[] { expense.Id });
+				Assert.Null(((DOVehicle)form.CurrentDataObject).VehicleExpenses.Get(expense.Id));
+			}
+		}
+
 		// Expenses tab › New Expense in the seed's base tax status, excluding tax at 15%: 400 typed in
 		// the amount box (parsed as the box is left) carries 60 tax, and the balance owing is 460.
 		[Fact]

@@ -29,6 +29,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 case NavigationContainerTargetObject.Opportunity: return ViewCommands.OpportunityEdit;
                 case NavigationContainerTargetObject.OpportunityActivity: return ViewCommands.OpportunityActivityEdit;
                 case NavigationContainerTargetObject.CompanyEmployee: return ViewCommands.ContactEmployeeEdit;
+                case NavigationContainerTargetObject.VehicleExpense: return ViewCommands.VehicleExpenseEdit;
             }
             return RowSelectCommandPrefix + targetObject;
         }
@@ -41,6 +42,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 case NavigationContainerTargetObject.Contact: return ViewCommands.ContactDelete;
                 case NavigationContainerTargetObject.Sale: return ViewCommands.SaleDelete;
                 case NavigationContainerTargetObject.OpportunityActivity: return ViewCommands.OpportunityActivityDelete;
+                case NavigationContainerTargetObject.VehicleExpense: return ViewCommands.VehicleExpenseDelete;
             }
             return RowDeleteCommandPrefix + targetObject;
         }
