@@ -542,6 +542,40 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Expense Entry › Payments: a payment row double-clicked opens the payment in its dialog, and
+		// the Delete key asks and takes it off the expense (the list raised its rows' prefixed
+		// commands; the form compared names of its own that nothing raised).
+		[Fact]
+		public void PaymentRowOpensOnDoubleClickAndGoesOnDelete()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicleExp expense = bfVehicle.CreateVehicleExpense(StockVehicle(userContext), VehicleExpenseType.StandardExpense);
+			DOVehicleExpPayment payment = bfVehicle.CreateVehicleExpensePayment(expense);
+			expense.VehicleExpensePayments.Add(payment);
+			using (var form = new PassengerVehicleExpenseDetailForm(userContext, expense, false))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				ViewContainer list = Field<ViewContainer>(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), "PdePayments");
+				Guid opened = Guid.Empty;
+				WhileOpen<PassengerVehicleExpensePaymentDetailForm>(() => Invoke(list, "OnRowsSelected", (object)new[] { payment.Id }), dialog =>
+				{
+					opened = dialog.CurrentDataObject.Id;
+					dialog.Close();
+				});
+				Assert.Equal(payment.Id, opened);
+				answer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+					if (box != null)
+						box.DialogResult = DialogResult.Yes;
+				};
+				answer.Start();
+				Invoke(list, "OnRowsDeleted", (object)new[] { payment.Id });
+				Assert.Null(expense.VehicleExpensePayments.Get(payment.Id));
+			}
+		}
+
 		// Expenses tab › New Expense in the seed's base tax status, excluding tax at 15%: 400 typed in
 		// the amount box (parsed as the box is left) carries 60 tax, and the balance owing is 460.
 		[Fact]

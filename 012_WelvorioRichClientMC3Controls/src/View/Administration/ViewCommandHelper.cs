@@ -30,6 +30,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 case NavigationContainerTargetObject.OpportunityActivity: return ViewCommands.OpportunityActivityEdit;
                 case NavigationContainerTargetObject.CompanyEmployee: return ViewCommands.ContactEmployeeEdit;
                 case NavigationContainerTargetObject.VehicleExpense: return ViewCommands.VehicleExpenseEdit;
+                case NavigationContainerTargetObject.VehicleExpensePayment: return ViewCommands.VehicleExpensePaymentEdit;
             }
             return RowSelectCommandPrefix + targetObject;
         }
@@ -43,6 +44,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 case NavigationContainerTargetObject.Sale: return ViewCommands.SaleDelete;
                 case NavigationContainerTargetObject.OpportunityActivity: return ViewCommands.OpportunityActivityDelete;
                 case NavigationContainerTargetObject.VehicleExpense: return ViewCommands.VehicleExpenseDelete;
+                case NavigationContainerTargetObject.VehicleExpensePayment: return ViewCommands.VehicleExpensePaymentDelete;
             }
             return RowDeleteCommandPrefix + targetObject;
         }

@@ -140,8 +140,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         public const string AddCompany = "VehicleExpenseAddCompany";
         public const string AddExpenseCategory = "VehicleExpenseAddExpenseCategory";
         public const string AddPayment = "VehicleExpenseAddPayment";
-        public const string EditPayment = "VehicleExpenseEditPayment";
-        public const string DeletePayment = "VehicleExpenseDeletePayment";
+        public const string EditPayment = Welvorio.Utilities.Common.Constants.ViewCommands.VehicleExpensePaymentEdit;
+        public const string DeletePayment = Welvorio.Utilities.Common.Constants.ViewCommands.VehicleExpensePaymentDelete;
     }
 
     /// <summary>Texts of the expense views; the resource file is not in the source, so each holds what its name says.</summary>
