@@ -76,6 +76,21 @@ namespace Dealership.Tests
 			Assert.Equal("I34-PAY-1", savedPayment.Reference);
 		}
 
+		// The expense form's New Payment dialog is titled (its window read "Untitled", the window
+		// manager's word for a form with no text).
+		[Fact]
+		public void ExpensePaymentDialogIsTitled()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicleExp expense = bfVehicle.CreateVehicleExpense(StockVehicle(userContext, "I34TTL"), VehicleExpenseType.StandardExpense);
+			using (var dialog = new PassengerVehicleExpensePaymentDetailForm(userContext, bfVehicle.CreateVehicleExpensePayment(expense)))
+			{
+				dialog.Show();
+				Assert.Equal("Expense Payment", dialog.Text);
+			}
+		}
+
 		// The vehicle form's price and status history tabs: a changed price is listed with its amount
 		// and who changed it, and a status with its name (the lists' rows held none of the fields
 		// their layouts show).

@@ -88,6 +88,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
             this.Name = "PassengerVehicleExpensePaymentDetailForm";
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Expense Payment";
             this.bottomPanel.ResumeLayout(false);
             this.ResumeLayout(false);
         }
