@@ -383,11 +383,9 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Finance application, second tab: the payment protection insurance's Edit..., a product picked, shows its price in the
-		// summary's Payment insurance line at once (the form took the insurance view's recalculation, which the sale form takes,
-		// under no name: the line stayed 0.00).
-		[Fact]
-		public void FinanceApplicationPaymentInsuranceEditShowsItsPriceInTheSummary()
+		// A finance application with a customer and a vehicle, open on its second tab, a payment protection insurance of
+		// 7.00 picked through the payment protection insurance's Edit... (nothing paid).
+		private static PassengerFinanceAppForm OpenWithPaymentInsurance()
 		{
 			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
 			var trade = new BFTrade(userContext);
@@ -396,15 +394,44 @@ namespace Dealership.Tests
 			product.Reference = "finance ppi " + Guid.NewGuid().ToString("N");
 			product.SaleAmount = 7m;
 			trade.SaveProduct(null, product);
-			DOSale sale = trade.CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
-			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			PassengerFinanceAppForm form = OpenFinanceDetails(userContext, trade.CreateSale(SaleRecordType.FinanceApp, customer, vehicle));
+			var insurance = AllControls(form).OfType<PassengerQuoteProductInsurance>().Single();
+			WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, product.Reference, product.ProductId));
+			return form;
+		}
+
+		// Finance application, second tab: the payment protection insurance's Edit..., a product picked, shows its price in the
+		// summary's Payment insurance line at once (the form took the insurance view's recalculation, which the sale form takes,
+		// under no name: the line stayed 0.00).
+		[Fact]
+		public void FinanceApplicationPaymentInsuranceEditShowsItsPriceInTheSummary()
+		{
+			using (PassengerFinanceAppForm form = OpenWithPaymentInsurance())
 			{
-				var insurance = AllControls(form).OfType<PassengerQuoteProductInsurance>().Single();
-				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, product.Reference, product.ProductId));
 				string line = SummaryLine(form, "Payment insurance");
 				form.Close();
 
 				Assert.Equal("7.00", line);
+			}
+		}
+
+		// Finance application, a payment protection insurance added and nothing paid, Save (answered No): the prompt tells of
+		// the amount the customer owes without saying the customer overpaid (the text said so for any unallocated amount).
+		[Fact]
+		public void FinanceApplicationSaveWithAnAmountOwedDoesNotSayOverpaid()
+		{
+			var shown = new List<string>();
+			using (PassengerFinanceAppForm form = OpenWithPaymentInsurance())
+			{
+				decimal owed = ((DOSale)form.CurrentDataObject).SummaryBalanceUnallocated;
+				Timer answer = Answer(DialogResult.No, shown);
+				Assert.ThrowsAny<Exception>(() => form.Save());
+				answer.Stop();
+				form.Close();
+
+				Assert.Equal(7m, owed);
+				Assert.StartsWith("The sale has NZD 7.00 unallocated. ", shown.Single());
+				Assert.DoesNotContain("overpaid", shown.Single());
 			}
 		}
 

@@ -246,7 +246,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string PromptSubmitFinanceMain = "The sale cannot be submitted for finance.";
         internal const string PromptSubmitFinanceValidation = "The finance application cannot be submitted:";
         internal const string PromptSubmitNoFinanceAmount = "Enter the amount to finance first.";
-        internal const string UnallocatedCustomerOverpay = "The customer has overpaid. Save anyway?";
+        internal const string UnallocatedCustomerOverpay = "The payments and the amount financed do not match the sale's total. Save anyway?";
         internal const string UserAborted = "Cancelled by the user.";
         internal const string ValidationProductQuoted = "The product has already been quoted.";
     }
