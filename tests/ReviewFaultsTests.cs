@@ -58,7 +58,7 @@ namespace Dealership.Tests
 			{ typeof(VehicleEngineType), new[] { "Unknown" } },
 			{ typeof(VehicleFuelType), new[] { "Unknown" } },
 			{ typeof(SaleFinanceProfitMode), new[] { "Admin", "CostEstimate", "CostReferralFee", "CostRegistration", "Finance" } },
-			{ typeof(ExtenSpecKey), new[] { "NotSet", "Unknown", "Default", "AccPackageXeroAPI", "XeroAPI", "XeroAPI2", "DorsaFen", "FinCentralEnabled", "BdcFinanceSupportSettingGroup", "PrimeFinance", "FinanceWithdrawReasons", "BdcTotal360SettingGroup", "VehTotal360Dealer" } },
+			{ typeof(ExtenSpecKey), new[] { "NotSet", "Unknown", "Default", "AccPackageXeroAPI", "XeroAPI", "XeroAPI2", "DorsaFen", "FinCentralEnabled", "BdcFinanceSupportSettingGroup", "PrimeFinance", "DvlaFinanceApplicationUI", "FinanceWithdrawReasons", "BdcTotal360SettingGroup", "VehTotal360Dealer" } },
 		};
 
 		[Fact]

@@ -435,6 +435,29 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A finance application submitted to DorsaFen (the rules' submission marks the sale's provider DorsaFen) and not yet
+		// decided: its Finance application menu offers the withdrawal (the form looked for the provider under a key of its
+		// own, DvlaFinanceApplicationUI, which no submission sets, and handed that key to the rules, which send to DorsaFen only).
+		[Fact]
+		public void FinanceApplicationSubmittedToDorsaFenOffersItsWithdrawal()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			sale.ExternalSystemProviderType = ExtenSpecKey.DorsaFen;
+			sale.ExternalSystemStatus = new DOLookupExternal { Code = ((int)DorsaFenApplicationStatusType.New).ToString() };
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				ToolStripDropDownButton finance = Field<ToolStrip>(form, "mainTool").Items.OfType<ToolStripDropDownButton>().Single();
+				finance.ShowDropDown();
+				bool offered = finance.DropDownItems["CommandDorsaFenWithdrawn"].Available;
+				finance.HideDropDown();
+				form.Close();
+
+				Assert.True(offered);
+			}
+		}
+
 		// A sale's Payments tab, Payment Protection Insurance: Edit... lists a payment insurance product and its OK shows it in
 		// the payment row; Clear, answered Yes, takes it off (the sale form added the PaymentInsurance class while the insurance
 		// view read Insurance, a class of its own: the row stayed empty).

@@ -4,7 +4,8 @@ namespace Welvorio.Package.Core.DataObjects
     /// Key of an extension spec row. Template600100, VehListAutobase and the keys that
     /// ExtensionFactory maps carry the numbers that callers pass as plain ints; NotSet, Unknown
     /// and Default mean no provider. Names of one extension share its key: DorsaFen, FinCentralEnabled,
-    /// BdcFinanceSupportSettingGroup, PrimeFinance (the quick finance form's submission) and
+    /// BdcFinanceSupportSettingGroup, PrimeFinance (the quick finance form's submission),
+    /// DvlaFinanceApplicationUI (the finance application's submission and withdrawal) and
     /// FinanceWithdrawReasons (the withdraw dialog's reasons) are FinSupDorsaFen (their readers read its
     /// FinSupFinCentral settings; the finance rules send to DorsaFen only), VehTotal360Dealer and
     /// BdcTotal360SettingGroup are VehTotal360 (its refresh token).
@@ -45,8 +46,8 @@ namespace Welvorio.Package.Core.DataObjects
         DealerzoneExport,
         DealerzoneExportSpec,
         DorsaFen = FinSupDorsaFen,
-        DvlaFinanceApplicationUI = 504027,
-        EbayMotorsImport,
+        DvlaFinanceApplicationUI = FinSupDorsaFen,
+        EbayMotorsImport = 504028,
         ElbeLioVX,
         Elbelio,
         EtlDealerzoneOut,
