@@ -435,26 +435,56 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A finance application submitted to DorsaFen (the rules' submission marks the sale's provider DorsaFen) with DorsaFen's
+		// status, its Finance application menu open.
+		private static PassengerFinanceAppForm OpenFinanceMenu(DorsaFenApplicationStatusType status, out ToolStripDropDownButton finance)
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			sale.ExternalSystemProviderType = ExtenSpecKey.DorsaFen;
+			sale.ExternalSystemStatus = new DOLookupExternal { Code = ((int)status).ToString() };
+			var form = new PassengerFinanceAppForm(userContext, sale);
+			form.Show();
+			finance = Field<ToolStrip>(form, "mainTool").Items.OfType<ToolStripDropDownButton>().Single();
+			finance.ShowDropDown();
+			return form;
+		}
+
 		// A finance application submitted to DorsaFen (the rules' submission marks the sale's provider DorsaFen) and not yet
 		// decided: its Finance application menu offers the withdrawal (the form looked for the provider under a key of its
 		// own, DvlaFinanceApplicationUI, which no submission sets, and handed that key to the rules, which send to DorsaFen only).
 		[Fact]
 		public void FinanceApplicationSubmittedToDorsaFenOffersItsWithdrawal()
 		{
-			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
-			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
-			sale.ExternalSystemProviderType = ExtenSpecKey.DorsaFen;
-			sale.ExternalSystemStatus = new DOLookupExternal { Code = ((int)DorsaFenApplicationStatusType.New).ToString() };
-			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			using (PassengerFinanceAppForm form = OpenFinanceMenu(DorsaFenApplicationStatusType.New, out ToolStripDropDownButton finance))
 			{
-				form.Show();
-				ToolStripDropDownButton finance = Field<ToolStrip>(form, "mainTool").Items.OfType<ToolStripDropDownButton>().Single();
-				finance.ShowDropDown();
 				bool offered = finance.DropDownItems["CommandDorsaFenWithdrawn"].Available;
 				finance.HideDropDown();
 				form.Close();
 
 				Assert.True(offered);
+			}
+		}
+
+		// A finance application that DorsaFen declined or that was withdrawn: its Finance application menu's entry that takes
+		// the application off the sale (the rules' DisconnectSaleFinAppProvider) says so, and so does its question (the
+		// entry read "Approved" and asked "Withdraw the finance application?").
+		[Fact]
+		public void FinanceApplicationWithdrawnOffersToDisconnectIt()
+		{
+			var shown = new List<string>();
+			using (PassengerFinanceAppForm form = OpenFinanceMenu(DorsaFenApplicationStatusType.Withdrawn, out ToolStripDropDownButton finance))
+			{
+				ToolStripItem disconnect = finance.DropDownItems["CommandDorsaFenApproved"];
+				string caption = disconnect.Text;
+				Timer answer = Answer(DialogResult.No, shown);
+				disconnect.PerformClick();
+				answer.Stop();
+				finance.HideDropDown();
+				form.Close();
+
+				Assert.Equal("Disconnect finance application", caption);
+				Assert.Equal(new[] { "Disconnect the finance application from this sale?" }, shown);
 			}
 		}
 

@@ -161,7 +161,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddVehiclePart = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleRemove;
         internal const string CommandAddWeightedFinanceProduct = "CommandAddWeightedFinanceProduct";
         internal const string CommandCalculateInsurance = "PropertyChanged";
-        internal const string CommandCaptionDorsaFenApproved = "Approved";
+        internal const string CommandCaptionDorsaFenApproved = "Disconnect finance application";
         internal const string CommandCaptionDorsaFenConnect = "Connect";
         internal const string CommandCaptionDorsaFenContact = "For the customer";
         internal const string CommandCaptionDorsaFenLinks = "Links";
@@ -232,7 +232,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string PromptFinanceCannotWithdrawProvider = "The finance application cannot be withdrawn from the provider.";
         internal const string PromptFinanceQuoteSelect = "Select a finance quote.";
         internal const string PromptFinanceTitleError = "Finance error";
-        internal const string PromptFinanceWithdraw = "Withdraw the finance application?";
+        internal const string PromptFinanceWithdraw = "Disconnect the finance application from this sale?";
         internal const string PromptLinkPassenger = "Add the spouse {0} to the sale as well?";
         internal const string PromptReferralId = "Referral ID: ";
         internal const string PromptReferralTitle = "Referral";
