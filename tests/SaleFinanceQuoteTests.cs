@@ -452,17 +452,20 @@ namespace Dealership.Tests
 
 		// A finance application submitted to DorsaFen (the rules' submission marks the sale's provider DorsaFen) and not yet
 		// decided: its Finance application menu offers the withdrawal (the form looked for the provider under a key of its
-		// own, DvlaFinanceApplicationUI, which no submission sets, and handed that key to the rules, which send to DorsaFen only).
+		// own, DvlaFinanceApplicationUI, which no submission sets, and handed that key to the rules, which send to DorsaFen only),
+		// under a caption that says so (it read "Withdrawn").
 		[Fact]
 		public void FinanceApplicationSubmittedToDorsaFenOffersItsWithdrawal()
 		{
 			using (PassengerFinanceAppForm form = OpenFinanceMenu(DorsaFenApplicationStatusType.New, out ToolStripDropDownButton finance))
 			{
-				bool offered = finance.DropDownItems["CommandDorsaFenWithdrawn"].Available;
+				ToolStripItem withdraw = finance.DropDownItems["CommandDorsaFenWithdrawn"];
+				bool offered = withdraw.Available;
 				finance.HideDropDown();
 				form.Close();
 
 				Assert.True(offered);
+				Assert.Equal("Withdraw finance application", withdraw.Text);
 			}
 		}
 

@@ -166,7 +166,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandCaptionDorsaFenContact = "For the customer";
         internal const string CommandCaptionDorsaFenLinks = "Links";
         internal const string CommandCaptionDorsaFenOnBehalf = "On the customer's behalf";
-        internal const string CommandCaptionDorsaFenWithdrawn = "Withdrawn";
+        internal const string CommandCaptionDorsaFenWithdrawn = "Withdraw finance application";
         internal const string CommandCaptionEditSale = "Edit sale";
         internal const string CommandCaptionEditSaleAdmin = "Edit sale (admin)";
         internal const string CommandCaptionFinanceApplication = "Finance application";
