@@ -491,6 +491,37 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A new finance application's Edit sale asks for the finance application to be saved first, without speaking of a
+		// submission for finance (its branch, shared with a submission command that no entry raises, titled and worded its
+		// message for the submission: "Submit finance", "Save the sale before submitting it for finance.").
+		[Fact]
+		public void FinanceApplicationEditSaleAsksToSaveItFirst()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			var shown = new List<string>();
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				answer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+					if (box == null)
+						return;
+					shown.Add(box.Text);
+					shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					box.DialogResult = DialogResult.OK;
+				};
+				form.Show();
+				answer.Start();
+				Field<ToolStrip>(form, "mainTool").Items["CommandEditSale"].PerformClick();
+				answer.Stop();
+				form.Close();
+
+				Assert.Equal(new[] { "Finance application", "Save the finance application first." }, shown);
+			}
+		}
+
 		// A sale's Payments tab, Payment Protection Insurance: Edit... lists a payment insurance product and its OK shows it in
 		// the payment row; Clear, answered Yes, takes it off (the sale form added the PaymentInsurance class while the insurance
 		// view read Insurance, a class of its own: the row stayed empty).

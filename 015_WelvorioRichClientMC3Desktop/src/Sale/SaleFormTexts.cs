@@ -222,7 +222,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string MessageBoxTitleInformation = "Information";
         internal const string MessageBoxTitleOnBehalf = "On behalf";
         internal const string MessageBoxTitleQuestion = "Question";
-        internal const string MessageBoxTitleSubmitFinance = "Submit finance";
+        internal const string MessageBoxTitleSubmitFinance = "Finance application";
         internal const string MessageBoxValidationCQCMessage = "The vehicle does not meet the provider's requirements:\r\n{0}\r\n\r\nContinue anyway?";
         internal const string MessageBoxValidationCQCProductMessage = "The product does not meet the provider's requirements:\r\n{0}\r\n\r\nContinue anyway?";
         internal const string PromptCompanyAlreadyLinked = "{0} is already linked to this sale. Link it again?";
@@ -240,7 +240,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string PromptSaleProductExisting = "The sale already has this product.";
         internal const string PromptSaleRequiredField1 = "The sale needs a customer.";
         internal const string PromptSaleRequiredField2 = "The sale needs a vehicle.";
-        internal const string PromptSavePriorToSubmitFinance = "Save the sale before submitting it for finance.";
+        internal const string PromptSavePriorToSubmitFinance = "Save the finance application first.";
         internal const string PromptSubmitBalanceUnallocated = "The sale has {0} {1:#,##0.00} unallocated.";
         internal const string PromptSubmitCancelledGeneric = "The submission was cancelled.";
         internal const string PromptSubmitFinanceMain = "The sale cannot be submitted for finance.";
