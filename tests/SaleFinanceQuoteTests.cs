@@ -522,6 +522,22 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The finance application's report button (bottom left, 80 wide as the quote's Report) shows its whole caption (it read
+		// "Report preview", whose second word fell off the button).
+		[Fact]
+		public void FinanceApplicationReportButtonShowsItsCaption()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var form = new PassengerFinanceAppForm(userContext, new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle)))
+			{
+				form.Show();
+				AppButton report = Field<Panel>(form, "pnlBottom").Controls.OfType<AppButton>().Single(button => button.Location == new System.Drawing.Point(12, 4));
+
+				Assert.True(TextRenderer.MeasureText(report.Caption, report.Font).Width <= report.Width, report.Caption);
+				form.Close();
+			}
+		}
+
 		// A sale's Payments tab, Payment Protection Insurance: Edit... lists a payment insurance product and its OK shows it in
 		// the payment row; Clear, answered Yes, takes it off (the sale form added the PaymentInsurance class while the insurance
 		// view read Insurance, a class of its own: the row stayed empty).

@@ -172,7 +172,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandCaptionFinanceApplication = "Finance application";
         internal const string CommandCaptionFinanceApplicationAll = "All finance applications";
         internal const string CommandCaptionMenuFile = "File";
-        internal const string CommandCaptionReportPreview = "Report preview";
+        internal const string CommandCaptionReportPreview = "Report";
         internal const string CommandCaptionSave = "Save";
         internal const string CommandDeleteProduct = "CommandDeleteProduct";
         internal const string CommandDeleteSaleCustomer = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerRemove;
