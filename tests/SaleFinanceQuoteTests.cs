@@ -383,11 +383,9 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Finance application, second tab: the payment protection insurance's Edit..., a product picked, shows its price in the
-		// summary's Payment insurance line at once (the form took the insurance view's recalculation, which the sale form takes,
-		// under no name: the line stayed 0.00).
-		[Fact]
-		public void FinanceApplicationPaymentInsuranceEditShowsItsPriceInTheSummary()
+		// A finance application with a customer and a vehicle, open on its second tab, a payment protection insurance of
+		// 7.00 picked through the payment protection insurance's Edit... (nothing paid).
+		private static PassengerFinanceAppForm OpenWithPaymentInsurance()
 		{
 			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
 			var trade = new BFTrade(userContext);
@@ -396,15 +394,147 @@ namespace Dealership.Tests
 			product.Reference = "finance ppi " + Guid.NewGuid().ToString("N");
 			product.SaleAmount = 7m;
 			trade.SaveProduct(null, product);
-			DOSale sale = trade.CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
-			using (PassengerFinanceAppForm form = OpenFinanceDetails(userContext, sale))
+			PassengerFinanceAppForm form = OpenFinanceDetails(userContext, trade.CreateSale(SaleRecordType.FinanceApp, customer, vehicle));
+			var insurance = AllControls(form).OfType<PassengerQuoteProductInsurance>().Single();
+			WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, product.Reference, product.ProductId));
+			return form;
+		}
+
+		// Finance application, second tab: the payment protection insurance's Edit..., a product picked, shows its price in the
+		// summary's Payment insurance line at once (the form took the insurance view's recalculation, which the sale form takes,
+		// under no name: the line stayed 0.00).
+		[Fact]
+		public void FinanceApplicationPaymentInsuranceEditShowsItsPriceInTheSummary()
+		{
+			using (PassengerFinanceAppForm form = OpenWithPaymentInsurance())
 			{
-				var insurance = AllControls(form).OfType<PassengerQuoteProductInsurance>().Single();
-				WhileOpen<ProductSearchDialog>(Field<ToolStripMenuItem>(insurance, "mnuPaymentInsuranceEditX").PerformClick, search => SearchAndPick(search, product.Reference, product.ProductId));
 				string line = SummaryLine(form, "Payment insurance");
 				form.Close();
 
 				Assert.Equal("7.00", line);
+			}
+		}
+
+		// Finance application, a payment protection insurance added and nothing paid, Save (answered No): the prompt tells of
+		// the amount the customer owes without saying the customer overpaid (the text said so for any unallocated amount).
+		[Fact]
+		public void FinanceApplicationSaveWithAnAmountOwedDoesNotSayOverpaid()
+		{
+			var shown = new List<string>();
+			using (PassengerFinanceAppForm form = OpenWithPaymentInsurance())
+			{
+				decimal owed = ((DOSale)form.CurrentDataObject).SummaryBalanceUnallocated;
+				Timer answer = Answer(DialogResult.No, shown);
+				Assert.ThrowsAny<Exception>(() => form.Save());
+				answer.Stop();
+				form.Close();
+
+				Assert.Equal(7m, owed);
+				Assert.StartsWith("The sale has NZD 7.00 unallocated. ", shown.Single());
+				Assert.DoesNotContain("overpaid", shown.Single());
+			}
+		}
+
+		// A finance application submitted to DorsaFen (the rules' submission marks the sale's provider DorsaFen) with DorsaFen's
+		// status, its Finance application menu open.
+		private static PassengerFinanceAppForm OpenFinanceMenu(DorsaFenApplicationStatusType status, out ToolStripDropDownButton finance)
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			sale.ExternalSystemProviderType = ExtenSpecKey.DorsaFen;
+			sale.ExternalSystemStatus = new DOLookupExternal { Code = ((int)status).ToString() };
+			var form = new PassengerFinanceAppForm(userContext, sale);
+			form.Show();
+			finance = Field<ToolStrip>(form, "mainTool").Items.OfType<ToolStripDropDownButton>().Single();
+			finance.ShowDropDown();
+			return form;
+		}
+
+		// A finance application submitted to DorsaFen (the rules' submission marks the sale's provider DorsaFen) and not yet
+		// decided: its Finance application menu offers the withdrawal (the form looked for the provider under a key of its
+		// own, DvlaFinanceApplicationUI, which no submission sets, and handed that key to the rules, which send to DorsaFen only),
+		// under a caption that says so (it read "Withdrawn").
+		[Fact]
+		public void FinanceApplicationSubmittedToDorsaFenOffersItsWithdrawal()
+		{
+			using (PassengerFinanceAppForm form = OpenFinanceMenu(DorsaFenApplicationStatusType.New, out ToolStripDropDownButton finance))
+			{
+				ToolStripItem withdraw = finance.DropDownItems["CommandDorsaFenWithdrawn"];
+				bool offered = withdraw.Available;
+				finance.HideDropDown();
+				form.Close();
+
+				Assert.True(offered);
+				Assert.Equal("Withdraw finance application", withdraw.Text);
+			}
+		}
+
+		// A finance application that DorsaFen declined or that was withdrawn: its Finance application menu's entry that takes
+		// the application off the sale (the rules' DisconnectSaleFinAppProvider) says so, and so does its question (the
+		// entry read "Approved" and asked "Withdraw the finance application?").
+		[Fact]
+		public void FinanceApplicationWithdrawnOffersToDisconnectIt()
+		{
+			var shown = new List<string>();
+			using (PassengerFinanceAppForm form = OpenFinanceMenu(DorsaFenApplicationStatusType.Withdrawn, out ToolStripDropDownButton finance))
+			{
+				ToolStripItem disconnect = finance.DropDownItems["CommandDorsaFenApproved"];
+				string caption = disconnect.Text;
+				Timer answer = Answer(DialogResult.No, shown);
+				disconnect.PerformClick();
+				answer.Stop();
+				finance.HideDropDown();
+				form.Close();
+
+				Assert.Equal("Disconnect finance application", caption);
+				Assert.Equal(new[] { "Disconnect the finance application from this sale?" }, shown);
+			}
+		}
+
+		// A new finance application's Edit sale asks for the finance application to be saved first, without speaking of a
+		// submission for finance (its branch, shared with a submission command that no entry raises, titled and worded its
+		// message for the submission: "Submit finance", "Save the sale before submitting it for finance.").
+		[Fact]
+		public void FinanceApplicationEditSaleAsksToSaveItFirst()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			var shown = new List<string>();
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			using (var answer = new Timer { Interval = 100 })
+			{
+				answer.Tick += (sender, e) =>
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+					if (box == null)
+						return;
+					shown.Add(box.Text);
+					shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					box.DialogResult = DialogResult.OK;
+				};
+				form.Show();
+				answer.Start();
+				Field<ToolStrip>(form, "mainTool").Items["CommandEditSale"].PerformClick();
+				answer.Stop();
+				form.Close();
+
+				Assert.Equal(new[] { "Finance application", "Save the finance application first." }, shown);
+			}
+		}
+
+		// The finance application's report button (bottom left, 80 wide as the quote's Report) shows its whole caption (it read
+		// "Report preview", whose second word fell off the button).
+		[Fact]
+		public void FinanceApplicationReportButtonShowsItsCaption()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			using (var form = new PassengerFinanceAppForm(userContext, new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle)))
+			{
+				form.Show();
+				AppButton report = Field<Panel>(form, "pnlBottom").Controls.OfType<AppButton>().Single(button => button.Location == new System.Drawing.Point(12, 4));
+
+				Assert.True(TextRenderer.MeasureText(report.Caption, report.Font).Width <= report.Width, report.Caption);
+				form.Close();
 			}
 		}
 

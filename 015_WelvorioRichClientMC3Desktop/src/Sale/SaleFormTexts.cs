@@ -161,18 +161,18 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string CommandAddVehiclePart = Welvorio.Package.Core.BusinessFacade.Commands.PassengerQuote.PassengerQuoteVehicleRemove;
         internal const string CommandAddWeightedFinanceProduct = "CommandAddWeightedFinanceProduct";
         internal const string CommandCalculateInsurance = "PropertyChanged";
-        internal const string CommandCaptionDorsaFenApproved = "Approved";
+        internal const string CommandCaptionDorsaFenApproved = "Disconnect finance application";
         internal const string CommandCaptionDorsaFenConnect = "Connect";
         internal const string CommandCaptionDorsaFenContact = "For the customer";
         internal const string CommandCaptionDorsaFenLinks = "Links";
         internal const string CommandCaptionDorsaFenOnBehalf = "On the customer's behalf";
-        internal const string CommandCaptionDorsaFenWithdrawn = "Withdrawn";
+        internal const string CommandCaptionDorsaFenWithdrawn = "Withdraw finance application";
         internal const string CommandCaptionEditSale = "Edit sale";
         internal const string CommandCaptionEditSaleAdmin = "Edit sale (admin)";
         internal const string CommandCaptionFinanceApplication = "Finance application";
         internal const string CommandCaptionFinanceApplicationAll = "All finance applications";
         internal const string CommandCaptionMenuFile = "File";
-        internal const string CommandCaptionReportPreview = "Report preview";
+        internal const string CommandCaptionReportPreview = "Report";
         internal const string CommandCaptionSave = "Save";
         internal const string CommandDeleteProduct = "CommandDeleteProduct";
         internal const string CommandDeleteSaleCustomer = Welvorio.Utilities.Common.Constants.ViewCommands.SaleCustomerRemove;
@@ -222,7 +222,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string MessageBoxTitleInformation = "Information";
         internal const string MessageBoxTitleOnBehalf = "On behalf";
         internal const string MessageBoxTitleQuestion = "Question";
-        internal const string MessageBoxTitleSubmitFinance = "Submit finance";
+        internal const string MessageBoxTitleSubmitFinance = "Finance application";
         internal const string MessageBoxValidationCQCMessage = "The vehicle does not meet the provider's requirements:\r\n{0}\r\n\r\nContinue anyway?";
         internal const string MessageBoxValidationCQCProductMessage = "The product does not meet the provider's requirements:\r\n{0}\r\n\r\nContinue anyway?";
         internal const string PromptCompanyAlreadyLinked = "{0} is already linked to this sale. Link it again?";
@@ -232,7 +232,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string PromptFinanceCannotWithdrawProvider = "The finance application cannot be withdrawn from the provider.";
         internal const string PromptFinanceQuoteSelect = "Select a finance quote.";
         internal const string PromptFinanceTitleError = "Finance error";
-        internal const string PromptFinanceWithdraw = "Withdraw the finance application?";
+        internal const string PromptFinanceWithdraw = "Disconnect the finance application from this sale?";
         internal const string PromptLinkPassenger = "Add the spouse {0} to the sale as well?";
         internal const string PromptReferralId = "Referral ID: ";
         internal const string PromptReferralTitle = "Referral";
@@ -240,13 +240,13 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         internal const string PromptSaleProductExisting = "The sale already has this product.";
         internal const string PromptSaleRequiredField1 = "The sale needs a customer.";
         internal const string PromptSaleRequiredField2 = "The sale needs a vehicle.";
-        internal const string PromptSavePriorToSubmitFinance = "Save the sale before submitting it for finance.";
+        internal const string PromptSavePriorToSubmitFinance = "Save the finance application first.";
         internal const string PromptSubmitBalanceUnallocated = "The sale has {0} {1:#,##0.00} unallocated.";
         internal const string PromptSubmitCancelledGeneric = "The submission was cancelled.";
         internal const string PromptSubmitFinanceMain = "The sale cannot be submitted for finance.";
         internal const string PromptSubmitFinanceValidation = "The finance application cannot be submitted:";
         internal const string PromptSubmitNoFinanceAmount = "Enter the amount to finance first.";
-        internal const string UnallocatedCustomerOverpay = "The customer has overpaid. Save anyway?";
+        internal const string UnallocatedCustomerOverpay = "The payments and the amount financed do not match the sale's total. Save anyway?";
         internal const string UserAborted = "Cancelled by the user.";
         internal const string ValidationProductQuoted = "The product has already been quoted.";
     }
