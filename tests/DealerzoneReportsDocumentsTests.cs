@@ -135,6 +135,53 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Home › Reports › the seeded salesperson's stock list shows its parameter sets' inputs in order
+		// (dealership, make, price range); the values chosen there go with Search to the viewer, among
+		// the report's arguments.
+		[Fact]
+		public void SeededReportsChosenParametersGoToTheViewer()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportParams");
+			SynchronizationContext context = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			var shown = new System.Collections.Generic.List<string>();
+			System.Windows.Forms.Timer answer = null;
+			try
+			{
+				using (var home = new Home { CurrentUserContext = userContext })
+				{
+					Invoke(home, "HomeTabInitialize", new TabChangedEventArgs(TabHeaderEnum.Reports, null, string.Empty));
+					TabReports tab = Field<Panel>(home, "panelContent").Controls.OfType<TabReports>().Single();
+					ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == Welvorio.Utilities.Common.Constants.ExternalConstants.ReportSpecId_SalespersonStockList);
+					answer = Answer(DialogResult.OK, shown);
+					Invoke(header, "OnClick", EventArgs.Empty);
+					TabPage detail = Field<TabPage>(tab, "_detailPage");
+					PumpUntil(() => detail.Controls.Count > 0 || shown.Count > 0, 30);
+					Assert.Empty(shown);
+					ReportParamViewBase[] panels = detail.Controls.OfType<ReportParamViewBase>().OrderBy(panel => panel.Top).ToArray();
+					Assert.Equal(new[] { typeof(ReportParamDealership2), typeof(ReportParamVehicleManufacturer), typeof(ReportParamVehiclePriceRange) }, panels.Select(panel => panel.GetType()));
+
+					AllControls(panels[0]).OfType<AppComboBox>().First().SelectedGuid = userContext.OwnerCompanyId;
+					AppTextBox[] range = AllControls(panels[2]).OfType<AppTextBox>().OrderBy(box => box.Left).ToArray();
+					range[0].Value = "10000";
+					range[1].Value = "20000";
+					Invoke(tab, "_buttonSearch_Click", null, EventArgs.Empty);
+
+					ReportForm viewer = home.OwnedForms.OfType<ReportForm>().Single();
+					DOReportParam[] arguments = ((DOReportSpec)viewer.CurrentDataObject).ReportArguments.Cast<DOReportParam>().ToArray();
+					Assert.Equal(userContext.OwnerCompanyId, ((DOContactBase)arguments.Single(argument => argument.Name == "Dealership").ParamValue).ContactId);
+					Assert.Equal(10000m, Convert.ToDecimal(arguments.Single(argument => argument.Name == "MinValue").ParamValue));
+					Assert.Equal(20000m, Convert.ToDecimal(arguments.Single(argument => argument.Name == "MaxValue").ParamValue));
+					viewer.Dispose();
+				}
+			}
+			finally
+			{
+				answer?.Dispose();
+				SynchronizationContext.SetSynchronizationContext(context);
+			}
+		}
+
 		// The document browser lists a record's document with its size (BRAzure's listing left
 		// LengthCaption, the Size column's text, unset).
 		[Fact]
