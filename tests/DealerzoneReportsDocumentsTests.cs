@@ -182,6 +182,47 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Home › Reports › the seeded salesperson's stock list picked again after a Search shows the
+		// dealership chosen for that Search (its list's name is a hidden string, empty, so the tab's
+		// saved inputs left it out and the list showed its first dealership again).
+		[Fact]
+		public void SeededReportPickedAgainShowsTheDealershipChosen()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportRestore");
+			SynchronizationContext context = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			var shown = new System.Collections.Generic.List<string>();
+			System.Windows.Forms.Timer answer = null;
+			try
+			{
+				using (var home = new Home { CurrentUserContext = userContext })
+				{
+					Invoke(home, "HomeTabInitialize", new TabChangedEventArgs(TabHeaderEnum.Reports, null, string.Empty));
+					TabReports tab = Field<Panel>(home, "panelContent").Controls.OfType<TabReports>().Single();
+					ReportHeaderItem header = AllControls(tab).OfType<ReportHeaderItem>().Single(item => item.ReportSpec.Id == Welvorio.Utilities.Common.Constants.ExternalConstants.ReportSpecId_SalespersonStockList);
+					answer = Answer(DialogResult.OK, shown);
+					TabPage detail = Field<TabPage>(tab, "_detailPage");
+					Invoke(header, "OnClick", EventArgs.Empty);
+					PumpUntil(() => AllControls(detail).OfType<ReportParamDealership2>().Any() || shown.Count > 0, 30);
+					AppComboBox dealerships = AllControls(detail.Controls.OfType<ReportParamDealership2>().Single()).OfType<AppComboBox>().First();
+					Guid chosen = new BFCompany(userContext).SelectDealerships(Guid.Empty, true).Cast<DOBase>().Select(dealership => dealership.Id).First(id => id != Guid.Empty && id != dealerships.SelectedGuid);
+					dealerships.SelectedGuid = chosen;
+					Invoke(tab, "_buttonSearch_Click", null, EventArgs.Empty);
+					home.OwnedForms.OfType<ReportForm>().Single().Dispose();
+
+					Invoke(header, "OnClick", EventArgs.Empty);
+					PumpUntil(() => !AllControls(detail).Contains(dealerships) && AllControls(detail).OfType<ReportParamDealership2>().Any() || shown.Count > 0, 30);
+					Assert.Empty(shown);
+					Assert.Equal(chosen, AllControls(detail.Controls.OfType<ReportParamDealership2>().Single()).OfType<AppComboBox>().First().SelectedGuid);
+				}
+			}
+			finally
+			{
+				answer?.Dispose();
+				SynchronizationContext.SetSynchronizationContext(context);
+			}
+		}
+
 		// The document browser lists a record's document with its size (BRAzure's listing left
 		// LengthCaption, the Size column's text, unset).
 		[Fact]

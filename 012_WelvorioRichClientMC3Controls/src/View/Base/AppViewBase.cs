@@ -219,14 +219,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>
-        /// Restores saved inputs: each control under control (itself included) whose Name is a key
-        /// of fieldDictionary gets that value.
+        /// Restores saved inputs: each control under control (itself included) whose Name (or Key,
+        /// see UserVariableFieldName) is a key of fieldDictionary gets that value.
         /// </summary>
         protected void ApplyUserVariableField(DODictionary fieldDictionary, Control control)
         {
             if (fieldDictionary == null || control == null)
                 return;
-            string value = fieldDictionary.GetString(control.Name, null);
+            string value = fieldDictionary.GetString(UserVariableFieldName(control), null);
             if (value != null)
             {
                 if (control is AppTextBox)

@@ -49,26 +49,37 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         private static void CollectUserVariableFields(DODictionary fields, Control control)
         {
-            if (!string.IsNullOrEmpty(control.Name))
+            string name = UserVariableFieldName(control);
+            if (!string.IsNullOrEmpty(name))
             {
                 if (control is AppTextBox)
                 {
-                    fields.SetItem(control.Name, ((AppTextBox)control).Value);
+                    fields.SetItem(name, ((AppTextBox)control).Value);
                     return;
                 }
                 if (control is AppCheckBox)
                 {
-                    fields.SetItem(control.Name, ((AppCheckBox)control).Value.ToString());
+                    fields.SetItem(name, ((AppCheckBox)control).Value.ToString());
                     return;
                 }
                 if (control is AppComboBox)
                 {
-                    fields.SetItem(control.Name, ((AppComboBox)control).SelectedGuid.ToString());
+                    fields.SetItem(name, ((AppComboBox)control).SelectedGuid.ToString());
                     return;
                 }
             }
             foreach (Control child in control.Controls)
                 CollectUserVariableFields(fields, child);
+        }
+
+        /// <summary>
+        /// The name an input is saved under: its Name, or, for an input whose Name is a hidden
+        /// string (empty), the Key naming its field.
+        /// </summary>
+        private static string UserVariableFieldName(Control control)
+        {
+            AppEditibleControlBase input = control as AppEditibleControlBase;
+            return string.IsNullOrEmpty(control.Name) && input != null && input.Key != null ? input.Key : control.Name;
         }
     }
 }

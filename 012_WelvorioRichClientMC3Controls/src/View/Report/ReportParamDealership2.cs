@@ -194,6 +194,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
         }
       }
 
+      // The key the tab saves the choice under (the list's name is a hidden string, empty).
+      _comboBoxDealership.Key = "ReportParamDealership2" + reportParamSet.Sequence.ToString() + ".Dealership";
       _comboBoxDealership.SetItems(doDealerships);
 
       SetDisplay();
