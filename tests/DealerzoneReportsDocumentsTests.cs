@@ -142,6 +142,12 @@ namespace Dealership.Tests
 		public void SeededReportsChosenParametersGoToTheViewer()
 		{
 			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportParams");
+			// A car make, as Manage Vehicle Assignments › Car › Manufacturer saves it (makes are kept per class).
+			var environment = new BFEnvironment(userContext);
+			DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.PassengerVehicle, LookupExternalCollection.VehicleManufacturer);
+			make.Name = "i88 make " + Guid.NewGuid().ToString("N");
+			environment.SaveLookupExternal(null, make);
+			TestState.InvalidateCaches();
 			SynchronizationContext context = SynchronizationContext.Current;
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 			var shown = new System.Collections.Generic.List<string>();
@@ -162,6 +168,7 @@ namespace Dealership.Tests
 					Assert.Equal(new[] { typeof(ReportParamDealership2), typeof(ReportParamVehicleManufacturer), typeof(ReportParamVehiclePriceRange) }, panels.Select(panel => panel.GetType()));
 
 					AllControls(panels[0]).OfType<AppComboBox>().First().SelectedGuid = userContext.OwnerCompanyId;
+					AllControls(panels[1]).OfType<AppComboBox>().Single().SelectedGuid = make.Id;
 					AppTextBox[] range = AllControls(panels[2]).OfType<AppTextBox>().OrderBy(box => box.Left).ToArray();
 					range[0].Value = "10000";
 					range[1].Value = "20000";
@@ -170,6 +177,7 @@ namespace Dealership.Tests
 					ReportForm viewer = home.OwnedForms.OfType<ReportForm>().Single();
 					DOReportParam[] arguments = ((DOReportSpec)viewer.CurrentDataObject).ReportArguments.Cast<DOReportParam>().ToArray();
 					Assert.Equal(userContext.OwnerCompanyId, ((DOContactBase)arguments.Single(argument => argument.Name == "Dealership").ParamValue).ContactId);
+					Assert.Equal(make.Id, ((DOBase)arguments.Single(argument => argument.Name == "Manufacturer").ParamValue).Id);
 					Assert.Equal(10000m, Convert.ToDecimal(arguments.Single(argument => argument.Name == "MinValue").ParamValue));
 					Assert.Equal(20000m, Convert.ToDecimal(arguments.Single(argument => argument.Name == "MaxValue").ParamValue));
 					viewer.Dispose();

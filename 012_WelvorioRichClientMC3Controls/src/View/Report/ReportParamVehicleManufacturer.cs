@@ -73,10 +73,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                     // panels in different sets get different keys.
                     _manufacturer.Key = "ReportParamVehicleManufacturer" + reportParamSet.Sequence.ToString() + ".Manufacturer";
                     BFEnvironment bfEnvironment = GetBFEnvironment(this.CurrentUserContext);
-                    // Manufacturers load from the external lookup with VehicleClass.None, so the
+                    // Manufacturers load from the external lookup with VehicleClass.Any, so the
                     // list is not limited to one vehicle class. The last argument is true and no
                     // blank entry is added here.
-                    _manufacturer.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.None, LookupExternalCollection.VehicleManufacturer, Guid.Empty, true));
+                    _manufacturer.SetItems(bfEnvironment.SelectLookupExternalCollection(VehicleClass.Any, LookupExternalCollection.VehicleManufacturer, Guid.Empty, true));
                 }
             }
         }
