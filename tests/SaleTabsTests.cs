@@ -117,6 +117,44 @@ namespace Dealership.Tests
 			});
 		}
 
+		// Sales tab › right-click on a sale: the row menu (the grid asks the tab for it) holds Edit; clicked, Home's
+		// open-sale branch opens the sale in its form (the menu held only the grid's "Menu...").
+		[Fact]
+		public void SalesTabRowMenuEditOpensTheSale()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 1580000 + new Random().Next(10000), RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "h12 sale" };
+				Database().Save(null, sale);
+				DOLookupInternal month = new Welvorio.Package.Core.BusinessRules.BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SelectLookupInternal(LookupInternalCollection.SaleFinTermPeriod, (int)TimePeriod.Month);
+				Database().Save(null, new DOSaleFinance { SaleFinanceId = Guid.NewGuid(), SaleId = sale.SaleId, FinTermPeriodId = month.Id, AdminFeePeriodId = month.Id });
+
+				using (var home = new Welvorio.RichClient.MC3Desktop.Home(userContext))
+				{
+					typeof(Welvorio.RichClient.MC3Desktop.Home).GetMethod("HomeTabInitialize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { new TabChangedEventArgs(TabHeaderEnum.Sales, null, string.Empty) });
+					TabSales tab = Field<Panel>(home, "panelContent").Controls.OfType<TabSales>().Single();
+					var grid = Field<ViewContainer>(tab, "viewContainer");
+					grid.RefreshView(new BFTrade(userContext).SearchSales(SaleView.Basic, sale.SaleId.ToString(), SaleSearchField.SaleId));
+					grid.SetHighlightedItem(sale.SaleId);
+					var menu = new ContextMenuStrip();
+					typeof(ViewContainer).GetMethod("OnDataGridMenuCreated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new[] { sale.SaleId }, menu });
+					AppMenuItem edit = menu.Items.OfType<AppMenuItem>().Single(item => item.Text == "Edit");
+					typeof(ViewContainer).GetMethod("OnMenuItemSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new[] { sale.SaleId }, edit.Command });
+
+					PassengerSaleForm form = Application.OpenForms.OfType<PassengerSaleForm>().Single();
+					try
+					{
+						Assert.Equal(sale.SaleId, form.CurrentDataObject.Id);
+					}
+					finally
+					{
+						form.Close();
+						form.Dispose();
+					}
+				}
+			});
+		}
+
 		// Sales tab › Reports: a sale report made in Add Report with the type SaleMoreReports (the type list's
 		// sale reports) is listed under the tab's Reports (the tab asked for the added UIInbox, 10030).
 		[Fact]

@@ -482,6 +482,7 @@ public class TabSales
 
     private void viewContainer_CommandMenuCreated(ContextMenuStrip contextMenu, Guid[] ids, Guid parentId)
     {
+        LoadRowMenu(contextMenu);
         BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
         BFTrade bfTrade = GetBFTrade(CurrentUserContext);
         DOSaleResult doSaleResult = viewContainer.GetHighlightedObject() as DOSaleResult;
@@ -538,6 +539,25 @@ public class TabSales
         }
 
         ReviewToolStrip(contextMenu);
+    }
+
+    /// <summary>
+    /// The row menu's items that viewContainer_CommandMenuCreated reads: the Action menu's New sale, the
+    /// row's Edit, the toolbar's VOSA and Invoice & Form, and Reports with the toolbar's reports. The grid
+    /// hands over an empty menu.
+    /// </summary>
+    private void LoadRowMenu(ContextMenuStrip menu)
+    {
+        menu.Items.Add(new AppMenuItem(actionMenu_Item_AddNew.Text, SearchCommand.Edit_Wholesale_Quick_Add));
+        menu.Items.Add(new AppMenuItem("Edit", TextConstants.Edit_2));
+        menu.Items.Add(new AppMenuSeparator());
+        menu.Items.Add(new AppMenuItem(toolStripButtonVOSA.Text, TextConstants.Vehicle_Offer_Sales_Agreement_VOSA_, ClientImages.IconReport));
+        menu.Items.Add(new AppMenuItem(toolStripButtonDeliveryForm.Text, TextConstants.Wholesale_Invoice, ClientImages.IconReport));
+        AppMenuItem reports = new AppMenuItem(TextConstants.Reports, ClientImages.IconReport);
+        reports.DropDownItems.Add(new AppMenuItem(toolStripMenuItemSaleCIN.Text, TextConstants.SaleCIN));
+        reports.DropDownItems.Add(new AppMenuItem(toolStripMenuItemMR13BTextOnly.Text, TextConstants.MR13BTextOnly));
+        reports.DropDownItems.Add(new AppMenuItem(toolStripMenuItemDeliveryChecklist.Text, TextConstants.DeliveryChecklist));
+        menu.Items.Add(reports);
     }
 
     private void Menu_Item_Click(object sender, EventArgs e)

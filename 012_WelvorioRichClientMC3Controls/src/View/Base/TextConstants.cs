@@ -2,7 +2,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 {
     /// <summary>
     /// Texts and menu command names of the sales tab (TabSales). Texts hold what their names say; the command names
-    /// of its context menu items are their own names, so each is distinct.
+    /// of its row menu items are the commands the tab raises (SearchCommand's), which the host compares.
     /// </summary>
     internal static class TextConstants
     {
@@ -11,11 +11,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         internal const string Reports = "Reports";
         // The sales list's layout, its {0}/{1} slots taking the custom field columns and captions.
         internal const string SalesViewKeySuffixFormat = Welvorio.Utilities.Common.Constants.ViewDefinitions.MainSale;
-        internal const string DeliveryChecklist = "DeliveryChecklist";
-        internal const string Edit_2 = "Edit_2";
-        internal const string MR13BTextOnly = "MR13BTextOnly";
-        internal const string SaleCIN = "SaleCIN";
-        internal const string Vehicle_Offer_Sales_Agreement_VOSA_ = "Vehicle_Offer_Sales_Agreement_VOSA_";
-        internal const string Wholesale_Invoice = "Wholesale_Invoice";
+        internal const string DeliveryChecklist = SearchCommand.ExportDocument_DeliveryChecklist;
+        internal const string Edit_2 = SearchCommand.Edit_Wholesale;
+        internal const string MR13BTextOnly = SearchCommand.ExportDocument_MR13BTextOnly;
+        internal const string SaleCIN = SearchCommand.ExportDocument_SaleCIN;
+        internal const string Vehicle_Offer_Sales_Agreement_VOSA_ = SearchCommand.ExportDocument_VOSA;
+        internal const string Wholesale_Invoice = SearchCommand.ExportDocument_WholesaleInvoice;
     }
 }
