@@ -168,6 +168,63 @@ namespace Dealership.Tests
 		}
 
 		/// <summary>
+		/// A vehicle opened from the tab's list (its row menu's Edit) and saved in its form shows its
+		/// new VIN in the list at once, without Go: the form's change reaches Home, which rebinds the tab.
+		/// </summary>
+		[Fact]
+		public void VehicleSavedInItsFormShowsInTheListAtOnce()
+		{
+			ApplicationUserContext userContext = Dealer();
+			var bfVehicle = new BFVehicle(userContext);
+			DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
+			bfVehicle.InitializeVehicle(vehicle);
+			bfVehicle.SaveVehicle(null, vehicle);
+			string vin = "I8VIN" + Guid.NewGuid().ToString("N").Substring(0, 12).ToUpperInvariant();
+
+			SynchronizationContext previous = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			try
+			{
+				using (var home = new Home { CurrentUserContext = userContext })
+				{
+					TabVehicles tab = OpenVehiclesTab(home);
+					var grid = Field<ViewContainer>(tab, "mViewVehicles");
+					// Go keeps the tab's filters as the dealer's; they are put back as they were after.
+					var dealership = Field<AppComboBox>(tab, "cboDealership");
+					var searchField = Field<AppComboBox>(tab, "cmbSearchField");
+					var searchText = Field<AppTextBox>(tab, "ctlSearchText");
+					Guid dealershipBefore = dealership.SelectedGuid, searchFieldBefore = searchField.SelectedGuid;
+					string searchTextBefore = searchText.Value;
+					dealership.SelectedGuid = vehicle.CompanyId;
+					searchField.SelectedMember = (int)VehicleSearchField.StockNo;
+					searchText.Value = vehicle.StockNo.ToString();
+					Invoke(tab, "cbtnSearch_Click", tab, EventArgs.Empty);
+					PumpUntil(() => grid.HasItem(vehicle.VehicleId), 30);
+					Assert.True(grid.HasItem(vehicle.VehicleId));
+					grid.SetHighlightedItem(vehicle.VehicleId);
+					typeof(ViewContainer).GetMethod("OnMenuItemSelected", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new[] { vehicle.VehicleId }, ViewCommands.VehicleEdit });
+					using (var form = home.OwnedForms.OfType<PassengerVehicleForm>().Single())
+					{
+						Field<AppTextBox>(Field<PassengerVehicleBasics>(form, "viewBasicDetails"), "txtVIN").Value = vin;
+						form.Save();
+					}
+
+					PumpUntil(() => ((DOVehicle)grid.GetObject(vehicle.VehicleId))?.VIN == vin, 30);
+					string listed = ((DOVehicle)grid.GetObject(vehicle.VehicleId))?.VIN;
+					dealership.SelectedGuid = dealershipBefore;
+					searchField.SelectedGuid = searchFieldBefore;
+					searchText.Value = searchTextBefore;
+					Invoke(tab, "SaveUserVariableFields", tab, tab.Name);
+					Assert.Equal(vin, listed);
+				}
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(previous);
+			}
+		}
+
+		/// <summary>
 		/// A vehicle template (Add Vehicle Template's) is no stock: the stock search lists the stock
 		/// vehicle and not the template.
 		/// </summary>

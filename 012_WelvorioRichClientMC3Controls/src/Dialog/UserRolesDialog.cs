@@ -54,7 +54,6 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
         {
             GetBFCompany(CurrentUserContext).SaveContactBase((DOContactBase)originalDataObject, (DOContactBase)currentDataObject);
             userRoles.Fill(ownerContact);
-            OnObjectChanged();
         }
 
         private void InitializeComponent()

@@ -213,6 +213,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             Persist(OriginalDataObject, CurrentDataObject);
             if (CurrentDataObject != null)
                 OriginalDataObject = CurrentDataObject.Copy();
+            OnObjectChanged();
         }
 
         public DialogResult ShowMessage(string title, string text, MessageBoxButtons buttons, MessageBoxIcon icon)
