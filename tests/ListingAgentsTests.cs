@@ -68,8 +68,10 @@ namespace Dealership.Tests
 			exportSpec.PersistTypeStorageFileName = "feed.csv";
 			exportSpec.PersistTypeStorageVehicleUrl = "http://127.0.0.1/vehicle/{StockNo}";
 			database.Save(null, exportSpec);
-			// What the feed reads of each vehicle: its dealership, odometer unit and colour.
-			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Dealership " + tag, Active = true };
+			// What the feed reads of each vehicle: its dealership (with its city), odometer unit and colour.
+			DOLookupExternal city = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.City, Name = "City" + tag, Active = true };
+			database.Save(null, city);
+			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Dealership " + tag, PhysicalCityId = city.Id, Active = true };
 			database.Save(null, dealership);
 			DOLookupInternal kilometer = (DOLookupInternal)database.SelectWhere(typeof(DOLookupInternal), "Collection = {0} and Member = {1}", (int)LookupInternalCollection.VehicleOdometerUnit, (int)VehicleOdometerUnit.Kilometer).Cast<DOBase>().FirstOrDefault();
 			if (kilometer == null)
@@ -103,6 +105,11 @@ namespace Dealership.Tests
 			// A header and a row per vehicle the spec exports: the test's two and any vehicle flagged for every export.
 			Assert.Equal(1 + new BFInterface(Session()).SelectExportVehicles(exportSpec).Count, rows.Length);
 			Assert.Contains(rows, row => row.Contains("FB1" + tag) && row.StartsWith(first.StockNo + ","));
+			// The dealership's city in custom_label_0, the address and the region (fifth from the end, past the address's commas).
+			string[] fields = rows.Single(row => row.Contains("FB1" + tag)).Split(',');
+			Assert.Equal(city.Name, fields[Array.IndexOf(rows[0].Split(','), "\"custom_label_0\"")].Trim());
+			Assert.Contains("\"\"city\"\":\"\"" + city.Name + "\"\"", string.Join(",", fields));
+			Assert.Equal(city.Name, fields[fields.Length - 5]);
 			Assert.Contains(rows, row => row.Contains("FB2" + tag) && row.StartsWith(second.StockNo + ","));
 		}
 
