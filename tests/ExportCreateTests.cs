@@ -114,6 +114,33 @@ namespace Dealership.Tests
 			Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), form => form.GetType().Name == "MessageBoxForm");
 		}
 
+		// Save on the Export tab: the list shows the spec's new name and synopsis at once (it kept the old
+		// ones until the tab was opened again).
+		[Fact]
+		public void SavedSpecShowsItsNewNameInTheList()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("h2 export list");
+			DOExportSpec spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "h2 list spec", PersistTypeId = PersistType(ExportPersistType.OutputWindows).LookupInternalId, Active = true };
+			new BFInterface(userContext).SaveExportSpec(null, spec);
+			using (Form host = new Form())
+			{
+				TabExport tab = new TabExport();
+				host.Controls.Add(tab);
+				tab.Initialize(userContext);
+				tab.Bind(null);
+				host.Show();
+				ExportHeaderItem item = Field<TabPage>(tab, "tbExportTypes").Controls.OfType<ExportHeaderItem>().Single(i => i.ExportSpec.ExportSpecId == spec.ExportSpecId);
+				Invoke(tab, "ExportHeaderItem_ExportSelected", item, new Welvorio.Utilities.BusinessUtilities.Events.DataObjectEventArgs(item.ExportSpec));
+				PumpUntil(() => Field<Panel>(tab, "pnlContent").Controls.OfType<ExportParamStandard>().Any(), 30);
+				ExportParamStandard editor = Field<Panel>(tab, "pnlContent").Controls.OfType<ExportParamStandard>().Single();
+				Field<AppTextBox>(editor, "exportNameEditor").Value = "h2 renamed spec";
+				Field<AppTextBox>(editor, "exportSynopsysEditor").Value = "h2 weekly feed";
+				Invoke(tab, "SaveExport", null, EventArgs.Empty);
+				Assert.Equal(new[] { "h2 weekly feed", "h2 renamed spec" }, item.Controls.OfType<Label>().Select(label => label.Text).ToArray());
+				AwaitVehicleSummary(editor);
+			}
+		}
+
 		// Create new export: a server task is queued for an FTP spec the user may use.
 		[Fact]
 		public void CreateNewExportQueuesAServerExportRun()

@@ -12,11 +12,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     public abstract class HeaderItemBase : UserControl
     {
         private bool isSelected;
+        private readonly Label lblName;
+        private readonly Label lblDescription;
 
         protected HeaderItemBase(string name, string description)
         {
-            Label lblName = new Label { Dock = DockStyle.Top, Height = 20, Font = new Font(Font, FontStyle.Bold), Text = name };
-            Label lblDescription = new Label { Dock = DockStyle.Fill, ForeColor = Color.DimGray, Text = description };
+            lblName = new Label { Dock = DockStyle.Top, Height = 20, Font = new Font(Font, FontStyle.Bold), Text = name };
+            lblDescription = new Label { Dock = DockStyle.Fill, ForeColor = Color.DimGray, Text = description };
             Controls.Add(lblDescription);
             Controls.Add(lblName);
             Padding = new Padding(6, 4, 6, 4);
@@ -36,6 +38,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 isSelected = value;
                 BackColor = value ? Color.LightSteelBlue : Color.White;
             }
+        }
+
+        /// <summary>Shows the entry's name and description anew (its record saved with new ones).</summary>
+        public void SetCaptions(string name, string description)
+        {
+            lblName.Text = name;
+            lblDescription.Text = description;
         }
 
         protected abstract void OnItemClicked();

@@ -264,6 +264,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
                     BFInterface bfInterface = GetBFInterface(this.CurrentUserContext);
                     bfInterface.SaveExportSpec(null, exportParams.CurrentExportSpec);
+                    headItem.SetCaptions(exportParams.CurrentExportSpec.Name, exportParams.CurrentExportSpec.ShortDesc);
 
                     // The vehicle list only depends on the limit, so it is rebound just when the
                     // limit has changed since the last save or load.
