@@ -37,6 +37,10 @@ namespace Dealership.Tests
 				AllControls(wizard).OfType<AppTextBox>().Single(box => box.Name == "txtMemberText").Value = name;
 				AllControls(wizard).OfType<AppTextBox>().Single(box => box.Name == "txtMemberDescription").Value = "Imported, full service history";
 				AllControls(wizard).OfType<Button>().Single(button => button.Name == "btnNext").PerformClick();
+
+				// OK goes back to the list, which shows the new text highlighted.
+				ListAction shown = AllControls(wizard).OfType<ListAction>().Single();
+				Assert.Equal(name, ((DOLookupExternal)shown.SelectedObject).Name);
 			}
 
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);

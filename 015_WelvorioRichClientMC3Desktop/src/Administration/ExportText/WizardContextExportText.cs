@@ -71,11 +71,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ExportText
 	}
 
 	/// <summary>
-	/// What the export text edit step asks of the wizard after a save or close: None moves to no
-	/// other step (a negative step id).
+	/// What the export text edit step asks of the wizard after a save or close: None is step 0,
+	/// the list (as AppWizardButton.None is 0).
 	/// </summary>
 	public enum EntityEditWizardButton
 	{
-		None = -1
+		None
 	}
 }

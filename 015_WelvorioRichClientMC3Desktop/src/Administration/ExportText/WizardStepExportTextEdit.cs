@@ -109,7 +109,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ExportText
 
 			env.SaveLookupExternal(null, this.WizContext.CurrentEntity);
 
-			// Returns None, so this method does not ask for a move to another step.
+			// Returns None, the list step.
 			return (int)EntityEditWizardButton.None; ;
 		}
 
