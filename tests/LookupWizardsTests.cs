@@ -41,6 +41,14 @@ namespace Dealership.Tests
 				// OK goes back to the list, which shows the new text highlighted.
 				ListAction shown = AllControls(wizard).OfType<ListAction>().Single();
 				Assert.Equal(name, ((DOLookupExternal)shown.SelectedObject).Name);
+
+				// Delete asks about the text by its name (answered No).
+				var asked = new List<string>();
+				using (Answer(DialogResult.No, asked))
+				{
+					AllControls(shown).OfType<Button>().Single(button => button.Name == "btnDelete").PerformClick();
+				}
+				Assert.Equal(new[] { "Delete '" + name + "'?" }, asked);
 			}
 
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);

@@ -7,7 +7,8 @@ namespace Welvorio.Utilities.BusinessUtilities.Session
   {
     public string OK => "OK";
     public string CaptionClose => "Close";
-    public string DeleteCaption => "Delete";
+    // The export and fuel saver text lists format it with the text's name.
+    public string DeleteCaption => "Delete '{0}'?";
     public string CaptionConfirmDelete => "Confirm delete";
     // Captions that the export text list also compares as command names: each returns its own name.
     public string CaptionAdd => "CaptionAdd";
