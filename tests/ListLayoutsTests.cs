@@ -186,6 +186,19 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The advert texts' list (Manage Vehicle Assignments > All Classes > Advert Texts) shows its columns.
+		[Fact]
+		public void AdvertTextsListShowsItsColumns()
+		{
+			using (var wizard = new Welvorio.RichClient.MC3Controls.Dialog.AdvertText.WizardAdvertText(new ApplicationUserContext("key", SqlStandInTests.ConnectionString), VehicleClass.None))
+			{
+				wizard.Show();
+				ListAction list = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<ListAction>(TestState.AllControls(wizard)));
+				DataGridView grid = SaleTabsTests.Field<AppDataView>(SaleTabsTests.Field<ViewContainer>(list, "grid"), "grdView").GetViewState();
+				Assert.Equal("Text", grid.Columns["Description"].HeaderText);
+			}
+		}
+
 		// The grid reads the class-code captions: a Hidden:: column is not shown, and Mask:Field:Heading
 		// shows Field's text under Heading.
 		[Fact]

@@ -39,6 +39,7 @@ namespace Welvorio.Utilities.Common.Constants
       { "Vehicle.CustomScript.List", AdminCustomScripts },
       { "LookupExternalPoster", AdminVehiclePoster },
       { "BasicLookupExternalSmsText", AdminSmsText },
+      { "Advert", AdminAdvertText },
       { "WIZARD_STEP_EMAIL_LIST", AdminEmail },
       { "DOReportSpec", AdminLetter },
       { "ConfigCustomFieldItem", AdminCustomFields },
