@@ -26,7 +26,7 @@ namespace Welvorio.Package.Core.DataObjects
         public static string ConstVertLine => "|";
         public static string ConstZero => "0";
         public static string Dash => "-";
-        public static string FalseString => "False string";
+        public static string FalseString => "False";
         public static string FormCaptionNotificationCaption => "Notification: {0}";
         public static string GetCap_1654(params object[] args) => string.Empty;
         public static string GetGen_105(params object[] args) => string.Empty;
@@ -53,7 +53,7 @@ namespace Welvorio.Package.Core.DataObjects
         public static string TaskPlan_TriggerDefinedDates => "{0} {1}";
         public static string TaskPlan_TriggerSpecificDate => "{0} {1}";
         public static string TaskPlan_TriggerTimePeriods => "{0} {1} {2} {3}";
-        public static string TrueString => "True string";
+        public static string TrueString => "True";
         public static string VersionNumberFormatString => "{0}.{1}.{2}.{3}";
 
         // Members that the business rules (010) name.
