@@ -363,5 +363,19 @@ namespace Dealership.Tests
 				}
 			});
 		}
+
+		// Money outstanding's Dealership column (the layout's CompanyCaption, read from the result's Company) shows the
+		// sale's dealership: the search the list runs filled the salesperson only, so the column stayed empty.
+		[Fact]
+		public void MoneyOutstandingListsTheSalesDealership()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				SaleOfVehicle(userContext, dealershipId, SaleVehicleType.Sale, 11500m, 1500m, out DOVehicle vehicle);
+
+				DOSaleResult owing = (DOSaleResult)Assert.Single(new BFTrade(userContext).SearchSales(SaleView.MoneyOutstanding, string.Empty, dealershipId));
+				Assert.Equal(userContext.OwnerCompany.Caption, owing.CompanyCaption);
+			});
+		}
 	}
 }

@@ -42,7 +42,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 		/// <summary>
 		/// Runs TradeSaleSearch for the current owner and fills in each result's status and type
-		/// lookups and its salesperson. Dates outside the database's range are passed as the range's ends.
+		/// lookups, its salesperson and its dealership. Dates outside the database's range are passed as the range's ends.
 		/// </summary>
 		private DOBaseCollection SearchSales(SaleView view, string query, SaleSearchField saleSearchField, Guid customerId, Guid salespersonId, Guid dealershipId, SaleStatus saleStatusEnum, DateTime startDate, DateTime endDate, TaxStatusEnum taxStatusEnum)
 		{
@@ -55,6 +55,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				sale.SaleStatus = this.BR.SelectLookupInternal(LookupInternalCollection.SaleStatus, (int)sale.SaleStatusEnum);
 				sale.SaleType = this.BR.SelectLookupInternal(LookupInternalCollection.SaleType, (int)sale.SaleTypeEnum);
 				sale.SalesPerson = this.ContactRules.SelectUser(sale.SalesPersonId);
+				sale.Company = this.ContactRules.SelectCompany(sale.CompanyId, false);
 			}
 			return sales;
 		}
