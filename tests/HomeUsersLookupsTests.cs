@@ -82,6 +82,24 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Add User's first step: the password reset tick box shows its whole caption on its one line (it read
+		// "Require a password reset at the next", the last word wrapped out of the box's 17 height); the tick and the
+		// box's padding take 20.
+		[Fact]
+		public void UserStepShowsThePasswordResetCaptionWhole()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			using (var wizard = new WizardUser(context, VehicleClass.None))
+			{
+				wizard.Show();
+				Named<Button>(wizard, "btnAdd").PerformClick();
+				AppCheckBox reset = Named<AppCheckBox>(wizard, "mustResetTemp");
+				CheckBox box = AllControls(reset).OfType<CheckBox>().Single();
+
+				Assert.True(TextRenderer.MeasureText(reset.Caption, box.Font).Width + 20 <= reset.Width, reset.Caption);
+			}
+		}
+
 		// Closing Home, as its close box, Exit and Restart do, closes it: under Mono the
 		// Application.Exit it calls raised Home's closing again, until the stack overflowed, and Home
 		// stayed open.

@@ -77,7 +77,7 @@ namespace Welvorio.RichClient.MC3Controls
         internal static string RequireMultiFactorAuthentication => "Require multi-factor authentication";
         internal static string RequireMultiFactorAuthenticationAdminOnly => "Only a support login can require multi-factor authentication for this user.";
         internal static string RequireMultiFactorAuthenticationNotice => "The user sets up multi-factor authentication at the next login.";
-        internal static string RequireResetPasswordAtNextLogin => "Require a password reset at the next login";
+        internal static string RequireResetPasswordAtNextLogin => "Require a password reset at next login";
         internal static string ResetPassword => "Reset password";
         internal static string RevokeMfaMessage => "Revoke multi-factor authentication";
         internal static string RevokeMfaTitle => "Remove this user's multi-factor authentication set-up?";
