@@ -180,6 +180,30 @@ namespace Dealership.Tests
 			sale.ExternalSystemId = applicationId;
 			Assert.Empty(dealbuilder.GetWithdrawReasons(sale, ExtenSpecKey.DorsaFen));
 		}
+		// The seed's Euro, activated and set to update in the currency wizard, takes its rate from the converter, which is
+		// asked by the currencies' Reference codes (the row had none: its edit step read "Rate from  to NZD", its rate came
+		// back empty, and the list's Code column was blank).
+		[Fact]
+		public void SeededEuroSetToUpdateTakesItsRateFromTheConverter()
+		{
+			var environment = new BFEnvironment(new ApplicationUserContext("key", SqlStandInTests.ConnectionString));
+			DOCurrency euro = environment.SelectCurrenciesAdmin().Cast<DOCurrency>().Single(c => c.CurrencyId == new Guid("5eed0000-0000-4000-8000-000000261003"));
+			bool active = euro.Active, update = euro.AutoUpdate;
+			try
+			{
+				euro.Active = euro.AutoUpdate = true;
+				environment.SaveCurrency(null, euro);
+
+				Assert.Equal(0.541176m, environment.RetrieveExchangeRates().Cast<DOCurrency>().Single(c => c.CurrencyId == euro.CurrencyId).ExchangeRate);
+			}
+			finally
+			{
+				euro.Active = active;
+				euro.AutoUpdate = update;
+				environment.SaveCurrency(null, euro);
+			}
+		}
+
 		// The user wizard's rights step lists the rights (the SecurityRights list, one row per right).
 		[Fact]
 		public void UserRightsStepListsTheRights()
