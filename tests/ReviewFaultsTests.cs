@@ -43,7 +43,7 @@ namespace Dealership.Tests
 			{ typeof(SaleView), new string[0] },
 			{ typeof(VehicleView), new[] { "ContactSold", "ContactConsignment", "Inventory" } },
 			{ typeof(ReportSpecType), new[] { "EmailData", "EmailDesign", "Vehicle", "VehicleDef", "VehicleFinDef", "SalesDef", "UIInbox", "Report" } },
-			{ typeof(TaxStatusEnum), new[] { "FMSTGST10", "NoTax", "NonTaxable", "IncludingTax", "ExcludingTax", "TradingStandardInclusive", "Fee", "Undefined" } },
+			{ typeof(TaxStatusEnum), new[] { "FMSTGST10", "NoTax", "NonTaxable", "IncludingTax", "ExcludingTax", "TradingStandardInclusive", "Fee", "Undefined", "Gross" } },
 			{ typeof(TaskType), new[] { "ClientTask", "Email", "SynchronizeWorkshop", "ServerTaskPlan" } },
 			{ typeof(TaskPriority), new[] { "Normal" } },
 			{ typeof(TaskReminderPeriod), new[] { "ThirtyMinutes" } },

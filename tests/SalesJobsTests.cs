@@ -161,6 +161,24 @@ namespace Dealership.Tests
 			Assert.Equal(30m, quote.SummaryProductTaxAmount);
 		}
 
+		// Sale summary without tax: the customer's initial payment (stored gross) is shown without its tax too, so a
+		// vehicle of 11500 including tax paid in full leaves nothing unallocated.
+		[Fact]
+		public void SaleSummaryWithoutTaxTakesThePaymentWithoutTax()
+		{
+			SaveConfigGeneral(15m);
+			ApplicationUserContext context = Context();
+			DOSale sale = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Sale, Payment1Amount = 11500m };
+			DOLookupInternal month = new BREnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown)).SelectLookupInternal(LookupInternalCollection.SaleFinTermPeriod, (int)TimePeriod.Month);
+			sale.SaleFinance = new DOSaleFinance { SaleId = sale.SaleId, FinTermPeriodId = month.Id, AdminFeePeriodId = month.Id };
+			sale.SaleVehicles.Add(new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleVehicleType = SaleVehicleType.Sale, SalePriceTaxStatusEnum = TaxStatusEnum.IncludingTax, SalePriceTaxRate = 15m, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
+
+			new BFTrade(context).CalculateSummary(sale, new BFEnvironment(context).SelectConfigGeneral().BaseCurrency, TaxStatusEnum.ExcludingTax);
+
+			Assert.Equal(10000m, sale.SummaryPaymentDOSAmount);
+			Assert.Equal(0m, sale.SummaryBalanceUnallocated);
+		}
+
 		// Sell a vehicle (the sale form's save): the licence check refuses the save with its
 		// message, and no sale is stored.
 		[Fact]

@@ -33,8 +33,9 @@ namespace Welvorio.Package.Core.DataObjects
         ExclusiveStatutory,
         GST,
         GSTWithheld,
-        Gross,
-        Gross_TaxFull,
+        // Gross: tax included, the Inclusive status above (the sale summary's stored payments). The next member keeps its value.
+        Gross = Inclusive,
+        Gross_TaxFull = 2027,
         IncExc,
         IncExcl,
         IncInc,
