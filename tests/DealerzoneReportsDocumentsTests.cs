@@ -231,6 +231,27 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Home › Reports › a report with a lookup list parameter (LookupExternalMulti, here task colours)
+		// builds its panel, and the colours ticked under its multiple entry go to the report (the entry's
+		// id was parsed from a hidden string, which is empty: "Unrecognized Guid format.", and the tab's
+		// load stopped at "Loading...").
+		[Fact]
+		public void ReportsTabLookupListPanelGivesTheTickedLookups()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportLookupList");
+			using (var tab = new TabReports { CurrentUserContext = userContext })
+			{
+				var set = new DOReportParamSet { ParamSetType = ReportParamSetType.LookupExternalMulti, Sequence = 1, Name = "Colour", Comment = ((int)LookupExternalCollection.TaskColor).ToString() };
+				var panel = (ReportParamLookupExternalMulti)Invoke(tab, "CreateReportParamView", set);
+				Field<AppComboBox>(panel, "_my").SelectedGuid = Field<Guid>(panel, "_multipleGuid");
+				AppCheckBox[] ticked = AllControls(panel).OfType<AppCheckBox>().Take(2).ToArray();
+				foreach (AppCheckBox colour in ticked)
+					colour.Value = true;
+				DOReportParam argument = panel.GetValues().Cast<DOReportParam>().Single();
+				Assert.Equal(ticked.Select(colour => ((DOBase)colour.Tag).Id), ((DOBaseCollection)argument.ParamValue).Cast<DOBase>().Select(colour => colour.Id));
+			}
+		}
+
 		// The document browser lists a record's document with its size (BRAzure's listing left
 		// LengthCaption, the Size column's text, unset).
 		[Fact]

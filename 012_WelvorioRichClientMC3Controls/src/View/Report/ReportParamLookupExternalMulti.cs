@@ -119,10 +119,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
 
     #region PROPERTIES
 
-    private Guid _multipleGuid
-    {
-      get { return new Guid(Al.b(23705)); }
-    }
+    // The multiple entry's id: one no lookup has (it was read from a hidden string, which is
+    // empty, so the panel could not be built).
+    private readonly Guid _multipleGuid = Guid.NewGuid();
 
     private LookupExternalCollection lookupExternal
     {
