@@ -252,6 +252,26 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Home › Reports › a lookup list parameter picked again shows the lookup chosen for the last
+		// Search (the tab saves and restores the inputs by name, and the list's name is a hidden string,
+		// empty, so its choice was left out and the list showed its first entry again).
+		[Fact]
+		public void ReportsTabLookupListPanelPickedAgainShowsTheLookupChosen()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportLookupRestore");
+			var set = new DOReportParamSet { ParamSetType = ReportParamSetType.LookupExternalMulti, Sequence = 1, Name = "Colour", Comment = ((int)LookupExternalCollection.TaskColor).ToString() };
+			using (var tab = new TabReports { CurrentUserContext = userContext })
+			{
+				var searched = (ReportParamLookupExternalMulti)Invoke(tab, "CreateReportParamView", set);
+				Guid chosen = ((DOBase)AllControls(searched).OfType<AppCheckBox>().Last().Tag).Id;
+				Field<AppComboBox>(searched, "_my").SelectedGuid = chosen;
+				Invoke(tab, "SaveUserVariableFields", searched, "TabReportsLookupRestore");
+				var again = (ReportParamLookupExternalMulti)Invoke(tab, "CreateReportParamView", set);
+				again.ApplyUserVariableField((DODictionary)Invoke(tab, "SelectUserVariableFields", "TabReportsLookupRestore"));
+				Assert.Equal(chosen, Field<AppComboBox>(again, "_my").SelectedGuid);
+			}
+		}
+
 		// The document browser lists a record's document with its size (BRAzure's listing left
 		// LengthCaption, the Size column's text, unset).
 		[Fact]

@@ -203,6 +203,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
             Al.b(4164) + reportParamSet.Name;
         }
 
+        // The key the tab saves the choice under (the list's name is a hidden string, empty).
+        _my.Key = "ReportParamLookupExternalMulti" + reportParamSet.Sequence.ToString() + ".LookupExternal";
         _my.SetItems(doLK);
       }
 
