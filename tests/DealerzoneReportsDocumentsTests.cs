@@ -272,6 +272,27 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Home › Reports › a date range parameter set to Custom dates shows those dates again when the
+		// report is picked again (the tab saved and restored text, check and combo boxes only, so the
+		// date boxes came back at today).
+		[Fact]
+		public void ReportsTabDateRangePanelPickedAgainShowsTheCustomDates()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportDatesRestore");
+			var set = new DOReportParamSet { ParamSetType = ReportParamSetType.StartDate, Sequence = 1, Name = "Sold", Comment = string.Empty };
+			using (var tab = new TabReports { CurrentUserContext = userContext })
+			{
+				var searched = (ReportParamStartDate)Invoke(tab, "CreateReportParamView", set);
+				Field<AppComboBox>(searched, "pDateRange").SelectedGuid = Guid.Empty;
+				Field<AppDateTimeBox>(searched, "pStartDate").Value = new DateTime(2026, 3, 2);
+				Field<AppDateTimeBox>(searched, "pEndDate").Value = new DateTime(2026, 4, 30);
+				Invoke(tab, "SaveUserVariableFields", searched, "TabReportsDatesRestore");
+				var again = (ReportParamStartDate)Invoke(tab, "CreateReportParamView", set);
+				again.ApplyUserVariableField((DODictionary)Invoke(tab, "SelectUserVariableFields", "TabReportsDatesRestore"));
+				Assert.Equal(new[] { new DateTime(2026, 3, 2), new DateTime(2026, 4, 30) }, again.GetValues().Cast<DOReportParam>().Select(argument => (DateTime)argument.ParamValue));
+			}
+		}
+
 		// The document browser lists a record's document with its size (BRAzure's listing left
 		// LengthCaption, the Size column's text, unset).
 		[Fact]

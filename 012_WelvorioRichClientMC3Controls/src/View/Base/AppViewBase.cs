@@ -235,6 +235,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                     ((AppCheckBox)control).Value = bool.Parse(value);
                 else if (control is AppComboBox)
                     ((AppComboBox)control).SelectedGuid = new Guid(value);
+                else if (control is AppDateTimeBox)
+                    ((AppDateTimeBox)control).Value = new DateTime(long.Parse(value));
                 return;
             }
             foreach (Control child in control.Controls)

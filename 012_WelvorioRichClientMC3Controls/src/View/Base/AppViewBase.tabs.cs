@@ -39,7 +39,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             return fields;
         }
 
-        /// <summary>Saves under key the value of each named text box, check box and combo box under control.</summary>
+        /// <summary>Saves under key the value of each named text box, check box, combo box and date box under control.</summary>
         protected void SaveUserVariableFields(Control control, string key)
         {
             DODictionary fields = new DODictionary();
@@ -65,6 +65,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 if (control is AppComboBox)
                 {
                     fields.SetItem(name, ((AppComboBox)control).SelectedGuid.ToString());
+                    return;
+                }
+                if (control is AppDateTimeBox)
+                {
+                    fields.SetItem(name, ((AppDateTimeBox)control).Value.Ticks.ToString());
                     return;
                 }
             }
