@@ -231,6 +231,68 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Home › Reports › a report with a lookup list parameter (LookupExternalMulti, here task colours)
+		// builds its panel, and the colours ticked under its multiple entry go to the report (the entry's
+		// id was parsed from a hidden string, which is empty: "Unrecognized Guid format.", and the tab's
+		// load stopped at "Loading...").
+		[Fact]
+		public void ReportsTabLookupListPanelGivesTheTickedLookups()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportLookupList");
+			using (var tab = new TabReports { CurrentUserContext = userContext })
+			{
+				var set = new DOReportParamSet { ParamSetType = ReportParamSetType.LookupExternalMulti, Sequence = 1, Name = "Colour", Comment = ((int)LookupExternalCollection.TaskColor).ToString() };
+				var panel = (ReportParamLookupExternalMulti)Invoke(tab, "CreateReportParamView", set);
+				Field<AppComboBox>(panel, "_my").SelectedGuid = Field<Guid>(panel, "_multipleGuid");
+				AppCheckBox[] ticked = AllControls(panel).OfType<AppCheckBox>().Take(2).ToArray();
+				foreach (AppCheckBox colour in ticked)
+					colour.Value = true;
+				DOReportParam argument = panel.GetValues().Cast<DOReportParam>().Single();
+				Assert.Equal(ticked.Select(colour => ((DOBase)colour.Tag).Id), ((DOBaseCollection)argument.ParamValue).Cast<DOBase>().Select(colour => colour.Id));
+			}
+		}
+
+		// Home › Reports › a lookup list parameter picked again shows the lookup chosen for the last
+		// Search (the tab saves and restores the inputs by name, and the list's name is a hidden string,
+		// empty, so its choice was left out and the list showed its first entry again).
+		[Fact]
+		public void ReportsTabLookupListPanelPickedAgainShowsTheLookupChosen()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportLookupRestore");
+			var set = new DOReportParamSet { ParamSetType = ReportParamSetType.LookupExternalMulti, Sequence = 1, Name = "Colour", Comment = ((int)LookupExternalCollection.TaskColor).ToString() };
+			using (var tab = new TabReports { CurrentUserContext = userContext })
+			{
+				var searched = (ReportParamLookupExternalMulti)Invoke(tab, "CreateReportParamView", set);
+				Guid chosen = ((DOBase)AllControls(searched).OfType<AppCheckBox>().Last().Tag).Id;
+				Field<AppComboBox>(searched, "_my").SelectedGuid = chosen;
+				Invoke(tab, "SaveUserVariableFields", searched, "TabReportsLookupRestore");
+				var again = (ReportParamLookupExternalMulti)Invoke(tab, "CreateReportParamView", set);
+				again.ApplyUserVariableField((DODictionary)Invoke(tab, "SelectUserVariableFields", "TabReportsLookupRestore"));
+				Assert.Equal(chosen, Field<AppComboBox>(again, "_my").SelectedGuid);
+			}
+		}
+
+		// Home › Reports › a date range parameter set to Custom dates shows those dates again when the
+		// report is picked again (the tab saved and restored text, check and combo boxes only, so the
+		// date boxes came back at today).
+		[Fact]
+		public void ReportsTabDateRangePanelPickedAgainShowsTheCustomDates()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("ReportDatesRestore");
+			var set = new DOReportParamSet { ParamSetType = ReportParamSetType.StartDate, Sequence = 1, Name = "Sold", Comment = string.Empty };
+			using (var tab = new TabReports { CurrentUserContext = userContext })
+			{
+				var searched = (ReportParamStartDate)Invoke(tab, "CreateReportParamView", set);
+				Field<AppComboBox>(searched, "pDateRange").SelectedGuid = Guid.Empty;
+				Field<AppDateTimeBox>(searched, "pStartDate").Value = new DateTime(2026, 3, 2);
+				Field<AppDateTimeBox>(searched, "pEndDate").Value = new DateTime(2026, 4, 30);
+				Invoke(tab, "SaveUserVariableFields", searched, "TabReportsDatesRestore");
+				var again = (ReportParamStartDate)Invoke(tab, "CreateReportParamView", set);
+				again.ApplyUserVariableField((DODictionary)Invoke(tab, "SelectUserVariableFields", "TabReportsDatesRestore"));
+				Assert.Equal(new[] { new DateTime(2026, 3, 2), new DateTime(2026, 4, 30) }, again.GetValues().Cast<DOReportParam>().Select(argument => (DateTime)argument.ParamValue));
+			}
+		}
+
 		// The document browser lists a record's document with its size (BRAzure's listing left
 		// LengthCaption, the Size column's text, unset).
 		[Fact]
