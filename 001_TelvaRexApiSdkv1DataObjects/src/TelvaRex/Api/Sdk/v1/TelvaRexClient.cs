@@ -621,9 +621,9 @@ namespace TelvaRex.Api.Sdk.v1
         public DTODealershipComments GetDealershipComments(string ftpUsername, string dealershipCodeCsv, DateTime startDateUtc, DateTime endDateUtc, string sortField, int ratingFilter, int answeredStatus, string term, int pageNumber, int perPage)
         {
             // The ten values are positional in the format string. Adding a parameter means keeping
-            // the index numbers and argument order aligned. The term is inserted unescaped, so a
-            // search containing '&' truncates it.
-            return TryGet<DTODealershipComments>(string.Format("TelvaRexDashboard/GetDealershipComments/{0}?dealershipCodeCsv={1}&startDateUtc={2}&endDateUtc={3}&sortField={4}&ratingFilter={5}&answeredStatus={6}&term={7}&pageNumber={8}&perPage={9}", ftpUsername, dealershipCodeCsv, startDateUtc.ToString("u"), endDateUtc.ToString("u"), sortField, ratingFilter, answeredStatus, term, pageNumber, perPage));
+            // the index numbers and argument order aligned. The term is data-escaped before it is
+            // inserted.
+            return TryGet<DTODealershipComments>(string.Format("TelvaRexDashboard/GetDealershipComments/{0}?dealershipCodeCsv={1}&startDateUtc={2}&endDateUtc={3}&sortField={4}&ratingFilter={5}&answeredStatus={6}&term={7}&pageNumber={8}&perPage={9}", ftpUsername, dealershipCodeCsv, startDateUtc.ToString("u"), endDateUtc.ToString("u"), sortField, ratingFilter, answeredStatus, Uri.EscapeDataString(term ?? string.Empty), pageNumber, perPage));
         }
 
         /// <summary>
@@ -645,7 +645,7 @@ namespace TelvaRex.Api.Sdk.v1
         {
             // Same positional layout as the dealership comments call, with staffListCsv in place
             // of the dealership codes.
-            return TryGet<DTOStaffComments>(string.Format("TelvaRexDashboard/GetSalespersonComments/{0}?staffListCsv={1}&startDateUtc={2}&endDateUtc={3}&sortField={4}&ratingFilter={5}&answeredStatus={6}&term={7}&pageNumber={8}&perPage={9}", ftpUsername, staffListCsv, startDateUtc.ToString("u"), endDateUtc.ToString("u"), sortField, ratingFilter, answeredStatus, term, pageNumber, perPage));
+            return TryGet<DTOStaffComments>(string.Format("TelvaRexDashboard/GetSalespersonComments/{0}?staffListCsv={1}&startDateUtc={2}&endDateUtc={3}&sortField={4}&ratingFilter={5}&answeredStatus={6}&term={7}&pageNumber={8}&perPage={9}", ftpUsername, staffListCsv, startDateUtc.ToString("u"), endDateUtc.ToString("u"), sortField, ratingFilter, answeredStatus, Uri.EscapeDataString(term ?? string.Empty), pageNumber, perPage));
         }
 
         /// <summary>
@@ -666,7 +666,7 @@ namespace TelvaRex.Api.Sdk.v1
         public DTOStaffComments GetBusinessManagerComments(string ftpUsername, string staffListCsv, DateTime startDateUtc, DateTime endDateUtc, string sortField, int ratingFilter, int answeredStatus, string term, int pageNumber, int perPage)
         {
             // Identical query shape to the salesperson comments call; only the route differs.
-            return TryGet<DTOStaffComments>(string.Format("TelvaRexDashboard/GetBusinessManagerComments/{0}?staffListCsv={1}&startDateUtc={2}&endDateUtc={3}&sortField={4}&ratingFilter={5}&answeredStatus={6}&term={7}&pageNumber={8}&perPage={9}", ftpUsername, staffListCsv, startDateUtc.ToString("u"), endDateUtc.ToString("u"), sortField, ratingFilter, answeredStatus, term, pageNumber, perPage));
+            return TryGet<DTOStaffComments>(string.Format("TelvaRexDashboard/GetBusinessManagerComments/{0}?staffListCsv={1}&startDateUtc={2}&endDateUtc={3}&sortField={4}&ratingFilter={5}&answeredStatus={6}&term={7}&pageNumber={8}&perPage={9}", ftpUsername, staffListCsv, startDateUtc.ToString("u"), endDateUtc.ToString("u"), sortField, ratingFilter, answeredStatus, Uri.EscapeDataString(term ?? string.Empty), pageNumber, perPage));
         }
 
         /// <summary>
@@ -752,7 +752,7 @@ namespace TelvaRex.Api.Sdk.v1
         {
             // Eight positional arguments; the index numbers must match the argument list if
             // anything is inserted.
-            return TryGet<DTODNPOtherReasons>(string.Format("TelvaRexDashboard/GetDNPOtherReasons/{0}?dealershipCodeCsv={1}&startDateUtc={2}&endDateUtc={3}&sortField={4}&term={5}&pageNumber={6}&perPage={7}", ftpUsername, dealershipCodeCsv, startDateUtc.ToString("u"), endDateUtc.ToString("u"), sortField, term, pageNumber, perPage));
+            return TryGet<DTODNPOtherReasons>(string.Format("TelvaRexDashboard/GetDNPOtherReasons/{0}?dealershipCodeCsv={1}&startDateUtc={2}&endDateUtc={3}&sortField={4}&term={5}&pageNumber={6}&perPage={7}", ftpUsername, dealershipCodeCsv, startDateUtc.ToString("u"), endDateUtc.ToString("u"), sortField, Uri.EscapeDataString(term ?? string.Empty), pageNumber, perPage));
         }
 
         /// <summary>
