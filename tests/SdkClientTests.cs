@@ -111,6 +111,39 @@ public class SdkClientTests
         }
     }
 
+    private static string QueryValue(string pathAndQuery, string name)
+    {
+        foreach (string pair in pathAndQuery.Substring(pathAndQuery.IndexOf('?') + 1).Split('&'))
+            if (pair.StartsWith(name + "=")) return WebUtility.UrlDecode(pair.Substring(name.Length + 1));
+        return null;
+    }
+
+    // A client secret with '+', '&' or '=' in it, as generated secrets have: both clients' token
+    // requests carry it to the service as it is.
+    [Fact]
+    public void TokenRequestsCarryAClientSecretWithQueryCharactersIntact()
+    {
+        const string secret = "s+c&x=1";
+        var queries = new List<string>();
+        using (var server = new LocalServer((m, p, a, b) =>
+        {
+            if (!p.StartsWith("Token")) return Reply(200, p.StartsWith("TelvaRex/") ? "true" : "[]");
+            lock (queries) { queries.Add(p); }
+            return Reply(200, TokenJson);
+        }))
+        {
+            var telvaRex = new TelvaRex.Api.Sdk.v1.TelvaRexClient("cid", secret, "ref1");
+            telvaRex.SetClientBaseUrl(server.Url);
+            Assert.True(telvaRex.DealershipEnabled("ftpuser", "D1"));
+            var dorsaFen = new DorsaFen.Api.Sdk.v1.DorsaFenClient("cid", secret, "ref1");
+            dorsaFen.BaseUrl = server.Url;
+            dorsaFen.GetWithdrawReasons(Guid.NewGuid());
+
+            Assert.Equal(2, queries.Count);
+            Assert.All(queries, q => Assert.Equal(secret, QueryValue(q, "ClientSecret")));
+        }
+    }
+
     [Fact]
     public void Photo360_LoginPostsCredentialsThenUploadUsesRefreshedToken()
     {

@@ -253,6 +253,7 @@ namespace TelvaRex.Api.Sdk.v1
             }
             catch (WebException webException)
             {
+                if (webException.Response == null) throw;
                 using (WebResponse response = webException.Response)
                 {
                     HttpWebResponse httpResponse = (HttpWebResponse)response;
@@ -389,8 +390,8 @@ namespace TelvaRex.Api.Sdk.v1
         }
 
         /// <summary>
-        /// Names and values are joined without URL encoding, so values containing '&amp;', '=' or
-        /// spaces reach the server as they stand.
+        /// Values are URL encoded and names are joined as they stand; properties with a null
+        /// value are left out.
         /// </summary>
         String ToQuerystring(object data)
         {
@@ -401,12 +402,13 @@ namespace TelvaRex.Api.Sdk.v1
             {
                 returnResultString = string.Join("&", from prop in returnResult.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
                                                       let propValue = prop.GetValue(returnResult, null)
-                                                      select prop.Name + "=" + SerializeValue(propValue));
+                                                      where propValue != null
+                                                      select prop.Name + "=" + Uri.EscapeDataString(SerializeValue(propValue)));
             }
             catch (Exception ex)
             {
-                // Any reflection or formatting failure, including a null property value, drops the
-                // whole query string instead of failing the call.
+                // Any reflection or formatting failure drops the whole query string instead of
+                // failing the call.
                 Console.WriteLine(ex.Message);
                 returnResultString = String.Empty;
             }
@@ -468,6 +470,7 @@ namespace TelvaRex.Api.Sdk.v1
             }
             catch (WebException webException)
             {
+                if (webException.Response == null) throw;
                 using (WebResponse response = webException.Response)
                 {
                     HttpWebResponse httpResponse = (HttpWebResponse)response;
