@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Threading.Tasks;
 using DorsaFen.Api.Sdk.v1.DataObjects;
 using DorsaFen.Api.Sdk.v1.DataObjects.Account;
@@ -43,10 +44,10 @@ namespace DorsaFen.Api.Sdk.v1
 
         public DTOFinAppPrequalifyResult SubmitPrequalification(DTOFinanceApplication application) => Post<DTOFinAppPrequalifyResult>("FinMan/SubmitPrequalification", application);
         /// <summary>
-        /// The code and pass key are joined into the query string as given, with no URL encoding,
-        /// so characters such as '&amp;' or '=' in either value would change the query.
+        /// The code and pass key are URL encoded before being joined into the query string,
+        /// so characters such as '&amp;' or '=' in either value do not change the query.
         /// </summary>
-        public DTOFinAppResults GetApplicationsByCertificateCode(string codeReference, string passKey) => Get<DTOFinAppResults>("FinMan/GetApplicationsByCertificateCode?code=" + codeReference + "&passKey=" + passKey);
+        public DTOFinAppResults GetApplicationsByCertificateCode(string codeReference, string passKey) => Get<DTOFinAppResults>("FinMan/GetApplicationsByCertificateCode?code=" + WebUtility.UrlEncode(codeReference) + "&passKey=" + WebUtility.UrlEncode(passKey));
 
 
         #endregion
@@ -56,11 +57,11 @@ namespace DorsaFen.Api.Sdk.v1
         public DTOCommandResult SubmitFinanceApp(DTOFinanceApplication application) => Post<DTOCommandResult>("FinMan/SubmitFinanceApp", application);
 
         /// <summary>
-        /// The query values are concatenated unencoded, as in the other certificate-code lookups.
+        /// The query values are URL encoded, as in the other certificate-code lookups.
         /// </summary>
-        public DTOFinAppPrequalifyStatus GetPrequalificationStatusByCertificateCode(string code, string passKey) => Get<DTOFinAppPrequalifyStatus>("FinMan/GetPrequalificationStatusByCertificateCode?code=" + code + "&passKey=" + passKey);
+        public DTOFinAppPrequalifyStatus GetPrequalificationStatusByCertificateCode(string code, string passKey) => Get<DTOFinAppPrequalifyStatus>("FinMan/GetPrequalificationStatusByCertificateCode?code=" + WebUtility.UrlEncode(code) + "&passKey=" + WebUtility.UrlEncode(passKey));
         public DTOFinAppPrequalifyResult AttachDealershipToPrequalification(DTOFinAppDealershipPrequalifyAuto dealershipPrequalify) => Post<DTOFinAppPrequalifyResult>("FinMan/AttachDealershipToPrequalification", dealershipPrequalify);
-        public DTOFinanceApplicationResult GetLatestPrequalificationByCertificateCode(string code, string passKey) => Get<DTOFinanceApplicationResult>("FinMan/GetLatestPrequalificationByCertificateCode?code=" + code + "&passKey=" + passKey);
+        public DTOFinanceApplicationResult GetLatestPrequalificationByCertificateCode(string code, string passKey) => Get<DTOFinanceApplicationResult>("FinMan/GetLatestPrequalificationByCertificateCode?code=" + WebUtility.UrlEncode(code) + "&passKey=" + WebUtility.UrlEncode(passKey));
 
         #endregion
 
@@ -214,9 +215,9 @@ namespace DorsaFen.Api.Sdk.v1
 
         public async Task<DTOFinAppPrequalifyResult> SubmitPrequalificationAsync(DTOFinanceApplication application) => await PostAsync<DTOFinAppPrequalifyResult>("FinMan/SubmitPrequalification", application);
         /// <summary>
-        /// The query values are concatenated unencoded, as in the synchronous version.
+        /// The query values are URL encoded, as in the synchronous version.
         /// </summary>
-        public async Task<DTOFinAppResults> GetApplicationsByCertificateCodeAsync(string codeReference, string passKey) => await GetAsync<DTOFinAppResults>("FinMan/GetApplicationsByCertificateCode?code=" + codeReference + "&passKey=" + passKey);
+        public async Task<DTOFinAppResults> GetApplicationsByCertificateCodeAsync(string codeReference, string passKey) => await GetAsync<DTOFinAppResults>("FinMan/GetApplicationsByCertificateCode?code=" + WebUtility.UrlEncode(codeReference) + "&passKey=" + WebUtility.UrlEncode(passKey));
 
 
         #endregion
@@ -227,11 +228,11 @@ namespace DorsaFen.Api.Sdk.v1
 
         public async Task<DTOCommandResult> SubmitFinanceAppAsync(DTOFinanceApplication application) => await PostAsync<DTOCommandResult>("FinMan/SubmitFinanceApp", application);
         /// <summary>
-        /// The code and pass key go into the query unencoded.
+        /// The code and pass key go into the query URL encoded.
         /// </summary>
-        public async Task<DTOFinAppPrequalifyStatus> GetPrequalificationStatusByCertificateCodeAsync(string code, string passKey) => await GetAsync<DTOFinAppPrequalifyStatus>("FinMan/GetPrequalificationStatusByCertificateCode?code=" + code + "&passKey=" + passKey);
+        public async Task<DTOFinAppPrequalifyStatus> GetPrequalificationStatusByCertificateCodeAsync(string code, string passKey) => await GetAsync<DTOFinAppPrequalifyStatus>("FinMan/GetPrequalificationStatusByCertificateCode?code=" + WebUtility.UrlEncode(code) + "&passKey=" + WebUtility.UrlEncode(passKey));
         public async Task<DTOFinAppPrequalifyResult> AttachDealershipToPrequalificationAsync(DTOFinAppDealershipPrequalifyAuto dealershipPrequalify) => await PostAsync<DTOFinAppPrequalifyResult>("FinMan/AttachDealershipToPrequalification", dealershipPrequalify);
-        public async Task<DTOFinanceApplicationResult> GetLatestPrequalificationByCertificateCodeAsync(string code, string passKey) => await GetAsync<DTOFinanceApplicationResult>("FinMan/GetLatestPrequalificationByCertificateCode?code=" + code + "&passKey=" + passKey);
+        public async Task<DTOFinanceApplicationResult> GetLatestPrequalificationByCertificateCodeAsync(string code, string passKey) => await GetAsync<DTOFinanceApplicationResult>("FinMan/GetLatestPrequalificationByCertificateCode?code=" + WebUtility.UrlEncode(code) + "&passKey=" + WebUtility.UrlEncode(passKey));
 
         #endregion
 
@@ -243,7 +244,7 @@ namespace DorsaFen.Api.Sdk.v1
         /// <param name="externalSystemId"></param>
         /// <param name="dealershipCode"></param>
         /// <returns></returns>
-        public async Task<Uri> GetDealbuilderUrlAsync(string externalSystemId, string dealershipCode) => await GetAsync<Uri>("Account/DealbuilderUrl?externalSystemId=" + externalSystemId + "&dealershipCode=" + dealershipCode);
+        public async Task<Uri> GetDealbuilderUrlAsync(string externalSystemId, string dealershipCode) => await GetAsync<Uri>("Account/DealbuilderUrl?externalSystemId=" + WebUtility.UrlEncode(externalSystemId) + "&dealershipCode=" + WebUtility.UrlEncode(dealershipCode));
 
 
 
