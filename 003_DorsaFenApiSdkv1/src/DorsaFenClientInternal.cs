@@ -144,8 +144,7 @@ namespace DorsaFen.Api.Sdk.v1
             }
             
             // The refresh token and client secret travel in the query string of a GET, e.g.
-            // "Token?ClientId=a&ClientSecret=b&RefreshToken=c"; values are not URL-encoded, so
-            // characters such as '&' or '+' in them will corrupt the query.
+            // "Token?ClientId=a&ClientSecret=b&RefreshToken=c"; values are URL-encoded.
             string queryString = ToQuerystring(new DTOAuthTokenRequest()
             {
                 ClientId = this.ClientId
@@ -217,24 +216,22 @@ namespace DorsaFen.Api.Sdk.v1
             string strValue = string.Empty;
 
             // Only direct enum types have BaseType Enum; they go out as their numeric value, e.g.
-            // a member equal to 2 becomes "2". The (int) unbox throws for enums whose underlying
-            // type is not int.
+            // a member equal to 2 becomes "2", converted through the enum's underlying type.
             if (propValue.GetType().BaseType == typeof(Enum))
             {
-                strValue = ((int)propValue).ToString();
+                strValue = Convert.ChangeType(propValue, Enum.GetUnderlyingType(propValue.GetType())).ToString();
             }
             else if (propValue.GetType() == typeof(DateTime))
             {
                 DateTime dateValue = (DateTime)propValue;
                 // Local times are converted to UTC first; "u" then gives e.g. "2020-01-02
-                // 03:04:05Z", whose space is not encoded.
+                // 03:04:05Z", whose space is encoded in ToQuerystring.
                 dateValue = dateValue.ToUniversalTime();
                 strValue = dateValue.ToString("u");
             }
             else
             {
-                // A null property value throws NullReferenceException in GetType above, which the
-                // catch in ToQuerystring swallows, dropping the whole query string.
+                // Null property values are skipped in ToQuerystring and never reach here.
                 strValue = propValue.ToString();
             }
             return strValue;
@@ -252,9 +249,9 @@ namespace DorsaFen.Api.Sdk.v1
             string qString;
             try
             {
-                // Every public instance property becomes name=value joined by '&', in reflection
-                // order; values are not URL-encoded.
-                qString = string.Join("&", _data.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Select(x => x.Name + "=" + SerializeValue(x.GetValue(_data, null))));
+                // Every public instance property with a non-null value becomes name=value joined
+                // by '&', in reflection order; values are URL-encoded.
+                qString = string.Join("&", _data.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Where(x => x.GetValue(_data, null) != null).Select(x => x.Name + "=" + Uri.EscapeDataString(SerializeValue(x.GetValue(_data, null)))));
             }
             catch (Exception ex)
             {
