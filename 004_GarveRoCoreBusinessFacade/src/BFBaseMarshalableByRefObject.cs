@@ -70,7 +70,11 @@ namespace GarveRo.Core.BusinessFacade
             {
                 // Each nested object holds its own lease, which is also infinite if it derives
                 // from this class, so it must be disconnected separately.
-                RemotingServices.Disconnect(o);
+                var nested = o as BFBaseMarshalableByRefObject;
+                if (nested != null)
+                    nested.Disconnect();
+                else
+                    RemotingServices.Disconnect(o);
             }
         }
 
