@@ -149,14 +149,13 @@ namespace GarveRo.Core.BusinessRules
     {
       get
       {
-        // Lazy creation without a lock: two threads reaching this at once can each create a cache,
-        // and entries written to the one that is overwritten are lost. The same pattern applies to
-        // every shared cache below.
+        // Lazy creation is atomic here: if two threads reach this at once, only the first cache
+        // stored is kept and both get it. The same holds for every shared cache below.
         if (BRBase.environmentCache == null)
         {
           // Each cache is static, so entries are shared by all sessions and connections; keys from
           // GetKey carry the connection string to keep databases apart.
-          BRBase.environmentCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.environmentCache, new DataObjectCache(), null);
         }
 
         return BRBase.environmentCache;
@@ -177,7 +176,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.vehicleCache == null)
         {
-          BRBase.vehicleCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.vehicleCache, new DataObjectCache(), null);
         }
 
         return BRBase.vehicleCache;
@@ -198,7 +197,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.financeCache == null)
         {
-          BRBase.financeCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.financeCache, new DataObjectCache(), null);
         }
 
         return BRBase.financeCache;
@@ -219,7 +218,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.companyCache == null)
         {
-          BRBase.companyCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.companyCache, new DataObjectCache(), null);
         }
 
         return BRBase.companyCache;
@@ -240,7 +239,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.interfaceCache == null)
         {
-          BRBase.interfaceCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.interfaceCache, new DataObjectCache(), null);
         }
 
         return BRBase.interfaceCache;
@@ -261,7 +260,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.cmsCache == null)
         {
-          BRBase.cmsCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.cmsCache, new DataObjectCache(), null);
         }
 
         return BRBase.cmsCache;
@@ -282,7 +281,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.licenceCache == null)
         {
-          BRBase.licenceCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.licenceCache, new DataObjectCache(), null);
         }
 
         return BRBase.licenceCache;
@@ -303,7 +302,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.dealerzoneCache == null)
         {
-          BRBase.dealerzoneCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.dealerzoneCache, new DataObjectCache(), null);
         }
 
         return BRBase.dealerzoneCache;
@@ -324,7 +323,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.telvaRexCache == null)
         {
-          BRBase.telvaRexCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.telvaRexCache, new DataObjectCache(), null);
         }
 
         return BRBase.telvaRexCache;
@@ -345,7 +344,7 @@ namespace GarveRo.Core.BusinessRules
       {
         if (BRBase.apiCache == null)
         {
-          BRBase.apiCache = new DataObjectCache();
+          System.Threading.Interlocked.CompareExchange(ref BRBase.apiCache, new DataObjectCache(), null);
         }
 
         return BRBase.apiCache;
