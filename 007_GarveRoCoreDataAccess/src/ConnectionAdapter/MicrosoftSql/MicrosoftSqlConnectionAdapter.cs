@@ -129,8 +129,17 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
             }
 
             Connection = new SqlConnection(ConnectionString);
-            Connection.Open();
-            Transaction = Connection.BeginTransaction();
+            try
+            {
+                Connection.Open();
+                Transaction = Connection.BeginTransaction();
+            }
+            catch
+            {
+                Connection.Dispose();
+                Connection = null;
+                throw;
+            }
 
             return true;
         }
@@ -139,10 +148,16 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
         {
             if (transactionOwner && __IsTransactionActive)
             {
-                Transaction.Commit();
-                Connection.Close();
-                Transaction = null;
-                Connection = null;
+                try
+                {
+                    Transaction.Commit();
+                }
+                finally
+                {
+                    Connection.Close();
+                    Transaction = null;
+                    Connection = null;
+                }
             }
         }
 
@@ -153,12 +168,15 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
                 try
                 {
                     Transaction.Rollback();
-                    Connection.Close();
-                    Transaction = null;
-                    Connection = null;
                 }
                 catch (SqlException)
                 {
+                }
+                finally
+                {
+                    Connection.Close();
+                    Transaction = null;
+                    Connection = null;
                 }
             }
         }
