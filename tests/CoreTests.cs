@@ -129,6 +129,25 @@ namespace Dealership.Tests
             Assert.DoesNotContain("[ItemId] = '" + item.Id + "',", update);
         }
 
+        // A user whose culture writes times with dots (nb-NO, fi-FI) saves a dated record: the
+        // literal keeps its colons, which SQL Server's datetime conversion needs.
+        [Fact]
+        public void InsertSqlWritesDateLiteralWithColonsInAnyCulture()
+        {
+            var item = Loaded("Corolla");
+            item.CreatedDate = new DateTime(2020, 1, 2, 3, 4, 5);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("nb-NO");
+            try
+            {
+                Assert.Contains("'2020-01-02T03:04:05'", new MicrosoftSqlQueryAdapter().GetQueryInsert(item));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         private class RecordingAdapter : IConnectionAdapter
         {
             public readonly List<string> Calls = new List<string>();

@@ -48,8 +48,8 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 		private const string CountWherePattern = "select count(*) from [{0}] where {1}";
 
 		// SELECT PAGE
-		private const string PageSelectAllPattern = "declare @Sort sql_variant;SET ROWCOUNT {2};SELECT @Sort = [{1}] FROM [{0}] ORDER BY [{1}];SET ROWCOUNT {3};SELECT [{4}] FROM [{0}] WHERE [{1}] >= @Sort ORDER BY [{1}];SET ROWCOUNT 0;";
-		private const string PageSelectWherePattern = "declare @Sort sql_variant;SET ROWCOUNT {3};SELECT @Sort = [{2}] FROM [{0}] WHERE {1} ORDER BY [{2}];SET ROWCOUNT {4};SELECT [{5}] FROM [{0}] WHERE {1} and [{2}] >= @Sort ORDER BY [{2}];SET ROWCOUNT 0;";
+		private const string PageSelectAllPattern = "declare @Sort sql_variant;SET ROWCOUNT {2};SELECT @Sort = [{1}] FROM [{0}] ORDER BY [{1}];SET ROWCOUNT {3};SELECT [{4}] FROM [{0}] WHERE [{1}] >= @Sort and (SELECT count(*) FROM [{0}]) >= {2} ORDER BY [{1}];SET ROWCOUNT 0;";
+		private const string PageSelectWherePattern = "declare @Sort sql_variant;SET ROWCOUNT {3};SELECT @Sort = [{2}] FROM [{0}] WHERE {1} ORDER BY [{2}];SET ROWCOUNT {4};SELECT [{5}] FROM [{0}] WHERE {1} and [{2}] >= @Sort and (SELECT count(*) FROM [{0}] WHERE {1}) >= {3} ORDER BY [{2}];SET ROWCOUNT 0;";
 
 		// STORED PROCEDURE
 		private const string StoredProcedurePattern = "exec {0} {1};";
@@ -476,7 +476,7 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 			}
 			else if (fieldType.Equals(typeof(DateTime)))
 			{
-				return MicrosoftSqlQueryAdapter.QuoteChar + ((DateTime)fieldValueObject).ToString(TimeStampFormat) + MicrosoftSqlQueryAdapter.QuoteChar;
+				return MicrosoftSqlQueryAdapter.QuoteChar + ((DateTime)fieldValueObject).ToString(TimeStampFormat, CultureInfo.InvariantCulture) + MicrosoftSqlQueryAdapter.QuoteChar;
 			}
 			else if (fieldType.BaseType.Equals(typeof(Enum)))
 			{
