@@ -118,9 +118,22 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 			}
 			else openedNewConnection = false;
 
-			// If the command throws, the close below is skipped, so a connection opened here is
-			// left open.
-			T result = _CommandRetryPolicy.ExecuteAction<T>(this.IssueQueryCommand_action);
+			// If the command throws, a connection opened here is closed before the error is
+			// passed on.
+			T result;
+			try
+			{
+				result = _CommandRetryPolicy.ExecuteAction<T>(this.IssueQueryCommand_action);
+			}
+			catch
+			{
+				if( openedNewConnection )
+				{
+					this._Connection.Close();
+					this._Connection.Dispose();
+				}
+				throw;
+			}
 
 			if( openedNewConnection && !this.NeverCloseConnection )
 			{
