@@ -1447,8 +1447,9 @@ namespace GarveRo.Core.DataAccess
             foreach (PropertyInfo prop in dataObject.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 string propertyName = prop.Name;
-                // A property whose value is null makes ToString throw here.
-                string propertyValue = prop.GetValue(dataObject, null).ToString();
+                // A property whose value is null is written as an empty string.
+                object rawPropertyValue = prop.GetValue(dataObject, null);
+                string propertyValue = rawPropertyValue != null ? rawPropertyValue.ToString() : string.Empty;
                 dataObjectValue += string.Format(tag, propertyName, xmlEncode ? HttpUtility.HtmlEncode(propertyValue) : propertyValue);
             }
 
