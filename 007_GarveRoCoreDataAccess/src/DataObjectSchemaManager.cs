@@ -10,7 +10,7 @@ namespace GarveRo.Core.DataAccess
     // Singleton
     public sealed class DataObjectSchemaManager
     {
-        private static SortedList schemaList = new SortedList();
+        private static SortedList schemaList = SortedList.Synchronized(new SortedList());
 
         private DataObjectSchemaManager()
         {
