@@ -66,9 +66,15 @@ namespace GarveRo.Core.DataObjects.Utilities
 		/// <returns>A unique key for the cached object.</returns>
 		public static string GetKey(string connectionString, params object[] values)
 		{
-			// Values are concatenated with no separator, so ("ab","c") and ("a","bc") produce the
-			// same key. Null values add nothing.
-			return String.Concat(String.Concat(values), KeySalt, connectionString);
+			// Each value is prefixed with its length, so ("ab","c") and ("a","bc") produce
+			// different keys. Null values count as empty text.
+			System.Text.StringBuilder valueText = new System.Text.StringBuilder();
+			foreach (object value in values)
+			{
+				string text = Convert.ToString(value);
+				valueText.Append(text.Length).Append(':').Append(text);
+			}
+			return String.Concat(valueText.ToString(), KeySalt, connectionString);
 		}
 
 		/// <summary>
@@ -248,12 +254,17 @@ namespace GarveRo.Core.DataObjects.Utilities
 		/// </summary>
 		public void Invalidate()
 		{
-			// The lists are replaced without taking any lock; a call running at the same moment
-			// can still be using the old lists.
-			_cache = new SortedList();
-			_cacheCreation = new SortedList<string, DateTime>();
-			_cacheExpiration = new SortedList<string, DateTime>();
-			_cacheHit = new SortedList<string, DateTime>();
+			// The lists are replaced while holding every list lock.
+			lock (_cacheResourceLock)
+			lock (_cacheExpirationResourceLock)
+			lock (_cacheCreationResourceLock)
+			lock (_cacheHitResourceLock)
+			{
+				_cache = new SortedList();
+				_cacheCreation = new SortedList<string, DateTime>();
+				_cacheExpiration = new SortedList<string, DateTime>();
+				_cacheHit = new SortedList<string, DateTime>();
+			}
 		}
 
 		/// <summary>
