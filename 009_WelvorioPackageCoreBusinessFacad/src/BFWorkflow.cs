@@ -375,7 +375,7 @@ namespace Welvorio.Package.Core.BusinessFacade
         #endregion Field Merge
         public void CreateEmailTask(DOContactBase contact, string subject, string body)
         {
-            this.CreateEmailTask(contact, subject, body);
+            _BRWorkflow.CreateEmailTask(contact, subject, body);
         }
 
         #endregion
