@@ -45,8 +45,8 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             }
             singleAdProperties.creative.object_story_spec.link_data = new ExpandoObject();
             singleAdProperties.creative.object_story_spec.link_data.link = curFbAccount.Mc_Dealership.Website;
-            singleAdProperties.creative.object_story_spec.link_data.message = curFbAccount.Mc_Dealership.Website;
-            singleAdProperties.creative.object_story_spec.link_data.picture = GetAdvertHeaderText(vehicleAdvert.Vehicle, curFbAccount.Mc_Dealership, dealershipConfig);
+            singleAdProperties.creative.object_story_spec.link_data.message = GetAdvertHeaderText(vehicleAdvert.Vehicle, curFbAccount.Mc_Dealership, dealershipConfig);
+            singleAdProperties.creative.object_story_spec.link_data.caption = curFbAccount.Mc_Dealership.Website;
             // Lets the platform reorder the slides for performance, so the slide order below is
             // not guaranteed to be the order shown.
             singleAdProperties.creative.object_story_spec.link_data.multi_share_optimized = true;
@@ -64,9 +64,9 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             ProcessVehicleAdvertSlide(curFbAccount, adSet.AdSetId.ToString(), dealershipConfig, vehicleAdvert, dealershipConfig.FacebookSlide5, singleAdProperties);
 
             singleAdProperties.creative.call_to_action = new ExpandoObject();
+            singleAdProperties.creative.call_to_action.type = "LEARN_MORE";
             singleAdProperties.creative.call_to_action.value = new ExpandoObject();
-            singleAdProperties.creative.call_to_action.value.link = new ExpandoObject();
-            singleAdProperties.creative.call_to_action.value.link.type = "LEARN_MORE";
+            singleAdProperties.creative.call_to_action.value.link = curFbAccount.Mc_Dealership.Website;
 
             // Posts the body to the ad account's /ads edge.
             var result = AddFacebookAd(GetAdAccountPath(curFbAccount) + "/ads", singleAdProperties);
