@@ -41,8 +41,8 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                     var vehicleImages = vehicleAdvert.Vehicle.VehicleImages.GetItems(i => ((DOVehicleAttachment)i).DynamicAttachment == null);
 
                     // ImageIndex is 1-based: index 3 reads vehicleImages[2], so the count must be
-                    // at least 3. An index of 0 passes this check and then indexes -1.
-                    if (vehicleImages.Count >= facebookSlideConfig.ImageIndex)
+                    // at least 3. An index of 0 or less matches no photo and skips the slide.
+                    if (facebookSlideConfig.ImageIndex > 0 && vehicleImages.Count >= facebookSlideConfig.ImageIndex)
                     {
                         var vehicleImage = (DOVehicleAttachment)vehicleImages[facebookSlideConfig.ImageIndex - 1];
                         // The full-size attachment is fetched lazily and cached on the attachment
