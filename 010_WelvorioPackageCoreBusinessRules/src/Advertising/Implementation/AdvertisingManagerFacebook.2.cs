@@ -35,7 +35,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
                 returnObject.geo_locations = new ExpandoObject();
                 returnObject.geo_locations.zip = zip;
                 returnObject.geo_locations.zips = new ExpandoObject();
-                returnObject.geo_locations.zips.age_min = ageMin;
+                returnObject.geo_locations.zips.zip = zip;
 
                 // Set Target Radius
                 returnObject.geo_locations.zips.zip_radius = zipRadius;
