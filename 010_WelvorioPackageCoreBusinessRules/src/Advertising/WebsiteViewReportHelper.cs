@@ -89,7 +89,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising
         public void GetSearchResultViews(GA4Helper helper, GoogleOAuthToken token, string profileID, DateTime startDate, DateTime endDate, string cityName, out List<PageViews> searchResultViews, out List<PageViews> searchResultViewsLocal, out List<PageViews> searchResultViewsOutOfTown)
         {
             RunReportRequest request = GetBaseReportRequest(profileID, startDate, endDate);
-            request.Dimensions.Add(new Dimension() { Name = WebsiteViewReportHelper.Dimension_PagePath });
+            request.Dimensions.Add(new Dimension() { Name = WebsiteViewReportHelper.Dimension_PagePathWithQueryString });
             request.DimensionFilter = new FilterExpression() { AndGroup = new FilterExpressionList() };
             request.DimensionFilter.AndGroup.Expressions.Add(GetFilter(WebsiteViewReportHelper.Dimension_Country, WebsiteViewReportHelper.Filter_CountryEqualsNewZealand, Filter.Types.StringFilter.Types.MatchType.Exact));
             // The BeginsWith match is literal, so the "*" here is part of the value being matched
