@@ -268,9 +268,9 @@ namespace Welvorio.Package.Core.BusinessRules
             item.ItemAmount = vehicleExp.BaseAmount;
             item.ItemTaxAmount = vehicleExp.BaseTaxAmount;
             item.Party = supplier;
-            // PartyId keeps the expense's SupplierId even when Party was replaced by another
-            // dealership above, so the two can differ.
-            item.PartyId = vehicleExp.SupplierId;
+            // PartyId follows Party, so it names the other dealership when Party was replaced
+            // above.
+            item.PartyId = supplier != null ? supplier.Id : vehicleExp.SupplierId;
             item.PartyName = supplier != null ? supplier.Caption : string.Empty;
             item.PartyReference = supplier != null ? supplier.Reference : string.Empty;
             item.Dealership = dealership;
@@ -313,9 +313,9 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             else if (config.AccPurchaseInvoicesSplitMode == PurchaseInvoicesSplitMode.Units)
             {
-                item.GroupId = vehicle.VehicleId;
+                item.GroupId = vehicleExp.VehicleId;
 
-                if (vehicle.ExportCaptionShort.Length > 0)
+                if (vehicle != null && vehicle.ExportCaptionShort.Length > 0)
                 {
                     if (item.Reference.Length > 0)
                     {
