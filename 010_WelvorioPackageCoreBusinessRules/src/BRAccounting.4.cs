@@ -312,18 +312,18 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 foreach (DOAccExportItem exportItem in exportItems)
                 {
-                    // An origin that appears on several export items is added once per item, so
-                    // the filtered sets can hold duplicates of the same entity.
+                    // An origin that appears on several export items is added only once to the
+                    // filtered sets.
                     DOBase oldSourceEntity = oldSourceEntities.Get(exportItem.OriginId);
 
-                    if (oldSourceEntity != null)
+                    if (oldSourceEntity != null && oldSourceEntitiesExport.Get(oldSourceEntity.Id) == null)
                     {
                         oldSourceEntitiesExport.Add(oldSourceEntity);
                     }
 
                     DOBase newSourceEntity = newSourceEntities.Get(exportItem.OriginId);
 
-                    if (newSourceEntity != null)
+                    if (newSourceEntity != null && newSourceEntitiesExport.Get(newSourceEntity.Id) == null)
                     {
                         newSourceEntitiesExport.Add(newSourceEntity);
                     }
