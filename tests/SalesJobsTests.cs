@@ -238,6 +238,26 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Customer statement (StatementParameterDialog, BFAccounting.PopulateStatementParam) of the transactions
+		// between two dates: an unpaid sale invoice is listed, what it is owed is the closing balance and ages as
+		// current (only paid invoices were read, so the statement left out what is owed and its ageing stayed zero).
+		[Fact]
+		public void StatementBetweenDatesListsAnUnpaidInvoice()
+		{
+			DAEnvironment database = Database();
+			var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, Name = "Statement " + Guid.NewGuid().ToString("N"), Active = true };
+			database.Save(null, customer);
+			var invoice = new DOAccSaleInvoice { AccSaleInvoiceId = Guid.NewGuid(), CustomerId = customer.Id, InvoiceDate = DateTime.Today.AddDays(-3), DueDate = DateTime.Today.AddDays(10), Active = true };
+			database.Save(null, invoice);
+			database.Save(null, new DOAccSaleInvoiceItem { AccSaleInvoiceItemId = Guid.NewGuid(), AccSaleInvoiceId = invoice.Id, UnitQty = 1m, UnitAmount = 100m });
+			var statement = new DOStatementParam { CreationMode = StatementCreationMode.TransactionsBetweenDates, StatementFrom = DateTime.Today.AddDays(-30), StatementTo = DateTime.Today, StatementDate = DateTime.Today };
+
+			new BFAccounting(Context()).PopulateStatementParam(statement, customer);
+
+			Assert.Equal(100m, statement.BalanceClose);
+			Assert.Equal(100m, statement.AgedCurrent);
+		}
+
 		// Take payments on outstanding sales (Home: CommandToolMoneyOutstanding, MoneyOutstandingForm's
 		// settle command): each selected sale gets a payment of what it still owes, saved in one call.
 		[Fact]

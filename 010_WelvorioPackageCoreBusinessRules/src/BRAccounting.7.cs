@@ -36,10 +36,13 @@ public partial class BRAccounting : BRBase
 
         if (statementParam.CreationMode == StatementCreationMode.TransactionsBetweenDates)
         {
-            // Every paid invoice from the minimum date up to StatementTo is loaded, not only those
+            // Every paid and outstanding invoice from the minimum date up to StatementTo is loaded, not only those
             // from StatementFrom on. The earlier ones are needed to build the opening balance.
-            var saleInvoices = SearchSaleInvoices(SaleInvoiceStatus.Paid, string.Empty, statementParam.Customer.Id,
-                Guid.Empty, GeneralConstants.MinimumDate, statementParam.StatementTo, GeneralConstants.MaximumDate);
+            var saleInvoices = new DOBaseCollection();
+            saleInvoices.Add(SearchSaleInvoices(SaleInvoiceStatus.Paid, string.Empty, statementParam.Customer.Id,
+                Guid.Empty, GeneralConstants.MinimumDate, statementParam.StatementTo, GeneralConstants.MaximumDate));
+            saleInvoices.Add(SearchSaleInvoices(SaleInvoiceStatus.Outstanding, string.Empty, statementParam.Customer.Id,
+                Guid.Empty, GeneralConstants.MinimumDate, statementParam.StatementTo, GeneralConstants.MaximumDate));
             var salePayments = SearchSalePayments(statementParam.Customer.Id, GeneralConstants.MinimumDate, statementParam.StatementTo);
 
             var salesItems = new DOBaseCollection();
