@@ -654,7 +654,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 			catch (Exception runEx)
 			{
-				returnValue = runEx.ToString();
+				returnValue += runEx.ToString();
 			}
 
 			return returnValue;
@@ -852,6 +852,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     if (webResponse.StatusCode == HttpStatusCode.NotFound ||
                         webResponse.StatusCode == HttpStatusCode.InternalServerError)
                     {
+                        webResponse.Close();
                         perform = false;
                     }
                     else
@@ -1841,7 +1842,7 @@ namespace Welvorio.Package.Core.BusinessRules
 				" From Finance.VehicleAdvert va " +
 				" INNER JOIN Finance.VehicleAdvertTran va1 ON va.VehicleAdvertId = va1.VehicleAdvertId " +
 				" INNER JOIN Assets.Vehicle v ON va.VehicleId = v.VehicleId " +
-				" Where v.CompanyId = ? And va.ChannelType = ? Order By va1.[EndDate] desc", new object[] { channelTypeToImport, dealershipId });
+				" Where v.CompanyId = ? And va.ChannelType = ? Order By va1.[EndDate] desc", new object[] { dealershipId, channelTypeToImport });
 
 			DOAdvertTranDate returnData = new DOAdvertTranDate();
 
