@@ -193,18 +193,25 @@ namespace Welvorio.Package.Core.BusinessRules
 					{
 						// Order matters: build the client and seed it from the token cache, then
 						// set the base URI, then check authentication, then write the tokens back
-						// so the next instance can reuse them. If CheckAuthentication throws,
-						// _internalClient is already assigned, so a later access on this instance
-						// returns it without repeating the check.
-						EnsureBrinoTraClient(dzUsername, dzPassword);
+						// so the next instance can reuse them. If any step throws, _internalClient
+						// is cleared, so a later access on this instance builds and checks it again.
+						try
+						{
+							EnsureBrinoTraClient(dzUsername, dzPassword);
 
-						_internalClient.BaseUri = new Uri(API_BASE_URL);
+							_internalClient.BaseUri = new Uri(API_BASE_URL);
 
-						// Ensure the authentication is valid
-						_internalClient.CheckAuthentication();
+							// Ensure the authentication is valid
+							_internalClient.CheckAuthentication();
 
-						// Save refresh and token
-						SaveDealerzoneCredentials(dzUsername, _internalClient.RefreshToken, _internalClient.AccessToken);
+							// Save refresh and token
+							SaveDealerzoneCredentials(dzUsername, _internalClient.RefreshToken, _internalClient.AccessToken);
+						}
+						catch
+						{
+							_internalClient = null;
+							throw;
+						}
 					}
 				}
 				return _internalClient;
