@@ -378,8 +378,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 Guid insPaymentSupplierId = dealbuilderConfig.InsPaymentSupId;
 
                 allBreakdownProducts = allBreakdownProducts.GetItems<DOProduct>(delegate(DOProduct product) { return product.PrefSupplierId == insBreakdownSupplierId; });
-                allPaymentsProducts = allPaymentsProducts.GetItems<DOProduct>(delegate(DOProduct product) { return product.PrefSupplierId == insEquitySupplierId; });
-                allEquityProducts = allEquityProducts.GetItems<DOProduct>(delegate(DOProduct product) { return product.PrefSupplierId == insPaymentSupplierId; });
+                allPaymentsProducts = allPaymentsProducts.GetItems<DOProduct>(delegate(DOProduct product) { return product.PrefSupplierId == insPaymentSupplierId; });
+                allEquityProducts = allEquityProducts.GetItems<DOProduct>(delegate(DOProduct product) { return product.PrefSupplierId == insEquitySupplierId; });
             }
 
             // Only this set is checked against the sale and vehicle. The payment and equity sets
