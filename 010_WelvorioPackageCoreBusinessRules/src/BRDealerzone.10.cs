@@ -65,7 +65,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     else if (doFeatureLookup.Caption.IndexOf("Super".TT(), StringComparison.InvariantCultureIgnoreCase) >= 0 &&
                                 doFeatureLookup.Caption.IndexOf("Charge".TT(), StringComparison.InvariantCultureIgnoreCase) >= 0)
                     {
-                        turboString = "Turbo".TT();
+                        turboString = doFeatureLookup.Caption;
                     }
                 }
             }
