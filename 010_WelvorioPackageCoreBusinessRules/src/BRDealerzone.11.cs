@@ -312,10 +312,12 @@ namespace Welvorio.Package.Core.BusinessRules
                             //if it is a retail product but there is no selected user to provide the pricing, then do not change product to be inactive
                             bool isAllowedToBeRemoved = true;
 
-                            // A product whose ProductRefEnum name starts with "405" is kept active
-                            // when no sales person is passed, because the AutosureV2 call then had
+                            // A product whose ProductRefEnum is one of the numbered 405 codes (405_001 to
+                            // 405_303; the members named after them take the values that follow) is kept
+                            // active when no sales person is passed, because the AutosureV2 call then had
                             // no name to price with.
-                            if (beforeProduct.ProductRefEnum.ToString().StartsWith("405")
+                            if (beforeProduct.ProductRefEnum >= ProductRefEnum.InsSupElbelio_Autosure_Breakdown
+                                && beforeProduct.ProductRefEnum <= ProductRefEnum.InsSupElbelio_Quest_VehicleInsurance
                                 && salesPerson == null)
                                 isAllowedToBeRemoved = false;
 
