@@ -46,7 +46,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         var productOrder = new DOProductOrder();
                         // One product order is reused for every related product. Each pass only
                         // overwrites the provider and type, so a product ref not matched below
-                        // keeps the values from the previous pass.
+                        // is skipped.
                         PopulateProductOrder(productOrder, sale, vehicle, null, null, ProductOrderStatus.Quote);
 
                         foreach (var productRef in configForm.RelatedProductRefEnums)
@@ -80,6 +80,10 @@ namespace Welvorio.Package.Core.BusinessRules
                             {
                                 productOrder.ProductOrderProvider = ProductOrderProvider.Quest;
                                 productOrder.ProductOrderType = ProductOrderTypes.MVI;
+                            }
+                            else
+                            {
+                                continue;
                             }
 
                             var validationDone = false;
