@@ -258,6 +258,19 @@ namespace Dealership.Tests
 			Assert.Equal(100m, statement.AgedCurrent);
 		}
 
+		// The sale's workflow item (PassengerSaleWorkflowItem, BFDealerzone.BuildInsuranceProductDescription): a
+		// sale product without its product record still gets its summary line (the summary read the product's
+		// claim limit: NullReferenceException).
+		[Fact]
+		public void InsuranceSummaryListsASaleProductWithoutItsProduct()
+		{
+			var saleProduct = new DOSaleProduct { ProductClass = ProductClass.ExtendedWarranty, Reference = "Cover" };
+
+			string summary = new BFDealerzone(Context()).BuildInsuranceProductDescription(new DOBaseCollection { saleProduct });
+
+			Assert.Equal("MBI: Cover", summary);
+		}
+
 		// Take payments on outstanding sales (Home: CommandToolMoneyOutstanding, MoneyOutstandingForm's
 		// settle command): each selected sale gets a payment of what it still owes, saved in one call.
 		[Fact]

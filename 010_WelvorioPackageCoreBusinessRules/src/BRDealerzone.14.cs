@@ -683,7 +683,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				List<string> details = new List<string>();
 				string insuranceProductShortname = this.GetInsuranceProductShortname(saleProduct.ProductClass);
-				if (saleProduct.ProductClass == ProductClass.ExtendedWarranty && ((saleProduct.Product != null && saleProduct.Product.ProductRefEnum == ProductRefEnum.InterProtectaMSI) || saleProduct.Product.ProductRefEnum == ProductRefEnum.InterQuestMSI))
+				if (saleProduct.ProductClass == ProductClass.ExtendedWarranty && saleProduct.Product != null && (saleProduct.Product.ProductRefEnum == ProductRefEnum.InterProtectaMSI || saleProduct.Product.ProductRefEnum == ProductRefEnum.InterQuestMSI))
 				{
 					if (!string.IsNullOrWhiteSpace(saleProduct.Description))
 					{
@@ -710,7 +710,7 @@ namespace Welvorio.Package.Core.BusinessRules
 					{
 						details.Add(saleProduct.ExcessAmount.ToString(CurrencyHelper.GetDefaultFormatDecimal()) + " Excess");
 					}
-					if (saleProduct.Product.ClaimLimit > 0m)
+					if (saleProduct.Product != null && saleProduct.Product.ClaimLimit > 0m)
 					{
 						details.Add(saleProduct.Product.ClaimLimit.ToString(CurrencyHelper.GetDefaultFormatDecimal()) + " Limit");
 					}
