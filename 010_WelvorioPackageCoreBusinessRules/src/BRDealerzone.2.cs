@@ -39,7 +39,7 @@ namespace Welvorio.Package.Core.BusinessRules
             dzAccount.LegalName = dealership.LegalName;
             dzAccount.TradingName = dealership.LegalReference;
             dzAccount.Address1 = dealership.PostalAddress1;
-            dzAccount.Address1 = dealership.PostalAddress2;
+            dzAccount.Address2 = dealership.PostalAddress2;
             dzAccount.Suburb = dealership.PostalSuburb;
             dzAccount.City = dealership.PostalCityCaption;
             dzAccount.PostCode = dealership.PostalPostCode;
@@ -81,7 +81,7 @@ namespace Welvorio.Package.Core.BusinessRules
             account.LegalName = dzAccount.LegalName;
             account.TradingName = dzAccount.TradingName;
             account.Address1 = dzAccount.Address1;
-            account.Address1 = dzAccount.Address1;
+            account.Address2 = dzAccount.Address2;
             account.Suburb = dzAccount.Suburb;
             account.City = dzAccount.City;
             account.PostCode = dzAccount.PostCode;
