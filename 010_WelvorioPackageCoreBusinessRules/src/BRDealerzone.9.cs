@@ -379,10 +379,16 @@ namespace Welvorio.Package.Core.BusinessRules
                 doProductOrder.ProductOption = doProduct.Name;
                 doProductOrder.ProductCategory = doProduct.ProductVariant;
                 doProductOrder.PolicyCode = doProduct.Reference;
-                // Unlike the customer section, InsuredParty1 and InsuredParty2 are dereferenced
-                // here without null checks.
-                doProductOrder.InsuredParty1.CoverTypeCode = doProduct.ProductVariant;
-                doProductOrder.InsuredParty2.CoverTypeCode = doProduct.ProductVariant;
+                // As in the customer section, InsuredParty1 and InsuredParty2 are only filled
+                // when the order already has them.
+                if (doProductOrder.InsuredParty1 != null)
+                {
+                    doProductOrder.InsuredParty1.CoverTypeCode = doProduct.ProductVariant;
+                }
+                if (doProductOrder.InsuredParty2 != null)
+                {
+                    doProductOrder.InsuredParty2.CoverTypeCode = doProduct.ProductVariant;
+                }
             }
 
             if (doSpQuote != null)
@@ -493,16 +499,16 @@ namespace Welvorio.Package.Core.BusinessRules
                             var doNumber12 = doIncidentNumberLast12Months.GetFirstItem<DODealerzoneLookupInternal>(item => item.Id == doSpDriver.IncidentsIn12Months);
                             if (doNumber12 != null)
                             {
-                                // The last-12-months count is written to IncidentsIn5Years, and
-                                // the 5-year count to IncidentsIn12Months, as the code stands.
-                                customer.IncidentsIn5Years = doNumber12.Member;
+                                // The last-12-months count is written to IncidentsIn12Months, and
+                                // the 5-year count to IncidentsIn5Years.
+                                customer.IncidentsIn12Months = doNumber12.Member;
                             }
 
                             var doIncidentNumberLast5Years = GetInsuranceProductIncidentNumberLast5Years(doProduct.ProductRefEnum, doSale, doProduct, doSpQuote, doLeadVehicle);
                             var doNumber5 = doIncidentNumberLast5Years.GetFirstItem<DODealerzoneLookupInternal>(item => item.Id == doSpDriver.IncidentsIn5Years);
                             if (doNumber5 != null)
                             {
-                                customer.IncidentsIn12Months = doNumber5.Member;
+                                customer.IncidentsIn5Years = doNumber5.Member;
                             }
                             customer.PercentageUse = doSpDriver.PercentageUse;
                             driversIncludingHoOser.Add(customer);
