@@ -257,6 +257,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                     catch
                     {
+                        if (_clientService != null) { _clientService.Abort(); }
                         _clientService = BuildDealerzoneServiceClient(true);
                         _clientService.Endpoint.Behaviors.Add(new DealerzoneApiRequestBehavior(wcfApiKey, String.Empty, this.CurrentUserSession.ForwardedIpAddress));
                         _clientService.HelloWorld();
@@ -341,6 +342,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // dropped and a fresh login follows below. A null token counts as expired.
                     if (this.ServiceToken == null || this.ServiceToken.ExpiryDate.ToUniversalTime() <= this.DAObject.CurrentDateTime.ToUniversalTime())
                     {
+                        _service.Abort();
                         _service = null;
                     }
                 }
@@ -373,6 +375,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             }
                             catch
                             {
+                                if (_service != null) { _service.Abort(); }
                                 _service = BuildDealerzoneServiceClient(true);
                                 _service.Endpoint.Behaviors.Add(new DealerzoneApiRequestBehavior(wcfApiKey, this.ServiceToken.Token, this.CurrentUserSession.ForwardedIpAddress));
                                 _service.HelloWorld();
