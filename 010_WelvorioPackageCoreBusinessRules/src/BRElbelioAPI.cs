@@ -576,12 +576,18 @@ namespace Welvorio.Package.Core.BusinessRules
                 // DTOError. When that error has a message, only the message is rethrown as a plain
                 // Exception, and the HTTP details are not attached. Otherwise the original
                 // HttpOperationException propagates unchanged.
-                var apiException = JsonConvert.DeserializeObject<DTOResult>(ex.Response.Content);
-                if (apiException != null)
+                try
                 {
-                    var apiError = JsonConvert.DeserializeObject<Elbelio.Api.Client.ElbelioAPIClient.DTOError>(apiException.EntityDataJson);
-                    if (apiError != null && !string.IsNullOrWhiteSpace(apiError.Message))
-                        throw new Exception(apiError.Message);
+                    var apiException = JsonConvert.DeserializeObject<DTOResult>(ex.Response.Content);
+                    if (apiException != null)
+                    {
+                        var apiError = JsonConvert.DeserializeObject<Elbelio.Api.Client.ElbelioAPIClient.DTOError>(apiException.EntityDataJson);
+                        if (apiError != null && !string.IsNullOrWhiteSpace(apiError.Message))
+                            throw new Exception(apiError.Message);
+                    }
+                }
+                catch (JsonException)
+                {
                 }
                 if (rethrow)
                     throw;
@@ -898,8 +904,8 @@ namespace Welvorio.Package.Core.BusinessRules
                         City = results.PhysicalAddress.City,
                         Region = results.PhysicalAddress.Region,
                         PostCode = results.PhysicalAddress.Postcode,
-                        Latitude = (float)results.PhysicalAddress.Lat.Value,
-                        Longitude = (float)results.PhysicalAddress.Lon.Value
+                        Latitude = (float)results.PhysicalAddress.Lat.GetValueOrDefault(),
+                        Longitude = (float)results.PhysicalAddress.Lon.GetValueOrDefault()
                     };
                 }
 
@@ -914,8 +920,8 @@ namespace Welvorio.Package.Core.BusinessRules
                         City = results.PostalAddress.City,
                         Region = results.PostalAddress.Region,
                         PostCode = results.PostalAddress.Postcode,
-                        Latitude = (float)results.PostalAddress.Lat.Value,
-                        Longitude = (float)results.PostalAddress.Lon.Value
+                        Latitude = (float)results.PostalAddress.Lat.GetValueOrDefault(),
+                        Longitude = (float)results.PostalAddress.Lon.GetValueOrDefault()
                     };
                 }
 
