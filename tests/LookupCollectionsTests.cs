@@ -221,5 +221,17 @@ namespace Dealership.Tests
 			}
 			Assert.NotEqual(Guid.Empty, expense.SupplierId);
 		}
+
+		// An imported name with a Windows line break (\r\n) where the saved lookup has a space is
+		// the saved lookup, not a new one (issue 94, BREnvironment.4 SelectLookupExternal).
+		[Fact]
+		public void LookupNameWithAWindowsLineBreakFindsTheSavedLookup()
+		{
+			ApplicationUserContext context = TestState.LogInAdministrator("Lookups94");
+			var environment = new BFEnvironment(context);
+			DOLookupExternal make = SaveMake(environment, "Make94");
+			DOLookupExternal found = environment.SelectLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer, make.Name.Replace(" ", "\r\n"), true, true, null);
+			Assert.Equal(make.Id, found.Id);
+		}
 	}
 }

@@ -257,7 +257,10 @@ namespace Welvorio.Package.Core.BusinessRules
 				//--navigation view definition, based on code and stored record
 				Guid viewDefinitionId = new Guid(target);
 				navigationView = this.SelectNavigationView(viewDefinitionId);
-				navigationView.Key = target;
+				if(navigationView != null)
+				{
+					navigationView.Key = target;
+				}
 			}
 			else if(viewDefinitionSource != ViewDefinitionSource.Database && viewDefinitionSource != ViewDefinitionSource.Constant)
 			{
@@ -600,7 +603,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			{
 				if(lookupExternal.ParentId == parentId)
 				{
-					if(lookupExternal.Name.Replace("\n\r"," ").Trim().Equals(value.Replace("\n\r"," ").Trim(),StringComparison.InvariantCultureIgnoreCase))
+					if(lookupExternal.Name.Replace("\r\n"," ").Trim().Equals(value.Replace("\r\n"," ").Trim(),StringComparison.InvariantCultureIgnoreCase))
 					{
 						return lookupExternal;
 					}
@@ -611,7 +614,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						if(enumInt > 0)
 						{
 							DOLookupInternal lookupInternal = this.SelectLookupInternal(lookupInternalCollection, enumInt);
-							if(lookupInternal != null && lookupInternal.Name.Replace("\n\r"," ").Trim().Equals(value.Replace("\n\r"," ").Trim(),StringComparison.InvariantCultureIgnoreCase))
+							if(lookupInternal != null && lookupInternal.Name.Replace("\r\n"," ").Trim().Equals(value.Replace("\r\n"," ").Trim(),StringComparison.InvariantCultureIgnoreCase))
 							{
 								return lookupExternal;
 							}
