@@ -404,6 +404,10 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             SectionDocument doc = RunReport(reportSpec, reportParams);
             doc = FilterDocument(doc, pageIdx, pageLength);
+            if (doc == null)
+            {
+                return null;
+            }
 
             MemoryStream memStream = new MemoryStream();
             PdfExport pdfExport = new PdfExport();
@@ -499,7 +503,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // A new bitmap starts transparent and JPEG has no alpha channel. Filling it white
             // first gives the page a white background instead of whatever the encoder makes of
             // transparent pixels.
-            srcGraphics.FillRectangle(new SolidBrush(Color.White), 0, 0, srcBmp.Width, srcBmp.Height);
+            srcGraphics.FillRectangle(Brushes.White, 0, 0, srcBmp.Width, srcBmp.Height);
             page.Draw(srcGraphics, new RectangleF(0, 0, page.Width, page.Height));
 
             ImageHelper imageHelper = new ImageHelper();
@@ -526,6 +530,12 @@ namespace Welvorio.Package.Core.BusinessRules
                 outBmp.Save(memStream, format);
             }
             memStream.Position = 0;
+            if (outBmp != srcBmp)
+            {
+                outBmp.Dispose();
+            }
+            srcGraphics.Dispose();
+            srcBmp.Dispose();
 
             return memStream;
         }
@@ -660,10 +670,11 @@ namespace Welvorio.Package.Core.BusinessRules
             string resourcePath = nameof(Welvorio) + @"." + nameof(Package) + "." + nameof(Core) + "." + nameof(BusinessRules) + "." + "Src." + "Reports.SSRS." + reference;
             // GetManifestResourceStream returns null for an unknown name, and StreamReader rejects
             // a null stream.
-            Stream stream = assembly.GetManifestResourceStream(resourcePath);
-            StreamReader streamReader = new StreamReader(stream);
-
-            return streamReader.ReadToEnd();
+            using (Stream stream = assembly.GetManifestResourceStream(resourcePath))
+            using (StreamReader streamReader = new StreamReader(stream))
+            {
+                return streamReader.ReadToEnd();
+            }
         }
 
         private float ConvertCentimetersToInches(float centimenters)
@@ -881,6 +892,10 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // Run the report ...
             byte[] bytes = RunReportText(reportSpec, reportParam, 0);
+            if (bytes == null)
+            {
+                return String.Empty;
+            }
 
             // Calculate the checksum ...
             string checksum = CalculateFileChecksum(bytes);
@@ -898,6 +913,10 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // Run the report ...
             byte[] bytes = RunReportJpeg(reportSpec, reportParam, 0);
+            if (bytes == null)
+            {
+                return String.Empty;
+            }
 
             // Calculate the checksum ...
             string checksum = CalculateFileChecksum(bytes);
