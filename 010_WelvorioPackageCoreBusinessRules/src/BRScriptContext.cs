@@ -424,7 +424,15 @@ namespace Welvorio.Package.Core.BusinessRules
             objCompilerParameters.CompilerOptions = string.Format(@"/lib:""{0}""", binPath); 
 
             // Invoke compilation of the source file.
-            CompilerResults cr = csc.CompileAssemblyFromSource(objCompilerParameters, sourceCode);
+            CompilerResults cr;
+            try
+            {
+                cr = csc.CompileAssemblyFromSource(objCompilerParameters, sourceCode);
+            }
+            finally
+            {
+                csc.Dispose();
+            }
             // The Errors collection also holds warnings, so a script that raises only a warning is
             // still rejected. Only the first entry is reported, with its line, error number and
             // text.
