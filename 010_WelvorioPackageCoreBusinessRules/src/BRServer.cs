@@ -466,10 +466,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 response += this.RefreshInsuranceProducts();
                 response += this.DeleteTotal360HistoricalFiles();
                 response += this.DownloadVehicleSupplierUpdates();
-                // Vehicle-wanted matching runs after the supplier import and again after the
-                // workflow step. Each call reports every match added in the last 24 hours,
-                // independently of the other call.
-                response += MatchNewVehiclesToVehicleWanted();
+                // Vehicle-wanted matching runs once, after the supplier import and the workflow
+                // step. It reports every match added in the last 24 hours.
                 response += this.DoServerJobsWorkflow(cancellationToken);
                 response += MatchNewVehiclesToVehicleWanted();
                 response += this.DoServerJobsDatabaseMaintenance();
@@ -725,7 +723,7 @@ namespace Welvorio.Package.Core.BusinessRules
 Dealer Name: {1}
 DateTime: {2}",
                                 dealership.LegalReference, dealership.ToString(),
-                                CurrentBREnvironment.GetCurrentDateTime().ToString("yyyy-MM-dd hh:mm:ss")),
+                                CurrentBREnvironment.GetCurrentDateTime().ToString("yyyy-MM-dd HH:mm:ss")),
                             emailReport.ToString(),
                             new[]
                             {
@@ -778,7 +776,7 @@ DateTime: {2}",
 Dealer Name: {1}
 DateTime: {2}",
                             dealership.LegalReference, dealership.ToString(),
-                            CurrentBREnvironment.GetCurrentDateTime().ToString("yyyy-MM-dd hh:mm:ss")),
+                            CurrentBREnvironment.GetCurrentDateTime().ToString("yyyy-MM-dd HH:mm:ss")),
                         sendMarketingHistory.AppendLine().ToString() + sendMarketingExceptions.ToString(),
                         new[]
                         {
@@ -900,10 +898,10 @@ DateTime: {2}",
                             {
                                 // The count covers only the successful results gathered in
                                 // retValue during this run, across both passes. It is not a total
-                                // kept from one run to the next. A task is held once that count is
-                                // greater than MarketingMaxDailyCorrespondence.
+                                // kept from one run to the next. A task is held once that count
+                                // reaches MarketingMaxDailyCorrespondence.
                                 var sentMessages = retValue.Where(c => c.Success).ToList();
-                                if (sentMessages.Count() > settings.MarketingMaxDailyCorrespondence)
+                                if (sentMessages.Count() >= settings.MarketingMaxDailyCorrespondence)
                                 {
                                     bSendMessage = true;
                                     emailReport.AppendLine().AppendFormat(@"Task {0} was scheduled by campaign {1} of type {2} with status {3}, but was not sent because credit mailout of {4} has been exceeded", reTask.TaskId, reTask.CampaignId, reTask.TaskTypeCaption, reTask.TaskStatusCaption, settings.MarketingMaxDailyCorrespondence);
@@ -1833,11 +1831,11 @@ DateTime: {2}",
 
                     var numberMatchingVehicles = allMatchingVehicles.Count();
                     var numberNewMatchingVehicles = newVehiclesList.Count();
-                    var emailSubjectCustomer = GeneralMessages.NotificationMatningVehiclesToWantedSubject + customerName;
+                    var emailSubjectCustomer = GeneralMessages.NotificationMatningVehiclesToWantedSubject + customerName.Replace("{", "{{").Replace("}", "}}");
                     // The plural subject is used as soon as there is more than one match in total.
                     if (numberMatchingVehicles > 1)
                     {
-                        emailSubjectCustomer = GeneralMessages.NotificationMatningVehiclesMultiToWantedSubject + customerName;
+                        emailSubjectCustomer = GeneralMessages.NotificationMatningVehiclesMultiToWantedSubject + customerName.Replace("{", "{{").Replace("}", "}}");
                     }
                     var emailSubjectAdmin = GeneralMessages.NotificationMatningVehiclesToWantedSubjectBarry;
                     var notificationAdminActions = new List<DONotification.Action>();
@@ -2234,6 +2232,7 @@ DateTime: {2}",
                                             imageFilesToRemove.Add(item1.Key);
                                         }
                                         else if (unsoldVehicle != null &&
+                                                 !imageFilesToRemove.Contains(item1.Key) &&
                                                  !unsoldVehicle.AdminFlagsIncludeExport &&
                                                  !unsoldVehicle.ExportSpecIds.Contains(exportSpecForExportSpecId.Id))
                                         {
