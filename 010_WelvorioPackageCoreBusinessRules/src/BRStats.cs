@@ -432,7 +432,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     others.Unique += pageViews.Unique;
                     others.Sessions += pageViews.Sessions;
                     others.Users += pageViews.Users;
-                    others.AverageTimeOnPage += pageViews.AverageTimeOnPage;
+                    others.AverageTimeOnPage += pageViews.AverageTimeOnPage * pageViews.Total;
                 }
             }
 
@@ -450,8 +450,8 @@ namespace Welvorio.Package.Core.BusinessRules
                 stat.StatDec3 = others.Sessions;
                 stat.StatDec4 = others.Users;
                 stat.StatDec5 = others.AverageTimeOnPage;
-                // Matches against rows already added in this call, not against stored rows.
-                stat = FindSystemStat(stat, systemStats);
+                // Matches against stored rows, so a rerun overwrites the stored OTHERS row.
+                stat = FindSystemStat(stat, previousStats);
                 // OTHERS is stored only when both its total and unique counts are positive, so a
                 // list where every row passes adds no OTHERS row.
                 if (stat.StatDec1 > 0 && stat.StatDec2 > 0)
