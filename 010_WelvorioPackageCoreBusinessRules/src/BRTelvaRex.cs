@@ -858,7 +858,11 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 TelvaRex.Api.Sdk.v1.DataObjects.Reports.DTOVehicleReport apiResult = TelvaRexClient.GetVehicleReport(year, manu, model);
 
-                DOTelvaRexSurveyResult result = CreateReportItem(apiResult);
+                DOTelvaRexSurveyResult result = null;
+                if (apiResult != null)
+                {
+                    result = CreateReportItem(apiResult);
+                }
 
             return result;
         }
@@ -1174,7 +1178,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 case MaritalStatus.Separated: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexMaritalStatus.Separated;
                 case MaritalStatus.Widowed: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexMaritalStatus.Widowed;
                 case MaritalStatus.PreferNotToSay: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexMaritalStatus.PreferNoToAnswer;
-                default: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexMaritalStatus.DeFacto;
+                default: return TelvaRex.Api.Sdk.v1.DataObjects.Survey.TelvaRexMaritalStatus.PreferNoToAnswer;
             }
         }
 
