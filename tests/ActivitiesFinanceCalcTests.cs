@@ -79,6 +79,22 @@ namespace Dealership.Tests
 			Assert.Equal(latest.Id, new BFTrade(userContext).SelectLatestOpportunity(customer, OpportunityStatus.Open, dealership).Id);
 		}
 
+		// Finance calc made from an agreement (Opportunity › Activities › New › Finance Calc on an agreement): the
+		// agreement's trade-in (payment 3) is the calc's trade-in, not also part of its cash payment (issue 94).
+		[Fact]
+		public void FinanceCalcFromAnAgreementTakesTheTradeInPaymentAsNoCash()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Calc");
+			DAEnvironment database = Database();
+			var agreement = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Agreement, CompanyId = userContext.OwnerCompanyId, Payment1Amount = 1000m, Payment2Amount = 500m, Payment3Amount = 4000m };
+			database.Save(null, agreement);
+			database.Save(null, new DOSaleFinance { SaleFinanceId = Guid.NewGuid(), SaleId = agreement.SaleId });
+			var activity = new DOOpportunityActivity { OpportActivityId = agreement.SaleId, ActivityType = OpportunityActivityType.AgreementCurrent };
+
+			var calc = (DOOpportunityActivityFinanceCalc)new BFTrade(userContext).CreateOpportunityActivityResult(OpportunityActivityType.FinanceCalc, activity).SourceEntity;
+			Assert.Equal(1500m, calc.CashPaymentAmount);
+		}
+
 		// A list argument binds an IN (?) as its items, and the placeholders after it take the arguments after it.
 		[Fact]
 		public void ListPlaceholderTakesItsItemsAndTheNextPlaceholderTheNextArgument()

@@ -561,7 +561,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
 
                         // Cash Payment; trade-in.
-                        newFinanceCalc.CashPaymentAmount = rawSale.Payment1Amount + rawSale.Payment2Amount + rawSale.Payment3Amount;
+                        newFinanceCalc.CashPaymentAmount = rawSale.Payment1Amount + rawSale.Payment2Amount;
                         newFinanceCalc.TradeInAmount = 0M;
                         newFinanceCalc.TradeInEncumbrance = 0M;
                         foreach (DOSaleVehicle saleVehicle in rawSale.SaleVehiclePurchaseCol)
