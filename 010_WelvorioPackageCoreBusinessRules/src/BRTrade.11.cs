@@ -396,10 +396,11 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
         public byte[] ResizeActivityImage(byte[] bytes)
         {
             //Resize if >800x600
-            Bitmap bmp = ImageHelper.CreateThumbnail(bytes, new Size(800, 600));
-
-            byte[] resized = ImageHelper.ConvertImageToBytes(bmp, ImageFormat.Jpeg);
-            return resized;
+            using (Bitmap bmp = ImageHelper.CreateThumbnail(bytes, new Size(800, 600)))
+            {
+                byte[] resized = ImageHelper.ConvertImageToBytes(bmp, ImageFormat.Jpeg);
+                return resized;
+            }
         }
 
         public void CopyOpportunityActivityToVehicle(DOOpportunityActivity activity, DOVehicle vehicle, bool createLookups, bool saveLookups)
