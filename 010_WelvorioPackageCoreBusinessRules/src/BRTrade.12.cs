@@ -493,10 +493,10 @@ public partial class BRTrade : BRBase
                 if (CurrentUserSession.UserInterface == UserInterface.Ios ||
                     CurrentUserSession.UserInterface == UserInterface.Android)
                     MobileBackgroundService.QueueSigningRequestCheck(signingRequest.Id,
-                        SigningRequestType.Sale);
+                        signingRequest.SigningRequestType);
                 else
                     BackgroundService.QueueSigningRequestCheck(signingRequest.Id,
-                        SigningRequestType.Sale);
+                        signingRequest.SigningRequestType);
             }
     }
 
