@@ -98,10 +98,10 @@ namespace Welvorio.Package.Core.BusinessRules
                             if (thisExpense.ExpenseType == VehicleExpenseType.PurchaseCost || thisExpense.ExpenseType == VehicleExpenseType.PurchaseAdjustment)
                                 continue;
 
-                            // The expense's date part is compared to the full old value, which may
-                            // include a time. Only expenses on the same day, at midnight of the
-                            // old date, are moved.
-                            if (thisExpense.ExpenseDate.Date == oldDate)
+                            // The expense's date part is compared to the old value's date part,
+                            // which ignores any time. Expenses on the same day as the old date
+                            // are moved.
+                            if (thisExpense.ExpenseDate.Date == oldDate.Date)
                             {
                                 thisExpense.ExpenseDate = newSale.EffectiveAccountingDate;
                             }
