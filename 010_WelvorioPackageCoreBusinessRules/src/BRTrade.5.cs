@@ -289,9 +289,9 @@ namespace Welvorio.Package.Core.BusinessRules
           DOBase owner = sale;
           if (relatedProduct.VehicleId != Guid.Empty)
           {
-            // GetFirstItem can return null if no sale vehicle carries this VehicleId, and
-            // owner.Caption would then throw a null reference instead of the validation message.
-            owner = sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(saleVehicle => saleVehicle.VehicleId == relatedProduct.VehicleId);
+            // GetFirstItem can return null if no sale vehicle carries this VehicleId, and the
+            // sale is then named as the owner instead.
+            owner = (DOBase) sale.SaleVehicles.GetFirstItem<DOSaleVehicle>(saleVehicle => saleVehicle.VehicleId == relatedProduct.VehicleId) ?? sale;
           }
           relatedMessage += string.Format(LanguageUtilities.GetMessage(MessageProperty.ErrorReleatedSalesExistItem), relatedProduct.Caption, owner.Caption);
         }
@@ -604,7 +604,7 @@ namespace Welvorio.Package.Core.BusinessRules
         sale.SaleFinance.FinTermPeriod = m_DataAccess.SelectLookupInternal(sale.SaleFinance.FinTermPeriodId);
       }
 
-      desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelTerm), sale.SaleFinance.FinTermCount, sale.SaleFinance.FinTermPeriod.Caption, sale.SaleFinance.FinTermRate);
+      desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelTerm), sale.SaleFinance.FinTermCount, sale.SaleFinance.FinTermPeriod != null ? sale.SaleFinance.FinTermPeriod.Caption : string.Empty, sale.SaleFinance.FinTermRate);
 
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelCostEstimate), sale.SaleFinance.CostEstFee);
       desc += string.Format(LanguageUtilities.GetMessage(MessageProperty.LabelRegFee_Sentence), sale.SaleFinance.CostReferralFee);
