@@ -113,10 +113,12 @@ public partial class BRTrade : GarveRo.Core.BusinessRules.BRBase
 				if (oppActivityResult.Vehicle != null)
 				{
 					// A stock number is appended only if the name does not already contain its
-					// text. One vehicle linked to several activities is therefore listed once.
-					if (!opport.Name.Contains(oppActivityResult.Vehicle.StockNo.ToString()))
+					// formatted text as a whole entry (Stock No 12 is not found in Stock No 123).
+					// One vehicle linked to several activities is therefore listed once.
+					var stockNoText = string.Format(Resources.Opportunity.VehicleStockNoNameFormat, oppActivityResult.Vehicle.StockNo);
+					if (!(opport.Name + Text.Space).Contains(stockNoText + Text.Space))
 					{
-						opport.Name += string.Format(Resources.Opportunity.VehicleStockNoNameFormat, oppActivityResult.Vehicle.StockNo);
+						opport.Name += stockNoText;
 					}
 				}
 			}
