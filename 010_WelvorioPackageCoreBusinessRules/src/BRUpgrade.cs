@@ -1622,8 +1622,8 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
-        /// 3.1.29 reports thirteen scripts, calls 0 to 12, and runs five unreported. It is the only
-        /// step whose first script executes before its transaction begins.
+        /// 3.1.29 reports thirteen scripts, calls 0 to 12, and runs five unreported. Its first
+        /// script runs inside the transaction, like every other script of the step.
         /// </summary>
         private void UpgradeDatabaseTo3012900(DOConfigVersion config, ProgressEventHandler progressEventHandler)
         {
@@ -1633,15 +1633,13 @@ namespace Welvorio.Package.Core.BusinessRules
             int compare = upgradeVersion.CompareTo(config.DatabaseVersion);
             if (compare > 0) // The Database is Lower than the version that requires the upgrade
             {
-                // This script runs before BeginTransaction, so it is outside the step's
-                // transaction. If anything later in this step fails, the rollback undoes the rest
-                // but not this script, and the next run executes it again before retrying the
-                // step. It is still reported as call 0, so the first script inside the transaction
-                // shows as call 1.
-                UpdateProcedureExecutedCallback(progressEventHandler, upgradeVersion, callnumber++, callTotal, Constants.Upgrade_Procedure56Sql01);
                 bool transaction = this.CurrentDAUpgrade.BeginTransaction();
                 try
                 {
+                    // This script runs inside the step's transaction. If anything later in this
+                    // step fails, the rollback undoes it together with the rest. It is reported as
+                    // call 0, so 56Sql02 shows as call 1.
+                    UpdateProcedureExecutedCallback(progressEventHandler, upgradeVersion, callnumber++, callTotal, Constants.Upgrade_Procedure56Sql01);
                     UpdateProcedureExecutedCallback(progressEventHandler, upgradeVersion, callnumber++, callTotal, Constants.Upgrade_Procedure56Sql02);
                     UpdateProcedureExecutedCallback(progressEventHandler, upgradeVersion, callnumber++, callTotal, Constants.Upgrade_Procedure56Sql03);
                     UpdateProcedureExecutedCallback(progressEventHandler, upgradeVersion, callnumber++, callTotal, Constants.Upgrade_Procedure56Sql04);
@@ -2976,9 +2974,9 @@ namespace Welvorio.Package.Core.BusinessRules
                     // The statement is built with string.Format, and the Guid is written in its
                     // default hyphenated form. Single quotes in the reference are doubled so an
                     // apostrophe stays inside the SQL string literal, and a null reference is
-                    // written as an empty value. Both written values start with a literal * before
-                    // the reference and the comment.
-                    this.CurrentDAUpgrade.DiscoverySQLInject(string.Format(@"UPDATE [dbo].[ReportSpec] SET [ReportSpecReference] = '*{1}', [ReportSpecComment] = '*{2}' WHERE [ReportSpecId] = '{0}'",
+                    // written as an empty value. The reference and the comment are written with
+                    // nothing added before them.
+                    this.CurrentDAUpgrade.DiscoverySQLInject(string.Format(@"UPDATE [dbo].[ReportSpec] SET [ReportSpecReference] = '{1}', [ReportSpecComment] = '{2}' WHERE [ReportSpecId] = '{0}'",
                         reportSpecId, (reference ?? string.Empty).Replace("'", "''"), comment));
                     // 1 is returned once the UPDATE has been sent without throwing. An exception
                     // from DiscoverySQLInject propagates out of the report spec sum instead of
