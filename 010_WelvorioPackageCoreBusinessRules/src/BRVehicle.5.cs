@@ -359,10 +359,11 @@ namespace Welvorio.Package.Core.BusinessRules
 			}
 
 			// The accounting period is checked only when the date or amounts change, or a new
-			// expense carries a positive amount; a new zero-amount expense is saved without the
-			// check.
-			if (oldVehicleExpense == null || oldVehicleExpense.ExpenseDate != newVehicleExpense.ExpenseDate ||
-				(newVehicleExpense.PersistenceStatus == ObjectPersistenceStatus.New && (newVehicleExpense.BaseAmount > 0 || newVehicleExpense.ExpenseAmount > 0)) ||
+			// expense carries an amount (a credit's negative one too); a new zero-amount expense is
+			// saved without the check.
+			if ((oldVehicleExpense == null && newVehicleExpense.PersistenceStatus != ObjectPersistenceStatus.New) ||
+				(oldVehicleExpense != null && oldVehicleExpense.ExpenseDate != newVehicleExpense.ExpenseDate) ||
+				(newVehicleExpense.PersistenceStatus == ObjectPersistenceStatus.New && (newVehicleExpense.BaseAmount != 0 || newVehicleExpense.ExpenseAmount != 0)) ||
 				(oldVehicleExpense != null && (oldVehicleExpense.BaseAmount != newVehicleExpense.BaseAmount || oldVehicleExpense.ExpenseAmount != newVehicleExpense.ExpenseAmount)))
 			{
 				if (!newVehicleExpense.DisableEffectiveAccountValidation)
@@ -586,7 +587,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         this.DeleteVehicleAttachmentFromStorage(attachment);
                     }
 
-                    if (!String.IsNullOrWhiteSpace(attachment.FullAttachment.AttachmentUrl))
+                    if (!String.IsNullOrWhiteSpace(attachment.FullAttachment?.AttachmentUrl))
                     {
                         this.DeleteVehicleAttachmentFromStorage(attachment.FullAttachment);
                     }
