@@ -299,9 +299,10 @@ namespace Welvorio.Package.Core.BusinessRules
 			if (recordType == VehicleRecordType.VehicleNormal)
 			{
 				DOBaseCollection vehicleTemplates               = this.SelectVehicleTemplates(Guid.Empty, false, false);
+				DOVehicleTemplate matchedTemplate               = null;
 
 				// The loop does not stop at a match, so when several default templates fit, the
-				// last one in collection order wins. Each match still goes through the full
+				// last one in collection order wins. Only that one goes through the full
 				// template create, stock number and event script included.
 				foreach (DOVehicleTemplate vehicleTemplate in vehicleTemplates)
 				{
@@ -317,10 +318,13 @@ namespace Welvorio.Package.Core.BusinessRules
 							// A template with no dealership applies to every dealership; otherwise
 							// it must belong to the target dealership.
 							if (vehicleTemplate.DealershipId == Guid.Empty || vehicleTemplate.DealershipId == ownerCompanyId)
-								vehicle                 = this.CreateVehicle(vehicleTemplate, ownerCompanyId);
+								matchedTemplate         = vehicleTemplate;
 						} //if
 					} //if
 				} //foreach
+
+				if (matchedTemplate != null)
+					vehicle                             = this.CreateVehicle(matchedTemplate, ownerCompanyId);
 			} //if
 
 			// Reached when no default template matched, or when the record type is not
