@@ -286,7 +286,7 @@ AND   (LookupId NOT IN (SELECT Val From WelvorioSplitValsToGuids(@CompletedTaskI
 AND    InActive = 0
 AND    InTrash = 0
 ORDER BY TaskName ASC;
-", ownerId, dOLookupInternal.LookupInternalId, currentDateTime, pageSize * pageNumber, pageSize,
+", ownerId, dOLookupInternal.LookupInternalId, currentDateTime, pageSize * (pageNumber + 1), pageSize,
                 new int[] { (int)TaskType.ImportVehiclePurchaseNotification, (int)TaskType.ImportVehicleArrivalNotification, (int)TaskType.ImportVehicleRegExpiryReminder }, completedTaskIds));
             // Skip and Take are applied in memory to the rows the query returned.
             foreach (DOTask dOTask in dOBaseCollection.Skip(pageNumber * pageSize).Take(pageSize))
