@@ -1053,6 +1053,10 @@ namespace Welvorio.Package.Core.BusinessRules.DataPayload
                 // Other expense types only update the existing expense of that type and never
                 // create one.
                 vehicleExp = vehicleBase.VehicleExpenses.GetFirstItem<DOVehicleExp>(e => e.ExpenseType == expenseType);
+                if (vehicleExp == null)
+                {
+                    return null;
+                }
             }
 
             vehicleExp.ExpenseDate = this.ParseDateTime(dataObjectNode, SCHEMA_XPATH_VEHICLE_EXP_DATE, GeneralConstants.MinimumDate, vehicleExp.ExpenseDate, false);
@@ -1873,10 +1877,13 @@ namespace Welvorio.Package.Core.BusinessRules.DataPayload
                             createActivity.Description = origMarketingOutput.SmsOutput;
 
                             createActivity.ReferralMethod = activity.ReferralMethod;
-                            // This reads the Id of the incoming activity's referral method. It
-                            // assumes a referral method was resolved while parsing. That only
-                            // happens when the payload carried a referral method value.
-                            createActivity.ReferralMethodId = activity.ReferralMethod.Id;
+                            // This reads the Id of the incoming activity's referral method. A
+                            // referral method is only resolved while parsing when the payload
+                            // carried a referral method value.
+                            if (activity.ReferralMethod != null)
+                            {
+                                createActivity.ReferralMethodId = activity.ReferralMethod.Id;
+                            }
 
                             // The incoming activity and the generated SMS activity swap activity
                             // numbers. The SMS record gets the number first issued to the incoming
