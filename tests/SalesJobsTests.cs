@@ -198,7 +198,8 @@ namespace Dealership.Tests
 
 		// Accounting export to Xero (Home: CommandOperationsAccountingRunExport, AccountingRunExport):
 		// the payables file for one supplier line (the package writes its contacts, payables and
-		// receivables files), and the line stored as exported.
+		// receivables files), and the line stored as exported; the receivables file's sale line has a
+		// value under each column of its header (its reference under Reference), as the payables line has.
 		[Fact]
 		public void XeroExportWritesThePayableLineAndStoresItExported()
 		{
@@ -210,6 +211,7 @@ namespace Dealership.Tests
 			spec.AccPacParamItemTemplateXero = "INV{0}";
 			DOAccExportItem item = new DOAccExportItem { AccExportItemId = Guid.NewGuid(), ItemType = AccExportItemType.Payable, PartyId = supplier.Id, Party = supplier, ItemDate = new DateTime(2026, 3, 2), DueDate = new DateTime(2026, 3, 9), Description = "Vehicle purchase", AccountName = "300", ItemAmount = 115m, ItemTaxAmount = 15m, Active = true };
 			spec.DataItems.Add(item);
+			spec.DataItems.Add(new DOAccExportItem { AccExportItemId = Guid.NewGuid(), ItemType = AccExportItemType.Receivable, PartyId = supplier.Id, Party = supplier, ItemDate = new DateTime(2026, 3, 2), DueDate = new DateTime(2026, 3, 9), Reference = "R12", Description = "Vehicle sale", AccountName = "200", ItemAmount = 115m, ItemTaxAmount = 15m, Active = true });
 
 			new BFAccounting(context).RunExport(spec, null);
 
@@ -219,6 +221,11 @@ namespace Dealership.Tests
 			Assert.Contains("Vehicle purchase", payables);
 			Assert.Contains("100.00", payables);
 			Assert.NotNull(Database().SelectById(typeof(DOAccExportItem), item.Id));
+			string[] lines = File.ReadAllLines(Assert.Single(files, file => file.EndsWith("Receivables.csv")));
+			string[] header = lines[0].Split(new[] { "\",\"" }, StringSplitOptions.None);
+			string[] values = lines[1].Split(new[] { "\",\"" }, StringSplitOptions.None);
+			Assert.Equal(header.Length, values.Length);
+			Assert.Equal("R12", values[Array.IndexOf(header, "Reference")]);
 		}
 
 		// Accounting export (Home: CommandOperationsAccountingRunExport): its export button (View Account) pressed

@@ -17,6 +17,7 @@ namespace Welvorio.Package.Core.DataObjects
         public string POPostalCode { get; set; }
         public string POCountry { get; set; }
         public string InvoiceNumber { get; set; }
+        public string Reference { get; set; }
         public string InvoiceDate { get; set; }
         public string DueDate { get; set; }
         public string Description { get; set; }

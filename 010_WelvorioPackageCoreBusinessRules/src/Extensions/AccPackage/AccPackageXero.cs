@@ -237,6 +237,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.AccPackage
                     string.Empty,
                     string.Empty,
                     xeroInvoiceItemCode,
+                    item.Reference,
                     item.ItemDate.ToShortDateString(), // Date (ItemDate = Service Date = VALUE date not ACTUAL date)
                     item.DueDate.ToShortDateString(), // Due Date
                     item.Description,
