@@ -389,7 +389,7 @@ public class AiProviderDriveText
 				style = "Front";
 				break;
 			case VehicleDriveSystem.RearWheel:
-				style = "Front";
+				style = "Rear";
 				break;
 			case VehicleDriveSystem.AllWheel:
 				style = "All";
@@ -414,7 +414,7 @@ public class AiProviderDriveText
 		else if (name.IndexOf("Rear Wheel", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
 				 name.IndexOf("RWD", StringComparison.InvariantCultureIgnoreCase) >= 0)
 		{
-			style = "Front";
+			style = "Rear";
 		}
 		else if (name.IndexOf("All Wheel", StringComparison.InvariantCultureIgnoreCase) >= 0)
 		{
