@@ -32,17 +32,17 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
                 // Each mapping applies only when its MapFrom equals the current export code
                 // exactly. A null mapping row or a null sub-mapping leaves the code unchanged.
-                if (mappingRow?.Manufacturer?.MapFrom == mfName)
+                if (mappingRow?.Manufacturer != null && mappingRow.Manufacturer.MapFrom == mfName)
                 {
                     mfName = mappingRow.Manufacturer.MapTo;
                 }
 
-                if (mappingRow?.Model?.MapFrom == modelCode)
+                if (mappingRow?.Model != null && mappingRow.Model.MapFrom == modelCode)
                 {
                     modelCode = mappingRow.Model.MapTo;
                 }
 
-                if (mappingRow?.BodyStyle?.MapFrom == bodyStyleCode)
+                if (mappingRow?.BodyStyle != null && mappingRow.BodyStyle.MapFrom == bodyStyleCode)
                 {
                     bodyStyleCode = mappingRow.BodyStyle.MapTo;
                 }
