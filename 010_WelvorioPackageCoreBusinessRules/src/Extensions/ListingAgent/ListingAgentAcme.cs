@@ -60,7 +60,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                 {
                     // Marks the first tenth of the hot list as hot. With 50 hot vehicles the limit
                     // is 5.0, so indices 0 to 4 qualify.
-                    vehicle.IsHot = (hotVehicles.IndexOf(vehicle) < (hotVehicles.Count * 0.1));
+                    int hotIndex = hotVehicles.IndexOf(vehicle);
+                    vehicle.IsHot = (hotIndex >= 0 && hotIndex < (hotVehicles.Count * 0.1));
 
                     vehicle.StandardFeatures.Set(CurrentBRIntelligence.GetVehicleStandardFeatures(vehicle, int.MaxValue));
 
