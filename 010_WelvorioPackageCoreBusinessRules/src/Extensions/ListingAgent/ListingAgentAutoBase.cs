@@ -201,10 +201,10 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             string text = Translation.UsingBusinessRulesEmbeddedFiles + fileName;
 
             // Get an input stream for the embedded file
-            Stream stream = asm.GetManifestResourceStream( text );
+            using (Stream stream = asm.GetManifestResourceStream( text ))
 
             // Use Stream to create a reader
-            StreamReader sr = new StreamReader( stream );
+            using (StreamReader sr = new StreamReader( stream ))
 
             // Read the content from the embedded file and return it to the caller
             return sr.ReadToEnd();
