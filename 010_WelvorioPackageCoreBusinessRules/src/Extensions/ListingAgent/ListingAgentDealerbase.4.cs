@@ -59,7 +59,15 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
              string clientProvider) = GetNetstockClientConfig(spec);
             // The client is only returned once authentication succeeds. An authentication failure
             // propagates to the caller.
-            await client.AuthenticateAsync(clientHostReference, clientProvider);
+            try
+            {
+                await client.AuthenticateAsync(clientHostReference, clientProvider);
+            }
+            catch
+            {
+                httpClient.Dispose();
+                throw;
+            }
 
             return client;
         }
@@ -82,7 +90,15 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             DealerbaseApiClientEx client = new DealerbaseApiClientEx(httpClient, urlVehicle, url, clientId, clientSecret);
             (string clientHostReference,
              string clientProvider) = GetTmClientConfig(contact, spec, lookup);
-            await client.AuthenticateAsync(clientHostReference, clientProvider);
+            try
+            {
+                await client.AuthenticateAsync(clientHostReference, clientProvider);
+            }
+            catch
+            {
+                httpClient.Dispose();
+                throw;
+            }
 
             return client;
         }

@@ -139,9 +139,18 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
         {
             DOExtenSpec extenSpec = SelectDealerbaseExtenSpec();
             DOLookupInternal lookup = CurrentBREnvironment.SelectLookupInternal(extenSpec.VehListParamPersistTypeId);
-            var client = new DealerbaseApiClientEx(new HttpClient(), GetDealerbaseVehicleUrl(extenSpec, lookup), GetDealerbaseMetadataUrl(extenSpec, lookup), apiUser, apiPassword);
+            HttpClient httpClient = new HttpClient();
+            var client = new DealerbaseApiClientEx(httpClient, GetDealerbaseVehicleUrl(extenSpec, lookup), GetDealerbaseMetadataUrl(extenSpec, lookup), apiUser, apiPassword);
             (string username, string password) = GetTmClientConfig(contact, spec, lookup);
-            await client.AuthenticateAsync(username, password);
+            try
+            {
+                await client.AuthenticateAsync(username, password);
+            }
+            catch
+            {
+                httpClient.Dispose();
+                throw;
+            }
             return client;
         }
 
