@@ -148,7 +148,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             if (vehicleAttributes != null && vehicleAttributes.Count > 0)
             {
                 var attribute = (DOVehicleAttrib)vehicleAttributes.FirstOrDefault();
-                if (attribute != null)
+                if (attribute != null && attribute.ExportSpecMappingData != null)
                 {
                     // If the stored JSON is null, the method returns a new mapping. Malformed JSON
                     // throws instead of falling back.
