@@ -114,7 +114,8 @@ namespace Dealership.Tests
 		}
 
 		// The feed's description column is the vehicle's export description (the agent reads it as
-		// the export field 100860 while the vehicle has one).
+		// the export field 100860 while the vehicle has one), and the drive_train column of a
+		// rear-wheel drive vehicle (drive system "RWD") is RWD, not AWD.
 		[Fact]
 		public void FacebookFeedDescriptionIsTheVehiclesExportDescription()
 		{
@@ -128,7 +129,9 @@ namespace Dealership.Tests
 			database.Save(null, exportSpec);
 			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Dealership " + tag, Active = true };
 			database.Save(null, dealership);
-			database.Save(null, new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "FD" + tag, Description = "Clean one owner " + tag, ExportSpecs = exportSpec.ExportSpecId.ToString(), CompanyId = dealership.Id, Active = true });
+			DOLookupExternal rwd = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.VehicleDriveSystem, VehicleClass = VehicleClass.Car, Name = "RWD", Active = true };
+			database.Save(null, rwd);
+			database.Save(null, new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, VIN = "FD" + tag, Description = "Clean one owner " + tag, DriveSystemId = rwd.Id, ExportSpecs = exportSpec.ExportSpecId.ToString(), CompanyId = dealership.Id, Active = true });
 			TestState.InvalidateCaches();
 
 			ApplicationUserContext session = SessionWithDealerzoneLogin();
@@ -141,10 +144,13 @@ namespace Dealership.Tests
 			finally
 			{
 				TestState.ClearAmbientTransaction();
+				database.Delete(rwd);
+				TestState.InvalidateCaches();
 			}
 
 			int column = Array.IndexOf(rows[0].Split(','), "\"description\"");
 			Assert.Equal("Clean one owner " + tag, rows.Single(row => row.Contains("FD" + tag)).Split(',')[column]);
+			Assert.Equal("RWD", rows.Single(row => row.Contains("FD" + tag)).Split(',')[Array.IndexOf(rows[0].Split(','), "\"drive_train\"")]);
 		}
 	}
 }

@@ -76,7 +76,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             public string price { get; set; }
             [DisplayName("sale_price")]
             public string sale_price { get; set; }
-            [DisplayName("rich_text_description ")]
+            [DisplayName("rich_text_description")]
             public string rich_text_description { get; set; }
             [DisplayName("vehicle_id")]
             public int vehicle_id { get { return id; } }
@@ -690,13 +690,13 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             outputItem.condition = vehicle.PurchaseFlagsIsBrandNew ? "new" : "used";
 
             outputItem.automotive_condition = string.Empty;
-            outputItem.region = vehicle.Company.PhysicalCityCaption;
-            outputItem.latitude = vehicle.Company.PhysicalLat;
-            outputItem.longitude = vehicle.Company.PhysicalLong;
+            outputItem.region = vehicle.Company?.PhysicalCityCaption;
+            outputItem.latitude = vehicle.Company?.PhysicalLat ?? 0m;
+            outputItem.longitude = vehicle.Company?.PhysicalLong ?? 0m;
             outputItem.google_product_category = MapState(vehicle.VehicleClass);
             // Legal reference, suburb and city are joined with spaces, and the label always ends
             // with a space.
-            outputItem.custom_label_0 = vehicle.Company.LegalReference + CurrentBRGlobalVariables.CharSpace + vehicle.Company.PhysicalSuburb + CurrentBRGlobalVariables.CharSpace + vehicle.Company.PhysicalCityCaption + CurrentBRGlobalVariables.CharSpace;
+            outputItem.custom_label_0 = vehicle.Company?.LegalReference + CurrentBRGlobalVariables.CharSpace + vehicle.Company?.PhysicalSuburb + CurrentBRGlobalVariables.CharSpace + vehicle.Company?.PhysicalCityCaption + CurrentBRGlobalVariables.CharSpace;
 
             var fuelType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.FuelType1Id, LookupInternalCollection.VehicleFuelType);
             var engineType = CurrentBREnvironment.SelectLookupExternalInternalCaption(vehicle.EngineType1Id, LookupInternalCollection.VehicleEngineType);
@@ -944,7 +944,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             }
             else if (driveSystem.Equals(CurrentBRGlobalVariables.RWD, StringComparison.InvariantCultureIgnoreCase))
             {
-                mappedValue = CurrentBRGlobalVariables.AWD;
+                mappedValue = CurrentBRGlobalVariables.RWD;
             }
             else if (driveSystem.Equals(CurrentBRGlobalVariables.FWD, StringComparison.InvariantCultureIgnoreCase))
             {
