@@ -228,25 +228,28 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
 
             // Token requests use their own HttpClient rather than _httpClient, so the bearer
             // header set on the shared client is not sent to the auth endpoint.
-            HttpClient httpClient = new HttpClient();
-            // _authBaseUrl is joined the same way and needs a trailing slash.
-            var requestUri = new Uri($"{_authBaseUrl}oauth/token");
-            var requestContent = ConvertObjectToDictionary(request);
-            var authResponse = await httpClient.PostAsync(requestUri, requestContent);
-
-            if (authResponse != null && authResponse.IsSuccessStatusCode)
+            using (HttpClient httpClient = new HttpClient())
             {
-                string authResponseJson = await authResponse.Content.ReadAsStringAsync();
-                var authResponseObject = JsonConvert.DeserializeObject<DealerbaseAuthenticationResponse>(authResponseJson);
-                return authResponseObject;
-            }
-            else if (authResponse != null && authResponse.StatusCode == System.Net.HttpStatusCode.BadRequest)
-            {
-                string authErrorResponseJson = await authResponse.Content.ReadAsStringAsync();
-                var authErrorResponseObject = JsonConvert.DeserializeObject<DealerbaseAutheticationErrorResponse>(authErrorResponseJson);
-                var error = authErrorResponseObject != null ? authErrorResponseObject.ErrorDescription : "";
+                // _authBaseUrl is joined the same way and needs a trailing slash.
+                var requestUri = new Uri($"{_authBaseUrl}oauth/token");
+                var requestContent = ConvertObjectToDictionary(request);
+                using (var authResponse = await httpClient.PostAsync(requestUri, requestContent))
+                {
+                    if (authResponse != null && authResponse.IsSuccessStatusCode)
+                    {
+                        string authResponseJson = await authResponse.Content.ReadAsStringAsync();
+                        var authResponseObject = JsonConvert.DeserializeObject<DealerbaseAuthenticationResponse>(authResponseJson);
+                        return authResponseObject;
+                    }
+                    else if (authResponse != null && authResponse.StatusCode == System.Net.HttpStatusCode.BadRequest)
+                    {
+                        string authErrorResponseJson = await authResponse.Content.ReadAsStringAsync();
+                        var authErrorResponseObject = JsonConvert.DeserializeObject<DealerbaseAutheticationErrorResponse>(authErrorResponseJson);
+                        var error = authErrorResponseObject != null ? authErrorResponseObject.ErrorDescription : "";
 
-                throw new AuthenticationException($"There was an error authenticating: {error}");
+                        throw new AuthenticationException($"There was an error authenticating: {error}");
+                    }
+                }
             }
 
             throw new ApplicationInvalidOperationException(baa.bjd.Bga());
@@ -295,7 +298,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
             List<VehicleBaseResponse> accum;
             VehicleBaseResponsePagedResponse page = await VehiclesGETCompactAsync(pageNumber);
             accum = (List<VehicleBaseResponse>)page.Items;
-            long resultsEnvelope = page.TotalPages > pageSize ? page.TotalPages : pageSize;
+            long resultsEnvelope = page.TotalPages;
             for (var pageZeroBased = 1L; pageZeroBased < resultsEnvelope; pageZeroBased++)
             {
                 page = await VehiclesGETCompactAsync(++pageNumber);
