@@ -273,6 +273,29 @@ namespace Dealership.Tests
 			Assert.Equal(2017, vehicle.RegYearLocal);
 		}
 
+		// The vehicle form's MotorWeb load: the stand-in's transmission ("Automatic", in its
+		// EstimatedDistanceInKm element) is matched to the transmission of that name.
+		[Fact]
+		public void MotorWebLoadSetsTheTransmissionOfItsRecord()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			var automatic = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.VehicleTransmission, VehicleClass = VehicleClass.PassengerVehicle, Name = "Automatic", Reference = "AUTO", Active = true };
+			database.Save(null, automatic);
+			TestState.InvalidateCaches();
+			try
+			{
+				DOVehicle vehicle = StockVehicle(userContext, "MWB123");
+				MotorWeb(userContext).RunExtensionSpec(ExtenSpecKey.EtlMotorWebOut, ExtenServiceType.VehicleAutoEdition, vehicle);
+				Assert.Equal(automatic.Id, vehicle.TransmissionId);
+			}
+			finally
+			{
+				database.Delete(automatic);
+				TestState.InvalidateCaches();
+			}
+		}
+
 		// Purchase › Launch Costs after the MotorWeb load (issue 70): the original owner the load makes the
 		// vehicle cost's supplier, a person, is listed and shown as its vendor (the list held suppliers only).
 		[Fact]

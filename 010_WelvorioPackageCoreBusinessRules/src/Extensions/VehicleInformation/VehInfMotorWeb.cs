@@ -111,6 +111,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 			// untrusted ones still count as found.
 			store.Open(OpenFlags.ReadOnly);
 			X509Certificate2Collection certificates = store.Certificates.Find(X509FindType.FindByIssuerName, CurrentBRGeneral.GetString("MotorWebGctgCAName"), false);
+			store.Close();
 			if (certificates.Count == 0)
 				throw new ValidationException(CurrentBRGeneral.GetString("msgMotorWebGovtCertMissing"));
 
@@ -330,7 +331,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 							result.Add(GetError("VehInfMotorWeb_FuelTypeNotLocated")); // "Unable to locate Fuel Type"
 					}
 
-					XmlNode transmissionNode = (transmissionDetailsNode != null) ? transmissionDetailsNode.SelectSingleNode("VehicleDetails/VehicleInformation/TransmissionType") : null;
+					XmlNode transmissionNode = (transmissionDetailsNode != null) ? transmissionDetailsNode.SelectSingleNode("TransmissionType") : null;
 					XmlAttribute transmissionAttribute = (transmissionNode != null) ? transmissionNode.Attributes["IsAutomatic"] : null;
 					string transmissionValue = GetChildNodeText(transmissionDetailsNode, "TransmissionType");
 					transmissionValue += (transmissionAttribute != null) ? transmissionAttribute.Value : string.Empty;
@@ -533,7 +534,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleInformation
 													defaultCityId = cityLookup.Id;
 											}
 
-											if (xmlAttrib.Value.Equals("true", StringComparison.InvariantCultureIgnoreCase))
+											if (!xmlAttrib.Value.Equals("true", StringComparison.InvariantCultureIgnoreCase))
 											{
 												supplier.PostalAddress1 = addressLine1;
 												supplier.PostalAddress2 = addressLine2;
