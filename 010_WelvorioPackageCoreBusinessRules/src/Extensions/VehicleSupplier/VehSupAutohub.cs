@@ -178,8 +178,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             //#5 Vessel Details
             objVehicleImpHold.VesselName = GetChildNodeText(xmlVehicle, "ship_vessel_name").Trim();
             objVehicleImpHold.DeliveryPort = GetChildNodeText(xmlVehicle, "ship_port").Trim();
-            // The "atd" node fills the arrival date. A missing date becomes MinimumDate.
-            objVehicleImpHold.VesselArrivalDate = GetChildNodeDateTime(xmlVehicle, "atd", GeneralConstants.MinimumDate);
+            // The "atd" node fills the departure date. A missing date becomes MinimumDate.
+            objVehicleImpHold.VesselDepartDate = GetChildNodeDateTime(xmlVehicle, "atd", GeneralConstants.MinimumDate);
             objVehicleImpHold.VehicleStatusDesc = GetChildNodeText(xmlVehicle, "object_status").Trim();
 
             //#6 Basic Details
