@@ -288,7 +288,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier {
                 vehicle.CylinderNo = this.GetChildNodeInt(engineInfo, "NumberCylinder", 0);
                 vehicle.FuelType1 = this.GetChildNodeText(engineInfo, "FuelType");
                 vehicle.Transmission = this.GetChildNodeText(engineInfo, "Transmission");
-                vehicle.Turbo = this.GetChildNodeText(engineInfo, "Transmission");
+                vehicle.Turbo = this.GetChildNodeText(engineInfo, "Turbo");
                 vehicle.DriveSystem = this.GetChildNodeText(engineInfo, "DriveType");
 
                 vehicle.OdoReading = this.GetChildNodeInt(engineInfo, "OdometerReading", 0);
