@@ -132,7 +132,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // is classed as automatic. Text that contains neither is classed as unknown. These are
             // the same tokens the HeiwaAuto CSV feed uses.
             if (target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_AUTO, StringComparison.InvariantCultureIgnoreCase) >= 0
-                || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_A, StringComparison.InvariantCultureIgnoreCase) >= 0
+                || target.Transmission.Split(' ').Any(t => t.Equals(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_A, StringComparison.InvariantCultureIgnoreCase))
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_AT, StringComparison.InvariantCultureIgnoreCase) >= 0
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_CVT, StringComparison.InvariantCultureIgnoreCase) >= 0
                 || target.Transmission.IndexOf(RawConstants.VEHSUP_HEIWAAUTO_TRANSMISSION_DCT, StringComparison.InvariantCultureIgnoreCase) >= 0)
