@@ -225,7 +225,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
                 }
             }
             importVehicle.ImageNameCSV = string.Join(CHAR_COMMA, imageNames);
-            importVehicle.AuctionGrade = vehicle.AuctionGrade.ToString();
+            importVehicle.AuctionGrade = vehicle.AuctionGrade?.ToString() ?? string.Empty;
             // An "Unknown" grade is stored as empty rather than as that text.
             if (importVehicle.AuctionGrade == "Unknown")
             {
