@@ -69,8 +69,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
         private void ImportPurchasedVehicles(DOBaseCollection result)
         {
             // Each comma-separated entry is an account name, not an address. Empty entries are
-            // dropped, but entries are not trimmed.
-            string[] strURLs = base.ExtenSpec.VehSupParamUsername.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            // dropped, and entries are trimmed of surrounding spaces.
+            string[] strURLs = base.ExtenSpec.VehSupParamUsername.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToArray();
 
             foreach (string strURL in strURLs)
             {
