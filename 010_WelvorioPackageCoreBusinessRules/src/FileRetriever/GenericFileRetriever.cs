@@ -247,7 +247,7 @@ namespace Welvorio.Package.Core.BusinessRules.FileRetriever
             // HttpWebRequest.
             if (uri.IsFile)
             {
-                GetFileStream(fileLocation, out statusCode, out stream);
+                GetFileStream(uri.LocalPath, out statusCode, out stream);
             }
             else
             {
@@ -266,7 +266,7 @@ namespace Welvorio.Package.Core.BusinessRules.FileRetriever
             {
                 // The file is copied into memory and closed at once, so the returned stream holds
                 // no lock on it.
-                resStream = new FileStream(fileLocation, FileMode.Open);
+                resStream = new FileStream(fileLocation, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 stream = CopyStream(resStream);
 
