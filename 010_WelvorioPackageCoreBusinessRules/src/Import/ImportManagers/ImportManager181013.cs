@@ -1416,11 +1416,6 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
                             prevOwnersCode = prevOwnersCode + XXX.WALK;
                         }
 
-                        if (this._featureTable.Columns.Contains(XXX.MANY) && prevOwnerRow[XXX.MANY].ToString().Equals(XXX.WHEN, StringComparison.InvariantCultureIgnoreCase))
-                        {
-                            prevOwnersCode = prevOwnersCode + XXX.WALK;
-                        }
-
                         if (this._featureTable.Columns.Contains(XXX.STOP) && prevOwnerRow[XXX.STOP].ToString().Equals(XXX.WHEN, StringComparison.InvariantCultureIgnoreCase))
                         {
                             prevOwnersCode = prevOwnersCode + XXX.WHITE;
@@ -2013,7 +2008,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
                     }
                     else if (costGroup.Equals(XXX.MUCH, StringComparison.InvariantCultureIgnoreCase))
                     {
-                        DateTime dateField = this.GetDateTime(price, XXX.GONE);
+                        DateTime dateField = this.GetDateTime(price, XXX.TIME);
                         var amountField = new decimal();
 
                         if (this._costTable.Columns.Contains(XXX.DRILL))
@@ -2045,7 +2040,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
                             supplier = this.SelectParty(true, true, refField, string.Empty, SalesStatus.AcquisitionBuyerOrSeller, false, false);
                         }
 
-                        // The date here is read from XXX.GONE, not XXX.TIME. The amount is built
+                        // The date here is read from XXX.TIME, as in the other groups. The amount is built
                         // with NoTax, and the supplier goes through SelectParty rather than
                         // CustomSelectParty.
                         var vehicleExpense = vehicle.GetVehicleExpense(VehicleExpenseType.PurchaseGst);
@@ -2158,6 +2153,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
                             thumbNailStream.Position = 0;
                             thumbNailStream.Read(thumbNailBuffer, 0, (Int32)thumbNailStream.Length);
                             vehicleAttachment.Attachment = thumbNailBuffer;
+                            thumbNailStream.Dispose();
+                            thumbNail.Dispose();
 
                             Bitmap fullImage = imageHelper.CreateThumbnail(fileData, new Size(configImage.DefFullWidth, configImage.DefFullHeight));
                             MemoryStream fullImageStream = new MemoryStream();
@@ -2166,6 +2163,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
                             fullImageStream.Position = 0;
                             fullImageStream.Read(fullImageBuffer, 0, (Int32)fullImageStream.Length);
                             vehicleAttachment.FullAttachment.Attachment = fullImageBuffer;
+                            fullImageStream.Dispose();
+                            fullImage.Dispose();
 
                             // The original file name is kept with its extension, and DefImageExt
                             // is appended after it. CreateImage strips the extension first.
@@ -2196,7 +2195,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
                 }
             }
             // Custom Fields..
-            vehicle.CustomField1 = this.GetString(vehicleRow, XXX.NEW);
+            var customField1 = this.GetString(vehicleRow, XXX.NEW);
+            if (!string.IsNullOrEmpty(customField1)) vehicle.CustomField1 = customField1;
             vehicle.CustomField2 = this.GetString(vehicleRow, XXX.CASTLE);
             vehicle.CustomField3 = this.GetString(vehicleRow, XXX.OH);
 
