@@ -92,6 +92,30 @@ namespace Dealership.Tests
 			Assert.Equal("JT1IMPORT0002", ((DOVehicle)database.SelectById(typeof(DOVehicle), second.Id)).VIN);
 		}
 
+		// Import of a spec's CSV file: a price with cents keeps its decimal point ("$12,995.50" is
+		// 12995.50, not 1299550).
+		[Fact]
+		public void RunImportKeepsTheCentsOfACsvPrice()
+		{
+			DAVehicle database = new DAVehicle(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			TestState.EnsureTaxStatus(TaxStatusEnum.None);
+			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(600000, 699999), VehicleClass = VehicleClass.Car, Active = true };
+			database.Save(null, vehicle);
+			foreach (CounterType counterType in new[] { CounterType.VehicleStockNumber, CounterType.SaleNumber })
+			{
+				if (database.SelectWhere(typeof(DOConfigCounter), "CounterType = {0}", (int)counterType).Count == 0)
+				{
+					database.Save(null, new DOConfigCounter { ConfigCounterId = Guid.NewGuid(), CounterType = counterType, NextValue = 1 });
+				}
+			}
+			string path = Path.Combine(Path.GetTempPath(), "import" + Guid.NewGuid().ToString("N") + ".csv");
+			File.WriteAllText(path, "RemoteId,SalePrice\r\n" + vehicle.StockNo + ",\"$12,995.50\"\r\n");
+
+			new BFInterface(Session()).RunImport(new DOImportSpec { ImportSource = path, EnableVehicle = true }, null, null);
+
+			Assert.Equal(12995.50m, ((DOVehicle)database.SelectById(typeof(DOVehicle), vehicle.Id)).RetailPriceAmount);
+		}
+
 		// Local export and import: the file that the export writes of two vehicles brings them back,
 		// field for field, once they are gone from the database.
 		[Fact]

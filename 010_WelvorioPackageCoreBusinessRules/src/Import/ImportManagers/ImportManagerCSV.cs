@@ -635,21 +635,19 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 			if(vehicle.Table.Columns.Contains(StringResource.ImportManagerCSV_GST))
 				colGST = StringResource.ImportManagerCSV_GST;
 			if(colGST != null) {
-				// The currency sign, commas and the decimal point are all stripped before
-				// Decimal.Parse, which throws on any other leftover text. For example "$12,995" is
-				// read as 12995. The other price columns below use the same cleaning.
+				// The currency sign and commas are stripped before Decimal.Parse, which reads the
+				// decimal point invariantly and throws on any other leftover text. For example
+				// "$12,995.50" is read as 12995.50. The other price columns below use the same cleaning.
 				string gstPayable = vehicle[colGST].ToString().Trim();
 				// Remove $
 				gstPayable = gstPayable.Replace(StringResource.ImportManagerCSV_TextCharacteDollar, string.Empty);
 				gstPayable = gstPayable.Replace(StringResource.ImportManagerCSV_TextCharacterSingleComma, string.Empty);
-				// Remove dots
-				gstPayable = gstPayable.Replace(StringResource.ImportManagerCSV_TextCharacterDecimalPoint, string.Empty);
 				// PriceTaxRate is shared by every price on the vehicle. Each price column that is
 				// present sets it again from today's rate.
 				if(!string.IsNullOrEmpty(gstPayable)) {
 					decimal taxRate = base.GetTaxRate(DateTime.Today);
 					doVehicle.PriceTaxRate = taxRate;
-					doVehicle.Other2PriceAmount = Decimal.Parse(gstPayable);
+					doVehicle.Other2PriceAmount = Decimal.Parse(gstPayable, CultureInfo.InvariantCulture);
 					doVehicle.Other2PriceTaxStatusEnum = TaxStatusEnum.Inclusive;
 					doVehicle.Other2PriceTaxAmount = base.CurrentBREnvironment.CalculateTax(doVehicle.Other2PriceTaxStatusEnum, doVehicle.Other2PriceAmount, doVehicle.PriceTaxRate, doVehicle.Other2PriceTaxAmount);
 				}
@@ -664,8 +662,6 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				// Remove $
 				salesPrice = salesPrice.Replace(StringResource.ImportManagerCSV_TextCharacteDollar, string.Empty);
 				salesPrice = salesPrice.Replace(StringResource.ImportManagerCSV_TextCharacterSingleComma, string.Empty);
-				// Remove .
-				salesPrice = salesPrice.Replace(StringResource.ImportManagerCSV_TextCharacterDecimalPoint, string.Empty);
 				if(!string.IsNullOrEmpty(salesPrice)) {
 					decimal taxRate = base.GetTaxRate(DateTime.Today);
 					doVehicle.PriceTaxRate = taxRate;
@@ -674,7 +670,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 						doVehicle.RetailPriceTaxStatusEnum = TaxStatusEnum.Exempt;
 						doVehicle.RetailPriceTaxAmount = 0;
 					} else {
-						doVehicle.RetailPriceAmount = Decimal.Parse(salesPrice);
+						doVehicle.RetailPriceAmount = Decimal.Parse(salesPrice, CultureInfo.InvariantCulture);
 						doVehicle.RetailPriceTaxStatusEnum = TaxStatusEnum.Inclusive;
 						doVehicle.RetailPriceTaxAmount = base.CurrentBREnvironment.CalculateTax(doVehicle.RetailPriceTaxStatusEnum, doVehicle.RetailPriceAmount, doVehicle.PriceTaxRate, doVehicle.RetailPriceTaxAmount);
 					}
@@ -689,11 +685,10 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				string wholesaleBuyPrice = vehicle[colWholesaleBuyPrice].ToString().Trim();
 				wholesaleBuyPrice = wholesaleBuyPrice.Replace(StringResource.ImportManagerCSV_TextCharacteDollar, string.Empty);
 				wholesaleBuyPrice = wholesaleBuyPrice.Replace(StringResource.ImportManagerCSV_TextCharacterSingleComma, string.Empty);
-				wholesaleBuyPrice = wholesaleBuyPrice.Replace(StringResource.ImportManagerCSV_TextCharacterDecimalPoint, string.Empty);
 				if(!string.IsNullOrEmpty(wholesaleBuyPrice)) {
 					decimal taxRate = base.GetTaxRate(DateTime.Today);
 					doVehicle.PriceTaxRate = taxRate;
-					doVehicle.WholesalePriceAmount = Decimal.Parse(wholesaleBuyPrice);
+					doVehicle.WholesalePriceAmount = Decimal.Parse(wholesaleBuyPrice, CultureInfo.InvariantCulture);
 					doVehicle.WholesalePriceTaxStatusEnum = TaxStatusEnum.Inclusive;
 					doVehicle.WholesalePriceTaxAmount = base.CurrentBREnvironment.CalculateTax(doVehicle.WholesalePriceTaxStatusEnum, doVehicle.WholesalePriceAmount, doVehicle.PriceTaxRate, doVehicle.WholesalePriceTaxAmount);
 				}
@@ -707,11 +702,10 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				string other1Price = vehicle[colOther1].ToString().Trim();
 				other1Price = other1Price.Replace(StringResource.ImportManagerCSV_TextCharacteDollar, string.Empty);
 				other1Price = other1Price.Replace(StringResource.ImportManagerCSV_TextCharacterSingleComma, string.Empty);
-				other1Price = other1Price.Replace(StringResource.ImportManagerCSV_TextCharacterDecimalPoint, string.Empty);
 				if(!string.IsNullOrEmpty(other1Price)) {
 					decimal taxRate = base.GetTaxRate(DateTime.Today);
 					doVehicle.PriceTaxRate = taxRate;
-					doVehicle.Other1PriceAmount = Decimal.Parse(other1Price);
+					doVehicle.Other1PriceAmount = Decimal.Parse(other1Price, CultureInfo.InvariantCulture);
 					doVehicle.Other1PriceTaxStatusEnum = TaxStatusEnum.Inclusive;
 					doVehicle.Other1PriceTaxAmount = base.CurrentBREnvironment.CalculateTax(doVehicle.Other1PriceTaxStatusEnum, doVehicle.Other1PriceAmount, doVehicle.PriceTaxRate, doVehicle.Other1PriceTaxAmount);
 				}
@@ -725,9 +719,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 				string reservePrice = vehicle[colReservePrice].ToString().Trim();
 				reservePrice = reservePrice.Replace(StringResource.ImportManagerCSV_TextCharacteDollar, string.Empty);
 				reservePrice = reservePrice.Replace(StringResource.ImportManagerCSV_TextCharacterSingleComma, string.Empty);
-				reservePrice = reservePrice.Replace(StringResource.ImportManagerCSV_TextCharacterDecimalPoint, string.Empty);
 				if(!string.IsNullOrEmpty(reservePrice)) {
-					decimal rPrice = Decimal.Parse(reservePrice);
+					decimal rPrice = Decimal.Parse(reservePrice, CultureInfo.InvariantCulture);
 					// This compares against RetailPriceAmount, so the sale price section must stay
 					// above it. Without a sale price column, the amount already on the vehicle is
 					// compared. Example: retail 15000 and reserve 12000 give a start price of
@@ -1130,10 +1123,12 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 					if(!string.IsNullOrEmpty(fileName)) {
 						if(j > 0) {
 							// For j above 0, the name is cut at the ImportManagerViewNameImage
-							// text and given the swatch ending. If that text is missing, IndexOf
-							// returns -1 and Substring throws. That happens outside the try below,
-							// so it ends the whole row.
-							fileName = fileName.Substring(0, fileName.IndexOf(StringResource.ImportManagerViewNameImage)) + StringResource.ImportManagerextSwatch;
+							// text and given the swatch ending. If that text is missing, no swatch
+							// names are derived and only the main image is imported.
+							int viewIndex = fileName.IndexOf(StringResource.ImportManagerViewNameImage);
+							if(viewIndex < 0)
+								break;
+							fileName = fileName.Substring(0, viewIndex) + StringResource.ImportManagerextSwatch;
 						}
 						if(j > 1) {
 							// From the third pass on, the swatch number text is replaced with j,
@@ -1344,24 +1339,28 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 			byte[] bytes = fileRetriever.RetrieveBytes(fileName);
 
 			// Thumb
-			Bitmap thumbImage = imageHelper.CreateThumbnail(bytes, new Size(configImage.DefThumbWidth, configImage.DefThumbHeight));
-			MemoryStream thumbStream = new MemoryStream();
-			// The thumbnail is always JPEG at the default thumbnail size. The full image below
-			// uses the configured format and size. Both are made from the original bytes.
-			thumbImage.Save(thumbStream, System.Drawing.Imaging.ImageFormat.Jpeg);
-			byte[] thumbBytes = new byte[thumbStream.Length];
-			thumbStream.Position = 0;
-			thumbStream.Read(thumbBytes, 0, (int)thumbStream.Length);
+			byte[] thumbBytes;
+			using(Bitmap thumbImage = imageHelper.CreateThumbnail(bytes, new Size(configImage.DefThumbWidth, configImage.DefThumbHeight)))
+			using(MemoryStream thumbStream = new MemoryStream()) {
+				// The thumbnail is always JPEG at the default thumbnail size. The full image below
+				// uses the configured format and size. Both are made from the original bytes.
+				thumbImage.Save(thumbStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+				thumbBytes = new byte[thumbStream.Length];
+				thumbStream.Position = 0;
+				thumbStream.Read(thumbBytes, 0, (int)thumbStream.Length);
+			}
 			vehicleImage.Attachment = thumbBytes;
 
 			// Full image
 			imageHelper.BuildImage(bytes);
-			Bitmap fullImage = imageHelper.CreateThumbnail(bytes, new Size(configImage.DefFullWidth, configImage.DefFullHeight));
-			MemoryStream fullStream = new MemoryStream();
-			fullImage.Save(fullStream, new System.Drawing.Imaging.ImageFormat(configImage.DefImageFormat));
-			byte[] fullBytes = new byte[fullStream.Length];
-			fullStream.Position = 0;
-			fullStream.Read(fullBytes, 0, (int)fullStream.Length);
+			byte[] fullBytes;
+			using(Bitmap fullImage = imageHelper.CreateThumbnail(bytes, new Size(configImage.DefFullWidth, configImage.DefFullHeight)))
+			using(MemoryStream fullStream = new MemoryStream()) {
+				fullImage.Save(fullStream, new System.Drawing.Imaging.ImageFormat(configImage.DefImageFormat));
+				fullBytes = new byte[fullStream.Length];
+				fullStream.Position = 0;
+				fullStream.Read(fullBytes, 0, (int)fullStream.Length);
+			}
 			vehicleImage.FullAttachment.Attachment = fullBytes;
 
 			// Filename
