@@ -564,28 +564,30 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
             DOVehicleAttachment imageAttachment = this.CurrentBRVehicle.CreateVehicleImage(vehicle);
 
             byte[] fullImageBytes = fileRetriever.RetrieveBytes(imageFile);
-            System.Drawing.Bitmap thumbnailBitmap = imageHelper.CreateThumbnail(fullImageBytes, new System.Drawing.Size(configImage.DefThumbWidth, configImage.DefThumbHeight));
+            using (System.Drawing.Bitmap thumbnailBitmap = imageHelper.CreateThumbnail(fullImageBytes, new System.Drawing.Size(configImage.DefThumbWidth, configImage.DefThumbHeight)))
+            using (System.IO.MemoryStream thumbnailData = new System.IO.MemoryStream())
+            {
+                thumbnailBitmap.Save(thumbnailData, System.Drawing.Imaging.ImageFormat.Jpeg);
 
-            System.IO.MemoryStream thumbnailData = new System.IO.MemoryStream();
-            thumbnailBitmap.Save(thumbnailData, System.Drawing.Imaging.ImageFormat.Jpeg);
+                byte[] attachmentBytes = new byte[(int)thumbnailData.Length];
+                // Save leaves the stream at its end. Rewinding is needed, or Read returns no bytes.
+                thumbnailData.Position = 0;
+                thumbnailData.Read(attachmentBytes, 0, (int)thumbnailData.Length);
+                imageAttachment.Attachment = attachmentBytes;
+            }
 
-            byte[] attachmentBytes = new byte[(int)thumbnailData.Length];
-            // Save leaves the stream at its end. Rewinding is needed, or Read returns no bytes.
-            thumbnailData.Position = 0;
-            thumbnailData.Read(attachmentBytes, 0, (int)thumbnailData.Length);
-            imageAttachment.Attachment = attachmentBytes;
+            using (System.Drawing.Bitmap fullImageBitmap = imageHelper.BuildImage(fullImageBytes))
+            using (System.Drawing.Bitmap fullSizeBitmap = imageHelper.CreateThumbnail(fullImageBytes, new System.Drawing.Size(configImage.DefFullWidth, configImage.DefFullHeight)))
+            using (System.IO.MemoryStream fullImageData = new System.IO.MemoryStream())
+            {
+                fullSizeBitmap.Save(fullImageData, new System.Drawing.Imaging.ImageFormat(configImage.DefImageFormat));
 
-            System.Drawing.Bitmap fullImageBitmap = imageHelper.BuildImage(fullImageBytes);
-            System.Drawing.Bitmap fullSizeBitmap = imageHelper.CreateThumbnail(fullImageBytes, new System.Drawing.Size(configImage.DefFullWidth, configImage.DefFullHeight));
-
-            System.IO.MemoryStream fullImageData = new System.IO.MemoryStream();
-            fullSizeBitmap.Save(fullImageData, new System.Drawing.Imaging.ImageFormat(configImage.DefImageFormat));
-
-            byte[] fullImageAttBytes = new byte[(int)fullImageData.Length];
-            // Same rewind as for the thumbnail, before copying the full-size bytes.
-            fullImageData.Position = 0;
-            fullImageData.Read(fullImageAttBytes, 0, (int)fullImageData.Length);
-            imageAttachment.FullAttachment.Attachment = fullImageAttBytes;
+                byte[] fullImageAttBytes = new byte[(int)fullImageData.Length];
+                // Same rewind as for the thumbnail, before copying the full-size bytes.
+                fullImageData.Position = 0;
+                fullImageData.Read(fullImageAttBytes, 0, (int)fullImageData.Length);
+                imageAttachment.FullAttachment.Attachment = fullImageAttBytes;
+            }
 
             // The name comes from the last segment of the URL, with the configured extension
             // replacing the original one. For example, ".../photo7.jpg" with DefImageExt ".png"
