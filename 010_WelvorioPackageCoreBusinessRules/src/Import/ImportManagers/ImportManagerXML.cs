@@ -455,8 +455,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
                 // The unit suffix is stripped so the rest can be parsed as a whole number. For
                 // example, "123456 KM" gives 123456.
                 val = val.Replace(" KM", String.Empty);
-                val = val.Replace(" MI", String.Empty);
                 val = val.Replace(" MILES", String.Empty);
+                val = val.Replace(" MI", String.Empty);
                 if (!String.IsNullOrEmpty(val))
                 {
                     // Each import adds a new odometer history entry dated now, recorded in
@@ -482,15 +482,16 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
             if (engineSize != null)
             {
                 string val = GetString(node, engineSize);
-                val = val.Replace(" CC", String.Empty);
+                bool isLitres = val.Contains(" L");
                 val = val.Replace(" CCS", String.Empty);
                 val = val.Replace(" CCM", String.Empty);
+                val = val.Replace(" CC", String.Empty);
                 val = val.Replace(" L", String.Empty);
                 if (val.Length > 0)
                 {
                     // The unit is set to cc whenever the element exists, even when no size was
-                    // given.
-                    vehicle.EngineSize = int.Parse(val.Trim());
+                    // given. A size in litres is converted to cc.
+                    vehicle.EngineSize = isLitres ? (int)Math.Round(decimal.Parse(val.Trim()) * 1000) : int.Parse(val.Trim());
                 }
                 vehicle.EngineSizeUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.EngineSizeUnits, (int)EngineSizeUnit.cc).Id;
             }
@@ -850,8 +851,9 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
 
             byte[] rawFileData = fileRetriever.RetrieveBytes(mediaFileUri);
 
-            Bitmap bmpThumb = imageHelper.CreateThumbnail(rawFileData, new System.Drawing.Size(ci.DefThumbWidth, ci.DefThumbHeight));
-            MemoryStream thumbMemoryStream = new MemoryStream();
+            using (Bitmap bmpThumb = imageHelper.CreateThumbnail(rawFileData, new System.Drawing.Size(ci.DefThumbWidth, ci.DefThumbHeight)))
+            using (MemoryStream thumbMemoryStream = new MemoryStream())
+            {
             bmpThumb.Save(thumbMemoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
             Byte[] thumbBytes = new Byte[thumbMemoryStream.Length];
             // Save leaves the stream at its end, so the position must go back to 0 or Read returns
@@ -859,15 +861,18 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
             thumbMemoryStream.Position = 0;
             thumbMemoryStream.Read(thumbBytes, 0, (Int32)thumbMemoryStream.Length);
             vehicleImage.Attachment = thumbBytes;
+            }
 
-            System.Drawing.Bitmap bmpFull = imageHelper.BuildImage(rawFileData);
-            Bitmap bmpFullThumb = imageHelper.CreateThumbnail(rawFileData, new System.Drawing.Size(ci.DefFullWidth, ci.DefFullHeight));
-            MemoryStream fullMemoryStream = new MemoryStream();
+            using (System.Drawing.Bitmap bmpFull = imageHelper.BuildImage(rawFileData))
+            using (Bitmap bmpFullThumb = imageHelper.CreateThumbnail(rawFileData, new System.Drawing.Size(ci.DefFullWidth, ci.DefFullHeight)))
+            using (MemoryStream fullMemoryStream = new MemoryStream())
+            {
             bmpFullThumb.Save(fullMemoryStream, new System.Drawing.Imaging.ImageFormat(ci.DefImageFormat));
             Byte[] fullBytes = new Byte[fullMemoryStream.Length];
             fullMemoryStream.Position = 0;
             fullMemoryStream.Read(fullBytes, 0, (Int32)fullMemoryStream.Length);
             vehicleImage.FullAttachment.Attachment = fullBytes;
+            }
 
 			// The name comes from the last path segment of the URI, minus its extension, with the
 			// configured extension appended as is. For example, "car12.png" with an extension of
