@@ -378,8 +378,9 @@ public abstract class MarketingTemplateBase : BRBase
         var allAmpersands = Regex.Matches(xslTemplate, @"&.*?(?=;)", RegexOptions.IgnoreCase)
             .OfType<Match>()
             .GroupBy(x => x.Value);
-        // Matches are grouped by text, so each distinct sequence is handled once. string.Replace
-        // then changes every occurrence of it in the template.
+        // Matches are grouped by text, so each distinct sequence is handled once. The template is
+        // then rewritten in a single pass, so inserted text is not escaped again.
+        var ampersandKeys = new HashSet<string>();
         foreach (var ampersand in allAmpersands)
         {
             // Numeric character references are left alone, unless they contain xA.
@@ -388,9 +389,12 @@ public abstract class MarketingTemplateBase : BRBase
                 continue;
             }
 
-            var ampersandReplacementScope = ampersand.Key.Replace("&", "&amp;");
-            xslTemplate = xslTemplate.Replace(ampersand.Key, ampersandReplacementScope);
+            ampersandKeys.Add(ampersand.Key);
         }
+
+        xslTemplate = Regex.Replace(xslTemplate, @"&.*?(?=;)",
+            m => ampersandKeys.Contains(m.Value) ? m.Value.Replace("&", "&amp;") : m.Value,
+            RegexOptions.IgnoreCase);
 
         return xslTemplate;
     }
