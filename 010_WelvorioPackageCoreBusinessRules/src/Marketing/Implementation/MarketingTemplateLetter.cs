@@ -140,7 +140,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
 
       foreach (Match match in matches)
       {
-        text = text.Replace("[<<" + match.Value + ">>]", "[<<" + match.Value + ">>]");
+        text = text.Replace(match.Value, "[<<" + match.Groups[1].Value.Replace(" ", "_") + ">>]");
       }
 
       return text;
