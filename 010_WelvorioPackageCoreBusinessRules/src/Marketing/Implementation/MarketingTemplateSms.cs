@@ -219,7 +219,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
             {
                 string smsRecipient = CleanSmsData(recipient);
                 string callbackLink = BuildCallbackLink(task, campaign);
-                string smsCallbackLink = string.Format("{0}{1}", callbackLink, 42);
+                string smsCallbackLink = callbackLink;
 
                 // We do not know the actual finalized sms message yet, because the opt out text has to be subtracted from the char limit.
                 //  Therefore, the message body is trimmed to the limit minus the opt out text, and the opt out text is appended afterwards.
@@ -248,7 +248,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
                     // Only an error message equal to "HTTP_ERROR" is handled as a completed send
                     // that records count, cost and output. Every other response goes to the
                     // failure branch.
-                    if (originalScriptSmsSendResult.error?.message.ToString() == "HTTP_ERROR")
+                    if (originalScriptSmsSendResult.error?.message.ToString() != "HTTP_ERROR")
                     {
                         result.Success = true;
 
@@ -317,9 +317,9 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
                 // PerformCorrespondence.
                 try
                 {
-                    SmtpClient sClient = GetSmtpClient();
-
-                    MailMessage msg = new MailMessage();
+                    using (SmtpClient sClient = GetSmtpClient())
+                    using (MailMessage msg = new MailMessage())
+                    {
                     msg.IsBodyHtml = false;
 
                     msg.To.Add("support@campaigns.example");
@@ -336,6 +336,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
                     msg.Body = msgBodyContent.ToString();
 
                     sClient.Send(msg);
+                    }
                 }
                 catch (Exception)
                 { }
@@ -362,13 +363,15 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
                         // addresses.
                         if (!String.IsNullOrWhiteSpace(campaign.CampaignConfig?.MarketingBccAddresses))
                         {
-                            SmtpClient sClient = GetSmtpClient();
+                            using (SmtpClient sClient = GetSmtpClient())
+                            {
 
                             // MailAddressCollection.Add takes a comma-separated list, so semicolon
                             // separators are turned into commas.
                             String reformattedBccAddresses = campaign.CampaignConfig.MarketingBccAddresses.Replace(DcmsConstants.SemicolonCharacter, DcmsConstants.Comma);
 
-                            MailMessage msg = new MailMessage();
+                            using (MailMessage msg = new MailMessage())
+                            {
                             msg.IsBodyHtml = false;
                             msg.To.Add(reformattedBccAddresses);
                             msg.ReplyToList.Add(new MailAddress("noreply@campaigns.example"));
@@ -387,6 +390,8 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
                             msg.Body = msgBodyContent.ToString();
 
                             sClient.Send(msg);
+                            }
+                            }
                         }
                     }
                 }
@@ -555,13 +560,13 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
         private string GetXslTransformedData(string data, string xslTransform)
         {
             // Undoes the escaping after the transform. The AscAmpersand and AscApostrophe forms
-            // are replaced with HtmlLeftAngleBracket, and carriage-return placeholders become real
+            // are turned back into ampersands and apostrophes, and carriage-return placeholders become real
             // carriage returns again.
             string postXslTemplateNamespaceAmpersands = ReplaceXslTemplateAmpersands(xslTransform);
             string transformedData = MarketingTemplateBase.GetXslTransformedData(data, postXslTemplateNamespaceAmpersands)
                 .Replace(DcmsConstants.AscLeftAngleBracket, DcmsConstants.HtmlLeftAngleBracket) // re-apply any escaped left angle brackets
-                .Replace(DcmsConstants.AscAmpersand, DcmsConstants.HtmlLeftAngleBracket)
-                .Replace(DcmsConstants.AscApostrophe, DcmsConstants.HtmlLeftAngleBracket)
+                .Replace(DcmsConstants.AscAmpersand, DcmsConstants.Ampersand)
+                .Replace(DcmsConstants.AscApostrophe, "'")
                 .Replace(DcmsConstants.AntiAliasingCarriageReturn, DcmsConstants.CarriageReturn);
             // The byte order mark is removed before the leading trim, so newlines behind a BOM are
             // also trimmed. TrimStart drops any leading run of '\r' and '\n' characters in any
