@@ -120,30 +120,44 @@ namespace Welvorio.Package.Core.BusinessRules.QueueProcessors.Implementation
                     // Messages go out in groups of 100; for example 250 messages make three
                     // SendAll calls of 100, 100 and 50.
                     var batchMsg = messages.Batch(100);
+                    var batchErrors = new List<Exception>();
                     foreach (var batch in batchMsg)
                     {
-                        var response = firebaseClient.SendAll(batch);
-                        foreach (var res in response.Responses)
+                        var batchStart = index;
+                        try
                         {
-                            var device = devices.ElementAt(index);
-                            if (!res.IsSuccess)
+                            var response = firebaseClient.SendAll(batch);
+                            foreach (var res in response.Responses)
                             {
-                                // handle failure of this message
-                                CurrentBRWorkflow.HandleDeviceFailure(device);
-                            }
-                            else
-                            {
-                                // handle success : 
-
-                                if (device.FailureCount > 0)
+                                var device = devices.ElementAt(index);
+                                if (!res.IsSuccess)
                                 {
-                                    // The reset only happens when the count is above zero, which
-                                    // avoids a write for every healthy device.
-                                    CurrentBRWorkflow.ResetDeviceFailureCount(device);
+                                    // handle failure of this message
+                                    CurrentBRWorkflow.HandleDeviceFailure(device);
                                 }
+                                else
+                                {
+                                    // handle success : 
+
+                                    if (device.FailureCount > 0)
+                                    {
+                                        // The reset only happens when the count is above zero, which
+                                        // avoids a write for every healthy device.
+                                        CurrentBRWorkflow.ResetDeviceFailureCount(device);
+                                    }
+                                }
+                                index++;
                             }
-                            index++;
                         }
+                        catch (Exception batchEx)
+                        {
+                            batchErrors.Add(batchEx);
+                            index = batchStart + batch.Count();
+                        }
+                    }
+                    if (batchErrors.Count > 0)
+                    {
+                        throw new AggregateException(batchErrors).Flatten();
                     }
                 }
                 catch (System.AggregateException ex)
