@@ -684,14 +684,13 @@ namespace Welvorio.Package.Core.DataObjects
 				{
 					return new string[0];
 				}
-				// The getter splits on a literal comma, but the setter joins with the localized
-				// comma symbol. Round trips only keep token boundaries while that symbol is a
-				// plain comma with no trailing space.
+				// The getter splits on a literal comma and the setter joins with the same literal
+				// comma, so token boundaries survive a round trip.
 				return this.DeviceCSV.Split( new[] { ',' } );
 			}
 			set
 			{
-				this.DeviceCSV = string.Join( Languages.LanguageManager.GetText( "SymbolComma" ), value );
+				this.DeviceCSV = string.Join( ",", value );
 			}
 		}
 
