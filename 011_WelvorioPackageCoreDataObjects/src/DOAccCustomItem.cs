@@ -28,10 +28,9 @@ namespace Welvorio.Package.Core.DataObjects
         #region Public Properties, required
 
         /// <summary>
-        /// This filters on AccExportItemId, not AccCustomItemId, so ids of this record type will
-        /// not match unless the two ids are the same values.
+        /// This filters on AccCustomItemId, so it matches ids of this record type.
         /// </summary>
-        public const string FilterIds = "AccExportItemId in ({0})";
+        public const string FilterIds = "AccCustomItemId in ({0})";
         public const string FilterOriginId = "OriginId = {0}";
         /// <summary>
         /// The caller fills {0} with a list that is already formatted. An empty list leaves "in
