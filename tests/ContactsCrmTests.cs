@@ -404,5 +404,26 @@ namespace Dealership.Tests
 				Assert.True(Field<AppRadioButton>(basics, "rbMale").Value);
 			}
 		}
+
+		// Contact form › Email: the address already in use is looked for among active contacts only; a
+		// contact made inactive with that address is not offered.
+		[Fact]
+		public void ContactsOfAnEmailAreTheActiveOnes()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var company = new BFCompany(userContext);
+			string email = "i94" + Guid.NewGuid().ToString("N") + "@example.com";
+			DOContact active = SavedContact(userContext);
+			DOContact inactive = SavedContact(userContext);
+			DOContact activeBefore = company.SelectContact(active.Id);
+			active.PrimaryEmail = email;
+			company.SaveContactBase(activeBefore, active);
+			DOContact inactiveBefore = company.SelectContact(inactive.Id);
+			inactive.PrimaryEmail = email;
+			inactive.Active = false;
+			company.SaveContactBase(inactiveBefore, inactive);
+
+			Assert.Equal(new[] { active.Id }, company.SelectContacts(email).Cast<DOBase>().Select(t => t.Id).ToArray());
+		}
 	}
 }

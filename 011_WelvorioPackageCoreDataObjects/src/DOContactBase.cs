@@ -32,7 +32,7 @@ namespace Welvorio.Package.Core.DataObjects
 		/// </summary>
 		public const string FilterUsernamePassword = "Username = {0} and Password = {1} and Active = 1";
 		public const string FilterUsername = "Username = {0}";
-		public const string FilterEmailOrMobile = "PrimaryEmail = {0} or Mobile = {0} and Active = 1";
+		public const string FilterEmailOrMobile = "(PrimaryEmail = {0} or Mobile = {0}) and Active = 1";
 		/// <summary>
 		/// Tab, line feed, carriage return, space and non-breaking space (CHAR 9, 10, 13, 32, 160)
 		/// are stripped from Mobile, Phone and DirectDial before the like test. The {0} pattern
