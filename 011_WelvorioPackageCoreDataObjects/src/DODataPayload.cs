@@ -121,11 +121,12 @@ public class DODataPayload : DOBaseCustom
 		{
 			if (mPayloadXmd == null)
 			{
-				mPayloadXmd = new XmlDocument();
+				XmlDocument payloadXmd = new XmlDocument();
 				// With a null resolver, external entities and DTDs in the stored payload are not
 				// fetched.
-				mPayloadXmd.XmlResolver = null;
-				mPayloadXmd.LoadXml(DataPayload);
+				payloadXmd.XmlResolver = null;
+				payloadXmd.LoadXml(DataPayload);
+				mPayloadXmd = payloadXmd;
 			}
 			return mPayloadXmd;
 		}
