@@ -692,9 +692,7 @@ namespace Welvorio.Package.Core.DataObjects
         }
 
         /// <summary>
-        /// Slot 3, stored as GUID text. The getter's key list leaves out ATNZ2000 while the setter
-        /// includes it, so an ATNZ2000 value can be written here but always reads back as
-        /// Guid.Empty.
+        /// Slot 3, stored as GUID text. The getter and setter accept the same supplier keys.
         /// </summary>
         public Guid VehSupParamVehicleTemplateId
         {
@@ -716,6 +714,7 @@ namespace Welvorio.Package.Core.DataObjects
                     || (ExtenKey == ExtenSpecKey.VehSupWorldNavi)
                     || (ExtenKey == ExtenSpecKey.VehSupDolphinShipping)
                     || (ExtenKey == ExtenSpecKey.VehSupAutoFleetCapital)
+                    || (ExtenKey == ExtenSpecKey.VehSupATNZ2000)
                     || (ExtenKey == ExtenSpecKey.VehSupHVS)
                     )
                 {
