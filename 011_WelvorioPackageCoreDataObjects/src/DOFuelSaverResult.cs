@@ -596,8 +596,7 @@ namespace Welvorio.Package.Core.DataObjects
             }
         }
         /// <summary>
-        /// Unlike the other star fields, SafetyStars has no Default() entry, so it starts at 0
-        /// rather than -1.
+        /// Unlike the other star fields, Default() sets SafetyStars to 0 rather than -1.
         /// </summary>
         public int SafetyStars
         {
@@ -905,9 +904,9 @@ namespace Welvorio.Package.Core.DataObjects
         #region methods
         /// <summary>
         /// Puts every field into its "no value" state: empty strings, -1 for most numbers, and
-        /// GeneralConstants.MinimumDate for dates. Fields not listed here keep their type's zero:
-        /// Id, CO2Max, SafetyStars, CleanVehicleAmount and CleanVehicleAmountMax. Every assignment
-        /// goes through the property setter and so through StopPersistence.
+        /// GeneralConstants.MinimumDate for dates. CO2Max, SafetyStars, CleanVehicleAmount and
+        /// CleanVehicleAmountMax are set to 0. Id is not listed here and keeps its value.
+        /// Every assignment goes through the property setter and so through StopPersistence.
         /// </summary>
         private void Default()
         {
@@ -939,6 +938,10 @@ namespace Welvorio.Package.Core.DataObjects
             this.RUC = -1;
             this.CO2Stars = -1;
             this.CO2 = -1;
+            this.CO2Max = 0;
+            this.SafetyStars = 0;
+            this.CleanVehicleAmount = 0;
+            this.CleanVehicleAmountMax = 0;
             this.CO2StarsText = String.Empty;
             this.CO2Text = String.Empty;
             this.CleanVehicleText = String.Empty;
