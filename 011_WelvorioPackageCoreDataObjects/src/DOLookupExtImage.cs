@@ -28,7 +28,7 @@ namespace Welvorio.Package.Core.DataObjects
 		/// Filter value for ModifiedDate
 		/// </summary>
 
-        public const string FilterLastModified = "ModifiedDate = (select max(ModifiedDate) from Country)";
+        public const string FilterLastModified = "ModifiedDate = (select max(ModifiedDate) from LookupExtImage)";
 		#endregion
 
 		#region Properties
