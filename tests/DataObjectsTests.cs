@@ -55,5 +55,19 @@ namespace Dealership.Tests
             Assert.Empty(readDays);
             Assert.Empty(readTimes);
         }
+
+        // The open accounting period saved in the settings reads back with its afternoon time, and
+        // a value saved before at midnight (hour 12 of the 12-hour clock) still reads as midnight.
+        [Fact]
+        public void SystemSettingDateTimeReadsBackAfternoonAndEarlierMidnight()
+        {
+            var setting = new DOLookupExternal();
+            DateTime afternoon = new DateTime(2026, 4, 1, 15, 30, 0);
+            setting.SetSystemSettingValue(afternoon.ToString(DOLookupExternal.SYSTEM_SETTING_DATETIME_FORMAT, System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(afternoon, setting.GetSystemSettingDateTimeValue());
+
+            setting.SetSystemSettingValue("1900-01-01 12:00:00");
+            Assert.Equal(new DateTime(1900, 1, 1), setting.GetSystemSettingDateTimeValue());
+        }
     }
 }

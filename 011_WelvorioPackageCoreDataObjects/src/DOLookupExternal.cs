@@ -111,8 +111,10 @@ namespace Welvorio.Package.Core.DataObjects
 						// fill at 1..10 sits inside it.
 						returnValue = new System.Drawing.Bitmap(12, 12);
 						System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(returnValue);
-						g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Black), 0, 0, 11, 11);
+						g.DrawRectangle(System.Drawing.Pens.Black, 0, 0, 11, 11);
 						g.FillRectangle(colorBrush, 1, 1, 10, 10);
+						g.Dispose();
+						colorBrush.Dispose();
 					}
 				}
 				return returnValue;
@@ -497,20 +499,23 @@ namespace Welvorio.Package.Core.DataObjects
 		#endregion
 
 		#region constants
-		public const string SYSTEM_SETTING_DATETIME_FORMAT = "yyyy-MM-dd hh:mm:ss";
+		public const string SYSTEM_SETTING_DATETIME_FORMAT = "yyyy-MM-dd HH:mm:ss";
+		// The 12-hour format that earlier values were saved in; read first so their hour 12 stays midnight.
+		private const string SYSTEM_SETTING_DATETIME_FORMAT_STORED = "yyyy-MM-dd hh:mm:ss";
 		#endregion
 
 		#region public methods
 		/// <summary>
 		/// A value that is not in exactly this format throws instead of falling back; MinimumDate
-		/// is always overwritten. The "hh" pattern is the 12-hour clock, so values are read without
-		/// an AM/PM marker.
+		/// is always overwritten. Values are written with the 24-hour clock ("HH"). Values saved
+		/// before used the 12-hour clock without AM/PM, which wrote midnight as hour 12, so hour 12
+		/// still reads as midnight; hours 13 to 23 read as written.
 		/// </summary>
 		public DateTime GetSystemSettingDateTimeValue()
 		{
 			DateTime returnValue = GeneralConstants.MinimumDate;
-			// The date time are always stored in string formatted yyyy-MM-dd hh:mm:ss
-			returnValue = DateTime.ParseExact(GetSystemSettingStringValue(), SYSTEM_SETTING_DATETIME_FORMAT, System.Globalization.CultureInfo.InvariantCulture);
+			// The date time are always stored in string formatted yyyy-MM-dd HH:mm:ss
+			returnValue = DateTime.ParseExact(GetSystemSettingStringValue(), new[] { SYSTEM_SETTING_DATETIME_FORMAT_STORED, SYSTEM_SETTING_DATETIME_FORMAT }, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None);
 			return returnValue;
 		}
 
