@@ -28,7 +28,7 @@ namespace Welvorio.Package.Core.DataObjects
 		/// </summary>
 		public const string FilterIds = "PartId in ({0})";
 		public const string OrderByName = "Name";
-		public const string FilterLastModified = "ModifiedDate = (select max(ModifiedDate) from Product)";
+		public const string FilterLastModified = "ModifiedDate = (select max(ModifiedDate) from Part)";
 
 		#endregion
 		#region Properties
