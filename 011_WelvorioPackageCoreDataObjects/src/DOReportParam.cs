@@ -63,8 +63,8 @@ namespace Welvorio.Package.Core.DataObjects
                 }
                 else
                 {
-                    // Throws NullReferenceException when ParamValue is null, which is its default.
-                    return this.ParamValue.ToString(); 
+                    // ParamValue is null by default, which gives an empty caption.
+                    return Convert.ToString(this.ParamValue); 
                 }
             }
         }
