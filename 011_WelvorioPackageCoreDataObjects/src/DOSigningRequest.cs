@@ -443,9 +443,9 @@ namespace Welvorio.Package.Core.DataObjects
             // before deserialising. The list is rebuilt on every read, so changes to the returned
             // list are not stored until it is assigned back.
             get { return JsonConvert.DeserializeObject<List<String>>(String.IsNullOrWhiteSpace(_SignedDocuments) ? EzChangeThis.sMsgUnknownTerminal : _SignedDocuments); }
-            // This writes the field directly, bypassing StopPersistence, so assigning the list
-            // does not mark the record dirty.
-            set { _SignedDocuments = JsonConvert.SerializeObject(value); }
+            // This writes through SignedDocuments, so assigning a changed list marks the record
+            // dirty.
+            set { SignedDocuments = JsonConvert.SerializeObject(value); }
         }
 
         /// <summary>Gets the topic.</summary>
