@@ -365,7 +365,7 @@ namespace Welvorio.Package.Core.DataObjects
             get
             {
                 // The group is derived from the referrer name held in StatStr3.
-                string groupName = StatStr3;    // REFERRER NAME
+                string groupName = StatStr3 ?? string.Empty;    // REFERRER NAME
 
                 // The match is a case-insensitive substring test, and Cars is tested before
                 // AutoTrader. So "cars.com leads" gives "Cars", and a name containing both words
