@@ -69,5 +69,14 @@ namespace Dealership.Tests
             setting.SetSystemSettingValue("1900-01-01 12:00:00");
             Assert.Equal(new DateTime(1900, 1, 1), setting.GetSystemSettingDateTimeValue());
         }
+
+        // A vehicle with no price history has no discount, so its previous price is its price.
+        [Fact]
+        public void VehicleWithoutPriceHistoryHasItsOwnPriceAsPrevious()
+        {
+            var vehicle = new DOVehicle();
+
+            Assert.Equal(vehicle.EffectiveRetailPriceAmount, vehicle.PreviousEffectiveRetailPriceAmount);
+        }
     }
 }

@@ -6804,9 +6804,14 @@ namespace Welvorio.Package.Core.DataObjects
                 }
                 else
                 {
-                    // When no discount was found, the value comes from the cached current-price
-                    // field. That field is set only after VehiclePriceHisCurrent has been read.
-                    return this.vehiclePriceHisCurrent.EffectiveRetailPriceAmount;
+                    // When no discount was found, the value comes from the current price entry,
+                    // or from the vehicle's own price when there is no entry.
+                    DOVehiclePriceHis current = this.VehiclePriceHisCurrent;
+                    if (current == null)
+                    {
+                        return this.EffectiveRetailPriceAmount;
+                    }
+                    return current.EffectiveRetailPriceAmount;
                 }
             }
         }
