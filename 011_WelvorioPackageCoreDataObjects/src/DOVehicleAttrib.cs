@@ -155,7 +155,7 @@ namespace Welvorio.Package.Core.DataObjects
 			{
 				// The null check ensures the first access always builds a document, even when
 				// Comment is null.
-				if (_oldVehicleComment == null || _oldVehicleComment != Comment)
+				if (_vehicleCommentXmlDocument == null || _oldVehicleComment != Comment)
 				{
 					_vehicleCommentXmlDocument = new XmlDocument();
 					if (!string.IsNullOrEmpty(Comment))
