@@ -1564,7 +1564,7 @@ namespace Welvorio.Package.Core.DataObjects
                 this.InspectSheet,
                 this.VesselArrivalDate.ToShortDateString(),
                 this.VehicleStatusDesc,
-                this.AuctionGrade.ToString(),
+                this.AuctionGrade,
                 this.DoorNo.ToString()
                 };
             }
