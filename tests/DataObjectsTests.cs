@@ -78,5 +78,22 @@ namespace Dealership.Tests
 
             Assert.Equal(vehicle.EffectiveRetailPriceAmount, vehicle.PreviousEffectiveRetailPriceAmount);
         }
+
+        // The month periods of the insights charts end at the first of the next month, since the
+        // stats are filtered with "EndDate < end": the last day of the month must count.
+        [Fact]
+        public void ReferralMonthPeriodsIncludeTheirLastDay()
+        {
+            var stats = new DOVehicleStatsContainer();
+            DateTime now = new DateTime(2026, 3, 15, 10, 30, 0);
+
+            DateTime lastMonthEnd = stats.GetReferralEndDate(now, AdvertAnalysisPeriod.LastMonth);
+            DateTime thisMonthEnd = stats.GetReferralEndDate(now, AdvertAnalysisPeriod.ThisMonth);
+
+            Assert.Equal(new DateTime(2026, 3, 1), lastMonthEnd);
+            Assert.Equal(new DateTime(2026, 2, 1), stats.GetReferralStartDate(lastMonthEnd, AdvertAnalysisPeriod.LastMonth));
+            Assert.Equal(new DateTime(2026, 4, 1), thisMonthEnd);
+            Assert.Equal(new DateTime(2026, 3, 1), stats.GetReferralStartDate(thisMonthEnd, AdvertAnalysisPeriod.ThisMonth));
+        }
     }
 }

@@ -81,21 +81,21 @@ namespace Welvorio.Package.Core.DataObjects
 		{			
 			// Rolling periods end at midnight after today, because callers filter with "EndDate <
 			// endDate" and today's figures must pass that test. For a current time of 15 Mar
-			// 10:30: ThisMonth gives 31 Mar, LastMonth gives 28 or 29 Feb, and the rolling periods
+			// 10:30: ThisMonth gives 1 Apr, LastMonth gives 1 Mar, and the rolling periods
 			// and AllTime give 16 Mar 00:00.
 			DateTime dt = currentDateTime.Date;
 			
 			if (analysisPeriod == AdvertAnalysisPeriod.ThisMonth) 
 			{
-				// This is the last day of the current month. With the exclusive end filter,
-				// figures ending on that last day are left out.
-				dt = new DateTime(dt.Year, dt.Month, DateTime.DaysInMonth(dt.Year, dt.Month));
+				// This is the first day of the next month, so the exclusive end filter still
+				// counts figures ending on the last day of the current month.
+				dt = new DateTime(dt.Year, dt.Month, 1).AddMonths(1);
 			}
 			else if (analysisPeriod == AdvertAnalysisPeriod.LastMonth)
 			{
-				// Steps back from the first of this month to the last day of the previous month.
-				// For example, 15 Mar becomes 28 or 29 Feb.
-				dt = (new DateTime(dt.Year, dt.Month, 1)).AddDays(-1);
+				// The first of this month is the exclusive end of the previous month.
+				// For example, 15 Mar becomes 1 Mar.
+				dt = (new DateTime(dt.Year, dt.Month, 1));
 			}
 			else if (analysisPeriod == AdvertAnalysisPeriod.Last7Days)
 			{
@@ -117,9 +117,9 @@ namespace Welvorio.Package.Core.DataObjects
 			return dt;
 		}
 		/// <summary>
-		/// Expects an end date from GetReferralEndDate. For LastMonth the end date already lies in
-		/// the previous month, so taking the first of its month gives the start of last month. For
-		/// example, an end of 28 Feb gives a start of 1 Feb.
+		/// Expects an end date from GetReferralEndDate. For ThisMonth and LastMonth the end date is
+		/// the day after the period, so stepping back one day and taking the first of that month
+		/// gives the start. For example, an end of 1 Mar gives a start of 1 Feb.
 		/// </summary>
 		public DateTime GetReferralStartDate(DateTime endDate, AdvertAnalysisPeriod analysisPeriod)
 		{
@@ -127,11 +127,11 @@ namespace Welvorio.Package.Core.DataObjects
 
 			if (analysisPeriod == AdvertAnalysisPeriod.ThisMonth)
 			{
-				dt = new DateTime(endDate.Year, endDate.Month, 1);
+				dt = new DateTime(endDate.AddDays(-1).Year, endDate.AddDays(-1).Month, 1);
 			}
 			else if (analysisPeriod == AdvertAnalysisPeriod.LastMonth)
 			{
-				dt = new DateTime(endDate.Year, endDate.Month, 1);
+				dt = new DateTime(endDate.AddDays(-1).Year, endDate.AddDays(-1).Month, 1);
 			}
 			else if (analysisPeriod == AdvertAnalysisPeriod.Last7Days)
 			{
