@@ -95,5 +95,23 @@ namespace Dealership.Tests
             Assert.Equal(new DateTime(2026, 4, 1), thisMonthEnd);
             Assert.Equal(new DateTime(2026, 3, 1), stats.GetReferralStartDate(thisMonthEnd, AdvertAnalysisPeriod.ThisMonth));
         }
+
+        // The fuel saver service sends its label images as data URLs; they must decode to images.
+        [Fact]
+        public void FuelSaverLabelDataUrlDecodesToAnImage()
+        {
+            var root = new Welvorio.Package.Core.DataObjects.FuelSaver.DOFuelSaverResponseRoot
+            {
+                Labels = new Welvorio.Package.Core.DataObjects.FuelSaver.DOFuelSaverResponseLabels
+                {
+                    Economy = "data:image/png;base64,iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg=="
+                }
+            };
+
+            using (System.Drawing.Image image = root.GetEconomyImage())
+            {
+                Assert.Equal(1, image.Width);
+            }
+        }
     }
 }

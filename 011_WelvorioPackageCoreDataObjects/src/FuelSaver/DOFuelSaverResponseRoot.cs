@@ -48,12 +48,12 @@ namespace Welvorio.Package.Core.DataObjects.FuelSaver
         /// </summary>
         private Image GetLabelImageFromResponse(string splashScreen)
         {
-            // Decoding starts seven characters after the first comma. With no comma, IndexOf gives
-            // -1, so decoding starts at index 6. Text that is not valid base64 makes
+            // Decoding starts just after the first comma. With no comma, IndexOf gives
+            // -1, so decoding starts at index 0. Text that is not valid base64 makes
             // Convert.FromBase64String throw a FormatException. The MemoryStream is left open
             // because Image.FromStream needs its stream for the life of the image.
             if (splashScreen != null && splashScreen.Length > 0)
-                return Image.FromStream(new MemoryStream(Convert.FromBase64String(splashScreen.Substring(splashScreen.IndexOf(",") + 7))));
+                return Image.FromStream(new MemoryStream(Convert.FromBase64String(splashScreen.Substring(splashScreen.IndexOf(",") + 1))));
             return null;
         }
     }
