@@ -31,10 +31,10 @@ namespace Welvorio.RichClient.MC3Controls.Base
 
             this.txtData.PreviewMouseLeftButtonDown += HandlePreviewMouseLeftButtonDown;
             this.txtData.TextChanged += HandleTextChanged;
-            // Bound to KeyDown and KeyUp despite the handler names, so keys the TextBox handles
-            // itself may not reach the classic events.
-            this.txtData.KeyDown += HandlePreviewKeyDown;
-            this.txtData.KeyUp += HandlePreviewKeyUp;
+            // Bound to the preview events so keys the TextBox handles itself still reach the
+            // classic events.
+            this.txtData.PreviewKeyDown += HandlePreviewKeyDown;
+            this.txtData.PreviewKeyUp += HandlePreviewKeyUp;
             // Single line is the default; Multiline switches to wrapping.
             this.txtData.TextWrapping = TextWrapping.NoWrap;
         }
@@ -101,8 +101,7 @@ namespace Welvorio.RichClient.MC3Controls.Base
         }
 
         /// <summary>
-        /// Setting either true or false turns on the scroll bar and wrapping; false does not undo
-        /// them.
+        /// Setting true turns on the scroll bar and wrapping; false turns them off again.
         /// </summary>
         public bool Multiline
         {
@@ -110,8 +109,8 @@ namespace Welvorio.RichClient.MC3Controls.Base
             set
             {
                 this.txtData.AcceptsReturn = value;
-                this.txtData.VerticalScrollBarVisibility = ScrollBarVisibility.Visible;
-                this.txtData.TextWrapping = TextWrapping.Wrap;
+                this.txtData.VerticalScrollBarVisibility = value ? ScrollBarVisibility.Visible : ScrollBarVisibility.Hidden;
+                this.txtData.TextWrapping = value ? TextWrapping.Wrap : TextWrapping.NoWrap;
             }
         }
 
@@ -250,11 +249,10 @@ namespace Welvorio.RichClient.MC3Controls.Base
         /// <param name="e">System.Windows.Input.KeyEventsArgs e</param>
         private void HandlePreviewKeyDown(object sender, KeyEventArgs e)
         {
-            // A direct cast between WPF Key and WinForms Keys; the two enums number their keys
-            // differently, so handlers may get a different key than was pressed, and modifier
-            // state is not passed on.
+            // The WPF key is converted through its virtual key code, and the modifier state is
+            // passed on.
             System.Windows.Forms.KeyEventArgs args =
-                new System.Windows.Forms.KeyEventArgs((System.Windows.Forms.Keys)e.Key);
+                new System.Windows.Forms.KeyEventArgs(ToClassicKeys(e));
 
             this.OnClassicKeyDown(sender, args);
         }
@@ -271,9 +269,20 @@ namespace Welvorio.RichClient.MC3Controls.Base
         private void HandlePreviewKeyUp(object sender, KeyEventArgs e)
         {
             System.Windows.Forms.KeyEventArgs args =
-                new System.Windows.Forms.KeyEventArgs((System.Windows.Forms.Keys)e.Key);
+                new System.Windows.Forms.KeyEventArgs(ToClassicKeys(e));
 
             this.OnClassicKeyUp(sender, args);
+        }
+
+        private static Forms.Keys ToClassicKeys(KeyEventArgs e)
+        {
+            Key key = e.Key == Key.System ? e.SystemKey : e.Key;
+            Forms.Keys keys = (Forms.Keys)KeyInterop.VirtualKeyFromKey(key);
+            ModifierKeys modifiers = e.KeyboardDevice.Modifiers;
+            if ((modifiers & ModifierKeys.Shift) != 0) { keys |= Forms.Keys.Shift; }
+            if ((modifiers & ModifierKeys.Control) != 0) { keys |= Forms.Keys.Control; }
+            if ((modifiers & ModifierKeys.Alt) != 0) { keys |= Forms.Keys.Alt; }
+            return keys;
         }
 
         #endregion
