@@ -41,5 +41,31 @@ namespace Dealership.Tests
                 Assert.Equal("Jane Buyer", TestState.Field<System.Windows.Forms.ComboBox>(combo, "m_comboBox").Text);
             }
         }
+
+        // The price box's detail dialog: picking the 15% rate for an amount excluding tax works out
+        // its tax, and changing to Exempt then clears it, so the amount saved matches the status.
+        [Fact]
+        public void CurrencyTaxDialogRecalculatesTaxForTheRateAndStatusPicked()
+        {
+            var userContext = new Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            using (var box = new AppCurrencyTaxBox())
+            {
+                box.Initialize(userContext);
+                box.CurrencyId = new Guid("5eed0000-0000-4000-8000-000000000001");
+                box.TaxStatusEnum = TaxStatusEnum.Exclusive;
+                box.TaxRate = 0m;
+                box.Value = 200m;
+                using (var dialog = new Welvorio.RichClient.MC3Controls.Dialog.CurrencyTaxDialog(userContext, box))
+                {
+                    dialog.Show();
+                    TestState.Field<System.Windows.Forms.ContextMenuStrip>(dialog, "taxRateContextMenu").Items[0].PerformClick();
+                    Assert.Equal(30m, TestState.Field<AppDecimalBox>(dialog, "taxAmountBox").Value);
+
+                    TestState.Field<AppComboBox>(dialog, "lockCurrenctyStatusCombobox").SelectedGuid = new Guid("5eed0000-0000-4000-8000-000000000023");
+                    Assert.Equal(0m, TestState.Field<AppDecimalBox>(dialog, "taxAmountBox").Value);
+                    dialog.Close();
+                }
+            }
+        }
     }
 }

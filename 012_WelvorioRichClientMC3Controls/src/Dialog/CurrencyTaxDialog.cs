@@ -480,16 +480,12 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
                     this.lockCurrenctyValueBox.Value = 0;
                 }
 
-                // Tax is recalculated only for statuses other than Inclusive and Exclusive. For
-                // those two the tax amount box stays as the user typed it, since
-                // AdjustComponentVisibility enables it only for them. The current box value is
-                // passed in as well.
-                if (status.TaxStatusEnum != TaxStatusEnum.Inclusive && status.TaxStatusEnum != TaxStatusEnum.Exclusive)
-                {
-                    BFEnvironment bf = GetBFEnvironment(CurrentUserContext);
+                // Tax is recalculated for every status: Inclusive and Exclusive from the rate (the
+                // user can adjust the enabled box afterwards), the others give their fixed amount.
+                // The current box value is passed in as well.
+                BFEnvironment bf = GetBFEnvironment(CurrentUserContext);
 
-                    this.taxAmountBox.Value = bf.CalculateTax(status.TaxStatusEnum, lockCurrenctyValueBox.Value, this.TaxRate, this.taxAmountBox.Value);
-                }
+                this.taxAmountBox.Value = bf.CalculateTax(status.TaxStatusEnum, lockCurrenctyValueBox.Value, this.TaxRate, this.taxAmountBox.Value);
             }
         }
         #endregion
