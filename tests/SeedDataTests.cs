@@ -180,6 +180,22 @@ namespace Dealership.Tests
 			sale.ExternalSystemId = applicationId;
 			Assert.Empty(dealbuilder.GetWithdrawReasons(sale, ExtenSpecKey.DorsaFen));
 		}
+		// With no reasons to pick (the combo is left empty), the withdraw dialog's OK with details
+		// typed gives no reason, as the sale form reads it after OK.
+		[Fact]
+		public void FinanceWithdrawDialogWithNoReasonsGivesNoReason()
+		{
+			ApplicationUserContext userContext = LogIn();
+			using (var dialog = new Welvorio.RichClient.MC3Controls.Dialog.FinanceWithdrawDialog(userContext, null))
+			{
+				dialog.Show();
+				dialog.ReasonOther = "Customer paid cash";
+				((Button)dialog.AcceptButton).PerformClick();
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				Assert.Null(dialog.Reason);
+				dialog.Close();
+			}
+		}
 		// The seed's Euro, activated and set to update in the currency wizard, takes its rate from the converter, which is
 		// asked by the currencies' Reference codes (the row had none: its edit step read "Rate from  to NZD", its rate came
 		// back empty, and the list's Code column was blank).

@@ -163,8 +163,9 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
         {
             get
             {
-                // Throws if no reason is selected, so read it only after OK validation has passed.
-                return this.appComboBox_reason.SelectedValue.Name;
+                // Returns null if no reason is selected.
+                var selected = this.appComboBox_reason.SelectedValue;
+                return selected != null ? selected.Name : null;
             }
             private set
             {}
