@@ -126,7 +126,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 			// 
 			// m_setupRadio
 			// 
-			this.m_setupRadio.Caption		= "Deactivate MFA on this desktop (requires MFA confirmation)";
+			this.m_setupRadio.Caption		= "Re-register MFA on this desktop (procedure will begin when you click OK)";
 			this.m_setupRadio.Location		= new System.Drawing.Point(3, 3);
 			this.m_setupRadio.Name			= "R_Deactivate";
 			this.m_setupRadio.Size			= new System.Drawing.Size(284, 18);
@@ -134,7 +134,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 			// 
 			// m_revokeRadio
 			// 
-			this.m_revokeRadio.Caption		= "Re-register MFA on this desktop (procedure will begin when you click OK)";
+			this.m_revokeRadio.Caption		= "Deactivate MFA on this desktop (requires MFA confirmation)";
 			this.m_revokeRadio.Location		= new System.Drawing.Point(3, 27);
 			this.m_revokeRadio.Name			= "R_ReRegister";
 			this.m_revokeRadio.Size			= new System.Drawing.Size(284, 18);
@@ -201,14 +201,17 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 		/// <param name="e">Supplies the event data.</param>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
+			base.OnFormClosing(e);
 			// The chosen flow runs while the form is closing, and only after OK. For setup, the
 			// result of the setup dialog replaces this form's result.
 			if(this.DialogResult == DialogResult.OK)
 			{
 				if(this.m_setupRadio.Value)
 				{
-					var dlg				= new MfaSetupDialog(this.CurrentUserContext, (DOContactBase)this.CurrentDataObject);
-					this.DialogResult	= dlg.ShowDialog(this);
+					using(var dlg		= new MfaSetupDialog(this.CurrentUserContext, (DOContactBase)this.CurrentDataObject))
+					{
+						this.DialogResult	= dlg.ShowDialog(this);
+					}
 				}
 				else if(this.m_revokeRadio.Value)
 				{
@@ -262,6 +265,8 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 				// skipMfa values.
 				var dlg = new MfaDialog(false, deviceId, contactId, targetId, skipMfa);
 				var x	= dlg.ShowDialog(this);
+				var code = x == DialogResult.OK ? dlg.ReturnValueCode : null;
+				dlg.Dispose();
 				if(x == DialogResult.Retry)
 				{
 					System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
@@ -270,7 +275,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 					// RequestEmailOtp and with skipMfa set.
 					skipMfa		= true;
 					System.Windows.Forms.Cursor.Current = Cursors.Default;
-					
+					continue;
 				}
 				else if(x != DialogResult.OK)
 				{
@@ -278,7 +283,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 				}
 				else
 				{
-					returnValue = dlg.ReturnValueCode;
+					returnValue = code;
 				}
 
 				try

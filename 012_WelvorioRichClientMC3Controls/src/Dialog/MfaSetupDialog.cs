@@ -355,7 +355,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 					// throws.
 					while (!setupCompleted)
 					{
-						MfaDialog mfaDialog = new MfaDialog(CreateSecureAccessCode: false, deviceId, dOContactBase.ContactId, customField, reset);
+						using MfaDialog mfaDialog = new MfaDialog(CreateSecureAccessCode: false, deviceId, dOContactBase.ContactId, customField, reset);
 						System.Windows.Forms.DialogResult dialogResult = mfaDialog.ShowDialog(this);
 						switch (dialogResult)
 						{
