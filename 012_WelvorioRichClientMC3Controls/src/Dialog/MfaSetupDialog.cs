@@ -440,8 +440,10 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 			// null or malformed.
 			using (System.IO.MemoryStream stream = new System.IO.MemoryStream(Convert.FromBase64String(qrCodeSetupImageUrl.Replace(baa.bij.fI(), baa.bij.Bb()))))
 			{
-				System.Drawing.Image image = System.Drawing.Image.FromStream(stream);
-				qrCodePictureBox.Image = image;
+				using (System.Drawing.Image image = System.Drawing.Image.FromStream(stream))
+				{
+					qrCodePictureBox.Image = new System.Drawing.Bitmap(image);
+				}
 				qrCodePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			}
 			mfaCodeTextBox.Focus();
