@@ -564,7 +564,7 @@ public class SecurityDialog : AppFormBase {
         var count = 0;
 
         while (!done) {
-            var mfaSetupDialog = new MfaSetupDialog(mfaCode, mfaUri, qrCodeLabel);
+            using var mfaSetupDialog = new MfaSetupDialog(mfaCode, mfaUri, qrCodeLabel);
             if (mfaSetupDialog.ShowDialog(this) != DialogResult.OK) {
                 throw new SecurityException(SR.MessageBoxText_Login_Failure_MFA_Not_Configured);
             }
@@ -658,7 +658,7 @@ public class SecurityDialog : AppFormBase {
         var done = false;
 
         while (!done) {
-            var enterMfaCodeDialog = new MfaDialog(isRegistered, deviceId, id, mfaUri, isRetry);
+            using var enterMfaCodeDialog = new MfaDialog(isRegistered, deviceId, id, mfaUri, isRetry);
             var result2 = enterMfaCodeDialog.ShowDialog(this);
 
             var returnValueCode = string.Empty;
