@@ -33,6 +33,8 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 		private Container components;
 		private static SplashDialog _splash;
 		private ProgressEventHandler _progressEvent;
+		private readonly object _closeLock = new object();
+		private bool _closeRequested;
 
 		private delegate void UIOperation();
 
@@ -176,6 +178,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 		{
 			InitializeComponent();
 			InitializeComponentApp();
+			this.Shown += new EventHandler(SplashShown);
 
 			// Called for its side effect; the returned value is not kept.
 			GetBFEnvironment(CurrentUserContext);
@@ -213,17 +216,37 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 			else
 			{
 				// ShowDialog runs a modal message loop on this thread until Close is called.
-				ShowDialog();
+				if (!Visible)
+				{
+					ShowDialog();
+				}
+			}
+		}
+
+		private void SplashShown(object sender, EventArgs e)
+		{
+			bool closeRequested;
+			lock (_closeLock)
+			{
+				closeRequested = _closeRequested;
+			}
+			if (closeRequested)
+			{
+				Close();
 			}
 		}
 
 		private void DoCloseStartUpSplash()
 		{
+			lock (_closeLock)
+			{
+				_closeRequested = true;
+			}
 			if (this.InvokeRequired)
 			{
 				this.BeginInvoke(new UIOperation(DoCloseStartUpSplash));
 			}
-			else
+			else if (this.IsHandleCreated)
 			{
 				Close();
 			}
