@@ -132,8 +132,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting {
         }
 
         /// <summary>
-        /// A vehicle is checked before a sale, and neither field is cleared on rebind. Once a
-        /// vehicle has been bound, later sale bindings still show that vehicle's items.
+        /// A vehicle is checked before a sale, and binding one clears the other, so the list
+        /// always shows the items of the most recently bound vehicle or sale.
         /// </summary>
         public override void Bind(DOBase doBase)
         {
@@ -146,10 +146,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting {
                 if (doVehicle != null)
                 {
                     DOVehicle = doVehicle;
+                    DOSale = null;
                 }
                 else if (doSale != null)
                 {
                     DOSale = doSale;
+                    DOVehicle = null;
                 }
                 PopulateForm();
             }
