@@ -195,10 +195,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                     this.pInvoiceDate.Value = invoice.InvoiceDate;
                     this.pTransactionName.Value = invoice.Reference;
 
-                    // The address is only set when a supplier is attached, so without a supplier
-                    // the label keeps its previous caption.
+                    // The address is only set when a supplier is attached; without a supplier
+                    // the label is cleared.
                     if (invoice.Supplier != null)
                         this.pDisplayAddress.Caption = invoice.Supplier.PhysicalAddressMultiline;
+                    else
+                        this.pDisplayAddress.Caption = string.Empty;
                 }
                 finally
                 {
