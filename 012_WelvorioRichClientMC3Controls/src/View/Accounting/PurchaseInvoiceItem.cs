@@ -580,7 +580,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         {
             if (!this.IsBinding)
             {
-                PartSearchDialog dlg = new PartSearchDialog(this.CurrentUserContext);
+                using (PartSearchDialog dlg = new PartSearchDialog(this.CurrentUserContext))
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
                     // Only the first selected part is used, even if the dialog returned several.
