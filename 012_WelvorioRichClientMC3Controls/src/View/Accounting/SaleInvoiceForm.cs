@@ -132,6 +132,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                     bfAccounting.PopulateSaleInvoiceCutomer(invoice, contact);
                     recalculationNeeded = true;
                 }
+                searchDialog.Dispose();
 
                 // Checked again after the dialog: if the user cancelled or picked nobody, the
                 // invoice is still unusable, so the form closes as cancelled.
@@ -157,6 +158,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                         invoice.InvoiceItems.Add(invoiceItems);
                         recalculationNeeded = true;
                     }
+                    orderSearch.Dispose();
                 }
             }
 
@@ -222,6 +224,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                             invoice.Payments.Add(newSalePayment);
                             this.salePaymentsControl.Bind((DOBase)invoice);
                         }
+                        form.Dispose();
                     }
                     else if (e.Command == ResourceUtils.CommandEdit())
                     {
@@ -234,6 +237,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                             SalePaymentForm form = new SalePaymentForm(CurrentUserContext, salePayment);
                             if (form.ShowDialog((IWin32Window)this) == DialogResult.OK)
                                 this.salePaymentsControl.Bind((DOBase)invoice);
+                            form.Dispose();
                         }
                     }
                     else if (e.Command == ResourceUtils.CommandReceipt())
