@@ -49,7 +49,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
                     _currentInvoice.RemoveEmptyItems();
                     // Old rows are cleared before the rows are rebuilt, so rows never appear
                     // twice.
+                    Control[] oldRows = new Control[this.parentPanel.Controls.Count];
+                    this.parentPanel.Controls.CopyTo(oldRows, 0);
                     this.parentPanel.Controls.Clear();
+                    foreach (Control oldRow in oldRows)
+                    {
+                        oldRow.Dispose();
+                    }
                     foreach (DOAccSaleInvoiceItem doInvoiceItem in doSaleInvoice.InvoiceItems)
                     {
                         AddBlankItem(doInvoiceItem);
@@ -184,14 +190,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
             Fill(_currentInvoice);
             BFAccounting bfAccounting = this.GetBFAccounting(CurrentUserContext);
             DOBaseCollection doBaseCollection = bfAccounting.SearchSaleOrders(_currentInvoice.CustomerId);
-            GeneralSearchDialog _generalSearchDialog = new GeneralSearchDialog(CurrentUserContext, null, LocalizedStrings.SearchSaleOrder, doBaseCollection);
-            if (_generalSearchDialog.ShowDialog(this) == DialogResult.OK && _generalSearchDialog.SelectedIds.Length > 0)
+            using (GeneralSearchDialog _generalSearchDialog = new GeneralSearchDialog(CurrentUserContext, null, LocalizedStrings.SearchSaleOrder, doBaseCollection))
             {
-                // Only the orders picked in the dialog are turned into items. Cancelling or
-                // picking nothing leaves the invoice unchanged.
-                DOBaseCollection saleOrders = bfAccounting.CreateSaleInvoiceItems(_currentInvoice, doBaseCollection.Get(_generalSearchDialog.SelectedIds));
-                _currentInvoice.InvoiceItems.Add(saleOrders);
-                hasUpdate = true;
+                if (_generalSearchDialog.ShowDialog(this) == DialogResult.OK && _generalSearchDialog.SelectedIds.Length > 0)
+                {
+                    // Only the orders picked in the dialog are turned into items. Cancelling or
+                    // picking nothing leaves the invoice unchanged.
+                    DOBaseCollection saleOrders = bfAccounting.CreateSaleInvoiceItems(_currentInvoice, doBaseCollection.Get(_generalSearchDialog.SelectedIds));
+                    _currentInvoice.InvoiceItems.Add(saleOrders);
+                    hasUpdate = true;
+                }
             }
 
             if (hasUpdate)
