@@ -220,12 +220,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
 				// nothing to select.
 				cmbTransMethod.SetItems(bocItems);
 
-				// A payment without an invoice leaves the invoice number and reference labels as
-				// they were.
+				// A payment without an invoice clears the invoice number and reference labels.
 				if (salPayment.Invoice != null)
 				{
 					lblInvoiceNo.Caption = salPayment.Invoice.InvoiceNo.ToString();
 					lblClientReference.Caption = salPayment.Invoice.Reference;
+				}
+				else
+				{
+					lblInvoiceNo.Caption = string.Empty;
+					lblClientReference.Caption = string.Empty;
 				}
 				
 				dtePaymentDate.Value	= salPayment.PaymentDate;
