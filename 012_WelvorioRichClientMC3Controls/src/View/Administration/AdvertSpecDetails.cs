@@ -283,45 +283,50 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                                                                                     Guid.Empty,
                                                                                     false);
 
-            GeneralSearchDialog dlg = new GeneralSearchDialog(this.CurrentUserContext, null, "Select Input Types", vehicleAdvertSearchCollection);
-            dlg.ShowSelectAll = false;
-            if (dlg.ShowDialog(this) == DialogResult.OK && dlg.SelectedObjects.Count > 0)
+            using (GeneralSearchDialog dlg = new GeneralSearchDialog(this.CurrentUserContext, null, "Select Input Types", vehicleAdvertSearchCollection))
             {
-                string val = tbTemplateText.Value;
-                int selStart = tbTemplateText.SelectionStart;
-                int selLength = tbTemplateText.SelectionLength;
-                val = val.Remove(selStart, selLength);
-
-                foreach (DOBase doBase in dlg.SelectedObjects)
+                dlg.ShowSelectAll = false;
+                if (dlg.ShowDialog(this) == DialogResult.OK && dlg.SelectedObjects.Count > 0)
                 {
-                    string input = ((DOLookupInternal)doBase).GetExportVehicleFieldWildcard();
-                    val = val.Insert(selStart, input);
-                    selStart += input.Length;
-                }
+                    string val = tbTemplateText.Value;
+                    int selStart = tbTemplateText.SelectionStart;
+                    int selLength = tbTemplateText.SelectionLength;
+                    val = val.Remove(selStart, selLength);
 
-                tbTemplateText.Value = val;
+                    foreach (DOBase doBase in dlg.SelectedObjects)
+                    {
+                        string input = ((DOLookupInternal)doBase).GetExportVehicleFieldWildcard();
+                        val = val.Insert(selStart, input);
+                        selStart += input.Length;
+                    }
+
+                    tbTemplateText.Value = val;
+                }
             }
         }
 
         private void VehicleFieldsButton_Click(object sender, EventArgs e)
         {
-            VehicleAdvertTextSearchDialog vehicleAdvertTextSearchDialog = new VehicleAdvertTextSearchDialog(this.CurrentUserContext, null);
-            vehicleAdvertTextSearchDialog.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(HandleDialogCommandInvoked);
-            if (vehicleAdvertTextSearchDialog.ShowDialog(this) == DialogResult.OK)
+            using (VehicleAdvertTextSearchDialog vehicleAdvertTextSearchDialog = new VehicleAdvertTextSearchDialog(this.CurrentUserContext, null))
             {
-                BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
-
-                string val = tbTemplateText.Value;
-                int selStart = tbTemplateText.SelectionStart;
-                int selLength = tbTemplateText.SelectionLength;
-                val = val.Remove(selStart, selLength);
-
-                foreach (DOLookupExternal item in vehicleAdvertTextSearchDialog.SelectedObjects)
+                vehicleAdvertTextSearchDialog.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(HandleDialogCommandInvoked);
+                if (vehicleAdvertTextSearchDialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    val = val.Insert(selStart, item.Description);
-                    selStart += item.Description.Length;
+                    BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
+
+                    string val = tbTemplateText.Value;
+                    int selStart = tbTemplateText.SelectionStart;
+                    int selLength = tbTemplateText.SelectionLength;
+                    val = val.Remove(selStart, selLength);
+
+                    foreach (DOLookupExternal item in vehicleAdvertTextSearchDialog.SelectedObjects)
+                    {
+                        val = val.Insert(selStart, item.Description);
+                        selStart += item.Description.Length;
+                    }
+                    tbTemplateText.Value = val;
                 }
-                tbTemplateText.Value = val;
+                vehicleAdvertTextSearchDialog.CommandInvoked -= new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(HandleDialogCommandInvoked);
             }
         }
 
@@ -350,16 +355,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                         bfEnvironment.CreateLookupExternal(VehicleClass.None,
                                                           LookupExternalCollection.VehicleAdvertText);
 
-                    Welvorio.RichClient.MC3Controls.Dialog.AdvertText.EditAdvertTextDialog dlg =
-                        new Welvorio.RichClient.MC3Controls.Dialog.AdvertText.EditAdvertTextDialog(this.CurrentUserContext, lookupExternal);
-
-                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                    using (Welvorio.RichClient.MC3Controls.Dialog.AdvertText.EditAdvertTextDialog dlg =
+                        new Welvorio.RichClient.MC3Controls.Dialog.AdvertText.EditAdvertTextDialog(this.CurrentUserContext, lookupExternal))
                     {
-                        bfEnvironment.SaveLookupExternal(null, lookupExternal);
+                        if (dlg.ShowDialog(this) == DialogResult.OK)
+                        {
+                            bfEnvironment.SaveLookupExternal(null, lookupExternal);
 
-                        string val = tbTemplateText.Value;
-                        val = val.Insert(tbTemplateText.SelectionStart, lookupExternal.Description);
-                        tbTemplateText.Value = val;
+                            string val = tbTemplateText.Value;
+                            val = val.Insert(tbTemplateText.SelectionStart, lookupExternal.Description);
+                            tbTemplateText.Value = val;
+                        }
                     }
                 }
             }
