@@ -62,6 +62,22 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The General tab opens on a configuration whose time zone this computer doesn't list (one saved
+		// on another computer), with the blank entry chosen.
+		[Fact]
+		public void GeneralTabOpensOnATimeZoneThisComputerDoesNotList()
+		{
+			ApplicationUserContext context = UserContext();
+			var environment = new BFEnvironment(context);
+			environment.ReloadConfigContainer();
+			DOConfigContainer config = (DOConfigContainer)environment.SelectConfigContainer(true).Copy();
+			config.ConfigGeneral.BaseTimeZone = "h7 Standard Time";
+
+			var general = new ConfigGeneral { CurrentUserContext = context };
+			general.Bind(config);
+			Assert.Equal("", Field<AppComboBox>(general, "timeZoneComboBox").SelectedValue.Name);
+		}
+
 		// The Opportunity tab's default salesperson offers the none entry; picked and saved, it is
 		// none again on reopen.
 		[Fact]

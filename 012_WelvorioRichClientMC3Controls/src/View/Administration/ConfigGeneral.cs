@@ -127,7 +127,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				prevTaxRateBox.Value = container.ConfigGeneral.PrevTaxRate;
 				baseTaxRateBox.Value = container.ConfigGeneral.BaseTaxRate;
 				DOLookupExternal selectedTimeZone = timeZones.GetFirstItem((DOLookupExternal l) => l.Name.Equals(container.ConfigGeneral.BaseTimeZone, StringComparison.InvariantCultureIgnoreCase));
-				timeZoneComboBox.SelectedGuid = selectedTimeZone.Id;
+				timeZoneComboBox.SelectedGuid = (selectedTimeZone ?? blankTimeZone).Id;
 			}
 		}
 
