@@ -284,7 +284,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
                 // The decimal value is truncated to an int; Precision 0 keeps the box to whole
                 // numbers.
-                config.CounterVehicleSaleNo.NextValue = (int)txtSaleStart.Value;
+                if (txtSaleStart.Value != int.MinValue)
+                {
+                    config.CounterVehicleSaleNo.NextValue = (int)txtSaleStart.Value;
+                }
 
                 config.SetSaleFinanceProfitMode(SaleFinanceProfitMode.RetailDiscountMargin, chkRetailDiscountMargin.Value);
                 config.SetSaleFinanceProfitMode(SaleFinanceProfitMode.Expense, chkExpense.Value);
