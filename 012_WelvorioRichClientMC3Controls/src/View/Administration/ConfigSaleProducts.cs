@@ -373,12 +373,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
                 // Only the first selected product is used. Cancelling the dialog, or getting back
                 // an empty selection, leaves the current default unchanged.
-                ProductSearchDialog dialog = new ProductSearchDialog(this.CurrentUserContext, null, ProductClassIn);
-                if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                using (ProductSearchDialog dialog = new ProductSearchDialog(this.CurrentUserContext, null, ProductClassIn))
                 {
-                    if (dialog.SelectedProductIds != null && dialog.SelectedProductIds.Length > 0)
+                    if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
-                        BindProduct(ProductClassIn, dialog.SelectedProductIds[0]);
+                        if (dialog.SelectedProductIds != null && dialog.SelectedProductIds.Length > 0)
+                        {
+                            BindProduct(ProductClassIn, dialog.SelectedProductIds[0]);
+                        }
                     }
                 }
             }
@@ -595,8 +597,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 {
                     BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
                     this.appCheckBox_PaymentInsuranceIsJoint.Value = actualIsJoint;
-                    this.appComboBox_PaymentInsuranceBenefit.Visible = true;
-                    this.appCheckBox_PaymentInsuranceIsJoint.Visible = true;
+                    this.appComboBox_PaymentInsuranceBenefit.Visible = product.HasBenefitOption || product.HasJointOption;
+                    this.appCheckBox_PaymentInsuranceIsJoint.Visible = product.HasJointOption;
                 }
             }
             else
