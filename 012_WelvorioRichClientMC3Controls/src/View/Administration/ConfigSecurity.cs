@@ -147,6 +147,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                         ShowMessage(UserMessage.AdministratorMFADisabledSelf, UserMessage.CaptionAdministratorMFADisabledSelf, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         _user2FaAllowed = false;
                     }
+                    mgMfa2.Dispose();
                 }
                 else if (_isInternalSupportLogin)
                 {
@@ -254,6 +255,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                                                                                                     UserMessage.InformationMfaQuestionReqList, 
                                                                                                     allMissing);
                     msgBox.ShowDialog();
+                    msgBox.Dispose();
                     _cbMFA.Value = false;
                     return;
                 } 
