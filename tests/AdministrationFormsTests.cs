@@ -289,6 +289,33 @@ namespace Dealership.Tests
             Assert.False(bfCompany.SelectCompany(dealership.Id).SalesStatusHasServiceDepartment);
         }
 
+        // An edit of a dealership in a group (Edit, Next, Update) by a login that is not internal support,
+        // which never sees the parent list, keeps the dealership in its group.
+        [Fact]
+        public void DealershipWizardEditKeepsTheDealershipsGroup()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            DOCompany group = SaveDealership(bfCompany, "h7 Group");
+            DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
+            dealership.Name = "h7 Motors " + Guid.NewGuid().ToString("N");
+            dealership.ParentId = group.Id;
+            bfCompany.SaveCompany(null, dealership);
+            var wizardContext = new WizardContextDealership(context, VehicleClass.None) { CurrentEntity = bfCompany.SelectCompany(dealership.Id) };
+            wizardContext.CurrentOperationId = (int)WizardContextDealership.OperationId.Edit;
+
+            using (var edit = new WizardStepDealershipEdit(context, wizardContext))
+            using (var extension = new WizardStepDealershipExtension(context, wizardContext))
+            {
+                edit.WizardOpened(AppWizardButton.None);
+                edit.Next();
+                extension.WizardOpened(AppWizardButton.Next);
+                Assert.Equal(0, extension.Next());
+            }
+
+            Assert.Equal(group.Id, bfCompany.SelectCompany(dealership.Id).ParentId);
+        }
+
         // A cancelled user edit (Edit on the list, a job title typed on the edit step, Next, Cancel) is not
         // kept: the next Edit shows the stored job title and its untouched Save leaves it stored as it was.
         [Fact]

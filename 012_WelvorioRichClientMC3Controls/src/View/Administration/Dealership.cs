@@ -316,7 +316,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 o.LoadingAmount = loadingAmountBox.Value;
                 o.LoadingTaxAmount = loadingAmountBox.TaxAmount;
                 o.SalesStatusHasServiceDepartment = hasServiceDepartmentCheckBox.Value;
-                o.ParentId = parentComboBox.SelectedGuid;
+                if (GetBFCompany(CurrentUserContext).IsInternalSupportLogin() && (!o.Active))
+                    o.ParentId = parentComboBox.SelectedGuid;
 			}
 		}
 	}
