@@ -133,10 +133,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     int fileLength = (int)fs.Length;
                     Byte[] imageSignature = new Byte[fileLength];
                     fs.Read(imageSignature, 0, fileLength);
-                    imageSignatureImageBox.BackgroundImage = Image.FromStream(new MemoryStream(imageSignature));
-                    // Throws NullReferenceException when the contact has no dealership extension;
-                    // the clear button does the same.
-                    this.ContactDetails.ContactExtDealership.SignatureImage = imageSignature;
+                    // Without the dealership extension the signature is neither shown nor stored;
+                    // the clear button likewise skips storing.
+                    if (this.ContactDetails.ContactExtDealership != null)
+                    {
+                        imageSignatureImageBox.BackgroundImage = Image.FromStream(new MemoryStream(imageSignature));
+                        this.ContactDetails.ContactExtDealership.SignatureImage = imageSignature;
+                    }
                 }
                 finally
                 {
@@ -149,7 +152,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         private void btnImageSigClear_Click(object sender, EventArgs e)
         {
             imageSignatureImageBox.BackgroundImage = null;
-            this.ContactDetails.ContactExtDealership.SignatureImage = new Byte[0];
+            if (this.ContactDetails.ContactExtDealership != null)
+                this.ContactDetails.ContactExtDealership.SignatureImage = new Byte[0];
         }
 
         private void saveImageSignatureToolStripMenuItem_Click(object sender, EventArgs e)
