@@ -502,6 +502,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         {
             ContactExtensionDealershipAccConfigForm contactExtensionDealershipAccConfigForm = new ContactExtensionDealershipAccConfigForm(this.CurrentUserContext, DoContactBase.ContactExtDealership);
             contactExtensionDealershipAccConfigForm.ShowDialog(this);
+            contactExtensionDealershipAccConfigForm.Dispose();
 
             this.labelAccounting.Caption = DoContactBase.AccountingConfigSummary;
         }
@@ -510,6 +511,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         {
             ContactExtensionDealershipAdConnectConfigForm contactExtensionDealershipAdConnectConfig = new ContactExtensionDealershipAdConnectConfigForm(this.CurrentUserContext, DoContactBase.ContactExtDealership);
             contactExtensionDealershipAdConnectConfig.ShowDialog(this);
+            contactExtensionDealershipAdConnectConfig.Dispose();
 
             // This rebinds fully, so all captions, button states and the decrypted user are
             // recomputed from current data.
@@ -520,6 +522,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         {
             ContactExtensionDealershipDeliveryConfigForm contactExtensionDealershipDeliveryConfigForm = new ContactExtensionDealershipDeliveryConfigForm(this.CurrentUserContext, DoContactBase.ContactExtDealership);
             contactExtensionDealershipDeliveryConfigForm.ShowDialog(this);
+            contactExtensionDealershipDeliveryConfigForm.Dispose();
         }
 
         private void buttonAutobase_Click(object sender, EventArgs e)
@@ -527,6 +530,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             ContactExtensionDealershipAutobaseConfigForm form = new ContactExtensionDealershipAutobaseConfigForm(this.CurrentUserContext, DoContactBase);
 
             form.ShowDialog(this);
+            form.Dispose();
             // This dialog receives the whole contact rather than ContactExtDealership, and a full
             // rebind follows it.
             this.Bind(DoContactBase);
@@ -541,6 +545,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             ContactExtensionDealershipDealbuilderConfigForm form = new ContactExtensionDealershipDealbuilderConfigForm(this.CurrentUserContext, doConfigDealbuilder);
             form.CreateFormCommandInvoked += this.form_CreateFormCommandInvoked;
             form.ShowDialog(this);
+            form.Dispose();
         }
 
         /// <summary>
@@ -551,30 +556,35 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         {
             ContactExtensionDealershipCleanVehicleConfigForm contactExtensionDealershipCleanVehicleConfigForm = new ContactExtensionDealershipCleanVehicleConfigForm(this.CurrentUserContext, DoContactBase.ContactExtDealership);
             contactExtensionDealershipCleanVehicleConfigForm.ShowDialog(this);
+            contactExtensionDealershipCleanVehicleConfigForm.Dispose();
         }
 
         private void buttonWebsite_Click(object sender, EventArgs e)
         {
             ContactExtensionDealershipWebsiteConfigForm contactExtensionDealershipWebsiteConfigForm = new ContactExtensionDealershipWebsiteConfigForm(this.CurrentUserContext, DoContactBase.ContactExtDealership);
             contactExtensionDealershipWebsiteConfigForm.ShowDialog(this);
+            contactExtensionDealershipWebsiteConfigForm.Dispose();
         }
 
         private void buttonCarcheck_Click(object sender, EventArgs e)
         {
             ContactExtensionDealershipCarcheckConfigForm contactExtensionDealershipCarcheckConfigForm = new ContactExtensionDealershipCarcheckConfigForm(this.CurrentUserContext, DoContactBase.ContactExtDealership);
             contactExtensionDealershipCarcheckConfigForm.ShowDialog(this);
+            contactExtensionDealershipCarcheckConfigForm.Dispose();
         }
 
         private void buttonVehicleTextAi_Click(object sender, EventArgs e)
         {
             ContactExtensionDealershipVehicleTextAiConfigForm contactExtensionDealershipVehicleTextAiConfigForm = new ContactExtensionDealershipVehicleTextAiConfigForm(this.CurrentUserContext, DoContactBase.ContactExtDealership);
             contactExtensionDealershipVehicleTextAiConfigForm.ShowDialog(this);
+            contactExtensionDealershipVehicleTextAiConfigForm.Dispose();
         }
 
         private void buttonTelvaRex_Click(object sender, EventArgs e)
         {
             ContactExtensionDealershipTelvaRexConfigForm contactExtensionDealershipTelvaRexConfigForm = new ContactExtensionDealershipTelvaRexConfigForm(this.CurrentUserContext, DoContactBase.ContactExtDealership);
             contactExtensionDealershipTelvaRexConfigForm.ShowDialog(this);
+            contactExtensionDealershipTelvaRexConfigForm.Dispose();
         }
 
         /// <summary>
