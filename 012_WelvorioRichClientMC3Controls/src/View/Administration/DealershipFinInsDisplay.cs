@@ -399,6 +399,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
 				textBox.Value = rtfFooter;
 			}
+			searchDialog.Dispose();
 		}
 	}
 }
