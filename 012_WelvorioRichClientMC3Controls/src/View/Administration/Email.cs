@@ -172,14 +172,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         /// </summary>
         private void btnDesignEmail_Click(object sender, System.EventArgs e)
         {
-            EmailDesignerForm formEmailDesigner = new EmailDesignerForm(this.CurrentUserContext, DOReportSpec.Subject, DOReportSpec.Comment, true);
-            if (formEmailDesigner.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+            using (EmailDesignerForm formEmailDesigner = new EmailDesignerForm(this.CurrentUserContext, DOReportSpec.Subject, DOReportSpec.Comment, true))
             {
-                DOReportSpec.Subject = formEmailDesigner.EmailSubject;
-                DOReportSpec.Comment = formEmailDesigner.EmailBody;
-                // Refreshes the size label because the edited subject and body change the reported
-                // file size.
-                lblSize.Caption = DOReportSpec.FileSize;
+                if (formEmailDesigner.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                {
+                    DOReportSpec.Subject = formEmailDesigner.EmailSubject;
+                    DOReportSpec.Comment = formEmailDesigner.EmailBody;
+                    // Refreshes the size label because the edited subject and body change the reported
+                    // file size.
+                    lblSize.Caption = DOReportSpec.FileSize;
+                }
             }
         } //end btnDesignEmail_Click
     } //end Administration.Email
