@@ -161,14 +161,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
         {
             // Requires Bind to have run with a DOReportSpec first, since CurReportSpec is
             // dereferenced here.
-            LetterDesignerForm frm = new LetterDesignerForm(CurrentUserContext, CurReportSpec.Comment, true);
-            if (frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+            using (LetterDesignerForm frm = new LetterDesignerForm(CurrentUserContext, CurReportSpec.Comment, true))
             {
-                // The body is stored in Comment; Fill never touches it, so a designed letter is
-                // kept only on this object until saved.
-                CurReportSpec.Comment = frm.Rtf;
-                // Refreshed after the edit because the size depends on the new Comment.
-                lblFileSize.Caption = CurReportSpec.FileSize;
+                if (frm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                {
+                    // The body is stored in Comment; Fill never touches it, so a designed letter is
+                    // kept only on this object until saved.
+                    CurReportSpec.Comment = frm.Rtf;
+                    // Refreshed after the edit because the size depends on the new Comment.
+                    lblFileSize.Caption = CurReportSpec.FileSize;
+                }
             }
         }
     }
