@@ -448,9 +448,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     this.panelMargins.Visible = false;
                     this.panelOverlay.Visible = false;
                     this.panelText.Visible = false;
+                    this.buttonInsert.Visible = false;
                     this.panelDisplayOptions.Visible = false;
                     this.panelSigning.Visible = false;
                     this.panelCustomReportColors.Visible = false;
+                    this.checkBoxSupportsSigningRequests.Caption = "Supports Signing Request";
 
                     // The branches are tested in order and only the first match applies. A spec
                     // that matches both an id test and a SpecFunc test gets the panels of
@@ -506,8 +508,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     else if (reportSpec.ReportSpecId == ExternalConstants.ReportSpecId_AccSalePaymentReceipt || reportSpec.ReportSpecId == ExternalConstants.ReportSpecId_SalePaymentReceipt)
                     {
                         this.panelSigning.Visible = true;
-                        // This caption is never reset, so once a payment receipt is bound, a later
-                        // bind of another report in the same control keeps this caption.
+                        // This caption is reset at the start of every bind, so a later bind of
+                        // another report in the same control shows the default caption.
                         this.checkBoxSupportsSigningRequests.Caption = "Use Dealer Signature";
                     }
                     else if (reportSpec.SpecFunc == DecodedValue.Proc_AccessReportingSpecs_Run_Sale_PaymentReceipt)
@@ -567,11 +569,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     if (this.panelSigning.Visible)
                     {
                         BFCompany bfCompany = GetBFCompany(CurrentUserContext);
-                        // The signing checkbox has three meanings. For this receipt id it maps to
+                        // The signing checkbox has three meanings. For these receipt ids it maps to
                         // UseDealerSignature. For the fixed list of ids it is forced on and
                         // locked. Otherwise it maps to SupportsSigningRequests and is editable
                         // only for custom specs under an internal support login.
-                        if (reportSpec.Id == ExternalConstants.ReportSpecId_SalePaymentReceipt)
+                        if (reportSpec.Id == ExternalConstants.ReportSpecId_SalePaymentReceipt || reportSpec.Id == ExternalConstants.ReportSpecId_AccSalePaymentReceipt)
                         {
                             this.checkBoxSupportsSigningRequests.Value = reportSpec.UseDealerSignature;
                             this.panelSigning.Enabled = true;
@@ -646,10 +648,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
                 if (this.panelSigning.Visible)
                 {
-                    // This mirrors the split in Bind. The receipt id writes UseDealerSignature.
+                    // This mirrors the split in Bind. The receipt ids write UseDealerSignature.
                     // Every other visible case writes SupportsSigningRequests, including the
                     // locked ids, which therefore always store true.
-                    if (reportSpec.Id == ExternalConstants.ReportSpecId_SalePaymentReceipt)
+                    if (reportSpec.Id == ExternalConstants.ReportSpecId_SalePaymentReceipt || reportSpec.Id == ExternalConstants.ReportSpecId_AccSalePaymentReceipt)
                     {
                         reportSpec.UseDealerSignature = this.checkBoxSupportsSigningRequests.Value;
                     }
