@@ -353,6 +353,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				// when the flag was really set.
 				this.currentForceMfa = doContactBase.SecurityFlags.HasFlag(SecurityFlags.MfaRequired);
 				this.forceMfa.Value = this.currentForceMfa;
+				this.forceMfa.Enabled = true;
 				// The disable button is enabled only when the edited user already has a second
 				// factor set up.
 				if (company.UserHasMfaSetup(doContactBase))
@@ -500,8 +501,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 			// Saves the form into the selected user before the dialog opens; resetPass skips the
 			// global e-mail check for this save only.
 			this.resetPass = true;
-			this.Fill(this.SelectedUser);
-			this.resetPass = false;
+			try
+			{
+				this.Fill(this.SelectedUser);
+			}
+			finally
+			{
+				this.resetPass = false;
+			}
 			// The dialog receives the same object that Fill just updated.
 			var dialog = new ChangePasswordDialog(this.CurrentUserContext, this.SelectedUser);
 			dialog.ShowDialog(this);
