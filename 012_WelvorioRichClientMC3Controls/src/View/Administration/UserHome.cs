@@ -345,6 +345,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             Fill(this._Contact);
             ChangePasswordDialog dialog = new ChangePasswordDialog(this.CurrentUserContext, this._Contact);
 			dialog.ShowDialog(this);
+			dialog.Dispose();
 		}
 
 		//###########################
@@ -362,6 +363,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				}
                 MfaSetupDialog dialog = new MfaSetupDialog(this.CurrentUserContext, this._Contact);
 				dialog.ShowDialog(this);
+				dialog.Dispose();
 			}
 			else
 			{
@@ -371,6 +373,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				}
                 var form = new MfaConfigure(this.CurrentUserContext, this._Contact);
 				form.ShowDialog(this);
+				form.Dispose();
 			}
 			// Status is re-read because either dialog may have changed the MFA setup.
 			this.BindMFAStatus();
@@ -385,6 +388,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 			var popup = this.GetBFCompany(this.CurrentUserContext).GetCurrentUser(false);
 			MfaDialog dialog = new MfaDialog(this.CurrentUserContext, popup, false);
 			this._DialogResult = dialog.ShowDialog(this); 
+			dialog.Dispose();
 			return this._DialogResult;
 		}
     }
