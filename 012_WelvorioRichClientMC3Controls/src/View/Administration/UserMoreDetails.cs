@@ -299,14 +299,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     btnCommission.Enabled = false;
 				}
 
-				// An empty or null URL leaves ImageLocation as it was, so a photo from an earlier
-				// bind can stay on screen.
+				// An empty or null URL clears the photo, so one from an earlier bind is not shown.
 				if (!string.IsNullOrEmpty(_Contact.PhotoUrl))
 				{
 					pictureBoxPhoto.ImageLocation = _Contact.PhotoUrl;
 				}
 				else
 				{
+					pictureBoxPhoto.ImageLocation = null;
+					pictureBoxPhoto.Image = null;
 					pictureBoxPhoto.BackgroundImage = null;
 				}
 				
