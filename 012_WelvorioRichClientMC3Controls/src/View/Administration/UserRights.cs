@@ -114,6 +114,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     tree.CheckedObjectIds = contact.SecurityRightIds;
                 }
             }
+            gsd.Dispose();
         }
 
         private void ckbAll_ValueChanged(object sender, EventArgs e)
