@@ -350,6 +350,37 @@ namespace Dealership.Tests
             Assert.Equal("", bfCompany.SelectContact(user.Id).JobTitle);
         }
 
+        // The user wizard's roles step, opened on a user who is in every group and then on one in a chosen
+        // group (Edit on the list, then Edit on another), keeps the second user's group for its Next.
+        [Fact]
+        public void UserWizardRolesStepKeepsTheGroupOfTheNextUserOpened()
+        {
+            ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+            BFCompany bfCompany = new BFCompany(context);
+            BFEnvironment environment = new BFEnvironment(context);
+            DOLookupExternal group = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.ContactGroups);
+            group.Name = "h7 group " + Guid.NewGuid().ToString("N");
+            group.Active = true;
+            environment.SaveLookupExternal(null, group);
+            TestState.InvalidateCaches();
+            DOContact everyGroup = bfCompany.CreateContact(ContactType.User);
+            everyGroup.SalesStatusIncludeGroups = true;
+            DOContact oneGroup = bfCompany.CreateContact(ContactType.User);
+            oneGroup.ContactGroupIds = new[] { group.Id };
+            var wizardContext = new WizardContextUser(context, VehicleClass.None);
+
+            using (var roles = new WizardStepUserRoles(context, wizardContext))
+            {
+                wizardContext.CurrentEntity = everyGroup;
+                roles.WizardOpened(AppWizardButton.Next);
+                wizardContext.CurrentEntity = oneGroup;
+                roles.WizardOpened(AppWizardButton.Next);
+                roles.Next();
+            }
+
+            Assert.Equal(new[] { group.Id }, oneGroup.ContactGroupIds);
+        }
+
         // Add User (Home's add user → WizardUser): a new user saved with no name and no user name is
         // refused on the rights step's Save with the contact check's messages, and is not stored.
         [Fact]

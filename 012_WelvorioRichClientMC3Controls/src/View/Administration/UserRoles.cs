@@ -189,10 +189,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 
                 this.mileGroup.SelectedGuids = contactBase.ContactGroupIds;
 
-                // This is set last. Its ValueChanged handler selects or clears every group, so
-                // when the flag is true the checked groups saved on the contact are replaced by
-                // all of them.
+                // This is set after the selection. Its ValueChanged handler selects or clears every
+                // group, so when the flag is true the checked groups saved on the contact are
+                // replaced by all of them; when false the saved groups are applied again.
                 this.cbxShowAll.Value = contactBase.SalesStatusIncludeGroups;
+
+                if (!contactBase.SalesStatusIncludeGroups)
+                    this.mileGroup.SelectedGuids = contactBase.ContactGroupIds;
             }
         }
 
@@ -259,10 +262,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                 this.ContactBase.ContactExtUser = bfCompany.CreateContactExtUser(this.ContactBase);
             }
 
-            ContactExtensionNotificationPreferencesForm contactExtensionNotificationPreferencesForm =
-                new ContactExtensionNotificationPreferencesForm(CurrentUserContext, ContactBase.ContactExtUser);
-
-            contactExtensionNotificationPreferencesForm.ShowDialog(this);
+            using (ContactExtensionNotificationPreferencesForm contactExtensionNotificationPreferencesForm =
+                new ContactExtensionNotificationPreferencesForm(CurrentUserContext, ContactBase.ContactExtUser))
+            {
+                contactExtensionNotificationPreferencesForm.ShowDialog(this);
+            }
         }
     }
 }
