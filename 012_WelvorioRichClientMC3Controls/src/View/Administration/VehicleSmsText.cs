@@ -166,6 +166,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     this.mileText.SelectionLength = 0;
                 }
             }
+
+            searchDialog.Dispose();
         }
     }
 }
