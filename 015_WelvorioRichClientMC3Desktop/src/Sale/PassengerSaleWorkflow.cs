@@ -392,7 +392,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         }
                         // A non-blank general message after Register or Refer counts as failure,
                         // so the caller leaves the workflow status unchanged.
-                        if (!string.IsNullOrWhiteSpace(dtiProductQuote.GeneralMessage))
+                        if (!string.IsNullOrWhiteSpace(dtiProductQuote?.GeneralMessage))
                         {
                             this.ShowMessage(Strings.RegisterSaleProducts_Failed_Title, dtiProductQuote.GeneralMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return true;

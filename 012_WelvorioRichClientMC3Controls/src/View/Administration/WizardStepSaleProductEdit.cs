@@ -170,7 +170,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                         }
                         // A general message closes the form without setting DialogResult, unlike
                         // the null-quote path below, which reports OK.
-                        if (!String.IsNullOrWhiteSpace(productquote.GeneralMessage))
+                        if (!String.IsNullOrWhiteSpace(productquote?.GeneralMessage))
                         {
                             ShowMessage(Provider.LayoutManager.Caption_WarrantyRules, productquote.GeneralMessage, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             FindForm().Close();

@@ -223,7 +223,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SaleProduct
 
                             // A general message closes the form after it is shown, without setting
                             // a DialogResult here.
-                            if (!String.IsNullOrWhiteSpace(productQuoter.GeneralMessage))
+                            if (!String.IsNullOrWhiteSpace(productQuoter?.GeneralMessage))
                             {
                                 ShowMessage( Captions.WrapUpPASTitle,
                                              productQuoter.GeneralMessage,
