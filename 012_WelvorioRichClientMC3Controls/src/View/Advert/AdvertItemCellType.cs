@@ -343,6 +343,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Advert
                             // The thumbnail is two pixels smaller each way than the picture box so
                             // it fits inside its padding; a 224 by 109 box gives 222 by 107.
                             Size thumbnailSize = new Size(m_imageBox.Width - 2, m_imageBox.Height - 2);
+                            Image oldImage = m_imageBox.Image;
 
                             if (bindingObject.Vehicle.VehiclePrimaryImage != null)
                             {
@@ -351,6 +352,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Advert
                             else
                             {
                                 m_imageBox.Image = imageHelper.CreateThumbnail(ClientImages.No_Picture_Generic, thumbnailSize);
+                            }
+
+                            if (oldImage != null && oldImage != m_imageBox.Image)
+                            {
+                                oldImage.Dispose();
                             }
 
                             m_captionStockNo.Caption = bindingObject.Vehicle.StockNo.ToString();
@@ -389,7 +395,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Advert
 
         private void btnSearchVehicle_Click(object sender, EventArgs e)
         {
-            VehicleSearchDialog vehicleSearch = new VehicleSearchDialog(CurrentUserContext);
+            using (VehicleSearchDialog vehicleSearch = new VehicleSearchDialog(CurrentUserContext))
+            {
             vehicleSearch.SearchQuery = m_textStockNo.Value;
 
             // Only the first selected vehicle is used when several are picked.
@@ -397,6 +404,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Advert
             {
                 DOVehicle vehicle = GetBFVehicle(CurrentUserContext).SelectVehicle(vehicleSearch.SelectedVehicleIds[0], false);
                 this.UpdateVehicleData(vehicle);
+            }
             }
         }
 
