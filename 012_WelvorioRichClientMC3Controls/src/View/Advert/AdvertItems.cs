@@ -136,7 +136,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Advert
 
                     // Old cells are dropped on every bind; the new cells all get fresh
                     // CommandInvoked handlers.
+                    Control[] oldCells = new Control[this.panelContainer.Controls.Count];
+                    this.panelContainer.Controls.CopyTo(oldCells, 0);
                     this.panelContainer.Controls.Clear();
+                    foreach (Control oldCell in oldCells)
+                        oldCell.Dispose();
 
                     BFVehicle bfVehicle = GetBFVehicle(CurrentUserContext);
                     // Vehicles of all items are loaded with their primary image in one call before
