@@ -783,6 +783,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         stream.Position = 0L;
                         stream.Read(bytes2, 0, (int)stream.Length);
                         attachment.Attachment = bytes2;
+                        thumbnail.Dispose();
 
                         Bitmap medium = this.ImageHelper.CreateThumbnail(bytes, new System.Drawing.Size(this.ConfigImage.DefFullWidth, this.ConfigImage.DefFullHeight));
                         if (rotateFlipType != RotateFlipType.RotateNoneFlipNone)
@@ -795,6 +796,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         stream2.Position = 0L;
                         stream2.Read(bytes3, 0, (int)stream2.Length);
                         attachment.FullAttachment.Attachment = bytes3;
+                        medium.Dispose();
 
                         FileInfo file = new FileInfo(fileIn);
                         // The stored name keeps the original base name but takes the configured
@@ -898,6 +900,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                     // viewer that is already open.
                     dialog.AttachmentCommandInvoked += this.AttachmentCommandInvoked;
                     dialog.ShowDialog(this);
+                    dialog.Dispose();
                 }
             }
             finally
@@ -1064,7 +1067,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 this.FullSize(this.SelectedValue);
                 return true;
             }
-            else if (msg.WParam.ToInt32() == (int)System.Windows.Forms.Keys.Delete)
+            else if (msg.WParam.ToInt32() == (int)System.Windows.Forms.Keys.Delete && this.buttonDelete.Enabled)
             {
                 this.Delete(this.SelectedValues);
                 return true;
@@ -1272,7 +1275,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         }
                     }
                 }
-                else if(sourceFiles != null)
+                else if(sourceFiles != null && this.GetDisabled() == false && this.buttonView.Enabled)
                 {
                     this.ImportFiles(sourceFiles);
                 }
