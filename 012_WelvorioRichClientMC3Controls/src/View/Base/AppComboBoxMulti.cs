@@ -716,7 +716,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 						var wasFound = false;
 						for (var j = 0; j < _checkList.Items.Count && !wasFound; j++)
 						{
-							var doLookup = (DOLookupInternal) _checkList.Items[j];
+							var doLookup = _checkList.Items[j] as DOLookupInternal;
 							if (doLookup != null)
 							{
 								if (doLookup.Member.Equals(i))
@@ -1091,7 +1091,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 				// key. For example, text "abc" with selection start 1 and length 1, typing 'x',
 				// gives "axc".
 				if (_checkList.SelectionLength == 0)
-				    textToComplete = _checkList.Text + e.KeyChar;
+				    textToComplete = _checkList.Text.Insert(_checkList.SelectionStart, e.KeyChar.ToString());
 				else
 				{
 				    textToComplete = String.Empty;
