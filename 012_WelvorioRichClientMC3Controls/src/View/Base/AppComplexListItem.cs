@@ -36,11 +36,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public int OuterBorderWidth { get { return outerBorderWidth; } set { outerBorderWidth = value; if (this.DesignMode) this.Invalidate();} }
 
         /// The border color used to paint the control.
-        [Category("Appearance"), DefaultValue(typeof (Color), "Window"), Description("The border color used to paint the control.")]
+        [Category("Appearance"), DefaultValue(typeof (Color), "WindowFrame"), Description("The border color used to paint the control.")]
         public Color InnerBorderColor { get { return innerBorderColor; } set { innerBorderColor = value; if (this.DesignMode) this.Invalidate();} }
 
         /// The width of the border used to paint the control.
-        [Category("Appearance"), DefaultValue(typeof (int), "0"), Description("The width of the border used to paint the control.")]
+        [Category("Appearance"), DefaultValue(typeof (int), "1"), Description("The width of the border used to paint the control.")]
         public int InnerBorderWidth { get { return innerBorderWidth; } set { innerBorderWidth = value; if (this.DesignMode) this.Invalidate();} }
 
         /// The image to be displayed as an icon
@@ -178,6 +178,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             {
                 int borderX = 0;
                 int borderY = 0;
+                int drawWidth = iconImage.Width;
+                int drawHeight = iconImage.Height;
 
                 // A smaller image is centred in the slot. A 24x24 image in a 32x32 slot is offset
                 // by 4 and 4.
@@ -188,10 +190,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 }
                 else
                 {
-                    // The larger ratio decides which slot dimension is replaced. For a 64x48 image
-                    // in 32x32, scaleX 2 beats scaleY 1.5, so ImageHeight becomes round(48/2) = 24
-                    // and borderY is 4. The new value stays for later paints. DrawImage below
-                    // still uses the image's own width and height.
+                    // The larger ratio decides which slot dimension is scaled. For a 64x48 image
+                    // in 32x32, scaleX 2 beats scaleY 1.5, so the drawn height is round(48/2) = 24
+                    // and borderY is 4. The slot itself keeps its configured size.
                     float scaleX = (float)iconImage.Width / (float)imageWidth;
                     float scaleY = (float)iconImage.Height / (float)imageHeight;
 
@@ -200,17 +201,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                         // ToEven rounds a half to the even integer, so 22.5 gives 22.
                         int newImageHeight = (int)Math.Round(iconImage.Height/scaleX, MidpointRounding.ToEven);
                         borderY = (imageHeight - newImageHeight)/2;
-                        ImageHeight = newImageHeight;
+                        drawWidth = imageWidth;
+                        drawHeight = newImageHeight;
                     }
                     else
                     {
                         int newImageWidth = (int)Math.Round(iconImage.Width/scaleY, MidpointRounding.ToEven);
                         borderX = (imageWidth - newImageWidth)/2;
-                        ImageWidth = newImageWidth;
+                        drawWidth = newImageWidth;
+                        drawHeight = imageHeight;
                     }
                 }
 
-                pevent.Graphics.DrawImage(iconImage, new Rectangle (l + borderX, t + borderY, iconImage.Width, iconImage.Height));
+                pevent.Graphics.DrawImage(iconImage, new Rectangle (l + borderX, t + borderY, drawWidth, drawHeight));
                 // Text starts after the whole slot width plus padding, whatever the drawn image
                 // size. With no icon, text starts at 4 plus the left PaintPadding.
                 l += imageWidth + padding;
@@ -229,6 +232,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 WriteText (pevent.Graphics, title, titleFont, textBrush, new Rectangle(l, t, this.Width - l - padding - this.PaintPadding.Right, (int)textSize.Height));
 
                 textBrush.Dispose();
+                titleFont.Dispose();
 
                 // A non-null title, even an empty one, moves the description down by its measured
                 // height plus padding.
@@ -280,7 +284,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
                     // The last word is drawn here, because no later pass through the loop would
                     // draw it.
-                    if (i >= text.Length && y + font.Height <= r.Y+r.Height)
+                    if (i >= text.Length - 1 && y + font.Height <= r.Y+r.Height)
                     {
                         // write it, we are at the end of the string
                         g.DrawString (line, font, brush, r.X, y);
@@ -301,7 +305,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                     line = nibble;
                     i += nibble.Length;
 
-                    if (i >= text.Length && y + font.Height <= r.Y+r.Height)
+                    if (i >= text.Length - 1 && y + font.Height <= r.Y+r.Height)
                     {
                         // write it, we are at the end of the string
                         g.DrawString (line, font, brush, r.X, y);
