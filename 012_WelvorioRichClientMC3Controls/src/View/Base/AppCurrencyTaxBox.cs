@@ -451,8 +451,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         private void OnCurrencyDetailClicked(object sender, EventArgs e)
         {
-            CurrencyTaxDialog detail = new CurrencyTaxDialog(this.CurrentUserContext, this);
-            detail.ShowDialog(this);
+            using (CurrencyTaxDialog detail = new CurrencyTaxDialog(this.CurrentUserContext, this))
+            {
+                detail.ShowDialog(this);
+            }
         }
 
         /// <summary>Fires an update to the value being displayed.</summary>
