@@ -493,20 +493,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                                 this.IsFormatCached = true;
                             }
 
-                            // The unchecked text is shown as a custom format string; an empty
-                            // UncheckedText gives an empty custom format.
-                            this.CustomFormat = (string.IsNullOrEmpty(this.UncheckedText)) ? string.Empty : this.UncheckedText;
+                            // The unchecked text is shown as a quoted literal in the custom format;
+                            // an empty UncheckedText gives an empty custom format.
+                            this.CustomFormat = (string.IsNullOrEmpty(this.UncheckedText)) ? string.Empty : "'" + this.UncheckedText.Replace("'", "''") + "'";
                             this.Format = DateTimePickerFormat.Custom;
                         }
                         else
                         {
                             this.pickerValue.Checked = true;
-                            // The cached flag is never cleared, so the saved format is restored on
-                            // each later checked update.
+                            // The saved format is restored once and the cached flag cleared, so a
+                            // later change of Format is kept.
                             if (this.IsFormatCached == true)
                             {
                                 this.CustomFormat = this.CachedCustomFormat;
                                 this.Format = this.CachedFormat;
+                                this.IsFormatCached = false;
                             }
                         }
                     }
@@ -563,15 +564,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         public void InitialiseOriginalValue()
         {
             // Both bounds are exclusive, so a value equal to either default date is stored as the
-            // minimum date; with IsDefaultMaximumDate set, that baseline differs from the
-            // unchecked value and ValueHasChanged returns true right after setting it.
+            // current default date, matching the unchecked value.
             if (this.Value > GeneralConstants.MinimumDate && this.Value < GeneralConstants.MaximumDate)
             {
                 this.OriginalValue = this.Value;
             }
             else
             {
-                this.OriginalValue = GeneralConstants.MinimumDate;
+                this.OriginalValue = this.GetDefaultDate();
             }
         }
 
