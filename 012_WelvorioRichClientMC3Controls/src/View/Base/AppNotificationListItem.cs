@@ -58,8 +58,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Base {
 			base.OnPaintBackground(pevent);
 			pevent.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			// fill
-			pevent.Graphics.FillRectangle(new SolidBrush(NotificationBackColor),
-				new Rectangle(0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height));
+			using (SolidBrush fillBrush = new SolidBrush(NotificationBackColor)) {
+				pevent.Graphics.FillRectangle(fillBrush,
+					new Rectangle(0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height));
+			}
 
 			// m is the outer margin. Content starts 4px lower than m, and blocks are separated by
 			// dist = 6.
@@ -91,9 +93,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base {
 					{
 						int napkin = (int)Math.Round((double)(IconImage.Height / numby), 0);
 						iimY = (this.ImageHeight - napkin)/2;
-						// This overwrites ImageHeight with the scaled height, so later paints and
-						// the posX shift below use the new value.
-						this.ImageHeight = napkin;
+						// ImageHeight keeps its configured value; only the drawn height is scaled.
 						drawWidth = this.ImageWidth;
 						drawHeight = napkin;
 					}
@@ -101,9 +101,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base {
 					{
 						int napkin = (int)Math.Round((double)(IconImage.Width / numbx), 0);
 						iimX = (this.ImageWidth - napkin)/2;
-						// This overwrites ImageWidth with the scaled width, for the same reason as
-						// the height branch.
-						this.ImageWidth = napkin;
+						// ImageWidth keeps its configured value; only the drawn width is scaled.
 						drawWidth = napkin;
 						drawHeight = this.ImageHeight;
 					}
@@ -121,6 +119,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base {
 				// title's first wrapped line gets drawn.
 				DrawStringToFit(pevent.Graphics, this.Title, fontTitle, titleBr, new Rectangle(posX, posY, Width - posX - m, (int)sizTitle.Height));
 				titleBr.Dispose();
+				fontTitle.Dispose();
 				posY+=((int)sizTitle.Height) + dist;
 			}
 
@@ -155,6 +154,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base {
 				SizeF sizSig = pevent.Graphics.MeasureString(this.Signature, fontSignature);
 				DrawStringToFit(pevent.Graphics, this.Signature, fontSignature, signBrush, new Rectangle(posX, posY, this.Width - posX - m, (int)sizSig.Height));
 				signBrush.Dispose();
+				fontSignature.Dispose();
 				posY+= (int)sizSig.Height + dist;
 			}
 
@@ -164,13 +164,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Base {
 				int constrainedWid = this.Width - posX - posX;
 				Image img = this.PosterImage;
 				Image bmpNew = null;
-				if(img.Width > constrainedWid) 
+				if(img.Width > constrainedWid && constrainedWid > 0) 
 				{
 					int widy = constrainedWid;
 					// Example: with Width 300 and posX 48, the available width is 204. A 408x100
 					// image gives ratioX = 2 and is resized to 204x50.
 					float ratioX = (float)img.Width / (float) widy;
-					int yel = (int) Math.Round((double)(img.Height / ratioX), 0);
+					int yel = Math.Max(1, (int) Math.Round((double)(img.Height / ratioX), 0));
 
 					bmpNew = new Bitmap(widy, yel);
 					using (Graphics gLarge = Graphics.FromImage(bmpNew)) {
@@ -186,6 +186,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base {
 				// Images that are already narrow enough are drawn at their native size.
 				pevent.Graphics.DrawImage(img, new Rectangle(posX, posY, img.Width, img.Height));
 				posY+= (img.Height + m);
+				if(bmpNew != null)
+					bmpNew.Dispose();
 			}
 			// reserve a bit of space for action buttons
 			if(this.HasActions) {
