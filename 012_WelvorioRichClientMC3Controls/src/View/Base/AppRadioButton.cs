@@ -107,9 +107,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         {
             // Acts only when this button becomes checked. A cleared sibling raises its own
             // CheckedChanged with Value false, so the clearing stops there.
-            if(Value)
+            if(Value && this.Parent != null)
             {
-                // Requires a non-null Parent. Only AppRadioButtons that are direct children of the
+                // Does nothing without a Parent. Only AppRadioButtons that are direct children of the
                 // same parent are cleared.
                 foreach(Control c in this.Parent.Controls)
                 {
