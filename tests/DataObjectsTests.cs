@@ -55,5 +55,63 @@ namespace Dealership.Tests
             Assert.Empty(readDays);
             Assert.Empty(readTimes);
         }
+
+        // The open accounting period saved in the settings reads back with its afternoon time, and
+        // a value saved before at midnight (hour 12 of the 12-hour clock) still reads as midnight.
+        [Fact]
+        public void SystemSettingDateTimeReadsBackAfternoonAndEarlierMidnight()
+        {
+            var setting = new DOLookupExternal();
+            DateTime afternoon = new DateTime(2026, 4, 1, 15, 30, 0);
+            setting.SetSystemSettingValue(afternoon.ToString(DOLookupExternal.SYSTEM_SETTING_DATETIME_FORMAT, System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(afternoon, setting.GetSystemSettingDateTimeValue());
+
+            setting.SetSystemSettingValue("1900-01-01 12:00:00");
+            Assert.Equal(new DateTime(1900, 1, 1), setting.GetSystemSettingDateTimeValue());
+        }
+
+        // A vehicle with no price history has no discount, so its previous price is its price.
+        [Fact]
+        public void VehicleWithoutPriceHistoryHasItsOwnPriceAsPrevious()
+        {
+            var vehicle = new DOVehicle();
+
+            Assert.Equal(vehicle.EffectiveRetailPriceAmount, vehicle.PreviousEffectiveRetailPriceAmount);
+        }
+
+        // The month periods of the insights charts end at the first of the next month, since the
+        // stats are filtered with "EndDate < end": the last day of the month must count.
+        [Fact]
+        public void ReferralMonthPeriodsIncludeTheirLastDay()
+        {
+            var stats = new DOVehicleStatsContainer();
+            DateTime now = new DateTime(2026, 3, 15, 10, 30, 0);
+
+            DateTime lastMonthEnd = stats.GetReferralEndDate(now, AdvertAnalysisPeriod.LastMonth);
+            DateTime thisMonthEnd = stats.GetReferralEndDate(now, AdvertAnalysisPeriod.ThisMonth);
+
+            Assert.Equal(new DateTime(2026, 3, 1), lastMonthEnd);
+            Assert.Equal(new DateTime(2026, 2, 1), stats.GetReferralStartDate(lastMonthEnd, AdvertAnalysisPeriod.LastMonth));
+            Assert.Equal(new DateTime(2026, 4, 1), thisMonthEnd);
+            Assert.Equal(new DateTime(2026, 3, 1), stats.GetReferralStartDate(thisMonthEnd, AdvertAnalysisPeriod.ThisMonth));
+        }
+
+        // The fuel saver service sends its label images as data URLs; they must decode to images.
+        [Fact]
+        public void FuelSaverLabelDataUrlDecodesToAnImage()
+        {
+            var root = new Welvorio.Package.Core.DataObjects.FuelSaver.DOFuelSaverResponseRoot
+            {
+                Labels = new Welvorio.Package.Core.DataObjects.FuelSaver.DOFuelSaverResponseLabels
+                {
+                    Economy = "data:image/png;base64,iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg=="
+                }
+            };
+
+            using (System.Drawing.Image image = root.GetEconomyImage())
+            {
+                Assert.Equal(1, image.Width);
+            }
+        }
     }
 }

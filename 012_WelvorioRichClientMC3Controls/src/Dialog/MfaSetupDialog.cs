@@ -355,7 +355,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 					// throws.
 					while (!setupCompleted)
 					{
-						MfaDialog mfaDialog = new MfaDialog(CreateSecureAccessCode: false, deviceId, dOContactBase.ContactId, customField, reset);
+						using MfaDialog mfaDialog = new MfaDialog(CreateSecureAccessCode: false, deviceId, dOContactBase.ContactId, customField, reset);
 						System.Windows.Forms.DialogResult dialogResult = mfaDialog.ShowDialog(this);
 						switch (dialogResult)
 						{
@@ -440,8 +440,10 @@ namespace Welvorio.RichClient.MC3Controls.Dialog
 			// null or malformed.
 			using (System.IO.MemoryStream stream = new System.IO.MemoryStream(Convert.FromBase64String(qrCodeSetupImageUrl.Replace(baa.bij.fI(), baa.bij.Bb()))))
 			{
-				System.Drawing.Image image = System.Drawing.Image.FromStream(stream);
-				qrCodePictureBox.Image = image;
+				using (System.Drawing.Image image = System.Drawing.Image.FromStream(stream))
+				{
+					qrCodePictureBox.Image = new System.Drawing.Bitmap(image);
+				}
 				qrCodePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			}
 			mfaCodeTextBox.Focus();
