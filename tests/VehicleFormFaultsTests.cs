@@ -45,7 +45,7 @@ namespace Dealership.Tests
 		internal static DOVehicle StockVehicle(ApplicationUserContext userContext)
 		{
 			var bfEnvironment = new BFEnvironment(userContext);
-			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 2800000 + new Random().Next(100000), RegNo = "TST" + new Random().Next(1000), RetailPriceAmount = 15000m, Active = true };
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, CompanyId = userContext.OwnerCompanyId, StockNo = 2800000 + new Random().Next(100000), RegNo = "TST" + new Random().Next(1000000).ToString("D6"), RetailPriceAmount = 15000m, Active = true };
 			vehicle.VehicleStatusId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.OnYard).LookupInternalId;
 			vehicle.PurchaseTypeId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehiclePurchaseType, (int)VehiclePurchaseType.Trade).LookupInternalId;
 			new BFVehicle(userContext).SaveVehicle(null, vehicle);
