@@ -79,9 +79,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             this.InitializeComponent();
             // Runs after InitializeComponent because it resizes panels created there. Each value
             // is multiplied by 0.39370078 and the screen DPI, so at 96 DPI the sheet is 793 by
-            // 11225 pixels with 96-pixel side padding and 48-pixel top and bottom padding.
+            // 1122 pixels with 96-pixel side padding and 48-pixel top and bottom padding.
             this.SetSize(Convert.ToDecimal(21.0),
-                Convert.ToDecimal(297.0),
+                Convert.ToDecimal(29.7),
                 Convert.ToDecimal(2.54),
                 Convert.ToDecimal(1.27));
         }
@@ -199,6 +199,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             Size size = new Size((Int32)(paperSize.Width * metersToInchConstant * gfx.DpiX), (Int32)(paperSize.Height * metersToInchConstant * gfx.DpiY));
             Int32 left = (Int32)(marginLeft * metersToInchConstant * gfx.DpiX);
             Int32 top = (Int32)(marginTop * metersToInchConstant * gfx.DpiY);
+            gfx.Dispose();
             this.richTextBoxPanel.Size = size;
             this.richTextBoxPanel.Padding = new System.Windows.Forms.Padding(left, top, left, top);
             this.SetPosition();
@@ -503,14 +504,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         }
 
         /// <summary>
-        /// Runs on every keystroke in the size box. Text that does not convert to a number ends up
-        /// in the message box.
+        /// Runs on every keystroke in the size box. Non-empty text that does not convert to a
+        /// number ends up in the message box.
         /// </summary>
         private void fontSizeComboBox_TextChanged(System.Object sender, System.EventArgs e)
         {
             try
             {
-                if (richTextBox.SelectionFont != null)
+                if (richTextBox.SelectionFont != null && fontSizeComboBox.Text.Length > 0)
                 {
                     System.Drawing.Font currentFont = richTextBox.SelectionFont;
                     float fontSize = System.Convert.ToSingle(fontSizeComboBox.Text);
@@ -588,8 +589,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 {
                     try
                     {
-                        Clipboard.SetDataObject(Image.FromFile(dialog.FileName));
-                        this.PasteFromClipboard();
+                        using (Image image = Image.FromFile(dialog.FileName))
+                        {
+                            Clipboard.SetDataObject(image, true);
+                            this.PasteFromClipboard();
+                        }
                     }
                     catch
                     {
@@ -617,8 +621,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
         private void deleteContextMenuStrip_Click(Object sender, EventArgs e)
         {
-            // Clear empties the whole control, not only the selection.
-            this.richTextBox.Clear();
+            // Removes only the selected text.
+            this.richTextBox.SelectedText = String.Empty;
         }
 
         private void selectAllContextMenuStrip_Click(Object sender, EventArgs e)
