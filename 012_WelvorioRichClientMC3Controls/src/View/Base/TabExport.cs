@@ -37,8 +37,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 // The tab is hidden while its items are rebuilt, and the finally block shows it
                 // again even if loading the specs throws.
                 this.tabMain.Visible = false;
+                DisposeControls(this.pnlContent.Controls);
                 this.pnlContent.Controls.Clear();
+                DisposeControls(this.tbExportTypes.Controls);
                 this.tbExportTypes.Controls.Clear();
+                DisposeControls(this.pnlExportHeaderItemHolder.Controls);
                 this.pnlExportHeaderItemHolder.Controls.Clear();
 
                 // Only exports the user holds a security right for are listed; the full set from
@@ -68,6 +71,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 // With no permitted exports there is nothing to queue, so the "create new" item is
                 // disabled.
                 if (collection.Count == 0) { this.pnlExportHeaderItemHolder.Enabled = false; }
+                else { this.pnlExportHeaderItemHolder.Enabled = true; }
             }
             finally
             {
@@ -172,6 +176,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 if (headItem != null && headItem.ExportSpec != null)
                 {
                     Export.ExportParamStandard exportParams = GetExportParams();
+                    if (exportParams == null) { return; }
                     exportParams.Fill(exportParams.CurrentExportSpec);
 
                     AppFormBase fBase = this.FindForm() as AppFormBase;
@@ -260,6 +265,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 if (headItem != null && headItem.ExportSpec != null)
                 {
                     Export.ExportParamStandard exportParams = GetExportParams();
+                    if (exportParams == null) { return; }
                     exportParams.Fill(exportParams.CurrentExportSpec);
 
                     BFInterface bfInterface = GetBFInterface(this.CurrentUserContext);
@@ -328,6 +334,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             return results;
         }
 
+        private static void DisposeControls(Control.ControlCollection controls)
+        {
+            for (int i = controls.Count - 1; i >= 0; i--)
+            {
+                controls[i].Dispose();
+            }
+        }
+
         private Export.ExportParamStandard GetExportParams()
         {
             foreach (Control control in this.pnlContent.Controls)
@@ -380,6 +394,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // one do not both get drawn.
             this.pnlContent.Visible = false;
 
+            DisposeControls(this.pnlContent.Controls);
             this.pnlContent.Controls.Clear();
             this.pnlContent.Controls.Add(ep);
             ep.Dock = DockStyle.Fill;
