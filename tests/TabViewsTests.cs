@@ -118,6 +118,30 @@ namespace Dealership.Tests
 			Assert.True(listed.IsReadBy(userContext.OwnerId));
 		}
 
+		// Home's inbox bound again with a listed notification changed (its title): its item shows the new title
+		// (the tab took the changed list but kept the item, which showed the old one).
+		[Fact]
+		public void HomeTabShowsAChangedNotificationsNewTitle()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("Inbox");
+			var workflow = new BFWorkflow(userContext);
+			string title = "Inbox " + Guid.NewGuid().ToString("N");
+			workflow.SaveNotification(title, "Seed Motors", string.Empty, "Service due", null, NotificationContentType.Html, "<p>Book it in</p>", NotificationGroup.Opportunity, new[] { userContext.OwnerId }, Guid.Empty, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(7), new DONotification.Action[0], 0, string.Empty, false);
+
+			using (var form = new Form())
+			using (var tab = new TabHome())
+			{
+				form.Controls.Add(tab);
+				tab.Initialize(userContext);
+				tab.Bind(workflow.SearchNotifications(), null);
+				DOBaseCollection changed = workflow.SearchNotifications();
+				changed.Cast<DONotification>().Single(item => item.Name == title).Name = title + " renamed";
+				tab.Bind(changed, null);
+				string[] shown = AllControls(Field<Panel>(tab, "rightPanel")).OfType<AppNotificationListItem>().Select(item => item.Title).ToArray();
+				Assert.Contains(title + " renamed", shown);
+			}
+		}
+
 		// A notification stored with the first commit's EmbeddedHTML (as the server's licence expiry job writes it)
 		// opens from Home's inbox in the notification viewer and is marked read (Home compared only the added Html).
 		[Fact]

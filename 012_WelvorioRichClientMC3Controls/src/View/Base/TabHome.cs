@@ -117,14 +117,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
           DateTime currentServerTime = GetBFEnvironment(CurrentUserContext).GetCurrentDateTime();
 
-          foreach (Control ctrl in this.rightPanel.Controls)
+          // The panel is walked on the UI thread, because this tick runs on a thread-pool thread.
+          this.Invoke(new MethodInvoker(delegate
           {
-            NotificationHeaderItem item = ctrl as NotificationHeaderItem;
-            if (item != null)
+            foreach (Control ctrl in this.rightPanel.Controls)
             {
-              item.RefreshNotificationTime(currentServerTime);
+              NotificationHeaderItem item = ctrl as NotificationHeaderItem;
+              if (item != null)
+              {
+                item.RefreshNotificationTime(currentServerTime);
+              }
             }
-          }
+          }));
         }
         catch (Exception) //don't show any exceptions from this tick process
         {
@@ -177,6 +181,22 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
           if (notifications.Get(oldNotification.Id).IsDifferent((DONotification)oldNotification) == true)
           {
             differentOnesCount++;
+            DONotification newNotification = (DONotification)notifications.Get(oldNotification.Id);
+            // A header item takes its texts only on its first bind, so a new item takes the old
+            // one's place.
+            foreach (Control control in rightPanel.Controls)
+            {
+              NotificationHeaderItem notificationHeaderItem = control as NotificationHeaderItem;
+              if (notificationHeaderItem != null
+                && notificationHeaderItem.CurrentNotification.NotificationId == newNotification.NotificationId)
+              {
+                int position = rightPanel.Controls.GetChildIndex(notificationHeaderItem);
+                DeleteNotificationHeaderItem(newNotification);
+                AddNotificationHeaderItem(newNotification);
+                rightPanel.Controls.SetChildIndex(rightPanel.Controls[rightPanel.Controls.Count - 1], position);
+                break;
+              }
+            }
           }          
         }
       }
@@ -322,6 +342,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         if (notificationHeaderItem != null && notificationHeaderItem.CurrentNotification.NotificationId == notification.NotificationId)
         {
           this.rightPanel.Controls.Remove(notificationHeaderItem);
+          notificationHeaderItem.CommandInvoked -= HandleCommandInvoked;
+          notificationHeaderItem.SizeChanged -= new EventHandler(OnHeaderSizeChanged);
+          notificationHeaderItem.Dispose();
         }
       }
     }
@@ -365,10 +388,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
     /// <param name="disposing">true to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
     protected override void Dispose(bool disposing)
     {
-      // Only designer components are disposed here. The schedule timer field is not part of that
-      // container.
+      // Designer components are disposed here. The schedule timer field is not part of that
+      // container, so it is disposed on its own.
       if (disposing && components != null)
         components.Dispose();
+      if (disposing && this.BFRefreshTimer != null)
+      {
+        Timer timer = this.BFRefreshTimer;
+        this.BFRefreshTimer = null;
+        timer.Dispose();
+      }
       base.Dispose(disposing);
     }
 
