@@ -285,11 +285,11 @@ public class TabSales
         if (usf != null)
         {
             // The saved value goes through TryParse, so text that cannot be parsed counts as false
-            // and the search is cleared. The search is kept only when the value parses as true.
+            // and the search is kept. The search is cleared only when the value parses as true.
             // Without a saved variable nothing is cleared.
             bool.TryParse(usf.Variable, out bool reset);
 
-            if (!reset)
+            if (reset)
             {
                 ClearSearch();
             }
