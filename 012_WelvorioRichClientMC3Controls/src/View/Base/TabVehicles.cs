@@ -653,7 +653,8 @@ namespace  Welvorio.RichClient.MC3Controls.View.Base
                     // Hides the on behalf menu and the item directly after it.
                     int index = menu.Items.IndexOf(show2);
                     menu.Items[index].Visible = false;
-                    menu.Items[index + 1].Visible = false;
+                    if (menu.Items.Count > index + 1)
+                        menu.Items[index + 1].Visible = false;
                 }
             }
             // Runs last so it sees every visibility and enabled change made above.
