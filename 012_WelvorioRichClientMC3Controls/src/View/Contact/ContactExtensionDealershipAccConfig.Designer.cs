@@ -95,7 +95,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             this.UseOAuth20CommandButton.Name = "UseOAuth20CommandButton";
             this.UseOAuth20CommandButton.Size = new System.Drawing.Size(200, 22);
             this.UseOAuth20CommandButton.TabIndex = 2;
-            this.UseOAuth20CommandButton.Click += new global::System.EventHandler(this.btnUpdateAuthorization_Click);
+            this.UseOAuth20CommandButton.Click += new global::System.EventHandler(this.libtnConnectToXero_Click);
             // 
             // OrganisationsvDropDownList
             // 
@@ -113,7 +113,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             this.btnUpdateAuthorization.Name = "btnUpdateAuthorization";
             this.btnUpdateAuthorization.Size = new System.Drawing.Size(200, 22);
             this.btnUpdateAuthorization.TabIndex = 3;
-            this.btnUpdateAuthorization.Click += new global::System.EventHandler(this.libtnConnectToXero_Click);
+            this.btnUpdateAuthorization.Click += new global::System.EventHandler(this.btnUpdateAuthorization_Click);
             // 
             // UseAuthorizationAppCheckBox
             // 
