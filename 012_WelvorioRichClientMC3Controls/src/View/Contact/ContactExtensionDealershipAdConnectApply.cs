@@ -851,16 +851,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             this.appAdMetaComboBoxGoogPublishVehicleMode.SelectedMember = (int)MyDO.GoogAdvertPublishVehicleMode;
             this.appAdMetaComboBoxGoogAgedStockType.SetItems(collectionAgedStockType);
             this.appAdMetaComboBoxGoogAgedStockType.SelectedMember = (int)MyDO.GoogAdvertAgedStockType;
-            // A budget or CPC of zero or less is never written to the box, which then shows its
-            // BlankValue of 0. This differs from a real amount only when the stored value is
-            // negative.
+            // A budget or CPC of zero or less sets the box to 0, its BlankValue. This differs
+            // from a real amount only when the stored value is negative.
             if (MyDO.GoogMonthBudget > 0)
             {
                 this.appAdMetaDecimalBoxGoogBudget.Value = MyDO.GoogMonthBudget;
             }
+            else
+            {
+                this.appAdMetaDecimalBoxGoogBudget.Value = 0;
+            }
             if (MyDO.GoogCPCAmount > 0)
             {
                 this.appAdMetaDecimalBoxGoogCPC.Value = MyDO.GoogCPCAmount;
+            }
+            else
+            {
+                this.appAdMetaDecimalBoxGoogCPC.Value = 0;
             }
             
             //Binding Facebook settings
@@ -874,9 +881,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             {
                 this.appAdMetaDecimalBoxFBBudget.Value = MyDO.FBMonthBudget;
             }
+            else
+            {
+                this.appAdMetaDecimalBoxFBBudget.Value = 0;
+            }
             if (MyDO.FBCPCAmount > 0)
             {
                 this.appAdMetaDecimalBoxFBCPC.Value = MyDO.FBCPCAmount;
+            }
+            else
+            {
+                this.appAdMetaDecimalBoxFBCPC.Value = 0;
             }
         }
 
