@@ -79,7 +79,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             this.cancelAppButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cancelAppButton.Caption = "Cancel";
-            this.cancelAppButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.cancelAppButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelAppButton.Location = new System.Drawing.Point(550, 3);
             this.cancelAppButton.Name = "cancelAppButton";
             this.cancelAppButton.Size = new System.Drawing.Size(93, 28);
@@ -89,7 +89,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             this.okAppButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.okAppButton.Caption = "Ok";
-            this.okAppButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.okAppButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okAppButton.Location = new System.Drawing.Point(651, 3);
             this.okAppButton.Name = "okAppButton";
             this.okAppButton.Size = new System.Drawing.Size(93, 28);
@@ -137,10 +137,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // 
             // ContactExtensionDealershipAdConnectApply
             // 
-            this.AcceptButton = this.cancelAppButton;
+            this.AcceptButton = this.okAppButton;
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.okAppButton;
+            this.CancelButton = this.cancelAppButton;
             this.ClientSize = new System.Drawing.Size(764, 541);
             this.Controls.Add(this.panelClientArea);
             this.Controls.Add(this.panelControls);
