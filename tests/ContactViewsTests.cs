@@ -29,5 +29,20 @@ namespace Dealership.Tests
                 Assert.Equal(PribeLiaConfigSettings.OverwriteLimitIndication, dealership.PribeLiaConfigSettings);
             }
         }
+
+        // Dealership ad settings: each monthly budget shows beside its Monthly Budget caption (Bind put it in the
+        // Cost Per Click box, and Fill saved that box as the budget the adverts take).
+        [Fact]
+        public void AdConnectConfigShowsEachMonthlyBudgetBesideItsCaption()
+        {
+            using (var view = new ContactExtensionDealershipAdConnectConfig())
+            {
+                view.Initialize(new Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext("key", SqlStandInTests.ConnectionString));
+                view.Bind(new DOContactExtDealership { GoogMonthBudget = 500m, GoogCPCAmount = 2m, FBMonthBudget = 300m, FBCPCAmount = 1m });
+
+                Assert.Equal(500m, TestState.Field<AppDecimalBox>(view, "txbMonthlyBudget").Value);
+                Assert.Equal(300m, TestState.Field<AppDecimalBox>(view, "txbF_BMonthlyBudget").Value);
+            }
+        }
     }
 }

@@ -762,13 +762,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                 // negative stored amount therefore shows as 0 and is saved back as 0.
                 if (CurrentContactExtDealership.GoogMonthBudget > 0)
                 {
-                    txbCostPerClick.Value = CurrentContactExtDealership.GoogMonthBudget;
+                    txbMonthlyBudget.Value = CurrentContactExtDealership.GoogMonthBudget;
                 }
-                // This guard reads GoogCPCAmount and writes txbMonthlyBudget. Fill reverses the
+                // This guard reads GoogCPCAmount and writes txbCostPerClick. Fill reverses the
                 // same pairing, so a value round-trips to the same field.
                 if (CurrentContactExtDealership.GoogCPCAmount > 0)
                 {
-                    txbMonthlyBudget.Value = CurrentContactExtDealership.GoogCPCAmount;
+                    txbCostPerClick.Value = CurrentContactExtDealership.GoogCPCAmount;
                 }
                 if (CurrentContactExtDealership.GoogTotalMonthBudget > 0)
                 {
@@ -798,11 +798,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                 // amounts leave the box at 0.
                 if (CurrentContactExtDealership.FBMonthBudget > 0)
                 {
-                    txbF_BCostPerClick.Value = CurrentContactExtDealership.FBMonthBudget;
+                    txbF_BMonthlyBudget.Value = CurrentContactExtDealership.FBMonthBudget;
                 }
                 if (CurrentContactExtDealership.FBCPCAmount > 0)
                 {
-                    txbF_BMonthlyBudget.Value = CurrentContactExtDealership.FBCPCAmount;
+                    txbF_BCostPerClick.Value = CurrentContactExtDealership.FBCPCAmount;
                 }
                 if (CurrentContactExtDealership.FBTotalMonthBudget > 0)
                 {
@@ -830,16 +830,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                 // When the publish mode is not None, Bind or SetProviderAttributes has already
                 // forced this to Awaiting.
                 CurrentContactExtDealership.GoogUserRequestStatus = (AdvertActionType)mcbUserRequestStatus.SelectedMember;
-                CurrentContactExtDealership.GoogMonthBudget = txbCostPerClick.Value;
-                CurrentContactExtDealership.GoogCPCAmount = txbMonthlyBudget.Value;
+                CurrentContactExtDealership.GoogMonthBudget = txbMonthlyBudget.Value;
+                CurrentContactExtDealership.GoogCPCAmount = txbCostPerClick.Value;
                 CurrentContactExtDealership.GoogTotalMonthBudget = txbTotalMonthBudget.Value;
                 CurrentContactExtDealership.GoogAdvertPublishVehicleMode = (AdvertPublishVehicleMode)mcbAdvertInterestsMode.SelectedMember;
                 CurrentContactExtDealership.GoogAdvertAgedStockType = (AdvertAgedStockType)mcbVehiclestockToPublishState.SelectedMember;
                 // Saved even when the control is disabled, so a forced Awaiting status is
                 // persisted.
                 CurrentContactExtDealership.FBUserRequestStatus = (AdvertActionType)mcbF_BRequestStatus.SelectedMember;
-                CurrentContactExtDealership.FBMonthBudget = txbF_BCostPerClick.Value;
-                CurrentContactExtDealership.FBCPCAmount = txbF_BMonthlyBudget.Value;
+                CurrentContactExtDealership.FBMonthBudget = txbF_BMonthlyBudget.Value;
+                CurrentContactExtDealership.FBCPCAmount = txbF_BCostPerClick.Value;
                 CurrentContactExtDealership.FBTotalMonthBudget = txbF_BTotalMonthBudget.Value;
                 CurrentContactExtDealership.FBAdvertPublishVehicleMode = (AdvertPublishVehicleMode)mcbF_BPublishVehicleMode.SelectedMember;
                 // When the mode is not Mixed, the placeholder inserted at index 0 is selected with
@@ -854,13 +854,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         /// </summary>
         private void mcbAdTargetLocation_Click(object sender, EventArgs e)
         {
-            var selectionDialog = new LocationDialog(CurrentContactExtDealership.AdDemoCsvLocationArray);
-
-            if (selectionDialog.ShowDialog() == DialogResult.OK)
+            using (var selectionDialog = new LocationDialog(CurrentContactExtDealership.AdDemoCsvLocationArray))
             {
-                // The array is replaced directly on the record, before Fill runs.
-                CurrentContactExtDealership.AdDemoCsvLocationArray = selectionDialog.SelectedLocationArray;
-                FillTargetDemographics();
+                if (selectionDialog.ShowDialog() == DialogResult.OK)
+                {
+                    // The array is replaced directly on the record, before Fill runs.
+                    CurrentContactExtDealership.AdDemoCsvLocationArray = selectionDialog.SelectedLocationArray;
+                    FillTargetDemographics();
+                }
             }
         }
 
@@ -870,12 +871,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         /// </summary>
         private void mcbAdvertInterests_Click(object sender, EventArgs e)
         {
-            var selectionDialog = new InterestsDialog(CurrentContactExtDealership.AdDemoCsvInterestsArray);
-
-            if (selectionDialog.ShowDialog() == DialogResult.OK)
+            using (var selectionDialog = new InterestsDialog(CurrentContactExtDealership.AdDemoCsvInterestsArray))
             {
-                CurrentContactExtDealership.AdDemoCsvInterestsArray = selectionDialog.SelectedInterestsArray;
-                OnChildPicker();
+                if (selectionDialog.ShowDialog() == DialogResult.OK)
+                {
+                    CurrentContactExtDealership.AdDemoCsvInterestsArray = selectionDialog.SelectedInterestsArray;
+                    OnChildPicker();
+                }
             }
         }
 
@@ -979,10 +981,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             else
             {
                 mosaicList.Enabled = true;
+                // The placeholder has Guid.Empty as its Id, like the list's none row. It is
+                // inserted only when the list does not begin with one, and selecting Member 0
+                // then picks it.
+                if (localStorage.CountItems() == 0 || localStorage.GetItem(0).Id != Guid.Empty)
+                {
+                    localStorage.InsertItem(0, new DOLookupInternal { Id = Guid.Empty });
+                }
                 localStorage.Enabled = false;
-                // The placeholder has Guid.Empty as its Id. It is inserted on every non-Mixed
-                // change, and selecting Member 0 then picks it.
-                localStorage.InsertItem(0, new DOLookupInternal { Id = Guid.Empty });
                 localStorage.SelectedMember = 0;
             }
         }
