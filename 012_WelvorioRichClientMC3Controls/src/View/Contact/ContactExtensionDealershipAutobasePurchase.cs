@@ -190,7 +190,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                 autobaseDealershipDetail = bfInterface.GetAutobaseDealershipDetails(ContactExtDealership);
 
                 //Get the vehicle limits
-                var vehicleLimitLookup = vehicleLimitLookups.GetFirstItem<DOLookupExternal>(c => c.Code == autobaseDealershipDetail.VehicleLimit.ToString());
+                var vehicleLimitLookup = vehicleLimitLookups.GetFirstItem<DOLookupExternal>(c => c.Code == autobaseDealershipDetail?.VehicleLimit.ToString());
                 // A marketplace limit with no matching lookup code leaves the combo unselected,
                 // and Fill then stores a limit of 0.
                 if (vehicleLimitLookup != null)
