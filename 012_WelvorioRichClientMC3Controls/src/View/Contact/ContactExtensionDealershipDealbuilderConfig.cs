@@ -629,21 +629,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
         /// </summary>
         private (DialogResult dialogResult, DOBaseCollection selectedProducts, DOProduct recommendedProduct) LaunchProductSelectionDialog(AppLabel appLabel, DOBaseCollection selectedProducts, DOProduct selectedRecommendedProduct, string audience)
         {
-            ContactExtensionDealershipDealbuilderExtraDialog dialog = new ContactExtensionDealershipDealbuilderExtraDialog(CurrentUserContext, audience);
-            // Forwards the dialog's create-form requests to this view's own handlers, so forms
-            // opened from inside the picker reach the hosting form.
-            dialog.CreateFormCommandInvoked += new CreateFormCommandInvokedEventHandler(HandleCreateCommandInvoked);
+            using (ContactExtensionDealershipDealbuilderExtraDialog dialog = new ContactExtensionDealershipDealbuilderExtraDialog(CurrentUserContext, audience))
+            {
+                // Forwards the dialog's create-form requests to this view's own handlers, so forms
+                // opened from inside the picker reach the hosting form.
+                dialog.CreateFormCommandInvoked += new CreateFormCommandInvokedEventHandler(HandleCreateCommandInvoked);
 
-            dialog.PopulateForm(selectedProducts, selectedRecommendedProduct);
-            // The dialog is not disposed after ShowDialog returns.
-            if (dialog.ShowDialog(this) == DialogResult.OK)
-            {
-                return (DialogResult.OK, dialog.SelectedProducts, dialog.RecommendedProduct);
-            }
-            else
-            {
-                // Every non-OK result, including closing the window, is folded into Cancel.
-                return (DialogResult.Cancel, null, null);
+                dialog.PopulateForm(selectedProducts, selectedRecommendedProduct);
+                // The dialog is disposed when this block is left, after ShowDialog returns.
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    return (DialogResult.OK, dialog.SelectedProducts, dialog.RecommendedProduct);
+                }
+                else
+                {
+                    // Every non-OK result, including closing the window, is folded into Cancel.
+                    return (DialogResult.Cancel, null, null);
+                }
             }
         }
 
