@@ -320,11 +320,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
 					// holds no duplicates.
 					if (!SelectedProducts.Contains(product.ProductId))
 					{
-						SelectedProducts.Add(productSearchDialog.SelectedProducts);
+						SelectedProducts.Add(product);
 					}
 				}
 				Refresh();
 			}
+			productSearchDialog.CommandInvoked -= AttachedAppForm_CommandInvoked;
+			productSearchDialog.Dispose();
 		}
 
 		private void removeButton_Click(object sender, EventArgs e)
