@@ -44,5 +44,21 @@ namespace Dealership.Tests
                 Assert.Equal(300m, TestState.Field<AppDecimalBox>(view, "txbF_BMonthlyBudget").Value);
             }
         }
+
+        // Dealership AI vehicle text settings confirmed unchanged keep the saved mode (Bind showed mode 0, which
+        // Fill saved over it).
+        [Fact]
+        public void VehicleTextAiApplyKeepsTheSavedMode()
+        {
+            using (var view = new ContactExtensionDealershipVehicleTextAiApply())
+            {
+                view.Initialize(new Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext("key", SqlStandInTests.ConnectionString));
+                var dealership = new DOContactExtDealership { VehicleAiDescriptionTextMode = VehicleAiDescriptionTextMode.InsertAtTop };
+                view.Bind(dealership);
+                view.Fill(dealership);
+
+                Assert.Equal(VehicleAiDescriptionTextMode.InsertAtTop, dealership.VehicleAiDescriptionTextMode);
+            }
+        }
     }
 }

@@ -164,9 +164,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
 			Package.Core.DataObjects.DOContactExtDealership dealerExtDO = doBase as Package.Core.DataObjects.DOContactExtDealership;
 			if (dealerExtDO != null)
 			{
-				// Always resets the mode to member 0 instead of reading the stored mode, so every
-				// Bind shows mode 0 whatever was saved.
-				modeComboBox.SelectedMember = 0;
+				// Shows the mode stored on the record.
+				modeComboBox.SelectedMember = (int)dealerExtDO.VehicleAiDescriptionTextMode;
                 
                 // The status list is rebuilt on every Bind and does not come from the record, so
                 // the record's stored statuses are not shown.
@@ -199,13 +198,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
 		}
 
 		/// <summary>
-		/// Enables or disables all three inputs together; enabling them also unlocks the status
-		/// list even while all is ticked.
+		/// Enables or disables all three inputs together; the status list stays locked while all
+		/// is ticked.
 		/// </summary>
 		public void ToggleFieldsEnabled(bool enabled)
 		{
 			modeComboBox.Enabled = enabled;
-			statusCheckedList.Enabled = enabled;
+			statusCheckedList.Enabled = enabled && !(allCheckBox.Value == true);
 			allCheckBox.Enabled = enabled;
 		}
 
