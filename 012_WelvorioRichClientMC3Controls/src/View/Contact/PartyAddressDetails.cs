@@ -396,8 +396,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             {
                 var env = GetBFEnvironment(CurrentUserContext);
                 var place = env.CreateLookupExternal(VehicleClass.Undefined, LookupExternalCollection.City);
-                var dialog = new EditLookupExternalDialog(CurrentUserContext, place);
-
+                using (var dialog = new EditLookupExternalDialog(CurrentUserContext, place))
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
                     // The city is saved before its id is stored on the contact and before it is
@@ -421,8 +420,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             {
                 var env = GetBFEnvironment(CurrentUserContext);
                 var place = env.CreateLookupExternal(VehicleClass.Undefined, LookupExternalCollection.City);
-                var dialog = new EditLookupExternalDialog(CurrentUserContext, place);
-
+                using (var dialog = new EditLookupExternalDialog(CurrentUserContext, place))
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
                     env.SaveLookupExternal(null, place);
@@ -444,8 +442,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             {
                 var env = GetBFEnvironment(CurrentUserContext);
                 var country = env.CreateCountry();
-                var dialog = new EditCountryDialog(CurrentUserContext, country);
-
+                using (var dialog = new EditCountryDialog(CurrentUserContext, country))
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
                     env.SaveCountry(null, country);
@@ -466,8 +463,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             {
                 var env = GetBFEnvironment(CurrentUserContext);
                 var country = env.CreateCountry();
-                var dialog = new EditCountryDialog(CurrentUserContext, country);
-
+                using (var dialog = new EditCountryDialog(CurrentUserContext, country))
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
                     env.SaveCountry(null, country);
