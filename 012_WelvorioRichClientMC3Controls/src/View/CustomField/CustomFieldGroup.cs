@@ -180,7 +180,12 @@ namespace Welvorio.RichClient.MC3Controls.View.CustomField
       // second coordinate grows by each item's height.
       int customFieldTopOffset = OffsetX;
       int customFieldLeftOffset = OffsetY;
+      Enabled = true;
       // Rebinding discards the previous items.
+      for (int c = _orgPanel.Controls.Count - 1; c >= 0; c--)
+      {
+        _orgPanel.Controls[c].Dispose();
+      }
       _orgPanel.Controls.Clear();
 
       for (int i = 0; i < customFields.Count; i++)
