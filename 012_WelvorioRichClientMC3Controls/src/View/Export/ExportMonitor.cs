@@ -424,7 +424,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
           || isKpi
           || isAgedTiresReport)
         {
-          businessFacadeInterface.RunExtensionSpec(exportSpec.ExtenKey, ExtenServiceType.ViewExport, new object[] { ExportSpec, progressHandler });
+          businessFacadeInterface.RunExtensionSpec(exportSpec.ExtenKey, ExtenServiceType.ViewExport, new object[] { exportSpec, progressHandler });
         }
         else
         {
