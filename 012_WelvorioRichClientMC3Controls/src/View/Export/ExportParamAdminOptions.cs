@@ -769,6 +769,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                 {
                     CurrentExportSpec.PersistExportScriptPostSelectVehicles = formScript.TextValue;
                 }
+                formScript.Dispose();
             }
         }
 
@@ -786,6 +787,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                 {
                     CurrentExportSpec.PersistExportAdditionalDescription = formScript.TextValue;
                 }
+                formScript.Dispose();
             }
         }
     }
