@@ -43,6 +43,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
 			// The user context is assigned before InitializeComponent, so it is already in place
 			// while the child controls are built.
 			CurrentUserContext =  userContext;
+			CurrentExportSpec = exportSpec;
 
 			// required designer code
 			InitializeComponent();
