@@ -201,6 +201,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     // they are not shown.
                     tbDealerzoneEmail.Value = dealerzoneUser.EmailAddress;
                     tbDealerzonePassword.Value = dealerzoneUser.Password;
+
+                    IsBinding = false;
                 }
                 catch
                 {
