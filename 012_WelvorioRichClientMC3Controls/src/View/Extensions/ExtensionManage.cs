@@ -149,6 +149,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
 					this.tcExtensions.Visible = false;
 					foreach (TabPage tabPage in this.tcExtensions.TabPages)
 					{
+						while (tabPage.Controls.Count > 0) tabPage.Controls[0].Dispose();
 						tabPage.Controls.Clear();
 					}
 
