@@ -843,7 +843,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                     pnlCampaignName.Visible = false;
                     pnlWizard.Visible = false;
                     pnlConnect.Visible = false;
+                    pnlReconnect.Visible = false;
                     pnlHelpTopic.Visible = false;
+                    cboSupplier.AddNewSelected -= new EventHandler(AddNewSelectedHandler);
 
                     if (aDataObject.ExtenKey == ExtenSpecKey.EbayMotorsImport) //Ebay Motors Import
                     {
@@ -1777,7 +1779,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Extensions
                 // Each wizard action first copies the screen into the bound object, so the service
                 // calls below see values that have not been saved yet.
                 Fill(CurrentDataObject_Get());
-                ShowMessage("WebApp URL", "Are you sure you want to configure the ManheimCloud import framework as a production site?", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                if (ShowMessage("WebApp URL", "Are you sure you want to configure the ManheimCloud import framework as a production site?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    return;
+                }
                 BFInterface bFInterface = GetBFInterface(CurrentUserContext);
                 // The first call returns an item that is sent back with the server name the user
                 // enters. The second call's first result supplies the access token and secret
