@@ -83,6 +83,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
+            if (e.Cancel)
+            {
+                return;
+            }
+
             // close browser if it's opened
             if (wbvMessageBody != null && !wbvMessageBody.IsDisposed)
             {
@@ -143,23 +149,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
                     DONotification.Action action = actions[x];
                     // Only the first two actions can become buttons. The third and later actions
                     // always go into the More Actions menu.
-                    if (x < 2)
+                    AppButton appButton = (x < 2 && mnuMoreAction.Items.Count == 0) ? CreateActionButton(action) : null;
+                    // A button that would cross the limit goes into the More Actions menu
+                    // instead.
+                    if (appButton != null && maxRightBoundry + appButton.Width <= maxLeftBoundry) // only when there's enough room for button, create and show
                     {
-                        AppButton appButton = CreateActionButton(action);
-                        // A button that would cross the limit is not added, and the next one
-                        // starts at the same x.
-                        if (maxRightBoundry + appButton.Width <= maxLeftBoundry) // only when there's enough room for button, create and show
-                        {
-                            appButton.Location = new Point(maxRightBoundry, topOffset);
-                            appButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+                        appButton.Location = new Point(maxRightBoundry, topOffset);
+                        appButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 
-                            appButton.Tag = action;
-                            appButton.Click += ActionButton_Click;
-                            pnlButtons.Controls.Add(appButton);
-                            // The next slot starts one gap after this button. For example, an
-                            // 88-pixel button at x = 12 moves the start to 12 + 88 + 6 = 106.
-                            maxRightBoundry = appButton.Right + maxOffsetRTol;
-                        }
+                        appButton.Tag = action;
+                        appButton.Click += ActionButton_Click;
+                        pnlButtons.Controls.Add(appButton);
+                        // The next slot starts one gap after this button. For example, an
+                        // 88-pixel button at x = 12 moves the start to 12 + 88 + 6 = 106.
+                        maxRightBoundry = appButton.Right + maxOffsetRTol;
                     }
                     else // Create MoreAction SplitButton
                     {
@@ -239,7 +242,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
             // The width is the measured label plus 28 pixels of padding. The height of 28 matches
             // the designer buttons. For example, a label measuring 60.4 pixels gives a button 88
             // wide.
-            SizeF size = CreateGraphics().MeasureString(action.ActionLabel, Font);
+            SizeF size;
+            using (Graphics graphics = CreateGraphics())
+            {
+                size = graphics.MeasureString(action.ActionLabel, Font);
+            }
             AppButton button = new AppButton();
             button.Size = new Size((int)size.Width + 28, 28);
             button.Caption = action.ActionLabel;
