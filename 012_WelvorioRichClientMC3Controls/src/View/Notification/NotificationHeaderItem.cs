@@ -261,7 +261,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
     {
       // The button width comes from the measured label plus 22 pixels of room, so a label
       // measuring 78 pixels wide gives a 100 by 22 button.
-      SizeF sefText = this.CreateGraphics().MeasureString(objAction.ActionLabel, this.Font);
+      SizeF sefText;
+      using (Graphics g = this.CreateGraphics())
+      {
+        sefText = g.MeasureString(objAction.ActionLabel, this.Font);
+      }
       objButton.Size = new Size((int)sefText.Width + 22, 22);
 
       objButton.Caption = objAction.ActionLabel;
@@ -280,7 +284,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Notification
 
     private void SetupAction(DONotification.Action objAction, AppSplitButton objButton)
     {
-      SizeF sefText = this.CreateGraphics().MeasureString(objAction.ActionLabel, this.Font);
+      SizeF sefText;
+      using (Graphics g = this.CreateGraphics())
+      {
+        sefText = g.MeasureString(objAction.ActionLabel, this.Font);
+      }
       objButton.Size = new Size((int)sefText.Width + 22, 22);
 
       objButton.Text = objAction.ActionLabel;
