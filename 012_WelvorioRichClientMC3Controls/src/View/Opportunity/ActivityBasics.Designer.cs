@@ -575,12 +575,12 @@ this.PerformLayout();
 
 		private void lblCustomer_CommandInvoked(object sender, Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs e)
 		{
-			this.cbo_CommandInvoked(AppLabelText.OpportOrigin_Lookup_Prompt);
+			this.cbo_CommandInvoked(AppLabelText.Customer_Lookup_Prompt);
 		}
 
 		private void lblVehicle_CommandInvoked(object sender, Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs e)
 		{
-			this.cbo_CommandInvoked(AppLabelText.Customer_Lookup_Prompt);
+			this.cbo_CommandInvoked(AppLabelText.Vehicle_Lookup_Prompt);
 		}
 
 		private void mnuCustNew_Click(object sender, System.EventArgs e)
