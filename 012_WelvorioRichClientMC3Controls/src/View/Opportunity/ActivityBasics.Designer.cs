@@ -547,7 +547,10 @@ this.PerformLayout();
 				doOpportunity.NextActId = this.cboNextAction.SelectedGuid;
 				Welvorio.Package.Core.DataObjects.DOLookupInternal origin = (Welvorio.Package.Core.DataObjects.DOLookupInternal)this.cboOpportOrigin.SelectedValue;
 				doOpportunity.OpportOrigin = origin;
-				doOpportunity.OriginEnum = (Welvorio.Package.Core.DataObjects.OpportunityOrigin)origin.Member;
+				if (origin != null)
+				{
+					doOpportunity.OriginEnum = (Welvorio.Package.Core.DataObjects.OpportunityOrigin)origin.Member;
+				}
 			}
 
 		}

@@ -372,6 +372,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
                         {
                             this.providerNameLabel.LinkTarget = string.Empty;
                             this.detailsSplitMenu.Enabled = false;
+                            this.nextActBox.Visible = false;
                         }
                         else
                         {
@@ -409,9 +410,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
                 opportunity.NextActId = this.nextActBox2.SelectedGuid;
                 var opportOrigin = (DOLookupInternal)this.opportOriginBox.SelectedValue;
                 opportunity.OpportOrigin = opportOrigin;
-                // This throws if the origin box has no selection, because opportOrigin is then
-                // null.
-                opportunity.OriginEnum = (OpportunityOrigin)opportOrigin.Member;
+                // The origin enum is set only when the origin box has a selection.
+                if (opportOrigin != null)
+                {
+                    opportunity.OriginEnum = (OpportunityOrigin)opportOrigin.Member;
+                }
             }
         }
         /// <summary>
