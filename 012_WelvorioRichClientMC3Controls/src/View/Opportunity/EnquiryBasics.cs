@@ -228,7 +228,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       /// </summary>
       private void btnOpenWin_Click(object sender, EventArgs e)
       {
-         new WebBrowserDialog(this.CurrentUserContext, "int_OpportunityActivityDescription", _tbxValue.Value).ShowDialog(this);
+         using (WebBrowserDialog oDialog = new WebBrowserDialog(this.CurrentUserContext, "int_OpportunityActivityDescription", _tbxValue.Value))
+         {
+            oDialog.ShowDialog(this);
+         }
       }
 
       /// <summary>
@@ -237,7 +240,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
       /// </summary>
       private void btnOpenWin2_Click(object sender, EventArgs e)
       {
-         new WebBrowserDialog(this.CurrentUserContext, "int_OpportunityActivityNote", _tbxNote.Value).ShowDialog(this);
+         using (WebBrowserDialog oDialog = new WebBrowserDialog(this.CurrentUserContext, "int_OpportunityActivityNote", _tbxNote.Value))
+         {
+            oDialog.ShowDialog(this);
+         }
       }
    }
 }
