@@ -233,8 +233,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 		/// </summary>
 		private void btnBrowse_Click(object sender, EventArgs e)
 		{
-			new WebBrowserDialog(CurrentUserContext, BFC.GalmedexSOL, tbxDescription.Value)
-				.ShowDialog(this);
+			using (WebBrowserDialog dialog = new WebBrowserDialog(CurrentUserContext, BFC.GalmedexSOL, tbxDescription.Value))
+				dialog.ShowDialog(this);
 		}
 	}
 }
