@@ -421,7 +421,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 
 		public void BindCustomer(DOContactBase customer)
 		{
-			// With a null customer, every caption and link keeps whatever it showed before.
+			// With a null customer, the customer captions and link are cleared.
 			if (customer != null)
 			{
 				this.btnCustomer.Text = customer.Caption;
@@ -449,6 +449,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 					this.LBmobileReal.Caption = Resources.String("label_FieldName_Mobile");
 
 					this.LBclassified.Visible = true;
+					this.LBclassifiedReal.Visible = true;
 
 					// A contact shows the mobile row, so the email row is moved one row further
 					// down, 24 px below the mobile row. With the mobile row at Y 94, the email row
@@ -462,13 +463,25 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 					this.LBmobileReal.Caption = Resources.String("cc2_fieldName_alternativePhone");
 
 					this.LBclassified.Visible = false;
+					this.LBclassifiedReal.Visible = false;
 
 					// A company has no mobile row, so the email row takes over the mobile row's
 					// slot and leaves no gap.
 					this.LBfaxReal.Location = this.LBclassifiedReal.Location;
 					this.LBfax.Location = this.LBclassified.Location;
 				}
-			}	
+			}
+			else
+			{
+				this.btnCustomer.Text = string.Empty;
+				this.btnCustomer.Tag = null;
+				this.LBtelephone.Caption = string.Empty;
+				this.LBmobile.Caption = string.Empty;
+				this.LBclassified.LinkTarget = string.Empty;
+				this.LBclassified.Caption = string.Empty;
+				this.LBfax.LinkTarget = string.Empty;
+				this.LBfax.Caption = string.Empty;
+			}
 		}
 
 		/// <summary>
