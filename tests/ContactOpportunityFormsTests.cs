@@ -331,6 +331,34 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The opportunity form's Status list: a won opportunity set to Lost drops its won reason, which is none of
+		// the lost reasons (it stayed, and was saved with the lost status).
+		[Fact]
+		public void OpportunityMovedFromWonToLostDropsItsWonReason()
+		{
+			ApplicationUserContext context = Context();
+			var environment = new BFEnvironment(context);
+			DOLookupExternal reason = environment.CreateLookupExternal(0, LookupExternalCollection.OpportunityClosedReasonWon);
+			reason.Name = "Won reason " + new Random().Next(1000000).ToString("D6");
+			environment.SaveLookupExternal(null, reason);
+			try
+			{
+				DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), StatusEnum = OpportunityStatus.Won, ClosedReasonId = reason.Id };
+				using (var view = new Welvorio.RichClient.MC3Controls.View.Opportunity.OpportunityProgress())
+				{
+					view.Initialize(context);
+					view.Bind(opportunity);
+					AppComboBox status = TestState.Field<AppComboBox>(view, "status");
+					status.SelectedIndex = Enumerable.Range(0, status.CountItems()).Single(i => ((DOLookupInternal)status.GetItem(i)).Name == "Lost");
+					Assert.NotEqual(reason.Id, opportunity.ClosedReasonId);
+				}
+			}
+			finally
+			{
+				environment.DeleteLookupExternal((DOLookupExternal)environment.SelectLookupExternal(reason.Id) ?? reason);
+			}
+		}
+
 		// The opportunity form's Customer group: the customer's e-mail address stands beside Email (its
 		// caption read Alternative Phone).
 		[Fact]

@@ -480,8 +480,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
                         opport.ClosedDate = bfE.GetCurrentDateTime();
                     }
                     // A hidden reason means the previous status was outside the three handled
-                    // values, so any stale reason is dropped.
-                    if (!this.closedReason.Visible)
+                    // values, and a move between won and lost switches the reason list. In both
+                    // cases any stale reason is dropped.
+                    if (!this.closedReason.Visible || (opport.StatusEnum != OpportunityStatus.OPEN && this.opport.StatusEnum != OpportunityStatus.OPEN))
                     {
                         opport.ClosedReasonId = Guid.Empty;
                     }
