@@ -233,7 +233,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 		public string MailReplyTo
 		{
 			// Reply-to comes from the Name of the selected address, not its Id.
-			get { return cmbEmailAddress.SelectedValue.Name; }
+			get { return cmbEmailAddress.SelectedValue?.Name; }
 		}
 
 		#endregion
@@ -346,8 +346,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 		private void btnBrowse_Click(object sender, EventArgs e)
 		{
 			// Previews the body as currently typed, not as last saved.
-			new WebBrowserDialog(CurrentUserContext, BFC.GalmedexSOL, tbxBody.Value)
-				.ShowDialog(this);
+			using (var dialog = new WebBrowserDialog(CurrentUserContext, BFC.GalmedexSOL, tbxBody.Value))
+				dialog.ShowDialog(this);
 		}
 
 		#endregion
