@@ -511,11 +511,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
                             theActivity.PriceMyTradeAppraisedBy = (DOContact)company.SelectUsersAdmin().Get(theActivity.PriceMyTradeAppraisedById);
                         }
 
-                        // The lookup can come back null. The label then keeps whatever caption it
-                        // already had, which after an earlier bind is the previous appraiser.
+                        // The lookup can come back null. The label is then cleared, so an earlier
+                        // bind's appraiser never carries over.
                         if (theActivity.PriceMyTradeAppraisedBy != null)
                         {
                             this.lblAppraisedByValue.Caption = theActivity.PriceMyTradeAppraisedBy.Caption;
+                        }
+                        else
+                        {
+                            this.lblAppraisedByValue.Caption = String.Empty;
                         }
 
                         this.lblStartDateValue.Caption = theActivity.StartDate.ToShortDateString();
