@@ -425,8 +425,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
             // Nothing is shown when the thumbnail has no image.
             if (picThumbnail.BackgroundImage != null)
             {
-                ImageViewerDialog dlg = new ImageViewerDialog(this.CurrentUserContext, this.Activity, picThumbnail.BackgroundImage);
-                dlg.ShowDialog(this);
+                using (ImageViewerDialog dlg = new ImageViewerDialog(this.CurrentUserContext, this.Activity, picThumbnail.BackgroundImage))
+                {
+                    dlg.ShowDialog(this);
+                }
             }
         }
 
