@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
+using System.Runtime.InteropServices;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using GarveRo.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Events;
@@ -28,6 +29,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
 		private TabPage tbpDetail;
         private TabPage tbpUsageHist;
 		private PartUsageHistory partUsageHistory;
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         public PartForm()
 		{
@@ -94,7 +98,25 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
 			{
                 // If the part image cannot be turned into an icon, the general application icon is
                 // used instead of failing the form.
-                return System.Drawing.Icon.FromHandle(ClientImages.IconPart.GetHicon());
+                IntPtr hIcon = ClientImages.IconPart.GetHicon();
+                try
+                {
+                    using (System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(hIcon))
+                    {
+                        return (System.Drawing.Icon)icon.Clone();
+                    }
+                }
+                finally
+                {
+                    // Mono off Windows has no user32 DestroyIcon; the icon is then kept, not replaced.
+                    try
+                    {
+                        DestroyIcon(hIcon);
+                    }
+                    catch (TypeLoadException)
+                    {
+                    }
+                }
 			}
 			catch
 			{
@@ -169,6 +191,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
                             part.PrefSupplierId = supplierForm.CurrentDataObject.Id;
                             partDetail.Bind(part);
                         }
+                        supplierForm.Dispose();
                     }
                 }
                 else if (e.Command == CommandNames.PartCategorySelect)
@@ -192,6 +215,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
 
                         partDetail.Bind(part);
                     }
+                    partCatController.Dispose();
                 }
                                else if (e.Command == CommandNames.PartStocktakeCreate)
                 {
@@ -211,6 +235,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
 
                         partDetail.Bind(part);
                     }
+                    partStocktakeForm.Dispose();
                 }
             }
         }
@@ -238,6 +263,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
             }
 
             ThreadRunHistory = new Thread(new ParameterizedThreadStart(GetPartUsageData));
+            ThreadRunHistory.IsBackground = true;
             ThreadRunHistory.Start(part);
         }
 
@@ -308,6 +334,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (ThreadRunHistory != null) && ThreadRunHistory.IsAlive)
+            {
+                ThreadRunHistory.Abort();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
