@@ -490,7 +490,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
         {
             DOPart part = GetBFPart(this.CurrentUserContext).CreatePart();
 
-            PartForm partForm = new PartForm(this.CurrentUserContext, part);
+            using (PartForm partForm = new PartForm(this.CurrentUserContext, part))
+            {
             // Forwards the part form's create-form requests, such as supplier selection, to this
             // view's own handler.
             partForm.CreateFormCommandInvoked += new CreateFormCommandInvokedEventHandler(PartForm_CreateFormCommandInvoked);
@@ -498,6 +499,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
             if (partForm.ShowDialog(this) == DialogResult.OK)
             {
                 PopulateForm();
+            }
             }
         }
 
@@ -509,12 +511,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Parts
                 // Deactivate use its PartId.
                 DOPart part = GetBFPart(this.CurrentUserContext).SelectPart(partResult.Id);
 
-                PartForm partForm = new PartForm(this.CurrentUserContext, part);
+                using (PartForm partForm = new PartForm(this.CurrentUserContext, part))
+                {
                 partForm.CreateFormCommandInvoked += new CreateFormCommandInvokedEventHandler(PartForm_CreateFormCommandInvoked);
 
                 if (partForm.ShowDialog(this) == DialogResult.OK)
                 {
                     PopulateForm();
+                }
                 }
             }
         }
