@@ -238,9 +238,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                     }
                     else if (exportId == _exportDocId)
                     {
-                        dialog.Filter = Framework.Core.Common.Message.Labels.DocxFileFilter_Message;
-                        // The Word button writes through the RTF exporter while the dialog uses
-                        // the docx filter.
+                        dialog.Filter = "Rich Text Format (*.rtf)|*.rtf";
+                        // The Word button writes through the RTF exporter, so the dialog uses
+                        // the rtf filter.
                         exporter = new GrapeCity.ActiveReports.Export.Word.Section.RtfExport();
                     }
                     else if (exportId == _exportXlsId)
@@ -299,10 +299,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                         Graphics graphics = Graphics.FromImage(bmp);
 
                         // To avoid seeing the remains of the banding elements
-                        graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, bmp.Width, bmp.Height);
+                        graphics.FillRectangle(Brushes.White, 0, 0, bmp.Width, bmp.Height);
 
                         // Draw the page onto the image
                         page.Draw(graphics, new RectangleF(0, 0, page.Width, page.Height));
+                        graphics.Dispose();
 
                         // Restore the original page units
                         page.Units = originalUnits;
@@ -317,6 +318,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
                             myEncoderParameters.Param[0] = new EncoderParameter(Encoder.Quality, 100L);
                             bmp.Save(dialog.FileName, myImageCodecInfo, myEncoderParameters);
                         }
+                        bmp.Dispose();
                     }
                 }
                 else if (exportId == _exportEmailId)
