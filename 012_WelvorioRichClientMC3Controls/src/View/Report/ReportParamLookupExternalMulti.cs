@@ -168,7 +168,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
           foreach (DOLookupExternal doLookupExternal in doLK.GetItems<DOLookupExternal>(
             delegate(DOLookupExternal doLE) { return doLE.Id != Guid.Empty; }))
           {
-            SizeF s = this.CreateGraphics().MeasureString(doLookupExternal.Name, this._panelLookups.Font);
+            SizeF s;
+            using (Graphics g = this.CreateGraphics())
+            {
+              s = g.MeasureString(doLookupExternal.Name, this._panelLookups.Font);
+            }
             if (s.Width > w)
             {
               w = (int)s.Width;
