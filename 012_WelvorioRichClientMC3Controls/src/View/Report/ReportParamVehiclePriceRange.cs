@@ -46,7 +46,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
             // 
             // _rangeFrom
             // 
-            this._rangeFrom.Caption = "Mileage From";
+            this._rangeFrom.Caption = "Price From";
             this._rangeFrom.Location = new System.Drawing.Point(3, 3);
             this._rangeFrom.Name = "_rangeFrom";
             // Precision 0 limits both ends of the range to whole numbers.
