@@ -182,6 +182,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 // combos are filled and preselected; the finally clears it even if a lookup
                 // throws.
                 IsBinding = true;
+                _doSale = doBase as DOSale;
                 var bfCompany = GetBFCompany(CurrentUserContext);
                 var bfEnvironment = GetBFEnvironment(CurrentUserContext);
                 // Items must be set before SelectedGuid below, otherwise there is nothing for the
@@ -191,6 +192,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 // Both pickers default to the signed-in user's own company and user.
                 comboBoxAppCompany.SelectedGuid = CurrentUserContext.OwnerCompanyId;
                 comboBoxAppUser.SelectedGuid = CurrentUserContext.OwnerId;
+                if (_doSale?.PrimaryCustomer != null)
+                {
+                    textBoxAppFirstName.Value = _doSale.PrimaryCustomer.FirstName;
+                    textBoxAppName.Value = _doSale.PrimaryCustomer.Name;
+                    textBoxAppEmail.Value = _doSale.PrimaryCustomer.PrimaryEmail;
+                    textBoxAppCellPhone.Value = _doSale.PrimaryCustomer.Mobile;
+                }
             }
             finally
             {
