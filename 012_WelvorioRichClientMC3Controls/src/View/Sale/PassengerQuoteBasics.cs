@@ -342,10 +342,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					// if this is a lead quote, then use the lead wording
 					if (sale.RecordType == SaleRecordType.Prospect)
                     { 
-						// Replace is a no-op when the caption has no "Quote#" text, so the wording
+						// Replace is a no-op when the caption has no "Quote" text, so the wording
 						// changes only for captions that contain it.
-						dtCreateDate.Caption = dtCreateDate.Caption.Replace("Quote#", "Lead#");
-						groupIdentification.Text = groupIdentification.Text.Replace("Quote#", "Lead#");
+						lblQuoteNumberLabel.Caption = lblQuoteNumberLabel.Caption.Replace("Quote", "Lead");
+						groupIdentification.Text = groupIdentification.Text.Replace("Quote", "Lead");
 					}
 
 					BFCompany bfCompany = GetBFCompany(CurrentUserContext);
