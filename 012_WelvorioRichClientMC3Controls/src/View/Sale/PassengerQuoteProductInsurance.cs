@@ -654,10 +654,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                 if (enterDefaults)
                 {
-                    var frm = new PassengerSaleAdminPaymentProtectionInsuranceForm(this.CurrentUserContext, saleProduct);
-                    // The dialog edits saleProduct directly; CalculatePaymentInsurance runs after
-                    // it whatever the dialog result.
-                    frm.ShowDialog(this);
+                    using (var frm = new PassengerSaleAdminPaymentProtectionInsuranceForm(this.CurrentUserContext, saleProduct))
+                    {
+                        // The dialog edits saleProduct directly; CalculatePaymentInsurance runs after
+                        // it whatever the dialog result.
+                        frm.ShowDialog(this);
+                    }
                 }
                 
                 BFTrade bfTrade = GetBFTrade(this.CurrentUserContext);
