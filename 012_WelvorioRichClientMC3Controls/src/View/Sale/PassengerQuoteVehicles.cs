@@ -401,6 +401,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             // Get the sale config data.
             GetBFEnvironment(CurrentUserContext).SelectConfigGeneral();
 
+            for (int i = this.panPassengerQuoteVehicles.Controls.Count - 1; i >= 0; i--)
+            {
+                this.panPassengerQuoteVehicles.Controls[i].Dispose();
+            }
             this.panPassengerQuoteVehicles.Controls.Clear();
 
             // Bind each selected sale vehicle.
