@@ -1229,6 +1229,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
             // Rows are rebuilt from scratch on each bind, so the old rows are cleared first to
             // avoid duplicates.
+            for (int j = vehicleTradePanel.Controls.Count - 1; j >= 0; j--)
+            {
+                var oldRow = vehicleTradePanel.Controls[j];
+                var oldVehicleSale = oldRow as PassengerSaleAdminVehicleSale;
+                if (oldVehicleSale != null)
+                    oldVehicleSale.CommandInvoked -= PassengerSaleAdminVehicleSale_CommandInvoked;
+                oldRow.Dispose();
+            }
             vehicleTradePanel.Controls.Clear();
             for (int i = 0; i < saleVehicleSaleCol.Count; i++)
             {
@@ -1591,10 +1599,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             if (saleProPu == null)
                 return;
 
-            var passengerSaleAdminPppForm = new PassengerSaleAdminPaymentProtectionInsuranceForm(CurrentUserContext, saleProPu);
+            DialogResult dialogResult;
+            using (var passengerSaleAdminPppForm = new PassengerSaleAdminPaymentProtectionInsuranceForm(CurrentUserContext, saleProPu))
+                dialogResult = passengerSaleAdminPppForm.ShowDialog(this);
 
             // A cancelled dialog leaves the sale untouched and nothing is recalculated.
-            if (passengerSaleAdminPppForm.ShowDialog(this) != DialogResult.OK)
+            if (dialogResult != DialogResult.OK)
                 return;
 
             var trade = GetBFTrade(CurrentUserContext);
