@@ -254,6 +254,15 @@ public class PassengerSaleDelivery : AppViewBase
                 }
                 textNote.ReadOnlyDisabled = true;
             }
+            else
+            {
+                foreach (Control control in groupBoxDelivery.Controls)
+                {
+                    control.Enabled = true;
+                }
+                textNote.ReadOnlyDisabled = false;
+                SetDateTimeEnableDisable();
+            }
         }
     }
 
