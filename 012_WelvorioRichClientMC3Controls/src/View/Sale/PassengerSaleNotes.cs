@@ -175,14 +175,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		    Historical.Value = sale.Comment;
 		    chkUnsolicitedDirectSale.Value = sale.UninvitedDirectSale;
 
-		    // Once controls are disabled here nothing in this view enables them again, so
-		    // rebinding a later editable sale keeps them locked.
+		    // Controls are disabled for a read-only sale and enabled again for an editable one.
 		    if (bfTrade.IsSaleReadOnly(sale))
 		    {
 		      Description.ReadOnlyDisabled = true;
 		      Historical.ReadOnlyDisabled = true;
 		      chkUnsolicitedDirectSale.Enabled = false;
 		      BtnSplit.Enabled = false;
+		    }
+		    else
+		    {
+		      Description.ReadOnlyDisabled = false;
+		      Historical.ReadOnlyDisabled = false;
+		      chkUnsolicitedDirectSale.Enabled = true;
+		      BtnSplit.Enabled = true;
 		    }
 		  }
 		}
