@@ -261,6 +261,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                     cboPart.SelectedGuid         = doSaleProduct.PartId;
                     decQuantity.Value            = doSaleProduct.PartQty;
+                    partQty                      = doSaleProduct.PartQty;
                     cboSupplier.SelectedGuid     = doSaleProduct.SupplierId;
                     txtReference.Value           = doSaleProduct.Reference;
                     txtDescription.Value         = doSaleProduct.Description;
