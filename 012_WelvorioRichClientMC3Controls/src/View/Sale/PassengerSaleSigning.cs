@@ -147,6 +147,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             bf.SelectConfigGeneral();
 
             //PASSENGER: Cria um item para cada pedido de assinatura do cliente
+            foreach (Control oldRow in pnlClientRequests.Controls.Cast<Control>().ToList())
+            {
+                oldRow.Dispose();
+            }
             pnlClientRequests.Controls.Clear();
             // With no requests the panel is left empty after the Clear above.
             if (listaPedidosFirma.Count > 0)
