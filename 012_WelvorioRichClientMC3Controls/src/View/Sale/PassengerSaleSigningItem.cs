@@ -320,12 +320,24 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         }
         #endregion
 
+        private static TimeZoneInfo GetSaoPauloTimeZone()
+        {
+            try
+            {
+                return TimeZoneInfo.FindSystemTimeZoneById("America/Sao_Paulo");
+            }
+            catch (TimeZoneNotFoundException)
+            {
+                return TimeZoneInfo.FindSystemTimeZoneById("E. South America Standard Time");
+            }
+        }
+
         public void RefreshForm()
         {
             // ToUniversalTime treats a Local or Unspecified CreatedDate as local machine time
             // before the shift to the Sao Paulo zone. Shown as day/month/year "às" hour:minute.
             DateTime timeUTC = this.saleProduct.CreatedDate;
-            timeUTC = TimeZoneInfo.ConvertTimeFromUtc(timeUTC.ToUniversalTime(), TimeZoneInfo.FindSystemTimeZoneById("America/Sao_Paulo"));
+            timeUTC = TimeZoneInfo.ConvertTimeFromUtc(timeUTC.ToUniversalTime(), GetSaoPauloTimeZone());
             var gmtTime = timeUTC.ToString("dd/MM/yyyy 'às' HH:mm");
 
             this.tardy_label.Caption = 
@@ -347,6 +359,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.cancelarTodosPedidosAssinaturaMenuItem.Visible = true;
             this.cancelarTodosPedidosAssinaturaMenuItem.Enabled = false;
             this.btnTryAgain.Visible = false;
+            this.btnTryAgain.Enabled = true;
 
             // Inactive requests are greyed; branches below may recolor the status line.
             this.tardy_label.ForeColor = this.SaleProduct.Active == true ? Color.Black : Color.Gray;
@@ -365,8 +378,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 this.cancelarTodosPedidosAssinaturaMenuItem.Enabled = true;
                 this.cancelarPedidoAssinaturaMenuItem.Enabled = false;/*Desabilita cancelar este pedido*/
                 this.btnTryAgain.Visible = true;
-                // Retry takes the slot at (6,3), the same position as the re-sign button.
-                this.btnTryAgain.Location = new System.Drawing.Point(6, 3);
+                // Retry takes the slot at (89,3), beside the re-sign button.
+                this.btnTryAgain.Location = new System.Drawing.Point(89, 3);
             }
             //Caso o pedido de assinatura esteja aguardando e seja o primeiro item da lista
             //Todas as opções para assinatura deverão ser exibidas		
