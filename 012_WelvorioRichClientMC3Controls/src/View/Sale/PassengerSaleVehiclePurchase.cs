@@ -231,7 +231,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         // Add External Id
         externalIdTextBox.Value = saleVehicle.Name;
         // Lock If Needed
-        if(bfVehicle.IsVehicleReadOnly(saleVehicle.Vehicle))
+        bool isVehicleReadOnly = bfVehicle.IsVehicleReadOnly(saleVehicle.Vehicle);
+        if(isVehicleReadOnly)
         {
           selectCheckBox.Enabled = false;
           salePriceEditor.Enabled = false;
@@ -255,7 +256,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				}
 				// Lock amounts if Sale is in External System
 				if(!(GetBFCompany(CurrentUserContext).IsInternalIPAddress()))
+				{
 					BindSetLocked(!isExtSystemSale);
+					if(isVehicleReadOnly)
+					{
+						selectCheckBox.Enabled = false;
+						salePriceEditor.Enabled = false;
+					}
+				}
 				// Lock if Sale is Logically Deleted
 				if(blnLogicallyDeletedSale)
 				{
@@ -382,12 +390,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     private void StockNoSearch_Click(object sender, EventArgs e)
     {
       DOBaseCollection suppliers = GetBFCompany(CurrentUserContext).SelectSuppliers(SalesStatus.InStock, Guid.Empty, false);
-      GeneralSearchDialog dlg = new GeneralSearchDialog(CurrentUserContext, null, Strings.SearchForSupplier, suppliers);
-      dlg.ShowSelectAll = false;
-      // Only the first selected supplier's caption is used; cancelling or selecting nothing leaves
-      // the external id unchanged.
-      if (dlg.ShowDialog(this) == DialogResult.OK && dlg.SelectedObjects != null && dlg.SelectedObjects.Count > 0)
-        externalIdTextBox.Value = dlg.SelectedObjects[0].Caption;
+      using (GeneralSearchDialog dlg = new GeneralSearchDialog(CurrentUserContext, null, Strings.SearchForSupplier, suppliers))
+      {
+        dlg.ShowSelectAll = false;
+        // Only the first selected supplier's caption is used; cancelling or selecting nothing leaves
+        // the external id unchanged.
+        if (dlg.ShowDialog(this) == DialogResult.OK && dlg.SelectedObjects != null && dlg.SelectedObjects.Count > 0)
+          externalIdTextBox.Value = dlg.SelectedObjects[0].Caption;
+      }
     }
   }
 }
