@@ -210,9 +210,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			base.OnPaintBackground(e);
 			if (!IsLastItem)
 			{
-				using (var g = e.Graphics)
+				var g = e.Graphics;
+				using (var pen = new Pen(Brushes.Silver, 1))
 				{
-					var pen = new Pen(Brushes.Silver, 1);
 					g.DrawLine(pen, 3, this.Height - 1, this.Width - 3, this.Height - 1);
 				}
 			}
