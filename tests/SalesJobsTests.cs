@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.Common.Session;
@@ -12,6 +13,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Accounting;
+using Welvorio.RichClient.MC3Controls.View.Sale;
 using Welvorio.RichClient.MC3Desktop.Accounting;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -276,6 +278,31 @@ namespace Dealership.Tests
 			string summary = new BFDealerzone(Context()).BuildInsuranceProductDescription(new DOBaseCollection { saleProduct });
 
 			Assert.Equal("MBI: Cover", summary);
+		}
+
+		// The sale's workflow list (PassengerSaleWorkflow): batch products with neither a contract nor a
+		// vehicle get one combined entry per supplier (only the first supplier's were listed).
+		[Fact]
+		public void WorkflowListsTheBatchProductsOfEachSupplier()
+		{
+			Assert.Equal(2, WorkflowMultiEntries(new DOContact { ContactId = Guid.NewGuid(), Name = "Alpha" }, new DOContact { ContactId = Guid.NewGuid(), Name = "Beta" }));
+		}
+
+		// Binds the workflow view to a sale with two vehicle-less batch products per supplier given.
+		private static int WorkflowMultiEntries(params DOContact[] suppliers)
+		{
+			var sale = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Sale };
+			foreach (DOContact supplier in suppliers)
+				for (int i = 0; i < 2; i++)
+					sale.SaleProducts.Add(new DOSaleProduct { SaleProductId = Guid.NewGuid(), ProductClass = ProductClass.TradeInVehicle, Product = new DOProduct { SupportsInsPolicyBatch = true }, SupplierId = supplier?.ContactId ?? Guid.Empty, Supplier = supplier, Sale = sale });
+			using (var form = new Form())
+			using (var view = new PassengerSaleWorkflow())
+			{
+				form.Controls.Add(view);
+				view.Initialize(Context());
+				view.Bind(sale);
+				return TestState.Field<Panel>(view, "panelSaleProductList").Controls.OfType<PassengerSaleWorkflowItemMulti>().Count();
+			}
 		}
 
 		// Take payments on outstanding sales (Home: CommandToolMoneyOutstanding, MoneyOutstandingForm's

@@ -126,6 +126,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     // it even if binding throws.
                     IsBinding = true;
                     this.dOSale = dOSale;
+                    aboxSaleProducts.Visible = true;
+                    aboxPaxWorkflowItem.Visible = true;
 
                     var bfTrade = GetBFTrade(CurrentUserContext);
                     // Only products that the trade facade marks as workflow-enabled are listed.
@@ -168,6 +170,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             bfEnvironment.SelectConfigGeneral();
             // Bind can run more than once, so the old items are removed to avoid duplicate
             // entries.
+            foreach (var control in panelSaleProductList.Controls.Cast<Control>().ToList())
+            {
+                control.Dispose();
+            }
             panelSaleProductList.Controls.Clear();
 
             var collection = new DOBaseCollection();
@@ -232,19 +238,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                             select sg;
 
                 // The batch products that have neither a contract nor a vehicle are merged into
-                // the first vehicle group only. The flag is cleared after that first merge, so
-                // later vehicle groups stay as they are.
-                bool inserted = true;
+                // the first vehicle group of the same supplier. A supplier leaves the pending list
+                // after that first merge, so later vehicle groups stay as they are.
+                var pendingSuppliers = group.Select(g => g.Key.SupplierId).Distinct().ToList();
 
                 foreach (var contractSale in groupVehicle)
                 {
                     var sales = contractSale.ToList();
-                    if (group.Count() > 0 && inserted)
+                    var supplierId = contractSale.Key.SupplierId;
+                    if (pendingSuppliers.Contains(supplierId))
                     {
-                        inserted = false;
-                        // Only the first contract-less, vehicle-less group is taken. Keys whose
-                        // InsContractRef values differ, such as null and "", form separate groups.
-                        sales.AddRange(group.FirstOrDefault().ToList());
+                        pendingSuppliers.Remove(supplierId);
+                        // All contract-less, vehicle-less groups of this supplier are taken, even
+                        // where their InsContractRef values differ, such as null and "".
+                        sales.AddRange(group.Where(g => Equals(g.Key.SupplierId, supplierId)).SelectMany(g => g));
                     }
 
                     if (sales.Count > 1)
@@ -270,11 +277,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     }
                 }
 
-                // With no vehicle groups, the vehicle-less group is shown on its own. It exists
-                // here because the outer check found at least one contract-less group.
-                if (groupVehicle.Count() == 0)
+                // Vehicle-less products whose supplier has no vehicle group are shown on their
+                // own, one entry per supplier.
+                foreach (var supplierId in pendingSuppliers)
                 {
-                    var sales = group.FirstOrDefault().ToList();
+                    var sales = group.Where(g => Equals(g.Key.SupplierId, supplierId)).SelectMany(g => g).ToList();
                     // A single product is not worth a combined entry and goes to the list of
                     // individual items instead.
                     if (sales.Count > 1)
@@ -312,7 +319,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             for (var index = 0; index < collection.Count; index++)
             {
                 var saleProduct = collection[index] as DOSaleProduct;
-                var child = new PassengerSaleWorkflowItem(index == saleProducts.Count - 1)
+                var child = new PassengerSaleWorkflowItem(index == collection.Count - 1)
                 {
                     CurrentUserContext = CurrentUserContext,
                     IsBinding = true
