@@ -288,6 +288,14 @@ namespace Dealership.Tests
 			Assert.Equal(2, WorkflowMultiEntries(new DOContact { ContactId = Guid.NewGuid(), Name = "Alpha" }, new DOContact { ContactId = Guid.NewGuid(), Name = "Beta" }));
 		}
 
+		// A combined entry whose products have no supplier is listed (its product line read the
+		// supplier of none: NullReferenceException).
+		[Fact]
+		public void WorkflowListsBatchProductsWithoutASupplier()
+		{
+			Assert.Equal(1, WorkflowMultiEntries((DOContact)null));
+		}
+
 		// Binds the workflow view to a sale with two vehicle-less batch products per supplier given.
 		private static int WorkflowMultiEntries(params DOContact[] suppliers)
 		{

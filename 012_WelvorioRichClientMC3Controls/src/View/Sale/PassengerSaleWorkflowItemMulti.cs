@@ -179,9 +179,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
     private string BuildProductLine()
     {
-      // The first product with a supplier is used. If none has one, GetFirstItem is expected to
-      // return null and the next line would throw.
-      DOSaleProduct insPassSaleProd = SaleProducts.GetFirstItem<DOSaleProduct>(sp => sp.Supplier != null);
+      // The first product with a supplier is used. If none has one, the first product is used and
+      // the supplier caption is left empty.
+      DOSaleProduct insPassSaleProd = SaleProducts.GetFirstItem<DOSaleProduct>(sp => sp.Supplier != null) ?? SaleProducts[0] as DOSaleProduct;
       string prodDesc = (insPassSaleProd.Supplier != null ? insPassSaleProd.Supplier.Caption : String.Empty)
                         + "─Insured: ";
       if (!String.IsNullOrWhiteSpace(insPassSaleProd.InsContractRef))
@@ -223,12 +223,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
       // by the same amount. For example, a label of 29 that measures 45 plus 3 becomes 48, and the
       // control grows by 19.
       int oldLblRhsHeight = lblDescriptionRHS_Print.Height;
-      int newLblRhsHeight = System.Windows.Forms.TextRenderer.MeasureText(lblDescriptionRHS_Print.CreateGraphics(), 
+      int newLblRhsHeight;
+      using (System.Drawing.Graphics lblGraphics = lblDescriptionRHS_Print.CreateGraphics())
+      {
+      newLblRhsHeight = System.Windows.Forms.TextRenderer.MeasureText(lblGraphics, 
                                                                           lblDescriptionRHS_Print.Caption, 
                                                                           lblDescriptionRHS_Print.Font, 
                                                                           lblDescriptionRHS_Print.Size, 
                                                                           System.Windows.Forms.TextFormatFlags.WordBreak)
                                                                                 .Height + 3;
+      }
       lblDescriptionRHS_Print.Size = new System.Drawing.Size(lblDescriptionRHS_Print.Width, newLblRhsHeight);
       Size = new System.Drawing.Size(Size.Width, Height + (newLblRhsHeight - oldLblRhsHeight));
 
