@@ -395,8 +395,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 lbMessage.Caption = "UNKNOWN";
                 mnuSign.Enabled = false;
                 mnuResend.Enabled = true;
-                spbMenu.Enabled = true;
-                spbMenu.Visible = true;
+                spbMenu.Enabled = isFirstItem;
+                spbMenu.Visible = isFirstItem;
                 return;
             }
         }
