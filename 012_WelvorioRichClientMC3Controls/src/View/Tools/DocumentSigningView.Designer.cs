@@ -120,7 +120,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
         private void PopulateView(DOBaseCollection pendingDocSigning)
         {
             GetBFEnvironment(this.CurrentUserContext).SelectConfigGeneral();
+            var oldItems = new Control[plViewPanel.Controls.Count];
+            plViewPanel.Controls.CopyTo(oldItems, 0);
             plViewPanel.Controls.Clear();
+            foreach (Control oldItem in oldItems)
+            {
+                oldItem.Dispose();
+            }
 
             if (pendingDocSigning.Count > 0)
             {
