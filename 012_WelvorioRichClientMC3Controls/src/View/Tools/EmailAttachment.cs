@@ -29,7 +29,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
         public EmailAttachment(ApplicationUserContext currentUserContext, Attachment attachment)
         {
             this.InitializeComponent();
-            SizeF ef = base.CreateGraphics().MeasureString(attachment.Name, this.listItem.Font);
+            SizeF ef;
+            using (Graphics graphics = base.CreateGraphics())
+            {
+                ef = graphics.MeasureString(attachment.Name, this.listItem.Font);
+            }
             base.Width = ((int) ef.Width) + 0x44;
             base.CurrentUserContext = currentUserContext;
             this.Attachment = attachment;
@@ -68,6 +72,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             this.Attachment.ContentStream.Read(buffer, 0, buffer.Length);
             this.Attachment.ContentStream.Position = 0L;
             string path = Path.Combine(Path.GetTempPath(), Application.ProductName, Guid.NewGuid().ToString() + Path.GetExtension(this.Attachment.Name));
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, buffer);
             Process.Start(path);
         }
