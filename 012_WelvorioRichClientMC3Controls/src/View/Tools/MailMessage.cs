@@ -20,6 +20,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 	{
 		private List<System.Net.Mail.Attachment> attachmentList;
 		private string mReplyToOverride;
+		private bool designerButtonsShown = true;
 		#region Private Controls
 		AppGroupBox groupBoxAddresses;
 		Panel pnlMainContainer;
@@ -752,7 +753,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 		#region Dialog
 		private void GetSelectedRecipient(AppTextBox textBox)
 		{
-			ContactSearchDialog dlgContactSearch = new ContactSearchDialog(CurrentUserContext);
+			using (ContactSearchDialog dlgContactSearch = new ContactSearchDialog(CurrentUserContext))
 
 			if (dlgContactSearch.ShowDialog(this) == DialogResult.OK && dlgContactSearch.SelectedCustomerIds != null && dlgContactSearch.SelectedCustomerIds.Length > 0)
 			{
@@ -791,7 +792,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
 		private void UpdateAttachmentList()
 		{
+			Control[] oldControls = pnlAttachments.Controls.Cast<Control>().ToArray();
 			pnlAttachments.Controls.Clear();
+			foreach (Control oldControl in oldControls)
+			{
+				oldControl.Dispose();
+			}
 			foreach (System.Net.Mail.Attachment attachment in this.AttachmentList)
 			{
 				EmailAttachment ea = new EmailAttachment(this.CurrentUserContext, attachment);
@@ -858,6 +864,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 					txbMailBody.SelectionLength = 0;
 				 }
 			}
+			dlgSearch.Dispose();
 		}
 
 		private void btnDesignerFunctions_Click(object sender, EventArgs e)
@@ -894,6 +901,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 					txbMailBody.SelectionStart = selectionStart;
 					txbMailBody.SelectionLength = 0;
 				}
+				dlgSearch.CommandInvoked -= new CommandInvokedEventHandler(InvokeCommand);
+				dlgSearch.Dispose();
 			}
 		}
 
@@ -906,8 +915,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 			btnDesignerFields.Visible = isVisible;
 			btnDesignerFunctions.Visible = isVisible;
 
-			txbMailBody.Size = new Size(txbMailBody.Width + btnDesignerFields.Width, txbMailBody.Height); 
-			txbMailSubject.Size = new Size(txbMailSubject.Width + btnDesignerFields.Width, txbMailSubject.Height);
+			if (designerButtonsShown != isVisible)
+			{
+				int widthChange = isVisible ? -btnDesignerFields.Width : btnDesignerFields.Width;
+				txbMailBody.Size = new Size(txbMailBody.Width + widthChange, txbMailBody.Height); 
+				txbMailSubject.Size = new Size(txbMailSubject.Width + widthChange, txbMailSubject.Height);
+				designerButtonsShown = isVisible;
+			}
 		}
 		#endregion
 	}
