@@ -217,11 +217,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools.MarketingListCondition
                 // Each preset keeps its start date in CreatedDate and its end date in
                 // ModifiedDate; SetEnableState copies these two fields into the From and To boxes.
                 thisMonthToDate.CreatedDate = new DateTime(currentDate.Year, currentDate.Month, 1);
-                // The end date is the last day of the current month, not today: adding one month
-                // to the first and stepping back a day gives 30 June when the current date is 15
+                // The end date is today: when the current date is 15 June the range is 1 to 15
                 // June.
-                thisMonthToDate.ModifiedDate = new DateTime(currentDate.Year, currentDate.Month, 1).AddMonths(
-                        1).AddDays(-1);
+                thisMonthToDate.ModifiedDate = currentDate;
                 thisMonthToDate.Name = Threading.Resources.Language.GetNotLocalizedMessage("ThisMonthToDate");
                 dataSource.Add(thisMonthToDate);
             }
@@ -245,9 +243,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools.MarketingListCondition
                 //
                 thisWeekToDate.LookupInternalId = new Guid(Threading.Resources.Language.GetNotLocalizedMessage("GuidForThisWeekToDate"));
                 // DayOfWeek counts Sunday as 0, so the week runs Sunday to Saturday: on Wednesday
-                // 12 June (value 3) the range is 9 to 15 June.
+                // 12 June (value 3) the range is 9 to 12 June.
                 thisWeekToDate.CreatedDate = currentDate.AddDays(-(int)currentDate.DayOfWeek);
-                thisWeekToDate.ModifiedDate = currentDate.AddDays(-(int)currentDate.DayOfWeek + 6);
+                thisWeekToDate.ModifiedDate = currentDate;
                 thisWeekToDate.Name = Threading.Resources.Language.GetNotLocalizedMessage("ThisWeekToDate");
                 dataSource.Add(thisWeekToDate);
             }
