@@ -44,7 +44,7 @@ namespace Dealership.Tests
 
 		// Runs job for a user (administrator) of a dealership of its own, logged in as Program.cs logs in,
 		// with a configuration row of its own; puts the old configuration back afterwards.
-		internal static void AsDealershipUser(Action<ApplicationUserContext, Guid> job)
+		internal static void AsDealershipUser(Action<ApplicationUserContext, Guid> job, Action<DOContact> setUpUser = null)
 		{
 			DAEnvironment database = Database();
 			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), ExchangeRate = 1m };
@@ -60,6 +60,7 @@ namespace Dealership.Tests
 				dealership.ParentId = dealership.ContactId;
 				database.Save(null, dealership);
 				var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i15g" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", IsSysAdmin = true, SalesStatusIncludeGroups = true, Active = true };
+				setUpUser?.Invoke(user);
 				database.Save(null, user);
 				TestState.InvalidateCaches();
 
@@ -362,6 +363,26 @@ namespace Dealership.Tests
 					form.Close();
 				}
 			});
+		}
+
+		// Money outstanding opened by a user whose sale scope is all companies (AllowAll, seeded) lists the sales: the
+		// scope check refused that scope and let every other one (DenyAll) search all companies.
+		[Fact]
+		public void MoneyOutstandingOpensForAUserOfAllCompaniesScope()
+		{
+			AsDealershipUser((userContext, dealershipId) =>
+			{
+				DOSale sale = SaleOfVehicle(userContext, dealershipId, SaleVehicleType.Sale, 11500m, 1500m, out DOVehicle vehicle);
+
+				using (var form = new Welvorio.RichClient.MC3Desktop.Tools.MoneyOutstandingForm(userContext, userContext.OwnerContact))
+				{
+					form.Show();
+					var list = Field<Welvorio.RichClient.MC3Controls.View.Tools.MoneyOutstanding>(form, "ctlGrid");
+					Field<ViewContainer>(list, "vc").SetHighlightedItem(sale.SaleId);
+					Assert.Equal(sale.SaleId, list.SelectedSaleResult.SaleId);
+					form.Close();
+				}
+			}, user => { user.IsSysAdmin = false; user.SecurityScopes = "5eed0000-0000-4000-8000-000000260008"; });
 		}
 
 		// Money outstanding's Dealership column (the layout's CompanyCaption, read from the result's Company) shows the

@@ -106,16 +106,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 				Guid ownerCompanyId = Guid.Empty;
 
 				DOLookupInternal doLookupInternal = GetBFCompany(CurrentUserContext).FindSecurityScope(LookupInternalCollection.SecurityNatureSale);
-				// OnlyOurCompanies narrows the search to the session's owner company; any other
-				// scope except AllCompanies leaves ownerCompanyId as Guid.Empty.
+				// OnlyOurCompanies narrows the search to the session's owner company; AllCompanies
+				// leaves ownerCompanyId as Guid.Empty, and any other scope, or none held (the empty
+				// entry, whose member 0 is AllCompanies' value), is refused.
 				if (doLookupInternal.Member == (int)LookupInternal.SecTradeScope.Id.OnlyOurCompanies)
 				{
 					ownerCompanyId = ((UserSessionContextBase)CurrentUserContext).OwnerCompanyId;
 				}
-				else if (doLookupInternal.Member == (int)LookupInternal.SecTradeScope.Id.AllCompanies)
+				else if (doLookupInternal.Member != (int)LookupInternal.SecTradeScope.Id.AllCompanies || doLookupInternal.LookupInternalId == Guid.Empty)
 				{
-					// AllCompanies scope is refused here rather than widening the search, so the
-					// screen only serves users limited to their own companies.
+					// Scopes other than AllCompanies are refused here rather than widening the
+					// search.
 					throw new SecurityException("The user does not have the permissions to access this screen.");
 				}
 
@@ -138,9 +139,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
 		private void ctlPaymentMRMViewContainer_CommandInvoked(object sender, CommandEventArgs e)
 		{
-			// Grid commands are re-raised with the grid as sender, so the host sees them as coming
+			// Grid commands are re-raised with this screen as sender, so the host sees them as coming
 			// from this screen.
-			OnCommandInvoked(sender, e);
+			OnCommandInvoked(this, e);
 		}
 
 		public DOSaleResult SelectedSaleResult
