@@ -91,5 +91,26 @@ namespace Dealership.Tests
             Assert.Equal(150m, expense.ExpenseAmount);
             Assert.Equal(100m, expense.BaseAmount);
         }
+
+        /// <summary>
+        /// A recon expense invoice line rebound to a freight-in expense after an inspection one
+        /// selects Freight In in its category list, so its fill keeps the type (the list kept
+        /// Inspection selected, and the fill wrote it over the expense's type).
+        /// </summary>
+        [Fact]
+        public void ExpenseInvoiceLineKeepsAFreightInExpensesType()
+        {
+            var userContext = new ApplicationUserContext("key", ConnectionString);
+            using (var form = new VehicleExpenseInvoiceForm(userContext))
+            {
+                var items = Field<VehicleExpenseInvoiceItems>(form, "_items");
+                var line = Field<Panel>(items, "pnlSubItemContainer").Controls.OfType<VehicleExpenseInvoiceItem>().First();
+                line.Bind(new DOVehicleExp { VehicleExpId = Guid.NewGuid(), ExpenseType = VehicleExpenseType.Inspection });
+                var freight = new DOVehicleExp { VehicleExpId = Guid.NewGuid(), ExpenseType = VehicleExpenseType.FreightIn };
+                line.Bind(freight);
+                line.Fill(freight);
+                Assert.Equal(VehicleExpenseType.FreightIn, freight.ExpenseType);
+            }
+        }
     }
 }

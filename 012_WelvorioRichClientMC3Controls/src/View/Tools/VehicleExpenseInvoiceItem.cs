@@ -381,14 +381,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
                     SetVehicle(vehicleExpense);
                     this.appCtrlCompany.SelectedGuid = vehicleExpense.DealershipId;
-                    // Category expenses select by id. The five listed internal types select by
+                    // Category expenses select by id. The listed internal types select by
                     // member value. Any other type leaves the combo selection unchanged.
                     if (vehicleExpense.ExpenseType == VehicleExpenseType.Category)
                     {
                         this.appCtrlCategory.SelectedGuid = vehicleExpense.CategoryId;
                     }
                     else if (vehicleExpense.ExpenseType == VehicleExpenseType.RPO || vehicleExpense.ExpenseType == VehicleExpenseType.Repair || vehicleExpense.ExpenseType == VehicleExpenseType.Inspection
-                        || vehicleExpense.ExpenseType == VehicleExpenseType.Reconditioning || vehicleExpense.ExpenseType == VehicleExpenseType.TCO)
+                        || vehicleExpense.ExpenseType == VehicleExpenseType.Reconditioning || vehicleExpense.ExpenseType == VehicleExpenseType.TCO
+                        || vehicleExpense.ExpenseType == VehicleExpenseType.Credit || vehicleExpense.ExpenseType == VehicleExpenseType.Debit || vehicleExpense.ExpenseType == VehicleExpenseType.FreightIn
+                        || vehicleExpense.ExpenseType == VehicleExpenseType.FreightOut || vehicleExpense.ExpenseType == VehicleExpenseType.Subcon || vehicleExpense.ExpenseType == VehicleExpenseType.Transfer)
                     {
                         this.appCtrlCategory.SelectedMember = (int)vehicleExpense.ExpenseType;
                     }
@@ -537,6 +539,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 DOVehicle vehicle = GetBFVehicle(CurrentUserContext).SelectVehicle(dlg.SelectedVehicleIds[0], false);
                 SetVehicle(CurrentVehicleExp, vehicle);
             }
+            dlg.Dispose();
         }
 
         private void linklabelStockNo_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -549,6 +552,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     // before Bind below reloads the controls from it. Without it, those edits
                     // would be overwritten.
                     Fill(CurrentVehicleExp);
+                    if (CurrentVehicleExp.Vehicle == null)
+                    {
+                        Bind(CurrentVehicleExp);
+                        return;
+                    }
                     CommandEventArgs args = new CommandEventArgs(AppCommands.OpenVehicle, CurrentVehicleExp.Vehicle.VehicleId);
                     OnCommandInvoked(sender, args);
                     BFVehicle bf = GetBFVehicle(CurrentUserContext);
