@@ -837,7 +837,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
     /// </summary>
     private void m_refreshStock_Click(object sender, EventArgs e)
     {
-      var dlg = new StockNoDialog(CurrentUserContext, ActiveVehicle);
+      using (var dlg = new StockNoDialog(CurrentUserContext, ActiveVehicle))
       if (dlg.ShowDialog(this) == DialogResult.OK)
       {
         ActiveVehicle.StockNo = dlg.StockNo;
@@ -936,6 +936,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
       // The vehicle is always attached, whether or not a recipient was found.
       smsDlg.RelatedVehicles.Add(ActiveVehicle);
       smsDlg.CurrentSmsTextLibraryCode = LibTextLibrary.VehicleShare;
+      using (smsDlg)
       if (DialogResult.OK == smsDlg.ShowDialog(this))
       {
         MessageBox.Show(LibText.MessageSentSuccessfully, LibText.SuccessCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -975,6 +976,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
       }
       mailDlg.RelatedVehicles.Add(ActiveVehicle);
       mailDlg.CurrentEmailTextLibraryCode = LibTextLibrary.VehicleShare;
+      using (mailDlg)
       if (DialogResult.OK == mailDlg.ShowDialog(this))
       {
         MessageBox.Show(LibText.EmailSentSuccessfully, LibText.SuccessCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
