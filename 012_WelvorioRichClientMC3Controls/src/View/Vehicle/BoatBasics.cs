@@ -624,6 +624,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         // A read-only vehicle disables the whole view, whatever the rights checks above allowed.
         if (bfVehicle.IsVehicleReadOnly(dOVehicle))
           Enabled = false;
+        else
+          Enabled = true;
       }
       finally
       {

@@ -252,6 +252,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 					//           when received.  If passing a container to be handled like it is MC2, Enabled is a better option. 
 					this.Enabled = false;
 				}
+				else
+				{
+					this.Enabled = true;
+				}
 			}
 		}
 

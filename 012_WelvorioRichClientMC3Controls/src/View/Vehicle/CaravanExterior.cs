@@ -190,6 +190,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 {
                     Enabled = false;
                 }
+                else
+                {
+                    Enabled = true;
+                }
             }
         }
         /// <summary>

@@ -1218,6 +1218,10 @@ public class GoodsVehicleBasics : AppViewBase
                 {
                     Enabled = false;
                 }
+                else
+                {
+                    Enabled = true;
+                }
             }
             finally
             {

@@ -607,6 +607,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     {
                         Enabled = false;
                     }
+                    else
+                    {
+                        Enabled = true;
+                    }
                 }
                 finally
                 {

@@ -252,6 +252,10 @@ public class MotorcycleExterior : AppViewBase
             {
                 Enabled = false;
             }
+            else
+            {
+                Enabled = true;
+            }
         }
     }
 

@@ -176,6 +176,10 @@ public class PassengerVehicleAdmin : AppViewBase
             {
                 Enabled = false;
             }
+            else
+            {
+                Enabled = true;
+            }
         }
     }
 

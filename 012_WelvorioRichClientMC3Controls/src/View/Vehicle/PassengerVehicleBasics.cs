@@ -969,6 +969,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     {
                         Enabled = false;
                     }
+                    else
+                    {
+                        Enabled = true;
+                    }
                 }
                 finally
                 {

@@ -115,6 +115,10 @@ public class PassengerVehicleExport : AppViewBase
             {
                 Enabled = false;
             }
+            else
+            {
+                Enabled = true;
+            }
         }
     }
 

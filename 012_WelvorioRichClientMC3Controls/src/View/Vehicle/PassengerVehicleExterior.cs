@@ -71,6 +71,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 				{
 					Enabled = false;
                 }
+				else
+				{
+					Enabled = true;
+				}
 			}
 		}
 
