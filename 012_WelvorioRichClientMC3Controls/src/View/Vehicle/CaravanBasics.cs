@@ -404,8 +404,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
         /// <summary>
         /// Fill runs first so the dialog sees the values on screen. When VehicleStatus.Member is
-        /// 50, the sold sale is reloaded if the cached link is missing or already holds a sale. If
-        /// the link exists but its Sale is null, it is left as it is. The buyer's mobile number is
+        /// 50, the sold sale is loaded if the cached link is missing or its Sale is null. A sale
+        /// that is already loaded is reused. The buyer's mobile number is
         /// filled in only when it is not blank. The vehicle is always attached to the dialog.
         /// </summary>
         private void wipersBtn_Click(object sender, EventArgs e)
@@ -418,7 +418,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             Fill(Record);
             if (Record.VehicleStatus != null && Record.VehicleStatus.Member == 50)
             {
-                if (Record.SaleVehicleSale == null || Record.SaleVehicleSale.Sale != null)
+                if (Record.SaleVehicleSale == null || Record.SaleVehicleSale.Sale == null)
                 {
                     Record.SaleVehicleSale = bfTrade.SelectSaleVehicle(Record, SaleVehicleType.Sold);
                     if (Record.SaleVehicleSale != null)
@@ -460,7 +460,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             Fill(Record);
             if (Record.VehicleStatus != null && Record.VehicleStatus.Member == 50)
             {
-                if (Record.SaleVehicleSale == null || Record.SaleVehicleSale.Sale != null)
+                if (Record.SaleVehicleSale == null || Record.SaleVehicleSale.Sale == null)
                 {
                     Record.SaleVehicleSale = bfTrade.SelectSaleVehicle(Record, SaleVehicleType.Sold);
                     if (Record.SaleVehicleSale != null)

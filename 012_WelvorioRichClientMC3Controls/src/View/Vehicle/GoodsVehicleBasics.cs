@@ -1566,11 +1566,11 @@ public class GoodsVehicleBasics : AppViewBase
         // Vehicle is dereferenced here without a null check, so this button must stay disabled
         // until Bind has run.
         Fill(Vehicle);
-        // For a sold vehicle, the sale is loaded when it is missing or already loaded, so that the
+        // For a sold vehicle, the sale is loaded when the link or its sale is missing, so that the
         // sale and its customer can be attached to the message.
         if (this.Vehicle.VehicleStatus != null && Vehicle.VehicleStatus.Member == (long)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold)
         {
-            if (Vehicle.SaleVehicleSale == null || Vehicle.SaleVehicleSale.Sale != null)
+            if (Vehicle.SaleVehicleSale == null || Vehicle.SaleVehicleSale.Sale == null)
             {
                 Vehicle.SaleVehicleSale = frmTrade.SelectSaleVehicle(Vehicle, SaleVehicleType.Sale);
                 if (Vehicle.SaleVehicleSale != null)
@@ -1610,7 +1610,7 @@ public class GoodsVehicleBasics : AppViewBase
         Fill(Vehicle);
         if (this.Vehicle.VehicleStatus != null && Vehicle.VehicleStatus.Member == (long)Welvorio.Package.Core.DataObjects.VehicleStatus.Sold)
         {
-            if (Vehicle.SaleVehicleSale == null || Vehicle.SaleVehicleSale.Sale != null)
+            if (Vehicle.SaleVehicleSale == null || Vehicle.SaleVehicleSale.Sale == null)
             {
                 Vehicle.SaleVehicleSale = frmTrade.SelectSaleVehicle(Vehicle, SaleVehicleType.Sale);
                 if (Vehicle.SaleVehicleSale != null)
