@@ -477,6 +477,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     {
                         this.Enabled = false;
                     }
+                    else
+                    {
+                        this.Enabled = true;
+                    }
                 }
                 finally
                 {

@@ -219,10 +219,7 @@ public class MachineExterior : AppViewBase
 
             // Checked last, after the lists and selections are filled. A read-only vehicle still
             // shows its values but the whole view is disabled.
-            if (bfVehicle.IsVehicleReadOnly(vehicle))
-            {
-                Enabled = false;
-            }
+            Enabled = !bfVehicle.IsVehicleReadOnly(vehicle);
         }
     }
 
