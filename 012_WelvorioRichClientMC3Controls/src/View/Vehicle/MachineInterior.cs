@@ -195,6 +195,10 @@ public class MachineInterior : AppViewBase
             {
                 Enabled = false;
             }
+            else
+            {
+                Enabled = true;
+            }
         }
     }
 
