@@ -835,7 +835,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
         private void btnGenerateStockNo2_Click([AllowNull] object sender, EventArgs e)
         {
-            var dialog = new StockNoDialog(CurrentUserContext, vehicle);
+            using var dialog = new StockNoDialog(CurrentUserContext, vehicle);
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 // The stock number is written straight to the vehicle when the dialog returns OK,
@@ -867,7 +867,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
         private void btnPhone_Click([AllowNull] object sender, EventArgs e)
         {
-            var smsDialog = new SMSDialog(CurrentUserContext);
+            using var smsDialog = new SMSDialog(CurrentUserContext);
             smsDialog.AddOutgoingActivity = true;
             var bfTrade = GetBFTrade(CurrentUserContext);
             var bfCompany = GetBFCompany(CurrentUserContext);
@@ -916,7 +916,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
 
         private void btnEmail_Click([AllowNull] object sender, EventArgs e)
         {
-            var emailDialog = new EmailMessageDialog(CurrentUserContext);
+            using var emailDialog = new EmailMessageDialog(CurrentUserContext);
             var bfTrade = GetBFTrade(CurrentUserContext);
             var bfCompany = GetBFCompany(CurrentUserContext);
 
