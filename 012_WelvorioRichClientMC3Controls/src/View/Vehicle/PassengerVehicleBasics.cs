@@ -1247,12 +1247,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             if (GetVehicle() != null)
             {
-                StockNoDialog stockNoDialog = new StockNoDialog(CurrentUserContext, GetVehicle());
-
-                if (stockNoDialog.ShowDialog(this) == DialogResult.OK)
+                using (StockNoDialog stockNoDialog = new StockNoDialog(CurrentUserContext, GetVehicle()))
                 {
-                    GetVehicle().StockNo = stockNoDialog.StockNo;
-                    lblStockNo.Caption = GetVehicle().StockNo.ToString();
+                    if (stockNoDialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        GetVehicle().StockNo = stockNoDialog.StockNo;
+                        lblStockNo.Caption = GetVehicle().StockNo.ToString();
+                    }
                 }
             }
         }
@@ -1424,6 +1425,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             {
                 MessageBox.Show(Resources.SmsSentMessage, Resources.TitleInformation, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+
+            smsDialog.Dispose();
         }
 
         /// <summary>
@@ -1475,6 +1478,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             {
                 MessageBox.Show(Resources.EmailSentMessage, Resources.TitleInformation, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+
+            emailDialog.Dispose();
         }
 
         #region Controller code
