@@ -138,16 +138,21 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     this.transferToComboBox.ClearItems();
                     // The source dealership is left out of the targets by matching contact, so a
                     // vehicle cannot be moved to the dealership it is already at.
+                    bool hasTarget = false;
                     foreach (DOCompany doCurrDealership in bfCompany.SelectDealerships(Guid.Empty, false))
                     {
                         if (doCompany.ContactId != doCurrDealership.ContactId)
                         {
                             this.transferToComboBox.AddItem(doCurrDealership);
+                            hasTarget = true;
                         }
                     }
-                    // Assumes at least one other dealership remains; with an empty list selecting
-                    // index 0 is not valid.
-                    this.transferToComboBox.SelectedIndex = 0;
+                    // The first target is selected only when at least one other dealership remains;
+                    // with an empty list selecting index 0 is not valid.
+                    if (hasTarget)
+                    {
+                        this.transferToComboBox.SelectedIndex = 0;
+                    }
                     this.transferDateBox.Value = doHis.TransferDate;
                 }
             }
