@@ -199,15 +199,20 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 // The menu item follows its own right independently of the read-only check below.
                 this.allExpensesMenuItem.Enabled = HasSecurityRight(SecurityRight.VehiclesFunctionsAccessPurchaseCosts);
 
-                // Controls are only ever disabled here, never re-enabled, so once a read-only
-                // vehicle or a user without the add right has been bound they stay disabled for
-                // later binds on this instance.
+                // Controls are disabled for a read-only vehicle or a user without the add right,
+                // and enabled again on each bind where neither applies.
                 if ((bfVehicle.IsVehicleReadOnly(doVehicle)) ||
                     (!HasSecurityRight(SecurityRight.VehiclesTabsExpensesEdit)))
                 {
                     this.viewContainer.ContextMenuDisabled = true;
                     this.quickLinksButton.Enabled = false;
                     this.exportButton.Enabled = false;
+                }
+                else
+                {
+                    this.viewContainer.ContextMenuDisabled = false;
+                    this.quickLinksButton.Enabled = true;
+                    this.exportButton.Enabled = true;
                 }
             }
         }
