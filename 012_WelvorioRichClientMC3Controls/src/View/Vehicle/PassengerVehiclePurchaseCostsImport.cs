@@ -1210,8 +1210,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                }
 
             textBoxDate.Value = expense.ExpenseDate;
-            // The handler is added again on every bind, so a date box that is bound repeatedly
-            // runs the validation once for each bind.
+            // The handler is removed before it is added, so a date box that is bound repeatedly
+            // runs the validation only once.
+            textBoxDate.Validating -= textBoxDate_Validating;
             textBoxDate.Validating += textBoxDate_Validating;
 
             comboBox.SelectedGuid = expense.SupplierId;
@@ -1238,7 +1239,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             textBoxTotalTax.TaxAmount = expense.BaseTaxAmount;
 
             textBoxDate.Value = expense.ExpenseDate;
-            // This has the same repeated subscription as in FillDutySection.
+            // This uses the same single subscription as in FillDutySection.
+            textBoxDate.Validating -= textBoxDate_Validating;
             textBoxDate.Validating += textBoxDate_Validating;
 
             comboBox.SelectedGuid = expense.SupplierId;
@@ -1631,6 +1633,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                   textBoxOfficeOut                  .Enabled = false;
                   comboExpenseSupplierOfficeOut     .Enabled = false;
                   checkExpenseEstimateOfficeOut     .Enabled = false;
+                  textBoxExpenseDateDuty            .Enabled = false;
+                  textBoxExpenseDateCarriage        .Enabled = false;
+                  textBoxExpenseDateCommission      .Enabled = false;
+                  textBoxExpenseDateOffice          .Enabled = false;
+                  textBoxExpenseDateImportTax       .Enabled = false;
+                  textBoxExpenseDateVat             .Enabled = false;
+                  textBoxExpenseDateOfficeOther     .Enabled = false;
+                  textBoxExpenseDateCommissionOut   .Enabled = false;
+                  textBoxExpenseDateOfficeOut       .Enabled = false;
                   }
                }
             finally

@@ -660,10 +660,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle {
                 ctxAmount.Value = doVehExp.BaseAmount;
                 ctxAmount.TaxAmount = doVehExp.BaseTaxAmount;
                 dtcDate.Value = doVehExp.ExpenseDate;
-                // Validating is attached with += every time BindExpense runs, so each re-bind adds
-                // another subscription and a changed date is checked once per earlier bind.
-                // Validation still gives the same result, but an out-of-range date raises the
-                // message box repeatedly.
+                // The handler is removed before it is added, so a date box that is bound repeatedly
+                // runs the validation only once.
+                dtcDate.Validating -= new System.ComponentModel.CancelEventHandler(wdtcCosts_Validating);
                 dtcDate.Validating += new System.ComponentModel.CancelEventHandler(wdtcCosts_Validating);
                 boSupplier.SelectedGuid = doVehExp.SupplierId;
                 chxEstimate.Value = doVehExp.IsEstimate;
