@@ -790,6 +790,26 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Summary of an FOB vehicle with a sale, then rebound to an FOB vehicle with none: the sale
+		// link kept the first vehicle's sale number; it reads " - ".
+		[Fact]
+		public void SummaryOfAnFobVehicleWithoutSaleShowsNoEarlierSale()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOLookupInternal fob = new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.FOB);
+			DOVehicle sold = StockVehicle(userContext), unsold = StockVehicle(userContext);
+			sold.VehicleStatusId = unsold.VehicleStatusId = fob.LookupInternalId;
+			sold.SaleVehicleSale = new DOSaleVehicle { Sale = new DOSale { SaleNo = 4711 } };
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, sold))
+			{
+				var summary = AllControls(form).OfType<PassengerVehicleSummary>().Single();
+				summary.Bind(sold);
+				Assert.StartsWith("4711 ", Field<LinkLabel>(summary, "linkSale").Text);
+				summary.Bind(unsold);
+				Assert.Equal(" - ", Field<LinkLabel>(summary, "linkSale").Text);
+			}
+		}
+
 		// Leaving a changed Reg No looks the vehicle up at the MOT fuel label service (its stand-in, where
 		// MotFuelAddress points; with none, "System error." was shown) and shows no message.
 		[Fact]

@@ -286,12 +286,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                         }
                     }
                     // The link text is set only when a sale was found; if none exists the link
-                    // keeps whatever text it had before.
+                    // shows a non-underlined " - ".
                     if (vehicle.SaleVehicleSale != null &&
                         vehicle.SaleVehicleSale.Sale != null)
                     {
                         linkSale.LinkBehavior = LinkBehavior.SystemDefault;
                         linkSale.Text = string.Format("{0} {1} - {2}", vehicle.SaleVehicleSale.Sale.SaleNo, vehicle.SaleVehicleSale.Sale.SaleDate, vehicle.SaleVehicleSale.Sale.SalesPersonReference);
+                    }
+                    else
+                    {
+                        linkSale.LinkBehavior = LinkBehavior.NeverUnderline;
+                        linkSale.Text = PrepareLabel(null);
                     }
                 }
                 else
