@@ -256,7 +256,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // 
             // _carCheckReRegisteredNoLabel
             // 
-            this._carCheckReRegisteredNoLabel.Caption = "Have been Stolen:";
+            this._carCheckReRegisteredNoLabel.Caption = "Re-Registered:";
             this._carCheckReRegisteredNoLabel.Location = new System.Drawing.Point(296, 28);
             this._carCheckReRegisteredNoLabel.Name = "_carCheckReRegisteredNoLabel";
             this._carCheckReRegisteredNoLabel.Size = new System.Drawing.Size(86, 18);
@@ -310,7 +310,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             // 
             // _carCheckMoneyOwningNoLabel
             // 
-            this._carCheckMoneyOwningNoLabel.Caption = "Is Imported";
+            this._carCheckMoneyOwningNoLabel.Caption = "Money Owing:";
             this._carCheckMoneyOwningNoLabel.Location = new System.Drawing.Point(112, 28);
             this._carCheckMoneyOwningNoLabel.Name = "_carCheckMoneyOwningNoLabel";
             this._carCheckMoneyOwningNoLabel.Size = new System.Drawing.Size(86, 18);
