@@ -182,6 +182,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                 vehicle.CleanVehicleDisclaimerAlt = Vehicle.CleanVehicleDisclaimerAlt;
                 vehicle.CleanVehicleDisclaimerLong = Vehicle.CleanVehicleDisclaimerLong;
                 vehicle.CleanVehicleText = Vehicle.CleanVehicleText;
+                vehicle.CleanVehicleInd = Vehicle.CleanVehicleInd;
              }
         }
         private void btnRefresh_Click(object sender, EventArgs eventArgs)
@@ -192,10 +193,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             // The detail form edits the bound Vehicle directly, so rebinding after OK is enough to
             // show its changes.
-            VehicleCleanCarDetailForm carCleanForm = new VehicleCleanCarDetailForm(CurrentUserContext, Vehicle);
-            if (carCleanForm.ShowDialog() == DialogResult.OK)
+            using (VehicleCleanCarDetailForm carCleanForm = new VehicleCleanCarDetailForm(CurrentUserContext, Vehicle))
             {
-                Bind(Vehicle);
+                if (carCleanForm.ShowDialog() == DialogResult.OK)
+                {
+                    Bind(Vehicle);
+                }
             }
         }
 
@@ -342,7 +345,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     vehicle.CleanVehicleText = fuelSaverResult.CleanVehicleText;
                     changedVehicle = true;
                 }
-                // CleanVehicleInd is updated here but not copied back in Fill.
+                // CleanVehicleInd is updated here and copied back in Fill.
                 if (vehicle.CleanVehicleInd != fuelSaverResult.CleanVehicleInd) 
                 {
                     vehicle.CleanVehicleInd = fuelSaverResult.CleanVehicleInd;
