@@ -173,7 +173,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
             // 
             // appLabel4
             // 
-            this.appLabel4.Caption = "{EQ[VehicleProperty_DemographicGender;gender]}";
+            this.appLabel4.Caption = "{EQ[Common_Label_Age;age]}";
             this.appLabel4.Location = new System.Drawing.Point(80, 108);
             this.appLabel4.Name = "appLabel4";
             this.appLabel4.Size = new System.Drawing.Size(72, 18);
@@ -182,7 +182,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
             // 
             // appLabel5
             // 
-            this.appLabel5.Caption = "{EQ[Common_Label_Age;age]}";
+            this.appLabel5.Caption = "{EQ[VehicleProperty_DemographicGender;gender]}";
             this.appLabel5.Location = new System.Drawing.Point(80, 80);
             this.appLabel5.Name = "appLabel5";
             this.appLabel5.Size = new System.Drawing.Size(72, 18);
@@ -340,6 +340,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
                 // Refresh the UI
                 RefreshLocationsControls();
             }
+            locationDialog.Dispose();
         }
 
         /// <summary>
@@ -360,6 +361,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
                 // Refresh the UI
                 RefreshInterestsControls();
             }
+            interestsDialog.Dispose();
         }
 
         private void RefreshLocationsControls()
