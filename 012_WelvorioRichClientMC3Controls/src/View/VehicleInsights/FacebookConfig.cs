@@ -41,15 +41,23 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
                 this.advertFacebook = container.VehicleAdvertFacebook;
                 // Refreshes the status caption and the action button before the amounts are shown.
                 Bind();
-                // A zero or negative amount is not copied, so the box keeps whatever it held
-                // before. On a fresh view that is the designer's blank value of 0.
+                // A zero or negative amount is not copied; the box is reset to the designer's
+                // blank value of 0 instead.
                 if (this.advertFacebook.MonthlyBudget > 0)
                 {
                     this.txtbudget.Value = this.advertFacebook.MonthlyBudget;
                 }
+                else
+                {
+                    this.txtbudget.Value = 0;
+                }
                 if (this.advertFacebook.CostPerClickAmount > 0)
                 {
                     this.txtCpu.Value = this.advertFacebook.CostPerClickAmount;
+                }
+                else
+                {
+                    this.txtCpu.Value = 0;
                 }
                 this.captionResults.Caption = this.advertFacebook.SpendCaption;
                 this.labelStatus.Caption = this.advertFacebook.ResultsCaption;

@@ -41,15 +41,23 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
                 this.advertGoogle = container.VehicleAdvertGoogle;
                 // Refreshes the status caption and the action button before the amounts are shown.
                 Bind();
-                // A zero or negative amount is not copied, so the box keeps whatever it held
-                // before. On a fresh view that is the designer's blank value of 0.
+                // A zero or negative amount is not copied; the box is reset to the designer's
+                // blank value of 0 instead.
                 if (this.advertGoogle.MonthlyBudget > 0)
                 {
                     this.txtBudget.Value = this.advertGoogle.MonthlyBudget;
                 }
+                else
+                {
+                    this.txtBudget.Value = 0;
+                }
                 if (this.advertGoogle.CostPerClickAmount > 0)
                 {
                     this.txtCpc.Value = this.advertGoogle.CostPerClickAmount;
+                }
+                else
+                {
+                    this.txtCpc.Value = 0;
                 }
                 this.captionResults.Caption = this.advertGoogle.SpendCaption;
                 this.captionEstResults.Caption = this.advertGoogle.ResultsCaption;
