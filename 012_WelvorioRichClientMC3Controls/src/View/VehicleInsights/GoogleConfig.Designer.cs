@@ -99,7 +99,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
             // labelResults
             // 
             this.labelResults.Caption = "Est Results";
-            this.labelResults.Location = new System.Drawing.Point(80, 80);
+            this.labelResults.Location = new System.Drawing.Point(80, 136);
             this.labelResults.Name = "labelResults";
             this.labelResults.Size = new System.Drawing.Size(124, 18);
             this.labelResults.TabIndex = 20;
@@ -126,7 +126,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
             // captionSpend
             // 
             this.captionSpend.Caption = "Est Spend";
-            this.captionSpend.Location = new System.Drawing.Point(80, 136);
+            this.captionSpend.Location = new System.Drawing.Point(80, 108);
             this.captionSpend.Name = "labelStatus";
             this.captionSpend.Size = new System.Drawing.Size(60, 18);
             this.captionSpend.TabIndex = 14;
@@ -144,7 +144,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
             // labelCpc
             // 
             this.labelCpc.Caption = "Cost Per Click";
-            this.labelCpc.Location = new System.Drawing.Point(80, 108);
+            this.labelCpc.Location = new System.Drawing.Point(80, 80);
             this.labelCpc.Name = "labelCpc";
             this.labelCpc.Size = new System.Drawing.Size(124, 18);
             this.labelCpc.TabIndex = 12;
