@@ -7,6 +7,7 @@ using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Controls.View.VehicleInsights;
 using Welvorio.RichClient.MC3Desktop.VehicleInsights;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
@@ -95,6 +96,31 @@ namespace Dealership.Tests
                 Assert.Equal("$12.50 this month", caption("lblSpend"));
                 Assert.Equal("5 clicks, 40 impressions", caption("lblStatus1"));
                 Assert.Equal("$2.50 a click", caption("lblCosts"));
+            }
+        }
+
+        // Vehicle insights, a published advert's Configure: its Google and Facebook settings close
+        // without OK (the close box) while the stored budget is below the minimum; that close ran
+        // the OK checks and threw, so the dialog could not be cancelled.
+        [Fact]
+        public void AdvertSettingsCloseWithoutOkWhileTheBudgetIsBelowTheMinimum()
+        {
+            DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), CompanyId = Guid.NewGuid() };
+            Database().Save(null, new DOContactExtDealership { ContactExtDealershipId = Guid.NewGuid(), ContactId = vehicle.CompanyId });
+            Database().Save(null, new DOVehicleAdvert { VehicleAdvertId = Guid.NewGuid(), VehicleId = vehicle.VehicleId, AdvertChannelType = AdvertChannelType.Google, CurrentStatus = AdvertStatus.Published, MonthlyBudget = 1m, CostPerClickAmount = 1.5m });
+            Database().Save(null, new DOVehicleAdvert { VehicleAdvertId = Guid.NewGuid(), VehicleId = vehicle.VehicleId, AdvertChannelType = AdvertChannelType.Facebook, CurrentStatus = AdvertStatus.Published, MonthlyBudget = 1m, CostPerClickAmount = 1.5m });
+            var userContext = new ApplicationUserContext("key", ConnectionString);
+            DOVehicleAdvertContainer container = new BFVehicle(userContext).SelectVehicleAdvertContainer(vehicle, true);
+
+            using (var google = new GoogleConfigForm(userContext, container))
+            using (var facebook = new FacebookConfigForm(userContext, container))
+            {
+                google.Show();
+                google.Close();
+                facebook.Show();
+                facebook.Close();
+                Assert.True(google.IsDisposed);
+                Assert.True(facebook.IsDisposed);
             }
         }
     }

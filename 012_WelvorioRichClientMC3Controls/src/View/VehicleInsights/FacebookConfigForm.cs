@@ -80,9 +80,9 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
     /// <summary />
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
-      // Any close other than OK first fills the data object from the controls and then runs the
-      // same checks. A failed check throws from here.
-      if (this.DialogResult != DialogResult.OK)
+      // A close with OK first fills the data object from the controls and then runs the same
+      // checks. A failed check throws from here.
+      if (this.DialogResult == DialogResult.OK)
       {
         FillFormData(CurrentDataObject);
         Persist(OriginalDataObject, CurrentDataObject);

@@ -92,14 +92,14 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         }
 
         /// <summary>
-        /// When the form is closed without OK, the view values are collected and validated.
+        /// When the form is closed with OK, the view values are collected and validated.
         /// </summary>
         /// <param name="e"></param>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            // When the result is anything but OK, the view values are collected and checked before
+            // When the result is OK, the view values are collected and checked before
             // closing. A failed check throws out of this handler.
-            if (this.DialogResult != DialogResult.OK)
+            if (this.DialogResult == DialogResult.OK)
             {
                 FillFormData(CurrentDataObject);
                 Persist(OriginalDataObject, CurrentDataObject);
