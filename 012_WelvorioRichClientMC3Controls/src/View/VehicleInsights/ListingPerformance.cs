@@ -345,7 +345,7 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
                 DOLookupExternal googleViewsTotal = Model.VehicleStatsContainer.GetGoogleTrans(startDate, endDate);
                 SetSectionLabel(0, this.chartSawyer.Series[MarkerGoogleSeriesName].Color, SharedTranslations.googleRef, string.Format(SharedTranslations.lblClicksOut_Format, googleViewsTotal.TemporaryFieldDecimal1));
                 DOLookupExternal facebookViewsTotal = Model.VehicleStatsContainer.GetFacebookTrans(startDate, endDate);
-                SetSectionLabel(1, this.chartSawyer.Series[MarkerFBSeriesName].Color, SharedTranslations.fbRef, facebookViewsTotal.TemporaryFieldDecimal1.ToString());
+                SetSectionLabel(1, this.chartSawyer.Series[MarkerFBSeriesName].Color, SharedTranslations.fbRef, string.Format(SharedTranslations.lblClicksOut_Format, facebookViewsTotal.TemporaryFieldDecimal1));
                 SetSectionLabel(2);
                 SetSectionLabel(3);
                 AddAdConnect_LayerAverageLine();
@@ -543,16 +543,22 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 
         private void AddAdConnect_Averageline(DateTime currentDate, params DOLookupExternal[] dayViews)
         {
-            // Adds the positive cost values from each supplied day record, and skips null records.
-            // For example, Google 0.40 and Facebook 0.60 give a plotted 1.00; days with no
+            // Averages the positive cost values from each supplied day record, and skips null records.
+            // For example, Google 0.40 and Facebook 0.60 give a plotted 0.50; days with no
             // positive cost plot 0.
             Decimal avgCPC = 0;
+            Int32 costCount = 0;
             foreach (DOLookupExternal dayView in dayViews)
             {
                 if(dayView != null && dayView.TemporaryFieldDecimal5 > 0)
                 {
                     avgCPC += dayView.TemporaryFieldDecimal5;
+                    costCount++;
                 }
+            }
+            if (costCount > 0)
+            {
+                avgCPC /= costCount;
             }
             this.chartSawyer.Series[MarkerABSeriesName].Points.AddXY(currentDate, avgCPC);
         }
