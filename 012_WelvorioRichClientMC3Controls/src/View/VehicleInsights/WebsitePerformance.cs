@@ -619,9 +619,15 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
             AppLabel label2 = FindLabel(Res.WebsitePerformance_GuiLabelTitleFormat, index);
             AppLabel label1 = FindLabel(Res.WebsitePerformance_GuiLabelColorFormat, index);
 
-            // ResetLabel assumes both labels exist for the index; a missing control throws here.
-            label1.BackColor = Color.Transparent;
-            label2.Caption = string.Empty;
+            // A label with no matching control for the index is skipped.
+            if (label1 != null)
+            {
+                label1.BackColor = Color.Transparent;
+            }
+            if (label2 != null)
+            {
+                label2.Caption = string.Empty;
+            }
         }
 
         void FillSearchReferrersModelVariants(DateTime startDate, DateTime endDate)
