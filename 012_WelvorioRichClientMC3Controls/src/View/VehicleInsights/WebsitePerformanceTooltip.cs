@@ -31,6 +31,9 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         private const int parentPanelMargin = 8;
         #endregion Constants
 
+        private Font dataFont;
+        private Font improvementFont;
+
         #region Public Methods
         public void ShowData(string title, string total, Dictionary<string, string> mainItems, Dictionary<string, string> extraItems)
         {
@@ -69,6 +72,10 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         {
             // Clears the rows from the last call so that calling ShowData again does not stack new
             // rows on old ones.
+            for (int i = parentPanel.Controls.Count - 1; i >= 0; i--)
+            {
+                parentPanel.Controls[i].Dispose();
+            }
             parentPanel.Controls.Clear();
             parentPanel.Width = this.Width;
             int panelWidth = parentPanel.Width;
@@ -128,13 +135,21 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
         private void SetDataFormatting(Label label)
         {
             // Keeps the title's font family but uses 7 pt.
-            label.Font = new Font(this.titleLabel.Font.FontFamily, 7, GraphicsUnit.Point);
+            if (this.dataFont == null)
+            {
+                this.dataFont = new Font(this.titleLabel.Font.FontFamily, 7, GraphicsUnit.Point);
+            }
+            label.Font = this.dataFont;
         }
 
         private void SetImprovementFormatting(Label label)
         {
             label.ForeColor = Color.Green;
-            label.Font = new Font(this.titleLabel.Font.FontFamily, 7, FontStyle.Bold, GraphicsUnit.Point);
+            if (this.improvementFont == null)
+            {
+                this.improvementFont = new Font(this.titleLabel.Font.FontFamily, 7, FontStyle.Bold, GraphicsUnit.Point);
+            }
+            label.Font = this.improvementFont;
         }
 
         delegate void ObjectLabelDelegate(Label labelObject); 
