@@ -138,6 +138,12 @@ namespace Microsoft.Web.WebView2.Core
             GoTo(request.Uri);
         }
 
+        /// <summary>Navigates again to the address the view shows.</summary>
+        public void Reload()
+        {
+            GoTo(Source);
+        }
+
         /// <summary>The address becomes the view's source unless a NavigationStarting handler cancels it.</summary>
         private void GoTo(string uri)
         {

@@ -178,7 +178,7 @@ namespace Welvorio.RichClient.MC3Controls.View.WebViews
                     await finCentralWebView.CoreWebView2.AddScriptToExecuteOnDocumentCreatedAsync(@"
             function noBack() { window.history.forward(); }
             noBack();
-            window.onload = noBack();
+            window.onload = noBack;
             window.onpageshow = function(evt) { if (evt.persisted) noBack(); }
             window.onunload = function() { void (0); }
         ");
@@ -215,9 +215,8 @@ namespace Welvorio.RichClient.MC3Controls.View.WebViews
 
         private string GetBaseUrl(FinCentralProviderType providerType, DOExtenSpec dOExtenSpec)
         {
-            // Unlike GetFriendlyUiUrl, this always prepends the prefix. The input is expected to
-            // have no prefix yet.
-            return Constants.UrlHttpsPrefix + GetRehydratedBaseUrl(providerType, dOExtenSpec);
+            // Same as GetFriendlyUiUrl: the prefix is added only when the stored URL lacks it.
+            return GetFriendlyUiUrl(providerType, dOExtenSpec);
         }
 
         private string GetRehydratedBaseUrl(FinCentralProviderType providerType, DOExtenSpec dOExtenSpec)
@@ -332,13 +331,13 @@ namespace Welvorio.RichClient.MC3Controls.View.WebViews
                                 addCookie = false;
 
                                 DeleteAccessTokenOriginTgKeyCookies(new CoreWebView2Cookie[] { previousAccessTokenCookie, accessControlAllowOrigin, tgUserKey });
-                                NavigateToHost(provider, dOExtenSpec);
+                                finCentralWebView.CoreWebView2.Reload();
                             }
                         }
                         else
                         {
-                            // The cookie domain comes from GetBaseUrl, which always prefixes, so
-                            // it stays consistent with the friendly URL.
+                            // The cookie domain comes from GetBaseUrl, which matches the
+                            // friendly URL.
                             accessTokenCookie = finCentralWebView.CoreWebView2.CookieManager.CreateCookie(Constants.CookieAccessToken, userCookieText, GetBaseUrl(provider, dOExtenSpec), Constants.CookiePath);
                             // Cookie will expire in 7 days
                             accessTokenCookie.Expires = bfEnvironment.GetCurrentDateTime().AddDays(Constants.WebviewCookieExpirationDays);
