@@ -188,6 +188,7 @@ namespace Microsoft.Web.WebView2.Core
     {
         public string Uri { get; set; }
         public CoreWebView2 NewWindow { get; set; }
+        public bool Handled { get; set; }
     }
 
     public class CoreWebView2WebResourceResponseView
@@ -197,6 +198,7 @@ namespace Microsoft.Web.WebView2.Core
 
     public class CoreWebView2WebResourceResponseReceivedEventArgs : EventArgs
     {
+        public CoreWebView2WebResourceRequest Request { get; set; }
         public CoreWebView2WebResourceResponseView Response { get; set; }
     }
 

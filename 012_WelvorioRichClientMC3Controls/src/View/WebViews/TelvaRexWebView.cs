@@ -45,6 +45,7 @@ namespace Welvorio.RichClient.MC3Controls.View.WebViews
         private string apiEnv = string.Empty;
         private string baseUrl = Package.Core.BusinessRules.Server.ServerSettings.GetServiceAddress("TelvaRexWebAddress", @"https://www.vehiclerating.example/");
         private bool finish = true;
+        private string documentUri = string.Empty;
         #endregion Fields
 
         #region Constructors (1)
@@ -328,15 +329,17 @@ namespace Welvorio.RichClient.MC3Controls.View.WebViews
             }
 
             _LoadErrorPage();
+            throw new AuthenticationException(@"Sign-in was cancelled.");
         }
 
         private void OnInitialized(object sender, CoreWebView2InitializationCompletedEventArgs e)
         {
             if (webView2Control.CoreWebView2 != null)
             {
-                // Restricts resource events to documents under BASEURL, so the 401 handler sees
-                // only page loads from that site and not sub-resources.
+                // Restricts WebResourceRequested events to documents under BASEURL.
                 webView2Control.CoreWebView2.AddWebResourceRequestedFilter(WebView2Render.BASEURL, CoreWebView2WebResourceContext.Document);
+                webView2Control.CoreWebView2.NavigationStarting -= CoreWebView2_NavigationStarting;
+                webView2Control.CoreWebView2.NavigationStarting += CoreWebView2_NavigationStarting;
                 webView2Control.CoreWebView2.WebResourceResponseReceived -= CoreWebView2_WebResourceResponseReceived;
                 webView2Control.CoreWebView2.WebResourceResponseReceived += CoreWebView2_WebResourceResponseReceived;
                 webView2Control.CoreWebView2.NewWindowRequested -= CoreWebView2_NewWindowRequested;
@@ -353,9 +356,18 @@ namespace Welvorio.RichClient.MC3Controls.View.WebViews
                 // A 401 on a document request under BASEURL means the site refused the session.
                 // Tokens are checked here, and the user may be asked to sign in, before the token
                 // is posted back.
-                if (e.Response.StatusCode == 401)
+                if (e.Response.StatusCode == 401 && e.Request.Uri == documentUri && e.Request.Uri.StartsWith(baseUrl, StringComparison.OrdinalIgnoreCase) && !e.Request.Uri.StartsWith(baseUrl + @"api/login/share", StringComparison.OrdinalIgnoreCase))
                 {
-                    BFElbelioAPI bfAPIMC = _GetValidBFAPIElbelio();
+                    BFElbelioAPI bfAPIMC;
+                    try
+                    {
+                        bfAPIMC = _GetValidBFAPIElbelio();
+                    }
+                    catch (Exception)
+                    {
+                        _LoadErrorPage();
+                        return;
+                    }
                     string refreshToken = bfAPIMC.GetCurrentRefreshToken();
                     BRElbelioAPI.DTOAccessToken accessToken = bfAPIMC.GetCurrentAccessToken();
 
@@ -378,7 +390,13 @@ namespace Welvorio.RichClient.MC3Controls.View.WebViews
         {
             // Loads pop-up requests in this same view instead of opening a separate browser
             // window.
-            e.NewWindow = (CoreWebView2)sender;
+            e.Handled = true;
+            ((CoreWebView2)sender).Navigate(e.Uri);
+        }
+
+        private void CoreWebView2_NavigationStarting(object sender, CoreWebView2NavigationStartingEventArgs e)
+        {
+            documentUri = e.Uri;
         }
 
         private void _LoadLoadingPage()
