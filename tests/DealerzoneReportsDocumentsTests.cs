@@ -341,5 +341,29 @@ namespace Dealership.Tests
 				Assert.Equal("3.8 litres per 100km", Field<AppLabel>(basics, "lblFuelSaverLabel").Caption);
 			}
 		}
+
+		// Dealerzone registration: the account's second address line shows in Address 2 and is saved from it
+		// (Address 2 showed the first line, and the save wrote Address 2's box over Address 1).
+		[Fact]
+		public void DealerzoneRegisterKeepsBothAddressLines()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("DzRegister");
+			var account = new DODealerzoneAccount { Address1 = "12 Main Road", Address2 = "Unit 3", PrimaryUser = new DODealerzoneUser(), PrimaryDealership = new DODealerzoneDealership() };
+			var saved = new DODealerzoneAccount { PrimaryUser = new DODealerzoneUser(), PrimaryDealership = new DODealerzoneDealership() };
+			try
+			{
+				using (var view = new Welvorio.RichClient.MC3Controls.View.Extensions.DealerzoneRegister())
+				{
+					view.Initialize(userContext);
+					view.Bind(account);
+					view.Fill(saved);
+				}
+			}
+			finally
+			{
+				TestState.ClearAmbientTransaction();
+			}
+			Assert.Equal(new[] { "12 Main Road", "Unit 3" }, new[] { saved.Address1, saved.Address2 });
+		}
 	}
 }

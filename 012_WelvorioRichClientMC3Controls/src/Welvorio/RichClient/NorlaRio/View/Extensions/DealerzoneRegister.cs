@@ -413,7 +413,7 @@ public class DealerzoneRegister : AppViewBase {
 
 				address1TextBox.Value = doAccount.Address1;
 
-				address2TextBox.Value    = doAccount.Address1;
+				address2TextBox.Value    = doAccount.Address2;
 				suburbTextBox.Value      = doAccount.Suburb;
 				cityTextBox.Value        = doAccount.City;
 				postCodeTextBox.Value = doAccount.PostCode;
@@ -441,7 +441,7 @@ public class DealerzoneRegister : AppViewBase {
 				if (dealershipRegions.GetFirstItem<DODealerzoneLookupInternal>(k => k.Member == doAccount.PrimaryDealership.RegionId) is {} region) {
 					dealershipRegionsComboBox.SelectedValue = region;
 				}
-			} catch {
+			} finally {
 				IsBinding = false;
 			}
 		}
@@ -467,7 +467,7 @@ public class DealerzoneRegister : AppViewBase {
 			doAccount.TradingName = tradingNameTextBox.Value;
 
 			doAccount.Address1      = address1TextBox.Value;
-			doAccount.Address1      = address2TextBox.Value;
+			doAccount.Address2      = address2TextBox.Value;
 			doAccount.Suburb        = suburbTextBox.Value;
 			doAccount.City          = cityTextBox.Value;
 			doAccount.PostCode    = postCodeTextBox.Value;
