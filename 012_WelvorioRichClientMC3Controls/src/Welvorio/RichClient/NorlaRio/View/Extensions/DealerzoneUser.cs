@@ -247,6 +247,7 @@ public class DealerzoneUser : AppViewBase {
 
 				// Enables only the boxes of the chosen group.
 				UpdateDisplay();
+				IsBinding = false;
 			} catch {
 				IsBinding = false;
 			}
