@@ -67,5 +67,31 @@ namespace Dealership.Tests
                 }
             }
         }
+
+        [Fact]
+        public void FontSavedUnderOneCultureReadsBackItsSizeUnderAnother()
+        {
+            // The user preferences' title and body fonts, saved as text and read on any machine.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                string saved;
+                using (var font = new System.Drawing.Font("Verdana", 9.75f))
+                {
+                    saved = Welvorio.RichClient.MC3Controls.WinViewStateHelper.Encode(font);
+                }
+
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                using (var read = Welvorio.RichClient.MC3Controls.WinViewStateHelper.DecodeFont(saved))
+                {
+                    Assert.Equal(9.75f, read.Size);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

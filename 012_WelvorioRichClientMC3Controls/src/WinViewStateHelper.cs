@@ -79,12 +79,11 @@ namespace Welvorio.RichClient.MC3Controls
 		{
 			XmlDocument doc = CreateState();
 
-			// Size is written with the current culture, so "9,75" can come out on a comma-decimal
-			// system. It is read back with the current culture too, so a string saved under one
-			// culture may fail to parse under another.
+			// Size is written with the dot culture, so "9.75" comes out on every system. It is
+			// read back with the dot culture first, then with the current culture for older strings.
 			WriteElement(doc.DocumentElement, _FONT, 
 				_FONT_FAMILY_NAME, font.FontFamily.Name, 
-				_FONT_SIZE, font.Size.ToString(), 
+				_FONT_SIZE, font.Size.ToString(DecimalPointCulture), 
 				_FONT_BOLD, ((font.Style & FontStyle.Bold) == FontStyle.Bold).ToString(), 
 				_FONT_ITALIC, ((font.Style & FontStyle.Italic) == FontStyle.Italic).ToString(), 
 				_FONT_STRIKEOUT, ((font.Style & FontStyle.Strikeout) == FontStyle.Strikeout).ToString(), 
@@ -132,8 +131,11 @@ namespace Welvorio.RichClient.MC3Controls
 						// The unit is stored by enum name, such as "Point", so renaming a
 						// GraphicsUnit member would make older strings fail to parse.
 						GraphicsUnit unit = (GraphicsUnit) Enum.Parse(typeof(GraphicsUnit), fontUnit);
+						float size;
+						if (!float.TryParse(fontSize, System.Globalization.NumberStyles.Float, DecimalPointCulture, out size))
+							size = float.Parse(fontSize);
 						font = new Font(fontFamilyName,
-							float.Parse(fontSize),
+							size,
 							style,
 							unit,
 							byte.Parse(fontGdiCharSet),
