@@ -320,6 +320,8 @@ public class ListAction : AppViewBase
   {
     // Applies the filter again to the stored collection without raising LoadList, so no new data
     // is fetched.
+    if (this.GetCollection() == null)
+      return;
     this.RefreshView(this.GetCollection());
   }
 
