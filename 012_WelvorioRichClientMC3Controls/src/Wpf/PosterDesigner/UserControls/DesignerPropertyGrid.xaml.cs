@@ -109,7 +109,9 @@ namespace Welvorio.RichClient.MC3Controls.Wpf.PosterDesigner.UserControls
 
          if (!String.IsNullOrWhiteSpace(sendingTextbox.Text))
             {
-            double newVal = Convert.ToDouble(sendingTextbox.Text);
+            double newVal;
+            if (!Double.TryParse(sendingTextbox.Text, out newVal))
+               return;
             img.Height = newVal;
             var mainwindowVM = this.DataContext as IPosterDesignerMainViewModel;
             // Clamps to the canvas height, so 900 on a 600-high canvas sets both the image and its
@@ -130,7 +132,9 @@ namespace Welvorio.RichClient.MC3Controls.Wpf.PosterDesigner.UserControls
          var img = sendingTextbox.DataContext as Image;
          if (!String.IsNullOrWhiteSpace(sendingTextbox.Text))
             {
-            double newVal = Convert.ToDouble(sendingTextbox.Text);
+            double newVal;
+            if (!Double.TryParse(sendingTextbox.Text, out newVal))
+               return;
             img.Width = newVal;
             var mainwindowVM = this.DataContext as IPosterDesignerMainViewModel;
             // Same clamp applied to width, using ActualWidth.
