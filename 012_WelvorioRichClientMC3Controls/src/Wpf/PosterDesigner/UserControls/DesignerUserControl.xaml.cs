@@ -33,6 +33,7 @@ namespace Welvorio.RichClient.MC3Controls.Wpf.PosterDesigner.UserControls
         /// </summary>
         public void UnloadUC(object sender, RoutedEventArgs e)
         {
+            if (viewModel == null) return;
             viewModel.CurrentDrawingCanvas = null;
             viewModel = null;
             drawingCanvas.DesignerItemStyle = null;
@@ -95,11 +96,11 @@ namespace Welvorio.RichClient.MC3Controls.Wpf.PosterDesigner.UserControls
                 System.Windows.Controls.Canvas bindCanvas = loadedCanvas.Content as System.Windows.Controls.Canvas;
                 var outerCanvasContent = (from sv in (this.Content as DockPanel).Children.OfType<ScrollViewer>()
                                           select (DrawingCanvas)sv.Content).First();
-                // Iterates from the last child down because each child is removed from bindCanvas
-                // inside the loop; counting upward would skip every other element.
-                for (int i = bindCanvas.Children.Count - 1; i >= 0; i--)
+                // Always takes the first child because each child is removed from bindCanvas
+                // inside the loop; this keeps the original order of the elements.
+                while (bindCanvas.Children.Count > 0)
                 {
-                    var child = bindCanvas.Children[i];
+                    var child = bindCanvas.Children[0];
                     bindCanvas.Children.Remove(child);
                     // A WPF element can have only one logical parent, so each child is detached
                     // from its old owner before it is added to this canvas.
