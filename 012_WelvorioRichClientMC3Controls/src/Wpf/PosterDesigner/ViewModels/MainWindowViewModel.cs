@@ -397,9 +397,8 @@ namespace Welvorio.RichClient.MC3Controls.Wpf.PosterDesigner.ViewModels
                // Example: for "Price " with the caret at 2 and no focus, index becomes 6.
                if (!IsEditTextBoxFocused)
                   index = text.Length;
-               // With the index at the end, a nonzero SelectionLength makes Remove throw
-               // ArgumentOutOfRangeException.
-               text = text.Remove(index, textbox.SelectionLength);
+               // With the index at the end, nothing is removed, whatever the SelectionLength.
+               text = text.Remove(index, IsEditTextBoxFocused ? textbox.SelectionLength : 0);
 
                foreach (DOLookupInternal lookup in dlg.SelectedObjects)
                   {
