@@ -40,7 +40,14 @@ namespace Welvorio.Utilities.Common.AppConfig
                         var mem = new MemoryStream(Encoding.UTF8.GetBytes(xmlString));
 
                         var serializer = new XmlSerializer(typeof(AppConfig));
-                        configInstance = serializer.Deserialize(mem) as AppConfig;
+                        try
+                        {
+                            configInstance = serializer.Deserialize(mem) as AppConfig;
+                        }
+                        catch (InvalidOperationException)
+                        {
+                            configInstance = new AppConfig();
+                        }
 
                         // Reading config here works only because configInstance has just been set,
                         // so the getter returns it and does not load again.
