@@ -11,13 +11,15 @@ namespace Welvorio.Utilities.Common.Cryptography
 
         private static TripleDES GetEncryptionService(string key)
         {
-            var service = new System.Security.Cryptography.MD5CryptoServiceProvider();
-            var encryptionService = new System.Security.Cryptography.TripleDESCryptoServiceProvider();
+            using (var service = new System.Security.Cryptography.MD5CryptoServiceProvider())
+            {
+                var encryptionService = new System.Security.Cryptography.TripleDESCryptoServiceProvider();
 
-            encryptionService.Key = service.ComputeHash(System.Text.Encoding.Unicode.GetBytes(key));
-            encryptionService.IV = new byte[encryptionService.BlockSize / 8];
+                encryptionService.Key = service.ComputeHash(System.Text.Encoding.Unicode.GetBytes(key));
+                encryptionService.IV = new byte[encryptionService.BlockSize / 8];
 
-            return encryptionService;
+                return encryptionService;
+            }
         }
 
         public static string Encrypt(string input, string key)
@@ -27,10 +29,13 @@ namespace Welvorio.Utilities.Common.Cryptography
                 return string.Empty;
             }
 
-            var transform = GetEncryptionService(key).CreateEncryptor();
-            var clearBuffer = System.Text.Encoding.Unicode.GetBytes(input);
+            using (var encryptionService = GetEncryptionService(key))
+            using (var transform = encryptionService.CreateEncryptor())
+            {
+                var clearBuffer = System.Text.Encoding.Unicode.GetBytes(input);
 
-            return System.Convert.ToBase64String(transform.TransformFinalBlock(clearBuffer, 0, clearBuffer.Length));
+                return System.Convert.ToBase64String(transform.TransformFinalBlock(clearBuffer, 0, clearBuffer.Length));
+            }
         }
 
         public static string Decrypt(string input, string key)
@@ -40,11 +45,14 @@ namespace Welvorio.Utilities.Common.Cryptography
                 return string.Empty;
             }
 
-            var encryptionService = GetEncryptionService(key);
-            var encryptedBuffer = System.Convert.FromBase64String(input);
-            var decryptedBuffer = encryptionService.CreateDecryptor().TransformFinalBlock(encryptedBuffer, 0, encryptedBuffer.Length);
+            using (var encryptionService = GetEncryptionService(key))
+            using (var decryptor = encryptionService.CreateDecryptor())
+            {
+                var encryptedBuffer = System.Convert.FromBase64String(input);
+                var decryptedBuffer = decryptor.TransformFinalBlock(encryptedBuffer, 0, encryptedBuffer.Length);
 
-            return System.Text.Encoding.Unicode.GetString(decryptedBuffer);
+                return System.Text.Encoding.Unicode.GetString(decryptedBuffer);
+            }
         }
 
         public static bool TryDecrypt(string input, out string output, string key)
@@ -68,7 +76,7 @@ namespace Welvorio.Utilities.Common.Cryptography
 
         private static bool IsEncrypted(string input)
         {
-            if (input.Length % 4 != 0)
+            if (input == null || input.Length % 4 != 0)
             {
                 return false;
             }
