@@ -20,7 +20,7 @@ namespace Welvorio.Utilities.Common.EnvironmentInfo
                RegistryKey rootkey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, string.Empty),
                ndpKey = rootkey.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP"))
             {
-               foreach (string key in ndpKey.GetSubKeyNames()) {
+               foreach (string key in ndpKey == null ? new string[0] : ndpKey.GetSubKeyNames()) {
                   // Only subkeys whose names start with "v" are treated as versions.
                   if (key.StartsWith(@"v")) {
                      var version = new DotNetVersion();
@@ -48,6 +48,7 @@ namespace Welvorio.Utilities.Common.EnvironmentInfo
                            version.Version = value;
                            version.ServicePack = servicePack;
                            version.Install = install;
+                           subKeyLocation.Close();
                         }
                      }
                      else 
@@ -57,6 +58,8 @@ namespace Welvorio.Utilities.Common.EnvironmentInfo
                         version.ServicePack = servicePack;
                         version.Install = install;
                      }
+
+                     versionKey.Close();
 
                      // Exactly one entry is added per "v" key. If it had no child keys, its fields
                      // stay null.
