@@ -49,7 +49,7 @@ namespace Welvorio.Utilities.Common.Exceptions
       {
          this.unformattedMessage = serializationInfo.GetString("UnformattedMessage");
          this.args = (object[]) serializationInfo.GetValue("Args", typeof (object[]));
-         this.message = serializationInfo.GetString("Message");
+         this.message = serializationInfo.GetString("FormattedMessage");
          this.customField1 = serializationInfo.GetString("CustomField1");
          this.customField2 = serializationInfo.GetString("CustomField2");
       }
@@ -67,7 +67,7 @@ namespace Welvorio.Utilities.Common.Exceptions
       {
          serializationInfo.AddValue("UnformattedMessage", this.unformattedMessage);
          serializationInfo.AddValue("Args", this.args, typeof (object[]));
-         serializationInfo.AddValue("Message", this.message);
+         serializationInfo.AddValue("FormattedMessage", this.message);
          serializationInfo.AddValue("CustomField1", this.customField1);
          serializationInfo.AddValue("CustomField2", this.customField2);
          // The base data is added after the custom values. It carries the inner exception and
