@@ -21,15 +21,17 @@ namespace Welvorio.Utilities.Common.Extensions
       {
          try
          {
-            // Unboxing to Int32 succeeds only when the underlying type is int, so long, byte or
-            // other backing types throw here. A value of zero always matches, since x & 0 == 0.
+            // Both sides are converted to Int64, so byte, short, int and long backing types work;
+            // ulong values above Int64.MaxValue throw here. A value of zero always matches, since x & 0 == 0.
             // For example, 5 & 4 == 4 gives true.
-            return (((Int32)(Object) type) & (Int32)(Object)value) == (Int32) (Object)value;
+            var flags = Convert.ToInt64(type);
+            var flag = Convert.ToInt64(value);
+            return (flags & flag) == flag;
          }
          catch
          {
-            // Any cast failure is reported as "not present" rather than thrown, so a wrong backing
-            // type looks the same as a missing flag.
+            // Any conversion failure is reported as "not present" rather than thrown, so a value that
+            // cannot be converted looks the same as a missing flag.
             return false;
          }
       }
@@ -49,7 +51,7 @@ namespace Welvorio.Utilities.Common.Extensions
          {
             // This compares the numeric values only. Two different enum types with the same number
             // still count as equal.
-            return (Int32)(Object) type == (Int32) (Object) value;
+            return Convert.ToInt64(type) == Convert.ToInt64(value);
          }
          catch
          {
