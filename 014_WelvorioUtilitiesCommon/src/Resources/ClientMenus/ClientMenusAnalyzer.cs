@@ -117,7 +117,7 @@ namespace Welvorio.Utilities.Common.Resources.ClientMenus
 
                 // The parent's node replaces the fresh one. Value is not copied back, so Value and
                 // Parent hold the parent's values, not this item's.
-                node = GetClientMenu( node.Parent, ancestors );
+                node = GetClientMenu( node.Parent, ancestors ) ?? node;
             }
 			
             string tempCaption;
