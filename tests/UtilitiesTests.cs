@@ -56,10 +56,10 @@ public class UtilitiesTests
         string username, password;
         Guid parsedClientId, parsedTenantId;
 
-        // A bad account number resets an earlier good one; a bad Guid keeps the earlier one.
+        // A bad account number or Guid keeps the earlier good one (the last valid value wins).
         ArgsHelper.ParseCredentials(new[] { "AccountNo=12", "AccountNo=twelve", "ClientId=" + clientId, "ClientId=not-a-guid", "AdTenantId=" }, out accountNo, out username, out password, out parsedClientId, out parsedTenantId);
 
-        Assert.Equal(0, accountNo);
+        Assert.Equal(12, accountNo);
         Assert.Equal(string.Empty, username);
         Assert.Equal(string.Empty, password);
         Assert.Equal(clientId, parsedClientId);

@@ -103,9 +103,13 @@ namespace Welvorio.Utilities.Common.Text
 				{
 					if (arg.StartsWith(@"AccountNo="))
 					{
-						// A failed parse resets the account number to zero, even if an earlier
-						// argument had set it.
-						int.TryParse(arg.Substring(@"AccountNo=".Length).Trim(), out tempAccountNo);
+						// A failed parse keeps the account number set by an earlier argument.
+						int parsedAccountNo;
+
+						if (int.TryParse(arg.Substring(@"AccountNo=".Length).Trim(), out parsedAccountNo))
+						{
+							tempAccountNo = parsedAccountNo;
+						}
 					}
 					else if (arg.StartsWith(@"Username="))
 					{
