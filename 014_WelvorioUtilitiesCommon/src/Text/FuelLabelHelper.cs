@@ -252,7 +252,8 @@ namespace Welvorio.Utilities.Common.Text
                 }
             }
 
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(canvas);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(canvas))
+            {
 
             if (labelFormat.Equals("Standard", System.StringComparison.InvariantCultureIgnoreCase) || labelFormat.Equals("100%Electric", System.StringComparison.InvariantCultureIgnoreCase) || labelFormat.Equals("Hybrid", System.StringComparison.InvariantCultureIgnoreCase))
             {
@@ -260,51 +261,51 @@ namespace Welvorio.Utilities.Common.Text
                 // draws FuelSaverStar5; ratings above 6.0 draw no star image.
                 if (fuelRating <= .5M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar1"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar1", 240, 228);
                 }
                 else if (fuelRating <= 1.0M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar2"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar2", 240, 228);
                 }
                 else if (fuelRating <= 1.5M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar3"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar3", 240, 228);
                 }
                 else if (fuelRating <= 2.0M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar4"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar4", 240, 228);
                 }
                 else if (fuelRating <= 2.5M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar5"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar5", 240, 228);
                 }
                 else if (fuelRating <= 3.0M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar6"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar6", 240, 228);
                 }
                 else if (fuelRating <= 3.5M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar7"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar7", 240, 228);
                 }
                 else if (fuelRating <= 4.0M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar8"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar8", 240, 228);
                 }
                 else if (fuelRating <= 4.5M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar9"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar9", 240, 228);
                 }
                 else if (fuelRating <= 5.0M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar10"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar10", 240, 228);
                 }
                 else if (fuelRating <= 5.5M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar11"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar11", 240, 228);
                 }
                 else if (fuelRating <= 6.0M)
                 {
-                    g.DrawImage(this.GetImage("FuelSaverStar12"), new System.Drawing.Point(240, 228));
+                    this.DrawResourceImage(g, "FuelSaverStar12", 240, 228);
                 }
 
                 if (labelFormat.Equals("Standard", System.StringComparison.InvariantCultureIgnoreCase) || labelFormat.Equals("100%Electric", System.StringComparison.InvariantCultureIgnoreCase))
@@ -358,6 +359,7 @@ namespace Welvorio.Utilities.Common.Text
                 System.Drawing.Font valueFont = this.GetFont(100, System.Drawing.FontStyle.Bold);
                 System.Drawing.SizeF size = g.MeasureString(fuelType, valueFont);
                 this.DrawText(g, fuelType, valueFont.Size, valueFont.Style, System.Drawing.Brushes.Black, canvas.Width - (int)size.Width - 60, 80);
+                valueFont.Dispose();
 
                 // manu and model must not be null, since ToUpper is called on them.
                 this.DrawText(g, manu.ToUpper(), 60, System.Drawing.FontStyle.Regular, System.Drawing.Brushes.Black, 1234, 750);
@@ -365,7 +367,7 @@ namespace Welvorio.Utilities.Common.Text
 
                 if (yearlyCost > System.Decimal.Zero)
                 {
-                    g.DrawImage(this.GetImage("CostLegend"), 1336, 320);
+                    this.DrawResourceImage(g, "CostLegend", 1336, 320);
 
                     // Currency format with no decimals uses the current culture, e.g. 1234.56
                     // shows as "$1,235" under en-US.
@@ -373,7 +375,7 @@ namespace Welvorio.Utilities.Common.Text
                     this.DrawText(g, value, 156, System.Drawing.FontStyle.Regular, System.Drawing.Brushes.Black, 1480, 400);
                 }
 
-                g.DrawImage(this.GetImage("Note"), 446, 1240);
+                this.DrawResourceImage(g, "Note", 446, 1240);
 
                 // Option flags combine bitwise; each set flag hides its text, and None shows all
                 // three.
@@ -420,6 +422,7 @@ namespace Welvorio.Utilities.Common.Text
                 this.DrawText(g, "For 7 years or 50,000 miles", 32, System.Drawing.FontStyle.Regular, System.Drawing.Brushes.Black, 440, 1424);
                 this.DrawText(g, "fuel costs will not exceed those of", 32, System.Drawing.FontStyle.Regular, System.Drawing.Brushes.Black, 440, 1464);
             }
+            }
 
             return canvas;
         }
@@ -452,6 +455,7 @@ namespace Welvorio.Utilities.Common.Text
             }
 
             g.DrawString(text, font, fontColor, drawPt);
+            font.Dispose();
         }
 
         private void DrawText(System.Drawing.Graphics g, string text, float fontSize, System.Drawing.FontStyle style, System.Drawing.Brush fontColor, int x, int y)
@@ -460,6 +464,7 @@ namespace Welvorio.Utilities.Common.Text
             System.Drawing.PointF drawPt = new System.Drawing.PointF(x, y);
 
             g.DrawString(text, font, fontColor, drawPt);
+            font.Dispose();
         }
 
         private void DrawText(System.Drawing.Graphics g, string text, System.Drawing.Font font, System.Drawing.Brush fontColor, System.Drawing.PointF drawPt)
@@ -491,6 +496,14 @@ namespace Welvorio.Utilities.Common.Text
         private System.Drawing.Image GetImage(string name)
         {
             return (System.Drawing.Image)Welvorio.Utilities.Common.Text.FuelLabelImages.ResourceManager.GetObject(name);
+        }
+
+        private void DrawResourceImage(System.Drawing.Graphics g, string name, int x, int y)
+        {
+            using (System.Drawing.Image image = this.GetImage(name))
+            {
+                g.DrawImage(image, x, y);
+            }
         }
     }
 }
