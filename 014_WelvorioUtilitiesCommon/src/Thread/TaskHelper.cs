@@ -18,7 +18,7 @@ namespace Welvorio.Utilities.Common.Thread
             TaskCompletionSource<T> myTaskCompletionSource = new TaskCompletionSource<T>();
 
             // The token only stops the task from starting. A function that is already running
-            // ignores it, and a cancelled start leaves the returned task pending forever.
+            // ignores it, and a cancelled start cancels the returned task.
             Task.Factory.StartNew(() =>
             {
                 try
@@ -29,7 +29,7 @@ namespace Welvorio.Utilities.Common.Thread
                 {
                     myTaskCompletionSource.SetException(ex);
                 }
-            }, cancellationToken);
+            }, cancellationToken).ContinueWith(t => myTaskCompletionSource.TrySetCanceled(), TaskContinuationOptions.OnlyOnCanceled);
 
             return myTaskCompletionSource.Task;
         }
