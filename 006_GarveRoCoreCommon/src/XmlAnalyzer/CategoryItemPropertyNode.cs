@@ -307,12 +307,12 @@ namespace GarveRo.Core.Common.XmlAnalyzer
 
         /// <summary>
         /// Builds the query as node name, open brace, attribute, comparison, value, close brace.
-        /// The value is inserted as is, so it must not break the query syntax.
+        /// The value is quoted as an XPath literal.
         /// </summary>
         private XmlNodeList getNodes(string node, string attribute, string valueAttribute)
         {
             if (this.getXmlNode() == null) return null;
-            return this.getXmlNode().SelectNodes(node + ItemCategoryPropertyNodeConstant.NodeOpenBrace + attribute + ItemCategoryPropertyNodeConstant.NodeContains + valueAttribute + ItemCategoryPropertyNodeConstant.NodeCloseBrace);
+            return this.getXmlNode().SelectNodes(node + ItemCategoryPropertyNodeConstant.NodeOpenBrace + attribute + ItemCategoryPropertyNodeConstant.NodeContains + toXPathLiteral(valueAttribute) + ItemCategoryPropertyNodeConstant.NodeCloseBrace);
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace GarveRo.Core.Common.XmlAnalyzer
         private XmlNodeList getNodes(string node, string attribute, string valueAttribute, string attribute2, string valueAttribute2)
         {
             if (this.getXmlNode() == null) return null;
-            return this.getXmlNode().SelectNodes(node + ItemCategoryPropertyNodeConstant.NodeOpenBrace + attribute + ItemCategoryPropertyNodeConstant.NodeContains + valueAttribute + ItemCategoryPropertyNodeConstant.NodeConnector + attribute2 + ItemCategoryPropertyNodeConstant.NodeContains + valueAttribute2 + ItemCategoryPropertyNodeConstant.NodeCloseBrace);
+            return this.getXmlNode().SelectNodes(node + ItemCategoryPropertyNodeConstant.NodeOpenBrace + attribute + ItemCategoryPropertyNodeConstant.NodeContains + toXPathLiteral(valueAttribute) + ItemCategoryPropertyNodeConstant.NodeConnector + attribute2 + ItemCategoryPropertyNodeConstant.NodeContains + toXPathLiteral(valueAttribute2) + ItemCategoryPropertyNodeConstant.NodeCloseBrace);
         }
 
         /// <summary>
@@ -337,13 +337,26 @@ namespace GarveRo.Core.Common.XmlAnalyzer
         private XmlNode getSingleNode(string node, string attribute, string valueAttribute)
         {
             if (this.getXmlNode() == null) return null;
-            return this.getXmlNode().SelectSingleNode(node + ItemCategoryPropertyNodeConstant.NodeOpenBrace + attribute + ItemCategoryPropertyNodeConstant.NodeContains + valueAttribute + ItemCategoryPropertyNodeConstant.NodeCloseBrace);
+            return this.getXmlNode().SelectSingleNode(node + ItemCategoryPropertyNodeConstant.NodeOpenBrace + attribute + ItemCategoryPropertyNodeConstant.NodeContains + toXPathLiteral(valueAttribute) + ItemCategoryPropertyNodeConstant.NodeCloseBrace);
         }
 
         private XmlNode getSingleNode(string node, string attribute, string valueAttribute, string attribute2, string valueAttribute2)
         {
             if (this.getXmlNode() == null) return null;
-            return this.getXmlNode().SelectSingleNode(node + ItemCategoryPropertyNodeConstant.NodeOpenBrace + attribute + ItemCategoryPropertyNodeConstant.NodeContains + valueAttribute + ItemCategoryPropertyNodeConstant.NodeConnector + attribute2 + ItemCategoryPropertyNodeConstant.NodeContains + valueAttribute2 + ItemCategoryPropertyNodeConstant.NodeCloseBrace);
+            return this.getXmlNode().SelectSingleNode(node + ItemCategoryPropertyNodeConstant.NodeOpenBrace + attribute + ItemCategoryPropertyNodeConstant.NodeContains + toXPathLiteral(valueAttribute) + ItemCategoryPropertyNodeConstant.NodeConnector + attribute2 + ItemCategoryPropertyNodeConstant.NodeContains + toXPathLiteral(valueAttribute2) + ItemCategoryPropertyNodeConstant.NodeCloseBrace);
+        }
+
+        private static string toXPathLiteral(string value)
+        {
+            if (value == null || !value.Contains("'"))
+            {
+                return "'" + value + "'";
+            }
+            if (!value.Contains("\""))
+            {
+                return "\"" + value + "\"";
+            }
+            return "concat('" + value.Replace("'", "',\"'\",'") + "')";
         }
 
         private XmlNode getSingleNode(string node, string path)
@@ -449,12 +462,15 @@ namespace GarveRo.Core.Common.XmlAnalyzer
         }
 
         /// <summary>
-        /// The attribute must already exist on the node; a missing attribute is not created here.
-        /// InnerXml is used, so markup characters in the value are parsed, not escaped.
+        /// A missing attribute is created. Value is used, so the text is stored literally.
         /// </summary>
         private void setAttributeValue(string attribute, string attributeValue)
         {
-            this.getXmlNode().Attributes[attribute].InnerXml = attributeValue;
+            if (this.getXmlNode().Attributes[attribute] == null)
+            {
+                this.getXmlNode().Attributes.Append(this.getXmlNode().OwnerDocument.CreateAttribute(attribute));
+            }
+            this.getXmlNode().Attributes[attribute].Value = attributeValue;
         }
 
         #endregion Set general to node attributes
@@ -488,10 +504,10 @@ namespace GarveRo.Core.Common.XmlAnalyzer
             XmlElement node = this.getXmlNode().OwnerDocument.CreateElement(typeNode);
 
             XmlAttribute typeAttr = this.getXmlNode().OwnerDocument.CreateAttribute(typeAttrName);
-            // InnerXml is used, so the text is parsed as markup rather than taken literally.
-            typeAttr.InnerXml = typeAttrValue;
+            // Value is used, so the text is stored literally.
+            typeAttr.Value = typeAttrValue;
             XmlAttribute valueAttr = this.getXmlNode().OwnerDocument.CreateAttribute(valueAttrName);
-            valueAttr.InnerXml = valueAttrValue;
+            valueAttr.Value = valueAttrValue;
 
             node.Attributes.Append(typeAttr);
             node.Attributes.Append(valueAttr);

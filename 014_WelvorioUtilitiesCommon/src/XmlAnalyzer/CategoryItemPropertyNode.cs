@@ -101,8 +101,8 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
         protected CategoryNode GetCategoryByTypeByValueImpl(string typeAttribute, string valueAttribute)
         {
 
-            // Both attributes must match. The type and value are spliced into the XPath inside
-            // single quotes, so a value that contains an apostrophe breaks the expression.
+            // Both attributes must match. The type and value are quoted as XPath literals before
+            // they are spliced into the expression.
             XmlNode myNode = SelectSingleNode(CATEGORY_NODE_NODE, CATEGORY_TYPE_ATTRIBUTE, typeAttribute, CATEGORY_VALUE_ATTRIBUTE, valueAttribute);
 
             if (myNode == null)
@@ -409,8 +409,8 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
                 return null;
             }
 
-            // Builds a predicate such as "category[@type='x']". Values are not escaped.
-            return CurrentNode.SelectNodes(path + "[@" + attribute + "='" + valueOfAttribute + "']");
+            // Builds a predicate such as "category[@type='x']". Values are quoted as XPath literals.
+            return CurrentNode.SelectNodes(path + "[@" + attribute + "=" + ToXPathLiteral(valueOfAttribute) + "]");
         }
 
         private XmlNodeList SelectNodes(string path, string attribute, string valueOfAttribute, string attribute2, string valueOfAttribute2)
@@ -420,7 +420,7 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
                 return null;
             }
 
-            return CurrentNode.SelectNodes(path + "[@" + attribute + "='" + valueOfAttribute + "' and @" + attribute2 + "='" + valueOfAttribute2 + "']");
+            return CurrentNode.SelectNodes(path + "[@" + attribute + "=" + ToXPathLiteral(valueOfAttribute) + " and @" + attribute2 + "=" + ToXPathLiteral(valueOfAttribute2) + "]");
 
         }
 
@@ -444,7 +444,7 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
                 return null;
             }
 
-            return CurrentNode.SelectSingleNode(path + "[@" + attribute + "='" + valueOfAttribute + "']");
+            return CurrentNode.SelectSingleNode(path + "[@" + attribute + "=" + ToXPathLiteral(valueOfAttribute) + "]");
         }
 
         private XmlNode SelectSingleNode(string path, string attribute, string valueOfAttribute, string attribute2, string valueOfAttribute2)
@@ -454,7 +454,7 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
                 return null;
             }
 
-            return CurrentNode.SelectSingleNode(path + "[@" + attribute + "='" + valueOfAttribute + "' and @" + attribute2 + "='" + valueOfAttribute2 + "']");
+            return CurrentNode.SelectSingleNode(path + "[@" + attribute + "=" + ToXPathLiteral(valueOfAttribute) + " and @" + attribute2 + "=" + ToXPathLiteral(valueOfAttribute2) + "]");
         }
 
         private XmlNode SelectSingleNode(string path, string customPath)
@@ -465,6 +465,19 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
             }
 
             return CurrentNode.SelectSingleNode(path + customPath);
+        }
+
+        private static string ToXPathLiteral(string value)
+        {
+            if (value == null || !value.Contains("'"))
+            {
+                return "'" + value + "'";
+            }
+            if (!value.Contains("\""))
+            {
+                return "\"" + value + "\"";
+            }
+            return "concat('" + value.Replace("'", "',\"'\",'") + "')";
         }
 
         /*
@@ -564,15 +577,19 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
         }
 
         /// <summary>
-        /// This only updates an existing attribute. If the attribute is absent, the indexer returns
-        /// null and the assignment throws. A null wrapped node also throws here, whereas the
-        /// getters return null.
+        /// This updates an existing attribute, or creates it when it is absent. A null wrapped
+        /// node throws here, whereas the getters return null.
         /// </summary>
         private void SetAttribute(string attributeName, string attributeValue)
         {
-            // Assigning InnerXml escapes markup characters for an attribute, so the text is stored
-            // literally.
-            CurrentNode.Attributes[attributeName].InnerXml = attributeValue;
+            // Assigning Value stores the text literally; markup characters are escaped on output.
+            XmlAttribute attribute = CurrentNode.Attributes[attributeName];
+            if (attribute == null)
+            {
+                attribute = CurrentNode.OwnerDocument.CreateAttribute(attributeName);
+                CurrentNode.Attributes.Append(attribute);
+            }
+            attribute.Value = attributeValue;
         }
 
 
@@ -610,10 +627,10 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
             XmlElement newElem = CurrentNode.OwnerDocument.CreateElement(nodeName);
 
             XmlAttribute attr1 = CurrentNode.OwnerDocument.CreateAttribute(attribute1Name);
-            attr1.InnerXml = attribute1Value;
+            attr1.Value = attribute1Value;
 
             XmlAttribute attr2 = CurrentNode.OwnerDocument.CreateAttribute(attribute2Name);
-            attr2.InnerXml = attribute2Value;
+            attr2.Value = attribute2Value;
 
             newElem.Attributes.Append(attr1);
             newElem.Attributes.Append(attr2);
