@@ -95,9 +95,15 @@ namespace GarveRo.Core.Common.XmlAnalyzer
         /// </summary>
 		public byte[] GetXmlByteArray() 
 		{
-			// Encoded as UTF-8 without a byte order mark. Because InnerXml is used, any XML
-			// declaration naming another encoding is kept unchanged.
-			return System.Text.Encoding.UTF8.GetBytes(this.getXmlDoc().InnerXml);
+			// Encoded as UTF-8 without a byte order mark, from a copy whose XML declaration, if
+			// any, names UTF-8 so that it matches the bytes.
+			XmlDocument copy = (XmlDocument)this.getXmlDoc().CloneNode(true);
+			XmlDeclaration declaration = copy.FirstChild as XmlDeclaration;
+			if (declaration != null)
+			{
+				declaration.Encoding = "utf-8";
+			}
+			return System.Text.Encoding.UTF8.GetBytes(copy.InnerXml);
 		}
 
         /// <summary>

@@ -72,9 +72,15 @@ namespace Welvorio.Utilities.Common.XmlAnalyzer
 
         public Byte[] GetXmlByteArray()
         {
-            // Serialises InnerXml, which keeps any existing XML declaration in the text unchanged
-            // even though the bytes are always UTF-8.
-            return Encoding.UTF8.GetBytes(CurrentDocument.InnerXml);
+            // Serialises InnerXml of a copy whose XML declaration, if any, names UTF-8 so that it
+            // matches the bytes, which are always UTF-8.
+            XmlDocument copy = (XmlDocument)CurrentDocument.CloneNode(true);
+            XmlDeclaration declaration = copy.FirstChild as XmlDeclaration;
+            if (declaration != null)
+            {
+                declaration.Encoding = "utf-8";
+            }
+            return Encoding.UTF8.GetBytes(copy.InnerXml);
         }
         public string GetXmlString()
         {
