@@ -154,10 +154,12 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
                     lookupExternal.Name = MessageResourceManager.GetMessage("Common.Errors");
                     lookupExternal.Description = MessageResourceManager.GetMessage("Common.Close");
 
-                    CustomMessageDialog customMessageDialog = new CustomMessageDialog(this.CurrentUserContext, lookupExternal);
-                    customMessageDialog.AddMessage(systemEvent.Description);
-                    customMessageDialog.Height = 300;
-                    customMessageDialog.ShowDialog(this);
+                    using (CustomMessageDialog customMessageDialog = new CustomMessageDialog(this.CurrentUserContext, lookupExternal))
+                    {
+                        customMessageDialog.AddMessage(systemEvent.Description);
+                        customMessageDialog.Height = 300;
+                        customMessageDialog.ShowDialog(this);
+                    }
                 }
             }
         }
