@@ -450,7 +450,14 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
                             form.ObjectChanged += new DataObjectEventHandler(this.delegateForm_ObjectChanged);
                         }
 
-                        form.ShowDialog(this);
+                        try
+                        {
+                            form.ShowDialog(this);
+                        }
+                        finally
+                        {
+                            form.Dispose();
+                        }
                     }
 
                     return;
