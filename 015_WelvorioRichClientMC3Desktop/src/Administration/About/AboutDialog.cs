@@ -402,8 +402,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.About
 			// Credits open only on internal addresses; elsewhere the click does nothing.
 			if (isInternalIPAddress)
 			{
-				var welvorioAdminDialog = new WelvorioAdminDialog(this.CurrentUserContext);
-				welvorioAdminDialog.ShowDialog(this);
+				using (var welvorioAdminDialog = new WelvorioAdminDialog(this.CurrentUserContext))
+				{
+					welvorioAdminDialog.ShowDialog(this);
+				}
 			}
 		}
 
