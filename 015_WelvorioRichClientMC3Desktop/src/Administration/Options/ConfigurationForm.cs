@@ -294,7 +294,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 					EmailMessageDialog dialog = new EmailMessageDialog(CurrentUserContext, doConfigPersistent);
 					if (dialog.ShowDialog(this) == DialogResult.OK)
 					{
-						ShowMessage(stringUtilities.GetMessage(StringId.Act3ConfigTax), stringUtilities.GetMessage(StringId.Act3ConfigMailSent), MessageBoxButtons.OK, MessageBoxIcon.Information);
+						ShowMessage(GetFormCaption(CurrentDataObject), stringUtilities.GetMessage(StringId.Act3ConfigMailSent), MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 				}
 				else if (e.Command == Strings.ConfigTabCommand_OpportunitySave)
@@ -753,6 +753,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 			this.configGeneral.Name = "configGeneral";
 			this.configGeneral.Size = new System.Drawing.Size(492, 172);
 			this.configGeneral.TabIndex = 0;
+			this.configGeneral.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(this.configGeneral_CommandInvoked);
 			// 
 			// tabPageVehicle
 			// 
