@@ -59,11 +59,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 
         /// <summary>
         /// Raises the change notification on every close, whether or not any editor saved anything,
-        /// so listeners refresh their lookups; base closing handling is not called here.
+        /// so listeners refresh their lookups; base closing handling then runs.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             OnObjectChanged();
+            base.OnFormClosing(e);
         }
 	
 		/// <summary>
@@ -72,14 +73,18 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 		/// </summary>
 		private void apbTipoContato_Click(Object sender, System.EventArgs e)
 		{
-            WizardLookupExternalBasic objWizard = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.TipoContato);
-            objWizard.ShowDialog(this);
+            using (WizardLookupExternalBasic objWizard = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.TipoContato))
+            {
+                objWizard.ShowDialog(this);
+            }
 		}
 
         private void apbInfoAdicional_Click(Object sender, System.EventArgs e)
         {
-            WizardLookupExternalBasic objWizard = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.InfoAdicional);
-            objWizard.ShowDialog(this);
+            using (WizardLookupExternalBasic objWizard = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.InfoAdicional))
+            {
+                objWizard.ShowDialog(this);
+            }
         }
 
         /// <summary>
@@ -88,14 +93,18 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
         /// </summary>
         private void apbEsDvReplyToContato_Click(Object sender, System.EventArgs e)
         {
-            WizardUserRole objWizard = new WizardUserRole(CurrentUserContext, VehicleClass.None);
-            objWizard.ShowDialog(this);
+            using (WizardUserRole objWizard = new WizardUserRole(CurrentUserContext, VehicleClass.None))
+            {
+                objWizard.ShowDialog(this);
+            }
         }
 
         private void apbMotivoContato_Click(Object sender, System.EventArgs e)
         {
-            WizardLookupExternalBasic objWizard = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.MotivoContato);
-            objWizard.ShowDialog(this);
+            using (WizardLookupExternalBasic objWizard = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.MotivoContato))
+            {
+                objWizard.ShowDialog(this);
+            }
         }
 
         #region Component Designer generated code

@@ -63,11 +63,12 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 
 		/// <summary>
 		/// Raises the change notification on every close, whether or not any list was edited; base
-		/// closing handling is not called.
+		/// closing handling then runs.
 		/// </summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			OnObjectChanged();
+			base.OnFormClosing(e);
 		}
 
 		private void buttonFirstLookup_Click(object sender, EventArgs e)

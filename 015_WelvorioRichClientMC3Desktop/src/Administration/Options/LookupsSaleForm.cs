@@ -34,6 +34,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             OnObjectChanged();
+            base.OnFormClosing(e);
         }
 
         private void AddLookup(string caption, EventHandler open)
