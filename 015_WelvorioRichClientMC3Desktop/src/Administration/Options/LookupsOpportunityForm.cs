@@ -75,20 +75,26 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 		{
 			// The three handlers differ only in the collection code (5010, 5020, 5040); vehicle
 			// class 0 is passed for all.
-			WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5010);
-			wizard.ShowDialog(this);
+			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5010))
+			{
+				wizard.ShowDialog(this);
+			}
 		}
 
 		private void buttonSecondLookup_Click(object sender, EventArgs e)
 		{
-			WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5020);
-			wizard.ShowDialog(this);
+			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5020))
+			{
+				wizard.ShowDialog(this);
+			}
 		}
 
 		private void buttonThirdLookup_Click(object sender, EventArgs e)
 		{
-			WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5040);
-			wizard.ShowDialog(this);
+			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5040))
+			{
+				wizard.ShowDialog(this);
+			}
 		}
 
 		protected override void Dispose(bool disposing)
