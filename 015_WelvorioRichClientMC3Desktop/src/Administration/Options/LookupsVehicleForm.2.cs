@@ -33,36 +33,42 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             // ShowDialog with this form as owner keeps the editor modal and above this screen. The
             // handler returns only after the editor closes.
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemTransmission_Click(object sender, EventArgs e)
         {
             var frm = new WizardTransmission(CurrentUserContext, VehicleClass.Powersports);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemDrivetrain_Click(object sender, EventArgs e)
         {
-            var frm = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.Powersports, LookupExternalCollection.PopUpStickerColor);
+            var frm = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.Powersports, LookupExternalCollection.Drivetrain);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemManufacturer_Click(object sender, EventArgs e)
         {
             var frm = new WizardManufacturer(CurrentUserContext, VehicleClass.Car);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemModel_Click(object sender, EventArgs e)
         {
             var frm = new WizardModel(CurrentUserContext, VehicleClass.Car);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemBodyStyle_Click(object sender, EventArgs e)
         {
             var frm = new WizardBodyStyle(CurrentUserContext, VehicleClass.Car);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemExteriorCol_Click(object sender, EventArgs e)
@@ -71,12 +77,14 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             // in differs: Color here and Color2 for interior.
             var frm = new WizardLookupColor(CurrentUserContext, VehicleClass.Car, LookupExternalCollection.Color);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemDriveType_Click(object sender, EventArgs e)
         {
             var frm = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.Car, LookupExternalCollection.Drivetrain);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemInteriorCol_Click(object sender, EventArgs e)
@@ -85,18 +93,21 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             // both menu items would edit the same list.
             var frm = new WizardLookupColor(CurrentUserContext, VehicleClass.Car, LookupExternalCollection.Color2);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemWarranty_Click(object sender, EventArgs e)
         {
             var frm = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.Car, LookupExternalCollection.Warranty);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemEngineType_Click(object sender, EventArgs e)
         {
             var frm = new WizardEngineType(CurrentUserContext, VehicleClass.Car);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemFuelType_Click2(object sender, EventArgs e)
@@ -105,6 +116,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             // argument differs between the two.
             var frm = new WizardFuelType(CurrentUserContext, VehicleClass.Car);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemTransmission_Click2(object sender, EventArgs e)
@@ -113,12 +125,14 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             // argument differs between the two.
             var frm = new WizardTransmission(CurrentUserContext, VehicleClass.Car);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemCypopUp_Click(object sender, EventArgs e)
         {
             var frm = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.Car, LookupExternalCollection.PopUpStickerColor);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemVehicleOption_Click(object sender, EventArgs e)
@@ -127,12 +141,14 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             // car and powersports.
             var frm = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.VehicleOption);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemPriority_Click(object sender, EventArgs e)
         {
             var frm = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.OtherEquipment);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemExportText_Click(object sender, EventArgs e)
@@ -141,18 +157,21 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             // take VehicleClass.None, so each text applies to every vehicle class.
             var frm = new WizardExportText(CurrentUserContext, VehicleClass.None);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemOfferText_Click(object sender, EventArgs e)
         {
             var frm = new WizardOfferText(CurrentUserContext, VehicleClass.None);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemFuelSaverText_Click(object sender, EventArgs e)
         {
             var frm = new WizardFuelSaverText(CurrentUserContext, VehicleClass.None);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemTitleBodyStyle_Click(object sender, EventArgs e)
@@ -161,18 +180,21 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
             // car body-style menu item uses its own editor with VehicleClass.Car.
             var frm = new WizardLookupExternalBasic(CurrentUserContext, VehicleClass.None, LookupExternalCollection.BodyStyle);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemAdvertText_Click(object sender, EventArgs e)
         {
             var frm = new WizardAdvertText(CurrentUserContext, VehicleClass.None);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void MenuItemSMSText_Click(object sender, EventArgs e)
         {
             var frm = new WizardSmsText(CurrentUserContext, VehicleClass.None);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         protected override void Dispose(bool disposing)
