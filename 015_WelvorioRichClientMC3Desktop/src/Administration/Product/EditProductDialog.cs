@@ -229,6 +229,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product
                 // Rebinding makes the view show the new supplier.
                 productView.Bind(product);
             }
+
+            companyForm.Dispose();
         }
 
         private void CreateCategory(DOProduct product)
@@ -252,6 +254,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product
 
                 productView.Bind(product);
             }
+
+            editLookupExternalDialog.Dispose();
         }
 
         protected override void Persist(DOBase originalDataObject, DOBase currentDataObject)
