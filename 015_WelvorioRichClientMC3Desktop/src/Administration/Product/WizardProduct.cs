@@ -81,7 +81,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product {
             DOCompany doCompany = (DOCompany)this.GetBFCompany(this.CurrentUserContext).CreateCompany(ContactType.Supplier);
             doCompany.SalesStatusSaleExtras = true;
             doCompany.IsChildContact = true;
-            CompanyForm frmSupplier = new CompanyForm(this.CurrentUserContext, doCompany);
+            using (CompanyForm frmSupplier = new CompanyForm(this.CurrentUserContext, doCompany))
             if (frmSupplier.ShowDialog(this) == DialogResult.OK) {
                 pDOProduct.PrefSupplierId = doCompany.ContactId;
                 pDOProduct.PrefSupplier = doCompany;
@@ -101,7 +101,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Product {
             DOLookupExternal doLookup =
                 bfEnvironment.CreateLookupExternal(VehicleClass.Trailer,
                                                    LookupExternalCollection.DTProductCategory);
-            EditLookupExternalDialog dlgEdit = new EditLookupExternalDialog(CurrentUserContext, doLookup);
+            using (EditLookupExternalDialog dlgEdit = new EditLookupExternalDialog(CurrentUserContext, doLookup))
             if (dlgEdit.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
                 bfEnvironment.SaveLookupExternal(null, doLookup);
                 pDOProduct.CategoryId = doLookup.LookupExternalId;
