@@ -125,15 +125,17 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
             DOCompany supplier = GetBFCompany(CurrentUserContext).CreateCompany(ContactType.Supplier);
             supplier.SalesStatusInsurance = true;
             supplier.IsChildContact = true;
-            CompanyForm dialog = new CompanyForm(CurrentUserContext, supplier);
-            // The package changes only if the company dialog returns OK. On cancel the created
-            // company is dropped. Id and object are set together so they stay consistent, then the
-            // step is rebound to show the new supplier.
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (CompanyForm dialog = new CompanyForm(CurrentUserContext, supplier))
             {
-                productFamily.PrefSupplierId = supplier.ContactId;
-                productFamily.PrefSupplier = supplier;
-                WizStep.Bind(productFamily);
+                // The package changes only if the company dialog returns OK. On cancel the created
+                // company is dropped. Id and object are set together so they stay consistent, then the
+                // step is rebound to show the new supplier.
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    productFamily.PrefSupplierId = supplier.ContactId;
+                    productFamily.PrefSupplier = supplier;
+                    WizStep.Bind(productFamily);
+                }
             }
         }
         #endregion
