@@ -180,7 +180,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
                         else
                             dialog = new EditProductFamilyPaymentInsuranceDialog(CurrentUserContext, newProduct);
                     }
-                    if (dialog != null && dialog.ShowDialog(this) == DialogResult.OK)
+                    DialogResult result = dialog != null ? dialog.ShowDialog(this) : DialogResult.None;
+                    if (dialog != null) dialog.Dispose();
+                    if (result == DialogResult.OK)
                     {
                         WizContext.CurrentEntity.Products.Add(newProduct);
                         productFamilyView.Bind(WizContext.CurrentEntity);
@@ -211,6 +213,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
                         if (dialog != null)
                         {
                             dialog.ShowDialog(this);
+                            dialog.Dispose();
                             productFamilyView.Bind(WizContext.CurrentEntity);
                             return;
                         }
@@ -236,7 +239,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
                             else
                                 dialog = new EditProductFamilyPaymentInsuranceDialog(CurrentUserContext, copy);
                         }
-                        if (dialog != null && dialog.ShowDialog(this) == DialogResult.OK)
+                        DialogResult result = dialog != null ? dialog.ShowDialog(this) : DialogResult.None;
+                        if (dialog != null) dialog.Dispose();
+                        if (result == DialogResult.OK)
                         {
                             WizContext.CurrentEntity.Products.Add(copy);
                             productFamilyView.Bind(WizContext.CurrentEntity);
