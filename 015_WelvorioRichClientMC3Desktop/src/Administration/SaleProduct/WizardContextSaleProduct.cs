@@ -70,7 +70,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.SaleProduct
                             type = Captions.Mbi;
                             break;
                         case ProductClass.MVI:
-                            type = Captions.Month;
+                            type = saleproduct.Product.Caption;
                             break;
                     }
 
