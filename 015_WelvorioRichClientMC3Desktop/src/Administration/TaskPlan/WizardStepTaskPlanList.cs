@@ -184,7 +184,10 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.TaskPlan
                         DataObject = existingDataObject,
                         ProcessMonitorDelegate = new ProcessMonitorDelegate(bFWorkflow.GenerateTasksRetrospectively)
                     };
-                    new ProcessMonitorDialog(base.CurrentUserContext, data2).ShowDialog(this);
+                    using (ProcessMonitorDialog dialog = new ProcessMonitorDialog(base.CurrentUserContext, data2))
+                    {
+                        dialog.ShowDialog(this);
+                    }
                 }
             }
         }
