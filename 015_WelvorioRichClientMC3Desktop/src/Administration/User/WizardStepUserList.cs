@@ -183,7 +183,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.User
     {
         var dzUser = new DODealerzoneUser();
 
-        var form = new DealerzoneUserForm2(CurrentUserContext, dzUser);
+        using (var form = new DealerzoneUserForm2(CurrentUserContext, dzUser))
 
         if (form.ShowDialog(this) == DialogResult.OK)
       {
