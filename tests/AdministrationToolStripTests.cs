@@ -311,6 +311,35 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Vehicle Templates: a template added after another was opened for edit and left is saved as
+		// new, with no original, so its vehicle gets the status history a first save records.
+		[Fact]
+		public void VehicleTemplateAddedAfterAnEditIsSavedAsNew()
+		{
+			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
+			var vehicles = new BFVehicle(context);
+			DOVehicleTemplate edited = vehicles.CreateVehicleTemplate();
+			edited.Name = "i96 edited " + Guid.NewGuid().ToString("N");
+			edited.Vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), RecordType = VehicleRecordType.Template, VehicleClass = VehicleClass.PassengerVehicle, Active = true };
+			vehicles.SaveVehicleTemplate(null, edited);
+			DAEnvironment database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
+			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), RecordType = VehicleRecordType.Template, VehicleClass = VehicleClass.PassengerVehicle, Active = true };
+			database.Save(null, vehicle);
+			using (var wizard = new WizardVehicleTemplate(context, VehicleClass.None))
+			{
+				wizard.Show();
+				AllControls(wizard).OfType<ListAction>().Single().SelectedObject = vehicles.SelectVehicleTemplate(edited.VehicleTemplateId);
+				Named<Button>(wizard, "btnEdit").PerformClick();
+				wizard.Close();
+				Named<Button>(wizard, "btnAdd").PerformClick();
+				AllControls(wizard).OfType<AppTextBox>().First().Value = "i96 added " + vehicle.VehicleId.ToString("N");
+				var wizardContext = (WizardContextVehicleTemplate)typeof(AppWizardBase<DOVehicleTemplate>).GetProperty("WizContext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+				wizardContext.CurrentEntity.Vehicle = vehicles.SelectVehicle(vehicle.VehicleId, true);
+				Named<Button>(wizard, "btnNext").PerformClick();
+			}
+			Assert.NotEmpty(database.SelectWhere(typeof(DOVehicleStatusHis), "vehicleid = {0}", vehicle.VehicleId));
+		}
+
 		// Sale Lookups › Special Conditions › Add: the description's box is as tall as its view
 		// lays it out (Mono's text box took its one-line height back when the step was shown).
 		[Fact]

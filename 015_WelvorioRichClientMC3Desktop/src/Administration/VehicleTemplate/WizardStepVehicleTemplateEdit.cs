@@ -81,7 +81,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
             // would miss the user's edits.
             m_viewEdit.Fill(WizContext.CurrentEntity);
 
-            // On Add, OriginalEntity is not set by the list step before this save.
+            // On Add, the list step clears OriginalEntity before this save.
             bfVehicleTemplate.SaveVehicleTemplate(WizContext.OriginalEntity, WizContext.CurrentEntity);
 
             return (int)WizardContextVehicleTemplate.StepId.EntityList;

@@ -172,8 +172,8 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
         {
             BFVehicle bfVehicleTemplate = GetBFVehicle(CurrentUserContext);
 
-            // Add sets no OriginalEntity, so the edit step saves against whatever the context
-            // still holds.
+            // Add clears OriginalEntity, so the edit step saves the new template with no original.
+            WizContext.OriginalEntity = null;
             WizContext.CurrentEntity = bfVehicleTemplate.CreateVehicleTemplate();
             WizContext.CurrentOperationId = (int)WizardContextVehicleTemplate.OperationId.Add;
 
