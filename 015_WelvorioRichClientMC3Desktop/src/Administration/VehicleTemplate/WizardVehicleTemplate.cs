@@ -73,8 +73,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
                 // the template.
                 if (this.WizContext.CurrentEntity.Vehicle != null)
                 {
-                    if (Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, this.WizContext.CurrentEntity.Vehicle).ShowDialog(this) != DialogResult.OK)
-                        this.WizContext.CurrentEntity.Vehicle = bfVehicle.SelectVehicle(this.WizContext.CurrentEntity.Vehicle.VehicleId, true);
+                    using (var vehicleForm = Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, this.WizContext.CurrentEntity.Vehicle))
+                    {
+                        if (vehicleForm.ShowDialog(this) != DialogResult.OK)
+                            this.WizContext.CurrentEntity.Vehicle = bfVehicle.SelectVehicle(this.WizContext.CurrentEntity.Vehicle.VehicleId, true);
+                    }
                 }
                 else
                 {
@@ -86,8 +89,11 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.VehicleTemplate
                     DOVehicle data = bfVehicle.CreateVehicle(VehicleRecordType.Template, vehicleClass, vehiclePurchaseType, CurrentUserContext.OwnerCompanyId);
 
                     // The new vehicle is linked to the template only when its form returns OK.
-                    if (Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, data).ShowDialog(this) == DialogResult.OK)
-                        this.WizContext.CurrentEntity.Vehicle = data;
+                    using (var vehicleForm = Vehicle.VehicleFormBase.CreateVehicleForm(this.CurrentUserContext, data))
+                    {
+                        if (vehicleForm.ShowDialog(this) == DialogResult.OK)
+                            this.WizContext.CurrentEntity.Vehicle = data;
+                    }
                 }
 
             }
