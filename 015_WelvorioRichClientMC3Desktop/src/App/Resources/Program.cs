@@ -224,9 +224,11 @@ namespace App.Resources {
 			else if (e is AuthenticationException || e is UnauthorizedAccessException) {
 				// Authentication failures let the current user enter API credentials again.
 				MessageBox.Show(StringTable.NoLogCredentials, StringTable.TitleAuthorizations, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				DOContact wsUser = new BFCompany(Bootstrapper.userContext).SelectContact(Bootstrapper.userContext.OwnerId);
-				APIAuthDialog apiauthDialog = new APIAuthDialog(Bootstrapper.userContext, wsUser);
-				apiauthDialog.ShowDialog();
+				if (Bootstrapper.userContext != null) {
+					DOContact wsUser = new BFCompany(Bootstrapper.userContext).SelectContact(Bootstrapper.userContext.OwnerId);
+					APIAuthDialog apiauthDialog = new APIAuthDialog(Bootstrapper.userContext, wsUser);
+					apiauthDialog.ShowDialog();
+				}
 
 			}
 			else if (e is NullReferenceException) {
