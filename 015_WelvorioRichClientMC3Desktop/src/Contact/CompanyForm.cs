@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using Welvorio.RichClient.MC3Controls.Dialog;
@@ -196,13 +197,28 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
     {
       try
       {
-        return Icon.FromHandle(ClientImages.IconContact.GetHicon());
+        IntPtr hIcon = ClientImages.IconContact.GetHicon();
+        try
+        {
+          using (Icon icon = Icon.FromHandle(hIcon))
+          {
+            return (Icon)icon.Clone();
+          }
+        }
+        finally
+        {
+          // Mono off Windows has no user32 DestroyIcon; the icon then stays the contact's.
+          try { DestroyIcon(hIcon); } catch (TypeLoadException) { }
+        }
       }
       catch
       {
         return ClientImages.IconMC3;
       }
     }
+
+    [DllImport("user32.dll")]
+    private static extern bool DestroyIcon(IntPtr hIcon);
 
     private void CompanyForm_CommandInvoked(object sender, CommandEventArgs e)
     {
