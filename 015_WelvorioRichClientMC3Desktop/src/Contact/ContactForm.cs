@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.DataObjects;
@@ -245,13 +246,26 @@ namespace Welvorio.RichClient.MC3Desktop.Contact
         {
             try
             {
-                return Icon.FromHandle(ClientImages.IconContact.GetHicon());
+                var hIcon = ClientImages.IconContact.GetHicon();
+                try
+                {
+                    using (var icon = Icon.FromHandle(hIcon))
+                        return (Icon) icon.Clone();
+                }
+                finally
+                {
+                    // Mono off Windows has no user32 DestroyIcon; the icon then stays the contact's.
+                    try { DestroyIcon(hIcon); } catch (TypeLoadException) { }
+                }
             }
             catch
             {
                 return ClientImages.IconMC3;
             }
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         #endregion
 
