@@ -148,7 +148,10 @@ namespace Welvorio.RichClient.MC3Desktop
                 // Width follows the thumbnail so the banner does not leave blank space beside a
                 // narrow logo. The height stays unchanged.
                 this.panelBannerLogo.Size = new Size(lBitmap2.Width, this.panelBannerLogo.Height);
+                Image lOldImage = this.panelBannerLogo.BackgroundImage;
                 this.panelBannerLogo.BackgroundImage = (Image)lBitmap2;
+                if (lOldImage != null && lOldImage != lBitmap2 && lOldImage != lBitmap)
+                    lOldImage.Dispose();
                 this.panelBannerLogo.Visible = true;
             }
             else
@@ -203,9 +206,10 @@ namespace Welvorio.RichClient.MC3Desktop
             // The roles dialog is modal, so the check below sees whatever the user saved in it.
             if (!CurrentUserContext.OwnerContact.HasUserRoles)
             {
-                UserRolesDialog lForm = new UserRolesDialog(CurrentUserContext, CurrentUserContext.OwnerContact);
-
-                lForm.ShowDialog();
+                using (UserRolesDialog lForm = new UserRolesDialog(CurrentUserContext, CurrentUserContext.OwnerContact))
+                {
+                    lForm.ShowDialog();
+                }
 
                 //If the user did not choose any roles, show the warning message
                 if (!CurrentUserContext.OwnerContact.HasUserRoles)
