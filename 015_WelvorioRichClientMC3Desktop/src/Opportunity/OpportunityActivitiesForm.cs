@@ -501,7 +501,8 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 doOpportunityActivity.ActivityType == OpportunityActivityType.OutgoingEmail ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.IncomingEmail ||
                 doOpportunityActivity.ActivityType == OpportunityActivityType.OutgoingSMS ||
-                doOpportunityActivity.ActivityType == OpportunityActivityType.IncomingSMS)
+                doOpportunityActivity.ActivityType == OpportunityActivityType.IncomingSMS ||
+                doOpportunityActivity.ActivityType == OpportunityActivityType.VehicleWanted)
             {
                 // The generic activity is reloaded by Id so the form edits stored data, not the
                 // row from the search list.
