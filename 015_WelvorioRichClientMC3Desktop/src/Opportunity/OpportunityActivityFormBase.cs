@@ -19,6 +19,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Welvorio.RichClient.MC3Desktop.Opportunity
@@ -30,6 +31,8 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         /// menu setup reads it.
         /// </summary>
         private ToolStripDropDownButton digitalSigningDropDown;
+
+        private AppButton viewReportButton;
 
         public OpportunityActivityFormBase()
             : base()
@@ -163,7 +166,25 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         {
             try
             {
-                return Icon.FromHandle(GetVehicleBitmap(opportunityActivity.ActivityType).GetHicon());
+                IntPtr hIcon = GetVehicleBitmap(opportunityActivity.ActivityType).GetHicon();
+                try
+                {
+                    using (Icon icon = Icon.FromHandle(hIcon))
+                    {
+                        return (Icon)icon.Clone();
+                    }
+                }
+                finally
+                {
+                    // Mono off Windows has no user32 DestroyIcon; the icon made above still stands.
+                    try
+                    {
+                        DestroyIcon(hIcon);
+                    }
+                    catch (TypeLoadException)
+                    {
+                    }
+                }
             }
             catch
             {
@@ -173,6 +194,9 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 
         protected AppViewBase ViewBasicDetails { get; set; }
         protected AppViewBase ViewActivityDetails { get; set; }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         /// <summary>
         /// Builds the toolbar, menu and bottom report button for the activity type. Only mainTool
@@ -184,8 +208,11 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             // The command strings given here and below (save, report, SMS, signing) must equal the
             // strings InvokeCommandBase compares against, or the item does nothing.
             AddToolItem(mainTool.Items, ClientImages.IconSave, null, CommonUIStrings.OpportunityForm_MenuSave, StringTable.CachedString1612());
-            ToolStripMenuItem menuFile = AddMenuItem(mainMenu.Items, CommonUIStrings.OpportunityForm_MenuFile);
-            AddMenuItem(menuFile.DropDownItems, ClientImages.IconSave, CommonUIStrings.OpportunityForm_MenuSave, Keys.S | Keys.Control, StringTable.CachedString1612());
+            if (viewReportButton == null)
+            {
+                ToolStripMenuItem menuFile = AddMenuItem(mainMenu.Items, CommonUIStrings.OpportunityForm_MenuFile);
+                AddMenuItem(menuFile.DropDownItems, ClientImages.IconSave, CommonUIStrings.OpportunityForm_MenuSave, Keys.S | Keys.Control, StringTable.CachedString1612());
+            }
             mainTool.Items.Add(new ToolStripSeparator());
             AddToolItem(mainTool.Items, ClientImages.IconReport, StringTable.CachedString1243(), StringTable.CachedString1243(), StringTable.CachedString1244());
             mainTool.Items.Add(new ToolStripSeparator());
@@ -210,13 +237,17 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                 mainTool.Items.Add(new ToolStripSeparator());
             }
 
-            AppButton btnViewReport = new AppButton();
-            btnViewReport.Caption = StringTable.CachedString1243();
-            btnViewReport.Location = new System.Drawing.Point(12, 4);
-            btnViewReport.Size = new System.Drawing.Size(80, 24);
-            btnViewReport.TabIndex = 10;
-            btnViewReport.Click += CommandReport_Handler;
-            this.pnlBottom.Controls.Add(btnViewReport);
+            AppButton btnViewReport = viewReportButton ?? new AppButton();
+            if (viewReportButton == null)
+            {
+                btnViewReport.Caption = StringTable.CachedString1243();
+                btnViewReport.Location = new System.Drawing.Point(12, 4);
+                btnViewReport.Size = new System.Drawing.Size(80, 24);
+                btnViewReport.TabIndex = 10;
+                btnViewReport.Click += CommandReport_Handler;
+                this.pnlBottom.Controls.Add(btnViewReport);
+                viewReportButton = btnViewReport;
+            }
 
             // This activity-type-to-report mapping is repeated in CommandReport_Handler, and the
             // two must stay identical. Types that are not listed leave reportGuid as Guid.Empty.
