@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.CustomField;
@@ -199,13 +200,35 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
         {
             try
             {
-                return System.Drawing.Icon.FromHandle(ClientImages.IconOpportunity.GetHicon());
+                IntPtr hIcon = ClientImages.IconOpportunity.GetHicon();
+                try
+                {
+                    using (Icon icon = System.Drawing.Icon.FromHandle(hIcon))
+                    {
+                        return (Icon)icon.Clone();
+                    }
+                }
+                finally
+                {
+                    // Mono off Windows has no user32 DestroyIcon; the icon made above still stands.
+                    try
+                    {
+                        DestroyIcon(hIcon);
+                    }
+                    catch (TypeLoadException)
+                    {
+                    }
+                }
             }
             catch
             {
                 return ClientImages.IconMC3;
             }
         }
+
+        [DllImport("user32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         /// <summary>
         /// Respond to a command invoked event.
@@ -297,20 +320,21 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                         VehicleClass.None,
                         LookupExternalCollection.OpportunityReferralMethod);
 
-                    EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupExternal);
-
-                    // Show the lookup edit form
-                    if (externalEditForm.ShowDialog(this) == DialogResult.OK)
+                    using (EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupExternal))
                     {
-                        // No original copy is passed, as for a record that has not been stored
-                        // yet.
-                        bfEnvironment.SaveLookupExternal(null, lookupExternal);
+                        // Show the lookup edit form
+                        if (externalEditForm.ShowDialog(this) == DialogResult.OK)
+                        {
+                            // No original copy is passed, as for a record that has not been stored
+                            // yet.
+                            bfEnvironment.SaveLookupExternal(null, lookupExternal);
 
-                        // The opportunity points at the lookup only after the lookup has been
-                        // saved. Rebinding the basics control lets the user see the new choice at
-                        // once. The opportunity itself is saved only when the form is saved.
-                        opport.ReferralMethodId = lookupExternal.LookupExternalId;
-                        this.opportunityBasics.Bind(opport);
+                            // The opportunity points at the lookup only after the lookup has been
+                            // saved. Rebinding the basics control lets the user see the new choice at
+                            // once. The opportunity itself is saved only when the form is saved.
+                            opport.ReferralMethodId = lookupExternal.LookupExternalId;
+                            this.opportunityBasics.Bind(opport);
+                        }
                     }
                 }
                 else if (e.Command == LocalizableText.Command_Create_ClosedReason ||
@@ -335,20 +359,21 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                           VehicleClass.None,
                           lookupType);
 
-                        EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupData);
-
-                        // Show the lookup edit form
-                        if (externalEditForm.ShowDialog(this) == DialogResult.OK)
+                        using (EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupData))
                         {
-                            bfEnvironment.SaveLookupExternal(null, lookupData);
+                            // Show the lookup edit form
+                            if (externalEditForm.ShowDialog(this) == DialogResult.OK)
+                            {
+                                bfEnvironment.SaveLookupExternal(null, lookupData);
 
-                            // Both the id and the lookup object are set, so the progress control
-                            // can show the reason without reloading it.
-                            opport.ClosedReasonId = lookupData.LookupExternalId;
-                            opport.ClosedReason = lookupData;
+                                // Both the id and the lookup object are set, so the progress control
+                                // can show the reason without reloading it.
+                                opport.ClosedReasonId = lookupData.LookupExternalId;
+                                opport.ClosedReason = lookupData;
 
-                            // Bind the data to the progress control so user can see results immediately.
-                            this.opportunityProgress.BindClosedReason(opport);
+                                // Bind the data to the progress control so user can see results immediately.
+                                this.opportunityProgress.BindClosedReason(opport);
+                            }
                         }
                     }
                 }
@@ -363,15 +388,16 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
                         VehicleClass.None,
                         LookupExternalCollection.OpportunityNextAction);
 
-                    EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupExternal);
-
-                    // Show the lookup edit form
-                    if (externalEditForm.ShowDialog(this) == DialogResult.OK)
+                    using (EditLookupExternalDialog externalEditForm = new EditLookupExternalDialog(CurrentUserContext, lookupExternal))
                     {
-                        bfEnvironment.SaveLookupExternal(null, lookupExternal);
+                        // Show the lookup edit form
+                        if (externalEditForm.ShowDialog(this) == DialogResult.OK)
+                        {
+                            bfEnvironment.SaveLookupExternal(null, lookupExternal);
 
-                        opport.NextActId = lookupExternal.LookupExternalId;
-                        this.opportunityBasics.Bind(opport);
+                            opport.NextActId = lookupExternal.LookupExternalId;
+                            this.opportunityBasics.Bind(opport);
+                        }
                     }
                 }
                 else if (e.Command == LocalizableText.Command_Contact_View)
@@ -1210,27 +1236,35 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
             // Register for any results updates
             form.ObjectChanged += CallbackForm_ActivityResultUpdate;
 
-            // Launch the form
-            if (form.ShowDialog(this) == DialogResult.Retry)
+            try
             {
-                // Handle creating a follow-on activity result
-                if ((form.CurrentCommand == LocalizableText.Command_ResultQuote) ||
-                    (form.CurrentCommand == LocalizableText.Command_ResultSale) ||
-                    (form.CurrentCommand == LocalizableText.Command_ResultFinanceApp))
+                // Launch the form
+                if (form.ShowDialog(this) == DialogResult.Retry)
                 {
-                    DOOpportunity opport = this.CurrentDataObject as DOOpportunity;
-                    // The follow-on is based on the activity result in the list whose id matches
-                    // the object of the form just closed. If there is no match, nothing further
-                    // opens.
-                    DOOpportunityActivityResult opportActivityResult = this.opportunityActivities.GetActivityResult(form.CurrentDataObject.Id);
-
-                    if (opport != null && opportActivityResult != null)
+                    // Handle creating a follow-on activity result
+                    if ((form.CurrentCommand == LocalizableText.Command_ResultQuote) ||
+                        (form.CurrentCommand == LocalizableText.Command_ResultSale) ||
+                        (form.CurrentCommand == LocalizableText.Command_ResultFinanceApp))
                     {
-                        // StartActivity launches through this method again, so follow-on results
-                        // can chain for as long as each form returns Retry.
-                        this.StartActivity(form.CurrentCommand, opport, opportActivityResult);
+                        DOOpportunity opport = this.CurrentDataObject as DOOpportunity;
+                        // The follow-on is based on the activity result in the list whose id matches
+                        // the object of the form just closed. If there is no match, nothing further
+                        // opens.
+                        DOOpportunityActivityResult opportActivityResult = this.opportunityActivities.GetActivityResult(form.CurrentDataObject.Id);
+
+                        if (opport != null && opportActivityResult != null)
+                        {
+                            // StartActivity launches through this method again, so follow-on results
+                            // can chain for as long as each form returns Retry.
+                            this.StartActivity(form.CurrentCommand, opport, opportActivityResult);
+                        }
                     }
                 }
+            }
+            finally
+            {
+                form.ObjectChanged -= CallbackForm_ActivityResultUpdate;
+                form.Dispose();
             }
         }
 
