@@ -320,9 +320,8 @@ namespace Welvorio.RichClient.MC3Desktop.Opportunity
 		private void tabControl1_Selected(object sender, TabControlEventArgs e)
 		{
 			DOVehicle vehicle = this.CurrentVehicleDataObject;
-			// Images are set up lazily, only when the Images tab is selected and the vehicle
-			// already holds at least one image.
-			if (vehicle != null && tabControl1.SelectedTab == tabPage5 && vehicle.VehicleImages.Count > 0)
+			// Images are set up lazily, only when the Images tab is selected.
+			if (vehicle != null && tabControl1.SelectedTab == tabPage5)
 			{
 				this.InitializeViewAttachments(vehicle);
 			}
