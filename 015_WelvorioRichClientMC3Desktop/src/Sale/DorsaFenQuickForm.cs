@@ -108,7 +108,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                             DOLookupExternal lookupExternal = new DOLookupExternal() { Name = StringTokens.FC_QUICK_LOOKUP_EXTERNAL_NAME, Description = StringTokens.FC_QUICK_LOOKUP_EXTERNAL_DESC };
 
                             CustomMessageDialog dialog = new CustomMessageDialog(CurrentUserContext, lookupExternal);
-                            dialog.AddMessage(link.ToString().ToLower());
+                            dialog.AddMessage(link.ToString());
                             dialog.Height = 300;
                             dialog.ShowDialog(this);
                         }
