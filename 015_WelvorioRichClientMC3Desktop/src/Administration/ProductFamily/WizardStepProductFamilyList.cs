@@ -141,7 +141,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.ProductFamily
             {
                 // Yes keeps sub class None, No selects FeeEnterpriseAppend, and Cancel abandons
                 // the add before any entity is created.
-                DialogResult dr = ShowMessage("Create a Fee Enterprise Product Family?", "Fee Enterprise", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                DialogResult dr = ShowMessage("Fee Enterprise", "Create a Fee Enterprise Product Family?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (dr == DialogResult.Yes)
                 {
                     this.WizContext.CurrentProductSubClass = ProductSubClass.None;
