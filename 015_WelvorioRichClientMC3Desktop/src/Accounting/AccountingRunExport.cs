@@ -450,7 +450,14 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
                             form.ObjectChanged += new DataObjectEventHandler(this.delegateForm_ObjectChanged);
                         }
 
-                        form.ShowDialog(this);
+                        try
+                        {
+                            form.ShowDialog(this);
+                        }
+                        finally
+                        {
+                            form.Dispose();
+                        }
                     }
 
                     return;
@@ -504,11 +511,13 @@ namespace Welvorio.RichClient.MC3Desktop.Accounting
                     lookupExternal.Name = MessageResourceManager.GetMessage("Common.Errors");
                     lookupExternal.Description = MessageResourceManager.GetMessage("Common.Close");
 
-                    CustomMessageDialog customMessageDialog = new CustomMessageDialog(this.CurrentUserContext, lookupExternal);
-                    customMessageDialog.AddMessage(systemEvent.Description);
-                    // Fixed height for the error text dialog.
-                    customMessageDialog.Height = 300;
-                    customMessageDialog.ShowDialog(this);
+                    using (CustomMessageDialog customMessageDialog = new CustomMessageDialog(this.CurrentUserContext, lookupExternal))
+                    {
+                        customMessageDialog.AddMessage(systemEvent.Description);
+                        // Fixed height for the error text dialog.
+                        customMessageDialog.Height = 300;
+                        customMessageDialog.ShowDialog(this);
+                    }
                 }
             }
 

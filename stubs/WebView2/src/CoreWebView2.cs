@@ -138,6 +138,12 @@ namespace Microsoft.Web.WebView2.Core
             GoTo(request.Uri);
         }
 
+        /// <summary>Navigates again to the address the view shows.</summary>
+        public void Reload()
+        {
+            GoTo(Source);
+        }
+
         /// <summary>The address becomes the view's source unless a NavigationStarting handler cancels it.</summary>
         private void GoTo(string uri)
         {
@@ -182,6 +188,7 @@ namespace Microsoft.Web.WebView2.Core
     {
         public string Uri { get; set; }
         public CoreWebView2 NewWindow { get; set; }
+        public bool Handled { get; set; }
     }
 
     public class CoreWebView2WebResourceResponseView
@@ -191,6 +198,7 @@ namespace Microsoft.Web.WebView2.Core
 
     public class CoreWebView2WebResourceResponseReceivedEventArgs : EventArgs
     {
+        public CoreWebView2WebResourceRequest Request { get; set; }
         public CoreWebView2WebResourceResponseView Response { get; set; }
     }
 

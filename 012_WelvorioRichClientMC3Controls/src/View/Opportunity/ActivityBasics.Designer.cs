@@ -547,7 +547,10 @@ this.PerformLayout();
 				doOpportunity.NextActId = this.cboNextAction.SelectedGuid;
 				Welvorio.Package.Core.DataObjects.DOLookupInternal origin = (Welvorio.Package.Core.DataObjects.DOLookupInternal)this.cboOpportOrigin.SelectedValue;
 				doOpportunity.OpportOrigin = origin;
-				doOpportunity.OriginEnum = (Welvorio.Package.Core.DataObjects.OpportunityOrigin)origin.Member;
+				if (origin != null)
+				{
+					doOpportunity.OriginEnum = (Welvorio.Package.Core.DataObjects.OpportunityOrigin)origin.Member;
+				}
 			}
 
 		}
@@ -575,12 +578,12 @@ this.PerformLayout();
 
 		private void lblCustomer_CommandInvoked(object sender, Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs e)
 		{
-			this.cbo_CommandInvoked(AppLabelText.OpportOrigin_Lookup_Prompt);
+			this.cbo_CommandInvoked(AppLabelText.Customer_Lookup_Prompt);
 		}
 
 		private void lblVehicle_CommandInvoked(object sender, Welvorio.Utilities.BusinessUtilities.Events.CommandEventArgs e)
 		{
-			this.cbo_CommandInvoked(AppLabelText.Customer_Lookup_Prompt);
+			this.cbo_CommandInvoked(AppLabelText.Vehicle_Lookup_Prompt);
 		}
 
 		private void mnuCustNew_Click(object sender, System.EventArgs e)

@@ -969,6 +969,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
                     {
                         Enabled = false;
                     }
+                    else
+                    {
+                        Enabled = true;
+                    }
                 }
                 finally
                 {
@@ -1243,12 +1247,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
         {
             if (GetVehicle() != null)
             {
-                StockNoDialog stockNoDialog = new StockNoDialog(CurrentUserContext, GetVehicle());
-
-                if (stockNoDialog.ShowDialog(this) == DialogResult.OK)
+                using (StockNoDialog stockNoDialog = new StockNoDialog(CurrentUserContext, GetVehicle()))
                 {
-                    GetVehicle().StockNo = stockNoDialog.StockNo;
-                    lblStockNo.Caption = GetVehicle().StockNo.ToString();
+                    if (stockNoDialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        GetVehicle().StockNo = stockNoDialog.StockNo;
+                        lblStockNo.Caption = GetVehicle().StockNo.ToString();
+                    }
                 }
             }
         }
@@ -1420,6 +1425,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             {
                 MessageBox.Show(Resources.SmsSentMessage, Resources.TitleInformation, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+
+            smsDialog.Dispose();
         }
 
         /// <summary>
@@ -1471,6 +1478,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Vehicle
             {
                 MessageBox.Show(Resources.EmailSentMessage, Resources.TitleInformation, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+
+            emailDialog.Dispose();
         }
 
         #region Controller code
