@@ -338,8 +338,10 @@ namespace Dealership.Tests
 				if (received == null) Thread.Sleep(100);
 			}
 			Assert.NotNull(received);
-			queue.DeleteMessage(received);
 			Assert.Equal((int)GarveRo.Core.Common.DTO.GeneralQueueItemType.CreateNotification, JObject.Parse(received.AsString).Value<int>("ItemType"));
+			// Clean-up only: a message already gone is what the delete is for (once in CI it answered 404).
+			try { queue.DeleteMessage(received); }
+			catch (StorageException e) when (e.RequestInformation.HttpStatusCode == (int)HttpStatusCode.NotFound) { }
 		}
 			// Vehicle supplier (Dolphin Shipping): the extension made for its spec reads the account's shipped
 		// vehicles from the supplier's feed into held vehicles; an unknown account is refused.
