@@ -154,6 +154,49 @@ namespace Dealership.Tests
 			}
 		}
 
+		// A vehicle's Activities › Add activity › Finance application, by a user holding the quote report's right but not the
+		// finance application report's: the bottom Report button, which previews the finance application report, is off as the
+		// toolbar's Report is (issue 98: the button read the quote report's right).
+		[Fact]
+		public void FinanceApplicationReportButtonNeedsTheFinanceApplicationReportRight()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var database = SaleTabsTests.Database();
+			var user = (DOContact)database.SelectById(typeof(DOContact), userContext.OwnerId);
+			var before = (DOContact)user.Copy();
+			user.IsSysAdmin = false;
+			user.SecurityRightIds = new[] { ExternalConstants.ReportSpecId_OpportunityQuote };
+			database.Save(before, user);
+			InvalidateCaches();
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.FinanceApp, customer, vehicle);
+			using (var form = new PassengerFinanceAppForm(userContext, sale))
+			{
+				form.Show();
+				Assert.False(AllControls(form).OfType<AppButton>().Single(button => button.Caption == "Report").Enabled);
+			}
+		}
+
+		// A finance application's Refresh Finance reads the sale again; the finance calculator it then opens works on the sale
+		// read (issue 98: the form kept the old sale for its finance menu, its submission and the calculator).
+		[Fact]
+		public void FinanceApplicationRefreshFinanceCalculatesTheSaleReadAgain()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOBase calculated = null;
+			using (var form = new PassengerFinanceAppForm(userContext, new BFTrade(userContext).SelectSale(saleId, true)))
+			{
+				form.Show();
+				Invoke(form, "FormCommandInvoked", form, new CommandEventArgs("CommandRefreshFinance"));
+				WhileOpen<Welvorio.RichClient.MC3Desktop.Tools.FinanceCalculatorForm>(() => Invoke(form, "FormCommandInvoked", form, new CommandEventArgs("CommandFinanceCalculator")), calculator =>
+				{
+					calculated = ((DOOpportunityActivityFinanceCalc)calculator.CurrentDataObject).SourceEntity;
+					calculator.Close();
+				});
+
+				Assert.Same(form.CurrentDataObject, calculated);
+			}
+		}
+
 		// The finance application's vehicles view: Add Vehicle, the vehicle picked in the picker.
 		private static PassengerQuoteVehicles AddVehicle(PassengerFinanceAppForm form, DOVehicle vehicle)
 		{

@@ -5,6 +5,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
     using System.ComponentModel;
     using System.Drawing;
     using System.Linq;
+    using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using GarveRo.Core.DataObjects;
     using Welvorio.Package.Core.BusinessFacade;
@@ -261,9 +262,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 }
             }
 
-            // The bottom preview button is gated by the quote report right, while the toolbar
-            // preview is gated by the finance application report right.
-            button2.Enabled = this.HasSecurityRight(ExternalConstants.ReportSpecId_OpportunityQuote);
+            // The bottom preview button is gated by the finance application report right, the
+            // same right that gates the toolbar preview.
+            button2.Enabled = this.HasSecurityRight(ExternalConstants.ReportSpecId_FinanceApplication);
             return;
         }
 
@@ -348,7 +349,19 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             {
                 // If the icon handle cannot be created, the general application icon is used, so
                 // the title bar always has an icon.
-                icon = Icon.FromHandle(ClientImages.IconFinanceApplication.GetHicon());
+                IntPtr iconHandle = ClientImages.IconFinanceApplication.GetHicon();
+                try
+                {
+                    using (Icon handleIcon = Icon.FromHandle(iconHandle))
+                    {
+                        icon = (Icon)handleIcon.Clone();
+                    }
+                }
+                finally
+                {
+                    // Mono off Windows has no user32 DestroyIcon; the icon then stays the finance application's.
+                    try { DestroyIcon(iconHandle); } catch (TypeLoadException) { }
+                }
             }
             catch
             {
@@ -357,6 +370,14 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
 
             return icon;
         }
+
+        /// <summary>
+        /// Releases a native icon handle.
+        /// </summary>
+        /// <param name="handle">The icon handle.</param>
+        /// <returns>True if the handle was released.</returns>
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
 
         /// <summary>
         /// Handles the CommandInvoked event of the form.
@@ -472,6 +493,10 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             DOSale sale = this.CurrentSale;
             ToolStripDropDownButton dropDown = sender as ToolStripDropDownButton;
             ToolStripDropDownItem item = this.FindMenuItemByText(dropDown.DropDownItems, ResourceStrings.CommandCaptionDorsaFenLinks);
+            if (item == null)
+            {
+                return;
+            }
             BFEnvironment bf = this.GetBFEnvironment(this.CurrentUserContext);
 
             // The provider type and the extension key are different enums, so they are compared by
@@ -1467,6 +1492,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         // The original becomes a copy, so later saves compare against what is now
                         // stored, and the changed flag is cleared to match.
                         this.CurrentDataObject = updateSale;
+                        this.CurrentSale = updateSale;
                         this.OriginalDataObject = updateSale.Copy();
                         this.ResetFormChangedStatus();
                     }
