@@ -691,6 +691,26 @@ namespace Dealership.Tests
 			Assert.True(pickerOpened);
 		}
 
+		// A contact's Deliver proposal: the vehicles' Add Vehicle offers the dealership's unsold stock vehicle, and OK adds
+		// it to the quote (issue 98: the inventory search asked for sold vehicles, the trade one for stock).
+		[Fact]
+		public void QuoteAddVehicleOffersUnsoldStock()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			DOSale sale = new BFTrade(userContext).CreateSale(SaleRecordType.Quote, customer, null);
+			using (var quote = new PassengerQuoteForm(userContext, sale))
+			{
+				quote.Show();
+				sale = (DOSale)quote.CurrentDataObject;
+				Timer pick = SaleCustomerPaymentTests.Pick<VehicleSearchDialog>(vehicle.VIN, rows => { });
+				Field<ToolStripMenuItem>(AllControls(quote).OfType<PassengerQuoteVehicles>().Single(), "tsmiAddPassengerSaleVehicle").PerformClick();
+				pick.Stop();
+				quote.Close();
+			}
+
+			Assert.True(sale.SaleVehiclesContains(vehicle.VehicleId));
+		}
+
 		// A contact's Deliver proposal: Basics' Communications keeps the height it is laid out in (a lower button
 		// shows no caption under Mono).
 		[Fact]

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using GarveRo.Core.Common.Exceptions;
 using GarveRo.Core.DataObjects;
@@ -171,12 +172,27 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 // The quote icon is converted to an icon handle. If the conversion throws, the
                 // catch falls through to the general application icon, so the form always gets an
                 // icon.
-                return Icon.FromHandle(ClientImages.IconQuote.GetHicon());
+                IntPtr hIcon = ClientImages.IconQuote.GetHicon();
+                try
+                {
+                    using (Icon handleIcon = Icon.FromHandle(hIcon))
+                    {
+                        return (Icon)handleIcon.Clone();
+                    }
+                }
+                finally
+                {
+                    // Mono off Windows has no user32 DestroyIcon; the icon then stays the quote's.
+                    try { DestroyIcon(hIcon); } catch (TypeLoadException) { }
+                }
             }
             catch { }
 
             return ClientImages.IconMC3;
         }
+
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
 
         #region Commands
@@ -1197,7 +1213,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         // Step 1: Keep the selected product reference
                         if (tempPrequalifySaleProduct != null)
                             if (tempPrequalifySaleProduct.Product != null 
-                                && dataObjectCurrent.ProductRefEnum != ProductRefEnum.Undefined)
+                                && tempPrequalifySaleProduct.Product.ProductRefEnum != ProductRefEnum.Undefined)
                         {
                             dataObjectCurrent.ProductRefEnum =
                                 tempPrequalifySaleProduct.Product.ProductRefEnum;
@@ -1545,9 +1561,9 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             BFTrade bfTrade = this.GetBFTrade(this.CurrentUserContext);
 
             VehicleSearchDialog vehicleSelect = new VehicleSearchDialog(this.CurrentUserContext);
-            // A trade search looks for vehicles in the New sold state, and an inventory search
-            // looks for Sold ones.
-            vehicleSelect.SearchSoldState = (saleVehicleType == SaleVehicleType.Trade ? VehicleSoldState.New : VehicleSoldState.Sold);
+            // A trade search looks for vehicles in the Sold state, and an inventory search
+            // looks for New (unsold) ones.
+            vehicleSelect.SearchSoldState = (saleVehicleType == SaleVehicleType.Trade ? VehicleSoldState.Sold : VehicleSoldState.New);
 
             DialogResult dialogResult = vehicleSelect.ShowDialog(this);
             if (dialogResult == DialogResult.OK)
