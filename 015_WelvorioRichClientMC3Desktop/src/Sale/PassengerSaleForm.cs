@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using GarveRo.Core.Common;
 using GarveRo.Core.Common.Constants;
@@ -488,13 +489,28 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
       {
         // If the sale icon cannot be turned into an Icon, the general application icon is used
         // instead.
-        return Icon.FromHandle(ClientImages.IconSale.GetHicon());
+        var hIcon = ClientImages.IconSale.GetHicon();
+        try
+        {
+          using (var tmpIcon = Icon.FromHandle(hIcon))
+          {
+            return (Icon)tmpIcon.Clone();
+          }
+        }
+        finally
+        {
+          // Mono off Windows has no user32 DestroyIcon; the icon then stays the sale's.
+          try { DestroyIcon(hIcon); } catch (TypeLoadException) { }
+        }
       }
       catch
       {
         return ClientImages.IconMC3;
       }
     }
+
+    [DllImport("user32.dll", SetLastError = true)]
+    private static extern bool DestroyIcon(IntPtr hIcon);
 
     protected override void BindFormData(DOBase dataObject)
     {
@@ -2049,6 +2065,7 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             // The VOSA report needs a Sales type sale. If the user agrees, the type is changed and
             // saved before the report runs.
             sale.SaleTypeEnum = SaleType.Sales;
+            cboSaleType.SelectedMember = (int)sale.SaleTypeEnum;
             Save();
             mfChangeUi(sale);
           }
