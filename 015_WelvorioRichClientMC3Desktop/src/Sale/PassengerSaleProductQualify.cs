@@ -191,7 +191,7 @@ public class PassengerSaleProductQualify : AppFormBase
                             //If QuoteResult.MviQuote is null, we are dealing with Edit Deal, that's allow to apply referral,
                             //In other case (Register Deal or Add Product) we must to reset SaleAmount/SaleTaxAmount of the referral quote.
                             //Otherwise SaleAmount/SaleTaxAmount could recalculated on the middle tier level.
-                            if (QuoteResult?.MviQuote?.Products?.Count == 0)
+                            if (QuoteResult?.MviQuote != null)
                             {
                                 saleProduct.SaleAmount = decimal.Zero;
                                 saleProduct.SaleTaxAmount = decimal.Zero;
@@ -204,7 +204,7 @@ public class PassengerSaleProductQualify : AppFormBase
 
                         // This check runs on whichever quote result came back last, whether or not
                         // a referral took place.
-                        if (!string.IsNullOrWhiteSpace(QuoteResult.GeneralMessage))
+                        if (!string.IsNullOrWhiteSpace(QuoteResult?.GeneralMessage))
                         {
                             this.ShowMessage(Resources.DTI_GeneralMessage,
                                 QuoteResult.GeneralMessage,
