@@ -2270,6 +2270,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             return;
           }
           sale.SaleTypeEnum = SaleType.Sales;
+          bfTrade.SaveSale(null, sale);
+          this.Rebind(sale);
           mfChangeUi(sale);
         }
 
@@ -2280,6 +2282,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
             return;
           }
           sale.SaleTypeEnum = SaleType.Wholesale;
+          bfTrade.SaveSale(null, sale);
+          this.Rebind(sale);
           mfChangeUi(sale);
         }
 

@@ -195,9 +195,11 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         return;
                     }
 
-                    // The new type is set only after the save above. It reaches the request
-                    // through the copy onto the signature product further down.
+                    // The new type is saved to the back-end before the request is built, and is
+                    // also copied onto the signature product further down.
                     sale.SaleTypeEnum = SaleType.Person;
+                    bfTrade.SaveSale(null, sale);
+                    Rebind(sale);
                 }
                 if (e.Command == SaleProductDocumentPrintCommands.Invoice_RequestSignature_Remote &&
                     sale.SaleTypeEnum != SaleType.Company)
@@ -208,6 +210,8 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                     }
 
                     sale.SaleTypeEnum = SaleType.Company;
+                    bfTrade.SaveSale(null, sale);
+                    Rebind(sale);
                 }
 
                 // --------------------------------------------------
