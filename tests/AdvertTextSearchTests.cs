@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -6,8 +7,12 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.Dialog;
+using Welvorio.RichClient.MC3Controls.Dialog.AdvertText;
 using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Advert;
 using Welvorio.RichClient.MC3Controls.View.Base;
+using Welvorio.RichClient.MC3Desktop.Tools;
+using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 using Xunit;
 
@@ -71,6 +76,55 @@ namespace Dealership.Tests
 			{
 				SynchronizationContext.SetSynchronizationContext(previous);
 			}
+		}
+
+		/// <summary>
+		/// An advert's item text: a custom text added from within the advert text search (its Add)
+		/// goes into the item's description, and OK on the search keeps it (the description read
+		/// before the search opened was written back over it).
+		/// </summary>
+		[Fact]
+		public void CustomAdvertTextAddedInTheSearchIsKeptOnOk()
+		{
+			var userContext = new ApplicationUserContext("key", ConnectionString);
+			var advert = new DOAdvert { AdvertSpec = new DOAdvertSpec { EditTemplate = AdvertEditTemplate.Blank } };
+			var item = new DOAdvertItem { Description = "Low km." };
+			string custom = "Custom text " + new Random().Next(100000000).ToString("D8") + ". ";
+
+			SynchronizationContext previous = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			try
+			{
+				using (var form = new AdvertForm(userContext, advert))
+				using (var cell = new AdvertItemCellType())
+				{
+					form.Show();
+					cell.Initialize(userContext);
+					cell.Bind(item);
+					var command = new CommandEventArgs(Commands.EmptyAdvertItem, item) { CustomField1 = "0" };
+					TestState.WhileOpen<VehicleAdvertTextSearchDialog>(() => TestState.Invoke(form, "MainView_CommandInvoked", cell, command), search =>
+					{
+						TestState.WhileOpen<EditAdvertTextDialog>(() => Button(search, "addButton").PerformClick(), edit =>
+						{
+							TestState.AllControls(edit).OfType<AppTextBox>().Single(box => box.Name == "TitleName").Value = "i98 advert " + Guid.NewGuid().ToString("N");
+							TestState.AllControls(edit).OfType<AppTextBox>().Single(box => box.Name == "TitleDescription").Value = custom;
+							TestState.Field<AppButton>(edit, "buttonOk").PerformClick();
+						});
+						Assert.StartsWith(custom, item.Description);
+						Button(search, "okButton").PerformClick();
+					});
+					Assert.Contains(custom + "Low km.", item.Description);
+				}
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(previous);
+			}
+		}
+
+		private static AppButton Button(Form dialog, string name)
+		{
+			return TestState.AllControls(dialog).OfType<AppButton>().Single(button => button.Name == name);
 		}
 
 		private static Guid[] GetRows(ViewContainer results)

@@ -206,24 +206,28 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 }
                 this._activeAdvertSelectionStart = selectionStart;
 
-                VehicleAdvertTextSearchDialog dialog = new VehicleAdvertTextSearchDialog(this.CurrentUserContext, null);
-                dialog.CommandInvoked += MainView_CommandInvoked;
-                if (dialog.ShowDialog(this) == DialogResult.OK)
+                using (VehicleAdvertTextSearchDialog dialog = new VehicleAdvertTextSearchDialog(this.CurrentUserContext, null))
                 {
-                    foreach (DOLookupExternal lookupExternal in dialog.SelectedObjects)
+                    dialog.CommandInvoked += MainView_CommandInvoked;
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
-                        // Advancing the offset after each insert keeps several picks in selection
-                        // order, e.g. inserting "A" then "B" at 5 gives "AB" starting at 5.
-                        description = description.Insert(selectionStart, lookupExternal.Description);
-                        selectionStart += lookupExternal.Description.Length;
-                    }
+                        // Custom text may have been added while the dialog was open.
+                        description = item.Description;
+                        foreach (DOLookupExternal lookupExternal in dialog.SelectedObjects)
+                        {
+                            // Advancing the offset after each insert keeps several picks in selection
+                            // order, e.g. inserting "A" then "B" at 5 gives "AB" starting at 5.
+                            description = description.Insert(selectionStart, lookupExternal.Description);
+                            selectionStart += lookupExternal.Description.Length;
+                        }
 
-                    // Rebind only when text actually changed, so cancelling or picking nothing
-                    // leaves the view untouched.
-                    if (item.Description != description)
-                    {
-                        item.Description = description;
-                        activeView.Bind(item);
+                        // Rebind only when text actually changed, so cancelling or picking nothing
+                        // leaves the view untouched.
+                        if (item.Description != description)
+                        {
+                            item.Description = description;
+                            activeView.Bind(item);
+                        }
                     }
                 }
             }
@@ -240,28 +244,30 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
 			DOLookupExternal lookupExternal = bf.CreateLookupExternal(VehicleClass.All, LookupExternalCollection.AdvertText);
 
-			EditAdvertTextDialog dialog = new EditAdvertTextDialog(this.CurrentUserContext, lookupExternal);
-			if (dialog.ShowDialog(this) == DialogResult.OK)
+			using (EditAdvertTextDialog dialog = new EditAdvertTextDialog(this.CurrentUserContext, lookupExternal))
 			{
-				bf.SaveLookupExternal(null, lookupExternal);
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					bf.SaveLookupExternal(null, lookupExternal);
 
-                MC3C.View.Base.AppViewBase activeView = this._activeViewControl;
-                DOAdvertItem item = this._activeAdvertItem;
-                // Both fields are null until a search dialog has been opened at least once; the
-                // new lookup is then still saved but no description changes.
-                if ((activeView != null) && (item != null))
-                {
-                    string description = item.Description;
-                    int selectionStart = this._activeAdvertSelectionStart;
-
-                    // add this to the description
-                    description = description.Insert(selectionStart, lookupExternal.Description);
-                    if (item.Description != description)
+                    MC3C.View.Base.AppViewBase activeView = this._activeViewControl;
+                    DOAdvertItem item = this._activeAdvertItem;
+                    // Both fields are null until a search dialog has been opened at least once; the
+                    // new lookup is then still saved but no description changes.
+                    if ((activeView != null) && (item != null))
                     {
-                        item.Description = description;
-                        activeView.Bind(item);
+                        string description = item.Description;
+                        int selectionStart = this._activeAdvertSelectionStart;
+
+                        // add this to the description
+                        description = description.Insert(selectionStart, lookupExternal.Description);
+                        if (item.Description != description)
+                        {
+                            item.Description = description;
+                            activeView.Bind(item);
+                        }
                     }
-                }
+				}
 			}
 		}
 		#endregion
