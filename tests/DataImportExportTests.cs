@@ -244,5 +244,34 @@ namespace Dealership.Tests
 				File.Delete(file);
 			}
 		}
+
+		// Closing the data import while its import runs asks whether to cancel the import, and Yes
+		// stops it (the form closed without asking and the import ran on into its closed controls).
+		[Fact]
+		public void ClosingTheDataImportWhileItImportsAsksAndYesStopsTheImport()
+		{
+			var shown = new System.Collections.Generic.List<string>();
+			var import = new System.Threading.Thread(() => System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite)) { IsBackground = true };
+			Timer answer = null;
+			try
+			{
+				using (var form = new DataImportForm(UserContext(), new DOContact()))
+				{
+					form.Show();
+					import.Start();
+					form.ImportThread = import;
+					answer = TestState.Answer(DialogResult.Yes, shown);
+					form.Close();
+					Assert.Equal(new[] { "Do you want to cancel the data import?" }, shown);
+					Assert.True(import.Join(10000));
+				}
+			}
+			finally
+			{
+				answer?.Dispose();
+				if (import.IsAlive)
+					import.Abort();
+			}
+		}
 	}
 }

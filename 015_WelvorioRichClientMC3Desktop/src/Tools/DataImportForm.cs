@@ -47,10 +47,13 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         }
 
         /// <summary>
-        /// Overridden with an empty body, so closing does not run the base class closing handling.
+        /// Offers to cancel a running import before closing, then runs the base class closing handling.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            if (CancelExport() != DialogResult.Yes)
+                e.Cancel = true;
+            base.OnFormClosing(e);
         }
 
 		#region AppFormBase
