@@ -334,5 +334,33 @@ namespace Dealership.Tests
 			var refused = Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => MotorWeb(userContext).RunExtensionSpec(ExtenSpecKey.EtlMotorWebOut, ExtenServiceType.VehicleAutoEdition, vehicle));
 			Assert.Equal("Enter the vehicle's registration number or VIN.", refused.Message);
 		}
+
+		// Trade Acquisition's Go with no registration typed: the look-up fails and says so (the
+		// error was dropped without a message).
+		[Fact]
+		public void TraderAcquisitionLookUpOfNoRegistrationSaysItFailed()
+		{
+			var shown = new System.Collections.Generic.List<string>();
+			Timer answer = null;
+			try
+			{
+				ApplicationUserContext userContext = LogIn();
+				DOVehicle vehicle = StockVehicle(userContext, "DZT456");
+				using (var dialog = new DealerzoneTraderAcquisitionForm(userContext, vehicle, true, true, true))
+				{
+					dialog.Show();
+					Field<AppTextBox>(dialog, "txtRegNo").Value = string.Empty;
+					answer = Answer(DialogResult.OK, shown);
+					Invoke(dialog, "BtnGo_OnClick", null, EventArgs.Empty);
+					Assert.Single(shown);
+				}
+			}
+			finally
+			{
+				answer?.Dispose();
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
 	}
 }

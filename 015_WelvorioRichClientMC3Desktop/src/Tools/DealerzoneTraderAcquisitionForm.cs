@@ -270,9 +270,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 CurrentDataObject = OriginalDataObject = vehicle;
                 Rebind(CurrentDataObject);
             }
-            catch
+            catch (Exception ex)
             {
                 Cursor.Current = Cursors.Default;
+                ShowMessage(StringResources.WarningPromptTitle, ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Prompt is filled during refresh from the basic-data text or the reversal notice. It
