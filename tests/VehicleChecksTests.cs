@@ -362,5 +362,63 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The check dialog's swap to no registration: the swap fails and says so (the error was
+		// dropped without a message).
+		[Fact]
+		public void VehicleCheckSwapToNoRegistrationSaysItFailed()
+		{
+			var shown = new System.Collections.Generic.List<string>();
+			Timer answer = null;
+			try
+			{
+				ApplicationUserContext userContext = LogIn();
+				DOVehicle vehicle = StockVehicle(userContext, "DZC123");
+				using (var dialog = new DealerzoneVehicleCheckForm(userContext, vehicle, true, true, true))
+				{
+					dialog.Show();
+					Field<AppTextBox>(dialog, "tbRegNo").Value = string.Empty;
+					answer = Answer(DialogResult.OK, shown);
+					Invoke(dialog, "bSwap_Click", null, EventArgs.Empty);
+					Assert.Single(shown);
+				}
+			}
+			finally
+			{
+				answer?.Dispose();
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
+		// The check dialog's price line, red for a vehicle whose check is over 30 days old, is no
+		// longer red once swapped to a vehicle whose check is recent or missing (the red stayed).
+		[Fact]
+		public void VehicleCheckPriceLineIsNotRedAfterSwappingFromAnOldCheck()
+		{
+			var shown = new System.Collections.Generic.List<string>();
+			Timer answer = null;
+			try
+			{
+				ApplicationUserContext userContext = LogIn();
+				DOVehicle vehicle = StockVehicle(userContext, "DZC123");
+				using (var dialog = new DealerzoneVehicleCheckForm(userContext, vehicle, true, true, true))
+				{
+					dialog.Show();
+					AppLabel price = Field<AppLabel>(dialog, "lPrice");
+					// What the bind of a vehicle with an old check leaves.
+					price.ForeColor = System.Drawing.Color.Red;
+					Field<AppTextBox>(dialog, "tbRegNo").Value = "DZT456";
+					answer = Answer(DialogResult.OK, shown);
+					Invoke(dialog, "bSwap_Click", null, EventArgs.Empty);
+					Assert.Empty(shown);
+					Assert.Contains("Toyota Hilux", Field<AppLabel>(dialog, "lRego").Caption);
+					Assert.NotEqual(System.Drawing.Color.Red, price.ForeColor);
+				}
+			}
+			finally
+			{
+				answer?.Dispose();
+				TestState.ClearAmbientTransaction();
+			}
+		}
 	}
 }

@@ -272,8 +272,11 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             }
             catch (Exception ex)
             {
-                Cursor.Current = Cursors.Default;
                 ShowMessage(StringResources.WarningPromptTitle, ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
             }
 
             // Prompt is filled during refresh from the basic-data text or the reversal notice. It
@@ -347,6 +350,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 else
                 {
                     lblViewResults.Caption = "The acquisition price of the vehicle was not found.";
+                    lblViewResults.ResetForeColor();
 
                     this.ReportName = null;
                     this.ReportReference = null;

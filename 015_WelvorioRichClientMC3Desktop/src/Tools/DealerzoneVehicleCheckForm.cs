@@ -239,8 +239,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                     {
                         Cursor savedCursor = Cursor.Current;
 
-                        CarCheckTrainingForm carCheckTrainingForm = new CarCheckTrainingForm(CurrentUserContext,
-                            CurrentUserContext.OwnerContact);
+                        using (CarCheckTrainingForm carCheckTrainingForm = new CarCheckTrainingForm(CurrentUserContext,
+                            CurrentUserContext.OwnerContact))
                         if (carCheckTrainingForm.ShowDialog(this) == DialogResult.OK)
                         {
                             // The dialog can change the cursor, so the wait cursor from
@@ -298,8 +298,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                                 // failure is not caught here.
                                 Cursor savedCursor = Cursor.Current;
 
-                                CarCheckTrainingForm carCheckTrainingForm = new CarCheckTrainingForm(CurrentUserContext,
-                                    CurrentUserContext.OwnerContact);
+                                using (CarCheckTrainingForm carCheckTrainingForm = new CarCheckTrainingForm(CurrentUserContext,
+                                    CurrentUserContext.OwnerContact))
                                 if (carCheckTrainingForm.ShowDialog(this) == DialogResult.OK)
                                 {
                                     Cursor.Current = savedCursor;
@@ -345,10 +345,14 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
                 Rebind(CurrentDataObject);
             }
-            catch
+            catch (Exception exception)
             {
-                // The cursor is reset only when an exception occurs, and the exception is
-                // swallowed. On success the wait cursor stays until something else resets it.
+                // A failed swap is reported to the user.
+                ShowMessage(exception);
+            }
+            finally
+            {
+                // The cursor is reset whether or not the swap succeeds.
                 Cursor.Current = Cursors.Default;
             }
 
@@ -399,6 +403,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 }
 
                 DOLookupExternal existingCheck = bf.FindExistingCheck(vehicle);
+
+                lPrice.ResetForeColor();
                 
                 if (existingCheck != null)
                 {
@@ -410,8 +416,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
                     // An existing check older than 30 days is shown in red. For example, a check
                     // created on day 0 turns red once the current time passes day 30. The server's
-                    // date is used, not the local clock, and the colour is never reset to its
-                    // default here.
+                    // date is used, not the local clock; the colour is reset to its default
+                    // earlier in each bind.
                     if (existingCheck.CreatedDate.AddDays(30) < bfEnvironment.GetCurrentDateTime())
                     {
                         lPrice.ForeColor = Color.Red;

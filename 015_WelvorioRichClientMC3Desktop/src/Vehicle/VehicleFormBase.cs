@@ -1557,7 +1557,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                             // errors are rethrown.
                             if (ex.Message == ResourceMessages.DealerzoneSwitchApplicationContextMessage)
                             {
-                                var trainingForm = new CarCheckTrainingForm(this.CurrentUserContext, this.CurrentUserContext.OwnerContact);
+                                using (var trainingForm = new CarCheckTrainingForm(this.CurrentUserContext, this.CurrentUserContext.OwnerContact))
                                 if (trainingForm.ShowDialog(this) == DialogResult.OK)
                                 {
                                     bfDealerzone.CarcheckTrainingComplete();
@@ -1600,7 +1600,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         {
                             if (ex.Message == ResourceMessages.DealerzoneSwitchApplicationContextMessage)
                             {
-                                var trainingForm = new CarCheckTrainingForm(this.CurrentUserContext, this.CurrentUserContext.OwnerContact);
+                                using (var trainingForm = new CarCheckTrainingForm(this.CurrentUserContext, this.CurrentUserContext.OwnerContact))
                                 if (trainingForm.ShowDialog(this) == DialogResult.OK)
                                 {
                                     bfDealerzone.CarcheckTrainingComplete();
