@@ -70,12 +70,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
         }
 
-        /// <summary>
-        /// This empty override does not call the base method, so the base class's closing handling
-        /// never runs for this form.
-        /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
         }
 
         #region AppFormBase implemented methods

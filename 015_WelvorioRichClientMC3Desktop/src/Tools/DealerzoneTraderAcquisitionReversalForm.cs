@@ -30,12 +30,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             return abw.ado.ie();
         }
 
-        /// <summary>
-        /// This override does nothing and does not call the base, so base closing handling is
-        /// skipped for this dialog.
-        /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
         }
 
         protected override void BindFormData(DOBase dataObject)

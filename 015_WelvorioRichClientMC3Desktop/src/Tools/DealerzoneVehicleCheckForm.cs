@@ -62,6 +62,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
         }
 
         /// <summary>

@@ -39,6 +39,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
         }
 
         protected override String GetFormCaption(

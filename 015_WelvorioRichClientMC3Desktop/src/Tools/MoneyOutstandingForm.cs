@@ -53,12 +53,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 		#region Protected Members
 
 		#region OnFormClosing
-		/// <summary>
-		/// Not calling base.OnFormClosing means FormClosing handlers attached to this form are
-		/// never raised, and the base class's closing logic is skipped.
-		/// </summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
+			base.OnFormClosing(e);
 		}
 		#endregion
 

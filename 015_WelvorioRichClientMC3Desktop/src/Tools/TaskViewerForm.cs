@@ -56,6 +56,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 		#region OnFormClosing
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
+			base.OnFormClosing(e);
 		}
 		#endregion
 

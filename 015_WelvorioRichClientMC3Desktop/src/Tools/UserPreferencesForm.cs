@@ -58,6 +58,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
             // Saves only when the close is not cancelled. Boolean.ToString stores "True" or
             // "False", which BindFormData reads back with Boolean.TryParse.
             if (!e.Cancel)
