@@ -161,6 +161,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
+      base.OnFormClosing(e);
     }
 
     private void HandleToolBarCommand(object sender, CommandEventArgs e)
