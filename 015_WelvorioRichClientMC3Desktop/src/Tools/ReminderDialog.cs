@@ -493,6 +493,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                         // Open.
                         form.CommandInvoked += new CommandInvokedEventHandler(TaskForm_CommandInvoked);
                         var result = form.ShowDialog(this);
+                        form.CommandInvoked -= new CommandInvokedEventHandler(TaskForm_CommandInvoked);
+                        form.Dispose();
                         if (result == DialogResult.OK)
                         {
                             this.UpdateDialog(true);
