@@ -31,6 +31,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
             // Field values are saved when the form closes. BindFormData reads them back the next
             // time the form opens.
             SaveUserVariableFields(FormName_VehicleCostCalculator);
+            base.OnFormClosing(e);
         }
 
         protected override string GetFormCaption(DOBase dataObject)
