@@ -235,6 +235,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 					// The vehicle form opens modally, and the return skips the supplier and
 					// currency branches.
 					vehicleForm.ShowDialog(this);
+					vehicleForm.Dispose();
 					return;
 				}
 
@@ -247,7 +248,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 					company.IsChildContact = true;
 					var supplierFrom = new CompanyForm(this.CurrentUserContext, company);
 
-					if (supplierFrom.ShowDialog(this) == DialogResult.OK)
+					var supplierResult = supplierFrom.ShowDialog(this);
+					supplierFrom.Dispose();
+					if (supplierResult == DialogResult.OK)
 					{
 						// Refresh supplier values on vehicle expenses
 						if (invoice.VehicleExpenses.Count > 0)
