@@ -230,8 +230,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 if (e.Command == CommandConst.SelectVehicle)
                 {
                     DOVehicle vehicle = GetBFVehicle(CurrentUserContext).SelectVehicle(e.Id, true);
-                    VehicleFormBase form = VehicleFormBase.CreateVehicleForm(CurrentUserContext, vehicle);
-                    form.ShowDialog(this);
+                    using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(CurrentUserContext, vehicle))
+                        form.ShowDialog(this);
                 }
                 else if (e.Command == CommandConst.SelectCompany)
                 {
@@ -242,19 +242,19 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                     company.SalesStatusReconditioning = true;
                     // needed to avoid an email check dialog
                     company.IsChildContact = true;
-                    var entityForm = new Contact.CompanyForm(CurrentUserContext, company);
-                    if ( entityForm.ShowDialog(this) == DialogResult.OK)
-                    {
-                        // get the item to update
-                        DOVehicleExp vehicleExpense = (DOVehicleExp)currentVehicleExpInvoice.VehicleExpenses.Get(e.Id);
-                        if (vehicleExpense != null)
+                    using (var entityForm = new Contact.CompanyForm(CurrentUserContext, company))
+                        if ( entityForm.ShowDialog(this) == DialogResult.OK)
                         {
-                            vehicleExpense.SupplierId = company.ContactId;
-                            vehicleExpense.Supplier = company;
-                            // Only the changed line is rebound, not the whole invoice.
-                            vehicleExpenseInvoiceItems.BindItem(vehicleExpense);
+                            // get the item to update
+                            DOVehicleExp vehicleExpense = (DOVehicleExp)currentVehicleExpInvoice.VehicleExpenses.Get(e.Id);
+                            if (vehicleExpense != null)
+                            {
+                                vehicleExpense.SupplierId = company.ContactId;
+                                vehicleExpense.Supplier = company;
+                                // Only the changed line is rebound, not the whole invoice.
+                                vehicleExpenseInvoiceItems.BindItem(vehicleExpense);
+                            }
                         }
-                    }
                 }
             }
         }
