@@ -89,6 +89,22 @@ namespace Dealership.Tests
         }
 
         /// <summary>
+        /// The vehicle form's profit command opens the calculator for a vehicle whose clean vehicle
+        /// fee is included in its price: the costs' caption gains the fee line.
+        /// </summary>
+        [Fact]
+        public void ProfitCalculatorShowsTheIncludedCleanVehicleFee()
+        {
+            TestState.EnsureTaxStatus(TaxStatusEnum.None);
+            var vehicle = new DOVehicle { CleanVehicleText = string.Empty, CleanVehicleAmount = 1500m, AdminFlagsIsCleanVehicleFeeInclusive = true };
+            vehicle.CleanVehicleType = CleanVehicleType.Fee;
+            using (var form = new VehicleProfitCalculatorForm(UserContext(), vehicle))
+            {
+                Assert.Contains("Cvf", Field<AppLabel>(form, "LabelCostsPriceDisplay").Caption);
+            }
+        }
+
+        /// <summary>
         /// A stock vehicle's "new expense": the vehicle form creates the expense, the expense detail view
         /// takes the entries, and the vehicle is saved with it; read back, the vehicle holds the expense
         /// as entered.

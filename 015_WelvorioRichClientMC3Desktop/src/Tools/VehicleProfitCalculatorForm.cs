@@ -218,11 +218,11 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         displayTaxStatusEnum,
         vehicle.SummaryTotalCostsAmount);
 
-      // This checks the flags on the fresh vehicle built above, not on the vehicle the form was
-      // opened for, so the caption only gains the fee line when those flags are set on it.
-      if (vehicle.AdminFlagsIsCleanVehicleFeeInclusive && vehicle.HasCleanVehicleFee)
+      // This checks the flags on the vehicle the form was opened for, so the caption only gains
+      // the fee line when those flags are set on it.
+      if (currentVehicle != null && currentVehicle.AdminFlagsIsCleanVehicleFeeInclusive && currentVehicle.HasCleanVehicleFee)
       {
-        this.LabelCostsPriceDisplay.Caption += Environment.NewLine + VehicleProfitCalculatorForm_lit.CVF + vehicle.CleanVehicleApplicableAmountCaption + VehicleProfitCalculatorForm_lit.InStock;
+        this.LabelCostsPriceDisplay.Caption += Environment.NewLine + VehicleProfitCalculatorForm_lit.CVF + currentVehicle.CleanVehicleApplicableAmountCaption + VehicleProfitCalculatorForm_lit.InStock;
         // The tooltip repeats the whole caption, because the second line may not fit the label.
         this.LabelCostsPriceDisplay.TooltipCaption = this.LabelCostsPriceDisplay.Caption;
       }
