@@ -8,6 +8,7 @@ using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Desktop.Tools;
@@ -110,6 +111,48 @@ namespace Dealership.Tests
                 line.Bind(freight);
                 line.Fill(freight);
                 Assert.Equal(VehicleExpenseType.FreightIn, freight.ExpenseType);
+            }
+        }
+
+        /// <summary>
+        /// The import form's archived processing of two holds: one with no vehicle and no extension
+        /// spec (its spec is gone) and one of a supplier's spec for a stock vehicle. The first is
+        /// left as it is, and the second is processed (the missing spec threw, ending the whole
+        /// selection).
+        /// </summary>
+        [Fact]
+        public void ArchivedProcessingGoesOnPastAHoldWithoutASpec()
+        {
+            var userContext = new ApplicationUserContext("key", ConnectionString);
+            var bfVehicle = new BFVehicle(userContext);
+            DOExtenSpec supplier = new BFInterface(userContext).SelectExtensionSpecs(false).Cast<DOExtenSpec>().First(spec => spec.Name == "VX");
+            var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 1500000 + new Random().Next(50000) };
+            bfVehicle.SaveVehicle(null, vehicle);
+            string reference = "I98A" + new Random().Next(10000000).ToString("D7");
+            var specless = new DOVehicleImpHold { VehicleImpHoldId = Guid.NewGuid(), ExtenSpecId = Guid.NewGuid(), ImportStatus = VehicleImpHoldStatus.New, Reference = reference + "-1", Active = true };
+            var held = new DOVehicleImpHold { VehicleImpHoldId = Guid.NewGuid(), ExtenSpecId = supplier.Id, VehicleId = vehicle.VehicleId, ImportStatus = VehicleImpHoldStatus.New, Reference = reference + "-2", Active = true };
+            bfVehicle.SaveVehicleImpHold(null, specless);
+            bfVehicle.SaveVehicleImpHold(null, held);
+
+            try
+            {
+                using (var form = new ImportPurchasedVehiclesForm(userContext))
+                {
+                    var list = Field<ViewContainer>(Field<ImportPurchasedVehicles>(form, "_ctrlImportPurchasedVehicles"), "viewContainerVehicles");
+                    // The two holds as the list's loading shows them (its search, with their specs).
+                    list.RefreshView(bfVehicle.SearchVehicleImpHolds(string.Empty, false).GetItems<DOVehicleImpHold>(hold => hold.Id == specless.Id || hold.Id == held.Id));
+                    list.SetHighlightedItems(new[] { specless.Id, held.Id });
+                    Invoke(form, "OnBtnCreateNewVehiclesFromArchivedClicked", form, EventArgs.Empty);
+                }
+                DOBaseCollection holds = bfVehicle.SearchVehicleImpHolds(string.Empty, true);
+                Assert.Equal(VehicleImpHoldStatus.New, holds.GetFirstItem<DOVehicleImpHold>(hold => hold.Id == specless.Id).ImportStatus);
+                Assert.Equal(VehicleImpHoldStatus.Processed, holds.GetFirstItem<DOVehicleImpHold>(hold => hold.Id == held.Id).ImportStatus);
+            }
+            finally
+            {
+                // The spec-less hold leaves the import list, as the form's remove leaves it.
+                specless.ImportStatus = VehicleImpHoldStatus.Ignored;
+                bfVehicle.SaveVehicleImpHold(null, specless);
             }
         }
     }

@@ -83,6 +83,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       // Closing raises the object-changed notification so that other views can react to imports
       // made here.
       OnObjectChanged();
+      base.OnFormClosing(e);
     }
 
     #region Method(s) - Binding, Rendering, and other Control Event Handlers
@@ -442,7 +443,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
     /// <param name="dosVehImpHold">The dos veh imp hold.</param>
     private void DoProcessingVehicleImpHold(DOVehicleImpHold dosVehImpHold)
     {
-      if (dosVehImpHold != null) {
+      // A hold whose extension spec is gone is left unprocessed: the vehicle is filled by its
+      // spec's processing mode, so it cannot be, and the rest of the selection goes on.
+      if (dosVehImpHold != null && dosVehImpHold.ExtenSpec != null) {
         var bfEnv = this.GetBFEnvironment(CurrentUserContext);
         var bfVeh = this.GetBFVehicle(CurrentUserContext);
 
