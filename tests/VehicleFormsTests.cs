@@ -341,6 +341,56 @@ namespace Dealership.Tests
             }, false, true);
         }
 
+        /// <summary>
+        /// A new repair expense of a vehicle whose standard expense has the same supplier and amount:
+        /// OK closes the expense form without the duplicate question, as only repair expenses are
+        /// compared (the loop asked the new expense's type, so every expense was).
+        /// </summary>
+        [Fact]
+        public void RepairExpenseIsNoDuplicateOfAStandardExpense()
+        {
+            Assert.Empty(DuplicateQuestionsOnNewRepair(VehicleExpenseType.StandardExpense, 80m));
+        }
+
+        /// <summary>
+        /// A new repair expense of a vehicle whose repair expense has the same supplier but another
+        /// amount: no duplicate question, as the seed's setting (none stored: the rules' default,
+        /// MatchSupplierAndAmount) matches the amount too.
+        /// </summary>
+        [Fact]
+        public void RepairExpenseOfAnotherAmountIsNoDuplicate()
+        {
+            Assert.Empty(DuplicateQuestionsOnNewRepair(VehicleExpenseType.RepairEntry, 95m));
+        }
+
+        // A new repair expense of 80.00 from a supplier of the test's own, on a new vehicle with one
+        // expense of the type and amount given from the same supplier, OK'd in its form: the
+        // questions asked (answered Yes).
+        private static List<string> DuplicateQuestionsOnNewRepair(VehicleExpenseType otherType, decimal otherAmount)
+        {
+            ApplicationUserContext userContext = TestState.LogInAdministrator("Repair");
+            var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "h6 supplier " + Guid.NewGuid().ToString("N"), Active = true };
+            supplier.ParentId = supplier.ContactId;
+            SaleTabsTests.Database().Save(null, supplier);
+            var bfVehicle = new BFVehicle(userContext);
+            DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
+            DOVehicleExp other = bfVehicle.CreateVehicleExpense(vehicle, otherType);
+            DOVehicleExp repair = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.RepairEntry);
+            other.SupplierId = repair.SupplierId = supplier.ContactId;
+            other.ExpenseAmount = otherAmount;
+            repair.ExpenseAmount = 80m;
+            vehicle.VehicleExpenses.Add(other);
+            var shown = new List<string>();
+            using (var form = new PassengerVehicleExpenseDetailForm(userContext, repair, false))
+            using (TestState.Answer(DialogResult.Yes, shown))
+            {
+                WhileOpen<PassengerVehicleExpenseDetailForm>(() => form.ShowDialog(), dialog => ((Button)dialog.AcceptButton).PerformClick());
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(supplier.ContactId, repair.SupplierId);
+            return shown;
+        }
+
         // A new expense of a new vehicle in its form, shown, with two parts priced 12.50 and 8.00 that
         // its part list holds side by side; its message boxes are answered Yes and their texts kept.
         // Modal, it is shown with ShowDialog, used while open, and its pause passes after it closes.

@@ -209,7 +209,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                                 // it is skipped by id to avoid matching itself.
                                 if ( theExpense.VehicleExpId != expense.VehicleExpId )
                                 {
-                                    if ( theExpense.ExpenseType == VehicleExpenseType.RepairEntry || theExpense.ExpenseType == VehicleExpenseType.RepairSale )
+                                    if ( expense.ExpenseType == VehicleExpenseType.RepairEntry || expense.ExpenseType == VehicleExpenseType.RepairSale )
                                     {
                                         if ( useSupplierOrPayeeCriteria || ( theExpense.SupplierId == expense.SupplierId ) )
                                         {
@@ -299,8 +299,8 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     simpleSupplier.SalesStatusReconditioning = true;
                     simpleSupplier.IsChildContact = true;
 
-                    CompanyForm simpleSupplierForm = new CompanyForm( this.CurrentUserContext, simpleSupplier );
-
+                    using ( CompanyForm simpleSupplierForm = new CompanyForm( this.CurrentUserContext, simpleSupplier ) )
+                    {
                     if ( simpleSupplierForm.ShowDialog( this ) == DialogResult.OK )
                     {
                         // The id and the object are both set so that the stored key and the
@@ -309,14 +309,15 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                         currentVehicleExpense.Supplier = simpleSupplier;
 
                     }
+                    }
                 }
                 else if ( e.Command == VehicleExpenseDetailFormCommands.AddExpenseCategory )
                 {
                     BFEnvironment bfEnvironment = GetBFEnvironment( this.CurrentUserContext );
 
                     DOLookupExternal lookupExternal = bfEnvironment.CreateLookupExternal( VehicleClass.PassengerVehicle, LookupExternalCollection.VehicleExpenseCategory );
-                    EditLookupExternalDialog lookupEdit = new EditLookupExternalDialog( this.CurrentUserContext, lookupExternal );
-
+                    using ( EditLookupExternalDialog lookupEdit = new EditLookupExternalDialog( this.CurrentUserContext, lookupExternal ) )
+                    {
                     if ( lookupEdit.ShowDialog( this ) == DialogResult.OK )
                     {
                         // The new category is saved right away, on its own. It stays stored even
@@ -325,6 +326,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
 
                         currentVehicleExpense.CategoryId = lookupExternal.LookupExternalId;
                         currentVehicleExpense.Category = lookupExternal;
+                    }
                     }
                 }
                 else if ( e.Command == VehicleExpenseDetailFormCommands.AddPayment )
@@ -335,14 +337,15 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     this.vehicleExpenseDetail.Fill( currentVehicleExpense );
                     DOVehicleExpPayment vehicleExpensePayment = this.GetBFVehicle( this.CurrentUserContext ).CreateVehicleExpensePayment( currentVehicleExpense );
 
-                    PassengerVehicleExpensePaymentDetailForm passengerVehicleExpensePaymentDetailForm = new PassengerVehicleExpensePaymentDetailForm( this.CurrentUserContext, vehicleExpensePayment );
-
+                    using ( PassengerVehicleExpensePaymentDetailForm passengerVehicleExpensePaymentDetailForm = new PassengerVehicleExpensePaymentDetailForm( this.CurrentUserContext, vehicleExpensePayment ) )
+                    {
                     if ( passengerVehicleExpensePaymentDetailForm.ShowDialog( this ) == DialogResult.OK )
                     {
                         // The payment is added to the expense only when its dialog returns OK. A
                         // cancelled payment never joins the collection.
                         currentVehicleExpense.VehicleExpensePayments.Add( vehicleExpensePayment );
                         this.vehicleExpenseDetail.Bind( currentVehicleExpense );
+                    }
                     }
                 }
                 else if ( e.Command == VehicleExpenseDetailFormCommands.EditPayment )
@@ -355,11 +358,12 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     if ( vehicleExpensePayment != null )
                     {
 
-                        PassengerVehicleExpensePaymentDetailForm passengerVehicleExpensePaymentDetailForm = new PassengerVehicleExpensePaymentDetailForm( this.CurrentUserContext, vehicleExpensePayment );
-
+                        using ( PassengerVehicleExpensePaymentDetailForm passengerVehicleExpensePaymentDetailForm = new PassengerVehicleExpensePaymentDetailForm( this.CurrentUserContext, vehicleExpensePayment ) )
+                        {
                         if ( passengerVehicleExpensePaymentDetailForm.ShowDialog( this ) == DialogResult.OK )
                         {
                             this.vehicleExpenseDetail.Bind( currentVehicleExpense );
+                        }
                         }
                     }
                 }
