@@ -18,6 +18,7 @@ using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Tools;
 using Welvorio.RichClient.MC3Controls.View.Vehicle;
 using Welvorio.RichClient.MC3Desktop;
+using Welvorio.RichClient.MC3Desktop.Sale;
 using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.RichClient.MC3Desktop.Vehicle;
 using Welvorio.Utilities.BusinessUtilities.Events;
@@ -852,6 +853,32 @@ namespace Dealership.Tests
 				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
 				var thrown = Assert.Throws<TargetInvocationException>(() => Invoke(basics, "PerformFuelSaverValidation", other.RegNo, "Reg No"));
 				Assert.Contains("matches the one you just entered", thrown.InnerException.Message);
+			}
+		}
+
+		// Sell Vehicle, the sale form closed: the vehicle form shows the vehicle as read again, with
+		// what was stored while the sale form was open (its views stayed on the vehicle as it was).
+		[Fact]
+		public void SaleFormClosedShowsTheVehicleReadAgain()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			string engineNo = "ENS" + new Random().Next(1000000).ToString("D6");
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+			using (Answer(DialogResult.OK, new System.Collections.Generic.List<string>()))
+			{
+				ToolStripItem sell = Field<ToolStrip>(form, "mainTool").Items.Cast<ToolStripItem>().Single(entry => entry.Name == UIMenuItems.VehicleSaleStart);
+				WhileOpen<PassengerSaleForm>(() => sell.PerformClick(), sale =>
+				{
+					var bfVehicle = new BFVehicle(userContext);
+					DOVehicle original = bfVehicle.SelectVehicle(vehicle.VehicleId, true);
+					DOVehicle stored = (DOVehicle)original.Copy();
+					stored.EngineNo = engineNo;
+					bfVehicle.SaveVehicle(original, stored);
+					sale.Close();
+				});
+				Assert.Equal(engineNo, Field<AppTextBox>(Field<PassengerVehicleBasics>(form, "viewBasicDetails"), "txtEngineNo").Value);
+				Assert.Equal(engineNo, ((DOVehicle)form.CurrentDataObject).EngineNo);
 			}
 		}
 

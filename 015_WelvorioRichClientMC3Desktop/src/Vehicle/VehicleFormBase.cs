@@ -1266,7 +1266,7 @@ namespace Welvorio.RichClient.MC3Desktop.Vehicle
                     // the original, so changes made by the sale do not show as unsaved edits.
                     this.CurrentDataObject = bfVehicle.SelectVehicle(vehicle.Id, true);
                     this.OriginalDataObject = this.CurrentDataObject.Copy();
-                    this.Rebind(vehicle);
+                    this.Rebind(this.CurrentDataObject);
                 }
                 else if (e.Command == UIMenuItems.OpenCompany)
                 {
