@@ -198,4 +198,36 @@ public class SdkClientTests
             Assert.Equal("PUT v1/dealers/D77/vehicles/S1 | tokA | VehicleProduct=Featured&ActionType=Add", server.Log[2]);
         }
     }
+
+    // A refresh token with '+', '&' or '=' in it reaches the Photo360 token request as it is.
+    [Fact]
+    public void Photo360_TokenRequestCarriesARefreshTokenWithQueryCharactersIntact()
+    {
+        const string refresh = "r+f&x=1";
+        string query = null;
+        using (var server = new LocalServer((m, p, a, b) =>
+        {
+            if (p.StartsWith("Token?")) { query = p; return Reply(200, TokenJson); }
+            return Reply(200, "{}");
+        }))
+        {
+            var client = new Photo360.Api.Sdk.v1.Photo360Client("cid", "sec", refresh) { BaseUrl = server.Url };
+            client.Get<object>("Files");
+
+            Assert.Equal(refresh, QueryValue(query, "RefreshToken"));
+        }
+    }
+
+    // An unset (null) property of the query data is left out; the others still go.
+    [Fact]
+    public void Photo360_GetWithANullPropertyStillSendsTheOthers()
+    {
+        using (var server = new LocalServer((m, p, a, b) => p.StartsWith("Token?") ? Reply(200, TokenJson) : Reply(200, "{}")))
+        {
+            var client = new Photo360.Api.Sdk.v1.Photo360Client("cid", "sec", "ref1") { BaseUrl = server.Url };
+            client.Get<object>("Files", new { Folder = (string)null, Name = "car.jpg" });
+
+            Assert.StartsWith("GET Files?Name=car.jpg | Bearer tok1 |", server.Log[1]);
+        }
+    }
 }

@@ -214,11 +214,10 @@ namespace Photo360.Api.Sdk.v1
         {
             var result = String.Empty;
 
-            // A null property value throws here; ToQuerystring catches that and drops the whole
-            // query string.
+            // ToQuerystring skips null property values before calling this.
             if (propValue.GetType().BaseType == typeof(Enum))
             {
-                result = ((int)propValue).ToString();
+                result = Convert.ChangeType(propValue, Enum.GetUnderlyingType(propValue.GetType())).ToString();
             }
             else if (propValue.GetType() == typeof(DateTime))
             {
@@ -229,9 +228,8 @@ namespace Photo360.Api.Sdk.v1
             }
             else
             {
-                // Values are not URL-encoded, so characters such as & or spaces in a value change
-                // the query.
-                result = propValue.ToString();
+                // Values are URL-encoded so characters such as & or spaces keep their meaning.
+                result = Uri.EscapeDataString(propValue.ToString());
             }
             return result;
         }
@@ -247,7 +245,7 @@ namespace Photo360.Api.Sdk.v1
             try
             {
                 // Property order follows reflection order, which the runtime does not guarantee.
-                result = String.Join("&", typedObj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Select(x => x.Name + "=" + SerializeValue(x.GetValue(typedObj, null)))
+                result = String.Join("&", typedObj.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(x => x.GetValue(typedObj, null) != null).Select(x => x.Name + "=" + SerializeValue(x.GetValue(typedObj, null)))
                                             .ToArray());
             }
             catch (Exception ex)

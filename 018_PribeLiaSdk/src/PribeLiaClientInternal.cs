@@ -473,7 +473,7 @@ namespace PribeLia.Sdk
 			// Enums are sent as their numeric value, for example the second member becomes "1".
 			if (propValue.GetType().BaseType == typeof(Enum))
 			{
-				propValueString = ((int)propValue).ToString();
+				propValueString = Convert.ChangeType(propValue, Enum.GetUnderlyingType(propValue.GetType())).ToString();
 			}
 			else if (propValue.GetType() == typeof(DateTime))
 			{

@@ -371,8 +371,8 @@ namespace TelvaRex.Api.Sdk.v1
             // Try to serialize the value
             if (propValue.GetType().BaseType == typeof(Enum))
             {
-                // Casting to Int32 assumes the enum is backed by an int.
-                returnString = ((Int32)propValue).ToString();
+                // Converted through the enum's underlying type, which need not be int.
+                returnString = Convert.ChangeType(propValue, Enum.GetUnderlyingType(propValue.GetType())).ToString();
             }
             else if (propValue.GetType() == typeof(System.DateTime))
             {
