@@ -230,4 +230,89 @@ public class SdkClientTests
             Assert.StartsWith("GET Files?Name=car.jpg | Bearer tok1 |", server.Log[1]);
         }
     }
+
+    private const string PribeLiaTokenJson = "{\"access_token\":\"tokA\",\"refresh_token\":\"refB\",\"ExpiryDate\":\"2099-01-01T00:00:00Z\"}";
+
+    private static PribeLia.Sdk.PribeLiaClient PribeLiaOn(LocalServer server)
+    {
+        var client = new PribeLia.Sdk.PribeLiaClient("cid", "sec", null);
+        client.BaseUri = new Uri(server.Url + "v1");
+        client.AuthUri = new Uri(server.Url + "token");
+        return client;
+    }
+
+    [Fact]
+    public void PribeLia_AsyncLoginKeepsTheTokenForTheNextCall()
+    {
+        using (var server = new LocalServer((m, p, a, b) =>
+            p == "token" ? Reply(200, PribeLiaTokenJson) : Reply(200, "{\"TradingName\":\"Best Cars\"}")))
+        {
+            var client = PribeLiaOn(server);
+            // Awaited off the test's thread and waited for on it: the suite's later tests stay on the
+            // thread their forms' posted work comes back to.
+            var dealer = System.Threading.Tasks.Task.Run(async () =>
+            {
+                await client.LoginAsync("D77", "pw");
+                return await client.GetDealerDetailsAsync();
+            }).GetAwaiter().GetResult();
+
+            Assert.Equal("Best Cars", dealer.TradingName);
+            Assert.Equal("refB", client.RefreshToken);
+            Assert.StartsWith("GET v1/dealers/D77 | tokA |", server.Log[1]);
+        }
+    }
+
+    [Fact]
+    public void PribeLia_NonAsciiPasswordReachesTheTokenService()
+    {
+        using (var server = new LocalServer((m, p, a, b) => Reply(200, PribeLiaTokenJson)))
+        {
+            PribeLiaOn(server).Login("D77", "p\u00e4ssw\u00f6rd");
+
+            Assert.Equal("p\u00e4ssw\u00f6rd", QueryValue(server.Log[0].Split('|')[2].Trim(), "password"));
+        }
+    }
+
+    [Fact]
+    public void PribeLia_PasswordWithAmpersandReachesTheTokenServiceWhole()
+    {
+        using (var server = new LocalServer((m, p, a, b) => Reply(200, PribeLiaTokenJson)))
+        {
+            PribeLiaOn(server).Login("D77", "pw&x=1 2");
+
+            Assert.Equal("pw&x=1 2", QueryValue(server.Log[0].Split('|')[2].Trim(), "password"));
+        }
+    }
+
+    // A purchase with its package length unset still sends the dealer, product and quantity.
+    [Fact]
+    public void PribeLia_PostWithANullPropertyStillSendsTheOthers()
+    {
+        using (var server = new LocalServer((m, p, a, b) => p == "token" ? Reply(200, PribeLiaTokenJson) : Reply(200, "{}")))
+        {
+            var client = PribeLiaOn(server);
+            client.Login("D77", "pw");
+            client.Post<object>("purchase", new PribeLia.Sdk.Purchase.DOProductPurchaseRequest { ClientCode = "D77", ProductCode = "04091", Quantity = 2 });
+
+            Assert.Equal("POST v1/purchase | tokA | ClientCode=D77&ProductCode=04091&Quantity=2", server.Log[1]);
+        }
+    }
+
+    // The connection drops with no answer: the network error comes out, not a NullReferenceException.
+    [Fact]
+    public void PribeLia_DroppedConnectionGivesTheNetworkError()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        new Thread(() => { using (var c = listener.AcceptTcpClient()) { c.GetStream().Read(new byte[8192], 0, 8192); } }) { IsBackground = true }.Start();
+        var client = new PribeLia.Sdk.PribeLiaClient("cid", "sec", null) { AuthUri = new Uri("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/token") };
+
+        try
+        {
+            var ex = Assert.Throws<Exception>(() => client.Login("D77", "pw"));
+
+            Assert.IsType<WebException>(ex.InnerException);
+        }
+        finally { listener.Stop(); }
+    }
 }

@@ -98,8 +98,7 @@ namespace PribeLia.Sdk
 		}
 
 		/// <summary>
-		/// Unlike Login, the async login neither stores the token nor the refresh token, so later
-		/// calls will try to refresh with the constructor's refresh token.
+		/// Like Login, the async login stores the token and the refresh token when both came back.
 		/// </summary>
 		public async Task<DTOAccessTokenResult> LoginAsync(string username, string password)
 		{
@@ -108,7 +107,17 @@ namespace PribeLia.Sdk
 
 			var response = await GetResponseAsync(request);
 
-			return UnwrapWebResponseInternal<DTOAccessTokenResult>(response);
+			var result = UnwrapWebResponseInternal<DTOAccessTokenResult>(response);
+
+			if (result != null && !string.IsNullOrWhiteSpace(result.AccessToken) && !string.IsNullOrWhiteSpace(result.RefreshToken))
+			{
+				result.IsAuthenticated = true;
+
+				this.AccessToken = result;
+				this.RefreshToken = result.RefreshToken;
+			}
+
+			return result;
 		}
 
 		private DTOAuthTokenRequest PopulateLoginRequest(string username, string password)
@@ -217,9 +226,9 @@ namespace PribeLia.Sdk
 		{
 			bool isValid = true;
 
-			// Refreshes 5 minutes before expiry, comparing local time against ExpiryDate.
-			// Deserialization marks dates as UTC, so the margin moves by the local offset.
-			if (AccessToken == null || string.IsNullOrWhiteSpace(AccessToken.AccessToken) || (DateTime.Now.AddMinutes(5) > AccessToken.ExpiryDate))
+			// Refreshes 5 minutes before expiry, comparing UTC time against ExpiryDate, which
+			// deserialization marks as UTC.
+			if (AccessToken == null || string.IsNullOrWhiteSpace(AccessToken.AccessToken) || (DateTime.UtcNow.AddMinutes(5) > AccessToken.ExpiryDate))
 			{
 				var token = GetAccessToken();
 
@@ -325,14 +334,14 @@ namespace PribeLia.Sdk
 
 		/// <summary>
 		/// The body is form-encoded, not JSON: public properties become name=value pairs joined by
-		/// '&amp;', with no URL escaping. The JSON string is built but not sent.
+		/// '&amp;', with URL escaping. The JSON string is built but not sent.
 		/// </summary>
 		private void BuildRequestData<T>(HttpWebRequest httpWebRequest, T data)
 		{
 			var json = JsonConvert.SerializeObject(data);
 
-			// Encoded as ASCII, so non-ASCII characters become '?' in the body.
-			byte[] bytes = System.Text.Encoding.ASCII.GetBytes(this.ToQuerystring(data).Replace("?", ""));
+			// Encoded as UTF-8.
+			byte[] bytes = System.Text.Encoding.UTF8.GetBytes(this.ToQuerystring(data).TrimStart('?'));
 			httpWebRequest.ContentLength = bytes.Length;
 			using (Stream requestStream = httpWebRequest.GetRequestStream())
 			{
@@ -430,8 +439,7 @@ namespace PribeLia.Sdk
 
 		/// <summary>
 		/// Builds "?name=value&amp;..." from public instance properties, e.g. Quantity=2 gives
-		/// "?Quantity=2". A null property value throws inside FormatPropertyValue, the error is
-		/// swallowed and an empty string is returned.
+		/// "?Quantity=2". Properties with a null value are left out.
 		/// </summary>
 		private string ToQuerystring(object data)
 		{
@@ -445,13 +453,14 @@ namespace PribeLia.Sdk
 			try
 			{
 				output = string.Join("&", data.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
-					.Select(x => GetPropertyName(x) + "=" + FormatPropertyValue(x.GetValue(data, null))
+					.Where(x => x.GetValue(data, null) != null)
+					.Select(x => Uri.EscapeDataString(GetPropertyName(x)) + "=" + Uri.EscapeDataString(FormatPropertyValue(x.GetValue(data, null)))
 					));
 			}
 			catch (Exception ex)
 			{
 				Console.WriteLine(ex.Message);
-				output = string.Empty;
+				throw;
 			}
 
 			if (!string.IsNullOrWhiteSpace(output))
@@ -499,9 +508,10 @@ namespace PribeLia.Sdk
 
 			if (customAttribute != null)
 			{
-				// Uses the PropertyName named argument. A JsonProperty attribute with no such
-				// argument throws here, and ToQuerystring then falls back to an empty string.
-				jsonPropertyName = customAttribute.NamedArguments.SingleOrDefault(x => x.MemberName == "PropertyName").TypedValue.Value.ToString();
+				// Uses the PropertyName named argument, else the constructor argument, else the
+				// property name.
+				var namedArgument = customAttribute.NamedArguments.SingleOrDefault(x => x.MemberName == "PropertyName");
+				jsonPropertyName = (namedArgument.TypedValue.Value ?? customAttribute.ConstructorArguments.FirstOrDefault().Value ?? pi.Name).ToString();
 			}
 
 			return jsonPropertyName;
@@ -608,8 +618,13 @@ namespace PribeLia.Sdk
 
 		private void UnwrapWebException(WebException ex)
 		{
-			// A WebException with no response, such as a timeout or DNS failure, makes resp null
-			// and throws NullReferenceException here.
+			// A WebException with no response, such as a timeout or DNS failure, is rethrown
+			// with its own message.
+			if (ex.Response == null)
+			{
+				throw new Exception(GetExceptionMessage(ex.Message), ex);
+			}
+
 			using (var resp = ex.Response)
 			{
 				var httpResponse = (HttpWebResponse)resp;

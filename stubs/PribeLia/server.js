@@ -96,12 +96,8 @@ http.createServer((req, res) => {
   req.on('data', chunk => text += chunk);
   req.on('end', () => {
     const url = new URL('http://127.0.0.1' + req.url);
-    // The client writes its form fields unescaped, so the body is split on & and = only.
-    const form = {};
-    for (const pair of text.split('&')) {
-      const at = pair.indexOf('=');
-      if (at > 0) form[pair.substring(0, at)] = pair.substring(at + 1);
-    }
+    // The body is application/x-www-form-urlencoded: names and values are URL-decoded.
+    const form = Object.fromEntries(new URLSearchParams(text));
     if (req.method === 'POST' && url.pathname === '/token') return token(res, form);
     if (url.pathname.startsWith(config.apiPath)) {
       return api(req, res, url.pathname.substring(config.apiPath.length).split('/').filter(p => p).map(decodeURIComponent), form);
