@@ -231,44 +231,46 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (yesResult == DialogResult.Yes)
                     {
-                        CustomTextDialog customTextDialog = new CustomTextDialog(Strings.PassengerSaleWorkflow_CustomTextDialog_Title,
-                                Strings.PassengerSaleWorkflow_CustomTextDialog_Message, string.Empty);
-                        // A cancellation needs a non-blank reason of at most 1024 characters.
-                        customTextDialog.DisableBlankValues = true;
-                        customTextDialog.MaxCharCount = 1024;
-                        DialogResult textDialogResult = customTextDialog.ShowDialog(this);
-                        // The provider registration check runs only after the reason is entered,
-                        // so the user is asked for the reason first.
-                        if (textDialogResult == DialogResult.OK && this.CheckDealerzoneRegistration())
+                        using (CustomTextDialog customTextDialog = new CustomTextDialog(Strings.PassengerSaleWorkflow_CustomTextDialog_Title,
+                                Strings.PassengerSaleWorkflow_CustomTextDialog_Message, string.Empty))
                         {
-                            try
+                            // A cancellation needs a non-blank reason of at most 1024 characters.
+                            customTextDialog.DisableBlankValues = true;
+                            customTextDialog.MaxCharCount = 1024;
+                            DialogResult textDialogResult = customTextDialog.ShowDialog(this);
+                            // The provider registration check runs only after the reason is entered,
+                            // so the user is asked for the reason first.
+                            if (textDialogResult == DialogResult.OK && this.CheckDealerzoneRegistration())
                             {
-                                Cursor.Current = Cursors.WaitCursor;
-                                BFDealerzone bfDealerzone = this.GetBFDealerzone(CurrentUserContext);
-                                foreach (DOSaleProduct sp in e.DataObjects)
+                                try
                                 {
-                                    // The reason and Canceled status are set before the provider
-                                    // call because the cancel request is built from these objects.
-                                    sp.CancellationReason = customTextDialog.TextValue;
-                                    sp.WorkflowStatusEnum = WorkflowStatus.Canceled;
-                                }
-                                saleProduct.CancellationReason = customTextDialog.TextValue;
-                                saleProduct.WorkflowStatusEnum = WorkflowStatus.Canceled;
+                                    Cursor.Current = Cursors.WaitCursor;
+                                    BFDealerzone bfDealerzone = this.GetBFDealerzone(CurrentUserContext);
+                                    foreach (DOSaleProduct sp in e.DataObjects)
+                                    {
+                                        // The reason and Canceled status are set before the provider
+                                        // call because the cancel request is built from these objects.
+                                        sp.CancellationReason = customTextDialog.TextValue;
+                                        sp.WorkflowStatusEnum = WorkflowStatus.Canceled;
+                                    }
+                                    saleProduct.CancellationReason = customTextDialog.TextValue;
+                                    saleProduct.WorkflowStatusEnum = WorkflowStatus.Canceled;
 
-                                // Contract references are cleared only after the cancel call
-                                // returns; if it throws, the old references stay on the products.
-                                bfDealerzone.RegisterSaleProducts(e.DataObjects, WorkflowAction.Cancel);
-                                foreach (DOSaleProduct sp in e.DataObjects)
+                                    // Contract references are cleared only after the cancel call
+                                    // returns; if it throws, the old references stay on the products.
+                                    bfDealerzone.RegisterSaleProducts(e.DataObjects, WorkflowAction.Cancel);
+                                    foreach (DOSaleProduct sp in e.DataObjects)
+                                    {
+                                        sp.InsContractRef = string.Empty;
+                                    }
+
+                                    saleProduct.InsContractRef = string.Empty;
+                                    passengerSaleWorkflow1.RefreshForm(false);
+                                }
+                                finally
                                 {
-                                    sp.InsContractRef = string.Empty;
+                                    Cursor.Current = Cursors.Default;
                                 }
-
-                                saleProduct.InsContractRef = string.Empty;
-                                passengerSaleWorkflow1.RefreshForm(false);
-                            }
-                            finally
-                            {
-                                Cursor.Current = Cursors.Default;
                             }
                         }
                     }
@@ -352,14 +354,16 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
                 // extra fields again.
                 if (dataObjects.Count(c => ((DOSaleProduct)c).WorkflowStatusEnum == WorkflowStatus.Referred) != dataObjects.Count)
                 {
-                    WizardSaleProduct wzdSalePrdRegistration = new WizardSaleProduct(CurrentUserContext, dataObjects, validationRequirements);
-                    wzdSalePrdRegistration.CurrentDataObject = CurrentDataObject;
-                    // The wizard can submit a lead from inside its steps; this handler records
-                    // that so the saved customer and vehicle data are written back afterwards.
-                    wzdSalePrdRegistration.CommandInvoked += new CommandInvokedEventHandler(wdzSalePrdRegistration_CommandInvoked);
-                    if (wzdSalePrdRegistration.ShowDialog(this) != DialogResult.OK)
+                    using (WizardSaleProduct wzdSalePrdRegistration = new WizardSaleProduct(CurrentUserContext, dataObjects, validationRequirements))
                     {
-                        return true;
+                        wzdSalePrdRegistration.CurrentDataObject = CurrentDataObject;
+                        // The wizard can submit a lead from inside its steps; this handler records
+                        // that so the saved customer and vehicle data are written back afterwards.
+                        wzdSalePrdRegistration.CommandInvoked += new CommandInvokedEventHandler(wdzSalePrdRegistration_CommandInvoked);
+                        if (wzdSalePrdRegistration.ShowDialog(this) != DialogResult.OK)
+                        {
+                            return true;
+                        }
                     }
                 }
                 else 
