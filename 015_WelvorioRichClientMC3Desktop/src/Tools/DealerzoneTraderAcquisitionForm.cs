@@ -270,7 +270,11 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 CurrentDataObject = OriginalDataObject = vehicle;
                 Rebind(CurrentDataObject);
             }
-            catch
+            catch (Exception ex)
+            {
+                ShowMessage(StringResources.WarningPromptTitle, ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
             {
                 Cursor.Current = Cursors.Default;
             }
@@ -346,6 +350,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 else
                 {
                     lblViewResults.Caption = "The acquisition price of the vehicle was not found.";
+                    lblViewResults.ResetForeColor();
 
                     this.ReportName = null;
                     this.ReportReference = null;
