@@ -82,10 +82,13 @@ namespace PribeLia.Sdk
 
 			var response = GetResponse(request);
 
-			var result = UnwrapWebResponseInternal<DTOAccessTokenResult>(response);
+			return KeepTokens(UnwrapWebResponseInternal<DTOAccessTokenResult>(response));
+		}
 
-			// A login counts as authenticated only when both an access token and a refresh token
-			// came back; otherwise the previous RefreshToken is kept.
+		// A login counts as authenticated only when both an access token and a refresh token
+		// came back; otherwise the previous RefreshToken is kept.
+		private DTOAccessTokenResult KeepTokens(DTOAccessTokenResult result)
+		{
 			if (result != null && !string.IsNullOrWhiteSpace(result.AccessToken) && !string.IsNullOrWhiteSpace(result.RefreshToken))
 			{
 				result.IsAuthenticated = true;
@@ -107,17 +110,7 @@ namespace PribeLia.Sdk
 
 			var response = await GetResponseAsync(request);
 
-			var result = UnwrapWebResponseInternal<DTOAccessTokenResult>(response);
-
-			if (result != null && !string.IsNullOrWhiteSpace(result.AccessToken) && !string.IsNullOrWhiteSpace(result.RefreshToken))
-			{
-				result.IsAuthenticated = true;
-
-				this.AccessToken = result;
-				this.RefreshToken = result.RefreshToken;
-			}
-
-			return result;
+			return KeepTokens(UnwrapWebResponseInternal<DTOAccessTokenResult>(response));
 		}
 
 		private DTOAuthTokenRequest PopulateLoginRequest(string username, string password)
