@@ -9,7 +9,7 @@ namespace Welvorio.RichClient.MC3Desktop
     /// <summary>
     /// Home's layout: the banner (logo or company name, licence, the user, restart and exit labels
     /// and the sponsor picture) on top, below it the two tool strips of the administration
-    /// commands (each button wired to its handler in Home.2), the tab strip on the left, the tab
+    /// commands (each button wired to its handler in Home.EventHandlers), the tab strip on the left, the tab
     /// content filling the rest, and the status strip at the bottom. Written from the members Home's
     /// other parts use.
     /// </summary>

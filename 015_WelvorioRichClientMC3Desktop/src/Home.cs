@@ -91,12 +91,12 @@ namespace Welvorio.RichClient.MC3Desktop
 
         /// <summary>
         /// Hides the menu items that the Lite edition does not offer. The menu it hides is
-        /// another product's and stays out of the build (see Home.6.cs), so nothing is hidden here.
+        /// another product's and stays out of the build (see Home.MenuBar.cs), so nothing is hidden here.
         /// </summary>
         partial void HideLiteEditionMenuItems();
 
         /// <summary>
-        /// Sets the menu and toolbar items from the licence and the user's rights (see Home.6.cs,
+        /// Sets the menu and toolbar items from the licence and the user's rights (see Home.MenuBar.cs,
         /// out of the build with the menu it sets).
         /// </summary>
         partial void BindMenuItems(DOLicense lOwnerLicence);

@@ -15,7 +15,7 @@ namespace Welvorio.RichClient.MC3Controls.Properties
         internal static Bitmap QuickActionsArrow => null;
         internal static Bitmap GoogleLogo => null;
         internal static Bitmap FacebookLogo => null;
-        // The prompt of Home's deactivate/delete reason dialogs (015 Home.4); its text is not in the source.
+        // The prompt of Home's deactivate/delete reason dialogs (015 Home.InvokeCommand); its text is not in the source.
         public static string deactivate => "Deactivate";
     }
 }
