@@ -443,7 +443,7 @@ namespace Welvorio.RichClient.MC3Desktop
                 Cursor.Current = Cursors.Default;
             }
         }
-            // Moved here from Home.2.cs: the handlers of this other product's toolbar and menu.
+            // The handlers of this other product's toolbar and menu.
 		private void Inventory_CommandActivated(object sender, CommandEventArgs e)
 		{
 			InvokeCommand(sender, e);

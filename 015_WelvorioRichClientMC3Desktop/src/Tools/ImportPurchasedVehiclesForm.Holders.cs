@@ -4,7 +4,7 @@ using Welvorio.Utilities.Common.Constants;
 
 namespace Welvorio.RichClient.MC3Desktop.Tools
 {
-    // The names that the purchased vehicles import form (ImportPurchasedVehiclesForm, u.bjm.cs)
+    // The names that the purchased vehicles import form (ImportPurchasedVehiclesForm.cs)
     // reads from holders of its own. Texts come from resource files that are not in the source, so they hold what their callers show; commands are those its list view raises, or its own names.
 
     public partial class ImportPurchasedVehiclesForm
