@@ -873,10 +873,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						PaymentTypePanel.Visible = true;
 						FldPaymentType.SetItems(bfEnvironment.SelectLookupInternalCollection(LookupInternalCollection.ProductPaymentType, Guid.Empty, true));
 						// When installments are required and no payment type has been chosen, the
-						// list defaults to member 100 instead of Undefined.
+						// list defaults to Financed (member 100) instead of Undefined.
 						if (CurrentValidationReqs.HasConfigField(FormFieldType.InsScheduleInst) && saleProduct.InsPaymentType == ProductPaymentType.None)
 						{
-							FldPaymentType.SelectedMember = 100;
+							FldPaymentType.SelectedMember = (int)ProductPaymentType.Financed;
 						}
 						else
 						{

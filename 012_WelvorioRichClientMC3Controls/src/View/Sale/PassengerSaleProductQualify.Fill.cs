@@ -297,7 +297,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						vehicle.OdometerUnit = (DOLookupInternal)FldVehicleOdoReadingUnit.SelectedValue;
 						vehicle.OdoUnitId = vehicle.OdometerUnit.Id;
 						vehicle.OdoDate = odo.OdoDate;
-						vehicle.OdoStatusId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, 10).Id;
+						vehicle.OdoStatusId = bfEnvironment.SelectLookupInternal(LookupInternalCollection.VehicleOdometerStatus, (int)VehicleOdometerStatus.Accurrate).Id;
 					}
 				}
 
