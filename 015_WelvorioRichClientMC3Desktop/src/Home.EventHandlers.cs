@@ -295,7 +295,7 @@ namespace Welvorio.RichClient.MC3Desktop
 		{
 			// The facade returned here is discarded.
 			this.GetBFCompany(this.CurrentUserContext);
-			DOContact contact = (DOContact)(object)e.DataObject;
+			DOContact contact = (DOContact)e.DataObject;
 			this.CurrentUserContext.OwnerContact = contact;
 			this.BindFormData(null);
 		}
