@@ -15,14 +15,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     {
         private void BindQualificationQuestions(DO.DOSaleProduct settings)
         {
-           aW.Visible = false;
+           HireRewardQuestionPanel.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsHireRewardOption))
            {
               DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.HireRewardOption);
               if (question != null && this.IsQuestionVisible(question))
               {
                 g_purchaseVehicleStockRideShareRewardYes.Tag =  FormFieldType.PassengerQualificationsHireRewardOption;
-                 aW.Visible = true;
+                 HireRewardQuestionPanel.Visible = true;
                  ffe.Visible = true;
 
                  if (settings.CustomFieldsMbi.IsVehicleUseHireReward != null)
@@ -38,14 +38,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
               }
            }
 
-           aV.Visible = false;
+           RoadsideAssistanceQuestionPanel.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsRoadSideAssistance))
            {
               DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.RoadsideAssistance);
               if (question != null && this.IsQuestionVisible(question))
               {
                  g_purchaseVehicleAssistPackageRoadsideAssistYes.Tag = FormFieldType.PassengerQualificationsRoadSideAssistance;
-                 aV.Visible = true;
+                 RoadsideAssistanceQuestionPanel.Visible = true;
                  ffe.Visible = true;
 
                  if (settings.CustomFieldsMbi.HasRoadsideAssist != null)
@@ -61,19 +61,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
                  if (g_purchaseVehicleAssistPackageRoadsideAssistNo.Value)
                  {
-                    aZ.Enabled = false;
+                    AdditionalTowingCapacityQuestionPanel.Enabled = false;
                  }
               }
            }
 
-           aZ.Visible = false;
+           AdditionalTowingCapacityQuestionPanel.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsAdditionalTow))
            {
               DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.AdditionalTowingCapacity);
               if (question != null && this.IsQuestionVisible(question))
               {
                  g_purchaseVehicleStockAdditionTowingCapacityYes.Tag = FormFieldType.PassengerQualificationsAdditionalTow;
-                 aZ.Visible = true;
+                 AdditionalTowingCapacityQuestionPanel.Visible = true;
                  ffe.Visible = true;
 
                  if (settings.CustomFieldsMbi.HasAdditionalTowingCapacity != null)
@@ -89,14 +89,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
               }
            }
 
-           aY.Visible = false;
+           ConsumableCoverQuestionPanel.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsConsumblesRemovalAndReplacement))
            {
               DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.ConsumableCoverRequired);
               if (question != null && this.IsQuestionVisible(question))
               {
                 g_purchaseVehicleStockConsumableRequiredYes.Tag = FormFieldType.PassengerQualificationsConsumblesRemovalAndReplacement;
-                 aY.Visible = true;
+                 ConsumableCoverQuestionPanel.Visible = true;
                  ffe.Visible = true;
 
                if (settings.CustomFieldsMbi.IsConsumableCoverRequired != null)
@@ -112,14 +112,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
               }
            }
 
-           aX.Visible = false;
+           DiagnosticRequiredQuestionPanel.Visible = false;
            if (CurrentValidationReqs.HasConfigField(FormFieldType.PassengerQualificationsDiagnosticRequired))
            {
               DO.DODealerzoneQuestion question = CurrentValidationReqs.AdditionalQuestions.FirstOrDefault(q => ((DO.DODealerzoneQuestion)q).QuestionType == PassengerQualificationQuestion.DiagnosticRequired);
               if (question != null && this.IsQuestionVisible(question))
               {
                  g_purchaseVehicleStockDiagnosticRequiredYes.Tag = FormFieldType.PassengerQualificationsDiagnosticRequired;
-                 aX.Visible = true;
+                 DiagnosticRequiredQuestionPanel.Visible = true;
                  ffe.Visible = true;
 
                  if (settings.CustomFieldsMbi.IsDiagnosticRequired != null)
@@ -137,14 +137,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 
            if (CurrentValidationReqs.HasConfigField(FormFieldType.MviMultipleDriverRequired))
            {
-              BA.Visible = true;
+              MultipleDriversPanel.Visible = true;
               ffv.Visible = true;
               ffe.Visible = true;
               this.ResizeControls();
            }
            else
            {
-              BA.Visible = false;
+              MultipleDriversPanel.Visible = false;
            }
         }
 
@@ -211,11 +211,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         {
            List<System.Windows.Forms.Panel> panels = new List<System.Windows.Forms.Panel>()
            {
-              af,
-              aN,
-              am,
-              aM,
-              al
+              DriverPanel1,
+              DriverPanel2,
+              DriverPanel3,
+              DriverPanel4,
+              DriverPanel5
            };
 
            foreach (System.Windows.Forms.Panel panel in panels)

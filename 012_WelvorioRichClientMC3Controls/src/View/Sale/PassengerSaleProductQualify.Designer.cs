@@ -303,7 +303,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         private Welvorio.RichClient.MC3Controls.View.Base.AppLabel lblInsurancePaymentPeriods;
         private Welvorio.RichClient.MC3Controls.View.Base.AppComboBox cmbVehicleManufacturer;
         private Welvorio.RichClient.MC3Controls.View.Base.AppComboBox cmbCity;
-        private System.Windows.Forms.FlowLayoutPanel aZ;
+        private System.Windows.Forms.FlowLayoutPanel AdditionalTowingCapacityQuestionPanel;
         private Welvorio.RichClient.MC3Controls.View.Base.AppComboBox ProductPaymentMethodPanel;
         private System.Windows.Forms.FlowLayoutPanel PaymentFrequencyPanel;
         private Welvorio.RichClient.MC3Controls.View.Base.AppTextBox InsuranceIsVehicleInVehicleStockReasonComboBox;
@@ -332,16 +332,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         private System.Windows.Forms.FlowLayoutPanel pnlDrivers;
         private Welvorio.RichClient.MC3Controls.View.Base.AppLabel lblMemberNumber;
         private Welvorio.RichClient.MC3Controls.View.Base.AppLabel label45;
-        private System.Windows.Forms.GroupBox groupBox24;
+        private System.Windows.Forms.GroupBox gbxDrivers;
         private Welvorio.RichClient.MC3Controls.View.Base.AppComboBox cmbVehicleModel;
         private Welvorio.RichClient.MC3Controls.View.Base.AppComboBox cmbInsurancePaymentPeriods;
         private Welvorio.RichClient.MC3Controls.View.Base.AppComboBox cmbInsuranceCompany;
         private Welvorio.RichClient.MC3Controls.View.Base.AppComboBox cmbFinanceCompany;
         private System.Windows.Forms.FlowLayoutPanel cardHolderVisible;
-        private System.Windows.Forms.FlowLayoutPanel aY;
-        private System.Windows.Forms.FlowLayoutPanel aX;
-        private System.Windows.Forms.FlowLayoutPanel aW;
-        private System.Windows.Forms.FlowLayoutPanel aV;
+        private System.Windows.Forms.FlowLayoutPanel ConsumableCoverQuestionPanel;
+        private System.Windows.Forms.FlowLayoutPanel DiagnosticRequiredQuestionPanel;
+        private System.Windows.Forms.FlowLayoutPanel HireRewardQuestionPanel;
+        private System.Windows.Forms.FlowLayoutPanel RoadsideAssistanceQuestionPanel;
         private System.Windows.Forms.FlowLayoutPanel VehicleRatingInformationPanel;
         private System.Windows.Forms.FlowLayoutPanel StartDatePanel;
         private System.Windows.Forms.FlowLayoutPanel SecurityTypePanel;
@@ -405,7 +405,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         private System.Windows.Forms.FlowLayoutPanel CompanySalutationPanel;
         private System.Windows.Forms.FlowLayoutPanel CompanyJobTitlePanel;
         private System.Windows.Forms.FlowLayoutPanel ClientAddressPanel;
-        private System.Windows.Forms.FlowLayoutPanel BA;
+        private System.Windows.Forms.FlowLayoutPanel MultipleDriversPanel;
         private System.Windows.Forms.FlowLayoutPanel AttributesYearPanel;
         private System.Windows.Forms.FlowLayoutPanel AttributesVinPanel;
         private System.Windows.Forms.FlowLayoutPanel AttributesTransmissionPanel;
@@ -464,11 +464,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         private Welvorio.RichClient.MC3Controls.View.Base.AppCheckBox chkDriverOtherVouchers;
         private Welvorio.RichClient.MC3Controls.View.Base.AppCheckBox chkDirectDebit;
         private Welvorio.RichClient.MC3Controls.View.Base.AppButton btnDriverAdd;
-        private System.Windows.Forms.FlowLayoutPanel am;
-        private System.Windows.Forms.FlowLayoutPanel al;
-        private System.Windows.Forms.FlowLayoutPanel af;
-        private System.Windows.Forms.FlowLayoutPanel aN;
-        private System.Windows.Forms.FlowLayoutPanel aM;
+        private System.Windows.Forms.FlowLayoutPanel DriverPanel3;
+        private System.Windows.Forms.FlowLayoutPanel DriverPanel5;
+        private System.Windows.Forms.FlowLayoutPanel DriverPanel1;
+        private System.Windows.Forms.FlowLayoutPanel DriverPanel2;
+        private System.Windows.Forms.FlowLayoutPanel DriverPanel4;
         private System.Windows.Forms.FlowLayoutPanel PaymentDateSelectionPanel;
         private Welvorio.RichClient.MC3Controls.View.Base.AppComboBox PaymentDatePanel;
         private Welvorio.RichClient.MC3Controls.View.Base.AppRadioButton InsuranceIsVehicleInVehicleStockYesCheckBox;
@@ -604,7 +604,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.lblInsurancePaymentPeriods = new Welvorio.RichClient.MC3Controls.View.Base.AppLabel { Name = "lblInsurancePaymentPeriods", Caption = "Insurance Payment Periods", Width = 400 };
             this.cmbVehicleManufacturer = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox { Name = "cmbVehicleManufacturer", Caption = "Vehicle Manufacturer", Width = 400, Height = 24 };
             this.cmbCity = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox { Name = "cmbCity", Caption = "City", Width = 400, Height = 24 };
-            this.aZ = new System.Windows.Forms.FlowLayoutPanel { Name = "aZ", AutoSize = true };
+            this.AdditionalTowingCapacityQuestionPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "aZ", AutoSize = true };
             this.ProductPaymentMethodPanel = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox { Name = "ProductPaymentMethodPanel", Caption = "Product Payment Method", Width = 400, Height = 24 };
             this.PaymentFrequencyPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "PaymentFrequencyPanel", AutoSize = true };
             this.InsuranceIsVehicleInVehicleStockReasonComboBox = new Welvorio.RichClient.MC3Controls.View.Base.AppTextBox { Name = "InsuranceIsVehicleInVehicleStockReasonComboBox", Caption = "Insurance Is Vehicle In Vehicle Stock Reason", Width = 400 };
@@ -633,16 +633,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.pnlDrivers = new System.Windows.Forms.FlowLayoutPanel { Name = "pnlDrivers", AutoSize = true };
             this.lblMemberNumber = new Welvorio.RichClient.MC3Controls.View.Base.AppLabel { Name = "lblMemberNumber", Caption = "Member Number", Width = 400 };
             this.label45 = new Welvorio.RichClient.MC3Controls.View.Base.AppLabel { Name = "label45", Caption = "label45", Width = 400 };
-            this.groupBox24 = new System.Windows.Forms.GroupBox { Name = "groupBox24", Text = "group Box24", AutoSize = true };
+            this.gbxDrivers = new System.Windows.Forms.GroupBox { Name = "groupBox24", Text = "group Box24", AutoSize = true };
             this.cmbVehicleModel = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox { Name = "cmbVehicleModel", Caption = "Vehicle Model", Width = 400, Height = 24 };
             this.cmbInsurancePaymentPeriods = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox { Name = "cmbInsurancePaymentPeriods", Caption = "Insurance Payment Periods", Width = 400, Height = 24 };
             this.cmbInsuranceCompany = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox { Name = "cmbInsuranceCompany", Caption = "Insurance Company", Width = 400, Height = 24 };
             this.cmbFinanceCompany = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox { Name = "cmbFinanceCompany", Caption = "Finance Company", Width = 400, Height = 24 };
             this.cardHolderVisible = new System.Windows.Forms.FlowLayoutPanel { Name = "cardHolderVisible", AutoSize = true };
-            this.aY = new System.Windows.Forms.FlowLayoutPanel { Name = "aY", AutoSize = true };
-            this.aX = new System.Windows.Forms.FlowLayoutPanel { Name = "aX", AutoSize = true };
-            this.aW = new System.Windows.Forms.FlowLayoutPanel { Name = "aW", AutoSize = true };
-            this.aV = new System.Windows.Forms.FlowLayoutPanel { Name = "aV", AutoSize = true };
+            this.ConsumableCoverQuestionPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "aY", AutoSize = true };
+            this.DiagnosticRequiredQuestionPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "aX", AutoSize = true };
+            this.HireRewardQuestionPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "aW", AutoSize = true };
+            this.RoadsideAssistanceQuestionPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "aV", AutoSize = true };
             this.VehicleRatingInformationPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "VehicleRatingInformationPanel", AutoSize = true };
             this.StartDatePanel = new System.Windows.Forms.FlowLayoutPanel { Name = "StartDatePanel", AutoSize = true };
             this.SecurityTypePanel = new System.Windows.Forms.FlowLayoutPanel { Name = "SecurityTypePanel", AutoSize = true };
@@ -706,7 +706,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.CompanySalutationPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "CompanySalutationPanel", AutoSize = true };
             this.CompanyJobTitlePanel = new System.Windows.Forms.FlowLayoutPanel { Name = "CompanyJobTitlePanel", AutoSize = true };
             this.ClientAddressPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "ClientAddressPanel", AutoSize = true };
-            this.BA = new System.Windows.Forms.FlowLayoutPanel { Name = "BA", AutoSize = true };
+            this.MultipleDriversPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "BA", AutoSize = true };
             this.AttributesYearPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "AttributesYearPanel", AutoSize = true };
             this.AttributesVinPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "AttributesVinPanel", AutoSize = true };
             this.AttributesTransmissionPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "AttributesTransmissionPanel", AutoSize = true };
@@ -765,11 +765,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.chkDriverOtherVouchers = new Welvorio.RichClient.MC3Controls.View.Base.AppCheckBox { Name = "chkDriverOtherVouchers", Caption = "Driver Other Vouchers", Width = 400 };
             this.chkDirectDebit = new Welvorio.RichClient.MC3Controls.View.Base.AppCheckBox { Name = "chkDirectDebit", Caption = "Direct Debit", Width = 400 };
             this.btnDriverAdd = new Welvorio.RichClient.MC3Controls.View.Base.AppButton { Name = "btnDriverAdd", Caption = "btn Driver Add", Width = 400 };
-            this.am = new System.Windows.Forms.FlowLayoutPanel { Name = "am", AutoSize = true };
-            this.al = new System.Windows.Forms.FlowLayoutPanel { Name = "al", AutoSize = true };
-            this.af = new System.Windows.Forms.FlowLayoutPanel { Name = "af", AutoSize = true };
-            this.aN = new System.Windows.Forms.FlowLayoutPanel { Name = "aN", AutoSize = true };
-            this.aM = new System.Windows.Forms.FlowLayoutPanel { Name = "aM", AutoSize = true };
+            this.DriverPanel3 = new System.Windows.Forms.FlowLayoutPanel { Name = "am", AutoSize = true };
+            this.DriverPanel5 = new System.Windows.Forms.FlowLayoutPanel { Name = "al", AutoSize = true };
+            this.DriverPanel1 = new System.Windows.Forms.FlowLayoutPanel { Name = "af", AutoSize = true };
+            this.DriverPanel2 = new System.Windows.Forms.FlowLayoutPanel { Name = "aN", AutoSize = true };
+            this.DriverPanel4 = new System.Windows.Forms.FlowLayoutPanel { Name = "aM", AutoSize = true };
             this.PaymentDateSelectionPanel = new System.Windows.Forms.FlowLayoutPanel { Name = "PaymentDateSelectionPanel", AutoSize = true };
             this.PaymentDatePanel = new Welvorio.RichClient.MC3Controls.View.Base.AppComboBox { Name = "PaymentDatePanel", Caption = "Payment Date", Width = 400, Height = 24 };
             this.InsuranceIsVehicleInVehicleStockYesCheckBox = new Welvorio.RichClient.MC3Controls.View.Base.AppRadioButton { Name = "InsuranceIsVehicleInVehicleStockYesCheckBox", Caption = "Yes", Width = 130 };
@@ -883,19 +883,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.IsPolicyPreSaleArrangedPanel.Controls.Add(this.InsuranceIsPolicyPreSaleArrangedOptions);
             this.InsuranceIsPolicyPreSaleArrangedOptions.Controls.Add(new System.Windows.Forms.Label { Text = "Insurance Is Policy Pre Sale Arranged", AutoSize = true });
             this.g_purchaseVehicleStockRideShareRewardOptions = new System.Windows.Forms.FlowLayoutPanel { Name = "g_purchaseVehicleStockRideShareRewardOptions", AutoSize = true };
-            this.aW.Controls.Add(this.g_purchaseVehicleStockRideShareRewardOptions);
+            this.HireRewardQuestionPanel.Controls.Add(this.g_purchaseVehicleStockRideShareRewardOptions);
             this.g_purchaseVehicleStockRideShareRewardOptions.Controls.Add(new System.Windows.Forms.Label { Text = "g_purchase Vehicle Stock Ride Share Reward", AutoSize = true });
             this.g_purchaseVehicleStockDiagnosticRequiredOptions = new System.Windows.Forms.FlowLayoutPanel { Name = "g_purchaseVehicleStockDiagnosticRequiredOptions", AutoSize = true };
-            this.aX.Controls.Add(this.g_purchaseVehicleStockDiagnosticRequiredOptions);
+            this.DiagnosticRequiredQuestionPanel.Controls.Add(this.g_purchaseVehicleStockDiagnosticRequiredOptions);
             this.g_purchaseVehicleStockDiagnosticRequiredOptions.Controls.Add(new System.Windows.Forms.Label { Text = "g_purchase Vehicle Stock Diagnostic Required", AutoSize = true });
             this.g_purchaseVehicleStockConsumableRequiredOptions = new System.Windows.Forms.FlowLayoutPanel { Name = "g_purchaseVehicleStockConsumableRequiredOptions", AutoSize = true };
-            this.aY.Controls.Add(this.g_purchaseVehicleStockConsumableRequiredOptions);
+            this.ConsumableCoverQuestionPanel.Controls.Add(this.g_purchaseVehicleStockConsumableRequiredOptions);
             this.g_purchaseVehicleStockConsumableRequiredOptions.Controls.Add(new System.Windows.Forms.Label { Text = "g_purchase Vehicle Stock Consumable Required", AutoSize = true });
             this.g_purchaseVehicleStockAdditionTowingCapacityOptions = new System.Windows.Forms.FlowLayoutPanel { Name = "g_purchaseVehicleStockAdditionTowingCapacityOptions", AutoSize = true };
-            this.aZ.Controls.Add(this.g_purchaseVehicleStockAdditionTowingCapacityOptions);
+            this.AdditionalTowingCapacityQuestionPanel.Controls.Add(this.g_purchaseVehicleStockAdditionTowingCapacityOptions);
             this.g_purchaseVehicleStockAdditionTowingCapacityOptions.Controls.Add(new System.Windows.Forms.Label { Text = "g_purchase Vehicle Stock Addition Towing Capacity", AutoSize = true });
             this.g_purchaseVehicleAssistPackageRoadsideAssistOptions = new System.Windows.Forms.FlowLayoutPanel { Name = "g_purchaseVehicleAssistPackageRoadsideAssistOptions", AutoSize = true };
-            this.aV.Controls.Add(this.g_purchaseVehicleAssistPackageRoadsideAssistOptions);
+            this.RoadsideAssistanceQuestionPanel.Controls.Add(this.g_purchaseVehicleAssistPackageRoadsideAssistOptions);
             this.g_purchaseVehicleAssistPackageRoadsideAssistOptions.Controls.Add(new System.Windows.Forms.Label { Text = "g_purchase Vehicle Assist Package Roadside Assist", AutoSize = true });
             this.InsFlagHasPerformanceEnhancingComputerOrChipUpgradeOptions = new System.Windows.Forms.FlowLayoutPanel { Name = "InsFlagHasPerformanceEnhancingComputerOrChipUpgradeOptions", AutoSize = true };
             this.InsuranceModificationPanel.Controls.Add(this.InsFlagHasPerformanceEnhancingComputerOrChipUpgradeOptions);
@@ -933,7 +933,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.ProductPaymentMethodDetailsPanel.Controls.Add(this.lblInsurancePaymentPeriods);
             this.panelQualifyFields.Controls.Add(this.cmbVehicleManufacturer);
             this.tbPaymentAddress.Controls.Add(this.cmbCity);
-            this.panelQualifyFields.Controls.Add(this.aZ);
+            this.panelQualifyFields.Controls.Add(this.AdditionalTowingCapacityQuestionPanel);
             this.ProductPaymentMethodAttributesPanel.Controls.Add(this.ProductPaymentMethodPanel);
             this.panelQualifyFields.Controls.Add(this.PaymentFrequencyPanel);
             this.IsVehicleFromStockFlagPanel.Controls.Add(this.InsuranceIsVehicleInVehicleStockReasonComboBox);
@@ -962,16 +962,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.panelQualifyFields.Controls.Add(this.pnlDrivers);
             this.panelQualifyFields.Controls.Add(this.lblMemberNumber);
             this.panelQualifyFields.Controls.Add(this.label45);
-            this.panelQualifyFields.Controls.Add(this.groupBox24);
+            this.panelQualifyFields.Controls.Add(this.gbxDrivers);
             this.panelQualifyFields.Controls.Add(this.cmbVehicleModel);
             this.ProductPaymentMethodDetailsPanel.Controls.Add(this.cmbInsurancePaymentPeriods);
             this.panelQualifyFields.Controls.Add(this.cmbInsuranceCompany);
             this.panelQualifyFields.Controls.Add(this.cmbFinanceCompany);
             this.ProductPaymentMethodDetailsPanel.Controls.Add(this.cardHolderVisible);
-            this.panelQualifyFields.Controls.Add(this.aY);
-            this.panelQualifyFields.Controls.Add(this.aX);
-            this.panelQualifyFields.Controls.Add(this.aW);
-            this.panelQualifyFields.Controls.Add(this.aV);
+            this.panelQualifyFields.Controls.Add(this.ConsumableCoverQuestionPanel);
+            this.panelQualifyFields.Controls.Add(this.DiagnosticRequiredQuestionPanel);
+            this.panelQualifyFields.Controls.Add(this.HireRewardQuestionPanel);
+            this.panelQualifyFields.Controls.Add(this.RoadsideAssistanceQuestionPanel);
             this.panelQualifyFields.Controls.Add(this.VehicleRatingInformationPanel);
             this.panelQualifyFields.Controls.Add(this.StartDatePanel);
             this.panelQualifyFields.Controls.Add(this.SecurityTypePanel);
@@ -1035,7 +1035,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.panelQualifyFields.Controls.Add(this.CompanySalutationPanel);
             this.panelQualifyFields.Controls.Add(this.CompanyJobTitlePanel);
             this.panelQualifyFields.Controls.Add(this.ClientAddressPanel);
-            this.panelQualifyFields.Controls.Add(this.BA);
+            this.panelQualifyFields.Controls.Add(this.MultipleDriversPanel);
             this.panelQualifyFields.Controls.Add(this.AttributesYearPanel);
             this.panelQualifyFields.Controls.Add(this.AttributesVinPanel);
             this.panelQualifyFields.Controls.Add(this.AttributesTransmissionPanel);
@@ -1071,7 +1071,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.g_purchaseVehicleStockAdditionTowingCapacityOptions.Controls.Add(this.g_purchaseVehicleStockAdditionTowingCapacityNo);
             this.g_purchaseVehicleAssistPackageRoadsideAssistOptions.Controls.Add(this.g_purchaseVehicleAssistPackageRoadsideAssistYes);
             this.g_purchaseVehicleAssistPackageRoadsideAssistOptions.Controls.Add(this.g_purchaseVehicleAssistPackageRoadsideAssistNo);
-            this.BA.Controls.Add(this.ffv);
+            this.MultipleDriversPanel.Controls.Add(this.ffv);
             this.panelQualifyFields.Controls.Add(this.fdw);
             this.panelQualifyFields.Controls.Add(this.fdv);
             this.panelQualifyFields.Controls.Add(this.fdu);
@@ -1094,11 +1094,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             this.panelQualifyFields.Controls.Add(this.chkDriverOtherVouchers);
             this.panelQualifyFields.Controls.Add(this.chkDirectDebit);
             this.panelQualifyFields.Controls.Add(this.btnDriverAdd);
-            this.VehicleRatingInformationPanel.Controls.Add(this.am);
-            this.VehicleRatingInformationPanel.Controls.Add(this.al);
-            this.VehicleRatingInformationPanel.Controls.Add(this.af);
-            this.VehicleRatingInformationPanel.Controls.Add(this.aN);
-            this.VehicleRatingInformationPanel.Controls.Add(this.aM);
+            this.VehicleRatingInformationPanel.Controls.Add(this.DriverPanel3);
+            this.VehicleRatingInformationPanel.Controls.Add(this.DriverPanel5);
+            this.VehicleRatingInformationPanel.Controls.Add(this.DriverPanel1);
+            this.VehicleRatingInformationPanel.Controls.Add(this.DriverPanel2);
+            this.VehicleRatingInformationPanel.Controls.Add(this.DriverPanel4);
             this.panelQualifyFields.Controls.Add(this.PaymentDateSelectionPanel);
             this.ProductPaymentMethodDetailsPanel.Controls.Add(this.PaymentDatePanel);
             this.InsuranceIsVehicleInVehicleStockOptions.Controls.Add(this.InsuranceIsVehicleInVehicleStockYesCheckBox);
@@ -1222,7 +1222,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             // for a field. The trade summary's month caption is set when the payment schedule shows.
             foreach (System.Windows.Forms.Control unshown in new System.Windows.Forms.Control[] {
                 this.txtDirectDebitAccNo, this.cmbVehicleManufacturer, this.txtQuestion2Reason, this.txtPreviousPolicyNumberVeh,
-                this.txtPreviousPolicyNumber, this.txtMemberName, this.pnlDrivers, this.lblMemberNumber, this.label45, this.groupBox24,
+                this.txtPreviousPolicyNumber, this.txtMemberName, this.pnlDrivers, this.lblMemberNumber, this.label45, this.gbxDrivers,
                 this.cmbVehicleModel, this.cmbInsuranceCompany, this.cmbFinanceCompany, this.txtVehicleId, this.fdw, this.fdv, this.fdu,
                 this.fdt, this.fds, this.fdr, this.cmbVehiclePUsage, this.cmbVehicleModelVariant, this.cmbVehicleColour,
                 this.cmbVehicleBodyStyle, this.cmbPolicyUsage, this.cmbDriverLicenceType, this.chkVehicleOtherVouchers,

@@ -803,7 +803,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     // Refresh list
                     DOVehicle currentVehicle = CurrentSaleVehicle != null ? CurrentSaleVehicle.Vehicle : CurrentSaleProduct.Sale.PrimarySaleVehicle;
                     FillPaymentOptions(GetBFEnvironment(CurrentUserContext), GetBFDealerzone(CurrentUserContext), CurrentSaleProduct, currentVehicle);
-                    ResizeGroupBox(groupBox24, pnlDrivers);
+                    ResizeGroupBox(gbxDrivers, pnlDrivers);
                 }
                 else
                 {
@@ -838,7 +838,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     // Refresh list
                     DOVehicle currentVehicle = CurrentSaleVehicle != null ? CurrentSaleVehicle.Vehicle : CurrentSaleProduct.Sale.PrimarySaleVehicle;
                     FillPaymentOptions(GetBFEnvironment(CurrentUserContext), GetBFDealerzone(CurrentUserContext), CurrentSaleProduct, currentVehicle);
-                    ResizeGroupBox(groupBox24, pnlDrivers);
+                    ResizeGroupBox(gbxDrivers, pnlDrivers);
                 }
                 finally
                 {
