@@ -223,7 +223,7 @@ namespace Dealership.Tests
 		}
 
 		// An imported name with a Windows line break (\r\n) where the saved lookup has a space is
-		// the saved lookup, not a new one (issue 94, BREnvironment.4 SelectLookupExternal).
+		// the saved lookup, not a new one (issue 94, BREnvironment.LookupExternal SelectLookupExternal).
 		[Fact]
 		public void LookupNameWithAWindowsLineBreakFindsTheSavedLookup()
 		{
