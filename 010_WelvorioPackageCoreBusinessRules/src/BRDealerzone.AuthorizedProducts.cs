@@ -206,9 +206,9 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			// Matches the supplier by exact, case-sensitive name, so a name that differs only in
 			// case or spacing creates a second supplier.
-			DOContactBase defaultSupplier = this.BRCObject.SelectSuppliers(SalesStatus.SupplierChoice, Guid.Empty, false).GetFirstItem<DOContactBase>((DOContactBase s2) =>
+			DOContactBase defaultSupplier = this.BRCObject.SelectSuppliers(SalesStatus.SupplierChoice, Guid.Empty, false).GetFirstItem<DOContactBase>((DOContactBase supplier) =>
 			 {
-				 string name = s2.Name;
+				 string name = supplier.Name;
 				 return name == supplierName;
 			 });
 			if (defaultSupplier == null)
@@ -654,17 +654,17 @@ namespace Welvorio.Package.Core.BusinessRules
 			// a null Product also counts as no sub-class.
 			DOSaleProduct firstProduct = insuranceProducts.GetFirstItem<DOSaleProduct>((DOSaleProduct itm) =>
 			{
-				bool flag;
+				bool hasNoSubClass;
 				if (itm == null)
 				{
-					flag = false;
+					hasNoSubClass = false;
 				}
 				else
 				{
 					DOProduct product = itm.Product;
-					flag = ((product != null ? product.ProductSubClass : ProductSubClass.None) == ProductSubClass.None);
+					hasNoSubClass = ((product != null ? product.ProductSubClass : ProductSubClass.None) == ProductSubClass.None);
 				}
-				return flag;
+				return hasNoSubClass;
 			});
 			if (firstProduct != null && firstProduct.VehicleId != Guid.Empty)
 			{
