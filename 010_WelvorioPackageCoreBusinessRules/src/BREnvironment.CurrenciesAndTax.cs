@@ -460,18 +460,18 @@ namespace Welvorio.Package.Core.BusinessRules
             // error reaches the caller.
             String response = client.DownloadString(url);
 
-            JObject o1 = JsonConvert.DeserializeObject(response) as JObject;
-            if (o1 != null)
+            JObject responseJson = JsonConvert.DeserializeObject(response) as JObject;
+            if (responseJson != null)
             {
-                JObject o2 = o1.Value<JObject>("rates");
-                if (o2 != null)
+                JObject rates = responseJson.Value<JObject>("rates");
+                if (rates != null)
                 {
                     foreach (DataObjects.DOCurrency currency in currenciesResult)
                     {
-                        JValue ex = o2[currency.Reference] as JValue;
-                        if (ex != null)
+                        JValue rate = rates[currency.Reference] as JValue;
+                        if (rate != null)
                         {
-                            currency.ExchangeRate = Convert.ToDecimal(ex.Value);
+                            currency.ExchangeRate = Convert.ToDecimal(rate.Value);
                         }
                     }
                 }
