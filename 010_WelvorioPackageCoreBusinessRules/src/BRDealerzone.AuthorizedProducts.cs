@@ -208,8 +208,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// case or spacing creates a second supplier.
 			DOContactBase defaultSupplier = this.BRCObject.SelectSuppliers(SalesStatus.SupplierChoice, Guid.Empty, false).GetFirstItem<DOContactBase>((DOContactBase supplier) =>
 			 {
-				 string name = supplier.Name;
-				 return name == supplierName;
+				 return supplier.Name == supplierName;
 			 });
 			if (defaultSupplier == null)
 			{

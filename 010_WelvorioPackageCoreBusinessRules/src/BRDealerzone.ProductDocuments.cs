@@ -141,8 +141,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private string GetSaleProductDocumentName(DOProduct product, DOVehicle vehicle, ProductOrderDocumentType docType)
         {
-            string documentName = this.GetSaleProductsDocumentName(vehicle, docType, ((int)product.ProductRefEnum).ToString());
-            return documentName;
+            return this.GetSaleProductsDocumentName(vehicle, docType, ((int)product.ProductRefEnum).ToString());
         }
 
         private string GetSaleProductsDocumentName(DOBaseCollection saleProducts, DOVehicle vehicle, ProductOrderDocumentType docType)
@@ -150,9 +149,7 @@ namespace Welvorio.Package.Core.BusinessRules
             // Product refs are sorted numerically so the same set of products always yields the
             // same name, whatever order the collection holds them in.
             var productIds = saleProducts.OrderBy(sp => (int)((DOSaleProduct)sp).Product.ProductRefEnum).Select(sp => (int)((DOSaleProduct)sp).Product.ProductRefEnum);
-            string documentName = this.GetSaleProductsDocumentName(vehicle, docType, string.Join(BRGlobal.DefaultFieldSeperator, productIds));
-
-            return documentName;
+            return this.GetSaleProductsDocumentName(vehicle, docType, string.Join(BRGlobal.DefaultFieldSeperator, productIds));
         }
 
         /// <summary>
@@ -163,8 +160,7 @@ namespace Welvorio.Package.Core.BusinessRules
         private string GetSaleProductsDocumentName(DOVehicle vehicle, ProductOrderDocumentType docType, string productRefEnums)
         {
             var documentNameFormat = @"$Veh_{0}_{1}{2}";
-            string documentName = string.Format(documentNameFormat, vehicle?.StockNo ?? 0, productRefEnums, this.GetDocumentSuffix(docType));
-            return documentName;
+            return string.Format(documentNameFormat, vehicle?.StockNo ?? 0, productRefEnums, this.GetDocumentSuffix(docType));
         }
 
         public string GetSaleProductsDocumentName(DOBaseCollection saleProducts, ProductOrderDocumentType docType)

@@ -213,8 +213,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <returns></returns>
 		public DOBaseCollection SelectNavigationViews()
 		{
-			DOBaseCollection navigationViews = this.Dbe.SelectWhere(typeof(DONavigationView),"ClassCode != 'CT'");
-			return navigationViews;
+			return this.Dbe.SelectWhere(typeof(DONavigationView),"ClassCode != 'CT'");
 		}
 
 		/// <summary>
@@ -428,8 +427,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <param name="collection"></param>
 		public DOBaseCollection SelectLookupExternalCollectionAdmin(VehicleClass vehicleClass, LookupExternalCollection collection)
 		{
-			DOBaseCollection lookupExternalCollectionIncludeAll = this.SelectLookupExternalCollection(vehicleClass,collection,new Guid[]{Guid.Empty},true,false);
-			return lookupExternalCollectionIncludeAll;
+			return this.SelectLookupExternalCollection(vehicleClass,collection,new Guid[]{Guid.Empty},true,false);
 		}
 
 		/// <summary>
@@ -441,8 +439,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <param name="includeNone"></param>
 		public DOBaseCollection SelectLookupExternalCollection(VehicleClass vehicleClass, LookupExternalCollection collection, Guid includeId, bool includeNone)
 		{
-			DOBaseCollection lookupExternalCollection = this.SelectLookupExternalCollection(vehicleClass,collection,new Guid[]{includeId},false,includeNone);
-			return lookupExternalCollection;
+			return this.SelectLookupExternalCollection(vehicleClass,collection,new Guid[]{includeId},false,includeNone);
 		}
 
 		/// <summary>
@@ -454,8 +451,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// <param name="includeNone"></param>
 		public DOBaseCollection SelectLookupExternalCollection(VehicleClass vehicleClass, LookupExternalCollection collection, Guid[] includeIds, bool includeNone)
 		{
-			DOBaseCollection lookupExternalCollection = this.SelectLookupExternalCollection(vehicleClass,collection,includeIds,false,includeNone);
-			return lookupExternalCollection;
+			return this.SelectLookupExternalCollection(vehicleClass,collection,includeIds,false,includeNone);
 		}
 
 		/// <summary>

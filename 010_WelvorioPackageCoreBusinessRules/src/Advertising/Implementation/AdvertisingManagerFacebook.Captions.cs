@@ -128,8 +128,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             collectionTemp = LimitToMaxCaptionLength(vehicleFeatures);
 
             // Create text output
-            string returnResult = string.Join(GeneralConstants.COMMA_AND_SPACE, collectionTemp);
-            return returnResult;
+            return string.Join(GeneralConstants.COMMA_AND_SPACE, collectionTemp);
         }
 
         #endregion
