@@ -432,7 +432,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 string productOrderStatus = this.GetProductOrderDescription(order);
                 // The cancellation reason is appended to the event text only when the order status
                 // is cancelled.
-                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceCompleted, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGA(), (object)sale.SaleNo), string.Format(baa.bjd.aGa(), (object)product.Caption, (object)this.GetProductOrderStatusDescription(orderStatus), orderStatus == DealerzoneService.ProductOrderStatus.OrderCancelled ? (object)(baa.bjd.aGB() + saleProduct.CancellationReason) : (object)string.Empty, (object)productOrderStatus));
+                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceCompleted, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGA(), sale.SaleNo), string.Format(baa.bjd.aGa(), product.Caption, this.GetProductOrderStatusDescription(orderStatus), orderStatus == DealerzoneService.ProductOrderStatus.OrderCancelled ? baa.bjd.aGB() + saleProduct.CancellationReason : string.Empty, productOrderStatus));
                 // On cancellation, any stored document for this product is archived. It is
                 // re-uploaded under a name built from the current time and the original name, and
                 // the original is deleted.
@@ -443,12 +443,12 @@ namespace Welvorio.Package.Core.BusinessRules
                     DataObjects.DOCloudDocument cloudDocument = this.BRAObject.DownloadDocument(directoryReference, documentName);
                     if (cloudDocument != null)
                     {
-                        string archivedDocumentName = string.Format(baa.bjd.aGb(), (object)this.BREObject.GetCurrentDateTime(), (object)documentName);
+                        string archivedDocumentName = string.Format(baa.bjd.aGb(), this.BREObject.GetCurrentDateTime(), documentName);
                         string newDocDesc = cloudDocument.FileDesc;
                         // The description is prefixed only when it does not already start with the
                         // prefix, so repeated cancellations do not stack prefixes.
                         if (!cloudDocument.FileDesc.StartsWith(baa.bjd.aGC()))
-                            newDocDesc = string.Format(baa.bjd.aGc(), (object)cloudDocument.FileDesc);
+                            newDocDesc = string.Format(baa.bjd.aGc(), cloudDocument.FileDesc);
                         // The original is deleted before the archived copy is uploaded, so the two
                         // names never exist at the same time.
                         this.BRAObject.DeleteDocument(directoryReference, documentName);
@@ -461,7 +461,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // A failure event is saved with the error message and the order state, then the
                 // exception is rethrown with its original stack.
                 string productOrderStatus = this.GetProductOrderDescription(order);
-                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceFailed, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGD(), (object)sale.SaleNo), string.Format(baa.bjd.aGd(), (object)ex.Message, (object)product.Caption, (object)this.GetProductOrderStatusDescription(orderStatus), (object)productOrderStatus));
+                this.BREObject.SaveSystemEvent(DataObjects.SystemEventType.InterfaceFailed, DataObjects.SystemEventCategory.DealerzoneGetQuotes, sale.SaleNo.ToString(), string.Format(baa.bjd.aGD(), sale.SaleNo), string.Format(baa.bjd.aGd(), ex.Message, product.Caption, this.GetProductOrderStatusDescription(orderStatus), productOrderStatus));
                 throw;
             }
             return dtiProductQuote;
