@@ -27,7 +27,7 @@ namespace Welvorio.RichClient.MC3Controls.Base
             InitializeComponent();
             // Spell checking and culture dependent input use this language, taken from the
             // application culture.
-            this.txtData.Language = XmlLanguage.GetLanguage(BFC.Culture);
+            this.txtData.Language = XmlLanguage.GetLanguage(TextBoxWpfStrings.Culture);
 
             this.txtData.PreviewMouseLeftButtonDown += HandlePreviewMouseLeftButtonDown;
             this.txtData.TextChanged += HandleTextChanged;

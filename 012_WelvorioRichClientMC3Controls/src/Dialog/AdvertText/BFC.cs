@@ -3,7 +3,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
     /// <summary>
     /// Holder of texts whose resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
-    internal static class BFC
+    internal static class AdvertTextStrings
     {
         internal static string Cancel => "Cancel";
         internal static string Close => "Close";
@@ -16,7 +16,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
     }
 
     /// <summary>Holder of control names: each is the control's field name.</summary>
-    internal static class WZ
+    internal static class AdvertTextNames
     {
         internal static string advertText => "Advert";
         internal static string advertTextList => "Advert text list";

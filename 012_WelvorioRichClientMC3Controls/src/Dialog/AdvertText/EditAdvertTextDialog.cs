@@ -98,7 +98,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
             // buttonCancel
             // 
             this.buttonCancel.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonCancel.Caption = BFC.Cancel;
+            this.buttonCancel.Caption = AdvertTextStrings.Cancel;
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonCancel.Location = new System.Drawing.Point(532, 14);
             this.buttonCancel.Name = "buttonCancel";
@@ -108,7 +108,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
             // buttonOk
             // 
             this.buttonOk.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonOk.Caption = BFC.OK;
+            this.buttonOk.Caption = AdvertTextStrings.OK;
             this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOk.Location = new System.Drawing.Point(441, 14);
             this.buttonOk.Name = "buttonOk";
@@ -188,7 +188,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
             // 
             // labelTitle
             // 
-            this.labelTitle.Caption = BFC.DefineAdvertText;
+            this.labelTitle.Caption = AdvertTextStrings.DefineAdvertText;
             this.labelTitle.Dock = DockStyle.Fill;
             this.labelTitle.Location = new System.Drawing.Point(20, 10);
             this.labelTitle.Name = "labelTitle";
@@ -235,7 +235,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         /// </summary>
         protected override string GetFormCaption(Framework.DOBase dataObject)
         {
-            return BFC.VehicleTypeAdvertText;
+            return AdvertTextStrings.VehicleTypeAdvertText;
         }
     }
 }

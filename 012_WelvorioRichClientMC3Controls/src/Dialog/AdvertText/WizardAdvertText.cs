@@ -143,7 +143,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
             // WizardAdvertText
             //
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-            this.Text = BFC.VehicleTypeAdvertText;
+            this.Text = AdvertTextStrings.VehicleTypeAdvertText;
             this.ClientSize = new System.Drawing.Size(592, 366);
             this.Name = "wizAdvertText";
         } //InitializeComponent()

@@ -82,7 +82,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
             //
             this.advertText.Dock = System.Windows.Forms.DockStyle.Fill;
             this.advertText.Location = new System.Drawing.Point(0, 0);
-            this.advertText.Name = WZ.advertText;
+            this.advertText.Name = AdvertTextNames.advertText;
             this.advertText.Size = new System.Drawing.Size(560, 221);
             this.advertText.TabIndex = 0;
             // 
@@ -103,7 +103,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         {
             get
             {
-                return BFC.DefineAdvertText;
+                return AdvertTextStrings.DefineAdvertText;
             }
         }
 
@@ -123,7 +123,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         public override void WizardOpened(AppWizardButton vizWizardButton)
         {
             this.WizContext.OnWizardButtonSetEnabled(AppWizardButton.Back, false);
-            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, BFC.Ok);
+            this.WizContext.OnWizardButtonSetCaption(AppWizardButton.Next, AdvertTextStrings.Ok);
 
             // Initialize must come before Bind so the control has the user context before it
             // receives the entity.

@@ -85,7 +85,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
             // 
             this.list.Dock = System.Windows.Forms.DockStyle.Fill;
             this.list.Location = new System.Drawing.Point(0, 0);
-            this.list.Name = WZ.advertTextList;
+            this.list.Name = AdvertTextNames.advertTextList;
             this.list.Size = new System.Drawing.Size(400, 208);
             this.list.TabIndex = 0;
             this.list.ClickDelete += new Framework_Events.DataObjectEventHandler(OnClickDisplayDelete);
@@ -98,7 +98,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
             // WizadvertTextList
             // 
             this.Controls.Add(this.list);
-            this.Name = WZ.advertTextList;
+            this.Name = AdvertTextNames.advertTextList;
             this.Size = new System.Drawing.Size(400, 208);
             this.ResumeLayout(false);
         }
@@ -112,7 +112,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         {
             get
             {
-                return BFC.VehicleTypeAdvertText;
+                return AdvertTextStrings.VehicleTypeAdvertText;
             }
         }
         #endregion
@@ -131,7 +131,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         {
             this.list.InitializeView(this.CurrentUserContext,
                 Package.ViewDefinitionSource.File,
-                WZ.advertText,
+                AdvertTextNames.advertText,
                 null);
             this.RefreshView();
             this.list.SelectedObject = this.WizContext.CurrentEntity;
@@ -154,7 +154,7 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
             this.WizContext.OnWizardButtonSetVisible(AppWizardButton.Next, false);
 
             this.WizContext.OnWizardButtonSetCaption(
-                AppWizardButton.Cancel, BFC.Close);
+                AppWizardButton.Cancel, AdvertTextStrings.Close);
         }
 
         #endregion
@@ -219,9 +219,9 @@ namespace Welvorio.RichClient.MC3Controls.Dialog.AdvertText
         /// </summary>
         private void EntityDelete(Package.DOLookupExternal lookupExternal)
         {
-            string messageConfirm = string.Format(BFC.MessageDeleteType, lookupExternal.Name);
+            string messageConfirm = string.Format(AdvertTextStrings.MessageDeleteType, lookupExternal.Name);
 
-            if (this.ShowMessage(BFC.ConfirmDeletion, messageConfirm,
+            if (this.ShowMessage(AdvertTextStrings.ConfirmDeletion, messageConfirm,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
                 this.GetBFEnvironment(CurrentUserContext).DeleteLookupExternal(lookupExternal);

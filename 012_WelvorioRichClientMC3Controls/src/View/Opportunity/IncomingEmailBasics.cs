@@ -233,7 +233,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 		/// </summary>
 		private void btnBrowse_Click(object sender, EventArgs e)
 		{
-			using (WebBrowserDialog dialog = new WebBrowserDialog(CurrentUserContext, BFC.GalmedexSOL, tbxDescription.Value))
+			using (WebBrowserDialog dialog = new WebBrowserDialog(CurrentUserContext, EmailBrowserStrings.GalmedexSOL, tbxDescription.Value))
 				dialog.ShowDialog(this);
 		}
 	}

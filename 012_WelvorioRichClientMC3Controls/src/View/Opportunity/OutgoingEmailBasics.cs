@@ -346,7 +346,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
 		private void btnBrowse_Click(object sender, EventArgs e)
 		{
 			// Previews the body as currently typed, not as last saved.
-			using (var dialog = new WebBrowserDialog(CurrentUserContext, BFC.GalmedexSOL, tbxBody.Value))
+			using (var dialog = new WebBrowserDialog(CurrentUserContext, EmailBrowserStrings.GalmedexSOL, tbxBody.Value))
 				dialog.ShowDialog(this);
 		}
 

@@ -92,57 +92,57 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.appGroupBoxInsurance.Controls.Add(this.appPanelRadioButtons);
 			this.appGroupBoxInsurance.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.appGroupBoxInsurance.Location = new System.Drawing.Point(0, 376);
-			this.appGroupBoxInsurance.Name = pStrings.appGroupBoxInsurance;
+			this.appGroupBoxInsurance.Name = SaleProductStrings.appGroupBoxInsurance;
 			this.appGroupBoxInsurance.Size = new System.Drawing.Size(686, 164);
 			this.appGroupBoxInsurance.TabIndex = 1;
 			this.appGroupBoxInsurance.TabStop = false;
-			this.appGroupBoxInsurance.Text = pStrings.Insurance;
+			this.appGroupBoxInsurance.Text = SaleProductStrings.Insurance;
 			// 
 			// appDateTimeBoxInsExpiryDate
 			// 
-			this.appDateTimeBoxInsExpiryDate.Caption = pStrings.ExpiryDate;
+			this.appDateTimeBoxInsExpiryDate.Caption = SaleProductStrings.ExpiryDate;
 			this.appDateTimeBoxInsExpiryDate.CaptionWidth = 120;
 			this.appDateTimeBoxInsExpiryDate.IsDefaultMinimumDate = true;
 			this.appDateTimeBoxInsExpiryDate.Location = new System.Drawing.Point(20, 136);
-			this.appDateTimeBoxInsExpiryDate.Name = pStrings.appDateTimeBoxInsExpiryDate;
+			this.appDateTimeBoxInsExpiryDate.Name = SaleProductStrings.appDateTimeBoxInsExpiryDate;
 			this.appDateTimeBoxInsExpiryDate.ShowCheckBox = true;
 			this.appDateTimeBoxInsExpiryDate.Size = new System.Drawing.Size(290, 22);
 			this.appDateTimeBoxInsExpiryDate.TabIndex = 5;
 			// 
 			// appTextBoxInsBranch
 			// 
-			this.appTextBoxInsBranch.Caption = pStrings.BranchName;
+			this.appTextBoxInsBranch.Caption = SaleProductStrings.BranchName;
 			this.appTextBoxInsBranch.CaptionWidth = 120;
 			this.appTextBoxInsBranch.Location = new System.Drawing.Point(366, 80);
-			this.appTextBoxInsBranch.Name = pStrings.appTextBoxInsBranch;
+			this.appTextBoxInsBranch.Name = SaleProductStrings.appTextBoxInsBranch;
 			this.appTextBoxInsBranch.Size = new System.Drawing.Size(290, 22);
 			this.appTextBoxInsBranch.TabIndex = 2;
 			// 
 			// appTextBoxInsPolicyDesc
 			// 
-			this.appTextBoxInsPolicyDesc.Caption = pStrings.PolicyNumber;
+			this.appTextBoxInsPolicyDesc.Caption = SaleProductStrings.PolicyNumber;
 			this.appTextBoxInsPolicyDesc.CaptionWidth = 120;
 			this.appTextBoxInsPolicyDesc.Location = new System.Drawing.Point(20, 108);
-			this.appTextBoxInsPolicyDesc.Name = pStrings.appTextBoxInsPolicyDesc;
+			this.appTextBoxInsPolicyDesc.Name = SaleProductStrings.appTextBoxInsPolicyDesc;
 			this.appTextBoxInsPolicyDesc.Size = new System.Drawing.Size(290, 22);
 			this.appTextBoxInsPolicyDesc.TabIndex = 3;
 			// 
 			// appTextBoxInsCoverDesc
 			// 
-			this.appTextBoxInsCoverDesc.Caption = pStrings.CoverNoteNumber;
+			this.appTextBoxInsCoverDesc.Caption = SaleProductStrings.CoverNoteNumber;
 			this.appTextBoxInsCoverDesc.CaptionWidth = 120;
 			this.appTextBoxInsCoverDesc.Location = new System.Drawing.Point(366, 108);
-			this.appTextBoxInsCoverDesc.Name = pStrings.appTextBoxInsCoverDesc;
+			this.appTextBoxInsCoverDesc.Name = SaleProductStrings.appTextBoxInsCoverDesc;
 			this.appTextBoxInsCoverDesc.Size = new System.Drawing.Size(290, 22);
 			this.appTextBoxInsCoverDesc.TabIndex = 4;
 			// 
 			// appComboBoxInsuranceCompany
 			// 
-			this.appComboBoxInsuranceCompany.Caption = pStrings.InsuranceCompany;
+			this.appComboBoxInsuranceCompany.Caption = SaleProductStrings.InsuranceCompany;
 			this.appComboBoxInsuranceCompany.CaptionWidth = 120;
 			this.appComboBoxInsuranceCompany.IncludeAddNew = true;
 			this.appComboBoxInsuranceCompany.Location = new System.Drawing.Point(20, 80);
-			this.appComboBoxInsuranceCompany.Name = pStrings.appComboBoxInsuranceCompany;
+			this.appComboBoxInsuranceCompany.Name = SaleProductStrings.appComboBoxInsuranceCompany;
 			this.appComboBoxInsuranceCompany.Size = new System.Drawing.Size(290, 22);
 			this.appComboBoxInsuranceCompany.TabIndex = 1;
 			this.appComboBoxInsuranceCompany.AddNewSelected += new System.EventHandler(this.appComboBoxInsuranceCompany_AddNewSelected);
@@ -152,23 +152,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.appPanelRadioButtons.Controls.Add(this.appRadioButtonInsuranceCompany);
 			this.appPanelRadioButtons.Controls.Add(this.appRadioButtonDealerInsurance);
 			this.appPanelRadioButtons.Location = new System.Drawing.Point(20, 26);
-			this.appPanelRadioButtons.Name = pStrings.appPanelRadioButtons;
+			this.appPanelRadioButtons.Name = SaleProductStrings.appPanelRadioButtons;
 			this.appPanelRadioButtons.Size = new System.Drawing.Size(636, 48);
 			this.appPanelRadioButtons.TabIndex = 0;
 			// 
 			// appRadioButtonInsuranceCompany
 			// 
-			this.appRadioButtonInsuranceCompany.Caption = pStrings.InsuredBuyer;
+			this.appRadioButtonInsuranceCompany.Caption = SaleProductStrings.InsuredBuyer;
 			this.appRadioButtonInsuranceCompany.Location = new System.Drawing.Point(3, 2);
-			this.appRadioButtonInsuranceCompany.Name = pStrings.appRadioButtonInsuranceCompany;
+			this.appRadioButtonInsuranceCompany.Name = SaleProductStrings.appRadioButtonInsuranceCompany;
 			this.appRadioButtonInsuranceCompany.Size = new System.Drawing.Size(604, 20);
 			this.appRadioButtonInsuranceCompany.TabIndex = 0;
 			// 
 			// appRadioButtonDealerInsurance
 			// 
-			this.appRadioButtonDealerInsurance.Caption = pStrings.InsuredDealer;
+			this.appRadioButtonDealerInsurance.Caption = SaleProductStrings.InsuredDealer;
 			this.appRadioButtonDealerInsurance.Location = new System.Drawing.Point(3, 22);
-			this.appRadioButtonDealerInsurance.Name = pStrings.appRadioButtonDealerInsurance;
+			this.appRadioButtonDealerInsurance.Name = SaleProductStrings.appRadioButtonDealerInsurance;
 			this.appRadioButtonDealerInsurance.Size = new System.Drawing.Size(604, 20);
 			this.appRadioButtonDealerInsurance.TabIndex = 1;
 			// 
@@ -178,7 +178,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.appPanel1.Controls.Add(this.appGroupBoxInsurance);
 			this.appPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.appPanel1.Location = new System.Drawing.Point(0, 0);
-			this.appPanel1.Name = pStrings.appPanel1;
+			this.appPanel1.Name = SaleProductStrings.appPanel1;
 			this.appPanel1.Size = new System.Drawing.Size(686, 540);
 			this.appPanel1.TabIndex = 0;
 			// 
@@ -189,18 +189,18 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.appGroupBoxProducts.Controls.Add(this.appViewContainerProducts);
 			this.appGroupBoxProducts.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.appGroupBoxProducts.Location = new System.Drawing.Point(0, 0);
-			this.appGroupBoxProducts.Name = pStrings.appGroupBoxProducts;
+			this.appGroupBoxProducts.Name = SaleProductStrings.appGroupBoxProducts;
 			this.appGroupBoxProducts.Size = new System.Drawing.Size(686, 376);
 			this.appGroupBoxProducts.TabIndex = 0;
 			this.appGroupBoxProducts.TabStop = false;
-			this.appGroupBoxProducts.Text = pStrings.Products;
+			this.appGroupBoxProducts.Text = SaleProductStrings.Products;
 			// 
 			// appButtonRemove
 			// 
 			this.appButtonRemove.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-			this.appButtonRemove.Caption = pStrings.Remove;
+			this.appButtonRemove.Caption = SaleProductStrings.Remove;
 			this.appButtonRemove.Location = new System.Drawing.Point(576, 347);
-			this.appButtonRemove.Name = pStrings.appButtonRemove;
+			this.appButtonRemove.Name = SaleProductStrings.appButtonRemove;
 			this.appButtonRemove.Size = new System.Drawing.Size(80, 24);
 			this.appButtonRemove.TabIndex = 2;
 			this.appButtonRemove.Click += new System.EventHandler(this.appButtonRemove_Click);
@@ -208,9 +208,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// appButtonAdd
 			// 
 			this.appButtonAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.appButtonAdd.Caption = pStrings.Add;
+			this.appButtonAdd.Caption = SaleProductStrings.Add;
 			this.appButtonAdd.Location = new System.Drawing.Point(20, 347);
-			this.appButtonAdd.Name = pStrings.appButtonAdd;
+			this.appButtonAdd.Name = SaleProductStrings.appButtonAdd;
 			this.appButtonAdd.Size = new System.Drawing.Size(80, 24);
 			this.appButtonAdd.TabIndex = 1;
 			this.appButtonAdd.Click += new System.EventHandler(appButtonAdd_Click);
@@ -222,7 +222,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.appViewContainerProducts.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.appViewContainerProducts.Location = new System.Drawing.Point(20, 30);
-			this.appViewContainerProducts.Name = pStrings.appViewContainerProducts;
+			this.appViewContainerProducts.Name = SaleProductStrings.appViewContainerProducts;
 			this.appViewContainerProducts.Size = new System.Drawing.Size(636, 310);
 			this.appViewContainerProducts.TabIndex = 0;
 			this.appViewContainerProducts.CommandInvoked+= new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(this.appView_CommandInvoked);
@@ -232,7 +232,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.Controls.Add(this.appPanel1);
-			this.Name = pStrings.PassengerSaleProducts;
+			this.Name = SaleProductStrings.PassengerSaleProducts;
 			this.Size = new System.Drawing.Size(686, 540);
 			this.appGroupBoxInsurance.ResumeLayout(false);
 			this.appPanelRadioButtons.ResumeLayout(false);
@@ -256,7 +256,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		public override void Initialize(ApplicationUserContext userContext)
 		{
 			base.Initialize(userContext);
-			appViewContainerProducts.InitializeView(userContext, ViewDefinitionSource.Custom, pStrings.UserProductSaleView, null);
+			appViewContainerProducts.InitializeView(userContext, ViewDefinitionSource.Custom, SaleProductStrings.UserProductSaleView, null);
 		}
 
 		public override void Bind(DOBase doBase)
@@ -350,7 +350,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					if (toolStripitem is AppMenuItem)
 					{
 						AppMenuItem appMenuItem = (AppMenuItem)toolStripitem;
-						if (appMenuItem.Command == pStrings.ViewComments || appMenuItem.HasDropDownItems)
+						if (appMenuItem.Command == SaleProductStrings.ViewComments || appMenuItem.HasDropDownItems)
 							appMenuItem.Enabled = true;
 					}
 				}
@@ -417,13 +417,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		/// </summary>
 		private void appButtonAdd_Click(object sender, EventArgs e)
 		{
-			CommandEventArgs args = new CommandEventArgs(pStrings.Add);
+			CommandEventArgs args = new CommandEventArgs(SaleProductStrings.Add);
 			OnCommandInvoked(this, args);
 		}
 
 		private void appButtonRemove_Click(object sender, EventArgs e)
 		{
-			CommandEventArgs args = new CommandEventArgs(pStrings.Remove);
+			CommandEventArgs args = new CommandEventArgs(SaleProductStrings.Remove);
 			OnCommandInvoked(this, args);
 		}
 
@@ -440,7 +440,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			if (!this.IsBinding && this.DOSale != null)
 			{
 				this.Fill(this.DOSale);
-				CommandEventArgs args = new CommandEventArgs(pStrings.SupplierNewShortName);
+				CommandEventArgs args = new CommandEventArgs(SaleProductStrings.SupplierNewShortName);
 				OnCommandInvoked(sender, args);
 			}
 		}

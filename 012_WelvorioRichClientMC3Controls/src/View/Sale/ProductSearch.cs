@@ -80,7 +80,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.appMainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.appMainPanel.Location = new System.Drawing.Point(0, 0);
 			this.appMainPanel.Margin = new System.Windows.Forms.Padding(3, 300, 3, 3);
-			this.appMainPanel.Name = pStrings.appMainPanel;
+			this.appMainPanel.Name = SaleProductStrings.appMainPanel;
 			this.appMainPanel.Padding = new System.Windows.Forms.Padding(6, 3, 6, 6);
 			this.appMainPanel.Size = new System.Drawing.Size(800, 400);
 			this.appMainPanel.TabIndex = 2;
@@ -91,7 +91,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.appPanelDisplay.Controls.Add(this.appViewContainerSearch);
 			this.appPanelDisplay.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.appPanelDisplay.Location = new System.Drawing.Point(6, 34);
-			this.appPanelDisplay.Name = pStrings.appPanelDisplay;
+			this.appPanelDisplay.Name = SaleProductStrings.appPanelDisplay;
 			this.appPanelDisplay.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);
 			this.appPanelDisplay.Size = new System.Drawing.Size(788, 360);
 			this.appPanelDisplay.TabIndex = 4;
@@ -100,7 +100,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// 
 			this.appViewContainerSearch.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.appViewContainerSearch.Location = new System.Drawing.Point(0, 3);
-			this.appViewContainerSearch.Name = pStrings.appViewContainerSearch;
+			this.appViewContainerSearch.Name = SaleProductStrings.appViewContainerSearch;
 			this.appViewContainerSearch.Size = new System.Drawing.Size(788, 357);
 			this.appViewContainerSearch.TabIndex = 0;
 			this.appViewContainerSearch.CommandInvoked += new Welvorio.Utilities.BusinessUtilities.Events.CommandInvokedEventHandler(this.appView_CommandInvoked);
@@ -111,7 +111,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.appPanel3.Dock = System.Windows.Forms.DockStyle.Top;
 			this.appPanel3.ForeColor = System.Drawing.Color.Black;
 			this.appPanel3.Location = new System.Drawing.Point(6, 33);
-			this.appPanel3.Name = pStrings.appPanel3;
+			this.appPanel3.Name = SaleProductStrings.appPanel3;
 			this.appPanel3.Size = new System.Drawing.Size(788, 1);
 			this.appPanel3.TabIndex = 1;
 			// 
@@ -122,16 +122,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.appPanelTopSearchPart1.Controls.Add(this.appTextBoxSearch);
 			this.appPanelTopSearchPart1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.appPanelTopSearchPart1.Location = new System.Drawing.Point(6, 3);
-			this.appPanelTopSearchPart1.Name = pStrings.appPanelTopSearchPart1;
+			this.appPanelTopSearchPart1.Name = SaleProductStrings.appPanelTopSearchPart1;
 			this.appPanelTopSearchPart1.Size = new System.Drawing.Size(788, 30);
 			this.appPanelTopSearchPart1.TabIndex = 0;
 			// 
 			// appButtonSearch
 			// 
 			this.appButtonSearch.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			this.appButtonSearch.Caption = pStrings.Search;
+			this.appButtonSearch.Caption = SaleProductStrings.Search;
 			this.appButtonSearch.Location = new System.Drawing.Point(751, 3);
-			this.appButtonSearch.Name = pStrings.appButtonSearch;
+			this.appButtonSearch.Name = SaleProductStrings.appButtonSearch;
 			this.appButtonSearch.Size = new System.Drawing.Size(34, 24);
 			this.appButtonSearch.TabIndex = 3;
 			this.appButtonSearch.Click += new System.EventHandler(this.appButtonSearch_Click);
@@ -139,10 +139,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// appTextBoxSearch
 			// 
 			this.appTextBoxSearch.Anchor = (AnchorStyles) (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.appTextBoxSearch.Caption = pStrings.Search;
+			this.appTextBoxSearch.Caption = SaleProductStrings.Search;
 			this.appTextBoxSearch.CaptionWidth = 0;
 			this.appTextBoxSearch.Location = new System.Drawing.Point(3, 3);
-			this.appTextBoxSearch.Name = pStrings.appTextBoxSearch;
+			this.appTextBoxSearch.Name = SaleProductStrings.appTextBoxSearch;
 			this.appTextBoxSearch.Size = new System.Drawing.Size(742, 24);
 			this.appTextBoxSearch.TabIndex = 0;
 			// 
@@ -151,7 +151,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.appMainPanel);
-			this.Name = pStrings.ProductSearch;
+			this.Name = SaleProductStrings.ProductSearch;
 			this.Size = new System.Drawing.Size(800, 400);
 			this.Controls.SetChildIndex(this.appMainPanel, 0);
 			this.appMainPanel.ResumeLayout(false);
@@ -207,15 +207,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// layouts, and every other class, including None, uses the general result layout.
 			if(CurrentProductClass == ProductClass.Vehicle)
 			{
-				appViewContainerSearch.InitializeView(userContext, ViewDefinitionSource.Custom, pStrings.UserProductNewVehicle, null);
+				appViewContainerSearch.InitializeView(userContext, ViewDefinitionSource.Custom, SaleProductStrings.UserProductNewVehicle, null);
 			}
 			else if (CurrentProductClass == ProductClass.Insurance)
 			{
-				appViewContainerSearch.InitializeView(userContext, ViewDefinitionSource.Custom, pStrings.UserProductNewInsurance, null);
+				appViewContainerSearch.InitializeView(userContext, ViewDefinitionSource.Custom, SaleProductStrings.UserProductNewInsurance, null);
 			}
 			else
 			{
-				appViewContainerSearch.InitializeView(userContext, ViewDefinitionSource.Custom, pStrings.UserProductNewSearchResult, null);
+				appViewContainerSearch.InitializeView(userContext, ViewDefinitionSource.Custom, SaleProductStrings.UserProductNewSearchResult, null);
 			}
 		}
 
@@ -260,7 +260,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				appViewContainerSearch.RefreshView(dobSearchResults);	
 				if (!string.IsNullOrEmpty(dobSearchResults.ErrorMessages))
 				{
-					ShowMessage(pStrings.ProductSearch, dobSearchResults.ErrorMessages, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+					ShowMessage(SaleProductStrings.ProductSearch, dobSearchResults.ErrorMessages, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}

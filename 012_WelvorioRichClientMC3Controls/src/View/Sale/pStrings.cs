@@ -4,7 +4,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
     /// Holder of the texts of the sale product views (PassengerSaleProducts, ProductSearch), whose
     /// resource file is not in the source. Each string holds the plain text its name says.
     /// </summary>
-    internal static class pStrings
+    internal static class SaleProductStrings
     {
         internal static string Add => "Add";
         internal static string BranchName => "Branch name";

@@ -40,7 +40,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
     }
 
     /// <summary>Formats of the expense invoice lines.</summary>
-    internal static class limMC3Values
+    internal static class VehicleExpenseInvoiceFormats
     {
         internal static string Text_LocalCurrencyFormat => "Tax in local currency: {0:N2}";
     }

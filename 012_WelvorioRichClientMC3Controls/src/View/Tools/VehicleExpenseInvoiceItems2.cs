@@ -643,7 +643,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
             // The amount total is shown with the base currency's display string in front. The tax
             // total uses the local currency format.
             lbsTotalAmt2.Caption = string.Format("{0}{1}", configGeneral.BaseCurrency.DisplayString, totalAmount);
-            appLabel5.Caption = string.Format(limMC3Values.Text_LocalCurrencyFormat, totalTax);
+            appLabel5.Caption = string.Format(VehicleExpenseInvoiceFormats.Text_LocalCurrencyFormat, totalTax);
         }
 
         #endregion

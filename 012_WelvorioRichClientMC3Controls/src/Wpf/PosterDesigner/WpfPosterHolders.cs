@@ -16,7 +16,7 @@ namespace Welvorio.RichClient.MC3Controls.Base
     /// Holder of the WPF text box's texts, whose resource file is not in the source: the
     /// culture is its input language tag, en-US.
     /// </summary>
-    internal static class BFC
+    internal static class TextBoxWpfStrings
     {
         internal static string Culture => "en-US";
     }
