@@ -227,7 +227,7 @@ public class ListAction : AppViewBase
     if (this._eventClickedEditHandler == null)
       return;
     DataObjectEventArgs e = new DataObjectEventArgs(dataObject);
-    this._eventClickedEditHandler((object) this, e);
+    this._eventClickedEditHandler(this, e);
   }
 
   private void btnEdit_Click(object sender, EventArgs e)
@@ -248,7 +248,7 @@ public class ListAction : AppViewBase
     if (this._eventClickedDeleteHandler == null)
       return;
     DataObjectEventArgs e = new DataObjectEventArgs(dataObject);
-    this._eventClickedDeleteHandler((object) this, e);
+    this._eventClickedDeleteHandler(this, e);
   }
 
   private void btnDelete_Click(object sender, EventArgs e)
@@ -272,7 +272,7 @@ public class ListAction : AppViewBase
     if (this._eventClickedActivateHandler == null)
       return;
     DataObjectEventArgs e = new DataObjectEventArgs(dataObject);
-    this._eventClickedActivateHandler((object) this, e);
+    this._eventClickedActivateHandler(this, e);
   }
 
   private void btnActivate_Click(object sender, EventArgs e)
@@ -300,7 +300,7 @@ public class ListAction : AppViewBase
     if (this._eventClickedCustom1Handler == null)
       return;
     DataObjectEventArgs e = new DataObjectEventArgs(dataObject);
-    this._eventClickedCustom1Handler((object) this, e);
+    this._eventClickedCustom1Handler(this, e);
   }
 
   private void btnDetails_Click(object sender, EventArgs e)
@@ -353,7 +353,7 @@ public class ListAction : AppViewBase
     if (this._eventLoadListHandler == null)
       return;
     DataObjectEventArgs e = new DataObjectEventArgs();
-    this._eventLoadListHandler((object) this, e);
+    this._eventLoadListHandler(this, e);
   }
 
   [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

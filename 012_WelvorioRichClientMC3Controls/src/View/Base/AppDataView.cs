@@ -206,7 +206,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
                 for (int i = 0; i < names.Length; i++)
                 {
                     object value = ReadProperty(item, sources[i]);
-                    row[i] = value != null && newTable.Columns[i].DataType.IsInstanceOfType(value) ? value : (object)DBNull.Value;
+                    row[i] = value != null && newTable.Columns[i].DataType.IsInstanceOfType(value) ? value : DBNull.Value;
                     if (tips[i] != null)
                         row[TipColumn + names[i]] = Convert.ToString(ReadProperty(item, tips[i]));
                 }

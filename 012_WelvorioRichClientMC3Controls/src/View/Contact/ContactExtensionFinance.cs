@@ -529,31 +529,31 @@ public class ContactExtensionFinance : Welvorio.RichClient.MC3Controls.View.Base
             // Each tax status combo is cast straight to DOTaxStatus and dereferenced, so every tax
             // status combo must hold a selection before Fill runs, or this throws a null
             // reference.
-            Welvorio.Package.Core.DataObjects.DOTaxStatus costSecRegTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)(object)cmbSellCostSecRegFeeTaxStatus.SelectedValue;
+            Welvorio.Package.Core.DataObjects.DOTaxStatus costSecRegTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)cmbSellCostSecRegFeeTaxStatus.SelectedValue;
             contactExtFin.CostSecRegTaxStatusEnum = costSecRegTaxStatus.TaxStatusEnum;
             contactExtFin.CostEstFee = txtSellCostEstFee.Value;
-            Welvorio.Package.Core.DataObjects.DOTaxStatus costEstTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)(object)cmbSellCostEstFeeTaxStatus.SelectedValue;
+            Welvorio.Package.Core.DataObjects.DOTaxStatus costEstTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)cmbSellCostEstFeeTaxStatus.SelectedValue;
             contactExtFin.CostEstTaxStatusEnum = costEstTaxStatus.TaxStatusEnum;
             contactExtFin.CostReferralFee = txtSellCostReferralFee.Value;
-            Welvorio.Package.Core.DataObjects.DOTaxStatus costReferralTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)(object)cmbSellCostReferralTaxStatus.SelectedValue;
+            Welvorio.Package.Core.DataObjects.DOTaxStatus costReferralTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)cmbSellCostReferralTaxStatus.SelectedValue;
             contactExtFin.CostReferralTaxStatusEnum = costReferralTaxStatus.TaxStatusEnum;
             contactExtFin.AdminFee = txtSellAdminFee.Value;
             contactExtFin.AdminFeePeriodId = cmbSellAdminFeePeriod.SelectedGuid;
-            Welvorio.Package.Core.DataObjects.DOTaxStatus adminTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)(object)cmbSellAdminTaxStatus.SelectedValue;
+            Welvorio.Package.Core.DataObjects.DOTaxStatus adminTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)cmbSellAdminTaxStatus.SelectedValue;
             contactExtFin.AdminTaxStatusEnum = adminTaxStatus.TaxStatusEnum;
             contactExtFin.LateInterestRate = txtSellLateInterestRate.Value;
             contactExtFin.BuyInterestRate = txtBuyInterestRate.Value;
             contactExtFin.BuyAdminFee = txtBuyAdminFee.Value;
-            Welvorio.Package.Core.DataObjects.DOTaxStatus buyAdminTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)(object)cmbBuyAdminTaxStatus.SelectedValue;
+            Welvorio.Package.Core.DataObjects.DOTaxStatus buyAdminTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)cmbBuyAdminTaxStatus.SelectedValue;
             contactExtFin.BuyAdminTaxStatusEnum = buyAdminTaxStatus.TaxStatusEnum;
             contactExtFin.BuyCostSecRegFee = txtBuyCostSecRegFee.Value;
-            Welvorio.Package.Core.DataObjects.DOTaxStatus buyCostSecRegTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)(object)cmbBuyCostSecRegFeeTaxStatus.SelectedValue;
+            Welvorio.Package.Core.DataObjects.DOTaxStatus buyCostSecRegTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)cmbBuyCostSecRegFeeTaxStatus.SelectedValue;
             contactExtFin.BuyCostSecRegTaxStatusEnum = buyCostSecRegTaxStatus.TaxStatusEnum;
             contactExtFin.BuyCostEstFee = txtBuyCostEstFee.Value;
-            Welvorio.Package.Core.DataObjects.DOTaxStatus buyCostEstTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)(object)cmbBuyCostEstFeeTaxStatus.SelectedValue;
+            Welvorio.Package.Core.DataObjects.DOTaxStatus buyCostEstTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)cmbBuyCostEstFeeTaxStatus.SelectedValue;
             contactExtFin.BuyCostEstTaxStatusEnum = buyCostEstTaxStatus.TaxStatusEnum;
             contactExtFin.BuyCostReferralFee = txtBuyCostReferralFee.Value;
-            Welvorio.Package.Core.DataObjects.DOTaxStatus buyCostReferralTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)(object)cmbBuyCostReferralTaxStatus.SelectedValue;
+            Welvorio.Package.Core.DataObjects.DOTaxStatus buyCostReferralTaxStatus = (Welvorio.Package.Core.DataObjects.DOTaxStatus)cmbBuyCostReferralTaxStatus.SelectedValue;
             contactExtFin.BuyCostReferralTaxStatusEnum = buyCostReferralTaxStatus.TaxStatusEnum;
             // Ticked FIFO stores 0 and unticked stores 1, so the stored value is the inverse of
             // the checkbox state; anything reading Sequence must treat 0 as first-in-first-out.
@@ -574,7 +574,7 @@ public class ContactExtensionFinance : Welvorio.RichClient.MC3Controls.View.Base
         // The caption for the buy-side admin fee label follows the sell-side period combo, so the
         // two admin fee rows always show the same period; with no selection it is formatted with
         // an empty string.
-        lblBuyAdminFeePayable.Caption = string.Format(baa.bij.azb(), (object)((object)cmbSellAdminFeePeriod.SelectedValue != null ? cmbSellAdminFeePeriod.SelectedValue.Caption : string.Empty));
+        lblBuyAdminFeePayable.Caption = string.Format(baa.bij.azb(), (object)cmbSellAdminFeePeriod.SelectedValue != null ? cmbSellAdminFeePeriod.SelectedValue.Caption : string.Empty);
     }
 }
 }

@@ -148,7 +148,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 		{
 			get
 			{
-				return (DOSaleResult)(object)vc.GetHighlightedObject();
+				return (DOSaleResult)vc.GetHighlightedObject();
 			}
 		}
 
