@@ -547,8 +547,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Accounting
         {
             // Create-form requests from the header are passed on to this form's own create-form
             // handlers.
-            AppFormBase returnCarryOverSetupForm = this.OnCreateFormCommandInvoked(sender, e);
-            return returnCarryOverSetupForm;
+            return this.OnCreateFormCommandInvoked(sender, e);
         }
 
         protected override void Dispose(bool disposing)

@@ -91,9 +91,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
                 // The cast assumes the table was initialised with the "Opportunity Activity
                 // Result" view, which holds DOOpportunityActivityResult rows. Any other object
                 // type throws InvalidCastException.
-                DOOpportunityActivityResult returnActivityResult = (DOOpportunityActivityResult)_opportunityActivityResultScrollableTable.GetHighlightedObject();
-
-                return returnActivityResult;
+                return (DOOpportunityActivityResult)_opportunityActivityResultScrollableTable.GetHighlightedObject();
             }
         }
 
@@ -106,9 +104,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Opportunity
         {
             // The result of GetObject is cast directly to DOOpportunityActivityResult, so it must
             // return that type or null.
-            DOOpportunityActivityResult returnActivityResult = (DOOpportunityActivityResult)_opportunityActivityResultScrollableTable.GetObject(id);
-
-            return returnActivityResult;
+            return (DOOpportunityActivityResult)_opportunityActivityResultScrollableTable.GetObject(id);
         }
 
         /// <summary>
