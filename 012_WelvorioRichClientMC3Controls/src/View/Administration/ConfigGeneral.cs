@@ -100,7 +100,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
 				Welvorio.Package.Core.BusinessFacade.BFEnvironment environment = GetBFEnvironment(CurrentUserContext);
 				// The tax status list is selected using the current status id and two fixed
 				// TaxStatusEnum values.
-				taxStatusComboBox.SetItems(environment.SelectTaxStatusCollection(container.ConfigGeneral.BaseTaxStatusId, new TaxStatusEnum[2] { (TaxStatusEnum)1010, (TaxStatusEnum)1011 }));
+				taxStatusComboBox.SetItems(environment.SelectTaxStatusCollection(container.ConfigGeneral.BaseTaxStatusId, new TaxStatusEnum[2] { TaxStatusEnum.Inclusive, TaxStatusEnum.Exclusive }));
 				// The blank entry comes first, so the time zone list offers an empty choice ahead
 				// of the system zones.
 				DOBaseCollection timeZones = new DOBaseCollection();

@@ -383,7 +383,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
                     BFEnvironment bfEnvironment = GetBFEnvironment(CurrentUserContext);
                     BFCompany bfCompany = GetBFCompany(CurrentUserContext);
 
-                    SchedulePeriod schedulePeriod = (SchedulePeriod)0;
+                    SchedulePeriod schedulePeriod = SchedulePeriod.None;
                     List<DayOfWeek> dayOfWeekList = new List<DayOfWeek>();
                     List<TimeSpan> timeSpanList = new List<TimeSpan>();
                     doTaskPlan.GetSchedule(out schedulePeriod, out dayOfWeekList, out timeSpanList);
@@ -438,7 +438,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
             DOTaskPlan doTaskPlan = doBase as DOTaskPlan;
             if (doTaskPlan != null)
             {
-                SchedulePeriod schedulePeriod = (SchedulePeriod)0;
+                SchedulePeriod schedulePeriod = SchedulePeriod.None;
                 List<DayOfWeek> dayOfWeekList = new List<DayOfWeek>();
                 List<TimeSpan> timeSpanList = new List<TimeSpan>();
 

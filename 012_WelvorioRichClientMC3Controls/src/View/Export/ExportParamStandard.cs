@@ -670,7 +670,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Export
                     DOBaseCollection invalidVehicles = bfVehicle.SearchVehicles(
                         VehicleView.Detailed,
                         collection.CsvIds,
-                        (VehicleSearchField)100,
+                        VehicleSearchField.VehicleId,
                         Guid.Empty,
                         Guid.Empty,
                         VehicleSoldState.All);

@@ -73,9 +73,9 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 
 		private void buttonFirstLookup_Click(object sender, EventArgs e)
 		{
-			// The three handlers differ only in the collection code (5010, 5020, 5040); vehicle
-			// class 0 is passed for all.
-			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5010))
+			// The three handlers differ only in the collection (reasons won, reasons lost, next action);
+			// VehicleClass.None is passed for all.
+			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, Welvorio.Package.Core.DataObjects.VehicleClass.None, Welvorio.Package.Core.DataObjects.LookupExternalCollection.OpportunityReasonsWon))
 			{
 				wizard.ShowDialog(this);
 			}
@@ -83,7 +83,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 
 		private void buttonSecondLookup_Click(object sender, EventArgs e)
 		{
-			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5020))
+			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, Welvorio.Package.Core.DataObjects.VehicleClass.None, Welvorio.Package.Core.DataObjects.LookupExternalCollection.OpportunityReasonsLost))
 			{
 				wizard.ShowDialog(this);
 			}
@@ -91,7 +91,7 @@ namespace Welvorio.RichClient.MC3Desktop.Administration.Options
 
 		private void buttonThirdLookup_Click(object sender, EventArgs e)
 		{
-			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, (Welvorio.Package.Core.DataObjects.VehicleClass)0, (Welvorio.Package.Core.DataObjects.LookupExternalCollection)5040))
+			using (WizardLookupExternalBasic wizard = new WizardLookupExternalBasic(base.CurrentUserContext, Welvorio.Package.Core.DataObjects.VehicleClass.None, Welvorio.Package.Core.DataObjects.LookupExternalCollection.OpportunityNextAction))
 			{
 				wizard.ShowDialog(this);
 			}
