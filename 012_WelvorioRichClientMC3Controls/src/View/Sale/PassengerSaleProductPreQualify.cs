@@ -182,23 +182,23 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
         /// </summary>
         private void MoveDownIfNeeded(System.Windows.Forms.GroupBox GBox, System.Windows.Forms.Panel OBox)
         {
-            var num = 0;
+            var lowestBottom = 0;
             foreach (object control in OBox.Controls)
             {
-                if (control is Panel && (control as Panel).Visible && num < (control as Panel).Bottom)
+                if (control is Panel && (control as Panel).Visible && lowestBottom < (control as Panel).Bottom)
                 {
-                    num = (control as Panel).Bottom;
+                    lowestBottom = (control as Panel).Bottom;
                 }
             }
 
-            if (num == 0)
+            if (lowestBottom == 0)
             {
                 GBox.Visible = false;
             }
             else
             {
                 GBox.Visible = true;
-                GBox.Height += num - OBox.Size.Height;
+                GBox.Height += lowestBottom - OBox.Size.Height;
             }
         }
 
