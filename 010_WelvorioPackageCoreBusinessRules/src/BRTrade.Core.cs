@@ -84,7 +84,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		private BREnvironment m_DataAccess => this.GeneralRules();
 
 		/// <summary>
-		/// Backing field of the ImageHelper property (BRTrade.11).
+		/// Backing field of the ImageHelper property (BRTrade.OpportunityActivities.cs).
 		/// </summary>
 		private Welvorio.Utilities.Common.Text.ImageHelper byr;
 
