@@ -537,7 +537,7 @@ ORDER BY OPPORT.OPENED DESC";
 					//
 					foreach (DOOpportunityActivity o in oppActivityColl)
 					{
-						o.SalesPerson = (DOContactBase)this.ContactRules.SelectUser(o.SalesPersonId);
+						o.SalesPerson = this.ContactRules.SelectUser(o.SalesPersonId);
 						o.Vehicle = (DOVehicle)vehicleColl.Get(o.VehicleId);
 					}
 				}

@@ -82,9 +82,9 @@ namespace Welvorio.Package.Core.BusinessRules
             // Walks the products backwards because duplicates are removed from the same list
             // during the loop; removing at or after the current index leaves the earlier,
             // still-unvisited indexes unchanged.
-            for (var i2 = ((DOSale) newObject).SaleProducts.Count - 1; i2 >= 0; i2--)
+            for (var i2 = newObject.SaleProducts.Count - 1; i2 >= 0; i2--)
             {
-                var prod = (DOSaleProduct) ((DOSale) newObject).SaleProducts[i2];
+                var prod = (DOSaleProduct) newObject.SaleProducts[i2];
 
                 // Only the first Delivery product met, which is the last one in list order, is
                 // kept; any further Delivery products are dropped from the sale before saving.
@@ -92,7 +92,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     if (deliveryCreated)
                     {
-                        ((DOSale) newObject).SaleProducts.Remove(prod);
+                        newObject.SaleProducts.Remove(prod);
                     }
                     else
                     {
@@ -105,7 +105,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // one met first in this backwards walk.
                     if (serviceCreated)
                     {
-                        ((DOSale) newObject).SaleProducts.Remove(prod);
+                        newObject.SaleProducts.Remove(prod);
                     }
                     else
                     {
@@ -124,7 +124,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     var vehicleFound = false;
 
-                    foreach (var sv in ((DOSale) newObject).SaleVehicles)
+                    foreach (var sv in newObject.SaleVehicles)
                     {
                         if (((DOSaleVehicle) sv).VehicleId == prod.VehicleId)
                         {
@@ -136,7 +136,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     // per-class duplicate checks below are skipped for it.
                     if (!vehicleFound)
                     {
-                        ((DOSale) newObject).SaleProducts.Remove((DOBase) prod);
+                        newObject.SaleProducts.Remove(prod);
                         continue; //move onto the next product
                     }
 
@@ -145,11 +145,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         //Remove the 'vehicle status' product if one already exists for same vehicle
                         if (newInspectionVehicles.Contains(prod.VehicleId))
                         {
-                            ((DOSale) newObject).SaleProducts.Remove((DOBase) prod);
+                            newObject.SaleProducts.Remove(prod);
                         }
                         else
                         {
-                            newInspectionVehicles.Add(((DOSale) newObject).SaleVehicles.Get(prod.VehicleId));
+                            newInspectionVehicles.Add(newObject.SaleVehicles.Get(prod.VehicleId));
                         }
                     }
                     else if (prod.ProductClass == ProductClass.VehicleSetAside)
@@ -159,11 +159,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         //Remove the 'vehicle mviFields' product if one already exists for same vehicle
                         if (newCovidVehicles.Contains(prod.VehicleId))
                         {
-                            ((DOSale) newObject).SaleProducts.Remove((DOBase) prod);
+                            newObject.SaleProducts.Remove(prod);
                         }
                         else
                         {
-                            newCovidVehicles.Add(((DOSale) newObject).SaleVehicles.Get(prod.VehicleId));
+                            newCovidVehicles.Add(newObject.SaleVehicles.Get(prod.VehicleId));
                         }
                     }
                     else if (prod.ProductClass == ProductClass.VehicleToDoList)
@@ -173,11 +173,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         //Remove the 'VehicleToDoList' product if one already exists for same vehicle
                         if (newReconVehicles.Contains(prod.VehicleId))
                         {
-                            ((DOSale) newObject).SaleProducts.Remove((DOBase) prod);
+                            newObject.SaleProducts.Remove(prod);
                         }
                         else
                         {
-                            newReconVehicles.Add(((DOSale) newObject).SaleVehicles.Get(prod.VehicleId));
+                            newReconVehicles.Add(newObject.SaleVehicles.Get(prod.VehicleId));
                         }
                     }
                     else if (prod.ProductClass == ProductClass.VehicleCompliance)
@@ -185,11 +185,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         //Remove the 'vehicle compliance' product if one already exists for same vehicle
                         if (newReInspectionVehicles.Contains(prod.VehicleId))
                         {
-                            ((DOSale) newObject).SaleProducts.Remove((DOBase) prod);
+                            newObject.SaleProducts.Remove(prod);
                         }
                         else
                         {
-                            newReInspectionVehicles.Add(((DOSale) newObject).SaleVehicles.Get(prod.VehicleId));
+                            newReInspectionVehicles.Add(newObject.SaleVehicles.Get(prod.VehicleId));
                         }
                     }
                     else if (prod.ProductClass == ProductClass.VehicleNotes)
@@ -197,11 +197,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         //Remove the 'vehicle notes' product if one already exists for same vehicle
                         if (newCleanVehicles.Contains(prod.VehicleId))
                         {
-                            ((DOSale) newObject).SaleProducts.Remove((DOBase) prod);
+                            newObject.SaleProducts.Remove(prod);
                         }
                         else
                         {
-                            newCleanVehicles.Add(((DOSale) newObject).SaleVehicles.Get(prod.VehicleId));
+                            newCleanVehicles.Add(newObject.SaleVehicles.Get(prod.VehicleId));
                         }
                     }
                     else if (prod.ProductClass == ProductClass.VehicleCleanSteps)
@@ -211,11 +211,11 @@ namespace Welvorio.Package.Core.BusinessRules
                         //Remove the 'Clean Vehicle Steps' product if one already exists for same vehicle
                         if (newCovidVehicles.Contains(prod.VehicleId))
                         {
-                            ((DOSale) newObject).SaleProducts.Remove((DOBase) prod);
+                            newObject.SaleProducts.Remove(prod);
                         }
                         else
                         {
-                            newCovidVehicles.Add(((DOSale) newObject).SaleVehicles.Get(prod.VehicleId));
+                            newCovidVehicles.Add(newObject.SaleVehicles.Get(prod.VehicleId));
                         }
                     }
                 }
@@ -298,9 +298,9 @@ namespace Welvorio.Package.Core.BusinessRules
                 // The sale row is saved first, ahead of its child collections.
                 DataAccess.Save(oldObject, newObject);
 
-                for (var i = 0; i < ((DOSale) newObject).SaleCustomers.Count; i++)
+                for (var i = 0; i < newObject.SaleCustomers.Count; i++)
                 {
-                    var saleCustomer = (DOSaleCustomer) ((DOSale) newObject).SaleCustomers[i];
+                    var saleCustomer = (DOSaleCustomer) newObject.SaleCustomers[i];
 
                     //Save the index order as well
                     if (saleCustomer.Sequence != i)
@@ -317,16 +317,16 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                 }
 
-                DataAccess.Save(oldObject?.SaleCustomers, ((DOSale) newObject).SaleCustomers);
+                DataAccess.Save(oldObject?.SaleCustomers, newObject.SaleCustomers);
 
                 // Each new or changed sale vehicle is saved, paired with its old version by Id
                 // when one exists.
-                foreach (DOSaleVehicle saleVehNew in ((DOSale) newObject).SaleVehicles)
+                foreach (DOSaleVehicle saleVehNew in newObject.SaleVehicles)
                 {
                     DOSaleVehicle saleVehOld = null;
 
                     if (oldObject != null)
-                        saleVehOld = oldObject.SaleVehicles.Get(((DOBase) saleVehNew).Id) as DOSaleVehicle;
+                        saleVehOld = oldObject.SaleVehicles.Get(saleVehNew.Id) as DOSaleVehicle;
 
                     SaveSaleVehicleInternalCheckSpecialPurchase(saleVehOld, oldObject, saleVehNew, newObject);
                 }
@@ -335,9 +335,9 @@ namespace Welvorio.Package.Core.BusinessRules
                 // new vehicle, which lets SaveSaleVehicle handle removals.
                 if (oldObject != null)
                 {
-                    foreach (DOSaleVehicle saleVehOld in ((DOSale) oldObject).SaleVehicles)
+                    foreach (DOSaleVehicle saleVehOld in oldObject.SaleVehicles)
                     {
-                        var saleVehNew = ((DOSale) newObject).SaleVehicles.Get(((DOBase) saleVehOld).Id) as DOSaleVehicle;
+                        var saleVehNew = newObject.SaleVehicles.Get(saleVehOld.Id) as DOSaleVehicle;
                         if (saleVehNew == null)
                         {
                             SaveSaleVehicleInternalCheckSpecialPurchase(saleVehOld, oldObject, saleVehNew, newObject);
@@ -345,9 +345,9 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                 }
 
-                DataAccess.Save(oldObject?.SaleProducts, ((DOSale) newObject).SaleProducts);
-                DataAccess.Save(oldObject?.SalePayments, ((DOSale) newObject).SalePayments);
-                DataAccess.Save(oldObject?.SaleFinance, ((DOSale) newObject).SaleFinance);
+                DataAccess.Save(oldObject?.SaleProducts, newObject.SaleProducts);
+                DataAccess.Save(oldObject?.SalePayments, newObject.SalePayments);
+                DataAccess.Save(oldObject?.SaleFinance, newObject.SaleFinance);
 
                 if (opport != null)
                 {
@@ -388,7 +388,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (repsoLoginExtendedSpec.Count > 0)
                 {
                     var repsoLoginConfig =
-                        (DOExtenSpec)repsoLoginExtendedSpec.FirstOrDefault() as DOExtenSpec;
+                        (DOExtenSpec)repsoLoginExtendedSpec.FirstOrDefault();
 
                     var createTask = false;
 

@@ -111,7 +111,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public void SaveVehicleAdvertContainer(DOVehicleAdvertContainer oldObject, DOVehicleAdvertContainer newObject)
         {
-            DateTime dbdatetime = (DateTime)this.DAVehicle.CurrentDateTime;            
+            DateTime dbdatetime = this.DAVehicle.CurrentDateTime;            
 
             // With no old container supplied for an existing record, the stored one is reloaded so
             // the change flags below compare against persisted values. New containers keep a null
@@ -293,7 +293,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         public void SaveVehicleAdvert(DOVehicleAdvert oldObject, DOVehicleAdvert newObject)
         {
-            DateTime dbdatetime = (DateTime)this.DAVehicle.CurrentDateTime;
+            DateTime dbdatetime = this.DAVehicle.CurrentDateTime;
 
             if (newObject.PersistenceStatus == ObjectPersistenceStatus.NewObject)
             {

@@ -318,7 +318,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private DateTime GetDbLastModificationDate()
         {
-            var doBase = (DOBase)this.DAVehicle.SelectWhereSingleObject(
+            var doBase = this.DAVehicle.SelectWhereSingleObject(
                 typeof(DOVehicleTemplate),
                 DOVehicleTemplate.FilterLastModified);
             // An empty template table yields DateTime.MinValue, so no cached collection ever
