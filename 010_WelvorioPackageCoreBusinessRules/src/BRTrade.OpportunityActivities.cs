@@ -398,8 +398,7 @@ ORDER BY oa2.StartDate DESC)", new object[1] { vehicleId });
             //Resize if >800x600
             using (Bitmap bmp = ImageHelper.CreateThumbnail(bytes, new Size(800, 600)))
             {
-                byte[] resized = ImageHelper.ConvertImageToBytes(bmp, ImageFormat.Jpeg);
-                return resized;
+                return ImageHelper.ConvertImageToBytes(bmp, ImageFormat.Jpeg);
             }
         }
 

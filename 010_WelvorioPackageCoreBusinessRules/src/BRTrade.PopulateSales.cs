@@ -45,8 +45,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			string[] searchTerms;
 			Utilities.Common.Text.StringHelper.SplitQuery(query, out searchQuery, out searchTerms);
 
-			var result = DA.ExecuteProcedureCollection(typeof(DOIndexNameResult), "TradeSaleIndexGet", CurrentUserSession.OwnerId, searchQuery, customerId, salespersonId, dealershipId, saleStatusEnum, startDate, endDate, taxStatusEnum, orderBy, orderDescending, pageNumber, pageSize);
-			return result;
+			return DA.ExecuteProcedureCollection(typeof(DOIndexNameResult), "TradeSaleIndexGet", CurrentUserSession.OwnerId, searchQuery, customerId, salespersonId, dealershipId, saleStatusEnum, startDate, endDate, taxStatusEnum, orderBy, orderDescending, pageNumber, pageSize);
 		}
 
 		public DOBaseCollection SelectSalesWithIncompleteSaleProducts(bool recursive, ProductClass productClass)

@@ -156,8 +156,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>Returns the vehicle attachment.</returns>
         public DOVehicleAttachment SelectVehicleAttachment(Guid vehicleAttachmentId)
         {
-            DOVehicleAttachment vehicleAttachment = (DOVehicleAttachment)this.DAVehicle.SelectById(typeof(DOVehicleAttachment), vehicleAttachmentId);
-            return vehicleAttachment;
+            return (DOVehicleAttachment)this.DAVehicle.SelectById(typeof(DOVehicleAttachment), vehicleAttachmentId);
         }
 
         /// <summary>
@@ -242,8 +241,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             try
             {
-                var imageContent = thumbnail ? SelectVehicleImageThumb(vehicleAttachmentId) : SelectVehicleImage(vehicleAttachmentId);
-                return imageContent;
+                return thumbnail ? SelectVehicleImageThumb(vehicleAttachmentId) : SelectVehicleImage(vehicleAttachmentId);
             }
             catch (ValidationException)
             {

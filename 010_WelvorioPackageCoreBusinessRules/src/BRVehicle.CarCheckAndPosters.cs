@@ -860,8 +860,7 @@ namespace Welvorio.Package.Core.BusinessRules
 			// the scheme to match the transport, so changing either one alone affects whether the
 			// client can open.
 			System.ServiceModel.EndpointAddress motfuelSoapEndpoint = new System.ServiceModel.EndpointAddress(new System.Uri(Server.ServerSettings.GetServiceAddress("MotFuelAddress", "http://svc.motfuel.co.nz/motfuel.asmx")));
-			Welvorio.Package.Core.BusinessRules.FuelSaverSoap.motfuelSoapClient motfuelSoapClient = new Welvorio.Package.Core.BusinessRules.FuelSaverSoap.motfuelSoapClient(motfuelSoapBinding, motfuelSoapEndpoint);
-			return motfuelSoapClient;
+			return new Welvorio.Package.Core.BusinessRules.FuelSaverSoap.motfuelSoapClient(motfuelSoapBinding, motfuelSoapEndpoint);
 		}
 		#endregion
 

@@ -63,14 +63,12 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // Resolves the internal Sold status lookup so its id can be used in the query.
             var soldStates = this.BREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold);
-            var vehicles = this.DAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectUnsold(), soldStates.Id);
-            return vehicles;
+            return this.DAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectUnsold(), soldStates.Id);
         }
 
         public DOBaseCollection SelectVehiclesForBlobImageMigration()
         {
-            var vehicles = this.DAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectForBlobImageMigration());
-            return vehicles;
+            return this.DAVehicle.SelectWhere<DOVehicle>(dbo_usp.SelectForBlobImageMigration());
         }
 
         #endregion
@@ -173,9 +171,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             var configContainer = this.BREnvironment.SelectConfigContainer(false);
             // The config container loaded above is not used by this query.
-            var vehicles = this.DAVehicle.ExecuteProcedureCollection<DOVehicleMakeModelResult>(dbo_usp.VehicleMakeModelGet(), dealershipId, soldState, vehicleClass);
-
-            return vehicles;
+            return this.DAVehicle.ExecuteProcedureCollection<DOVehicleMakeModelResult>(dbo_usp.VehicleMakeModelGet(), dealershipId, soldState, vehicleClass);
         }
         #endregion
 

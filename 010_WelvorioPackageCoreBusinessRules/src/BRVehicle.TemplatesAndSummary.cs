@@ -21,8 +21,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns> DOVehicleTemplate. </returns>
         public DOVehicleTemplate CreateVehicleTemplate()
         {
-            var doVehicleTemplate = new DOVehicleTemplate();
-            return doVehicleTemplate;
+            return new DOVehicleTemplate();
         }
 
         /// <summary>
@@ -423,8 +422,7 @@ namespace Welvorio.Package.Core.BusinessRules
             var doFuelSaverResonse = this.RetrieveFuelSaverLabels(vehicle);
 
 
-            var imageEconomy = doFuelSaverResonse.GetEconomyImage();
-            return imageEconomy;
+            return doFuelSaverResonse.GetEconomyImage();
         }
 
         /// <summary>
