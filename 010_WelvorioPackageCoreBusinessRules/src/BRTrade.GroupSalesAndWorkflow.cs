@@ -672,8 +672,8 @@ namespace Welvorio.Package.Core.BusinessRules
 			var content = string.Empty;
 			foreach (var items in sale.SaleProducts.GroupBy(x => ((DOSaleProduct)x).SaleVehicleId))
 			{
-				// draw a line of three X's
-				var lineofX = false;
+				// set once this vehicle's heading has been added
+				var vehicleHeadingAdded = false;
 				foreach (DOSaleProduct saleProduct in items.ToList())
 				{
 					switch(saleProduct.ProductClass)
@@ -685,7 +685,7 @@ namespace Welvorio.Package.Core.BusinessRules
 							if (saleProduct.PurAmount > 0 || saleProduct.SaleAmount > 0)
 							{
 								var inventoryContent = new List<string>();
-								lineofX = Append3X(lineofX, sale, items.Key, inventoryContent);
+								vehicleHeadingAdded = AppendVehicleHeading(vehicleHeadingAdded, sale, items.Key, inventoryContent);
 								AddDiscontinuedLine(inventoryContent, Dictionary.LBL_VEHICLE, true);
 								AddDiscontinuedLine(inventoryContent, Dictionary.LBL_INVENTORY, true);
 								AddDiscontinuedLine(inventoryContent, Dictionary.LBL_VEHICLE, true);
@@ -707,7 +707,7 @@ namespace Welvorio.Package.Core.BusinessRules
 						case ProductClass.TradeInVehicle:
 							var tradeContent = new List<string>();
       
-							lineofX = Append3X(lineofX, sale, items.Key, tradeContent);
+							vehicleHeadingAdded = AppendVehicleHeading(vehicleHeadingAdded, sale, items.Key, tradeContent);
 							AddDiscontinuedLine(tradeContent, Dictionary.LBL_VEHICLE, true);
 							AddDiscontinuedLine(tradeContent, Dictionary.LBL_TRADE, true);
 							AddDiscontinuedLine(tradeContent, Dictionary.LBL_VEHICLE, true);
@@ -794,7 +794,7 @@ namespace Welvorio.Package.Core.BusinessRules
 		/// Adds the vehicle heading only if none has been added yet. It always returns true so that
 		/// the caller's flag stays set even when the vehicle is not found.
 		/// </summary>
-		private bool Append3X(bool exist, DOSale sale, Guid saleVehicleId, List<string> list)
+		private bool AppendVehicleHeading(bool exist, DOSale sale, Guid saleVehicleId, List<string> list)
 		{
 			if (!exist)
 			{

@@ -199,28 +199,28 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>Returns the vehicle image.</returns>
         private Byte[] SelectVehicleAttachmentImage(Guid vehicleAttachmentId, ImageSizeType imageSizeType, int size)
         {
-            var vdt = SelectVehicleAttachment(vehicleAttachmentId);
-            if (vdt != null)
+            var vehicleAttachment = SelectVehicleAttachment(vehicleAttachmentId);
+            if (vehicleAttachment != null)
             {
                 // An empty PosterId marks a plain photo. Any other value means the image is built
                 // by applying the poster to the vehicle, and imageSizeType and size are used only
                 // on this path.
-                if (vdt.PosterId == Guid.Empty)
+                if (vehicleAttachment.PosterId == Guid.Empty)
                 {
                     // image is not a poster
-                    if ((vdt.ApplicableAttachment.Length == 0) && (!string.IsNullOrWhiteSpace(vdt.AttachmentUrl)))
+                    if ((vehicleAttachment.ApplicableAttachment.Length == 0) && (!string.IsNullOrWhiteSpace(vehicleAttachment.AttachmentUrl)))
                     {
-                        PopulateVehicleImageAzureBlob(vdt);
+                        PopulateVehicleImageAzureBlob(vehicleAttachment);
                     }
 
-                    return vdt.Attachment;
+                    return vehicleAttachment.Attachment;
                 }
                 else
                 {   //apply the poster to the original image
 
                     //get the vehicle too
-                    var v = SelectVehicle(vdt.VehicleId, false);
-                    return ApplyVehiclePoster(v, vdt.PosterId, imageSizeType, size);
+                    var vehicle = SelectVehicle(vehicleAttachment.VehicleId, false);
+                    return ApplyVehiclePoster(vehicle, vehicleAttachment.PosterId, imageSizeType, size);
                 }
             }
             else
@@ -245,7 +245,7 @@ namespace Welvorio.Package.Core.BusinessRules
             }
             catch (ValidationException)
             {
-                return fltVehicleFramePlaceholder();
+                return CreateVehicleFramePlaceholder();
             }
             finally
             {
@@ -272,7 +272,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// Returns the vehicle frame placeholder.
         /// </summary>
         /// <returns>Returns the vehicle frame placeholder.</returns>
-        private byte[] fltVehicleFramePlaceholder()
+        private byte[] CreateVehicleFramePlaceholder()
         {
             ImageHelper img = null;
             Bitmap bmpThumb = null;

@@ -17,8 +17,8 @@ namespace Welvorio.Package.Core.BusinessRules
         public void PopulateVehicle(DOVehicle vehicle, DOVehicleImpHold vehicleImpHold)
         {
             #region InitComponents
-            var _dac = this.BREnvironment;
-            var _configGeneral = _dac.SelectConfigGeneral();
+            var environmentRules = this.BREnvironment;
+            var _configGeneral = environmentRules.SelectConfigGeneral();
             var _currentDateTime = this.DAVehicle.CurrentDateTime;
 
             var modeCreate = false;
@@ -37,7 +37,7 @@ namespace Welvorio.Package.Core.BusinessRules
             if (vehicleImpHold.ExtenSpec.VehSupParamImportVehicleProcessingMode == ImportVehicleProcessingMode.PartnerPortal)
             {
                 //Lookup Delivery Port
-                var lie = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Ports, vehicleImpHold.DeliveryPort, true, true);
+                var lie = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Ports, vehicleImpHold.DeliveryPort, true, true);
                 vehicle.DeliveryPortId = lie.Id;
 
                 vehicle.VesselName = vehicleImpHold.VesselName;
@@ -56,7 +56,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if ((vehicleImpHold.ExtenSpec.VehSupParamImportVehicleImageProcessingMode == ImportVehicleImageProcessingMode.ProcessElectedSupplier && vehicleImpHold.ImportStatus == VehicleImpHoldStatus.Electronically_Registered) ||
                     vehicleImpHold.ExtenSpec.VehSupParamImportVehicleImageProcessingMode == ImportVehicleImageProcessingMode.ProcessBoth)
                 {
-                    var ci = _dac.SelectConfigImage();
+                    var ci = environmentRules.SelectConfigImage();
                     // The attachment quota is the smaller of the supplier's effective image count
                     // and the global image limit. For example, 30 and 20 give 20.
                     var imageCountLimit = Math.Min(vehicleImpHold.ExtenSpec.VehSupParamImageCountEffective, ci.VehImageLimit);
@@ -175,11 +175,11 @@ namespace Welvorio.Package.Core.BusinessRules
                 #region Internals
                 // The status starts as internal member 10. A status name on the hold that matches
                 // by exact name overrides it, and an unknown name keeps member 10.
-                var lii = _dac.SelectLookupInternal(LookupInternalCollection.Status, 10);
+                var lii = environmentRules.SelectLookupInternal(LookupInternalCollection.Status, 10);
                 vehicle.VehicleStatusId = lii.LookupInternalId;
                 if (!string.IsNullOrWhiteSpace(vehicleImpHold.Status))
                 {
-                    var bc = _dac.SelectLookupInternalCollection(LookupInternalCollection.Status, Guid.Empty, false);
+                    var bc = environmentRules.SelectLookupInternalCollection(LookupInternalCollection.Status, Guid.Empty, false);
                     var di = bc.GetFirstItem<DOLookupInternal>(x => x.Name == vehicleImpHold.Status);
 
                     if (di != null)
@@ -197,19 +197,19 @@ namespace Welvorio.Package.Core.BusinessRules
                         vehicleImpHold.Manu.Trim().Length > Const.eZeroLength_common)
                 {
                     //Lookup Manufacturer
-                    var lieManu = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Manu, vehicleImpHold.Manu, true, true);
+                    var lieManu = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Manu, vehicleImpHold.Manu, true, true);
                     vehicle.ManuId = lieManu.Id;
 
                     //Lookup Model
                     if (vehicleImpHold.Model.Trim().Length > Const.eZeroLength_common)
                     {
-                        var lieModel = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Model, vehicleImpHold.Model, true, true, lieManu);
+                        var lieModel = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Model, vehicleImpHold.Model, true, true, lieManu);
                         vehicle.ModelId = lieModel.Id;
 
                         //Lookup Variant
                         if (vehicleImpHold.Variant.Trim().Length > Const.eZeroLength_common)
                         {
-                            var lieVariant = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Variant, vehicleImpHold.Variant, true, true, lieModel);
+                            var lieVariant = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Variant, vehicleImpHold.Variant, true, true, lieModel);
                             vehicle.VariantId = lieVariant.Id;
                         }
                     }
@@ -233,21 +233,21 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (modeCreate && !string.IsNullOrWhiteSpace(vehicleImpHold.ExtColor1))
                 {
                     //Lookup ExtColor1
-                    var lieExtColor = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehExtColors, vehicleImpHold.ExtColor1, true, true);
+                    var lieExtColor = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehExtColors, vehicleImpHold.ExtColor1, true, true);
                     vehicle.ExtColor1Id = lieExtColor.Id;
                 }
 
                 if (modeCreate && !string.IsNullOrWhiteSpace(vehicleImpHold.IntColor1))
                 {
                     //Lookup IntColor1
-                    var lieIntColor = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehIntColors, vehicleImpHold.IntColor1, true, true);
+                    var lieIntColor = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehIntColors, vehicleImpHold.IntColor1, true, true);
                     vehicle.IntColor1Id = lieIntColor.Id;
                 }
 
                 if (modeCreate && !string.IsNullOrWhiteSpace(vehicleImpHold.BodyStyle))
                 {
                     //Lookup BodyStyle
-                    var lieBodyStyle = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.BodyTypes, vehicleImpHold.BodyStyle, true, true);
+                    var lieBodyStyle = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.BodyTypes, vehicleImpHold.BodyStyle, true, true);
                     vehicle.BodyStyleId = lieBodyStyle.Id;
                 }
 
@@ -288,7 +288,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     // Engine, drive and fuel types match on exact, case-sensitive name. If nothing
                     // matches, the vehicle's current value stays.
-                    var engTypes = _dac.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehEngineTypes1, Guid.Empty, false);
+                    var engTypes = environmentRules.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehEngineTypes1, Guid.Empty, false);
                     foreach (DOLookupExternal x in engTypes)
                     {
                         if (vehicleImpHold.EngineType.Equals(x.Name))
@@ -299,7 +299,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
 
 
-                    var drvTypes = _dac.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehDriveTypes, Guid.Empty, false);
+                    var drvTypes = environmentRules.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehDriveTypes, Guid.Empty, false);
                     foreach (DOLookupExternal x in drvTypes)
                     {
                         if (vehicleImpHold.DriveSystem.Equals(x.Name))
@@ -309,7 +309,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                     }
 
-                    var fuelTypes = _dac.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehFuelTypes, Guid.Empty, false);
+                    var fuelTypes = environmentRules.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehFuelTypes, Guid.Empty, false);
                     foreach (DOLookupExternal x in fuelTypes)
                     {
                         if (vehicleImpHold.FuelType1.Equals(x.Name))
@@ -319,16 +319,16 @@ namespace Welvorio.Package.Core.BusinessRules
                         }
                     }
 
-                    var intTrim = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehIntTrims, vehicleImpHold.InteriorTrim, true, true);
+                    var intTrim = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehIntTrims, vehicleImpHold.InteriorTrim, true, true);
                     vehicle.IntTrimId = intTrim.Id;
 
-                    var seatMaterial = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehSeatMaterials, vehicleImpHold.SeatMaterial, true, true);
+                    var seatMaterial = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehSeatMaterials, vehicleImpHold.SeatMaterial, true, true);
                     vehicle.SeatMaterialId = seatMaterial.Id;
                 }
 
                 if (modeCreate)
                 {
-                    var transmissionTypes = _dac.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehTransmissions, Guid.Empty, false);
+                    var transmissionTypes = environmentRules.SelectLookupExternalCollection(vehicle.VehicleClass, LookupExternalCollection.VehTransmissions, Guid.Empty, false);
                     foreach (DOLookupExternal x in transmissionTypes)
                     {
                         // A code or gear count that does not parse counts as 0. A transmission
@@ -336,7 +336,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // hold's.
                         int transTypeMember = Const.eZero_common;
                         int.TryParse(x.Code, out transTypeMember);
-                        var liTransType = _dac.SelectLookupInternal(LookupInternalCollection.VehTrans, transTypeMember);
+                        var liTransType = environmentRules.SelectLookupInternal(LookupInternalCollection.VehTrans, transTypeMember);
 
                         int transTypeGears = Const.eZero_common;
                         int.TryParse(x.CustomField1, out transTypeGears);
@@ -355,15 +355,15 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (vehicle.TransmissionId == Guid.Empty &&
                     vehicleImpHold.TransTypeId != Guid.Empty)
                 {
-                    var liTransType = _dac.SelectLookupInternal(vehicleImpHold.TransTypeId);
-                    var transmissionNew = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehTransmissions, vehicleImpHold.Transmission, true, false);
+                    var liTransType = environmentRules.SelectLookupInternal(vehicleImpHold.TransTypeId);
+                    var transmissionNew = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehTransmissions, vehicleImpHold.Transmission, true, false);
                     transmissionNew.Code = liTransType.Member.ToString();
                     transmissionNew.CustomField1 = vehicleImpHold.TransGears.ToString();
                     // Only a new lookup entry is saved. An existing entry gets the new code and
                     // gears in memory but is not saved here.
                     if (transmissionNew.PersistenceStatus == ObjectPersistenceStatus.New)
                     {
-                        _dac.SaveLookupExternal(null, transmissionNew);
+                        environmentRules.SaveLookupExternal(null, transmissionNew);
                     }
                     vehicle.TransmissionId = transmissionNew.Id;
                 }
@@ -372,7 +372,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     if (vehicle.TurboId == Guid.Empty && !string.IsNullOrWhiteSpace(vehicleImpHold.Turbo))
                     {
-                        var liTurbo = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehTurboTypes, vehicleImpHold.Turbo, true, true);
+                        var liTurbo = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.VehTurboTypes, vehicleImpHold.Turbo, true, true);
                         vehicle.TurboId = liTurbo.Id;
                     }
                 }
@@ -392,7 +392,7 @@ namespace Welvorio.Package.Core.BusinessRules
                     vehicle.OdoDate = this.DAVehicle.CurrentDateTime;
                 }
 
-                var lieDeliveryPort = _dac.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Ports, vehicleImpHold.DeliveryPort, true, true);
+                var lieDeliveryPort = environmentRules.SelectLookupExternal(vehicle.VehicleClass, LookupExternalCollection.Ports, vehicleImpHold.DeliveryPort, true, true);
                 vehicle.DeliveryPortId = lieDeliveryPort.Id;
 
                 vehicle.VesselName = vehicleImpHold.VesselName;
@@ -415,7 +415,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if ((vehicleImpHold.ExtenSpec.VehSupParamImportVehicleImageProcessingMode == ImportVehicleImageProcessingMode.ProcessElectedSupplier && vehicleImpHold.ImportStatus == VehicleImpHoldStatus.Electronically_Registered) ||
                     vehicleImpHold.ExtenSpec.VehSupParamImportVehicleImageProcessingMode == ImportVehicleImageProcessingMode.ProcessBoth)
                 {
-                    var ci = _dac.SelectConfigImage();
+                    var ci = environmentRules.SelectConfigImage();
                     var imageCountLimit = Math.Min(vehicleImpHold.ExtenSpec.VehSupParamImageCountEffective, ci.VehImageLimit);
                     int pos = 0;
                     List<DOCloudDocument> existingDocList = null;
@@ -515,7 +515,7 @@ namespace Welvorio.Package.Core.BusinessRules
                         // division further down never divides by zero or a negative.
                         if (exchangeRate <= 0)
                         {
-                            var doCurrency = _dac.SelectCurrency(vehicleImpHold.PurchaseCurrencyId);
+                            var doCurrency = environmentRules.SelectCurrency(vehicleImpHold.PurchaseCurrencyId);
                             exchangeRate = doCurrency.ExchangeRate > 0 ? doCurrency.ExchangeRate : 1;
                         }
 
@@ -536,12 +536,12 @@ namespace Welvorio.Package.Core.BusinessRules
                             expenseCost.ExchangeRate = exchangeRate;
                             expenseCost.ExpenseTaxStatusEnum = vehicleImpHold.PurchaseTaxStatusEnum; //interim assignment
                             expenseCost.ExpenseTaxRate = _configGeneral.BaseTaxRate;
-                            expenseCost.ExpenseTaxAmount = _dac.CalculateTax(expenseCost.ExpenseTaxStatusEnum, expenseCost.ExpenseAmount, expenseCost.ExpenseTaxRate, expenseCost.ExpenseTaxAmount);
+                            expenseCost.ExpenseTaxAmount = environmentRules.CalculateTax(expenseCost.ExpenseTaxStatusEnum, expenseCost.ExpenseAmount, expenseCost.ExpenseTaxRate, expenseCost.ExpenseTaxAmount);
                             // The purchase amount is in the purchase currency and is divided by
                             // the rate to get the base amount. For example, 1,000,000 at a rate of
                             // 100 gives 10,000.
                             expenseCost.BaseAmount = expenseCost.ExpenseAmount / exchangeRate;
-                            expenseCost.BaseTaxAmount = _dac.CalculateTax(expenseCost.ExpenseTaxStatusEnum, expenseCost.BaseAmount, expenseCost.ExpenseTaxRate, expenseCost.BaseTaxAmount);
+                            expenseCost.BaseTaxAmount = environmentRules.CalculateTax(expenseCost.ExpenseTaxStatusEnum, expenseCost.BaseAmount, expenseCost.ExpenseTaxRate, expenseCost.BaseTaxAmount);
                         }
                     }
                 }
@@ -556,11 +556,11 @@ namespace Welvorio.Package.Core.BusinessRules
                     expenseFreight.ExpenseCurrencyId = _configGeneral.BaseCurrencyId;
                     expenseFreight.ExpenseTaxStatusEnum = vehicleImpHold.FreightTaxStatusEnum; //interim assignment
                     expenseFreight.ExpenseTaxRate = _configGeneral.BaseTaxRate;
-                    expenseFreight.ExpenseTaxAmount = _dac.CalculateTax(expenseFreight.ExpenseTaxStatusEnum, expenseFreight.ExpenseAmount, expenseFreight.ExpenseTaxRate, expenseFreight.ExpenseTaxAmount);
+                    expenseFreight.ExpenseTaxAmount = environmentRules.CalculateTax(expenseFreight.ExpenseTaxStatusEnum, expenseFreight.ExpenseAmount, expenseFreight.ExpenseTaxRate, expenseFreight.ExpenseTaxAmount);
                     // Freight is entered in the base currency, so the base amount equals the
                     // expense amount with no conversion.
                     expenseFreight.BaseAmount = expenseFreight.ExpenseAmount;
-                    expenseFreight.BaseTaxAmount = _dac.CalculateTax(expenseFreight.ExpenseTaxStatusEnum, expenseFreight.BaseAmount, expenseFreight.ExpenseTaxRate, expenseFreight.BaseTaxAmount);
+                    expenseFreight.BaseTaxAmount = environmentRules.CalculateTax(expenseFreight.ExpenseTaxStatusEnum, expenseFreight.BaseAmount, expenseFreight.ExpenseTaxRate, expenseFreight.BaseTaxAmount);
                 }
 
                 var expenseCompliance = vehicle.GetVehicleExpenseOther();
@@ -573,10 +573,10 @@ namespace Welvorio.Package.Core.BusinessRules
                     expenseCompliance.ExpenseCurrencyId = _configGeneral.BaseCurrencyId;
                     expenseCompliance.ExpenseTaxStatusEnum = vehicleImpHold.ComplianceTaxStatusEnum; //interim assignment
                     expenseCompliance.ExpenseTaxRate = _configGeneral.BaseTaxRate;
-                    expenseCompliance.ExpenseTaxAmount = _dac.CalculateTax(expenseCompliance.ExpenseTaxStatusEnum, expenseCompliance.ExpenseAmount, expenseCompliance.ExpenseTaxRate, expenseCompliance.ExpenseTaxAmount);
+                    expenseCompliance.ExpenseTaxAmount = environmentRules.CalculateTax(expenseCompliance.ExpenseTaxStatusEnum, expenseCompliance.ExpenseAmount, expenseCompliance.ExpenseTaxRate, expenseCompliance.ExpenseTaxAmount);
                     // Compliance is also in the base currency, so no conversion is applied.
                     expenseCompliance.BaseAmount = expenseCompliance.ExpenseAmount;
-                    expenseCompliance.BaseTaxAmount = _dac.CalculateTax(expenseCompliance.ExpenseTaxStatusEnum, expenseCompliance.BaseAmount, expenseCompliance.ExpenseTaxRate, expenseCompliance.BaseTaxAmount);
+                    expenseCompliance.BaseTaxAmount = environmentRules.CalculateTax(expenseCompliance.ExpenseTaxStatusEnum, expenseCompliance.BaseAmount, expenseCompliance.ExpenseTaxRate, expenseCompliance.BaseTaxAmount);
                 }
 
                 // No import tax expense is written for purchase type member 40.
@@ -615,7 +615,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 if (vehicleImpHold.RetailPriceAmount > 0)
                 {
                     vehicle.RetailPriceTaxStatusEnum = TaxStatusEnum.Inclusive; //interim assignment
-                    var retailTaxAmount = _dac.CalculateTax(TaxStatusEnum.Inclusive, vehicleImpHold.RetailPriceAmount, _configGeneral.BaseTaxRate, Const.eZero_common);
+                    var retailTaxAmount = environmentRules.CalculateTax(TaxStatusEnum.Inclusive, vehicleImpHold.RetailPriceAmount, _configGeneral.BaseTaxRate, Const.eZero_common);
 
                     vehicle.RetailPriceTaxAmount = retailTaxAmount;
 
@@ -626,7 +626,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 // and the id agree.
                 if (!string.IsNullOrWhiteSpace(vehicleImpHold.Status))
                 {
-                    var bc = _dac.SelectLookupInternalCollection(LookupInternalCollection.Status, Guid.Empty, false);
+                    var bc = environmentRules.SelectLookupInternalCollection(LookupInternalCollection.Status, Guid.Empty, false);
                     var di = bc.GetFirstItem<DOLookupInternal>(x => x.Name == vehicleImpHold.Status);
 
                     if (di != null)
@@ -654,7 +654,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 {
                     vehicle.RetailPriceAmount = vehicleImpHold.RetailPriceAmount;
 
-                    var convertedTaxAmount = _dac.CalculateTax(TaxStatusEnum.Inclusive, vehicleImpHold.RetailPriceAmount, _configGeneral.BaseTaxRate, Const.eZero_common);
+                    var convertedTaxAmount = environmentRules.CalculateTax(TaxStatusEnum.Inclusive, vehicleImpHold.RetailPriceAmount, _configGeneral.BaseTaxRate, Const.eZero_common);
 
                     vehicle.RetailPriceTaxStatusEnum = TaxStatusEnum.Inclusive; //interim assignment
                     vehicle.RetailPriceTaxAmount = convertedTaxAmount;
@@ -674,7 +674,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
                 vehicle.CustomField1 = vehicleImpHold.CustomField1;
 
-                var configContainer = _dac.SelectConfigContainer();
+                var configContainer = environmentRules.SelectConfigContainer();
                 var customField = configContainer.GetCustomField(EntityType.Vehicle, Common.Resources.GeneralPublic.CustomFieldNameVehicleDeliveryNote);
 
                 if (customField != null)
