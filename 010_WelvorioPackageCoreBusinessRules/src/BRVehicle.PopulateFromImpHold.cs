@@ -22,10 +22,10 @@ namespace Welvorio.Package.Core.BusinessRules
             var _currentDateTime = this.DAVehicle.CurrentDateTime;
 
             var modeCreate = false;
-            // Create mode is on for a new vehicle or when ExtenKey is 101000. In create mode the
+            // Create mode is on for a new vehicle or when ExtenKey is VehSupHVS. In create mode the
             // identity and spec fields below are overwritten from the hold record; otherwise the
             // vehicle's existing values are kept.
-            if (vehicle.PersistenceStatus == ObjectPersistenceStatus.New || (int)vehicleImpHold.ExtenSpec.ExtenKey == 101000)
+            if (vehicle.PersistenceStatus == ObjectPersistenceStatus.New || vehicleImpHold.ExtenSpec.ExtenKey == ExtenSpecKey.VehSupHVS)
             {
                 modeCreate = true;
             }
@@ -173,9 +173,9 @@ namespace Welvorio.Package.Core.BusinessRules
                 #endregion
 
                 #region Internals
-                // The status starts as internal member 10. A status name on the hold that matches
-                // by exact name overrides it, and an unknown name keeps member 10.
-                var lii = environmentRules.SelectLookupInternal(LookupInternalCollection.Status, 10);
+                // The status starts as InTransit. A status name on the hold that matches
+                // by exact name overrides it, and an unknown name keeps InTransit.
+                var lii = environmentRules.SelectLookupInternal(LookupInternalCollection.Status, (int)VehicleStatus.InTransit);
                 vehicle.VehicleStatusId = lii.LookupInternalId;
                 if (!string.IsNullOrWhiteSpace(vehicleImpHold.Status))
                 {
@@ -579,8 +579,8 @@ namespace Welvorio.Package.Core.BusinessRules
                     expenseCompliance.BaseTaxAmount = environmentRules.CalculateTax(expenseCompliance.ExpenseTaxStatusEnum, expenseCompliance.BaseAmount, expenseCompliance.ExpenseTaxRate, expenseCompliance.BaseTaxAmount);
                 }
 
-                // No import tax expense is written for purchase type member 40.
-                if (vehicle.PurchaseType.Member != 40)
+                // No import tax expense is written for a Wholesale purchase type.
+                if (vehicle.PurchaseType.Member != (int)VehiclePurchaseType.Wholesale)
                 {
                     var expenseTax = vehicle.GetVehicleExpense(VehicleExpenseType.TaxImport);
                     if (expenseTax != null && vehicleImpHold.TaxAmount > 0)
