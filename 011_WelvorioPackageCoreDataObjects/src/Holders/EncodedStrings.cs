@@ -1,8 +1,8 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the named strings that DOContactExtFin..cs, DOImportSpec..cs, DOSystemEvent.cs and
-    /// DOVehicleExpInvoice..cs name: captions in plain words, the separators their callers split and
+    /// Holder of the named strings that DOContactExtFin.cs, DOImportSpec.cs, DOSystemEvent.cs and
+    /// DOVehicleExpInvoice.cs name: captions in plain words, the separators their callers split and
     /// join with (an import spec's keys are comma-separated), and the event icons' image keys (014
     /// ClientImages).
     /// </summary>

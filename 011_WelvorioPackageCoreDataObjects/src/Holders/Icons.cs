@@ -1,7 +1,7 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the named strings that DOProduct.V.cs name, each under its working value.
+    /// Holder of the named strings that DOProduct.cs name, each under its working value.
     /// </summary>
     internal static class Icons
     {

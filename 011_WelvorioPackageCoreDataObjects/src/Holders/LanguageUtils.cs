@@ -1,7 +1,7 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the number format that DOProduct.V.cs shows a product's excess and claim limit amounts in.
+    /// Holder of the number format that DOProduct.cs shows a product's excess and claim limit amounts in.
     /// </summary>
     internal static class LanguageUtils
     {

@@ -1,7 +1,7 @@
 namespace Welvorio.Package.Core.DataObjects
 {
     /// <summary>
-    /// Holder of the named strings that DOAccPurchaseInvoice.cs, DOAccPurchaseInvoiceItem.cs, DOConfigVersion.cs, DOExportSpec.cs, DOExportVehicle.cs, DONotification.cs, DOProduct.V.cs, DOStatementParam.cs, DOTaskPlan.cs, DOTelvaRexSurveyResult.cs, DOVehicleAttrib.cs name, each under its working value.
+    /// Holder of the named strings that DOAccPurchaseInvoice.cs, DOAccPurchaseInvoiceItem.cs, DOConfigVersion.cs, DOExportSpec.cs, DOExportVehicle.cs, DONotification.cs, DOProduct.cs, DOStatementParam.cs, DOTaskPlan.cs, DOTelvaRexSurveyResult.cs, DOVehicleAttrib.cs name, each under its working value.
     /// </summary>
     public static class Strings
     {
