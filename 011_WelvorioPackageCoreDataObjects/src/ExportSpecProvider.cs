@@ -7,7 +7,7 @@ namespace Welvorio.Package.Core.DataObjects
 	{
 		None		= 0,
 		Autobase,
-		// Providers that the export tab, its spec editor and monitor (012 View/Base/TabExport, View/Export) name (i16d).
+		// Providers that the export tab, its spec editor and monitor (012 View/Base/TabExport, View/Export) name.
 		Inventory = 1640001,
 		RdrCustomers = 1640002,
 		DmsExport = 1640003,

@@ -157,7 +157,7 @@ namespace Welvorio.Package.Core.DataObjects
         MerchantData_DealerZone = 1550002,
         // The dealer management system whose sale status the opportunity form (015) updates when a sale is won.
         Dms_302000 = 302000,
-        // Keys that the export spec editor, options and monitor (012 View/Export) and the export tab name (i16d).
+        // Keys that the export spec editor, options and monitor (012 View/Export) and the export tab name.
         ExportDataCopy = 1640001,
         UserExportDataCopy = 1640002,
         DSRCSVFile = 1640003,

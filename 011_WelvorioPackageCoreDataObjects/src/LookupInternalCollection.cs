@@ -319,10 +319,10 @@ namespace Welvorio.Package.Core.DataObjects
         SearchCriteria,
         // Members that the sale admin view (012 PassengerSaleAdmin) names.
         // The money-out choices (Exclude 10, IncludeSellPrice 20, IncludeProfit 30) and the admin fee's
-        // time period, as the rules read them (i15g).
+        // time period, as the rules read them.
         PostMoneyOutAccount = SaleMoneyOutValue,
         FinanceAdminFeePeriod = TimePeriod,
-        // The campaign types that the extension settings (012 ExtensionParams) offer (i16d).
+        // The campaign types that the extension settings (012 ExtensionParams) offer.
         CampaignTypes = 1640001
     }
 }

@@ -20,6 +20,6 @@ public enum ProductSubClass
     Unspecified = None,
     // Member that the product family list step (015 Administration/ProductFamily) names.
     FeeEnterpriseAppend = 15600,
-    // Member that the extension settings (012 ExtensionParams) name (i16d).
+    // Member that the extension settings (012 ExtensionParams) name.
     General = None
 }

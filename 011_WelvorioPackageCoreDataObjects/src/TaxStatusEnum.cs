@@ -96,7 +96,7 @@ namespace Welvorio.Package.Core.DataObjects
         // Members that the sale forms (015 Sale) name.
         Undefined = None,
         TaxVariable = 15500,
-        // Members that the extension settings (012 ExtensionParams) name (i16d).
+        // Members that the extension settings (012 ExtensionParams) name.
         ForeignStandardRateMarginWithSaleTax = 16400,
         ForeignStandardRateMarginWithoutSaleTax = 16401,
         ForeignStandardRateMarginNoZeroWithSaleTax = 16402,

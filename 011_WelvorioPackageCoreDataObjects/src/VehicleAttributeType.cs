@@ -17,7 +17,7 @@ namespace Welvorio.Package.Core.DataObjects
         CarDetectionTransferType = 17301,
         // 012's ExportVehicleOverrideMappingForm names the same mapping attribute (its JSON).
         JSON = CarDetectionTransferType,
-        // Attributes that the export tab and its spec editor (012) read (i16d).
+        // Attributes that the export tab and its spec editor (012) read.
         PostedVehicle = 16400,
         Tag = 16401,
     }
