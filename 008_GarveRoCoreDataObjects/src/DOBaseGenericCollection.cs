@@ -14,7 +14,7 @@ namespace GarveRo.Core.DataObjects
         public virtual DOBaseGeneric this[int index]
         {
             get { return (DOBaseGeneric)this.List[index]; }
-            set { this.List[index] = (object)value; }
+            set { this.List[index] = value; }
         }
         #endregion Indexer
 

@@ -106,7 +106,7 @@ namespace Welvorio.Package.Core.DataObjects
             {
                 // The enum is boxed to object before the comparison, unlike the other setters,
                 // which pass their values directly.
-                if (StopPersistence((object)_exportAction, value))
+                if (StopPersistence(_exportAction, value))
                     return;
 
                 _exportAction = value;
