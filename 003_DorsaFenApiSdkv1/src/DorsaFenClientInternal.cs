@@ -665,8 +665,7 @@ namespace DorsaFen.Api.Sdk.v1
             try
             {
                 var response = await BuildAnonymousRequestAsync(httpMethod: "POST", endpoint: endpoint, data: data);
-                var returnValue = UnwrapWebResponseInternal<T>(response);
-                return returnValue;
+                return UnwrapWebResponseInternal<T>(response);
             }
             catch (Exception e)
             {

@@ -58,14 +58,12 @@ namespace Welvorio.Package.Core.BusinessFacade
 
     public Framework.Core.DataObjects.DOBaseCollection GetInsuranceProducts()
     {
-      Framework.Core.DataObjects.DOBaseCollection returnObjects = BRDealbuilder.GetInsuranceProducts();
-      return returnObjects;
+      return BRDealbuilder.GetInsuranceProducts();
     }
 
     public Framework.Core.DataObjects.DOBaseCollection GetInsuranceProductsByVehicle(DOVehicle vehicle, DOSale sale)
     {
-      Framework.Core.DataObjects.DOBaseCollection returnObjects = BRDealbuilder.GetInsuranceProductsByVehicle(vehicle, sale);
-      return returnObjects;
+      return BRDealbuilder.GetInsuranceProductsByVehicle(vehicle, sale);
     }
 
     /// <summary>
@@ -74,14 +72,12 @@ namespace Welvorio.Package.Core.BusinessFacade
     /// </summary>
     public Framework.Core.DataObjects.DOBaseCollection GetInsuranceProductsByVehicle(DOVehicle vehicle, DOSale sale, DOConfigDealbuilder configDealbuilder)
     {
-      Framework.Core.DataObjects.DOBaseCollection returnObjects = BRDealbuilder.GetInsuranceProductsByVehicle(vehicle, sale, configDealbuilder);
-      return returnObjects;
+      return BRDealbuilder.GetInsuranceProductsByVehicle(vehicle, sale, configDealbuilder);
     }
 
     public Framework.Core.DataObjects.DOBaseCollection SelectSales(Guid[] externalSystemIds, bool recursive)
     {
-      Framework.Core.DataObjects.DOBaseCollection returnObjects = BRDealbuilder.SelectSales(externalSystemIds, recursive);
-      return returnObjects;
+      return BRDealbuilder.SelectSales(externalSystemIds, recursive);
     }
 
     public void SubmitToFinanceProvider(DOSale sale, ExtenSpecKey finProvider)

@@ -159,8 +159,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// </summary>
         private bool NeedToReAuthenticate()
         {
-            bool ReAuthenticateIndicated = true;
-            return ReAuthenticateIndicated;
+            return true;
         }
 
         public Elbelio.Api.Client.ElbelioAPIClient CurrentElbelioApiClient
@@ -280,16 +279,14 @@ namespace Welvorio.Package.Core.BusinessRules
             {
                 // A new Uri is built on each access from the static base address. Changing
                 // BaseAddressRestApi affects only clients created after the change.
-                var result = new Uri(BaseAddressRestApi);
-                return result;
+                return new Uri(BaseAddressRestApi);
             }
         }
 
         private string GetClientTokenKey()
         {
             // The same key is used to write the login result and to read it back.
-            string result = this.GetKey("Token");
-            return result;
+            return this.GetKey("Token");
         }
 
         /// <summary>
@@ -864,8 +861,7 @@ namespace Welvorio.Package.Core.BusinessRules
                 var results = this.CurrentElbelioApiClient.GetCompanyAutocomplete(companyQuery);
                 // The JSON round trip maps SDK models onto DTICompany by property name. Properties
                 // with no matching name keep their defaults.
-                var list = JsonConvert.DeserializeObject<List<DTICompany>>(JsonConvert.SerializeObject(results));
-                return list;
+                return JsonConvert.DeserializeObject<List<DTICompany>>(JsonConvert.SerializeObject(results));
             }
             catch (HttpOperationException httpException)
             {

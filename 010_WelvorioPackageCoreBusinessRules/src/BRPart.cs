@@ -397,8 +397,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         public DOBaseCollection SearchPartUsage(Guid partId)
         {
-            var usage = DAPart.ExecuteProcedureCollection(typeof(DOPartUsage), BRSQLServerDynamicRoutines.SearchPartUsages, CurrentUserSession.OwnerId, partId);
-            return usage;
+            return DAPart.ExecuteProcedureCollection(typeof(DOPartUsage), BRSQLServerDynamicRoutines.SearchPartUsages, CurrentUserSession.OwnerId, partId);
         }
 
         #endregion

@@ -395,8 +395,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private CodeDomProvider GetCodeDomProvider()
         {
-            var provider = new CSharpCodeProvider();
-            return provider;
+            return new CSharpCodeProvider();
         }
 
         /// <summary>

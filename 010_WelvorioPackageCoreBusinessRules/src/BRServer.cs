@@ -1007,8 +1007,7 @@ DateTime: {2}",
                 emailReport.AppendLine().AppendFormat(@"Task {0} was scheduled by campaign {1} of type {2} with status {3}, but was not sent because campaign could not be found", doTask.TaskId, doTask.CampaignId, doTask.TaskTypeCaption, doTask.TaskStatusCaption);
             }
 
-            var result = new Tuple<bool, decimal>(bReturn, currentAccountCredit);
-            return result;
+            return new Tuple<bool, decimal>(bReturn, currentAccountCredit);
         }
 
         /// <summary>

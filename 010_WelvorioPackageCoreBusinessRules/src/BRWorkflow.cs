@@ -394,8 +394,7 @@ ORDER BY StartDate, TaskName ASC;
             // Reminders cover open tasks (status member 1000) assigned to the owner, with start
             // dates from MinimumDate up to now. reminderPeriod is passed to bspTaskSearch as its
             // int value.
-            DOBaseCollection dOBaseCollection = this.SearchTasks(Guid.Empty, dOLookupInternal.LookupInternalId, string.Empty, GeneralConstants.MinimumDate, currentDateTime, Guid.Empty, Guid.Empty, Guid.Empty, ownerId, reminderPeriod);
-            return dOBaseCollection;
+            return this.SearchTasks(Guid.Empty, dOLookupInternal.LookupInternalId, string.Empty, GeneralConstants.MinimumDate, currentDateTime, Guid.Empty, Guid.Empty, Guid.Empty, ownerId, reminderPeriod);
         }
 
         /// <summary>

@@ -27,8 +27,7 @@ namespace Welvorio.Package.Core.DataObjects
 				{
 					// Caption falls back to a default text when there is no supplier, so
 					// unsupplied rows with the same Sequence compare as equal.
-					int value = contactExtFin1.Caption.CompareTo(contactExtFin2.Caption);
-					return value;
+					return contactExtFin1.Caption.CompareTo(contactExtFin2.Caption);
 				}
 				return contactExtFin1.Sequence.CompareTo(contactExtFin2.Sequence);
 			}

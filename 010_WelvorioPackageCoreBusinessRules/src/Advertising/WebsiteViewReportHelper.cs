@@ -51,8 +51,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising
             request.DimensionFilter.AndGroup.Expressions.Add(GetFilter(WebsiteViewReportHelper.Dimension_Country, WebsiteViewReportHelper.Filter_CountryEqualsNewZealand, Filter.Types.StringFilter.Types.MatchType.Exact));
 
             List<Row> rows = helper.GetDataGA4(token, request);
-            List<PageViews> result = ProcessStockReportResults(rows);
-            return result;
+            return ProcessStockReportResults(rows);
         }
         #endregion
 

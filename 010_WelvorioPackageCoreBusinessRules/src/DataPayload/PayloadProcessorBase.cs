@@ -573,8 +573,7 @@ namespace Welvorio.Package.Core.BusinessRules.DataPayload
                 customer = (DOContactBase)collection[0];
             }
 
-            DOSaleCustomer saleCustomer = this.CurrentBRTrade.CreateSaleCustomer(sale, customer);
-            return saleCustomer;
+            return this.CurrentBRTrade.CreateSaleCustomer(sale, customer);
         }
 
         /// <summary></summary>

@@ -883,8 +883,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import
                     {
                         // A matched person keeps its sales status as is; saleStatus is applied
                         // only to companies.
-                        DOContactBase contact = this.CurrentBRCompany.SelectContactBase(contactResult.Id, false);
-                        return contact;
+                        return this.CurrentBRCompany.SelectContactBase(contactResult.Id, false);
                     }
                 }
                 if (create)

@@ -15,8 +15,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import
         /// </summary>
         public static ImportManagerBase CreateImportManager(UserSessionContextBase userSession, DOImportSpec importSpec)
         {
-            var importManager = new ImportManagerCSV(userSession, importSpec);
-            return importManager;
+            return new ImportManagerCSV(userSession, importSpec);
         }
     }
 }

@@ -87,8 +87,7 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
 			string fieldNamesString = string.Join(BracketQuoteComma, schema.GetFieldNameArrayIncludingId());
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.SelectAllPattern, fieldNamesString, schema.TableName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.SelectAllPattern, fieldNamesString, schema.TableName);
 		}
 
 		public string GetQuerySelectPage(Type dataObjectType, string whereCondition, string orderFieldName, int pageNumber, int pageSize)
@@ -100,13 +99,11 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 			sortField = sortField.Replace("]", "]]");
 			if (whereCondition == null || whereCondition.Length == 0)
 			{
-				string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.PageSelectAllPattern, schema.TableName, sortField, recordStart, pageSize, fieldNamesString);
-				return queryString;
+				return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.PageSelectAllPattern, schema.TableName, sortField, recordStart, pageSize, fieldNamesString);
 			}
 			else
 			{
-				string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.PageSelectWherePattern, schema.TableName, whereCondition, sortField, recordStart, pageSize, fieldNamesString);
-				return queryString;
+				return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.PageSelectWherePattern, schema.TableName, whereCondition, sortField, recordStart, pageSize, fieldNamesString);
 			}
 		}
 
@@ -126,16 +123,14 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 			}
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
 			string fieldNamesString = string.Join(BracketQuoteComma, schema.GetFieldNameArrayIncludingId());
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.SelectAllWherePattern, fieldNamesString, schema.TableName, whereCondition);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.SelectAllWherePattern, fieldNamesString, schema.TableName, whereCondition);
 		}
 
 		public string GetQuerySelectOrderBy(Type dataObjectType, string orderBy)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
 			string fieldNamesString = string.Join(BracketQuoteComma, schema.GetFieldNameArrayIncludingId());
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.SelectAllOrderByPattern, fieldNamesString, schema.TableName, orderBy);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.SelectAllOrderByPattern, fieldNamesString, schema.TableName, orderBy);
 		}
 
 		#endregion SELECT queries
@@ -153,8 +148,7 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 			string[] fieldValues = this.GetFormattedFieldValuesArray(schema.GetFieldInfoArrayIncludingId(), dataObject);
 			string fieldNamesString = string.Join(BracketQuoteComma, schema.GetFieldNameArrayIncludingId());
 			string valueNamesString = string.Join(MicrosoftSqlQueryAdapter.Comma, fieldValues);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.InsertSingleValueRowPattern, schema.TableName, fieldNamesString, valueNamesString);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.InsertSingleValueRowPattern, schema.TableName, fieldNamesString, valueNamesString);
 		}
 
 		public string GetQueryInsert(DOBaseCollection dataObjects)
@@ -204,8 +198,7 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 			string[] assignments = Format(MicrosoftSqlQueryAdapter.FieldAssignExpressionPattern, schema.GetFieldNameArrayExcludingId(), fieldValues);
 			string valuesString = string.Join(MicrosoftSqlQueryAdapter.Comma, assignments);
 			string whereCondition = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.FieldAssignExpressionPattern, schema.IdFieldName, this.GetFormattedFieldValue(schema.IdFieldInfo, dataObject));
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.UpdatePattern, schema.TableName, valuesString, whereCondition);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.UpdatePattern, schema.TableName, valuesString, whereCondition);
 		}
 
 		#endregion UPDATE queries
@@ -221,8 +214,7 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObject.GetType());
 			string whereCondition = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.FieldAssignExpressionPattern, schema.IdFieldName, this.GetFormattedFieldValue(schema.IdFieldInfo, dataObject));
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DeletePattern, schema.TableName, whereCondition);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DeletePattern, schema.TableName, whereCondition);
 		}
 
 		#endregion DELETE queries
@@ -232,15 +224,13 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 		public string GetQueryRecordCount(Type dataObjectType)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.CountAllPattern, schema.TableName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.CountAllPattern, schema.TableName);
 		}
 
 		public string GetQueryRecordCount(Type dataObjectType, string whereCondition)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.CountWherePattern, schema.TableName, whereCondition);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.CountWherePattern, schema.TableName, whereCondition);
 		}
 
 		#endregion COUNT queries
@@ -249,8 +239,7 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 
 		public string GetQueryStoredProcedure(string name, params string[] args)
 		{
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.StoredProcedurePattern, name, string.Join(MicrosoftSqlQueryAdapter.Comma, args));
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.StoredProcedurePattern, name, string.Join(MicrosoftSqlQueryAdapter.Comma, args));
 		}
 
 		#endregion STORED PROCEDURE queries
@@ -260,8 +249,7 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 		public string DiscoveryTableExists(Type dataObjectType)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableExistsPattern, schema.TableName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableExistsPattern, schema.TableName);
 		}
 
 		public string DiscoveryTableCreate(Type dataObjectType)
@@ -270,72 +258,62 @@ namespace GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql
 			string[] columns = this.GetFormattedFieldTypesArray(schema.GetFieldInfoArrayIncludingId());
 			string[] values = Format(MicrosoftSqlQueryAdapter.DiscoveryTableAddColumn1Pattern, schema.GetFieldNameArrayIncludingId(), columns);
 			string valuesString = string.Join(MicrosoftSqlQueryAdapter.Comma, values);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableCreatePattern, schema.TableName, valuesString, schema.IdFieldName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableCreatePattern, schema.TableName, valuesString, schema.IdFieldName);
 		}
 
 		public string DiscoveryTableDelete(Type dataObjectType)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableDeletePattern, schema.TableName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableDeletePattern, schema.TableName);
 		}
 
 		public string DiscoveryTableAddColumn1(Type dataObjectType, string columnName, object columnValue)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableAddColumn2Pattern, schema.TableName, columnName, this.GetSqlType(columnValue.GetType()));
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableAddColumn2Pattern, schema.TableName, columnName, this.GetSqlType(columnValue.GetType()));
 		}
 
 		public string DiscoveryTableAddColumn2(Type dataObjectType, string columnName, object columnValue)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableAddColumn3Pattern, schema.TableName, columnName, this.GetFieldValueString(columnValue.GetType(), columnValue), this.GetSqlType(columnValue.GetType()));
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryTableAddColumn3Pattern, schema.TableName, columnName, this.GetFieldValueString(columnValue.GetType(), columnValue), this.GetSqlType(columnValue.GetType()));
 		}
 
 		public string DiscoveryForeignKeyExists(Type dataObjectType, string memberName)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryForeignKeyExistsPattern, schema.TableName, memberName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryForeignKeyExistsPattern, schema.TableName, memberName);
 		}
 
 		public string DiscoveryForeignKeyCreate(Type dataObjectType, string memberName, Type memberReference)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
 			DataObjectSchema schema2 = DataObjectSchemaManager.GetSchema(memberReference);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryForeignKeyCreatePattern, schema.TableName, memberName, schema2.TableName, schema2.IdFieldName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryForeignKeyCreatePattern, schema.TableName, memberName, schema2.TableName, schema2.IdFieldName);
 		}
 
 		public string DiscoveryForeignKeyDelete(Type dataObjectType, string memberName)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryForeignKeyDeletePattern, schema.TableName, memberName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryForeignKeyDeletePattern, schema.TableName, memberName);
 		}
 
 		public string DiscoveryIndexExists(Type dataObjectType, string memberName)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryIndexExistsPattern, schema.TableName, memberName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryIndexExistsPattern, schema.TableName, memberName);
 		}
 
 		public string DiscoveryIndexUniqueCreate(Type dataObjectType, string memberName)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryIndexUniqueCreatePattern, schema.TableName, memberName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryIndexUniqueCreatePattern, schema.TableName, memberName);
 		}
 
 		public string DiscoveryIndexDelete(Type dataObjectType, string memberName)
 		{
 			DataObjectSchema schema = DataObjectSchemaManager.GetSchema(dataObjectType);
-			string queryString = string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryIndexDeletePattern, schema.TableName, memberName);
-			return queryString;
+			return string.Format(CultureInfo.InvariantCulture, MicrosoftSqlQueryAdapter.DiscoveryIndexDeletePattern, schema.TableName, memberName);
 		}
 
 		#endregion Discovery scripts

@@ -895,8 +895,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
             var format = "{{\"addr1\":\"{0}\", \"province\":\"{1}\", \"city\":\"{2}\", \"zipCode\":\"{3}\", \"country\":\"{4}\"}}";
             // The result contains quotes and commas, so Escape wraps it and doubles its quotes
             // when the row is written.
-            var address = string.Format(format, company.PhysicalAddress1.Replace(CurrentBRGlobalVariables.CharComma.ToString(), CurrentBRGlobalVariables.EmptySpace), company.PhysicalCityCaption.Replace(CurrentBRGlobalVariables.CharComma.ToString(), CurrentBRGlobalVariables.EmptySpace), company.PhysicalCityCaption.Replace(CurrentBRGlobalVariables.CharComma.ToString(), CurrentBRGlobalVariables.EmptySpace), string.Empty, CurrentBRGlobalVariables.CountryCodeAU);
-            return address;
+            return string.Format(format, company.PhysicalAddress1.Replace(CurrentBRGlobalVariables.CharComma.ToString(), CurrentBRGlobalVariables.EmptySpace), company.PhysicalCityCaption.Replace(CurrentBRGlobalVariables.CharComma.ToString(), CurrentBRGlobalVariables.EmptySpace), company.PhysicalCityCaption.Replace(CurrentBRGlobalVariables.CharComma.ToString(), CurrentBRGlobalVariables.EmptySpace), string.Empty, CurrentBRGlobalVariables.CountryCodeAU);
         }
 
         /// <summary>

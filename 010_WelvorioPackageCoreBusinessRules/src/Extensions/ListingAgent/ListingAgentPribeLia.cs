@@ -4058,8 +4058,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 				updatedParameters.Add("oauth_token", authToken);
 
-				MemoryStream resultStream = this.FormWebRequest(url, useSecure, version, method, body, updatedParameters, authTokenSecret);
-				return resultStream;
+				return this.FormWebRequest(url, useSecure, version, method, body, updatedParameters, authTokenSecret);
 			}
 
 			/// <summary>
@@ -4101,8 +4100,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				// unchanged, so a trailing "=" of the Base64 value goes out as "%3D".
 				updatedParameters.Add("oauth_signature", this.UrlEncode(signature));
 
-				MemoryStream resultStream = this.FormWebRequest(actionUrl, method, updatedParameters, body);
-				return resultStream;
+				return this.FormWebRequest(actionUrl, method, updatedParameters, body);
 			}
 
 			/// <summary>

@@ -100,8 +100,7 @@ namespace Welvorio.Package.Core.BusinessRules.Marketing.Implementation
         {
             // Campaign reference, task id and customer id are each encrypted and URL-encoded into
             // the unsubscribe query. This requires task.Customer1.
-            string result = $"{GetDealerzoneBaseAddressBrowse()}/link/unsubscribe?a={BuildEncryptedEncodedIdUrl(campaign.CampaignReferenceGuid)}&t={BuildEncryptedEncodedIdUrl(task.TaskId)}&c={BuildEncryptedEncodedIdUrl(task.Customer1.Id)}";
-            return result;
+            return $"{GetDealerzoneBaseAddressBrowse()}/link/unsubscribe?a={BuildEncryptedEncodedIdUrl(campaign.CampaignReferenceGuid)}&t={BuildEncryptedEncodedIdUrl(task.TaskId)}&c={BuildEncryptedEncodedIdUrl(task.Customer1.Id)}";
         }
         #endregion
 

@@ -311,8 +311,7 @@ namespace Welvorio.Package.Core.BusinessRules.QueueProcessors.Implementation
                 Data = readOnlyDictionary
             };
             // Blocks on the async call, so the calling thread waits for the Firebase response.
-            var response = _firebaseMessaging.SendAsync(message).GetAwaiter().GetResult();
-            return response;
+            return _firebaseMessaging.SendAsync(message).GetAwaiter().GetResult();
         }
 
         public Message CreateMessage(string token, string title, string body, Guid notificationId, int notification_count)
@@ -369,14 +368,12 @@ namespace Welvorio.Package.Core.BusinessRules.QueueProcessors.Implementation
                     }
                 }
             };
-            var response = _firebaseMessaging.SendMulticastAsync(message).GetAwaiter().GetResult();
-            return response;
+            return _firebaseMessaging.SendMulticastAsync(message).GetAwaiter().GetResult();
         }
         public BatchResponse SendAll(IEnumerable<Message> messages)
         {
 
-            var response = _firebaseMessaging.SendAllAsync(messages).GetAwaiter().GetResult();
-            return response;
+            return _firebaseMessaging.SendAllAsync(messages).GetAwaiter().GetResult();
         }
 
     } // Class End

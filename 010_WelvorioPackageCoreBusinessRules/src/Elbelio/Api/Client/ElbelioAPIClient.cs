@@ -115,8 +115,7 @@ namespace Elbelio.Api.Client
             using (var sha256 = SHA256.Create())
             {
                 var challengeBytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(GetCodeVerifier()));
-                var codeChallenge = Convert.ToBase64String(challengeBytes);
-                return codeChallenge;
+                return Convert.ToBase64String(challengeBytes);
             }
         }
 

@@ -238,8 +238,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
                     if (authResponse != null && authResponse.IsSuccessStatusCode)
                     {
                         string authResponseJson = await authResponse.Content.ReadAsStringAsync();
-                        var authResponseObject = JsonConvert.DeserializeObject<DealerbaseAuthenticationResponse>(authResponseJson);
-                        return authResponseObject;
+                        return JsonConvert.DeserializeObject<DealerbaseAuthenticationResponse>(authResponseJson);
                     }
                     else if (authResponse != null && authResponse.StatusCode == System.Net.HttpStatusCode.BadRequest)
                     {
@@ -263,8 +262,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
         private FormUrlEncodedContent ConvertObjectToDictionary<T>(T data)
         {
             var dictionary_pairs = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(Newtonsoft.Json.JsonConvert.SerializeObject(data));
-            var formContent = new FormUrlEncodedContent(dictionary_pairs);
-            return formContent;
+            return new FormUrlEncodedContent(dictionary_pairs);
         }
 
         /// <summary>
@@ -474,8 +472,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
                                 headers_[item_.Key] = item_.Value;
                         }
 
-                        var result = await ReadObjectResponseAsync(response_, headers_, cancellationToken).ConfigureAwait(false);
-                        return result;
+                        return await ReadObjectResponseAsync(response_, headers_, cancellationToken).ConfigureAwait(false);
                     }
                     finally
                     {
@@ -632,8 +629,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs
                                 headers_[item_.Key] = item_.Value;
                         }
 
-                        var result = await ReadObjectResponseAsync(response_, headers_, cancellationToken).ConfigureAwait(false);
-                        return result;
+                        return await ReadObjectResponseAsync(response_, headers_, cancellationToken).ConfigureAwait(false);
                     }
                     finally
                     {

@@ -98,8 +98,7 @@ namespace TelvaRex.Api.Sdk.v1
             {
                 slash = "/";
             }
-            String url = this.BaseUrl + slash + endpoint;
-            return url;
+            return this.BaseUrl + slash + endpoint;
         }
 
         /// <summary>
@@ -274,8 +273,7 @@ namespace TelvaRex.Api.Sdk.v1
         {
             HttpWebRequest httpWebRequest = this.BuildGetAccessTokenRequestInternal();
             HttpWebResponse httpResponse = this.GetResponse(httpWebRequest);
-            DTOAccessTokenResult accessToken = CheckAccessTokenIsValid(httpResponse);
-            return accessToken;
+            return CheckAccessTokenIsValid(httpResponse);
         }
 
         /// <summary>
@@ -313,8 +311,7 @@ namespace TelvaRex.Api.Sdk.v1
         {
             HttpWebRequest httpWebRequest = BuildLoginRequestInternal(username, password);
             HttpWebResponse httpResponse = GetResponse(httpWebRequest);
-            var loginResult = UnwrapWebResponseInternal<DTOLoginResult>(httpResponse);
-            return loginResult;
+            return UnwrapWebResponseInternal<DTOLoginResult>(httpResponse);
         }
 
         /// <summary>
@@ -351,8 +348,7 @@ namespace TelvaRex.Api.Sdk.v1
             {
                 HttpWebRequest httpWebRequest = this.BuildGetRequestInternal(endpoint, data);
                 HttpWebResponse httpResponse = this.GetResponse(httpWebRequest);
-                var returnObject = UnwrapWebResponseInternal<T>(httpResponse);
-                return returnObject;
+                return UnwrapWebResponseInternal<T>(httpResponse);
             }
             catch (Exception ex)
             {
@@ -429,8 +425,7 @@ namespace TelvaRex.Api.Sdk.v1
             {
                 HttpWebRequest httpWebRequest = this.BuildPostRequestInternal(endpoint, data);
                 HttpWebResponse httpResponse = this.GetResponse(httpWebRequest);
-                var returnObject = UnwrapWebResponseInternal<T>(httpResponse);
-                return returnObject;
+                return UnwrapWebResponseInternal<T>(httpResponse);
             }
             catch (Exception ex)
             {
@@ -443,8 +438,7 @@ namespace TelvaRex.Api.Sdk.v1
             ValidateAccessToken();
 
             var httpWebRequest = BuildAuthenticatedRequestInternal(httpMethod, endpoint, data);
-            HttpWebResponse httpResponse = GetResponse(httpWebRequest);
-            return httpResponse;
+            return GetResponse(httpWebRequest);
         }
         /// <summary>
         /// Unlike Get and Post, errors here are not wrapped through GetMessage, so the raw error
@@ -453,14 +447,12 @@ namespace TelvaRex.Api.Sdk.v1
         public T Put<T>(String endpoint, object data)
         {
             var httpResponse = BuildAuthenticatedRequest("PUT", endpoint, data);
-            var returnObject = UnwrapWebResponseInternal<T>(httpResponse);
-            return returnObject;
+            return UnwrapWebResponseInternal<T>(httpResponse);
         }
         public T Delete<T>(String endpoint, object data)
         {
             var httpResponse = BuildAuthenticatedRequest("DELETE", endpoint, data);
-            var returnObject = UnwrapWebResponseInternal<T>(httpResponse);
-            return returnObject;
+            return UnwrapWebResponseInternal<T>(httpResponse);
         }
         private async Task<HttpWebResponse> GetResponseAsync(HttpWebRequest httpWebRequest)
         {
@@ -499,8 +491,7 @@ namespace TelvaRex.Api.Sdk.v1
             {
                 HttpWebRequest httpWebRequest = this.BuildGetRequestInternal(endpoint, data);
                 HttpWebResponse httpResponse = await this.GetResponseAsync(httpWebRequest);
-                var returnObject = UnwrapWebResponseInternal<T>(httpResponse);
-                return returnObject;
+                return UnwrapWebResponseInternal<T>(httpResponse);
             }
             catch (Exception ex)
             {
@@ -513,8 +504,7 @@ namespace TelvaRex.Api.Sdk.v1
             {
                 HttpWebRequest httpWebRequest = this.BuildPostRequestInternal(endpoint, data);
                 HttpWebResponse httpResponse = await this.GetResponseAsync(httpWebRequest);
-                var returnObject = UnwrapWebResponseInternal<T>(httpResponse);
-                return returnObject;
+                return UnwrapWebResponseInternal<T>(httpResponse);
             }
             catch (Exception ex)
             {
@@ -526,35 +516,30 @@ namespace TelvaRex.Api.Sdk.v1
         {
             HttpWebRequest httpWebRequest = BuildLoginRequestInternal(username, password);
             HttpWebResponse httpResponse = await GetResponseAsync(httpWebRequest);
-            var loginResult = UnwrapWebResponseInternal<DTOLoginResult>(httpResponse);
-            return loginResult;
+            return UnwrapWebResponseInternal<DTOLoginResult>(httpResponse);
         }
         private async Task<DTOAccessTokenResult> GetAccessTokenAsync()
         {
             HttpWebRequest httpWebRequest = this.BuildGetAccessTokenRequestInternal();
             HttpWebResponse httpResponse = await this.GetResponseAsync(httpWebRequest);
-            DTOAccessTokenResult accessToken = CheckAccessTokenIsValid(httpResponse);
-            return accessToken;
+            return CheckAccessTokenIsValid(httpResponse);
         }
         private async Task<HttpWebResponse> BuildAuthenticatedRequestAsync(String httpMethod, String endpoint, object data)
         {
             await ValidateAccessTokenAsync();
 
             var httpWebRequest = BuildAuthenticatedRequestInternal(httpMethod, endpoint, data);
-            HttpWebResponse httpResponse = await GetResponseAsync(httpWebRequest);
-            return httpResponse;
+            return await GetResponseAsync(httpWebRequest);
         }
         public async Task<T> PutAsync<T>(String endpoint, object data)
         {
             var httpResponse = await BuildAuthenticatedRequestAsync("PUT", endpoint, data);
-            var returnObject = UnwrapWebResponseInternal<T>(httpResponse);
-            return returnObject;
+            return UnwrapWebResponseInternal<T>(httpResponse);
         }
         public async Task<T> DeleteAsync<T>(String endpoint, object data)
         {
             var httpResponse = await BuildAuthenticatedRequestAsync("DELETE", endpoint, data);
-            var returnObject = UnwrapWebResponseInternal<T>(httpResponse);
-            return returnObject;
+            return UnwrapWebResponseInternal<T>(httpResponse);
         }
         /// <summary>
         /// Same rules as ValidateAccessToken; public so callers can make sure a token is ready
