@@ -1140,10 +1140,10 @@ ORDER BY StartDate, TaskName ASC;
             DateTime currentDateTime = this.CurrentDAWorkflow.CurrentDateTime;
             foreach (DOExportSpec dOExportSpec in dOBaseCollection)
             {
-                // Only specs with PersistType member 20 and a non-empty server, user name and
+                // Only specs with PersistType FTP and a non-empty server, user name and
                 // password get a server task, and only when the server does not start with a
                 // backslash.
-                if (dOExportSpec.PersistType.Member == 20 && dOExportSpec.PersistTypeFTPServer.Length > 0 && dOExportSpec.PersistTypeFTPUsername.Length > 0 && dOExportSpec.PersistTypeFTPPassword.Length > 0 && !dOExportSpec.PersistTypeFTPServer.StartsWith("\\"))
+                if (dOExportSpec.PersistType.Member == (int)ExportPersistType.FTP && dOExportSpec.PersistTypeFTPServer.Length > 0 && dOExportSpec.PersistTypeFTPUsername.Length > 0 && dOExportSpec.PersistTypeFTPPassword.Length > 0 && !dOExportSpec.PersistTypeFTPServer.StartsWith("\\"))
                 {
                     this.CreateServerTaskPlanByExportSpec(dOExportSpec, Welvorio.Utilities.Common.Constants.GeneralConstants.ServerUserId, currentDateTime, minServerDueDate);
                 }
