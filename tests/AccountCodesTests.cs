@@ -13,7 +13,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The accounting export's account codes (issue 15, the configuration form's account codes
+	/// The accounting export's account codes (the configuration form's account codes
 	/// form), on the stand-in database.
 	/// </summary>
 	public class AccountCodesTests

@@ -22,7 +22,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Activities and the finance calculator (issue 41): the calculator's save finds the customer's latest open
+	/// Activities and the finance calculator: the calculator's save finds the customer's latest open
 	/// opportunity through the first commit's ? query, an outgoing e-mail activity's mail goes out through the seed's
 	/// mail server, and the activity forms' Next Action list holds what its Add New saves.
 	/// </summary>
@@ -80,7 +80,7 @@ namespace Dealership.Tests
 		}
 
 		// Finance calc made from an agreement (Opportunity › Activities › New › Finance Calc on an agreement): the
-		// agreement's trade-in (payment 3) is the calc's trade-in, not also part of its cash payment (issue 94).
+		// agreement's trade-in (payment 3) is the calc's trade-in, not also part of its cash payment.
 		[Fact]
 		public void FinanceCalcFromAnAgreementTakesTheTradeInPaymentAsNoCash()
 		{

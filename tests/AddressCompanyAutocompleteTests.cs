@@ -17,7 +17,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The address and company search-as-you-type boxes (issue 57): what is typed is looked up, after the
+	/// The address and company search-as-you-type boxes: what is typed is looked up, after the
 	/// box's pause, at the Elbelio stand-in (signed in as the login signs in), and its matches listed.
 	/// </summary>
 	public class AddressCompanyAutocompleteTests

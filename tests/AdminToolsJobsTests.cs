@@ -26,7 +26,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// Tool jobs that Home opens (issue 16), through the forms Home creates, on the stand-in database.
+    /// Tool jobs that Home opens, through the forms Home creates, on the stand-in database.
     /// </summary>
     public class AdminToolsJobsTests
     {

@@ -27,7 +27,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// Administration jobs that Home opens (issue 16, administration and tools forms), through the
+    /// Administration jobs that Home opens (administration and tools forms), through the
     /// forms Home creates, on the stand-in database.
     /// </summary>
     public class AdministrationFormsTests

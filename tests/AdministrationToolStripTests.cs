@@ -25,7 +25,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The administration windows of Home's tool strips (issue 27), through the forms Home opens.
+	/// The administration windows of Home's tool strips, through the forms Home opens.
 	/// </summary>
 	public class AdministrationToolStripTests
 	{

@@ -11,7 +11,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The configuration form's Sale and Opportunity tabs and the e-mail check (issue 40), on the stand-in database.
+	/// The configuration form's Sale and Opportunity tabs and the e-mail check, on the stand-in database.
 	/// </summary>
 	public class ConfigurationEmailTests
 	{

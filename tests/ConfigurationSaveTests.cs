@@ -13,7 +13,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The system configuration's save (issue 16, Home's Configuration button), on the stand-in database.
+	/// The system configuration's save (Home's Configuration button), on the stand-in database.
 	/// </summary>
 	public class ConfigurationSaveTests
 	{

@@ -28,7 +28,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Contacts, CRM and opportunities as a user reaches them (issue 35): the contact form's employer, the
+	/// Contacts, CRM and opportunities as a user reaches them: the contact form's employer, the
 	/// Contacts tab's items, the contact form's opportunity menu, the tab strip's quick actions, a vehicle's
 	/// activity history and the finance calculator.
 	/// </summary>

@@ -21,7 +21,7 @@ namespace Dealership.Tests
 {
 	/// <summary>
 	/// The data import (a tile's quick actions, Import) of the files its picker offers, .xlsx and
-	/// .json, and the data export, whose file the import reads again (issue 42, item 5).
+	/// .json, and the data export, whose file the import reads again.
 	/// </summary>
 	public class DataImportExportTests
 	{

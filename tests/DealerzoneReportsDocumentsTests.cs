@@ -21,7 +21,7 @@ namespace Dealership.Tests
 {
 	/// <summary>
 	/// Faults found using the Dealerzone calls, the report viewer, the document browser and the fuel
-	/// label (issue 42): stock vehicles of a dealership of the test's own, whose user has the
+	/// label: stock vehicles of a dealership of the test's own, whose user has the
 	/// Dealerzone stand-in's login.
 	/// </summary>
 	public class DealerzoneReportsDocumentsTests

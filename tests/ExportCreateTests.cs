@@ -17,7 +17,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The Export tab's spec editor and its "Create new export" item (issue 37), on the stand-in database.
+	/// The Export tab's spec editor and its "Create new export" item, on the stand-in database.
 	/// </summary>
 	public class ExportCreateTests
 	{

@@ -15,8 +15,8 @@ using Xunit;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The dealership settings that the export tab's Create and the vehicle insights form read
-    /// (issue 16, i16e), on the stand-in database.
+    /// The dealership settings that the export tab's Create and the vehicle insights form read,
+    /// on the stand-in database.
     /// </summary>
     public class ExportDataTests
     {

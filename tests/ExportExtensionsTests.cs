@@ -21,7 +21,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The export tab and the extension management window that Home opens (issue 16, i16d), on the
+    /// The export tab and the extension management window that Home opens, on the
     /// stand-in database.
     /// </summary>
     public class ExportExtensionsTests

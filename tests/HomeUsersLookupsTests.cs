@@ -26,7 +26,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Home, users and the make and model lookups (issue 40, items 1, 2 and 5), through the forms
+	/// Home, users and the make and model lookups, through the forms
 	/// Home opens.
 	/// </summary>
 	public class HomeUsersLookupsTests

@@ -18,7 +18,7 @@ using Xunit;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The lists of issue 26 as a logged-in user sees them: the Opportunities search, the Contacts tab's Find
+	/// The lists as a logged-in user sees them: the Opportunities search, the Contacts tab's Find
 	/// and Edit, a contact's sold vehicles, the Countries wizard's list and the grid's hidden columns.
 	/// </summary>
 	public class ListLayoutsTests

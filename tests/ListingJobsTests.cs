@@ -22,7 +22,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The listing jobs that the dealership's configuration dialogs reach (issue 37, item 7), on the stand-in
+	/// The listing jobs that the dealership's configuration dialogs reach, on the stand-in
 	/// database and the PribeLia stand-in.
 	/// </summary>
 	public class ListingJobsTests : IDisposable

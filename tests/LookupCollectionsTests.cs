@@ -22,7 +22,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Lookups that a form's Add New saves and other forms list (issue 46, item 1): the added
+	/// Lookups that a form's Add New saves and other forms list: the added
 	/// collection names (011 LookupExternalCollection: Model, BodyStyle, VehicleExpenseCategory…) are
 	/// the first commit's collections.
 	/// </summary>
@@ -197,7 +197,7 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Expenses › New Expense › Supplier › <Add New...> (issue 67, item 1): the expense opened again
+		// Expenses › New Expense › Supplier › <Add New...>: the expense opened again
 		// shows the company made there, and the next expense's supplier list offers it.
 		[Fact]
 		public void ExpenseSupplierAddedOnTheExpenseFormIsListedThereAgain()
@@ -223,7 +223,7 @@ namespace Dealership.Tests
 		}
 
 		// An imported name with a Windows line break (\r\n) where the saved lookup has a space is
-		// the saved lookup, not a new one (issue 94, BREnvironment.LookupExternal SelectLookupExternal).
+		// the saved lookup, not a new one (BREnvironment.LookupExternal SelectLookupExternal).
 		[Fact]
 		public void LookupNameWithAWindowsLineBreakFindsTheSavedLookup()
 		{

@@ -18,7 +18,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The procedures that named strings give (issue 23): new vehicles numbered in turn by the counter procedure,
+    /// The procedures that named strings give: new vehicles numbered in turn by the counter procedure,
     /// the counter's refusal past its maximum, and the purchase order inbox's search.
     /// </summary>
     public class NamedProceduresTests

@@ -25,7 +25,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The sale form's finance company and finance application (issue 41), the quote's vehicle menu and
+	/// The sale form's finance company and finance application, the quote's vehicle menu and
 	/// the Contacts tab's row menu for an inactive contact, as a user reaches them.
 	/// </summary>
 	public class SaleFinanceQuoteTests
@@ -156,7 +156,7 @@ namespace Dealership.Tests
 
 		// A vehicle's Activities › Add activity › Finance application, by a user holding the quote report's right but not the
 		// finance application report's: the bottom Report button, which previews the finance application report, is off as the
-		// toolbar's Report is (issue 98: the button read the quote report's right).
+		// toolbar's Report is (the button read the quote report's right).
 		[Fact]
 		public void FinanceApplicationReportButtonNeedsTheFinanceApplicationReportRight()
 		{
@@ -177,7 +177,7 @@ namespace Dealership.Tests
 		}
 
 		// A finance application's Refresh Finance reads the sale again; the finance calculator it then opens works on the sale
-		// read (issue 98: the form kept the old sale for its finance menu, its submission and the calculator).
+		// read (the form kept the old sale for its finance menu, its submission and the calculator).
 		[Fact]
 		public void FinanceApplicationRefreshFinanceCalculatesTheSaleReadAgain()
 		{
@@ -692,7 +692,7 @@ namespace Dealership.Tests
 		}
 
 		// A contact's Deliver proposal: the vehicles' Add Vehicle offers the dealership's unsold stock vehicle, and OK adds
-		// it to the quote (issue 98: the inventory search asked for sold vehicles, the trade one for stock).
+		// it to the quote (the inventory search asked for sold vehicles, the trade one for stock).
 		[Fact]
 		public void QuoteAddVehicleOffersUnsoldStock()
 		{

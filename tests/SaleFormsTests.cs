@@ -90,7 +90,7 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Sale › Products, a product's row double-clicked (issue 57): the sale product dialog opens on it (the
+		// Sale › Products, a product's row double-clicked: the sale product dialog opens on it (the
 		// form waited for a command the list never raises) and shows it (its view was never bound); a quantity
 		// typed for its part reprices the purchase price after the 750 ms pause, answered Yes, and Save & Close
 		// keeps it (the dialog's two buttons were swapped).
@@ -150,9 +150,9 @@ namespace Dealership.Tests
 			Assert.Equal(name, new BFCompany(userContext).SelectContactBase(sale.InsCompanyId, false)?.Name);
 		}
 
-		// The product search offers the class asked for (issue 61): ProductClass.None, the sale's Products tab's,
+		// The product search offers the class asked for: ProductClass.None, the sale's Products tab's,
 		// gives the general products, not a product of another class with the same word nor the none product
-		// (empty id); the add-on class its add-on. A word of the description, which the rows show, finds it too (issue 64).
+		// (empty id); the add-on class its add-on. A word of the description, which the rows show, finds it too.
 		[Fact]
 		public void ProductSearchOffersTheClassAskedFor()
 		{

@@ -118,7 +118,7 @@ namespace Dealership.Tests
 			return Application.OpenForms.OfType<PassengerSaleForm>().Single();
 		}
 
-		// The sale form's Products tab: Add opens the product search view (issue 61: it listed captions) on the
+		// The sale form's Products tab: Add opens the product search view (it listed captions) on the
 		// general products, a word typed and searched narrows it, and the product picked there with OK is added
 		// to the sale and listed on the tab; the list's menu opens.
 		[Fact]

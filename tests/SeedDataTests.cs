@@ -22,7 +22,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Jobs that stopped on data a new database lacked (issue 33): the extension rows, the internal
+	/// Jobs that stopped on data a new database lacked: the extension rows, the internal
 	/// lookup lists, the blobs the program writes empty and the enum members joined to the first
 	/// commit's.
 	/// </summary>
@@ -424,7 +424,7 @@ namespace Dealership.Tests
 		}
 
 		// A sale's line of no product (the sale form's New, the quote and finance forms' free lines, the rules'
-		// extra amounts) is made on the seeded none product (empty id; issue 61: none was read), in the base currency.
+		// extra amounts) is made on the seeded none product (empty id; none was read), in the base currency.
 		[Fact]
 		public void SaleProductOfNoProductIsMadeOnTheNoneProduct()
 		{

@@ -25,7 +25,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Texts that showed a member's name instead of what it says (issue 45, item 4; issue 50): the Countries
+	/// Texts that showed a member's name instead of what it says: the Countries
 	/// list's Frequently Used column, a task's title in the reminder, the user form's e-mail check and
 	/// the dealership wizard's step titles and Update button.
 	/// </summary>

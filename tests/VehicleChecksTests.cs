@@ -21,7 +21,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Faults found using the vehicle form's expenses, history lists and vehicle checks (issue 34): a
+	/// Faults found using the vehicle form's expenses, history lists and vehicle checks: a
 	/// stock vehicle of a dealership of the test's own, whose user has the Dealerzone stand-in's login.
 	/// </summary>
 	public class VehicleChecksTests
@@ -296,7 +296,7 @@ namespace Dealership.Tests
 			}
 		}
 
-		// Purchase › Launch Costs after the MotorWeb load (issue 70): the original owner the load makes the
+		// Purchase › Launch Costs after the MotorWeb load: the original owner the load makes the
 		// vehicle cost's supplier, a person, is listed and shown as its vendor (the list held suppliers only).
 		[Fact]
 		public void LaunchCostsAfterTheMotorWebLoadShowTheOwnerAsVendor()
@@ -325,7 +325,7 @@ namespace Dealership.Tests
 		}
 
 		// The vehicle form's MotorWeb load of a vehicle with no registration and no VIN is refused
-		// with a message that says what to enter (issue 54).
+		// with a message that says what to enter.
 		[Fact]
 		public void MotorWebWithNoRegistrationOrVinSaysWhatToEnter()
 		{

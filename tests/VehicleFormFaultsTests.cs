@@ -29,7 +29,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Faults found using the vehicle form and the task form (issue 28): a stock vehicle as the
+	/// Faults found using the vehicle form and the task form: a stock vehicle as the
 	/// Vehicles tab opens it (read with its lists), saved through its form.
 	/// </summary>
 	public class VehicleFormFaultsTests
@@ -322,7 +322,7 @@ namespace Dealership.Tests
 			Assert.Equal(250m, saved.GetVehicleExpense(VehicleExpenseType.Title_Guarantee).BaseAmount);
 		}
 
-		// Purchase › Launch Costs: a value changed, then Cancel (issue 70): the vehicle keeps what it had
+		// Purchase › Launch Costs: a value changed, then Cancel: the vehicle keeps what it had
 		// (the view wrote each change into it), so the vehicle form's save stores the old value.
 		[Fact]
 		public void PurchaseCostChangedInItsDialogAndCancelledIsNotSaved()

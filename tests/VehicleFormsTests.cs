@@ -22,7 +22,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The vehicle forms (issue 14, slice d) as Home opens them, on the SQL Server stand-in.
+    /// The vehicle forms as Home opens them, on the SQL Server stand-in.
     /// </summary>
     public class VehicleFormsTests
     {
@@ -196,7 +196,7 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// A part's quantity typed on an expense (issue 57): after its 750 ms pause the form asks
+        /// A part's quantity typed on an expense: after its 750 ms pause the form asks
         /// whether to reprice and, answered Yes, the amount is the part's price times the quantity.
         /// </summary>
         [Fact]
@@ -215,7 +215,7 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// The expense's part list stepped with the arrow keys (issue 57, 012 AppComboBox): the change is
+        /// The expense's part list stepped with the arrow keys (012 AppComboBox): the change is
         /// reported once, 600 ms after the last step, and the part stepped to fills the expense then.
         /// </summary>
         [Fact]
@@ -241,8 +241,8 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// A vehicle's model stepped with the Down key and its form cancelled within the 600 ms pause
-        /// (issue 61): the step (onto the make's &lt;Add New...&gt;, whose dialog the form would open over
+        /// A vehicle's model stepped with the Down key and its form cancelled within the 600 ms pause:
+        /// the step (onto the make's &lt;Add New...&gt;, whose dialog the form would open over
         /// itself) is dropped with the closed form, and no error reaches the program's report.
         /// </summary>
         [Fact]
@@ -278,7 +278,7 @@ namespace Dealership.Tests
 
         /// <summary>
         /// An expense's part quantity typed and its dialog, shown with ShowDialog as the vehicle form
-        /// shows it, closed with OK within the 750 ms pause (issue 64): the closed dialog is only
+        /// shows it, closed with OK within the 750 ms pause: the closed dialog is only
         /// hidden, and its change is dropped as well: no repricing question follows.
         /// </summary>
         [Fact]
@@ -296,7 +296,7 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// The expense's part list's &lt;Search...&gt; (issue 61): the part search view, searched by the second
+        /// The expense's part list's &lt;Search...&gt;: the part search view, searched by the second
         /// part's name, and the part picked there with OK is the expense's part.
         /// </summary>
         [Fact]

@@ -19,7 +19,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The vehicle jobs (issue 14) through the program's own forms and facades, on the SQL Server stand-in.
+    /// The vehicle jobs through the program's own forms and facades, on the SQL Server stand-in.
     /// </summary>
     public class VehicleJobsTests
     {

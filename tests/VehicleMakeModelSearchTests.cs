@@ -20,8 +20,8 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Issue 46, items 2 and 3 and TaskStatus.Due: the Vehicles tab's Make/Model and its All Fields search
-	/// by make; the Export tab's Create queues one server task.
+	/// The Vehicles tab's Make/Model and its All Fields search
+	/// by make; the Export tab's Create queues one server task (TaskStatus.Due).
 	/// </summary>
 	public class VehicleMakeModelSearchTests
 	{

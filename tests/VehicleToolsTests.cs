@@ -19,7 +19,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The vehicle tools (issue 14, slice e) through the program's own forms, on the SQL Server stand-in.
+    /// The vehicle tools through the program's own forms, on the SQL Server stand-in.
     /// </summary>
     public class VehicleToolsTests
     {

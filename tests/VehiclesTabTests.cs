@@ -22,7 +22,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The Vehicles tab as Home opens it (issue 34): its New and New items reach Home's new-vehicle
+	/// The Vehicles tab as Home opens it: its New and New items reach Home's new-vehicle
 	/// branch, its row menu the row's branches; the vehicle search lists stock only; the motorcycle
 	/// form keeps its buttons' height; on-behalf purchase and return act on the on-behalf vehicle.
 	/// </summary>

@@ -23,7 +23,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Dealership.Tests
 {
-	/// <summary>Report viewers of a vehicle and the dealership wizard's extension rows (issue 45).</summary>
+	/// <summary>Report viewers of a vehicle and the dealership wizard's extension rows.</summary>
 	public class ViewersExtensionRowsTests
 	{
 		private static Guid StockVehicle(ApplicationUserContext userContext, string regNo)

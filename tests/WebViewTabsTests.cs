@@ -9,7 +9,7 @@ using Xunit;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The web-page tabs that Home's tab strip opens (issue 16), on the WebView2 stand-in.
+    /// The web-page tabs that Home's tab strip opens, on the WebView2 stand-in.
     /// </summary>
     public class WebViewTabsTests
     {
