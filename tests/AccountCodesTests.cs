@@ -29,7 +29,7 @@ namespace Dealership.Tests
 			DOLookupExternal category = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.AccExportCategory);
 			category.LookupExternalId = Guid.NewGuid();
 			category.Code = ((int)AccExportCategory.BuyTransport).ToString();
-			category.Name = "i15i transport " + category.LookupExternalId.ToString("N");
+			category.Name = "Account transport " + category.LookupExternalId.ToString("N");
 			category.Active = true;
 			environment.SaveLookupExternal(null, category);
 			try
@@ -42,13 +42,13 @@ namespace Dealership.Tests
 
 				using (var dialog = new ConfigurationAccountCodeForm(context, listed))
 				{
-					Field<AppTextBox>(Field<AccountingExportCategory>(dialog, "categoryView"), "txtName").Value = "6200-i15i";
+					Field<AppTextBox>(Field<AccountingExportCategory>(dialog, "categoryView"), "txtName").Value = "6200-code";
 					dialog.Save();
 				}
 				environment.SaveConfigContainer(original, config, false);
 
 				var exported = (DOLookupExternal)environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.AccExportCategory).Get(category.Id);
-				Assert.Equal("6200-i15i", exported.CustomField1);
+				Assert.Equal("6200-code", exported.CustomField1);
 				Assert.True(exported.AccExportActive);
 			}
 			finally

@@ -70,7 +70,7 @@ namespace Dealership.Tests
         {
             DAEnvironment database = Database();
             EnsureConfigGeneral(database);
-            string reference = "i16event" + Guid.NewGuid().ToString("N");
+            string reference = "event" + Guid.NewGuid().ToString("N");
             DOSystemEvent logged = new DOSystemEvent { SystemEventId = Guid.NewGuid(), Name = "Export run", Reference = reference, Description = "Listing feed sent", EventType = SystemEventType.Information, EventCategory = SystemEventCategory.SecurityLoginSuccess, Active = true };
             database.Save(null, logged);
 
@@ -99,7 +99,7 @@ namespace Dealership.Tests
             DAEnvironment database = Database();
             EnsureConfigGeneral(database);
             Guid contactId = Guid.NewGuid();
-            string name = "i16import" + contactId.ToString("N");
+            string name = "import" + contactId.ToString("N");
             string file = Path.Combine(Path.GetTempPath(), name + ".json");
             File.WriteAllText(file, "[{\"ContactId\": \"" + contactId + "\", \"Name\": \"" + name + "\", \"Active\": true}]");
             try
@@ -124,7 +124,7 @@ namespace Dealership.Tests
         {
             DAEnvironment database = Database();
             EnsureConfigGeneral(database);
-            string name = "i16export" + Guid.NewGuid().ToString("N");
+            string name = "export" + Guid.NewGuid().ToString("N");
             DOContact contact = new DOContact { ContactId = Guid.NewGuid(), Name = name, Active = true };
             database.Save(null, contact);
             string file = Path.Combine(Path.GetTempPath(), name + ".json");
@@ -259,7 +259,7 @@ namespace Dealership.Tests
             ApplicationUserContext context = UserContext();
             var wizardContext = new WizardContextTaskPlan(context, VehicleClass.None);
             DOTaskPlan plan = new BFWorkflow(context).CreateTaskPlan();
-            plan.TaskName = "i16 plan " + Guid.NewGuid().ToString("N");
+            plan.TaskName = "Weekly plan " + Guid.NewGuid().ToString("N");
             plan.Action = TaskPlanAction.SendEmail;
             wizardContext.CurrentEntity = plan;
 
@@ -301,7 +301,7 @@ namespace Dealership.Tests
         public void SupportAdminStoresThePortalLoginOnTheServerUser()
         {
             ApplicationUserContext context = UserContext();
-            string email = "h2" + Guid.NewGuid().ToString("N") + "@seedmotors.example";
+            string email = "support" + Guid.NewGuid().ToString("N") + "@seedmotors.example";
             using (var dialog = new Welvorio.RichClient.MC3Desktop.Administration.About.WelvorioAdminDialog(context))
             {
                 dialog.Show();
@@ -394,7 +394,7 @@ namespace Dealership.Tests
             {
                 edit.WizardOpened(AppWizardButton.Next);
                 TaskPlan view = Field<TaskPlan>(edit, "taskPlan");
-                Field<AppTextBox>(view, "txtName").Value = "h5 plan " + Guid.NewGuid().ToString("N");
+                Field<AppTextBox>(view, "txtName").Value = "Report plan " + Guid.NewGuid().ToString("N");
                 Field<AppComboBox>(view, "cbcContactMth").SelectedMember = (int)TaskPlanAction.SendEmail;
                 edit.Next();
             }

@@ -51,7 +51,7 @@ namespace Dealership.Tests
             BFCompany bfCompany = new BFCompany(context);
             var wizardContext = new WizardContextDealership(context, VehicleClass.None);
             DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
-            dealership.Name = "i16c Motors " + Guid.NewGuid().ToString("N");
+            dealership.Name = "Address Motors " + Guid.NewGuid().ToString("N");
             wizardContext.CurrentEntity = dealership;
 
             using (var physical = new WizardStepDealershipPhysicalAddress(context, wizardContext))
@@ -101,7 +101,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             BFCompany bfCompany = new BFCompany(context);
-            DOCompany dealership = SaveDealership(bfCompany, "i37 Motors");
+            DOCompany dealership = SaveDealership(bfCompany, "Edit Motors");
             var wizardContext = new WizardContextDealership(context, VehicleClass.None);
             var disabled = new List<AppWizardButton>();
             wizardContext.WizardButtonSetEnabled += (sender, e) => { if (!e.Enabled) disabled.Add(e.WizardButton); };
@@ -120,7 +120,7 @@ namespace Dealership.Tests
                 using (var form = new ContactExtensionDealershipAccConfigForm(context, wizardContext.CurrentEntity.ContactExtDealership))
                 {
                     AppTextBox replyTo = Field<AppTextBox>(Field<ContactExtensionDealershipAccConfig>(form, "appContactExtensionDealershipAccConfig1"), "ReplyToEmailOverrideTextBox");
-                    replyTo.Value = "accounts@i37motors.example";
+                    replyTo.Value = "accounts@editmotors.example";
                     form.Save();
                 }
                 Assert.Equal(0, extension.Next());
@@ -130,7 +130,7 @@ namespace Dealership.Tests
             using (var form = new ContactExtensionDealershipAccConfigForm(context, saved.ContactExtDealership))
             {
                 AppTextBox replyTo = Field<AppTextBox>(Field<ContactExtensionDealershipAccConfig>(form, "appContactExtensionDealershipAccConfig1"), "ReplyToEmailOverrideTextBox");
-                Assert.Equal("accounts@i37motors.example", replyTo.Value);
+                Assert.Equal("accounts@editmotors.example", replyTo.Value);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             BFCompany bfCompany = new BFCompany(context);
-            DOCompany dealership = SaveDealership(bfCompany, "h3 Motors");
+            DOCompany dealership = SaveDealership(bfCompany, "Delivery Motors");
             var wizardContext = new WizardContextDealership(context, VehicleClass.None) { CurrentEntity = bfCompany.SelectCompany(dealership.Id) };
 
             using (var extension = new WizardStepDealershipExtension(context, wizardContext))
@@ -229,10 +229,10 @@ namespace Dealership.Tests
             BFEnvironment bfEnvironment = new BFEnvironment(context);
             DOCountry country = bfEnvironment.CreateCountry();
             country.CountryId = Guid.NewGuid();
-            country.Name = "i53 Country " + country.CountryId.ToString("N");
+            country.Name = "Address Country " + country.CountryId.ToString("N");
             country.Active = true;
             bfEnvironment.SaveCountry(null, country);
-            DOCompany dealership = SaveDealership(bfCompany, "i53 Motors");
+            DOCompany dealership = SaveDealership(bfCompany, "Wizard Motors");
             var wizardContext = new WizardContextDealership(context, VehicleClass.None);
             wizardContext.CurrentEntity = bfCompany.SelectCompany(dealership.Id);
             wizardContext.CurrentOperationId = (int)WizardContextDealership.OperationId.Edit;
@@ -266,7 +266,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             BFCompany bfCompany = new BFCompany(context);
-            DOCompany dealership = SaveDealership(bfCompany, "i53 Motors");
+            DOCompany dealership = SaveDealership(bfCompany, "Wizard Motors");
             var wizardContext = new WizardContextDealership(context, VehicleClass.None);
             using (var list = new WizardStepDealershipList(context, wizardContext))
             using (var edit = new WizardStepDealershipEdit(context, wizardContext))
@@ -296,9 +296,9 @@ namespace Dealership.Tests
         {
             ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             BFCompany bfCompany = new BFCompany(context);
-            DOCompany group = SaveDealership(bfCompany, "h7 Group");
+            DOCompany group = SaveDealership(bfCompany, "Dealer Group");
             DOCompany dealership = bfCompany.CreateCompany(ContactType.Dealership);
-            dealership.Name = "h7 Motors " + Guid.NewGuid().ToString("N");
+            dealership.Name = "Group Motors " + Guid.NewGuid().ToString("N");
             dealership.ParentId = group.Id;
             bfCompany.SaveCompany(null, dealership);
             var wizardContext = new WizardContextDealership(context, VehicleClass.None) { CurrentEntity = bfCompany.SelectCompany(dealership.Id) };
@@ -324,8 +324,8 @@ namespace Dealership.Tests
             ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             BFCompany bfCompany = new BFCompany(context);
             DOContact user = bfCompany.CreateContact(ContactType.User);
-            user.Name = "i58 user";
-            user.Username = "i58" + Guid.NewGuid().ToString("N");
+            user.Name = "Wizard user";
+            user.Username = "wizard" + Guid.NewGuid().ToString("N");
             bfCompany.SaveContact(null, user);
             var wizardContext = new WizardContextUser(context, VehicleClass.None);
             MethodInfo onClickEdit = typeof(WizardStepUserList).GetMethod("OnClickEdit", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(DOContact) }, null);
@@ -359,7 +359,7 @@ namespace Dealership.Tests
             BFCompany bfCompany = new BFCompany(context);
             BFEnvironment environment = new BFEnvironment(context);
             DOLookupExternal group = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.ContactGroups);
-            group.Name = "h7 group " + Guid.NewGuid().ToString("N");
+            group.Name = "User group " + Guid.NewGuid().ToString("N");
             group.Active = true;
             environment.SaveLookupExternal(null, group);
             TestState.InvalidateCaches();
@@ -419,9 +419,9 @@ namespace Dealership.Tests
             try
             {
                 string suffix = Guid.NewGuid().ToString("N");
-                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i16c" + suffix, Name = "i16c admin", IsSysAdmin = true, Active = true };
+                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "reports" + suffix, Name = "Reports admin", IsSysAdmin = true, Active = true };
                 database.Save(null, admin);
-                DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "i16c stock report", Reference = "i16c " + suffix, SpecType = ReportSpecType.VehicleDef, Active = true };
+                DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "Stock report", Reference = "Reports " + suffix, SpecType = ReportSpecType.VehicleDef, Active = true };
                 database.Save(null, spec);
                 TestState.InvalidateCaches();
                 ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
@@ -457,10 +457,10 @@ namespace Dealership.Tests
             database.Save(null, taxStatus);
             var config = new DOConfigGeneral { ConfigGeneralId = Guid.NewGuid(), BaseCurrencyId = currency.Id, BaseTaxStatusId = taxStatus.Id, Licence = "<Licence version=\"0\" />" };
             DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
-            DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "h12 ampd report", Reference = "h12 " + Guid.NewGuid().ToString("N"), SpecType = ReportSpecType.AmpdDef, Active = true };
+            DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "Ampd report", Reference = "Ampd " + Guid.NewGuid().ToString("N"), SpecType = ReportSpecType.AmpdDef, Active = true };
             try
             {
-                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "h12" + Guid.NewGuid().ToString("N"), Name = "h12 admin", IsSysAdmin = true, Active = true };
+                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "ampd" + Guid.NewGuid().ToString("N"), Name = "Ampd admin", IsSysAdmin = true, Active = true };
                 database.Save(null, admin);
                 TestState.InvalidateCaches();
                 ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
@@ -501,8 +501,8 @@ namespace Dealership.Tests
         public void ReportsTabShowsAgainTheParameterInputItsSearchSaved()
         {
             var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
-            ApplicationUserContext context = LogInAdministrator("h14 reports");
-            DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "h14 stock report", Reference = "h14 " + Guid.NewGuid().ToString("N"), SpecType = ReportSpecType.VehicleDef, Active = true };
+            ApplicationUserContext context = LogInAdministrator("Parameter reports");
+            DOReportSpec spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "Parameter stock report", Reference = "Parameter " + Guid.NewGuid().ToString("N"), SpecType = ReportSpecType.VehicleDef, Active = true };
             try
             {
                 database.Save(null, spec);
@@ -547,7 +547,7 @@ namespace Dealership.Tests
             DOBaseCollection replaced = TestState.ReplaceSingleRow(database, config);
             try
             {
-                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i37" + Guid.NewGuid().ToString("N"), Name = "i37 admin", IsSysAdmin = true, Active = true };
+                var admin = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "reportwizard" + Guid.NewGuid().ToString("N"), Name = "Report wizard admin", IsSysAdmin = true, Active = true };
                 database.Save(null, admin);
                 TestState.InvalidateCaches();
                 ApplicationUserContext context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
@@ -561,7 +561,7 @@ namespace Dealership.Tests
                 {
                     edit.WizardOpened(AppWizardButton.Next);
                     ReportDetails details = Field<ReportDetails>(edit, "reportDetails");
-                    Field<AppTextBox>(details, "_name").Value = "i37 stock report " + Guid.NewGuid().ToString("N");
+                    Field<AppTextBox>(details, "_name").Value = "Wizard stock report " + Guid.NewGuid().ToString("N");
                     Field<AppComboBox>(details, "_type").SelectedMember = (int)ReportSpecType.VehicleDef;
                     Assert.Equal((int)WizardContextReport.StepId.EntityList, edit.Next());
                 }
@@ -592,7 +592,7 @@ namespace Dealership.Tests
             var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             var environment = new BFEnvironment(userContext);
             DOLookupExternal fuelType = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleFuelType);
-            fuelType.Name = "i24c fuel " + Guid.NewGuid().ToString("N");
+            fuelType.Name = "Lookup fuel " + Guid.NewGuid().ToString("N");
             // Its type, as the fuel type view writes it (the rules refuse a fuel type of no type).
             fuelType.Code = ((int)Welvorio.Package.Core.DataObjects.VehicleFuelType.Petrol).ToString();
             environment.SaveLookupExternal(null, fuelType);
@@ -687,7 +687,7 @@ namespace Dealership.Tests
             var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
             var environment = new BFEnvironment(userContext);
             DOLookupExtImage overlay = environment.CreateLookupExtImage(LookupExtImageCollection.ImageOverlay);
-            overlay.Name = "i24d overlay " + Guid.NewGuid().ToString("N");
+            overlay.Name = "Lookup overlay " + Guid.NewGuid().ToString("N");
             environment.SaveLookupExtImage(null, overlay);
             TestState.InvalidateCaches();
             using (var wizard = new Welvorio.RichClient.MC3Desktop.Administration.ImageOverlay.WizardImageOverlay(userContext, VehicleClass.PassengerVehicle))
@@ -707,7 +707,7 @@ namespace Dealership.Tests
         public void VehicleLookupsFormAddsATransmissionThatIsListedAgain()
         {
             var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
-            string name = "i24b transmission " + Guid.NewGuid().ToString("N");
+            string name = "Lookup transmission " + Guid.NewGuid().ToString("N");
             using (var form = new Welvorio.RichClient.MC3Desktop.Administration.Options.LookupsVehicleForm(userContext))
             {
                 form.Show();

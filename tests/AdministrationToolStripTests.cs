@@ -93,7 +93,7 @@ namespace Dealership.Tests
 				BFPart parts = new BFPart(context);
 				DOPart part = parts.CreatePart();
 				part.PartId = Guid.NewGuid();
-				part.Name = "i27 oil filter " + part.PartId.ToString("N");
+				part.Name = "Workshop oil filter " + part.PartId.ToString("N");
 				part.Active = true;
 				part.DealershipId = Named<AppComboBox>(search, "cboSupplier").SelectedGuid;
 				DOPartStocktake stocktake = parts.CreatePartStocktake(part);
@@ -187,7 +187,7 @@ namespace Dealership.Tests
 			{
 				form.Show();
 				PartInboxSearch search = AllControls(form).OfType<PartInboxSearch>().Single();
-				DOPart part = TestState.SavePart(new BFPart(context), "i61 brake pad");
+				DOPart part = TestState.SavePart(new BFPart(context), "Workshop brake pad");
 				AppTextBox partNumber = Named<AppTextBox>(search, "txtPartNumber");
 				partNumber.Value = "no such part " + Guid.NewGuid().ToString("N");
 				Named<Button>(search, "btnSearch").PerformClick();
@@ -223,7 +223,7 @@ namespace Dealership.Tests
 		public void PartSupplierAddNewOpensANewSuppliersForm()
 		{
 			ApplicationUserContext context = TestState.LogInAdministrator("PartSupplier");
-			string name = "h2 parts supplier " + Guid.NewGuid().ToString("N");
+			string name = "Workshop parts supplier " + Guid.NewGuid().ToString("N");
 			Guid supplierId = Guid.Empty;
 			using (var form = new PartInboxForm(context, new DOContact()))
 			{
@@ -254,7 +254,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = TestState.LogInAdministrator("Usage");
 			BFPart parts = new BFPart(context);
-			DOPart part = TestState.SavePart(parts, "i53 spark plug");
+			DOPart part = TestState.SavePart(parts, "Workshop spark plug");
 			DOPart counted = (DOPart)part.Copy();
 			DOPartStocktake stocktake = parts.CreatePartStocktake(counted);
 			stocktake.StockQty = counted.StockQty = 3m;
@@ -294,7 +294,7 @@ namespace Dealership.Tests
 			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
 			DOVehicle vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), RecordType = VehicleRecordType.Template, VehicleClass = VehicleClass.PassengerVehicle, Active = true };
 			new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null).Save(null, vehicle);
-			string name = "i27 template " + vehicle.VehicleId.ToString("N");
+			string name = "Vehicle template " + vehicle.VehicleId.ToString("N");
 			using (var wizard = new WizardVehicleTemplate(context, VehicleClass.None))
 			{
 				wizard.Show();
@@ -319,7 +319,7 @@ namespace Dealership.Tests
 			ApplicationUserContext context = new ApplicationUserContext("key", ConnectionString);
 			var vehicles = new BFVehicle(context);
 			DOVehicleTemplate edited = vehicles.CreateVehicleTemplate();
-			edited.Name = "i96 edited " + Guid.NewGuid().ToString("N");
+			edited.Name = "Edited " + Guid.NewGuid().ToString("N");
 			edited.Vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), RecordType = VehicleRecordType.Template, VehicleClass = VehicleClass.PassengerVehicle, Active = true };
 			vehicles.SaveVehicleTemplate(null, edited);
 			DAEnvironment database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
@@ -332,7 +332,7 @@ namespace Dealership.Tests
 				Named<Button>(wizard, "btnEdit").PerformClick();
 				wizard.Close();
 				Named<Button>(wizard, "btnAdd").PerformClick();
-				AllControls(wizard).OfType<AppTextBox>().First().Value = "i96 added " + vehicle.VehicleId.ToString("N");
+				AllControls(wizard).OfType<AppTextBox>().First().Value = "Added " + vehicle.VehicleId.ToString("N");
 				var wizardContext = (WizardContextVehicleTemplate)typeof(AppWizardBase<DOVehicleTemplate>).GetProperty("WizContext", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
 				wizardContext.CurrentEntity.Vehicle = vehicles.SelectVehicle(vehicle.VehicleId, true);
 				Named<Button>(wizard, "btnNext").PerformClick();

@@ -71,7 +71,7 @@ namespace Dealership.Tests
 			var environment = new BFEnvironment(context);
 			environment.ReloadConfigContainer();
 			DOConfigContainer config = (DOConfigContainer)environment.SelectConfigContainer(true).Copy();
-			config.ConfigGeneral.BaseTimeZone = "h7 Standard Time";
+			config.ConfigGeneral.BaseTimeZone = "Unlisted Standard Time";
 
 			var general = new ConfigGeneral { CurrentUserContext = context };
 			general.Bind(config);

@@ -82,7 +82,7 @@ namespace Dealership.Tests
 			BFEnvironment environment = new BFEnvironment(new ApplicationUserContext("key", ConnectionString));
 			DOLookupExternal lookup = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.CalendarColor);
 			lookup.LookupExternalId = Guid.NewGuid();
-			lookup.Name = "Review i18 " + lookup.LookupExternalId.ToString("N");
+			lookup.Name = "Review lookup " + lookup.LookupExternalId.ToString("N");
 			lookup.Active = true;
 			environment.SaveLookupExternal(null, lookup);
 
@@ -209,7 +209,7 @@ namespace Dealership.Tests
 		{
 			DAEnvironment database = Database();
 			var baseCurrency = new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "NZD", Reference = "NZD", ExchangeRate = 1m, Active = true };
-			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "AUD", Name = "Review i18 dollar", Reference = "AUD", ExchangeRate = 1.5m, Active = true };
+			var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "AUD", Name = "Review dollar", Reference = "AUD", ExchangeRate = 1.5m, Active = true };
 			var taxStatus = new DOTaxStatus { TaxStatusId = Guid.NewGuid() };
 			database.Save(null, baseCurrency);
 			database.Save(null, currency);

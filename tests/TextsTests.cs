@@ -67,7 +67,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void LookupAddDialogReadsATitleSaveAndClose()
 		{
-			ApplicationUserContext context = TestState.LogInAdministrator("Texts50");
+			ApplicationUserContext context = TestState.LogInAdministrator("Texts");
 			DOVehicle vehicle = new BFVehicle(context).CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, context.OwnerCompanyId);
 			string texts = null;
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
