@@ -38,7 +38,7 @@ namespace Dealership.Tests
 			var company = new BFCompany(userContext);
 			DOContact contact = company.CreateContact(ContactType.Private);
 			contact.FirstName = "Mere";
-			contact.Name = "i41" + Guid.NewGuid().ToString("N");
+			contact.Name = "Finance" + Guid.NewGuid().ToString("N");
 			contact.PrimaryEmail = contact.Name + "@example.com";
 			company.SaveContactBase(null, contact);
 			return company.SelectContact(contact.Id);
@@ -118,7 +118,7 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = TestState.LogInAdministrator("Mail");
 			DOContact customer = SavedContact(userContext);
 			DOOpportunityActivity activity = new BFTrade(userContext).CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, customer, null);
-			string subject = "i41 finance options " + Guid.NewGuid().ToString("N");
+			string subject = "Finance options " + Guid.NewGuid().ToString("N");
 			using (var form = (OpportunityOutgoingEmailForm)OpportunityActivityFormBase.CreateOpportunityActivityForm(userContext, activity))
 			{
 				form.Show();
@@ -146,7 +146,7 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = TestState.LogInAdministrator("Next");
 			var environment = new BFEnvironment(userContext);
 			DOLookupExternal nextAction = environment.CreateLookupExternal(0, LookupExternalCollection.OpportunityNextAction);
-			nextAction.Name = "i41 next action " + Guid.NewGuid().ToString("N");
+			nextAction.Name = "Next action " + Guid.NewGuid().ToString("N");
 			environment.SaveLookupExternal(null, nextAction);
 			DOOpportunityActivity activity = new BFTrade(userContext).CreateOpportunityActivity(OpportunityActivityType.OutgoingEmail, SavedContact(userContext), null);
 			using (var form = OpportunityActivityFormBase.CreateOpportunityActivityForm(userContext, activity))

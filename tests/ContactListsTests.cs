@@ -46,7 +46,7 @@ namespace Dealership.Tests
 		{
 			SaleTabsTests.AsDealershipUser((userContext, dealershipId) =>
 			{
-				string name = "i15j " + Guid.NewGuid().ToString("N");
+				string name = "Customer " + Guid.NewGuid().ToString("N");
 				var contact = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Customer, ParentId = dealershipId, FirstName = "Ana", Name = name, Active = true };
 				SaleTabsTests.Database().Save(null, contact);
 				Assert.Equal(ContactType.Customer, TypeListed(userContext, ContactType.Both, contact).Item1);
@@ -63,7 +63,7 @@ namespace Dealership.Tests
 				DOContact contact = new BFCompany(userContext).CreateContact(ContactType.Private);
 				contact.ParentId = dealershipId;
 				contact.FirstName = "Ana";
-				contact.Name = "h12 " + Guid.NewGuid().ToString("N");
+				contact.Name = "Private " + Guid.NewGuid().ToString("N");
 				SaleTabsTests.Database().Save(null, contact);
 				Tuple<ContactType, string> type = TypeListed(userContext, ContactType.Passenger, contact);
 				Assert.Equal(ContactType.Private, type.Item1);
@@ -84,7 +84,7 @@ namespace Dealership.Tests
 				{
 					DOCompany company = new BFCompany(userContext).CreateCompany(made);
 					company.ParentId = dealershipId;
-					company.Name = "h5 " + Guid.NewGuid().ToString("N");
+					company.Name = "Company " + Guid.NewGuid().ToString("N");
 					SaleTabsTests.Database().Save(null, company);
 					Assert.Equal(made == ContactType.Company ? "Company" : "Supplier", TypeListed(userContext, made, company).Item2);
 				}

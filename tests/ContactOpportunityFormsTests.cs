@@ -37,7 +37,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = Context();
 			BFCompany company = new BFCompany(context);
-			string name = "i15d" + Guid.NewGuid().ToString("N");
+			string name = "Contact" + Guid.NewGuid().ToString("N");
 
 			DOContact contact = company.CreateContact(ContactType.Private);
 			contact.FirstName = "Ana";
@@ -69,7 +69,7 @@ namespace Dealership.Tests
 			ApplicationUserContext context = TestState.LogInAdministrator("Company");
 			BFCompany company = new BFCompany(context);
 			DOCompany other = company.CreateCompany(ContactType.Business);
-			other.Name = "i15d" + Guid.NewGuid().ToString("N");
+			other.Name = "Contact" + Guid.NewGuid().ToString("N");
 			other.Phone = "09" + new Random().Next(1000000, 9999999);
 			company.SaveContactBase(null, other);
 			var shown = new List<string>();
@@ -99,7 +99,7 @@ namespace Dealership.Tests
 			BFCompany company = new BFCompany(context);
 			DOCompany business = company.CreateCompany(ContactType.Business);
 			DOContact employee = company.CreateContact(ContactType.Business);
-			employee.Name = business.Name = "i15d" + Guid.NewGuid().ToString("N");
+			employee.Name = business.Name = "Contact" + Guid.NewGuid().ToString("N");
 			company.SaveContactBase(null, employee);
 			business.AddEmployee(employee);
 			company.SaveContactBase(null, business);
@@ -126,7 +126,7 @@ namespace Dealership.Tests
 			ApplicationUserContext context = Context();
 			BFCompany company = new BFCompany(context);
 			DOCompany financier = company.CreateCompany(ContactType.Business);
-			financier.Name = "i15d" + Guid.NewGuid().ToString("N") + " Finance";
+			financier.Name = "Contact" + Guid.NewGuid().ToString("N") + " Finance";
 			company.SaveContactBase(null, financier);
 
 			DOContactExtFin terms = company.CreateContactExtFin(financier);
@@ -173,7 +173,7 @@ namespace Dealership.Tests
 			DAEnvironment database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
 			DOContact customer = company.CreateContact(ContactType.Private);
 			customer.FirstName = "Ana";
-			customer.Name = "i15d" + Guid.NewGuid().ToString("N");
+			customer.Name = "Contact" + Guid.NewGuid().ToString("N");
 			company.SaveContactBase(null, customer);
 			DOOpportunity opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, Active = true };
 			DOOpportunity other = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = customer.Id, Active = true };

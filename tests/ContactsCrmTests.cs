@@ -45,7 +45,7 @@ namespace Dealership.Tests
 			var company = new BFCompany(userContext);
 			DOContact contact = company.CreateContact(ContactType.Private);
 			contact.FirstName = "Ana";
-			contact.Name = "i35" + Guid.NewGuid().ToString("N");
+			contact.Name = "Crm" + Guid.NewGuid().ToString("N");
 			company.SaveContactBase(null, contact);
 			return company.SelectContact(contact.Id);
 		}
@@ -100,7 +100,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOContact contact = SavedContact(userContext);
-			string name = "i35 employer " + Guid.NewGuid().ToString("N");
+			string name = "Employer " + Guid.NewGuid().ToString("N");
 			using (var form = new ContactForm(userContext, contact))
 			{
 				form.Show();
@@ -286,7 +286,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), CustomerId = SavedContact(userContext).Id, CompanyId = userContext.OwnerCompanyId, Active = true };
-			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 35001, RecordType = SaleRecordType.Sale, OpportId = opportunity.OpportId, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i35 sale" };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 35001, RecordType = SaleRecordType.Sale, OpportId = opportunity.OpportId, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "Crm sale" };
 			SaleTabsTests.Database().Save(null, opportunity);
 			SaleTabsTests.Database().Save(null, sale);
 			string title = null;
@@ -412,7 +412,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			var company = new BFCompany(userContext);
-			string email = "i94" + Guid.NewGuid().ToString("N") + "@example.com";
+			string email = "crm" + Guid.NewGuid().ToString("N") + "@example.com";
 			DOContact active = SavedContact(userContext);
 			DOContact inactive = SavedContact(userContext);
 			DOContact activeBefore = company.SelectContact(active.Id);

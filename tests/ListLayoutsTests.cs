@@ -29,9 +29,9 @@ namespace Dealership.Tests
 		{
 			SaleTabsTests.AsDealershipUser((userContext, dealershipId) =>
 			{
-				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "i26 " + Guid.NewGuid().ToString("N"), Active = true };
+				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "Layouts " + Guid.NewGuid().ToString("N"), Active = true };
 				SaleTabsTests.Database().Save(null, customer);
-				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), OpportNo = new Random().Next(2600000, 2699999), CustomerId = customer.ContactId, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, OpenDate = DateTime.Today, StatusEnum = OpportunityStatus.Open, Name = "i26 opportunity", Active = true };
+				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), OpportNo = new Random().Next(2600000, 2699999), CustomerId = customer.ContactId, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, OpenDate = DateTime.Today, StatusEnum = OpportunityStatus.Open, Name = "Layouts opportunity", Active = true };
 				SaleTabsTests.Database().Save(null, opportunity);
 
 				DOBaseCollection found = new BFTrade(userContext).SearchOpportunities(OpportunityView.AllOpenOpportunities, opportunity.OpportNo.ToString(), OpportunityStatus.All, Guid.Empty, Guid.Empty, dealershipId);
@@ -47,9 +47,9 @@ namespace Dealership.Tests
 		{
 			SaleTabsTests.AsDealershipUser((userContext, dealershipId) =>
 			{
-				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "i53 " + Guid.NewGuid().ToString("N"), Active = true };
+				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "Overdue " + Guid.NewGuid().ToString("N"), Active = true };
 				SaleTabsTests.Database().Save(null, customer);
-				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), OpportNo = new Random().Next(5300000, 5399999), CustomerId = customer.ContactId, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, OpenDate = DateTime.Today.AddDays(-20), NextActDate = DateTime.Now.AddDays(-10), StatusEnum = OpportunityStatus.Open, Name = "i53 opportunity", Active = true };
+				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), OpportNo = new Random().Next(5300000, 5399999), CustomerId = customer.ContactId, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, OpenDate = DateTime.Today.AddDays(-20), NextActDate = DateTime.Now.AddDays(-10), StatusEnum = OpportunityStatus.Open, Name = "Overdue opportunity", Active = true };
 				SaleTabsTests.Database().Save(null, opportunity);
 
 				using (var form = new Form())
@@ -78,7 +78,7 @@ namespace Dealership.Tests
 		{
 			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
 			var invoice = new DOAccSaleInvoice();
-			invoice.Payments.Add(new DOAccSalePayment { PaymentDate = DateTime.Today, PaymentAmount = 100m, Reference = "i4 receipt" });
+			invoice.Payments.Add(new DOAccSalePayment { PaymentDate = DateTime.Today, PaymentAmount = 100m, Reference = "Payment receipt" });
 			using (var form = new Form())
 			using (var payments = new SaleInvoicePayments())
 			using (var pending = new AccExportInvoices())
@@ -142,11 +142,11 @@ namespace Dealership.Tests
 			SaleTabsTests.AsDealershipUser((userContext, dealershipId) =>
 			{
 				var database = SaleTabsTests.Database();
-				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "i26 customer", Active = true };
+				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "Layouts customer", Active = true };
 				database.Save(null, customer);
 				var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 2600000 + new Random().Next(10000), CompanyId = dealershipId, PurchaseDate = DateTime.Today, Active = true };
 				database.Save(null, vehicle);
-				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 2601, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i26 sale" };
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 2601, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "Layouts sale" };
 				database.Save(null, sale);
 				database.Save(null, new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = customer.ContactId });
 				database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = SaleVehicleType.Sale, SalePriceAmount = 9000m });
@@ -170,7 +170,7 @@ namespace Dealership.Tests
 			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString + ";Application Name=ListLayoutsTests");
 			var wizardContext = new WizardContextCountry(userContext, VehicleClass.None);
 			wizardContext.CurrentEntity = new BFEnvironment(userContext).CreateCountry();
-			wizardContext.CurrentEntity.Name = "i26 " + Guid.NewGuid().ToString("N");
+			wizardContext.CurrentEntity.Name = "Layouts " + Guid.NewGuid().ToString("N");
 			wizardContext.CurrentEntity.Active = true;
 			using (var form = new Form())
 			using (var edit = new WizardStepCountryEdit(userContext, wizardContext))
