@@ -79,7 +79,7 @@ namespace Dealership.Tests
         public void PurchaseOrderInboxListsASavedOrder()
         {
             ApplicationUserContext userContext = UserContext();
-            string mark = "i23b" + Guid.NewGuid().ToString("N");
+            string mark = "Order" + Guid.NewGuid().ToString("N");
             var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + mark, Active = true };
             BFCompany company = new BFCompany(userContext);
             company.SaveCompany(null, supplier);

@@ -28,8 +28,8 @@ namespace Dealership.Tests
 		public void ProductWizardEditStepSavesTheAddedProduct()
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
-			database.Save(null, new DOTaxStatus { TaxStatusId = Guid.NewGuid(), Code = "i15b", Active = true });
-			string reference = "Product i15b " + Guid.NewGuid().ToString("N");
+			database.Save(null, new DOTaxStatus { TaxStatusId = Guid.NewGuid(), Code = "prod", Active = true });
+			string reference = "Product wizard " + Guid.NewGuid().ToString("N");
 
 			var userContext = new ApplicationUserContext("key", ConnectionString);
 			using (var wizard = new AppWizardBase<DOProduct>(userContext, new WizardContextProduct(userContext, VehicleClass.PassengerVehicle, ProductClass.Retail)))
@@ -53,7 +53,7 @@ namespace Dealership.Tests
 		public void ProductWizardSavesTheRetailPriceAsTheSaleAmount()
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
-			string reference = "Product h5 " + Guid.NewGuid().ToString("N");
+			string reference = "Product family " + Guid.NewGuid().ToString("N");
 			var userContext = new ApplicationUserContext("key", ConnectionString);
 			using (var wizard = new AppWizardBase<DOProduct>(userContext, new WizardContextProduct(userContext, VehicleClass.PassengerVehicle, ProductClass.Retail)))
 			{
@@ -76,7 +76,7 @@ namespace Dealership.Tests
 			var userContext = new ApplicationUserContext("key", ConnectionString);
 			var trade = new Welvorio.Package.Core.BusinessFacade.BFTrade(userContext);
 			DOProduct product = trade.CreateProduct(ProductClass.Wholesale, ProductSubClass.None);
-			product.Reference = "Product h5 " + Guid.NewGuid().ToString("N");
+			product.Reference = "Product family " + Guid.NewGuid().ToString("N");
 			product.PurAmount = 20m;
 			product.SaleAmount = 45m;
 			product.PurTaxStatusEnum = product.SaleTaxStatusEnum = TaxStatusEnum.Exclusive;

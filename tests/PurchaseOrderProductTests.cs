@@ -138,7 +138,7 @@ namespace Dealership.Tests
 		public void PurchaseOrderFormSavesTheOrderTheSearchFindsAgain()
 		{
 			DAEnvironment database = Database();
-			string mark = "i15f" + Guid.NewGuid().ToString("N");
+			string mark = "Order" + Guid.NewGuid().ToString("N");
 			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + mark, Active = true };
 			database.Save(null, supplier);
 			var part = new DOPart { PartId = Guid.NewGuid(), Name = "Part " + mark, Active = true };
@@ -173,7 +173,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogInAdministrator("Orders");
 			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
-			string mark = "i61po" + Guid.NewGuid().ToString("N");
+			string mark = "Expense" + Guid.NewGuid().ToString("N");
 			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + mark, Active = true };
 			Database().Save(null, supplier);
 			DOAccPurchaseOrder order = new BFAccounting(userContext).CreatePurchaseOrder(vehicle, supplier);
@@ -199,7 +199,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogInAdministrator("Orders");
 			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
-			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier i76", Active = true };
+			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Order supplier", Active = true };
 			Database().Save(null, supplier);
 			DOAccPurchaseOrder order = new BFAccounting(userContext).CreatePurchaseOrder(vehicle, supplier);
 			using (var form = new PurchaseOrderForm(userContext, order))
@@ -316,7 +316,7 @@ namespace Dealership.Tests
 		public void ProductFamilyWizardSavesTheFamilyWithTheProductItsDialogAdds()
 		{
 			DAEnvironment database = Database();
-			string reference = "Family i15f " + Guid.NewGuid().ToString("N");
+			string reference = "Family wizard " + Guid.NewGuid().ToString("N");
 			var userContext = new ApplicationUserContext("key", ConnectionString);
 
 			using (var wizard = new WizardProductFamily(userContext, VehicleClass.PassengerVehicle, ProductClass.PaymentInsurance))

@@ -41,7 +41,7 @@ namespace Dealership.Tests
 			// A dealership administrator's session, as the seeded dealer's (the company form shows its
 			// tabs by right).
 			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
-			string name = "i36 supplier " + Guid.NewGuid().ToString("N");
+			string name = "Order supplier " + Guid.NewGuid().ToString("N");
 			DOAccPurchaseOrder order = null;
 			var statuses = new List<string>();
 			var seen = new List<string>();

@@ -49,17 +49,17 @@ namespace Dealership.Tests
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 			string suffix = Guid.NewGuid().ToString("N");
-			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i36 " + suffix, LegalReference = "i36 " + suffix, Active = true };
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Payment " + suffix, LegalReference = "Payment " + suffix, Active = true };
 			dealership.ParentId = dealership.ContactId;
 			database.Save(null, dealership);
-			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i36" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, IsSysAdmin = true, Active = true };
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "payment" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, IsSysAdmin = true, Active = true };
 			user.SecurityScopeIds = new[] { dealership.ContactId };
 			database.Save(null, user);
-			vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VIN = "I36VIN" + suffix.Substring(0, 8), VehicleClass = VehicleClass.Car, ManuYear = 2011, CompanyId = dealership.ContactId, Active = true };
+			vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VIN = "PAYVIN" + suffix.Substring(0, 8), VehicleClass = VehicleClass.Car, ManuYear = 2011, CompanyId = dealership.ContactId, Active = true };
 			database.Save(null, vehicle);
-			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 36001, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i36 sale" };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 36001, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "Payment sale" };
 			database.Save(null, sale);
-			customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana" + suffix, Name = "i36 customer " + suffix, Active = true };
+			customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana" + suffix, Name = "Payment customer " + suffix, Active = true };
 			database.Save(null, customer);
 			TestState.InvalidateCaches();
 
@@ -139,7 +139,7 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
 			var city = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.City, Name = "Auckland " + Guid.NewGuid().ToString("N"), Active = true };
 			SaleTabsTests.Database().Save(null, city);
-			var person = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = customer.ParentId, FirstName = "Aroha" + Guid.NewGuid().ToString("N"), Name = "i85 customer", PhysicalCityId = city.LookupExternalId, Active = true };
+			var person = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = customer.ParentId, FirstName = "Aroha" + Guid.NewGuid().ToString("N"), Name = "City customer", PhysicalCityId = city.LookupExternalId, Active = true };
 			SaleTabsTests.Database().Save(null, person);
 			TestState.InvalidateCaches();
 			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
@@ -167,7 +167,7 @@ namespace Dealership.Tests
 				TestState.WhileOpen<ContactForm>(() => TestState.Invoke(form, "CreateSaleCustomer", sale), made =>
 				{
 					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "txtFirstName").Value = "Mere";
-					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "txtLastName").Value = "i85 new person";
+					AllControls(made).OfType<AppTextBox>().Single(box => box.Name == "txtLastName").Value = "City new person";
 					TestState.Field<AppComboBox>(AllControls(made).OfType<PartyAddressDetails>().Single(), "comboBoxPhysicalCity").SelectedGuid = city.LookupExternalId;
 					AllControls(made).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
 				});
@@ -182,7 +182,7 @@ namespace Dealership.Tests
 		public void FindCustomerFindsACustomerTheSaleMade()
 		{
 			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
-			var made = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Customer, ParentId = customer.ParentId, FirstName = "Hemi" + Guid.NewGuid().ToString("N"), Name = "i36 made", Active = true };
+			var made = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Customer, ParentId = customer.ParentId, FirstName = "Hemi" + Guid.NewGuid().ToString("N"), Name = "Payment made", Active = true };
 			SaleTabsTests.Database().Save(null, made);
 			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
 			Guid[] found = null;
@@ -209,7 +209,7 @@ namespace Dealership.Tests
 		public void DorsaFenSaleWithNoStatusOpens()
 		{
 			ApplicationUserContext userContext = Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
-			var linked = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 76004, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i76 DorsaFen sale", ExternalSystemProviderType = ExtenSpecKey.DorsaFen, ExternalSystemId = Guid.NewGuid() };
+			var linked = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 76004, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "DorsaFen sale", ExternalSystemProviderType = ExtenSpecKey.DorsaFen, ExternalSystemId = Guid.NewGuid() };
 			SaleTabsTests.Database().Save(null, linked);
 			using (var home = new Home(userContext))
 			{

@@ -56,7 +56,7 @@ namespace Dealership.Tests
 		public void FinanceCompanyDefaultsTakesOffANewFinanceCompany()
 		{
 			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
-			string name = "i41 financier " + Guid.NewGuid().ToString("N");
+			string name = "Financier " + Guid.NewGuid().ToString("N");
 			using (var home = new Home(userContext))
 			{
 				PassengerSaleForm form = OpenSalePayments(home, saleId);
@@ -992,7 +992,7 @@ namespace Dealership.Tests
 			var companies = new BFCompany(userContext);
 			DOContact contact = companies.CreateContact(ContactType.Private);
 			contact.FirstName = "Ana";
-			contact.Name = "i41" + Guid.NewGuid().ToString("N");
+			contact.Name = "Quote" + Guid.NewGuid().ToString("N");
 			contact.Active = false;
 			companies.SaveContactBase(null, contact);
 			SynchronizationContext previous = SynchronizationContext.Current;

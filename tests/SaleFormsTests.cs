@@ -45,13 +45,13 @@ namespace Dealership.Tests
 			try
 			{
 				string suffix = Guid.NewGuid().ToString("N");
-				var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i15e " + suffix, LegalReference = "i15e " + suffix, Active = true };
+				var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Sale " + suffix, LegalReference = "Sale " + suffix, Active = true };
 				dealership.ParentId = dealership.ContactId;
 				database.Save(null, dealership);
-				var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i15e" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, Active = true };
+				var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "sale" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, Active = true };
 				user.SecurityScopeIds = new[] { dealership.ContactId };
 				database.Save(null, user);
-				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15501, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i15e sale" };
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15501, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "Forms sale" };
 				database.Save(null, sale);
 				// Its finance in monthly terms, the seeded period list's Month: the sale's summary prices the finance term.
 				DOLookupInternal month = new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SelectLookupInternal(LookupInternalCollection.SaleFinTermPeriod, (int)TimePeriod.Month);
@@ -99,12 +99,12 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
 			var parts = new BFPart(userContext);
-			DOPart part = TestState.SavePart(parts, "i57 mats");
+			DOPart part = TestState.SavePart(parts, "Car mats");
 			part.PurAmount = 12.50m;
 			parts.SavePart(null, part);
 			var trade = new BFTrade(userContext);
 			DOProduct product = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
-			product.Name = "i57 mats";
+			product.Name = "Car mats";
 			trade.SaveProduct(null, product);
 			DOSale sale = trade.SelectSale(saleId, true);
 			DOSaleProduct saleProduct = trade.CreateSaleProduct(sale, product.ProductId);
@@ -135,7 +135,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
 			DOSale sale = new BFTrade(userContext).SelectSale(saleId, true);
-			string name = "h8 insurer " + Guid.NewGuid().ToString("N");
+			string name = "Sale insurer " + Guid.NewGuid().ToString("N");
 			using (var form = new PassengerSaleForm(userContext, sale))
 			{
 				form.Show();
@@ -156,8 +156,8 @@ namespace Dealership.Tests
 		[Fact]
 		public void ProductSearchOffersTheClassAskedFor()
 		{
-			var trade = new BFTrade(TestState.LogInAdministrator("i61"));
-			string word = "i61" + Guid.NewGuid().ToString("N");
+			var trade = new BFTrade(TestState.LogInAdministrator("Products"));
+			string word = "Products" + Guid.NewGuid().ToString("N");
 			DOProduct general = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
 			general.Reference = word + " mats";
 			general.Description = "Floor mats, set of four";

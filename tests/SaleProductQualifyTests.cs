@@ -44,17 +44,17 @@ namespace Dealership.Tests
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
 			string suffix = Guid.NewGuid().ToString("N");
-			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i24 " + suffix, LegalReference = "i24 " + suffix, Active = true };
+			var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Qualify " + suffix, LegalReference = "Qualify " + suffix, Active = true };
 			dealership.ParentId = dealership.ContactId;
 			database.Save(null, dealership);
-			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i24" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, IsSysAdmin = true, Active = true };
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "qualify" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", SalesStatusIncludeGroups = true, IsSysAdmin = true, Active = true };
 			user.SecurityScopeIds = new[] { dealership.ContactId };
 			database.Save(null, user);
 			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), StockNo = new Random().Next(900000, 999999), VehicleClass = VehicleClass.Car, ManuYear = 2005, Active = true };
 			database.Save(null, vehicle);
-			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 24001, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "i24 sale" };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 24001, RecordType = SaleRecordType.Sale, CompanyId = dealership.ContactId, SalesPersonId = user.ContactId, SaleDate = DateTime.Today, Name = "Qualify sale" };
 			database.Save(null, sale);
-			var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana", Name = "i24 customer", Active = true };
+			var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealership.ContactId, FirstName = "Ana", Name = "Qualify customer", Active = true };
 			database.Save(null, customer);
 			database.Save(null, new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = customer.ContactId });
 			database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = SaleVehicleType.Sale });
@@ -127,7 +127,7 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = SaleWithVehicle(out Guid saleId, out Guid vehicleId);
 			var trade = new BFTrade(userContext);
 			DOProduct product = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
-			product.Reference = "k61" + Guid.NewGuid().ToString("N");
+			product.Reference = "Search" + Guid.NewGuid().ToString("N");
 			trade.SaveProduct(null, product);
 			using (var home = new Home(userContext))
 			{
@@ -214,7 +214,7 @@ namespace Dealership.Tests
 			DOProduct gap = trade.CreateProduct(ProductClass.Gap, ProductSubClass.None);
 			gap.ProductRefEnum = ProductRefEnum.InterAutosureGAP;
 			gap.Name = "GAP";
-			gap.Reference = "k24q GAP " + Guid.NewGuid().ToString("N");
+			gap.Reference = "Qualify GAP " + Guid.NewGuid().ToString("N");
 			trade.SaveProduct(null, gap);
 			using (var home = new Home(userContext))
 			{

@@ -56,10 +56,10 @@ namespace Dealership.Tests
 			try
 			{
 				string suffix = Guid.NewGuid().ToString("N");
-				var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i15g " + suffix, LegalReference = "i15g " + suffix, Active = true };
+				var dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Tabs " + suffix, LegalReference = "Tabs " + suffix, Active = true };
 				dealership.ParentId = dealership.ContactId;
 				database.Save(null, dealership);
-				var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "i15g" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", IsSysAdmin = true, SalesStatusIncludeGroups = true, Active = true };
+				var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, ParentId = dealership.ContactId, Username = "tabs" + suffix, Password = Hashing.ComputeHash("S3cret"), Name = "Seller", IsSysAdmin = true, SalesStatusIncludeGroups = true, Active = true };
 				setUpUser?.Invoke(user);
 				database.Save(null, user);
 				TestState.InvalidateCaches();
@@ -97,7 +97,7 @@ namespace Dealership.Tests
 			AsDealershipUser((userContext, dealershipId) =>
 			{
 				int saleNo = 1570000 + new Random().Next(10000);
-				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = saleNo, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i15g sale" };
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = saleNo, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "Tabs sale" };
 				Database().Save(null, sale);
 
 				using (var form = new Form())
@@ -125,7 +125,7 @@ namespace Dealership.Tests
 		{
 			AsDealershipUser((userContext, dealershipId) =>
 			{
-				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 1580000 + new Random().Next(10000), RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "h12 sale" };
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 1580000 + new Random().Next(10000), RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "Listed sale" };
 				Database().Save(null, sale);
 				DOLookupInternal month = new Welvorio.Package.Core.BusinessRules.BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SelectLookupInternal(LookupInternalCollection.SaleFinTermPeriod, (int)TimePeriod.Month);
 				Database().Save(null, new DOSaleFinance { SaleFinanceId = Guid.NewGuid(), SaleId = sale.SaleId, FinTermPeriodId = month.Id, AdminFeePeriodId = month.Id });
@@ -163,7 +163,7 @@ namespace Dealership.Tests
 		{
 			AsDealershipUser((userContext, dealershipId) =>
 			{
-				var spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "h10 trade report", SpecType = ReportSpecType.SaleMoreReports, Active = true };
+				var spec = new DOReportSpec { ReportSpecId = Guid.NewGuid(), Name = "Trade report", SpecType = ReportSpecType.SaleMoreReports, Active = true };
 				Database().Save(null, spec);
 				try
 				{
@@ -192,7 +192,7 @@ namespace Dealership.Tests
 		{
 			AsDealershipUser((userContext, dealershipId) =>
 			{
-				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), OpportNo = 15700, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, OpenDate = DateTime.Today, Name = "i15g opportunity" };
+				var opportunity = new DOOpportunity { OpportId = Guid.NewGuid(), OpportNo = 15700, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, OpenDate = DateTime.Today, Name = "Tabs opportunity" };
 				Database().Save(null, opportunity);
 				var activity = new DOOpportunityActivity { OpportActivityId = Guid.NewGuid(), OpportId = opportunity.OpportId, CompanyId = dealershipId, ActivityType = OpportunityActivityType.Note, Name = "Called back", Active = true };
 				Database().Save(null, activity);
@@ -218,9 +218,9 @@ namespace Dealership.Tests
 			AsDealershipUser((userContext, dealershipId) =>
 			{
 				DAEnvironment database = Database();
-				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "i15g customer", Active = true };
+				var customer = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.Private, ParentId = dealershipId, FirstName = "Ana", Name = "Tabs customer", Active = true };
 				database.Save(null, customer);
-				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15703, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i15g sale" };
+				var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15703, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "Tabs sale" };
 				database.Save(null, sale);
 				database.Save(null, new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = customer.ContactId });
 
@@ -253,7 +253,7 @@ namespace Dealership.Tests
 			DAEnvironment database = Database();
 			vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 1570000 + new Random().Next(10000), CompanyId = dealershipId, PurchaseDate = DateTime.Today, Active = true };
 			database.Save(null, vehicle);
-			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15702, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i15g sale" };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 15702, RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "Tabs sale" };
 			database.Save(null, sale);
 			database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, VehicleId = vehicle.VehicleId, SaleVehicleType = type, SalePriceAmount = price, SalePriceTaxAmount = tax });
 			return sale;

@@ -37,7 +37,7 @@ namespace Dealership.Tests
 		public void NewContactAndCompanyAreFoundAgainByName()
 		{
 			BFCompany company = new BFCompany(Context());
-			string name = "i15" + Guid.NewGuid().ToString("N");
+			string name = "Sales" + Guid.NewGuid().ToString("N");
 
 			DOContact contact = company.CreateContact(ContactType.Private);
 			contact.FirstName = "Ana";
@@ -118,7 +118,7 @@ namespace Dealership.Tests
 		private static DOContact SavedCustomer(BFCompany company)
 		{
 			DOContact customer = company.CreateContact(ContactType.Private);
-			customer.Name = "i15" + Guid.NewGuid().ToString("N");
+			customer.Name = "Sales" + Guid.NewGuid().ToString("N");
 			company.SaveContactBase(null, customer);
 			return customer;
 		}
@@ -207,7 +207,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = Context();
 			DOContact supplier = SavedCustomer(new BFCompany(context));
-			string folder = Path.Combine(Path.GetTempPath(), "i15-" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(Path.GetTempPath(), "sales-" + Guid.NewGuid().ToString("N"));
 			DOExtenSpec spec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.AccPackXero, Name = "Xero" };
 			spec.AccPacParamOutputFolder = folder;
 			spec.AccPacParamItemTemplateXero = "INV{0}";
@@ -323,7 +323,7 @@ namespace Dealership.Tests
 
 			DOSalePayment payment = trade.CreateSalePayment(owing);
 			payment.PaymentAmount = owing.FinanceOutstanding;
-			payment.Reference = "i15c settle";
+			payment.Reference = "Sales settle";
 			trade.SaveSalePayments(null, new DOBaseCollection { payment });
 
 			DOSalePayment stored = (DOSalePayment)Assert.Single(Database().SelectWhere(typeof(DOSalePayment), "SaleId = {0}", owing.SaleId));
@@ -341,7 +341,7 @@ namespace Dealership.Tests
 		{
 			Guid dealershipId = Guid.NewGuid();
 			DAEnvironment database = Database();
-			DOSale sale = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SaleDate = DateTime.Today, Name = "i12d sale" };
+			DOSale sale = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Sale, CompanyId = dealershipId, SaleDate = DateTime.Today, Name = "Search sale" };
 			database.Save(null, sale);
 			database.Save(null, new DOSaleVehicle { SaleVehicleId = Guid.NewGuid(), SaleId = sale.SaleId, SaleVehicleType = SaleVehicleType.Sale, SalePriceAmount = 11500m, SalePriceTaxAmount = 1500m });
 			database.Save(null, new DOSalePayment { SalePaymentId = Guid.NewGuid(), SaleId = sale.SaleId, PaymentDate = DateTime.Today, PaymentAmount = 300m });
