@@ -62,7 +62,7 @@ namespace Dealership.Tests
 		{
 			using (Form host = new Form())
 			{
-				ExportParamStandard editor = BoundEditor(host, "i37b command type", ExportPersistType.OutputWindows, out DOExportSpec spec);
+				ExportParamStandard editor = BoundEditor(host, "Command type", ExportPersistType.OutputWindows, out DOExportSpec spec);
 				Field<TabControl>(editor, "tabControl").SelectedTab = Field<TabPage>(editor, "tabPageProcessDefinition");
 				Assert.False(Field<Control>(editor, "exportFtpDefinitionControl").Visible);
 
@@ -82,7 +82,7 @@ namespace Dealership.Tests
 		{
 			using (Form host = new Form())
 			{
-				ExportParamStandard editor = BoundEditor(host, "h11 dealerbase web service", ExportPersistType.DealerbaseWebService, out DOExportSpec spec);
+				ExportParamStandard editor = BoundEditor(host, "Dealerbase web service", ExportPersistType.DealerbaseWebService, out DOExportSpec spec);
 				Field<AppTextBox>(Field<Control>(editor, "dealerBaseAdminControl"), "acEUDealerbaseUsername").Value = "dbuser2";
 
 				editor.Fill(spec);
@@ -119,8 +119,8 @@ namespace Dealership.Tests
 		[Fact]
 		public void SavedSpecShowsItsNewNameInTheList()
 		{
-			ApplicationUserContext userContext = LogInAdministrator("h2 export list");
-			DOExportSpec spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "h2 list spec", PersistTypeId = PersistType(ExportPersistType.OutputWindows).LookupInternalId, Active = true };
+			ApplicationUserContext userContext = LogInAdministrator("Export list");
+			DOExportSpec spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "List spec", PersistTypeId = PersistType(ExportPersistType.OutputWindows).LookupInternalId, Active = true };
 			new BFInterface(userContext).SaveExportSpec(null, spec);
 			using (Form host = new Form())
 			{
@@ -133,10 +133,10 @@ namespace Dealership.Tests
 				Invoke(tab, "ExportHeaderItem_ExportSelected", item, new Welvorio.Utilities.BusinessUtilities.Events.DataObjectEventArgs(item.ExportSpec));
 				PumpUntil(() => Field<Panel>(tab, "pnlContent").Controls.OfType<ExportParamStandard>().Any(), 30);
 				ExportParamStandard editor = Field<Panel>(tab, "pnlContent").Controls.OfType<ExportParamStandard>().Single();
-				Field<AppTextBox>(editor, "exportNameEditor").Value = "h2 renamed spec";
-				Field<AppTextBox>(editor, "exportSynopsysEditor").Value = "h2 weekly feed";
+				Field<AppTextBox>(editor, "exportNameEditor").Value = "Renamed spec";
+				Field<AppTextBox>(editor, "exportSynopsysEditor").Value = "Weekly feed";
 				Invoke(tab, "SaveExport", null, EventArgs.Empty);
-				Assert.Equal(new[] { "h2 weekly feed", "h2 renamed spec" }, item.Controls.OfType<Label>().Select(label => label.Text).ToArray());
+				Assert.Equal(new[] { "Weekly feed", "Renamed spec" }, item.Controls.OfType<Label>().Select(label => label.Text).ToArray());
 				AwaitVehicleSummary(editor);
 			}
 		}
@@ -145,12 +145,12 @@ namespace Dealership.Tests
 		[Fact]
 		public void CreateNewExportQueuesAServerExportRun()
 		{
-			DOExportSpec spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i37b server run", PersistTypeId = PersistType(ExportPersistType.FTP).LookupInternalId, Active = true };
+			DOExportSpec spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Server run", PersistTypeId = PersistType(ExportPersistType.FTP).LookupInternalId, Active = true };
 			spec.PersistTypeFTPServer = "ftp.example.test";
-			spec.PersistTypeFTPUsername = "i37b";
-			spec.PersistTypeFTPPassword = "i37b-password";
+			spec.PersistTypeFTPUsername = "export";
+			spec.PersistTypeFTPPassword = "export-password";
 			new BFInterface(new ApplicationUserContext("key", ConnectionString)).SaveExportSpec(null, spec);
-			DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i37b" + Guid.NewGuid().ToString("N"), SecurityRights = spec.ExportSpecId.ToString(), Active = true };
+			DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "export" + Guid.NewGuid().ToString("N"), SecurityRights = spec.ExportSpecId.ToString(), Active = true };
 			Database().Save(null, user);
 			TestState.InvalidateCaches();
 			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
@@ -191,7 +191,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void ExportTabListsNoDealerzoneSpecWhichTheDealerzoneClientStillReads()
 		{
-			ApplicationUserContext userContext = LogInAdministrator("i67 exports");
+			ApplicationUserContext userContext = LogInAdministrator("Exports");
 			using (Form host = new Form())
 			{
 				TabExport tab = new TabExport();

@@ -33,7 +33,7 @@ namespace Dealership.Tests
         [Fact]
         public void SelectedDealershipsCarryTheirStoredExtension()
         {
-            DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i16e dealership", Active = false };
+            DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Export dealership", Active = false };
             dealership.ParentId = dealership.ContactId;
             Database().Save(null, dealership);
             Database().Save(null, new DOContactExtDealership { ContactExtDealershipId = Guid.NewGuid(), ContactId = dealership.ContactId, TMEnableApiIntegration = true });

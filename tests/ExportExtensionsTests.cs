@@ -44,13 +44,13 @@ namespace Dealership.Tests
         public async Task ExportTabListsTheExportSpecsOfTheUsersRights()
         {
             // The spec's provider lookup, which the tab reads when it loads the spec.
-            DOLookupInternal provider = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.ExportSpecProvider, Member = (int)ExportSpecProvider.Inventory, Name = "i16d provider", Active = true };
+            DOLookupInternal provider = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.ExportSpecProvider, Member = (int)ExportSpecProvider.Inventory, Name = "Export provider", Active = true };
             new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, provider);
-            DOExportSpec granted = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i16d export " + Guid.NewGuid().ToString("N"), SpecProviderId = provider.LookupInternalId, Active = true };
-            DOExportSpec other = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i16d export " + Guid.NewGuid().ToString("N"), Active = true };
+            DOExportSpec granted = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Export spec " + Guid.NewGuid().ToString("N"), SpecProviderId = provider.LookupInternalId, Active = true };
+            DOExportSpec other = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Export spec " + Guid.NewGuid().ToString("N"), Active = true };
             new BFInterface(UserContext()).SaveExportSpec(null, granted);
             new BFInterface(UserContext()).SaveExportSpec(null, other);
-            DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i16d" + Guid.NewGuid().ToString("N"), SecurityRights = granted.ExportSpecId.ToString(), Active = true };
+            DOContact user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "export" + Guid.NewGuid().ToString("N"), SecurityRights = granted.ExportSpecId.ToString(), Active = true };
             Database().Save(null, user);
             TestState.InvalidateCaches();
             ApplicationUserContext userContext = UserContext();
@@ -78,12 +78,12 @@ namespace Dealership.Tests
         public void ExtensionManagementSavesAnExtensionsSettings()
         {
             // Of the Other panel, so that no job that takes the first accounting extension finds it.
-            DOLookupInternal extenType = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.ExtensionType, Member = (int)ExtenSpecType.Other, Name = "i16d other", Active = true };
+            DOLookupInternal extenType = new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.ExtensionType, Member = (int)ExtenSpecType.Other, Name = "Extension other", Active = true };
             new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)).SaveLookupInternal(null, extenType);
-            DOExtenSpec extenSpec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.XeroAPI, ExtenTypeId = extenType.LookupInternalId, Name = "i16d Xero API", Active = false };
+            DOExtenSpec extenSpec = new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.XeroAPI, ExtenTypeId = extenType.LookupInternalId, Name = "Extension Xero API", Active = false };
             new BFInterface(UserContext()).SaveExtensionSpec(null, extenSpec);
 
-            string certificate = "i16d-" + Guid.NewGuid().ToString("N");
+            string certificate = "certificate-" + Guid.NewGuid().ToString("N");
             try
             {
                 using (ExtensionManagementForm form = new ExtensionManagementForm(UserContext()))

@@ -64,7 +64,7 @@ namespace Dealership.Tests
 			}
 			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
 			DOExportSpec exportSpec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Facebook " + tag, ExtenKey = ExtenSpecKey.ListingAgentFacebook, Active = true };
-			exportSpec.PersistTypeStorageDirectoryPath = "i17c-" + tag;
+			exportSpec.PersistTypeStorageDirectoryPath = "listing-" + tag;
 			exportSpec.PersistTypeStorageFileName = "feed.csv";
 			exportSpec.PersistTypeStorageVehicleUrl = "http://127.0.0.1/vehicle/{StockNo}";
 			database.Save(null, exportSpec);
@@ -125,7 +125,7 @@ namespace Dealership.Tests
 				database.Save(null, new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.ListingAgentFacebook, Active = true });
 			}
 			string tag = Guid.NewGuid().ToString("N").Substring(0, 10);
-			DOExportSpec exportSpec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Facebook " + tag, ExtenKey = ExtenSpecKey.ListingAgentFacebook, Active = true, PersistTypeStorageDirectoryPath = "i17d-" + tag, PersistTypeStorageFileName = "feed.csv", PersistTypeStorageVehicleUrl = "http://127.0.0.1/vehicle/{StockNo}" };
+			DOExportSpec exportSpec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Facebook " + tag, ExtenKey = ExtenSpecKey.ListingAgentFacebook, Active = true, PersistTypeStorageDirectoryPath = "facebook-" + tag, PersistTypeStorageFileName = "feed.csv", PersistTypeStorageVehicleUrl = "http://127.0.0.1/vehicle/{StockNo}" };
 			database.Save(null, exportSpec);
 			DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Dealership " + tag, Active = true };
 			database.Save(null, dealership);

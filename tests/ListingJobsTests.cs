@@ -80,7 +80,7 @@ namespace Dealership.Tests
 		private static DOCompany AutobaseDealership(ApplicationUserContext userContext, bool integrated)
 		{
 			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
-			DOCompany company = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i79 autobase", Active = false };
+			DOCompany company = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Autobase dealership", Active = false };
 			company.ParentId = company.ContactId;
 			database.Save(null, company);
 			database.Save(null, new DOContactExtDealership { ContactExtDealershipId = Guid.NewGuid(), ContactId = company.ContactId, TMUsername = Hashing.Encrypt("DEALER1", "key"), TMPassword = Hashing.Encrypt("dealer-password", "key"), TMEnableApiIntegration = integrated });
@@ -187,7 +187,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void AutobaseListingDialogShowsTheChosenPackagesPrice()
 		{
-			ApplicationUserContext userContext = LogInAdministrator("i13 autobase price");
+			ApplicationUserContext userContext = LogInAdministrator("Autobase price");
 			var shown = new List<string>();
 			using (Answer(DialogResult.OK, shown))
 			using (var form = new ContactExtensionDealershipAutobaseListingConfigForm(userContext, AutobaseDealership(userContext, false).ContactExtDealership, PribeLiaProductType.TMSuperFeatured))
@@ -257,10 +257,10 @@ namespace Dealership.Tests
 			string tag = Guid.NewGuid().ToString("N");
 			BFInterface adverts = new BFInterface(userContext);
 			DOAdvertSpec publication = adverts.CreateAdvertSpec();
-			publication.Name = "i37b publication " + tag;
+			publication.Name = "Listing publication " + tag;
 			adverts.SaveAdvertSpec(null, publication);
 			DOAdvert advert = adverts.CreateAdvert(publication);
-			advert.Name = "i37b advert " + tag;
+			advert.Name = "Listing advert " + tag;
 			adverts.SaveAdvert(null, advert);
 
 			using (var home = new Home { CurrentUserContext = userContext })
@@ -284,7 +284,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
 			userContext.OwnerContact = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Active = true };
-			string name = "i37b spec " + Guid.NewGuid().ToString("N");
+			string name = "Listing spec " + Guid.NewGuid().ToString("N");
 			List<DOAdvertSpec> listed = null;
 			using (var home = new Home { CurrentUserContext = userContext })
 			{

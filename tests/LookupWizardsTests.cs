@@ -27,7 +27,7 @@ namespace Dealership.Tests
 		[Fact]
 		public void ExportTextWizardSavesANewExportText()
 		{
-			string name = "i14b export text " + Guid.NewGuid().ToString("N");
+			string name = "Export text " + Guid.NewGuid().ToString("N");
 			using (var wizard = new WizardExportText(new ApplicationUserContext("key", ConnectionString), VehicleClass.None))
 			{
 				wizard.Show();

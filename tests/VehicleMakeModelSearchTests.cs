@@ -82,9 +82,9 @@ namespace Dealership.Tests
 			string connectionString = SqlStandInTests.ConnectionString;
 			var database = new DAWorkflow(new UserSessionContextBase("key", connectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(connectionString), null);
 			var ftp = new BFEnvironment(new ApplicationUserContext("key", connectionString)).SelectLookupInternal(LookupInternalCollection.ExportPersistType, (int)ExportPersistType.FTP);
-			var spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "i46 server run", PersistTypeId = ftp.LookupInternalId, Active = true, PersistTypeFTPServer = "ftp.example.test", PersistTypeFTPUsername = "i46", PersistTypeFTPPassword = "i46-password" };
+			var spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Server run", PersistTypeId = ftp.LookupInternalId, Active = true, PersistTypeFTPServer = "ftp.example.test", PersistTypeFTPUsername = "export", PersistTypeFTPPassword = "export-password" };
 			new BFInterface(new ApplicationUserContext("key", connectionString)).SaveExportSpec(null, spec);
-			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "i46" + Guid.NewGuid().ToString("N"), SecurityRights = spec.ExportSpecId.ToString(), Active = true };
+			var user = new DOContact { ContactId = Guid.NewGuid(), ContactType = ContactType.User, Username = "export" + Guid.NewGuid().ToString("N"), SecurityRights = spec.ExportSpecId.ToString(), Active = true };
 			database.Save(null, user);
 			TestState.InvalidateCaches();
 			var userContext = new ApplicationUserContext("key", connectionString) { OwnerId = user.ContactId };
