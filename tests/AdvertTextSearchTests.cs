@@ -41,7 +41,7 @@ namespace Dealership.Tests
 			var userContext = new ApplicationUserContext("key", ConnectionString);
 			var bfEnvironment = new BFEnvironment(userContext);
 			DOLookupExternal advertText = bfEnvironment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.VehicleAdvertText);
-			advertText.Name = "i14g advert " + Guid.NewGuid().ToString("N");
+			advertText.Name = "Search advert " + Guid.NewGuid().ToString("N");
 			advertText.Description = "Comes with 3 months warranty.";
 			bfEnvironment.SaveLookupExternal(null, advertText);
 
@@ -106,7 +106,7 @@ namespace Dealership.Tests
 					{
 						TestState.WhileOpen<EditAdvertTextDialog>(() => Button(search, "addButton").PerformClick(), edit =>
 						{
-							TestState.AllControls(edit).OfType<AppTextBox>().Single(box => box.Name == "TitleName").Value = "i98 advert " + Guid.NewGuid().ToString("N");
+							TestState.AllControls(edit).OfType<AppTextBox>().Single(box => box.Name == "TitleName").Value = "Custom advert " + Guid.NewGuid().ToString("N");
 							TestState.AllControls(edit).OfType<AppTextBox>().Single(box => box.Name == "TitleDescription").Value = custom;
 							TestState.Field<AppButton>(edit, "buttonOk").PerformClick();
 						});

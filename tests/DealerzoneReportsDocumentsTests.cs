@@ -77,8 +77,8 @@ namespace Dealership.Tests
 		public void TelvaRexReportOfTwoVehiclesOpensAViewerForEach()
 		{
 			ApplicationUserContext userContext = TestState.LogInAdministrator("Reports");
-			DOVehicle first = StockVehicle(userContext, "I42RPA");
-			DOVehicle second = StockVehicle(userContext, "I42RPB");
+			DOVehicle first = StockVehicle(userContext, "RPTVHA");
+			DOVehicle second = StockVehicle(userContext, "RPTVHB");
 			using (var home = new Home { CurrentUserContext = userContext })
 			{
 				MethodInfo invokeCommand = typeof(Home).GetMethod("InvokeCommand", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -145,7 +145,7 @@ namespace Dealership.Tests
 			// A car make, as Manage Vehicle Assignments › Car › Manufacturer saves it (makes are kept per class).
 			var environment = new BFEnvironment(userContext);
 			DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.PassengerVehicle, LookupExternalCollection.VehicleManufacturer);
-			make.Name = "i88 make " + Guid.NewGuid().ToString("N");
+			make.Name = "Report make " + Guid.NewGuid().ToString("N");
 			environment.SaveLookupExternal(null, make);
 			TestState.InvalidateCaches();
 			SynchronizationContext context = SynchronizationContext.Current;
@@ -299,7 +299,7 @@ namespace Dealership.Tests
 		public void DocumentBrowserListsADocumentWithItsSize()
 		{
 			ApplicationUserContext userContext = TestState.LogInAdministrator("Documents");
-			DOVehicle vehicle = StockVehicle(userContext, "I42DOC");
+			DOVehicle vehicle = StockVehicle(userContext, "DOCVEH");
 			new BFAzure(userContext).UploadDocument(vehicle, "service-invoice.txt", new byte[3 * 1024], DocumentCategory.None, "Service invoice");
 			using (var browser = new DocumentBrowserForm(userContext, vehicle))
 			{
@@ -316,7 +316,7 @@ namespace Dealership.Tests
 		public void VehicleFormCinButtonReadsCin()
 		{
 			ApplicationUserContext userContext = TestState.LogInAdministrator("CinButton");
-			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext, "H14CIN")))
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext, "CINVEH")))
 			{
 				ToolStripItem cin = Field<ToolStrip>(form, "mainTool").Items[UIMenuItems.VehicleReportVIN];
 				Assert.Equal("CIN", cin.Text);
@@ -330,7 +330,7 @@ namespace Dealership.Tests
 		public void RegNoTheFuelLabelServiceKnowsFillsTheLabelAtOnce()
 		{
 			ApplicationUserContext userContext = TestState.LogInAdministrator("FuelLabel");
-			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext, "I42FUE")))
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, StockVehicle(userContext, "FUELVH")))
 			{
 				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
 				AppTextBox regNo = Field<AppTextBox>(basics, "txtRegNo");

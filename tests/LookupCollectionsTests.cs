@@ -41,7 +41,7 @@ namespace Dealership.Tests
 
 		private static ApplicationUserContext LogIn(out DOVehicle vehicle)
 		{
-			ApplicationUserContext context = TestState.LogInAdministrator("Lookups46");
+			ApplicationUserContext context = TestState.LogInAdministrator("Lookups");
 			vehicle = new BFVehicle(context).CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, context.OwnerCompanyId);
 			return context;
 		}
@@ -62,8 +62,8 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
 			var environment = new BFEnvironment(context);
-			DOLookupExternal make = SaveMake(environment, "Make46");
-			string modelName = "Model46 " + Guid.NewGuid().ToString("N");
+			DOLookupExternal make = SaveMake(environment, "Make");
+			string modelName = "Model " + Guid.NewGuid().ToString("N");
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
 			{
 				var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
@@ -95,9 +95,9 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
 			var environment = new BFEnvironment(context);
-			DOLookupExternal make = SaveMake(environment, "Make49");
+			DOLookupExternal make = SaveMake(environment, "Make");
 			DOLookupExternal model = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleModel, make);
-			model.Name = "Model49 " + Guid.NewGuid().ToString("N");
+			model.Name = "Model " + Guid.NewGuid().ToString("N");
 			environment.SaveLookupExternal(null, model);
 			string shownMake = null, shownModel = null;
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
@@ -110,7 +110,7 @@ namespace Dealership.Tests
 					var variant = Field<VehicleVariant>(dialog, "_vehicleVariant1");
 					shownMake = Field<AppTextBox>(variant, "textBoxManufacturer").Value;
 					shownModel = Field<AppTextBox>(variant, "textBoxModel").Value;
-					Field<AppTextBox>(variant, "textBoxVariant").Value = "Variant49";
+					Field<AppTextBox>(variant, "textBoxVariant").Value = "Variant";
 					Invoke(dialog, "OnFormAccept");
 				});
 			}
@@ -136,7 +136,7 @@ namespace Dealership.Tests
 					WhileOpen<EditFuelTypeDialog>(() => Invoke(fuelTypes, "OnAddNewSelected", fuelTypes, EventArgs.Empty), dialog =>
 					{
 						var fuelType = Field<AppViewBase>(dialog, "fuelTypeEdit");
-						Field<AppTextBox>(fuelType, "appTextBox1").Value = "Fuel49";
+						Field<AppTextBox>(fuelType, "appTextBox1").Value = "Fuel";
 						Field<AppComboBox>(fuelType, "appComboBox1").SelectedGuid = none;
 						Invoke(dialog, "OnFormAccept");
 					});
@@ -155,7 +155,7 @@ namespace Dealership.Tests
 		public void BodyStyleAddedOnTheVehicleFormIsListedInItsWizardAndOnReopen()
 		{
 			ApplicationUserContext context = LogIn(out DOVehicle vehicle);
-			string styleName = "Body46 " + Guid.NewGuid().ToString("N");
+			string styleName = "Body " + Guid.NewGuid().ToString("N");
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(context, vehicle))
 			{
 				AddNew<EditBodyStyleDialog>(Field<PassengerVehicleBasics>(form, "viewBasicDetails"), "cboBodyStyleId_AddNewSelected", "Name", styleName);
@@ -186,7 +186,7 @@ namespace Dealership.Tests
 			using (var form = new PassengerVehicleExpenseDetailForm(context, expense, false))
 			{
 				form.Show();
-				AddNew<EditLookupExternalDialog>(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), "CmbCategory_AddNewSelected", "Name", "Category46");
+				AddNew<EditLookupExternalDialog>(Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail"), "CmbCategory_AddNewSelected", "Name", "Category");
 			}
 			Assert.NotEqual(Guid.Empty, expense.CategoryId);
 
@@ -214,7 +214,7 @@ namespace Dealership.Tests
 					form.Show();
 					var detail = Field<PassengerVehicleExpenseDetail>(form, "vehicleExpenseDetail");
 					if (supplier == Guid.Empty)
-						AddNew<CompanyForm>(detail, "CmbVendor_AddNewSelected", "companyNameTextBox", "Supplier67 " + Guid.NewGuid().ToString("N"));
+						AddNew<CompanyForm>(detail, "CmbVendor_AddNewSelected", "companyNameTextBox", "Supplier " + Guid.NewGuid().ToString("N"));
 					else
 						Assert.True(Field<AppComboBox>(detail, "CmbSupplier").Contains(supplier));
 				}
@@ -227,9 +227,9 @@ namespace Dealership.Tests
 		[Fact]
 		public void LookupNameWithAWindowsLineBreakFindsTheSavedLookup()
 		{
-			ApplicationUserContext context = TestState.LogInAdministrator("Lookups94");
+			ApplicationUserContext context = TestState.LogInAdministrator("Lookups");
 			var environment = new BFEnvironment(context);
-			DOLookupExternal make = SaveMake(environment, "Make94");
+			DOLookupExternal make = SaveMake(environment, "Make");
 			DOLookupExternal found = environment.SelectLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer, make.Name.Replace(" ", "\r\n"), true, true, null);
 			Assert.Equal(make.Id, found.Id);
 		}

@@ -70,7 +70,7 @@ namespace Dealership.Tests
 		public void SaleFinanceDropDownOpensOnTheSeededDorsaFenExtension()
 		{
 			ApplicationUserContext userContext = LogIn();
-			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 33001, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i33 sale" };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 33001, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "Data sale" };
 			Database().Save(null, sale);
 			using (var home = new Home(userContext))
 			{
@@ -343,7 +343,7 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = LogIn();
 			var environment = new BFEnvironment(userContext);
 			DOReportSpec report = environment.CreateReport(ReportSpecType.Normal);
-			report.Name = "i33 report " + Guid.NewGuid().ToString("N");
+			report.Name = "Data report " + Guid.NewGuid().ToString("N");
 			report.Active = true;
 			environment.SaveReportSpec(null, report);
 			TestState.InvalidateCaches();
@@ -375,10 +375,10 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = LogIn();
 			var trade = new BFTrade(userContext);
 			DOProduct product = trade.CreateProduct(ProductClass.None, ProductSubClass.None);
-			product.Name = "i33 product " + Guid.NewGuid().ToString("N");
+			product.Name = "Data product " + Guid.NewGuid().ToString("N");
 			product.Active = true;
 			trade.SaveProduct(null, product);
-			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 33002, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "i33 products" };
+			var sale = new DOSale { SaleId = Guid.NewGuid(), SaleNo = 33002, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = DateTime.Today, Name = "Data products" };
 			Database().Save(null, sale);
 			var saleProduct = new DOSaleProduct { SaleProductId = Guid.NewGuid(), SaleId = sale.SaleId, ProductId = product.ProductId, ProductClass = product.ProductClass, Name = product.Name, Active = true };
 			Database().Save(null, saleProduct);
@@ -399,7 +399,7 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = LogIn();
 			var environment = new BFEnvironment(userContext);
 			DOLookupExternal role = environment.CreateLookupExternal(VehicleClass.None, LookupExternalCollection.UserRole);
-			role.Name = "i33 role " + Guid.NewGuid().ToString("N");
+			role.Name = "Data role " + Guid.NewGuid().ToString("N");
 			role.Active = true;
 			environment.SaveLookupExternal(null, role);
 			TestState.InvalidateCaches();
@@ -419,7 +419,7 @@ namespace Dealership.Tests
 		{
 			var environment = new BFEnvironment(LogIn());
 			DOLookupExternal transmission = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleTransmission);
-			transmission.Name = "i33 transmission " + Guid.NewGuid().ToString("N");
+			transmission.Name = "Data transmission " + Guid.NewGuid().ToString("N");
 			Assert.Throws<GarveRo.Core.Common.Exceptions.ValidationException>(() => environment.SaveLookupExternal(null, transmission));
 		}
 
@@ -444,7 +444,7 @@ namespace Dealership.Tests
 		{
 			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
 			DOExtenSpec supplier = new BFInterface(userContext).SelectExtensionSpecs(false).Cast<DOExtenSpec>().First(spec => spec.Name == "VX");
-			string reference = "H8" + Guid.NewGuid().ToString("N");
+			string reference = "Hold" + Guid.NewGuid().ToString("N");
 			new BFVehicle(userContext).SaveVehicleImpHold(null, new DOVehicleImpHold { VehicleImpHoldId = Guid.NewGuid(), ExtenSpecId = supplier.Id, ImportStatus = VehicleImpHoldStatus.New, Reference = reference, Active = true });
 			DOBaseCollection imports = new BFVehicle(userContext).SearchVehicleImpHolds(string.Empty, false).GetItems<DOVehicleImpHold>(hold => hold.Reference == reference);
 			using (var view = new Welvorio.RichClient.MC3Controls.View.Tools.ImportPurchasedVehicles())

@@ -49,7 +49,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			var bfVehicle = new BFVehicle(userContext);
-			DOVehicle vehicle = StockVehicle(userContext, "I34PAY");
+			DOVehicle vehicle = StockVehicle(userContext, "CHKPAY");
 			DOVehicle original = (DOVehicle)vehicle.Copy();
 			DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
 			expense.ExpenseAmount = 480m;
@@ -62,7 +62,7 @@ namespace Dealership.Tests
 				Assert.True(dialog.RectangleToClient(amount.RectangleToScreen(amount.ClientRectangle)).Bottom <= view.Bottom);
 				Assert.Single(dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<AppButton>(), button => button.Caption == "OK");
 				amount.Value = 480m;
-				Field<AppTextBox>(view, "_referenceNumberTextBox").Value = "I34-PAY-1";
+				Field<AppTextBox>(view, "_referenceNumberTextBox").Value = "CHK-PAY-1";
 				((Button)dialog.AcceptButton).PerformClick();
 				Assert.Equal(DialogResult.OK, dialog.DialogResult);
 			}
@@ -73,7 +73,7 @@ namespace Dealership.Tests
 			DOVehicleExp saved = bfVehicle.SelectVehicleExpenses(bfVehicle.SelectVehicle(vehicle.VehicleId, false), true).Cast<DOVehicleExp>().Single(e => e.VehicleExpId == expense.VehicleExpId);
 			DOVehicleExpPayment savedPayment = saved.VehicleExpensePayments.Cast<DOVehicleExpPayment>().Single();
 			Assert.Equal(480m, savedPayment.PaymentAmount);
-			Assert.Equal("I34-PAY-1", savedPayment.Reference);
+			Assert.Equal("CHK-PAY-1", savedPayment.Reference);
 		}
 
 		// The expense form's New Payment dialog is titled (its window read "Untitled", the window
@@ -83,7 +83,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			var bfVehicle = new BFVehicle(userContext);
-			DOVehicleExp expense = bfVehicle.CreateVehicleExpense(StockVehicle(userContext, "I34TTL"), VehicleExpenseType.StandardExpense);
+			DOVehicleExp expense = bfVehicle.CreateVehicleExpense(StockVehicle(userContext, "CHKTTL"), VehicleExpenseType.StandardExpense);
 			using (var dialog = new PassengerVehicleExpensePaymentDetailForm(userContext, bfVehicle.CreateVehicleExpensePayment(expense)))
 			{
 				dialog.Show();
@@ -99,7 +99,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			var bfVehicle = new BFVehicle(userContext);
-			DOVehicle vehicle = StockVehicle(userContext, "I34HIS");
+			DOVehicle vehicle = StockVehicle(userContext, "CHKHIS");
 			DOVehicle original = (DOVehicle)vehicle.Copy();
 			vehicle.RetailPriceTaxStatusEnum = new BFEnvironment(userContext).SelectConfigGeneral().BaseTaxStatus.TaxStatusEnum;
 			vehicle.RetailPriceAmount = 17250m;

@@ -256,7 +256,7 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
 			vehicle.VehicleClass = VehicleClass.Motorcycle;
-			string colour = "Colour10 " + Guid.NewGuid().ToString("N");
+			string colour = "Colour " + Guid.NewGuid().ToString("N");
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
 			{
 				MotorcycleExterior exterior = AllControls(form).OfType<MotorcycleExterior>().Single();
@@ -670,7 +670,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
-			string file = Path.Combine(Path.GetTempPath(), "k28-" + Guid.NewGuid().ToString("N") + ".png");
+			string file = Path.Combine(Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
 			try
 			{
 				ImportPhoto(userContext, vehicle, file);
@@ -695,7 +695,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
-			string file = Path.Combine(Path.GetTempPath(), "h4-" + Guid.NewGuid().ToString("N") + ".png");
+			string file = Path.Combine(Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
 			try
 			{
 				ImportPhoto(userContext, vehicle, file);
@@ -724,7 +724,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
-			string file = Path.Combine(Path.GetTempPath(), "h3-" + Guid.NewGuid().ToString("N") + ".png");
+			string file = Path.Combine(Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
 			try
 			{
 				ImportPhoto(userContext, vehicle, file);
@@ -763,7 +763,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
-			string file = Path.Combine(Path.GetTempPath(), "h5-" + Guid.NewGuid().ToString("N") + ".png");
+			string file = Path.Combine(Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
 			try
 			{
 				ImportPhoto(userContext, vehicle, file);

@@ -98,16 +98,16 @@ namespace Dealership.Tests
                 var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
                 // The registration is typed once Modified is ticked (the box is disabled before).
                 Field<AppCheckBox>(basics, "chkModified").Value = true;
-                Field<AppTextBox>(basics, "txtRegNo").Value = "I14D01";
-                Field<AppTextBox>(basics, "txtVIN").Value = "I14DVIN0000000001";
+                Field<AppTextBox>(basics, "txtRegNo").Value = "FORM01";
+                Field<AppTextBox>(basics, "txtVIN").Value = "FORMVIN0000000001";
                 form.Save();
             }
 
             DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, false);
             Assert.NotNull(saved);
             Assert.Equal(vehicle.StockNo, saved.StockNo);
-            Assert.Equal("I14D01", saved.RegNo);
-            Assert.Equal("I14DVIN0000000001", saved.VIN);
+            Assert.Equal("FORM01", saved.RegNo);
+            Assert.Equal("FORMVIN0000000001", saved.VIN);
             }
             finally
             {
@@ -124,7 +124,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
             var bfPart = new BFPart(userContext);
-            DOPart part = TestState.SavePart(bfPart, "i53 wiper");
+            DOPart part = TestState.SavePart(bfPart, "Expense wiper");
             var bfVehicle = new BFVehicle(userContext);
             DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
             DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
@@ -248,10 +248,10 @@ namespace Dealership.Tests
         [Fact]
         public void ModelSteppedAndFormCancelledWithinThePauseTakesNoChange()
         {
-            ApplicationUserContext context = TestState.LogInAdministrator("Vehicles61");
+            ApplicationUserContext context = TestState.LogInAdministrator("Vehicles");
             var environment = new BFEnvironment(context);
             DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer);
-            make.Name = "Make61 " + Guid.NewGuid().ToString("N");
+            make.Name = "Make " + Guid.NewGuid().ToString("N");
             environment.SaveLookupExternal(null, make);
             DOVehicle vehicle = new BFVehicle(context).CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, context.OwnerCompanyId);
             var reported = new List<Exception>();
@@ -369,7 +369,7 @@ namespace Dealership.Tests
         private static List<string> DuplicateQuestionsOnNewRepair(VehicleExpenseType otherType, decimal otherAmount)
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Repair");
-            var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "h6 supplier " + Guid.NewGuid().ToString("N"), Active = true };
+            var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Repair supplier " + Guid.NewGuid().ToString("N"), Active = true };
             supplier.ParentId = supplier.ContactId;
             SaleTabsTests.Database().Save(null, supplier);
             var bfVehicle = new BFVehicle(userContext);
@@ -399,7 +399,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
             var bfPart = new BFPart(userContext);
-            string name = "i57 " + Guid.NewGuid().ToString("N");
+            string name = "Part " + Guid.NewGuid().ToString("N");
             DOPart[] parts = { TestState.SavePart(bfPart, name + " a"), TestState.SavePart(bfPart, name + " b") };
             parts[0].PurAmount = 12.50m;
             parts[1].PurAmount = 8m;

@@ -124,8 +124,8 @@ namespace Dealership.Tests
             {
                 view.Initialize(userContext);
                 view.Bind(expense);
-                Field<AppTextBox>(view, "TxtDescription").Value = "i14 valet before sale";
-                Field<AppTextBox>(view, "TxtReference").Value = "I14-EXP-1";
+                Field<AppTextBox>(view, "TxtDescription").Value = "Valet before sale";
+                Field<AppTextBox>(view, "TxtReference").Value = "JOB-EXP-1";
                 view.Fill(expense);
             }
             vehicle.VehicleExpenses.Add(expense);
@@ -133,8 +133,8 @@ namespace Dealership.Tests
 
             DOBaseCollection saved = bfVehicle.SelectVehicleExpenses(bfVehicle.SelectVehicle(vehicle.VehicleId, false), false);
             DOVehicleExp savedExpense = Assert.IsType<DOVehicleExp>(Assert.Single(saved));
-            Assert.Equal("i14 valet before sale", savedExpense.Description);
-            Assert.Equal("I14-EXP-1", savedExpense.Reference);
+            Assert.Equal("Valet before sale", savedExpense.Description);
+            Assert.Equal("JOB-EXP-1", savedExpense.Reference);
         }
 
         private static DOVehicle SavedStockVehicle(BFVehicle bfVehicle)
@@ -171,7 +171,7 @@ namespace Dealership.Tests
             bfVehicle.PopulateVehicleImages(vehicle);
             DOVehicle original = (DOVehicle)vehicle.Copy();
 
-            string file = Path.Combine(Path.GetTempPath(), "i14-front-" + Guid.NewGuid().ToString("N") + ".png");
+            string file = Path.Combine(Path.GetTempPath(), "vehicle-front-" + Guid.NewGuid().ToString("N") + ".png");
             using (var photo = new Bitmap(400, 300))
             {
                 photo.Save(file, ImageFormat.Png);
@@ -229,16 +229,16 @@ namespace Dealership.Tests
             DOVehicleExp line = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
             line.Vehicle = vehicle;
             line.VehicleId = vehicle.VehicleId;
-            line.Description = "i14c supplier invoice line";
-            line.Reference = "I14C-INV-1";
+            line.Description = "Supplier invoice line";
+            line.Reference = "JOBS-INV-1";
             invoice.VehicleExpenses.Add(line);
             invoice.VehicleExpenses.Add(new DOVehicleExp());
             bfVehicle.SaveVehicleExpenseInvoice(original, invoice);
 
             DOBaseCollection saved = bfVehicle.SelectVehicleExpenses(bfVehicle.SelectVehicle(vehicle.VehicleId, false), false);
             DOVehicleExp savedLine = Assert.IsType<DOVehicleExp>(Assert.Single(saved));
-            Assert.Equal("i14c supplier invoice line", savedLine.Description);
-            Assert.Equal("I14C-INV-1", savedLine.Reference);
+            Assert.Equal("Supplier invoice line", savedLine.Description);
+            Assert.Equal("JOBS-INV-1", savedLine.Reference);
         }
     }
 }

@@ -37,7 +37,7 @@ namespace Dealership.Tests
 			var userContext = new ApplicationUserContext("key", ConnectionString);
 			var bfEnvironment = new BFEnvironment(userContext);
 			DOLookupExternal offerText = bfEnvironment.CreateLookupExternal(0, LookupExternalCollection.VehicleOfferText);
-			offerText.Name = "i14f offer " + Guid.NewGuid().ToString("N");
+			offerText.Name = "Search offer " + Guid.NewGuid().ToString("N");
 			offerText.Description = "Free first service.";
 			bfEnvironment.SaveLookupExternal(null, offerText);
 

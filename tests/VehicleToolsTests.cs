@@ -37,11 +37,11 @@ namespace Dealership.Tests
         {
             var database = new DAEnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(ConnectionString), null);
             TestState.EnsureTaxStatus(TaxStatusEnum.None);
-            var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "i14e recon supplier", Active = true };
+            var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Recon supplier", Active = true };
             supplier.ParentId = supplier.ContactId;
             supplier.SalesStatusReconditioning = true;
             database.Save(null, supplier);
-            var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), Name = "i14e dollar", ExchangeRate = 1.5m };
+            var currency = new DOCurrency { CurrencyId = Guid.NewGuid(), Name = "Recon dollar", ExchangeRate = 1.5m };
             database.Save(null, currency);
             TestState.InvalidateCaches();
 
@@ -54,14 +54,14 @@ namespace Dealership.Tests
             {
                 var header = Field<VehicleExpenseInvoiceHeader>(form, "_header");
                 Field<AppComboBox>(header, "CmbSupplier").SelectedGuid = supplier.ContactId;
-                Field<AppTextBox>(header, "TxtReference").Value = "I14E-RECON-1";
+                Field<AppTextBox>(header, "TxtReference").Value = "TOOL-RECON-1";
                 // Choosing the currency brings its rate, which the form puts on every line.
                 Field<AppComboBox>(header, "CmbCurrency").SelectedGuid = currency.CurrencyId;
 
                 var items = Field<VehicleExpenseInvoiceItems>(form, "_items");
                 var line = Field<Panel>(items, "pnlSubItemContainer").Controls.OfType<VehicleExpenseInvoiceItem>().First();
                 Field<AppTextBox>(line, "appCtrlVehicle").Value = vehicle.StockNo.ToString();
-                Field<AppTextBox>(line, "appCtrlDescription").Value = "i14e paint repair";
+                Field<AppTextBox>(line, "appCtrlDescription").Value = "Paint repair";
                 Field<AppCurrencyTaxBox>(line, "appCtrlExpenseAmount").Value = 150m;
 
                 // The save ends in the form's "saved" message, which is answered as the user would.
@@ -84,8 +84,8 @@ namespace Dealership.Tests
 
             DOBaseCollection saved = bfVehicle.SelectVehicleExpenses(bfVehicle.SelectVehicle(vehicle.VehicleId, false), false);
             DOVehicleExp expense = Assert.IsType<DOVehicleExp>(Assert.Single(saved));
-            Assert.Equal("i14e paint repair", expense.Description);
-            Assert.Equal("I14E-RECON-1", expense.Reference);
+            Assert.Equal("Paint repair", expense.Description);
+            Assert.Equal("TOOL-RECON-1", expense.Reference);
             Assert.Equal(supplier.ContactId, expense.SupplierId);
             Assert.Equal(currency.CurrencyId, expense.ExpenseCurrencyId);
             Assert.Equal(1.5m, expense.ExchangeRate);
@@ -128,7 +128,7 @@ namespace Dealership.Tests
             DOExtenSpec supplier = new BFInterface(userContext).SelectExtensionSpecs(false).Cast<DOExtenSpec>().First(spec => spec.Name == "VX");
             var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 1500000 + new Random().Next(50000) };
             bfVehicle.SaveVehicle(null, vehicle);
-            string reference = "I98A" + new Random().Next(10000000).ToString("D7");
+            string reference = "IMPH" + new Random().Next(10000000).ToString("D7");
             var specless = new DOVehicleImpHold { VehicleImpHoldId = Guid.NewGuid(), ExtenSpecId = Guid.NewGuid(), ImportStatus = VehicleImpHoldStatus.New, Reference = reference + "-1", Active = true };
             var held = new DOVehicleImpHold { VehicleImpHoldId = Guid.NewGuid(), ExtenSpecId = supplier.Id, VehicleId = vehicle.VehicleId, ImportStatus = VehicleImpHoldStatus.New, Reference = reference + "-2", Active = true };
             bfVehicle.SaveVehicleImpHold(null, specless);

@@ -131,7 +131,7 @@ namespace Dealership.Tests
 			DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
 			bfVehicle.InitializeVehicle(vehicle);
 			bfVehicle.SaveVehicle(null, vehicle);
-			string reason = "i34 sold privately " + Guid.NewGuid().ToString("N");
+			string reason = "Sold privately " + Guid.NewGuid().ToString("N");
 
 			SynchronizationContext previous = SynchronizationContext.Current;
 			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -233,7 +233,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = Dealer();
 			var bfVehicle = new BFVehicle(userContext);
-			string regNo = "I34" + new string(Guid.NewGuid().ToString("N").Select(c => (char)('A' + c % 26)).Take(5).ToArray());
+			string regNo = "TAB" + new string(Guid.NewGuid().ToString("N").Select(c => (char)('A' + c % 26)).Take(5).ToArray());
 			var stock = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.VehicleNormal, StockNo = 3400000 + new Random().Next(100000), RegNo = regNo, PurchaseDate = DateTime.Today, Active = true };
 			var template = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, RecordType = VehicleRecordType.Template, StockNo = stock.StockNo + 1, RegNo = regNo, PurchaseDate = DateTime.Today, Active = true };
 			bfVehicle.SaveVehicle(null, stock);

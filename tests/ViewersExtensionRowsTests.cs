@@ -43,7 +43,7 @@ namespace Dealership.Tests
 		public void EachReportOfEachVehicleHasItsViewer()
 		{
 			ApplicationUserContext userContext = TestState.LogInAdministrator("Viewers");
-			Guid first = StockVehicle(userContext, "I45VWA"), second = StockVehicle(userContext, "I45VWB");
+			Guid first = StockVehicle(userContext, "VWRVHA"), second = StockVehicle(userContext, "VWRVHB");
 			Guid cin = new BFEnvironment(userContext).SelectReportSpec(ExternalConstants.ReportSpecId_CIN).Id;
 			Guid telvaRex = new BFEnvironment(userContext).SelectReportSpec(ExternalConstants.ReportSpecId_TelvaRexVehicleReport).Id;
 			using (var home = new Home { CurrentUserContext = userContext })
