@@ -11,7 +11,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// The configuration form's Sale and Opportunity tabs and the e-mail check (issue 40), on the stand-in database.
+	/// The configuration form's Sale and Opportunity tabs and the e-mail check, on the stand-in database.
 	/// </summary>
 	public class ConfigurationEmailTests
 	{
@@ -71,7 +71,7 @@ namespace Dealership.Tests
 			var environment = new BFEnvironment(context);
 			environment.ReloadConfigContainer();
 			DOConfigContainer config = (DOConfigContainer)environment.SelectConfigContainer(true).Copy();
-			config.ConfigGeneral.BaseTimeZone = "h7 Standard Time";
+			config.ConfigGeneral.BaseTimeZone = "Unlisted Standard Time";
 
 			var general = new ConfigGeneral { CurrentUserContext = context };
 			general.Bind(config);

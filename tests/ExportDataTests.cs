@@ -15,8 +15,8 @@ using Xunit;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The dealership settings that the export tab's Create and the vehicle insights form read
-    /// (issue 16, i16e), on the stand-in database.
+    /// The dealership settings that the export tab's Create and the vehicle insights form read,
+    /// on the stand-in database.
     /// </summary>
     public class ExportDataTests
     {
@@ -33,7 +33,7 @@ namespace Dealership.Tests
         [Fact]
         public void SelectedDealershipsCarryTheirStoredExtension()
         {
-            DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "i16e dealership", Active = false };
+            DOCompany dealership = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Export dealership", Active = false };
             dealership.ParentId = dealership.ContactId;
             Database().Save(null, dealership);
             Database().Save(null, new DOContactExtDealership { ContactExtDealershipId = Guid.NewGuid(), ContactId = dealership.ContactId, TMEnableApiIntegration = true });

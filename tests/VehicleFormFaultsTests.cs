@@ -29,7 +29,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
 	/// <summary>
-	/// Faults found using the vehicle form and the task form (issue 28): a stock vehicle as the
+	/// Faults found using the vehicle form and the task form: a stock vehicle as the
 	/// Vehicles tab opens it (read with its lists), saved through its form.
 	/// </summary>
 	public class VehicleFormFaultsTests
@@ -256,7 +256,7 @@ namespace Dealership.Tests
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
 			vehicle.VehicleClass = VehicleClass.Motorcycle;
-			string colour = "Colour10 " + Guid.NewGuid().ToString("N");
+			string colour = "Colour " + Guid.NewGuid().ToString("N");
 			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
 			{
 				MotorcycleExterior exterior = AllControls(form).OfType<MotorcycleExterior>().Single();
@@ -322,7 +322,7 @@ namespace Dealership.Tests
 			Assert.Equal(250m, saved.GetVehicleExpense(VehicleExpenseType.Title_Guarantee).BaseAmount);
 		}
 
-		// Purchase › Launch Costs: a value changed, then Cancel (issue 70): the vehicle keeps what it had
+		// Purchase › Launch Costs: a value changed, then Cancel: the vehicle keeps what it had
 		// (the view wrote each change into it), so the vehicle form's save stores the old value.
 		[Fact]
 		public void PurchaseCostChangedInItsDialogAndCancelledIsNotSaved()
@@ -670,7 +670,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
-			string file = Path.Combine(Path.GetTempPath(), "k28-" + Guid.NewGuid().ToString("N") + ".png");
+			string file = Path.Combine(Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
 			try
 			{
 				ImportPhoto(userContext, vehicle, file);
@@ -695,7 +695,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
-			string file = Path.Combine(Path.GetTempPath(), "h4-" + Guid.NewGuid().ToString("N") + ".png");
+			string file = Path.Combine(Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
 			try
 			{
 				ImportPhoto(userContext, vehicle, file);
@@ -724,7 +724,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
-			string file = Path.Combine(Path.GetTempPath(), "h3-" + Guid.NewGuid().ToString("N") + ".png");
+			string file = Path.Combine(Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
 			try
 			{
 				ImportPhoto(userContext, vehicle, file);
@@ -763,7 +763,7 @@ namespace Dealership.Tests
 		{
 			ApplicationUserContext userContext = LogIn();
 			DOVehicle vehicle = StockVehicle(userContext);
-			string file = Path.Combine(Path.GetTempPath(), "h5-" + Guid.NewGuid().ToString("N") + ".png");
+			string file = Path.Combine(Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
 			try
 			{
 				ImportPhoto(userContext, vehicle, file);

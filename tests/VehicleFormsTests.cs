@@ -22,7 +22,7 @@ using static Dealership.Tests.TestState;
 namespace Dealership.Tests
 {
     /// <summary>
-    /// The vehicle forms (issue 14, slice d) as Home opens them, on the SQL Server stand-in.
+    /// The vehicle forms as Home opens them, on the SQL Server stand-in.
     /// </summary>
     public class VehicleFormsTests
     {
@@ -98,16 +98,16 @@ namespace Dealership.Tests
                 var basics = Field<PassengerVehicleBasics>(form, "viewBasicDetails");
                 // The registration is typed once Modified is ticked (the box is disabled before).
                 Field<AppCheckBox>(basics, "chkModified").Value = true;
-                Field<AppTextBox>(basics, "txtRegNo").Value = "I14D01";
-                Field<AppTextBox>(basics, "txtVIN").Value = "I14DVIN0000000001";
+                Field<AppTextBox>(basics, "txtRegNo").Value = "FORM01";
+                Field<AppTextBox>(basics, "txtVIN").Value = "FORMVIN0000000001";
                 form.Save();
             }
 
             DOVehicle saved = new BFVehicle(userContext).SelectVehicle(vehicle.VehicleId, false);
             Assert.NotNull(saved);
             Assert.Equal(vehicle.StockNo, saved.StockNo);
-            Assert.Equal("I14D01", saved.RegNo);
-            Assert.Equal("I14DVIN0000000001", saved.VIN);
+            Assert.Equal("FORM01", saved.RegNo);
+            Assert.Equal("FORMVIN0000000001", saved.VIN);
             }
             finally
             {
@@ -124,7 +124,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
             var bfPart = new BFPart(userContext);
-            DOPart part = TestState.SavePart(bfPart, "i53 wiper");
+            DOPart part = TestState.SavePart(bfPart, "Expense wiper");
             var bfVehicle = new BFVehicle(userContext);
             DOVehicle vehicle = bfVehicle.CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
             DOVehicleExp expense = bfVehicle.CreateVehicleExpense(vehicle, VehicleExpenseType.StandardExpense);
@@ -196,7 +196,7 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// A part's quantity typed on an expense (issue 57): after its 750 ms pause the form asks
+        /// A part's quantity typed on an expense: after its 750 ms pause the form asks
         /// whether to reprice and, answered Yes, the amount is the part's price times the quantity.
         /// </summary>
         [Fact]
@@ -215,7 +215,7 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// The expense's part list stepped with the arrow keys (issue 57, 012 AppComboBox): the change is
+        /// The expense's part list stepped with the arrow keys (012 AppComboBox): the change is
         /// reported once, 600 ms after the last step, and the part stepped to fills the expense then.
         /// </summary>
         [Fact]
@@ -241,17 +241,17 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// A vehicle's model stepped with the Down key and its form cancelled within the 600 ms pause
-        /// (issue 61): the step (onto the make's &lt;Add New...&gt;, whose dialog the form would open over
+        /// A vehicle's model stepped with the Down key and its form cancelled within the 600 ms pause:
+        /// the step (onto the make's &lt;Add New...&gt;, whose dialog the form would open over
         /// itself) is dropped with the closed form, and no error reaches the program's report.
         /// </summary>
         [Fact]
         public void ModelSteppedAndFormCancelledWithinThePauseTakesNoChange()
         {
-            ApplicationUserContext context = TestState.LogInAdministrator("Vehicles61");
+            ApplicationUserContext context = TestState.LogInAdministrator("Vehicles");
             var environment = new BFEnvironment(context);
             DOLookupExternal make = environment.CreateLookupExternal(VehicleClass.Car, LookupExternalCollection.VehicleManufacturer);
-            make.Name = "Make61 " + Guid.NewGuid().ToString("N");
+            make.Name = "Make " + Guid.NewGuid().ToString("N");
             environment.SaveLookupExternal(null, make);
             DOVehicle vehicle = new BFVehicle(context).CreateVehicle(VehicleClass.PassengerVehicle, VehiclePurchaseType.ReceivedIn, context.OwnerCompanyId);
             var reported = new List<Exception>();
@@ -278,7 +278,7 @@ namespace Dealership.Tests
 
         /// <summary>
         /// An expense's part quantity typed and its dialog, shown with ShowDialog as the vehicle form
-        /// shows it, closed with OK within the 750 ms pause (issue 64): the closed dialog is only
+        /// shows it, closed with OK within the 750 ms pause: the closed dialog is only
         /// hidden, and its change is dropped as well: no repricing question follows.
         /// </summary>
         [Fact]
@@ -296,7 +296,7 @@ namespace Dealership.Tests
         }
 
         /// <summary>
-        /// The expense's part list's &lt;Search...&gt; (issue 61): the part search view, searched by the second
+        /// The expense's part list's &lt;Search...&gt;: the part search view, searched by the second
         /// part's name, and the part picked there with OK is the expense's part.
         /// </summary>
         [Fact]
@@ -369,7 +369,7 @@ namespace Dealership.Tests
         private static List<string> DuplicateQuestionsOnNewRepair(VehicleExpenseType otherType, decimal otherAmount)
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Repair");
-            var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "h6 supplier " + Guid.NewGuid().ToString("N"), Active = true };
+            var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Repair supplier " + Guid.NewGuid().ToString("N"), Active = true };
             supplier.ParentId = supplier.ContactId;
             SaleTabsTests.Database().Save(null, supplier);
             var bfVehicle = new BFVehicle(userContext);
@@ -399,7 +399,7 @@ namespace Dealership.Tests
         {
             ApplicationUserContext userContext = TestState.LogInAdministrator("Parts");
             var bfPart = new BFPart(userContext);
-            string name = "i57 " + Guid.NewGuid().ToString("N");
+            string name = "Part " + Guid.NewGuid().ToString("N");
             DOPart[] parts = { TestState.SavePart(bfPart, name + " a"), TestState.SavePart(bfPart, name + " b") };
             parts[0].PurAmount = 12.50m;
             parts[1].PurAmount = 8m;

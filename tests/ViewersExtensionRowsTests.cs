@@ -23,7 +23,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Dealership.Tests
 {
-	/// <summary>Report viewers of a vehicle and the dealership wizard's extension rows (issue 45).</summary>
+	/// <summary>Report viewers of a vehicle and the dealership wizard's extension rows.</summary>
 	public class ViewersExtensionRowsTests
 	{
 		private static Guid StockVehicle(ApplicationUserContext userContext, string regNo)
@@ -43,7 +43,7 @@ namespace Dealership.Tests
 		public void EachReportOfEachVehicleHasItsViewer()
 		{
 			ApplicationUserContext userContext = TestState.LogInAdministrator("Viewers");
-			Guid first = StockVehicle(userContext, "I45VWA"), second = StockVehicle(userContext, "I45VWB");
+			Guid first = StockVehicle(userContext, "VWRVHA"), second = StockVehicle(userContext, "VWRVHB");
 			Guid cin = new BFEnvironment(userContext).SelectReportSpec(ExternalConstants.ReportSpecId_CIN).Id;
 			Guid telvaRex = new BFEnvironment(userContext).SelectReportSpec(ExternalConstants.ReportSpecId_TelvaRexVehicleReport).Id;
 			using (var home = new Home { CurrentUserContext = userContext })

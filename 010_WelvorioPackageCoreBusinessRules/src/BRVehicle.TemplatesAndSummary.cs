@@ -21,8 +21,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns> DOVehicleTemplate. </returns>
         public DOVehicleTemplate CreateVehicleTemplate()
         {
-            var doVehicleTemplate = new DOVehicleTemplate();
-            return doVehicleTemplate;
+            return new DOVehicleTemplate();
         }
 
         /// <summary>
@@ -318,7 +317,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
         private DateTime GetDbLastModificationDate()
         {
-            var doBase = (DOBase)this.DAVehicle.SelectWhereSingleObject(
+            var doBase = this.DAVehicle.SelectWhereSingleObject(
                 typeof(DOVehicleTemplate),
                 DOVehicleTemplate.FilterLastModified);
             // An empty template table yields DateTime.MinValue, so no cached collection ever
@@ -423,8 +422,7 @@ namespace Welvorio.Package.Core.BusinessRules
             var doFuelSaverResonse = this.RetrieveFuelSaverLabels(vehicle);
 
 
-            var imageEconomy = doFuelSaverResonse.GetEconomyImage();
-            return imageEconomy;
+            return doFuelSaverResonse.GetEconomyImage();
         }
 
         /// <summary>
