@@ -304,7 +304,19 @@ public class SdkClientTests
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        new Thread(() => { using (var c = listener.AcceptTcpClient()) { c.GetStream().Read(new byte[8192], 0, 8192); } }) { IsBackground = true }.Start();
+        // Reads the whole request, headers and body, before it closes, so the client is left waiting for the answer.
+        new Thread(() =>
+        {
+            using (var c = listener.AcceptTcpClient())
+            using (var reader = new StreamReader(c.GetStream(), Encoding.ASCII))
+            {
+                string line;
+                int length = 0;
+                while (!string.IsNullOrEmpty(line = reader.ReadLine()))
+                    if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(line.Substring(15).Trim());
+                reader.ReadBlock(new char[length], 0, length);
+            }
+        }) { IsBackground = true }.Start();
         var client = new PribeLia.Sdk.PribeLiaClient("cid", "sec", null) { AuthUri = new Uri("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/token") };
 
         try
