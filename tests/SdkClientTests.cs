@@ -79,7 +79,7 @@ public class SdkClientTests
 
             Assert.Equal("Survey rejected", ex.Message);
             Assert.Equal(3, server.Log.Count);
-            Assert.StartsWith("GET Token/GetAccessToken?ClientId=cid&ClientSecret=sec&RefreshToken=ref1 | ", server.Log[0]);
+            Assert.Equal("POST Token/GetAccessToken |  | {\"ClientId\":\"cid\",\"ClientSecret\":\"sec\",\"RefreshToken\":\"ref1\"}", server.Log[0]);
             Assert.StartsWith("GET TelvaRex/DealershipEnabled/ftpuser/D1 | Bearer tok1 |", server.Log[1]);
             Assert.StartsWith("POST TelvaRex/CreateSurvey | Bearer tok1 | {", server.Log[2]);
         }
@@ -90,7 +90,7 @@ public class SdkClientTests
     {
         var appId = Guid.NewGuid();
         using (var server = new LocalServer((m, p, a, b) =>
-            p.StartsWith("Token?") ? Reply(200, TokenJson)
+            p == "Token" ? Reply(200, TokenJson)
             : p.EndsWith("/WithdrawReasons") ? Reply(200, "[{\"Reason\":\"Other\",\"RequiresOtherReason\":true}]")
             : Reply(409, "{\"Code\":7,\"Message\":\"Application already withdrawn\"}")))
         {
@@ -105,7 +105,7 @@ public class SdkClientTests
             Assert.True(reasons[0].RequiresOtherReason);
             Assert.Equal("Application already withdrawn", ex.Message);
             Assert.Equal(3, server.Log.Count);
-            Assert.StartsWith("GET Token?ClientId=cid&ClientSecret=sec&RefreshToken=ref1 | ", server.Log[0]);
+            Assert.Equal("POST Token |  | {\"ClientId\":\"cid\",\"ClientSecret\":\"sec\",\"RefreshToken\":\"ref1\"}", server.Log[0]);
             Assert.StartsWith("GET Applications/" + appId + "/WithdrawReasons | Bearer tok1 |", server.Log[1]);
             Assert.Equal("POST Applications/" + appId + "/Withdraw | Bearer tok1 | {\"Reason\":\"Other\",\"ReasonOther\":\"x\"}", server.Log[2]);
         }
@@ -128,7 +128,7 @@ public class SdkClientTests
         using (var server = new LocalServer((m, p, a, b) =>
         {
             if (!p.StartsWith("Token")) return Reply(200, p.StartsWith("TelvaRex/") ? "true" : "[]");
-            lock (queries) { queries.Add(p); }
+            lock (queries) { queries.Add(b); }
             return Reply(200, TokenJson);
         }))
         {
@@ -140,7 +140,7 @@ public class SdkClientTests
             dorsaFen.GetWithdrawReasons(Guid.NewGuid());
 
             Assert.Equal(2, queries.Count);
-            Assert.All(queries, q => Assert.Equal(secret, QueryValue(q, "ClientSecret")));
+            Assert.All(queries, q => Assert.Contains("\"ClientSecret\":\"" + secret + "\"", q));
         }
     }
 

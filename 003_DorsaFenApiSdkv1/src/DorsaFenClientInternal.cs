@@ -143,19 +143,18 @@ namespace DorsaFen.Api.Sdk.v1
                 throw new Exception("ClientSecret must be specified.");
             }
             
-            // The refresh token and client secret travel in the query string of a GET, e.g.
-            // "Token?ClientId=a&ClientSecret=b&RefreshToken=c"; values are URL-encoded.
-            string queryString = ToQuerystring(new DTOAuthTokenRequest()
+            // The refresh token and client secret travel in the JSON body of a POST to "Token",
+            // so the URL carries no credential.
+            var request = (HttpWebRequest)WebRequest.Create(this.BuildEndpoint("Token"));
+            request.Proxy = this.Proxy;
+            request.ContentType = "application/json";
+            request.Method = "POST";
+            this.BuildRequestPostData(httpWebRequest: request, data: new DTOAuthTokenRequest()
             {
                 ClientId = this.ClientId
                 ,ClientSecret = this.ClientSecret
                 ,RefreshToken = this.RefreshToken
             });
-
-            var request = (HttpWebRequest)WebRequest.Create(this.BuildEndpoint($"Token{queryString}"));
-            request.Proxy = this.Proxy;
-            request.ContentType = "application/json";
-            request.Method = "GET";
             return request;
         }
         #endregion

@@ -1,6 +1,6 @@
 // Stand-in for the DorsaFen finance API that 003's DorsaFenClient calls for 010's BRDealbuilder, on 127.0.0.1 (the
 // program's address for it is the DorsaFen extension row's FinSupFinCentralApiUrl, http://127.0.0.1:10112/api/v1/).
-// GET Token?ClientId=&ClientSecret=&RefreshToken= gives an access token to a client of config.json that presents one
+// POST Token {ClientId, ClientSecret, RefreshToken} gives an access token to a client of config.json that presents one
 // of its refresh tokens; with "Bearer <access token>": POST Applications/Application keeps a new pre-filled
 // application (the quick finance form's and the sale's submission) and answers its id and address; GET
 // Applications/{id}/WithdrawReasons lists the reasons an open application can be withdrawn with (none once it is
@@ -24,10 +24,10 @@ function fail(res, status, message) {
   send(res, status, { IsSuccess: false, Message: message });
 }
 
-function token(res, url) {
-  const clientId = url.searchParams.get('ClientId') || '';
+function token(res, request) {
+  const clientId = request.ClientId || '';
   const client = config.clients[clientId];
-  if (!client || client.secret !== url.searchParams.get('ClientSecret') || !client.refreshTokens.includes(url.searchParams.get('RefreshToken'))) {
+  if (!client || client.secret !== request.ClientSecret || !client.refreshTokens.includes(request.RefreshToken)) {
     return send(res, 401, { IsAuthenticated: false, TokenData: null, ExpiryDateUtc: new Date().toISOString() });
   }
   const access = crypto.randomBytes(24).toString('hex');
@@ -81,7 +81,7 @@ http.createServer((req, res) => {
     const url = new URL(req.url, `http://${req.headers.host || '127.0.0.1'}`);
     const parts = url.pathname.replace(/^\/api\/v1\//, '').split('/').filter(Boolean);
     try {
-      if (req.method === 'GET' && parts.length === 1 && parts[0] === 'Token') return token(res, url);
+      if (req.method === 'POST' && parts.length === 1 && parts[0] === 'Token') return token(res, JSON.parse(body || '{}') || {});
       if (parts[0] === 'Applications') return api(req, res, url, parts, body);
       fail(res, 404, 'No such method.');
     } catch (e) {

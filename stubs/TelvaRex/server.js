@@ -1,7 +1,7 @@
 // Stand-in for the TelvaRex review service, on 127.0.0.1: the API of 001's TelvaRex.Api.Sdk.v1.TelvaRexClient
 // (under /api/v1/) and the public rating look-up of 010's BRTelvaRex.GetDealershipRatingPublic (under
 // /api/business/). Only the calls these make: POST Token (login of a client and account in config.json,
-// gives a refresh token), GET Token/GetAccessToken, DealershipEnabled / DealershipPremium /
+// gives a refresh token), POST Token/GetAccessToken, DealershipEnabled / DealershipPremium /
 // DealershipDisallowedProducts (from the dealerships of config.json), CreateSurvey and
 // CreateDidNotPurchaseSurvey (kept, for an enabled dealership only; the message is the new survey id),
 // GetSurvey, CompleteSurvey (the customer's answers, kept once), and the public rating of a dealership:
@@ -58,9 +58,9 @@ function api(req, res, path, url, body) {
     refreshTokens.set(refresh, login.ClientId);
     return send(res, 200, { IsAuthenticated: true, RefreshToken: refresh });
   }
-  if (req.method === 'GET' && path === 'Token/GetAccessToken') {
-    const q = url.searchParams;
-    if (config.clients[q.get('ClientId')] !== q.get('ClientSecret') || refreshTokens.get(q.get('RefreshToken')) !== q.get('ClientId')) {
+  if (req.method === 'POST' && path === 'Token/GetAccessToken') {
+    const q = JSON.parse(body || '{}');
+    if (config.clients[q.ClientId] !== q.ClientSecret || refreshTokens.get(q.RefreshToken) !== q.ClientId) {
       return send(res, 401, { IsAuthenticated: false });
     }
     const access = crypto.randomBytes(24).toString('hex');

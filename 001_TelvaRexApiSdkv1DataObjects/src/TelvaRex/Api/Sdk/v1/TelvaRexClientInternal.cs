@@ -278,8 +278,8 @@ namespace TelvaRex.Api.Sdk.v1
 
         /// <summary>
         /// Requires a refresh token and client id up front so a missing one fails with a clear
-        /// message instead of a server error. The secret and refresh token travel in the query
-        /// string.
+        /// message instead of a server error. The secret and refresh token travel in the JSON body
+        /// of a POST, so the URL carries neither.
         /// </summary>
         private HttpWebRequest BuildGetAccessTokenRequestInternal()
         {
@@ -291,16 +291,16 @@ namespace TelvaRex.Api.Sdk.v1
             {
                 throw new Exception("ClientId must be specified.");
             }
-            var queryString = ToQuerystring(new DTOAuthTokenRequest()
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(BuildEndpoint("Token/GetAccessToken"));
+            httpWebRequest.Proxy = this.Proxy;
+            httpWebRequest.ContentType = "application/json";
+            httpWebRequest.Method = "POST";
+            this.BuildRequestPostData(httpWebRequest, new DTOAuthTokenRequest()
             {
                 ClientId = this.ClientId,
                 ClientSecret = this.ClientSecret,
                 RefreshToken = this.RefreshToken,
             });
-            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(BuildEndpoint("Token/GetAccessToken" + queryString));
-            httpWebRequest.Proxy = this.Proxy;
-            httpWebRequest.ContentType = "application/json";
-            httpWebRequest.Method = "GET";
             return httpWebRequest;
         }
         /// <summary>
