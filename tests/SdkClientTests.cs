@@ -148,8 +148,7 @@ public class SdkClientTests
     public void Photo360_LoginPostsCredentialsThenUploadUsesRefreshedToken()
     {
         using (var server = new LocalServer((m, p, a, b) =>
-            m == "POST" && p == "Token" ? Reply(200, "{\"IsAuthenticated\":true,\"RefreshToken\":\"ref9\"}")
-            : p.StartsWith("Token?") ? Reply(200, TokenJson)
+            p == "Token" ? Reply(200, b.Contains("Username") ? "{\"IsAuthenticated\":true,\"RefreshToken\":\"ref9\"}" : TokenJson)
             : b.Contains("\"OriginalFilename\":\"bad.jpg\"") ? Reply(500, "{\"Code\":3,\"Message\":\"Unsupported image\"}")
             : Reply(200, "{\"FileClientRef\":\"" + b.Substring(b.IndexOf("FileClientRef") + 16, 36) + "\",\"StaticUrl\":\"s/1.jpg\"}")))
         {
@@ -166,7 +165,7 @@ public class SdkClientTests
             Assert.Equal("s/1.jpg", result.StaticUrl);
             Assert.Equal("Unsupported image", ex.Message);
             Assert.Equal("POST Token |  | {\"Username\":\"user\",\"Password\":\"pw\",\"ClientId\":\"cid\",\"ClientSecret\":\"sec\"}", server.Log[0]);
-            Assert.StartsWith("GET Token?ClientId=cid&ClientSecret=sec&RefreshToken=ref9 | ", server.Log[1]);
+            Assert.Equal("POST Token |  | {\"ClientId\":\"cid\",\"ClientSecret\":\"sec\",\"RefreshToken\":\"ref9\"}", server.Log[1]);
             Assert.StartsWith("POST Files | Bearer tok1 | {", server.Log[2]);
             Assert.Equal(4, server.Log.Count);
         }
@@ -207,14 +206,14 @@ public class SdkClientTests
         string query = null;
         using (var server = new LocalServer((m, p, a, b) =>
         {
-            if (p.StartsWith("Token?")) { query = p; return Reply(200, TokenJson); }
+            if (p == "Token") { query = b; return Reply(200, TokenJson); }
             return Reply(200, "{}");
         }))
         {
             var client = new Photo360.Api.Sdk.v1.Photo360Client("cid", "sec", refresh) { BaseUrl = server.Url };
             client.Get<object>("Files");
 
-            Assert.Equal(refresh, QueryValue(query, "RefreshToken"));
+            Assert.Contains("\"RefreshToken\":\"" + refresh + "\"", query);
         }
     }
 
@@ -222,7 +221,7 @@ public class SdkClientTests
     [Fact]
     public void Photo360_GetWithANullPropertyStillSendsTheOthers()
     {
-        using (var server = new LocalServer((m, p, a, b) => p.StartsWith("Token?") ? Reply(200, TokenJson) : Reply(200, "{}")))
+        using (var server = new LocalServer((m, p, a, b) => p == "Token" ? Reply(200, TokenJson) : Reply(200, "{}")))
         {
             var client = new Photo360.Api.Sdk.v1.Photo360Client("cid", "sec", "ref1") { BaseUrl = server.Url };
             client.Get<object>("Files", new { Folder = (string)null, Name = "car.jpg" });

@@ -111,14 +111,19 @@ namespace Photo360.Api.Sdk.v1
                 ClientSecret = ClientSecret,
                 RefreshToken = RefreshToken
             };
-            // Credentials go in the query string of a GET, so they appear in the request URL.
-            var requestStr = ToQuerystring(authRequest);
-
-            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(BaseUrl + "Token" + requestStr);
+            // Credentials go in the JSON body of a POST, so the request URL carries none of them.
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(BaseUrl + "Token");
             httpWebRequest.Proxy = Proxy;
             httpWebRequest.ContentType = "application/json";
-            httpWebRequest.Method = "GET";
+            httpWebRequest.Method = "POST";
 
+            using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+            {
+                string json = JsonConvert.SerializeObject(authRequest);
+                streamWriter.Write(json);
+                streamWriter.Flush();
+                streamWriter.Close();
+            }
 
             HttpWebResponse httpResponse = GetResponse(httpWebRequest);
             var result = (object)null;

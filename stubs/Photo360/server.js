@@ -1,10 +1,10 @@
 // Stand-in for the Photo360 web API that 017's Photo360.Api.Sdk.v1.Photo360Client calls (010's
 // BRDealerzone uploads and removes vehicle 360 photos through it), on 127.0.0.1. Only the client's
-// calls: POST Token (login of a client and account in config.json, gives a refresh token), GET Token
-// (refresh token to access token), POST of a file (kept, with a new file reference; the upload
-// address is whatever path the client posts to), GET files/{ref} (the kept bytes back) and DELETE
-// {path}/{ref}. Files live in memory for the run; the file addresses are public, every other call but
-// Token needs a bearer token it issued.
+// calls: POST Token (login of a client and account in config.json, gives a refresh token; with the
+// client and a refresh token in place of the account, gives an access token), POST of a file (kept,
+// with a new file reference; the upload address is whatever path the client posts to), GET
+// files/{ref} (the kept bytes back) and DELETE {path}/{ref}. Files live in memory for the run; the
+// file addresses are public, every other call but Token needs a bearer token it issued.
 'use strict';
 const http = require('http');
 const crypto = require('crypto');
@@ -27,7 +27,7 @@ http.createServer((req, res) => {
   req.on('end', () => {
     const url = new URL('http://127.0.0.1' + req.url);
     const path = url.pathname.substring(1);
-    if (path === 'Token' && req.method === 'POST') {
+    if (path === 'Token' && req.method === 'POST' && !JSON.parse(text || '{}').RefreshToken) {
       const login = JSON.parse(text || '{}');
       const account = config.accounts[login.Username];
       if (config.clients[login.ClientId] !== login.ClientSecret || !account || account.password !== login.Password) {
@@ -37,9 +37,9 @@ http.createServer((req, res) => {
       refreshTokens.set(refresh, login.ClientId);
       return send(res, 200, { IsAuthenticated: true, RefreshToken: refresh });
     }
-    if (path === 'Token' && req.method === 'GET') {
-      const q = url.searchParams;
-      if (config.clients[q.get('ClientId')] !== q.get('ClientSecret') || refreshTokens.get(q.get('RefreshToken')) !== q.get('ClientId')) {
+    if (path === 'Token' && req.method === 'POST') {
+      const q = JSON.parse(text);
+      if (config.clients[q.ClientId] !== q.ClientSecret || refreshTokens.get(q.RefreshToken) !== q.ClientId) {
         return send(res, 401, { IsAuthenticated: false });
       }
       const access = crypto.randomBytes(24).toString('hex');

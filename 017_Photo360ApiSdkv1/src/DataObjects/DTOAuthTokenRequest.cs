@@ -3,7 +3,7 @@ using System;
 namespace Photo360.Api.Sdk.v1.DataObjects
 {
     /// <summary>
-    /// Serialized into the query string of the Token GET request.
+    /// Serialized into the JSON body of the Token POST request that renews the access token.
     /// </summary>
     public class DTOAuthTokenRequest
     {
