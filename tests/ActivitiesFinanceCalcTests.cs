@@ -15,7 +15,9 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Opportunity;
 using Welvorio.RichClient.MC3Desktop.Opportunity;
+using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
 using Xunit;
 using static Dealership.Tests.TestState;
 
@@ -55,6 +57,24 @@ namespace Dealership.Tests
 			calc.Vehicle1Amount = 25000m;
 			var refused = Assert.Throws<ValidationException>(() => trade.SaveFinanceCalc(null, calc));
 			Assert.Contains("licence", refused.Message);
+		}
+
+		// Finance calculator (contact form › Opportunities › Workup) of a user holding the quote report's right but not the
+		// finance quote report's: the bottom View report button, which launches the finance quote report, is off as the
+		// toolbar's View report is (the button read the quote report's right).
+		[Fact]
+		public void FinanceCalculatorReportButtonNeedsTheFinanceQuoteReportRight()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Calc");
+			DOContact customer = SavedContact(userContext);
+			var user = (DOContact)Database().SelectById(typeof(DOContact), userContext.OwnerId);
+			var before = (DOContact)user.Copy();
+			user.IsSysAdmin = false;
+			user.SecurityRightIds = new[] { ExternalConstants.ReportSpecId_OpportunityQuote };
+			Database().Save(before, user);
+			InvalidateCaches();
+			using (var form = new FinanceCalculatorForm(userContext, new BFTrade(userContext).CreateFinanceCalc(customer, null)))
+				Assert.False(AllControls(form).OfType<AppButton>().Single(button => button.Caption == "View report").Enabled);
 		}
 
 		// The latest opportunity query binds its ? placeholders in order (customer, status, dealership) and takes

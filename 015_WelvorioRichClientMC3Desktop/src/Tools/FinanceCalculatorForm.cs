@@ -63,6 +63,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
       this.pnlBottom.Controls.Add(buttonReport);
 
       SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportViewToolTip, ExternalConstants.ReportSpecId_FinanceQuote);
+      SetMenuItemEnabled(this.mainMenu.Items, Resources.Strings.ReportViewToolTip, ExternalConstants.ReportSpecId_FinanceQuote);
       SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportQuoteToolTip, SecurityRight.OpportFunctionsCreateQuote);
       SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportApplicationToolTip, SecurityRight.OpportFunctionsCreateFinanceApp);
       SetMenuItemEnabled(this.mainTool.Items, Resources.Strings.ReportSaleInvoiceToolTip, SecurityRight.SaleFunctionsCreate);
@@ -95,9 +96,9 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         SetMenuItemEnabled(calcView.DropDownItems, Resources.Strings.MarineCalcView, false);
       }
 
-      // The bottom report button is enabled by a different report spec right from the toolbar
-      // report item, and it is not affected by the sale read-only check above.
-      buttonReport.Enabled = this.HasSecurityRight(ExternalConstants.ReportSpecId_OpportunityQuote);
+      // The bottom report button launches the same report as the toolbar report item, so it needs
+      // the same report spec right. It is not affected by the sale read-only check above.
+      buttonReport.Enabled = this.HasSecurityRight(ExternalConstants.ReportSpecId_FinanceQuote);
     }
 
     protected override void Persist(DOBase originalDataObject, DOBase currentDataObject)
