@@ -310,6 +310,22 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Document browser of a signing request, whose documents it shows read-only (Add off): a file dropped onto the list
+		// is not taken (the drop asked for its details and uploaded it).
+		[Fact]
+		public void DocumentBrowserOfASigningRequestTakesNoDroppedFile()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Documents");
+			using (var browser = new DocumentBrowserForm(userContext, new DOSigningRequest { SigningRequestId = Guid.NewGuid() }))
+			{
+				var documents = Field<AppDocumentList>(browser, "DocumentList");
+				var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "contract.txt" }), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move);
+				bool asked = false;
+				WhileOpen<Welvorio.RichClient.MC3Controls.Dialog.CloudDocumentMetaDataDialog>(() => Invoke(documents, "AppDocumentList_ListView_DragDrop", documents, drop), dialog => { asked = true; dialog.Close(); });
+				Assert.False(asked);
+			}
+		}
+
 		// Print vehicle documents: the vehicle form's first report button, which prints the CIN, reads
 		// CIN (it read Reports, beside the Reports drop-down of the other prints).
 		[Fact]

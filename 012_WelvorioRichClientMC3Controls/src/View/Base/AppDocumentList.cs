@@ -175,8 +175,9 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 			string[] filePaths = e.Data.GetData(
 				DataFormats.FileDrop, false) as string[];
 
-			// Drops without file paths, including items dragged from this list, are ignored.
-			if (filePaths != null)
+			// Drops without file paths, including items dragged from this list, are ignored, and so
+			// are drops where the Add button is off (no insert right, or file actions disabled).
+			if (filePaths != null && this.HasDocumentModifyInsertRight())
 			{
 				CloudDocumentMetaDataDialog cloudDocumentMetaDataDialog = new CloudDocumentMetaDataDialog(this.CurrentUserContext);
 				// Cancelling the details dialog cancels the whole drop, so nothing is uploaded.
