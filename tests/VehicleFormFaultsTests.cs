@@ -236,6 +236,25 @@ namespace Dealership.Tests
 				Assert.Equal("Engine Number", AllControls(form).OfType<AppTextBox>().Single(box => box.Value == "ENG4711").Caption);
 		}
 
+		// A boat opened by a user who may add and edit vehicles but not sell them: Sell vehicle is off (the boat form
+		// turned off an item of a name the form has not, so Sell stayed on).
+		[Fact]
+		public void BoatSellVehicleNeedsTheSellRight()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOVehicle vehicle = StockVehicle(userContext);
+			vehicle.VehicleClass = VehicleClass.Boat;
+			var database = SaleTabsTests.Database();
+			var user = (DOContact)database.SelectById(typeof(DOContact), userContext.OwnerId);
+			var before = (DOContact)user.Copy();
+			user.IsSysAdmin = false;
+			user.SecurityRightIds = new[] { new BFEnvironment(userContext).SelectLookupInternal(LookupInternalCollection.SecurityRights, (int)SecurityRight.ActionVehicleAddEdit).LookupInternalId };
+			database.Save(before, user);
+			InvalidateCaches();
+			using (VehicleFormBase form = VehicleFormBase.CreateVehicleForm(userContext, vehicle))
+				Assert.False(Field<ToolStrip>(form, "mainTool").Items[UIMenuItems.VehicleSaleStart].Enabled);
+		}
+
 		// A boat's Basics tab: the year of make is in the box captioned Manu Year (it read "Wheel Base (mm)").
 		[Fact]
 		public void BoatManuYearBoxIsCaptionedManuYear()

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Framework = GarveRo;
 using Welvorio.Package.Core.DataObjects;
+using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.Utilities.BusinessUtilities.Events;
 using Welvorio.Utilities.BusinessUtilities.Session;
 
@@ -65,14 +66,14 @@ public partial class BoatForm : VehicleFormBase
         DOVehicle vehicle = (DOVehicle)CurrentDataObject;
         InitializeForm(vehicle);
 
-        // Car records skip every rights check below, so all tabs and menu items stay as the
+        // Template records skip every rights check below, so all tabs and menu items stay as the
         // designer built them. Only the custom-field and edition removals after this block apply
         // to them.
         if (vehicle.RecordType != VehicleRecordType.Template)
         {
             if (!HasSecurityRight(SecurityRight.VehicleSell))
             {
-                SetMenuItemEnabled(mainTool.Items, "mnuSellVehicle", false);
+                SetMenuItemEnabled(mainTool.Items, UIMenuItems.VehicleSaleStart, false);
             }
 
             if (!HasSecurityRight(SecurityRight.VehicleTransfer))
@@ -181,8 +182,8 @@ public partial class BoatForm : VehicleFormBase
         }
 
         // The custom tab is dropped whenever no custom fields are active, whatever the user's
-        // rights. This also runs for Car records, which skip the rights block above. Removing a
-        // page that is already gone does nothing.
+        // rights. This also runs for Template records, which skip the rights block above. Removing
+        // a page that is already gone does nothing.
         if (GetBFEnvironment(CurrentUserContext).SelectConfigContainer().CustomFields.GetActiveItems().Count == 0)
         {
             tabControlMain.TabPages.Remove(tpCustom);
