@@ -411,8 +411,8 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
             if (IsSpecialRulesEnabled())
                 AddSpecialAdCategories(advert, parametersExpandoObject);
-
-            parametersExpandoObject.special_ad_categories = new string[] { };
+            else
+                parametersExpandoObject.special_ad_categories = new string[] { };
 
             DOCampaignBase campaign = null;
 
