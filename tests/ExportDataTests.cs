@@ -123,5 +123,16 @@ namespace Dealership.Tests
                 Assert.True(facebook.IsDisposed);
             }
         }
+
+        // Vehicle insights, best prospect settings: each gender choice stores the gender the
+        // Facebook ad set targets, Female among them ("All genders" stored men, "Male" women).
+        [Fact]
+        public void AdvertGenderChoicesStoreTheGenderTheyName()
+        {
+            var members = new BFVehicle(new ApplicationUserContext("key", ConnectionString)).SelectVehicleAdvertGenders().Cast<DOLookupInternal>().ToDictionary(g => g.Name, g => g.Member);
+            Assert.Equal((int)AdvertGoogleGender.AllSexes, members["All genders"]);
+            Assert.Equal((int)AdvertGoogleGender.Men, members["Male"]);
+            Assert.Equal((int)AdvertGoogleGender.Women, members["Female"]);
+        }
     }
 }

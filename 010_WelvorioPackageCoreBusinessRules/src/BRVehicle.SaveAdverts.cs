@@ -54,16 +54,17 @@ namespace Welvorio.Package.Core.BusinessRules
         }
 
         /// <summary>
-        /// Returns the gender choices. Member is the value stored in DemographicGender and compared
-        /// on save.
+        /// Returns the gender choices. Member is the AdvertGoogleGender value stored in
+        /// DemographicGender and compared on save.
         /// </summary>
         public DOBaseCollection SelectVehicleAdvertGenders()
         {
             DOBaseCollection listGender = new DOBaseCollection()
             {
                 new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertGender.NotSet, Member = 0 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertGender.AllGenders, Member = 1 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertGender.Male, Member = 2 }
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertGender.AllGenders, Member = 3 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertGender.Male, Member = 1 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertGender.Female, Member = 2 }
             };
 
             return listGender;

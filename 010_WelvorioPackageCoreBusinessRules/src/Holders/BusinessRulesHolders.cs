@@ -110,6 +110,7 @@ namespace Welvorio.Package.Core.BusinessRules
             internal static class VehicleAdvertGender
             {
                 internal static string AllGenders => "All genders";
+                internal static string Female => "Female";
                 internal static string Male => "Male";
                 internal static string NotSet => "Not set";
             }
