@@ -1,9 +1,13 @@
 using System;
 using System.Linq;
+using System.Threading;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
+using Welvorio.Package.Core.BusinessRules.Advertising.Implementation;
+using Welvorio.Package.Core.BusinessRules.Server;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
@@ -133,6 +137,17 @@ namespace Dealership.Tests
             Assert.Equal((int)AdvertGoogleGender.AllSexes, members["All genders"]);
             Assert.Equal((int)AdvertGoogleGender.Men, members["Male"]);
             Assert.Equal((int)AdvertGoogleGender.Women, members["Female"]);
+        }
+
+        // Facebook publishing, an ad set update refused with no stated minimum (here no
+        // connection): the advert keeps its daily budget minimum; the retry set it to 0.
+        [Fact]
+        public void RefusedAdSetUpdateKeepsTheBudgetMinimum()
+        {
+            var manager = new AdvertisingManagerFacebook(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), CancellationToken.None, FacebookAccessTokenType.AccessTokenRotate) { CurrentFbAccount = new FbAccount() };
+            var advert = new DOVehicleAdvert { AdvertChannelType = AdvertChannelType.Facebook, CostPerClickAmount = 1m, DailyBudgetMinimumOverride = 5m };
+            Assert.ThrowsAny<Exception>(() => manager.UpdateAdSetBidAmounts(1, advert, new DOCampaignBase()));
+            Assert.Equal(5m, advert.DailyBudgetMinimumOverride);
         }
     }
 }

@@ -70,8 +70,8 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
             // Facebook doesn't always give us the minimum budget so we kinda just have to guess to what it might be. :/
             decimal minDailyBudget;
-            // The message is matched against several fixed patterns; when none matches the minimum
-            // stays 0, which passes the check below and sets the override to 0.
+            // The message is matched against several fixed patterns; when none matches the advert's
+            // current minimum stands, so one stated above is sent on the retry and none is lowered.
             if (exception.Message.Contains("$99"))
             {
                 var minBudgetString = Welvorio.Utilities.Common.Text.StringHelper.Capture(exception.Message, 0, "$99", ".00");
@@ -99,7 +99,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
             }
             else
             {
-                minDailyBudget = 0;
+                minDailyBudget = advert.DailyBudgetMinimumOverride;
             }
 
             if (minDailyBudget < advert.ApplicableDailyBudget * 2 ||
@@ -120,7 +120,7 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
         private void HandleCampaignBudgetError(DOVehicleAdvert advert, Exception ex, dynamic campaignParams)
         {
-            var minDailyBudget = 0m;
+            var minDailyBudget = advert.DailyBudgetMinimumOverride;
             if (ex.Message.Contains("The minimum budget you can set for this campaign is"))
             {
                 var minBudgetString = Welvorio.Utilities.Common.Text.StringHelper.Capture(ex.Message, ex.Message.IndexOf("is"), "1", ".");
