@@ -139,6 +139,16 @@ namespace Dealership.Tests
             Assert.Equal((int)AdvertGoogleGender.Women, members["Female"]);
         }
 
+        // Vehicle insights, best prospect settings: an age group choice stores the ages it names
+        // ("All ages" stored 18-24 and "18-24" 18-34, the ranges the Facebook ad set targets).
+        [Fact]
+        public void AdvertAgeGroupChoicesStoreTheAgesTheyName()
+        {
+            var members = new BFVehicle(new ApplicationUserContext("key", ConnectionString)).SelectVehicleAdvertAgeGroups().Cast<DOLookupInternal>().ToDictionary(g => g.Name, g => g.Member);
+            Assert.Equal((int)AdvertGoogleAgeGroup.AllAges, members["All ages"]);
+            Assert.Equal((int)AdvertGoogleAgeGroup.AgeRange18_24, members["18-24"]);
+        }
+
         // Facebook publishing, an ad set update refused with no stated minimum (here no
         // connection): the advert keeps its daily budget minimum; the retry set it to 0.
         [Fact]

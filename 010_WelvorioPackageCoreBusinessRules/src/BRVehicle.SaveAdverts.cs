@@ -19,35 +19,34 @@ namespace Welvorio.Package.Core.BusinessRules
     public partial class BRVehicle : BRBase
     {
         /// <summary>
-        /// Returns the age group choices in display order. Member is the value stored in
-        /// DemographicAgeGroup and compared on save, so existing entries must keep their Member
-        /// values.
+        /// Returns the age group choices in display order. Member is the AdvertGoogleAgeGroup
+        /// flags of the ages named, stored in DemographicAgeGroup and compared on save.
         /// </summary>
         public DOBaseCollection SelectVehicleAdvertAgeGroups()
         {
             DOBaseCollection listAgeGroups = new DOBaseCollection()
             {
                 new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.NotSet, Member = 0 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.AllAges, Member = 1 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_24, Member = 3 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age25_34, Member = 7 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age35_44, Member = 15 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age45_54, Member = 31 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age55_64, Member = 2 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age65Plus, Member = 6 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_34, Member = 14 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age25_44, Member = 30 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age35_54, Member = 62 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age45_64, Member = 4 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age55Plus, Member = 12 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_44, Member = 28 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age25_54, Member = 60 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age35_64, Member = 8 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age45Plus, Member = 24 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_54, Member = 56 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age25_64, Member = 16 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age35Plus, Member = 48 },
-                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_64, Member = 32 }
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.AllAges, Member = 63 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_24, Member = 1 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age25_34, Member = 2 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age35_44, Member = 4 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age45_54, Member = 8 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age55_64, Member = 16 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age65Plus, Member = 32 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_34, Member = 3 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age25_44, Member = 6 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age35_54, Member = 12 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age45_64, Member = 24 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age55Plus, Member = 48 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_44, Member = 7 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age25_54, Member = 14 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age35_64, Member = 28 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age45Plus, Member = 56 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_54, Member = 15 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age25_64, Member = 30 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age35Plus, Member = 60 },
+                new DOLookupInternal { Name = Localization.CoreDataObjects.VehicleAdvertAgeGroup.Age18_64, Member = 31 }
             };
 
             return listAgeGroups;
