@@ -5,6 +5,7 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -116,6 +117,19 @@ namespace Dealership.Tests
 			DOContact contact = new DOContact();
 			Assert.Equal(Hashing.ComputeHash("N3w pass"), company.HashPassword(contact, "N3w pass", "N3w pass"));
 			Assert.Throws<ValidationException>(() => company.HashPassword(contact, "N3w pass", "N3w pas"));
+		}
+
+		// The web enquiry's salesperson rotation: the last salesperson saved for a dealership is the
+		// one read back, kept in one system variable row.
+		[Fact]
+		public void SystemVariableKeepsTheLastWebSalespersonOfADealership()
+		{
+			BREnvironment rules = new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown));
+			Guid dealershipId = Guid.NewGuid(), salespersonId = Guid.NewGuid();
+			rules.SaveSystemVariableOpportWebLastSalespersonId(dealershipId, Guid.NewGuid());
+			rules.SaveSystemVariableOpportWebLastSalespersonId(dealershipId, salespersonId);
+			Assert.Equal(salespersonId, rules.SelectSystemVariableOpportWebLastSalespersonId(dealershipId));
+			Assert.Single(Database().SelectWhere(typeof(DOUserVariable), "Name = {0}", "OpportunityWebLastSalespersonId-" + dealershipId));
 		}
 	}
 }

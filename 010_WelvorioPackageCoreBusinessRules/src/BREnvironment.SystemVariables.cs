@@ -26,7 +26,7 @@ namespace Welvorio.Package.Core.BusinessRules
         {
             // System variables are stored as user variables with UserId set to Guid.Empty and the
             // Application/SystemVariable category, so they are global and not tied to any user.
-            DOUserVariable dataObject = (DOUserVariable)Dbe.SelectWhereGenericSingleObject(typeof(DOUserVariable), "UserId = Guid.Empty AND Category = @category AND SubCategory = @subCategory AND Name = @name", new Object[] { UserVariableCategory.Application, UserVariableSubCategory.SystemVariable, name });
+            DOUserVariable dataObject = (DOUserVariable)Dbe.SelectWhereGenericSingleObject(typeof(DOUserVariable), DOUserVariable.FilterSystemVariable, new Object[] { UserVariableCategory.Application, UserVariableSubCategory.SystemVariable, name });
 
             if (dataObject != null)
             {
@@ -43,7 +43,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <param name="variable">Value</param>
         private void SaveSystemVariable(String name, String variable)
         {
-            DOUserVariable dataObject = (DOUserVariable)Dbe.SelectWhereGenericSingleObject(typeof(DOUserVariable), "UserId = Guid.Empty AND Category = @category AND SubCategory = @subCategory AND Name = @name", new Object[] { UserVariableCategory.Application, UserVariableSubCategory.SystemVariable, name });
+            DOUserVariable dataObject = (DOUserVariable)Dbe.SelectWhereGenericSingleObject(typeof(DOUserVariable), DOUserVariable.FilterSystemVariable, new Object[] { UserVariableCategory.Application, UserVariableSubCategory.SystemVariable, name });
 
             // The lookup and the create together are not atomic, so two callers saving the same
             // new name at once could each create a row.
