@@ -131,5 +131,17 @@ namespace Dealership.Tests
 			Assert.Equal(salespersonId, rules.SelectSystemVariableOpportWebLastSalespersonId(dealershipId));
 			Assert.Single(Database().SelectWhere(typeof(DOUserVariable), "Name = {0}", "OpportunityWebLastSalespersonId-" + dealershipId));
 		}
+
+		// A price typed as "currency amount tax status" with spaces keeps the typed tax status.
+		[Fact]
+		public void ParseCurrencyTaxReadsTheTaxStatusAfterASpacedAmount()
+		{
+			DOCurrency currency;
+			TaxStatusEnum taxStatus;
+			decimal amount;
+			Environment_().ParseCurrencyTax("NZD 100 EX", false, null, TaxStatusEnum.Inclusive, out currency, out taxStatus, out amount);
+			Assert.Equal(TaxStatusEnum.Exempt, taxStatus);
+			Assert.Equal(100m, amount);
+		}
 	}
 }

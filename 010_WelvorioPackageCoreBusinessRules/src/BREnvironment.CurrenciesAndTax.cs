@@ -750,9 +750,9 @@ namespace Welvorio.Package.Core.BusinessRules
                         input = input.Replace(match.Value, " ");
                     }
                 }
-                // Splitting on single spaces means a leading amount or extra spaces leave an empty
-                // first part, and then no currency is read.
-                String[] parts = input.Split(' ');
+                // Empty parts (left by the replaced amount or extra spaces) are dropped, so the
+                // words are read in order as currency and then tax status.
+                String[] parts = input.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (parts.Length > 0 && !String.IsNullOrEmpty(parts[0])) // First must be currency...
                 {
                     inputCurrency = SelectCurrency(parts[0].Trim());
