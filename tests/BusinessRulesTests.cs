@@ -143,5 +143,44 @@ namespace Dealership.Tests
 			Assert.Equal(TaxStatusEnum.Exempt, taxStatus);
 			Assert.Equal(100m, amount);
 		}
+
+		// Image overlays and report specs edited by another program: once the check interval has
+		// passed, the cached list serves the edit, whichever row an unordered read gives first.
+		[Fact]
+		public void LookupExtImageCacheReloadsAfterAnyImageChangesElsewhere()
+		{
+			AssertCacheServesEditElsewhere<DOLookupExtImage>((rules, id) => rules.SelectLookupExtImage(id));
+		}
+
+		[Fact]
+		public void ReportSpecCacheReloadsAfterAnySpecChangesElsewhere()
+		{
+			AssertCacheServesEditElsewhere<DOReportSpec>((rules, id) => rules.SelectReportSpec(id));
+		}
+
+		private static void AssertCacheServesEditElsewhere<T>(Func<BREnvironment, Guid, DOBase> read) where T : DOBase, new()
+		{
+			DAEnvironment database = Database();
+			T[] rows = { new T(), new T() };
+			foreach (T row in rows)
+			{
+				row.Id = Guid.NewGuid();
+				row.Name = "Before";
+				row.Active = true;
+				database.Save(null, row);
+			}
+			BREnvironment rules = new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)) { CacheSecondsUser = 0, CacheSecondsLicence = 0 };
+			rules.InvalidateCache();
+			Assert.Equal("Before", read(rules, rows[0].Id).Name);
+			System.Threading.Thread.Sleep(1100);
+			T edited = database.SelectWhereSingleObject(typeof(T), "Active = 1").Id == rows[0].Id ? rows[1] : rows[0];
+			edited.Name = "After";
+			database.Save(null, edited);
+			Assert.Equal("After", read(rules, edited.Id).Name);
+			foreach (T row in rows)
+			{
+				database.Delete(row);
+			}
+		}
 	}
 }

@@ -197,9 +197,9 @@ namespace Welvorio.Package.Core.BusinessRules
                     DateTime lastCacheDate = BRBase.EnvironmentCache.GetCacheCreation(key);
                     DateTime lastModifiedDate = this.GetLookupExtImageLatestDate();
 
-                    // A reload happens only when an active image has a modified date later than
-                    // the cache creation. Deleting an image or making it inactive is picked up
-                    // only through the cache being cleared.
+                    // A reload happens only when an image has a modified date later than the
+                    // cache creation. Deleting an image is picked up only through the cache being
+                    // cleared.
                     forceReload = lastModifiedDate > lastCacheDate;
                     
                     // Update cache hit date
@@ -229,7 +229,7 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns>The latest date</returns>
         private DateTime GetLookupExtImageLatestDate()
         {
-            DOLookupExtImage dataObject = (DOLookupExtImage)Dbe.SelectWhereSingleObject(typeof(DOLookupExtImage), "Active = 1");
+            DOLookupExtImage dataObject = (DOLookupExtImage)Dbe.SelectWhereSingleObject(typeof(DOLookupExtImage), DOLookupExtImage.FilterLastModified);
 
             if (dataObject != null)
             {

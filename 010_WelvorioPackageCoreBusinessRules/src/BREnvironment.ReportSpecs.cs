@@ -284,8 +284,8 @@ namespace Welvorio.Package.Core.BusinessRules
                     // created. A save through this class also clears the cache directly.
                     DateTime lastModifiedDate = this.GetReportSpecLatestDate();
 
-                    // When no active spec exists the date is DateTime.MinValue, so this never
-                    // forces a reload.
+                    // When no spec exists the date is DateTime.MinValue, so this never forces a
+                    // reload.
                     forceReload = lastModifiedDate > lastCacheDate;
                     
                     // Update cache hit date
@@ -372,9 +372,9 @@ namespace Welvorio.Package.Core.BusinessRules
         /// <returns></returns>
         private DateTime GetReportSpecLatestDate()
         {
-            // The result depends on whatever single active row the data layer returns for this
-            // filter. The value is only compared with the cache creation time.
-            DOReportSpec dataObject = (DOReportSpec)Dbe.SelectWhereSingleObject(typeof(DOReportSpec), "Active = 1");
+            // The newest modified date of any spec; it is only compared with the cache creation
+            // time.
+            DOReportSpec dataObject = (DOReportSpec)Dbe.SelectWhereSingleObject(typeof(DOReportSpec), DOReportSpec.FilterLastModified);
 
             if (dataObject != null)
             {
