@@ -309,6 +309,45 @@ namespace Dealership.Tests
 			Assert.Contains(shown, text => text.Contains(Welvorio.Utilities.Common.Constants.CommonConstants.commMessageErrPurchaseOrderAttachedToVecExp));
 		}
 
+		// Purchase invoice › a line's amount changed once its stock vehicle is sold and locked (lockdown when sold):
+		// the vehicle's expense keeps its amount (the change was dropped only when every value differed).
+		[Fact]
+		public void InvoiceLineChangedOnALockedVehicleLeavesItsExpense()
+		{
+			ApplicationUserContext userContext = LogInAdministrator("LockedExpense");
+			var accounting = new BFAccounting(userContext);
+			var environment = new BFEnvironment(userContext);
+			DOVehicle vehicle = VehicleFormFaultsTests.StockVehicle(userContext);
+			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Supplier, Name = "Supplier " + Guid.NewGuid().ToString("N"), Active = true };
+			Database().Save(null, supplier);
+			DOAccPurchaseInvoice invoice = accounting.CreatePurchaseInvoice(supplier);
+			DOAccPurchaseInvoiceItem line = accounting.CreatePurchaseInvoiceItem(invoice, null);
+			line.VehicleId = vehicle.VehicleId;
+			line.UnitAmount = 100m;
+			invoice.InvoiceItems.Add(line);
+			accounting.SavePurchaseInvoice(null, invoice);
+			string code = ((int)SystemSettings.VehicleLockdownCondition).ToString();
+			try
+			{
+				DOConfigContainer config = environment.SelectConfigContainer(true);
+				var original = (DOConfigContainer)config.Copy();
+				config.VehicleLockdownCondition = VehicleLockdownCondition.Sold;
+				environment.SaveConfigContainer(original, config, false);
+				environment.ReloadConfigContainer();
+				vehicle.VehicleStatusId = environment.SelectLookupInternal(LookupInternalCollection.VehicleStatus, (int)VehicleStatus.Sold).LookupInternalId;
+				Database().Save(null, vehicle);
+				line.UnitAmount = 150m;
+				accounting.SavePurchaseInvoice(null, invoice);
+				Assert.Equal(100m, new BFVehicle(userContext).SelectVehicleExpense(DataObjectType.PurchaseInvoiceItem, line.Id).ExpenseAmount);
+			}
+			finally
+			{
+				foreach (DOLookupExternal setting in environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettings).Cast<DOLookupExternal>().Where(s => s.Code == code).ToList())
+					environment.DeleteLookupExternal(setting);
+				environment.ReloadConfigContainer();
+			}
+		}
+
 		// A product family for payment insurance, added from the family list, gets a product through
 		// the edit step's add button and the payment insurance dialog, and the step's forward button
 		// saves it: the product reads back with the family's reference and the dialog's values.

@@ -551,16 +551,16 @@ namespace Welvorio.Package.Core.BusinessRules
                     }
                     else
                     {
-                        // When every one of these values differs from the stored expense, the
+                        // When any one of these values differs from the stored expense, the
                         // change is dropped for a read-only vehicle; otherwise the rebuilt expense
                         // still goes to the save below.
-                        if (vehicleExp.VehicleId != oldVehicleExp.VehicleId &&
-                            vehicleExp.DealershipId != oldVehicleExp.DealershipId &&
-                            vehicleExp.CategoryId != oldVehicleExp.CategoryId &&
-                            vehicleExp.ExpenseAmount != oldVehicleExp.ExpenseAmount &&
-                            vehicleExp.ExpenseTaxAmount != oldVehicleExp.ExpenseTaxAmount &&
-                            vehicleExp.ExchangeRate != oldVehicleExp.ExchangeRate &&
-                            vehicleExp.BaseAmount != oldVehicleExp.BaseAmount &&
+                        if (vehicleExp.VehicleId != oldVehicleExp.VehicleId ||
+                            vehicleExp.DealershipId != oldVehicleExp.DealershipId ||
+                            vehicleExp.CategoryId != oldVehicleExp.CategoryId ||
+                            vehicleExp.ExpenseAmount != oldVehicleExp.ExpenseAmount ||
+                            vehicleExp.ExpenseTaxAmount != oldVehicleExp.ExpenseTaxAmount ||
+                            vehicleExp.ExchangeRate != oldVehicleExp.ExchangeRate ||
+                            vehicleExp.BaseAmount != oldVehicleExp.BaseAmount ||
                             vehicleExp.BaseTaxAmount != oldVehicleExp.BaseTaxAmount)
                         {
                             vehicleExps.RemoveAt(i);
