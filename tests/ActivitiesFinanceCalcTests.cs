@@ -115,6 +115,20 @@ namespace Dealership.Tests
 			Assert.Equal(1500m, calc.CashPaymentAmount);
 		}
 
+		// A finance calc with a clean vehicle fee and no vehicle, converted to an agreement: the prompt names the
+		// fee that was not added and its amount (it gave the breakdown insurance's message and amount).
+		[Fact]
+		public void FinanceCalcCleanFeeWithoutAVehicleIsPromptedAsTheCleanFee()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Calc");
+			var calc = new DOOpportunityActivityFinanceCalc { OpportActivityFinCalc = Guid.NewGuid(), BreakdownInsCost = -1m, CostCleanVehicleFee = 250m };
+			Database().Save(null, calc);
+			var activity = new DOOpportunityActivity { OpportActivityId = calc.Id, ActivityType = OpportunityActivityType.FinanceCalc };
+
+			var sale = (DOSale)new BFTrade(userContext).CreateOpportunityActivityResult(OpportunityActivityType.AgreementProspect, activity).SourceEntity;
+			Assert.Contains("clean vehicle fee of 250.00", sale.Prompt);
+		}
+
 		// A list argument binds an IN (?) as its items, and the placeholders after it take the arguments after it.
 		[Fact]
 		public void ListPlaceholderTakesItsItemsAndTheNextPlaceholderTheNextArgument()

@@ -348,7 +348,7 @@ namespace Welvorio.Package.Core.BusinessRules
                             }
                             else
                             {
-                                sale.Prompt += string.Format(BRProducts_Strings.SaleProductPricePrompt3, financeCalc.BreakdownInsCost);
+                                sale.Prompt += string.Format(BRProducts_Strings.SaleProductPricePrompt2, financeCalc.CostCleanVehicleFee);
                             }
                         }
                         // Extra and other amounts become free-text products with no product id.
