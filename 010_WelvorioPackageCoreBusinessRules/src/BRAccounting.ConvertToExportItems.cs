@@ -253,7 +253,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             if (configContainer.AccFinanceFeeExportMode == FinanceFeeExportMode.Gross)
             {
-                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostEstTaxStatusEnum, saleFinance.BuyCostEstTaxRate, saleEstFeeEx - buyEstFeeEx, saleEstFeeTax - buyEstFeeTax, AccExportCategory.CostEstablishmentFee, LibText.CostOfEsablishmentFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, TaxStatusEnum.Exclusive, saleFinance.BuyCostEstTaxRate, saleEstFeeEx - buyEstFeeEx, saleEstFeeTax - buyEstFeeTax, AccExportCategory.CostEstablishmentFee, LibText.CostOfEsablishmentFee, null));
             }
             else
             {
@@ -263,7 +263,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
             if (configContainer.AccFinanceFeeExportMode == FinanceFeeExportMode.Gross)
             {
-                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, saleFinance.BuyCostReferralTaxStatusEnum, saleFinance.BuyCostReferralTaxRate, saleRefFeeEx - buyRefFeeEx, saleRefFeeTax - buyRefFeeTax, AccExportCategory.CostReferralFee, LibText.CostOfReferralFee, null));
+                dicExport.Add(CreateAccExportItem(dictAccCategory, saleContactLender, dealership, saleVehicle, sale, AccExportItemType.Sale, saleFinance.Id, DataObjectType.SaleFinance, TaxStatusEnum.Exclusive, saleFinance.BuyCostReferralTaxRate, saleRefFeeEx - buyRefFeeEx, saleRefFeeTax - buyRefFeeTax, AccExportCategory.CostReferralFee, LibText.CostOfReferralFee, null));
             }
             else
             {
