@@ -458,7 +458,7 @@ namespace Welvorio.Package.Core.BusinessRules
 
 			if (recursive)
 			{
-				// Payments are read with the expense query keyed by vehicle id; each one is
+				// Payments are read by their vehicle id; each one is
 				// attached only if its VehicleExpId matches an expense loaded above, so unmatched
 				// payments are dropped.
 				DOBaseCollection payments = this.DAVehicle.SelectWhere(typeof(DOVehicleExpPayment), DOVehicleExpPayment.FilterVehicle, vehicle.VehicleId);
