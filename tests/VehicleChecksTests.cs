@@ -157,6 +157,32 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The check's "5 Speed Automatic", which names no transmission, gives the vehicle the
+		// transmission of 5 gears (it looked for one of 4).
+		[Fact]
+		public void HistoryCheckGivesTheTransmissionOfItsGearCount()
+		{
+			ApplicationUserContext userContext = LogIn();
+			var database = new DAEnvironment(new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown), new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			var fiveSpeed = new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Collection = LookupExternalCollection.VehicleTransmission, VehicleClass = VehicleClass.PassengerVehicle, Name = "Five speed", Reference = "5SP", Code = "0", CustomField1 = "5", Active = true };
+			database.Save(null, fiveSpeed);
+			TestState.InvalidateCaches();
+			try
+			{
+				DOVehicle vehicle = StockVehicle(userContext, "DZC123");
+				var bfDealerzone = new BFDealerzone(userContext);
+				bfDealerzone.GenerateVehicleCheckReport(bfDealerzone.GetVehicleCheckPricing().Cast<DOLookupExternal>().Single(price => price.Code == "Basic"), vehicle);
+				bfDealerzone.DownloadCheck(bfDealerzone.FindExistingCheck(vehicle).Reference, vehicle);
+				Assert.Equal(fiveSpeed.Id, vehicle.TransmissionId);
+			}
+			finally
+			{
+				database.Delete(fiveSpeed);
+				TestState.InvalidateCaches();
+				TestState.ClearAmbientTransaction();
+			}
+		}
+
 		// The check dialog's Update Check shows the vehicle's check in the report window, which loads
 		// the downloaded document (it was flagged "text/html", so the window ran an empty spec: "Value
 		// cannot be null. Parameter name: stream").

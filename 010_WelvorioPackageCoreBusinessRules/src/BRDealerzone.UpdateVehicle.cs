@@ -333,19 +333,19 @@ namespace Welvorio.Package.Core.BusinessRules
                     // Speeds
                     if (tTemp.IndexOf("5 Speed", StringComparison.InvariantCultureIgnoreCase) >= 0)
                     {
-                        vehicleSpeeds = 4;
+                        vehicleSpeeds = 5;
                     }
                     else if (tTemp.IndexOf("6 Speed", StringComparison.InvariantCultureIgnoreCase) >= 0)
                     {
-                        vehicleSpeeds = 5;
+                        vehicleSpeeds = 6;
                     }
                     else if (tTemp.IndexOf("7 Speed", StringComparison.InvariantCultureIgnoreCase) >= 0)
                     {
-                        vehicleSpeeds = 6;
+                        vehicleSpeeds = 7;
                     }
                     else if (tTemp.IndexOf("8 Speed", StringComparison.InvariantCultureIgnoreCase) >= 0)
                     {
-                        vehicleSpeeds = 7;
+                        vehicleSpeeds = 8;
                     }
 
                     // Type
