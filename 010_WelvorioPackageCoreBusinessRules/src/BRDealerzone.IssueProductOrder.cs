@@ -179,9 +179,8 @@ namespace Welvorio.Package.Core.BusinessRules
                             productQuote = new DTIProductQuote {MviQuote = new DTIProductQuoteMvi()};
                             SetProductQuoteReferral(productQuote, result.Referral);
 
-                            // Referral is dereferenced without a null check, so a confirmation
-                            // with no referral throws here.
-                            saleProduct.InsContractRef = result.Referral.PolicyId.ToString();
+                            // A confirmation with no referral keeps the contract reference as it is.
+                            saleProduct.InsContractRef = result.Referral?.PolicyId.ToString() ?? saleProduct.InsContractRef;
                             saleProduct.WorkflowStatusEnum = WorkflowStatus.UnderReview;
                             productOrders.Add(productOrder);
                         }

@@ -407,15 +407,15 @@ namespace Welvorio.Package.Core.BusinessRules
                     else if (workflowAction == DataObjects.WorkflowAction.DealQuoteProducts)
                     {
                         // The quote-products action confirms the quote to obtain referral details.
-                        // The referral policy id becomes the contract reference, and the product
-                        // moves to the quote workflow status.
+                        // The referral policy id, if there is a referral, becomes the contract
+                        // reference, and the product moves to the quote workflow status.
                         DealerzoneService.DOProductOrderQuoteConfirmationResult quoteConfirmationResult = this.Service.ProductOrderQuoteConfirm(order);
                         dtiProductQuote = new DataObjects.DTI.DTIProductQuote()
                         {
                             MviQuote = new DataObjects.DTI.DTIProductQuoteMvi()
                         };
                         SetProductQuoteReferral(dtiProductQuote, quoteConfirmationResult.Referral);
-                        saleProduct.InsContractRef = quoteConfirmationResult.Referral.PolicyId.ToString();
+                        saleProduct.InsContractRef = quoteConfirmationResult.Referral?.PolicyId.ToString() ?? saleProduct.InsContractRef;
                         saleProduct.WorkflowStatusEnum = DataObjects.WorkflowStatus.ProdQuote;
                     }
                     else if (workflowAction == DataObjects.WorkflowAction.DealCancelProducts)
