@@ -48,6 +48,18 @@ namespace Dealership.Tests
 			return session;
 		}
 
+		// The PribeLia listing's transmission: an automatic vehicle is listed as A (it was sent as M,
+		// the manual code).
+		[Fact]
+		public void PribeLiaListsAnAutomaticTransmissionAsA()
+		{
+			var agent = new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia(Session(), new DOExtenSpec(), null);
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, Transmission = new DOLookupExternal { Name = "Automatic" } };
+			var attributes = (Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.Attribute[])agent.GetType().GetMethod("CreateAttributes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(agent, new object[] { null, new DOExportSpec(), new DOExtenSpec(), vehicle, new DOBaseCollection(), null });
+			Assert.Equal("A", attributes.Single(attribute => attribute.Name == "Transmission").Value);
+		}
+
 		// The Facebook catalogue feed: a CSV row per vehicle of the spec, uploaded to the public
 		// storage container, whose address the agent stores on the spec.
 		[Fact]

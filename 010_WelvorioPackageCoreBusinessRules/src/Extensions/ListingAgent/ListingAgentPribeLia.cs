@@ -2915,12 +2915,12 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				if ((transmissionLookup != null && transmissionLookup.Member == (int)VehicleTransmissionType.Automatic) ||
 					(vehicle.Transmission.Name.IndexOf("Automatic", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
-					attributes.Add(new Attribute { Name = "Transmission", Value = "M" });
+					attributes.Add(new Attribute { Name = "Transmission", Value = "A" });
 				}
 				else if ((transmissionLookup != null && transmissionLookup.Member == (int)VehicleTransmissionType.Manual) ||
 					(vehicle.Transmission.Name.IndexOf("Manual", StringComparison.InvariantCultureIgnoreCase) >= 0))
 				{
-					attributes.Add(new Attribute { Name = "Transmission", Value = "A" });
+					attributes.Add(new Attribute { Name = "Transmission", Value = "M" });
 				}
 				else
 				{
