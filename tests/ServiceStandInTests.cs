@@ -377,5 +377,21 @@ namespace Dealership.Tests
 			spec.VehSupParamUsername = "unknown";
 			Assert.ThrowsAny<Exception>(() => supplier.RunImportPurchasedVehicles(new DOBaseCollection()));
 		}
+
+		// A Dolphin Shipping feed vehicle of manual transmission is held as manual (it took lookup 10,
+		// the automatic type, as automatic vehicles do).
+		[Fact]
+		public void DolphinShippingManualVehicleIsHeldAsManual()
+		{
+			if (new BREnvironment(Session()).SelectCurrency("USD") == null)
+			{
+				new BFEnvironment(Session()).SaveCurrency(null, new DOCurrency { CurrencyId = Guid.NewGuid(), Code = "USD", Reference = "USD", ExchangeRate = 1m, Active = true });
+			}
+			var supplier = Welvorio.Package.Core.BusinessRules.Extensions.ExtensionFactory.CreateExtension(Session(), new DOExtenSpec { ExtenSpecId = Guid.NewGuid(), ExtenKey = ExtenSpecKey.VehSupDolphinShipping });
+			var feed = new System.Xml.XmlDocument();
+			feed.LoadXml("<Vehicle><Transmission>5-Speed Manual</Transmission></Vehicle>");
+			var held = (DOVehicleImpHold)supplier.GetType().GetMethod("SetDataObjectImportPurchasedVehicles", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(supplier, new object[] { feed.DocumentElement });
+			Assert.Equal(new BREnvironment(Session()).SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, (int)VehicleTransmissionType.Manual).Id, held.TransTypeId);
+		}
 	}
 }

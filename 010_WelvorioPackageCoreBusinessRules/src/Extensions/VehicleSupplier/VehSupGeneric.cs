@@ -180,8 +180,11 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.VehicleSupplier
             // This check ignores case and the first match wins, so "Auto 4WD" takes lookup 10
             // rather than 30. Empty or unmatched text takes 20.
             if (vehicleData.Transmission.IndexOf("manual", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
-                vehicleData.Transmission.IndexOf("man.", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
-                vehicleData.Transmission.IndexOf("auto.", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
+                vehicleData.Transmission.IndexOf("man.", StringComparison.InvariantCultureIgnoreCase) >= 0)
+            {
+                vehicleData.TransTypeId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.VehicleTransmissionType, 20).Id;
+            }
+            else if (vehicleData.Transmission.IndexOf("auto.", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
                 vehicleData.Transmission.IndexOf("auto", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
                 vehicleData.Transmission.IndexOf("shift", StringComparison.InvariantCultureIgnoreCase) >= 0)
             {
