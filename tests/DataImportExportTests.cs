@@ -245,6 +245,19 @@ namespace Dealership.Tests
 			}
 		}
 
+		// An import's supplier that exists by name is found, not made again (the search asked for
+		// claim reimbursement contacts, so it found none and a second supplier was made).
+		[Fact]
+		public void ImportFindsTheSupplierOfItsName()
+		{
+			var supplier = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.OurSupplier, Name = "Import supplier " + Guid.NewGuid().ToString("N"), Active = true };
+			Database().Save(null, supplier);
+			var manager = new Welvorio.Package.Core.BusinessRules.Import.ImportManagers.ImportManagerCSV(UserContext(), new DOImportSpec());
+			object found = typeof(Welvorio.Package.Core.BusinessRules.Import.ImportManagerBase).GetMethod("SelectParty", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool), typeof(bool), typeof(string), typeof(string), typeof(SalesStatus), typeof(bool), typeof(bool) }, null)
+				.Invoke(manager, new object[] { true, true, supplier.Name, string.Empty, SalesStatus.None, false, false });
+			Assert.Equal(supplier.ContactId, ((DOContactBase)found)?.Id);
+		}
+
 		// Closing the data import while its import runs asks whether to cancel the import, and Yes
 		// stops it (the form closed without asking and the import ran on into its closed controls).
 		[Fact]

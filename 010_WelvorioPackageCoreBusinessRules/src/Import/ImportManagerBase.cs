@@ -830,7 +830,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import
             ContactType secondaryType = (isSupplier ? ContactType.OurSupplier : ContactType.Customer);
             // The search by name is done once and reused by both the company and the person
             // branches.
-            DOBaseCollection contactResults = this.CurrentBRCompany.SearchContacts(ContactView.ByName, name, ContactType.ClaimReimbursement, ContactType.ClaimReimbursement);
+            DOBaseCollection contactResults = this.CurrentBRCompany.SearchContacts(ContactView.ByName, name, primaryType, secondaryType);
             if (isCompany)
             {
                 foreach (DOContactResult contactResult in contactResults)
