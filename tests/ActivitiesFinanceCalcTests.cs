@@ -15,7 +15,9 @@ using Welvorio.RichClient.MC3Controls.View.Administration;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Opportunity;
 using Welvorio.RichClient.MC3Desktop.Opportunity;
+using Welvorio.RichClient.MC3Desktop.Tools;
 using Welvorio.Utilities.BusinessUtilities.Session;
+using Welvorio.Utilities.Common.Constants;
 using Xunit;
 using static Dealership.Tests.TestState;
 
@@ -57,6 +59,24 @@ namespace Dealership.Tests
 			Assert.Contains("licence", refused.Message);
 		}
 
+		// Finance calculator (contact form › Opportunities › Workup) of a user holding the quote report's right but not the
+		// finance quote report's: the bottom View report button, which launches the finance quote report, is off as the
+		// toolbar's View report is (the button read the quote report's right).
+		[Fact]
+		public void FinanceCalculatorReportButtonNeedsTheFinanceQuoteReportRight()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Calc");
+			DOContact customer = SavedContact(userContext);
+			var user = (DOContact)Database().SelectById(typeof(DOContact), userContext.OwnerId);
+			var before = (DOContact)user.Copy();
+			user.IsSysAdmin = false;
+			user.SecurityRightIds = new[] { ExternalConstants.ReportSpecId_OpportunityQuote };
+			Database().Save(before, user);
+			InvalidateCaches();
+			using (var form = new FinanceCalculatorForm(userContext, new BFTrade(userContext).CreateFinanceCalc(customer, null)))
+				Assert.False(AllControls(form).OfType<AppButton>().Single(button => button.Caption == "View report").Enabled);
+		}
+
 		// The latest opportunity query binds its ? placeholders in order (customer, status, dealership) and takes
 		// the newest open one of the dealership.
 		[Fact]
@@ -93,6 +113,20 @@ namespace Dealership.Tests
 
 			var calc = (DOOpportunityActivityFinanceCalc)new BFTrade(userContext).CreateOpportunityActivityResult(OpportunityActivityType.FinanceCalc, activity).SourceEntity;
 			Assert.Equal(1500m, calc.CashPaymentAmount);
+		}
+
+		// A finance calc with a clean vehicle fee and no vehicle, converted to an agreement: the prompt names the
+		// fee that was not added and its amount (it gave the breakdown insurance's message and amount).
+		[Fact]
+		public void FinanceCalcCleanFeeWithoutAVehicleIsPromptedAsTheCleanFee()
+		{
+			ApplicationUserContext userContext = TestState.LogInAdministrator("Calc");
+			var calc = new DOOpportunityActivityFinanceCalc { OpportActivityFinCalc = Guid.NewGuid(), BreakdownInsCost = -1m, CostCleanVehicleFee = 250m };
+			Database().Save(null, calc);
+			var activity = new DOOpportunityActivity { OpportActivityId = calc.Id, ActivityType = OpportunityActivityType.FinanceCalc };
+
+			var sale = (DOSale)new BFTrade(userContext).CreateOpportunityActivityResult(OpportunityActivityType.AgreementProspect, activity).SourceEntity;
+			Assert.Contains("clean vehicle fee of 250.00", sale.Prompt);
 		}
 
 		// A list argument binds an IN (?) as its items, and the placeholders after it take the arguments after it.

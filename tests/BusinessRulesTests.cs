@@ -5,6 +5,7 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.Utilities.BusinessUtilities.Session;
@@ -116,6 +117,70 @@ namespace Dealership.Tests
 			DOContact contact = new DOContact();
 			Assert.Equal(Hashing.ComputeHash("N3w pass"), company.HashPassword(contact, "N3w pass", "N3w pass"));
 			Assert.Throws<ValidationException>(() => company.HashPassword(contact, "N3w pass", "N3w pas"));
+		}
+
+		// The web enquiry's salesperson rotation: the last salesperson saved for a dealership is the
+		// one read back, kept in one system variable row.
+		[Fact]
+		public void SystemVariableKeepsTheLastWebSalespersonOfADealership()
+		{
+			BREnvironment rules = new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown));
+			Guid dealershipId = Guid.NewGuid(), salespersonId = Guid.NewGuid();
+			rules.SaveSystemVariableOpportWebLastSalespersonId(dealershipId, Guid.NewGuid());
+			rules.SaveSystemVariableOpportWebLastSalespersonId(dealershipId, salespersonId);
+			Assert.Equal(salespersonId, rules.SelectSystemVariableOpportWebLastSalespersonId(dealershipId));
+			Assert.Single(Database().SelectWhere(typeof(DOUserVariable), "Name = {0}", "OpportunityWebLastSalespersonId-" + dealershipId));
+		}
+
+		// A price typed as "currency amount tax status" with spaces keeps the typed tax status.
+		[Fact]
+		public void ParseCurrencyTaxReadsTheTaxStatusAfterASpacedAmount()
+		{
+			DOCurrency currency;
+			TaxStatusEnum taxStatus;
+			decimal amount;
+			Environment_().ParseCurrencyTax("NZD 100 EX", false, null, TaxStatusEnum.Inclusive, out currency, out taxStatus, out amount);
+			Assert.Equal(TaxStatusEnum.Exempt, taxStatus);
+			Assert.Equal(100m, amount);
+		}
+
+		// Image overlays and report specs edited by another program: once the check interval has
+		// passed, the cached list serves the edit, whichever row an unordered read gives first.
+		[Fact]
+		public void LookupExtImageCacheReloadsAfterAnyImageChangesElsewhere()
+		{
+			AssertCacheServesEditElsewhere<DOLookupExtImage>((rules, id) => rules.SelectLookupExtImage(id));
+		}
+
+		[Fact]
+		public void ReportSpecCacheReloadsAfterAnySpecChangesElsewhere()
+		{
+			AssertCacheServesEditElsewhere<DOReportSpec>((rules, id) => rules.SelectReportSpec(id));
+		}
+
+		private static void AssertCacheServesEditElsewhere<T>(Func<BREnvironment, Guid, DOBase> read) where T : DOBase, new()
+		{
+			DAEnvironment database = Database();
+			T[] rows = { new T(), new T() };
+			foreach (T row in rows)
+			{
+				row.Id = Guid.NewGuid();
+				row.Name = "Before";
+				row.Active = true;
+				database.Save(null, row);
+			}
+			BREnvironment rules = new BREnvironment(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown)) { CacheSecondsUser = 0, CacheSecondsLicence = 0 };
+			rules.InvalidateCache();
+			Assert.Equal("Before", read(rules, rows[0].Id).Name);
+			System.Threading.Thread.Sleep(1100);
+			T edited = database.SelectWhereSingleObject(typeof(T), "Active = 1").Id == rows[0].Id ? rows[1] : rows[0];
+			edited.Name = "After";
+			database.Save(null, edited);
+			Assert.Equal("After", read(rules, edited.Id).Name);
+			foreach (T row in rows)
+			{
+				database.Delete(row);
+			}
 		}
 	}
 }

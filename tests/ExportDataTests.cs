@@ -1,9 +1,13 @@
 using System;
 using System.Linq;
+using System.Threading;
 using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
+using Welvorio.Package.Core.BusinessRules.Advertising.Implementation;
+using Welvorio.Package.Core.BusinessRules.Server;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
@@ -122,6 +126,38 @@ namespace Dealership.Tests
                 Assert.True(google.IsDisposed);
                 Assert.True(facebook.IsDisposed);
             }
+        }
+
+        // Vehicle insights, best prospect settings: each gender choice stores the gender the
+        // Facebook ad set targets, Female among them ("All genders" stored men, "Male" women).
+        [Fact]
+        public void AdvertGenderChoicesStoreTheGenderTheyName()
+        {
+            var members = new BFVehicle(new ApplicationUserContext("key", ConnectionString)).SelectVehicleAdvertGenders().Cast<DOLookupInternal>().ToDictionary(g => g.Name, g => g.Member);
+            Assert.Equal((int)AdvertGoogleGender.AllSexes, members["All genders"]);
+            Assert.Equal((int)AdvertGoogleGender.Men, members["Male"]);
+            Assert.Equal((int)AdvertGoogleGender.Women, members["Female"]);
+        }
+
+        // Vehicle insights, best prospect settings: an age group choice stores the ages it names
+        // ("All ages" stored 18-24 and "18-24" 18-34, the ranges the Facebook ad set targets).
+        [Fact]
+        public void AdvertAgeGroupChoicesStoreTheAgesTheyName()
+        {
+            var members = new BFVehicle(new ApplicationUserContext("key", ConnectionString)).SelectVehicleAdvertAgeGroups().Cast<DOLookupInternal>().ToDictionary(g => g.Name, g => g.Member);
+            Assert.Equal((int)AdvertGoogleAgeGroup.AllAges, members["All ages"]);
+            Assert.Equal((int)AdvertGoogleAgeGroup.AgeRange18_24, members["18-24"]);
+        }
+
+        // Facebook publishing, an ad set update refused with no stated minimum (here no
+        // connection): the advert keeps its daily budget minimum; the retry set it to 0.
+        [Fact]
+        public void RefusedAdSetUpdateKeepsTheBudgetMinimum()
+        {
+            var manager = new AdvertisingManagerFacebook(new UserSessionContextBase("key", ConnectionString, UserInterface.Unknown), CancellationToken.None, FacebookAccessTokenType.AccessTokenRotate) { CurrentFbAccount = new FbAccount() };
+            var advert = new DOVehicleAdvert { AdvertChannelType = AdvertChannelType.Facebook, CostPerClickAmount = 1m, DailyBudgetMinimumOverride = 5m };
+            Assert.ThrowsAny<Exception>(() => manager.UpdateAdSetBidAmounts(1, advert, new DOCampaignBase()));
+            Assert.Equal(5m, advert.DailyBudgetMinimumOverride);
         }
     }
 }
