@@ -485,7 +485,7 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
             {
                 if (vehicleProxy.Vehicle.Horsepower.Value > 0.0m)
                 {
-                    vehicle.GVM = (int)vehicleProxy.Vehicle.Horsepower.Value;
+                    vehicle.EngineHP = (int)vehicleProxy.Vehicle.Horsepower.Value;
                 }
             }
             if (vehicleProxy.Vehicle.Tare.HasValue)
