@@ -113,5 +113,15 @@ namespace Dealership.Tests
                 Assert.Equal(1, image.Width);
             }
         }
+
+        // Incomplete signing requests of a list of sources are asked for by their stored status
+        // column (the filter named WFStatusEnum, a column that the SigningRequest table lacks).
+        [Fact]
+        public void IncompleteSigningRequestsOfSourcesAreSelected()
+        {
+            string connection = SqlStandInTests.ConnectionString;
+            var database = new Welvorio.Package.Core.DataAccess.DAVehicle(new GarveRo.Core.Common.Session.UserSessionContextBase("key", connection, GarveRo.Core.Common.Session.UserInterface.Unknown), new GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql.MicrosoftSqlConnectionAdapter(connection), null);
+            Assert.Empty(database.SelectWhere(typeof(DOSigningRequest), DOSigningRequest.FilterIncompleteSourceIds, Guid.NewGuid()));
+        }
     }
 }

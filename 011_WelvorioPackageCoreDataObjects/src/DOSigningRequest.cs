@@ -18,15 +18,14 @@ namespace Welvorio.Package.Core.DataObjects
         /// <summary>Filter string by source identifier and status.</summary>
         public const string FilterSourceIdAndActive = "SigningRequestId IN (SELECT SigningRequest.SigningRequestId from SigningRequest WHERE SourceId = {0} AND Active = 1 AND Deleted = 0) ORDER BY CreatedDate DESC";
         /// <summary>Filter incomplete with source ids.</summary>
-        public const string FilterIncompleteSourceIds = "SigningRequestId IN (SELECT SigningRequest.SigningRequestId from SigningRequest WHERE WFStatusEnum = 200 AND SourceId in ({0}) AND Active = 1 AND Deleted = 0) ORDER BY CreatedDate DESC";
+        public const string FilterIncompleteSourceIds = "SigningRequestId IN (SELECT SigningRequest.SigningRequestId from SigningRequest WHERE WorkflowStatus = 200 AND SourceId in ({0}) AND Active = 1 AND Deleted = 0) ORDER BY CreatedDate DESC";
         /// <summary>Filter string by incomplete.</summary>
         public const string FilterIncompleteSigningRequests = "SigningRequestId IN (SELECT SigningRequest.SigningRequestId from SigningRequest WHERE WorkflowStatus = 200 AND Active = 1 AND Deleted = 0) ORDER BY CreatedDate DESC";
         /// <summary>Filter by source identifier and incomplete</summary>
         public const string FilterSourceIdAndIncomplete = "SigningRequestId IN (SELECT SigningRequest.SigningRequestId from SigningRequest WHERE WorkflowStatus = 200 AND SourceId = {0} AND Active = 1 AND Deleted = 0) ORDER BY CreatedDate DESC";
         /// <summary>
-        /// Filters are format strings; the caller supplies the SourceId or id list for {0}. Some
-        /// match on WFStatusEnum = 200 and others on WorkflowStatus = 200, so each targets a
-        /// different column.
+        /// Filters are format strings; the caller supplies the SourceId or id list for {0}. The
+        /// incomplete ones match on WorkflowStatus = 200.
         /// </summary>
         private Guid _SigningRequestId;
         private SigningRequestType _SigningRequestType;
