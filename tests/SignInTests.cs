@@ -42,5 +42,21 @@ namespace Dealership.Tests
 				Assert.Equal("DEALER1", Hashing.Decrypt(dealership.ContactExtDealership.TMUsername, dialog.EncryptionKey));
 			}
 		}
+
+		// The connection dialog's OK with no option chosen and no account asks whether to change the settings,
+		// and Yes keeps it open (the error escaped its closing, so the question never came).
+		[Fact]
+		public void ConnectionDialogOkWithoutAnAccountAsksToChangeTheSettings()
+		{
+			var shown = new System.Collections.Generic.List<string>();
+			using (var dialog = new ConnectionStringDialog(new Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext()) { DialogResult = DialogResult.OK })
+			using (TestState.Answer(DialogResult.Yes, shown))
+			{
+				var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+				TestState.Invoke(dialog, "OnFormClosing", closing);
+				Assert.True(closing.Cancel);
+				Assert.Contains("Enter an account number", Assert.Single(shown));
+			}
+		}
 	}
 }

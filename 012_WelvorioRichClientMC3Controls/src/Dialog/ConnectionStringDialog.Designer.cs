@@ -533,6 +533,12 @@ namespace Welvorio.RichClient.MC3Controls.Dialog {
 							throw new Exception(Resources.ConnectionStringDialogException1);
 						}
 					}
+				} catch (Exception ex) {
+
+					if (MessageBox.Show(string.Format(Resources.ConnectionStringDialogMessage3, ex.Message), Resources.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes) {
+
+						e.Cancel = true;
+					}
 				} finally {
 
 					Cursor.Current = Cursors.Default;
