@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Administration;
+using Welvorio.RichClient.MC3Controls.View.Base;
 using Xunit;
 
 namespace Dealership.Tests
@@ -33,6 +34,21 @@ namespace Dealership.Tests
                 view.SetHighlightedItem(au.Id);
                 Assert.Same(au, view.GetHighlightedObject());
                 Assert.Equal("Name", view.GetColumnNameByIndex(0));
+            }
+        }
+
+        // A list whose layout the database defines: Enter on it passes its open command on.
+        [Fact]
+        public void ViewContainerFromTheDatabasePassesOnItsOpenCommand()
+        {
+            using (var view = new ViewContainer())
+            {
+                view.InitializeView(null, ViewDefinitionSource.Database, new DONavigationView { ColumnNamesArray = new[] { "Name" }, ColumnCaptionsArray = new[] { "Country" } });
+                view.RefreshView(null, "parameters");
+                string command = null;
+                view.CommandInvoked += (sender, e) => command = e.Command;
+                TestState.Invoke(TestState.Field<AppDataView>(view, "grdView"), "OnGridKeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.NotNull(command);
             }
         }
     }

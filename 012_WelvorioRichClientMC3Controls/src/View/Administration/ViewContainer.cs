@@ -293,6 +293,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Administration
          // ViewDefinitions names) shows the list it is given. A constant source leaves the view as it was.
          if( this.ViewSource == ViewDefinitionSource.Database )
          {
+            // Its rows have no listed objects, so their commands carry the ids alone.
+            this.Objects = new DOBaseCollection();
             this.LoadViewData( parameters );
             this.ApplyViewData();
          }
