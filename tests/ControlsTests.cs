@@ -26,6 +26,26 @@ namespace Dealership.Tests
         }
 
         [Fact]
+        public void ComboReportsLaterChangesAfterAHandlerThrew()
+        {
+            using (var combo = new AppComboBox())
+            {
+                var first = new DOCountry(true) { Id = Guid.NewGuid(), Name = "Australia" };
+                var second = new DOCountry(true) { Id = Guid.NewGuid(), Name = "Fiji" };
+                combo.BindItem(new DOCountry(true) { Id = Guid.NewGuid(), Name = "New Zealand" });
+                combo.BindItem(first);
+                combo.BindItem(second);
+                int reported = 0;
+                combo.ValueChanged += (sender, e) => { if (++reported == 1) throw new InvalidOperationException(); };
+
+                Assert.Throws<InvalidOperationException>(() => combo.SelectedGuid = first.Id);
+                combo.SelectedGuid = second.Id;
+
+                Assert.Equal(2, reported);
+            }
+        }
+
+        [Fact]
         public void ComboShowsItemInsertedAboveTheSelectionAndSelected()
         {
             // The expense's Bill to party box: <Search...> alone, picked, then the person is

@@ -884,29 +884,34 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
             // as a user change. Re-attach only at the end, after the state has been reset.
             this.m_comboBox.SelectedValueChanged -= m_comboBox_SelectedValueChanged;
 
-            // Picking a pseudo-entry must not stay selected. The selection moves back to the first
-            // item before AddNewSelected is raised, and ValueChanged is not raised for the
-            // pseudo-entry.
-            if (SelectedGuid == DummyItemAddNew.ID)
+            try
             {
-                if (this.m_comboBox.Items.Count > 0)
-                    SelectedIndex = 0;
-                this.OnAddNewSelected(sender, e);
+                // Picking a pseudo-entry must not stay selected. The selection moves back to the first
+                // item before AddNewSelected is raised, and ValueChanged is not raised for the
+                // pseudo-entry.
+                if (SelectedGuid == DummyItemAddNew.ID)
+                {
+                    if (this.m_comboBox.Items.Count > 0)
+                        SelectedIndex = 0;
+                    this.OnAddNewSelected(sender, e);
+                }
+                else if (SelectedGuid == DummyItemSearch.ID)
+                {
+                    if (this.m_comboBox.Items.Count > 0)
+                        SelectedIndex = 0;
+                    this.OnSearchSelected(sender, e);
+                }
+                else
+                    OnValueChanged(sender, e);
             }
-            else if (SelectedGuid == DummyItemSearch.ID)
+            finally
             {
-                if (this.m_comboBox.Items.Count > 0)
-                    SelectedIndex = 0;
-                this.OnSearchSelected(sender, e);
+                // Reset to None so a later programmatic change is reported without delay. The reset
+                // and the re-attach run even if an event handler above throws.
+                this.m_selectionState = SelectionState.None;
+
+                this.m_comboBox.SelectedValueChanged += m_comboBox_SelectedValueChanged;
             }
-            else
-                OnValueChanged(sender, e);
-
-            // Reset to None so a later programmatic change is reported without delay. If an event
-            // handler above throws, this reset and the re-attach below are skipped.
-            this.m_selectionState = SelectionState.None;
-
-            this.m_comboBox.SelectedValueChanged += m_comboBox_SelectedValueChanged;
         }
 
         private void m_comboBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
