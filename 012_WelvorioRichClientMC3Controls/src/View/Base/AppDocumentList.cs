@@ -653,8 +653,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 				{
 					// Each call starts an asynchronous upload and overwrites
 					// CancellableAsyncResult. After a batch, the field holds only the last
-					// upload's result. UploadDocumentCloudEnd passes that field, not its own
-					// asyncStatus, to UploadDocumentEnd.
+					// upload's result, so UploadDocumentCloudEnd passes its own asyncStatus
+					// to UploadDocumentEnd.
 					this.UploadDocumentToCloud(filePath, filterFileCategory, filterFileDescription, filterFileCreatedBy);
 				}
 			}
@@ -1026,7 +1026,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 
 				DOCloudDocument cloudDocument = asyncStatus.AsyncState as DOCloudDocument;
 
-				documentDataAccess.UploadDocumentEnd(this.DirectoryReference, cloudDocument, this.CancellableAsyncResult);
+				documentDataAccess.UploadDocumentEnd(this.DirectoryReference, cloudDocument, (ICancellableAsyncResult)asyncStatus);
 
 				// This runs on the storage callback thread. The overlay is updated through
 				// BeginInvoke in SetNavigationMessage, and the refresh goes through Invoke,
@@ -1086,7 +1086,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 				// The download buffer was filled through the ref to actionItem.FileContent passed
 				// in LoadFile, so the item must still be in ActionItemList when this runs. It is
 				// removed only after the bytes are written.
-				documentDataAccess.DownloadDocumentEnd(this.DirectoryReference, cloudDocument, this.CancellableAsyncResult);
+				documentDataAccess.DownloadDocumentEnd(this.DirectoryReference, cloudDocument, (ICancellableAsyncResult)asyncStatus);
 
 				ActionItem actionItem = this.ActionItemList.Find(
 					delegate(ActionItem item)
