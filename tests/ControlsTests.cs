@@ -88,6 +88,24 @@ namespace Dealership.Tests
             }
         }
 
+        // Configuration's custom fields: saving keeps the value of a field that has been switched off.
+        [Fact]
+        public void CustomFieldGroupKeepsTheValueOfAnInactiveField()
+        {
+            var config = new DOConfigContainer();
+            string trade = ((int)EntityType.Trade).ToString();
+            config.CustomFields.Add(new DOLookupExternal { Code = trade, Name = "Colour", CustomFieldValue = "Red" });
+            config.CustomFields.Add(new DOLookupExternal { Code = trade, Name = "Tow bar", CustomFieldValue = "Yes", Active = false });
+            config.CustomFields.Add(new DOLookupExternal { Code = trade, Name = "Km", CustomFieldValue = "100" });
+            using (var group = new Welvorio.RichClient.MC3Controls.View.CustomField.CustomFieldGroup())
+            {
+                group.Bind(config);
+                group.Fill(config);
+            }
+
+            Assert.Equal("Yes", ((DOLookupExternal)config.CustomFields[1]).CustomFieldValue);
+        }
+
         [Fact]
         public void FontSavedUnderOneCultureReadsBackItsSizeUnderAnother()
         {

@@ -219,19 +219,19 @@ namespace Welvorio.RichClient.MC3Controls.View.CustomField
 
       if (vehicle != null)
       {
-          vehicle.CustomFieldValues = GetItemValues();
+          vehicle.CustomFieldValues = GetItemValues(vehicle.CustomFieldValues);
         return;
       }
       
       if (sale != null)
       {
-          sale.CustomFieldValues = GetItemValues();
+          sale.CustomFieldValues = GetItemValues(sale.CustomFieldValues);
         return;
       }
 
       if (opp != null)
       {
-          opp.CustomFieldValues = GetItemValues();
+          opp.CustomFieldValues = GetItemValues(opp.CustomFieldValues);
         return;
       }
 
@@ -240,7 +240,7 @@ namespace Welvorio.RichClient.MC3Controls.View.CustomField
       if (config != null)
       {
         DOBaseCollection customFields = config.GetCustomFields(EntityType.Trade);
-        string[] customFieldValues = GetItemValues();
+        string[] customFieldValues = GetItemValues(customFields.GetElements<DOLookupExternal, string>(field => field.CustomFieldValue));
         for (int i = 0; i < customFieldValues.Length; i++)
         {
           ((DOLookupExternal)customFields[i]).CustomFieldValue = customFieldValues[i];
@@ -250,10 +250,10 @@ namespace Welvorio.RichClient.MC3Controls.View.CustomField
 
     /// <summary>
     /// Returns one entry per position up to the highest TabIndex + 1. Positions of fields that were
-    /// not applicable, and null values, become empty strings. For example, with items at 0 and 2
-    /// the result is [v0, "", v2].
+    /// not applicable keep their stored value, and null values become empty strings. For example,
+    /// with items at 0 and 2 the result is [v0, stored[1], v2].
     /// </summary>
-    private string[] GetItemValues()
+    private string[] GetItemValues(string[] stored)
     {
       SortedList customFieldValues = new SortedList();
       int tabIndex = 0;
@@ -277,7 +277,11 @@ namespace Welvorio.RichClient.MC3Controls.View.CustomField
         // throwing.
         string value = customFieldValues[i] as string;
 
-        if (string.IsNullOrEmpty(value))
+        if (!customFieldValues.ContainsKey(i))
+        {
+          returnValue[i] = (i < stored.Length) ? stored[i] : null;
+        }
+        else if (string.IsNullOrEmpty(value))
         {
           returnValue[i] = string.Empty;
         }
