@@ -15,14 +15,16 @@ namespace Dealership.Tests
             box.Value = value;
         }
 
+        // Only the box captioned Overwrite Limit Indication ticked stores that flag alone (it stored the
+        // credit prices flag, and the credit prices box the limit indication flag).
         [Fact]
         public void AutobaseSyncFillReplacesEarlierFlagsWithTheTickedBoxes()
         {
             using (var view = new ContactExtensionDealershipAutobaseSync())
             {
                 var dealership = new DOContactExtDealership { PribeLiaConfigSettings = PribeLiaConfigSettings.OverwritePrice };
-                Tick(view, "checkBoxOverwriteLimitIndication2", true);
-                Tick(view, "checkBoxOverwriteLimitIndication", false);
+                Tick(view, "checkBoxOverwriteLimitIndication2", false);
+                Tick(view, "checkBoxOverwriteLimitIndication", true);
 
                 view.Fill(dealership);
 

@@ -107,12 +107,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             // Reset to None first so unticking a box clears its flag instead of leaving an earlier
             // value in place.
             contactExtDealership.PribeLiaConfigSettings = PribeLiaConfigSettings.None;
-            // The checkbox captioned for credit prices sets OverwriteLimitIndication, and the one
-            // captioned for limit indication sets OverwritePrice below.
-            if (checkBoxOverwriteLimitIndication2.Value)
+            // The checkbox captioned for limit indication sets OverwriteLimitIndication, and the one
+            // captioned for credit prices sets OverwritePrice below.
+            if (checkBoxOverwriteLimitIndication.Value)
                 contactExtDealership.PribeLiaConfigSettings |= PribeLiaConfigSettings.OverwriteLimitIndication;
 
-            if (checkBoxOverwriteLimitIndication.Value)
+            if (checkBoxOverwriteLimitIndication2.Value)
                 contactExtDealership.PribeLiaConfigSettings |= PribeLiaConfigSettings.OverwritePrice;
         }
     }
