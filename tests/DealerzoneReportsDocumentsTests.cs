@@ -3,8 +3,12 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using GarveRo.Core.Common.Session;
+using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules;
+using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
 using Welvorio.RichClient.MC3Controls.View.Report;
@@ -228,6 +232,28 @@ namespace Dealership.Tests
 			{
 				answer?.Dispose();
 				SynchronizationContext.SetSynchronizationContext(context);
+			}
+		}
+
+		// A finance report's dealership list, for the seed's dealer, whose finance scope is all dealerships,
+		// offers another dealership (it held the dealer's own alone; the own-dealership scope threw).
+		[Fact]
+		public void FinanceReportDealershipListOffersAllDealershipsUnderTheAllScope()
+		{
+			var session = new UserSessionContextBase("key", SqlStandInTests.ConnectionString, UserInterface.Unknown);
+			var database = new DAEnvironment(session, new MicrosoftSqlConnectionAdapter(SqlStandInTests.ConnectionString), null);
+			var other = new DOCompany { ContactId = Guid.NewGuid(), ContactType = ContactType.Dealership, Name = "Finance scope " + Guid.NewGuid().ToString("N"), Active = true };
+			other.ParentId = other.ContactId;
+			database.Save(null, other);
+			if (database.SelectWhere(typeof(DOLookupInternal), "Collection = {0}", (int)LookupInternalCollection.SecurityScopeFinance).Count == 0)
+				database.Save(null, new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Collection = LookupInternalCollection.SecurityScopeFinance, Member = (int)SecurityScopeFinance.AllowAll, Name = "AllowAll", Active = true });
+			new BREnvironment(session).InvalidateCache();
+			var userContext = new ApplicationUserContext("key", SqlStandInTests.ConnectionString) { OwnerId = new Guid("5eed0000-0000-4000-8000-000000000011"), OwnerCompanyId = new Guid("5eed0000-0000-4000-8000-000000000010") };
+			var set = new DOReportParamSet { Name = "Dealership", ReportSpec = new DOReportSpec { SpecScopeFlagsFinance = true } };
+			using (var panel = new ReportParamDealership2(userContext, set))
+			{
+				panel.SetValues(set);
+				Assert.True(AllControls(panel).OfType<AppComboBox>().First().Contains(other.ContactId));
 			}
 		}
 

@@ -182,14 +182,14 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
         // The scope check runs after the checkbox list is built, so the list reflects the original
         // query even when the combo items are replaced below.
         DOLookupInternal scope = bfCompany.FindSecurityScope(LookupInternalCollection.SecurityScopeFinance);
-        if (scope.Member == (int)SecurityScopeFinance.AllowAll)
-        {
-          //can see all dealerships
-          doDealerships.Set(bfCompany.SelectDealershipsAdmin().Get(CurrentUserContext.OwnerCompanyId));
-        }
-        else if (scope.Member == (int)SecurityScopeFinance.AllowMyDealership)
+        if (scope.Member == (int)SecurityScopeFinance.AllowMyDealership)
         {
           //can see only their dealership
+          doDealerships.Set(bfCompany.SelectDealershipsAdmin().Get(CurrentUserContext.OwnerCompanyId));
+        }
+        else if (scope.Member == (int)SecurityScopeFinance.DenyAll)
+        {
+          //can see no dealership
           throw new SecurityException(Al.b(17500));
         }
       }
