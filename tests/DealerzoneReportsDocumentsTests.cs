@@ -257,6 +257,22 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The vehicle key information panel's two Condition boxes give the report a parameter each (both
+		// were named Condition: the report had two of that name, one ticked and one not).
+		[Fact]
+		public void VehicleKeyInfoConditionBoxesGiveAParameterEach()
+		{
+			var set = new DOReportParamSet { Sequence = 1 };
+			using (var panel = new ReportParamVehicleKeyInfo(new ApplicationUserContext("key", SqlStandInTests.ConnectionString), set))
+			{
+				panel.SetValues(set);
+				Field<AppCheckBox>(panel, "cbConditionSection").Value = false;
+				DOReportParam[] values = panel.GetValues().Cast<DOReportParam>().ToArray();
+				Assert.Equal(values.Length, values.Select(value => value.Name).Distinct().Count());
+				Assert.Equal(true, values.Single(value => value.Name == "Condition").ParamValue);
+			}
+		}
+
 		// Home › Reports › a report with a lookup list parameter (LookupExternalMulti, here task colours)
 		// builds its panel, and the colours ticked under its multiple entry go to the report (the entry's
 		// id was parsed from a hidden string, which is empty: "Unrecognized Guid format.", and the tab's

@@ -58,8 +58,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
             // the user clears some.
             cbVehicleIdentificationSection.Value = true;
             cbAuxLabelSection.Value = true;
-            // cbCondition and cbConditionSection both carry the Tag "Condition", so GetValues
-            // yields two parameters with that name and their persistence keys coincide.
             cbCondition.Value = true;
             cbVehicleColorSection.Value = true;
             cbWheelsSection.Value = true;
@@ -203,7 +201,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Report
             this.cbConditionSection.Name = "cbConditionSection";
             this.cbConditionSection.Size = new System.Drawing.Size(160, 17);
             this.cbConditionSection.TabIndex = 7;
-            this.cbConditionSection.Tag = "Condition";
+            this.cbConditionSection.Tag = "ConditionReport";
             // 
             // cbCOInfoSection
             // 
