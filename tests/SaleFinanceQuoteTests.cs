@@ -865,6 +865,19 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The quote's extras and customer lists' and the sale's product list's right-click menus open before a sale
+		// is bound (each read the bound sale's finance link).
+		[Fact]
+		public void SaleListMenusOpenBeforeASaleIsBound()
+		{
+			foreach (var (view, list) in new (AppViewBase, string)[] { (new PassengerQuoteProductExtras(), "_passengerProductExtrasViewContainer"), (new PassengerQuoteBasics(), "ppltStandard"), (new PassengerSaleProducts(), "appViewContainerProducts") })
+			{
+				view.Initialize(new ApplicationUserContext("key", SqlStandInTests.ConnectionString));
+				Invoke(Field<ViewContainer>(view, list), "OnDataGridMenuCreated", new Guid[0], new ContextMenuStrip());
+				view.Dispose();
+			}
+		}
+
 		// The amount the summary of a quote or finance application shows on the line of a caption.
 		private static string SummaryLine(Form form, string caption)
 		{

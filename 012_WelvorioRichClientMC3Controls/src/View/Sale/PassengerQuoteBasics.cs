@@ -515,7 +515,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			//Lets evaluate the application status of DorsaFen to decide whether or not to enable the Buttons
 			// (as in Bind: a DorsaFen sale whose finance application is pending, which Bind marks by
 			// disabling the action buttons)
-			if (Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen && !btnSend.Enabled)
+			if (Sale != null && Sale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen && !btnSend.Enabled)
 			{
 				// Disable all the commands
 				foreach (ToolStripItem item in menuCommands.Items)

@@ -193,7 +193,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 			// Inside a finance application every context menu item is disabled except
 			// ShowUndefinedObjectEditor. This check does not look at the application status, so
 			// the menu stays locked even when the buttons were re-enabled.
-			if (this.SaleDO.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
+			if (this.SaleDO != null && this.SaleDO.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 			{
 				foreach (ToolStripItem menuItem in menu.Items)
 				{

@@ -339,7 +339,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 		{
 			// Applies the same status rule to the grid's context menu, for a DorsaFen sale as Bind
 			// does. Every item is disabled except View Comments and items that open a submenu.
-			if (DOSale.ExternalSystemProviderType != ExtenSpecKey.DorsaFen)
+			if (DOSale == null || DOSale.ExternalSystemProviderType != ExtenSpecKey.DorsaFen)
 				return;
 			DorsaFenApplicationStatusType linkedStatus = (DorsaFenApplicationStatusType)Convert.ToInt32(DOSale.ExternalSystemStatus.Code);
 			if (!DOSale.IsFinCentralWithdrawnDeclined(linkedStatus))
