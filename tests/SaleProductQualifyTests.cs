@@ -118,6 +118,26 @@ namespace Dealership.Tests
 			return Application.OpenForms.OfType<PassengerSaleForm>().Single();
 		}
 
+		// The qualify view's payment day list on a monthly frequency shows the saved day of the month (it looked
+		// the day up among the weekdays, Monday to Friday, and left a 15th unchosen).
+		[Fact]
+		public void MonthlyPaymentDayListShowsTheSavedDay()
+		{
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleProductQualify())
+			{
+				var options = new Welvorio.Package.Core.DataObjects.DTI.DTIProductOrderDirectDebitOptions();
+				foreach (int day in new[] { 1, 15, 28 })
+					options.MonthlyDays.Add(new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Member = day, Name = day.ToString() });
+				view.GetType().GetField("mvvmDTIDDO", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, options);
+				view.CurrentSaleProduct = new DOSaleProduct { MviFields = new DOSaleProduct.DOSaleProductMvi { PaymentDay = 15 } };
+				AppComboBox frequency = TestState.Field<AppComboBox>(view, "cmbPaymentFrequency");
+				frequency.SetItems(new DOBaseCollection { new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Member = (int)TimePeriod.Month, Name = "Month" } });
+				frequency.SelectedMember = (int)TimePeriod.Month;
+				TestState.Invoke(view, "ReLoadPaymentDayCombo");
+				Assert.Equal(15, TestState.Field<AppComboBox>(view, "cmbPaymentDay").SelectedMember);
+			}
+		}
+
 		// The sale form's Products tab: Add opens the product search view (it listed captions) on the
 		// general products, a word typed and searched narrows it, and the product picked there with OK is added
 		// to the sale and listed on the tab; the list's menu opens.

@@ -494,7 +494,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 						break;
 				}
 				//Set the default payment day
-				if (this.CurrentSaleProduct.MviFields.PaymentDay > 0 && this.mvvmDTIDDO.Weekdays.Any(w => ((DOLookupInternal)w).Member == this.CurrentSaleProduct.MviFields.PaymentDay))
+				if (this.CurrentSaleProduct.MviFields.PaymentDay > 0 && (((DOLookupInternal)this.cmbPaymentFrequency.SelectedValue).Member == (int)TimePeriod.Month ? this.mvvmDTIDDO.MonthlyDays : this.mvvmDTIDDO.Weekdays).Any(w => ((DOLookupInternal)w).Member == this.CurrentSaleProduct.MviFields.PaymentDay))
 				{
 					this.cmbPaymentDay.SelectedMember = this.CurrentSaleProduct.MviFields.PaymentDay;
 				}
