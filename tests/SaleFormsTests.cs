@@ -128,6 +128,36 @@ namespace Dealership.Tests
 			Assert.Equal(37.50m, saleProduct.PurAmount);
 		}
 
+		// Sale › Products of a read-only sale (a trade sale past the lockdown's month) keeps Add and Remove off
+		// (the bind turned them on again after the read-only rule).
+		[Fact]
+		public void ReadOnlySaleProductsKeepAddAndRemoveOff()
+		{
+			var context = new ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+			var environment = new BFEnvironment(context);
+			string code = ((int)SystemSettings.SaleLockdownCondition).ToString();
+			try
+			{
+				DOConfigContainer config = environment.SelectConfigContainer(true);
+				var original = (DOConfigContainer)config.Copy();
+				config.SaleLockdownCondition = SaleLockdownCondition.MonthPassed;
+				environment.SaveConfigContainer(original, config, false);
+				environment.ReloadConfigContainer();
+				using (var view = new Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleProducts())
+				{
+					view.Initialize(context);
+					view.Bind(new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Trade, SaleDate = DateTime.Today.AddDays(-60) });
+					Assert.False(TestState.Field<AppButton>(view, "appButtonAdd").Enabled);
+				}
+			}
+			finally
+			{
+				foreach (DOLookupExternal setting in environment.SelectLookupExternalCollectionAdmin(VehicleClass.None, LookupExternalCollection.SystemSettings).Cast<DOLookupExternal>().Where(s => s.Code == code).ToList())
+					environment.DeleteLookupExternal(setting);
+				environment.ReloadConfigContainer();
+			}
+		}
+
 		// Sale › Products, the Insurance company list's <Add New...>: the company form opens on a new insurance
 		// supplier, and its OK makes it the sale's insurance company (the form waited for a command the view never raised).
 		[Fact]

@@ -290,6 +290,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				DOBaseCollection dobSaleProducts = doSale.GetSaleProducts(ProductClass.None);
 				appViewContainerProducts.RefreshView(dobSaleProducts);
 
+				EnableDisableSaleProducts(true);
 				//Disable this view if the transaction is read only
 				if (bfTrade.IsSaleReadOnly(doSale))
 				{
@@ -300,7 +301,6 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				}
 
 				// If Data is coming from FC
-				EnableDisableSaleProducts(true);
 				if (DOSale.ExternalSystemProviderType == ExtenSpecKey.DorsaFen)
 				{
 
