@@ -280,6 +280,23 @@ namespace Dealership.Tests
 			Assert.Equal("MBI: Cover", summary);
 		}
 
+		// The sale's workflow item's Mark As Lost, answered Yes, marks the product Lost (it marked it Complete).
+		[Fact]
+		public void WorkflowItemMarkAsLostMarksTheProductLost()
+		{
+			var sale = new DOSale { SaleId = Guid.NewGuid(), RecordType = SaleRecordType.Sale, SaleFinance = new DOSaleFinance() };
+			var saleProduct = new DOSaleProduct { SaleProductId = Guid.NewGuid(), ProductClass = ProductClass.ExtendedWarranty, Product = new DOProduct(), Sale = sale, WorkflowStatusEnum = WorkflowStatus.Pending };
+			using (var form = new Form())
+			using (var item = new PassengerSaleWorkflowItem(true) { CurrentUserContext = Context() })
+			{
+				form.Controls.Add(item);
+				item.Bind(saleProduct);
+				using (TestState.Answer(DialogResult.Yes, new List<string>()))
+					TestState.Invoke(item, "menuItemLost_Click", item, EventArgs.Empty);
+			}
+			Assert.Equal(WorkflowStatus.Lost, saleProduct.WorkflowStatusEnum);
+		}
+
 		// The sale's workflow list (PassengerSaleWorkflow): batch products with neither a contract nor a
 		// vehicle get one combined entry per supplier (only the first supplier's were listed).
 		[Fact]

@@ -317,7 +317,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                 // The status is set before SaveSystemEvent because the logged text reads
                 // WorkflowStatusEnum. RefreshForm then redraws with the new status before
                 // listeners receive the command.
-                SaleProduct.WorkflowStatusEnum = WorkflowStatus.Complete; //[#2604]                
+                SaleProduct.WorkflowStatusEnum = WorkflowStatus.Lost; //[#2604]                
                 SaveSystemEvent();
                 #region Expanded Menus
 
