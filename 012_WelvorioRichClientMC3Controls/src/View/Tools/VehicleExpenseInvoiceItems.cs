@@ -483,7 +483,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     else if (currVehExp.ExpenseType == VehicleExpenseType.Freight || currVehExp.ExpenseType == VehicleExpenseType.NewVehicleRecon || currVehExp.ExpenseType == VehicleExpenseType.UsedVehicleRecon || currVehExp.ExpenseType == VehicleExpenseType.VehiclePreparation || currVehExp.ExpenseType == VehicleExpenseType.NewVehiclePreparation || currVehExp.ExpenseType == VehicleExpenseType.WarrantyCost || currVehExp.ExpenseType == VehicleExpenseType.ReconditionCost)
                     {
                         // Freight, New Recon , Used Recon , Vehicle Preparation, New Veh Prep
-                        if (!this.GetBFVehicle(CurrentUserContext).IsImportedVehicle(currVehExp.Vehicle))
+                        if (this.GetBFVehicle(CurrentUserContext).IsImportedVehicle(currVehExp.Vehicle))
                         {
                             this.ShowMessage("Vehicle Management", String.Format("Expenses cannot be applied to Imported Vehicles.\nStock Number = '{0}'.", currVehExp.Vehicle.StockNo), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             invoiceItem.Focus();
