@@ -115,6 +115,26 @@ namespace Dealership.Tests
         }
 
         /// <summary>
+        /// The supplier expense invoice form's lines, bound to its ten-line invoice, bound again to
+        /// a three-line invoice show its three lines (the second bind ran past its lines and threw).
+        /// </summary>
+        [Fact]
+        public void SupplierExpenseInvoiceLinesRebindToAShorterInvoice()
+        {
+            var userContext = new ApplicationUserContext("key", ConnectionString);
+            var bfVehicle = new BFVehicle(userContext);
+            using (var form = new VehicleExpenseInvoiceForm2(userContext))
+            {
+                var items = Field<VehicleExpenseInvoiceItems2>(form, "vehicleExpenseInvoiceItems");
+                var invoice = new DOVehicleExpInvoice();
+                for (int i = 0; i < 3; i++)
+                    invoice.VehicleExpenses.Add(bfVehicle.CreateVehicleExpense(null, VehicleExpenseType.MiscExpense));
+                items.Bind(invoice);
+                Assert.Equal(3, Field<Panel>(items, "panelItem").Controls.OfType<VehicleExpenseInvoiceItem2>().Count(line => invoice.VehicleExpenses.Contains(line.CurrentVehicleExp)));
+            }
+        }
+
+        /// <summary>
         /// The import form's archived processing of two holds: one with no vehicle and no extension
         /// spec (its spec is gone) and one of a supplier's spec for a stock vehicle. The first is
         /// left as it is, and the second is processed (the missing spec threw, ending the whole

@@ -286,8 +286,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                 this.CurrentVehicleExpInvoice = doVehicleExpInvoice;
 
                 // create the grid items and wire them
-                if (pnlSubItemContainer.Controls.Count == 0)
+                if (pnlSubItemContainer.Controls.Count != doVehicleExpInvoice.VehicleExpenses.Count)
                 {
+                    while (pnlSubItemContainer.Controls.Count > 0)
+                        pnlSubItemContainer.Controls[0].Dispose();
                     //create grid item, set member of container
                     foreach (DOBase currentDOBase in doVehicleExpInvoice.VehicleExpenses)
                     {

@@ -320,11 +320,12 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
                     this.CurrentVehicleExpInvoice = vehicleExpInvoice;
 
-                    if (panelItem.Controls.Count == 0)
+                    if (panelItem.Controls.Count != vehicleExpInvoice.VehicleExpenses.Count)
                     {
-                        // Item controls are created only on the first bind, one per expense. Later
-                        // binds reuse them by position, so the item count stays whatever the first
-                        // bound invoice had.
+                        // Item controls are created one per expense when the item count differs
+                        // from the invoice's; otherwise binds reuse them by position.
+                        while (panelItem.Controls.Count > 0)
+                            panelItem.Controls[0].Dispose();
                         foreach (DOBase vehicleExpBase in vehicleExpInvoice.VehicleExpenses)
                         {
                             VehicleExpenseInvoiceItem2 item = new VehicleExpenseInvoiceItem2();
