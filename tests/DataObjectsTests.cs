@@ -115,13 +115,15 @@ namespace Dealership.Tests
         }
 
         // Incomplete signing requests of a list of sources are asked for by their stored status
-        // column (the filter named WFStatusEnum, a column that the SigningRequest table lacks).
+        // column (the filter named WFStatusEnum, a column that the SigningRequest table lacks) and value.
         [Fact]
         public void IncompleteSigningRequestsOfSourcesAreSelected()
         {
             string connection = SqlStandInTests.ConnectionString;
             var database = new Welvorio.Package.Core.DataAccess.DAVehicle(new GarveRo.Core.Common.Session.UserSessionContextBase("key", connection, GarveRo.Core.Common.Session.UserInterface.Unknown), new GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql.MicrosoftSqlConnectionAdapter(connection), null);
-            Assert.Empty(database.SelectWhere(typeof(DOSigningRequest), DOSigningRequest.FilterIncompleteSourceIds, Guid.NewGuid()));
+            var sent = new DOSigningRequest { SigningRequestId = Guid.NewGuid(), SourceId = Guid.NewGuid(), WorkflowStatus = DocumentSignatureWorkflowStatus.Incomplete };
+            database.Save(null, sent);
+            Assert.Single(database.SelectWhere(typeof(DOSigningRequest), DOSigningRequest.FilterIncompleteSourceIds, sent.SourceId));
         }
     }
 }

@@ -5,7 +5,8 @@ namespace Welvorio.Package.Core.DataObjects
         None = 0,
         Unknown = None,
         Draft,
-        Incomplete,
+        // The value the incomplete filters of DOSigningRequest ask for.
+        Incomplete = 200,
         Complete,
         Cancelled,
         Revoked,
