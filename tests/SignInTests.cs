@@ -58,5 +58,23 @@ namespace Dealership.Tests
 				Assert.Contains("Enter an account number", Assert.Single(shown));
 			}
 		}
+
+		// Yes to that question keeps the dialog open, so that the account can be entered.
+		[Fact]
+		public void ConnectionDialogStaysOpenWhenTheSettingsAreToBeChanged()
+		{
+			bool stayed = false;
+			using (var dialog = new ConnectionStringDialog(new Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext()))
+			using (TestState.Answer(DialogResult.Yes, new System.Collections.Generic.List<string>()))
+			{
+				dialog.Shown += (sender, e) => dialog.BeginInvoke((Action)(() =>
+				{
+					((Button)dialog.AcceptButton).PerformClick();
+					dialog.BeginInvoke((Action)(() => { stayed = true; dialog.DialogResult = DialogResult.Cancel; }));
+				}));
+				dialog.ShowDialog();
+				Assert.True(stayed);
+			}
+		}
 	}
 }

@@ -139,13 +139,15 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
         {
         }
 
-        /// <summary>Saves, then closes the form with OK.</summary>
+        /// <summary>Saves, then closes the form with OK, unless its closing is cancelled (a modal
+        /// form's close then gives the result back as None).</summary>
         protected virtual void OnFormAccept()
         {
             Save();
             accepted = true;
             DialogResult = DialogResult.OK;
-            Close();
+            if (DialogResult == DialogResult.OK)
+                Close();
         }
 
         protected virtual void OnFormCancel()
