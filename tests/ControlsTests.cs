@@ -26,6 +26,26 @@ namespace Dealership.Tests
         }
 
         [Fact]
+        public void ComboReportsLaterChangesAfterAHandlerThrew()
+        {
+            using (var combo = new AppComboBox())
+            {
+                var first = new DOCountry(true) { Id = Guid.NewGuid(), Name = "Australia" };
+                var second = new DOCountry(true) { Id = Guid.NewGuid(), Name = "Fiji" };
+                combo.BindItem(new DOCountry(true) { Id = Guid.NewGuid(), Name = "New Zealand" });
+                combo.BindItem(first);
+                combo.BindItem(second);
+                int reported = 0;
+                combo.ValueChanged += (sender, e) => { if (++reported == 1) throw new InvalidOperationException(); };
+
+                Assert.Throws<InvalidOperationException>(() => combo.SelectedGuid = first.Id);
+                combo.SelectedGuid = second.Id;
+
+                Assert.Equal(2, reported);
+            }
+        }
+
+        [Fact]
         public void ComboShowsItemInsertedAboveTheSelectionAndSelected()
         {
             // The expense's Bill to party box: <Search...> alone, picked, then the person is
@@ -66,6 +86,24 @@ namespace Dealership.Tests
                     dialog.Close();
                 }
             }
+        }
+
+        // Configuration's custom fields: saving keeps the value of a field that has been switched off.
+        [Fact]
+        public void CustomFieldGroupKeepsTheValueOfAnInactiveField()
+        {
+            var config = new DOConfigContainer();
+            string trade = ((int)EntityType.Trade).ToString();
+            config.CustomFields.Add(new DOLookupExternal { Code = trade, Name = "Colour", CustomFieldValue = "Red" });
+            config.CustomFields.Add(new DOLookupExternal { Code = trade, Name = "Tow bar", CustomFieldValue = "Yes", Active = false });
+            config.CustomFields.Add(new DOLookupExternal { Code = trade, Name = "Km", CustomFieldValue = "100" });
+            using (var group = new Welvorio.RichClient.MC3Controls.View.CustomField.CustomFieldGroup())
+            {
+                group.Bind(config);
+                group.Fill(config);
+            }
+
+            Assert.Equal("Yes", ((DOLookupExternal)config.CustomFields[1]).CustomFieldValue);
         }
 
         [Fact]
