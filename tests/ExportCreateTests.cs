@@ -6,6 +6,7 @@ using GarveRo.Core.Common.Session;
 using GarveRo.Core.DataAccess.ConnectionAdapter.MicrosoftSql;
 using GarveRo.Core.DataObjects;
 using Welvorio.Package.Core.BusinessFacade;
+using Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.OpenAPIs;
 using Welvorio.Package.Core.DataAccess;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
@@ -260,6 +261,19 @@ namespace Dealership.Tests
 					Assert.False(monitor.IsAlive);
 				}
 				AwaitVehicleSummary(editor);
+			}
+		}
+
+		// A vehicle's Dealerbase overrides: the dialog loads the manufacturers of the listing category of
+		// the vehicle's class (caravans were asked as boats, boats as motorhomes, and a motorcycle threw).
+		[Fact]
+		public void OverrideMappingLoadsTheListingCategoryOfTheClass()
+		{
+			using (var form = new Welvorio.RichClient.MC3Desktop.Tools.ExportVehicleOverrideMappingForm())
+			{
+				Assert.Equal(DealerbaseApiClientEx.CategoryType.Camper, Invoke(form, "GetCategoryType", VehicleClass.Caravan));
+				Assert.Equal(DealerbaseApiClientEx.CategoryType.Boat, Invoke(form, "GetCategoryType", VehicleClass.Boat));
+				Assert.Equal(DealerbaseApiClientEx.CategoryType.Motorcycle, Invoke(form, "GetCategoryType", VehicleClass.Motorcycle));
 			}
 		}
 	}

@@ -100,6 +100,10 @@ namespace Dealership.Tests
                 Assert.Equal("$12.50 this month", caption("lblSpend"));
                 Assert.Equal("5 clicks, 40 impressions", caption("lblStatus1"));
                 Assert.Equal("$2.50 a click", caption("lblCosts"));
+                // The vehicle has no status, so its adverts are not enabled: Configure is off, the Log
+                // stays on (the checks turned the Log off).
+                Assert.False(panel.Controls.Find("btnConfigure", true).Single().Enabled);
+                Assert.True(panel.Controls.Find("btnTransHistory", true).Single().Enabled);
             }
         }
 

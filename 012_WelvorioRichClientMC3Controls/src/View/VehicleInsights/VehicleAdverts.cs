@@ -37,8 +37,8 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 		{
 			InitializeComponent();
 
-			btnConfigure.SetImage(ClientImages.IconHistory);
-			btnTransHistory.SetImage(ClientImages.IconEdit);
+			btnConfigure.SetImage(ClientImages.IconEdit);
+			btnTransHistory.SetImage(ClientImages.IconHistory);
 
 		}
 
@@ -276,10 +276,10 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 				// After a rebind it stays disabled even if the right or the enabled state has
 				// changed.
 				if (HasSecurityRight(SecurityRight.VehicleAdvertConfigure) == false)
-					btnTransHistory.Enabled = false;
+					btnConfigure.Enabled = false;
 
 				if (vehicleAdvertContainer.IsAdvertEnabled == false)
-					btnTransHistory.Enabled = false;
+					btnConfigure.Enabled = false;
 
 			}
 			finally
@@ -347,8 +347,8 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 		public FacebookAdvert()
 		{
 			InitializeComponent();
-			btnConfigure.SetImage(ClientImages.IconHistory);
-			btnTransHistory.SetImage(ClientImages.IconEdit);
+			btnConfigure.SetImage(ClientImages.IconEdit);
+			btnTransHistory.SetImage(ClientImages.IconHistory);
 		}
 
 		//---------------------------------------------------------------
@@ -587,10 +587,10 @@ namespace Welvorio.RichClient.MC3Controls.View.VehicleInsights
 				// After a rebind it stays disabled even if the right or the enabled state has
 				// changed.
 				if (HasSecurityRight(SecurityRight.VehicleAdvertConfigure) == false)
-					btnTransHistory.Enabled = false;
+					btnConfigure.Enabled = false;
 
 				if (vehicleAdvertContainer.IsAdvertEnabled == false)
-					btnTransHistory.Enabled = false;
+					btnConfigure.Enabled = false;
 
 			}
 			finally

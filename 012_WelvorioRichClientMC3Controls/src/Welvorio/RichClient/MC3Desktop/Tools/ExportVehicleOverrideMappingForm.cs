@@ -300,18 +300,19 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 		        }
 
 		      case VehicleClass.Trade_Utility:
+		      case VehicleClass.Motorcycle:
 		        {
 		          return DealerbaseApiClientEx.CategoryType.Motorbikes;
 		        }
 
 		      case VehicleClass.Caravans:
 		        {
-		          return DealerbaseApiClientEx.CategoryType.Boats;
+		          return DealerbaseApiClientEx.CategoryType.Caravans;
 		        }
 
 		      case VehicleClass.Boats:
 		        {
-		          return DealerbaseApiClientEx.CategoryType.Rvs;
+		          return DealerbaseApiClientEx.CategoryType.Boats;
 		        }
 
 		      case VehicleClass.Trade_Utility_Commercial_Vehicle:
