@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Reflection;
 using Welvorio.Package.Core.DataObjects;
 using Welvorio.RichClient.MC3Controls.View.Base;
@@ -47,19 +49,23 @@ namespace Dealership.Tests
             }
         }
 
-        // Dealership AI vehicle text settings confirmed unchanged keep the saved mode (Bind showed mode 0, which
-        // Fill saved over it).
+        // Dealership AI vehicle text settings confirmed unchanged keep the saved mode and statuses (Bind showed
+        // mode 0 and every status, which Fill saved over them).
         [Fact]
         public void VehicleTextAiApplyKeepsTheSavedMode()
         {
             using (var view = new ContactExtensionDealershipVehicleTextAiApply())
             {
-                view.Initialize(new Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext("key", SqlStandInTests.ConnectionString));
-                var dealership = new DOContactExtDealership { VehicleAiDescriptionTextMode = VehicleAiDescriptionTextMode.InsertAtTop };
+                var context = new Welvorio.Utilities.BusinessUtilities.Session.ApplicationUserContext("key", SqlStandInTests.ConnectionString);
+                view.Initialize(context);
+                Guid status = new Welvorio.Package.Core.BusinessFacade.BFEnvironment(context).SelectLookupInternalCollection(LookupInternalCollection.VehicleStatus, Guid.Empty, false)
+                    .Cast<DOLookupInternal>().First(item => item.Member != (int)VehicleStatus.WorkListVehicle).Id;
+                var dealership = new DOContactExtDealership { VehicleAiDescriptionTextMode = VehicleAiDescriptionTextMode.InsertAtTop, VehicleAiDescriptionVehicleStatuses = new[] { status } };
                 view.Bind(dealership);
                 view.Fill(dealership);
 
                 Assert.Equal(VehicleAiDescriptionTextMode.InsertAtTop, dealership.VehicleAiDescriptionTextMode);
+                Assert.Equal(new[] { status }, dealership.VehicleAiDescriptionVehicleStatuses);
             }
         }
     }

@@ -238,6 +238,32 @@ namespace Dealership.Tests
 			}
 		}
 
+		// Contact form › Send SMS: the message is linked to the contact's latest sale (it took the oldest).
+		[Fact]
+		public void SmsToAContactIsLinkedToItsLatestSale()
+		{
+			ApplicationUserContext userContext = LogIn();
+			DOContact contact = SavedContact(userContext);
+			var sales = new[] { DateTime.Today.AddYears(-2), DateTime.Today }.Select(date => new DOSale { SaleId = Guid.NewGuid(), SaleNo = 7401, RecordType = SaleRecordType.Sale, CompanyId = userContext.OwnerCompanyId, SalesPersonId = userContext.OwnerId, SaleDate = date, Name = "Sms sale" }).ToArray();
+			foreach (DOSale sale in sales)
+			{
+				SaleTabsTests.Database().Save(null, sale);
+				SaleTabsTests.Database().Save(null, new DOSaleCustomer { SaleCustomerId = Guid.NewGuid(), SaleId = sale.SaleId, ContactId = contact.ContactId });
+			}
+			using (var form = new ContactForm(userContext, contact))
+			{
+				form.Show();
+				var basics = Field<ContactBasics>(form, "ucBasics");
+				Guid linked = Guid.Empty;
+				WhileOpen<Welvorio.RichClient.MC3Controls.Dialog.SMSDialog>(() => Invoke(basics, "btnSendSms_Click", basics, EventArgs.Empty), dialog =>
+				{
+					linked = dialog.RelatedSales.Cast<DOBase>().Select(sale => sale.Id).FirstOrDefault();
+					dialog.Close();
+				});
+				Assert.Equal(sales[1].SaleId, linked);
+			}
+		}
+
 		// Vehicle form › Activities: the activity history lists the vehicle's activities in its layout's columns.
 		[Fact]
 		public void ActivityHistoryListsTheVehiclesActivitiesInItsColumns()

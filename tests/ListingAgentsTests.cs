@@ -60,6 +60,22 @@ namespace Dealership.Tests
 			Assert.Equal("A", attributes.Single(attribute => attribute.Name == "Transmission").Value);
 		}
 
+		// A live PribeLia listing compared with the one built for the vehicle: a changed approximate value
+		// (a name with a space) is a change to send (the names were compared without their spaces).
+		[Fact]
+		public void PribeLiaListingWhoseApproximateValueChangedIsNotOkAsIs()
+		{
+			var agent = new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia(Session(), new DOExtenSpec(), null);
+			Func<string, Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.EditListingRequest> listing = value => new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.EditListingRequest
+			{
+				Category = "0001-0268-", Title = "Car", Description = new[] { "Car" },
+				Attributes = new[] { new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.Attribute { Name = "Approximate Value", Value = value } }
+			};
+			object okAsIs = agent.GetType().GetMethod("CompareEditListings", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(agent, new object[] { new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle }, listing("10000"), listing("12000") });
+			Assert.False((bool)okAsIs);
+		}
+
 		// The Facebook catalogue feed: a CSV row per vehicle of the spec, uploaded to the public
 		// storage container, whose address the agent stores on the spec.
 		[Fact]

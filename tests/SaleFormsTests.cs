@@ -128,6 +128,31 @@ namespace Dealership.Tests
 			Assert.Equal(37.50m, saleProduct.PurAmount);
 		}
 
+		// Sale › Products › a product's Category › <Add New...>: the category made there is picked in the box
+		// (it was made among the boats' inventory categories, which the box doesn't list, so picking it threw).
+		[Fact]
+		public void SaleProductCategoryAddedOnTheProductDialogIsPickedThere()
+		{
+			ApplicationUserContext userContext = SaleCustomerPaymentTests.Sale(out Guid saleId, out DOContact customer, out DOVehicle vehicle);
+			var trade = new BFTrade(userContext);
+			DOProduct product = trade.CreateProduct(ProductClass.General, ProductSubClass.None);
+			product.Name = "Floor mats";
+			trade.SaveProduct(null, product);
+			DOSaleProduct saleProduct = trade.CreateSaleProduct(trade.SelectSale(saleId, true), product.ProductId);
+			using (var dialog = new PassengerSaleProduct(userContext, saleProduct))
+			{
+				dialog.Show();
+				var view = TestState.Field<Control>(dialog, "vwPassengerSaleProduct");
+				TestState.WhileOpen<Welvorio.RichClient.MC3Controls.Dialog.LookupExternalBasic.EditLookupExternalDialog>(() => TestState.Invoke(view, "OnCategoryIncludeSelected", view, EventArgs.Empty), add =>
+				{
+					TestState.AllControls(add).OfType<AppTextBox>().First(text => text.Name == "Name").Value = "Category " + Guid.NewGuid().ToString("N");
+					TestState.Invoke(add, "OnFormAccept");
+				});
+				Assert.NotEqual(Guid.Empty, saleProduct.CategoryId);
+				Assert.Equal(saleProduct.CategoryId, TestState.Field<AppComboBox>(view, "cboCategory").SelectedGuid);
+			}
+		}
+
 		// Sale › Products of a read-only sale (a trade sale past the lockdown's month) keeps Add and Remove off
 		// (the bind turned them on again after the read-only rule).
 		[Fact]

@@ -389,10 +389,10 @@ namespace Welvorio.Package.Core.BusinessRules
                                 saleProduct.PurAmount = quoteConfirmationResult.MviPricing.Wholesale;
                                 saleProduct.PurTaxAmount = this.BREObject.CalculateTax(saleProduct.PurTaxStatusEnum, saleProduct.PurAmount, saleProduct.PurTaxRate, saleProduct.PurTaxAmount);
                             }
-                            // The sale price follows the confirmed retail price whenever the two
+                            // The sale price follows the confirmed retail price, if any, whenever the two
                             // differ. Its tax is taken straight from the provider's GST figure
                             // instead of being calculated.
-                            if (saleProduct.SaleAmount != quoteConfirmationResult.MviPricing.Retail)
+                            if (mviPricing != null && saleProduct.SaleAmount != quoteConfirmationResult.MviPricing.Retail)
                             {
                                 saleProduct.SaleAmount = quoteConfirmationResult.MviPricing.Retail;
                                 saleProduct.SaleTaxAmount = quoteConfirmationResult.MviPricing.GST;

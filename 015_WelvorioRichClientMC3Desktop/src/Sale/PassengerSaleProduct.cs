@@ -130,14 +130,14 @@ namespace Welvorio.RichClient.MC3Desktop.Sale
         }
 
         /// <summary>
-        /// Creates an inventory category of the vehicle class given below and edits it in the
+        /// Creates a sale product category, of the list the view's category box shows, and edits it in the
         /// shared lookup dialog. It is saved only on OK.
         /// </summary>
         private void InvokeAddLookupExternal(Package.Core.DataObjects.DOSaleProduct saleProduct)
         {
             // Create the category
             Package.Core.BusinessFacade.BFEnvironment bfEnvironment = this.GetBFEnvironment(this.CurrentUserContext);
-            Package.Core.DataObjects.DOLookupExternal category = bfEnvironment.CreateLookupExternal(Package.Core.DataObjects.VehicleClass.Boat, Package.Core.DataObjects.LookupExternalCollection.InventoryCategory);
+            Package.Core.DataObjects.DOLookupExternal category = bfEnvironment.CreateLookupExternal(Package.Core.DataObjects.VehicleClass.NA, Package.Core.DataObjects.LookupExternalCollection.SalesPartCategory);
 
             // Use the standard lookup external dialog to display the category fields for editing and adding.
             MC3Controls.Dialog.LookupExternalBasic.EditLookupExternalDialog dlg = new MC3Controls.Dialog.LookupExternalBasic.EditLookupExternalDialog(this.CurrentUserContext, category);

@@ -418,11 +418,11 @@ namespace Welvorio.Package.Core.BusinessRules.Advertising.Implementation
 
             try
             {
-                // One retry after 500 ms, covering any exception. A retry repeats both the POST
-                // and the read-back, not just the read.
+                JsonObject response = _PostFacebookData(MakeFaceBookAccountURI(string.Format(FacebookConstants.URL_ACCOUNT_CAMPAIGNS, account.Ad_AccountId, string.Empty, string.Empty)), parametersExpandoObject);
+                // One retry after 500 ms, covering any exception. A retry repeats only the
+                // read-back, so the campaign is created once.
                 Policy.Handle<Exception>().WaitAndRetry(1, (i) => new TimeSpan(0, 0, 0, 0, 500), onRetry: (ex, span) => { }).Execute(() =>
                 {
-                    JsonObject response = _PostFacebookData(MakeFaceBookAccountURI(string.Format(FacebookConstants.URL_ACCOUNT_CAMPAIGNS, account.Ad_AccountId, string.Empty, string.Empty)), parametersExpandoObject);
                     // The new campaign is read back by the id the POST returned. This way the
                     // caller gets the stored fields, such as the effective status, rather than the
                     // values that were sent.

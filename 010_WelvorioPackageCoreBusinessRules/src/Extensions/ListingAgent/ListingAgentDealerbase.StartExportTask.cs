@@ -373,7 +373,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
                                 {
                                     try
                                     {
-                                        await client.ImagesAllDELETEAsync(singleStockNumberFromSource, 18);
+                                        imagesDb = (List<ImageResponse>)await client.ImagesAllDELETEAsync(singleStockNumberFromSource, 18);
                                     }
                                     catch (Exception ex)
                                     {
@@ -398,13 +398,14 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
                                     if (!dataExportSpec.CancellationToken.IsCancellationRequested)
                                     {
-                                        // Page 0 of the CIN report. It is uploaded when the size
-                                        // matched by hash differs from the size at its slot.
+                                        // Page 0 of the CIN report. It is uploaded when no remote
+                                        // image matches its hash, or the size matched by hash
+                                        // differs from the size at its slot.
                                         var generatedReportImage = this.CurrentBRReportContext.RunReportJpeg(rsCIN, reportParams, 0);
                                         var localFileSize = GetFileSizeFromExistingImageResponse(isNewListing, imagesDb, imagesToRunOn);
                                         var md5HashOfGenerated = Welvorio.Utilities.Common.Cryptography.Hashing.ComputeMd5Hash(generatedReportImage);
                                         var remoteFileSize = this.GetFileSizeFromExistingImageResponse(isNewListing, imagesDb, md5HashOfGenerated);
-                                        if (remoteFileSize != localFileSize)
+                                        if (remoteFileSize == 0 || remoteFileSize != localFileSize)
                                         {
                                             // This counter tracks report uploads, and it is what
                                             // gets reported as the deletion count.

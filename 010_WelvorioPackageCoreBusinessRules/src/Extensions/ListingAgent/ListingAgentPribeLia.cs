@@ -1825,14 +1825,14 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 
 			// Only attributes present on both sides are compared. One that exists only in the
 			// built request, or only on the live listing, does not mark a change. Names are
-			// matched through NormalizeAttributeValue.
+			// matched through NormalizeAttributeValue, and compared below as they stand.
 			foreach (Attribute attribute in editListingB.Attributes)
 			{
 				Attribute matchingAttribute = GetAttribute(editListingA.Attributes, attribute.Name);
 
 				if (matchingAttribute != null)
 				{
-					string attributeName = this.NormalizeAttributeValue(attribute.Name);
+					string attributeName = attribute.Name;
 
 					if (attributeName.Equals("Reserved", StringComparison.InvariantCultureIgnoreCase) ||
 						attributeName.Equals("Financeable", StringComparison.InvariantCultureIgnoreCase) ||

@@ -620,13 +620,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             GetBFCompany(CurrentUserContext);
             var vehiclesService = GetBFVehicle(CurrentUserContext);
 
-            var sale = tradesService.SearchSales(SaleView.Basic, string.Empty, Company.Id, Guid.Empty).OrderBy(i => ((DOSaleResult)i).SaleDate).FirstOrDefault();
+            var sale = tradesService.SearchSales(SaleView.Basic, string.Empty, Company.Id, Guid.Empty).OrderByDescending(i => ((DOSaleResult)i).SaleDate).FirstOrDefault();
             if (sale != null)
             {
                 dialog.RelatedSales.Add(sale);
             }
 
-            var vehicle = vehiclesService.SearchVehicles(VehicleView.LookupItem, Company.Id).OrderBy(i => ((DOVehicleResult)i).SaleDate).FirstOrDefault();
+            var vehicle = vehiclesService.SearchVehicles(VehicleView.LookupItem, Company.Id).OrderByDescending(i => ((DOVehicleResult)i).SaleDate).FirstOrDefault();
             if (vehicle != null)
             {
                 dialog.RelatedVehicles.Add(vehicle);

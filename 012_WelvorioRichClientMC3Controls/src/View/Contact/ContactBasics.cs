@@ -983,19 +983,19 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
             var bfCompany = GetBFCompany(CurrentUserContext);
             var bfVehicle = GetBFVehicle(CurrentUserContext);
 
-            // The sales for this contact are ordered by sale date and the first one is attached to
+            // The sales for this contact are ordered newest first and the first one is attached to
             // the message, when one exists.
             var latestSaleByContact = bfTrade.SearchSales(SaleView.Basic, string.Empty, Current.Id, Guid.Empty)
-                .OrderBy(t => ((DOSale)(DOSaleResult)t).SaleDate).FirstOrDefault();
+                .OrderByDescending(t => ((DOSale)(DOSaleResult)t).SaleDate).FirstOrDefault();
             if (latestSaleByContact != null)
             {
                 tradeForm.RelatedSales.Add(latestSaleByContact);
             }
 
-            // A vehicle for this contact, ordered by sale date, is attached in the same way when
+            // A vehicle for this contact, newest sale first, is attached in the same way when
             // one exists.
             var latestVehicleByContact = bfVehicle.SearchVehicles(VehicleView.LookupItem, Current.Id)
-                .OrderBy(t => ((DOVehicleResult)t).SaleDate).FirstOrDefault();
+                .OrderByDescending(t => ((DOVehicleResult)t).SaleDate).FirstOrDefault();
             if (latestVehicleByContact != null)
             {
                 tradeForm.RelatedVehicles.Add(latestVehicleByContact);

@@ -167,8 +167,8 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
 				// Shows the mode stored on the record.
 				modeComboBox.SelectedMember = (int)dealerExtDO.VehicleAiDescriptionTextMode;
                 
-                // The status list is rebuilt on every Bind and does not come from the record, so
-                // the record's stored statuses are not shown.
+                // The status list is rebuilt on every Bind; the record's stored statuses are
+                // ticked below.
                 Framework.Core.DataObjects.DOBaseCollection items = GetBFEnvironment(this.CurrentUserContext).SelectLookupInternalCollection(Package.Core.DataObjects.LookupInternalCollection.VehicleStatus, Guid.Empty, false);
                 // Work-list vehicles are removed from the choices, so they can never be picked as
                 // an applicable status.
@@ -177,11 +177,13 @@ namespace Welvorio.RichClient.MC3Controls.View.Contact
                 items.Sort(new Framework.Core.DataObjects.CaptionComparer());
                 statusCheckedList.SetItems(items);
                 
-                // Setting the checkbox raises ValueChanged, which also selects all and disables
-                // the list; the explicit SelectAll covers the case where the value was already
-                // true and no event fires.
-                allCheckBox.Value = true;
-                statusCheckedList.SelectAll();
+                // All is ticked unless the record holds a subset of the statuses, which are then
+                // ticked. Setting the checkbox raises ValueChanged, which also selects all (or
+                // none) and disables (or enables) the list; the explicit selection covers the case
+                // where the value did not change and no event fires.
+                Guid[] statuses = dealerExtDO.VehicleAiDescriptionVehicleStatuses;
+                allCheckBox.Value = statuses == null || statuses.Length >= items.Count;
+                if (allCheckBox.Value == true) statusCheckedList.SelectAll(); else statusCheckedList.SelectedGuids = statuses;
 			}
 		}
 
