@@ -258,6 +258,19 @@ namespace Dealership.Tests
 			Assert.Equal(supplier.ContactId, ((DOContactBase)found)?.Id);
 		}
 
+		// An import's feature list saves a tow bar among the vehicle's exterior features and cup holders among its
+		// interior ones (the two were swapped).
+		[Fact]
+		public void ImportedFeaturesLandInTheirOwnCategory()
+		{
+			var manager = new Welvorio.Package.Core.BusinessRules.Import.ImportManagers.ImportManagerCSV(UserContext(), new DOImportSpec());
+			var vehicle = new DOVehicle { VehicleId = Guid.NewGuid(), VehicleClass = VehicleClass.PassengerVehicle };
+			typeof(Welvorio.Package.Core.BusinessRules.Import.ImportManagerBase).GetMethod("ApplyVehilceFeatures", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(manager, new object[] { vehicle, "Tow Bar;Cup Holders" });
+			Assert.Equal("Tow Bar", ((DOLookupExternal)Database().SelectById(typeof(DOLookupExternal), vehicle.ExteriorFeatureIds.Single())).Name);
+			Assert.Equal("Cup Holders", ((DOLookupExternal)Database().SelectById(typeof(DOLookupExternal), vehicle.InteriorFeatureIds.Single())).Name);
+		}
+
 		// Closing the data import while its import runs asks whether to cancel the import, and Yes
 		// stops it (the form closed without asking and the import ran on into its closed controls).
 		[Fact]

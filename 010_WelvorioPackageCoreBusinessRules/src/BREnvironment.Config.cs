@@ -549,10 +549,10 @@ namespace Welvorio.Package.Core.BusinessRules
             }
 
             // Vehicles are re-taxed only when the caller asks for it and the rate actually
-            // changed. This path reads oldObject.BaseTaxRate, so it needs a non-null old object.
+            // changed. With no old object (a null old container) the rate counts as changed.
             if (applyBaseTaxRateChange == true)
             {
-                if (oldObject.BaseTaxRate != newObject.BaseTaxRate)
+                if (oldObject?.BaseTaxRate != newObject.BaseTaxRate)
                 {
                     // Vehicles are updated in memory before the transaction begins. All price tax
                     // amounts are recomputed at the new rate.

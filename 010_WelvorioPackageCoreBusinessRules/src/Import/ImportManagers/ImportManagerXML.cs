@@ -453,18 +453,19 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
             {
                 string val = GetString(node, odo);
                 // The unit suffix is stripped so the rest can be parsed as a whole number. For
-                // example, "123456 KM" gives 123456.
+                // example, "123456 KM" gives 123456. A miles suffix keeps the reading in miles.
+                bool isMiles = val.Contains(" MI");
                 val = val.Replace(" KM", String.Empty);
                 val = val.Replace(" MILES", String.Empty);
                 val = val.Replace(" MI", String.Empty);
                 if (!String.IsNullOrEmpty(val))
                 {
-                    // Each import adds a new odometer history entry dated now, recorded in
-                    // kilometres. The same reading becomes the vehicle's current one, with the
+                    // Each import adds a new odometer history entry dated now, recorded in miles
+                    // or kilometres as its suffix says. The same reading becomes the vehicle's current one, with the
                     // status set to Original.
                     DOVehicleOdoHis newOdo = CurrentBRVehicle.CreateVehicleOdoHis(vehicle);
                     newOdo.OdoReading = int.Parse(val.Trim());
-                    newOdo.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.OdoUnits, (int)OdoUnit.Kilometres).Id;
+                    newOdo.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.OdoUnits, (int)(isMiles ? OdoUnit.Miles : OdoUnit.Kilometres)).Id;
                     newOdo.OdoDate = CurrentBREnvironment.GetCurrentDateTime();
                     vehicle.VehicleOdometers.Add(newOdo);
                     vehicle.OdoReading = newOdo.OdoReading;
