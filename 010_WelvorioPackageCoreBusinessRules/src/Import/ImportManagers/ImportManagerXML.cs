@@ -461,8 +461,8 @@ namespace Welvorio.Package.Core.BusinessRules.Import.ImportManagers
                 if (!String.IsNullOrEmpty(val))
                 {
                     // Each import adds a new odometer history entry dated now, recorded in miles
-                    // or kilometres as its suffix says. The same reading becomes the vehicle's current one, with the
-                    // status set to Original.
+                    // or kilometres as its suffix says. The same reading becomes the vehicle's
+                    // current one, with the status set to Original.
                     DOVehicleOdoHis newOdo = CurrentBRVehicle.CreateVehicleOdoHis(vehicle);
                     newOdo.OdoReading = int.Parse(val.Trim());
                     newOdo.OdoUnitId = CurrentBREnvironment.SelectLookupInternal(LookupInternalCollection.OdoUnits, (int)(isMiles ? OdoUnit.Miles : OdoUnit.Kilometres)).Id;
