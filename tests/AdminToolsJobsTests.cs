@@ -445,5 +445,23 @@ namespace Dealership.Tests
                 Assert.Contains("sections", Field<AppLabel>(form, "SectionsDescriptionLabel").Caption);
             }
         }
+
+        // User preferences: the "Show section names on login" box unticked, then the fonts' Reset
+        // answered Yes; the box stays as the user left it for closing to save (the reset's rebind
+        // put back the saved value).
+        [Fact]
+        public void UserPreferencesResetKeepsTheChangedSectionNamesBox()
+        {
+            ApplicationUserContext context = LogInAdministrator("Preferences");
+            using (Answer(DialogResult.Yes, new List<string>()))
+            using (var form = new UserPreferencesForm(context, context.OwnerContact))
+            {
+                form.Show();
+                AppCheckBox box = Field<AppCheckBox>(form, "SectionNamesOnLoginCheckBox");
+                box.Value = false;
+                Field<AppButton>(form, "ResetSectionsButton").PerformClick();
+                Assert.False(box.Value);
+            }
+        }
     }
 }

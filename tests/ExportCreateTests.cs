@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -274,6 +275,26 @@ namespace Dealership.Tests
 				Assert.Equal(DealerbaseApiClientEx.CategoryType.Camper, Invoke(form, "GetCategoryType", VehicleClass.Caravan));
 				Assert.Equal(DealerbaseApiClientEx.CategoryType.Boat, Invoke(form, "GetCategoryType", VehicleClass.Boat));
 				Assert.Equal(DealerbaseApiClientEx.CategoryType.Motorcycle, Invoke(form, "GetCategoryType", VehicleClass.Motorcycle));
+			}
+		}
+
+		// A bus's Dealerbase overrides opened with no listing manager set up, then Default: the dialog says
+		// why its lists stay disabled, and that a bus has no listing category (each failed load went unseen).
+		[Fact]
+		public void OverrideMappingShowsWhyItsListsCannotLoad()
+		{
+			ApplicationUserContext userContext = new ApplicationUserContext("key", ConnectionString);
+			DOVehicle vehicle = new BFVehicle(userContext).CreateVehicle(VehicleClass.Bus, VehiclePurchaseType.ReceivedIn, userContext.OwnerCompanyId);
+			DOExportSpec spec = new DOExportSpec { ExportSpecId = Guid.NewGuid(), Name = "Overrides", PersistTypeId = PersistType(ExportPersistType.DealerbaseWebService).LookupInternalId, Active = true };
+			var shown = new List<string>();
+			using (Answer(DialogResult.OK, shown))
+			using (var form = new Welvorio.RichClient.MC3Desktop.Tools.ExportVehicleOverrideMappingForm(userContext, vehicle, spec, null))
+			{
+				form.Show();
+				PumpUntil(() => shown.Count > 0);
+				Field<AppButton>(form, "btnDefaultOverrides").PerformClick();
+				PumpUntil(() => shown.Count > 1);
+				Assert.Equal(new[] { "The listing manager extension is not set up.", "The vehicle class Bus has no listing category." }, shown);
 			}
 		}
 	}

@@ -60,6 +60,21 @@ namespace Dealership.Tests
 			Assert.Equal("A", attributes.Single(attribute => attribute.Name == "Transmission").Value);
 		}
 
+		// The PribeLia listing of a diesel vehicle with a Turbodiesel engine, edited while live with Rotary
+		// cylinders: its fuel type is Diesel (it was Petrol, the Turbo test matched first) and the cylinders
+		// stay Rotary (the listing failed to build, the text has no space).
+		[Fact]
+		public void PribeLiaListsATurbodieselAsDieselAndKeepsRotaryCylinders()
+		{
+			var agent = new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia(Session(), new DOExtenSpec(), null);
+			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, EngineType1 = new DOLookupExternal { Name = "Turbodiesel" }, FuelType1 = new DOLookupExternal { Name = "Diesel" } };
+			var live = new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.EditListingRequest { Attributes = new[] { new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.Attribute { Name = "Cylinders", Value = "Rotary" } } };
+			var attributes = (Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.Attribute[])agent.GetType().GetMethod("CreateAttributes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(agent, new object[] { null, new DOExportSpec(), new DOExtenSpec(), vehicle, new DOBaseCollection(), live });
+			Assert.Equal("Diesel", attributes.Single(attribute => attribute.Name == "Fuel Type").Value);
+			Assert.Equal("Rotary", attributes.Single(attribute => attribute.Name == "Cylinders").Value);
+		}
+
 		// A live PribeLia listing compared with the one built for the vehicle: a changed approximate value
 		// (a name with a space) is a change to send (the names were compared without their spaces).
 		[Fact]

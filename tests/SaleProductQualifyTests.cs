@@ -138,6 +138,39 @@ namespace Dealership.Tests
 			}
 		}
 
+		// The qualify view's weekly or fortnightly payment day picked as Wednesday, a weekday the provider sent no
+		// debit dates for, clears and disables the date list that Monday's dates filled (it threw on the missing entry).
+		[Fact]
+		public void WeeklyPaymentDayWithNoDatesClearsTheDateList()
+		{
+			using (var view = new Welvorio.RichClient.MC3Controls.View.Sale.PassengerSaleProductQualify())
+			{
+				var options = new Welvorio.Package.Core.DataObjects.DTI.DTIProductOrderDirectDebitOptions();
+				for (int weekday = 1; weekday < 6; weekday++)
+					options.Weekdays.Add(new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Member = weekday, Name = ((DayOfWeek)weekday).ToString() });
+				foreach (var dates in new[] { options.WeeklyDates, options.FortnightlyDates })
+					dates.Add(new Welvorio.Package.Core.DataObjects.DTI.DTIProductOrderDirectDebitOptions.DTIProductOrderDirectDebitDate { Weekday = 1, Dates = new DOBaseCollection { new DOLookupExternal { LookupExternalId = Guid.NewGuid(), Name = "02-03-2026", Reference = "2026-03-02" } } });
+				view.GetType().GetField("mvvmDTIDDO", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(view, options);
+				view.CurrentSaleProduct = new DOSaleProduct { MviFields = new DOSaleProduct.DOSaleProductMvi() };
+				AppComboBox frequency = TestState.Field<AppComboBox>(view, "cmbPaymentFrequency");
+				AppComboBox day = TestState.Field<AppComboBox>(view, "cmbPaymentDay");
+				AppComboBox date = TestState.Field<AppComboBox>(view, "cmbPaymentDate");
+				frequency.SetItems(new DOBaseCollection { new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Member = (int)TimePeriod.Week, Name = "Week" }, new DOLookupInternal { LookupInternalId = Guid.NewGuid(), Member = (int)TimePeriod.Fortnight, Name = "Fortnight" } });
+				foreach (TimePeriod period in new[] { TimePeriod.Week, TimePeriod.Fortnight })
+				{
+					frequency.SelectedMember = (int)period;
+					TestState.Invoke(view, "ReLoadPaymentDayCombo");
+					day.SelectedMember = (int)DayOfWeek.Monday;
+					TestState.Invoke(view, "ReLoadPaymentDateCombo");
+					Assert.True(date.Enabled && date.CountItems() > 0);
+					day.SelectedMember = (int)DayOfWeek.Wednesday;
+					TestState.Invoke(view, "ReLoadPaymentDateCombo");
+					Assert.False(date.Enabled);
+					Assert.Equal(0, date.CountItems());
+				}
+			}
+		}
+
 		// The sale form's Products tab: Add opens the product search view (it listed captions) on the
 		// general products, a word typed and searched narrows it, and the product picked there with OK is added
 		// to the sale and listed on the tab; the list's menu opens.

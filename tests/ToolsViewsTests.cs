@@ -36,6 +36,25 @@ namespace Dealership.Tests
             }
         }
 
+        // The task panel bound to a task the user can't edit (a marketing e-mail) locks its name,
+        // description and first group; bound after it to a general task, it unlocks them (they stayed
+        // locked).
+        [Fact]
+        public void TaskBasicsUnlocksAnEditableTaskBoundAfterALockedOne()
+        {
+            using (var view = new TaskBasics())
+            {
+                view.Initialize(new ApplicationUserContext("key", SqlStandInTests.ConnectionString));
+                view.Bind(new DOTask { TaskType = new DOLookupInternal { Member = (int)TaskType.MarketingSendEmail } });
+                Assert.False(Field<AppTextBox>(view, "_textBoxName").Enabled);
+
+                view.Bind(new DOTask { TaskType = new DOLookupInternal { Member = (int)TaskType.GeneralTask } });
+                Assert.True(Field<AppTextBox>(view, "_textBoxName").Enabled);
+                Assert.True(Field<AppTextBox>(view, "_descriptionBox").Enabled);
+                Assert.True(Field<AppGroupBox>(view, "grpFirst").Enabled);
+            }
+        }
+
         // The purchased vehicles import's quick view shows a hold's year beside Reg. Year and its make
         // and model beside Manu/Model.
         [Fact]

@@ -135,6 +135,28 @@ namespace Dealership.Tests
         }
 
         /// <summary>
+        /// The expense invoice form's lines, bound to an invoice whose line is 230.00 with 30.00 tax,
+        /// show 230.00 beside the footer's Total and 30.00 in its tax total (the tax showed beside
+        /// Total, and the tax total stayed 0.00).
+        /// </summary>
+        [Fact]
+        public void ExpenseInvoiceFooterShowsTheExpenseTotalAndTheTaxTotal()
+        {
+            var userContext = new ApplicationUserContext("key", ConnectionString);
+            using (var form = new VehicleExpenseInvoiceForm(userContext))
+            {
+                var items = Field<VehicleExpenseInvoiceItems>(form, "_items");
+                DOVehicleExpInvoice invoice = new BFVehicle(userContext).CreateVehicleExpenseInvoice();
+                var line = (DOVehicleExp)invoice.VehicleExpenses[0];
+                line.ExpenseAmount = 230m;
+                line.ExpenseTaxAmount = 30m;
+                items.Bind(invoice);
+                Assert.Equal("230.00 ", Field<AppLabel>(items, "lbl2_Total").Caption);
+                Assert.Equal("30.00 ", Field<AppLabel>(items, "lblTax").Caption);
+            }
+        }
+
+        /// <summary>
         /// The import form's archived processing of two holds: one with no vehicle and no extension
         /// spec (its spec is gone) and one of a supplier's spec for a stock vehicle. The first is
         /// left as it is, and the second is processed (the missing spec threw, ending the whole

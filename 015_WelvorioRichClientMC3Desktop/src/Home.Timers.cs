@@ -291,26 +291,26 @@ namespace Welvorio.RichClient.MC3Desktop
             }
         }
 
-        /// <summary>
-        /// This method does not take the adx lock, unlike the other methods that change the cache.
-        /// </summary>
         private void UpdateNotification(DONotification updatedNotification, string considerationIdentity)
         {
-            if (this.Notifications().Contains(updatedNotification.NotificationId))
+            lock (adx)
             {
-                this.Notifications().Replace(updatedNotification);
-
-                // Home views are bound only after the work area has content. TabHome is found by
-                // its exact type, so subclasses of TabHome are not matched.
-                if (this.panelContent.Controls.Count > 0) //If the work window is empty then tab home isn't active/hasnt tried to bind before
+                if (this.Notifications().Contains(updatedNotification.NotificationId))
                 {
-                    AppViewBase view = this.SelectTabHome();
+                    this.Notifications().Replace(updatedNotification);
 
-                    if (view != null)
+                    // Home views are bound only after the work area has content. TabHome is found by
+                    // its exact type, so subclasses of TabHome are not matched.
+                    if (this.panelContent.Controls.Count > 0) //If the work window is empty then tab home isn't active/hasnt tried to bind before
                     {
-                        view.Bind(updatedNotification, considerationIdentity);
+                        AppViewBase view = this.SelectTabHome();
 
-                        this.BindNotifications(this.Notifications());
+                        if (view != null)
+                        {
+                            view.Bind(updatedNotification, considerationIdentity);
+
+                            this.BindNotifications(this.Notifications());
+                        }
                     }
                 }
             }
@@ -635,9 +635,12 @@ namespace Welvorio.RichClient.MC3Desktop
             {
                 Int64 ticks = DateTime.UtcNow.Ticks;
 
-                // ImageLocation is set from the timer thread, not the UI thread.
-                this.akt.ImageLocation = String.Format(AppTextCollection.Advert1(), ticks);
-                this.akt.Tag = String.Format(AppTextCollection.Advert2(), ticks);
+                // The picture box is changed on the UI thread, as the timer runs on a pool thread.
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    this.akt.ImageLocation = String.Format(AppTextCollection.Advert1(), ticks);
+                    this.akt.Tag = String.Format(AppTextCollection.Advert2(), ticks);
+                }));
             }
             catch (SqlException)
             {

@@ -139,7 +139,7 @@ namespace Welvorio.Utilities.Common.Constants
         public static Guid NotificationGroupId_VX = new Guid("1c55e2de-8176-42ab-a413-45f6218d4fe5");
         public static Guid NotificationGroupId_VXCritical = new Guid("fa9a2436-1856-474c-a162-579c1b4d6ca7");
 
-        public static Guid NotificationGroupId_VehicleSourcing = new Guid("fa9a2436-1856-474c-a162-579c1b4d6ca7");
+        public static Guid NotificationGroupId_VehicleSourcing = new Guid("e22b3714-941b-4ef7-885f-5186b5b6997c");
 
         public static string ExternalSystem_DorsaFen_Username = "dev@elbelio";
 

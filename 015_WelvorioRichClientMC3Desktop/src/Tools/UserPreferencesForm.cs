@@ -37,6 +37,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
         private AppLabel SectionsDescriptionLabel;
         private AppLabel SectionNamesOnLoginLabel;
         private AppCheckBox SectionNamesOnLoginCheckBox;
+        private bool sectionNamesOnLoginBound;
 
         /// <summary>
         /// Parameterless constructor. It skips InitializeComponentApp, so no user context is set.
@@ -116,6 +117,10 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
                 BodyTitleLabel.Caption = GetFontDisplay(bodyEditFont);
             }
 
+            // A rebind after a font edit or a reset keeps the box as the user left it; closing saves it.
+            if (sectionNamesOnLoginBound)
+                return;
+            sectionNamesOnLoginBound = true;
             DOUserVariable sectionNamesOnLogin = environment.SelectUserVariable(UserVariableCategory.Application, UserVariableSubCategory.ShowSectionNamesOnLogin);
             if (sectionNamesOnLogin != null)
             {

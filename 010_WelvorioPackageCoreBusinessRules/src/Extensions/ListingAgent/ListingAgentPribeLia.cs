@@ -2775,7 +2775,7 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 				}
 
 				if ((engineTypeLookup != null && engineTypeLookup.Member == (int)VehicleEngineType.Turbo) ||
-					(vehicle.EngineType1.Name.IndexOf("Turbo", StringComparison.InvariantCultureIgnoreCase) >= 0))
+					(vehicle.EngineType1.Name.IndexOf("Turbo", StringComparison.InvariantCultureIgnoreCase) >= 0 && vehicle.EngineType1.Name.IndexOf("Diesel", StringComparison.InvariantCultureIgnoreCase) < 0))
 				{
 					attributes.Add(new Attribute { Name = "Fuel Type", Value = "Petrol" });
 				}
@@ -2855,8 +2855,8 @@ namespace Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent
 						cylinderNoAttribute.Value.IndexOf("5 Cyl", StringComparison.InvariantCultureIgnoreCase) >= 0 ||
 						cylinderNoAttribute.Value.IndexOf("6 Cyl", StringComparison.InvariantCultureIgnoreCase) >= 0)
 					{
-						// The text before the first space is kept.
-						string cylinder = cylinderNoAttribute.Value.Substring(0, cylinderNoAttribute.Value.IndexOf(" "));
+						// The text before the first space is kept, or the whole text when it has none.
+						string cylinder = cylinderNoAttribute.Value.Split(' ')[0];
 						attributes.Add(new Attribute { Name = "Cylinders", Value = cylinder });
 					}
 				}

@@ -972,12 +972,17 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		{
 			string shortPath = Path.GetFileName(blobFilePath);
 
-			this.ActionItemList.RemoveAll(
-				delegate(ActionItem actionItem)
-				{
-					return actionItem.BlobFilePath == shortPath;
-				}
-			);
+			// Storage callbacks finish on their own threads, so the list is changed and searched
+			// under its lock.
+			lock (this.ActionItemList)
+			{
+				this.ActionItemList.RemoveAll(
+					delegate(ActionItem actionItem)
+					{
+						return actionItem.BlobFilePath == shortPath;
+					}
+				);
+			}
 		}
 
 		#endregion
@@ -1062,12 +1067,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 		{
 			BFAzure documentDataAccess = this.GetBFAzure(this.CurrentUserContext);
 
-			ActionItem actionItem = this.ActionItemList.Find(
-				delegate(ActionItem item)
-				{
-					return item.BlobFilePath == Path.GetFileName(blobFilePath);
-				}
-			);
+			ActionItem actionItem;
+			lock (this.ActionItemList)
+			{
+				actionItem = this.ActionItemList.Find(
+					delegate(ActionItem item)
+					{
+						return item.BlobFilePath == Path.GetFileName(blobFilePath);
+					}
+				);
+			}
 
 			// The buffer is passed by ref into the action item, so LoadFileEnd can write the
 			// downloaded bytes from the same item. If no item has this file name, actionItem is
@@ -1088,12 +1097,16 @@ namespace Welvorio.RichClient.MC3Controls.View.Base
 				// removed only after the bytes are written.
 				documentDataAccess.DownloadDocumentEnd(this.DirectoryReference, cloudDocument, (ICancellableAsyncResult)asyncStatus);
 
-				ActionItem actionItem = this.ActionItemList.Find(
-					delegate(ActionItem item)
-					{
-						return item.BlobFilePath == Path.GetFileName(cloudDocument.BlobFilePath);
-					}
-				);
+				ActionItem actionItem;
+				lock (this.ActionItemList)
+				{
+					actionItem = this.ActionItemList.Find(
+						delegate(ActionItem item)
+						{
+							return item.BlobFilePath == Path.GetFileName(cloudDocument.BlobFilePath);
+						}
+					);
+				}
 
                 // Remove SASToken from URL
                 string updateFilePath = actionItem.DestFilePath.Contains(DataObjectStrings.DocumentDataObject_AzureSASToken) ? actionItem.DestFilePath.Split('?').First() : actionItem.DestFilePath;

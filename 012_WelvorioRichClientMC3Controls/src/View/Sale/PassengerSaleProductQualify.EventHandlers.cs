@@ -747,25 +747,25 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
                     }
                 }
 
-                // Manufacturer, model and variant are listed together in one confirmation. Only a
-                // new manufacturer is saved when the user answers Yes.
-                if (message.Length > 0
-                    && ShowMessage("Question", String.Format(Decisionmate.RegexMessage(), message), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
-                    && manu != null && manu.PersistenceStatus == ObjectPersistenceStatus.New)
+                // Manufacturer, model and variant are listed together in one confirmation. The new
+                // ones are saved only when the user answers Yes.
+                bool saveNew = message.Length > 0
+                    && ShowMessage("Question", String.Format(Decisionmate.RegexMessage(), message), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+                if (saveNew && manu != null && manu.PersistenceStatus == ObjectPersistenceStatus.New)
                 {
                     bfEnv.SaveLookupExternal(null, manu);
                     SetVehicleManufacturer(manu);
                 }
                 if (model != null && model.PersistenceStatus == ObjectPersistenceStatus.New)
                 {
-                    // The model is saved only when the manufacturer differs from the current
+                    // The model is saved only on Yes, when the manufacturer differs from the current
                     // vehicle's. It is applied to the screen in either case.
-                    if (CurrentSaleVehicle.Vehicle.ManuId != manu.Id) bfEnv.SaveLookupExternal(null, model);
+                    if (saveNew && CurrentSaleVehicle.Vehicle.ManuId != manu.Id) bfEnv.SaveLookupExternal(null, model);
                     SetVehicleModel(model);
                 }
                 if (variant != null && variant.PersistenceStatus == ObjectPersistenceStatus.New)
                 {
-                    if (CurrentSaleVehicle.Vehicle.ManuId != manu.Id) bfEnv.SaveLookupExternal(null, variant);
+                    if (saveNew && CurrentSaleVehicle.Vehicle.ManuId != manu.Id) bfEnv.SaveLookupExternal(null, variant);
                     SetVehicleVariant(variant);
                 }
             }

@@ -512,9 +512,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 				{
 					case TimePeriod.Week:
 					{
-						// FirstOrDefault gives null when no entry matches the selected weekday,
-						// and the next line then reads Dates from it.
+						// A weekday with no date entry has no dates, so the date combo is cleared
+						// and disabled as for the other frequencies.
 						var paymentDate = this.mvvmDTIDDO.WeeklyDates.FirstOrDefault(d => d.Weekday == ((DOLookupInternal)this.cmbPaymentDay.SelectedValue).Member);
+						if (paymentDate == null) goto default;
 						this.cmbPaymentDate.SetItems(paymentDate.Dates);
 						this.cmbPaymentDate.Enabled = true;
 						// MinimumDate marks a sale with no saved date. The saved date is compared
@@ -533,6 +534,7 @@ namespace Welvorio.RichClient.MC3Controls.View.Sale
 					case TimePeriod.Fortnight:
 					{
 						var paymentDate = this.mvvmDTIDDO.FortnightlyDates.FirstOrDefault(d => d.Weekday == ((DOLookupInternal)this.cmbPaymentDay.SelectedValue).Member);
+						if (paymentDate == null) goto default;
 						this.cmbPaymentDate.SetItems(paymentDate.Dates);
 						this.cmbPaymentDate.Enabled = true;
 						if (this.CurrentSaleProduct.MviFields.PaymentDate != GeneralConstants.MinimumDate)

@@ -516,13 +516,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                     }
 
                     // Runs after the right checks, so a task the user cannot edit stays locked
-                    // even when those rights were granted.
-                    if (!task.CanUserEditTask)
-                    {
-                        grpFirst.Enabled = false;
-                        _textBoxName.Enabled = false;
-                        _descriptionBox.Enabled = false;
-                    }
+                    // even when those rights were granted, and one the user can edit is unlocked.
+                    grpFirst.Enabled = task.CanUserEditTask;
+                    _textBoxName.Enabled = task.CanUserEditTask;
+                    _descriptionBox.Enabled = task.CanUserEditTask;
                 }
                 finally {
                     IsBinding = false;

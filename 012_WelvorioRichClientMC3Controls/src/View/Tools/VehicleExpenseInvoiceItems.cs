@@ -578,9 +578,10 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
 
             //update controls with the calculated total
             this.lbl1_Total.Caption = string.Format("{0} Total : ", (doCurrency == null ? string.Empty : doCurrency.DisplayString), expense);
-            // The tax total is shown with thousands separators and two decimals, for example
-            // 1234.5 is shown as "1,234.50 ".
-            this.lbl2_Total.Caption = string.Format("{0:#,##0.00} ", tax);
+            // The expense total and the tax total are shown with thousands separators and two
+            // decimals, for example 1234.5 is shown as "1,234.50 ".
+            this.lbl2_Total.Caption = string.Format("{0:#,##0.00} ", expense);
+            this.lblTax.Caption = string.Format("{0:#,##0.00} ", tax);
         }
 
         /// <summary>

@@ -466,11 +466,11 @@ namespace Welvorio.RichClient.MC3Controls.View.Tools
                         bool supplierCompare = false;
                         switch (detectionMethod)
                         {
-                            case VehicleExpenseDuplicateDetectionMethod.MatchSupplier:
+                            case VehicleExpenseDuplicateDetectionMethod.MatchSupplierAndAmount:
                                 amountCompare = false;
                                 supplierCompare = false;
                                 break;
-                            case VehicleExpenseDuplicateDetectionMethod.MatchSupplierAndAmount:
+                            case VehicleExpenseDuplicateDetectionMethod.MatchSupplier:
                                 amountCompare = false;
                                 supplierCompare = true;
                                 break;

@@ -128,8 +128,8 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 		      cboPribeLiaModel.Enabled = false;
 		      cboPribeLiaBodyStyle.Enabled = false;
 		      // setupApi is not awaited. Loading carries on after this method returns, and the
-		      // combos stay disabled until each list has been filled.
-		      setupApi(vehicle);
+		      // combos stay disabled until each list has been filled; a failed load is shown.
+		      setupApi(vehicle).ContinueWith(t => ShowMessage(t.Exception.GetBaseException()), System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 	  }
 	  finally
@@ -656,7 +656,7 @@ namespace Welvorio.RichClient.MC3Desktop.Tools
 	      // An empty mapping makes doLoadData, and the model and body style handlers it triggers,
 	      // pre-select from the vehicle's own captions only.
 	      this.vehicleMapping = new DtiVehicleMapping();
-	      _ = this.doLoadData(dataObject);
+	      this.doLoadData(dataObject).ContinueWith(t => ShowMessage(t.Exception.GetBaseException()), System.Threading.CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
 	    }
 	  #endregion Handlers
 
