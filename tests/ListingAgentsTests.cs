@@ -69,8 +69,7 @@ namespace Dealership.Tests
 			var agent = new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia(Session(), new DOExtenSpec(), null);
 			var vehicle = new DOVehicle { VehicleClass = VehicleClass.PassengerVehicle, EngineType1 = new DOLookupExternal { Name = "Turbodiesel" }, FuelType1 = new DOLookupExternal { Name = "Diesel" } };
 			var live = new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.EditListingRequest { Attributes = new[] { new Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.Attribute { Name = "Cylinders", Value = "Rotary" } } };
-			var attributes = (Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.Attribute[])agent.GetType().GetMethod("CreateAttributes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-				.Invoke(agent, new object[] { null, new DOExportSpec(), new DOExtenSpec(), vehicle, new DOBaseCollection(), live });
+			var attributes = (Welvorio.Package.Core.BusinessRules.Extensions.ListingAgent.ListingAgentPribeLia.Attribute[])TestState.Invoke(agent, "CreateAttributes", null, new DOExportSpec(), new DOExtenSpec(), vehicle, new DOBaseCollection(), live);
 			Assert.Equal("Diesel", attributes.Single(attribute => attribute.Name == "Fuel Type").Value);
 			Assert.Equal("Rotary", attributes.Single(attribute => attribute.Name == "Cylinders").Value);
 		}
